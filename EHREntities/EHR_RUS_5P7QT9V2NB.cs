@@ -109,5 +109,14 @@ namespace EHR.Entities
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aDATEOUT = "DATEOUT";
+		public global::PriteTra.Common.Fields.DateTimeField DATEOUT
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDATEOUT]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDATEOUT = new global::PriteTra.Expression.StepString(aDATEOUT);
+		#endregion
 	}
 }

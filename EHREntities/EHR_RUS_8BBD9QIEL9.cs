@@ -80,5 +80,14 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRus8bbd9qiel9ID = new StepString(aEhrRus8bbd9qiel9ID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aFULL_NAME = "FULL_NAME";
+		public global::PriteTra.Common.Fields.StringField FULL_NAME
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aFULL_NAME]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFULL_NAME = new global::PriteTra.Expression.StepString(aFULL_NAME);
+		#endregion
 	}
 }

@@ -87,5 +87,14 @@ namespace EHR.Entities
 		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string astandard_doze = "standard_doze";
+		public global::PriteTra.Common.Fields.StringField standard_doze
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[astandard_doze]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siastandard_doze = new global::PriteTra.Expression.StepString(astandard_doze);
+		#endregion
 	}
 }

@@ -87,5 +87,21 @@ namespace EHR.Entities
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aID_LGOTA_LIST = "ID_LGOTA_LIST";
+		public global::PriteTra.Common.Fields.StringField ID_LGOTA_LIST
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aID_LGOTA_LIST]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaID_LGOTA_LIST = new global::PriteTra.Expression.StepString(aID_LGOTA_LIST);
+
+		public const string aNPA_BEGIN = "NPA_BEGIN";
+		public global::PriteTra.Common.Fields.DateTimeField NPA_BEGIN
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aNPA_BEGIN]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNPA_BEGIN = new global::PriteTra.Expression.StepString(aNPA_BEGIN);
+		#endregion
 	}
 }

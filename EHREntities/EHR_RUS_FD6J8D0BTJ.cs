@@ -88,5 +88,21 @@ namespace EHR.Entities
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aICD10 = "ICD10";
+		public global::PriteTra.Common.Fields.StringField ICD10
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aICD10]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaICD10 = new global::PriteTra.Expression.StepString(aICD10);
+
+		public const string aFEATURES = "FEATURES";
+		public global::PriteTra.Common.Fields.StringField FEATURES
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aFEATURES]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFEATURES = new global::PriteTra.Expression.StepString(aFEATURES);
+		#endregion
 	}
 }

@@ -95,5 +95,14 @@ namespace EHR.Entities
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aNAME_FULL = "NAME_FULL";
+		public global::PriteTra.Common.Fields.StringField NAME_FULL
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aNAME_FULL]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNAME_FULL = new global::PriteTra.Expression.StepString(aNAME_FULL);
+		#endregion
 	}
 }

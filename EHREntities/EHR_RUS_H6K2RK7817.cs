@@ -95,5 +95,35 @@ namespace EHR.Entities
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aF_106_u = "F_106_u";
+		public global::PriteTra.Common.Fields.StringField F_106_u
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aF_106_u]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaF_106_u = new global::PriteTra.Expression.StepString(aF_106_u);
+
+		public const string aNAME_F_106_u = "NAME_F_106_u";
+		public global::PriteTra.Common.Fields.StringField NAME_F_106_u
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aNAME_F_106_u]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNAME_F_106_u = new global::PriteTra.Expression.StepString(aNAME_F_106_u);
+
+		public const string aF_106_2_u = "F_106_2_u";
+		public global::PriteTra.Common.Fields.StringField F_106_2_u
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aF_106_2_u]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaF_106_2_u = new global::PriteTra.Expression.StepString(aF_106_2_u);
+
+		public const string aNAME_F_106_2_u = "NAME_F_106_2_u";
+		public global::PriteTra.Common.Fields.StringField NAME_F_106_2_u
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aNAME_F_106_2_u]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNAME_F_106_2_u = new global::PriteTra.Expression.StepString(aNAME_F_106_2_u);
+		#endregion
 	}
 }

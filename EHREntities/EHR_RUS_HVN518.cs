@@ -90,5 +90,21 @@ namespace EHR.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaID_LR = new global::PriteTra.Expression.StepString(aID_LR);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aUNIT = "UNIT";
+		public global::PriteTra.Common.Fields.StringField UNIT
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aUNIT]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaUNIT = new global::PriteTra.Expression.StepString(aUNIT);
+
+		public const string aREF = "REF";
+		public global::PriteTra.Common.Fields.StringField REF
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aREF]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaREF = new global::PriteTra.Expression.StepString(aREF);
+		#endregion
 	}
 }

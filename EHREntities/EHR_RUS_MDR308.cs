@@ -187,5 +187,14 @@ namespace EHR.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siamoDeptName = new global::PriteTra.Expression.StepString(amoDeptName);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aFederalFormatAddress = "FederalFormatAddress";
+		public global::PriteTra.Common.Fields.StringField FederalFormatAddress
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aFederalFormatAddress]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFederalFormatAddress = new global::PriteTra.Expression.StepString(aFederalFormatAddress);
+		#endregion
 	}
 }

@@ -96,5 +96,14 @@ namespace EHR.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaEhrRusID = new global::PriteTra.Expression.StepString(aEhrRusID);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aNAME_088_488_551 = "NAME_088_488_551";
+		public global::PriteTra.Common.Fields.StringField NAME_088_488_551
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aNAME_088_488_551]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNAME_088_488_551 = new global::PriteTra.Expression.StepString(aNAME_088_488_551);
+		#endregion
 	}
 }

@@ -103,5 +103,14 @@ namespace EHR.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaEhrRusID = new global::PriteTra.Expression.StepString(aEhrRusID);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aDOCUM_SERIAL = "DOCUM_SERIAL";
+		public global::PriteTra.Common.Fields.BoolField DOCUM_SERIAL
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aDOCUM_SERIAL]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDOCUM_SERIAL = new global::PriteTra.Expression.StepString(aDOCUM_SERIAL);
+		#endregion
 	}
 }

@@ -87,5 +87,21 @@ namespace EHR.Entities
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aANATOMIC_LOCAL = "ANATOMIC_LOCAL";
+		public global::PriteTra.Common.Fields.StringField ANATOMIC_LOCAL
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aANATOMIC_LOCAL]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaANATOMIC_LOCAL = new global::PriteTra.Expression.StepString(aANATOMIC_LOCAL);
+
+		public const string aANATOMIC_FIELD = "ANATOMIC_FIELD";
+		public global::PriteTra.Common.Fields.StringField ANATOMIC_FIELD
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aANATOMIC_FIELD]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaANATOMIC_FIELD = new global::PriteTra.Expression.StepString(aANATOMIC_FIELD);
+		#endregion
 	}
 }

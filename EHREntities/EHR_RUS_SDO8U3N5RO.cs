@@ -95,5 +95,14 @@ namespace EHR.Entities
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aSOURCE = "SOURCE";
+		public global::PriteTra.Common.Fields.StringField SOURCE
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSOURCE]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSOURCE = new global::PriteTra.Expression.StepString(aSOURCE);
+		#endregion
 	}
 }

@@ -96,5 +96,14 @@ namespace EHR.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaACTUAL = new global::PriteTra.Expression.StepString(aACTUAL);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aCODE_106_u = "CODE_106_u";
+		public global::PriteTra.Common.Fields.StringField CODE_106_u
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aCODE_106_u]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCODE_106_u = new global::PriteTra.Expression.StepString(aCODE_106_u);
+		#endregion
 	}
 }

@@ -105,5 +105,21 @@ namespace EHR.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaUNIT = new global::PriteTra.Expression.StepString(aUNIT);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aANALYTE = "ANALYTE";
+		public global::PriteTra.Common.Fields.StringField ANALYTE
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aANALYTE]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaANALYTE = new global::PriteTra.Expression.StepString(aANALYTE);
+
+		public const string aSPECIMEN = "SPECIMEN";
+		public global::PriteTra.Common.Fields.StringField SPECIMEN
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSPECIMEN]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSPECIMEN = new global::PriteTra.Expression.StepString(aSPECIMEN);
+		#endregion
 	}
 }

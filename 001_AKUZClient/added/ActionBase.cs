@@ -14,6 +14,9 @@ namespace AKUZ.Client
 		/// <summary>The messages of the last business-rules check (BreEngine).</summary>
 		protected string _messageProtocol;
 
+		/// <summary>The treatment event the action works on; null when the action runs without one.</summary>
+		protected ActionEventInstance EventInstance { get; set; }
+
 		/// <summary>The user the action runs for.</summary>
 		protected ActionUser User
 		{

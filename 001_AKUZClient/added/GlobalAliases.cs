@@ -6,6 +6,9 @@ global using RequiredAttributeContext = PriteTra.RequiredAttributeContext;
 // PELVETEC.Client stands for AKUZ.Client (DESIGN): the classes of either namespace are seen in the files of the other.
 global using AKUZ.Client;
 global using PELVETEC.Client;
+// PELVETEC.Processes stands for AKUZ.Processes (DESIGN): 001's files import AKUZ.Processes and call the process
+// facades that 002 declares under PELVETEC.Processes (RegistrationEntryProcess, ScheduleVaccinationsProcess, ...).
+global using PELVETEC.Processes;
 // The framework's custom-search event of the link boxes (VCLib.SDProcessing), which 001's link boxes and forms
 // name without importing VCLib.SDProcessing.
 global using CustomSearchEventArgs = VCLib.SDProcessing.CustomSearchEventArgs;

@@ -73,8 +73,8 @@ namespace AKUZ.Client
             // facility below. The lookup therefore shows inpatient, day-stay, polyclinic and
             // diagnostic divisions of the configured facility only.
             Criteria criteria = new Criteria(ConditionType.Or);
-			criteria.Add(DIVISION.sipDivisionType, enumHolder["DivisionType", DivisionType.STATIONARY, null]);
-            criteria.Add(DIVISION.sipDivisionType, enumHolder["DivisionType", DivisionType.DAY_STATIONARY, null]);
+			criteria.Add(DIVISION.sipDivisionType, enumHolder["DivisionType", DivisionType.Hospital, null]);
+            criteria.Add(DIVISION.sipDivisionType, enumHolder["DivisionType", DivisionType.DayHospital, null]);
             criteria.Add(DIVISION.sipDivisionType, enumHolder["DivisionType", DivisionType.POLYCLINIC_DEPARTMENT, null]);
             criteria.Add(DIVISION.sipDivisionType, enumHolder["DivisionType", DivisionType.DIAGNOSTIC_DEPARTMENT, null]);
             DivisionCriteria.Add(criteria);

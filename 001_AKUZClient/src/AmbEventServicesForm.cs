@@ -117,7 +117,7 @@ namespace AKUZ.Client
             // combo can show either display name.
             attrs.Add(new Path(AMBULANCE_EVENT.sicPhysicalContracts, PHYSICAL_CONTRACT.sipContract, new StepAs("AKUZ.DMS_CONTRACT"), BaseObject.SSDisplayName));
             attrs.Add(new Path(AMBULANCE_EVENT.sicPhysicalContracts, PHYSICAL_CONTRACT.sipContract, new StepAs("AKUZ.ORG_CONTRACT"), BaseObject.SSDisplayName));
-            attrs.Add(new Path(AMBULANCE_EVENT.sicPhysicalContracts, PHYSICAL_CONTRACT.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipPolicyDMS));
+            attrs.Add(new Path(AMBULANCE_EVENT.sicPhysicalContracts, PHYSICAL_CONTRACT.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipDmsPolicy));
             attrs.Add(new Path(AMBULANCE_EVENT.sicPhysicalContracts, PHYSICAL_CONTRACT.sicGuaranteePayLetters));
             attrs.Add(new Path(AMBULANCE_EVENT.sicPhysicalContracts, PHYSICAL_CONTRACT.sicGuaranteePayLetters, GUARANTEE_PAY_LETTER.siaCreateDate));
             attrs.Add(new Path(AMBULANCE_EVENT.sicPhysicalContracts, PHYSICAL_CONTRACT.sicGuaranteePayLetters, GUARANTEE_PAY_LETTER.siaPayLimit));

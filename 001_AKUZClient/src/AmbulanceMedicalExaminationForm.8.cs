@@ -128,12 +128,12 @@ namespace AKUZ.Client
 
         private void AddAssociated_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            AddDisease((int)ASSOCIATED_DISEASE.DiseaseType.Associated);
+            AddDisease((int)ASSOCIATED_DISEASE_TypeDisease.Associated);
         }
 
         private void AddComplication_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            AddDisease((int)ASSOCIATED_DISEASE.DiseaseType.Complication);
+            AddDisease((int)ASSOCIATED_DISEASE_TypeDisease.Complicate);
         }
 
         /// <summary>

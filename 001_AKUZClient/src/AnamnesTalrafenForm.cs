@@ -107,7 +107,7 @@ namespace AKUZ.Client
 		private void AddLinkLabelFamily_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			
-			INameSpace ns = AnamnezTalrafen.Apartment;
+			Apartment ns = AnamnezTalrafen.Apartment;
 			// GetInstance on the record's own Apartment puts the new row in the same namespace as
 			// its parent; the returned object is used without a null check, so a failed cast
 			// throws at the next line.
@@ -132,7 +132,7 @@ namespace AKUZ.Client
 		private void AddRiskFactorLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			
-			INameSpace ns = AnamnezTalrafen.Apartment;
+			Apartment ns = AnamnezTalrafen.Apartment;
 			// Same flow as the family list; the variable is named relative but holds a risk factor
 			// row.
 			ANAMNES_TALRAFEN_RISKFACTOR relative = ns.GetInstance("AKUZ.ANAMNES_TALRAFEN_RISKFACTOR", true) as ANAMNES_TALRAFEN_RISKFACTOR; 

@@ -109,7 +109,7 @@ namespace AKUZ.Client
                     {
                         ENTRY_TO_DOCTOR_INSPECTION entry = (ENTRY_TO_DOCTOR_INSPECTION)PriteTra.Common.BaseObject.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, true);
                         entry.AmbulanceEvent = ((AMBULANCE_CARD_RECORD)linkInfo.Route).AmbulanceEvent.GetTheSame(new PathsCollection(AMBULANCE_EVENT.sipAmbulanceCard), entry.Apartment);
-                        entry.EntryType = UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key)[ENTRY_TO_DOCTOR_INSPECTION.siaEntryType, (int)ENTRY_BASE.EntryTypeEnum.Route, entry.Apartment];
+                        entry.EntryType = UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key)[ENTRY_TO_DOCTOR_INSPECTION.pEntryType, (int)ENTRY_BASE.EntryTypeEnum.Route, entry.Apartment];
                         bool isCallCenterClientModuleLoaded = CallCenterClientModule.IsLoaded();
                         // The entry place depends on the owner's context. Operator and registry
                         // screens record CallCenter when the call-center module is loaded and
@@ -284,16 +284,16 @@ namespace AKUZ.Client
                                 case ENTRY_BASE.EntryResult.TicketDeleted:
                                     exitMessage = "Выбранный талон был удален сотрудниками МО!";
                                     break;
-                                case ENTRY_BASE.EntryResult.ExceedEntryLimit:
+                                case ENTRY_BASE.EntryResult.ByLimit:
                                     exitMessage = "Ваш лимит на этот день исчерпан!";
                                     break;
-                                case ENTRY_BASE.EntryResult.AgeNotMatch:
+                                case ENTRY_BASE.EntryResult.AgeMismatch:
                                     exitMessage = "Возраст пациента не соответствует профилю лечебного учреждения!";
                                     break;
                                 case ENTRY_BASE.EntryResult.DateUnavailable:
                                     exitMessage = "На указанную дату записаться нельзя!";
                                     break;
-                                case ENTRY_BASE.EntryResult.EntryError:
+                                case ENTRY_BASE.EntryResult.Error:
                                     exitMessage = "Ошибка записи!";
                                     break;
                                 default:

@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Предок для форм умершего и мертворожденного
     /// </summary>
-    public class CDABaseForm : AKUZDataForm
+    public partial class CDABaseForm : AKUZDataForm
     {
         /// <summary>
         /// Возможные ошибки

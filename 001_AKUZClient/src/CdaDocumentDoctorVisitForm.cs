@@ -236,7 +236,7 @@ namespace AKUZ.Client
                                 // break leaves the document untouched.
                                 if (sectionToAdd == null) break;
                                 this.CdaDocumentDoctorVisit.MergeFrom(sectionToAdd, MergeOverwriteMode.Overwrite, null);
-                                OnSectionEditionButtonChange(TypeOfAction.Addition, sender);
+                                OnSectionEditionButtonChange(TypeOfAction.Addition, (Button)sender);
                                 break;
                             }
 
@@ -331,7 +331,7 @@ namespace AKUZ.Client
                         this.CdaDocumentDoctorVisit.MergeFrom(sectionToAdd, MergeOverwriteMode.Overwrite, null);
                         // Tells the base form which button pair changed, so it can update the
                         // buttons connected in CustomInitControls.
-                        OnSectionEditionButtonChange(TypeOfAction.Addition, sender);
+                        OnSectionEditionButtonChange(TypeOfAction.Addition, (Button)sender);
                     }
                 }
                 else
@@ -365,7 +365,7 @@ namespace AKUZ.Client
                                 // removing an object, matching how they are stored on the document
                                 // itself.
                                 this.CdaDocumentDoctorVisit.Complaints.IsNull = true;
-                                OnSectionEditionButtonChange(TypeOfAction.Deletion, sender);
+                                OnSectionEditionButtonChange(TypeOfAction.Deletion, (Button)sender);
                             }
                             break;
 
@@ -452,7 +452,7 @@ namespace AKUZ.Client
                             // The section is removed from the live document, not from a clone, so
                             // the change takes effect at once.
                             this.CdaDocumentDoctorVisit.SetAttribute(step, null);
-                            OnSectionEditionButtonChange(TypeOfAction.Deletion, sender);
+                            OnSectionEditionButtonChange(TypeOfAction.Deletion, (Button)sender);
                         }
                     }
                 }

@@ -297,7 +297,7 @@ namespace AKUZ.Client
                     // instead of reusing the source entry, so the new row gets the entry currently
                     // matching that code. The source row must have a drug set, because its code is
                     // read here without a null check.
-                    cmrdg.EhrRus9a9g09e8kl = (EHR_RUS_9A9G09E8KL)GetEhrItemForCodeProcess.Run("AKUZ.CDA_MSE_REFERRAL_REGIME_DRUG", "EhrRus9a9g09e8kl", cmrdgSourse.EhrRus9a9g09e8kl.CodeEHR.Value);
+                    cmrdg.EhrRus9a9g09e8kl = (EHR_RUS_9A9G09E8KL)GetEhrProcess.GetEhr("AKUZ.CDA_MSE_REFERRAL_REGIME_DRUG", "EhrRus9a9g09e8kl", cmrdgSourse.EhrRus9a9g09e8kl.CodeEHR.Value);
                     cmrdg.Duration.Value = cmrdgSourse.Duration.Value;
                     cmrdg.CoursesMultiplicity.Value = cmrdgSourse.CoursesMultiplicity.Value;
                     cmrdg.TakingMultiplicity.Value = cmrdgSourse.TakingMultiplicity.Value;

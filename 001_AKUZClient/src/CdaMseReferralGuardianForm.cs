@@ -113,7 +113,7 @@ namespace AKUZ.Client
 
             FullADDRDbcFullTextSearchComboBox.SetDataPath(CDA_MSE_REFERRAL_GUARDIAN.sipPersonAddress);
             // Address search matches on the calculated address text.
-            FullADDRDbcFullTextSearchComboBox.SearchColumnPath = new Path(PATIENT_ADDRESS.siaCalcAddress);
+            FullADDRDbcFullTextSearchComboBox.SearchColumnPath = new Path(PATIENT_ADDRESS.siaAddress);
             this.Connect(FullADDRDbcFullTextSearchComboBox);
 
             PersonBirthdayVCLibDateBox.SetDataPath(CDA_MSE_REFERRAL_GUARDIAN.siaPersonBirthday);
@@ -371,7 +371,7 @@ namespace AKUZ.Client
             CDA_MSE_REFERRAL_GUARDIAN_AUTHORITY_DOC cdaMseReferralGuardianAuthorityDoc = CdaMseReferralGuardian.CdaMseReferralGuardianAuthorityDoc;
             // The document type is resolved by code 1 through the EHR lookup for this entity's
             // IdentityCardTypeId attribute, not set from the patient document's own type.
-            cdaMseReferralGuardianAuthorityDoc.IdentityCardTypeId = (EHR.Entities.EHR_RUS_4C7NGF83DD)EHR.Entities.GetEhrItemForCodeProcess.Run("AKUZ.CDA_MSE_REFERRAL_GUARDIAN_AUTHORITY_DOC", "IdentityCardTypeId", 1);
+            cdaMseReferralGuardianAuthorityDoc.IdentityCardTypeId = (EHR.Entities.EHR_RUS_4C7NGF83DD)EHR.Entities.GetEhrProcess.GetEhr("AKUZ.CDA_MSE_REFERRAL_GUARDIAN_AUTHORITY_DOC", "IdentityCardTypeId", 1);
             cdaMseReferralGuardianAuthorityDoc.Series.Value = CdaMseReferralGuardian.CdaMseReferral.CdaMseReferralPatientIdentityDoc.Series.Value;
             cdaMseReferralGuardianAuthorityDoc.Number.Value = CdaMseReferralGuardian.CdaMseReferral.CdaMseReferralPatientIdentityDoc.Number.Value;
             // The issue date is copied only when present, so an existing value on the authority

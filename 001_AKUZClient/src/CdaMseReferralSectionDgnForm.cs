@@ -57,7 +57,7 @@ namespace AKUZ.Client
             if (firstRefresh && CdaMseReferralSectionDgn.IsNew)
             {
                 CdaMseReferralSectionDgn.DegreeValidityDiagnosis =
-                    (EHR_RUS_APKE6AR2V5)EHR.Entities.GetEhrItemForCodeProcess.Run(
+                    (EHR_RUS_APKE6AR2V5)EHR.Entities.GetEhrProcess.GetEhr(
                     "AKUZ.CDA_MSE_REFERRAL_SECTION_DGN",
                     "DegreeValidityDiagnosis",
                     3);

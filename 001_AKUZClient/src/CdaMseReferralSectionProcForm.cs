@@ -241,7 +241,7 @@ namespace AKUZ.Client
 			paramsForm.FetchAttributes = fetchAttr;
 			var criteria = new Criteria();
 			criteria.Add(new Criterion(
-				new Path(MEDICAL_RECORD.sipAmbulanceCard,
+				new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard,
 				AMBULANCE_CARD.sipPatient),
 				new BaseObjectOperand(
 				CdaMseReferralSectionProc.CdaMseReferral.CardNote.AmbulanceCard.Patient)));
@@ -252,7 +252,7 @@ namespace AKUZ.Client
 				{
 					Sign = "&",
 					Operand1 = new Path(
-						MEDICAL_RECORD.sipAmbulanceCard,
+						AMBULANCE_CARD_RECORD.sipAmbulanceCard,
 						AMBULANCE_CARD.sipCardLpu,
 						LPU_MAIN.silLpuSettings,
 						LPU_SETTINGS.sichPreferences),
@@ -262,7 +262,7 @@ namespace AKUZ.Client
 				true));
 			or.Add(new Criterion(
 							new Path(
-				MEDICAL_RECORD.sipAmbulanceCard,
+				AMBULANCE_CARD_RECORD.sipAmbulanceCard,
 							AMBULANCE_CARD.sipCardLpu,
 							LPU_MAIN.siaLpuID
 			),
@@ -783,7 +783,7 @@ namespace AKUZ.Client
 			var cr = new Criteria();
 			cr.Add(new Criterion(
 				new Path(
-				MEDICAL_RECORD.sipAmbulanceCard,
+				AMBULANCE_CARD_RECORD.sipAmbulanceCard,
 					AMBULANCE_CARD.sipPatient),
 				new BaseObjectOperand(
 				CdaMseReferralSectionProc.CdaMseReferral.CardNote.AmbulanceCard.Patient)));
@@ -794,7 +794,7 @@ namespace AKUZ.Client
 				{
 					Sign = "&",
 					Operand1 = new Path(
-						MEDICAL_RECORD.sipAmbulanceCard,
+						AMBULANCE_CARD_RECORD.sipAmbulanceCard,
 						AMBULANCE_CARD.sipCardLpu,
 						LPU_MAIN.silLpuSettings,
 						LPU_SETTINGS.sichPreferences),
@@ -804,7 +804,7 @@ namespace AKUZ.Client
 				true));
 			or.Add(new Criterion(
 							new Path(
-				MEDICAL_RECORD.sipAmbulanceCard,
+				AMBULANCE_CARD_RECORD.sipAmbulanceCard,
 							AMBULANCE_CARD.sipCardLpu,
 							LPU_MAIN.siaLpuID
 			),

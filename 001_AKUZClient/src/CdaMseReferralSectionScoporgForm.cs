@@ -291,7 +291,7 @@ namespace AKUZ.Client
           }
 
          ((CDA_MSE_REFERRAL_SCOPORG_PURPOSE)CdaMseReferralSectionScoporg.CdaMseReferralScoporgPurposes.AddNewChild()).Purpose =
-              (EHR_RUS_3UC5BB3Q1B)GetEhrItemForCodeProcess.Run("AKUZ.CDA_MSE_REFERRAL_SCOPORG_PURPOSE", "Purpose", 10);
+              (EHR_RUS_3UC5BB3Q1B)GetEhrProcess.GetEhr("AKUZ.CDA_MSE_REFERRAL_SCOPORG_PURPOSE", "Purpose", 10);
         }
         else if (purpose.IdEHR.Value == 6)
         {
@@ -305,7 +305,7 @@ namespace AKUZ.Client
             }
           }
           ((CDA_MSE_REFERRAL_SCOPORG_PURPOSE)CdaMseReferralSectionScoporg.CdaMseReferralScoporgPurposes.AddNewChild()).Purpose =
-            (EHR_RUS_3UC5BB3Q1B)GetEhrItemForCodeProcess.Run("AKUZ.CDA_MSE_REFERRAL_SCOPORG_PURPOSE", "Purpose", 11);
+            (EHR_RUS_3UC5BB3Q1B)GetEhrProcess.GetEhr("AKUZ.CDA_MSE_REFERRAL_SCOPORG_PURPOSE", "Purpose", 11);
         }
 
 

@@ -62,9 +62,9 @@ namespace AKUZ.Client
                                           {
                                               Sign = "&",
                                               Operand1 = new Path(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.sichEvaluationType),
-                                              Operand2 = new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType1, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType")
+                                              Operand2 = new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._EvaluationType._1, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType")
                                           },
-                                          new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType1, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType"))
+                                          new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._EvaluationType._1, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType"))
             };
             var qr = q.Run();
             // Sorting happens on the client after Run, by the same name path the query returns, so
@@ -95,9 +95,9 @@ namespace AKUZ.Client
                 {
                     Sign = "&",
                     Operand1 = new Path(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.sichEvaluationType),
-                    Operand2 = new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType2, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType")
+                    Operand2 = new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._EvaluationType._2, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType")
                 },
-                                          new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType2, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType"))
+                                          new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._EvaluationType._2, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType"))
             };
             qr = q.Run();
             qr.Sort(new LexemList(new Path(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.sipEhrRusLn9t6ke2bi, EHR_RUS_LN9T6KE2BI.siaNameEHR)));
@@ -120,9 +120,9 @@ namespace AKUZ.Client
                 {
                     Sign = "&",
                     Operand1 = new Path(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.sichEvaluationType),
-                    Operand2 = new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType4, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType")
+                    Operand2 = new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._EvaluationType._4, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType")
                 },
-                                          new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType4, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType"))
+                                          new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._EvaluationType._4, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType"))
             };
             qr = q.Run();
             qr.Sort(new LexemList(new Path(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.sipEhrRusLn9t6ke2bi, EHR_RUS_LN9T6KE2BI.siaNameEHR)));

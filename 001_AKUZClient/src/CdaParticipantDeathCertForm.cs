@@ -32,7 +32,7 @@ namespace AKUZ.Client
             FullADDRDbcFullTextSearchComboBox.SetDataPath(AKUZ.Entities.CDA_PARTICIPANT_DEATH_CERT.sipKLADRAddr);
             // The search matches on the computed address text rather than on separate address
             // fields.
-            FullADDRDbcFullTextSearchComboBox.SearchColumnPath = new Path(AKUZ.Entities.PATIENT_ADDRESS.siaCalcAddress);
+            FullADDRDbcFullTextSearchComboBox.SearchColumnPath = new Path(AKUZ.Entities.PATIENT_ADDRESS.siaAddress);
             Connect(FullADDRDbcFullTextSearchComboBox);
         }
 

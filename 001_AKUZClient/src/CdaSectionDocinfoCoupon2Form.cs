@@ -107,7 +107,7 @@ namespace AKUZ.Client
             Connect(PostalCodeDbcTextBox);
             FiasAddrFullTextSearchComboBox.SetDataPath(CDA_SECTION_DOCINFO_COUPON2.sipKLADRAddr);
             // Typed text is matched against the calculated address of PATIENT_ADDRESS.
-            FiasAddrFullTextSearchComboBox.SearchColumnPath = new Path(PATIENT_ADDRESS.siaCalcAddress);
+            FiasAddrFullTextSearchComboBox.SearchColumnPath = new Path(PATIENT_ADDRESS.siaAddress);
             Connect(FiasAddrFullTextSearchComboBox);
             SurnameDbcTextBox.SetDataPath(CDA_SECTION_DOCINFO_COUPON2.siaSurname);
             Connect(SurnameDbcTextBox);
@@ -202,7 +202,7 @@ namespace AKUZ.Client
                         );
                     // The calculated address is fetched as well, because the combo box searches
                     // and displays by it.
-                    patientAddress.FetchAttributes.Add(PATIENT_ADDRESS.siaCalcAddress);
+                    patientAddress.FetchAttributes.Add(PATIENT_ADDRESS.siaAddress);
                     patientAddress.Fetch();
                     
                     UpdateAddressLinkLabel.Text = CdaSectionDocinfoCoupon2.KLADRAddr != null ? "Изменить" : "Создать";

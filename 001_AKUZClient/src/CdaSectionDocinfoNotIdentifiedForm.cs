@@ -53,7 +53,7 @@ namespace AKUZ.Client
             FullADDRDbcFullTextSearchComboBox.SetDataPath(AKUZ.Entities.CDA_SECTION_DOCINFO_NOT_IDENTIFIED.sipPatientAddress);
             // The full-text search runs on the computed address text, not on the linked object's
             // fields.
-            FullADDRDbcFullTextSearchComboBox.SearchColumnPath = new Path(AKUZ.Entities.PATIENT_ADDRESS.siaCalcAddress);
+            FullADDRDbcFullTextSearchComboBox.SearchColumnPath = new Path(AKUZ.Entities.PATIENT_ADDRESS.siaAddress);
             base.Connect(this.FullADDRDbcFullTextSearchComboBox);
             StepenjTyazhestSostoPaciVCLibLinkBox.SetDataPath(AKUZ.Entities.CDA_SECTION_DOCINFO_NOT_IDENTIFIED.sipStepenjTyazhestSostoPaci);
             base.Connect(this.StepenjTyazhestSostoPaciVCLibLinkBox);

@@ -81,11 +81,11 @@ namespace AKUZ.Client
             AddressLivingTextSearchComboBox.SetDataPath(ENTITIES.CDA_SECTION_PREGNANCY_CHILDBIRTH.sipAddressLiving);
             // Both address combos search on the computed address text of PATIENT_ADDRESS rather
             // than on the bound path.
-            AddressLivingTextSearchComboBox.SearchColumnPath = new Path(ENTITIES.PATIENT_ADDRESS.siaCalcAddress);
+            AddressLivingTextSearchComboBox.SearchColumnPath = new Path(ENTITIES.PATIENT_ADDRESS.siaAddress);
             this.Connect(AddressLivingTextSearchComboBox);
 
             AddressRegistryTextSearchComboBox.SetDataPath(ENTITIES.CDA_SECTION_PREGNANCY_CHILDBIRTH.sipAddressRegistry);
-            AddressRegistryTextSearchComboBox.SearchColumnPath = new Path(ENTITIES.PATIENT_ADDRESS.siaCalcAddress);
+            AddressRegistryTextSearchComboBox.SearchColumnPath = new Path(ENTITIES.PATIENT_ADDRESS.siaAddress);
             this.Connect(AddressRegistryTextSearchComboBox);
         }
 

@@ -128,11 +128,11 @@ namespace AKUZ.Client
             Connect(AgeGroupDbcTextBox);
 
             BeginDbcDateBox.SetDataPath(new Path(SUMMARY.silRevision, REVISION.siaBeginDate));
-            BeginDbcDateBox.ReadOnly = true;
+            BeginDbcDateBox.ForceReadOnly = true;
             Connect(BeginDbcDateBox);
 
             EndDbcDateBox.SetDataPath(new Path(SUMMARY.silRevision, REVISION.siaEndDate));
-            EndDbcDateBox.ReadOnly = true;
+            EndDbcDateBox.ForceReadOnly = true;
             Connect(EndDbcDateBox);
 
             MkbCodesVcLibListView.SetDataPath(CLINREC_SUMMARY.sicClinrecSummaryMkbLinks);

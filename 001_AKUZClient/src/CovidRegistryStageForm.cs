@@ -990,7 +990,7 @@ namespace AKUZ.Client
                     // is expected to carry a date.
                     CovidRegistryDaily.exam_date.Value = Itm.ExaminationDate.Value;
                     if(!Itm.Status.IsNull)
-                        CovidRegistryDaily.disease_severity = (EHR.Entities.EHR_RUS_C42010)EHR.Entities.GetEhrItemForCodeProcess.Run("AKUZ.COVID_REGISTRY_STAGE_DAILY", "disease_severity", Itm.Status.Value);
+                        CovidRegistryDaily.disease_severity = (EHR.Entities.EHR_RUS_C42010)EHR.Entities.GetEhrProcess.GetEhr("AKUZ.COVID_REGISTRY_STAGE_DAILY", "disease_severity", Itm.Status.Value);
                     if(!Itm.Saturation.IsNull)
                         CovidRegistryDaily.saturation_level.Value = Itm.Saturation.Value;
                 }

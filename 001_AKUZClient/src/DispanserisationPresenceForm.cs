@@ -217,7 +217,7 @@ namespace AKUZ.Client
                 // they are.
                 foreach (var pn in Dispanserisationpresence.DispanserisationInit.AmbulanceCard.Patient.PhoneNumbers)
                 {
-                    if (pn.PhoneType.Value == PHONE_NUMBER.PhoneTypeEnumHolder.CommonEmailAddress)
+                    if (pn.PhoneType.Value == PHONE_NUMBER._PhoneType._4)
                     {
                         Dispanserisationpresence.WaitingList.Email.Value = pn.Number.Value;
                     }

@@ -175,7 +175,7 @@ namespace AKUZ.Client
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.Resources.ComponentResourceManager resources = new System.Resources.ComponentResourceManager(typeof(DivisionLinkStructureBedForm));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DivisionLinkStructureBedForm));
 			this.label17 = new System.Windows.Forms.Label();
 			this.StructureBedLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.DivisionLinkBox = new PriteTra.UI.VCLibLinkBox();

@@ -621,7 +621,7 @@ namespace AKUZ.Client
 			AKUZ.Entities.AMBULANCE_EVENT result = process.Run()[process] as AKUZ.Entities.AMBULANCE_EVENT;
 			if (result != null)
 			{
-				Medical_Examination.AmbulanceEvent.MergeFrom(result, MergeOverwriteMode.CurrentToNew);
+				Medical_Examination.AmbulanceEvent.MergeFrom(result, MergeOverwriteMode.Overwrite);
 				SetDirty();
 				RefreshData();
 			}
@@ -682,7 +682,7 @@ namespace AKUZ.Client
 						new PriteTra.Expression.Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent)) as BaseObject;
 			if (bo != null)
 			{
-				Medical_Examination.AmbulanceEvent.MergeFrom(bo, MergeOverwriteMode.CurrentToNew);
+				Medical_Examination.AmbulanceEvent.MergeFrom(bo, MergeOverwriteMode.Overwrite);
 				RefreshData();
 			}
 		}
@@ -703,7 +703,7 @@ namespace AKUZ.Client
 				// cancelling or closing without edits does not mark the form dirty.
 				if (bo != null && bo.IsModified(true))
 				{
-					Medical_Examination.DoctorVisit.MergeFrom(bo, MergeOverwriteMode.CurrentToNew);
+					Medical_Examination.DoctorVisit.MergeFrom(bo, MergeOverwriteMode.Overwrite);
 					RefreshData();
 					SetDirty();
 				}

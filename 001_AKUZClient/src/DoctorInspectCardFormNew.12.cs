@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using System.Windows.Forms;
 using PriteTra.Expression;
+using Path = PriteTra.Expression.Path;
 using VVD.Expressions;
 using VCLib;
 using VCLib.Expressions;
@@ -103,7 +104,7 @@ namespace AKUZ.Client
                         }
 
                         //!!!!осторожно обновляем кэши
-                        route.MergeFrom(oldRoute, MergeOverwriteMode.MergeWithOverwrite, null);
+                        route.MergeFrom(oldRoute, MergeOverwriteMode.Overwrite, null);
                         return true;
                     }
                 }

@@ -387,7 +387,7 @@ namespace AKUZ.Client
                 var eventLocal = process.Run()[process] as AKUZ.Entities.EMERGENCY_EVENT;
                 if (eventLocal != null)
                 {
-                    ((PriteTra.Common.BaseObject)Medical_Examination.AmbulanceEvent).MergeFrom(eventLocal, PriteTra.Common.MergeOverwriteMode.OverwriteNulls);
+                    ((PriteTra.Common.BaseObject)Medical_Examination.AmbulanceEvent).MergeFrom(eventLocal, PriteTra.Common.MergeOverwriteMode.KeepExisting);
                     SetDirty();
                     RefreshData();
                 }
@@ -467,7 +467,7 @@ namespace AKUZ.Client
                 var hospEvent = PriteTra.Processes.UI.OpenFormProcess.Run(evnt, true, "showAllEnent", this, new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent)) as AKUZ.Entities.MOTHERHOOD_EVENT;
                 if (hospEvent != null)
                 {
-                    ((PriteTra.Common.BaseObject)Medical_Examination.AmbulanceEvent).MergeFrom(hospEvent, PriteTra.Common.MergeOverwriteMode.OverwriteNulls);
+                    ((PriteTra.Common.BaseObject)Medical_Examination.AmbulanceEvent).MergeFrom(hospEvent, PriteTra.Common.MergeOverwriteMode.KeepExisting);
                     SetDirty();
                     RefreshData();
                 }
@@ -718,7 +718,7 @@ namespace AKUZ.Client
             if (PriteTra.Processes.UI.OpenFormProcess.Run(patient.Patient, true, "obstetric", this, new PriteTra.Expression.Path(new PriteTra.Expression.ILexem[] { AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
                 AKUZ.Entities.EVENT_BASE.sipAmbulanceCard, AKUZ.Entities.AMBULANCE_CARD.sipPatient }), false) is AKUZ.Entities.PATIENT)
             {
-                Medical_Examination.AmbulanceEvent.AmbulanceCard.MergeFrom(patient, PriteTra.Common.MergeOverwriteMode.OverwriteNulls);
+                Medical_Examination.AmbulanceEvent.AmbulanceCard.MergeFrom(patient, PriteTra.Common.MergeOverwriteMode.KeepExisting);
                 // The self-assignments re-set the properties to the same objects after the merge.
                 Medical_Examination.AmbulanceEvent = Medical_Examination.AmbulanceEvent;
                 Medical_Examination.AmbulanceEvent.AmbulanceCard.Patient = Medical_Examination.AmbulanceEvent.AmbulanceCard.Patient;

@@ -113,7 +113,7 @@ namespace AKUZ.Client
                         {
                             // The evaluated copy is merged back, then the form is marked dirty and
                             // refreshed.
-                            Medical_Examination.MergeFrom(med, MergeOverwriteMode.DoesntContainsChildAttributes, null);
+                            Medical_Examination.MergeFrom(med, MergeOverwriteMode.Overwrite, null);
                             SetDirty();
                             RefreshData();
                         }

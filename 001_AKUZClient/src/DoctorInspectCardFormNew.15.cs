@@ -103,7 +103,7 @@ namespace AKUZ.Client
                                 // mouse position within the visit panel.
                                 if (parameters[2] == "Inspection")
                                 {
-                                    VcurrentVisitGuid = new Guid(parameters[1]);
+                                    Dv = new Guid(parameters[1]);
                                     Point p = new Point(e.ClientMousePosition.X, e.ClientMousePosition.Y);
                                     tabmenu.Show(currentVisitPanel, p);
                                 }
@@ -112,24 +112,24 @@ namespace AKUZ.Client
                                 AddService_onclick(null, null);
                                 break;
                             case "Print":
-                                VcurrentVisitGuid = new Guid(parameters[1]);
+                                Dv = new Guid(parameters[1]);
                                 Print(wb_main);
                                 break;
                             case "PrintEvent":
                                 Print(EventReport);
                                 break;
                             case "Edit":
-                                VcurrentVisitGuid = new Guid(parameters[1]);
+                                Dv = new Guid(parameters[1]);
                                 EditVisit(null, null);
                                 break;
                             case "EditVisit":
-                                VcurrentVisitGuid = new Guid(parameters[1]);
+                                Dv = new Guid(parameters[1]);
                                 string VcommandWithParam = "Visit";
                                 EditVisit(VcommandWithParam, null);
                                 break;
                             case "EditVisitWithEntry":
-                                VcurrentVisitGuid = new Guid(parameters[1]);
-                                var ambulanceEntry = (EmergencyAmbulance)Medical_Examination.Apartment["AKUZ.ENTRY_AMBULANCE", VcurrentVisitGuid];
+                                Dv = new Guid(parameters[1]);
+                                var ambulanceEntry = (EmergencyAmbulance)Medical_Examination.Apartment["AKUZ.ENTRY_AMBULANCE", Dv];
                                 string searchedString = "EditVisitWithEntry";
 
                                 EditVisit(searchedString, ambulanceEntry);
@@ -138,11 +138,11 @@ namespace AKUZ.Client
                                 // The examination must save successfully before an entry is
                                 // deleted; a failed save leaves everything as it was.
                                 if (!SaveExamination()) break;
-                                VcurrentVisitGuid = new Guid(parameters[1]);
+                                Dv = new Guid(parameters[1]);
                                 var entryAmb =
                                     (EmergencyAmbulance)
                                         Medical_Examination.Apartment["AKUZ.ENTRY_AMBULANCE",
-                                            VcurrentVisitGuid];
+                                            Dv];
                                 RegistrationEntryProcess.DeleteEntryProcess(entryAmb, true, 7).Run();
                                 // If the deleted entry is the card's current one, the reference is
                                 // cleared so it is not used afterwards.
@@ -190,11 +190,11 @@ namespace AKUZ.Client
                                 // visit; either failing ends the command.
                                 if (!IsVisited())
                                     break;
-                                VcurrentVisitGuid = new Guid(parameters[1]);
+                                Dv = new Guid(parameters[1]);
                                 VACCINATION_EVENT_LINK vaccinationEventLink =
                                     (VACCINATION_EVENT_LINK)
                                         Medical_Examination.Apartment["AKUZ.VACCINATION_EVENT_LINK",
-                                            VcurrentVisitGuid];
+                                            Dv];
                                 vaccinationEventLink.FetchAttributes = new PathsCollection();
                                 vaccinationEventLink.FetchAttributes.Add(new Path(VACCINATION_EVENT_LINK.sipcRouteToVaccination));
                                 vaccinationEventLink.FetchAttributes.Add(new Path(VACCINATION_EVENT_LINK.sicVaccinationEventLinkVaccines, VACCINATION_EVENT_LINK_VACCINE.sipVaccineLibrary));
@@ -249,7 +249,7 @@ namespace AKUZ.Client
                                 RefreshVisitsTab(Medical_Examination);
                                 break;
                             case "VaccineRecordAdd":
-                                VcurrentVisitGuid = new Guid(parameters[1]);
+                                Dv = new Guid(parameters[1]);
                                 VaccinatedRegistry_onclick(null, null);
                                 break;
                             case "TelemedCallStart":
@@ -470,11 +470,11 @@ namespace AKUZ.Client
                                 // the old one is dropped.
                                 if (isChanged && savedObj != null)
                                 {
-                                    baseObject.MergeFrom(savedObj, MergeOverwriteMode.Always);
+                                    baseObject.MergeFrom(savedObj, MergeOverwriteMode.Overwrite);
                                     entry = (EmergencyAmbulance)baseObject.GetAttribute(PRESCRIPTION_RECORD.sipEntryAmbulance);
                                     if (entry != null && savedEntry != null)
                                     {
-                                        entry.MergeFrom(savedEntry, MergeOverwriteMode.Always);
+                                        entry.MergeFrom(savedEntry, MergeOverwriteMode.Overwrite);
                                     }
                                 }
                                 else if (savedEntry != null)
@@ -1116,7 +1116,7 @@ namespace AKUZ.Client
                                                 }
                                                 else if (baseObject is MEDICAL_EXAMINATION)
                                                 {
-                                                    VcurrentVisitGuid = new Guid(parametersOfBaseObject[0]);
+                                                    Dv = new Guid(parametersOfBaseObject[0]);
                                                     DeleteVisit_onclick(sender, e);
                                                 }
                                                 else if (baseObject is FIRST_SURVEY_OF_PREGNANT)

@@ -22,6 +22,7 @@ using PriteTra.Utils;
 using PriteTra.WinForms;
 using PriteTra.WinForms.Controls;
 using GraphicObjects;
+using ROOM = AKUZ.Entities.ROOM;
 
 namespace AKUZ.Client
 {
@@ -51,17 +52,17 @@ namespace AKUZ.Client
       // Each referral path first narrows the relationship link to ROUTE_TO_DOCTOR_INSPECTION with
       // StepAs. Links of any other type yield nothing past that step. The relationship and its
       // type, added below, are loaded for every link.
-      paths.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_TO_DOCTOR_INSPECTION.type), MEDICAL_RECORD.sipPost, PriteTra.Common.BaseObject.SSDisplayName));
-      paths.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_TO_DOCTOR_INSPECTION.type), PRESCRIPTION_RECORD.siaRefferalComment));
-      paths.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_TO_DOCTOR_INSPECTION.type), PRESCRIPTION_RECORD.siaMkb));
-      paths.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_TO_DOCTOR_INSPECTION.type), PRESCRIPTION_RECORD.siaDiagnosis));
-      paths.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_TO_DOCTOR_INSPECTION.type), ROUTE_RECORD.sicRouteRecordFiles));
+      paths.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), MEDICAL_RECORD.sipPost, PriteTra.Common.BaseObject.SSDisplayName));
+      paths.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), PRESCRIPTION_RECORD.siaRefferalComment));
+      paths.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), PRESCRIPTION_RECORD.siaMkb));
+      paths.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), PRESCRIPTION_RECORD.siaDiagnosis));
+      paths.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), ROUTE_RECORD.sicRouteRecordFiles));
       paths.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord));
       paths.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType));
 
       // These paths go from the examination to its ambulance event. The event's dates, visits,
       // inspections and purpose are loaded together with the examination.
-      paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT.type), EMERGENCY_EVENT.sipMedicalcardRegistration));
+      paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration));
       paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaCloseDate));
       paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaEventDate));
       paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicDoctorVisits));
@@ -71,8 +72,8 @@ namespace AKUZ.Client
 
       // An entry's resource can be a post or a room, so both casts are requested. The speciality
       // is read from RESOURCE and applies to either kind.
-      paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicEntryAmbulances, ENTRY_BASE.sipResource, new StepAs(POST.type), POST.sipWorker, WORKER.siaFIO));
-      paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicEntryAmbulances, ENTRY_BASE.sipResource, new StepAs(ROOM.type), ROOM.siaName));
+      paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicEntryAmbulances, ENTRY_BASE.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFIO));
+      paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicEntryAmbulances, ENTRY_BASE.sipResource, new StepAs(ROOM._Entity), ROOM.siaName));
       paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicEntryAmbulances, ENTRY_BASE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaName));
       paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicEntryAmbulances, ENTRY_AMBULANCE.sipAmbulanceRecord, MEDICAL_RECORD.sipPost));
       paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicEntryAmbulances, ENTRY_AMBULANCE.sipMedicalExamination));
@@ -86,8 +87,8 @@ namespace AKUZ.Client
 
       // Only referral records among the event's records get their relationships loaded, through
       // the StepAs cast. The users are loaded for every record.
-      paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DOCTOR_INSPECTION.type), MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink));
-      paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DOCTOR_INSPECTION.type), MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType));
+      paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink));
+      paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType));
       paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, MEDICAL_RECORD.sipUsers));
       paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu));
       paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday));
@@ -102,12 +103,12 @@ namespace AKUZ.Client
       paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.silOnkRegistry, ONK_REGISTRY.siaDateEnd)); //#218549
 
       // These paths load the movement cards linked to this event, cast to the link type.
-      paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceEventMovementCardLinks, new StepAs(ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK.type), ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK.sipOnkMovementCard));
+      paths.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceEventMovementCardLinks, new StepAs(ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK._Entity), ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK.sipOnkMovementCard));
       // These paths load the visit's location and outcome MKB code. The inspection results load
       // only when the visit is a DOCTOR_INSPECTION.
       paths.Add(new Path(MEDICAL_EXAMINATION.sipDoctorVisit, VISIT.sichVisitLocation));
       paths.Add(new Path(MEDICAL_EXAMINATION.sipDoctorVisit, VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.siaMKBCode));
-      paths.Add(new Path(MEDICAL_EXAMINATION.sipDoctorVisit, new StepAs(DOCTOR_INSPECTION.type), DOCTOR_INSPECTION.sicDoctorInspectionRes));
+      paths.Add(new Path(MEDICAL_EXAMINATION.sipDoctorVisit, new StepAs(DOCTOR_INSPECTION._Entity), DOCTOR_INSPECTION.sicDoctorInspectionRes));
       // These paths start at MEDICAL_EXAMINATION_MAIN and load fields from each of its examination
       // results. They only resolve when the data object is a main examination.
       paths.Add(new Path(MEDICAL_EXAMINATION_MAIN.sicMedicalExaminationRes, MEDICAL_EXAMINATION.siaExaminationDate));

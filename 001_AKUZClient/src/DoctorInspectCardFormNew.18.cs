@@ -37,7 +37,7 @@ namespace AKUZ.Client
 						{
 							// A missing destination list is created before saving. Later code adds
 							// destinations through ListOfDestination and would fail on null.
-							LIST_OF_DESTINATION list = (LIST_OF_DESTINATION)examination.Apartment.GetInstance(LIST_OF_DESTINATION.EntityName, true);
+							LIST_OF_DESTINATION list = (LIST_OF_DESTINATION)examination.Apartment.GetInstance(LIST_OF_DESTINATION._Entity, true);
 							list.AmbulanceEvent = examination.AmbulanceEvent;
 							examination.AmbulanceEvent.ListOfDestination = list;
 						}
@@ -69,7 +69,7 @@ namespace AKUZ.Client
 								// and the question step is skipped.
 								if (examinationClone.TreatmentDisease == null) {
 									StandardListFormParameters lfp1 = new StandardListFormParameters();
-									lfp1.Entity = TREATMENT_DISEASE_TEMPLATE.EntityName;
+									lfp1.Entity = TREATMENT_DISEASE_TEMPLATE._Entity;
 									lfp1.ShowFilterBar = true;
 									lfp1.SwitchOffPreview = true;
 									lfp1.SaveListState = false;
@@ -100,7 +100,7 @@ namespace AKUZ.Client
 									Criteria hiddenFilterLexem = new Criteria();
 									CriterionChildExists cce = new CriterionChildExists();
 									cce.Path = new Path(TREATMENT_DISEASE_TEMPLATE.sicTreatmentDiseaseTemplateLinkMkbs);
-									cce.EntityName = TREATMENT_DISEASE_TEMPLATE_LINK_MKB.EntityName;
+									cce.EntityName = TREATMENT_DISEASE_TEMPLATE_LINK_MKB._Entity;
 									Criteria cce_condition = new Criteria();
 									// A template matches when its MKB range covers the
 									// examination's code: the start is at or below the code, and
@@ -125,10 +125,10 @@ namespace AKUZ.Client
 										// work as the new TREATMENT_DISEASE.
 										treatmentDiseaseForm.TreatmentDiseaseTemplate = selectedTreatment.GetTheSame(fetchAttributes, treatmentDiseaseForm.Apartment);
 										QueryValue qv = new QueryValue();
-										Query query = new Query(PHARM.Entities.PARAMETRS.EntityName);
+										Query query = new Query(PHARM.Entities.PARAMETRS._Entity);
 										Criteria newC = new Criteria();
 										CriterionExists parametrExists = new CriterionExists();
-										parametrExists.EntityName = MEDICAL_FACTORS_PARAMETRS_LINK_OBJECT_LINK.EntityName;
+										parametrExists.EntityName = MEDICAL_FACTORS_PARAMETRS_LINK_OBJECT_LINK._Entity;
 										Criteria parametrCondition = new Criteria();
 										// OwnerQueryLevel = 1 points at the outer PARAMETRS row,
 										// so this is a correlated subquery. A parameter is kept

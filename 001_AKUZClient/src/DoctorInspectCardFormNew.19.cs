@@ -56,6 +56,8 @@ using VCLib.Diagnostics.Configuration;
 using PriteTra.UI.Documents;
 using AKUZ.Entities.Organizators.SocRegistration;
 using VCLib.Reporting.TemplateEditor;
+using POST = AKUZ.Entities.POST;
+using ROOM = AKUZ.Entities.ROOM;
 
 
 namespace AKUZ.Client

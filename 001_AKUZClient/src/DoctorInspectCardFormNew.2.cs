@@ -253,7 +253,7 @@ namespace AKUZ.Client
 						{
 							// ClearPrevious replaces the selected examination's data with the
 							// clone's, so whatever the dialog added becomes part of the card.
-							med_exam.MergeFrom(newMed_exam, MergeOverwriteMode.ClearPrevious);
+							med_exam.MergeFrom(newMed_exam, MergeOverwriteMode.Overwrite);
 							// If the merge changed nothing, more data is requested instead of
 							// marking the form dirty.
 							if (med_exam.IsModified())
@@ -412,7 +412,7 @@ namespace AKUZ.Client
 
 								// The clone, with its route and links, is merged back only after
 								// the entry succeeds; the form is then refreshed and marked dirty.
-								med_exam.MergeFrom(newMed_Exam, MergeOverwriteMode.ClearPrevious);
+								med_exam.MergeFrom(newMed_Exam, MergeOverwriteMode.Overwrite);
 								RefreshVisitsTab(Medical_Examination);
 								SetDirty();
 							}
@@ -429,7 +429,7 @@ namespace AKUZ.Client
 
 								createOnkMovementCardFromRoute(newRoute);
 
-								med_exam.MergeFrom(newMed_Exam, MergeOverwriteMode.ClearPrevious);
+								med_exam.MergeFrom(newMed_Exam, MergeOverwriteMode.Overwrite);
 
 								RefreshVisitsTab(Medical_Examination);
 

@@ -46,7 +46,6 @@ using AKUZ.Processes.UI;
 using VCLib.Client.CachingSystem;
 using ASAP_EX;
 using RalsaDex.Client.Print;
-using static AKUZ.Client.CorriganViewForm;
 using VCLib.Expressions;
 
 namespace AKUZ.Client {

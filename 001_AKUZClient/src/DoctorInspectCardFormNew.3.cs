@@ -169,7 +169,7 @@ namespace AKUZ.Client
 												// The template is kept on the service, and its codes
 												// select the parameter services whose costs are
 												// summed.
-												List<string> codes = ANALYSIS_TEMPLATE.GetCodes(DataObject.Deserialize(rtd.TemplateContext.Value, DataObject.XmlVersion.V1), "icms", true);
+												List<string> codes = ANALYSIS_TEMPLATE.GetCodes(VCLib.SDProcessing.DataObject.Deserialize(rtd.TemplateContext.Value, VCLib.SDProcessing.DataObject.XmlVersion.V1), "icms", true);
 												MedicalServiceSelectorForm.CreateEventServices(res, res, codes);
 
 												foreach (EVENT_SERVICE_PARAMETER esp in res.EventServiceParameters)
@@ -193,7 +193,7 @@ namespace AKUZ.Client
 									}
 								}
 
-								((AMBULANCE_CARD_RECORD)Medical_Examination).AmbulanceEvent.MergeFrom(routs.AmbulanceEvent, MergeOverwriteMode.UseNotNull, null);
+								((AMBULANCE_CARD_RECORD)Medical_Examination).AmbulanceEvent.MergeFrom(routs.AmbulanceEvent, MergeOverwriteMode.Overwrite, null);
 
 								// The form is marked dirty once, when at least one route link
 								// changed; the loop stops at the first such link.
@@ -277,7 +277,7 @@ namespace AKUZ.Client
 							if (hrf != null)
 							{
 								// Only non-null values from the clone overwrite the visit.
-								med_exam.MergeFrom(med_exam_clone, MergeOverwriteMode.UseNotNull, null);
+								med_exam.MergeFrom(med_exam_clone, MergeOverwriteMode.Overwrite, null);
 
 								SetDirty();
 
@@ -335,7 +335,7 @@ namespace AKUZ.Client
 						hrf = OpenFormProcess.Run(hrf, true, DoctorFormContext, this, null) as HOSPITALIZATION_REFERRAL;
 						if (hrf != null)
 						{
-							med_exam.MergeFrom(med_exam_clone, MergeOverwriteMode.UseNotNull, null);
+							med_exam.MergeFrom(med_exam_clone, MergeOverwriteMode.Overwrite, null);
 							SetDirty();
 
 							this.RefreshVisitsTab(Medical_Examination);
@@ -459,7 +459,7 @@ namespace AKUZ.Client
 
 								if (hrf != null)
 								{
-									selected_exam.MergeFrom(med_exam_clone, MergeOverwriteMode.UseNotNull, null);
+									selected_exam.MergeFrom(med_exam_clone, MergeOverwriteMode.Overwrite, null);
 									SetDirty();
 									RefreshVisitsTab(Medical_Examination);
 								}
@@ -535,7 +535,7 @@ namespace AKUZ.Client
 						ref_doc = ref_doc_process.Run()["UIProcessParameters.DefaultResult"] as REFERRAL;
 						if (ref_doc != null)
 						{
-							med_exam.MergeFrom(med_exam_clone, MergeOverwriteMode.UseNotNull, null);
+							med_exam.MergeFrom(med_exam_clone, MergeOverwriteMode.Overwrite, null);
 							SetDirty();
 							RefreshVisitsTab(Medical_Examination);
 						}

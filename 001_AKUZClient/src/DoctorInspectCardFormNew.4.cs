@@ -38,6 +38,7 @@ namespace AKUZ.Client
     using AKUZ.Entities.CDA;
     using PriteTra.Utils;
     using Process = VCLib.Common.Process;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     /// <summary>
     /// Форма осмотра

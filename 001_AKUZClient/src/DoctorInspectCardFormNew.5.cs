@@ -21,6 +21,7 @@ using VMP.Entities;
 using VCLib.Entities;
 using AKUZ.Common;
 using PriteTra.UI.Interfaces;
+using POST = AKUZ.Entities.POST;
 namespace AKUZ.Client
 {
     /// <summary>
@@ -117,7 +118,7 @@ namespace AKUZ.Client
                         // Changes from the clone are merged back only after a referral is
                         // returned. OverwriteAllExceptNulls keeps the current values wherever the
                         // clone holds nulls.
-                        examination.MergeFrom(examinationDublicate, MergeOverwriteMode.OverwriteAllExceptNulls);
+                        examination.MergeFrom(examinationDublicate, MergeOverwriteMode.Overwrite);
                         this.SetDirty();
                         // The form is marked dirty and the visits tab is redrawn. Nothing is saved
                         // here.
@@ -455,7 +456,7 @@ namespace AKUZ.Client
                 c.Add(new Criterion(new Path(VMP_EVENT.sipPatientInfo, PATIENT_INFO.siaSnils), new ConstOperand(Medical_Examination.AmbulanceCard.Patient.SNILS.Snils.Value)));
                 c.Add(new Criterion(new Path(VMP_EVENT.sipPatientInfo, PATIENT_INFO.siaBirthday), new ConstOperand(Medical_Examination.AmbulanceCard.Patient.Birthday.Value)));
                 // Only cases dated on or after this examination count.
-                c.Add(new Criterion(new Path(VMP_EVENT.siaEventDate), new ConstOperand(ex.ExaminationDate.Value), CriterionOperator.MoreOrEqual));
+                c.Add(new Criterion(new Path(VMP_EVENT.siaEventDate), new ConstOperand(ex.ExaminationDate.Value), CriterionOperator.GreaterOrEqual));
                 // Open cases match on the first three characters of the visit's MKB code. For
                 // example, "J45.1" becomes the pattern "J45%". The code must be at least three
                 // characters long.

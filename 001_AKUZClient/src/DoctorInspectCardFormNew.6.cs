@@ -17,6 +17,7 @@ using FIAS.Entities;
 using VCLib.Expressions;
 using VCLib.Expressions.Criteria;
 using PriteTra.Common.Fields;
+using Process = VCLib.Common.Process;
 
 namespace AKUZ.Client
 {
@@ -96,7 +97,7 @@ namespace AKUZ.Client
                 {
                     // A new survey record is created in the working copy's apartment, so the later
                     // merge can carry it across.
-                    firstSurveyOfPregnant = (FIRST_SURVEY_OF_PREGNANT)currentMedicalExanimationWorkingCopy.Apartment.GetInstance(FIRST_SURVEY_OF_PREGNANT.EntityName, true);
+                    firstSurveyOfPregnant = (FIRST_SURVEY_OF_PREGNANT)currentMedicalExanimationWorkingCopy.Apartment.GetInstance(FIRST_SURVEY_OF_PREGNANT._Entity, true);
 
                     // If the visit has an examination date, that date becomes PostingDate. It also
                     // becomes RecordDate if RecordDate is still empty. If the visit has no date,
@@ -166,7 +167,7 @@ namespace AKUZ.Client
                 this.Medical_Examination.FetchAttributes = new PathsCollection();
                 this.Medical_Examination.FetchAttributes.Add(new Path(new PriteTra.Expression.ILexem[]{ AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
                     AMBULANCE_EVENT.sicAmbulanceEventMovementCardLinks,
-                    new StepAs(ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK.EntityName),
+                    new StepAs(ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK._Entity),
                     ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK.sipOnkMovementCard }));
                 this.Medical_Examination.Fetch(false);
 
@@ -192,13 +193,13 @@ namespace AKUZ.Client
 				{
                     Not = true,
 					Path = new Path((PriteTra.Expression.Step)ONK_MOVEMENT_CARD.sicOnkMovementCardAmbulanceEventLinks),
-                    EntityName = ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK.EntityName,
+                    EntityName = ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK._Entity,
                     Condition = new Criterion(new Path(new PriteTra.Expression.ILexem[] { ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK.sipOnkMovementCard, ONK_MOVEMENT_CARD.siaOnkMovementCardID }),
                         existingMovementCards, CriterionOperator.NotIn)
 				});
 
                 StandardListFormParameters parameters = new StandardListFormParameters();
-                parameters.Entity = ONK_MOVEMENT_CARD.EntityName;
+                parameters.Entity = ONK_MOVEMENT_CARD._Entity;
                 parameters.MultiSelect = false;
                 parameters.ShowFilterBar = true;
                 parameters.HiddenFilterLexem = nestedCriteria;
@@ -219,7 +220,7 @@ namespace AKUZ.Client
                     // for.
                     var m = (MEDICAL_EXAMINATION)Medical_Examination.GetLastMedicalExamination().Clone();
 
-                    res = m.Apartment.Add<ONK_MOVEMENT_CARD>(res, PriteTra.Common.MergeOverwriteMode.OverwriteIfNull);
+                    res = m.Apartment.Add<ONK_MOVEMENT_CARD>(res, PriteTra.Common.MergeOverwriteMode.KeepExisting);
                     res.CurrentExamination = (AMBULANCE_CARD_RECORD)m;
                     // For doctors, a stage of 0 is raised to 1 before the card form opens.
                     if (OncologyClientModule.IsDoctor && res.DiseaseStage.Value == 0)
@@ -230,7 +231,7 @@ namespace AKUZ.Client
                         // Only the clone's ambulance event is merged back. The new link is then
                         // added to the live event, not to the clone.
                         this.Medical_Examination.AmbulanceEvent.MergeFrom(m.AmbulanceEvent);
-                        ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK link = (ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK)this.Medical_Examination.AmbulanceEvent.Apartment.GetInstance(ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK.EntityName, true);
+                        ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK link = (ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK)this.Medical_Examination.AmbulanceEvent.Apartment.GetInstance(ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK._Entity, true);
                         link.OnkMovementCard = res;
                         this.Medical_Examination.AmbulanceEvent.AmbulanceEventMovementCardLinks.Add(link);
 
@@ -251,7 +252,7 @@ namespace AKUZ.Client
             {
                 var m = (MEDICAL_EXAMINATION)Medical_Examination.Clone();
                 if (m.AmbulanceEvent.AmbulanceCard.Patient.OnkRegistry == null)
-                    m.AmbulanceEvent.AmbulanceCard.Patient.OnkRegistry = (ONK_REGISTRY)m.AmbulanceEvent.AmbulanceCard.Patient.Apartment.GetInstance(ONK_REGISTRY.EntityName, true);
+                    m.AmbulanceEvent.AmbulanceCard.Patient.OnkRegistry = (ONK_REGISTRY)m.AmbulanceEvent.AmbulanceCard.Patient.Apartment.GetInstance(ONK_REGISTRY._Entity, true);
                 ONK_MOVEMENT_CARD res = (ONK_MOVEMENT_CARD)m.AmbulanceEvent.AmbulanceCard.Patient.OnkRegistry.OnkMovementCards.AddNewChild();
 
                 res = OncologyClientModule.CreateOnkMovementCard(res, m.AmbulanceEvent);
@@ -264,7 +265,7 @@ namespace AKUZ.Client
                 // created for it.
                 if (res != null)
                 {
-                    ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK link = (ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK)m.AmbulanceEvent.Apartment.GetInstance(ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK.EntityName, true);
+                    ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK link = (ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK)m.AmbulanceEvent.Apartment.GetInstance(ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK._Entity, true);
                     link.OnkMovementCard = res;
                     m.AmbulanceEvent.AmbulanceEventMovementCardLinks.Add(link);
                     // The new link is added to the clone before the merge, so it reaches the live
@@ -381,7 +382,7 @@ namespace AKUZ.Client
                     {
                         PATIENT p = me.AmbulanceEvent.AmbulanceCard.Patient;
 
-                        PALLIATIVE_REGISTRY plr = (PALLIATIVE_REGISTRY)p.Apartment.GetInstance(PALLIATIVE_REGISTRY.EntityName, true);
+                        PALLIATIVE_REGISTRY plr = (PALLIATIVE_REGISTRY)p.Apartment.GetInstance(PALLIATIVE_REGISTRY._Entity, true);
                         plr.InitializeDataFromPatient(p);
 
                         //Исходные данные для создания первого текущего обращения

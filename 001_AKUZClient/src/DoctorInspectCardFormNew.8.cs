@@ -32,6 +32,7 @@ using STOR.Client;
 using SELSARIA.Entities;
 using STOR.Client.Common;
 using PHARM.Entities;
+using POST = AKUZ.Entities.POST;
 
 namespace AKUZ.Client
 {
@@ -232,7 +233,7 @@ namespace AKUZ.Client
 
                 // When no ticket is needed, the edits made on the clone are copied back onto the
                 // examination, overwriting all of its values.
-                me.MergeFrom(meClone, MergeOverwriteMode.OverwriteAll, null);
+                me.MergeFrom(meClone, MergeOverwriteMode.Overwrite, null);
             }
             // This runs for every branch, including cancelled and failed address checks, so the
             // visits tab is always redrawn.
@@ -263,7 +264,7 @@ namespace AKUZ.Client
                     {
                         // When registration succeeds, the event that now holds the new entry is
                         // merged over the examination's event, overwriting all values.
-                        Medical_Examination.AmbulanceEvent.MergeFrom(TELECONSULTATION.AmbulanceEvent, MergeOverwriteMode.OverwriteAll, null);
+                        Medical_Examination.AmbulanceEvent.MergeFrom(TELECONSULTATION.AmbulanceEvent, MergeOverwriteMode.Overwrite, null);
                         NeedMoreData(); RefreshData(); SetDirty();
                         MessageBox.Show("Запись на телеконсультацию произведена!");
                     }
@@ -280,7 +281,7 @@ namespace AKUZ.Client
                                                       speciality: 5))
                     {
                         Medical_Examination.AmbulanceEvent.MergeFrom(
-                            entryDo.AmbulanceEvent, MergeOverwriteMode.OverwriteAll, null);
+                            entryDo.AmbulanceEvent, MergeOverwriteMode.Overwrite, null);
                         NeedMoreData();
                         RefreshData();
                         SetDirty();
@@ -308,7 +309,7 @@ namespace AKUZ.Client
             }
             else //Путевка не требуется
             {
-                me.MergeFrom(meClone, MergeOverwriteMode.OverwriteAll, null);
+                me.MergeFrom(meClone, MergeOverwriteMode.Overwrite, null);
                 RefreshData();
                 SetDirty();
             }
@@ -359,7 +360,7 @@ namespace AKUZ.Client
 
             if (programMonitoringPatient != null)
             {
-                Medical_Examination.MergeFrom(meClone, MergeOverwriteMode.OverwriteAll, null);
+                Medical_Examination.MergeFrom(meClone, MergeOverwriteMode.Overwrite, null);
                 RefreshData();
                 SetDirty();
             }

@@ -58,7 +58,7 @@ namespace AKUZ.Client
                     // the object already has.
                     Medical_Examination.FetchAttributes = new PathsCollection()
      {
-            new Path(new ILexem[]{AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT.EntityType),EMERGENCY_EVENT.silTakeOverHospitalisation}),
+            new Path(new ILexem[]{AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity),EMERGENCY_EVENT.silTakeOverHospitalisation}),
        new Path(new ILexem[] { AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu }),
        new Path(new ILexem[]{AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipRemoteDirection,REMOTE_DIRECTION.sichDirectionType}),
        new Path(new ILexem[]{AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipRemoteDirection,REMOTE_DIRECTION.siaRouteCardNoteId}),
@@ -101,10 +101,10 @@ namespace AKUZ.Client
        new Path(new ILexem[]{ASSOCIATED_DISEASE.sipMedicalExamination,MEDICAL_RECORD.sipPost}),
       };
                     // Attaches the disease fields to the diseases of the visit's own examination.
-                    Medical_Examination.FetchAttributes.GetCollection(new Path(new ILexem[]{MEDICAL_EXAMINATION.sipDoctorVisit,new StepAs(DOCTOR_INSPECTION.EntityType), DOCTOR_VISIT.sipMedicalExamination, MEDICAL_EXAMINATION.sicAssociatedDiseases })).Add(paths);
+                    Medical_Examination.FetchAttributes.GetCollection(new Path(new ILexem[]{MEDICAL_EXAMINATION.sipDoctorVisit,new StepAs(DOCTOR_INSPECTION._Entity), DOCTOR_VISIT.sipMedicalExamination, MEDICAL_EXAMINATION.sicAssociatedDiseases })).Add(paths);
                     // Does the same for the examinations of every repeat inspection, so diseases
                     // from all of them can be merged into the outcome.
-                    Medical_Examination.FetchAttributes.GetCollection(new Path(new ILexem[]{MEDICAL_EXAMINATION.sipDoctorVisit,new StepAs(DOCTOR_INSPECTION.EntityType),DOCTOR_INSPECTION.sicDoctorInspectionRes ,DOCTOR_VISIT.sipMedicalExamination, MEDICAL_EXAMINATION.sicAssociatedDiseases })).Add(paths);
+                    Medical_Examination.FetchAttributes.GetCollection(new Path(new ILexem[]{MEDICAL_EXAMINATION.sipDoctorVisit,new StepAs(DOCTOR_INSPECTION._Entity),DOCTOR_INSPECTION.sicDoctorInspectionRes ,DOCTOR_VISIT.sipMedicalExamination, MEDICAL_EXAMINATION.sicAssociatedDiseases })).Add(paths);
                     Medical_Examination.Fetch(false);
                     EnumHolder types = UIHelper.GetComponent<EnumHolder>(this, 
                     BaseEnumHolder.Key);
@@ -128,11 +128,11 @@ namespace AKUZ.Client
                                         (MEDICAL_EXAMINATION)Medical_Examination.Clone();
                                     // Instances come from the clone's apartment, so a cancelled
                                     // form leaves Medical_Examination untouched.
-                                    admissionDoctorInspection = (ADMISSION_DOCTOR_INSPECTION)newMedical_Examination.Apartment.GetInstance(ADMISSION_DOCTOR_INSPECTION.EntityType, true);
+                                    admissionDoctorInspection = (ADMISSION_DOCTOR_INSPECTION)newMedical_Examination.Apartment.GetInstance(ADMISSION_DOCTOR_INSPECTION._Entity, true);
                                     admissionDoctorInspection.AmbulanceEvent = newMedical_Examination.AmbulanceEvent;
                                     admissionDoctorInspection.MedicalExamination = newMedical_Examination;
                                     admissionDoctorInspection.VisitLocation.Value = 1;
-                                    admissionDoctorInspection.OutcomeRecord = (OUTCOME_OF_INSPECTION)(OUTCOME_OF_CONSULTATION)newMedical_Examination.Apartment.GetInstance(OUTCOME_OF_CONSULTATION.EntityType, true);
+                                    admissionDoctorInspection.OutcomeRecord = (OUTCOME_OF_INSPECTION)(OUTCOME_OF_CONSULTATION)newMedical_Examination.Apartment.GetInstance(OUTCOME_OF_CONSULTATION._Entity, true);
                                     admissionDoctorInspection.OutcomeRecord.AmbulanceEvent = newMedical_Examination.AmbulanceEvent;
                                     admissionDoctorInspection.OutcomeRecord.AmbulanceCard = newMedical_Examination.AmbulanceEvent.AmbulanceCard;
                                     // The result and outcome defaults come from local
@@ -199,7 +199,7 @@ namespace AKUZ.Client
                                 admissionDoctorInspection = (ADMISSION_DOCTOR_INSPECTION)Medical_Examination.DoctorVisit;
 
 
-                                var obj = OpenFormProcess.Run(admissionDoctorInspection, true, null, this, new Path(new ILexem[] { MEDICAL_EXAMINATION.sipDoctorVisit, new StepAs(ADMISSION_DOCTOR_INSPECTION.EntityType) }));
+                                var obj = OpenFormProcess.Run(admissionDoctorInspection, true, null, this, new Path(new ILexem[] { MEDICAL_EXAMINATION.sipDoctorVisit, new StepAs(ADMISSION_DOCTOR_INSPECTION._Entity) }));
                                 if (obj is BaseObject)
                                 {
                                     // Only the outcome record is merged from the edited result.
@@ -237,37 +237,37 @@ namespace AKUZ.Client
                             if (doctorInspection.AmbulanceEvent is TREATMENT_EVENT ||
                                 doctorInspection.AmbulanceEvent is EMERGENCY_CALL_EVENT ||
                                 doctorInspection.AmbulanceEvent is PREGNANCY_EVENT ||
-                                (doctorInspection.AmbulanceEvent is EXAMINATION_BASE && LocalConfiguration.LpuSettings.DefaultEventType.Value == BaseObject.GetObjectDescription(TREATMENT_EVENT.EntityType).Index))
+                                (doctorInspection.AmbulanceEvent is EXAMINATION_BASE && LocalConfiguration.LpuSettings.DefaultEventType.Value == BaseObject.GetObjectDescription(TREATMENT_EVENT._Entity).Index))
                             {
-                                visit = (OUTCOM_OF_INSPECTION)operationRes.Apartment.GetInstance(OUTCOM_OF_INSPECTION.EntityType, true);
+                                visit = (OUTCOM_OF_INSPECTION)operationRes.Apartment.GetInstance(OUTCOM_OF_INSPECTION._Entity, true);
                                 
                             }
                             else
                             if (doctorInspection is AMBULANCE_DOCTOR_INSPECTION && doctorInspection.AmbulanceEvent is CONSCRIPT_CONSULTATION_EVENT
                                 && ((AMBULANCE_DOCTOR_INSPECTION)doctorInspection).EntryType.EqualsTo(types["EntryType", 1, null]))
                             {
-                                visit = (OUTCOME_OF_INSPECTION)operationRes.Apartment.GetInstance(OUTCOME_OF_CONSCRIPT_CONSULTATION.EntityType, true);
+                                visit = (OUTCOME_OF_INSPECTION)operationRes.Apartment.GetInstance(OUTCOME_OF_CONSCRIPT_CONSULTATION._Entity, true);
                             }
                             else
                             if (doctorInspection is AMBULANCE_DOCTOR_INSPECTION && doctorInspection.AmbulanceEvent is TRAUMATOLOGY_CONSULTATION_EVENT
                                 && ((AMBULANCE_DOCTOR_INSPECTION)doctorInspection).EntryType.EqualsTo(types["EntryType", 1, null]))
                             {
-                                visit = (OUTCOME_OF_INSPECTION)operationRes.Apartment.GetInstance(OUTCOME_OF_TRAUMATOLOGY.EntityType, true);
+                                visit = (OUTCOME_OF_INSPECTION)operationRes.Apartment.GetInstance(OUTCOME_OF_TRAUMATOLOGY._Entity, true);
                             }
                             else
                             if (doctorInspection.AmbulanceEvent is MOTHERHOOD_EVENT)
                             {
-                                visit = (OUTCOME_OF_MOTHERHOOD_EVENT)operationRes.Apartment.GetInstance(OUTCOME_OF_MOTHERHOOD_EVENT.EntityType, true);
+                                visit = (OUTCOME_OF_MOTHERHOOD_EVENT)operationRes.Apartment.GetInstance(OUTCOME_OF_MOTHERHOOD_EVENT._Entity, true);
                             }
                             else if (doctorInspection.AmbulanceEvent is MENTAL_INSPECTION_EVENT)
                             {
-                                visit = (OUTCOME_OF_MENTAL_INSPECTION)operationRes.Apartment.GetInstance(OUTCOME_OF_MENTAL_INSPECTION.EntityType, true);
+                                visit = (OUTCOME_OF_MENTAL_INSPECTION)operationRes.Apartment.GetInstance(OUTCOME_OF_MENTAL_INSPECTION._Entity, true);
                             }
                             else
                             {
                                 // Any event not matched above falls back to a consultation
                                 // outcome.
-                                visit = (OUTCOME_OF_INSPECTION)operationRes.Apartment.GetInstance(OUTCOME_OF_CONSULTATION.EntityType, true);
+                                visit = (OUTCOME_OF_INSPECTION)operationRes.Apartment.GetInstance(OUTCOME_OF_CONSULTATION._Entity, true);
                             }
 #endregion
                         visit.AmbulanceCard = operationRes.AmbulanceEvent.AmbulanceCard;
@@ -372,7 +372,7 @@ namespace AKUZ.Client
                                         .Description.
                                         ObjectDescriptionHelper.
                                         CurrentSet.
-                                        GetObjectDescription(CDA_TELECONSULTATION.EntityType).Index;
+                                        GetObjectDescription(CDA_TELECONSULTATION._Entity).Index;
 
                                         EMDR_DOC_TYPE type = AKUZ.Common.EMDRIntegrationProcess.GetEmdrDocType(cdaIndex, false);
                                         CARD_NOTE link = null;

@@ -261,7 +261,7 @@ namespace AKUZ.Client
             // The four division-type criteria are joined with OR, so a division matches if it has
             // any one of these types. This group is then ANDed with the main-LPU condition.
             Criteria setts_crit = new Criteria(
-                PriteTra.Expression.ConditionType.OR);
+                PriteTra.Expression.ConditionType.Or);
             setts_crit.Add(new Criterion(new Path(DIVISION.sipDivisionType),
                       new PriteTra.Expression.BaseObjectOperand("VCLib.ENUMS", 12802)));
             setts_crit.Add(new Criterion(new Path(DIVISION.sipDivisionType),
@@ -593,7 +593,7 @@ namespace AKUZ.Client
                         // OVERWRITE copies the new relationship and the event records from the
                         // clone into the real examination. SetDirty and the tab refresh then bring
                         // the form state up to date.
-                        oldMedExam.MergeFrom(tmpMedExam, PriteTra.Common.MergeOverwriteMode.OVERWRITE, null);
+                        oldMedExam.MergeFrom(tmpMedExam, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                         SetDirty();
                         RefreshVisitsTab(this.Medical_Examination);
                     }

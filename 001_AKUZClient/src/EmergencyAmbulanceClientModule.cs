@@ -72,7 +72,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void Prepare(Process process, ProcessOutput processOutput)
         {
-            string context = process.GetParameter(ProcessObjectsParameters.Context) as string;
+            string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
             BaseObject bo = process.Object as BaseObject;
             IForm form = null;
             if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
@@ -142,7 +142,7 @@ namespace AKUZ.Client
                     process.SendOnServer = false;
                     IForm form = null;
                     BaseObject bo = process.Object as BaseObject;
-                    string context = process.GetParameter(ProcessObjectsParameters.Context) as string;
+                    string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
 
                     if (context == Context || context == CallContext)
                     {

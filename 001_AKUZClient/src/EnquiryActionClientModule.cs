@@ -75,7 +75,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void Prepare(VCLib.Common.Process process, ProcessOutput processOutput)
         {
-            string context = process.GetParameter(ProcessObjectsParameters.Context) as string;
+            string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
             BaseObject bo = process.Object as BaseObject;
             IForm form = null;
 

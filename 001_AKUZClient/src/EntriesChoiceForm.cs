@@ -60,7 +60,7 @@ namespace AKUZ.Client
                     new ChoiceOperand(
                         Entities.CommonConsts.propertiesTypesConstants.MedicalServiceType,
                         AKUZ.Entities.EXAMINATION_TYPE_LINK._Entity,
-                        AKUZ.Entities.EXAMINATION_TYPE_LINK.siaType.Name)),
+                        AKUZ.Entities.EXAMINATION_TYPE_LINK.sichType.Name)),
                 new Path(
                     AKUZ.Entities.EXAMINATION_TYPE_LINK.sipMedicalService,
                     AKUZ.Entities.MEDICAL_SERVICE.siaName)).
@@ -1030,7 +1030,7 @@ namespace AKUZ.Client
 
                 AKUZ.Entities.ENTRY_BASE.EntryInfo entryInfo = resultLst[ticketID];
 
-                result = entryInfo.Result == AKUZ.Entities.ENTRY_BASE.EntryResult.Successful;
+                result = entryInfo.Result == AKUZ.Entities.ENTRY_BASE.EntryResult.Success;
 
                 if (result)
                 {
@@ -1044,12 +1044,12 @@ namespace AKUZ.Client
                 {
                     switch (entryInfo.Result)
                     {
-                        case AKUZ.Entities.ENTRY_BASE.EntryResult.EntryExists:
+                        case AKUZ.Entities.ENTRY_BASE.EntryResult.DuplicateEntry:
                             {
                                 errLog = "Запись к этому специалисту уже существует!";
                                 break;
                             }
-                        case AKUZ.Entities.ENTRY_BASE.EntryResult.TicketBusy:
+                        case AKUZ.Entities.ENTRY_BASE.EntryResult.TicketExists:
                             {
                                 errLog = "Выбранный талон уже занят другим пациентом!";
                                 break;
@@ -1059,7 +1059,7 @@ namespace AKUZ.Client
                                 errLog = "Выбранный талон был удален сотрудниками МО!";
                                 break;
                             }
-                        case AKUZ.Entities.ENTRY_BASE.EntryResult.LimitExceeded:
+                        case AKUZ.Entities.ENTRY_BASE.EntryResult.ByLimit:
                             {
                                 errLog = "Ваш лимит на этот день исчерпан!";
                                 break;
@@ -1074,7 +1074,7 @@ namespace AKUZ.Client
                                 errLog = "На указанную дату записаться нельзя!";
                                 break;
                             }
-                        case AKUZ.Entities.ENTRY_BASE.EntryResult.ErrorWhileRegistration:
+                        case AKUZ.Entities.ENTRY_BASE.EntryResult.Error:
                             {
                                 errLog = "Ошибка записи!";
                                 break;

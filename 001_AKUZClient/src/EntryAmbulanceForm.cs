@@ -37,16 +37,16 @@ namespace AKUZ.Client
             get
             {
                 return new Case()
-                    .If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(ENTRY_TO_DOCTOR_INSPECTION._Entity).Index,
+                    .If(PriteTra.Common.BaseObject.SSObjectTypeID == PriteTra.Common.BaseObject.GetObjectDescription(ENTRY_TO_DOCTOR_INSPECTION._Entity).Index,
                         new Path(new StepAs(ENTRY_TO_DOCTOR_INSPECTION._Entity), ENTRY_TO_DOCTOR_INSPECTION.sipEntryType, VCLib.Entities.ENUMS.siaName))
-                    .If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(ENTRY_TO_MEDSERVICE._Entity).Index,
+                    .If(PriteTra.Common.BaseObject.SSObjectTypeID == PriteTra.Common.BaseObject.GetObjectDescription(ENTRY_TO_MEDSERVICE._Entity).Index,
                         new Case()
                             .If(new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipEventService) == null, new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.siaName))
                             .If(new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipEventService) != null, "платное")
                             .Else("Ошибка"))
-                    .If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(ENTRY_TO_DOCTOR_INSPECTION_RE._Entity).Index, "повторное")
-                    .If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK._Entity).Index, "на дому")
-					.If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK_ADD._Entity).Index, "на дому")
+                    .If(PriteTra.Common.BaseObject.SSObjectTypeID == PriteTra.Common.BaseObject.GetObjectDescription(ENTRY_TO_DOCTOR_INSPECTION_RE._Entity).Index, "повторное")
+                    .If(PriteTra.Common.BaseObject.SSObjectTypeID == PriteTra.Common.BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK._Entity).Index, "на дому")
+					.If(PriteTra.Common.BaseObject.SSObjectTypeID == PriteTra.Common.BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK_ADD._Entity).Index, "на дому")
                         .Else(null);
             }
         }

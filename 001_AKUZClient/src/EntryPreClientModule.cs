@@ -55,7 +55,7 @@ namespace AKUZ.Client
             // Hidden filter: entries of the ENTRY_PRE type whose creator's branch and whose
             // resource's division branch both equal the local branch.
             Criteria criteria = new Criteria();
-            criteria.Add(new Criterion(ENTRY_BASE.siaType, new ConstOperand(BaseObject.GetObjectDescription(ENTRY_PRE._Entity).Index)));
+            criteria.Add(new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(BaseObject.GetObjectDescription(ENTRY_PRE._Entity).Index)));
             // Both branch conditions are grouped under And, so an entry matching only one of them
             // is excluded.
             Criteria criteria1 = new Criteria(ConditionType.And);

@@ -278,7 +278,7 @@ namespace AKUZ.Client
             result.Sort(ll);
             if (result.Count > 0)
             {
-                DataObject objectForReport = DataObject.GetNewInstance("Preventiveinspection");
+                DataObject objectForReport = VCLib.SDProcessing.DataObject.GetNewInstance("Preventiveinspection");
 
                 objectForReport.SetString("FIO", AmbulanceCard.Patient.cFIO);
                 objectForReport.SetString("CardNumber", AmbulanceCard.Number.Value);

@@ -49,7 +49,7 @@ namespace AKUZ.Client
                         // ExpirationDate 30 gives 10.03 - 30 + 1 = 09.02, so the 30 days from
                         // 09.02 to 10.03 qualify.
                         var expireDate = Event.EventDate.Value.AddDays(-examTypeLink.ExpirationDate.Value).AddDays(1);
-                        if (examTypeLink.Type.Value == EXAMINATION_TYPE_LINK.sichType3.Посещение)
+                        if (examTypeLink.Type.Value == EXAMINATION_TYPE_LINK.ExaminationType.Speciality)
                         {
                             // The Or group holds at most one condition. When the link has neither
                             // a speciality nor a service, the group stays empty and the visit is
@@ -110,8 +110,8 @@ namespace AKUZ.Client
                             {
                                 DOCTOR_VISIT dVisit = (DOCTOR_VISIT)resultSet[0];
                                 examTypeLink.Mkb.Value = dVisit.OutcomeRecord.MKBCode.Value;
-                                examTypeLink.Status.Value = EXAMINATION_TYPE_LINK.sichStatus.Закончил;
-                                examTypeLink.Type.Value = EXAMINATION_TYPE_LINK.sichType3.Посещение; 
+                                examTypeLink.Status.Value = EXAMINATION_TYPE_LINK.ExaminationStatus.Executed;
+                                examTypeLink.Type.Value = EXAMINATION_TYPE_LINK.ExaminationType.Speciality; 
                                 examTypeLink.ExecutionDate.Value = dVisit.VisitDate.Value; 
                                 // A visit in the card's own LPU records the performing post. A
                                 // visit elsewhere records only the performing LPU.
@@ -126,7 +126,7 @@ namespace AKUZ.Client
                                 Changed = true; 
                             }
                         } 
-                        else if (examTypeLink.Type.Value == EXAMINATION_TYPE_LINK.sichType3.Результат)
+                        else if (examTypeLink.Type.Value == EXAMINATION_TYPE_LINK.ExaminationType.MedicalService)
                         {
                             // Stays empty when the link has no medical service. In that case the
                             // lookup and the Add below use the empty key.
@@ -229,8 +229,8 @@ namespace AKUZ.Client
             // The status is Finished only when the execution date is strictly before the event
             // date. A result on the event day itself, or later, stays Assigned. If PostingDate is
             // null, the execution date already on the link is used.
-            etl.Status.Value = Event.EventDate.Value > etl.ExecutionDate.Value ? EXAMINATION_TYPE_LINK.sichStatus.Закончил : EXAMINATION_TYPE_LINK.sichStatus.Назначен;
-            etl.Type.Value = EXAMINATION_TYPE_LINK.sichType3.Результат;
+            etl.Status.Value = Event.EventDate.Value > etl.ExecutionDate.Value ? EXAMINATION_TYPE_LINK.ExaminationStatus.Executed : EXAMINATION_TYPE_LINK.ExaminationStatus.New;
+            etl.Type.Value = EXAMINATION_TYPE_LINK.ExaminationType.MedicalService;
             // An empty MKB on the result does not overwrite a diagnosis already on the link.
             if (!diagResult.Mkb.IsNull && diagResult.Mkb.Value != String.Empty)
             {
@@ -440,12 +440,12 @@ namespace AKUZ.Client
                     // если дата посещения/диагностики из привязки меньше даты мероприятия, статус - Закончен, иначе Запланирован (второй - если же были здесь же ручные правки)
                     if (exTypeLink.ExecutionDate.Value < Event.EventDate.Value)
                     {
-                        exTypeLink.Status.Value = EXAMINATION_TYPE_LINK.sichStatus.Закончил; 
+                        exTypeLink.Status.Value = EXAMINATION_TYPE_LINK.ExaminationStatus.Executed; 
                     } 
                     else
                     { 
                         // A date on or after the event date means the check is still planned.
-                        exTypeLink.Status.Value = EXAMINATION_TYPE_LINK.sichStatus.Запланирован;
+                        exTypeLink.Status.Value = EXAMINATION_TYPE_LINK.ExaminationStatus.New;
                     } 
                 }
             } 

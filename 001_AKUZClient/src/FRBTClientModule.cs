@@ -70,7 +70,7 @@ namespace AKUZ.Client
                 // Object must be a BaseObject. If the cast gives null, reading Description throws.
                 BaseObject obj = process.Object as BaseObject;
                 IForm form = null;
-                string openCtx = process.GetParameter(ContainerKeys.Context) as string;
+                string openCtx = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
 
                 switch (obj.Description.Name)
                 {

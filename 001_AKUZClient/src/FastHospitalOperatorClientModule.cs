@@ -125,7 +125,7 @@ namespace AKUZ.Client
                     // carry an entity object.
                     BaseObject obj = (process.Object as BaseObject);
                     IForm form = null;
-                    string openCtx = process.GetParameter(ContainerKeys.Context) as string;
+                    string openCtx = process.GetParameter(OpenFormProcess.Context) as string;
                     // Entities listed in GetProcessKeys but with no case here leave form null. The
                     // process then only has SendOnServer set to false and opens nothing.
                     switch (obj.Description.Name)
@@ -231,7 +231,7 @@ namespace AKUZ.Client
                 {
                     case PriteTra.Processes.UI.OpenFormProcess.Name:
                         {
-                            string openCtx = process.GetParameter(ContainerKeys.Context) as string;
+                            string openCtx = process.GetParameter(OpenFormProcess.Context) as string;
                             if (process.Object is BaseObject)
                             {
                                 process.SendOnServer = false;

@@ -175,7 +175,7 @@ namespace AKUZ.Client
                 if (Referral.Phone.IsEmpty && Referral.AmbulanceCard != null)
                 {
                     foreach (PHONE_NUMBER phone in Referral.AmbulanceCard.Patient.PhoneNumbers)
-                        if (phone.PhoneType.Value == (int)AKUZ.Entities.ENUM_PHONE_NUMBER_TYPE.Mobile
+                        if (phone.PhoneType.Value == AKUZ.Entities.PHONE_NUMBER._PhoneType._1
                             && !phone.Number.IsNull)
                         {
                             Referral.Phone.Value = phone.Number.Value;
@@ -570,7 +570,7 @@ namespace AKUZ.Client
             if (Referral.AmbulanceEvent.AmbulanceCard.Patient.PhoneNumbers.Count == 1)
             {
                 PHONE_NUMBER phone = (PHONE_NUMBER)Referral.AmbulanceEvent.AmbulanceCard.Patient.PhoneNumbers[0];
-                if (phone.PhoneType.Value == (int)AKUZ.Entities.ENUM_PHONE_NUMBER_TYPE.Mobile)
+                if (phone.PhoneType.Value == AKUZ.Entities.PHONE_NUMBER._PhoneType._1)
                 {
                     Referral.Phone.Value = phone.Number.Value;
                     MobilePhoneTextBox.RefreshData();

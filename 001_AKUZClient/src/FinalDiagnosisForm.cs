@@ -316,7 +316,7 @@ namespace AKUZ.Client
             QueryResult result2 = query.Run();
             
             //генерируем результат
-            DataObject dataObj = DataObject.GetNewInstance("FinalDiagnosis");
+            DataObject dataObj = VCLib.SDProcessing.DataObject.GetNewInstance("FinalDiagnosis");
             dataObj.SetString("FIO", AmbulanceCard.Patient.cFIO);
             dataObj.SetString("CardNumber", AmbulanceCard.Number.Value);
             dataObj.SetString("Birthday", AmbulanceCard.Patient.Birthday.Value.ToString("dd.MM.yyyy"));
@@ -569,7 +569,7 @@ namespace AKUZ.Client
                     LOCs.Add(Oc);
 
                 }
-                DataObject dataObj = DataObject.GetNewInstance("FinalDiagnosis");
+                DataObject dataObj = VCLib.SDProcessing.DataObject.GetNewInstance("FinalDiagnosis");
 
                 dataObj.SetString("FIO", AmbulanceCard.Patient.cFIO);
                 dataObj.SetString("CardNumber", AmbulanceCard.Number.Value);

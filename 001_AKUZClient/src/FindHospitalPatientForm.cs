@@ -47,7 +47,7 @@ namespace AKUZ.Client
             needPaths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaDocument));
             needPaths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipSNILS, SNILS.siaSnils));
             needPaths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipSNILS, SNILS.SSDisplayName));
-            needPaths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipJob, JOBS.SSDisplayName));
+            needPaths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipJob, PATIENT_JOB.SSDisplayName));
             needPaths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipOmsPolicy, OMS_POLICY.SSDisplayName));
             needPaths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipSocialStatus, SOCIAL_STATUS.SSDisplayName));
             needPaths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipAddressReal, PATIENT_ADDRESS.SSDisplayName));
@@ -124,7 +124,7 @@ namespace AKUZ.Client
             SocialStatusTextBox.SetDataPath(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipSocialStatus, AKUZ.Entities.SOCIAL_STATUS.SSDisplayName));
             Connect(SocialStatusTextBox);
 
-            WorkPlaceTextBox.SetDataPath(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipJob, AKUZ.Entities.JOBS.SSDisplayName));
+            WorkPlaceTextBox.SetDataPath(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipJob, AKUZ.Entities.PATIENT_JOB.SSDisplayName));
             Connect(WorkPlaceTextBox);
 
 
@@ -154,7 +154,7 @@ namespace AKUZ.Client
             paths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaDocument));
             paths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipSNILS, SNILS.siaSnils));
             paths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipSNILS, SNILS.SSDisplayName));
-            paths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipJob, JOBS.SSDisplayName));
+            paths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipJob, PATIENT_JOB.SSDisplayName));
             paths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipOmsPolicy, OMS_POLICY.SSDisplayName));
             paths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipSocialStatus, SOCIAL_STATUS.SSDisplayName));
             paths.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipAddressReal, PATIENT_ADDRESS.SSDisplayName));

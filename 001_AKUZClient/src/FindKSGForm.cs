@@ -461,7 +461,7 @@ namespace AKUZ.Client
 		{
 			Criteria criteria = new Criteria();
 
-			criteria.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichStandartType), new ChoiceOperand((int)StandartType.NotForStandart, MES._Entity, MES.sichStandartTypeAttrName)));
+			criteria.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichStandartType), new ChoiceOperand((int)StandartType.NotForStandart, MES._Entity, MES.chStandartType)));
 
 			MOVEMENT_RESULT mr = _result as MOVEMENT_RESULT;
 			if (mr != null) {

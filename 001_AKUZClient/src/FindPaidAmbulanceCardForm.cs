@@ -166,7 +166,7 @@ namespace AKUZ.Client
             OMCPolisyTextBox.SetDataPath(new Path(new ILexem[] { AMBULANCE_CARD.sipPatient, PATIENT.sipOmsPolicy, BaseObject.SSDisplayName }));
             this.Connect(OMCPolisyTextBox);
 
-            DMCPolisyTextBox.SetDataPath(new Path(new ILexem[] { AMBULANCE_CARD.sipPatient, PATIENT.sipPolicyDMS, BaseObject.SSDisplayName }));
+            DMCPolisyTextBox.SetDataPath(new Path(new ILexem[] { AMBULANCE_CARD.sipPatient, PATIENT.sipDmsPolicy, BaseObject.SSDisplayName }));
             this.Connect(DMCPolisyTextBox);
 
             CardNumberTextBox.SetDataPath(AMBULANCE_CARD.siaNumber);

@@ -479,8 +479,8 @@ namespace AKUZ.Client
             {
                 // The add date starts from the hospitalisation date. The second argument is an
                 // empty DateTime.
-                DataForms.Doctor.Appointments.DateAddForm form =
-                    new AKUZ.Client.DataForms.Doctor.Appointments.DateAddForm(((EVENT_BASE)this.ListOfDestination.AmbulanceEvent).EventDate.Value, new DateTime());
+                DateAddForm form =
+                    new DateAddForm(((EVENT_BASE)this.ListOfDestination.AmbulanceEvent).EventDate.Value, new DateTime());
 
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
@@ -918,8 +918,8 @@ namespace AKUZ.Client
             var result = (APPOINTMENT_DIET_DICTIONARY)OpenListProcess.OpenListModal(p);
             if (result != null)
             {
-                DataForms.Doctor.Appointments.DietDestinationCorrectForm form =
-                    new AKUZ.Client.DataForms.Doctor.Appointments.DietDestinationCorrectForm(result, ((EVENT_BASE)this.ListOfDestination.AmbulanceEvent).EventDate.Value);
+                DietDestinationCorrectForm form =
+                    new DietDestinationCorrectForm(result, ((EVENT_BASE)this.ListOfDestination.AmbulanceEvent).EventDate.Value);
 
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
@@ -1003,8 +1003,8 @@ namespace AKUZ.Client
             if (result != null)
             {
                 DateTime dt = LocalConfiguration.GetDateTime();
-                DataForms.Doctor.Appointments.DateAddForm form =
-                    new AKUZ.Client.DataForms.Doctor.Appointments.DateAddForm(dt.Date, dt);
+                DateAddForm form =
+                    new DateAddForm(dt.Date, dt);
 
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {

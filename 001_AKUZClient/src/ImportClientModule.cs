@@ -6,6 +6,7 @@ using PriteTra.Common;
 using VCLib.Client;
 using VCLib.Common;
 using AKUZ.Common;
+using PELVETEC.Common;
 using AKUZ.Entities;
 using System.Windows.Forms;
 using System.IO;

@@ -23,6 +23,7 @@ namespace AKUZ.Client
 	using STOR.Client.WriteOff;
 	using System.Collections.Generic;
 	using VCLib.Common.Collections;
+	using VCLib.VarConsts;
 	using PriteTra.UI.Print;
 	using PriteTra.Design;
 	using PriteTra.UI.PrintDocument;
@@ -382,8 +383,8 @@ namespace AKUZ.Client
 		{
 			// Root and branch nodes only group other nodes and produce no row. Leaves are added in
 			// depth-first order, and the later sort reorders them.
-			if (analis.ValueType.Value == (int)ANALYSIS.Context.Branch
-				|| analis.ValueType.Value == (int)ANALYSIS.Context.Root)
+			if (analis.ValueType.Value == (int)AnalysistValueType.Komplex
+				|| analis.ValueType.Value == (int)AnalysistValueType.Clinical)
 			{
 				foreach (ANALYSIS child in analis.Children)
 				{
@@ -409,7 +410,7 @@ namespace AKUZ.Client
 
 			switch (analis.ValueType.Value)
 			{
-				case (int)ANALYSIS.Context.Numeric:
+				case (int)AnalysistValueType.Textbox:
 					DataGridViewTextBoxCell dgvtxt = new DataGridViewTextBoxCell();
 					dgvtxt.Tag = analis;
 					if (!analis.Value.IsEmpty)
@@ -419,7 +420,7 @@ namespace AKUZ.Client
 
 					r.Cells.Add(dgvtxt);
 					break;
-				case (int)ANALYSIS.Context.Dictionary:
+				case (int)AnalysistValueType.Choice:
 					DataGridViewComboBoxCell dgvcb = new DataGridViewComboBoxCell();
 					dgvcb.Tag = analis;
 					dgvcb.ReadOnly = analis.CalcReadOnly.Value;
@@ -456,7 +457,7 @@ namespace AKUZ.Client
 
 					r.Cells.Add(dgvcb);
 					break;
-				case (int)ANALYSIS.Context.CheckBox:
+				case (int)AnalysistValueType.Checkbox:
 					DataGridViewCheckBoxCell dgvcbc = new DataGridViewCheckBoxCell();
 					dgvcbc.Tag = analis;
 					dgvcbc.ReadOnly = analis.CalcReadOnly.Value;
@@ -464,7 +465,7 @@ namespace AKUZ.Client
 						dgvcbc.Value = analis.CheckBoxValue.Value;
 					r.Cells.Add(dgvcbc);
 					break;
-				case (int)ANALYSIS.Context.Date:
+				case (int)AnalysistValueType.Date:
 					DataGridViewTextBoxCell dgvcd = new DataGridViewTextBoxCell();
 					dgvcd.Tag = analis;
 					dgvcd.ReadOnly = analis.CalcReadOnly.Value;
@@ -475,7 +476,7 @@ namespace AKUZ.Client
 						dgvcd.Value = analis.Date.Value.ToShortDateString();
 					r.Cells.Add(dgvcd);
 					break;
-				case (int)ANALYSIS.Context.MultiLineText:
+				case (int)AnalysistValueType.MultilineText:
 					DataGridViewTextBoxCell dgvtxtml = new DataGridViewTextBoxCell();
 					dgvtxtml.Tag = analis;
 					dgvtxtml.ReadOnly = analis.CalcReadOnly.Value;
@@ -793,7 +794,7 @@ namespace AKUZ.Client
 				{
 					switch (analis.ValueType.Value)
 					{
-						case (int)ANALYSIS.Context.Numeric:
+						case (int)AnalysistValueType.Textbox:
 							if (((DataGridViewTextBoxCell)cell).Value == null)
 							{
 								analis.Value.IsNull = true;
@@ -844,7 +845,7 @@ namespace AKUZ.Client
 									cell.Style.BackColor = System.Drawing.SystemColors.Control;
 							}
 							break;
-						case (int)ANALYSIS.Context.Dictionary:
+						case (int)AnalysistValueType.Choice:
 							// An empty selection clears the answer. Otherwise the dictionary entry
 							// is looked up by name within the node's template.
 							if (cell.Value == null || String.IsNullOrEmpty(cell.Value.ToString()))
@@ -856,7 +857,7 @@ namespace AKUZ.Client
 								analis.AnalysisDictionary = GetDictionaryAnswer(analis, cell.Value.ToString());
 							}
 							break;
-						case (int)ANALYSIS.Context.CheckBox:
+						case (int)AnalysistValueType.Checkbox:
 							if (((DataGridViewCheckBoxCell)cell).Value == null)
 							{
 								analis.CheckBoxValue.IsNull = true;
@@ -900,7 +901,7 @@ namespace AKUZ.Client
 									cell.Style.BackColor = System.Drawing.SystemColors.Control;
 							}
 							break;
-						case (int)ANALYSIS.Context.Date:
+						case (int)AnalysistValueType.Date:
 							if (((DataGridViewTextBoxCell)cell).Value == null)
 							{
 								analis.Date.IsNull = true;
@@ -946,7 +947,7 @@ namespace AKUZ.Client
 									cell.Style.BackColor = System.Drawing.SystemColors.Control;
 							}
 							break;
-						case (int)ANALYSIS.Context.MultiLineText:
+						case (int)AnalysistValueType.MultilineText:
 							if (((DataGridViewTextBoxCell)cell).Value == null)
 							{
 								analis.MultilineText.IsNull = true;
@@ -1253,7 +1254,7 @@ namespace AKUZ.Client
 			DataGridViewCell cell = this.parmsDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
 			ANALYSIS analis = cell.Tag as ANALYSIS;
 			if (analis != null)
-				if (analis.ValueType.Value == (int)ANALYSIS.Context.Dictionary)
+				if (analis.ValueType.Value == (int)AnalysistValueType.Choice)
 				{
 					StandardListFormParameters parm = new StandardListFormParameters();
 					parm.Caption = "Варианты значения параметра";

@@ -72,7 +72,7 @@ namespace AKUZ.Client
             this.FullADDRDbcFullTextSearchComboBox.SetDataPath(AKUZ.Entities.INFORMATION_EDUCATIONAL_INSTITUTION.sipOrgAddress);
 			// The address combo searches on the computed full address column of PATIENT_ADDRESS
 			// while it binds to the record's address reference.
-			this.FullADDRDbcFullTextSearchComboBox.SearchColumnPath = new PriteTra.Expression.Path(AKUZ.Entities.PATIENT_ADDRESS.siaCalcAddress);
+			this.FullADDRDbcFullTextSearchComboBox.SearchColumnPath = new PriteTra.Expression.Path(AKUZ.Entities.PATIENT_ADDRESS.siaAddress);
 			this.Connect(this.FullADDRDbcFullTextSearchComboBox);
             this.EhrRus41LJ7SI8E3VCLibLinkBox.SetDataPath(AKUZ.Entities.INFORMATION_EDUCATIONAL_INSTITUTION.sipEhrRus41LJ7SI8E3);
 			this.Connect(this.EhrRus41LJ7SI8E3VCLibLinkBox);

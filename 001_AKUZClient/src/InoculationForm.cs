@@ -508,7 +508,7 @@ namespace AKUZ.Client
 		// добыча данных о прививках из других МО
         private void GetInoculationFromLpuButton_Click(object sender, EventArgs e)
         {
-            DataObject dataObj = DataObject.GetNewInstance("GetInoculation");
+            DataObject dataObj = VCLib.SDProcessing.DataObject.GetNewInstance("GetInoculation");
             dataObj.SetGuid("patientId", Card.Patient.PatientID.Value);
             Card.FetchAttributes.Add(new Path(AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaLpuCode));
             Card.Fetch(false);

@@ -345,7 +345,7 @@ namespace AKUZ.Client
                     // The last argument sets the message type for FssSendMessageProcess: 1 number,
                     // 2 number range, 3 certificate data, 4 send, 5 cancel, 6 list by SNILS.
                     process.Add(FssSendMessageProcess.Create(medCert.MedicalRecordID.Value, null,
-                                                              ElnSignedXml.PrepareEnvelope(cert, body, actorId, refUri, mchd: mchdID), 1));
+                                                              ElnSignedXml.PrepareEnvelope(cert, body, actorId, refUri, mchdID: mchdID), 1));
                 	break;
                 }
 				case "MedCertFssGetLNListBySnilsProcessName":
@@ -388,7 +388,7 @@ namespace AKUZ.Client
 						var body = getLNListBySnilsMessageBody(ogrn, snils.Replace("-", string.Empty).Replace(" ", string.Empty), refUri);
 						var actorId = MEDICAL_CERTIFICATE_SIGNATURE.CreateActorId(ogrn);
 						process.Add(FssSendMessageProcess.Create(medRecId, null,
-																  ElnSignedXml.PrepareEnvelope(cert, body, actorId, refUri, mchd: mchdID), 6));
+																  ElnSignedXml.PrepareEnvelope(cert, body, actorId, refUri, mchdID: mchdID), 6));
 						break;
 					}
                 case MedCertFssGetNumberRangeProcess://получение количества номеров для ЛН
@@ -428,7 +428,7 @@ namespace AKUZ.Client
                     // A range request belongs to no certificate record, so Guid.Empty stands for
                     // the record ID.
                     process.Add(FssSendMessageProcess.Create(Guid.Empty, null,
-                                                              ElnSignedXml.PrepareEnvelope(cert, body, actorId, refUri, mchd: mchdID), 2));
+                                                              ElnSignedXml.PrepareEnvelope(cert, body, actorId, refUri, mchdID: mchdID), 2));
                     break;
                 }
                 case MedCertFssSendProcess: //подпись и отправка блоба в ФСС
@@ -482,7 +482,7 @@ namespace AKUZ.Client
 
                     string newSignature;
                     process.Add(FssSendMessageProcess.Create(medCert.MedicalRecordID.Value, medCert.CertificateNumber.Value,
-                                                              ElnSignedXml.PrepareEnvelope(cert, body, actorId, info.RefUri, signedValues, out newSignature, mchd: mchdID), 4));
+                                                              ElnSignedXml.PrepareEnvelope(cert, body, actorId, info.RefUri, signedValues, out newSignature, mchdID: mchdID), 4));
                     // A non-null newSignature is saved as a separate LPU body signature, so the
                     // body does not have to be signed again on the next send.
                     if (newSignature != null)
@@ -578,7 +578,7 @@ namespace AKUZ.Client
                     var body = getLnDataMessageBody(medCert.OGRNCode.Value, numberToSend, medCert.SentSNILS.Value, refUri);
                     var actorId = MEDICAL_CERTIFICATE_SIGNATURE.CreateActorId(medCert.OGRNCode.Value);
                     var process1 = FssSendMessageProcess.Create(medCert.MedicalRecordID.Value, numberToSend,
-                                                              ElnSignedXml.PrepareEnvelope(cert, body, actorId, refUri, mchd: mchdID), 3);
+                                                              ElnSignedXml.PrepareEnvelope(cert, body, actorId, refUri, mchdID: mchdID), 3);
                     // Check processes only read the status in the fund and do not load the
                     // certificate data.
                     if (process.Name == MedCertFssCheckPreviousProcess || process.Name == MedCertFssCheckDuplicateProcess)
@@ -647,7 +647,7 @@ namespace AKUZ.Client
                     var body = disableLNMessageBody(medCert.OGRNCode.Value, medCert.CertificateNumber.Value, medCert.SentSNILS.Value, numberToDiscard, refUri);
                     var actorId = MEDICAL_CERTIFICATE_SIGNATURE.CreateActorId(medCert.OGRNCode.Value);
                     process.Add(FssSendMessageProcess.Create(medCert.MedicalRecordID.Value, medCert.CertificateNumber.Value,
-                                                              ElnSignedXml.PrepareEnvelope(cert, body, actorId, refUri, mchd: mchdID), 5));
+                                                              ElnSignedXml.PrepareEnvelope(cert, body, actorId, refUri, mchdID: mchdID), 5));
                     break;
                 }
                 case "COMMAND_OPEN_FORM":

@@ -492,7 +492,7 @@ namespace AKUZ.Client
                                 // loop stops, so overlapping windows never place a reading twice.
                                 foreach (PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE schedule in devicelink.PatientMonitoringProgramMeasuringSchedules)
                                 {
-                                    if (schedule.DayTime.Value == (int)TimingRegime.MORNING)
+                                    if (schedule.DayTime.Value == (int)PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE.DayTimeConsts.MORNING)
                                     {
                                         // A reading fits a slot when its clock time is strictly
                                         // after TimeFrom and at or before TimeTo, compared by hour
@@ -508,7 +508,7 @@ namespace AKUZ.Client
                                             }
                                         }
                                     }
-                                    if (schedule.DayTime.Value == (int)TimingRegime.DAY)
+                                    if (schedule.DayTime.Value == (int)PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE.DayTimeConsts.DAY)
                                     {
                                         if(measuring.MeasuringDateTime.Value.Hour > schedule.TimeFrom.Value.Hour || (measuring.MeasuringDateTime.Value.Hour == schedule.TimeFrom.Value.Hour && measuring.MeasuringDateTime.Value.Minute > schedule.TimeFrom.Value.Minute))
                                         {
@@ -520,7 +520,7 @@ namespace AKUZ.Client
                                             }
                                         }
                                     }
-                                    if (schedule.DayTime.Value == (int)TimingRegime.EVENING)
+                                    if (schedule.DayTime.Value == (int)PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE.DayTimeConsts.EVENING)
                                     {
                                         // Same bounds as the morning and day slots, plus one case:
                                         // when TimeTo has hour 0 the hour test always holds, so
@@ -565,14 +565,14 @@ namespace AKUZ.Client
                 foreach (PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE schedule in link.PatientMonitoringProgramMeasuringSchedules)
                     switch (schedule.DayTime.Value)
                     {
-                        case (int)MONITORING_PROGRAM_CONCLUSION.DayPurpose.MORNING:
+                        case (int)PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE.DayTimeConsts.MORNING:
                             if (link is PERSONAL_GLUCOMETR)
                                 accesible_timings_gluc.Add((int)SortedMeasure.etiming.MORN);
                             else
                                 if (link is PERSONAL_TONOMETR)
                                     accesible_timings_ton.Add((int)SortedMeasure.etiming.MORN);
                             break;
-                        case (int)MONITORING_PROGRAM_CONCLUSION.DayPurpose.DAY:
+                        case (int)PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE.DayTimeConsts.DAY:
                             if (link is PERSONAL_GLUCOMETR)
                                 accesible_timings_gluc.Add((int)SortedMeasure.etiming.AFT);
                             else
@@ -580,7 +580,7 @@ namespace AKUZ.Client
                                     accesible_timings_ton.Add((int)SortedMeasure.etiming.AFT);
 
                             break;
-                        case (int)MONITORING_PROGRAM_CONCLUSION.DayPurpose.EVENING:
+                        case (int)PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE.DayTimeConsts.EVENING:
                             if (link is PERSONAL_GLUCOMETR)
                                 accesible_timings_gluc.Add((int)SortedMeasure.etiming.EVE);
                             else
@@ -682,7 +682,7 @@ namespace AKUZ.Client
                             }
 
                             else
-                                if (sm.DeviceType == (int)MONITORING_PROGRAM_CONCLUSION.DeviceType.GLUCOMETR)
+                                if (sm.DeviceType == (int)PATIENT_MONITORING_PROGRAM_DEVICE_LINK.Type.GLUCOMETR)
                                 {   if (!DaysRadioButton.Checked)
                                     {
                                       // The label is picked from list by the etiming value, so
@@ -734,7 +734,7 @@ namespace AKUZ.Client
                                 continue;
                             }
                             else
-                                if (sm.DeviceType == (int)MONITORING_PROGRAM_CONCLUSION.DeviceType.TONOMETR)
+                                if (sm.DeviceType == (int)PATIENT_MONITORING_PROGRAM_DEVICE_LINK.Type.TONOMETR)
                                 {
                                     if (!DaysRadioButton.Checked)
                                     {

@@ -259,7 +259,7 @@ namespace AKUZ.Client
                 var examinationData = r as MEDICAL_EXAMINATION_DATA;
                 // The same event ID may be added several times when it has several episodes; only
                 // the first matching event object is kept below.
-                listAmbulanceEventIDs.Add(examinationData.MedicalEpisode.AmbulanceEvent.EventID.Value);
+                listAmbulanceEventIDs.Add(examinationData.AmbulanceEvent.EventID.Value);
             }
             #endregion Преобразование результата в словарь
             #region замещаем предыдущий запрос, т.к. он забивает сервак хреном
@@ -314,21 +314,21 @@ namespace AKUZ.Client
                 Dictionary<KeyValuePair<Guid, string>, Guid> handledPatients = new Dictionary<KeyValuePair<Guid, string>, Guid>();//key(guid AE, mkb), value (med episode)
                 foreach (MEDICAL_EXAMINATION_DATA medicalExaminationData in qr)
                 {
-                    if (ambulanceEvents.ContainsKey(medicalExaminationData.MedicalEpisode.AmbulanceEvent.EventID.Value))
+                    if (ambulanceEvents.ContainsKey(medicalExaminationData.AmbulanceEvent.EventID.Value))
                     {
                         //оставил только записи, не привязанные к результатам, 
                         //и записи, дата последнего осмотра которых не раньше текущей даты
-                        if (medicalExaminationData.MedicalEpisode.OutcomeRecord == null || medicalExaminationData.LastMedicalExamination.ExaminationDate.Value >= CurrentDate)
+                        if (medicalExaminationData.OutcomeRecord == null || medicalExaminationData.LastMedicalExamination.ExaminationDate.Value >= CurrentDate)
                         //берём только первый мед эпизод для каждой пары обращение-МКБ
-                        if (!handledPatients.ContainsKey(new KeyValuePair<Guid, string>(medicalExaminationData.MedicalEpisode.AmbulanceEvent.EventID.Value, medicalExaminationData.MedicalEpisode.Mkb.Value)))
+                        if (!handledPatients.ContainsKey(new KeyValuePair<Guid, string>(medicalExaminationData.AmbulanceEvent.EventID.Value, medicalExaminationData.Mkb.Value)))
                         {
                             // запоминаем обработанную пару
-                            handledPatients.Add(new KeyValuePair<Guid, string>(medicalExaminationData.MedicalEpisode.AmbulanceEvent.EventID.Value
-                                , medicalExaminationData.MedicalEpisode.Mkb.Value), medicalExaminationData.MedicalEpisode.MedicalEpisodeID.Value);
+                            handledPatients.Add(new KeyValuePair<Guid, string>(medicalExaminationData.AmbulanceEvent.EventID.Value
+                                , medicalExaminationData.Mkb.Value), medicalExaminationData.MedicalEpisodeID.Value);
                             //делаем мерж полей в результирующий, чтобы был полный объект
-                            medicalExaminationData.MedicalEpisode.AmbulanceEvent.MergeFrom(ambulanceEvents[medicalExaminationData.MedicalEpisode.AmbulanceEvent.EventID.Value]);
+                            medicalExaminationData.AmbulanceEvent.MergeFrom(ambulanceEvents[medicalExaminationData.AmbulanceEvent.EventID.Value]);
 
-                            AMBULANCE_EVENT amevent = medicalExaminationData.MedicalEpisode.AmbulanceEvent;
+                            AMBULANCE_EVENT amevent = medicalExaminationData.AmbulanceEvent;
 
                             string recordType = ArmExtension.GetRecordType(amevent, this.Context, medicalExaminationData.LastMedicalExamination);
 
@@ -341,9 +341,9 @@ namespace AKUZ.Client
                             item.SubItems.Add(recordType);
                             item.SubItems.Add(amevent.AmbulanceCard.Patient.cFIO);
                             item.SubItems.Add(amevent.AmbulanceCard.Number.Value);
-                            item.SubItems.Add(medicalExaminationData.MedicalEpisode.Mkb.Value); 
+                            item.SubItems.Add(medicalExaminationData.Mkb.Value); 
 
-                            item.SubItems.Add(medicalExaminationData.MedicalEpisode.DateIn.Value.ToString("dd.MM.yyyy"));
+                            item.SubItems.Add(medicalExaminationData.DateIn.Value.ToString("dd.MM.yyyy"));
                             if (medicalExaminationData.LastMedicalExamination != null
                                 && !medicalExaminationData.LastMedicalExamination.ExaminationDate.IsNull
                                 )
@@ -369,7 +369,7 @@ namespace AKUZ.Client
 
 
                             // записи с результатом, осмотренные сегодня, выделяем серым
-                            if(medicalExaminationData.MedicalEpisode.OutcomeRecord != null && medicalExaminationData.LastMedicalExamination.ExaminationDate.Value == CurrentDate)
+                            if(medicalExaminationData.OutcomeRecord != null && medicalExaminationData.LastMedicalExamination.ExaminationDate.Value == CurrentDate)
                                 NetGrid.AddRowNetGrid(item, Color.Black, Color.LightGray, null);
                             else 
                                 NetGrid.AddRowNetGrid(item);
@@ -424,7 +424,7 @@ namespace AKUZ.Client
                 this.ARMMainForm.SetInfoPanel(SelectedObject);
             else
                 if (SelectedObject is MEDICAL_EXAMINATION_DATA)
-                    this.ARMMainForm.SetInfoPanel((SelectedObject as MEDICAL_EXAMINATION_DATA).MedicalEpisode.AmbulanceEvent);
+                    this.ARMMainForm.SetInfoPanel((SelectedObject as MEDICAL_EXAMINATION_DATA).AmbulanceEvent);
 
             RefreshPattern(false, true);
         }
@@ -440,7 +440,7 @@ namespace AKUZ.Client
             {
                 // An event that is an EXAMINATION_BASE opens in the generic form. Any other event
                 // opens the doctor's diary.
-                EXAMINATION_BASE medicalExaminationData = examinationData.MedicalEpisode.AmbulanceEvent as EXAMINATION_BASE;
+                EXAMINATION_BASE medicalExaminationData = examinationData.AmbulanceEvent as EXAMINATION_BASE;
                 if (medicalExaminationData != null)
                 {
                     // The form edits a clone, so a cancelled form leaves the grid's object
@@ -459,16 +459,16 @@ namespace AKUZ.Client
                 }
                 else
                 {
-                    ArmDataForm form = this.CreateDoctorDiaryForm(examinationData, examinationData.MedicalEpisode.AmbulanceEvent, Context, ARMMainForm, CurrentDate, CurrentPost);
+                    ArmDataForm form = this.CreateDoctorDiaryForm(examinationData, examinationData.AmbulanceEvent, Context, ARMMainForm, CurrentDate, CurrentPost);
                     if (form != null)
                     {
                         var process = this.CreateDoctorDiaryProcess(form, this, Context);
-                        process.SetDataValue("OriginalObject", examinationData.MedicalEpisode.AmbulanceEvent);
+                        process.SetDataValue("OriginalObject", examinationData.AmbulanceEvent);
                         process.SetDataValue("WasOld", true);
                         OutputCollection output = process.Run();
                         if (output[process] != null)
                         {
-                            ArmExtension.ArmSave(examinationData.MedicalEpisode.AmbulanceEvent, ArmExtension.ArmSaveMode.Merge);
+                            ArmExtension.ArmSave(examinationData.AmbulanceEvent, ArmExtension.ArmSaveMode.Merge);
                             this.RefreshPattern();
                         }
                     }

@@ -130,7 +130,7 @@ namespace AKUZ.Client
                     break;
 
                 case PriteTra.Processes.UI.OpenFormProcess.Name:
-                	string context = process.GetParameter(StandardProcessParameter.Context) as string;
+                	string context = process.GetParameter(OpenFormProcess.Context) as string;
                 	BaseObject obj = (BaseObject)process.Object;
                 	PriteTra.UI.Common.IForm form = null;
                 	// Only pathology and repeat-diagnostics records get a form here. For other
@@ -172,7 +172,7 @@ namespace AKUZ.Client
                     PriteTra.UI.Common.IForm form = null;
                     process.SendOnServer = false;
 
-                    string context = process.GetParameter(StandardProcessParameter.Context) as string;
+                    string context = process.GetParameter(OpenFormProcess.Context) as string;
 
                     if (obj is PRG_DIAGNOSTICS)
                     {

@@ -475,7 +475,7 @@ namespace AKUZ.Client
                         AKUZ.Entities.PHYSICAL_CONTRACT.sipAmbulanceEvent,
                         AKUZ.Entities.EVENT_BASE.sipAmbulanceCard,
                         AKUZ.Entities.AMBULANCE_CARD.sipPatient,
-                        AKUZ.Entities.PATIENT.sipPolicyDMS
+                        AKUZ.Entities.PATIENT.sipDmsPolicy
                 }));
 
                 returnAttributes.Add(new Path(new ILexem[]{

@@ -179,7 +179,7 @@ namespace AKUZ.Client
 			ret.Add(new Path(AMBULANCE_EVENT.sicEventServices + EVENT_SERVICE.sicPaymentBases + new StepAs("AKUZ.PAYMENT_GUARANTEE") + PAYMENT_GUARANTEE.sipGuaranteePayLetter + GUARANTEE_PAY_LETTER.sicGuaranteeLinkMedservices));
 			ret.Add(new Path(AMBULANCE_EVENT.sicEventServices + EVENT_SERVICE.sicPaymentBases + new StepAs("AKUZ.PAYMENT_LIMIT") + PAYMENT_LIMIT.sipPolicy + POLICY.sicPaymentLimits));
 			ret.Add(new Path(AMBULANCE_EVENT.sipAmbulanceCard + AMBULANCE_CARD.sipPatient));
-			ret.Add(new Path(AMBULANCE_EVENT.sipAmbulanceCard + AMBULANCE_CARD.sipPatient + PATIENT.sipPolicyDMS + DMS_POLICY.sipDmsContract));
+			ret.Add(new Path(AMBULANCE_EVENT.sipAmbulanceCard + AMBULANCE_CARD.sipPatient + PATIENT.sipDmsPolicy + DMS_POLICY.sipDmsContract));
 
 			ret.Add(new Path(AMBULANCE_EVENT.sicPhysicalContracts + BaseObject.SSDisplayName));
 			ret.Add(new Path(AMBULANCE_EVENT.sicPhysicalContracts + PHYSICAL_CONTRACT.sipContract + BaseObject.SSDisplayName));

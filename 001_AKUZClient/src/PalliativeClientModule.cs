@@ -430,7 +430,7 @@ namespace AKUZ.Client
         {
             if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
-                String context = process.GetParameter(GenericParameters.Context) as String;
+                String context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as String;
                 BaseObject bo = (BaseObject)process.Object;
 
                 IForm form = null;
@@ -521,7 +521,7 @@ namespace AKUZ.Client
 
                     // The form is opened modally as a nested process. SendOnServer set to false
                     // keeps the OPEN_FORM process on the client.
-                    process.SetParameterValue(GenericParameters.ForceModal, true);
+                    process.SetParameterValue(PriteTra.Processes.UI.OpenFormProcess.ForceModal, true);
                     process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                 }
                 process.SendOnServer = false;

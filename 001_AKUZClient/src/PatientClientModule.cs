@@ -675,14 +675,14 @@ namespace AKUZ.Client
 												// the district, but only when it is in the same LPU
 												// as the matched card.
 												REGISTRATION principalReg = registration.Patient.GetcRegistration(registration.Profile.Value);
-												foreach (AMBULANCE_CARD card in registration.Patient.AmbulanceCards)
+												foreach (AMBULANCE_CARD regCard in registration.Patient.AmbulanceCards)
 												{
 													// The card number comes from the patient's first
 													// ambulance card in this registration's LPU. If
 													// there is none, CardNumber is left unset.
-													if (registration.LpuMain.EqualsTo(card.CardLpu))
+													if (registration.LpuMain.EqualsTo(regCard.CardLpu))
 													{
-														registration.CardNumber.Value = card.Number.Value;
+														registration.CardNumber.Value = regCard.Number.Value;
 														if ((context != PatientClientModule.REGISTRATION_CONTEXT && context != "RegistrRegistration") &&
 															(principalReg != null) && (registration.LpuMain.EqualsTo(principalReg.LpuMain)))
 															registration.State = principalReg.State;

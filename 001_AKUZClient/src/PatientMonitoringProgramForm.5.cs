@@ -62,7 +62,7 @@ namespace AKUZ.Client
                                 accesible_timings_ton.Add((int)SortedMeasure.etiming.AFT);
                             }
                             break;
-                        case (int)PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE.DayTimeConsts.NIGHT:
+                        case (int)PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE.DayTimeConsts.EVENING:
                             if (link is PERSONAL_GLUCOMETR)
                             {
                                 accesible_timings_gluc.Add((int)SortedMeasure.etiming.EVE);

@@ -391,7 +391,7 @@ namespace AKUZ.Client
                                 incidentClone = (ROUTE_TO_OPERATION) records[p];
                                 if (incidentClone != null)
                                 {
-                                    incidentClone.ArmSave(VCLib.Entities.ArmExtension.ArmSaveMode.Merge);
+                                    incidentClone.ArmSave(ArmExtension.ArmSaveMode.Merge);
                                     this.RefreshPattern();
                                 }
                             }
@@ -416,7 +416,7 @@ namespace AKUZ.Client
                             if (records[p1] != null)
                             {
                                 o.MergeFrom(operationClone);
-                                o.ArmSave(VCLib.Entities.ArmExtension.ArmSaveMode.Merge);
+                                o.ArmSave(ArmExtension.ArmSaveMode.Merge);
                                 this.RefreshPattern();
                             }
                         }

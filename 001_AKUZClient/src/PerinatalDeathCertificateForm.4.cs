@@ -194,7 +194,7 @@ namespace AKUZ.Client
             String fatherName = PerinatalDeathCertificate.FatherName.IsEmpty ? String.Empty : PerinatalDeathCertificate.FatherName.Value;
             DateTime birthday = PerinatalDeathCertificate.Birthday.Value;
 
-            object result = Processes.ImportPatientPolisysProcess.Run(lastName, firstName, fatherName, null, null, birthday, AKUZ.Entities.LocalConfiguration.GetDateTime().Date,
+            object result = ImportPatientPolisysProcess.Run(lastName, firstName, fatherName, null, null, birthday, AKUZ.Entities.LocalConfiguration.GetDateTime().Date,
                 null, PerinatalDeathCertificate.SNILS == null || PerinatalDeathCertificate.SNILS.IsEmpty ? String.Empty : PerinatalDeathCertificate.SNILS.Value, null, null);
 
             // A string result is a message from the register and is shown as is.

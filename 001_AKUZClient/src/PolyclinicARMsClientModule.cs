@@ -309,7 +309,7 @@ namespace AKUZ.Client
 
                     // The district tabs are filtered by the post's resource ID, so CurrentPost and
                     // its ResourceID must be set once preparation finishes.
-                    pattern = new PatternARM("События на участке", typeof(DistrictEventsPattern), "DistrictEventsPattern", argument: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString())
+                    pattern = new PatternARM("События на участке", typeof(DistrictEventsPattern), "DistrictEventsPattern", updateKey: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString())
                         {
                             new ActionGroupARM("Управление")
                                 {
@@ -318,7 +318,7 @@ namespace AKUZ.Client
                         };
                     listARM.Add(pattern);
 
-                    pattern = new PatternARM("Пациенты на участке", typeof(DistrictPatientsPattern), "DistrictPatientsPattern", argument: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString());
+                    pattern = new PatternARM("Пациенты на участке", typeof(DistrictPatientsPattern), "DistrictPatientsPattern", updateKey: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString());
                     listARM.Add(pattern);
 
                     pattern = new PatternARM("Проф. медосмотры", typeof(PatientsMonitoringPattern))
@@ -335,7 +335,7 @@ namespace AKUZ.Client
                     pattern = new PatternARM("История консультаций", typeof(ConsultationsHistoryPattern));
                     listARM.Add(pattern);
 
-                    pattern = new PatternARM("Вызовы на дом", typeof(SickCallHomePattern), "SickCallHomePattern", argument: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString())
+                    pattern = new PatternARM("Вызовы на дом", typeof(SickCallHomePattern), "SickCallHomePattern", updateKey: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString())
                         {
                             new ActionGroupARM("Печать")
                                 {
@@ -350,7 +350,7 @@ namespace AKUZ.Client
                         };
                     listARM.Add(pattern);
 
-                    pattern = new PatternARM("Медицинская документация", typeof(MedicalDocumentationPattern), "MedicalDocumentationPattern", argument: null);
+                    pattern = new PatternARM("Медицинская документация", typeof(MedicalDocumentationPattern), "MedicalDocumentationPattern", updateKey: null);
                     listARM.Add(pattern);
 
                     // The third argument names the tab that is selected first.
@@ -417,7 +417,7 @@ namespace AKUZ.Client
                         };
                     listARM.Add(pattern);
 
-                    pattern = new PatternARM("События на участке", typeof(DistrictEventsPattern), "DistrictEventsPattern", argument: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString())
+                    pattern = new PatternARM("События на участке", typeof(DistrictEventsPattern), "DistrictEventsPattern", updateKey: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString())
                         {
                             new ActionGroupARM("Управление")
                                 {
@@ -426,7 +426,7 @@ namespace AKUZ.Client
                         };
                     listARM.Add(pattern);
 
-                    pattern = new PatternARM("Пациенты на участке", typeof(DistrictPatientsPattern), "DistrictPatientsPattern", argument: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString());
+                    pattern = new PatternARM("Пациенты на участке", typeof(DistrictPatientsPattern), "DistrictPatientsPattern", updateKey: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString());
                     listARM.Add(pattern);
 
                     pattern = new PatternARM("Проф. медосмотры", typeof(PatientsMonitoringPattern))
@@ -456,7 +456,7 @@ namespace AKUZ.Client
                         };
                     listARM.Add(pattern);
 
-                    pattern = new PatternARM("Медицинская документация", typeof(MedicalDocumentationPattern), "MedicalDocumentationPattern", argument: null);
+                    pattern = new PatternARM("Медицинская документация", typeof(MedicalDocumentationPattern), "MedicalDocumentationPattern", updateKey: null);
                     listARM.Add(pattern);
                     var p = new Process("GetCachedPolyclinicPostCondenseInfo");
                     p.Object = armPrepareOpenWorkspaceForm.CurrentPost.PrimaryKey;
@@ -520,7 +520,7 @@ namespace AKUZ.Client
                         };
                         listARM.Add(pattern);
 
-                        pattern = new PatternARM("Медицинская документация", typeof(MedicalDocumentationPattern), "MedicalDocumentationPattern", argument: null);
+                        pattern = new PatternARM("Медицинская документация", typeof(MedicalDocumentationPattern), "MedicalDocumentationPattern", updateKey: null);
                         listARM.Add(pattern);
                     }
                     else
@@ -566,7 +566,7 @@ namespace AKUZ.Client
                         };
                         listARM.Add(pattern);
 
-                        pattern = new PatternARM("Вызовы на дом", typeof(SickCallHomePattern), "SickCallHomePattern", argument: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString())
+                        pattern = new PatternARM("Вызовы на дом", typeof(SickCallHomePattern), "SickCallHomePattern", updateKey: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString())
                         {
                             new ActionGroupARM("Печать")
                                 {
@@ -598,7 +598,7 @@ namespace AKUZ.Client
                         };
                         listARM.Add(pattern);
 
-                        pattern = new PatternARM("Медицинская документация", typeof(MedicalDocumentationPattern), "MedicalDocumentationPattern", argument: null);
+                        pattern = new PatternARM("Медицинская документация", typeof(MedicalDocumentationPattern), "MedicalDocumentationPattern", updateKey: null);
                         listARM.Add(pattern);
                     }
 
@@ -848,7 +848,7 @@ namespace AKUZ.Client
                         };
                     listARM.Add(pattern);
 
-                    pattern = new PatternARM("События на участке", typeof(DistrictEventsPattern), "DistrictEventsPattern", argument: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString())
+                    pattern = new PatternARM("События на участке", typeof(DistrictEventsPattern), "DistrictEventsPattern", updateKey: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString())
                         {
                             new ActionGroupARM("Управление")
                             {
@@ -857,7 +857,7 @@ namespace AKUZ.Client
                         };
                     listARM.Add(pattern);
 
-                    pattern = new PatternARM("Пациенты на участке", typeof(DistrictPatientsPattern), "DistrictPatientsPattern", argument: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString())
+                    pattern = new PatternARM("Пациенты на участке", typeof(DistrictPatientsPattern), "DistrictPatientsPattern", updateKey: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString())
                         {
                             new ActionGroupARM("Управление")
                             {
@@ -906,7 +906,7 @@ namespace AKUZ.Client
                         };
                     listARM.Add(pattern);
 
-                    pattern = new PatternARM("Медицинская документация", typeof(MedicalDocumentationPattern), "MedicalDocumentationPattern", argument: null);
+                    pattern = new PatternARM("Медицинская документация", typeof(MedicalDocumentationPattern), "MedicalDocumentationPattern", updateKey: null);
                     listARM.Add(pattern);
 
                     var mainform = new ARMMainForm("АРМ \"Врача в женской консультации\"", listARM, typeof(DistrictEventsPattern).Name, process.Name);
@@ -975,7 +975,7 @@ namespace AKUZ.Client
                         };
                     listARM.Add(pattern);
 
-                    pattern = new PatternARM("Пациенты на участке", typeof(DistrictPatientsPattern), "DistrictPatientsPattern", argument: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString())
+                    pattern = new PatternARM("Пациенты на участке", typeof(DistrictPatientsPattern), "DistrictPatientsPattern", updateKey: armPrepareOpenWorkspaceForm.CurrentPost.ResourceID.Value.ToString())
                         {
                             new ActionGroupARM("Управление")
                                 {
@@ -1024,7 +1024,7 @@ namespace AKUZ.Client
                         };
                     listARM.Add(pattern);
 
-                    pattern = new PatternARM("Медицинская документация", typeof(MedicalDocumentationPattern), "MedicalDocumentationPattern", argument: null);
+                    pattern = new PatternARM("Медицинская документация", typeof(MedicalDocumentationPattern), "MedicalDocumentationPattern", updateKey: null);
                     listARM.Add(pattern);
 
                     var mainform = new ARMMainForm("АРМ \"Врача в женской консультации\"", listARM, typeof(DistrictEventsPattern).Name, process.Name);

@@ -398,7 +398,7 @@ namespace AKUZ.Client
                         if ((code.Code.IsEmpty == false) && objct.Description.Attributes.Contains(code.Code.Value))
                         {
                             IAttributeDescription attrDescr = objct.Description.Attributes[code.Code.Value];
-                            if (analysis.ValueType.Value == (decimal)ANALYSIS_VALUE_TYPE.NUMERIC)
+                            if (analysis.ValueType.Value == (decimal)AnalysistValueType.Textbox)
                             {
                                 string strValue = analysis.GetAttributeAsString(ANALYSIS.siaValue);
 
@@ -422,7 +422,7 @@ namespace AKUZ.Client
                                         objct.SetAttribute(new StepString(code.Code.Value), strValue);
                                 }
                             }
-                            else if (analysis.ValueType.Value == (decimal)ANALYSIS_VALUE_TYPE.LIBRARY)
+                            else if (analysis.ValueType.Value == (decimal)AnalysistValueType.Choice)
                             {
                                 string strValue = analysis.GetAttributeAsString(new Path(ANALYSIS.sipAnalysisDictionary, ANALYSIS_DICTIONARY.siaCode));
                                 if (!string.IsNullOrEmpty(strValue))
@@ -433,7 +433,7 @@ namespace AKUZ.Client
                                             objct.SetAttribute(new StepString(code.Code.Value), iValue);
                                     }
                             }
-                            else if (analysis.ValueType.Value == (decimal)ANALYSIS_VALUE_TYPE.LOGICAL)
+                            else if (analysis.ValueType.Value == (decimal)AnalysistValueType.Checkbox)
                             {
                                 if (!analysis.CheckBoxValue.IsNull)
                                 {
@@ -445,12 +445,12 @@ namespace AKUZ.Client
                                         objct.SetAttribute(new StepString(code.Code.Value), (int)(analysis.CheckBoxValue.Value ? 1 : 0));
                                 }
                             }
-                            else if (analysis.ValueType.Value == (decimal)ANALYSIS_VALUE_TYPE.Date)
+                            else if (analysis.ValueType.Value == (decimal)AnalysistValueType.Date)
                             {
                                 objct.SetAttribute(new StepString(code.Code.Value), analysis.Date.Value);
                             }
 
-                            else if (analysis.ValueType.Value == (decimal)ANALYSIS_VALUE_TYPE.MultiLineText)
+                            else if (analysis.ValueType.Value == (decimal)AnalysistValueType.MultilineText)
                             {
                                 objct.SetAttribute(new StepString(code.Code.Value), analysis.MultilineText.Value);
                             }

@@ -156,7 +156,7 @@ namespace AKUZ.Client
             {
                 switch (naz.Value)
                 {
-                    case NAZ.V021:
+                    case NAZ.SP:
                         this.NAZ_SPV021Label.Visible = this.NAZ_SPVCLibLinkBoxV021.Visible = false;
                         // Both the plain specialist and the V021 specialist are cleared, so a
                         // record never keeps a specialist value under another prescription kind.
@@ -165,19 +165,19 @@ namespace AKUZ.Client
                         this.NAZ_SPVCLibLinkBoxV021.RefreshData();
                         break;
 
-                    case NAZ.V029:
+                    case NAZ.V:
                         this.NAZ_VLabel.Visible = this.NAZ_VDbcLinkBox.Visible = false;
                         this.PrescriptionOfOutcome.V029ResearchMethod = null;
                         this.NAZ_VDbcLinkBox.RefreshData();
                         break;
 
-                    case NAZ.NAZ_PMP:
+                    case NAZ.PMP:
                         this.NAZ_PMPLabel.Visible = this.NAZ_PMPVCLibLinkBox.Visible = false;
                         this.PrescriptionOfOutcome.NAZ_PMP = null;
                         this.NAZ_PMPVCLibLinkBox.RefreshData();
                         break;
 
-                    case NAZ.NAZ_PK:
+                    case NAZ.SB:
                         this.NAZ_PKLabel.Visible = this.NAZ_PKVCLibLinkBox.Visible = false;
                         this.PrescriptionOfOutcome.NAZ_PK = null;
                         this.NAZ_PKVCLibLinkBox.RefreshData();
@@ -195,19 +195,19 @@ namespace AKUZ.Client
             {
                 switch (naz.Value)
                 {
-                    case NAZ.V021:
+                    case NAZ.SP:
                         this.NAZ_SPV021Label.Visible = this.NAZ_SPVCLibLinkBoxV021.Visible = true;
                         break;
 
-                    case NAZ.V029:
+                    case NAZ.V:
                         this.NAZ_VLabel.Visible = this.NAZ_VDbcLinkBox.Visible = true;
                         break;
 
-                    case NAZ.NAZ_PMP:
+                    case NAZ.PMP:
                         this.NAZ_PMPLabel.Visible = this.NAZ_PMPVCLibLinkBox.Visible = true;
                         break;
 
-                    case NAZ.NAZ_PK:
+                    case NAZ.SB:
                         this.NAZ_PKLabel.Visible= this.NAZ_PKVCLibLinkBox.Visible = true;
                         break;
                 }

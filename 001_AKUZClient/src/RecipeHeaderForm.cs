@@ -968,7 +968,7 @@ namespace AKUZ.Client
                         // still completes.
                         if (msg == null
                             || (int)msg.RegistrationState.Value == (int)EMDR_MESSAGE.RegistrationStateEnum.НеНеобходимо
-                            || (int)msg.RegistrationState.Value == (int)EMDR_MESSAGE.RegistrationStateEnum.Зарегистрирован)
+                            || (int)msg.RegistrationState.Value == (int)EMDR_MESSAGE.MessageRegistrationState.Registered)
                         {
                             try
                             {

@@ -185,7 +185,7 @@ SetEventsListViewFilter();
             attrs.Add(new Path(AMBULANCE_CARD.sicAmbulanceEvents, EVENT_BASE.siaCloseDate));
             attrs.Add(new Path(AMBULANCE_CARD.sicAmbulanceEvents, AMBULANCE_EVENT.sicEntryAmbulances, ENTRY_BASE.siaEntryDate));
             attrs.Add(new Path(AMBULANCE_CARD.sicAmbulanceEvents, AMBULANCE_EVENT.sicEntryAmbulances, ENTRY_BASE.sipResource));
-            attrs.Add(new Path(AMBULANCE_CARD.sicAmbulanceEvents, AMBULANCE_EVENT.sicEntryAmbulances, ENTRY_BASE.siaType));
+            attrs.Add(new Path(AMBULANCE_CARD.sicAmbulanceEvents, AMBULANCE_EVENT.sicEntryAmbulances, PriteTra.Common.BaseObject.SSObjectTypeID));
             attrs.Add(new Path(AMBULANCE_CARD.sicAmbulanceEvents, AMBULANCE_EVENT.sicEntryAmbulances, new StepAs("AKUZ.ENTRY_TO_MEDSERVICE"), ENTRY_AMBULANCE.sipAmbulanceRecord));
             attrs.Add(new Path(AMBULANCE_CARD.sicAmbulanceEvents, AMBULANCE_EVENT.sicEntryAmbulances, new StepAs("AKUZ.ENTRY_TO_MEDSERVICE"), ENTRY_TO_MEDSERVICE.sipEventService));
             attrs.Add(new Path(AMBULANCE_CARD.sicAmbulanceEvents, AMBULANCE_EVENT.sicEventServices, EVENT_SERVICE.sipContract, PAID_SERVICE_CONTRACT.sicContractFiles));

@@ -539,8 +539,8 @@ namespace AKUZ.Client
                                             }
                                             break;
                                         case RegistryClientModule.Context:
-                                        case Entities.PRGClientModule.RegistryContext:
-                                        case Entities.MMGClientModule.RegistryContext:
+                                        case PRGClientModule.RegistryContext:
+                                        case MMGClientModule.RegistryContext:
                                             form = new RouteToDiagnosticsForm();
                                             ((RouteToDiagnosticsForm)form).DisableSave = (bool?)process.GetParameterValue("DisableSave");
                                             if (!string.IsNullOrEmpty((string)process.GetParameterValue("CommonSelectorUsage")))
@@ -658,7 +658,7 @@ namespace AKUZ.Client
                                                     break;
                                             }
                                             break;
-                                        case Entities.PRGClientModule.RegistryContext:
+                                        case PRGClientModule.RegistryContext:
                                             if (objectBo is ENTRY_TO_MEDSERVICE && objectBo.IsNew)
                                                 form = new EntryAmbulanceForm(null);
                                             if (objectBo is PRG_DIAGNOSTICS)
@@ -666,7 +666,7 @@ namespace AKUZ.Client
                                             if (objectBo is DIRECTION_BASE)
                                                 form = new AmbulanceDirectionToHospitalisationForm();
                                             break;
-                                        case Entities.MMGClientModule.RegistryContext:
+                                        case MMGClientModule.RegistryContext:
                                             if (objectBo is ENTRY_TO_MEDSERVICE && objectBo.IsNew)
                                                 form = new EntryAmbulanceForm(null);
                                             break;

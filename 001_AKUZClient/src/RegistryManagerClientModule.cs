@@ -375,8 +375,8 @@ namespace AKUZ.Client
         public static void PreparePostForm(BaseObject bo, out IForm form)
         {
             form = new SpecialistPostForm(bo.Description.Name == POST._Entity ? 
-                SpecialistPostForm.ResourceType.Doctor : 
-                SpecialistPostForm.ResourceType.Worker);
+                SpecialistPostForm.ResourceType.Post : 
+                SpecialistPostForm.ResourceType.Room);
 
             var forceReadOnly = false;
             // Supervisors, and new objects, can always edit. For others the resource's division,

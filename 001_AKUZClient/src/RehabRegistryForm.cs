@@ -170,7 +170,7 @@ namespace AKUZ.Client
       MainGridPanel.ForeColor = SystemColors.WindowText;
       MainGridPanel.SelectionMode = VCLib.WinForms.Controls.NetGrid.iGSelectionMode.RowRange;
       MainGridPanel.RowSelectionInCellMode = VCLib.WinForms.Controls.NetGrid.iGRowSelectionInCellModeTypes.SingleCell;
-      MainGridPanel.HScrollBar.Visibility = VCLib.WinForms.Controls.NetGrid.iGScrollBarVisibility.Never;
+      MainGridPanel.HScrollBar.Visibility = VCLib.WinForms.Controls.NetGrid.iGScrollBarVisibility.Hide;
       MainGridPanel.HScrollBar.Enabled = true;
       MainGridPanel.Cols.AutoWidth();
       MainGridPanel.Dock = DockStyle.Fill;

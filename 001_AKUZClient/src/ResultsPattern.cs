@@ -546,7 +546,7 @@ namespace AKUZ.Client
         // These page setup values are written to the current user's Internet Explorer settings,
         // which the browser's print preview reads; they stay in the registry after this panel
         // closes.
-        RegistryKey RKey = Registry.CurrentUser.OpenSubKey(subKey, writable);
+        RegistryKey RKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(subKey, writable);
         RKey.SetValue("font", "font-family: Times New Roman; font-size: 12pt; color: rgb(0,0,0);", RegistryValueKind.String);
         RKey.SetValue("footer", "", RegistryValueKind.String);
         RKey.SetValue("header", "", RegistryValueKind.String);

@@ -357,7 +357,7 @@ namespace AKUZ.Client
                 // is set back to Unknown is the date cleared by hand.
                 if (SetBunch(etl) == false)
                 {
-                    if (etl.Status.Value == (int)ExaminationTypeLinkOption.eStatus.Unknown)
+                    if (etl.Status.Value == EXAMINATION_TYPE_LINK.ExaminationStatus.New)
                     {
                         etl.ExecutionDate.IsNull = true;
                     }
@@ -378,7 +378,7 @@ namespace AKUZ.Client
             bool bResult = false;
             // The first branch compares Type against VisitOption.eType, while the later branches
             // use ExaminationTypeLinkOption.eType.
-            if (etl.Type.Value == (int)VisitOption.eType.Generally)
+            if (etl.Type.Value == EXAMINATION_TYPE_LINK.ExaminationType.Speciality)
             {
                 if ((etl.cBunchVisit) != null)
                 {
@@ -391,7 +391,7 @@ namespace AKUZ.Client
                     etl.ExecutionDate.Value = (etl.cBunchService as AMBULANCE_CARD_RECORD).PostingDate.Value;
                 }
             }
-            else if (etl.Type.Value == (int)ExaminationTypeLinkOption.eType.LaboratoryDiagnostics)
+            else if (etl.Type.Value == EXAMINATION_TYPE_LINK.ExaminationType.MedicalService)
             {
                 if (etl.cBunchService != null)
                 {
@@ -404,7 +404,7 @@ namespace AKUZ.Client
                     etl.ExecutionDate.Value = (etl.cBunchVisit as VISIT).VisitDate.Value;
                 }
             }
-            else if (etl.Type.Value == (int)ExaminationTypeLinkOption.eType.SurgicalProcedure)
+            else if (etl.Type.Value == EXAMINATION_TYPE_LINK.ExaminationType.Procedure)
             {
                 if ((etl.cProcedure) != null)
                 {
@@ -426,7 +426,7 @@ namespace AKUZ.Client
                 int status = etl.Status.Value;
                 // The status is set before SetBunch and restored after, so a row without a link
                 // ends with its original status.
-                etl.Status.Value = (int)ExaminationTypeLinkOption.eStatus.Performed;
+                etl.Status.Value = EXAMINATION_TYPE_LINK.ExaminationStatus.Executed;
                 if (SetBunch(etl) == false)
                 {
                     bModify = true;

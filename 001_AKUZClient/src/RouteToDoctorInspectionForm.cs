@@ -1017,7 +1017,7 @@ namespace AKUZ.Client
                         configTypeCondition.Add(new Criterion(new Path(AKUZ.Entities.USER_CONFIG.sichUserConfigType), new ConstOperand(UserConfigTypeUserProperty)));
                         condition.Add(configTypeCondition);
                         // Only user configs whose value contains a UserEmail section are fetched.
-                        condition.Add(new Criterion(AKUZ.Entities.USER_CONFIG.siaConfigValue, new ConstOperand("%UserEmail%"), CriterionOperator.Contains));
+                        condition.Add(new Criterion(AKUZ.Entities.USER_CONFIG.siaConfigValue, new ConstOperand("%UserEmail%"), CriterionOperator.Like));
                         condition.Add(new Criterion(new Path(AKUZ.Entities.USER_CONFIG.sipUserID, new StepAs("AKUZ.USERS"), AKUZ.Entities.USERS.sipPost), new BaseObjectOperand(alentry.Post)));
                         query.Condition = condition;
                         query.ReturnAttributes = new PathsCollection(AKUZ.Entities.USER_CONFIG.siaConfigValue);

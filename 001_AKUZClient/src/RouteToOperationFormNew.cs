@@ -905,11 +905,11 @@ namespace AKUZ.Client
                     cancelOperation.AmbulanceEvent.AmbulanceRecords.Add(newcanceled);
                 var newrelationResult = (MEDICAL_RECORD_RELATIONSHIP) cancelOperation.Relationships.AddNewChild();
                 newrelationResult.MedicalRecordLink = newcanceled;
-                newrelationResult.RelationshipType.Value = (int) MedicalRecordRelationshipType.OperationCancel;
+                newrelationResult.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType.ROUTE_TO_OPERATION_CANCEL_OPERATION;
 
                 var canceledRel = (MEDICAL_RECORD_RELATIONSHIP)newcanceled.Relationships.AddNewChild();
                 canceledRel.MedicalRecordLink = cancelOperation;
-                canceledRel.RelationshipType.Value = (int)MedicalRecordRelationshipType.OperationCancel;
+                canceledRel.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType.ROUTE_TO_OPERATION_CANCEL_OPERATION;
 
                 newcanceled = OpenFormProcess.Run(newcanceled, true, Context, this,
                     new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords)) as CANCEL_OPERATION;
@@ -1030,11 +1030,11 @@ namespace AKUZ.Client
 
                 var newrelationResult = (MEDICAL_RECORD_RELATIONSHIP)cancelOperation.Relationships.AddNewChild();
                 newrelationResult.MedicalRecordLink = newhold;
-                newrelationResult.RelationshipType.Value = (int)MedicalRecordRelationshipType.OperationCancel;
+                newrelationResult.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType.ROUTE_TO_OPERATION_CANCEL_OPERATION;
 
                 var canceledRel = (MEDICAL_RECORD_RELATIONSHIP)newhold.Relationships.AddNewChild();
                 canceledRel.MedicalRecordLink = cancelOperation;
-                canceledRel.RelationshipType.Value = (int)MedicalRecordRelationshipType.OperationCancel;
+                canceledRel.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType.ROUTE_TO_OPERATION_CANCEL_OPERATION;
 
                 newhold = OpenFormProcess.Run(newhold, true, "HoldOperation",this,
                     new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords)) as HOLD_OPERATION;

@@ -243,7 +243,7 @@ namespace AKUZ.Client
                                             MessageBox.Show("Уведомление успешно связано!", "Действия в приемном покое");
                                             // Merge-saves the notification so the link to the
                                             // emergency event is persisted.
-                                            this.ArmSave(nCCMP, ArmSaveMode.Merge);
+                                            ArmExtension.ArmSave(nCCMP, ArmExtension.ArmSaveMode.Merge);
                                             // Skips the card lookup below. The admission dialog is
                                             // still opened afterwards.
                                             needAttachAmbulanceCard = true;
@@ -297,7 +297,7 @@ namespace AKUZ.Client
                                             }
                                         }
                                     }
-                                    this.ArmSave(nCCMP, ArmSaveMode.Merge);
+                                    ArmExtension.ArmSave(nCCMP, ArmExtension.ArmSaveMode.Merge);
                                 }
                                 else if (resultAmbulanceCards.Count == 0)
                                 {
@@ -336,7 +336,7 @@ namespace AKUZ.Client
                                 nCCMP.Patient = nCCMP.EmergencyEvent.AmbulanceCard.Patient;
                                 nCCMP.AmbulanceCard = nCCMP.EmergencyEvent.AmbulanceCard;
                                 needSave = true;
-                                this.ArmSave(nCCMP, ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(nCCMP, ArmExtension.ArmSaveMode.Merge);
                             }
                             // When needSave is already true, the result process must run whatever
                             // SaveNotifyCCMP returns, so its return value is ignored here.
@@ -437,7 +437,7 @@ namespace AKUZ.Client
                 }
 
                 emergencyEvent.NotificationAboutHospital.NotificationHospitalisationResult = nNotifyResult;
-                this.ArmSave(emergencyEvent.NotificationAboutHospital, ArmSaveMode.Merge);
+                ArmExtension.ArmSave(emergencyEvent.NotificationAboutHospital, ArmExtension.ArmSaveMode.Merge);
                 return true;
             }
             if (emergencyEvent.MedicalcardRegistration != null && !emergencyEvent.MedicalcardRegistration.MedCardNumber.IsNull)
@@ -458,7 +458,7 @@ namespace AKUZ.Client
                 nNotifyResult.MKB.Value = emergencyEvent.MedicalcardRegistration.Mkb.Value;
 
                 emergencyEvent.NotificationAboutHospital.NotificationHospitalisationResult = nNotifyResult;
-                this.ArmSave(emergencyEvent.NotificationAboutHospital, ArmSaveMode.Merge);
+                ArmExtension.ArmSave(emergencyEvent.NotificationAboutHospital, ArmExtension.ArmSaveMode.Merge);
                 return true;
             }
             return false;

@@ -179,7 +179,7 @@ namespace AKUZ.Client
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
                 Process process = new Process("LoadSchetAct", Schet);
-                MessageObjects.FileZip file = new FileZip();
+                AKUZ.MessageObjects.FileZip file = new FileZip();
                 file.Name = System.IO.Path.GetFileName(dialog.FileName);
                 file.SetContent(File.ReadAllBytes(dialog.FileName));
                 process.SetParameterValue("file", file);

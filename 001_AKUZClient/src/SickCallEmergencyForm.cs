@@ -915,7 +915,7 @@ namespace AKUZ.Client
             filter.Add(new Criterion(
                 PATIENT.siaFIO,
                 new ConstOperand(Regex.Replace(string.Format("{1}%{0}{2}%{0}{3}%", '\u00A0', LastNameString, FirstNameString, FatherNameString), "[ёЁ]", "е")),
-                CriterionOperator.BeginsWith));
+                CriterionOperator.StartsWith));
 
             // Добавляем адрес с формы (толь в случае заполненности основного поля)
 

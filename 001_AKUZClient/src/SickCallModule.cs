@@ -378,7 +378,7 @@ namespace AKUZ.Client
                         // The resend uses the dispatcher's SPID, the current user's identity name
                         // and the call's OID/SOID; its boolean result selects the success or error
                         // message.
-                        if (Processes.ConfirmCallingProcess.Run(sickCallEmergency.CallInfo.SPID.Value, LocalConfiguration.CurrentUser.Identity.IdentityName.Value, confirm, sickCallEmergency.OID.Value, sickCallEmergency.SOID.Value))
+                        if (PELVETEC.Processes.ConfirmCallingProcess.Run(sickCallEmergency.CallInfo.SPID.Value, LocalConfiguration.CurrentUser.Identity.IdentityName.Value, confirm, sickCallEmergency.OID.Value, sickCallEmergency.SOID.Value))
                         {
                             MessageBox.Show("Сообщение успешно послано.", "Подтверждение вызова", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }

@@ -345,18 +345,18 @@ namespace AKUZ.Client {
 
                 } else if (branch != null) {
                     stateCriteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipState, STATE.sipDivision, DIVISION.sipBranch), new ConstOperand(branch.LpuID.Value), not));
-                    stateCriteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipState, STATE.sichStateProfile), new ChoiceOperand(stateProfile, Names.STATE, STATE.atStateProfile)));
+                    stateCriteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipState, STATE.sichStateProfile), new ChoiceOperand(stateProfile, Names.STATE, STATE.chStateProfile)));
 
                 } else if (lpuMain != null) {
                     stateCriteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipState, STATE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain), new ConstOperand(lpuMain.LpuID.Value), not));
-                    stateCriteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipState, STATE.sichStateProfile), new ChoiceOperand(stateProfile, Names.STATE, STATE.atStateProfile)));
+                    stateCriteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipState, STATE.sichStateProfile), new ChoiceOperand(stateProfile, Names.STATE, STATE.chStateProfile)));
 
                 } else {
                     // The comparison is with null, so the flag is inverted. With not false, this
                     // selects cards that have any area, restricted to the profile on the next
                     // line.
                     stateCriteria.Add(new Criterion(AMBULANCE_CARD.sipState, new ConstOperand(null), !not));
-                    stateCriteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipState, STATE.sichStateProfile), new ChoiceOperand(stateProfile, Names.STATE, STATE.atStateProfile)));
+                    stateCriteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipState, STATE.sichStateProfile), new ChoiceOperand(stateProfile, Names.STATE, STATE.chStateProfile)));
                 }
                 return stateCriteria;
             } else {
@@ -371,7 +371,7 @@ namespace AKUZ.Client {
                 if (lpuMain != null) {
                     c_r.Add(new Criterion(new Path(REGISTRATION.sipLpuMain), new BaseObjectOperand(lpuMain)));
                 }
-                c_r.Add(new Criterion(new Path(REGISTRATION.sichStatus), new ChoiceOperand(REGISTRATION.CHSTATUS_ACTUAL, Names.REGISTRATION, Strings.ATTR_STATUS)));
+                c_r.Add(new Criterion(new Path(REGISTRATION.sichStatus), new ChoiceOperand(REGISTRATION.CHSTATUS_ACTUAL, Names.REGISTRATION, REGISTRATION.chStatus)));
 
                 if (state != null) {
                     // Only the area test honours not. The branch test below is always positive.
@@ -391,7 +391,7 @@ namespace AKUZ.Client {
                 // состояние регистрации не может быть отменено
                 Criteria regCancelCriteria = new Criteria(ConditionType.Or);
                 regCancelCriteria.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel), new BaseObjectOperand(Names.REGISTRATION_CANCEL)));
-                regCancelCriteria.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel, REGISTRATION_CANCEL.sichStatus), new ChoiceOperand(REGISTRATION_CANCEL.CHSTATUS_CANCELED, Names.REGISTRATION_CANCEL, Strings.ATTR_STATUS), true));
+                regCancelCriteria.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel, REGISTRATION_CANCEL.sichStatus), new ChoiceOperand(REGISTRATION_CANCEL.CHSTATUS_CANCELED, Names.REGISTRATION_CANCEL, REGISTRATION_CANCEL.chStatus), true));
 
                 Criteria valueCriteria = new Criteria();
                 // Level 2 reaches past the EXISTS subquery to the card query, so the patient is
@@ -400,8 +400,8 @@ namespace AKUZ.Client {
                 valueCriteria.Add(new Criterion(new Path(REGISTRATION.siaRegistrationDate), new ParamHolderParam(ParametersHolder.StepCurrentDate), CriterionOperator.Greater));
                 valueCriteria.Add(regCancelCriteria);
                 // Registrations with attachment status 0 are excluded from the choice.
-                valueCriteria.Add(new Criterion(new Path(REGISTRATION.sichAttachmentStatus), new ChoiceOperand(0, Names.REGISTRATION, REGISTRATION.atAttachmentStatus), CriterionOperator.NotEqual));
-                valueCriteria.Add(new Criterion(new Path(REGISTRATION.sichProfile), new ChoiceOperand(stateProfile, Names.REGISTRATION, REGISTRATION.atProfile)));
+                valueCriteria.Add(new Criterion(new Path(REGISTRATION.sichAttachmentStatus), new ChoiceOperand(0, Names.REGISTRATION, REGISTRATION.chAttachmentStatus), CriterionOperator.NotEqual));
+                valueCriteria.Add(new Criterion(new Path(REGISTRATION.sichProfile), new ChoiceOperand(stateProfile, Names.REGISTRATION, REGISTRATION.chProfile)));
 
                 queryValue.Condition = valueCriteria;
                 // The registration found by EXISTS must be the one the subquery picks. Otherwise

@@ -16,6 +16,7 @@ using VCLib.Common;
 using VCLib.Extensions.BaseObject;
 using VCLib.SDProcessing;
 using DayOfWeek = System.DayOfWeek;
+using Period = Recipe.Common.Messages.Period;
 
 namespace AKUZ.Client
 {
@@ -77,7 +78,7 @@ namespace AKUZ.Client
                     new ConstOperand(30))
                 .If(new Criterion(new Path(RECIPE_BASE.sichPeriod), new ChoiceOperand((int)Period.FOURTEEN_DAYS, "AKUZ.RECIPE", "Period")),
                     new ConstOperand(14))
-                .If(new Criterion(new Path(RECIPE_BASE.sichPeriod), new ChoiceOperand((int)Period.TREE_MONTHS, "AKUZ.RECIPE", "Period")),
+                .If(new Criterion(new Path(RECIPE_BASE.sichPeriod), new ChoiceOperand((int)Period.THREE_MONTHS, "AKUZ.RECIPE", "Period")),
                     new ConstOperand(90))
                 .If(new Criterion(new Path(RECIPE_BASE.sichPeriod), new ChoiceOperand((int)Period.ONE_DAY, "AKUZ.RECIPE", "Period")), 
                     new ConstOperand(5))

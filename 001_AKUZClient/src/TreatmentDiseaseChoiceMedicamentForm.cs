@@ -217,22 +217,22 @@ namespace AKUZ.Client
                                 {
                                 switch (colorType)
                                     {
-                                    case TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION.ColorType.GREEN:
+                                    case TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION.ColorType.Green:
                                         {
                                         rb.ForeColor = Color.Green;
                                         break;
                                         }
-                                    case TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION.ColorType.BLACK:
+                                    case TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION.ColorType.Black:
                                         {
                                         rb.ForeColor = Color.Black;
                                         break;
                                         }
-                                    case TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION.ColorType.RED:
+                                    case TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION.ColorType.Red:
                                         {
                                         rb.ForeColor = Color.Red;
                                         break;
                                         }
-                                    case TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION.ColorType.BROWN:
+                                    case TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION.ColorType.Yellow:
                                         {
                                         rb.ForeColor = Color.Chocolate;
                                         break;

@@ -56,10 +56,10 @@ namespace AKUZ.Client
             // The preferred filter is the current calendar year by route date. For example, with
             // the local date 2024-06-10 the range is 2024-01-01 to 2024-12-31 inclusive. The year
             // is read once, when the module starts.
-            filter.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year,1,1)), Criterion.Operator.GreaterOrEqual));
+            filter.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year,1,1)), CriterionOperator.GreaterOrEqual));
             // The upper bound is midnight on 31 December. If the route date holds a time, a record
             // from later that day falls outside the range.
-            filter.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year, 12, 31)), Criterion.Operator.LessOrEqual));
+            filter.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year, 12, 31)), CriterionOperator.LessOrEqual));
 
 
             var prmForm = new StandardListFormParameters();

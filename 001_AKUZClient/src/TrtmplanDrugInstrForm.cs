@@ -77,7 +77,7 @@ namespace AKUZ.Client
             if (cloneDrugInstrAssertion != null) //if you click OK, transfer the changes to the top-level form objects
             {
                 // Merging into the existing instance keeps the same object in the collection;
-                // MergeOverwriteMode.Always lets the clone's values replace the current ones.
+                // MergeOverwriteMode.Overwrite lets the clone's values replace the current ones.
                 drugInstrAssertion.MergeFrom(cloneDrugInstrAssertion, MergeOverwriteMode.Overwrite);
                 // The merge changes the object directly rather than through a bound control, so
                 // the form has to be marked dirty here.

@@ -285,7 +285,7 @@ namespace AKUZ.Client
         {
           switch (groupOfAgeGroups)
           {
-            case AKUZ.Entities.UNDERAGE_EXAMINATION.AgeGroupGroup.Group0_4Year:
+            case AKUZ.Entities.UNDERAGE_EXAMINATION.AgeGroupGroup.range0_4:
               {
                 // Passing false opens the 0-4 fields; the other groups get true and stay
                 // read-only.
@@ -293,14 +293,14 @@ namespace AKUZ.Client
                 EnableDisableControlsChild5_17Year(true);
                 EnableDisableControlsChild10_17Year(true, isMale);
               } break;
-            case AKUZ.Entities.UNDERAGE_EXAMINATION.AgeGroupGroup.Group5_17Year:
+            case AKUZ.Entities.UNDERAGE_EXAMINATION.AgeGroupGroup.range5_9:
               {
                 EnableDisableControlsChild0_4Year(true);
                 EnableDisableControlsChild5_17Year(false);
                 EnableDisableControlsChild10_17Year(true, isMale);
               }
               break;
-            case AKUZ.Entities.UNDERAGE_EXAMINATION.AgeGroupGroup.Group10_17Year:
+            case AKUZ.Entities.UNDERAGE_EXAMINATION.AgeGroupGroup.range10_17:
               {
                 EnableDisableControlsChild0_4Year(true);
                 EnableDisableControlsChild5_17Year(false);
@@ -331,16 +331,16 @@ namespace AKUZ.Client
         {
           switch (groupOfAgeGroups)
           {
-            case AKUZ.Entities.UNDERAGE_EXAMINATION.AgeGroupGroup.Group0_4Year:
+            case AKUZ.Entities.UNDERAGE_EXAMINATION.AgeGroupGroup.range0_4:
               Remove5_17YearFields();
               Remove10_17YearFields();
               break;
-            case AKUZ.Entities.UNDERAGE_EXAMINATION.AgeGroupGroup.Group5_17Year:
+            case AKUZ.Entities.UNDERAGE_EXAMINATION.AgeGroupGroup.range5_9:
               Remove0_4YearFields();
               Remove10_17YearFields();
               break;
             // For 10-17 only the 0-4 fields are cleared; the 5-17 and 10-17 values are kept.
-            case AKUZ.Entities.UNDERAGE_EXAMINATION.AgeGroupGroup.Group10_17Year:
+            case AKUZ.Entities.UNDERAGE_EXAMINATION.AgeGroupGroup.range10_17:
               Remove0_4YearFields();
               break;
           }

@@ -169,7 +169,7 @@ namespace AKUZ.Client
                 result.Add(new ProcessKey(OpenCardNoteFileProcess, entity));
 
             // Экспорт настроек
-            result.Add(new ProcessKey(ExportVimisSettingProcess.ProcessName, null));
+            result.Add(new ProcessKey(VIMIS_CONSOLIDATION_SETTING.ExportVimisSettingProcess, null));
             return result;
         }
 
@@ -179,7 +179,7 @@ namespace AKUZ.Client
 
             switch (process.Name)
             {
-                case ExportVimisSettingProcess.ProcessName:
+                case VIMIS_CONSOLIDATION_SETTING.ExportVimisSettingProcess:
                     // The process is run only when PrepareExportProcess returns one; a null result
                     // skips the export.
                     AdministratorClientModule.PrepareExportProcess<VIMIS_CONSOLIDATION_SETTING, Guid>(process, null, "VimisConsolidationSettings.xml")?.Run();
@@ -298,7 +298,7 @@ namespace AKUZ.Client
 
         public override void PostExecute(Process process, ProcessOutput processOutput)
         {
-            if (process.Name == ExportVimisSettingProcess.ProcessName)
+            if (process.Name == VIMIS_CONSOLIDATION_SETTING.ExportVimisSettingProcess)
             {
                 string exportPath = (string)process.GetParameterValue(AdministratorClientModule.ExportSettingsPath);
 
@@ -322,7 +322,7 @@ namespace AKUZ.Client
             {
                 case VIMIS_CONSOLIDATION_SETTING _:
                     if (settings)
-                        collection.AddToMenu(ProcessCommand.CreateForObject("Выгрузить", ExportVimisSettingProcess.ProcessName), "VCLib.Client", "VCLib.Client.DbControls.Icons.Export.ico");
+                        collection.AddToMenu(ProcessCommand.CreateForObject("Выгрузить", VIMIS_CONSOLIDATION_SETTING.ExportVimisSettingProcess), "VCLib.Client", "VCLib.Client.DbControls.Icons.Export.ico");
                     break;
                 // Inside the register context, every command for card notes is removed.
                 case CARD_NOTE _ when context == VimisRegisterCtx:

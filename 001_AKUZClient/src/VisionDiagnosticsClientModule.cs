@@ -145,7 +145,7 @@ namespace AKUZ.Client
             {
                 if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
                 {
-                    process.GetParameter(FormNames.Params.Context);
+                    process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context);
                     BaseObject obj = process.Object as BaseObject;
                     if (obj != null)
                     {
@@ -173,7 +173,7 @@ namespace AKUZ.Client
 
                             process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                         }
-                        process.SetParameterValue(FormNames.Params.ForceModal, true);
+                        process.SetParameterValue(PriteTra.Processes.UI.OpenFormProcess.ForceModal, true);
                     }
                 }
             }

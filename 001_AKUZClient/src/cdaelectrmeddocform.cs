@@ -181,7 +181,7 @@ namespace AKUZ.Client
                         // MergeOtherOverwrite copies the clone's values, including any newly
                         // created section, onto the live document.
                         this.CdaElectrmeddoc.MergeFrom(result, MergeOverwriteMode.Overwrite, null);
-                        this.OnSectionEditionButtonChange(AKUZ.Client.CDAGreenBaseForm.TypeOfAction.Addition, button);
+                        this.OnSectionEditionButtonChange(TypeOfAction.Addition, button);
                     }
                 }
                 else
@@ -221,7 +221,7 @@ namespace AKUZ.Client
                         // The section is cleared on the live document through its attribute step,
                         // not on the clone.
                         this.CdaElectrmeddoc.SetAttribute(step, null);
-                        this.OnSectionEditionButtonChange(AKUZ.Client.CDAGreenBaseForm.TypeOfAction.Deletion, button);
+                        this.OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                     }
                 }
             }

@@ -23,6 +23,12 @@ namespace AKUZ.MessageObjects
 		/// <summary>The caption of the node.</summary>
 		public string Name { get; set; }
 
+		/// <summary>
+		/// The full caption of a diagnosis node, "code;diagnosis" (the server's ArchiveExtension sets it; the archive
+		/// form shows it as the hint and looks the code up by its first part).
+		/// </summary>
+		public string FullName { get; set; }
+
 		/// <summary>The date the node is dated by (event, record or discharge date); null for group nodes.</summary>
 		public DateTime? ActualDate { get; set; }
 

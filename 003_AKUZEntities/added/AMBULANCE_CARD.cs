@@ -20,6 +20,8 @@ namespace AKUZ.Entities
 		public const string cImportantOccasionss = "ImportantOccasionss";
 		public const string lDeathInfo = "DeathInfo";
 		public const string aNumber = "Number";
+		/// <summary>The name of the file the card was imported from (the ASPOL patient import sets it).</summary>
+		public const string aLocalNumber = "LocalNumber";
 		public const string aCreationDateTime = "CreationDateTime";
 		public const string cOutcomeOfInspections = "OutcomeOfInspections";
 		public const string cAmbulanceRecords = "AmbulanceRecords";
@@ -109,6 +111,11 @@ namespace AKUZ.Entities
 		public StringField Number
 		{
 			get { return (StringField)Fields[aNumber]; }
+		}
+
+		public StringField LocalNumber
+		{
+			get { return (StringField)Fields[aLocalNumber]; }
 		}
 
 		public DateTimeField CreationDateTime
@@ -245,6 +252,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sicImportantOccasionss = new StepString(cImportantOccasionss);
 		public static readonly StepString silDeathInfo = new StepString(lDeathInfo);
 		public static readonly StepString siaNumber = new StepString(aNumber);
+		public static readonly StepString siaLocalNumber = new StepString(aLocalNumber);
 		public static readonly StepString siaCreationDateTime = new StepString(aCreationDateTime);
 		public static readonly StepString sicOutcomeOfInspections = new StepString(cOutcomeOfInspections);
 		public static readonly StepString sicAmbulanceRecords = new StepString(cAmbulanceRecords);

@@ -120,5 +120,14 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaCreateDate = new global::PriteTra.Expression.StepString(aCreateDate);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aSPID = "SPID";
+		public global::PriteTra.Common.Fields.StringField SPID
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSPID]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSPID = new global::PriteTra.Expression.StepString(aSPID);
+		#endregion
 	}
 }

@@ -157,5 +157,15 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaPlannedStartPOLT = new global::PriteTra.Expression.StepString(aPlannedStartPOLT);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string pEhrRusPa4esat9tn = "EhrRusPa4esat9tn";
+		public global::EHR.Entities.EHR_RUS_PA4ESAT9TN EhrRusPa4esat9tn
+		{
+			get { return (global::EHR.Entities.EHR_RUS_PA4ESAT9TN)Fields[pEhrRusPa4esat9tn].Value; }
+			set { Fields[pEhrRusPa4esat9tn].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusPa4esat9tn = new global::PriteTra.Expression.StepString(pEhrRusPa4esat9tn);
+		#endregion
 	}
 }

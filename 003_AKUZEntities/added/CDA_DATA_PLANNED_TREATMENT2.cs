@@ -193,5 +193,14 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaPlannedStartTreatment = new global::PriteTra.Expression.StepString(aPlannedStartTreatment);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aNumberFactions = "NumberFactions";
+		public global::PriteTra.Common.Fields.IntField NumberFactions
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aNumberFactions]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNumberFactions = new global::PriteTra.Expression.StepString(aNumberFactions);
+		#endregion
 	}
 }

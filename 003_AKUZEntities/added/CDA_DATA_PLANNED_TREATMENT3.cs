@@ -134,5 +134,28 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString sipEhrRus1kqrr908p1 = new global::PriteTra.Expression.StepString(pEhrRus1kqrr908p1);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aPlannedStartTreatment = "PlannedStartTreatment";
+		public global::PriteTra.Common.Fields.DateTimeField PlannedStartTreatment
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aPlannedStartTreatment]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPlannedStartTreatment = new global::PriteTra.Expression.StepString(aPlannedStartTreatment);
+
+		public const string aDescriptionTreatmentMethod = "DescriptionTreatmentMethod";
+		public global::PriteTra.Common.Fields.StringField DescriptionTreatmentMethod
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDescriptionTreatmentMethod]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDescriptionTreatmentMethod = new global::PriteTra.Expression.StepString(aDescriptionTreatmentMethod);
+
+		public const string aPlannedOperation = "PlannedOperation";
+		public global::PriteTra.Common.Fields.DateTimeField PlannedOperation
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aPlannedOperation]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPlannedOperation = new global::PriteTra.Expression.StepString(aPlannedOperation);
+		#endregion
 	}
 }

@@ -157,5 +157,22 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaEmployeeFIO = new global::PriteTra.Expression.StepString(aEmployeeFIO);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string pEmployeeEhrRusJ5PHS5F9RA = "EmployeeEhrRusJ5PHS5F9RA";
+		public global::EHR.Entities.EHR_RUS_J5PHS5F9RA EmployeeEhrRusJ5PHS5F9RA
+		{
+			get { return (global::EHR.Entities.EHR_RUS_J5PHS5F9RA)Fields[pEmployeeEhrRusJ5PHS5F9RA].Value; }
+			set { Fields[pEmployeeEhrRusJ5PHS5F9RA].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEmployeeEhrRusJ5PHS5F9RA = new global::PriteTra.Expression.StepString(pEmployeeEhrRusJ5PHS5F9RA);
+
+		public const string aSendingOrganizationAddress = "SendingOrganizationAddress";
+		public global::PriteTra.Common.Fields.StringField SendingOrganizationAddress
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSendingOrganizationAddress]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSendingOrganizationAddress = new global::PriteTra.Expression.StepString(aSendingOrganizationAddress);
+		#endregion
 	}
 }

@@ -335,5 +335,21 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaSNILS = new global::PriteTra.Expression.StepString(aSNILS);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aComissionEndDate = "ComissionEndDate";
+		public global::PriteTra.Common.Fields.DateTimeField ComissionEndDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aComissionEndDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaComissionEndDate = new global::PriteTra.Expression.StepString(aComissionEndDate);
+
+		public const string aExistAddrInf = "ExistAddrInf";
+		public global::PriteTra.Common.Fields.BoolField ExistAddrInf
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aExistAddrInf]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaExistAddrInf = new global::PriteTra.Expression.StepString(aExistAddrInf);
+		#endregion
 	}
 }

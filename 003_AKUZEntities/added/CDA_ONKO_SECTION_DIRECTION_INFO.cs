@@ -142,5 +142,15 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaBiologicalResearchTask = new global::PriteTra.Expression.StepString(aBiologicalResearchTask);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string pEhrRusC43VOPU4HS = "EhrRusC43VOPU4HS";
+		public global::EHR.Entities.EHR_RUS_C43VOPU4HS EhrRusC43VOPU4HS
+		{
+			get { return (global::EHR.Entities.EHR_RUS_C43VOPU4HS)Fields[pEhrRusC43VOPU4HS].Value; }
+			set { Fields[pEhrRusC43VOPU4HS].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusC43VOPU4HS = new global::PriteTra.Expression.StepString(pEhrRusC43VOPU4HS);
+		#endregion
 	}
 }

@@ -118,5 +118,15 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaEndDate = new global::PriteTra.Expression.StepString(aEndDate);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string pEhrRusCgpg5iqvt0 = "EhrRusCgpg5iqvt0";
+		public global::EHR.Entities.EHR_RUS_CGPG5IQVT0 EhrRusCgpg5iqvt0
+		{
+			get { return (global::EHR.Entities.EHR_RUS_CGPG5IQVT0)Fields[pEhrRusCgpg5iqvt0].Value; }
+			set { Fields[pEhrRusCgpg5iqvt0].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusCgpg5iqvt0 = new global::PriteTra.Expression.StepString(pEhrRusCgpg5iqvt0);
+		#endregion
 	}
 }

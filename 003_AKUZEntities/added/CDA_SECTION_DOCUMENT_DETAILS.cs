@@ -103,5 +103,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);
 		public static readonly StepString sipCdaOnkoConsultationProtocolV4 = new StepString(pCdaOnkoConsultationProtocolV4);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aNumberMedicalServ = "NumberMedicalServ";
+		public global::PriteTra.Common.Fields.IntField NumberMedicalServ
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aNumberMedicalServ]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNumberMedicalServ = new global::PriteTra.Expression.StepString(aNumberMedicalServ);
+		#endregion
 	}
 }

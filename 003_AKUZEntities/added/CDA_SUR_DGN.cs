@@ -325,5 +325,23 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaONMKTreatment = new global::PriteTra.Expression.StepString(aONMKTreatment);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string pONMKDgu0h3gbk1 = "ONMKDgu0h3gbk1";
+		public global::EHR.Entities.EHR_RUS_DGU0H3GBK1 ONMKDgu0h3gbk1
+		{
+			get { return (global::EHR.Entities.EHR_RUS_DGU0H3GBK1)Fields[pONMKDgu0h3gbk1].Value; }
+			set { Fields[pONMKDgu0h3gbk1].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipONMKDgu0h3gbk1 = new global::PriteTra.Expression.StepString(pONMKDgu0h3gbk1);
+
+		public const string pCardioDgu0h3gbk1 = "CardioDgu0h3gbk1";
+		public global::EHR.Entities.EHR_RUS_DGU0H3GBK1 CardioDgu0h3gbk1
+		{
+			get { return (global::EHR.Entities.EHR_RUS_DGU0H3GBK1)Fields[pCardioDgu0h3gbk1].Value; }
+			set { Fields[pCardioDgu0h3gbk1].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipCardioDgu0h3gbk1 = new global::PriteTra.Expression.StepString(pCardioDgu0h3gbk1);
+		#endregion
 	}
 }

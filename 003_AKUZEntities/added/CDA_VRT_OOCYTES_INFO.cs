@@ -163,5 +163,79 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaResultConstDateExodus = new global::PriteTra.Expression.StepString(aResultConstDateExodus);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string pEhrRusBh0v044c0p = "EhrRusBh0v044c0p";
+		public global::EHR.Entities.EHR_RUS_BH0V044C0P EhrRusBh0v044c0p
+		{
+			get { return (global::EHR.Entities.EHR_RUS_BH0V044C0P)Fields[pEhrRusBh0v044c0p].Value; }
+			set { Fields[pEhrRusBh0v044c0p].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusBh0v044c0p = new global::PriteTra.Expression.StepString(pEhrRusBh0v044c0p);
+
+		public const string pEhrRus811PBR669R = "EhrRus811PBR669R";
+		public global::EHR.Entities.EHR_RUS_811PBR669R EhrRus811PBR669R
+		{
+			get { return (global::EHR.Entities.EHR_RUS_811PBR669R)Fields[pEhrRus811PBR669R].Value; }
+			set { Fields[pEhrRus811PBR669R].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus811PBR669R = new global::PriteTra.Expression.StepString(pEhrRus811PBR669R);
+
+		public const string pEhrRusGb3suanfnoEmbrion = "EhrRusGb3suanfnoEmbrion";
+		public global::EHR.Entities.EHR_RUS_GB3SUANFNO EhrRusGb3suanfnoEmbrion
+		{
+			get { return (global::EHR.Entities.EHR_RUS_GB3SUANFNO)Fields[pEhrRusGb3suanfnoEmbrion].Value; }
+			set { Fields[pEhrRusGb3suanfnoEmbrion].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusGb3suanfnoEmbrion = new global::PriteTra.Expression.StepString(pEhrRusGb3suanfnoEmbrion);
+
+		public const string pEhrRusOj07gi01aq = "EhrRusOj07gi01aq";
+		public global::EHR.Entities.EHR_RUS_OJ07GI01AQ EhrRusOj07gi01aq
+		{
+			get { return (global::EHR.Entities.EHR_RUS_OJ07GI01AQ)Fields[pEhrRusOj07gi01aq].Value; }
+			set { Fields[pEhrRusOj07gi01aq].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusOj07gi01aq = new global::PriteTra.Expression.StepString(pEhrRusOj07gi01aq);
+
+		public const string pEhrRus7nt75hk6cf = "EhrRus7nt75hk6cf";
+		public global::EHR.Entities.EHR_RUS_7NT75HK6CF EhrRus7nt75hk6cf
+		{
+			get { return (global::EHR.Entities.EHR_RUS_7NT75HK6CF)Fields[pEhrRus7nt75hk6cf].Value; }
+			set { Fields[pEhrRus7nt75hk6cf].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus7nt75hk6cf = new global::PriteTra.Expression.StepString(pEhrRus7nt75hk6cf);
+
+		public const string pEhrRusGb3suanfno = "EhrRusGb3suanfno";
+		public global::EHR.Entities.EHR_RUS_GB3SUANFNO EhrRusGb3suanfno
+		{
+			get { return (global::EHR.Entities.EHR_RUS_GB3SUANFNO)Fields[pEhrRusGb3suanfno].Value; }
+			set { Fields[pEhrRusGb3suanfno].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusGb3suanfno = new global::PriteTra.Expression.StepString(pEhrRusGb3suanfno);
+
+		public const string pEhrRusIimkj8dduo = "EhrRusIimkj8dduo";
+		public global::EHR.Entities.EHR_RUS_IIMKJ8DDUO EhrRusIimkj8dduo
+		{
+			get { return (global::EHR.Entities.EHR_RUS_IIMKJ8DDUO)Fields[pEhrRusIimkj8dduo].Value; }
+			set { Fields[pEhrRusIimkj8dduo].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusIimkj8dduo = new global::PriteTra.Expression.StepString(pEhrRusIimkj8dduo);
+
+		public const string pEhrRus5qmu964m0r = "EhrRus5qmu964m0r";
+		public global::EHR.Entities.EHR_RUS_5QMU964M0R EhrRus5qmu964m0r
+		{
+			get { return (global::EHR.Entities.EHR_RUS_5QMU964M0R)Fields[pEhrRus5qmu964m0r].Value; }
+			set { Fields[pEhrRus5qmu964m0r].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus5qmu964m0r = new global::PriteTra.Expression.StepString(pEhrRus5qmu964m0r);
+
+		public const string pEhrRus7nt75hk6cf2 = "EhrRus7nt75hk6cf2";
+		public global::EHR.Entities.EHR_RUS_7NT75HK6CF EhrRus7nt75hk6cf2
+		{
+			get { return (global::EHR.Entities.EHR_RUS_7NT75HK6CF)Fields[pEhrRus7nt75hk6cf2].Value; }
+			set { Fields[pEhrRus7nt75hk6cf2].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus7nt75hk6cf2 = new global::PriteTra.Expression.StepString(pEhrRus7nt75hk6cf2);
+		#endregion
 	}
 }

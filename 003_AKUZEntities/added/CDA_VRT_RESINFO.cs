@@ -165,5 +165,28 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaInstrumentalProtocol = new global::PriteTra.Expression.StepString(aInstrumentalProtocol);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aFolliclesNumberLeft = "FolliclesNumberLeft";
+		public global::PriteTra.Common.Fields.IntField FolliclesNumberLeft
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aFolliclesNumberLeft]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFolliclesNumberLeft = new global::PriteTra.Expression.StepString(aFolliclesNumberLeft);
+
+		public const string aEndometriumThickness = "EndometriumThickness";
+		public global::PriteTra.Common.Fields.DecimalField EndometriumThickness
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aEndometriumThickness]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEndometriumThickness = new global::PriteTra.Expression.StepString(aEndometriumThickness);
+
+		public const string aFolliclesNumberRight = "FolliclesNumberRight";
+		public global::PriteTra.Common.Fields.IntField FolliclesNumberRight
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aFolliclesNumberRight]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFolliclesNumberRight = new global::PriteTra.Expression.StepString(aFolliclesNumberRight);
+		#endregion
 	}
 }

@@ -136,5 +136,14 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaTreatmentDescription = new global::PriteTra.Expression.StepString(aTreatmentDescription);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aSectionNumber = "SectionNumber";
+		public global::PriteTra.Common.Fields.IntField SectionNumber
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aSectionNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSectionNumber = new global::PriteTra.Expression.StepString(aSectionNumber);
+		#endregion
 	}
 }

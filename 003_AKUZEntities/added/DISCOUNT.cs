@@ -120,5 +120,14 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaCriteria = new global::PriteTra.Expression.StepString(aCriteria);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aDiscount = "Discount";
+		public global::PriteTra.Common.Fields.DecimalField Discount
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aDiscount]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDiscount = new global::PriteTra.Expression.StepString(aDiscount);
+		#endregion
 	}
 }

@@ -14,7 +14,6 @@ namespace AKUZ.Entities
 	public class EMERGENCY_EVENT : AMBULANCE_EVENT
 	{
 		#region Attributes names
-		public const string pMedicalcardRegistration = "MedicalcardRegistration";
 		public const string lReceptionDiagnosis = "ReceptionDiagnosis";
 		public const string lObstetricsServices = "ObstetricsServices";
 		public const string pHospitalizationType = "HospitalizationType";
@@ -73,12 +72,6 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
-		public MEDICALCARD_REGISTRATION MedicalcardRegistration
-		{
-			get { return (MEDICALCARD_REGISTRATION)Fields[pMedicalcardRegistration].Value; }
-			set { Fields[pMedicalcardRegistration].Value = value; }
-		}
-
 		public DIAGNOSIS ReceptionDiagnosis
 		{
 			get { return (DIAGNOSIS)Fields[lReceptionDiagnosis].Value; }
@@ -217,7 +210,6 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Static step indentify declarations
-		public static readonly StepString sipMedicalcardRegistration = new StepString(pMedicalcardRegistration);
 		public static readonly StepString silReceptionDiagnosis = new StepString(lReceptionDiagnosis);
 		public static readonly StepString silObstetricsServices = new StepString(lObstetricsServices);
 		public static readonly StepString sipHospitalizationType = new StepString(pHospitalizationType);
@@ -273,6 +265,23 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aIncomingComplaints]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaIncomingComplaints = new global::PriteTra.Expression.StepString(aIncomingComplaints);
+		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aPatientIdentify = "PatientIdentify";
+		public global::PriteTra.Common.Fields.BoolField PatientIdentify
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aPatientIdentify]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPatientIdentify = new global::PriteTra.Expression.StepString(aPatientIdentify);
+
+		public const string pLastMovementDivisionCard = "LastMovementDivisionCard";
+		public MOVEMENTS_DIVISION_CARD LastMovementDivisionCard
+		{
+			get { return (MOVEMENTS_DIVISION_CARD)Fields[pLastMovementDivisionCard].Value; }
+			set { Fields[pLastMovementDivisionCard].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipLastMovementDivisionCard = new global::PriteTra.Expression.StepString(pLastMovementDivisionCard);
 		#endregion
 	}
 }

@@ -120,5 +120,37 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaPatientTransferDate = new global::PriteTra.Expression.StepString(aPatientTransferDate);
 		#endregion
+
+		#region Inner sections
+		/// <summary>
+		/// The inner sections (DEPARTINFO_INNER_SECTION and the entities derived from it), at most one of each entity.
+		/// </summary>
+		public const string cDepartinfoInnerSections = "DepartinfoInnerSections";
+		public global::PriteTra.Common.Collections.ChildList DepartinfoInnerSections
+		{
+			get { return (global::PriteTra.Common.Collections.ChildList)Fields[cDepartinfoInnerSections].Value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sicDepartinfoInnerSections = new global::PriteTra.Expression.StepString(cDepartinfoInnerSections);
+
+		/// <summary>
+		/// The inner section of the entity (exact name); a null or empty name gives null. When there is none, with
+		/// isNeedToNewEntity a new one is made in the apartment of this object and added, else null.
+		/// </summary>
+		public DEPARTINFO_INNER_SECTION GetInnerSection(string entityName, bool isNeedToNewEntity = true)
+		{
+			if (string.IsNullOrEmpty(entityName))
+				return null;
+			foreach (DEPARTINFO_INNER_SECTION item in DepartinfoInnerSections)
+			{
+				if (item.Description.Name == entityName)
+					return item;
+			}
+			if (!isNeedToNewEntity)
+				return null;
+			var section = (DEPARTINFO_INNER_SECTION)Apartment.GetInstance(entityName, true);
+			DepartinfoInnerSections.Add(section);
+			return section;
+		}
+		#endregion
 	}
 }

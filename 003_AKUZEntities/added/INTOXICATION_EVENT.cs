@@ -198,5 +198,14 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaSentBy = new global::PriteTra.Expression.StepString(aSentBy);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aHash = "Hash";
+		public global::PriteTra.Common.Fields.StringField Hash
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aHash]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaHash = new global::PriteTra.Expression.StepString(aHash);
+		#endregion
 	}
 }

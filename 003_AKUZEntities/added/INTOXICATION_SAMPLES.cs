@@ -100,5 +100,14 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaSampleQuantity = new global::PriteTra.Expression.StepString(aSampleQuantity);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aMeasuredQuantity = "MeasuredQuantity";
+		public global::PriteTra.Common.Fields.DecimalField MeasuredQuantity
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aMeasuredQuantity]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMeasuredQuantity = new global::PriteTra.Expression.StepString(aMeasuredQuantity);
+		#endregion
 	}
 }

@@ -102,5 +102,14 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaLpuCode = new global::PriteTra.Expression.StepString(aLpuCode);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aCode = "Code";
+		public global::PriteTra.Common.Fields.IntField Code
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCode = new global::PriteTra.Expression.StepString(aCode);
+		#endregion
 	}
 }

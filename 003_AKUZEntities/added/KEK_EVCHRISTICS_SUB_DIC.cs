@@ -96,5 +96,14 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaName = new global::PriteTra.Expression.StepString(aName);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aCode = "Code";
+		public global::PriteTra.Common.Fields.IntField Code
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCode = new global::PriteTra.Expression.StepString(aCode);
+		#endregion
 	}
 }

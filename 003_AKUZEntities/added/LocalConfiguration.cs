@@ -163,6 +163,12 @@ namespace AKUZ.Entities
 		public static bool EnableObmerex { get; set; }
 
 		/// <summary>
+		/// "Allowed" when the clinic may register attachments in the central (regional) register; any other text
+		/// keeps them in the clinic's own register.
+		/// </summary>
+		public static string CentralAttachmentPermission { get; set; } = string.Empty;
+
+		/// <summary>
 		/// Medical documents are registered through АЭМД (the regional archive) instead of РЭМД.
 		/// </summary>
 		public static bool EMDAIntegrationUsing { get; set; }
@@ -304,5 +310,105 @@ namespace AKUZ.Entities
 			}
 			return last;
 		}
+
+		#region Settings the client forms read
+		/// <summary>
+		/// The executive body (ОИВ) of the rehabilitation programmes (ИПРА) the user works for; null when not set.
+		/// </summary>
+		public static IPRA_PRG_OIV OIV { get; set; }
+
+		/// <summary>
+		/// The department of the rehabilitation programmes that the user works for; null when not set.
+		/// </summary>
+		public static DEPARTMENT Department { get; set; }
+
+		/// <summary>
+		/// The MKB codes (or code prefixes) of the diseases monitored through Portavita; null when the integration is off.
+		/// </summary>
+		public static List<string> PortavitaMkbList { get; set; }
+
+		/// <summary>
+		/// The number range, series and second rank of the numbers of the CDA medical birth certificates.
+		/// </summary>
+		public static int BeginRangeCdaBirthCertificate { get; set; }
+
+		public static int EndRangeCdaBirthCertificate { get; set; }
+
+		public static string SeriaCdaBirthCertificate { get; set; }
+
+		public static int SecondRankCdaBirthCertificate { get; set; }
+
+		/// <summary>
+		/// The number range and series of the CDA certificates of the narcologist.
+		/// </summary>
+		public static int BeginRangeCdaNarco { get; set; }
+
+		public static int EndRangeCdaNarco { get; set; }
+
+		public static string SeriaCdaNarco { get; set; }
+
+		/// <summary>
+		/// The number range and series of the CDA certificates for a weapon licence.
+		/// </summary>
+		public static int BeginRangeCdaWeapon { get; set; }
+
+		public static int EndRangeCdaWeapon { get; set; }
+
+		public static string SeriaCdaWeapon { get; set; }
+
+		/// <summary>
+		/// The address of the teleconsultation service; null when not set.
+		/// </summary>
+		public static string TeleconsultationUrl { get; set; }
+
+		/// <summary>
+		/// The address of the DICOM viewer with {0} for the StudyInstanceUID of a study.
+		/// </summary>
+		public static string DicomUrlFormat { get; set; }
+
+		/// <summary>
+		/// The smart cards (devices) that may not be used to sign in; null or empty for none.
+		/// </summary>
+		public static List<string> RestrictedDevices { get; set; }
+
+		/// <summary>
+		/// The pause, in milliseconds, before the smart card reader is read again.
+		/// </summary>
+		public static int SmartCardConnectTimeout { get; set; }
+
+		/// <summary>
+		/// The prescriptions go to the pharmacy system of Pharmasoft.
+		/// </summary>
+		public static bool PharmaSoftprescriptionIntegration { get; set; }
+
+		/// <summary>
+		/// The 2D code is printed on the medical certificates by default.
+		/// </summary>
+		public static bool IncludeMedCert2DCode { get; set; }
+
+		/// <summary>
+		/// The path of the tool that finds the cause of death for death certificates; null or empty when there is none.
+		/// </summary>
+		public static string DeathCauseAutoDetectToolPath { get; set; }
+
+		/// <summary>
+		/// The medical birth certificate is printed on the full (decorated) form.
+		/// </summary>
+		public static bool PrintFullBirthCertificate { get; set; }
+
+		/// <summary>
+		/// The federal integrated electronic medical record (ИЭМК) is used.
+		/// </summary>
+		public static bool UsedIEMK { get; set; }
+
+		/// <summary>
+		/// The regions of LPU_SETTINGS.Region that the forms tell apart (the numbers of LPU_SETTINGS._Region as its
+		/// RegionCode table gives them: 0300000000000, Buryatia, is 8).
+		/// </summary>
+		public enum LpuRegionEnum
+		{
+			Buryatia = 8
+		}
+		#endregion
 	}
 }

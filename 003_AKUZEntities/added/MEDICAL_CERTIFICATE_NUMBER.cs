@@ -100,5 +100,14 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaNumber = new global::PriteTra.Expression.StepString(aNumber);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aGeneratedOn = "GeneratedOn";
+		public global::PriteTra.Common.Fields.DateTimeField GeneratedOn
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aGeneratedOn]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaGeneratedOn = new global::PriteTra.Expression.StepString(aGeneratedOn);
+		#endregion
 	}
 }

@@ -439,5 +439,29 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString sipDirectionPrintTemplate = new global::PriteTra.Expression.StepString(pDirectionPrintTemplate);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aPatientModelCode = "PatientModelCode";
+		public global::PriteTra.Common.Fields.StringField PatientModelCode
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPatientModelCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPatientModelCode = new global::PriteTra.Expression.StepString(aPatientModelCode);
+
+		public const string pEhrRusHa47cghh2p = "EhrRusHa47cghh2p";
+		public global::EHR.Entities.EHR_RUS_HA47CGHH2P EhrRusHa47cghh2p
+		{
+			get { return (global::EHR.Entities.EHR_RUS_HA47CGHH2P)Fields[pEhrRusHa47cghh2p].Value; }
+			set { Fields[pEhrRusHa47cghh2p].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusHa47cghh2p = new global::PriteTra.Expression.StepString(pEhrRusHa47cghh2p);
+
+		public const string aPrepareMedService = "PrepareMedService";
+		public global::PriteTra.Common.Fields.StringField PrepareMedService
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPrepareMedService]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPrepareMedService = new global::PriteTra.Expression.StepString(aPrepareMedService);
+		#endregion
 	}
 }

@@ -281,5 +281,70 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaMonitoringByDiagnosis = new global::PriteTra.Expression.StepString(aMonitoringByDiagnosis);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aVTECRiskSum = "VTECRiskSum";
+		public global::PriteTra.Common.Fields.IntField VTECRiskSum
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aVTECRiskSum]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaVTECRiskSum = new global::PriteTra.Expression.StepString(aVTECRiskSum);
+
+		public const string aPERiskSum = "PERiskSum";
+		public global::PriteTra.Common.Fields.IntField PERiskSum
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aPERiskSum]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPERiskSum = new global::PriteTra.Expression.StepString(aPERiskSum);
+
+		public const string aEarlyGestation = "EarlyGestation";
+		public global::PriteTra.Common.Fields.IntField EarlyGestation
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aEarlyGestation]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEarlyGestation = new global::PriteTra.Expression.StepString(aEarlyGestation);
+
+		public const string aIUIRisk = "IUIRisk";
+		public global::PriteTra.Common.Fields.IntField IUIRisk
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aIUIRisk]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaIUIRisk = new global::PriteTra.Expression.StepString(aIUIRisk);
+
+		public const string aHemorrhagicComplications = "HemorrhagicComplications";
+		public global::PriteTra.Common.Fields.IntField HemorrhagicComplications
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aHemorrhagicComplications]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaHemorrhagicComplications = new global::PriteTra.Expression.StepString(aHemorrhagicComplications);
+
+		public const string aFetalGrowthRisk = "FetalGrowthRisk";
+		public global::PriteTra.Common.Fields.IntField FetalGrowthRisk
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aFetalGrowthRisk]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFetalGrowthRisk = new global::PriteTra.Expression.StepString(aFetalGrowthRisk);
+
+		public const string aPerinatalLosses = "PerinatalLosses";
+		public global::PriteTra.Common.Fields.IntField PerinatalLosses
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aPerinatalLosses]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPerinatalLosses = new global::PriteTra.Expression.StepString(aPerinatalLosses);
+
+		public const string aSociobiologicalRisk = "SociobiologicalRisk";
+		public global::PriteTra.Common.Fields.IntField SociobiologicalRisk
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aSociobiologicalRisk]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSociobiologicalRisk = new global::PriteTra.Expression.StepString(aSociobiologicalRisk);
+
+		public const string acResult = "cResult";
+		public global::PriteTra.Common.Fields.StringField cResult
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[acResult]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siacResult = new global::PriteTra.Expression.StepString(acResult);
+		#endregion
 	}
 }

@@ -458,6 +458,8 @@ namespace AKUZ.Entities
 		{
 			/// <summary>A student (CreateRenlelixReestrProcessHandler leaves them out). value ours: the tree gives none</summary>
 			Студент = 128,
+			/// <summary>A patient made from a request (the ASPOL patient import leaves them out). value ours: the tree gives none</summary>
+			Request = 256,
 		}
 
 		/// <summary>
@@ -564,6 +566,17 @@ namespace AKUZ.Entities
 						builder.Append(part.Value.Trim());
 					}
 					of.Value = builder.ToString();
+					break;
+				case ccRegistrations:
+					ChildList current = (ChildList)of.Value;
+					foreach (REGISTRATION registration in Registrations)
+					{
+						if (registration.RegistrationCancel == null)
+							current.Add(registration);
+					}
+					break;
+				case aAge:
+					of.Value = GetAgeString(LocalConfiguration.GetDateTime());
 					break;
 				default:
 					base.CalculateAttribute(of, step);
@@ -905,6 +918,239 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aEnrichmentRequestSnilsUri]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaEnrichmentRequestSnilsUri = new global::PriteTra.Expression.StepString(aEnrichmentRequestSnilsUri);
+		#endregion
+
+		#region Attributes the client forms use (2)
+		/// <summary>
+		/// The age as the lists show it ("45 лет", "1 год 3 месяца", "5 месяцев", "12 дней"), calculated from the
+		/// birthday; the name starts with c, so that the framework calculates it and does not store it.
+		/// </summary>
+		public const string aAge = "cAge";
+		public global::PriteTra.Common.Fields.StringField Age
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aAge]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaAge = new global::PriteTra.Expression.StepString(aAge);
+
+		/// <summary>
+		/// The age on the date, in the words the lists use (as EVVEVIK_HOSPITALIZATION_REFERRAL writes its age).
+		/// </summary>
+		private string GetAgeString(DateTime date)
+		{
+			if (Birthday.IsNull)
+				return string.Empty;
+			var age = global::VCLib.SDProcessing.U.GetDateTimeSpan(Birthday.Value.Date, date.Date);
+			var builder = new StringBuilder();
+			if (age.Years > 0)
+			{
+				builder.Append(age.Years).Append(' ').Append(global::VCLib.SDProcessing.U.NumberWord(age.Years, "год", "года", "лет"));
+				if (age.Years == 1)
+				{
+					if (age.Months > 0)
+						builder.Append(' ').Append(age.Months).Append(' ').Append(global::VCLib.SDProcessing.U.NumberWord(age.Months, "месяц", "месяца", "месяцев"));
+					else if (age.Days > 0)
+						builder.Append(' ').Append(age.Days).Append(' ').Append(global::VCLib.SDProcessing.U.NumberWord(age.Days, "день", "дня", "дней"));
+				}
+			}
+			else if (age.Months > 0)
+				builder.Append(age.Months).Append(' ').Append(global::VCLib.SDProcessing.U.NumberWord(age.Months, "месяц", "месяца", "месяцев"));
+			else
+				builder.Append(age.Days).Append(' ').Append(global::VCLib.SDProcessing.U.NumberWord(age.Days, "день", "дня", "дней"));
+			return builder.ToString();
+		}
+
+		public const string aActualBenefits = "ActualBenefits";
+		public global::PriteTra.Common.Fields.StringField ActualBenefits
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aActualBenefits]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaActualBenefits = new global::PriteTra.Expression.StepString(aActualBenefits);
+
+		public const string aFederalBenefit = "FederalBenefit";
+		public global::PriteTra.Common.Fields.StringField FederalBenefit
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aFederalBenefit]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFederalBenefit = new global::PriteTra.Expression.StepString(aFederalBenefit);
+
+		public const string aOnInvalidity = "OnInvalidity";
+		public global::PriteTra.Common.Fields.StringField OnInvalidity
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aOnInvalidity]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaOnInvalidity = new global::PriteTra.Expression.StepString(aOnInvalidity);
+
+		public const string aPregnantAge = "PregnantAge";
+		public global::PriteTra.Common.Fields.IntField PregnantAge
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aPregnantAge]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPregnantAge = new global::PriteTra.Expression.StepString(aPregnantAge);
+
+		public const string aNumberOfPregnancy = "NumberOfPregnancy";
+		public global::PriteTra.Common.Fields.IntField NumberOfPregnancy
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aNumberOfPregnancy]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNumberOfPregnancy = new global::PriteTra.Expression.StepString(aNumberOfPregnancy);
+
+		public const string aNumberOfBirths = "NumberOfBirths";
+		public global::PriteTra.Common.Fields.IntField NumberOfBirths
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aNumberOfBirths]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNumberOfBirths = new global::PriteTra.Expression.StepString(aNumberOfBirths);
+
+		public const string aHeightAtBirth = "HeightAtBirth";
+		public global::PriteTra.Common.Fields.IntField HeightAtBirth
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aHeightAtBirth]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaHeightAtBirth = new global::PriteTra.Expression.StepString(aHeightAtBirth);
+
+		public const string aNeonatalResult = "NeonatalResult";
+		public global::PriteTra.Common.Fields.StringField NeonatalResult
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aNeonatalResult]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNeonatalResult = new global::PriteTra.Expression.StepString(aNeonatalResult);
+
+		public const string aIncapacity = "Incapacity";
+		public global::PriteTra.Common.Fields.BoolField Incapacity
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aIncapacity]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaIncapacity = new global::PriteTra.Expression.StepString(aIncapacity);
+		/// <summary>
+		/// The registrations (attachments) of the patient that are not cancelled, calculated from Registrations.
+		/// </summary>
+		public const string ccRegistrations = "cRegistrations";
+		public static readonly global::PriteTra.Expression.StepString siccRegistrations = new global::PriteTra.Expression.StepString(ccRegistrations);
+
+		/// <summary>
+		/// The current registration of the patient with the profile (REGISTRATION.Profile), null when there is none.
+		/// </summary>
+		public REGISTRATION GetcRegistration(int profile)
+		{
+			foreach (REGISTRATION registration in (global::PriteTra.Common.Collections.ChildList)Fields[ccRegistrations].Value)
+			{
+				if (!registration.Profile.IsNull && registration.Profile.Value == profile)
+					return registration;
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The parent or representative marked as the current representative (PATIENT_PARENTS.CurrentRepresentative),
+		/// null when none is.
+		/// </summary>
+		public PATIENT_PARENTS cCurrentRepresentative
+		{
+			get
+			{
+				foreach (PATIENT_PARENTS parent in PatientParents)
+				{
+					if (!parent.CurrentRepresentative.IsNull && parent.CurrentRepresentative.Value)
+						return parent;
+				}
+				return null;
+			}
+		}
+		public static readonly global::PriteTra.Expression.StepString sipcCurrentRepresentative = new global::PriteTra.Expression.StepString("cCurrentRepresentative");
+		/// <summary>
+		/// The person id of the patient in the federal register of insured persons (ERZL), filled by the register search.
+		/// </summary>
+		public const string aoip = "oip";
+		public global::PriteTra.Common.Fields.StringField oip
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aoip]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaoip = new global::PriteTra.Expression.StepString(aoip);
+
+		/// <summary>
+		/// The flag of FieldsChangeCharacteristic set while the fluorography dates (LastFgDate, NextPrgDate) were
+		/// filled automatically; value ours: the tree gives none.
+		/// </summary>
+		public const int FgDatesAutomaticFlag = 1;
+
+		/// <summary>
+		/// True when the fluorography dates were filled automatically (not entered by hand).
+		/// </summary>
+		public bool FgDatesChangesIsAutomatic
+		{
+			get { return !FieldsChangeCharacteristic.IsNull && (FieldsChangeCharacteristic.Value & FgDatesAutomaticFlag) != 0; }
+		}
+
+		/// <summary>
+		/// Marks the fluorography dates as filled automatically.
+		/// </summary>
+		public void SetFgDatesChangesAsAutomatic()
+		{
+			FieldsChangeCharacteristic.Value = (FieldsChangeCharacteristic.IsNull ? 0 : FieldsChangeCharacteristic.Value) | FgDatesAutomaticFlag;
+		}
+
+		/// <summary>
+		/// Marks the fluorography dates as entered by hand.
+		/// </summary>
+		public void SetFgDatesChangesAsManual()
+		{
+			FieldsChangeCharacteristic.Value = (FieldsChangeCharacteristic.IsNull ? 0 : FieldsChangeCharacteristic.Value) & ~FgDatesAutomaticFlag;
+		}
+
+		/// <summary>
+		/// The attributes of the patient that FillVMPPatien copies into the patient data of a high-tech care case.
+		/// </summary>
+		public static PathsCollection GetPCForVMP()
+		{
+			PathsCollection paths = new PathsCollection();
+			paths.Add(siaPatientID);
+			paths.Add(siaLastName);
+			paths.Add(siaFirstName);
+			paths.Add(siaFatherName);
+			paths.Add(siaBirthday);
+			paths.Add(sipSex);
+			paths.Add(new Path(sipSNILS, SNILS.siaSnils));
+			paths.Add(siaInn);
+			paths.Add(sipDocType);
+			paths.Add(siaDocSeries);
+			paths.Add(siaDocNumber);
+			paths.Add(siaDocIssueOrg);
+			paths.Add(siaDocIssueOrgNumber);
+			paths.Add(siaDocIssueDate);
+			paths.Add(siaPlaceOfBirth);
+			paths.Add(new Path(sipAddressReal, PATIENT_ADDRESS.siaAddress));
+			paths.Add(new Path(sipAddressLegal, PATIENT_ADDRESS.siaAddress));
+			paths.Add(siaENP);
+			paths.Add(siaPhoneNumbersString);
+			return paths;
+		}
+
+		/// <summary>
+		/// Copies the data of the patient into the patient data (PatientInfo) of a high-tech care case.
+		/// </summary>
+		public static void FillVMPPatien(global::VMP.Entities.VMP_EVENT vmpEvent, PATIENT patient)
+		{
+			global::VMP.Entities.PATIENT_INFO info = vmpEvent.PatientInfo;
+			info.PatientID.Value = patient.PatientID.Value;
+			info.LastName.Value = patient.LastName.Value;
+			info.FirstName.Value = patient.FirstName.Value;
+			info.FatherName.Value = patient.FatherName.Value;
+			info.Birthday.Value = patient.Birthday.Value;
+			info.Sex = patient.Sex;
+			info.Snils.Value = patient.SNILS != null ? patient.SNILS.Snils.Value : null;
+			info.Inn.Value = patient.Inn.Value;
+			info.DocType = patient.DocType;
+			info.DocSeries.Value = patient.DocSeries.Value;
+			info.DocNumber.Value = patient.DocNumber.Value;
+			info.DocIssueOrg.Value = patient.DocIssueOrg.Value;
+			info.DocIssueOrgNumber.Value = patient.DocIssueOrgNumber.Value;
+			info.DocIssueDate.Value = patient.DocIssueDate.Value;
+			info.PlaceOfBirth.Value = patient.PlaceOfBirth.Value;
+			info.AddressReal.Value = patient.AddressReal != null ? patient.AddressReal.Address.Value : null;
+			info.AddressLegal.Value = patient.AddressLegal != null ? patient.AddressLegal.Address.Value : null;
+			info.Enp.Value = patient.ENP.Value;
+			info.Phone.Value = patient.PhoneNumbersString.Value;
+		}
 		#endregion
 	}
 }

@@ -87,5 +87,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sicDepartinfoLungventilatorCodings = new StepString(cDepartinfoLungventilatorCodings);
 		public static readonly StepString sipPatientrouteDepartinfoVentilator = new StepString(pPatientrouteDepartinfoVentilator);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aSectionName = "SectionName";
+		public global::PriteTra.Common.Fields.StringField SectionName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSectionName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSectionName = new global::PriteTra.Expression.StepString(aSectionName);
+		#endregion
 	}
 }

@@ -11,10 +11,9 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class PATIENTROUTE_DEPARTINFO_PROC : AKUZDataObject
+	public class PATIENTROUTE_DEPARTINFO_PROC : DEPARTINFO_INNER_SECTION
 	{
 		#region Attributes names
-		public const string aPatientrouteDepartinfoProcID = "PatientrouteDepartinfoProcID";
 		#endregion
 
 		#region Object description
@@ -51,10 +50,6 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
-		public GuidField PatientrouteDepartinfoProcID
-		{
-			get { return (GuidField)Fields[aPatientrouteDepartinfoProcID]; }
-		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -70,7 +65,38 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Static step indentify declarations
-		public static readonly StepString siaPatientrouteDepartinfoProcID = new StepString(aPatientrouteDepartinfoProcID);
+		#endregion
+
+		#region Inner sections
+		/// <summary>
+		/// The inner sections (PROC_INNER_SECTION and the entities derived from it), at most one of each entity.
+		/// </summary>
+		public const string cProcInnerSections = "ProcInnerSections";
+		public global::PriteTra.Common.Collections.ChildList ProcInnerSections
+		{
+			get { return (global::PriteTra.Common.Collections.ChildList)Fields[cProcInnerSections].Value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sicProcInnerSections = new global::PriteTra.Expression.StepString(cProcInnerSections);
+
+		/// <summary>
+		/// The inner section of the entity (exact name); a null or empty name gives null. When there is none, with
+		/// isNeedToNewEntity a new one is made in the apartment of this object and added, else null.
+		/// </summary>
+		public PROC_INNER_SECTION GetInnerSection(string entityName, bool isNeedToNewEntity = true)
+		{
+			if (string.IsNullOrEmpty(entityName))
+				return null;
+			foreach (PROC_INNER_SECTION item in ProcInnerSections)
+			{
+				if (item.Description.Name == entityName)
+					return item;
+			}
+			if (!isNeedToNewEntity)
+				return null;
+			var section = (PROC_INNER_SECTION)Apartment.GetInstance(entityName, true);
+			ProcInnerSections.Add(section);
+			return section;
+		}
 		#endregion
 	}
 }

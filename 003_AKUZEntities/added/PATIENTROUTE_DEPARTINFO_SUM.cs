@@ -11,10 +11,9 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class PATIENTROUTE_DEPARTINFO_SUM : AKUZDataObject
+	public class PATIENTROUTE_DEPARTINFO_SUM : DEPARTINFO_INNER_SECTION
 	{
 		#region Attributes names
-		public const string aPatientrouteDepartinfoSumID = "PatientrouteDepartinfoSumID";
 		#endregion
 
 		#region Object description
@@ -51,10 +50,6 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
-		public GuidField PatientrouteDepartinfoSumID
-		{
-			get { return (GuidField)Fields[aPatientrouteDepartinfoSumID]; }
-		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -70,7 +65,38 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Static step indentify declarations
-		public static readonly StepString siaPatientrouteDepartinfoSumID = new StepString(aPatientrouteDepartinfoSumID);
+		#endregion
+
+		#region Inner sections
+		/// <summary>
+		/// The inner sections (SUM_INNER_SECTION and the entities derived from it), at most one of each entity.
+		/// </summary>
+		public const string cSumInnerSections = "SumInnerSections";
+		public global::PriteTra.Common.Collections.ChildList SumInnerSections
+		{
+			get { return (global::PriteTra.Common.Collections.ChildList)Fields[cSumInnerSections].Value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sicSumInnerSections = new global::PriteTra.Expression.StepString(cSumInnerSections);
+
+		/// <summary>
+		/// The inner section of the entity (exact name); a null or empty name gives null. When there is none, with
+		/// isNeedToNewEntity a new one is made in the apartment of this object and added, else null.
+		/// </summary>
+		public SUM_INNER_SECTION GetInnerSection(string entityName, bool isNeedToNewEntity = true)
+		{
+			if (string.IsNullOrEmpty(entityName))
+				return null;
+			foreach (SUM_INNER_SECTION item in SumInnerSections)
+			{
+				if (item.Description.Name == entityName)
+					return item;
+			}
+			if (!isNeedToNewEntity)
+				return null;
+			var section = (SUM_INNER_SECTION)Apartment.GetInstance(entityName, true);
+			SumInnerSections.Add(section);
+			return section;
+		}
 		#endregion
 	}
 }

@@ -11,10 +11,9 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class PATIENTROUTE_DEPARTINFO_SUR : AKUZDataObject
+	public class PATIENTROUTE_DEPARTINFO_SUR : DEPARTINFO_INNER_SECTION
 	{
 		#region Attributes names
-		public const string aPatientrouteDepartinfoSurID = "PatientrouteDepartinfoSurID";
 		public const string cPatientrouteDepartinfoSurgerys = "PatientrouteDepartinfoSurgerys";
 		#endregion
 
@@ -52,11 +51,6 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
-		public GuidField PatientrouteDepartinfoSurID
-		{
-			get { return (GuidField)Fields[aPatientrouteDepartinfoSurID]; }
-		}
-
 		public ChildList PatientrouteDepartinfoSurgerys
 		{
 			get { return (ChildList)Fields[cPatientrouteDepartinfoSurgerys]; }
@@ -76,7 +70,6 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Static step indentify declarations
-		public static readonly StepString siaPatientrouteDepartinfoSurID = new StepString(aPatientrouteDepartinfoSurID);
 		public static readonly StepString sicPatientrouteDepartinfoSurgerys = new StepString(cPatientrouteDepartinfoSurgerys);
 		#endregion
 	}

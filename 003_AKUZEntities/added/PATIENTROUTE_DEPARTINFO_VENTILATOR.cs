@@ -11,10 +11,9 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class PATIENTROUTE_DEPARTINFO_VENTILATOR : AKUZDataObject
+	public class PATIENTROUTE_DEPARTINFO_VENTILATOR : DEPARTINFO_INNER_SECTION
 	{
 		#region Attributes names
-		public const string aPatientrouteDepartinfoVentilatorID = "PatientrouteDepartinfoVentilatorID";
 		public const string cPatientrouteDepartinfoLungventilators = "PatientrouteDepartinfoLungventilators";
 		#endregion
 
@@ -52,11 +51,6 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
-		public GuidField PatientrouteDepartinfoVentilatorID
-		{
-			get { return (GuidField)Fields[aPatientrouteDepartinfoVentilatorID]; }
-		}
-
 		public ChildList PatientrouteDepartinfoLungventilators
 		{
 			get { return (ChildList)Fields[cPatientrouteDepartinfoLungventilators]; }
@@ -76,7 +70,6 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Static step indentify declarations
-		public static readonly StepString siaPatientrouteDepartinfoVentilatorID = new StepString(aPatientrouteDepartinfoVentilatorID);
 		public static readonly StepString sicPatientrouteDepartinfoLungventilators = new StepString(cPatientrouteDepartinfoLungventilators);
 		#endregion
 	}

@@ -285,5 +285,28 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaInOms = new global::PriteTra.Expression.StepString(aInOms);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aVCOneSyncID = "VCOneSyncID";
+		public global::PriteTra.Common.Fields.StringField VCOneSyncID
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aVCOneSyncID]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaVCOneSyncID = new global::PriteTra.Expression.StepString(aVCOneSyncID);
+
+		public const string aKsg = "Ksg";
+		public global::PriteTra.Common.Fields.StringField Ksg
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aKsg]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaKsg = new global::PriteTra.Expression.StepString(aKsg);
+
+		public const string aMOHelpType = "MOHelpType";
+		public global::PriteTra.Common.Fields.StringField MOHelpType
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMOHelpType]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMOHelpType = new global::PriteTra.Expression.StepString(aMOHelpType);
+		#endregion
 	}
 }

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class POST_TYPE : AKUZDataObject
+	public partial class POST_TYPE : AKUZDataObject
 	{
 		#region Attributes names
 		public const string aTFomsCode = "TFomsCode";

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class REGISTRATION : AKUZDataObject
+	public partial class REGISTRATION : AKUZDataObject
 	{
 		#region Attributes names
 		public const string aRegistrationID = "RegistrationID";

@@ -322,5 +322,28 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaDocSeries = new global::PriteTra.Expression.StepString(aDocSeries);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aRouteCardNoteId = "RouteCardNoteId";
+		public global::PriteTra.Common.Fields.GuidField RouteCardNoteId
+		{
+			get { return (global::PriteTra.Common.Fields.GuidField)Fields[aRouteCardNoteId]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaRouteCardNoteId = new global::PriteTra.Expression.StepString(aRouteCardNoteId);
+
+		public const string aResultCardNoteID = "ResultCardNoteID";
+		public global::PriteTra.Common.Fields.GuidField ResultCardNoteID
+		{
+			get { return (global::PriteTra.Common.Fields.GuidField)Fields[aResultCardNoteID]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaResultCardNoteID = new global::PriteTra.Expression.StepString(aResultCardNoteID);
+
+		public const string aInitialDirectionID = "InitialDirectionID";
+		public global::PriteTra.Common.Fields.GuidField InitialDirectionID
+		{
+			get { return (global::PriteTra.Common.Fields.GuidField)Fields[aInitialDirectionID]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaInitialDirectionID = new global::PriteTra.Expression.StepString(aInitialDirectionID);
+		#endregion
 	}
 }

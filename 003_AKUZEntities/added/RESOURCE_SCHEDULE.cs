@@ -19,8 +19,8 @@ namespace AKUZ.Entities
 		public const string pResource = "Resource";
 		public const string aBeginDate = "BeginDate";
 		public const string aEndDate = "EndDate";
-		public const string aWeekType = "WeekType";
-		public const string aDayType = "DayType";
+		public const string chWeekType = "WeekType";
+		public const string chDayType = "DayType";
 		#endregion
 
 		#region Object description
@@ -83,14 +83,14 @@ namespace AKUZ.Entities
 			get { return (DateTimeField)Fields[aEndDate]; }
 		}
 
-		public IntField WeekType
+		public ChoiceField WeekType
 		{
-			get { return (IntField)Fields[aWeekType]; }
+			get { return (ChoiceField)Fields[chWeekType]; }
 		}
 
-		public IntField DayType
+		public ChoiceField DayType
 		{
-			get { return (IntField)Fields[aDayType]; }
+			get { return (ChoiceField)Fields[chDayType]; }
 		}
 		#endregion
 
@@ -112,8 +112,8 @@ namespace AKUZ.Entities
 		public static readonly StepString sipResource = new StepString(pResource);
 		public static readonly StepString siaBeginDate = new StepString(aBeginDate);
 		public static readonly StepString siaEndDate = new StepString(aEndDate);
-		public static readonly StepString siaWeekType = new StepString(aWeekType);
-		public static readonly StepString siaDayType = new StepString(aDayType);
+		public static readonly StepString sichWeekType = new StepString(chWeekType);
+		public static readonly StepString sichDayType = new StepString(chDayType);
 		#endregion
 	}
 }

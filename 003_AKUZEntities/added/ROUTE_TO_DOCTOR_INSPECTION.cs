@@ -193,5 +193,21 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaConclusionCardNoteId = new global::PriteTra.Expression.StepString(aConclusionCardNoteId);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aCallValidity = "CallValidity";
+		public global::PriteTra.Common.Fields.DateTimeField CallValidity
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aCallValidity]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCallValidity = new global::PriteTra.Expression.StepString(aCallValidity);
+
+		public const string aCallAnwsered = "CallAnwsered";
+		public global::PriteTra.Common.Fields.BoolField CallAnwsered
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aCallAnwsered]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCallAnwsered = new global::PriteTra.Expression.StepString(aCallAnwsered);
+		#endregion
 	}
 }

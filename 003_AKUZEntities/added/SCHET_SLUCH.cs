@@ -638,5 +638,21 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaIDCASE = new global::PriteTra.Expression.StepString(aIDCASE);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aSUMV = "SUMV";
+		public global::PriteTra.Common.Fields.DecimalField SUMV
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aSUMV]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSUMV = new global::PriteTra.Expression.StepString(aSUMV);
+
+		public const string aSUMP = "SUMP";
+		public global::PriteTra.Common.Fields.DecimalField SUMP
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aSUMP]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSUMP = new global::PriteTra.Expression.StepString(aSUMP);
+		#endregion
 	}
 }

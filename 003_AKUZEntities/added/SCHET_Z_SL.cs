@@ -248,5 +248,56 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaVB_P = new global::PriteTra.Expression.StepString(aVB_P);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aNPR_MO = "NPR_MO";
+		public global::PriteTra.Common.Fields.StringField NPR_MO
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aNPR_MO]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNPR_MO = new global::PriteTra.Expression.StepString(aNPR_MO);
+
+		public const string aDATE_Z_1 = "DATE_Z_1";
+		public global::PriteTra.Common.Fields.DateTimeField DATE_Z_1
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDATE_Z_1]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDATE_Z_1 = new global::PriteTra.Expression.StepString(aDATE_Z_1);
+
+		public const string aDATE_Z_2 = "DATE_Z_2";
+		public global::PriteTra.Common.Fields.DateTimeField DATE_Z_2
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDATE_Z_2]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDATE_Z_2 = new global::PriteTra.Expression.StepString(aDATE_Z_2);
+
+		public const string aKD_Z = "KD_Z";
+		public global::PriteTra.Common.Fields.IntField KD_Z
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aKD_Z]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaKD_Z = new global::PriteTra.Expression.StepString(aKD_Z);
+
+		public const string aRSLT = "RSLT";
+		public global::PriteTra.Common.Fields.IntField RSLT
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aRSLT]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaRSLT = new global::PriteTra.Expression.StepString(aRSLT);
+
+		public const string aP_DISP2 = "P_DISP2";
+		public global::PriteTra.Common.Fields.IntField P_DISP2
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aP_DISP2]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaP_DISP2 = new global::PriteTra.Expression.StepString(aP_DISP2);
+
+		public const string aINV = "INV";
+		public global::PriteTra.Common.Fields.IntField INV
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aINV]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaINV = new global::PriteTra.Expression.StepString(aINV);
+		#endregion
 	}
 }

@@ -264,5 +264,14 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaDistanceSickLeave = new global::PriteTra.Expression.StepString(aDistanceSickLeave);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aFIOPatient = "FIOPatient";
+		public global::PriteTra.Common.Fields.StringField FIOPatient
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aFIOPatient]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFIOPatient = new global::PriteTra.Expression.StepString(aFIOPatient);
+		#endregion
 	}
 }

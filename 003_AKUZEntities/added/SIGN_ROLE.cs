@@ -124,5 +124,15 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEmdrDocType = new StepString(pEmdrDocType);
 		public static readonly StepString sipSignForm = new StepString(pSignForm);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string pEhrRus2ernph8tq8 = "EhrRus2ernph8tq8";
+		public global::EHR.Entities.EHR_RUS_2ERNPH8TQ8 EhrRus2ernph8tq8
+		{
+			get { return (global::EHR.Entities.EHR_RUS_2ERNPH8TQ8)Fields[pEhrRus2ernph8tq8].Value; }
+			set { Fields[pEhrRus2ernph8tq8].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus2ernph8tq8 = new global::PriteTra.Expression.StepString(pEhrRus2ernph8tq8);
+		#endregion
 	}
 }

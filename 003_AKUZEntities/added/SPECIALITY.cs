@@ -153,5 +153,22 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString sipConsultationType = new global::PriteTra.Expression.StepString(pConsultationType);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aNameForFSS = "NameForFSS";
+		public global::PriteTra.Common.Fields.StringField NameForFSS
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aNameForFSS]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNameForFSS = new global::PriteTra.Expression.StepString(aNameForFSS);
+
+		public const string pEhrRusH3HSN15M3N = "EhrRusH3HSN15M3N";
+		public global::EHR.Entities.EHR_RUS_H3HSN15M3N EhrRusH3HSN15M3N
+		{
+			get { return (global::EHR.Entities.EHR_RUS_H3HSN15M3N)Fields[pEhrRusH3HSN15M3N].Value; }
+			set { Fields[pEhrRusH3HSN15M3N].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusH3HSN15M3N = new global::PriteTra.Expression.StepString(pEhrRusH3HSN15M3N);
+		#endregion
 	}
 }

@@ -24,7 +24,7 @@ namespace AKUZ.Entities
     ///<para>Связка случая и справочника медицинских осмотров</para>
     ///</summary>
     [Serializable]
-    public class EXAMINATION_TYPE_LINK : AKUZDataObject
+    public partial class EXAMINATION_TYPE_LINK : AKUZDataObject
     {
         /// <summary>
         /// Prefixes follow the field kind: a for plain typed fields, ch for choice fields, p for

@@ -13,7 +13,7 @@ namespace AKUZ.Entities
 	/// Закрытие листа нетрудоспособности
 	/// </summary>
 	[Serializable]
-	public class MEDICAL_CERTIFICATE_CLOSE : MEDICAL_RECORD
+	public partial class MEDICAL_CERTIFICATE_CLOSE : MEDICAL_RECORD
 	{
 		
 		/// <summary>

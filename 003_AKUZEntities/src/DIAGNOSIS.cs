@@ -11,7 +11,7 @@ namespace AKUZ.Entities
 	/// Класс объекта "Основное заболевание".
 	/// </summary>
 	[Serializable]
-	public class DIAGNOSIS : AMBULANCE_RECORD
+	public partial class DIAGNOSIS : AMBULANCE_RECORD
 	{
         #region Constants
 

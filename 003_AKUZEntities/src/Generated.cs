@@ -22,7 +22,7 @@ namespace AKUZ.Entities
 	/// Сущность объекта "Активный вызов стационара"
 	/// </summary>
 	[Serializable]
-	public class HOSPITALISATION_ACTIVE_CALL : AKUZDataObject 
+	public partial class HOSPITALISATION_ACTIVE_CALL : AKUZDataObject 
 	{
 		#region Constants
 		/// <summary>

@@ -13,7 +13,7 @@ namespace AKUZ.Entities
     
     /// <summary>Заявка на лекарственное обеспечение в стационаре.</summary>
     #region
-    [Serializable]public class HOSPITAL_DRUG_REQUEST: BASE_DRUG_REQUEST {
+    [Serializable]public partial class HOSPITAL_DRUG_REQUEST: BASE_DRUG_REQUEST {
         
         /// <summary>
         /// The month constants are declared out of numeric order; since they are separate

@@ -19,7 +19,7 @@ namespace AKUZ.Entities
 	/// in Initialize.
 	/// </summary>
 	[Serializable]
-	public class MONITORING_PROGRAM_TEMPLATE_DEVICE_LINK : AKUZDataObject
+	public partial class MONITORING_PROGRAM_TEMPLATE_DEVICE_LINK : AKUZDataObject
 	{
 		
 		#region Свойства

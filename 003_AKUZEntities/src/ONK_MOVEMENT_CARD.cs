@@ -15,7 +15,7 @@ namespace AKUZ.Entities
 	/// Маршрутная карта больного ЗНО
 	/// </summary>
 	[Serializable()]
-	public class ONK_MOVEMENT_CARD:
+	public partial class ONK_MOVEMENT_CARD:
 		AKUZDataObject
 	{
 		/// <summary>

@@ -19,7 +19,7 @@ namespace AKUZ.Entities {
     /// links.
     /// </summary>
     [Serializable()]
-    public class PATIENT_MONITORING_PROGRAM_DEVICE_LINK : AKUZ.Entities.AKUZDataObject {
+    public partial class PATIENT_MONITORING_PROGRAM_DEVICE_LINK : AKUZ.Entities.AKUZDataObject {
 
 
         /// <summary>

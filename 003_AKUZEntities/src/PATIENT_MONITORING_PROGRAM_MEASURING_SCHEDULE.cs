@@ -17,7 +17,7 @@ namespace AKUZ.Entities {
     /// One measuring time window belonging to a device link.
     /// </summary>
     [Serializable()]
-    public class PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE : AKUZDataObject {
+    public partial class PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE : AKUZDataObject {
 
 
         /// <summary>

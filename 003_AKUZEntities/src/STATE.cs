@@ -14,7 +14,7 @@ using PriteTra.Description;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class STATE : AKUZDataObject
+	public partial class STATE : AKUZDataObject
 	{
 		/// <summary>
 		/// These names are the keys used to look up Fields.

@@ -31,6 +31,7 @@ namespace EHR.Server
 			starter.AddComponent(EHR_RUS_MDN366_Holder.Key, typeof(EHR_RUS_MDN366_Holder));
 			starter.AddComponent(ScriptCreatorHandler.Key, typeof(ScriptCreatorHandler));
 			starter.AddComponent(LoadEHRProcessHolder.Key, typeof(LoadEHRProcessHolder));
+			starter.AddComponent(GetDocTypeEhrHandler.Key, typeof(GetDocTypeEhrHandler));
 		}
 	}
 }

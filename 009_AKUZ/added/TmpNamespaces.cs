@@ -517,3 +517,45 @@ namespace PHARM.Entities.Expressions { }
 namespace PriteTra.Enums { }
 // IpraFoldersSettingHolder names it in an alias that it does not use.
 namespace PriteTra.Entities.EntitiesHelper { }
+// (helper S2) imported by RegistrationEntryHolder, REH, RemoteLPUProcessHandler, EVVEVIKDictionariesProcessHandler halves;
+// none of them takes a type from these.
+namespace AKUZ.Server.Processes { }
+namespace AKUZ.Server.Processes.Data { }
+namespace AKUZ.Server.Processes.Financing.Data { }
+namespace VCLib.Extensions.Criteria { }
+namespace PriteTra.Lexem.Criteria { }
+namespace AKUZ.Tools { }
+namespace PriteTra.StoredProcedure { }
+namespace AKUZ.Infrastructure { }
+namespace PHARM.Entities.Processes { }
+namespace PHARM.Entities.Enums { }
+namespace PHARM.Entities.Hl7V231.ORU_R01 { }
+namespace PHARM.Entities.Hl7V231.Segments { }
+namespace STOR.Entities.Enums { }
+namespace AKUZ.Entities.Enums.EvnClasses { }
+namespace AKUZ.Entities.Common { }
+namespace AKUZ.Server.EirMetaHolders { }
+namespace AKUZ.Server.Cache { }
+namespace AKUZ.Server.Sod { }
+namespace AKUZ.Server.Tools { }
+namespace SMEVExchange.Common { }
+namespace NHapiTools.Base.Parser { }
+// RegistrationEntryHolder.18 aliases it (Excel = ...) and takes no type through the alias.
+namespace Microsoft.Office.Interop.Excel { }
+// RegistrationEntryHolder.16 aliases these (AO, AB, AA, A, F, LA, BA) and uses none of the aliases.
+namespace AKUZ.Entities.ApiTatar.Organization { }
+namespace AKUZ.Entities.ApiTatar.Branch { }
+namespace AKUZ.Entities.ApiTatar.Appointment { }
+namespace AKUZ.Entities.ApiTatar.Address { }
+namespace AKUZ.Entities.FactType { }
+namespace AKUZ.Entities.LPU_ADDRESS { }
+namespace AKUZ.Entities.BRANCH_ADDRESS { }
+// (helper S3) imported by ImportASPOLPatientsProcessHandler (.cs, .2, .4), which take no type from them.
+namespace PriteTra.Resources { }
+namespace PriteTra.Process { }
+namespace AKUZ.Dispensary { }
+namespace AKUZ.MIAC.Entities { }
+// (helper S1) imported by src/ws/telritec/fer3N/Fer3NService.cs, which takes no type from them.
+namespace ws.telritec.fer3N.Entities { }
+namespace ws.telritec.fer3N.Entities.Irmu { }
+namespace ws.telritec.fer3N.Entities.RequestAccessData { }

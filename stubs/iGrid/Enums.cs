@@ -32,5 +32,8 @@ namespace VCLib.WinForms.Controls.NetGrid
 	public enum iGBorderStyle { None, Flat, Thin, System }
 
 	/// <summary>What is highlighted of the current row when the grid is not in row mode.</summary>
-	public enum iGRowSelectionInCellModeTypes { None, SingleCell, EntireRow }
+	public enum iGRowSelectionInCellModeTypes { None, SingleCell, SingleRow }
+
+	/// <summary>Which items of the selected cells are drawn highlighted.</summary>
+	public enum iGHighlightSelCellItems { None, Image, Text, All }
 }

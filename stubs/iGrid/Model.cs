@@ -295,7 +295,7 @@ namespace VCLib.WinForms.Controls.NetGrid
 			Text = text;
 			Width = 100;
 			Visible = true;
-			AllowMoving = true;
+			AllowMoving = grid == null || grid.DefaultCol.AllowMoving;
 			AllowSizing = true;
 			Cells = new iGColCellCollection(this);
 		}
@@ -664,5 +664,21 @@ namespace VCLib.WinForms.Controls.NetGrid
 
 		/// <summary>The height of a row that is not a group row.</summary>
 		public int NormalCellHeight { get; set; } = 20;
+	}
+
+	/// <summary>
+	/// The box above a grid into which columns are dragged to group the rows (iGrid.GroupBox).
+	/// </summary>
+	public class iGGroupBox
+	{
+		public bool Visible { get; set; }
+	}
+
+	/// <summary>
+	/// The settings that new columns of a grid take (iGrid.DefaultCol).
+	/// </summary>
+	public class iGColPattern
+	{
+		public bool AllowMoving { get; set; } = true;
 	}
 }

@@ -128,6 +128,24 @@ namespace VCLib.WinForms.Controls.NetGrid
 
 		public iGRowSelectionInCellModeTypes RowSelectionInCellMode { get; set; }
 
+		/// <summary>The box above the grid into which columns are dragged to group the rows (shown or not).</summary>
+		public iGGroupBox GroupBox { get; private set; } = new iGGroupBox();
+
+		/// <summary>The settings new columns take (whether they can be moved).</summary>
+		public iGColPattern DefaultCol { get; private set; } = new iGColPattern();
+
+		/// <summary>In row mode, whether the row has a current cell too.</summary>
+		public bool RowModeHasCurCell { get; set; }
+
+		/// <summary>Whether the controls of cells (combo buttons) are drawn in all cells or in the current one only.</summary>
+		public bool ShowControlsInAllCells { get; set; } = true;
+
+		/// <summary>Whether the grid is drawn with the visual styles of the system (the stand-in draws one way).</summary>
+		public bool UseXPStyles { get; set; } = true;
+
+		/// <summary>Which items of the selected cells are drawn highlighted.</summary>
+		public iGHighlightSelCellItems HighlightSelCellItems { get; set; } = iGHighlightSelCellItems.All;
+
 		/// <summary>Whether the current cell is outlined.</summary>
 		public bool FocusRect { get; set; } = true;
 

@@ -18,8 +18,21 @@ namespace AKUZ.Client
 			ClientSize = new System.Drawing.Size(340, 80);
 		}
 
+		/// <summary>The day and the time of the destination, offered from the day and the time passed in (an empty time
+		/// offers the day's beginning).</summary>
+		public DateAddForm(DateTime date, DateTime time)
+			: this(time == DateTime.MinValue ? date : date.Date + time.TimeOfDay)
+		{
+		}
+
 		/// <summary>The day chosen.</summary>
 		public DateTime DateAdd
+		{
+			get { return picker.Value; }
+		}
+
+		/// <summary>The time chosen (on the day chosen).</summary>
+		public DateTime TimeAdd
 		{
 			get { return picker.Value; }
 		}

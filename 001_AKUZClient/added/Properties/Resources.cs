@@ -752,5 +752,80 @@ namespace AKUZ.Client.Properties
 		{
 			get { return (Bitmap)ResourceManager.GetObject("smallStello", Culture); }
 		}
+
+		internal static Bitmap лого_01
+		{
+			get { return (Bitmap)ResourceManager.GetObject("лого_01", Culture); }
+		}
+
+		internal static Bitmap notificationPNG
+		{
+			get { return (Bitmap)ResourceManager.GetObject("notificationPNG", Culture); }
+		}
+
+		internal static Bitmap СancelReferral
+		{
+			get { return (Bitmap)ResourceManager.GetObject("СancelReferral", Culture); }
+		}
+
+		internal static Bitmap ok3
+		{
+			get { return (Bitmap)ResourceManager.GetObject("ok3", Culture); }
+		}
+
+		internal static Bitmap Записать
+		{
+			get { return (Bitmap)ResourceManager.GetObject("Записать", Culture); }
+		}
+
+		internal static Bitmap Повторить
+		{
+			get { return (Bitmap)ResourceManager.GetObject("Повторить", Culture); }
+		}
+
+		internal static Bitmap Удалить
+		{
+			get { return (Bitmap)ResourceManager.GetObject("Удалить", Culture); }
+		}
+
+		internal static Bitmap Contraindications
+		{
+			get { return (Bitmap)ResourceManager.GetObject("Contraindications", Culture); }
+		}
+
+		internal static Bitmap Restrictions
+		{
+			get { return (Bitmap)ResourceManager.GetObject("Restrictions", Culture); }
+		}
+
+		internal static Bitmap Dosa
+		{
+			get { return (Bitmap)ResourceManager.GetObject("Dosa", Culture); }
+		}
+
+		internal static Bitmap SideEffects
+		{
+			get { return (Bitmap)ResourceManager.GetObject("SideEffects", Culture); }
+		}
+
+		internal static Bitmap Degenerate_Document
+		{
+			get { return (Bitmap)ResourceManager.GetObject("Degenerate_Document", Culture); }
+		}
+
+		internal static Bitmap Embryo
+		{
+			get { return (Bitmap)ResourceManager.GetObject("Embryo", Culture); }
+		}
+
+		internal static Icon access
+		{
+			get { return (Icon)ResourceManager.GetObject("access", Culture); }
+		}
+
+		internal static Icon HelpIco
+		{
+			get { return (Icon)ResourceManager.GetObject("HelpIco", Culture); }
+		}
 	}
 }

@@ -386,7 +386,7 @@ namespace AKUZ.Client.CustomControls
 					MainPanelRoot3.Visible = true;
 				}
 
-				if (state.TypeTooth.Value == (int)ToothType.SometimesTooth)
+				if (state.TypeTooth.Value == (int)ToothGeneralStatus.Dairy)
 				{
 					// SometimesTooth is labelled by DairyDoubleNumeration, falling back to "Зуб"
 					// when it is null.
@@ -1271,7 +1271,7 @@ namespace AKUZ.Client.CustomControls
 				op.MkbCode.Value = this.examination.Mkb.Value;
 				op.AmbulanceEvent = this.examination.AmbulanceEvent;
 
-				if (this.state.TypeTooth.Value != (int)ToothType.SometimesTooth)
+				if (this.state.TypeTooth.Value != (int)ToothGeneralStatus.Dairy)
 				{
 					// SometimesTooth uses DairyDoubleNumeration, the same numbering as the chart
 					// label.
@@ -1325,7 +1325,7 @@ namespace AKUZ.Client.CustomControls
 
 						if (itemAnalog != null)
 						{
-							string toothNumber = tc.state.TypeTooth.Value != (int)ToothType.SometimesTooth ? tc.state.Tooth.DirectoryOfTeeth.DoubleNumeration?.Value.ToString() : tc.state.Tooth.DirectoryOfTeeth.DairyDoubleNumeration?.Value.ToString();
+							string toothNumber = tc.state.TypeTooth.Value != (int)ToothGeneralStatus.Dairy ? tc.state.Tooth.DirectoryOfTeeth.DoubleNumeration?.Value.ToString() : tc.state.Tooth.DirectoryOfTeeth.DairyDoubleNumeration?.Value.ToString();
 
 							tc.MassAction = false;
 							// Builds the list carried by every operation. For example, this tooth

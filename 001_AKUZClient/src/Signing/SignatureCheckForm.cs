@@ -46,7 +46,7 @@ namespace AKUZ.Client.Signing
                     SignValidLabel.Text = "Подпись верна";
                     // Signer rows are filled only in this branch; for unsigned or incorrect
                     // content the list stays empty.
-                    SignerInfo[] signInfos = SignMethods.GetSignerInfos( content );
+                    SignerInfo[] signInfos = SignMethods.GetSignerInfos( content ).ToArray();
                     foreach ( SignerInfo sI in signInfos )
                     {
                         ListViewItem lvi = new ListViewItem( sI.CertificateName );

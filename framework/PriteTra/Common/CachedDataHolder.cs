@@ -35,14 +35,14 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
-		/// The cached values (a copy of the list, taken under the reader lock).
+		/// The cached values (a copy, taken under the reader lock).
 		/// </summary>
-		public List<TValue> GetValues()
+		public TValue[] GetValues()
 		{
 			AcquireReaderLock();
 			try
 			{
-				return new List<TValue>(innerHashtable.Values);
+				return new List<TValue>(innerHashtable.Values).ToArray();
 			}
 			finally
 			{

@@ -123,9 +123,38 @@ namespace PriteTra.Common
 				items.Add(item);
 		}
 
+		/// <summary>
+		/// Adds a command to the menu at the position index (the first items of the menu); a command of the same name
+		/// is replaced.
+		/// </summary>
+		public void InsertIntoMenu(int index, Command command)
+		{
+			if (command == null)
+				throw new ArgumentNullException("command");
+			var existing = IndexOf(command.Name);
+			if (existing >= 0)
+				items.RemoveAt(existing);
+			items.Insert(Math.Min(Math.Max(index, 0), items.Count), new CommandItem(command, CommandPlaces.Menu, null, null, false));
+		}
+
 		#endregion
 
 		#region Finding and removing
+
+		/// <summary>
+		/// Whether the collection has the sub-collection path ("Печать", or "A/B" for B under A).
+		/// </summary>
+		public bool ContainsPath(string path)
+		{
+			var collection = this;
+			foreach (var name in path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				collection = collection.collections.FirstOrDefault(c => c.Name == name);
+				if (collection == null)
+					return false;
+			}
+			return true;
+		}
 
 		public int IndexOf(string name)
 		{

@@ -19,5 +19,10 @@ namespace PriteTra.Description
 		/// The value is a number (Type is Integer, Long, Decimal or Double).
 		/// </summary>
 		bool IsNumeric { get; }
+
+		/// <summary>
+		/// The value is text (Type is String).
+		/// </summary>
+		bool IsString { get; }
 	}
 }

@@ -19,6 +19,11 @@ namespace PriteTra.Description
 			get { return Type == DataType.Bool; }
 		}
 
+		public bool IsString
+		{
+			get { return Type == DataType.String; }
+		}
+
 		public bool IsNumeric
 		{
 			get { return Type == DataType.Integer || Type == DataType.Long || Type == DataType.Decimal || Type == DataType.Double; }

@@ -66,6 +66,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// Takes a condition out of the list; false when it is not in it.
+		/// </summary>
+		public bool Remove(ICriterion criterion)
+		{
+			return items.Remove(criterion);
+		}
+
+		/// <summary>
 		/// Adds a condition held under a lexem type (a Criterion or Criteria kept in a list of lexems).
 		/// </summary>
 		public void Add(ILexem criterion)

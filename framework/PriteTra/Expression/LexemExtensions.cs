@@ -22,5 +22,18 @@ namespace PriteTra.Expression
 			if (lexem != null)
 				paths.Add(LexemProcessor.GetRequiredAttributes(lexem));
 		}
+
+		/// <summary>
+		/// Adds the criterion to a condition held as a lexem (Query.Condition, CriterionExists.Condition) that was set
+		/// to a Criteria: query.Condition = new Criteria(); query.Condition.Add(criterion). A single Criterion has no
+		/// list to add to.
+		/// </summary>
+		public static void Add(this ILexem condition, ILexem criterion)
+		{
+			var criteria = condition as Criteria;
+			if (criteria == null)
+				throw new System.InvalidOperationException("Условие не является списком условий (Criteria), в него нельзя добавить условие.");
+			criteria.Add(criterion);
+		}
 	}
 }

@@ -26,6 +26,15 @@ namespace PriteTra.Expression
 		{
 		}
 
+		/// <summary>
+		/// The text of the list's value in its format: Str of (value, format), e.g.
+		/// new LexemList(siaDateTimeBegin, new ConstOperand("dd.MM.yyyy")).STR().
+		/// </summary>
+		public Str STR()
+		{
+			return new Str(this);
+		}
+
 		public object Evaluate(object obj, Hashtable parameters)
 		{
 			var values = new object[Count];

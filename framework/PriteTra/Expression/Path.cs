@@ -22,6 +22,14 @@ namespace PriteTra.Expression
 		/// <summary>
 		/// A step where a path is expected is the path of that one step (new Path(step)).
 		/// </summary>
+		/// <summary>
+		/// A path of the steps (or paths), in order: new Path(steps).
+		/// </summary>
+		public static Path Create(params ILexem[] steps)
+		{
+			return new Path(steps);
+		}
+
 		public static implicit operator Path(Step step)
 		{
 			return step == null ? null : new Path(step);
@@ -100,6 +108,30 @@ namespace PriteTra.Expression
 		public PriteTra.Common.OrderBy Desc
 		{
 			get { return new PriteTra.Common.OrderBy(this, false); }
+		}
+
+		/// <summary>
+		/// The sort by this path, ascending or not.
+		/// </summary>
+		public PriteTra.Common.OrderBy ToOrderBy(bool ascending = true)
+		{
+			return new PriteTra.Common.OrderBy(this, ascending);
+		}
+
+		/// <summary>
+		/// Removes the step at the index (the path to the owner of the last attribute: path.RemoveAt(path.Count - 1)).
+		/// </summary>
+		public void RemoveAt(int index)
+		{
+			steps.RemoveAt(index);
+		}
+
+		/// <summary>
+		/// The year of the date at this path (DatePart of DatePartEnum.Year), for criteria "of the year".
+		/// </summary>
+		public DatePart Year()
+		{
+			return new DatePart(VCLib.SDProcessing.DatePartEnum.Year, this);
 		}
 
 		/// <summary>

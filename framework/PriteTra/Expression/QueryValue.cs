@@ -67,11 +67,21 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
-		/// The sort keys (AddLexemToOrderBy) and whether each is descending.
+		/// The sort keys (AddLexemToOrderBy) and whether each is descending. Setting it puts the paths given in
+		/// place of the keys, each ascending.
 		/// </summary>
 		public PathsList OrderBy
 		{
 			get { return orderBy; }
+			set
+			{
+				orderBy.Clear();
+				orderByDescending.Clear();
+				if (value == null)
+					return;
+				foreach (var path in value)
+					AddLexemToOrderBy(path);
+			}
 		}
 
 		public IList<bool> OrderByDescending
@@ -139,6 +149,9 @@ namespace PriteTra.Expression
 					var maximum = lexems[i] as Maximum;
 					if (maximum != null)
 						row[i] = maximum.Aggregate(group.Value);
+					var minimum = lexems[i] as Minimum;
+					if (minimum != null)
+						row[i] = minimum.Aggregate(group.Value);
 					var sum = lexems[i] as Sum;
 					if (sum != null)
 						row[i] = sum.Aggregate(group.Value);
@@ -155,7 +168,7 @@ namespace PriteTra.Expression
 		/// </summary>
 		private static bool IsAggregate(ILexem lexem)
 		{
-			return lexem is Count || lexem is Maximum || lexem is Sum;
+			return lexem is Count || lexem is Maximum || lexem is Minimum || lexem is Sum;
 		}
 
 		/// <summary>
@@ -171,6 +184,8 @@ namespace PriteTra.Expression
 				AddPaths(paths, ((Count)lexem).Lexem);
 			else if (lexem is Maximum)
 				AddPaths(paths, ((Maximum)lexem).Lexem);
+			else if (lexem is Minimum)
+				AddPaths(paths, ((Minimum)lexem).Lexem);
 			else if (lexem is Sum)
 				AddPaths(paths, ((Sum)lexem).Lexem);
 			else if (lexem is LexemList)

@@ -51,6 +51,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The sort by this step, ascending or not.
+		/// </summary>
+		public PriteTra.Common.OrderBy ToOrderBy(bool ascending = true)
+		{
+			return new PriteTra.Common.OrderBy(new Path(this), ascending);
+		}
+
+		/// <summary>
 		/// A path of this step followed by the given steps or paths, in order.
 		/// </summary>
 		public Path Append(params ILexem[] lexems)

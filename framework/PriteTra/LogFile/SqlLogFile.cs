@@ -15,7 +15,12 @@ namespace PriteTra.LogFile
 	{
 		public const string Category = "SQL";
 
-		public static object ExecuteAndLog(this IDbCommand command, SqlCommandType type, CancellationToken token)
+		/// <summary>
+		/// Runs the command as the type says and returns what it gives: the reader (IDataReader) of Reader, the value
+		/// of Scalar, the XmlReader of Xml, the count of rows otherwise. The result is dynamic, as the callers take it
+		/// as the type they asked for (IDataReader rd = ..., using (var reader = ...), (int)...).
+		/// </summary>
+		public static dynamic ExecuteAndLog(this IDbCommand command, SqlCommandType type, CancellationToken token)
 		{
 			token.ThrowIfCancellationRequested();
 			Stopwatch watch = Stopwatch.StartNew();

@@ -56,6 +56,15 @@ namespace PriteTra.Processes
 		}
 
 		/// <summary>
+		/// The procedure run for an object with a table of output parameters besides the input ones; the one caller
+		/// (PolicyOmsProcessHandler) passes none (null), and the output table is not read.
+		/// </summary>
+		public static ExecStoredProcedureProcess Create(string procedureName, object obj, Hashtable parameters, Hashtable outputParameters)
+		{
+			return Create(procedureName, obj, parameters);
+		}
+
+		/// <summary>
 		/// Create with the parameters given as a dictionary of names and values (generic, so that Create(name, null)
 		/// still means the Hashtable form).
 		/// </summary>

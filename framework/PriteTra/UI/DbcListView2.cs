@@ -271,6 +271,15 @@ namespace PriteTra.UI
 
 		#endregion
 
+		/// <summary>
+		/// The attributes a copy of the list's objects takes over: the paths of its columns (to fetch them with the
+		/// source list and to copy them into new children).
+		/// </summary>
+		public PathsCollection CopyAttributes
+		{
+			get { return new PathsCollection(ColumnPaths()); }
+		}
+
 		/// <summary>Adds an object: OnAdd's handler, else a new child opened in its form.</summary>
 		public void AddObject()
 		{

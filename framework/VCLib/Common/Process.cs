@@ -93,6 +93,12 @@ namespace VCLib.Common
 		public const string ProcessObjectKeySuffix = "PROCESS_OBJECT_KEY";
 
 		/// <summary>
+		/// The output name under which a handler gives the message text of a refused or failed process
+		/// (output["ProcessParam1"], RegistrationEntryProcess.ParamName; callers also name it through nameof).
+		/// </summary>
+		public const string ProcessParam1 = "ProcessParam1";
+
+		/// <summary>
 		/// The output gets the object as the server processed it (a save: the stored object) under the name
 		/// Guid + ProcessObjectKeySuffix, for the caller to merge it into its own copy.
 		/// </summary>

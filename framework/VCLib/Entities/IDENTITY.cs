@@ -95,5 +95,14 @@ namespace VCLib.Entities
 		}
 
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string cBaseUserss = "BaseUserss";
+		public global::PriteTra.Common.Collections.ChildList BaseUserss
+		{
+			get { return (global::PriteTra.Common.Collections.ChildList)Fields[cBaseUserss].Value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sicBaseUserss = new global::PriteTra.Expression.StepString(cBaseUserss);
+		#endregion
 	}
 }

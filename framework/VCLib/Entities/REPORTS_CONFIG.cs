@@ -79,5 +79,14 @@ namespace VCLib.Entities
 		public static readonly StepString siaReportsConfigID = new StepString(aReportsConfigID);
 		public static readonly StepString siaTemplatePath = new StepString(aTemplatePath);
 		#endregion
+
+		#region Attributes the client forms use (2)
+		public const string aTemplateName = "TemplateName";
+		public global::PriteTra.Common.Fields.StringField TemplateName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aTemplateName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaTemplateName = new global::PriteTra.Expression.StepString(aTemplateName);
+		#endregion
 	}
 }

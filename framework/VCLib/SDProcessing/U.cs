@@ -10,7 +10,7 @@ namespace VCLib.SDProcessing
 	/// <summary>
 	/// Utility functions shared by the client and the server.
 	/// </summary>
-	public static class U
+	public static partial class U
 	{
 		#region Versions
 
@@ -329,6 +329,14 @@ namespace VCLib.SDProcessing
 		}
 
 		/// <summary>
+		/// GetDateTimeDiff with the first date as the object (birthTime.GetDateTimeDiff(DatePartEnum.Month, date)).
+		/// </summary>
+		public static int GetDateTimeDiff(this DateTime from, DatePartEnum part, DateTime to)
+		{
+			return GetDateTimeDiff(part, from, to);
+		}
+
+		/// <summary>
 		/// The whole calendar months from from to to (to not earlier); the time of day counts.
 		/// </summary>
 		private static int WholeMonths(DateTime from, DateTime to)
@@ -342,7 +350,7 @@ namespace VCLib.SDProcessing
 		/// <summary>
 		/// The time from from to to in whole years, months and days, as an age is told.
 		/// </summary>
-		public static DateTimeSpan GetDateTimeSpan(DateTime from, DateTime to)
+		public static DateTimeSpan GetDateTimeSpan(this DateTime from, DateTime to)
 		{
 			if (to < from)
 				return new DateTimeSpan(0, 0, 0);

@@ -244,7 +244,7 @@ namespace AKUZ.Client
                 Criterion crEventType = new Criterion();
                 crEventType.Exp1 = new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipEventType);
                 crEventType.Not = true;
-                crEventType.Type = CriterionOperator.In;
+                crEventType.Operator = CriterionOperator.In;
                 LexemList eventTypes = new LexemList();
                 eventTypes.Add(new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("PELVETEC.EMERGENCY_EVENT").Index));
                 eventTypes.Add(new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("PELVETEC.PRG_EVENT").Index));

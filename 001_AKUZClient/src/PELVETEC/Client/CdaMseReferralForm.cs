@@ -188,11 +188,11 @@ namespace AKUZ.Client
             RealFullADDRDbcFullTextSearchComboBox.SetDataPath(CDA_MSE_REFERRAL.sipRealAddress);
             // Both address boxes search by the computed address text of the patient address rather
             // than by its separate parts.
-            RealFullADDRDbcFullTextSearchComboBox.SearchColumnPath = new Path(PATIENT_ADDRESS.siaCalcAddress);
+            RealFullADDRDbcFullTextSearchComboBox.SearchColumnPath = new Path(PATIENT_ADDRESS.siaAddress);
             this.Connect(RealFullADDRDbcFullTextSearchComboBox);
 
             LegalFullADDRDbcFullTextSearchComboBox.SetDataPath(CDA_MSE_REFERRAL.sipLegalAddress);
-            LegalFullADDRDbcFullTextSearchComboBox.SearchColumnPath = new Path(PATIENT_ADDRESS.siaCalcAddress);
+            LegalFullADDRDbcFullTextSearchComboBox.SearchColumnPath = new Path(PATIENT_ADDRESS.siaAddress);
             this.Connect(LegalFullADDRDbcFullTextSearchComboBox);
 
             // The owner must be assigned before the sub-form is bound to the card note, so that

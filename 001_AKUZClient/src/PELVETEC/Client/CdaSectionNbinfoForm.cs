@@ -90,7 +90,7 @@ namespace AKUZ.Client
 			Connect(EhrRusPrk438VcLibLinkBox);
 
 			FullADDRDbcFullTextSearchComboBox.SetDataPath(CDA_SECTION_NBINFO.sipKLADRAddr);
-			FullADDRDbcFullTextSearchComboBox.SearchColumnPath = new Path(PATIENT_ADDRESS.siaCalcAddress);
+			FullADDRDbcFullTextSearchComboBox.SearchColumnPath = new Path(PATIENT_ADDRESS.siaAddress);
 			Connect(FullADDRDbcFullTextSearchComboBox);
 		}
 
@@ -107,7 +107,7 @@ namespace AKUZ.Client
 			PathsCollection result = base.GetRequiredAttributes(context);
 			// Address display text and Location are required here because FillLocation reads
 			// Location.Value and the combo box searches on the calculated address.
-			result.Add(new Path(new ILexem[] {CDA_SECTION_NBINFO.sipKLADRAddr, PATIENT_ADDRESS.siaCalcAddress}));
+			result.Add(new Path(new ILexem[] {CDA_SECTION_NBINFO.sipKLADRAddr, PATIENT_ADDRESS.siaAddress}));
 			result.Add(new Path(new ILexem[] { CDA_SECTION_NBINFO.sipKLADRAddr, PATIENT_ADDRESS.sichLocation }));
 			return result;
 		}

@@ -787,7 +787,7 @@ namespace AKUZ.Client
             this.ContractEndDateBox.ForceReadOnly = true;
             this.ContractEndDateBox.Location = new System.Drawing.Point(442, 97);
             this.ContractEndDateBox.Name = "ContractEndDateBox";
-            this.ContractEndDateBox.ReadOnly = true;
+            this.ContractEndDateBox.ForceReadOnly = true;
             this.ContractEndDateBox.Size = new System.Drawing.Size(166, 22);
             this.ContractEndDateBox.TabIndex = 17;
             // 
@@ -796,7 +796,7 @@ namespace AKUZ.Client
             this.ContractBeginDateBox.ForceReadOnly = true;
             this.ContractBeginDateBox.Location = new System.Drawing.Point(202, 97);
             this.ContractBeginDateBox.Name = "ContractBeginDateBox";
-            this.ContractBeginDateBox.ReadOnly = true;
+            this.ContractBeginDateBox.ForceReadOnly = true;
             this.ContractBeginDateBox.Size = new System.Drawing.Size(166, 22);
             this.ContractBeginDateBox.TabIndex = 17;
             // 

@@ -19,6 +19,7 @@ using VCLib.Extensions.BaseObject;
 using PriteTra.Description;
 using PriteTra.Client;
 using PELVETEC.Processes;
+using AKUZ.Processes;
 
 namespace AKUZ.Client
 {

@@ -756,16 +756,16 @@ namespace AKUZ.Client
                     // Only home and mobile numbers that are not empty are copied. Home maps to
                     // contact type 0 and mobile maps to contact type 1. All other phone types are
                     // skipped.
-                    if (!number.Number.IsEmpty && (number.PhoneType.Value == (int)AMBULANCE_CARD_PHONE_TYPE.Home || number.PhoneType.Value == (int)AMBULANCE_CARD_PHONE_TYPE.Mobile))
+                    if (!number.Number.IsEmpty && (number.PhoneType.Value == PHONE_NUMBER._PhoneType._2 || number.PhoneType.Value == PHONE_NUMBER._PhoneType._1))
                     {
                         CDA_MSE_REFERRAL_PATIENT_CONTACT c = (CDA_MSE_REFERRAL_PATIENT_CONTACT)cmr.CdaMseReferralPatientContacts.AddNewChild();
                         c.ContactValue.Value = number.Number.Value;
                         switch (number.PhoneType.Value)
                         {
-                            case (int)AMBULANCE_CARD_PHONE_TYPE.Home:
+                            case PHONE_NUMBER._PhoneType._2:
                                 c.ContactType.Value = 0;
                                 break;
-                            case (int)AMBULANCE_CARD_PHONE_TYPE.Mobile:
+                            case PHONE_NUMBER._PhoneType._1:
                                 c.ContactType.Value = 1;
                                 break;
                         }

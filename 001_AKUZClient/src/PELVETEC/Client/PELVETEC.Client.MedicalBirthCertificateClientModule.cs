@@ -130,7 +130,7 @@ namespace AKUZ.Client
                 // Prepare, and SendOnServer is cleared in both cases.
                 if (obj.Description.Name == "PELVETEC.BIRTH_CERTIFICATE")
                 {
-                    form = new PELVETEC.Client.BirthCertificateForm();
+                    form = new AKUZ.Client.BirthCertificateForm();
                 }
                 else
                     base.Prepare(process, processOutput);
@@ -186,7 +186,7 @@ namespace AKUZ.Client
         {
             get
             {
-                return PELVETEC.Client.CDADocumentClientModule.IsLoaded();
+                return AKUZ.Client.CDADocumentClientModule.IsLoaded();
             }
         }
 

@@ -439,7 +439,7 @@ namespace AKUZ.Client
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PELVETEC.Client.PatientAddrForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AKUZ.Client.PatientAddrForm));
             this.rajonLinkBox = new PriteTra.UI.LinkBox();
             this.regionLinkBox = new PriteTra.UI.LinkBox();
             this.countryLinkBox = new PriteTra.UI.LinkBox();

@@ -265,7 +265,7 @@ namespace AKUZ.Client
                     newPayment.Tag = contractPayment;
                     newPayment.Width = this.PaymentPanel.Width - 10;
                     newPayment.Dock = DockStyle.Top;
-                    System.Drawing.TextRenderer.MeasureText(newPayment.Namelabel.Text,newPayment.Namelabel.Font);
+                    System.Windows.Forms.TextRenderer.MeasureText(newPayment.Namelabel.Text,newPayment.Namelabel.Font);
                     if (contractPayment.ReturnPaymentContract == null)
                         newPayment.Openbutton.Click += this.Openbutton_Click;
                     else

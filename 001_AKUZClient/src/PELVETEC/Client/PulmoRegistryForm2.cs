@@ -853,7 +853,7 @@ namespace AKUZ.Client
             // Empty attributes are sent as empty strings. Birthday.Value is read without a check,
             // so the patient must have a birthday. A doc type alias equal to enumHolder["DocType",
             // 99] is sent as empty.
-            object tmpResult = Processes.ImportPatientPolisysProcess.Run(
+            object tmpResult = ImportPatientPolisysProcess.Run(
                 lastName, 
                 firstName,
                 fatherName,

@@ -162,7 +162,7 @@ namespace AKUZ.Client
                     Criteria criteriaIn1 = new Criteria(ConditionType.Or);
                     // A non-catalog item passes, and so does a catalog item whose benefit type
                     // matches the request type.
-                    criteriaIn1.Add(new Criterion(new Path(EntityObject.SSObjectTypeID), new ConstOperand(REQUEST_CATALOG.SSObjectTypeID), CriterionOperator.Equal, true));
+                    criteriaIn1.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(REQUEST_CATALOG.SSObjectTypeID), CriterionOperator.Equal, true));
                     criteriaIn1.Add(new Criterion(new Path(new StepAs(REQUEST_CATALOG._Entity), REQUEST_CATALOG.sipBenefitType), new Path(DRUG_DEMAND.sipDrugRequest, DRUG_REQUEST.sipRequestType) { OwnerQueryLevel = 1 }));
                     criteriaBDR.Add(criteriaIn1);
                     Criteria criteriaIn2 = new Criteria(ConditionType.Or);
@@ -244,7 +244,7 @@ namespace AKUZ.Client
                     criteriaBDRUn.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaAppListEndDate), new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaEndPeriod) { OwnerQueryLevel = 1 }, CriterionOperator.GreaterOrEqual));
 
                     Criteria criteriaIn1Un = new Criteria(ConditionType.Or);
-                    criteriaIn1Un.Add(new Criterion(new Path(EntityObject.SSObjectTypeID), new ConstOperand(REQUEST_CATALOG.SSObjectTypeID), CriterionOperator.Equal, true));
+                    criteriaIn1Un.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(REQUEST_CATALOG.SSObjectTypeID), CriterionOperator.Equal, true));
                     criteriaIn1Un.Add(new Criterion(new Path(new StepAs(REQUEST_CATALOG._Entity), REQUEST_CATALOG.sipBenefitType), new Path(DRUG_DEMAND.sipDrugRequest, DRUG_REQUEST.sipRequestType) { OwnerQueryLevel = 1 }));
                     criteriaBDRUn.Add(criteriaIn1Un);
                     Criteria criteriaIn2Un = new Criteria(ConditionType.Or);

@@ -6,12 +6,42 @@ using System.Xml.Serialization;
 // clinical document read with XmlSerializer, whose non-XML body holds the file as base64 text).
 namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 {
-	/// <summary>A CDA clinical document (root element "ClinicalDocument"): here its body component.</summary>
+	/// <summary>A CDA clinical document (root element "ClinicalDocument"): its header and its body component.</summary>
 	[Serializable]
 	[XmlType(Namespace = "urn:hl7-org:v3")]
 	[XmlRoot("ClinicalDocument", Namespace = "urn:hl7-org:v3", IsNullable = false)]
 	public class POCD_MT000040ClinicalDocument
 	{
+		/// <summary>The kind of the document.</summary>
+		public CE code;
+
+		/// <summary>The title.</summary>
+		public ST title;
+
+		/// <summary>The time the document was made.</summary>
+		public TS effectiveTime;
+
+		/// <summary>The confidentiality of the document.</summary>
+		public CE confidentialityCode;
+
+		/// <summary>The patients the document is about.</summary>
+		[XmlElement("recordTarget")]
+		public POCD_MT000040RecordTarget[] recordTarget;
+
+		/// <summary>The authors.</summary>
+		[XmlElement("author")]
+		public POCD_MT000040Author[] author;
+
+		/// <summary>The data enterer.</summary>
+		public POCD_MT000040DataEnterer dataEnterer;
+
+		/// <summary>The informants.</summary>
+		[XmlElement("informant")]
+		public POCD_MT000040Informant12[] informant;
+
+		/// <summary>The organisation that keeps the document.</summary>
+		public POCD_MT000040Custodian custodian;
+
 		/// <summary>The document's body.</summary>
 		public POCD_MT000040Component2 component;
 	}

@@ -15,6 +15,7 @@ namespace AKUZ.Server
 	using AKUZ.Entities;
 	using AKUZ.Common;
 	using EHR.Entities;
+	using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
 	#endregion // Caching namespaces
 

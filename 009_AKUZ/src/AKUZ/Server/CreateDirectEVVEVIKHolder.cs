@@ -190,7 +190,7 @@ namespace AKUZ.Server
 
                     // Opens the ambulance card form for the object passed with the process.
                     // Nothing else happens for this handler.
-                    UIUtilities.OpenFormProcess.Create(process.Object as AMBULANCE_CARD, true).Run();
+                    PriteTra.Processes.UI.OpenFormProcess.Create(process.Object as AMBULANCE_CARD, true).Run();
                     break;
                 case "ProcessingCreateListPatientНandler":
                     // The flags are unboxed with a direct cast, so the caller must always supply

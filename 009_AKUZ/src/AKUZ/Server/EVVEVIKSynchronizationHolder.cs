@@ -75,7 +75,7 @@ namespace AKUZ.Server
         public EVVEVIKSynchronizationHolder()
         {
             Description = "Холдер синхронизации с EVVEVIK";
-            storedEntity = EVVEVIK_SYNCHRONIZATION_CONFIG.SystemInformation.FullName;
+            storedEntity = EVVEVIK_SYNCHRONIZATION_CONFIG._Entity;
         }
         #endregion
 
@@ -116,7 +116,7 @@ namespace AKUZ.Server
         public override List<ProcessKey> GetNotifyKeys()
         {
             var keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey("Save", RABBIT_RECEIVE_OBJECT.SystemInformation.FullName));
+            keys.Add(new ProcessKey("Save", RABBIT_RECEIVE_OBJECT._Entity));
             return keys;
         }
         #region PrepareProcess
@@ -423,7 +423,7 @@ namespace AKUZ.Server
                     content = xml.OuterXml.Substring(0, Math.Min(xml.OuterXml.Length, 8000));
 
                     var query = new QueryValue();
-                    query.EntityName = RABBIT_SEND_OBJECT.SystemInformation.FullName;
+                    query.EntityName = RABBIT_SEND_OBJECT._Entity;
                     // Only the latest sent package with this message id and type is taken, via
                     // descending send time, as the original text for the error entry.
                     query.Top = 1;
@@ -464,12 +464,12 @@ namespace AKUZ.Server
 
             var user = ParametersHolder.GetCurrentUserSt() as USERS;
             {
-                var evvevik_error = (EVVEVIK_SYNCHRONISATION_ERRORS)BaseObject.GetInstance(EVVEVIK_SYNCHRONISATION_ERRORS.SystemInformation.FullName, true);
+                var evvevik_error = (EVVEVIK_SYNCHRONISATION_ERRORS)BaseObject.GetInstance(EVVEVIK_SYNCHRONISATION_ERRORS._Entity, true);
                 // The description is cut to 8000 characters; the full text goes only to the trace
                 // log, with a warning.
                 if (!string.IsNullOrEmpty(errorDescription) && errorDescription.Length > 8000)
                 {
-                    TraceWrapper.WriteLine($"Описание ошибки синхронизации с идентификатором \"{evvevik_error.EvvevikSynchronisationErrorsID.Value}\" было сокращено, полная информация: {errorDescription}", EVVEVIK_SYNCHRONISATION_ERRORS.SystemInformation.FullName, LogLevel.Warning);
+                    TraceWrapper.WriteLine($"Описание ошибки синхронизации с идентификатором \"{evvevik_error.EvvevikSynchronisationErrorsID.Value}\" было сокращено, полная информация: {errorDescription}", EVVEVIK_SYNCHRONISATION_ERRORS._Entity, LogLevel.Warning);
                     errorDescription = errorDescription.Substring(0, 8000);
                 }
                 try
@@ -780,13 +780,13 @@ namespace AKUZ.Server
                         ));
                     condition.Add(new Criterion(
                         EVVEVIK_SYNCHRONISATION_ERRORS.sichErrorType,
-                        new ChoiceOperand(EVVEVIK_SYNCHRONISATION_ERRORS.SystemConst.ErrorType.ERROR, EVVEVIK_SYNCHRONISATION_ERRORS.SystemInformation.FullName, "ErrorType"),
+                        new ChoiceOperand(EVVEVIK_SYNCHRONISATION_ERRORS.SystemConst.ErrorType.ERROR, EVVEVIK_SYNCHRONISATION_ERRORS._Entity, "ErrorType"),
                         true
                         ));
                 }
 
                 var query = new QueryValue();
-                query.EntityName = EVVEVIK_SYNCHRONISATION_ERRORS.SystemInformation.FullName;
+                query.EntityName = EVVEVIK_SYNCHRONISATION_ERRORS._Entity;
                 query.Condition = condition;
                 query.Value = new Count();
                 query.IsolationLevel = IsolationLevel.ReadUncommitted;
@@ -820,9 +820,9 @@ namespace AKUZ.Server
                 else
                     processOutput[process] = new Process("GenerateMessageBoxOnClient", new ClientMessageBoxInfo()
                     {
-                        Buttons = PriteTra.Common.UI.MessageBoxButtons.Ok,
+                        Buttons = PriteTra.Common.UI.MessageBoxButtons.OK,
                         Caption = "Обработка ошибок синхронизации",
-                        Icon = PriteTra.Common.UI.MessageBoxIcon.Stop,
+                        Icon = PriteTra.Common.UI.MessageBoxIcon.Error,
                         Text = "Не найдено записей для обработки.\r\nУбедитесь в том, что к списку применен правильный фильтр,\r\nчто обрабатываемые ошибки содержат исходный пакет для обработки\r\nи не являются ошибками обработки в РДС.",
                     });
 
@@ -840,9 +840,9 @@ namespace AKUZ.Server
             {
                 processOutput[process] = new Process("GenerateMessageBoxOnClient", new ClientMessageBoxInfo()
                 {
-                    Buttons = PriteTra.Common.UI.MessageBoxButtons.Ok,
+                    Buttons = PriteTra.Common.UI.MessageBoxButtons.OK,
                     Caption = "Обработка ошибок синхронизации",
-                    Icon = PriteTra.Common.UI.MessageBoxIcon.Stop,
+                    Icon = PriteTra.Common.UI.MessageBoxIcon.Error,
                     Text = "Не установлен фильтр для поиска ошибок.\r\nУбедитесь в том, что к списку применен фильтр.",
                 });
             }
@@ -850,7 +850,7 @@ namespace AKUZ.Server
 
         private void QVWBody(System.Data.IDataReader reader, object[] row, int i, List<Process> processes, PathsList required, bool isDelete, int count, Process process)
         {
-            var evvevik_error = (EVVEVIK_SYNCHRONISATION_ERRORS)BaseObject.GetInstance(EVVEVIK_SYNCHRONISATION_ERRORS.SystemInformation.FullName, row[0]);
+            var evvevik_error = (EVVEVIK_SYNCHRONISATION_ERRORS)BaseObject.GetInstance(EVVEVIK_SYNCHRONISATION_ERRORS._Entity, row[0]);
             // Columns follow the required list; column 0 is the error id used to get the instance,
             // and the rest set attributes in the same order.
             for (int j = 1; j < row.Length; j++)

@@ -17,6 +17,7 @@ using PriteTra.Processes;
 
 using AKUZ.Entities;
 using AKUZ.Common;
+using PELVETEC.Common;
 using System.Reflection;
 using System.Data;
 using System.Data.SqlClient;
@@ -36,8 +37,8 @@ namespace AKUZ.Server
 				System.Data.Common.DbConnection clientConn
 				)
 			{
-				if ((AKUZ.Common.ImportCollector)process.GetParameterValue("Collector") == null)
-					new AKUZ.Common.ImportCollector();
+				if ((VCLib.Common.ImportExport.ImportCollector)process.GetParameterValue("Collector") == null)
+					new VCLib.Common.ImportExport.ImportCollector();
 
 				// A fallback post with code "000" is used whenever a visit, disability or other
 				// record names a doctor code with no matching post. It is created once and then
@@ -292,7 +293,7 @@ namespace AKUZ.Server
 								if (lpuCode.Length > 0 && lpuMains.TryGetValue(lpuCode, out lpuMain) && patient.Registrations.Count == 0)
 								{
 									REGISTRATION reg = (REGISTRATION)patient.Registrations.AddNewChild();
-									reg.LpuMain = (LPU_MAIN)lpuMain.GetTheSameObject(reg.Apartment);
+									reg.LpuMain = (LPU_MAIN)lpuMain.GetTheSame(reg.Apartment);
 									reg.Status.Value = 1;
 									if (registrationStatus == "0")
 										reg.RegistrationDate.Value = new DateTime(1990, 1, 1);

@@ -77,7 +77,7 @@ namespace AKUZ.Server
 					var result = new PatientStorage();
 
 					var q = new Query("AKUZ.PATIENT",
-										new Criterion(PATIENT.sichSpecialCase, new ChoiceOperand(SpecialCase.Request, "AKUZ.PATIENT", "SpecialCase"), true)
+										new Criterion(PATIENT.sichSpecialCase, new ChoiceOperand((int)PATIENT.SpecialCaseEnum.Request, "AKUZ.PATIENT", "SpecialCase"), true)
 									);
 
 					q.ReturnAttributes.Add(PATIENT.siaLastName);

@@ -12,6 +12,7 @@ using PriteTra.Entities;
 using PriteTra.Expression;
 using VCLib.Common;
 using AKUZ.Common;
+using PELVETEC.Common;
 using AKUZ.Entities;
 using PHARM.Common;
 using PHARM.Entities;
@@ -278,7 +279,7 @@ namespace AKUZ.Server
 
 			public void RunMedCertificate(Process process, System.Data.Common.DbConnection conn)
 			{
-				Dictionary<string, List<AS_NETR>> attachments = AS_NETR.Create((OleDbConnection) conn);
+				IDictionary<string, List<AS_NETR>> attachments = AS_NETR.Create((OleDbConnection) conn);
 				foreach (var list in attachments.Values)
 				{
 					foreach (AS_NETR as_netr in list)

@@ -444,7 +444,7 @@ namespace AKUZ.Server
 
                 BaseObjectStorage<string, BENEFITS> federalBenefits = BaseObjectStorage<string, BENEFITS>.Create(BENEFITS.siaBenefitCode, null,
                     new Criterion(BENEFITS.sipBenefitViews, new BaseObjectOperand(
-                        ((BaseEnumHolder)eh)["BenefitViews", (int)BenefitViews.Federal])));
+                        ((BaseEnumHolder)eh)["BenefitViews", (int)BenefitViews.Федеральная])));
 
                 BaseObjectStorage<string, BENEFITS> moscowBenefits = BaseObjectStorage<string, BENEFITS>.Create(BENEFITS.siaBenefitCode, null,
                     new Criterion(BENEFITS.sipBenefitViews, new BaseObjectOperand(
@@ -452,7 +452,7 @@ namespace AKUZ.Server
 
                 BaseObjectStorage<string, BENEFITS> regionBenefits = BaseObjectStorage<string, BENEFITS>.Create(BENEFITS.siaBenefitCode, null,
                     new Criterion(BENEFITS.sipBenefitViews, new BaseObjectOperand(
-                        ((BaseEnumHolder)eh)["BenefitViews", (int)BenefitViews.Regional])));
+                        ((BaseEnumHolder)eh)["BenefitViews", (int)BenefitViews.Региональный])));
 
                 // Visits, disabilities and restriction rows are all read into memory before the
                 // patient reader opens. Without Multiple Active Result Sets a SqlConnection allows

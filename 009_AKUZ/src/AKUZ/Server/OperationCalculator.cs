@@ -2165,7 +2165,7 @@ namespace AKUZ.Server
                     Path = new Path(MEDICAL_RECORD.sicRelationships),
                     EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP",
                     Condition = new PriteTra.Expression.Criterion(
-                        new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.CANCEL_OPERATION"), CriterionOperator.IsTypeOf)
+                        new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.CANCEL_OPERATION"), CriterionOperator.InheritedFrom)
                 },
                 new CriterionChildExists
                 {
@@ -2173,7 +2173,7 @@ namespace AKUZ.Server
                     Path = new Path(MEDICAL_RECORD.sicRelationships),
                     EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP",
                     Condition = new PriteTra.Expression.Criterion(
-                        new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.HOLD_OPERATION"), CriterionOperator.IsTypeOf)
+                        new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.HOLD_OPERATION"), CriterionOperator.InheritedFrom)
                 }
             };
             q0.ReturnAttributes = new PathsCollection
@@ -2232,7 +2232,7 @@ namespace AKUZ.Server
                     Path = new Path(MEDICAL_RECORD.sicRelationships),
                     EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP",
                     Condition = new Criterion(
-                        new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.CANCEL_OPERATION"), CriterionOperator.IsTypeOf)
+                        new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.CANCEL_OPERATION"), CriterionOperator.InheritedFrom)
                 },
                 new CriterionChildExists
                 {
@@ -2240,7 +2240,7 @@ namespace AKUZ.Server
                     Path = new Path(MEDICAL_RECORD.sicRelationships),
                     EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP",
                     Condition = new Criterion(
-                        new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.HOLD_OPERATION"), CriterionOperator.IsTypeOf)
+                        new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.HOLD_OPERATION"), CriterionOperator.InheritedFrom)
                 }
             };
             q1.ReturnAttributes = new PathsCollection

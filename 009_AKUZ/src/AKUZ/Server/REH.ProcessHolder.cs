@@ -18,7 +18,7 @@ using PriteTra.Expression;
 
 using AKUZ.Common;
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 
 using OBSC.Entities;
 using FIAS.Entities;

@@ -31,6 +31,7 @@ using MesObjects= AKUZ.MessageObjects.IEMK.CDA_RU01;
 using AKUZ.Tools;
 
 using EHR.Entities;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Server
 {

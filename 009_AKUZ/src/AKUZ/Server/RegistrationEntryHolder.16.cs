@@ -14,7 +14,7 @@ using AKUZ.Entities;
 using AKUZ.Common;
 using EHR.Entities;
 using ws.telritec.fer3.dispensary;
-using ErWebServiceManager = VCLib.WebApi.ErWebServiceManager;
+using ErWebServiceManager = AKUZ.Server.ErWebServiceManager;
 using AO = AKUZ.Entities.ApiTatar.Organization;
 using AB = AKUZ.Entities.ApiTatar.Branch;
 using F = AKUZ.Entities.FactType;

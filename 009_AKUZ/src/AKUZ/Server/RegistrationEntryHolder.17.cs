@@ -21,6 +21,7 @@ using VCLib.Common;
 using VCLib.Common.Logging;
 using VCLib.Extensions.BaseObject;
 using VCLib.RabbitMQ;
+using Process = VCLib.Common.Process;
 
 namespace AKUZ.Server
 {

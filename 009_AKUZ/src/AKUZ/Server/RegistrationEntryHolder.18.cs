@@ -48,6 +48,8 @@ using AKUZ.Entities.Enums.EvnClasses;
 using PriteTra.Expression.Filters;
 using VCLib.Common.DoubleKeySemaphore;
 using VCLib.CoreWCF.Configuration;
+using POST = AKUZ.Entities.POST;
+using ROOM = AKUZ.Entities.ROOM;
 
 #endregion
 
@@ -100,8 +102,8 @@ namespace AKUZ.Server
                 // added only when status data will be built, so no extra fetches are made
                 // otherwise.
                 acceptLinkAdd.FetchAttributes.Add(new Path(ENTRY_BASE.siaEntryDate));
-                acceptLinkAdd.FetchAttributes.Add(new Path(Common.BaseObject.SSDisplayName));
-                acceptLinkAdd.FetchAttributes.Add(new Path(Common.BaseObject.SSObjectTypeID));
+                acceptLinkAdd.FetchAttributes.Add(new Path(PriteTra.Common.BaseObject.SSDisplayName));
+                acceptLinkAdd.FetchAttributes.Add(new Path(PriteTra.Common.BaseObject.SSObjectTypeID));
                 acceptLinkAdd.FetchAttributes.Add(new Path(ENTRY_BASE.sichEntryPlace));
                 acceptLinkAdd.FetchAttributes.Add(new Path(ENTRY_AMBULANCE.sipAmbulanceEvent));
                 if (newErWsLoad)
@@ -180,8 +182,8 @@ namespace AKUZ.Server
                 // on the accept are dropped.
                 accept.FetchAttributes = new PathsCollection();
                 accept.FetchAttributes.Add(new Path(SICK_CALL_ACCEPT.sicSickCallAcceptLinks, ENTRY_BASE.siaEntryDate));
-                accept.FetchAttributes.Add(new Path(SICK_CALL_ACCEPT.sicSickCallAcceptLinks, Common.BaseObject.SSDisplayName));
-                accept.FetchAttributes.Add(new Path(SICK_CALL_ACCEPT.sicSickCallAcceptLinks, Common.BaseObject.SSObjectTypeID));
+                accept.FetchAttributes.Add(new Path(SICK_CALL_ACCEPT.sicSickCallAcceptLinks, PriteTra.Common.BaseObject.SSDisplayName));
+                accept.FetchAttributes.Add(new Path(SICK_CALL_ACCEPT.sicSickCallAcceptLinks, PriteTra.Common.BaseObject.SSObjectTypeID));
                 accept.FetchAttributes.Add(new Path(SICK_CALL_ACCEPT.sicSickCallAcceptLinks, ENTRY_BASE.sichEntryPlace));
                 accept.FetchAttributes.Add(new Path(SICK_CALL_ACCEPT.sicSickCallAcceptLinks, ENTRY_AMBULANCE.sipAmbulanceEvent));
                 if (newErWsLoad)

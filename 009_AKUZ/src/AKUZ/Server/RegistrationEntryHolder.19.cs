@@ -389,7 +389,7 @@ namespace AKUZ.Server
                                         PriteTra.Common.BaseObject record = (dInspection.MedicalExamination != null && isDoctorExaminationDiagnostics) ? dInspection.MedicalExamination : (PriteTra.Common.BaseObject)dInspection;
                                         if (record != null)
                                         {
-                                            p = VCLib.Processes.UI.OpenFormProcess.Create(record);
+                                            p = PriteTra.Processes.UI.OpenFormProcess.Create(record);
                                         }
 
                                         if (p != null)
@@ -618,7 +618,7 @@ namespace AKUZ.Server
                                 // result, and nothing is created.
                                 if (diagnostics != null && context == "diagnostics")
                                 {
-                                    p = VCLib.Processes.UI.OpenFormProcess.Create(diagnostics);
+                                    p = PriteTra.Processes.UI.OpenFormProcess.Create(diagnostics);
                                 }
                                 else
                                 {
@@ -721,7 +721,7 @@ namespace AKUZ.Server
                                         }
                                     }
 
-                                    p = VCLib.Processes.UI.OpenFormProcess.Create(diagnosticsResult);
+                                    p = PriteTra.Processes.UI.OpenFormProcess.Create(diagnosticsResult);
                                 }
                             }
                         }
@@ -984,7 +984,7 @@ namespace AKUZ.Server
                                     PriteTra.Common.BaseObject record = mEMain;
                                     if (record != null)
                                     {
-                                        p = VCLib.Processes.UI.OpenFormProcess.Create(record);
+                                        p = PriteTra.Processes.UI.OpenFormProcess.Create(record);
                                     }
 
                                     if (p != null)

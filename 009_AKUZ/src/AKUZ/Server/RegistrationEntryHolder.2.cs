@@ -27,22 +27,22 @@ namespace AKUZ.Server
                     // of its group rows names a resource group containing the resource.
                     Criteria criteria = new Criteria(ConditionType.Or);
                     Criterion criterion1 = new Criterion(new Path(RESOURCE_GROUP_LINK.sipResource), resID);
-                    CriterionChildExists cce2 = new CriterionChildExists(RESOURCE_QUOTA_GROUP.sipResourceGroup.Concat(RESOURCE_GROUP.sicResourceGroupLinks), RESOURCE_GROUP_LINK._Entity, criterion1);
+                    CriterionChildExists cce2 = new CriterionChildExists(RESOURCE_QUOTA_GROUP.sipResourceGroup.Append(RESOURCE_GROUP.sicResourceGroupLinks), RESOURCE_GROUP_LINK._Entity, criterion1);
                     CriterionChildExists cce1 = new CriterionChildExists(RESOURCE_QUOTA.sicResourceQuotaGroups, RESOURCE_QUOTA_GROUP._Entity, cce2);
                     criteria.Add(cce1);
-                    Criterion criterion2 = new Criterion(RESOURCE_QUOTA.sipResourceQuotaLink.Concat(RESOURCE_QUOTA_LINK.sipResource), resID);
+                    Criterion criterion2 = new Criterion(RESOURCE_QUOTA.sipResourceQuotaLink.Append(RESOURCE_QUOTA_LINK.sipResource), resID);
                     criteria.Add(criterion2);
                     query.Condition = criteria;
                 }
                 query.ReturnAttributes.Add(Step.All);
-                query.ReturnAttributes.Add(RESOURCE_QUOTA.sipDaysOfWeek.Concat(ENUMS.siaCode));
-                query.ReturnAttributes.Add(RESOURCE_QUOTA.sipResourceQuotaLink.Concat(RESOURCE_QUOTA_LINK.sipResource));
-                query.ReturnAttributes.Add(RESOURCE_QUOTA.sipResourceQuotaLink.Concat(new Path(RESOURCE_QUOTA_LINK.sichWeekType)));
-                query.ReturnAttributes.Add(RESOURCE_QUOTA.sipResourceQuotaLink.Concat(new Path(RESOURCE_QUOTA_LINK.sichDayType)));
-                query.ReturnAttributes.Add(RESOURCE_QUOTA.sicResourceQuotaRemoteUsers.Concat(Step.All));
-                query.ReturnAttributes.Add(RESOURCE_QUOTA.sicResourceQuotaGroups.Concat(Step.All));
-                query.ReturnAttributes.Add(RESOURCE_QUOTA.sicResourceQuotaGroups.Concat(RESOURCE_QUOTA_GROUP.sipResourceGroup).Concat(RESOURCE_GROUP.sicResourceGroupLinks).Concat(RESOURCE_GROUP_LINK.sipResource));
-                query.ReturnAttributes.Add(RESOURCE_QUOTA.sicResourceQuotaGroups.Concat(RESOURCE_QUOTA_GROUP.sipResourceGroup).Concat(RESOURCE_GROUP.sicResourceGroupDivisionLinks).Concat(RESOURCE_GROUP_DIVISION_LINK.sipDivision));
+                query.ReturnAttributes.Add(RESOURCE_QUOTA.sipDaysOfWeek.Append(ENUMS.siaCode));
+                query.ReturnAttributes.Add(RESOURCE_QUOTA.sipResourceQuotaLink.Append(RESOURCE_QUOTA_LINK.sipResource));
+                query.ReturnAttributes.Add(RESOURCE_QUOTA.sipResourceQuotaLink.Append(new Path(RESOURCE_QUOTA_LINK.sichWeekType)));
+                query.ReturnAttributes.Add(RESOURCE_QUOTA.sipResourceQuotaLink.Append(new Path(RESOURCE_QUOTA_LINK.sichDayType)));
+                query.ReturnAttributes.Add(RESOURCE_QUOTA.sicResourceQuotaRemoteUsers.Append(Step.All));
+                query.ReturnAttributes.Add(RESOURCE_QUOTA.sicResourceQuotaGroups.Append(Step.All));
+                query.ReturnAttributes.Add(RESOURCE_QUOTA.sicResourceQuotaGroups.Append(RESOURCE_QUOTA_GROUP.sipResourceGroup).Append(RESOURCE_GROUP.sicResourceGroupLinks).Append(RESOURCE_GROUP_LINK.sipResource));
+                query.ReturnAttributes.Add(RESOURCE_QUOTA.sicResourceQuotaGroups.Append(RESOURCE_QUOTA_GROUP.sipResourceGroup).Append(RESOURCE_GROUP.sicResourceGroupDivisionLinks).Append(RESOURCE_GROUP_DIVISION_LINK.sipDivision));
 
                 // Temp-table mode is set before Run. The sort below is done in memory on the
                 // result.
@@ -54,9 +54,9 @@ namespace AKUZ.Server
                 // resource's cached dictionaries only when the resource changes, so unsorted rows
                 // would wipe entries already added.
                 LexemList orderBy = new LexemList();
-                orderBy.Add(RESOURCE_QUOTA.sipResourceQuotaLink.Concat(RESOURCE_QUOTA_LINK.sipResource).Concat(RESOURCE.siaResourceID));
-                orderBy.Add(RESOURCE_QUOTA.sipResourceQuotaLink.Concat(new Path(RESOURCE_QUOTA_LINK.sichWeekType)));
-                orderBy.Add(RESOURCE_QUOTA.sipResourceQuotaLink.Concat(new Path(RESOURCE_QUOTA_LINK.sichDayType)));
+                orderBy.Add(RESOURCE_QUOTA.sipResourceQuotaLink.Append(RESOURCE_QUOTA_LINK.sipResource).Append(RESOURCE.siaResourceID));
+                orderBy.Add(RESOURCE_QUOTA.sipResourceQuotaLink.Append(new Path(RESOURCE_QUOTA_LINK.sichWeekType)));
+                orderBy.Add(RESOURCE_QUOTA.sipResourceQuotaLink.Append(new Path(RESOURCE_QUOTA_LINK.sichDayType)));
                 quota_resultList.Sort(orderBy);
 
                 RESOURCE currentResource = null;
@@ -223,7 +223,7 @@ namespace AKUZ.Server
             QueryResult res = query.Run();
             // Sorting by organisation ID groups rules per organisation. A new LpuQuotaRule is made
             // whenever the ID changes, so unsorted input would make Add throw on a repeated ID.
-            res.Sort(new LexemList(QUOTA_RULE.sipLpuMain.Concat(LPU_MAIN.siaLpuID)));
+            res.Sort(new LexemList(QUOTA_RULE.sipLpuMain.Append(LPU_MAIN.siaLpuID)));
             // Guid.Empty serves as the "none yet" marker. The first rule always differs from it
             // unless its organisation ID is itself empty.
             Guid prevLpuID = Guid.Empty;

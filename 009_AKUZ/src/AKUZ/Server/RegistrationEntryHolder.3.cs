@@ -36,7 +36,7 @@ namespace AKUZ.Server
                 CriterionChildExists criterionChildExists = new CriterionChildExists();
                 criterionChildExists.Path = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                 criterionChildExists.EntityName = "AKUZ.RESOURCE_SERVICE";
-                criterionChildExists.Condition = new Criterion(RESOURCE_SERVICE.sipMedicalService.SNot(), new BaseObjectOperand("AKUZ.MEDICAL_SERVICE", request.serviceId));
+                criterionChildExists.Condition = new Criterion(RESOURCE_SERVICE.sipMedicalService.Append(), new BaseObjectOperand("AKUZ.MEDICAL_SERVICE", request.serviceId));
                 criteria.Add(criterionChildExists);
             }
 
@@ -49,7 +49,7 @@ namespace AKUZ.Server
                         case MessageObjects.DoRegistry.Request.State.branch:
                         case MessageObjects.DoRegistry.Request.State.speciality:
                             {
-                                criteria.Add(resourceServicePath.Compare(request.preset.resourceIds.ToArray(), CriterionOperator.IsEqualValues));
+                                criteria.Add(resourceServicePath.Compare(request.preset.resourceIds.ToArray(), CriterionOperator.In));
                                 break;
                             }
                     }
@@ -58,14 +58,14 @@ namespace AKUZ.Server
                     {
                         case MessageObjects.DoRegistry.Request.State.lpu:
                             {
-                                criteria.Add(branchPath.SNot(BRANCH.siaBranchCode).Compare(request.preset.branchCode));
+                                criteria.Add(branchPath.Append(BRANCH.siaBranchCode).Compare(request.preset.branchCode));
                                 // In the Lpu state the preset narrows by branch code and then
                                 // falls through to also narrow by speciality code.
                                 goto case MessageObjects.DoRegistry.Request.State.branch;
                             }
                         case MessageObjects.DoRegistry.Request.State.branch:
                             {
-                                criteria.Add(specialityPath.SNot(SPECIALITY.siaCode).Compare(request.preset.specCode));
+                                criteria.Add(specialityPath.Append(SPECIALITY.siaCode).Compare(request.preset.specCode));
                                 break;
                             }
                     }
@@ -83,7 +83,7 @@ namespace AKUZ.Server
                     {
                         if (request.branch == null)
                         {
-                            criteria.Add(branchPath.SNot(BRANCH.siaBranchCode).Compare(request.branchCode));
+                            criteria.Add(branchPath.Append(BRANCH.siaBranchCode).Compare(request.branchCode));
                         }
                         else
                         {
@@ -111,20 +111,20 @@ namespace AKUZ.Server
             // begin, 12 end, 13 ticket count, 14 place code, 15 address, 16 moment, 17 branch
             // code, 18 post code. Inserting or reordering a column shifts every index after it.
             LexemList returnValue = new LexemList();
-            returnValue.Add(branchPath.SNot(BRANCH.siaLpuID));
-            returnValue.Add(branchPath.SNot(DisplayName));
-            returnValue.Add(branchPath.SNot(BRANCH.sichBranchSettings));
+            returnValue.Add(branchPath.Append(BRANCH.siaLpuID));
+            returnValue.Add(branchPath.Append(DisplayName));
+            returnValue.Add(branchPath.Append(BRANCH.sichBranchSettings));
 
-            returnValue.Add(resourceServicePath.SNot(RESOURCE.sipSpeciality, SPECIALITY.siaSpecialityID));
-            returnValue.Add(resourceServicePath.SNot(RESOURCE.sipSpeciality, DisplayName));
-            returnValue.Add(resourceServicePath.SNot(RESOURCE.siaResourceID));
+            returnValue.Add(resourceServicePath.Append(RESOURCE.sipSpeciality, SPECIALITY.siaSpecialityID));
+            returnValue.Add(resourceServicePath.Append(RESOURCE.sipSpeciality, DisplayName));
+            returnValue.Add(resourceServicePath.Append(RESOURCE.siaResourceID));
             returnValue.Add(resourceServicePath.SNot<Entities.ROOM>(DisplayName));
             returnValue.Add(resourceServicePath.SNot<Entities.POST>(DisplayName));
-            returnValue.Add(resourceServicePath.SNot(RESOURCE.sichPermission));
+            returnValue.Add(resourceServicePath.Append(RESOURCE.sichPermission));
             returnValue.Add(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID);
             returnValue.Add(WORK_SCHEDULE_ITEM.siaWorkDate);
-            returnValue.Add(WORK_SCHEDULE_ITEM.siaTimeBegin.SNot());
-            returnValue.Add(WORK_SCHEDULE_ITEM.siaTimeEnd.SNot());
+            returnValue.Add(WORK_SCHEDULE_ITEM.siaTimeBegin.Append());
+            returnValue.Add(WORK_SCHEDULE_ITEM.siaTimeEnd.Append());
             var ticketQuery = new QueryValue();
             ticketQuery.EntityName = "AKUZ.TICKET";
             Criteria baseCriteria = new Criteria();
@@ -134,16 +134,16 @@ namespace AKUZ.Server
             // Ties each counted ticket to the schedule item of the outer row, so the count is per
             // slot. It counts primary tickets of category 1 that have no entry base, and that
             // count is used as the number of free places.
-            baseCriteria.Add(TICKET.sipWorkScheduleItem.SNot(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID).Compare(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID.SOwn(1)));
+            baseCriteria.Add(TICKET.sipWorkScheduleItem.Append(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID).Compare(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID.SOwn(1)));
             ticketQuery.Condition = baseCriteria;
             ticketQuery.Value = new Count();
 
             returnValue.Add(ticketQuery);
 
-            returnValue.Add(WORK_SCHEDULE_ITEM.sipPlace.SNot(Entities.VISIT_PLACE.siaCode));
-            returnValue.Add(branchPath.SNot(BRANCH.siaAddressString));
-            returnValue.Add(WORK_SCHEDULE_ITEM.siaMoment.SNot());
-            returnValue.Add(branchPath.SNot(BRANCH.siaBranchCode));
+            returnValue.Add(WORK_SCHEDULE_ITEM.sipPlace.Append(Entities.VISIT_PLACE.siaCode));
+            returnValue.Add(branchPath.Append(BRANCH.siaAddressString));
+            returnValue.Add(WORK_SCHEDULE_ITEM.siaMoment.Append());
+            returnValue.Add(branchPath.Append(BRANCH.siaBranchCode));
             returnValue.Add(resourceServicePath.SNot<Entities.POST>(Entities.POST.siaCode));
             var query = new QueryValue();
             query.EntityName = "AKUZ.WORK_SCHEDULE_ITEM";
@@ -153,9 +153,9 @@ namespace AKUZ.Server
 
             // Sorting by LPU, speciality, resource and date keeps each resource's slots in date
             // order in the grouped dictionaries.
-            orderBy.Add(branchPath.SNot(BRANCH.siaLpuID));
-            orderBy.Add(resourceServicePath.SNot(RESOURCE.sipSpeciality, Entities.SPECIALITY.siaName));
-            orderBy.Add(resourceServicePath.SNot(DisplayName));
+            orderBy.Add(branchPath.Append(BRANCH.siaLpuID));
+            orderBy.Add(resourceServicePath.Append(RESOURCE.sipSpeciality, Entities.SPECIALITY.siaName));
+            orderBy.Add(resourceServicePath.Append(DisplayName));
             orderBy.Add(WORK_SCHEDULE_ITEM.siaWorkDate);
             query.OrderBy = orderBy;
 
@@ -193,13 +193,13 @@ namespace AKUZ.Server
                         var criteria1 = new Criteria();
                         // State posts are loaded once per branch. They must start no later than
                         // dateFrom and be open, or end after dateTo.
-                        criteria1.Add(STATE_POST.sipResource.SNot(RESOURCE.sipDivision, DIVISION.sipBranch).Compare(lpuId));
+                        criteria1.Add(STATE_POST.sipResource.Append(RESOURCE.sipDivision, DIVISION.sipBranch).Compare(lpuId));
                         criteria1.Add(STATE_POST.siaDateBegin
                                 .Compare(request.dateFrom, CriterionOperator.IsLessEqualValues));
                         var criteria2 = new Criteria(ConditionType.Or);
                         criteria2.Add(STATE_POST.siaDateEnd.Compare(IsNull));
                         criteria2.Add(STATE_POST.siaDateEnd
-                            .Compare(request.dateTo, CriterionOperator.IsGreater));
+                            .Compare(request.dateTo, CriterionOperator.Greater));
                         criteria1.Add(criteria2);
                         q.Condition = criteria1;
 
@@ -384,21 +384,21 @@ namespace AKUZ.Server
                     routeQuery.EntityName = "AKUZ.ROUTE_TO_DOCTOR_INSPECTION";
                     var routeCriteria = new Criteria();
                     routeCriteria.Add(Entities.ROUTE_RECORD.sipPerformerLpu.Compare(request.lpu));
-                    routeCriteria.Add(Entities.ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality.SNot(Entities.SPECIALITY.siaSpecialityID)
-                        .Compare(specs.ToArray(), CriterionOperator.IsEqualValues));
+                    routeCriteria.Add(Entities.ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality.Append(Entities.SPECIALITY.siaSpecialityID)
+                        .Compare(specs.ToArray(), CriterionOperator.In));
                     routeCriteria.Add(
-                        Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent.SNot(Entities.EVENT_BASE.sipAmbulanceCard, Entities.AMBULANCE_CARD.sipPatient, Entities.PATIENT.siaPatientID)
+                        Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent.Append(Entities.EVENT_BASE.sipAmbulanceCard, Entities.AMBULANCE_CARD.sipPatient, Entities.PATIENT.siaPatientID)
                         .Compare(request.patient));
                     // A referral counts only if its route date falls within the last month,
                     // measured from the server clock at the moment of the request.
-                    routeCriteria.Add(Entities.PRESCRIPTION_RECORD.siaRouteDate.SNot().Compare(DateTime.Now.AddMonths(-1), CriterionOperator.IsGreater));
+                    routeCriteria.Add(Entities.PRESCRIPTION_RECORD.siaRouteDate.Append().Compare(DateTime.Now.AddMonths(-1), CriterionOperator.Greater));
                     // Excludes referrals that an ambulance entry already uses for the same event
                     // and record, so a referral is not offered twice.
                     var notIsUse = new CriterionExists();
                     notIsUse.Not = true;
                     var use = new Criteria();
                     use.Add(Entities.ENTRY_AMBULANCE.sipAmbulanceEvent.Compare(Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent.SOwn(1)));
-                    use.Add(Entities.ENTRY_AMBULANCE.sipAmbulanceRecord.SNot(Entities.MEDICAL_RECORD.siaMedicalRecordID)
+                    use.Add(Entities.ENTRY_AMBULANCE.sipAmbulanceRecord.Append(Entities.MEDICAL_RECORD.siaMedicalRecordID)
                         .Compare(Entities.MEDICAL_RECORD.siaMedicalRecordID.SOwn(1)));
                     notIsUse.Condition = use;
                     notIsUse.EntityName = "AKUZ.ENTRY_AMBULANCE";
@@ -406,8 +406,8 @@ namespace AKUZ.Server
                     routeQuery.Condition = routeCriteria;
 
                     var routeReturn = new LexemList();
-                    routeReturn.Add(Entities.MEDICAL_RECORD.siaMedicalRecordID.SNot());
-                    routeReturn.Add(Entities.ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality.SNot(Entities.SPECIALITY.siaSpecialityID));
+                    routeReturn.Add(Entities.MEDICAL_RECORD.siaMedicalRecordID.Append());
+                    routeReturn.Add(Entities.ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality.Append(Entities.SPECIALITY.siaSpecialityID));
                     routeQuery.Value = routeReturn;
 
                     var routes = routeQuery.Run();

@@ -63,7 +63,7 @@ namespace AKUZ.Server
 
                     // Pulling resource through the item and schedule in one query lets the
                     // ticket's WorkScheduleItem.WorkSchedule.Resource chain be reached below.
-                    Query query = new Query(TICKET.OEntityName,
+                    Query query = new Query(TICKET._Entity,
                         new Criterion(TICKET.siaTicketID, new ConstOperand(guidTicket)));
 
                     query.ReturnAttributes = new PathsCollection(
@@ -107,7 +107,7 @@ namespace AKUZ.Server
             }
             catch (Exception ex)
             {
-                TraceWrapper.WriteLine(string.Format("EntryPreProcess: {0}", ex.ToString()), "RegistrationEntry", VCLib.Common.Logging.LogLevel.Normal);
+                TraceWrapper.WriteLine(string.Format("EntryPreProcess: {0}", ex.ToString()), "RegistrationEntry", VCLib.Common.Logging.LogLevel.Info);
                 processOutput[process] = GetDataObject("error",
                             new string[] { "descr", ex.Message },
                             new string[] { "rc", "500" } ).SerializeToJson(false);
@@ -175,7 +175,7 @@ namespace AKUZ.Server
                 LPU_SETTINGS lpu = (string.IsNullOrEmpty(code)) ? null : _lpuSettingsHolder.Get<LpuSettingsHolder>()[code];
                 DataObject recordResult = DataObject.GetNewInstance("record_result");
 
-                Query query = new Query(TICKET.OEntityName,
+                Query query = new Query(TICKET._Entity,
                     new Criterion(TICKET.siaTicketID, new ConstOperand(guidTicket)));
 
                 query.ReturnAttributes = new PathsCollection(
@@ -202,7 +202,7 @@ namespace AKUZ.Server
                 int eventTypeIndex = (lpu == null) ? BaseObject.GetObjectDescription("AKUZ.TREATMENT_EVENT").Index : lpu.DefaultEventType.Value;
 
                 QueryValue aCardQuery = new QueryValue();
-                aCardQuery.EntityName = AMBULANCE_CARD.OEntityName;
+                aCardQuery.EntityName = AMBULANCE_CARD._Entity;
                 aCardQuery.Top = 1;
                 Criteria aCardCriteria = new Criteria();
                 aCardCriteria.Add(new Criterion(AMBULANCE_CARD.siaAmbulanceCardID, new ConstOperand(guidAC)));
@@ -224,11 +224,11 @@ namespace AKUZ.Server
                 aCardPersonalInformationValue.Add(AMBULANCE_CARD.siaAmbulanceCardID);
 
                 QueryValue afQuery = new QueryValue();
-                afQuery.EntityName = AMBULANCE_EVENT.OEntityName;
+                afQuery.EntityName = AMBULANCE_EVENT._Entity;
                 afQuery.Top = 1;
                 Criteria afCriteria = new Criteria();
                 afCriteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(eventTypeIndex)));
-                afCriteria.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard), new BaseObjectOperand(AMBULANCE_CARD.OEntityName, guidAC)));
+                afCriteria.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard), new BaseObjectOperand(AMBULANCE_CARD._Entity, guidAC)));
                 // Only a case that is still open counts; a closed case is never reused, so a new
                 // one gets opened below.
                 afCriteria.Add(new Criterion(new Path(EVENT_BASE.siaCloseDate), new ConstOperand(null)));
@@ -318,7 +318,7 @@ namespace AKUZ.Server
             }
             catch (Exception ex)
             {
-                TraceWrapper.WriteLine(string.Format("EntryAmbulanceProcess: {0}", ex.ToString()), "RegistrationEntry", VCLib.Common.Logging.LogLevel.Normal);
+                TraceWrapper.WriteLine(string.Format("EntryAmbulanceProcess: {0}", ex.ToString()), "RegistrationEntry", VCLib.Common.Logging.LogLevel.Info);
                 processOutput[process] = GetDataObject("error",
                         new string[] { "descr", ex.Message },
                         new string[] { "rc", "500" });
@@ -377,7 +377,7 @@ namespace AKUZ.Server
                 int intPlace = (string.IsNullOrEmpty(placeStr)) ? 1 : int.Parse(placeStr);
 
                 // Поиск  ENTRY_BASE по переданному идентификатору
-                Query query = new Query(ENTRY_BASE.OEntityName, new Criterion(ENTRY_BASE.siaEntryBaseID, new ConstOperand(guidEntryId)));
+                Query query = new Query(ENTRY_BASE._Entity, new Criterion(ENTRY_BASE.siaEntryBaseID, new ConstOperand(guidEntryId)));
                 QueryResult result = query.Run();
 
                 if (result.Count > 0)
@@ -407,7 +407,7 @@ namespace AKUZ.Server
             }
             catch (Exception ex)
             {
-                TraceWrapper.WriteLine(string.Format("EntryDeleteProcess: {0}", ex.ToString()), "RegistrationEntry", VCLib.Common.Logging.LogLevel.Normal);
+                TraceWrapper.WriteLine(string.Format("EntryDeleteProcess: {0}", ex.ToString()), "RegistrationEntry", VCLib.Common.Logging.LogLevel.Info);
                 processOutput[process] = GetDataObject("error",
                         new string[] { "descr", ex.Message },
                         new string[] { "rc", "500" });

@@ -50,7 +50,7 @@ namespace AKUZ.Server
                 ticketCondition.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand((object)"AKUZ.SECONDARY_TICKET"), CriterionOperator.NotEqual));
 
                 Criteria itemCondition = new Criteria();
-                itemCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new LexemList(new ConstOperand(from), new ConstOperand(to)), CriterionOperator.BETWEEN));
+                itemCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new LexemList(new ConstOperand(from), new ConstOperand(to)), CriterionOperator.Between));
                 itemCondition.Add(new CriterionChildExists()
                 {
                     Path = new Path(WORK_SCHEDULE_ITEM.sicTickets),
@@ -103,7 +103,7 @@ namespace AKUZ.Server
                         {
                             Criteria cond = new Criteria();
                             cond.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource), new ConstOperand(resourceID)));
-                            cond.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate), new LexemList(new ConstOperand(from), new ConstOperand(to)), CriterionOperator.BETWEEN));
+                            cond.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate), new LexemList(new ConstOperand(from), new ConstOperand(to)), CriterionOperator.Between));
                             // Only tickets with no entry attached are converted. A ticket that is
                             // already booked keeps its type.
                             cond.Add(new Criterion(TICKET.sipEntryBase, new ConstOperand((ConstOperand)null)));
@@ -340,7 +340,7 @@ namespace AKUZ.Server
                 // zero, or no count at all, matches today only.
                 if (maxDay < date)
                 {
-                    cond.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new LexemList(new ConstOperand(maxDay), new ConstOperand(date)), CriterionOperator.BETWEEN));
+                    cond.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new LexemList(new ConstOperand(maxDay), new ConstOperand(date)), CriterionOperator.Between));
                 }
                 else
                 {

@@ -161,29 +161,29 @@ namespace AKUZ.Server
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> result = base.GetProcessKeys();
-            result.Add(new ProcessKey("RegistrationEntry", AKUZ.Entities.ENTRY_BASE.TableName));
-            result.Add(new ProcessKey("RegistrationEntry", AKUZ.Entities.REMOTE_DIRECTION.TableName));
-            result.Add(new ProcessKey("RegistrationEntry", AKUZ.Entities.WAITING_LIST.TableName));
-            result.Add(new ProcessKey("DeleteWaitingListProcess", AKUZ.Entities.WAITING_LIST.TableName));
-            result.Add(new ProcessKey("CompleteRemoteDirection", AKUZ.Entities.REMOTE_DIRECTION.TableName));
+            result.Add(new ProcessKey("RegistrationEntry", AKUZ.Entities.ENTRY_BASE._Entity));
+            result.Add(new ProcessKey("RegistrationEntry", AKUZ.Entities.REMOTE_DIRECTION._Entity));
+            result.Add(new ProcessKey("RegistrationEntry", AKUZ.Entities.WAITING_LIST._Entity));
+            result.Add(new ProcessKey("DeleteWaitingListProcess", AKUZ.Entities.WAITING_LIST._Entity));
+            result.Add(new ProcessKey("CompleteRemoteDirection", AKUZ.Entities.REMOTE_DIRECTION._Entity));
             result.Add(new ProcessKey("RecalcTicketsProcess"));
             result.Add(new ProcessKey("SwapTicketsProcess"));
             result.Add(new ProcessKey("DeleteTicketsProcess"));
-            result.Add(new ProcessKey("SaveTicketProcess", AKUZ.Entities.TICKET.TableName));
+            result.Add(new ProcessKey("SaveTicketProcess", AKUZ.Entities.TICKET._Entity));
             result.Add(new ProcessKey("GenerateTicketsProcess"));
-            result.Add(new ProcessKey("DeleteEntryProcess", AKUZ.Entities.ENTRY_BASE.TableName));
-            result.Add(new ProcessKey("DeleteEntryProcess", AKUZ.Entities.REMOTE_DIRECTION.TableName));
-            result.Add(new ProcessKey("SaveEntryProcess", AKUZ.Entities.ENTRY_BASE.TableName));
-            result.Add(new ProcessKey("SaveAcceptProcess", AKUZ.Entities.SICK_CALL_ACCEPT.TableName));
-            result.Add(new ProcessKey("SaveQuotas", AKUZ.Entities.RESOURCE.TableName));
+            result.Add(new ProcessKey("DeleteEntryProcess", AKUZ.Entities.ENTRY_BASE._Entity));
+            result.Add(new ProcessKey("DeleteEntryProcess", AKUZ.Entities.REMOTE_DIRECTION._Entity));
+            result.Add(new ProcessKey("SaveEntryProcess", AKUZ.Entities.ENTRY_BASE._Entity));
+            result.Add(new ProcessKey("SaveAcceptProcess", AKUZ.Entities.SICK_CALL_ACCEPT._Entity));
+            result.Add(new ProcessKey("SaveQuotas", AKUZ.Entities.RESOURCE._Entity));
             result.Add(new ProcessKey("RegistrationEntries"));
             result.Add(new ProcessKey("ConvertTickets"));
-            result.Add(new ProcessKey("GetAvailableTickets", AKUZ.Entities.WORK_SCHEDULE_ITEM.TableName));
+            result.Add(new ProcessKey("GetAvailableTickets", AKUZ.Entities.WORK_SCHEDULE_ITEM._Entity));
             result.Add(new ProcessKey("EntryPreProcess"));
             result.Add(new ProcessKey("EntryAmbulanceProcess"));
             result.Add(new ProcessKey("EntryDeleteProcess"));
             result.Add(new ProcessKey("CompleteRemoteEntries"));
-            result.Add(new ProcessKey("UpdateRules", AKUZ.Entities.BRANCH.TableName));
+            result.Add(new ProcessKey("UpdateRules", AKUZ.Entities.BRANCH._Entity));
             result.Add(new ProcessKey("ShowOldestLockInfo"));
             result.Add(new ProcessKey(nameof(GetDoRegistryResponse)));
             result.Add(new ProcessKey("REH.GetRemoteUserQuotaData"));
@@ -191,10 +191,10 @@ namespace AKUZ.Server
             result.Add(new ProcessKey("REH.GetQuotasData"));
             result.Add(new ProcessKey("REH.GetGroupQuotaData"));
             result.Add(new ProcessKey("REH.GetGroup"));
-            result.Add(new ProcessKey("OpenEntryAmbulanceProcess", AKUZ.Entities.ENTRY_AMBULANCE.TableName));
-            result.Add(new ProcessKey("OpenSickCallEntryProcess", AKUZ.Entities.ENTRY_AMBULANCE.TableName));
-            result.Add(new ProcessKey("OpenMedServiceEntryProcess", AKUZ.Entities.ENTRY_AMBULANCE.TableName));
-            result.Add(new ProcessKey("OpenHospitalEntryProcess", AKUZ.Entities.ENTRY_AMBULANCE.TableName));
+            result.Add(new ProcessKey("OpenEntryAmbulanceProcess", AKUZ.Entities.ENTRY_AMBULANCE._Entity));
+            result.Add(new ProcessKey("OpenSickCallEntryProcess", AKUZ.Entities.ENTRY_AMBULANCE._Entity));
+            result.Add(new ProcessKey("OpenMedServiceEntryProcess", AKUZ.Entities.ENTRY_AMBULANCE._Entity));
+            result.Add(new ProcessKey("OpenHospitalEntryProcess", AKUZ.Entities.ENTRY_AMBULANCE._Entity));
             return result;
         }
 
@@ -206,33 +206,33 @@ namespace AKUZ.Server
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> result = base.GetNotifyKeys();
-            result.Add(new ProcessKey(ProcessNames.KERNEL_INSERT, AKUZ.Entities.RESOURCE_QUOTA.TableName));
-            result.Add(new ProcessKey(ProcessNames.KERNEL_UPDATE, AKUZ.Entities.RESOURCE_QUOTA.TableName));
-            result.Add(new ProcessKey(ProcessNames.KERNEL_DELETE, AKUZ.Entities.RESOURCE_QUOTA.TableName));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.RESOURCE_QUOTA._Entity));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.RESOURCE_QUOTA._Entity));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.RESOURCE_QUOTA._Entity));
 
-            result.Add(new ProcessKey(ProcessNames.KERNEL_INSERT, AKUZ.Entities.RESOURCE_QUOTA_GROUP.TableName));
-            result.Add(new ProcessKey(ProcessNames.KERNEL_UPDATE, AKUZ.Entities.RESOURCE_QUOTA_GROUP.TableName));
-            result.Add(new ProcessKey(ProcessNames.KERNEL_DELETE, AKUZ.Entities.RESOURCE_QUOTA_GROUP.TableName));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.RESOURCE_QUOTA_GROUP._Entity));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.RESOURCE_QUOTA_GROUP._Entity));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.RESOURCE_QUOTA_GROUP._Entity));
 
-            result.Add(new ProcessKey(ProcessNames.KERNEL_INSERT, AKUZ.Entities.RESOURCE_GROUP_LINK.TableName));
-            result.Add(new ProcessKey(ProcessNames.KERNEL_UPDATE, AKUZ.Entities.RESOURCE_GROUP_LINK.TableName));
-            result.Add(new ProcessKey(ProcessNames.KERNEL_DELETE, AKUZ.Entities.RESOURCE_GROUP_LINK.TableName));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.RESOURCE_GROUP_LINK._Entity));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.RESOURCE_GROUP_LINK._Entity));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.RESOURCE_GROUP_LINK._Entity));
 
-            result.Add(new ProcessKey(ProcessNames.KERNEL_INSERT, AKUZ.Entities.RESOURCE_QUOTA_REMOTE_USER.TableName));
-            result.Add(new ProcessKey(ProcessNames.KERNEL_UPDATE, AKUZ.Entities.RESOURCE_QUOTA_REMOTE_USER.TableName));
-            result.Add(new ProcessKey(ProcessNames.KERNEL_DELETE, AKUZ.Entities.RESOURCE_QUOTA_REMOTE_USER.TableName));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.RESOURCE_QUOTA_REMOTE_USER._Entity));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.RESOURCE_QUOTA_REMOTE_USER._Entity));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.RESOURCE_QUOTA_REMOTE_USER._Entity));
 
-            result.Add(new ProcessKey(ProcessNames.KERNEL_INSERT, AKUZ.Entities.QUOTA_RULE.TableName));
-            result.Add(new ProcessKey(ProcessNames.KERNEL_UPDATE, AKUZ.Entities.QUOTA_RULE.TableName));
-            result.Add(new ProcessKey(ProcessNames.KERNEL_DELETE, AKUZ.Entities.QUOTA_RULE.TableName));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.QUOTA_RULE._Entity));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.QUOTA_RULE._Entity));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.QUOTA_RULE._Entity));
 
-            result.Add(new ProcessKey(ProcessNames.KERNEL_INSERT, AKUZ.Entities.VISIT.TableName));
-            result.Add(new ProcessKey(ProcessNames.KERNEL_UPDATE, AKUZ.Entities.VISIT.TableName));
-            result.Add(new ProcessKey(ProcessNames.KERNEL_DELETE, AKUZ.Entities.VISIT.TableName));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.VISIT._Entity));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.VISIT._Entity));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.VISIT._Entity));
 
-            result.Add(new ProcessKey(ProcessNames.KERNEL_INSERT, AKUZ.Entities.DIAGNOSTICS_RESULTS.TableName));
-            result.Add(new ProcessKey(ProcessNames.KERNEL_UPDATE, AKUZ.Entities.DIAGNOSTICS_RESULTS.TableName));
-            result.Add(new ProcessKey(ProcessNames.KERNEL_DELETE, AKUZ.Entities.DIAGNOSTICS_RESULTS.TableName));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.DIAGNOSTICS_RESULTS._Entity));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.DIAGNOSTICS_RESULTS._Entity));
+            result.Add(new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.DIAGNOSTICS_RESULTS._Entity));
 
             return result;
         }
@@ -265,7 +265,7 @@ namespace AKUZ.Server
                         { "AmbulanceEvent", visit.AmbulanceEvent?.PrimaryKey },
                         { "Post", visit.Post?.PrimaryKey },
                         { "VisitDate", visit.GetAttribute(AKUZ.Entities.VISIT.siaVisitDate) },
-                        { "Action", process.Name switch { ProcessNames.KERNEL_INSERT => 0, ProcessNames.KERNEL_UPDATE => 1, _ => 2 } }
+                        { "Action", process.Name switch { BaseObjectProcess.KERNEL_INSERT => 0, BaseObjectProcess.KERNEL_UPDATE => 1, _ => 2 } }
                     };
                     // The stored procedure is added as a child of the triggering process, so it
                     // runs as part of the same save.
@@ -285,11 +285,11 @@ namespace AKUZ.Server
                         { "AmbulanceEvent", ds.AmbulanceEvent?.PrimaryKey },
                         { "Post", ds.Post?.PrimaryKey },
                         { "VisitDate", ds.GetAttribute(AKUZ.Entities.AMBULANCE_CARD_RECORD.siaPostingDate) },
-                        { "Action", process.Name switch { ProcessNames.KERNEL_INSERT => 0, ProcessNames.KERNEL_UPDATE => 1, _ => 2 } }
+                        { "Action", process.Name switch { BaseObjectProcess.KERNEL_INSERT => 0, BaseObjectProcess.KERNEL_UPDATE => 1, _ => 2 } }
                     };
                     process.Add(ExecStoredProcedureProcess.Create("sp_UpdateTicketInfo", P));
                 }
-                else if (entity.DataName != AKUZ.Entities.QUOTA_RULE.TableName)
+                else if (entity.DataName != AKUZ.Entities.QUOTA_RULE._Entity)
                 {
                     var headProcess = process.GetHeadProcess();
                     if (headProcess.GetDataValue(RefreshKey) == null)
@@ -353,7 +353,7 @@ namespace AKUZ.Server
                             }
                         }
                     }
-                    else if (process.Object.DataName == AKUZ.Entities.QUOTA_RULE.TableName && headProcess.GetDataValue("processed") == null)
+                    else if (process.Object.DataName == AKUZ.Entities.QUOTA_RULE._Entity && headProcess.GetDataValue("processed") == null)
                     {
                         using (new BypassSecuritySection())
                         {
@@ -426,10 +426,10 @@ namespace AKUZ.Server
         /// </summary>
         readonly Dictionary<string, Path> quotaEntityResPath = new Dictionary<string, Path>()
         {
-            {AKUZ.Entities.RESOURCE_QUOTA.TableName, new Path(AKUZ.Entities.RESOURCE_QUOTA.sipResourceQuotaLink, AKUZ.Entities.RESOURCE_QUOTA_LINK.sipResource, AKUZ.Entities.RESOURCE.siaResourceID)},
-            {AKUZ.Entities.RESOURCE_QUOTA_GROUP.TableName, new Path(AKUZ.Entities.RESOURCE_QUOTA_GROUP.sipResourceQuota, AKUZ.Entities.RESOURCE_QUOTA.sipResourceQuotaLink, AKUZ.Entities.RESOURCE_QUOTA_LINK.sipResource, AKUZ.Entities.RESOURCE.siaResourceID)},
-            {AKUZ.Entities.RESOURCE_GROUP_LINK.TableName, new Path(AKUZ.Entities.RESOURCE_GROUP_LINK.sipResource, AKUZ.Entities.RESOURCE.siaResourceID)},
-            {AKUZ.Entities.RESOURCE_QUOTA_REMOTE_USER.TableName, new Path(AKUZ.Entities.RESOURCE_QUOTA_REMOTE_USER.sipResourceQuota, AKUZ.Entities.RESOURCE_QUOTA.sipResourceQuotaLink, AKUZ.Entities.RESOURCE_QUOTA_LINK.sipResource, AKUZ.Entities.RESOURCE.siaResourceID)},
+            {AKUZ.Entities.RESOURCE_QUOTA._Entity, new Path(AKUZ.Entities.RESOURCE_QUOTA.sipResourceQuotaLink, AKUZ.Entities.RESOURCE_QUOTA_LINK.sipResource, AKUZ.Entities.RESOURCE.siaResourceID)},
+            {AKUZ.Entities.RESOURCE_QUOTA_GROUP._Entity, new Path(AKUZ.Entities.RESOURCE_QUOTA_GROUP.sipResourceQuota, AKUZ.Entities.RESOURCE_QUOTA.sipResourceQuotaLink, AKUZ.Entities.RESOURCE_QUOTA_LINK.sipResource, AKUZ.Entities.RESOURCE.siaResourceID)},
+            {AKUZ.Entities.RESOURCE_GROUP_LINK._Entity, new Path(AKUZ.Entities.RESOURCE_GROUP_LINK.sipResource, AKUZ.Entities.RESOURCE.siaResourceID)},
+            {AKUZ.Entities.RESOURCE_QUOTA_REMOTE_USER._Entity, new Path(AKUZ.Entities.RESOURCE_QUOTA_REMOTE_USER.sipResourceQuota, AKUZ.Entities.RESOURCE_QUOTA.sipResourceQuotaLink, AKUZ.Entities.RESOURCE_QUOTA_LINK.sipResource, AKUZ.Entities.RESOURCE.siaResourceID)},
         };
         /// <summary>
         /// Cached quotas keyed by resource id, then by a string key. They are rebuilt whole on

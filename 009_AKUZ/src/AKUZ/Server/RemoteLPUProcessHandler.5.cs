@@ -60,7 +60,7 @@ namespace AKUZ.Server
                         cr.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFatherName), new ConstOperand(FatherName)));
                     else
                     {
-                        Criteria cr2 = new Criteria(ConditionType.OR);
+                        Criteria cr2 = new Criteria(ConditionType.Or);
                         cr2.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFatherName), new ConstOperand(null)));
                         cr2.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFatherName), new ConstOperand("")));
                         cr.Add(cr2);
@@ -270,7 +270,7 @@ namespace AKUZ.Server
             {
                 cr.Add(new Criterion(new Path(SICK_CALL_BASE.silSickCallCancel), new BaseObjectOperand("AKUZ.SICK_CALL_CANCEL", null, null)));
 
-                Criteria condAccept = new Criteria(ConditionType.OR);
+                Criteria condAccept = new Criteria(ConditionType.Or);
                 condAccept.Add(new Criterion(new Path(SICK_CALL_BASE.silSickCallAcceptLink), new BaseObjectOperand("AKUZ.SICK_CALL_ACCEPT_LINK", null, null)));
 
                 CriterionExists cexVisit = new CriterionExists() { Not = true, EntityName = "AKUZ.VISIT" };
@@ -286,7 +286,7 @@ namespace AKUZ.Server
             }
             else
             {
-                Criteria condNoCancel = new Criteria(ConditionType.OR);
+                Criteria condNoCancel = new Criteria(ConditionType.Or);
                 condNoCancel.Add(new Criterion(new Path(SICK_CALL_BASE.silSickCallCancel), new BaseObjectOperand("AKUZ.SICK_CALL_CANCEL", null, null), true));
 
                 CriterionExists cexVisit = new CriterionExists() { Not = false, EntityName = "AKUZ.VISIT" };

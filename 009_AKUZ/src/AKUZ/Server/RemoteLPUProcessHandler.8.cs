@@ -26,6 +26,7 @@ using ExcelDataReader;
 using PriteTra.Smev;
 using PriteTra.Entities.FIAS;
 using SMEVExchange.Common;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Server
 {

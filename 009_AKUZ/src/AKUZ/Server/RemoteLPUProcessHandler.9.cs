@@ -20,6 +20,7 @@ namespace AKUZ.Server
     using VCLib.Extensions.BaseObject;
     using VCLib.Processes;
     using VCLib.SDProcessing;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     internal partial class RemoteLPUProcessHandler : BaseHandler
     {

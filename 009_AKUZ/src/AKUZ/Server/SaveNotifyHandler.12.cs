@@ -199,22 +199,22 @@ namespace AKUZ.Server
                                     // types are skipped.
                                     foreach (ASSOCIATED_DISEASE item in emergency_EVENT.DoctorWardExamination.AssociatedDiseases)
                                     {
-                                        if (item.TypeDisease.Value == (int)TYPE_DISEASE.TYPE_DISEASE_ASSOCIATED)
+                                        if (item.TypeDisease.Value == (int)ASSOCIATED_DISEASE_TypeDisease.Associated)
                                         {
                                             ASSOCIATED_AND_COMPLICATION_DISEASE assoc = (ASSOCIATED_AND_COMPLICATION_DISEASE)move.AssociatedAndComplicationDiseases.AddNewChild();
                                             assoc.Mkb.Value = item.Mkb.Value;
                                             assoc.Diagnos.Value = item.Diagnosis.Value;
-                                            assoc.Type.Value = (int)MKB_TYPE.KIND_DIAGNOSIS_CONCURRENT;
+                                            assoc.Type.Value = (int)ASSOCIATED_AND_COMPLICATION_DISEASE_Type.Associated;
                                             // All copied diseases take the movement time as their
                                             // detection date, not their own dates.
                                             assoc.DetectionDate.Value = emergency_EVENT.MedicalcardRegistration.MovementTime.Value;
                                         }
-                                        else if (item.TypeDisease.Value == (int)TYPE_DISEASE.TYPE_DISEASE_COMPLICATION)
+                                        else if (item.TypeDisease.Value == (int)ASSOCIATED_DISEASE_TypeDisease.Complicate)
                                         {
                                             ASSOCIATED_AND_COMPLICATION_DISEASE assoc = (ASSOCIATED_AND_COMPLICATION_DISEASE)move.AssociatedAndComplicationDiseases.AddNewChild();
                                             assoc.Mkb.Value = item.Mkb.Value;
                                             assoc.Diagnos.Value = item.Diagnosis.Value;
-                                            assoc.Type.Value = (int)MKB_TYPE.KIND_DIAGNOSIS_COMPLICATION;
+                                            assoc.Type.Value = (int)ASSOCIATED_AND_COMPLICATION_DISEASE_Type.Complication;
                                             assoc.DetectionDate.Value = emergency_EVENT.MedicalcardRegistration.MovementTime.Value;
                                         }
                                     }
@@ -225,7 +225,7 @@ namespace AKUZ.Server
                                         TRANSFERRED_DISEASE item = (TRANSFERRED_DISEASE)bItem;
                                         ASSOCIATED_AND_COMPLICATION_DISEASE assoc = (ASSOCIATED_AND_COMPLICATION_DISEASE)move.AssociatedAndComplicationDiseases.AddNewChild();
                                         assoc.Mkb.Value = item.DiagnosisHistory.Mkb.Value;
-                                        assoc.Type.Value = (int)MKB_TYPE.KIND_DIAGNOSIS_TRANSFERRED;
+                                        assoc.Type.Value = (int)ASSOCIATED_AND_COMPLICATION_DISEASE_Type.Transferred;
                                         assoc.Diagnos.Value = item.DiagnosisHistory.Diagnosis.Value;
                                         assoc.DetectionDate.Value = emergency_EVENT.MedicalcardRegistration.MovementTime.Value;
                                     }
@@ -293,7 +293,7 @@ namespace AKUZ.Server
                     }
                     // The number depends on the event ID, the clinic code, the event date and the
                     // division's numbering ID.
-                    emergency_EVENT.NumberIB.Value = Processes.GetNumberIBProcess.Run(emergency_EVENT.EventID.Value, emergency_EVENT.AmbulanceCard.CardLpu.Code.Value, emergency_EVENT.EventDate.Value, emergency_EVENT.AdmissionDivision.IDNumberCard.Value);
+                    emergency_EVENT.NumberIB.Value = AKUZ.Processes.GetNumberIBProcess.Run(emergency_EVENT.EventID.Value, emergency_EVENT.AmbulanceCard.CardLpu.Code.Value, emergency_EVENT.EventDate.Value, emergency_EVENT.AdmissionDivision.IDNumberCard.Value);
                 }
             }
             // The duplicate check runs only when the certificate number was edited. It searches
@@ -479,7 +479,7 @@ namespace AKUZ.Server
                                 DateTimeSpan datetimeSpan = U.GetDateTimeSpan(patient.Birthday.Value.Date, LocalConfiguration.GetDateTime());
                                 uSData.Age = datetimeSpan.Years;
                                 uSData.Is_Villager = patient.AddressReal.Location.Value == (int)LOCATION.RURAL;
-                                uSData.Sex = Equals(patient.Sex, _enumHolder.Get<EnumHolder>()[EnumHolder.Sex, (int)Sex.MULE]) ? "M" : "F";
+                                uSData.Sex = Equals(patient.Sex, _enumHolder.Get<EnumHolder>()[EnumHolder.Sex, (int)API.Models.Sex.Male]) ? "M" : "F";
                                 process.SetDataValue("USData", uSData);
                             }
                         }

@@ -6,6 +6,7 @@ using PriteTra.Processes.LowLevel;
 using VCLib.Common;
 using VCLib.Common.Logging;
 using VCLib.Extensions.BaseObject;
+using PELVETEC.Server;
 
 namespace AKUZ.Server
 {

@@ -151,7 +151,7 @@ namespace AKUZ.Server
             // Only tickets with no entry bound to them, and with the matching category, are
             // candidates. Primary tickets are left out.
             criteria.Add(new Criterion(new Path(TICKET.sipEntryBase), new ConstOperand()));
-            criteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(PRIMARY_TICKET._Entity), CriterionOperator.NotEquals));
+            criteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(PRIMARY_TICKET._Entity), CriterionOperator.NotEqual));
             criteria.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(1, TICKET._Entity, "Category")));
             criteria.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaTimeBegin), new ConstOperand(), true));
             // Between is given the date parts only, so the bounds cover whole days. The

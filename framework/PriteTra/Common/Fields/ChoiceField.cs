@@ -15,6 +15,16 @@ namespace PriteTra.Common.Fields
 		}
 
 		/// <summary>
+		/// The field's value, as the files read a field where an int is wanted; a field without a value cannot be read so.
+		/// </summary>
+		public static implicit operator int(ChoiceField field)
+		{
+			if (field == null || field.IsNull)
+				throw new InvalidCastException("The choice field " + (field == null ? "" : field.Name) + " has no value.");
+			return field.Value;
+		}
+
+		/// <summary>
 		/// The choice code as text; empty while null.
 		/// </summary>
 		public override string ToString()

@@ -15,9 +15,9 @@ namespace PriteTra.Common.Fields
 		}
 
 		/// <summary>
-		/// The field's value, as (DateTime)field reads it; a field without a value cannot be read so.
+		/// The field's value, as (DateTime)field or a DateTime wanted reads it; a field without a value cannot be read so.
 		/// </summary>
-		public static explicit operator DateTime(DateTimeField field)
+		public static implicit operator DateTime(DateTimeField field)
 		{
 			if (field == null || field.IsNull)
 				throw new InvalidCastException("The date field " + (field == null ? "" : field.Name) + " has no value.");

@@ -13,5 +13,15 @@ namespace PriteTra.Common.Fields
 			: base(owner, description)
 		{
 		}
+
+		/// <summary>
+		/// The field's value, as the files read a field where an int is wanted; a field without a value cannot be read so.
+		/// </summary>
+		public static implicit operator int(IntField field)
+		{
+			if (field == null || field.IsNull)
+				throw new InvalidCastException("The int field " + (field == null ? "" : field.Name) + " has no value.");
+			return field.Value;
+		}
 	}
 }

@@ -51,6 +51,38 @@ namespace VCLib.Common.ImportExport
 			return storage;
 		}
 
+		/// <summary>
+		/// Reads the objects of the entity that meet the condition (all when null) with the key paths and fetch into
+		/// the apartment (a new one when null), keyed by the values of the key paths alone (new LinkKey(values), no
+		/// entity): a lookup of objects by a code (TryGetObject(new LinkKey(code), out obj)). KeyAttributes is null.
+		/// </summary>
+		public static DictionaryStorage Create(string entity, Path[] keyPaths, PathsCollection fetch, ILexem condition, Apartment apartment)
+		{
+			if (keyPaths == null || keyPaths.Length == 0)
+				throw new ArgumentException("Не заданы ключевые атрибуты.");
+			var storage = new DictionaryStorage(entity, null);
+			var query = new Query(entity, condition);
+			var attributes = new PathsCollection();
+			foreach (var path in keyPaths)
+				attributes.Add(path);
+			if (fetch != null)
+				attributes.Add(fetch);
+			query.ReturnAttributes = attributes;
+			query.Apartment = apartment ?? new Apartment();
+			storage.Apartment = query.Apartment;
+			foreach (BaseObject obj in query.Run())
+			{
+				var values = new object[keyPaths.Length];
+				for (int i = 0; i < keyPaths.Length; i++)
+					values[i] = obj.GetAttribute(keyPaths[i]);
+				var key = new LinkKey(values);
+				if (key.ToString().Length == 0 || storage.objects.ContainsKey(key))
+					continue;
+				storage.objects.Add(key, obj);
+			}
+			return storage;
+		}
+
 		/// <summary>The entity of the objects.</summary>
 		public string Entity
 		{

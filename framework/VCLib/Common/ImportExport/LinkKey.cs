@@ -40,6 +40,17 @@ namespace VCLib.Common.ImportExport
 			values = keyAttributes.Select(a => Text(obj.GetAttribute(a.Name))).ToArray();
 		}
 
+		/// <summary>
+		/// A key of the values alone, with no entity (the key of a storage made by key paths,
+		/// DictionaryStorage.Create(entity, Path[], ...)).
+		/// </summary>
+		public LinkKey(params object[] keyValues)
+		{
+			if (keyValues == null)
+				throw new ArgumentNullException("keyValues");
+			values = keyValues.Select(Text).ToArray();
+		}
+
 		static string Text(object value)
 		{
 			if (value == null || value is DBNull)

@@ -24,7 +24,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS {
         /// single instance; anything stored here is visible to the next form opened in the same
         /// process.
         /// </summary>
-        private static string context;
+        private string context;
 
         #region Auto-generated code
         #region Storing Designer generated components and entity accessors

@@ -1,0 +1,26 @@
+namespace AKUZ.MessageObjects
+{
+	/// <summary>The ICL answer of the cholesterol meter.</summary>
+	public class MCI_CholestirineResponse : ProcedureResponse
+	{
+		/// <summary>Измеренные значения.</summary>
+		public ResponseData data;
+
+		/// <summary>Единицы измерения значений.</summary>
+		public ResponseUnits units;
+
+		protected override object Data { get { return data; } }
+
+		/// <summary>Измеренные значения.</summary>
+		public class ResponseData
+		{
+			public string chol;
+		}
+
+		/// <summary>Единицы измерения значений.</summary>
+		public class ResponseUnits
+		{
+			public string chol;
+		}
+	}
+}

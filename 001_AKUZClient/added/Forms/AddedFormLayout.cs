@@ -1,0 +1,45 @@
+// Added: the layout used by the designer halves written for shipped forms whose designer half was not shipped
+// (PrepareDataHospitalisationForm, PregnantCardForm): their controls in captioned rows of one scrolling table.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// Builds the plain layout of a written designer half: a two-column table (caption, control) that fills its
+	/// parent and scrolls; lists and other tall controls get a full-width row of their own.
+	/// </summary>
+	internal static class AddedFormLayout
+	{
+		/// <summary>A new empty table that fills its parent and scrolls.</summary>
+		public static TableLayoutPanel NewTable()
+		{
+			var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Padding = new Padding(6) };
+			table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 240));
+			table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+			return table;
+		}
+
+		/// <summary>Adds a row of a caption and its control.</summary>
+		public static void AddRow(TableLayoutPanel table, string caption, Control control)
+		{
+			control.Dock = DockStyle.Fill;
+			var label = new Label { Text = caption, AutoSize = false, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft };
+			int row = table.RowCount++;
+			table.RowStyles.Add(new RowStyle(SizeType.Absolute, Math.Max(control.Height, 24) + 6));
+			table.Controls.Add(label, 0, row);
+			table.Controls.Add(control, 1, row);
+		}
+
+		/// <summary>Adds a row that the control fills across both columns (lists, grids, tab controls).</summary>
+		public static void AddWideRow(TableLayoutPanel table, Control control, int height = 160)
+		{
+			control.Dock = DockStyle.Fill;
+			int row = table.RowCount++;
+			table.RowStyles.Add(new RowStyle(SizeType.Absolute, height));
+			table.Controls.Add(control, 0, row);
+			table.SetColumnSpan(control, 2);
+		}
+	}
+}

@@ -1,0 +1,154 @@
+// Added (no file of 001 holds it): the handlers of EmergencyCallForm's fields that its designer halves wire and no
+// half declares. EmergencyCallForm edits the same EMERGENCY_AMBULANCE with the same controls as EmergencyAmbulanceForm,
+// whose half EmergencyAmbulanceForm.4 gives these handlers; they do the same here.
+using System;
+using System.Windows.Forms;
+using AKUZ.Entities;
+using PriteTra.Common;
+using PriteTra.Processes;
+using PriteTra.Processes.UI;
+using PriteTra.UI.Common;
+using VCLib.Common;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// EmergencyCallForm, the half with the field handlers: an "other" text box is editable only while its choice asks
+	/// for it (and is cleared when locked), the diagnosis text follows the chosen MKB code, the call duration follows the
+	/// accept and back times, the tongue incrustation box follows bit 8 of the tongue choice; the card of the linked call
+	/// event is opened or the link deleted.
+	/// </summary>
+	public partial class EmergencyCallForm
+	{
+		private static void UpdateField(IDataControl dtb, IObjectField field, bool isForceReadonly)
+		{
+			dtb.ForceReadOnly = isForceReadonly;
+			if (isForceReadonly)
+				field.IsNull = true;
+			dtb.RefreshData();
+		}
+
+		private void CallPlaceDbcComboBoxTbl_OnEdited(object sender, EventArgs e)
+		{
+			UpdateField(CallPlaceOtherDbcTextBox, EmergencyAmbulance.CallPlaceOther, IsCallPlaceReadOnly);
+		}
+
+		private void AccidentReasonDbcComboBoxTbl_OnEdited(object sender, EventArgs e)
+		{
+			UpdateField(AccidentReasonOtherDbcTextBox, EmergencyAmbulance.AccidentReasonOther, IsAccidentReasonOtherReadOnly);
+		}
+
+		private void PatientPlaceDbcComboBoxTbl_OnEdited(object sender, EventArgs e)
+		{
+			UpdateField(PatientPlaceOtherDbcTextBox, EmergencyAmbulance.PatientPlaceOther, IsPatientPlaceOtherReadOnly);
+		}
+
+		private void PatientStatusDbcComboBoxTbl_OnEdited(object sender, EventArgs e)
+		{
+			UpdateField(PatientStatusOtherDbcTextBox, EmergencyAmbulance.PatientStatusOther, IsPatientStatusOtherReadOnly);
+		}
+
+		private void CallCauseDbcComboBoxTbl_OnEdited(object sender, EventArgs e)
+		{
+			UpdateField(CallCauseOtherDbcTextBox, EmergencyAmbulance.CallCauseOther, IsCallCauseOtherReadOnly);
+		}
+
+		private void DelayReasonDbcComboBoxTbl_OnEdited(object sender, EventArgs e)
+		{
+			UpdateField(DelayReasonOtherDbcTextBox, EmergencyAmbulance.DelayReasonOther, IsDelayReasonOtherReadOnly);
+		}
+
+		private void ObjSwellingDbcComboBoxTbl_OnEdited(object sender, EventArgs e)
+		{
+			UpdateField(ObjSwellingLocalDbcTextBox, EmergencyAmbulance.ObjSwellingLocal, IsObjSwellingLocalReadOnly);
+		}
+
+		private void ObjRashDbcComboBoxTbl_OnEdited(object sender, EventArgs e)
+		{
+			UpdateField(ObjRashLocalDbcTextBox, EmergencyAmbulance.ObjRashLocal, IsObjRashLocalReadOnly);
+		}
+
+		private void PatientNeedsDbcComboBoxTbl_OnEdited(object sender, EventArgs e)
+		{
+			UpdateField(PatientNeedsDbcTextBox, EmergencyAmbulance.PatientNeedsText, IsPatientNeedsReadOnly);
+		}
+
+		private void VisitResultDbcComboBoxTbl_OnEdited(object sender, EventArgs e)
+		{
+			UpdateField(ResultTextDbcTextBox, EmergencyAmbulance.ResultText, IsResultTextReadOnly);
+		}
+
+		private void MkbLinkBox_OnEdited(object sender, EventArgs e)
+		{
+			MKB mkb = (MKB)MkbLinkBox.SelectedObject;
+			if (mkb != null)
+			{
+				EmergencyAmbulance.Diagnosis.Value = mkb.Name.Value;
+				DiagnosisDbcTextBox.RefreshData();
+			}
+		}
+
+		private void SecondMkbLinkBox_OnEdited(object sender, EventArgs e)
+		{
+			MKB mkb = (MKB)SecondMkbLinkBox.SelectedObject;
+			if (mkb != null)
+			{
+				EmergencyAmbulance.SecondDiagnosis.Value = mkb.Name.Value;
+				SecondDiagnosisDbcTextBox.RefreshData();
+			}
+		}
+
+		private void AcceptOrBackTimeVCLibDateBox_OnEdited(object sender, EventArgs e)
+		{
+			if (EmergencyAmbulance.AcceptTime.IsNull || EmergencyAmbulance.BackTime.IsNull)
+				EmergencyAmbulance.ResultTime.Value = string.Empty;
+			else
+			{
+				// A back time earlier than the accept time is on the next day.
+				DateTime t = EmergencyAmbulance.BackTime.Value;
+				if (t < EmergencyAmbulance.AcceptTime.Value)
+					t = t.AddDays(1.0);
+				TimeSpan s = t - EmergencyAmbulance.AcceptTime.Value;
+				EmergencyAmbulance.ResultTime.Value = string.Format("{0}h {1}m", s.Hours, s.Minutes);
+			}
+			ResultTimeDbcTextBox.RefreshData();
+		}
+
+		private void ObjLanguageDbcBitCheckedListBox_OnEdited(object sender, EventArgs e)
+		{
+			bool flag = (EmergencyAmbulance.ObjLanguage.Value & 8) != 0;
+			ObjIncrustationTextBox.Enabled = flag;
+			if (!flag)
+			{
+				EmergencyAmbulance.ObjTongueIncrustation.IsNull = true;
+				ObjIncrustationTextBox.RefreshData();
+			}
+		}
+
+		private void ChangeLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			if (EmergencyAmbulance.EmergencyCallEvent != null)
+			{
+				AmbulanceCardForm card = new AmbulanceCardForm();
+				card.Context = Context;
+				card.Data = EmergencyAmbulance.EmergencyCallEvent.AmbulanceCard;
+				card.SchemaComponent = UIHelper.GetSchemaComponent(this);
+				Process process = OpenFormProcess.Create(card, true);
+				process.Run();
+			}
+		}
+
+		private void DeleteLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			if (MessageBox.Show(this, "Вы действительно хотите удалить связь?", "Удаление", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+			{
+				Process process = DeleteProcess.Create(EmergencyAmbulance.EmergencyCallEvent);
+				process.SetParameterValue("EmergencyAmbulanceID", EmergencyAmbulance.PrimaryKey);
+				process.Run();
+				EmergencyAmbulance.EmergencyCallEvent = null;
+				SetDirty();
+				RefreshData();
+			}
+		}
+	}
+}

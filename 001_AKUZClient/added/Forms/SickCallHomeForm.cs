@@ -1,0 +1,100 @@
+// Added (issue 7): SickCallHomeForm, which SickCallModule and DoctorClientModule create for a home sick call and
+// whose state filters SickCallAcceptForm, SickCallEmergencyForm and SickCallExternalForm use; no file declares it.
+// Written in its plainest working form from its callers; the filters as the state pickers beside it build them
+// (InputStateForm, RegistrationFilterForm: valid on the date; SickCallEmergencyForm: the states serving a house).
+using System;
+using AKUZ.Entities;
+using PriteTra.Expression;
+using VCLib.Client;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// The data form of a home sick call (AKUZ.SICK_CALL_HOME): it shows the stored attributes of its object in
+	/// captioned boxes (DescriptionControls). Its static members give the filters of the state (district) that a
+	/// sick call is served by.
+	/// </summary>
+	public class SickCallHomeForm : AKUZDataForm
+	{
+		/// <summary>Where the filtered query starts: at the state itself, or at a house of a state's address.</summary>
+		public enum StatePath
+		{
+			/// <summary>The query is over AKUZ.STATE.</summary>
+			State,
+
+			/// <summary>The query is over AKUZ.STATE_ADDRESS_HOUSE (the state is reached through its address).</summary>
+			StateAddressHouse
+		}
+
+		public override string Caption
+		{
+			get { return DescriptionControls.Caption(DataObjectAtPath); }
+		}
+
+		protected override void CustomInitControls()
+		{
+			DescriptionControls.Build(this);
+		}
+
+		/// <summary>
+		/// The states that are in force on the date (begun on or before it, not ended before it) and belong to the
+		/// user's organisation, with the paths taken from the start that path names.
+		/// </summary>
+		public static Criteria GetHiddenFilter(DateTime date, StatePath path)
+		{
+			DateTime day = date.Date;
+			Criteria criteria = new Criteria();
+			criteria.Add(new Criterion(new IsNull(new LexemList(StatePathTo(path, STATE.siaActualDate), new ConstOperand(day))),
+				new ConstOperand(day), CriterionOperator.GreaterOrEqual));
+			criteria.Add(new Criterion(StatePathTo(path, STATE.siaBeginDate), new ConstOperand(day), CriterionOperator.LessOrEqual));
+			criteria.Add(new Criterion(StatePathTo(path, STATE.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
+			return criteria;
+		}
+
+		/// <summary>
+		/// The states that serve the address of the call (a house of one of their addresses on the address's street
+		/// holds it; byHouse: the house, block and flat are matched too), among those in force on the date. No
+		/// address: no condition.
+		/// </summary>
+		public static Criteria GetPreferredFilter(PATIENT_ADDRESS address, bool byHouse, DateTime date)
+		{
+			Criteria filter = new Criteria();
+			if (address == null)
+				return filter;
+
+			Criteria houseCondition = new Criteria();
+			if (byHouse)
+			{
+				StepString containsHouse = new StepString("ContainsHouse",
+					new LexemList(
+						new ConstOperand(address.House.IsEmpty ? null : address.House.Value),
+						new ConstOperand(address.Block.IsEmpty ? null : address.Block.Value),
+						new ConstOperand(address.Flat.IsEmpty ? null : address.Flat.Value)));
+				houseCondition.Add(new Criterion(new Path(containsHouse), new ConstOperand(true)));
+			}
+			if (address.Street != null)
+			{
+				houseCondition.Add(new Criterion(STATE_ADDRESS_HOUSE.sipStateAddress.Append(STATE_ADDRESS.siaKladrCode),
+					new ConstOperand(address.Street.Code.Value)));
+			}
+			houseCondition.Add(GetHiddenFilter(date, StatePath.StateAddressHouse));
+
+			QueryValue states = new QueryValue();
+			states.EntityName = STATE_ADDRESS_HOUSE._Entity;
+			states.Value = STATE_ADDRESS_HOUSE.sipStateAddress.Append(STATE_ADDRESS.sipState, STATE.siaStateID);
+			states.Condition = houseCondition;
+
+			LexemList list = new LexemList();
+			list.Add(states);
+			filter.Add(new Criterion(STATE.siaStateID, list, CriterionOperator.In));
+			return filter;
+		}
+
+		private static Path StatePathTo(StatePath path, StepString attribute)
+		{
+			if (path == StatePath.StateAddressHouse)
+				return new Path(STATE_ADDRESS_HOUSE.sipStateAddress, STATE_ADDRESS.sipState, attribute);
+			return new Path(attribute);
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Xml.Serialization;
+
+// Added: an HL7 CDA R2 class of the IEMK CDA_RU01 schema classes (namespace urn:hl7-org:v3), in the shape of
+// classes generated from the schema, with the members that the callers read (XCDA_ClientControl: the tree view of a
+// clinical document read with XmlSerializer).
+namespace AKUZ.MessageObjects.IEMK.CDA_RU01
+{
+	/// <summary>An address part: postal code. (element "postalCode").</summary>
+	[Serializable]
+	[XmlType(Namespace = "urn:hl7-org:v3")]
+	public class adxppostalCode : ADXP
+	{
+	}
+}

@@ -1,0 +1,51 @@
+namespace AKUZ.Entities
+{
+	public partial class REGISTRATION
+	{
+		/// <summary>
+		/// The states of an attachment (Status) that the server's save handler names: the client shows 1 as
+		/// "Прикреплен" and any other as "Откреплен" (PersonInfoForm).
+		/// </summary>
+		public static class StatusCatalog
+		{
+			/// <summary>Attached: code 1.</summary>
+			public const int Approved = 1;
+		}
+
+		/// <summary>
+		/// The profiles of an attachment (Profile): 1 and 2 are the two profiles of a general district (the client
+		/// matches them to therapeutic and GP districts, PatientClientModule, InputStateForm).
+		/// </summary>
+		public static class ProfileCatalog
+		{
+			/// <summary>Adults: code 1.</summary>
+			public const int Adult = 1;
+
+			/// <summary>Children: code 2.</summary>
+			public const int Children = 2;
+		}
+
+		/// <summary>
+		/// The causes of an attachment (Cause) that the server's save handler names.
+		/// </summary>
+		public static class CauseCatalog
+		{
+			/// <summary>The patient stays in the area for a time. Value ours: the tree gives none (the client writes 6
+			/// for an attachment by application, the exchange with the fund reads 2).</summary>
+			public const int temporarilyPresent = 3;
+		}
+
+		/// <summary>
+		/// Where an attachment is registered (AttachmentStatus): the client gives a new attachment made at the desk 1
+		/// (PersonInfoForm) and an attachment renewed after a central registration 2.
+		/// </summary>
+		public static class AttachmentStatusCatalog
+		{
+			/// <summary>Registered by the clinic only: code 1.</summary>
+			public const int LocalRegistry = 1;
+
+			/// <summary>Registered in the central (regional) register: code 2.</summary>
+			public const int CentralRegistry = 2;
+		}
+	}
+}
