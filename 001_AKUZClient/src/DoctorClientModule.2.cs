@@ -282,7 +282,7 @@ namespace AKUZ.Client
                                 param = new StandardListFormParameters();
                                 param.Caption = "Записи на прием ( " + postRoom.Room.Name.Value + " )";
                                 param.Entity = ENTRY_AMBULANCE._Entity;
-                                param.Context = this.Context;
+                                param.Context = Context;
                                 param.StyleType = "COLOR_TYPE";
 
                                 // Per-room lists filter only by the room resource and have no
@@ -306,7 +306,7 @@ namespace AKUZ.Client
                         param = new StandardListFormParameters();
                         param.Caption = "Записи на диспансеризацию";
                         param.Entity = CLINIC_EXAMINATION_ENTRY._Entity;
-                        param.Context = this.Context;
+                        param.Context = Context;
                         param.StyleType = "COLOR_TYPE";
 
                         Criteria hiddenfilter2 = new Criteria();
@@ -403,7 +403,7 @@ namespace AKUZ.Client
                     param = new StandardListFormParameters();
                     param.Caption = "Повторные консультации";
                     param.Entity = AMBULANCE_DOCTOR_INSPECTION._Entity;
-                    param.Context = this.Context;
+                    param.Context = Context;
                     param.StyleType = "FSS_COLOR_TYPE";
                     Criteria hiddenfilter3 = new Criteria();
                     // Repeat consultations list only visits that have no outcome record yet, for

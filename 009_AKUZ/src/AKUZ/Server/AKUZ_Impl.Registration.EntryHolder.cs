@@ -143,7 +143,7 @@ namespace AKUZ.Server
 					}
 					else if (currentUser != null)
 					{
-						htb.Add("OwnerID", currentUser.UserId.Value);
+						htb.Add("OwnerID", currentUser.UserID.Value);
 					}
 
 					htb.Add("channel", entryChannel);
@@ -187,7 +187,7 @@ namespace AKUZ.Server
 					}
 					if (currentUser != null)
 					{
-						htb.Add("UserID", currentUser.UserId.Value);
+						htb.Add("UserID", currentUser.UserID.Value);
 					}
 
 					p.Add(PriteTra.Processes.ExecStoredProcedureProcess.Create("sp_ProcessEntryLog2", htb));

@@ -5,6 +5,7 @@ using System.Xml.Serialization;
 using PriteTra.Common.UI;
 using PriteTra.Entities;
 using PriteTra.Expression;
+using Path = PriteTra.Expression.Path;
 using VCLib.Common;
 using VCLib.Common.User;
 using VCLib.Entities;

@@ -20,6 +20,7 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Holders;
 using PriteTra.Expression;
+using Path = PriteTra.Expression.Path;
 using PriteTra.Linq;
 using PriteTra.Entities;
 using PriteTra.Description;

@@ -690,7 +690,7 @@ namespace AKUZ.Server
                                 if (priorityGroup != null)
                                     htTmp.Add("OwnerID", priorityGroup.Value);
                                 else if (curUser != null)
-                                    htTmp.Add("OwnerID", curUser.UserId.Value);
+                                    htTmp.Add("OwnerID", curUser.UserID.Value);
                                 htTmp.Add("channel", channelI);
                                 htTmp.Add("EntryKind", entryKindI);
                                 htTmp.Add("PayType", payType);
@@ -726,7 +726,7 @@ namespace AKUZ.Server
                                 if (priorityGroup2 != null)
                                     htTmp.Add("DirectorGroup", priorityGroup2[0]);
                                 if (curUser != null)
-                                    htTmp.Add("UserID", curUser.UserId.Value);
+                                    htTmp.Add("UserID", curUser.UserID.Value);
 
                                 save.Add(ExecStoredProcedureProcess.Create("sp_ProcessEntryLog2", htTmp));
                             }

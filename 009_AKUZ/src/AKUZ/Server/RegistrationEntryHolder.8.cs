@@ -253,7 +253,7 @@ namespace AKUZ.Server
                         USERS user = LocalConfiguration.CurrentUser;
                         if (user != null)
                         {
-                            dicti.Add("OwnerID", user.UserId.Value);
+                            dicti.Add("OwnerID", user.UserID.Value);
                         }
 
                         dicti.Add("channel", channel);
@@ -291,7 +291,7 @@ namespace AKUZ.Server
 
                         if (user != null)
                         {
-                            dicti.Add("UserID", user.UserId.Value);
+                            dicti.Add("UserID", user.UserID.Value);
                         }
 
                         process1.Add(ExecStoredProcedureProcess.Create("sp_ProcessEntryLog2", dicti));

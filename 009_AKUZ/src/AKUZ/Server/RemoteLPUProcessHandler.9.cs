@@ -90,7 +90,7 @@ namespace AKUZ.Server
                 // this listing query.
                 query.IsolationLevel = IsolationLevel.ReadUncommitted;
                 query.EntityName = "AKUZ.USER_LPU_LOGIN";
-                query.Condition = new Criterion(new Path((Step)USER_LPU_LOGIN.sipUsers), new ConstOperand((object)((BASE_USERS)LocalConfiguration.CurrentUser).UserId.Value));
+                query.Condition = new Criterion(new Path((Step)USER_LPU_LOGIN.sipUsers), new ConstOperand((object)((BASE_USERS)LocalConfiguration.CurrentUser).UserID.Value));
                 // Grouping by the organization code yields each code once, so the SortedList.Add
                 // below does not meet duplicate keys from several logins to the same organization.
                 query.GroupBy = new LexemList(new ILexem[]

@@ -16,6 +16,7 @@ using PriteTra.Common.Exceptions;
 using PriteTra.Exceptions;
 using PriteTra.Description;
 using PriteTra.Expression;
+using Path = PriteTra.Expression.Path;
 using PriteTra.Data;
 using PriteTra.Threading;
 using PriteTra.Reports.ReportController;
