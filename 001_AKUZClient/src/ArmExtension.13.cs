@@ -332,17 +332,17 @@ namespace AKUZ.Client
                             // The division type is compared with enum entries resolved through the
                             // form's EnumHolder, so the mapping depends on the holder registered
                             // on the owner control.
-                            if (BaseObject.Equals(hospitalReferral.Division.DivisionType, holder[MedParameterName.DivisionType, (int)DivisionType.SurgicalOrgan])
-                                || BaseObject.Equals(hospitalReferral.Division.DivisionType, holder[MedParameterName.DivisionType, (int)DivisionType.TherapyOrgan])
-                                || BaseObject.Equals(hospitalReferral.Division.DivisionType, holder[MedParameterName.DivisionType, (int)DivisionType.MixedOrgan]))
+                            if (BaseObject.Equals(hospitalReferral.Division.DivisionType, holder[EnumHolder.Names.DivisionType, (int)DivisionType.SurgicalOrgan])
+                                || BaseObject.Equals(hospitalReferral.Division.DivisionType, holder[EnumHolder.Names.DivisionType, (int)DivisionType.TherapyOrgan])
+                                || BaseObject.Equals(hospitalReferral.Division.DivisionType, holder[EnumHolder.Names.DivisionType, (int)DivisionType.MixedOrgan]))
                             {
                                 pressOut.NAZR.Value = 4;
                             }
-                            else if (BaseObject.Equals(hospitalReferral.Division.DivisionType, holder[MedParameterName.DivisionType, (int)DivisionType.DayHospitalForeverSite]))
+                            else if (BaseObject.Equals(hospitalReferral.Division.DivisionType, holder[EnumHolder.Names.DivisionType, (int)DivisionType.DayHospitalForeverSite]))
                             {
                                 pressOut.NAZR.Value = 5;
                             }
-                            else if (BaseObject.Equals(hospitalReferral.Division.DivisionType, holder[MedParameterName.DivisionType, (int)DivisionType.DayHospitalPlace]))
+                            else if (BaseObject.Equals(hospitalReferral.Division.DivisionType, holder[EnumHolder.Names.DivisionType, (int)DivisionType.DayHospitalPlace]))
                             {
                                 pressOut.NAZR.Value = 6;
                             }

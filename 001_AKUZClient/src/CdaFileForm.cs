@@ -95,7 +95,7 @@ namespace AKUZ.Client
             // A random base name keeps repeated opens from colliding, while the original extension
             // lets the shell pick the associated program.
             string tempFleName = Path.GetRandomFileName() + ext;
-            string path = Path.Combine(Utils.UserTempDirectory, tempFleName);
+            string path = Path.Combine(VCLib.Client.Utils.UserTempDirectory, tempFleName);
             File.WriteAllBytes(path, (byte[])CdaFile.Content.Value);         
             Process process = new Process();
             ProcessStartInfo info = new ProcessStartInfo(path);

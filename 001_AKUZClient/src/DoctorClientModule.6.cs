@@ -313,7 +313,7 @@ namespace AKUZ.Client
             // colliding. The original extension is kept, so the shell can pick the program that
             // handles it.
             string fileName = System.IO.Path.GetRandomFileName() + extension;
-            string fullpath = System.IO.Path.Combine(Utils.UserTempDirectory, fileName);
+            string fullpath = System.IO.Path.Combine(VCLib.Client.Utils.UserTempDirectory, fileName);
             File.WriteAllBytes(fullpath, (byte[])dmd.Content.Value);
             System.Diagnostics.Process р = new System.Diagnostics.Process();
             System.Diagnostics.ProcessStartInfo s = new System.Diagnostics.ProcessStartInfo(fullpath);

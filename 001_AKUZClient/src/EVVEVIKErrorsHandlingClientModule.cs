@@ -149,7 +149,7 @@ namespace AKUZ.Client
 		{
 			if (bo.DataName == "AKUZ.EVVEVIK_SYNCHRONISATION_ERRORS")
 			{
-				bo.CreateStandardCommands(collection, context, requestType);
+				VCLib.Entities.VCLibDataObject.CreateStandardCommands(collection, bo, context, requestType);
 				collection.RemoveByName(BaseObject.NewObjectCommandName);
 
 				AKUZ.Entities.EVVEVIK_SYNCHRONISATION_ERRORS err = bo as AKUZ.Entities.EVVEVIK_SYNCHRONISATION_ERRORS;

@@ -82,7 +82,7 @@ namespace AKUZ.Client
 				// Standard commands are added in every context. In the load and send contexts the
 				// other modules clear the collection, so what the user sees depends on the order
 				// the providers are called.
-				bo.CreateStandardCommands(collection, context, requestType);
+				VCLib.Entities.VCLibDataObject.CreateStandardCommands(collection, bo, context, requestType);
 			}
 		}
 	}

@@ -198,23 +198,23 @@ namespace AKUZ.Client
             switch (((Control)sender).Name)
             {
                 case "Familiapanel":
-                    attribute_name = (int)PATIENT_ATTRIBUTE_NAMES.LAST_NAME;
+                    attribute_name = (int)EditPatientAttribute.LastName;
                     break;
 
                 case "Imiapanel":
-                    attribute_name = (int)PATIENT_ATTRIBUTE_NAMES.FIRST_NAME;
+                    attribute_name = (int)EditPatientAttribute.FirstName;
                     break;
 
                 case "Fatherpanel":
-                    attribute_name = (int)PATIENT_ATTRIBUTE_NAMES.FATHER_NAME;
+                    attribute_name = (int)EditPatientAttribute.FatherName;
                     break;
 
                 case "BirthDaypanel":
-                    attribute_name = (int)PATIENT_ATTRIBUTE_NAMES.BIRTH_DATE;
+                    attribute_name = (int)EditPatientAttribute.Birthday;
                     break;
 
                 case "UnitedPolicypanel":
-                    attribute_name = (int)PATIENT_ATTRIBUTE_NAMES.POLICY_NUMBER;
+                    attribute_name = (int)EditPatientAttribute.UnitedPolicyNumber;
                     break;
             }
             bool isExist = false;

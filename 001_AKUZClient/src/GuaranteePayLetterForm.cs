@@ -380,7 +380,7 @@ namespace AKUZ.Client
             // A random name keeps copies apart in the user temp directory. The copy is not removed
             // afterwards.
             string fileName = System.IO.Path.GetRandomFileName() + extension;
-            string fullFileName =  System.IO.Path.Combine(Utils.UserTempDirectory, fileName);
+            string fullFileName =  System.IO.Path.Combine(VCLib.Client.Utils.UserTempDirectory, fileName);
             File.WriteAllBytes(fullFileName, (byte[])dmd.Content.Value);
             System.Diagnostics.Process process = new System.Diagnostics.Process();
 

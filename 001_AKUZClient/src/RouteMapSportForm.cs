@@ -402,7 +402,7 @@ namespace AKUZ.Client
             if (functionalResearch.ProbeType.Value == 2)
                 p.SetDataValue("size_change", true);
 
-            ProcessResult processResult = p.Run();
+            ProcessOutput processResult = p.Run();
             // A null result means the edit form gave nothing back, and the list is then left as it
             // is. Otherwise the record is merged from the local reference taken before the form
             // ran, and the probe list is redrawn.

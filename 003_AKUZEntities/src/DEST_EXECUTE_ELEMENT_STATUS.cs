@@ -15,7 +15,7 @@ namespace AKUZ.Entities
     /// Отметка статуса элемента назначения
     /// </summary>
     [Serializable]
-    public class DEST_EXECUTE_ELEMENT_STATUS : AKUZDataObject
+    public partial class DEST_EXECUTE_ELEMENT_STATUS : AKUZDataObject
     {
         #region Константы
 

@@ -36,4 +36,11 @@ namespace VCLib.WinForms.Controls.NetGrid
 
 	/// <summary>Which items of the selected cells are drawn highlighted.</summary>
 	public enum iGHighlightSelCellItems { None, Image, Text, All }
+
+	/// <summary>What a cell is: text (the default) or a check box.</summary>
+	public enum iGCellType { Text, CheckBox }
+
+	/// <summary>Extra kinds of a cell (a button cell); values ours: the tree gives none.</summary>
+	[System.Flags]
+	public enum iGCellTypeFlags { None = 0, Button = 1, b4 = 4 }
 }

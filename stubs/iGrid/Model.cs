@@ -49,6 +49,8 @@ namespace VCLib.WinForms.Controls.NetGrid
 
 		public iGCellStyle Style { get; set; }
 
+		public iGCellTypeFlags TypeFlags { get; set; }
+
 		public object Tag { get; set; }
 
 		/// <summary>
@@ -87,6 +89,12 @@ namespace VCLib.WinForms.Controls.NetGrid
 		public iGBool SingleClickEdit { get; set; }
 
 		public iGBool ReadOnly { get; set; }
+
+		public iGCellType Type { get; set; }
+
+		public iGCellTypeFlags TypeFlags { get; set; }
+
+		public iGContentAlignment ImageAlign { get; set; }
 	}
 
 	public class iGRowCellCollection : IEnumerable<iGCell>

@@ -80,6 +80,8 @@ namespace Client.Tests
 			{
 			}
 			server.Dispose();
+			// the client's data provider was this server; a later test class must not reach it
+			PriteTra.DataAccess.DataProvider.Current = null;
 		}
 	}
 }

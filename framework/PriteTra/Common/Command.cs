@@ -26,6 +26,12 @@ namespace PriteTra.Common
 		/// </summary>
 		public bool Enabled { get; set; } = true;
 
+		/// <summary>
+		/// The menu path of the command, its levels separated by Delimitr, the last one the command itself
+		/// ("Отчет/Группа/Отчет о ..."); empty when the command sits at no path.
+		/// </summary>
+		public string Path { get; set; }
+
 		public override string ToString()
 		{
 			return Name;

@@ -10,6 +10,9 @@ namespace PriteTra.Common
 		Default = 0,
 		Text = 1,
 		Image = 2,
-		ImageAndText = 3
+		ImageAndText = 3,
+		// Deliberately and NameLeft: value ours, the tree gives none; the toolbar shows them as Default.
+		Deliberately = 4,
+		NameLeft = 5
 	}
 }

@@ -61,6 +61,16 @@ namespace PriteTra.Common
 			return Entity == other.Entity && Equals(ObjectId, other.ObjectId);
 		}
 
+		public static bool operator ==(KernelId a, KernelId b)
+		{
+			return a.Equals(b);
+		}
+
+		public static bool operator !=(KernelId a, KernelId b)
+		{
+			return !a.Equals(b);
+		}
+
 		public override int GetHashCode()
 		{
 			return (Entity == null ? 0 : Entity.GetHashCode()) ^ (ObjectId == null ? 0 : ObjectId.GetHashCode());

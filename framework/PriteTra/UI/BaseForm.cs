@@ -247,6 +247,22 @@ namespace PriteTra.UI
 			get { return null; }
 		}
 
+		/// <summary>
+		/// The object the controls show: the one at DataPath within the form's object, or that object itself.
+		/// </summary>
+		[Browsable(false)]
+		public BaseObject DataObjectAtPath
+		{
+			get
+			{
+				var obj = DataObject;
+				var path = DataPath;
+				if (obj == null || path == null || path.Count == 0)
+					return obj;
+				return obj.GetAttribute(path) as BaseObject;
+			}
+		}
+
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public IDataControl ParentControl { get; set; }

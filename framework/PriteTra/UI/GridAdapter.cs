@@ -31,7 +31,9 @@ namespace PriteTra.UI
 			Query,
 			String,
 			Multi,
-			ListProcess
+			ListProcess,
+			/// <summary>Rows of a given QueryResult (QueryResultGridAdapter); they behave as in Normal.</summary>
+			QueryResultMode
 		}
 
 		/// <summary>A value typed into a cell: false keeps the old value.</summary>
@@ -111,7 +113,7 @@ namespace PriteTra.UI
 			get
 			{
 				var row = netGrid != null ? netGrid.CurRow : null;
-				return row != null ? row.Tag as BaseObject : selected;
+				return row != null ? GridDataRow.ObjectOf(row.Tag) : selected;
 			}
 			set
 			{
@@ -127,7 +129,7 @@ namespace PriteTra.UI
 			{
 				if (netGrid == null)
 					return new List<BaseObject>();
-				return netGrid.SelectedRows.Select(r => r.Tag as BaseObject).Where(o => o != null).ToList();
+				return netGrid.SelectedRows.Select(r => GridDataRow.ObjectOf(r.Tag)).Where(o => o != null).ToList();
 			}
 		}
 
@@ -161,7 +163,7 @@ namespace PriteTra.UI
 				foreach (var obj in objects)
 				{
 					var row = netGrid.Rows.Add();
-					row.Tag = obj;
+					row.Tag = new GridDataRow(obj);
 					for (var i = 0; i < columns.Count; i++)
 						row.Cells[i].Value = CellValue(obj, columns[i]);
 				}
@@ -264,7 +266,7 @@ namespace PriteTra.UI
 				return;
 			foreach (var row in netGrid.Rows)
 			{
-				if (BaseObject.Equals(row.Tag as BaseObject, obj))
+				if (BaseObject.Equals(GridDataRow.ObjectOf(row.Tag), obj))
 				{
 					netGrid.SetCurRow(row.Index);
 					return;
@@ -286,7 +288,7 @@ namespace PriteTra.UI
 		{
 			if (e.RowIndex < 0 || e.RowIndex >= netGrid.Rows.Count)
 				return;
-			var obj = netGrid.Rows[e.RowIndex].Tag as BaseObject;
+			var obj = GridDataRow.ObjectOf(netGrid.Rows[e.RowIndex].Tag);
 			var path = e.ColIndex >= 0 && e.ColIndex < netGrid.Cols.Count ? netGrid.Cols[e.ColIndex].Tag as Path : null;
 			if (obj != null && path != null && CanEdit(path))
 				EditCell(obj, path, netGrid.Rows[e.RowIndex].Cells[e.ColIndex]);

@@ -22,7 +22,9 @@ namespace PriteTra.UI
 		{
 			Date,
 			Time,
-			DateTime
+			DateTime,
+			/// <summary>Typed as DateTimeFormat says.</summary>
+			Custom
 		}
 
 		private readonly CommonDCProcessing dc;
@@ -245,6 +247,8 @@ namespace PriteTra.UI
 		{
 			get
 			{
+				if (inputDateFormat == InputFormat.Custom && !string.IsNullOrEmpty(dateTimeFormat))
+					return dateTimeFormat;
 				return inputDateFormat == InputFormat.Time ? BoundValueFormat.TimeFormat
 					: inputDateFormat == InputFormat.DateTime ? BoundValueFormat.DateTimeFormat
 					: BoundValueFormat.DateFormat;

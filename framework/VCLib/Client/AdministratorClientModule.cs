@@ -61,6 +61,22 @@ namespace VCLib.Client
 			return created;
 		}
 
+		/// <summary>
+		/// Asks for one file and puts it into the file object: its name, content and creation time. When the user
+		/// cancels, the object stays as it was (its Content empty for a new one).
+		/// </summary>
+		public static void CreateDocument(FILE file)
+		{
+			using (var dialog = new OpenFileDialog { Multiselect = false, Title = "Выбор документа", Filter = "Все файлы (*.*)|*.*" })
+			{
+				if (dialog.ShowDialog() != DialogResult.OK)
+					return;
+				file.Name.Value = System.IO.Path.GetFileName(dialog.FileName);
+				file.CreateDateTime.Value = PriteTra.Common.LocalConfiguration.GetDateTime();
+				file.SetContent(System.IO.File.ReadAllBytes(dialog.FileName));
+			}
+		}
+
 		public override void InitializeModule(CommandCollection commands, Hashtable features)
 		{
 			var administration = commands.GetCollectionForMenu(MenuName + Command.Delimitr + "Администрирование");

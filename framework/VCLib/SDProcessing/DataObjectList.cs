@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace VCLib.SDProcessing
 {
@@ -62,6 +63,41 @@ namespace VCLib.SDProcessing
 		public void RemoveAt(int index)
 		{
 			items.RemoveAt(index);
+		}
+
+		/// <summary>
+		/// Orders the items by the values at the given paths (a path: the names of the values, through nested
+		/// bags), the first path first; missing values come first. The order of equal items is kept.
+		/// </summary>
+		public void Sort(PriteTra.Expression.LexemList keys)
+		{
+			var sorted = items.Select((item, index) => new { item, index }).ToList();
+			sorted.Sort((a, b) =>
+			{
+				foreach (var key in keys)
+				{
+					var result = System.Collections.Comparer.Default.Compare(ValueAt(a.item, key), ValueAt(b.item, key));
+					if (result != 0)
+						return result;
+				}
+				return a.index.CompareTo(b.index);
+			});
+			items.Clear();
+			items.AddRange(sorted.Select(x => x.item));
+		}
+
+		private static object ValueAt(DataObject item, PriteTra.Expression.ILexem key)
+		{
+			var path = key as PriteTra.Expression.Path ?? new PriteTra.Expression.Path(key);
+			object value = item;
+			foreach (var step in path)
+			{
+				var bag = value as DataObject;
+				if (bag == null)
+					return null;
+				value = bag.Get(step.Name);
+			}
+			return value;
 		}
 
 		public IEnumerator<DataObject> GetEnumerator()

@@ -22,6 +22,7 @@ using VCLib.WinForms.Controls;
 using VCLib.Extensions.Array;
 using AKUZ.Entities;
 using PELVETEC.Common;
+using AKUZ.Common;
 using System.Web;
 using mshtml;
 

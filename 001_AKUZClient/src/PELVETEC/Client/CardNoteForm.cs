@@ -3,6 +3,7 @@ namespace PELVETEC.Client
     using AKUZ.Client.Properties;
     using AKUZ.Client.Signing;
     using PELVETEC.Common;
+    using AKUZ.Common;
     using PELVETEC.Common.MessageObjects;
     using AKUZ.Entities;
     using AKUZ.Messaging;

@@ -27,6 +27,7 @@ using EHR.Client;
 
 using AKUZ.Entities;
 using PELVETEC.Common;
+using AKUZ.Common;
 using PELVETEC.UI.Client;
 
 

@@ -58,6 +58,17 @@ namespace PriteTra.Processes.UI
 		}
 
 		/// <summary>
+		/// Opens the form of an object that is to read paths too (added to its FetchAttributes; null: none).
+		/// </summary>
+		public static object Run(object obj, bool modal, string context, object owner, Path path, PathsCollection fetchPaths)
+		{
+			var bo = obj as PriteTra.Common.BaseObject;
+			if (bo != null && fetchPaths != null)
+				bo.FetchAttributes.Add(fetchPaths);
+			return Run(obj, modal, context, owner, path, false);
+		}
+
+		/// <summary>
 		/// Opens the form and returns its data when it closed; confirmed tells whether the user closed it with OK
 		/// (a modal form gives its data only then; a form that is not modal gives false at once).
 		/// </summary>

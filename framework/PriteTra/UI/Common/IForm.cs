@@ -31,5 +31,20 @@ namespace PriteTra.UI.Common
 
 		/// <summary>Marks the form's data as changed (to be saved).</summary>
 		void SetDirty();
+
+		/// <summary>The form that opened this one.</summary>
+		IForm Owner { get; set; }
+
+		/// <summary>The kind of the form, the key its settings are kept under.</summary>
+		string FormType { get; }
+
+		/// <summary>The commands of the object the form shows.</summary>
+		CommandCollection ContextCommands { get; }
+
+		/// <summary>Runs a command of the form.</summary>
+		object ExecCommand(Command command);
+
+		/// <summary>Builds the form's controls (once, before it is shown).</summary>
+		void Initialize();
 	}
 }
