@@ -7,21 +7,15 @@ namespace AKUZ.Client
 	/// <summary>
 	/// The payment panel of a contract paid by a company (WhoIsPayer.Company): captioned value labels that the form fills.
 	/// </summary>
-	public class CompanyControl : UserControl
+	public class CompanyControl : PaymentPanelControl
 	{
-		public readonly Label ContractCostlabel = new Label { AutoSize = true, Anchor = AnchorStyles.Left };
-		public readonly Label Ostatoklabel = new Label { AutoSize = true, Anchor = AnchorStyles.Left };
+		public readonly Label ContractCostlabel = ValueLabel();
+		public readonly Label Ostatoklabel = ValueLabel();
 
 		public CompanyControl()
 		{
-			var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
-			table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 200));
-			table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
-			table.Controls.Add(new Label { Text = "Стоимость договора:", AutoSize = true, Anchor = AnchorStyles.Left });
-			table.Controls.Add(ContractCostlabel);
-			table.Controls.Add(new Label { Text = "Остаток:", AutoSize = true, Anchor = AnchorStyles.Left });
-			table.Controls.Add(Ostatoklabel);
-			Controls.Add(table);
+			AddRow("Стоимость договора:", ContractCostlabel);
+			AddRow("Остаток:", Ostatoklabel);
 		}
 	}
 }

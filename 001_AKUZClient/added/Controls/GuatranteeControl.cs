@@ -7,27 +7,19 @@ namespace AKUZ.Client
 	/// <summary>
 	/// The payment panel of a contract paid by a guarantee letter (WhoIsPayer.Guarantee); the form wires GuaranteePaylinkLabel to open the letter: captioned value labels that the form fills.
 	/// </summary>
-	public class GuatranteeControl : UserControl
+	public class GuatranteeControl : PaymentPanelControl
 	{
 		public readonly LinkLabel GuaranteePaylinkLabel = new LinkLabel { AutoSize = true, Anchor = AnchorStyles.Left };
-		public readonly Label ContractCostlabel = new Label { AutoSize = true, Anchor = AnchorStyles.Left };
-		public readonly Label AllGuaranteeLimitLabel = new Label { AutoSize = true, Anchor = AnchorStyles.Left };
-		public readonly Label Ostatoklabel = new Label { AutoSize = true, Anchor = AnchorStyles.Left };
+		public readonly Label ContractCostlabel = ValueLabel();
+		public readonly Label AllGuaranteeLimitLabel = ValueLabel();
+		public readonly Label Ostatoklabel = ValueLabel();
 
 		public GuatranteeControl()
 		{
-			var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
-			table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 200));
-			table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
-			table.Controls.Add(GuaranteePaylinkLabel);
-			table.SetColumnSpan(GuaranteePaylinkLabel, 2);
-			table.Controls.Add(new Label { Text = "Стоимость договора:", AutoSize = true, Anchor = AnchorStyles.Left });
-			table.Controls.Add(ContractCostlabel);
-			table.Controls.Add(new Label { Text = "Лимит гарантийного письма:", AutoSize = true, Anchor = AnchorStyles.Left });
-			table.Controls.Add(AllGuaranteeLimitLabel);
-			table.Controls.Add(new Label { Text = "Остаток лимита:", AutoSize = true, Anchor = AnchorStyles.Left });
-			table.Controls.Add(Ostatoklabel);
-			Controls.Add(table);
+			AddWide(GuaranteePaylinkLabel);
+			AddRow("Стоимость договора:", ContractCostlabel);
+			AddRow("Лимит гарантийного письма:", AllGuaranteeLimitLabel);
+			AddRow("Остаток лимита:", Ostatoklabel);
 		}
 	}
 }
