@@ -110,7 +110,6 @@ namespace AKUZ.Client.Intergation.Document { }
 namespace AKUZ.Client.Lib { }
 namespace AKUZ.Client.LocalDict { }
 namespace AKUZ.Client.Medsestra { }
-namespace AKUZ.Client.MessageObjects { }
 namespace AKUZ.Client.Messages { }
 namespace AKUZ.Client.Modules.Organizer { }
 namespace AKUZ.Client.Navigation_UIHelper { }

@@ -269,7 +269,7 @@ namespace AKUZ.Client
                                         }
                                     }
                                 }
-                                else if (context == RouteRecordForm.RouteRemoteEntryContext)
+                                else if (context == RegistryClientModule.RouteRemoteEntryContext)
                                 {
                                     if (data is ROUTE_TO_DOCTOR_INSPECTION || data is ROUTE_TO_DIAGNOSTICS)
                                     {

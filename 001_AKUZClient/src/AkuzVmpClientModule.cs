@@ -390,7 +390,7 @@ namespace AKUZ.Client
 			// A document type whose alias equals the DocType enum entry 99 is sent as empty, just
 			// like a missing alias. A string result is an error message, and a list of hashtables
 			// is the list of matches.
-			object result = Processes.ImportPatientPolisysProcess.Run(pi.LastName.IsEmpty ? String.Empty : pi.LastName.Value, pi.FirstName.IsEmpty ? String.Empty : pi.FirstName.Value, pi.FatherName.IsEmpty ? String.Empty : pi.FatherName.Value, pi.DocSeries.IsEmpty ? String.Empty : pi.DocSeries.Value, pi.DocNumber.IsEmpty ? String.Empty : pi.DocNumber.Value, pi.Birthday.Value, LocalConfiguration.GetDateTime().Date, pi.DocType.Alias.IsEmpty || Object.Equals(pi.DocType.Alias.Value, UIHelper.GetComponent<Entities.EnumHolder>(form, Entities.EnumHolder.Key)["DocType", 99]) ? String.Empty : pi.DocType.Alias.Value, pi.Snils.IsEmpty ? String.Empty : pi.Snils.Value, null, null);
+			object result = ImportPatientPolisysProcess.Run(pi.LastName.IsEmpty ? String.Empty : pi.LastName.Value, pi.FirstName.IsEmpty ? String.Empty : pi.FirstName.Value, pi.FatherName.IsEmpty ? String.Empty : pi.FatherName.Value, pi.DocSeries.IsEmpty ? String.Empty : pi.DocSeries.Value, pi.DocNumber.IsEmpty ? String.Empty : pi.DocNumber.Value, pi.Birthday.Value, LocalConfiguration.GetDateTime().Date, pi.DocType.Alias.IsEmpty || Object.Equals(pi.DocType.Alias.Value, UIHelper.GetComponent<Entities.EnumHolder>(form, Entities.EnumHolder.Key)["DocType", 99]) ? String.Empty : pi.DocType.Alias.Value, pi.Snils.IsEmpty ? String.Empty : pi.Snils.Value, null, null);
 			string errorMessage = result as string;
 			if (errorMessage != null)
 			{

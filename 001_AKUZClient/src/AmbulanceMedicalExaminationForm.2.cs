@@ -42,7 +42,7 @@ namespace AKUZ.Client
             SaturationNumBox.SetDataPath(MEDICAL_EXAMINATION.siaSaturation);
             Connect(SaturationNumBox);
             ExaminationBox.SetDataPath(MEDICAL_EXAMINATION.siaExamination);
-            ExaminationBox.ObjectType = DataObjectType.StaticNote;
+            ExaminationBox.ObjectType = DataObjectType.Document;
             ExaminationBox.ReadContentMode = ReadMode.WithContent;
             Connect(ExaminationBox);
             HeartRetractionFrequenceBox.SetDataPath(MEDICAL_EXAMINATION.siaHeartRetractionFrequence);

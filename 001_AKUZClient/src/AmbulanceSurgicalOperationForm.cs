@@ -156,6 +156,9 @@ namespace AKUZ.Client
             this.Connect(this.ImplantAddListView);
         }
 
+        // value ours: the tree gives none (the open-form parameter of the services to add; no caller sets it)
+        public const string AddServicesParam = "AddServices";
+
         public List<MEDICAL_SERVICE> AddServices
         {
             set

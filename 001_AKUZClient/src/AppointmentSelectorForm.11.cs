@@ -120,15 +120,15 @@ namespace AKUZ.Client
                             case "registry":
                                 if (isCallCenterClientModuleLoaded)
                                 {
-                                    entry.EntryPlace.Value = ENTRY_BASE.EntryPlaceEnum.CallCenter;
+                                    entry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Callcenter;
                                 }
                                 else
                                 {
-                                    entry.EntryPlace.Value = ENTRY_BASE.EntryPlaceEnum.Registry;
+                                    entry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Registry;
                                 }
                                 break;
                             default:
-                                entry.EntryPlace.Value = ENTRY_BASE.EntryPlaceEnum.Doctor;
+                                entry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Doctor;
                                 break;
                         }
                         Query query = new Query(RESOURCE._Entity, new Criterion(RESOURCE.siaResourceID, new ConstOperand(info.ID)));
@@ -158,15 +158,15 @@ namespace AKUZ.Client
                             case "registry":
                                 if (isCallCenterClientModuleLoaded)
                                 {
-                                    entry.EntryPlace.Value = ENTRY_BASE.EntryPlaceEnum.CallCenter;
+                                    entry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Callcenter;
                                 }
                                 else
                                 {
-                                    entry.EntryPlace.Value = ENTRY_BASE.EntryPlaceEnum.Registry;
+                                    entry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Registry;
                                 }
                                 break;
                             default:
-                                entry.EntryPlace.Value = ENTRY_BASE.EntryPlaceEnum.Doctor;
+                                entry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Doctor;
                                 break;
                         }
                         entry.AmbulanceEvent = route.AmbulanceEvent.GetTheSame(new PathsCollection(AMBULANCE_EVENT.sipAmbulanceCard), entry.Apartment);

@@ -118,7 +118,7 @@ namespace AKUZ.Client
                                 // A route counts as pending only if it has no CANCEL_DIAGNOSTICS
                                 // parent, matches the research code and is already saved. New
                                 // records are skipped.
-                                if (rtdResult != null && rtdResult.GetRelationMedicalRecord<CANCEL_DIAGNOSTICS>(MEDICAL_RECORD_RELATION_TYPES.Parent) == null && rtd.Research.Code.Value.Equals(rtdResult.Research.Code.Value.ToString()) && !rtdResult.IsNew)
+                                if (rtdResult != null && rtdResult.GetRelationMedicalRecord<CANCEL_DIAGNOSTICS>(MEDICAL_RECORD_RELATIONSHIP._RelationshipType._3) == null && rtd.Research.Code.Value.Equals(rtdResult.Research.Code.Value.ToString()) && !rtdResult.IsNew)
                                 {
                                     // Among pending routes the earliest route date is kept.
                                     if (activeRode == null || (activeRode != null && activeRode.RouteDate.Value > rtdResult.RouteDate.Value))

@@ -463,11 +463,11 @@ namespace AKUZ.Client
                                 {
                                     if (originalEvent is EXAMINATION_BASE)
                                     {
-                                        tickets = tickets.FindAll(x => x.TicketType == (int)TICKET_TYPE.APPEALTOSMART5725);
+                                        tickets = tickets.FindAll(x => x.TicketType == TICKET._TicketType._6);
                                     }
                                     else
                                     {
-                                        tickets = tickets.FindAll(x => !(x.TicketType == (int)TICKET_TYPE.APPEALTOSMART5725));
+                                        tickets = tickets.FindAll(x => !(x.TicketType == TICKET._TicketType._6));
                                     }
                                 }
                                 if (tickets.Count > 0)

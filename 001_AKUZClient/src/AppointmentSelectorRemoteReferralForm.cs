@@ -402,12 +402,12 @@ namespace AKUZ.Client
 
         private void AddNewRouteToDiagnosticsLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ReferralSimpleForm.AddNewRouteToDiagnostics(ReferralSimple, MedicalExamination, this, Context, RouteRecordsVcLibListView);
+            AddNewRouteToDiagnostics(ReferralSimple, MedicalExamination, this, Context, RouteRecordsVcLibListView);
         }
 
         private void AddNewRouteToDoctorLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ReferralSimpleForm.AddNewRouteToDoctorInspection(ReferralSimple, MedicalExamination, this, Context, RouteRecordsVcLibListView);
+            AddNewRouteToDoctorInspection(ReferralSimple, MedicalExamination, this, Context, RouteRecordsVcLibListView);
         }
 
         /// <summary>
@@ -675,13 +675,13 @@ namespace AKUZ.Client
                 case Keys.F6:
                     if (ReferralSimple.RemoteDirectionID.IsEmpty)
                     {
-                        ReferralSimpleForm.AddNewRouteToDoctorInspection(ReferralSimple, MedicalExamination, this, Context, RouteRecordsVcLibListView);
+                        AddNewRouteToDoctorInspection(ReferralSimple, MedicalExamination, this, Context, RouteRecordsVcLibListView);
                     }
                     return true;
                 case Keys.F7:
                     if (ReferralSimple.RemoteDirectionID.IsEmpty)
                     {
-                        ReferralSimpleForm.AddNewRouteToDiagnostics(ReferralSimple, MedicalExamination, this, Context, RouteRecordsVcLibListView);
+                        AddNewRouteToDiagnostics(ReferralSimple, MedicalExamination, this, Context, RouteRecordsVcLibListView);
                     }
                     return true;
             }

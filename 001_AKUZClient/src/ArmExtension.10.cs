@@ -200,8 +200,8 @@ namespace AKUZ.Client
 					// record ID to see whether the record was saved anyway, and it is read
 					// together with its event.
 					PriteTra.Expression.Query query = new PriteTra.Expression.Query("AKUZ.PREGNANT_DISPANSERISATION");
-					((PriteTra.Expression.QueryBase)query).Condition = new PriteTra.Expression.Criterion((PriteTra.Expression.ILexem)new PriteTra.Expression.Path((PriteTra.Expression.Step)AKUZ.Entities.MEDICAL_RECORD.siaMedicalRecordID), (PriteTra.Expression.ILexem)new PriteTra.Expression.ConstOperand((object)((AKUZ.Entities.MEDICAL_RECORD)dispanserisation).MedicalRecordID.Value));
-					((PriteTra.Expression.QueryBase)query).Top = 1;
+					((PriteTra.Expression.Query)query).Condition = new PriteTra.Expression.Criterion((PriteTra.Expression.ILexem)new PriteTra.Expression.Path((PriteTra.Expression.Step)AKUZ.Entities.MEDICAL_RECORD.siaMedicalRecordID), (PriteTra.Expression.ILexem)new PriteTra.Expression.ConstOperand((object)((AKUZ.Entities.MEDICAL_RECORD)dispanserisation).MedicalRecordID.Value));
+					((PriteTra.Expression.Query)query).Top = 1;
 					PriteTra.Expression.Query returnQuery = query;
 					PriteTra.Expression.PathsCollection returnPaths = new PriteTra.Expression.PathsCollection();
 					returnPaths.Add((PriteTra.Expression.Step)AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent);

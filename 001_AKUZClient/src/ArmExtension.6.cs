@@ -545,7 +545,7 @@ namespace AKUZ.Client
 							if (routeToDiagnostics.Research.DestinationLinkOmsProgram != null)
 							{
 
-								DIAGNOSTICS_RESULTS diagnosticsResults = routeToDiagnostics.GetRelationMedicalRecord<DIAGNOSTICS_RESULTS>(MEDICAL_RECORD.RelationLabel.Results);
+								DIAGNOSTICS_RESULTS diagnosticsResults = routeToDiagnostics.GetRelationMedicalRecord<DIAGNOSTICS_RESULTS>(MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2);
 								if (diagnosticsResults != null)
 								{
 									diagnosticsResults.FetchAttributes.Add(new Path(new StepAs("AKUZ.X_RAY_DIAGNOSTICS"), X_RAY_DIAGNOSTICS.sicXRayResearchess, X_RAY_RESEARCHES.sipResearch, MEDICAL_SERVICE.siaName));
@@ -694,7 +694,7 @@ namespace AKUZ.Client
 						else if (ambulanceCardRecord is ROUTE_TO_OPERATION) //Оперативное вмешательства (соп.мед.усл-м маршрутизации)
 						{
 							ROUTE_TO_OPERATION routeToOperation = (ROUTE_TO_OPERATION)ambulanceCardRecord;
-							SURGICAL_OPERATION surgicalOperation = routeToOperation.GetRelationMedicalRecord<SURGICAL_OPERATION>(MEDICAL_RECORD.RelationLabel.Results);
+							SURGICAL_OPERATION surgicalOperation = routeToOperation.GetRelationMedicalRecord<SURGICAL_OPERATION>(MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2);
 
 							// Only operations not yet linked to any discharge are taken. This
 							// keeps an operation from being attached to two discharges.

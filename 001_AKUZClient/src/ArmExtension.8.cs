@@ -294,11 +294,11 @@ namespace AKUZ.Client
 			// The relationship is added on both sides so that each record can reach the other.
 			MEDICAL_RECORD_RELATIONSHIP relation = (MEDICAL_RECORD_RELATIONSHIP)result.Relationships.AddNewChild();
 			relation.MedicalRecordLink = examination;
-			relation.RelationshipType.Value = (int)VCLib.Entities.ENUMS.MedicalRecordRelationshiopType.Research;
+			relation.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._1;
 
 			MEDICAL_RECORD_RELATIONSHIP relation2 = (MEDICAL_RECORD_RELATIONSHIP)examination.Relationships.AddNewChild();
 			relation2.MedicalRecordLink = result;
-			relation2.RelationshipType.Value = (int)VCLib.Entities.ENUMS.MedicalRecordRelationshiopType.Research;
+			relation2.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._1;
 			if (!string.IsNullOrEmpty(routeTemplate.TemplateContext))
 			{
 				result.TemplateContext.Value = routeTemplate.TemplateContext;

@@ -192,7 +192,7 @@ namespace AKUZ.Client
                 // The form receives a clone, so edits are kept only if the process saves them;
                 // DoRefresh then reloads the list either way.
                 var prc = OpenFormProcess.Create(newBskRecord.Clone(), true, "BskContext");
-                prc.SetParameterValue("ChangeType", ChangeType.CreateRecord);
+                prc.SetParameterValue("ChangeType", ChangeType.Add);
                 prc.Run();
 
                 DoRefresh();
@@ -230,7 +230,7 @@ namespace AKUZ.Client
             // The OnOpen handler runs only for a selected row, so SelectedObject is expected to be
             // non-null here.
             var prc = OpenFormProcess.Create(RecordsListView.SelectedObject.Clone(), true,"BskContext");
-            prc.SetParameterValue("ChangeType", ChangeType.EditRecord);
+            prc.SetParameterValue("ChangeType", ChangeType.Add);
             prc.Run();
 
             DoRefresh();
@@ -248,7 +248,7 @@ namespace AKUZ.Client
                     if (record.CloseDate.IsNull)
                     {
                         var prc = OpenFormProcess.Create(record.Clone(), true, "BskContext");
-                        prc.SetParameterValue("ChangeType", ChangeType.SetDRegistrationDate);
+                        prc.SetParameterValue("ChangeType", ChangeType.Registration);
                         prc.Run();
 
                         DoRefresh();
@@ -296,7 +296,7 @@ namespace AKUZ.Client
                         // the closing form can still change it.
                         closingRecord.CloseDate.Value = LocalConfiguration.GetDateTime().Date;
                         var prc = OpenFormProcess.Create(closingRecord, true, "BskContext");
-                        prc.SetParameterValue("ChangeType", ChangeType.CloseTreatment);
+                        prc.SetParameterValue("ChangeType", ChangeType.Close);
                         prc.Run();
                         
                         DoRefresh();

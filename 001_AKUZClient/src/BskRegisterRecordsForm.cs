@@ -217,7 +217,7 @@ namespace AKUZ.Client
             //Для окна снятия с учета уберем лишние причины исключения:
             if
             (
-                Type == BSK_REGISTER_RECORDS.ChangeType.BSKDataServiceWithExclusionReason
+                Type == BSK_REGISTER_RECORDS.ChangeType.Close
             )
             {
                 // Walk backwards because items are removed by index. The removal checks below test
@@ -325,7 +325,7 @@ namespace AKUZ.Client
             switch (Type)
             {
                 //Окно записи о лечении
-                case BSK_REGISTER_RECORDS.ChangeType.BSKDataRecord:
+                case BSK_REGISTER_RECORDS.ChangeType.Add:
                     CHFCheckBox.Enabled = true;
 
                     // Keep this in step with CHFCheckBox_CheckedChanged, which applies the same
@@ -410,7 +410,7 @@ namespace AKUZ.Client
                     break;
 
                 //Окно установки критерия взятия на Диспансерный учет
-                case BSK_REGISTER_RECORDS.ChangeType.BSKPutOnDSpensaryAccount:
+                case BSK_REGISTER_RECORDS.ChangeType.Registration:
                     ForceReadOnly = true;
 
                     // ForceEditable together with ForceReadOnly = false lets this one field
@@ -429,7 +429,7 @@ namespace AKUZ.Client
                     break;
 
                 //Окно снятия с Д учета
-                case BSK_REGISTER_RECORDS.ChangeType.BSKDataServiceWithExclusionReason:
+                case BSK_REGISTER_RECORDS.ChangeType.Close:
                     ForceReadOnly = true;
 
                     // The only editable field in this mode, so that the exclusion reason can be
@@ -448,7 +448,7 @@ namespace AKUZ.Client
                     break;
 
                 //Окно удаления записи о лечении
-                case BSK_REGISTER_RECORDS.ChangeType.BSKRemove:
+                case BSK_REGISTER_RECORDS.ChangeType.View:
                     ForceReadOnly = true;
 
                     AddLinkLabel.Enabled = false;
@@ -898,7 +898,7 @@ namespace AKUZ.Client
                     // Both checks run, so the user can see two warnings in a row before the save
                     // is refused.
                     if (
-                        Type == BSK_REGISTER_RECORDS.ChangeType.BSKPutOnDSpensaryAccount &&
+                        Type == BSK_REGISTER_RECORDS.ChangeType.Registration &&
                         BskRegisterRecords.DRegistrationDate.IsNull)
                     {
                         System.Windows.Forms.MessageBox.Show(
@@ -914,7 +914,7 @@ namespace AKUZ.Client
                     // is ticked.
                     if (
                         //Проверка наличия заполненных данных осложнений
-                        Type == BSK_REGISTER_RECORDS.ChangeType.BSKDataRecord &&
+                        Type == BSK_REGISTER_RECORDS.ChangeType.Add &&
                         !CHFCheckBox.Checked &&
                         BskRegisterRecords.BskRegisterComplicationLinks.Count == 0
                     )

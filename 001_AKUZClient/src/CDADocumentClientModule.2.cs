@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using AKUZ.Client.MessageObjects;
 using AKUZ.Common.CardNoteFactories;
 using AKUZ.Common.CDAValidators;
 using PELVETEC.Common.MessageObjects;

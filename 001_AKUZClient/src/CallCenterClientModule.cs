@@ -49,7 +49,7 @@ namespace AKUZ.Client
             {
                 if (AnyMO && lpuList == null)
                 {
-                    lpuList = AKUZ.Processes.RemoteLPUListProcess.Run(false, true);
+                    lpuList = PELVETEC.Processes.RemoteLPUListProcess.Run(false, true);
                     if (lpuList == null)
                         throw new System.Exception("Список МО для работы колл-центра не загружен! ");
                 }

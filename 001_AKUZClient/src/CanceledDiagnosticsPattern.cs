@@ -144,7 +144,7 @@ namespace AKUZ.Client
 	        oCriterionChildExists.EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP";
 	        oCriterionChildExists.Path = (ILexem) new Path(MEDICAL_RECORD.sicRelationships);
 	        oCriterionChildExists.Condition = new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType),
-	            new ChoiceOperand((int)(MedicalRecordRelationshipType.CancelOfMedicalExaminationWithOperation), "AKUZ.MEDICAL_RECORD_RELATIONSHIP", "RelationshipType"));
+	            new ChoiceOperand((int)(MEDICAL_RECORD_RELATIONSHIP._RelationshipType._3), "AKUZ.MEDICAL_RECORD_RELATIONSHIP", "RelationshipType"));
 	        criteria.Add(oCriterionChildExists);
 
 	        //Отбор по исследованию для данного поста

@@ -372,7 +372,7 @@ namespace AKUZ.Client
             foreach (EVENT_SERVICE service in MedicalExaminationAddins.AmbulanceEvent.EventServices)
             {
 
-                List<MEDICAL_RECORD> records = service.GetServiceRelationByType(ServiceRelationTypes.DiagnosticResultRelation);
+                List<MEDICAL_RECORD> records = service.GetServiceRelationByType(SERVICE_RELATION_SHIPS._RelationshipType._2);
                 if (records.Count > 0)
                 {
                     foreach (MEDICAL_RECORD record in records)
@@ -515,7 +515,7 @@ namespace AKUZ.Client
                 accounting.VisitDate.Value = ((MEDICAL_EXAMINATION)newRecord).ExaminationDate.Value;
                 accounting.Post = newRecord.Post;
                 SERVICE_RELATION_SHIPS newRelationship = (SERVICE_RELATION_SHIPS)newSerivce.ServiceRelationShips.AddNewChild();
-                newRelationship.RelationshipType.Value = (int)ServiceRelationTypes.DiagnosticResultRelation;
+                newRelationship.RelationshipType.Value = (int)SERVICE_RELATION_SHIPS._RelationshipType._2;
                 newRelationship.MedicalRecord = newRecord;
                 CreateEventServiceResult(newSerivce);
                 service.MergeFrom(newSerivce);
@@ -580,7 +580,7 @@ namespace AKUZ.Client
             if (newRecord != null)
             {
                 SERVICE_RELATION_SHIPS newRelationship = (SERVICE_RELATION_SHIPS)newSerivce.ServiceRelationShips.AddNewChild();
-                newRelationship.RelationshipType.Value = (int)ServiceRelationTypes.DiagnosticResultRelation;
+                newRelationship.RelationshipType.Value = (int)SERVICE_RELATION_SHIPS._RelationshipType._2;
                 newRelationship.MedicalRecord = newRecord;
                 CreateEventServiceResult(newSerivce);
                 service.MergeFrom(newSerivce);
@@ -601,7 +601,7 @@ namespace AKUZ.Client
             
             if (service.ServiceRelationShips.Count > 0)
             {
-                List<MEDICAL_RECORD> records = service.GetServiceRelationByType(ServiceRelationTypes.DiagnosticResultRelation);
+                List<MEDICAL_RECORD> records = service.GetServiceRelationByType(SERVICE_RELATION_SHIPS._RelationshipType._2);
                 if (records.Count > 0)
                 {
                     record = records[0];

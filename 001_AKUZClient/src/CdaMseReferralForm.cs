@@ -88,7 +88,7 @@ namespace AKUZ.Client
                     // Asks who holds the edit lock on an existing referral. A non-null name means
                     // another user holds it, and the form stays read-only for the whole session. A
                     // null result starts LifeTimer, which runs only while this form owns the lock.
-                    string blockingUser = Processes.CdaMseReferralGetUserBlockingDocumentProcess.Run(CdaMseReferral.CdaMseReferralID.Value);
+                    string blockingUser = AKUZ.Processes.CdaMseReferralGetUserBlockingDocumentProcess.Run(CdaMseReferral.CdaMseReferralID.Value);
                     if (blockingUser != null)
                     {
                         isDocumentBlocked = true;

@@ -56,7 +56,7 @@ namespace AKUZ.Client
             //Протокол
             ExaminationBox.SetDataPath(CONSILIUM_DECISION.siaHtmlResult);
             ExaminationBox.ReadContentMode = DbcWordProcessor.ReadMode.Boundle;
-            ExaminationBox.ObjectType = DbcWordProcessor.DataObjectType.ConsiliumDecision;
+            ExaminationBox.ObjectType = DbcWordProcessor.DataObjectType.Document;
             ExaminationBox.EnableDeepEditMode = LocalAdminClientModule.IsLoaded;
             this.Connect(ExaminationBox);
 

@@ -675,8 +675,8 @@ namespace AKUZ.Client
             if (MessageBox.Show("Вы уверены, что хотите создать запрос на удаление записи?", "Регистр COVID-19", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
             {
                 string Msg;
-                // The exam deletion request goes through CovidRegistryDeletingEpidcontactData.
-                if (AKUZ.Processes.CovidRegistryDeletingEpidcontactData.Run(itemExam, out Msg))
+                // The exam deletion request goes through CovidRegistryDeletingExamData.
+                if (AKUZ.Processes.CovidRegistryDeletingExamData.Run(itemExam, out Msg))
                 {
                     MessageBox.Show(Msg, "Регистр COVID-19", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }

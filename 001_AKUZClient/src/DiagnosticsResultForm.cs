@@ -286,7 +286,7 @@ namespace AKUZ.Client
             this.Connect(SicknessModeComboBox);
 
             HtmlResultProcessor.SetDataPath(DIAGNOSTICS_RESULTS.siaHtmlResult);
-            HtmlResultProcessor.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.ACTIVE_DOCUMENT;
+            HtmlResultProcessor.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.Document;
             // Deep editing of the HTML document is allowed only when the local admin module is
             // loaded.
             this.HtmlResultProcessor.EnableDeepEditMode = LocalAdminClientModule.IsLoaded;

@@ -316,8 +316,8 @@ namespace AKUZ.Client
                 // EntryPlace is set from the form context. Any context other than "registry" or
                 // "doctorform" stores 0.
                 entry.EntryPlace.Value = this.Context == "registry"
-                                             ? (int?) ENTRY_BASE.EntryPlaceEnumHolder.FromRegistry
-                                             : this.Context == "doctorform" ? (int?) ENTRY_BASE.EntryPlaceEnumHolder.FromDoctor : 0;
+                                             ? (int) ENTRY_BASE.OperatorEntryPlace.Registry
+                                             : this.Context == "doctorform" ? (int) ENTRY_BASE.OperatorEntryPlace.Doctor : 0;
                 instance.EntryDispanserisation = entry;
 
                 int eventType = LocalConfiguration.LpuSettings.DefaultEventType.Value;

@@ -170,7 +170,7 @@ namespace AKUZ.Client
             Query query = new Query(DISPANSERISATION_INIT._Entity);
 
             Criteria ct = new Criteria();
-            BaseObject objDesc = BaseObject.GetObjectDescription("AKUZ.PREGNANT_DISPANSERISATION");
+            PriteTra.Description.IObjectDescription objDesc = BaseObject.GetObjectDescription("AKUZ.PREGNANT_DISPANSERISATION");
             // Only pregnancy observations are listed. An empty end link means the observation is
             // still open.
             ct.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(objDesc.Index), true));

@@ -1289,7 +1289,7 @@ namespace AKUZ.Client
                             process.GetHeadProcess().SetParameterValue("DeleteEntryProcess", "DeleteEntryProcess");
                             // The delete place is always recorded as the ambulance operator,
                             // whichever screen started the deletion.
-                            process.SetParameterValue("DeletePlace", (int)EnumHolder.DeletePlaceType.AmbulanceOperator);
+                            process.SetParameterValue("DeletePlace", (int)ENTRY_BASE.OperatorEntryPlace.Doctor);
                             process.SetParameterValue("DeleteReason", dlg.ReasonTextBox.Text);
                             process.SetParameterValue("TypeDeleteReason", dlg.TypeDeleteReason);
                         }

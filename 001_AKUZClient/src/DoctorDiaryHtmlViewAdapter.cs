@@ -1046,7 +1046,7 @@ namespace AKUZ.Client
                         }
                         if (bo != null)
                         {
-                            bo.PrintReport(reportName, true, true, answerKey, null);
+                            ArmExtension.PrintReport(bo, reportName, true, true, answerKey, null);
                         }
                     }
                     catch (Exception ex)

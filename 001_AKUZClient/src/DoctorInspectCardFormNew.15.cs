@@ -994,7 +994,7 @@ namespace AKUZ.Client
                                                             // The entry is removed before the result check, so a
                                                             // referral that still has a result returns with its
                                                             // entry already removed.
-                                                            deleteEntry(dir1Def);
+                                                            deleteEntry(dir1Def, true);
 
 
                                                             // A referral that already has a diagnostics result

@@ -149,7 +149,7 @@ namespace AKUZ.Client
 											// new event service and marked Conducted, linking the
 											// two.
 											SERVICE_RELATION_SHIPS sr = (SERVICE_RELATION_SHIPS)rtd.ServiceRelationShips.AddNewChild();
-											sr.RelationshipType.Value = (int)SERVICE_RELATION_SHIPS.ServiceRelationshipType.Conducted;
+											sr.RelationshipType.Value = (int)SERVICE_RELATION_SHIPS._RelationshipType._1;
 											res.ServiceRelationShips.Add(sr);
 
 											res.MedicalService = (MEDICAL_SERVICE)rtd.Research;

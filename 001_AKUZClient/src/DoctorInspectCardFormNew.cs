@@ -569,7 +569,7 @@ namespace AKUZ.Client
                     relationship.MedicalRecordLink =
                         (AKUZ.Entities.MEDICAL_RECORD)card;
                     relationship.RelationshipType.Value =
-                    (int)AKUZ.Entities.MEDICAL_RECORD_RELATION_TYPE.IS_DERIVED;
+                    (int)AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP._RelationshipType._0;
 
                     AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP relationship1 =
                         (AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP)
@@ -578,7 +578,7 @@ namespace AKUZ.Client
                     relationship1.MedicalRecordLink =
                         (AKUZ.Entities.MEDICAL_RECORD)tmpMedExam;
                     relationship1.RelationshipType.Value =
-                    (int)AKUZ.Entities.MEDICAL_RECORD_RELATION_TYPE.IS_DERIVED;
+                    (int)AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP._RelationshipType._0;
 
                     // The card is added to the event's records in the clone's apartment.
                     // GetTheSame then rebinds the event and the post to instances from the card's

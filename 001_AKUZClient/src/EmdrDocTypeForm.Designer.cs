@@ -783,7 +783,7 @@ namespace AKUZ.Client
             this.TemplateDbcWordProcessor.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TemplateDbcWordProcessor.Location = new System.Drawing.Point(0, 0);
             this.TemplateDbcWordProcessor.Name = "TemplateDbcWordProcessor";
-            this.TemplateDbcWordProcessor.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.NONDATAOBJECT;
+            this.TemplateDbcWordProcessor.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.None;
             this.TemplateDbcWordProcessor.Printable = false;
             this.TemplateDbcWordProcessor.Size = new System.Drawing.Size(744, 428);
             this.TemplateDbcWordProcessor.TabIndex = 0;

@@ -126,7 +126,7 @@ namespace AKUZ.Client
             Connect(EMDRAssnFilterDbcListView2);
 
             TemplateDbcWordProcessor.SetDataPath(EMDR_DOC_TYPE.siaTemplate);
-            TemplateDbcWordProcessor.ObjectType = DbcWordProcessor.DataObjectType.XML;
+            TemplateDbcWordProcessor.ObjectType = DbcWordProcessor.DataObjectType.None;
             // Deep edit of the template is allowed only when the local admin module is loaded.
             TemplateDbcWordProcessor.EnableDeepEditMode = LocalAdminClientModule.IsLoaded;
             Connect(TemplateDbcWordProcessor);

@@ -189,7 +189,7 @@ namespace AKUZ.Client
 				}
 
 				MathOperator mediService = new MathOperator();
-				mediService.Sign = MathOperator.MathOperationTypeToString(MathOperationType.EQUAL);
+				mediService.Sign = MathOperator.MathOperationTypeToString(MathOperationType.BitAnd);
 				mediService.Childs.Add(new Path(MEDICAL_SERVICE.sichPayType));
 				mediService.Childs.Add(new ConstOperand((int)this.EventService.GetPaymentType()));
 

@@ -318,7 +318,7 @@ namespace AKUZ.Client
                 new Criteria(ConditionType.Or) { new Criterion(EXAMINATION_TYPE.siaDateEnd, new ConstOperand(eventDate), CriterionOperator.GreaterOrEqual), new Criterion(EXAMINATION_TYPE.siaDateEnd, new ConstOperand(null)) } };
             if (isRehab)
             {
-                criteria.Add(new Criterion(EXAMINATION_TYPE.sichRouteMapType, new ConstOperand((int)RouteMapType.Rehab)));
+                criteria.Add(new Criterion(EXAMINATION_TYPE.sichRouteMapType, new ConstOperand((int)RouteMapType.RehabReabilitation)));
             }
             else if (Event is SPORT_EXAMINATION_BASE)
             {

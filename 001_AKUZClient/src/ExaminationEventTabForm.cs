@@ -1333,10 +1333,10 @@ namespace AKUZ.Client
                             string baseContext = this.Context;
                             if (baseContext == "registry" || baseContext == "operator_event_form")
                             {
-                                doctorEntry.EntryPlace.Value = (int)ENTRY_BASE.EntryPlaceConst.Clinic;
+                                doctorEntry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Registry;
                             }
                             else
-                                doctorEntry.EntryPlace.Value = (int)ENTRY_BASE.EntryPlaceConst.On_the_way;
+                                doctorEntry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Doctor;
                             doctorEntry.AmbulanceEvent = this.Event;
                             doctorEntry.EntryType = ((BaseEnumHolder)UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key))["EntryType", (int)ENTRY_TO_DOCTOR_INSPECTION.EntryTypeConst.Primary, doctorEntry.Apartment];
 
@@ -1372,7 +1372,7 @@ namespace AKUZ.Client
                             serviceEntry.AmbulanceEvent = this.Event;
                             // A clone of the service is assigned to the new booking.
                             serviceEntry.MedicalService = (MEDICAL_SERVICE)info.Link.MedicalService.Clone();
-                            serviceEntry.EntryPlace.Value = (int)ENTRY_BASE.EntryPlaceConst.On_the_way;
+                            serviceEntry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Doctor;
                             if (info.Route != null)
                             {
                                 serviceEntry.AmbulanceRecord = (AMBULANCE_RECORD)info.Route;

@@ -50,7 +50,7 @@ namespace AKUZ.Client
         {
             this.dbcWordProcessor1.SetDataPath(OUTCOME_OF_INSPECTION.siaExtract);
 
-            this.dbcWordProcessor1.ObjectType = DbcWordProcessor.DataObjectType.Extract;
+            this.dbcWordProcessor1.ObjectType = DbcWordProcessor.DataObjectType.Document;
             this.Connect(this.dbcWordProcessor1);
         }
         

@@ -67,7 +67,7 @@ namespace AKUZ.Client
 			base.RefreshData();
 			// The button is enabled only for Active or Passive records; Added and Deleted records
 			// leave it disabled, matching the checks in the click handler.
-			MarkToDeleteToolStripButton.Enabled = Frmrpersoneducationaccreditation.ObjectStatus.Value == GState.Active || Frmrpersoneducationaccreditation.ObjectStatus.Value == GState.Passive; 
+			MarkToDeleteToolStripButton.Enabled = Frmrpersoneducationaccreditation.ObjectStatus.Value == FRMRObjectStatus.Edited || Frmrpersoneducationaccreditation.ObjectStatus.Value == FRMRObjectStatus.Relevant; 
 		}
 
 		#region Обработчики событий
@@ -82,18 +82,18 @@ namespace AKUZ.Client
 			if ( e.ClickedItem == MarkToDeleteToolStripButton )
 			{
 				// Проверка на новый объект
-				if ( Frmrpersoneducationaccreditation.ObjectStatus.Value == GState.Added )
+				if ( Frmrpersoneducationaccreditation.ObjectStatus.Value == FRMRObjectStatus.Imported )
 				{
 					MessageBox.Show( "Нельзя удалить объект со статусом 'Новый'!", "Пометить к удалению", MessageBoxButtons.OK, MessageBoxIcon.Warning );
 					return;
 				}
 
 				// Проверка на подтверждение удаления
-				if ( Frmrpersoneducationaccreditation.ObjectStatus.Value != GState.Deleted && MessageBox.Show( "Вы действительно хотите пометить объект к удалению?", "Пометить к удалению", MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes )
+				if ( Frmrpersoneducationaccreditation.ObjectStatus.Value != FRMRObjectStatus.Deleted && MessageBox.Show( "Вы действительно хотите пометить объект к удалению?", "Пометить к удалению", MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes )
 				{
 					// The record is only marked as Deleted here, and SetDirty flags the form so
 					// the change is kept with the next save rather than removed at once.
-					Frmrpersoneducationaccreditation.ObjectStatus.Value = GState.Deleted;
+					Frmrpersoneducationaccreditation.ObjectStatus.Value = FRMRObjectStatus.Deleted;
 					SetDirty();
 					// The status combo box is read-only and bound to ObjectStatus, so it is
 					// refreshed explicitly to show the new Deleted value.

@@ -99,8 +99,8 @@ namespace AKUZ.Client
             base.RefreshData();
             // Deletion is offered only for Active or Access records, so the button is disabled
             // while a record is New or already Deleted.
-            MarkToDeleteToolStripButton.Enabled = Frmrpersonnomination.ObjectStatus.Value == (int)ObjectStatus.Active ||
-                                                        Frmrpersonnomination.ObjectStatus.Value == (int)ObjectStatus.Access;
+            MarkToDeleteToolStripButton.Enabled = Frmrpersonnomination.ObjectStatus.Value == (int)FRMRObjectStatus.Edited ||
+                                                        Frmrpersonnomination.ObjectStatus.Value == (int)FRMRObjectStatus.Relevant;
         }
 
         private void ActionsToolStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -109,19 +109,19 @@ namespace AKUZ.Client
             {
                 // The button can still be clicked before RefreshData runs, so the status is
                 // checked again here.
-                if (Frmrpersonnomination.ObjectStatus.Value == (int)ObjectStatus.New)
+                if (Frmrpersonnomination.ObjectStatus.Value == (int)FRMRObjectStatus.Imported)
                 {
                     MessageBox.Show("Нельзя удалить объект со статусом 'Новый'!", "Пометить к удалению",
                       MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                else if (Frmrpersonnomination.ObjectStatus.Value != (int)ObjectStatus.Deleted)
+                else if (Frmrpersonnomination.ObjectStatus.Value != (int)FRMRObjectStatus.Deleted)
                 {
                     if (MessageBox.Show("Вы действительно хотите пометить объект к удалению?",
                         "Пометить к удалению", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // The record is only marked, not removed; SetDirty is needed because the
                         // form saves manually and would otherwise drop the status change.
-                        Frmrpersonnomination.ObjectStatus.Value = (int)ObjectStatus.Deleted;
+                        Frmrpersonnomination.ObjectStatus.Value = (int)FRMRObjectStatus.Deleted;
                         SetDirty();
                         // The status box is refreshed alone, since a full RefreshData would be
                         // needed only to recompute the button state, which is set directly below.

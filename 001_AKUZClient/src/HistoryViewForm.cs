@@ -148,7 +148,7 @@ namespace AKUZ.Client
             else
             {
                 // Reached when fewer than two non-empty values were found.
-                Label l=new Label();
+                System.Windows.Forms.Label l=new System.Windows.Forms.Label();
                 l.Text="Нет данных по динамике показателя";
                 l.AutoSize=true;
                 l.Font=new Font("Microsoft Sans Serif", 12, FontStyle.Bold);

@@ -267,7 +267,7 @@ namespace AKUZ.Client
             Connect(DivisionLinkBox);
 
             EpicrisTextWordProcessor.SetDataPath(HOSPITAL_SUMMARY_EPICRIS.siaEpicrisText);
-            EpicrisTextWordProcessor.ObjectType = DbcWordProcessor.DataObjectType.Epicris;
+            EpicrisTextWordProcessor.ObjectType = DbcWordProcessor.DataObjectType.Document;
             // Deep edit mode is on only when the local admin module is loaded.
             EpicrisTextWordProcessor.EnableDeepEditMode = LocalAdminClientModule.IsLoaded;
             Connect(EpicrisTextWordProcessor);

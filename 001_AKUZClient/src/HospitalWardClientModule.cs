@@ -756,7 +756,7 @@ namespace  AKUZ.Client
                             case PREPARE_DATA_HOSPITALISATION._Entity:
                                 // The fast form is used when the hospital operator module is
                                 // loaded, so the result depends on which modules the client has.
-                                if (Operator.HospitalOperatorClientModule.IsLoaded())
+                                if (HospitalOperatorClientModule.IsLoaded())
                                 {
                                     form = new FastPrepareDataHospitalisationForm();
                                     break;

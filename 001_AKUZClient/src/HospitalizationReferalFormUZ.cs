@@ -401,7 +401,7 @@ namespace AKUZ.Client
 
             // Reserving is disabled for cancelled referrals even when the form itself is
             // unblocked.
-            if (Referral.Status.Value == (int)HOSPITALIZATION_REFERRAL.ReferralStatus.Canceled
+            if (Referral.Status.Value == (int)HOSPITALIZATION_REFERRAL._Status._Отменена
                 || Referral.CancelHospitalizationReferral != null)
             {
                 ReservButton.Enabled = false;
@@ -1077,7 +1077,7 @@ namespace AKUZ.Client
                 switch (Referral.Status.Value)
                 {
                     case 0:
-                        Referral.Status.Value = (int)HOSPITALIZATION_REFERRAL.ReferralStatus.Reserved;
+                        Referral.Status.Value = (int)HOSPITALIZATION_REFERRAL._Status._Подтверждено;
                         try
                         {
                             if (DoSave())
@@ -1105,7 +1105,7 @@ namespace AKUZ.Client
                     // Status 2 goes through the same reserve step, but a failure restores Canceled
                     // rather than 0.
                     case 2:
-                        Referral.Status.Value = (int)HOSPITALIZATION_REFERRAL.ReferralStatus.Reserved;
+                        Referral.Status.Value = (int)HOSPITALIZATION_REFERRAL._Status._Подтверждено;
                         try
                         {
                             if (DoSave())
@@ -1114,14 +1114,14 @@ namespace AKUZ.Client
                             }
                             else
                             {
-                                Referral.Status.Value = (int)HOSPITALIZATION_REFERRAL.ReferralStatus.Canceled;
+                                Referral.Status.Value = (int)HOSPITALIZATION_REFERRAL._Status._Отменена;
                                 StatusComboBox.RefreshData();
                             }
                             break;
                         }
                         catch (Exception ex)
                         {
-                            Referral.Status.Value = (int)HOSPITALIZATION_REFERRAL.ReferralStatus.Canceled;
+                            Referral.Status.Value = (int)HOSPITALIZATION_REFERRAL._Status._Отменена;
                             StatusComboBox.RefreshData();
                             throw ex;
                         }

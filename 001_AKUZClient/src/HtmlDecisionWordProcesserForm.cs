@@ -118,7 +118,7 @@ namespace AKUZ.Client
         this.dbcWordProcessor1.SetDataPath(AttributeAtPath);
         this.dbcWordProcessor1.ReadContentMode = PriteTra.UI.DbcWordProcessor.ReadMode.Simple;
 
-        this.dbcWordProcessor1.ObjectType = DbcWordProcessor.DataObjectType.OUTCOME_OF_INSPECTION;
+        this.dbcWordProcessor1.ObjectType = DbcWordProcessor.DataObjectType.Document;
 
         // Deep editing is enabled only when LocalAdminClientModule is loaded.
         this.dbcWordProcessor1.EnableDeepEditMode = LocalAdminClientModule.IsLoaded;

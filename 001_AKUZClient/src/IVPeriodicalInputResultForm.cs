@@ -906,7 +906,7 @@ namespace AKUZ.Client
                             // The services after it are not looked at.
                             if (es.EventServiceResult == null)
                                 return;
-                            List<MEDICAL_RECORD> relations = es.GetServiceRelationByType((int)REALIZATION_SERVICE_RELATION_TYPE.RealizationResult);
+                            List<MEDICAL_RECORD> relations = es.GetServiceRelationByType((int)SERVICE_RELATION_SHIPS._RelationshipType._2);
                             if (relations.Count > 0)
                             {
                                 foreach (var record in relations)
@@ -993,7 +993,7 @@ namespace AKUZ.Client
             MEDICAL_RECORD record = null;
             if (service.ServiceRelationShips.Count > 0)
             {
-                List<MEDICAL_RECORD> relations = service.GetServiceRelationByType((int)REALIZATION_SERVICE_RELATION_TYPE.CallResult);
+                List<MEDICAL_RECORD> relations = service.GetServiceRelationByType((int)SERVICE_RELATION_SHIPS._RelationshipType._2);
                 if (relations.Count > 0)
                 {
                     // Only the first call-result record is linked, even when several exist.
@@ -1038,7 +1038,7 @@ namespace AKUZ.Client
                 service.AmbulanceEvent.MergeFrom(newCard, MergeOverwriteMode.Overwrite);
                 // сохраним в таблицу-связку
                 SERVICE_RELATION_SHIPS ssr = (SERVICE_RELATION_SHIPS)service.ServiceRelationShips.AddNewChild();
-                ssr.RelationshipType.Value = (int)REALIZATION_SERVICE_RELATION_TYPE.RealizationResult;
+                ssr.RelationshipType.Value = (int)SERVICE_RELATION_SHIPS._RelationshipType._2;
                 ssr.MedicalRecord = mexp;
 
                 // наполним услугу
@@ -1082,7 +1082,7 @@ namespace AKUZ.Client
                     // this branch leaves the loop.
                     if (es.MedicalService.Code.Value == "ПФ260" || es.MedicalService.Code.Value == "ПФ1")
                     {
-                        List<MEDICAL_RECORD> relations = es.GetServiceRelationByType((int)REALIZATION_SERVICE_RELATION_TYPE.RealizationResult);
+                        List<MEDICAL_RECORD> relations = es.GetServiceRelationByType((int)SERVICE_RELATION_SHIPS._RelationshipType._2);
                         if (relations.Count > 0)
                         {
                             foreach (var record in relations)

@@ -415,7 +415,7 @@ namespace AKUZ.Client
                     INDIVIDUAL_SERVICE_EXECUTE execute = 
                         (INDIVIDUAL_SERVICE_EXECUTE)Card.IndividualExamResult.IndividualServiceExecutes.AddNewChild();
                     execute.MedicalService = link.MedicalService;
-                    execute.Status.Value = (int)INDIVIDUAL_SERVICE_EXECUTE._status.ServiceNotExecuteOrNotRequest;
+                    execute.Status.Value = (int)INDIVIDUAL_SERVICE_EXECUTE_STATUS.NotFinish;
                     execute.Cost.Value = link.CurrentCost.Value;
                 }
             }
@@ -805,7 +805,7 @@ namespace AKUZ.Client
             {
                 // The first record linked as "prescribed service executed" becomes the qualifying
                 // record of the new examination.
-                List<MEDICAL_RECORD> m = service.GetServiceRelationByType(SERVICE_RELATION_SHIPS._relationshipType.PrescribedUsugaIsExecute);
+                List<MEDICAL_RECORD> m = service.GetServiceRelationByType(SERVICE_RELATION_SHIPS._RelationshipType._2);
                 if (m.Count > 0)
                 {
                     medicalRecord = m[0].GetTheSame<MEDICAL_RECORD>();
@@ -818,7 +818,7 @@ namespace AKUZ.Client
             {
                 MEDICAL_RECORD_RELATIONSHIP relationship = 
                     (MEDICAL_RECORD_RELATIONSHIP)modc.MedicalExamination.Relationships.AddNewChild();
-                relationship.RelationshipType.Value = (int) MEDICAL_RECORD_RELATIONSHIP._relationshipType.ExaminationQualifyFot;
+                relationship.RelationshipType.Value = (int) MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
                 relationship.MedicalRecordLink = medicalRecord.GetTheSame<MEDICAL_RECORD>(relationship.Apartment);
             }
             // The inspection is attached to the clone's visits, records and inspections, so the
@@ -851,7 +851,7 @@ namespace AKUZ.Client
                 service.AmbulanceEvent.MergeFrom(tmp, PriteTra.Common.MergeOverwriteMode.Overwrite);
 
                 SERVICE_RELATION_SHIPS ship=(SERVICE_RELATION_SHIPS)service.ServiceRelationShips.AddNewChild();
-                ship.RelationshipType.Value = (int)SERVICE_RELATION_SHIPS._relationshipType.MedicalExaminationAssigned;
+                ship.RelationshipType.Value = (int)SERVICE_RELATION_SHIPS._RelationshipType._2;
                 ship.MedicalRecord = med;
 
                 EVENT_SERVICE_RESULT result=(EVENT_SERVICE_RESULT)service.Apartment.GetInstance(EVENT_SERVICE_RESULT._Entity,true);
@@ -910,7 +910,7 @@ namespace AKUZ.Client
 
             foreach (INDIVIDUAL_SERVICE_EXECUTE indServiceExecute in Card.IndividualExamResult.IndividualServiceExecutes)
             {
-                indServiceExecute.Status.Value = (int) INDIVIDUAL_SERVICE_EXECUTE._status.ServiceNotExecuteOrNotRequest;
+                indServiceExecute.Status.Value = (int) INDIVIDUAL_SERVICE_EXECUTE_STATUS.NotFinish;
             }
 
             Card.IndividualExamResult.IsFinished.IsNull = true;
@@ -1045,7 +1045,7 @@ namespace AKUZ.Client
             // Marks every row executed, whatever its current status.
             foreach (INDIVIDUAL_SERVICE_EXECUTE execute in Card.IndividualExamResult.IndividualServiceExecutes)
             {
-                execute.Status.Value = (int)INDIVIDUAL_SERVICE_EXECUTE._status.ServiceExecute;
+                execute.Status.Value = (int)INDIVIDUAL_SERVICE_EXECUTE_STATUS.Finished;
             }
             SetDirty();
             MedServiceDataGrid.RefreshData();
@@ -1064,7 +1064,7 @@ namespace AKUZ.Client
                 {
                     if (service.MedicalService.Code.Value == "ПФ260" ||service.MedicalService.Code.Value == "ПФ1")
                     {
-                        List<MEDICAL_RECORD> mkList = service.GetServiceRelationByType(AKUZ.Entities.SERVICE_RELATION_SHIPS._relationshipType.MedicalExaminationAssigned);
+                        List<MEDICAL_RECORD> mkList = service.GetServiceRelationByType(AKUZ.Entities.SERVICE_RELATION_SHIPS._RelationshipType._2);
                         if (mkList.Count>0)
                         {
                             foreach (MEDICAL_RECORD medicalRecord in mkList)
@@ -1087,7 +1087,7 @@ namespace AKUZ.Client
                         {
                             if (execute.MedicalService.Code.Value == "ПФ260" ||execute.MedicalService.Code.Value == "ПФ1")
                             {
-                                execute.Status.Value = (int) INDIVIDUAL_SERVICE_EXECUTE._status.ServiceExecute;
+                                execute.Status.Value = (int) INDIVIDUAL_SERVICE_EXECUTE_STATUS.Finished;
                                 break;
                             }
                         }

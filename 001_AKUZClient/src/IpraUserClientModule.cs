@@ -411,7 +411,7 @@ namespace AKUZ.Client {
 				// prompt was cancelled and nothing is saved; an empty string is accepted and
 				// stored as a null cause.
 				if (ipraResult == 2) {
-					cause = OpenFormProcess.Run(new TextInputForm1() { SchemaComponent = schemaComponent }, true) as string;
+					cause = OpenFormProcess.Run(new TextInputForm() { SchemaComponent = schemaComponent }, true) as string;
 					if (cause == null) return;
 					if (cause == string.Empty) cause = null;
 

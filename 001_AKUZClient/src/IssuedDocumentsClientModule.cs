@@ -90,7 +90,7 @@ namespace AKUZ.Client
                         } while (ambulanceEvent != null);
                         break;
                     }
-                case PriteTra.Common.ProcessNames.OPEN_FORM:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                     {
                         // The object is cast without a check, so this module must be registered
                         // only for OPEN_FORM keys on BaseObject entities, as GetProcessKeys does.
@@ -129,12 +129,12 @@ namespace AKUZ.Client
             process.SendOnServer = false;
             // Forms are chosen only after the other modules have handled the call, so the calling
             // context is already known when the object arrives here.
-            if (stage == NotifyStage.After && process.Name == PriteTra.Common.ProcessNames.OPEN_FORM)
+            if (stage == NotifyStage.After && process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 // Если в процесс отправлен объект CARD_NOTE.Entity, то необходимо определить из какой 
                 // формы(контекста) был вызван процесс после того, как будет произведен поиск этой формы
                 BaseObject bo = (BaseObject)process.Object;
-                string context = process.GetParameter(BaseObject.ContextParameterName) as string;
+                string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
 
                 IForm form = null;
                 switch (bo.Description.Name)

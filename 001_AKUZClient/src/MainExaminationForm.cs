@@ -500,8 +500,8 @@ namespace AKUZ.Client
         protected override void CustomInitControls()
         {
             ExaminationBox.SetDataPath(MEDICAL_EXAMINATION.siaExamination);
-            ExaminationBox.ReadContentMode = DbcWordProcessor.ReadMode.FirstSimple;
-            ExaminationBox.ObjectType = DbcWordProcessor.DataObjectType.MEDICAL_EXAMINATION;
+            ExaminationBox.ReadContentMode = DbcWordProcessor.ReadMode.Simple;
+            ExaminationBox.ObjectType = DbcWordProcessor.DataObjectType.Document;
             // Deep edit mode in the editor follows whether the local admin module is loaded.
             ExaminationBox.EnableDeepEditMode = LocalAdminClientModule.IsLoaded;
 

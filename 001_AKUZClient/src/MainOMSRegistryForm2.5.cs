@@ -99,8 +99,8 @@ namespace AKUZ.Client
 				}
 				else
 				{
-					MainPaidRegistryForm2.ButtonTagObject btn;
-					btn = Tag as MainPaidRegistryForm2.ButtonTagObject;
+					ButtonTagObject btn;
+					btn = Tag as ButtonTagObject;
 					// Zero or negative free counts both count as full. A tag of another type falls
 					// through to green.
 					if (btn != null && btn.day.free <= 0)
@@ -131,8 +131,8 @@ namespace AKUZ.Client
 				}
 				else
 				{
-					MainPaidRegistryForm2.ButtonTagObject btn;
-					btn = Tag as MainPaidRegistryForm2.ButtonTagObject;
+					ButtonTagObject btn;
+					btn = Tag as ButtonTagObject;
 					if (btn != null && btn.day.free <= 0)
 					{
 						// Selected cells use a stronger shade of the same colour so selection

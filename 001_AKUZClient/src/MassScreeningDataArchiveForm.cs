@@ -8,7 +8,7 @@ using PriteTra.Processes.UI;
 using PriteTra.Controls.ObjectList;
 using VCLib.Entities;
 using AKUZ.Entities;
-using AKUZ.Processes.MassScreeningDataProcesses;
+using PELVETEC.Processes.MassScreeningDataProcesses;
 using AKUZ.Processes;
 
 namespace AKUZ.Client {

@@ -145,8 +145,8 @@ namespace AKUZ.Client
             Connect(this.ConclusionTypeDbcComboBoxTbl);
 
             this.ConclusionTextDbcTextBox.SetDataPath(MONITORING_PROGRAM_CONCLUSION.siaConclusionText);
-            ConclusionTextDbcTextBox.ReadContentMode = DbcWordProcessor.ReadMode.AttributeValue;
-            ConclusionTextDbcTextBox.ObjectType = DbcWordProcessor.DataObjectType.BlobObject;
+            ConclusionTextDbcTextBox.ReadContentMode = DbcWordProcessor.ReadMode.Simple;
+            ConclusionTextDbcTextBox.ObjectType = DbcWordProcessor.DataObjectType.Document;
             ConclusionTextDbcTextBox.EnableDeepEditMode = LocalAdminClientModule.IsLoaded;
             this.Connect(this.ConclusionTextDbcTextBox);
 

@@ -97,8 +97,8 @@ namespace AKUZ.Client
             ConclusionTextDbcTextBox.SetDataPath(AKUZ.Entities.MONITORING_PROGRAM_CONCLUSION.siaConclusionText);
             // The conclusion text is kept as RTF in a binary attribute. Deep editing is turned on
             // only when LocalAdminClientModule is loaded.
-            ConclusionTextDbcTextBox.ReadContentMode = PriteTra.UI.DbcWordProcessor.ReadMode.eReadRtf;
-            ConclusionTextDbcTextBox.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.eBinary;
+            ConclusionTextDbcTextBox.ReadContentMode = PriteTra.UI.DbcWordProcessor.ReadMode.Rtf;
+            ConclusionTextDbcTextBox.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.Document;
             ConclusionTextDbcTextBox.EnableDeepEditMode = LocalAdminClientModule.IsLoaded;
 
             Connect(this.ConclusionTextDbcTextBox);

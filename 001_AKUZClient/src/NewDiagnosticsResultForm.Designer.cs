@@ -352,7 +352,7 @@ namespace AKUZ.Client {
 			this.dbcWordProcessor1.Location = new System.Drawing.Point(3, 3);
 			this.dbcWordProcessor1.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 			this.dbcWordProcessor1.Name = "dbcWordProcessor1";
-			this.dbcWordProcessor1.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.DIAGNOSTICS_RESULTS;
+			this.dbcWordProcessor1.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.Document;
 			this.dbcWordProcessor1.Printable = false;
 			this.dbcWordProcessor1.Size = new System.Drawing.Size(890, 285);
 			this.dbcWordProcessor1.TabIndex = 0;

@@ -159,7 +159,7 @@ namespace AKUZ.Client
 
 			this.dbcWordProcessor1.SetDataPath(DIAGNOSTICS_RESULTS.siaHtmlResult);
 			this.dbcWordProcessor1.ReadContentMode = DbcWordProcessor.ReadMode.DOC;
-			this.dbcWordProcessor1.ObjectType = DbcWordProcessor.DataObjectType.DIAGNOSTICS_RESULTS;
+			this.dbcWordProcessor1.ObjectType = DbcWordProcessor.DataObjectType.Document;
 			// Deep edit mode is enabled only when the admin module is loaded.
 			this.dbcWordProcessor1.EnableDeepEditMode = LocalAdminClientModule.IsLoaded;
 			this.Connect(this.dbcWordProcessor1);

@@ -183,8 +183,8 @@ namespace AKUZ.Client
             this.Connect(ResearchLinkBox);
 
             dbcWordProcessor1.SetDataPath(DIAGNOSTICS_RESULTS.siaHtmlResult);
-            dbcWordProcessor1.ReadContentMode = DbcWordProcessor.ReadMode.HtmlWord;
-            dbcWordProcessor1.ObjectType = DbcWordProcessor.DataObjectType.DiagnosticResult;
+            dbcWordProcessor1.ReadContentMode = DbcWordProcessor.ReadMode.Html;
+            dbcWordProcessor1.ObjectType = DbcWordProcessor.DataObjectType.Document;
 
             // The deep edit mode of the editor is available only with the local admin module
             // loaded.
@@ -1725,7 +1725,7 @@ namespace AKUZ.Client
             this.dbcWordProcessor1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dbcWordProcessor1.Location = new System.Drawing.Point(3, 3);
             this.dbcWordProcessor1.Name = "dbcWordProcessor1";
-            this.dbcWordProcessor1.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.UnknownDataObject;
+            this.dbcWordProcessor1.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.Document;
             this.dbcWordProcessor1.Printable = false;
             this.dbcWordProcessor1.Size = new System.Drawing.Size(778, 334);
             this.dbcWordProcessor1.TabIndex = 1;

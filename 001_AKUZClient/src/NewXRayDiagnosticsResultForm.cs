@@ -217,7 +217,7 @@ namespace AKUZ.Client
 
             dbcWordProcessor1.SetDataPath(DIAGNOSTICS_RESULTS.siaHtmlResult);
             dbcWordProcessor1.ReadContentMode = DbcWordProcessor.ReadMode.DbcWordProcessor;
-            dbcWordProcessor1.ObjectType = DbcWordProcessor.DataObjectType.File;
+            dbcWordProcessor1.ObjectType = DbcWordProcessor.DataObjectType.Document;
             // Deep editing of the report is allowed only with the local admin module.
             dbcWordProcessor1.EnableDeepEditMode = LocalAdminClientModule.IsLoaded;
             Connect(dbcWordProcessor1);
@@ -918,7 +918,7 @@ namespace AKUZ.Client
 			this.dbcWordProcessor1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dbcWordProcessor1.Location = new System.Drawing.Point(3, 3);
 			this.dbcWordProcessor1.Name = "dbcWordProcessor1";
-			this.dbcWordProcessor1.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.Historic;
+			this.dbcWordProcessor1.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.Document;
 			this.dbcWordProcessor1.Printable = false;
 			this.dbcWordProcessor1.Size = new System.Drawing.Size(781, 304);
 			this.dbcWordProcessor1.TabIndex = 0;

@@ -300,7 +300,7 @@ namespace AKUZ.Client
                 BaseObject obj = (BaseObject)process.Object;
                 if (obj is MOVEMENTS_DIVISION_CARD && mode == "Appointment")
                 {
-                    newForm = new HospitalListDestExecuteFormNew();
+                    newForm = new HospitalListDestExecuteForm();
                     MOVEMENTS_DIVISION_CARD mdc = (MOVEMENTS_DIVISION_CARD)obj;
                     // The fetch path loads the movement, its emergency event and the list of
                     // destinations before they are read. The cast throws if the event is not an

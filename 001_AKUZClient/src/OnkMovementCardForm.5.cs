@@ -421,11 +421,11 @@ namespace AKUZ.Client
 			// find the other.
 			MEDICAL_RECORD_RELATIONSHIP mrRel1 = medicalExamination.Relationships.AddNewChild() as MEDICAL_RECORD_RELATIONSHIP;
 			mrRel1.MedicalRecordLink = route;
-			mrRel1.RelationshipType.Value = (int)MedicalRecordRelationshipType.UsedBy;
+			mrRel1.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._1;
 			
 			MEDICAL_RECORD_RELATIONSHIP mrRel2 = route.Relationships.AddNewChild() as MEDICAL_RECORD_RELATIONSHIP;
 			mrRel2.MedicalRecordLink = medicalExamination;
-			mrRel2.RelationshipType.Value = (int)MedicalRecordRelationshipType.UsedBy;
+			mrRel2.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._1;
 			
 			if(medicalExamination.ServiceRelationShips.Count > 0 // Если исследование платное
 			   && System.Windows.Forms.MessageBox.Show("Данное посещение врача проводится в рамках платного обращения\r\nЗаписать на исследование как на платную услугу?", "Информация", System.Windows.Forms.MessageBoxButtons.OKCancel) == DialogResult.OK)
@@ -452,7 +452,7 @@ namespace AKUZ.Client
 	
 					SERVICE_RELATION_SHIPS newSrship = route.ServiceRelationShips.AddNewChild() as SERVICE_RELATION_SHIPS;
 	
-					newSrship.RelationshipType.Value = (int)MedicalRecordRelationshipType.UsedBy;
+					newSrship.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._1;
 	
 					eventService.ServiceRelationShips.Add(newSrship);
 	

@@ -570,7 +570,7 @@ namespace AKUZ.Client
                 // is copied into the new stage's begin time.
                 this.selectStage.EndTime.Value = AKUZ.Entities.LocalConfiguration.GetDateTime();
                 var tmpobj = PriteTra.Processes.UI.OpenFormProcess.Run(
-                        new OperationProtocolStageEditForm { DataObject = this.selectStage, SchemaComponent = UIHelper.GetSchemaComponent(this) },
+                        new OperationProtocolStageForm { DataObject = this.selectStage, SchemaComponent = UIHelper.GetSchemaComponent(this) },
                         true, this.Context, this, null) as AKUZ.Entities.OPERATION_PROTOCOL_STAGE;
                 if (tmpobj != null)
                 {

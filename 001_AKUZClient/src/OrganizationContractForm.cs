@@ -206,7 +206,7 @@ namespace AKUZ.Client
             // operator node wraps sichPayType and the constant 4, and the whole expression is
             // compared with 4.
             MathOperator mo = new MathOperator();
-            mo.Sign = MathOperator.MathOperationTypeToString(MathOperationType.Equ);
+            mo.Sign = MathOperator.MathOperationTypeToString(MathOperationType.BitAnd);
             mo.Childs.Add(new Path(MEDICAL_SERVICE.sichPayType));
             mo.Childs.Add(new ConstOperand(4));
             crit.Add(

@@ -364,7 +364,7 @@ namespace AKUZ.Client
                    
                     foreach (var kvp in dict)
                     {
-                        var umm = CreateEventServiceResult(kvp.Key, kvp.Value);
+                        CreateEventServiceResult(kvp.Key, kvp.Value);
                     }
                     element.service.Save();
                     // Re-entering with null arguments reopens the same selected row. By now the
@@ -498,7 +498,7 @@ namespace AKUZ.Client
             {
                 // Only the first generated report is used; an empty list throws. The text is
                 // decoded with the report's own encoding. Returns null for a null object.
-                ReportResult rr = ((List<ReportResult>)Utils.GenerateReport(obj, templateName, true))[0];
+                ReportResult rr = ((List<ReportResult>)VCLib.Client.Utils.GenerateReport(obj, templateName, true))[0];
 
                 return rr.Encoding.GetString(rr.Content);
             }

@@ -119,7 +119,7 @@ namespace AKUZ.Client
                 // route, which is what ties the two together.
                 AKUZ.Entities.SERVICE_RELATION_SHIPS ssr = (AKUZ.Entities.SERVICE_RELATION_SHIPS)es.Apartment.GetInstance("AKUZ.SERVICE_RELATION_SHIPS", true);
                 es.ServiceRelationShips.Add(ssr);
-                ssr.RelationshipType.Value = (int)AKUZ.Entities.EVENTS_BASE.ServiceRelationTypes.CONSULTATION;
+                ssr.RelationshipType.Value = (int)AKUZ.Entities.SERVICE_RELATION_SHIPS._RelationshipType._1;
                 prescriptionRecord.ServiceRelationShips.Add(ssr);
                 if (es.IncludedEventServices.Count > 0)
                 {
@@ -250,7 +250,7 @@ namespace AKUZ.Client
                         // payment record.
                         switch (paymentType)
                         {
-                            case (int)AKUZ.Entities.ELECTRONIC_DOCUMENT.WhoIsPayer.POLICY:
+                            case AKUZ.Entities.PHYSICAL_CONTRACT._WhoIsPayer._1:
                                 AKUZ.Entities.PAYMENT_PHYSICAL pp =
                                     (AKUZ.Entities.PAYMENT_PHYSICAL)
                                     selectEvent.Apartment.GetInstance("AKUZ.PAYMENT_PHYSICAL", true);
@@ -258,7 +258,7 @@ namespace AKUZ.Client
                                 pp.Cost.Value = decimal.Zero;
                                 pp.Count.Value = es.ServiceCount.Value;
                                 break;
-                            case (int)AKUZ.Entities.ELECTRONIC_DOCUMENT.WhoIsPayer.DMS_POLICY:
+                            case AKUZ.Entities.PHYSICAL_CONTRACT._WhoIsPayer._2:
                                 AKUZ.Entities.PAYMENT_LIMIT pl =
                                     (AKUZ.Entities.PAYMENT_LIMIT)
                                     selectEvent.Apartment.GetInstance("AKUZ.PAYMENT_LIMIT", true);
@@ -269,7 +269,7 @@ namespace AKUZ.Client
                                 pl.Cost.Value = decimal.Zero;
                                 pl.Count.Value = es.ServiceCount.Value;
                                 break;
-                            case (int)AKUZ.Entities.ELECTRONIC_DOCUMENT.WhoIsPayer.COMPANY:
+                            case AKUZ.Entities.PHYSICAL_CONTRACT._WhoIsPayer._3:
                                 AKUZ.Entities.PAYMENT_COMPANY pc =
                                     (AKUZ.Entities.PAYMENT_COMPANY)
                                     selectEvent.Apartment.GetInstance("AKUZ.PAYMENT_COMPANY", true);
@@ -368,14 +368,14 @@ namespace AKUZ.Client
                         es.ServiceCount.Value = 1;
                         switch (paymentType)
                         {
-                            case (int)AKUZ.Entities.ELECTRONIC_DOCUMENT.WhoIsPayer.POLICY:
+                            case AKUZ.Entities.PHYSICAL_CONTRACT._WhoIsPayer._1:
                                 AKUZ.Entities.PAYMENT_PHYSICAL pp =
                                     (AKUZ.Entities.PAYMENT_PHYSICAL)selectEvent.Apartment.GetInstance("AKUZ.PAYMENT_PHYSICAL", true);
                                 es.PaymentBases.Add(pp);
                                 pp.Cost.Value = decimal.Zero;
                                 pp.Count.Value = es.ServiceCount.Value;
                                 break;
-                            case (int)AKUZ.Entities.ELECTRONIC_DOCUMENT.WhoIsPayer.DMS_POLICY:
+                            case AKUZ.Entities.PHYSICAL_CONTRACT._WhoIsPayer._2:
                                 AKUZ.Entities.PAYMENT_LIMIT pl =
                                     (AKUZ.Entities.PAYMENT_LIMIT)selectEvent.Apartment.GetInstance("AKUZ.PAYMENT_LIMIT", true);
                                 policy.PaymentLimits.Add(pl);
@@ -383,7 +383,7 @@ namespace AKUZ.Client
                                 pl.Cost.Value = decimal.Zero;
                                 pl.Count.Value = es.ServiceCount.Value;
                                 break;
-                            case (int)AKUZ.Entities.ELECTRONIC_DOCUMENT.WhoIsPayer.COMPANY:
+                            case AKUZ.Entities.PHYSICAL_CONTRACT._WhoIsPayer._3:
                                 AKUZ.Entities.PAYMENT_COMPANY pc =
                                     (AKUZ.Entities.PAYMENT_COMPANY)selectEvent.Apartment.GetInstance("AKUZ.PAYMENT_COMPANY", true);
                                 es.PaymentBases.Add(pc);

@@ -49,7 +49,7 @@ namespace AKUZ.Client
             if (clonService.ServiceRelationShips.Count > 0)
             {
                 List<MEDICAL_RECORD> listsRecord =
-                    clonService.GetServiceRelationByType(ESERVICE_RELATION.To_Main);
+                    clonService.GetServiceRelationByType(SERVICE_RELATION_SHIPS._RelationshipType._1);
                 if (listsRecord.Count > 0)
                 {
                     msRec = listsRecord[0].GetTheSame();
@@ -64,7 +64,7 @@ namespace AKUZ.Client
                 MEDICAL_RECORD_RELATIONSHIP ticketLink = (MEDICAL_RECORD_RELATIONSHIP)
                      diagnosticsResult.Relationships.AddNewChild();
                 ticketLink.RelationshipType.Value =
-                    Convert.ToInt32(MEDICAL_RECORD_RELATIONSHIP.ERELATIONSHIP_TYPE.To_Main);
+                    Convert.ToInt32(MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2);
                 ticketLink.MedicalRecordLink = msRec;
 
             }
@@ -144,7 +144,7 @@ namespace AKUZ.Client
             {
                 ((Element)element).record = med_rec;
                 SERVICE_RELATION_SHIPS comment = (SERVICE_RELATION_SHIPS)clonService.ServiceRelationShips.AddNewChild();
-                comment.RelationshipType.Value = (int)ESERVICE_RELATION.To_Result;
+                comment.RelationshipType.Value = (int)SERVICE_RELATION_SHIPS._RelationshipType._2;
                 comment.MedicalRecord = med_rec;
                 if (AutoServiceResultCheckBox.Checked)
                 {
@@ -158,7 +158,7 @@ namespace AKUZ.Client
                         // result. The dictionary throws if the same service appears twice.
                         MEDICAL_RECORD mRec = med_rec;
                         List<MEDICAL_RECORD> ls =
-                            evntSrv.GetServiceRelationByType(ESERVICE_RELATION.To_Result);
+                            evntSrv.GetServiceRelationByType(SERVICE_RELATION_SHIPS._RelationshipType._2);
                         if (ls.Count > 0)
                         {
                             mRec = ls[0];
@@ -224,7 +224,7 @@ namespace AKUZ.Client
                 else if (element.record != null && element.record is DIAGNOSTICS_RESULTS)
                 {
                     List<EVENT_SERVICE> services = ((DIAGNOSTICS_RESULTS)element.record)
-                        .GetServiceRelationByType(ESERVICE_RELATION.To_Result);
+                        .GetServiceRelationByType(SERVICE_RELATION_SHIPS._RelationshipType._2);
                     if (services.Count > 0 && services[0].MedicalService is RESEARCH)
                     {
                         services[0].FetchAttributes.Add(new Path(
@@ -274,7 +274,7 @@ namespace AKUZ.Client
                     new StepAs(RESEARCH._Entity), RESEARCH.sicParameters,
                     RESEARCH_PARAMS.sipResearchParam, RESEARCH_PARAM.siaParamValues));
                 clonService.Fetch();
-                List<MEDICAL_RECORD> medRecords = clonService.GetServiceRelationByType(ESERVICE_RELATION.To_Result);
+                List<MEDICAL_RECORD> medRecords = clonService.GetServiceRelationByType(SERVICE_RELATION_SHIPS._RelationshipType._2);
                 // An existing result is reused instead of making a second one; its parameter
                 // values and their reference data are fetched so the combined form can show and
                 // edit them.
@@ -329,7 +329,7 @@ namespace AKUZ.Client
                     if (clonService.ServiceRelationShips.Count > 0)
                     {
                         List<MEDICAL_RECORD> listsRecord =
-                            clonService.GetServiceRelationByType(ESERVICE_RELATION.To_Main);
+                            clonService.GetServiceRelationByType(SERVICE_RELATION_SHIPS._RelationshipType._1);
                         if (listsRecord.Count > 0)
                         {
                             msRec = listsRecord[0].GetTheSame();
@@ -342,7 +342,7 @@ namespace AKUZ.Client
                         MEDICAL_RECORD_RELATIONSHIP ticketLink = (MEDICAL_RECORD_RELATIONSHIP)
                              diagnosticsResult.Relationships.AddNewChild();
                         ticketLink.RelationshipType.Value =
-                            Convert.ToInt32(MEDICAL_RECORD_RELATIONSHIP.ERELATIONSHIP_TYPE.To_Main);
+                            Convert.ToInt32(MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2);
                         ticketLink.MedicalRecordLink = msRec;
 
                     }
@@ -371,7 +371,7 @@ namespace AKUZ.Client
                     // result, so the result can later find its service by type when the form
                     // returns.
                     SERVICE_RELATION_SHIPS comment = (SERVICE_RELATION_SHIPS)clonService.ServiceRelationShips.AddNewChild();
-                    comment.RelationshipType.Value = (int)ESERVICE_RELATION.To_Result;
+                    comment.RelationshipType.Value = (int)SERVICE_RELATION_SHIPS._RelationshipType._2;
                     diagnosticsResult.ServiceRelationShips.Add(comment);
                     comment.MedicalRecord = diagnosticsResult;
                     foreach (RESEARCH_PARAMS researchParam in ((RESEARCH)clonService.MedicalService).Parameters)
@@ -405,13 +405,13 @@ namespace AKUZ.Client
             // later copied to the other results.
             multiDiagnosticsResultForm.Data = diagnosticsResults[0];
             multiDiagnosticsResultForm.SchemaComponent = UIHelper.GetSchemaComponent(this);
-            DIAGNOSTICS_RESULTS diagnosticsResult =
+            DIAGNOSTICS_RESULTS multiResult =
                 OpenFormProcess.Run(multiDiagnosticsResultForm, true, null, this, null) as DIAGNOSTICS_RESULTS;
             /*При нажатии кнопки сохранить (определенной по умолчанию в DiagnosticsResultSmartForm)
              * предпологается выйти из формы выведя результат в переменной diagnosticsResult*/
-            if (diagnosticsResult != null)
+            if (multiResult != null)
             {
-                ((Element)elementN).record = diagnosticsResult;
+                ((Element)elementN).record = multiResult;
                 List<String> listId = new List<string>();
                 // The form's own parameter list is read back because it may differ from the list
                 // passed in; results are reached through each parameter's owning result.
@@ -427,17 +427,17 @@ namespace AKUZ.Client
                         if (AutoServiceResultCheckBox.Checked)
                         {
                             List<EVENT_SERVICE> eventServices = ((MEDICAL_RECORD)param.DiagnosticsResult)
-                                .GetServiceRelationByType(ESERVICE_RELATION.To_Result);
+                                .GetServiceRelationByType(SERVICE_RELATION_SHIPS._RelationshipType._2);
                             // The diagnosis typed on the combined form is copied to every other
                             // result only when it is filled in, so an empty field does not wipe a
                             // diagnosis a result already had.
-                            if (!diagnosticsResult.Mkb.IsEmpty)
+                            if (!multiResult.Mkb.IsEmpty)
                             {
-                                param.DiagnosticsResult.Mkb.Value = diagnosticsResult.Mkb.Value;
+                                param.DiagnosticsResult.Mkb.Value = multiResult.Mkb.Value;
                             }
-                            if(!diagnosticsResult.Diagnosis.IsEmpty)
+                            if(!multiResult.Diagnosis.IsEmpty)
                             {
-                                param.DiagnosticsResult.Diagnosis.Value = diagnosticsResult.Diagnosis.Value;
+                                param.DiagnosticsResult.Diagnosis.Value = multiResult.Diagnosis.Value;
                             }
                             // Only the first service linked to this result is used, and it is
                             // indexed without a count check, so each result reached here is
@@ -451,11 +451,11 @@ namespace AKUZ.Client
                                 // included services get only a result they already own; included
                                 // services with no result are left out here, unlike the
                                 // single-result path.
-                                evntDict.Add(eventServices[0], diagnosticsResult);
+                                evntDict.Add(eventServices[0], multiResult);
                                 foreach (EVENT_SERVICE evntSrv in eventServices[0].IncludedEventServices)
                                 {
                                     List<MEDICAL_RECORD> ls =
-                                        evntSrv.GetServiceRelationByType(ESERVICE_RELATION.To_Result);
+                                        evntSrv.GetServiceRelationByType(SERVICE_RELATION_SHIPS._RelationshipType._2);
                                     if (ls.Count > 0)
                                     {
                                         evntDict.Add(evntSrv, ls[0]);

@@ -1323,7 +1323,7 @@ namespace AKUZ.Client
 							AKUZ.Entities.ROUTE_RECORD AlredyCreatedRoute = null;
 							foreach (AKUZ.Entities.SERVICE_RELATION_SHIPS link in service.ServiceRelationShips)
 							{
-								if (link.RelationshipType.Value == (int)AKUZ.Entities.ServiceRelationShipType.Source &&
+								if (link.RelationshipType.Value == (int)AKUZ.Entities.SERVICE_RELATION_SHIPS._RelationshipType._1 &&
 									link.MedicalRecord is AKUZ.Entities.ROUTE_RECORD)
 								{
 									AlredyCreatedRoute = link.MedicalRecord as AKUZ.Entities.ROUTE_RECORD;
@@ -1357,7 +1357,7 @@ namespace AKUZ.Client
 						AKUZ.Entities.ROUTE_RECORD AlredyCreatedRoute1 = null;
 						foreach (AKUZ.Entities.SERVICE_RELATION_SHIPS link in service.ServiceRelationShips)
 						{
-							if (link.RelationshipType.Value == (int)AKUZ.Entities.ServiceRelationShipType.Source)
+							if (link.RelationshipType.Value == (int)AKUZ.Entities.SERVICE_RELATION_SHIPS._RelationshipType._1)
 							{
 								AKUZ.Entities.ROUTE_RECORD lb = link.MedicalRecord as AKUZ.Entities.ROUTE_RECORD;
 								if (lb != null)
@@ -1503,7 +1503,7 @@ namespace AKUZ.Client
 				// The Source relationship is added to both the service and the route. Booking,
 				// merge and unmerge later find the route through it.
 				es.ServiceRelationShips.Add(relation);
-				relation.RelationshipType.Value = (int)AKUZ.Entities.ServiceRelationShipType.Source;
+				relation.RelationshipType.Value = (int)AKUZ.Entities.SERVICE_RELATION_SHIPS._RelationshipType._1;
 				routeRec.ServiceRelationShips.Add(relation);
 				// Included research services become extra research rows on the same route,
 				// carrying their own template context.
@@ -1613,7 +1613,7 @@ namespace AKUZ.Client
 				//создадим связь
 				AKUZ.Entities.SERVICE_RELATION_SHIPS relation = (AKUZ.Entities.SERVICE_RELATION_SHIPS)etm.Apartment.GetInstance(AKUZ.Entities.SERVICE_RELATION_SHIPS._Entity);
 				etm.EventService.ServiceRelationShips.Add(relation);
-				relation.RelationshipType.Value = (int)AKUZ.Entities.ServiceRelationShipType.Source;
+				relation.RelationshipType.Value = (int)AKUZ.Entities.SERVICE_RELATION_SHIPS._RelationshipType._1;
 				routeRec.ServiceRelationShips.Add(relation);
 				if (es.IncludedEventServices.Count > 0)
 				{
@@ -2402,7 +2402,7 @@ namespace AKUZ.Client
 				// by research. If several rows share that research, only the first is removed.
 				foreach (AKUZ.Entities.SERVICE_RELATION_SHIPS link in es.ServiceRelationShips)
 				{
-					if (link.RelationshipType.Value == (int)AKUZ.Entities.ServiceRelationShipType.Source)
+					if (link.RelationshipType.Value == (int)AKUZ.Entities.SERVICE_RELATION_SHIPS._RelationshipType._1)
 					{
 						AKUZ.Entities.ROUTE_TO_DIAGNOSTICS lb = link.MedicalRecord as AKUZ.Entities.ROUTE_TO_DIAGNOSTICS;
 						if (lb != null)
@@ -2584,7 +2584,7 @@ namespace AKUZ.Client
 						// route, nothing is added.
 						foreach (AKUZ.Entities.SERVICE_RELATION_SHIPS link in contextMenuService.ServiceRelationShips)
 						{
-							if (link.RelationshipType.Value == (int)AKUZ.Entities.ServiceRelationShipType.Source)
+							if (link.RelationshipType.Value == (int)AKUZ.Entities.SERVICE_RELATION_SHIPS._RelationshipType._1)
 							{
 								AKUZ.Entities.ROUTE_TO_DIAGNOSTICS lb = link.MedicalRecord as AKUZ.Entities.ROUTE_TO_DIAGNOSTICS;
 								if (lb != null)

@@ -85,7 +85,7 @@ namespace AKUZ.Client
                 // other registration state, which the labels show as attachments.
                 if (info.Processed.Value)
                 {
-                    if (info.RegistrationState.Value == FIAS.Entities.RegistrationStateCode.Deregistration)
+                    if (info.RegistrationState.Value == PERSON_INFO._RegistrationState._1)
                         ++stat2[0];
                     else
                         ++stat2[1];
@@ -94,7 +94,7 @@ namespace AKUZ.Client
                 {
                     personPackWasProcessed = false;
 
-                    if (info.RegistrationState.Value == FIAS.Entities.RegistrationStateCode.Deregistration)
+                    if (info.RegistrationState.Value == PERSON_INFO._RegistrationState._1)
                         ++stat1[0];
                     else
                         ++stat1[1];
@@ -102,7 +102,7 @@ namespace AKUZ.Client
 
                 // The total counter takes every record, processed or not, so each total equals
                 // pending plus accepted.
-                if (info.RegistrationState.Value == FIAS.Entities.RegistrationStateCode.Deregistration)
+                if (info.RegistrationState.Value == PERSON_INFO._RegistrationState._1)
                     ++stat3[0];
                 else
                     ++stat3[1];
@@ -145,7 +145,7 @@ namespace AKUZ.Client
             // A null registration state leaves the text box showing the previously clicked record.
             if (info != null && !info.RegistrationState.IsNull)
             {
-                if (info.RegistrationState.Value == FIAS.Entities.RegistrationStateCode.PrimaryRegistration)
+                if (info.RegistrationState.Value == PERSON_INFO._RegistrationState._0)
                 {
                     RegStateTextBox.BackColor = Color.LightGreen;
                 }
@@ -156,7 +156,7 @@ namespace AKUZ.Client
 
                 // Any state other than PrimaryRegistration, including Deregistration, shows as
                 // removed from registration.
-                RegStateTextBox.Text = (info.RegistrationState.Value == FIAS.Entities.RegistrationStateCode.PrimaryRegistration) ? "Зарегистрирован в РЗ" : "Снят с регистрации в РЗ";
+                RegStateTextBox.Text = (info.RegistrationState.Value == PERSON_INFO._RegistrationState._0) ? "Зарегистрирован в РЗ" : "Снят с регистрации в РЗ";
             }
         }
 

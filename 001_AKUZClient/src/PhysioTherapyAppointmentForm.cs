@@ -494,13 +494,13 @@ namespace AKUZ.Client
 				// The referral returned by the search is merged over the current one with
 				// overwrite, so the lookup also refreshes the referral on this form.
 				referral.MergeFrom(prefString, MergeOverwriteMode.Overwrite, null);
-				MessageObjects.ServiceShedule shedules = (MessageObjects.ServiceShedule)rez["serviceShedule"];
+				AKUZ.MessageObjects.ServiceShedule shedules = (AKUZ.MessageObjects.ServiceShedule)rez["serviceShedule"];
 				Dictionary<DateTime, List<PossibleTime>> dicTmp = new Dictionary<DateTime, List<PossibleTime>>();
 				if (shedules != null)
 				{
-					foreach (MessageObjects.ServiceShedule.DateShedule schDay in shedules.DateShedules)
+					foreach (AKUZ.MessageObjects.ServiceShedule.DateShedule schDay in shedules.DateShedules)
 					{
-						foreach (MessageObjects.ServiceShedule.DateShedule.DeviceShedule schDev in schDay.DevicesSchedule)
+						foreach (AKUZ.MessageObjects.ServiceShedule.DateShedule.DeviceShedule schDev in schDay.DevicesSchedule)
 						{
 							// With no device on the referral every device is considered; otherwise
 							// only the referral's device.

@@ -784,14 +784,14 @@ namespace AKUZ.Client
                     {
                         switch (relation.RelationshipType.Value)
                         {
-                            case (int)MEDICAL_RECORD_RELATIONSHIP.RelationshipTypeValues.Execution:
+                            case (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2:
                                 status = "Выполнено";
                                 // An executed route opens the linked result record, not the route
                                 // record itself.
                                 lvi.Tag = relation.MedicalRecordLink;
                                 lvi.ForeColor = Color.DarkGreen;
                                 break;
-                            case (int)MEDICAL_RECORD_RELATIONSHIP.RelationshipTypeValues.Cancellation:
+                            case (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._3:
                                 status = "Отменено";
                                 lvi.Tag = ace;
                                 break;

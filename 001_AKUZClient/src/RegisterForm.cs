@@ -399,8 +399,8 @@ namespace AKUZ.Client
                     p = new Process("CREATE_DOCUMENT", data);
                     // Both high-tech contract types share one template. The Register property is
                     // read here, so the contract type always comes from the main register.
-                    if (Register.Contract.ContractType.Value == (int)AKUZ.CONTRACT.Type.HighTechCare || 
-                        Register.Contract.ContractType.Value == (int)AKUZ.CONTRACT.Type.StandartHighTechCare)
+                    if (Register.Contract.ContractType.Value == AKUZ.Entities.CONTRACT._ContractType._6 || 
+                        Register.Contract.ContractType.Value == AKUZ.Entities.CONTRACT._ContractType._7)
                     {
                         p.SetParameterValue("Template", "ReestSvodHT");
                     }
@@ -417,8 +417,8 @@ namespace AKUZ.Client
                     {
                         p.SetParameterValue("Template", "ReestPersAtt");
                     }
-                    else if (Register.Contract.ContractType.Value == (int)AKUZ.CONTRACT.Type.HighTechCare ||
-                        Register.Contract.ContractType.Value == (int)AKUZ.CONTRACT.Type.StandartHighTechCare)
+                    else if (Register.Contract.ContractType.Value == AKUZ.Entities.CONTRACT._ContractType._6 ||
+                        Register.Contract.ContractType.Value == AKUZ.Entities.CONTRACT._ContractType._7)
                     {
                         p.SetParameterValue("Template", "ReestPersHT");
                     }
@@ -491,8 +491,8 @@ namespace AKUZ.Client
                                 report.Header8.Value = "Наименование вида";
                                 report.Header3.Value = "в рамках перехода на преимущественно одноканальное финансирование";
                             }
-                            else if (Register.Contract.ContractType.Value == (int)AKUZ.CONTRACT.Type.HighTechCare ||
-                                Register.Contract.ContractType.Value == (int)AKUZ.CONTRACT.Type.StandartHighTechCare)
+                            else if (Register.Contract.ContractType.Value == AKUZ.Entities.CONTRACT._ContractType._6 ||
+                                Register.Contract.ContractType.Value == AKUZ.Entities.CONTRACT._ContractType._7)
                             {
                                 report.Header6.Value = "случаев высокотехнологичной медицинской помощи, оказанной учреждением";
                                 report.Header7.Value = "Случай высокотехнологичной медицинской помощи";
@@ -623,8 +623,8 @@ namespace AKUZ.Client
                                 report.Header8.Value = "Наименование вида";
                                 report.Header3.Value = "в рамках перехода на преимущественно одноканальное финансирование";
                             }
-                            else if (Register.Contract.ContractType.Value == (int)AKUZ.CONTRACT.Type.HighTechCare ||
-                                Register.Contract.ContractType.Value == (int)AKUZ.CONTRACT.Type.StandartHighTechCare)
+                            else if (Register.Contract.ContractType.Value == AKUZ.Entities.CONTRACT._ContractType._6 ||
+                                Register.Contract.ContractType.Value == AKUZ.Entities.CONTRACT._ContractType._7)
                             {
                                 report.Header6.Value = "случаев высокотехнологичной медицинской помощи, оказанной учреждением";
                                 report.Header7.Value = "Случай высокотехнологичной медицинской помощи";

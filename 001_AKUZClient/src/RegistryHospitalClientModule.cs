@@ -203,7 +203,7 @@ namespace AKUZ.Client
                                     // processes run, otherwise each one would show the dialog
                                     // again.
                                     process.GetHeadProcess().SetParameterValue("DeleteEntryProcess", "DeleteEntryProcess");
-                                    process.SetParameterValue("DeletePlace", (int)DeleteEntryPlace.Registry);
+                                    process.SetParameterValue("DeletePlace", (int)ENTRY_BASE.OperatorEntryPlace.Registry);
                                     process.SetParameterValue("DeleteReason", form.ReasonTextBox.Text);
                                     process.SetParameterValue("TypeDeleteReason", form.TypeDeleteReason);
                                 }

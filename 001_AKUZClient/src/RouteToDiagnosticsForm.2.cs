@@ -283,7 +283,7 @@ namespace AKUZ.Client
                 // is left out.
                 Criteria c = new Criteria();
                 MathOperator mo = new MathOperator();
-                mo.Sign = MathOperator.MathOperationTypeToString(MathOperationType.Eq);
+                mo.Sign = MathOperator.MathOperationTypeToString(MathOperationType.BitAnd);
                 mo.Operand1 = new Path(MEDICAL_SERVICE.sichPayType);
                 mo.Operand2 = new ConstOperand(1);
                 c.Add(new PriteTra.Expression.Criterion(mo, new ConstOperand(0), CriterionOperator.Equal));

@@ -251,7 +251,7 @@ namespace AKUZ.Client
             }
             // A pre-operative link to a surgical operation record means the result has been
             // entered; the button then opens it for editing and deleting is allowed.
-            if (RouteToOperation.GetRelationMedicalRecord<AKUZ.Entities.SURGICAL_OPERATION>((int)AKUZ.Entities.RelationshipType.PreOperative) != null)
+            if (RouteToOperation.GetRelationMedicalRecord<AKUZ.Entities.SURGICAL_OPERATION>((int)AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2) != null)
             {
                 OperationResultButton.BackColor = Color.Yellow;
                 OperationResultButton.Text = "Описание операции";
@@ -612,7 +612,7 @@ namespace AKUZ.Client
         /// </summary>
         private void OperationResultButton_Click(object sender, EventArgs e)
         {
-            AKUZ.Entities.SURGICAL_OPERATION SurgeryOperation = (AKUZ.Entities.SURGICAL_OPERATION)RouteToOperation.GetRelationMedicalRecord<AKUZ.Entities.SURGICAL_OPERATION>((int)AKUZ.Entities.RelationshipType.PreOperative);
+            AKUZ.Entities.SURGICAL_OPERATION SurgeryOperation = (AKUZ.Entities.SURGICAL_OPERATION)RouteToOperation.GetRelationMedicalRecord<AKUZ.Entities.SURGICAL_OPERATION>((int)AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2);
             if (SurgeryOperation != null)
             {
                 SurgeryOperation = PriteTra.Processes.UI.OpenFormProcess.Run(SurgeryOperation, true, null, this, null) as AKUZ.Entities.SURGICAL_OPERATION;
@@ -687,10 +687,10 @@ namespace AKUZ.Client
                 // route side.
                 AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP RelationshipLink = (AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP)Protocol.Relationships.AddNewChild();
                 RelationshipLink.MedicalRecordLink = (AKUZ.Entities.MEDICAL_RECORD)route;
-                RelationshipLink.RelationshipType.Value = (int)AKUZ.Entities.RelationshipType.PreOperative;
+                RelationshipLink.RelationshipType.Value = (int)AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
                 AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP RelationshipLink1 = (AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP)route.Relationships.AddNewChild();
                 RelationshipLink1.MedicalRecordLink = (AKUZ.Entities.MEDICAL_RECORD)Protocol;
-                RelationshipLink1.RelationshipType.Value = (int)AKUZ.Entities.RelationshipType.PreOperative;
+                RelationshipLink1.RelationshipType.Value = (int)AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
                 if (RouteToOperation.PlannedOperation != null)
                 {
                     foreach (AKUZ.Entities.OPERATION_LINK_POST item in RouteToOperation.PlannedOperation.OperationLinkPosts)
@@ -731,7 +731,7 @@ namespace AKUZ.Client
             foreach (MEDICAL_RECORD_RELATIONSHIP item in this.RouteToOperation.Relationships)
             {
                 AKUZ.Entities.SURGICAL_OPERATION operation = item.MedicalRecordLink as AKUZ.Entities.SURGICAL_OPERATION;                
-                if (operation != null && item.RelationshipType.Value == (int)AKUZ.Entities.RelationshipType.PreOperative)
+                if (operation != null && item.RelationshipType.Value == (int)AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2)
                 {
                     relatio = item;
                     SurgicalOperation = operation;
@@ -871,10 +871,10 @@ namespace AKUZ.Client
                 CancelOperation.AmbulanceEvent = route.AmbulanceEvent.GetTheSame(CancelOperation.Apartment);
                 AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP Relationship = (AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP)route.Relationships.AddNewChild();
                 Relationship.MedicalRecordLink = CancelOperation;
-                Relationship.RelationshipType.Value = (int)RelationshipType.General;
+                Relationship.RelationshipType.Value = (int)AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP._RelationshipType._0;
                 AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP Relationship1 = (AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP)CancelOperation.Relationships.AddNewChild();
                 Relationship1.MedicalRecordLink = route;
-                Relationship1.RelationshipType.Value = (int)RelationshipType.General;
+                Relationship1.RelationshipType.Value = (int)AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP._RelationshipType._0;
                 CancelOperation = PriteTra.Processes.UI.OpenFormProcess.Run(CancelOperation, true, this.Context, this, new Path(AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords)) as AKUZ.Entities.CANCEL_OPERATION;
                 if (CancelOperation != null)
                 {
@@ -971,10 +971,10 @@ namespace AKUZ.Client
                 hold.AmbulanceEvent = r.AmbulanceEvent.GetTheSame(hold.Apartment);
                 AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP Relationship = (AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP)r.Relationships.AddNewChild();
                 Relationship.MedicalRecordLink = hold;
-                Relationship.RelationshipType.Value = (int)RelationshipType.General;
+                Relationship.RelationshipType.Value = (int)AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP._RelationshipType._0;
                 AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP Relationship1 = (AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP)hold.Relationships.AddNewChild();
                 Relationship1.MedicalRecordLink = r;
-                Relationship1.RelationshipType.Value = (int)RelationshipType.General;
+                Relationship1.RelationshipType.Value = (int)AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP._RelationshipType._0;
                 hold = PriteTra.Processes.UI.OpenFormProcess.Run(hold, true, "HoldOperation", this, new Path(AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords)) as AKUZ.Entities.HOLD_OPERATION;
                 if (hold != null)
                 {

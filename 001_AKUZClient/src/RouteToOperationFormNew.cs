@@ -311,7 +311,7 @@ namespace AKUZ.Client
             }
             // A linked surgical operation record turns the protocol button aquamarine and enables
             // deletion. Without one, the button is yellow.
-            if (RouteToOperation.GetRelationMedicalRecord<SURGICAL_OPERATION>((int)MedicalRecordRelationshipType.RefferalSurgicalOperation)!=null)
+            if (RouteToOperation.GetRelationMedicalRecord<SURGICAL_OPERATION>((int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2)!=null)
             {
                 OperationResultButton.BackColor = Color.Aquamarine;
                 OperationResultButton.Text = "Описание операции";
@@ -566,7 +566,7 @@ namespace AKUZ.Client
                 return;
             }
          
-            var operation = RouteToOperation.GetRelationMedicalRecord<SURGICAL_OPERATION>((int) MedicalRecordRelationshipType.RefferalSurgicalOperation);
+            var operation = RouteToOperation.GetRelationMedicalRecord<SURGICAL_OPERATION>((int) MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2);
 			if(operation != null)
 			{
                 //открываем существущий протокол 
@@ -669,11 +669,11 @@ namespace AKUZ.Client
 				// through the referral's side.
 				MEDICAL_RECORD_RELATIONSHIP relationshipOperation = (MEDICAL_RECORD_RELATIONSHIP)operation.Relationships.AddNewChild();
                 relationshipOperation.MedicalRecordLink = newRouteToOperation;
-				relationshipOperation.RelationshipType.Value = (int)MedicalRecordRelationshipType.RefferalSurgicalOperation;
+				relationshipOperation.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
 
 				relationshipOperation = (MEDICAL_RECORD_RELATIONSHIP)newRouteToOperation.Relationships.AddNewChild();
 				relationshipOperation.MedicalRecordLink = operation;
-				relationshipOperation.RelationshipType.Value = (int)MedicalRecordRelationshipType.RefferalSurgicalOperation;
+				relationshipOperation.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
 
                 // A planned operation carries its team over as participants, and its plan date and
                 // time replace the protocol-based start chosen above.
@@ -747,7 +747,7 @@ namespace AKUZ.Client
             foreach (MEDICAL_RECORD_RELATIONSHIP item in RouteToOperation.Relationships)
             {
                 var surgican = item.MedicalRecordLink as SURGICAL_OPERATION;
-                if (surgican!=null && item.RelationshipType.Value == (int) MedicalRecordRelationshipType.RefferalSurgicalOperation)
+                if (surgican!=null && item.RelationshipType.Value == (int) MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2)
                 {
                     linkRelationship = item;
                     operationProtocol = surgican;

@@ -443,7 +443,7 @@ namespace AKUZ.Client
                         {
                             case BSK_REGISTER_RECORDS._Entity:
                                 (entityObject as BSK_REGISTER_RECORDS).LastEditDateTime.Value = LocalConfiguration.GetDateTime();
-                                BSK_REGISTER_RECORDS.ChangeType changeType = BSK_REGISTER_RECORDS.ChangeType.Changed;
+                                BSK_REGISTER_RECORDS.ChangeType changeType = BSK_REGISTER_RECORDS.ChangeType.Add;
                                 // The ChangeType parameter is optional and defaults to Changed.
                                 if(process.GetParameterValue("ChangeType") != null)
                                     changeType = (BSK_REGISTER_RECORDS.ChangeType)process.GetParameterValue("ChangeType");

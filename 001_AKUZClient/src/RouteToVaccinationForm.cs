@@ -217,11 +217,11 @@ namespace AKUZ.Client
                         // GetTheSame puts the referral into the apartment of the new relationship,
                         // so the link does not refer to an object from another apartment.
                         medicalRecordRelationshipiNew.MedicalRecordLink = RouteToVaccination.GetTheSame(medicalRecordRelationshipiNew.Apartment);
-                        medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATION_TYPES.Result;
+                        medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
                         
                         medicalRecordRelationshipiNew = (MEDICAL_RECORD_RELATIONSHIP)RouteToVaccination.Relationships.AddNewChild();
                         medicalRecordRelationshipiNew.MedicalRecordLink = inoculationAccept;
-                        medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATION_TYPES.Result;
+                        medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
 
                         // The result is also added to the visit's records, so it appears among the
                         // visit's entries as well as under the referral.
@@ -255,11 +255,11 @@ namespace AKUZ.Client
                     {
                         MEDICAL_RECORD_RELATIONSHIP medicalRecordRelationshipiNew = (MEDICAL_RECORD_RELATIONSHIP) mantuAccept.Relationships.AddNewChild();
                         medicalRecordRelationshipiNew.MedicalRecordLink = RouteToVaccination.GetTheSame(medicalRecordRelationshipiNew.Apartment);
-                        medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATION_TYPES.Result;
+                        medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
                         
                         medicalRecordRelationshipiNew = (MEDICAL_RECORD_RELATIONSHIP)RouteToVaccination.Relationships.AddNewChild();
                         medicalRecordRelationshipiNew.MedicalRecordLink = mantuAccept;
-                        medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATION_TYPES.Result;
+                        medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
 
                         RouteToVaccination.AmbulanceEvent.AmbulanceRecords.Add(medicalRecordRelationshipiNew.MedicalRecordLink);
 
@@ -288,11 +288,11 @@ namespace AKUZ.Client
                     {
                         MEDICAL_RECORD_RELATIONSHIP medicalRecordRelationshipiNew = (MEDICAL_RECORD_RELATIONSHIP)bcgAccept.Relationships.AddNewChild();
                         medicalRecordRelationshipiNew.MedicalRecordLink = RouteToVaccination.GetTheSame(medicalRecordRelationshipiNew.Apartment);
-                        medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATION_TYPES.Result;
+                        medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
 
                         medicalRecordRelationshipiNew = (MEDICAL_RECORD_RELATIONSHIP)RouteToVaccination.Relationships.AddNewChild();
                         medicalRecordRelationshipiNew.MedicalRecordLink = bcgAccept;
-                        medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATION_TYPES.Result;
+                        medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
 
                         RouteToVaccination.AmbulanceEvent.AmbulanceRecords.Add(medicalRecordRelationshipiNew.MedicalRecordLink);
 
@@ -368,11 +368,11 @@ namespace AKUZ.Client
                     // RefreshData tells an exemption from a vaccination result.
                     MEDICAL_RECORD_RELATIONSHIP medicalRecordRelationshipiNew = (MEDICAL_RECORD_RELATIONSHIP) vaccinationCancel.Relationships.AddNewChild();
                     medicalRecordRelationshipiNew.MedicalRecordLink = RouteToVaccination.GetTheSame(medicalRecordRelationshipiNew.Apartment);
-                    medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATION_TYPES.CancelledBy;
+                    medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._3;
                         
                     medicalRecordRelationshipiNew = (MEDICAL_RECORD_RELATIONSHIP)RouteToVaccination.Relationships.AddNewChild();
                     medicalRecordRelationshipiNew.MedicalRecordLink = vaccinationCancel;
-                    medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATION_TYPES.CancelledBy;
+                    medicalRecordRelationshipiNew.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._3;
 
                     RouteToVaccination.AmbulanceEvent.AmbulanceRecords.Add(medicalRecordRelationshipiNew.MedicalRecordLink);
 

@@ -197,8 +197,8 @@ namespace AKUZ.Client
             criterionExists.EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP";
             criterionExists.Path = new Path(MEDICAL_RECORD.sicRelationships);
             Criteria criteriaRel = new Criteria(ConditionType.Or);
-            criteriaRel.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType), new ChoiceOperand((int)MedRecordRelationshipType.EhrCabinetSecondAppointment, "AKUZ.MEDICAL_RECORD_RELATIONSHIP", "RelationshipType")));
-            criteriaRel.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType), new ChoiceOperand((int)MedRecordRelationshipType.PrintTasksFromOneDesk, "AKUZ.MEDICAL_RECORD_RELATIONSHIP", "RelationshipType")));
+            criteriaRel.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType), new ChoiceOperand((int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2, "AKUZ.MEDICAL_RECORD_RELATIONSHIP", "RelationshipType")));
+            criteriaRel.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType), new ChoiceOperand((int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._3, "AKUZ.MEDICAL_RECORD_RELATIONSHIP", "RelationshipType")));
             criterionExists.Condition = criteriaRel;
             criteria.Add(criterionExists);
 

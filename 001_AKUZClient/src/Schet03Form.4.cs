@@ -275,7 +275,7 @@ namespace AKUZ.Client
         private void refreshQueueStatus()
         {
             StatusLinkLabel.Links[0].Enabled =
-                !Schet.Fields[SCHET.sichStatus].IsNull && (int)Schet.Fields[SCHET.sichStatus].Value == (int)SCHET.SCHET_QUEUE.Status.Error;
+                !Schet.Fields[SCHET.sichStatus].IsNull && (int)Schet.Fields[SCHET.sichStatus].Value == SCHET._Status._3;
 
             if (Schet.IsNew)
             {
@@ -285,7 +285,7 @@ namespace AKUZ.Client
 
             switch ((int)Schet.Fields[SCHET.sichStatus].Value)
             {
-                case (int)SCHET.SCHET_QUEUE.Status.Ready:
+                case SCHET._Status._0:
                     // Ready with no queue number means the build was cancelled. Ready with a queue
                     // number asks the server for the current queue text.
                     if (Schet.Fields[SCHET.siaQueueNumber].IsNull)
@@ -296,10 +296,10 @@ namespace AKUZ.Client
                     Process statusProcess = new Process("GetSchetReestrStatus", Schet);
                     StatusLinkLabel.Text = (string)statusProcess.Run()[statusProcess];
                     break;
-                case (int)SCHET.SCHET_QUEUE.Status.Done:
+                case SCHET._Status._1:
                     StatusLinkLabel.Text = "Сформирован";
                     break;
-                case (int)SCHET.SCHET_QUEUE.Status.Error:
+                case SCHET._Status._3:
                     StatusLinkLabel.Text = "Ошибка формирования";
                     break;
             }
@@ -313,8 +313,8 @@ namespace AKUZ.Client
         private bool isFormed()
         {
             return !Schet.IsNew &&
-                (int)Schet.Fields[SCHET.sichStatus].Value != (int)SCHET.SCHET_QUEUE.Status.Error &&
-                !((int)Schet.Fields[SCHET.sichStatus].Value == (int)SCHET.SCHET_QUEUE.Status.Ready && Schet.Fields[SCHET.siaQueueNumber].IsNull);
+                (int)Schet.Fields[SCHET.sichStatus].Value != SCHET._Status._3 &&
+                !((int)Schet.Fields[SCHET.sichStatus].Value == SCHET._Status._0 && Schet.Fields[SCHET.siaQueueNumber].IsNull);
         }
 
         private void StatusLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

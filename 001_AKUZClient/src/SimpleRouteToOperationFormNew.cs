@@ -208,7 +208,7 @@ namespace AKUZ.Client
             // Cancel and hold are possible only while no surgical operation is linked by a
             // Result64 relationship. Once a protocol exists, the whole panel is disabled and the
             // button texts are left as they were.
-            if (RouteToOperation.GetRelationMedicalRecord<SURGICAL_OPERATION>(MEDICAL_RECORD_RELATIONSHIP_TYPE.Result64) == null)
+            if (RouteToOperation.GetRelationMedicalRecord<SURGICAL_OPERATION>(MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2) == null)
             {
                 panel2.Enabled = true;
             
@@ -338,7 +338,7 @@ namespace AKUZ.Client
                 firstRefresh = false;
             }
             
-            if (this.RouteToOperation.GetRelationMedicalRecord<SURGICAL_OPERATION>(MEDICAL_RECORD_RELATIONSHIP_TYPE.Result64) != null)
+            if (this.RouteToOperation.GetRelationMedicalRecord<SURGICAL_OPERATION>(MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2) != null)
             {
                 this.OperationResultButton.BackColor = Color.Aquamarine;                
                 this.OperationResultButton.Text = "Описание операции";
@@ -619,7 +619,7 @@ BRANCH.sipLpuMain));
                 return;
             }
 
-            var _protocolOperation = RouteToOperation.GetRelationMedicalRecord<SURGICAL_OPERATION>(MEDICAL_RECORD_RELATIONSHIP_TYPE.Result64);
+            var _protocolOperation = RouteToOperation.GetRelationMedicalRecord<SURGICAL_OPERATION>(MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2);
 
             if (_protocolOperation != null)
             {
@@ -712,11 +712,11 @@ BRANCH.sipLpuMain));
                 // entry, and DeleteProtocolbutton_Click removes that entry.
                 var newEntityRelationRecord = (MEDICAL_RECORD_RELATIONSHIP)process.Relationships.AddNewChild();
                 newEntityRelationRecord.MedicalRecordLink = routeToOperation;
-                newEntityRelationRecord.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP_TYPE.Result64;
+                newEntityRelationRecord.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
 
                 var newEntityRelationRoute = (MEDICAL_RECORD_RELATIONSHIP)routeToOperation.Relationships.AddNewChild();
                 newEntityRelationRoute.MedicalRecordLink = process;
-                newEntityRelationRoute.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP_TYPE.Result64;
+                newEntityRelationRoute.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
 
                 if (this.RouteToOperation.PlannedOperation != null)
                 {                
@@ -787,7 +787,7 @@ BRANCH.sipLpuMain));
 
                 var relLink = relationship.MedicalRecordLink as SURGICAL_OPERATION;
 
-                if (relLink != null && relationship.RelationshipType.Value == MEDICAL_RECORD_RELATIONSHIP_TYPE.Result64)
+                if (relLink != null && relationship.RelationshipType.Value == MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2)
                 {
                     rel = relationship;
                     surgicalOperation = relLink;
@@ -917,11 +917,11 @@ BRANCH.sipLpuMain));
                 // cancel record, here with type Cancel64ToOperation.
                 var rel = (MEDICAL_RECORD_RELATIONSHIP)clone.Relationships.AddNewChild();
                 rel.MedicalRecordLink = clonecancel;
-                rel.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP_TYPE.Cancel64ToOperation;
+                rel.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType.ROUTE_TO_OPERATION_CANCEL_OPERATION;
 
                 var rel1 = (MEDICAL_RECORD_RELATIONSHIP)clonecancel.Relationships.AddNewChild();
                 rel1.MedicalRecordLink = clone;
-                rel1.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP_TYPE.Cancel64ToOperation;
+                rel1.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType.ROUTE_TO_OPERATION_CANCEL_OPERATION;
 
                 clonecancel = OpenFormProcess.Run(clonecancel, true, this.Context, this,
                     new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords)) as CANCEL_OPERATION;
@@ -1023,11 +1023,11 @@ BRANCH.sipLpuMain));
                 rel.MedicalRecordLink = clonehold;
                 // A hold uses the same Cancel64ToOperation relationship type as a cancel. IsHold
                 // and IsCancelled tell them apart only by the type of the linked record.
-                rel.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP_TYPE.Cancel64ToOperation;
+                rel.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType.ROUTE_TO_OPERATION_CANCEL_OPERATION;
 
                 var rel1 = (MEDICAL_RECORD_RELATIONSHIP)clonehold.Relationships.AddNewChild();
                 rel1.MedicalRecordLink = clone;
-                rel1.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP_TYPE.Cancel64ToOperation;
+                rel1.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType.ROUTE_TO_OPERATION_CANCEL_OPERATION;
               
                 clonehold = OpenFormProcess.Run(clonehold, true, "HoldOperation", this, 
                     new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, 

@@ -193,7 +193,7 @@ namespace AKUZ.Client {
                         process.SendOnServer = false;
                         // A string context means another handler decides which form to open, so
                         // this branch handles only calls with no context.
-                        if (!(process.GetParameter(PriteTra.Common.Parameters.Context) is string)) {
+                        if (!(process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) is string)) {
                             IForm frm = null;
                             BaseObject bo = process.Object as BaseObject;
                             if (bo != null) {
@@ -225,7 +225,7 @@ namespace AKUZ.Client {
                 process.SendOnServer = false;
                 IForm frm = null;
                 BaseObject bo = process.Object as BaseObject;
-                string context = process.GetParameter(PriteTra.Common.Parameters.Context) as string;
+                string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
                 bool forceModal = (process.GetParameter("ForceModal") as bool?).GetValueOrDefault();
                 // Only existing cards with a non-empty context are handled here. New cards and
                 // calls without a context are left for other modules.

@@ -246,7 +246,7 @@ namespace AKUZ.Client
             // This overrides the designer's EmbeddedDocument type, so the operation description is
             // stored as RTF.
             dbcWordProcessor1.ReadContentMode  = PriteTra.UI.DbcWordProcessor.ReadMode.ReadWithFilePath;
-            dbcWordProcessor1.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.Rtf;
+            dbcWordProcessor1.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.Document;
 
             Connect(dbcWordProcessor1);
 			
@@ -287,7 +287,7 @@ namespace AKUZ.Client
             {
                 PriteTra.UI.DbcWordProcessor dbcWordProcessor = new PriteTra.UI.DbcWordProcessor();
                 dbcWordProcessor.SetDataPath(AKUZ.Entities.SURGICAL_OPERATION.siaProtocolOperation);
-                dbcWordProcessor.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.Rtf;
+                dbcWordProcessor.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.Document;
                 Connect(dbcWordProcessor);
                 dbcWordProcessor.Dock = DockStyle.Fill;
                 tabPage2.Controls.Add(dbcWordProcessor);
@@ -1857,7 +1857,7 @@ namespace AKUZ.Client
             this.dbcWordProcessor1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dbcWordProcessor1.Location = new System.Drawing.Point(3, 3);
             this.dbcWordProcessor1.Name = "dbcWordProcessor1";
-            this.dbcWordProcessor1.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.EmbeddedDocument;
+            this.dbcWordProcessor1.ObjectType = PriteTra.UI.DbcWordProcessor.DataObjectType.Document;
             this.dbcWordProcessor1.Printable = false;
             this.dbcWordProcessor1.Size = new System.Drawing.Size(919, 137);
             this.dbcWordProcessor1.TabIndex = 0;

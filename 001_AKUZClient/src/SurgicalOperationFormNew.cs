@@ -244,7 +244,7 @@ namespace AKUZ.Client {
             // The operation description is edited in a modal dialog, and the content mode lets the
             // processor pick the data on its own.
             dbcWordProcessor1.ReadContentMode = DbcWordProcessor.ReadMode.AutoSelectData;
-            dbcWordProcessor1.ObjectType = DbcWordProcessor.DataObjectType.ModalDialog;
+            dbcWordProcessor1.ObjectType = DbcWordProcessor.DataObjectType.Document;
             Connect(dbcWordProcessor1);
 
 

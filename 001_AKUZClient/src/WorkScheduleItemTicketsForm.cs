@@ -313,16 +313,16 @@ namespace AKUZ.Client {
 					newTicket.Category.Value = (int)CATEGORY.SATISFIED;
 
 					if(recInfo.ReceptionType == ReceptionInfo.ReceptionType.Reception) {
-						newTicket.TicketType.Value = (int)TICKET_TYPE.SIMPLE;
+						newTicket.TicketType.Value = TICKET._TicketType._1;
 					}else if(recInfo.ReceptionType == ReceptionInfo.ReceptionType.SecondaryReception) {
-						newTicket.TicketType.Value = (int)TICKET_TYPE.RE_REGISTRATION;
+						newTicket.TicketType.Value = TICKET._TicketType._2;
 					} else if(recInfo.ReceptionType == ReceptionInfo.ReceptionType.Other) {
 						if(recInfo.ObjType == QUARTZ_TICKET._Entity)
-							newTicket.TicketType.Value = (int)TICKET_TYPE.QUARTZ;
+							newTicket.TicketType.Value = TICKET._TicketType._3;
 						else if(recInfo.ObjType == WORKBREAK_TICKET._Entity)
-							newTicket.TicketType.Value = (int)TICKET_TYPE.WORKBREAK;
+							newTicket.TicketType.Value = TICKET._TicketType._4;
 						else if(recInfo.ObjType == OTHER_FREETIME_TICKET._Entity)
-							newTicket.TicketType.Value = (int)TICKET_TYPE.OTHER_FREETIME;
+							newTicket.TicketType.Value = TICKET._TicketType._5;
 					}
 
 					newTicket.EPGUType.Value = SCHEDULE_ITEM_TICKET.GetEPGUType(newTicket.TicketType.Value);

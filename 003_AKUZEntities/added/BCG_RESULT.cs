@@ -78,9 +78,9 @@ namespace AKUZ.Entities
 			get { return (ChoiceField)Fields[chDermalAffect]; }
 		}
 
-		public StringField AffectSize
+		public IntField AffectSize
 		{
-			get { return (StringField)Fields[aAffectSize]; }
+			get { return (IntField)Fields[aAffectSize]; }
 		}
 
 		public StringField Descr

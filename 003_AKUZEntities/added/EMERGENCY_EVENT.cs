@@ -25,7 +25,6 @@ namespace AKUZ.Entities
 		public const string chVidHospitalisation = "VidHospitalisation";
 		public const string lCdaHospitalEpicris = "CdaHospitalEpicris";
 		public const string lInspectiontosiffilis = "Inspectiontosiffilis";
-		public const string lNotificationAboutHospital = "NotificationAboutHospital";
 		public const string lPrepareDataHospitalisation = "PrepareDataHospitalisation";
 		public const string lVimisHospitalEpicrisis = "VimisHospitalEpicrisis";
 		public const string pAdmissionDivision = "AdmissionDivision";
@@ -132,12 +131,6 @@ namespace AKUZ.Entities
 			set { Fields[lInspectiontosiffilis].Value = value; }
 		}
 
-		public NOTIFICATION_ABOUT_HOSPITAL NotificationAboutHospital
-		{
-			get { return (NOTIFICATION_ABOUT_HOSPITAL)Fields[lNotificationAboutHospital].Value; }
-			set { Fields[lNotificationAboutHospital].Value = value; }
-		}
-
 		public PREPARE_DATA_HOSPITALISATION PrepareDataHospitalisation
 		{
 			get { return (PREPARE_DATA_HOSPITALISATION)Fields[lPrepareDataHospitalisation].Value; }
@@ -221,7 +214,6 @@ namespace AKUZ.Entities
 		public static readonly StepString sichVidHospitalisation = new StepString(chVidHospitalisation);
 		public static readonly StepString silCdaHospitalEpicris = new StepString(lCdaHospitalEpicris);
 		public static readonly StepString silInspectiontosiffilis = new StepString(lInspectiontosiffilis);
-		public static readonly StepString silNotificationAboutHospital = new StepString(lNotificationAboutHospital);
 		public static readonly StepString silPrepareDataHospitalisation = new StepString(lPrepareDataHospitalisation);
 		public static readonly StepString silVimisHospitalEpicrisis = new StepString(lVimisHospitalEpicrisis);
 		public static readonly StepString sipAdmissionDivision = new StepString(pAdmissionDivision);

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class ENTRY_AMBULANCE : ENTRY_BASE
+	public partial class ENTRY_AMBULANCE : ENTRY_BASE
 	{
 		#region Attributes names
 		public const string lWaitingList = "WaitingList";

@@ -128,6 +128,36 @@ namespace AKUZ.Entities
 
 		#region Nested types
 		/// <summary>
+		/// The codes of EntryPlace (where an entry was made; ENTRY_HISTORY.DeletePlace takes the same codes for where it
+		/// was deleted). 1, 2, 5, 6, 7 and 9 are read off the tree; the rest: value ours, the tree gives none.
+		/// </summary>
+		public enum OperatorEntryPlace
+		{
+			/// <summary>The registry (the operator's screens: "registry", "operator_event_form").</summary>
+			Registry = 1,
+			/// <summary>A remote entry (the server's remote booking: "удаленка").</summary>
+			RemoteWeb = 2,
+			/// <summary>Value ours: the tree gives none.</summary>
+			UniversalClient = 3,
+			/// <summary>The mobile channel (value ours: the tree gives none).</summary>
+			Mobile = 4,
+			/// <summary>By a call (the call center; RegistryClientModule deletes with 5 when EntryByCall).</summary>
+			Callcenter = 5,
+			/// <summary>Through the portal of public services.</summary>
+			OnlineBooking = 6,
+			/// <summary>From the ambulance, the doctor's side ("Из амбулатории").</summary>
+			Doctor = 7,
+			/// <summary>Value ours: the tree gives none.</summary>
+			ZooreaClient = 8,
+			/// <summary>Through the personal account of the portal (the server counts it with 6 as the portal's).</summary>
+			PersonalAccount = 9,
+			/// <summary>Value ours: the tree gives none.</summary>
+			StationocatCard = 10,
+			/// <summary>Value ours: the tree gives none.</summary>
+			RegisteryLink = 11
+		}
+
+		/// <summary>
 		/// The outcome of an entry to a ticket, one member per meaning (the server's registration holders set it, the
 		/// client forms show it).
 		/// </summary>

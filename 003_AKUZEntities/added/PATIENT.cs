@@ -12,7 +12,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class PATIENT : AKUZDataObject
+	public partial class PATIENT : AKUZDataObject
 	{
 		#region Attributes names
 		public const string aChildNumber = "ChildNumber";

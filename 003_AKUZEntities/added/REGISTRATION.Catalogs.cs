@@ -3,16 +3,6 @@ namespace AKUZ.Entities
 	public partial class REGISTRATION
 	{
 		/// <summary>
-		/// The states of an attachment (Status) that the server's save handler names: the client shows 1 as
-		/// "Прикреплен" and any other as "Откреплен" (PersonInfoForm).
-		/// </summary>
-		public static class StatusCatalog
-		{
-			/// <summary>Attached: code 1.</summary>
-			public const int Approved = 1;
-		}
-
-		/// <summary>
 		/// The profiles of an attachment (Profile): 1 and 2 are the two profiles of a general district (the client
 		/// matches them to therapeutic and GP districts, PatientClientModule, InputStateForm).
 		/// </summary>

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class ROUTE_TO_DOCTOR_INSPECTION : ROUTE_RECORD
+	public partial class ROUTE_TO_DOCTOR_INSPECTION : ROUTE_RECORD
 	{
 		#region Attributes names
 		public const string chProcessingState = "ProcessingState";

@@ -104,5 +104,15 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaUMPNAME = new global::PriteTra.Expression.StepString(aUMPNAME);
 		#endregion
+
+		/// <summary>
+		/// The IDUMP codes (the conditions of care) that the visit forms filter results and outcomes by: a branch of
+		/// category 5 (the day stationary) takes 4, any other 3 (VisitDORDERELForm, AdmissionDoctorInspectionForm).
+		/// </summary>
+		public enum ConditionsCode
+		{
+			icd_s = 3,
+			duration_day = 4
+		}
 	}
 }

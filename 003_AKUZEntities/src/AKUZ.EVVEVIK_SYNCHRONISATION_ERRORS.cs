@@ -14,7 +14,7 @@ namespace AKUZ.Entities
 	/// <img src="/chm/AKUZ.EVVEVIK_SYNCHRONISATION_ERRORS.png" alt="Интерфейсы объекта AKUZ.EVVEVIK_SYNCHRONISATION_ERRORS">
 	/// </summary>
 	[Serializable()]
-	public class EVVEVIK_SYNCHRONISATION_ERRORS : AKUZDataObject
+	public partial class EVVEVIK_SYNCHRONISATION_ERRORS : AKUZDataObject
 	{
 
 		#region Поля

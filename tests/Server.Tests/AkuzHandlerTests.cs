@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using AKUZ.Entities;
+using AKUZ.Processes;
 using PriteTra.Common;
 using PriteTra.Entities;
 using PriteTra.Expression;
@@ -24,7 +25,9 @@ namespace Server.Tests
 		{
 			this.server = server;
 			// as the client program joins the server: connected and logged in
-			new VCLib.Client.ClientHost().Connect("127.0.0.1", server.Port, "tester");
+			var client = new VCLib.Client.ClientHost();
+			client.Connect("127.0.0.1", server.Port, "tester");
+			client.Start();
 		}
 
 		[Fact]
@@ -182,6 +185,43 @@ namespace Server.Tests
 
 			// Status, calculated from CloseDate
 			Assert.Equal(EVENT_BASE._Status._1, found.GetAttribute(EVENT_BASE.sichStatus));
+		}
+
+		[Fact]
+		public void HospitalHandlerNumbersACaseAfterTheNumbersTakenInItsYear()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "H51");
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.IDNumberCard.Value = 5);
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.CardLpu = lpu; c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { }); });
+			var date = new DateTime(2026, 3, 1);
+			// FirstStepForm asks for the case number of a new hospital case
+			Func<int> number = () => GetNumberIBProcess.Run(Guid.NewGuid(), "H51", date, 5);
+
+			Assert.Equal(1, number());
+			foreach (var taken in new[] { 2, 3 })
+				Saved<EMERGENCY_EVENT>(a, EMERGENCY_EVENT._Entity, e => { e.AmbulanceCard = card; e.AdmissionDivision = division; e.EventDate.Value = date; e.NumberIB.Value = taken; });
+			Assert.Equal(4, number());
+			Assert.Equal(5, number());
+		}
+
+		[Fact]
+		public void CopyMedServiceHandlerCopiesASharedServiceWithItsSearchWords()
+		{
+			var a = new Apartment();
+			var service = Saved<MEDICAL_SERVICE>(a, MEDICAL_SERVICE._Entity, s =>
+			{
+				s.Name.Value = "shared-copy";
+				var word = (MEDICAL_SERVICE_WORD)a.GetInstance(MEDICAL_SERVICE_WORD._Entity, true);
+				word.SearchWord.Value = "blood";
+				s.MedicalServiceWords.Add(word);
+			});
+
+			// the dictionaries module's copy to the LPU sends the ids of the chosen services
+			new Process("CopyMedServiceHandler", new System.Collections.Generic.List<Guid> { service.MedicalServiceID.Value }).Run();
+
+			Assert.Equal(2L, server.Scalar("SELECT count(*) FROM akuz.t_medical_service WHERE name = 'shared-copy'"));
+			Assert.Equal(2L, server.Scalar("SELECT count(*) FROM akuz.t_medical_service_word w JOIN akuz.t_medical_service s ON s.medicalserviceid = w.medicalservice WHERE s.name = 'shared-copy' AND w.searchword = 'blood'"));
 		}
 
 		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject

@@ -19,6 +19,11 @@ namespace AKUZ.Client
 		/// <summary>The full name of the entity of the program group (null when not limited).</summary>
 		public string EntityFullName { get; private set; }
 
+		/// <summary>Not limited to an entity (as StatePassportClientModule opens it with (false, null)).</summary>
+		public EvvevikDispPatientForm() : this(false, null)
+		{
+		}
+
 		public EvvevikDispPatientForm(bool filterByEntity, string entityFullName)
 		{
 			FilterByEntity = filterByEntity;

@@ -3,7 +3,7 @@
 using System;
 using VCLib.Client;
 
-namespace AKUZ.Client
+namespace AKUZ.Client.DataForms.Partogram
 {
 	/// <summary>
 	/// The data form of the object of AKUZ.PARTOGRAM_MEASUREMENT that HospitalARMSClientModule opens: it shows the

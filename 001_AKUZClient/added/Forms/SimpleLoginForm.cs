@@ -2,9 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-// Added (no file of 001 declares it): the sign-in dialog that BskRegisterRecordsForm (Portavita) and the PELVETEC
-// DoctorInspectCardFormNew (IAS6S2 web workspace) show when no user name and password are saved. On OK it saves the pair
-// where the caller reads it next: RouteToRegistryClientModule.Portavita* or DoctorClientModule.IAS6S2*.
+// Added (no file of 001 declares it): the sign-in dialog that BskRegisterRecordsForm (Portavita), DoctorClientModule.OpenPortavita
+// and the PELVETEC DoctorInspectCardFormNew (IAS6S2 web workspace) show when no user name and password are saved. On OK it saves
+// the pair where the caller reads it next: RouteToRegistryClientModule.Portavita*, DoctorClientModule.Portavita* or
+// DoctorClientModule.IAS6S2*.
 namespace AKUZ.Client
 {
 	/// <summary>A user name and password dialog for an outside service; OK saves the pair for that service.</summary>
@@ -14,7 +15,9 @@ namespace AKUZ.Client
 		public enum LoginType
 		{
 			PortavitaBsk,
-			IAS6S2WebWorkspace
+			IAS6S2WebWorkspace,
+			/// <summary>Portavita from the doctor's module (DoctorClientModule.OpenPortavita).</summary>
+			Portavita
 		}
 
 		private readonly LoginType loginType;
@@ -37,7 +40,7 @@ namespace AKUZ.Client
 			Controls.AddRange(new Control[] { userLabel, userTextBox, passwordLabel, passwordTextBox, okButton, cancelButton });
 			AcceptButton = okButton;
 			CancelButton = cancelButton;
-			Text = loginType == LoginType.PortavitaBsk ? "Вход в Portavita" : "Вход в ИАС";
+			Text = loginType == LoginType.IAS6S2WebWorkspace ? "Вход в ИАС" : "Вход в Portavita";
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
 			MinimizeBox = false;
@@ -59,6 +62,10 @@ namespace AKUZ.Client
 				case LoginType.IAS6S2WebWorkspace:
 					DoctorClientModule.IAS6S2Username = userTextBox.Text;
 					DoctorClientModule.IAS6S2Password = passwordTextBox.Text;
+					break;
+				case LoginType.Portavita:
+					DoctorClientModule.PortavitaUsername = userTextBox.Text;
+					DoctorClientModule.PortavitaPassword = passwordTextBox.Text;
 					break;
 			}
 		}

@@ -1,24 +1,27 @@
-// Added (issue 7): TextInputForm, which IpraUserClientModule creates and no file declares, written in its plainest
-// working form from its callers.
-using System;
-using VCLib.Client;
+// Added (issue 7): TextInputForm, which IpraUserClientModule opens (as TextInputForm and TextInputForm1) and no file
+// declares, written in its plainest working form from its callers.
+using System.Windows.Forms;
 
 namespace AKUZ.Client
 {
 	/// <summary>
-	/// The data form of the object it is given that IpraUserClientModule opens: it shows the stored attributes of
-	/// its object (Data) in captioned boxes, as AutoDataForm does (DescriptionControls).
+	/// The prompt in which IpraUserClientModule asks for the reason of a detach or decline: "ОК" gives the text typed
+	/// (an empty string when none; the callers tell the two apart), "Отмена" gives null.
 	/// </summary>
-	public class TextInputForm : AKUZDataForm
+	public class TextInputForm : PlainDialogForm
 	{
-		public override string Caption
+		private readonly TextBox textBox = new TextBox { Dock = DockStyle.Fill, Multiline = true, ScrollBars = ScrollBars.Vertical };
+
+		public TextInputForm()
+			: base("Причина")
 		{
-			get { return DescriptionControls.Caption(DataObjectAtPath); }
+			Body.Controls.Add(textBox);
 		}
 
-		protected override void CustomInitControls()
+		protected override bool TryAccept(out object result)
 		{
-			DescriptionControls.Build(this);
+			result = textBox.Text;
+			return true;
 		}
 	}
 }

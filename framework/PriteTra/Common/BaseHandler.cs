@@ -77,7 +77,7 @@ namespace PriteTra.Common
 			return CI == null ? null : CI.GetParameterValue(name);
 		}
 
-		public int GetParameterValueInt(string name, int defaultValue)
+		public int GetParameterValueInt(string name, int defaultValue = 0)
 		{
 			return CI == null ? defaultValue : CI.GetParameterValueInt(name, defaultValue);
 		}

@@ -251,6 +251,12 @@ namespace PriteTra.Common
 			return GetAttributeDescription(Description, path, throwIfMissing);
 		}
 
+		/// <summary>This object as the entity type T (a cast).</summary>
+		public T As<T>() where T : BaseObject
+		{
+			return (T)this;
+		}
+
 		public static IObjectDescription GetObjectDescription(string entityName)
 		{
 			var od = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(entityName);
@@ -912,6 +918,14 @@ namespace PriteTra.Common
 				}
 			}
 			Fetch(refetch);
+		}
+
+		/// <summary>
+		/// Fetch at the isolation level given (see the overload above), without rereading the child lists.
+		/// </summary>
+		public void Fetch(bool refetch, System.Data.IsolationLevel isolationLevel)
+		{
+			Fetch(refetch, false, isolationLevel);
 		}
 
 		/// <summary>

@@ -1,4 +1,6 @@
+using System.IO;
 using PriteTra.Expression;
+using VCLib.SDProcessing;
 
 namespace PriteTra.Common
 {
@@ -22,6 +24,25 @@ namespace PriteTra.Common
 		public static T GetTheSame<T>(this T obj, PathsCollection paths, Apartment otherApartment = null) where T : BaseObject
 		{
 			return obj.GetTheSame<T>(paths, otherApartment);
+		}
+
+		/// <summary>
+		/// Writes the attributes of the paths (the first steps of the collection, by their names) as one JSON object,
+		/// {"name": value, ...}, in the format of DataObject.SerializeToJson; with skipNull the attributes without a
+		/// value are left out.
+		/// </summary>
+		public static void WriteAsJson(this BaseObject obj, TextWriter writer, PathsCollection paths, bool skipNull)
+		{
+			var data = new DataObject();
+			foreach (Step step in paths)
+			{
+				var value = obj.GetAttribute(step);
+				if (value == null && skipNull)
+					continue;
+				data.Set(step.Name, value);
+			}
+			writer.Write(data.SerializeToJson(false));
+			writer.Flush();
 		}
 	}
 }

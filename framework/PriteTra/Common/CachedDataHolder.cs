@@ -10,12 +10,12 @@ namespace PriteTra.Common
 	{
 		private const string DataKey = "CachedDataHolder.innerHashtable";
 
-		protected Dictionary<TKey, TValue> innerHashtable = new Dictionary<TKey, TValue>();
+		protected IDictionary<TKey, TValue> innerHashtable = new Dictionary<TKey, TValue>();
 
 		/// <summary>
 		/// Puts a dictionary made in OnLoad into the load data; OnStart makes it the live one.
 		/// </summary>
-		protected void SetInnerHashtable(Dictionary<string, object> data, Dictionary<TKey, TValue> dictionary)
+		protected void SetInnerHashtable(Dictionary<string, object> data, IDictionary<TKey, TValue> dictionary)
 		{
 			data[DataKey] = dictionary;
 		}
@@ -24,8 +24,8 @@ namespace PriteTra.Common
 		{
 			base.OnStart(data);
 			object loaded;
-			if (data != null && data.TryGetValue(DataKey, out loaded) && loaded is Dictionary<TKey, TValue>)
-				innerHashtable = (Dictionary<TKey, TValue>)loaded;
+			if (data != null && data.TryGetValue(DataKey, out loaded) && loaded is IDictionary<TKey, TValue>)
+				innerHashtable = (IDictionary<TKey, TValue>)loaded;
 		}
 
 		protected override void OnUnload()
@@ -47,6 +47,25 @@ namespace PriteTra.Common
 			finally
 			{
 				ReleaseReaderLock();
+			}
+		}
+
+		/// <summary>
+		/// The number of cached values (under the reader lock).
+		/// </summary>
+		public int Count
+		{
+			get
+			{
+				AcquireReaderLock();
+				try
+				{
+					return innerHashtable.Count;
+				}
+				finally
+				{
+					ReleaseReaderLock();
+				}
 			}
 		}
 

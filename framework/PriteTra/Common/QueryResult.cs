@@ -20,6 +20,14 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// An empty result with room for capacity objects.
+		/// </summary>
+		public QueryResult(int capacity)
+			: base(capacity)
+		{
+		}
+
+		/// <summary>
 		/// Orders the objects by the values of the keys, ascending.
 		/// </summary>
 		public void Sort(LexemList keys)

@@ -624,7 +624,7 @@ namespace PriteTra.DataAccess
 				for (var i = 0; i < subQuery.OrderBy.Count; i++)
 				{
 					IAttributeDescription sortAttribute;
-					var descending = i < subQuery.OrderByDescending.Count && subQuery.OrderByDescending[i];
+					var descending = i < subQuery.OrderByDescending.Count && subQuery.OrderByDescending[i] as bool? == true;
 					order.Add(ColumnOf(inner, subQuery.OrderBy[i], out sortAttribute) + (descending ? " DESC" : string.Empty));
 				}
 				var orderBy = order.Count == 0 ? string.Empty : " ORDER BY " + string.Join(", ", order);

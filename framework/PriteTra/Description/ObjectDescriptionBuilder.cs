@@ -375,6 +375,11 @@ namespace PriteTra.Description
 			if (childDescription == null)
 				return;
 			var back = candidates.Where(p => p.Owner == childDescription || IsDerivedFrom(childDescription, p.Owner)).ToList();
+			// None points to the owner or its bases: a link typed by an entity derived from the owner (a list or
+			// back-link declared on the base, AMBULANCE_EVENT.NotificationAboutHospital by NOTIFICATION_ABOUT_HOSPITAL.EmergencyEvent).
+			if (back.Count == 0)
+				back = pointing.Where(kv => IsDerivedFrom(kv.Key, owner)).SelectMany(kv => kv.Value)
+					.Where(p => p.Owner == childDescription || IsDerivedFrom(childDescription, p.Owner)).ToList();
 			child.RelatedObjectDescription = childDescription;
 			child.RelatedAttributeDescription = back.FirstOrDefault(p => p.Name == ToCamel(owner.ShortName)) ?? back.FirstOrDefault();
 		}

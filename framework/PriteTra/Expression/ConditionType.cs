@@ -10,6 +10,8 @@ namespace PriteTra.Expression
 		/// <summary>The name some callers use for And.</summary>
 		LogicalAnd = And,
 		/// <summary>The name some callers use for Or.</summary>
-		LogicalOr = Or
+		LogicalOr = Or,
+		/// <summary>Another name some callers use for Or.</summary>
+		DisjunctionOperation = Or
 	}
 }

@@ -73,6 +73,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The comparison for equality with a constant value, negated when not is set.
+		/// </summary>
+		public Criterion(ILexem left, object value, bool not)
+			: this(left, new ConstOperand(value), not)
+		{
+		}
+
+		/// <summary>
 		/// The comparison with a list of values (In, NotIn); with ignoreEmpty an empty list holds for every object.
 		/// </summary>
 		public Criterion(ILexem left, ILexem right, CriterionOperator op, bool ignoreEmpty)

@@ -30,6 +30,20 @@ namespace PriteTra.Expression
 		/// <summary>Equal by another name (IS: with a null right operand, IS NULL).</summary>
 		Is = Equal,
 		/// <summary>NotEqual by another name (IS NOT: with a null right operand, IS NOT NULL).</summary>
-		IsNot = NotEqual
+		IsNot = NotEqual,
+		/// <summary>NotEqual by another name.</summary>
+		NOT_EQUAL = NotEqual,
+		/// <summary>In by another name: equal to any value of the right operand (a list).</summary>
+		EqualToAny = In,
+		/// <summary>Between by another name (both bounds included).</summary>
+		BtwE = Between,
+		/// <summary>Between by another name: the closed interval of the right operand's two bounds.</summary>
+		IntervalClosed = Between,
+		/// <summary>Between by another name: the interval of the right operand's two bounds.</summary>
+		INTERVAL = Between,
+		/// <summary>Like by another name: a prefix pattern (the callers end it with %).</summary>
+		LikeStart = Like,
+		/// <summary>InheritedFrom by another name: the object is of the named entity or of one derived from it.</summary>
+		OBJECT_INCLUDES = InheritedFrom
 	}
 }

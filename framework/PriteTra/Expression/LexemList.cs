@@ -27,6 +27,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// A list of constant values, e.g. the right side of an IN / NOT IN criterion.
+		/// </summary>
+		public LexemList(IEnumerable<ConstOperand> values)
+			: base(values)
+		{
+		}
+
+		/// <summary>
 		/// The text of the list's value in its format: Str of (value, format), e.g.
 		/// new LexemList(siaDateTimeBegin, new ConstOperand("dd.MM.yyyy")).STR().
 		/// </summary>

@@ -53,8 +53,18 @@ namespace PriteTra.Expression
 		/// </summary>
 		public LexemList GroupBy { get; set; }
 
+		/// <summary>
+		/// Adds a lexem to GroupBy.
+		/// </summary>
+		public void AddLexemToGroupBy(ILexem lexem)
+		{
+			if (GroupBy == null)
+				GroupBy = new LexemList();
+			GroupBy.Add(lexem);
+		}
+
 		private readonly PathsList orderBy = new PathsList();
-		private readonly List<bool> orderByDescending = new List<bool>();
+		private ArrayList orderByDescending = new ArrayList();
 
 		/// <summary>
 		/// Sorts the rows by the path (a step is a path of one step), descending when told; with Top the first
@@ -84,9 +94,13 @@ namespace PriteTra.Expression
 			}
 		}
 
-		public IList<bool> OrderByDescending
+		/// <summary>
+		/// Flags (bool) of OrderBy by index, as Query.OrderByDescending: true sorts that key descending.
+		/// </summary>
+		public ArrayList OrderByDescending
 		{
 			get { return orderByDescending; }
+			set { orderByDescending = value ?? new ArrayList(); }
 		}
 
 		/// <summary>
@@ -104,7 +118,7 @@ namespace PriteTra.Expression
 			var aggregated = grouped || lexems.Any(IsAggregate);
 			var query = new Query(EntityName, Condition) { Top = aggregated ? 0 : Top, IsolationLevel = IsolationLevel };
 			query.OrderBy.AddRange(orderBy);
-			query.OrderByDescending = new ArrayList(orderByDescending.ToArray());
+			query.OrderByDescending = new ArrayList(orderByDescending);
 			foreach (var lexem in lexems)
 				AddPaths(query.ReturnAttributes, lexem);
 			if (grouped)

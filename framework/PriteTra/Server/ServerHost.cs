@@ -67,12 +67,14 @@ namespace PriteTra.Server
 			starter.AddComponent(ObjectDescriptionHolder.Key, typeof(ObjectDescriptionHolder));
 			starter.AddComponent(ParametersHolder.Key, typeof(ParametersHolder));
 			starter.AddComponent(UsersHolder.Key, typeof(UsersHolder));
+			starter.AddComponent(VCLib.Server.Holders.ServersHolder.Key, typeof(VCLib.Server.Holders.ServersHolder));
 			starter.AddComponent(VCLib.Entities.Holders.HolderSettingsHolder.Key, typeof(VCLib.Entities.Holders.HolderSettingsHolder));
 			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(PriteTra.Entities.BaseEnumHolder));
 			starter.AddComponent(PriteTra.Authentication.AuthenticationHolder.Key, typeof(PriteTra.Authentication.AuthenticationHolder));
 			starter.AddComponent(LoginHandler.Key, typeof(LoginHandler));
 			starter.AddComponent(ReportHandler.Key, typeof(ReportHandler));
 			starter.AddComponent(VCLib.Common.TimeStampHolder.Key, typeof(VCLib.Common.TimeStampHolder));
+			starter.AddComponent(VCLib.Common.Holders.TemporaryStorageHolder.Key, typeof(VCLib.Common.Holders.TemporaryStorageHolder));
 			foreach (var schemaStarter in schemaStarters)
 			{
 				TraceWrapper.WriteLine("Schema " + schemaStarter.Name + ": registering components", "ServerHost");

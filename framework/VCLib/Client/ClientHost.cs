@@ -96,6 +96,8 @@ namespace VCLib.Client
 		{
 			foreach (var schema in schemaStarters)
 				schema.BeforeStart();
+			// the lists' values, as on the server: entities take their defaults from it (BaseEnumHolder.CurrentHolder)
+			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(PriteTra.Entities.BaseEnumHolder));
 			foreach (var schema in schemaStarters)
 			{
 				TraceWrapper.WriteLine("Schema " + schema.Name + ": registering client components", "ClientHost");

@@ -17,6 +17,12 @@ namespace VCLib.Common
 
 		public string Description { get; protected set; }
 
+		/// <summary>
+		/// How long a holder waits for a lock of its own (WaitLocker) before it goes on; 1 minute: value ours, the tree
+		/// gives none.
+		/// </summary>
+		protected static readonly TimeSpan lockTimeout = TimeSpan.FromMinutes(1);
+
 		public virtual Dictionary<string, SafeLoopThread> GetThreads()
 		{
 			return new Dictionary<string, SafeLoopThread>();

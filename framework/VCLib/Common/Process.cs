@@ -82,6 +82,12 @@ namespace VCLib.Common
 		public bool StopProcessing { get; set; }
 
 		/// <summary>
+		/// Marks a process that a component started for itself as run in debug mode (the IPRA loader sets it); the
+		/// server here runs it as any other.
+		/// </summary>
+		public bool IsDebugMode { get; set; }
+
+		/// <summary>
 		/// Whether the process's work must run in a transaction (persistence processes do).
 		/// </summary>
 		public bool NeedTransaction { get; set; }
@@ -341,6 +347,15 @@ namespace VCLib.Common
 			if (Runner == null)
 				throw new InvalidOperationException("No process runner is set (VCLib.Common.Process.Runner).");
 			return Runner.Run(this);
+		}
+
+		/// <summary>
+		/// Runs the process on the outside system that the credentials record (CREDENTIALS) opens, e.g. the
+		/// transfusion station. No connection to such a system is set up here, so it throws (the callers' error path).
+		/// </summary>
+		public ProcessOutput Run(Guid credentialsId)
+		{
+			throw new NotSupportedException("Нет подключения к внешней системе по учётной записи " + credentialsId + ".");
 		}
 
 		/// <summary>

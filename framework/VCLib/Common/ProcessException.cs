@@ -19,6 +19,27 @@ namespace VCLib.Common
 		{
 		}
 
+		/// <summary>
+		/// The process stopped, with the message for the client.
+		/// </summary>
+		public ProcessException(Process process, string message)
+			: base(message)
+		{
+			this.process = process;
+		}
+
+		// Stays on the server: the client gets the message.
+		[NonSerialized]
+		private Process process;
+
+		/// <summary>
+		/// The process that was stopped (null when not given).
+		/// </summary>
+		public Process Process
+		{
+			get { return process; }
+		}
+
 		protected ProcessException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{

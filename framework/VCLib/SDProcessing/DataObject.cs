@@ -66,6 +66,14 @@ namespace VCLib.SDProcessing
 		}
 
 		/// <summary>
+		/// The bare value of a list item made by GetNewValue (a list of values, e.g. read from JSON); null for an object.
+		/// </summary>
+		public object Value
+		{
+			get { return value; }
+		}
+
+		/// <summary>
 		/// The number of named values.
 		/// </summary>
 		public int Count

@@ -127,13 +127,13 @@ namespace AKUZ.Client
                         // adds no payment basis.
                         switch (a)
                         {
-                            case (int)PAID_SERVICE_PAYER.REGISTRIED:
+                            case PHYSICAL_CONTRACT._WhoIsPayer._1:
                                 PAYMENT_PHYSICAL pBase = (PAYMENT_PHYSICAL)ev.Apartment.GetInstance("PELVETEC.PAYMENT_PHYSICAL", true);
                                 paidService.PaymentBases.Add(pBase);
                                 pBase.Cost.Value = 0;
                                 pBase.Count.Value = paidService.ServiceCount.Value;
                                 break;
-                            case (int)PAID_SERVICE_PAYER.DMS:
+                            case PHYSICAL_CONTRACT._WhoIsPayer._2:
                                 PAYMENT_LIMIT ml = (PAYMENT_LIMIT)ev.Apartment.GetInstance("PELVETEC.PAYMENT_LIMIT", true);
                                 // A DMS limit is attached both to the policy and to the service.
                                 policy.PaymentLimits.Add(ml);
@@ -141,7 +141,7 @@ namespace AKUZ.Client
                                 ml.Cost.Value = 0;
                                 ml.Count.Value = paidService.ServiceCount.Value;
                                 break;
-                            case (int)PAID_SERVICE_PAYER.COMPANY:
+                            case PHYSICAL_CONTRACT._WhoIsPayer._3:
                                 PAYMENT_COMPANY pb = (PAYMENT_COMPANY)ev.Apartment.GetInstance("PELVETEC.PAYMENT_COMPANY", true);
                                 paidService.PaymentBases.Add(pb);
                                 pb.Cost.Value = 0;

@@ -511,7 +511,7 @@ namespace AKUZ.Client
                             {
                                 foreach (MEDICAL_RECORD_RELATIONSHIP link in pr.Relationships)
                                 {
-                                    if (((MEDICAL_RECORD_RELATIONSHIP)link).RelationshipType.Value == MEDICAL_RECORD_RELATIONSHIP_TYPE.VisitFound)
+                                    if (((MEDICAL_RECORD_RELATIONSHIP)link).RelationshipType.Value == MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2)
                                     {
                                         status = "Осмотр проведен";
                                         break;
@@ -522,7 +522,7 @@ namespace AKUZ.Client
                             {
                                 foreach (MEDICAL_RECORD_RELATIONSHIP link in pr.Relationships)
                                 {
-                                    if (((MEDICAL_RECORD_RELATIONSHIP)link).RelationshipType.Value == MEDICAL_RECORD_RELATIONSHIP_TYPE.VisitFound)
+                                    if (((MEDICAL_RECORD_RELATIONSHIP)link).RelationshipType.Value == MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2)
                                     {
                                         status = "Осмотр проведен";
                                     }
@@ -538,7 +538,7 @@ namespace AKUZ.Client
                             //если нет списания, проверяем связки
                             foreach (MEDICAL_RECORD_RELATIONSHIP link in pr.Relationships)
                             {
-                                if (((MEDICAL_RECORD_RELATIONSHIP)link).RelationshipType.Value == MEDICAL_RECORD_RELATIONSHIP_TYPE.VisitFound)
+                                if (((MEDICAL_RECORD_RELATIONSHIP)link).RelationshipType.Value == MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2)
                                 {
                                     status = "Осмотр проведен";
                                     break;
@@ -628,8 +628,8 @@ namespace AKUZ.Client
                     EntityName = "PELVETEC.MEDICAL_RECORD_RELATIONSHIP",
                     Path = new Path(MEDICAL_RECORD.sicRelationships),
                     Condition = new Criteria(ConditionType.Or){
-                        new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType), new ConstOperand(MEDICAL_RECORD_RELATIONSHIP_TYPE.VisitFound)),
-                        new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType), new ConstOperand(MEDICAL_RECORD_RELATIONSHIP_TYPE.VisitCancelled))
+                        new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType), new ConstOperand(MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2)),
+                        new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType), new ConstOperand(MEDICAL_RECORD_RELATIONSHIP._RelationshipType._3))
                     },
                     Not = true
                 };
@@ -757,14 +757,14 @@ namespace AKUZ.Client
                     // decides both the status and the linked record; later ones are ignored.
                     foreach (MEDICAL_RECORD_RELATIONSHIP link in rt.Relationships)
                     {
-                        if (link.RelationshipType.Value == MEDICAL_RECORD_RELATIONSHIP_TYPE.VisitCancelled)
+                        if (link.RelationshipType.Value == MEDICAL_RECORD_RELATIONSHIP._RelationshipType._3)
                         {
                             status = "Отменено";
                             ar = link.MedicalRecordLink as AMBULANCE_RECORD;
                             break;
                         }
                         else
-                            if (link.RelationshipType.Value == MEDICAL_RECORD_RELATIONSHIP_TYPE.VisitFound)
+                            if (link.RelationshipType.Value == MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2)
                             {
                                 status = "Осмотр проведен";
                                 ar = link.MedicalRecordLink as AMBULANCE_RECORD;

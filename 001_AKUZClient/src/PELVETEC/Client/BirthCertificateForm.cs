@@ -685,7 +685,7 @@ namespace AKUZ.Client
 			this.KnownOnlyBirthYearCheckBox = new PriteTra.UI.DbcCheckBox();
 			this.label4 = new System.Windows.Forms.Label();
 			this.MotherPlaceGroupBox = new System.Windows.Forms.GroupBox();
-			this.AddressRealForm = new PELVETEC.Client.PatientAddressForm();
+			this.AddressRealForm = new AKUZ.Client.PatientAddressForm();
 			this.IsMotherCheckBox = new PriteTra.UI.DbcCheckBox();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.NewPatientButton = new System.Windows.Forms.Button();

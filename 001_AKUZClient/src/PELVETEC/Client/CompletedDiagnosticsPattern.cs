@@ -147,7 +147,7 @@ namespace AKUZ.Client
 
         private void SetCompletedDiagnosticsListView()
         {
-            SetPreferenceNetGrid(this.ResultsView);
+            this.SetPreferenceNetGrid(this.ResultsView);
             foreach (DIAGNOSTICS_RESULTS item in GetResultsQuery())
             {
                 ListViewItem lvItem = null;
@@ -184,7 +184,7 @@ namespace AKUZ.Client
                 NetGrid.AddRowNetGrid(lvItem);
             }
             NetGrid.FillWithDataTable();
-            RestoreSettings(this, null);
+            ArmExtension.RestoreSettings(this, null);
             // The interim value makes the next assignment differ from the current one whenever the
             // box text is not a single space.
             this.NetGrid.SearchAsType.SearchText = " ";

@@ -28,7 +28,7 @@ namespace AKUZ.Client
                     // SendOnServer is cleared in every client-side branch, so the process is
                     // handled only here and is not sent on to the server.
                     process.SendOnServer = false;
-                    OpenFormProcess.Run(new PELVETEC.Client.WebiomedIntegrationForms.SelectBrowserForm(), true);
+                    OpenFormProcess.Run(new AKUZ.Client.WebiomedIntegrationForms.SelectBrowserForm(), true);
                     break;
                 #region Тайминги
 

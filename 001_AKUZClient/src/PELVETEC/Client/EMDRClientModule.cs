@@ -443,7 +443,7 @@ namespace AKUZ.Client
                         }
                         if (baseObject.Description.Name.Equals("AKUZ.SCHEMATRON_FILE"))
                         {
-                            form = new PriteTra.UI.AdminModule.FilesForm();
+                            form = new FilesForm();
                         }
                         // For entities not listed above, no form is queued.
                         if (form == null) break;
@@ -1557,7 +1557,7 @@ namespace AKUZ.Client
                                     }
                                 }
                             }
-                            VCLib.Common.Process pr = new VCLib.Common.Process(PELVETEC
+                            VCLib.Common.Process pr = new VCLib.Common.Process(AKUZ
                                 .Common.Processes.RIEMKIntegrationProcess.CreateRIEMKGetStatusProcess(references));
                             string res = pr.Run()[pr] as string;
                             if (res != null)

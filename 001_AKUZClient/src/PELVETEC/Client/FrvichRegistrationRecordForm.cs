@@ -776,7 +776,7 @@ namespace AKUZ.Client
             this.SampleIdColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.examResultColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.NewbornDataTabPage = new System.Windows.Forms.TabPage();
-            this.FrvichNewbornDataForm = new PELVETEC.Client.FrvichNewbornDataForm();
+            this.FrvichNewbornDataForm = new AKUZ.Client.FrvichNewbornDataForm();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.MainTabControl.SuspendLayout();
             this.DiseaseDataTabPage.SuspendLayout();

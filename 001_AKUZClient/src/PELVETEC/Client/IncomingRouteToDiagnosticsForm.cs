@@ -233,7 +233,7 @@ namespace AKUZ.Client
                                 // A new inbound link to diagnostic results marks the incoming
                                 // referral as Processed.
                                 if (relationship.MedicalRecordLink != null && relationship.MedicalRecordLink is DIAGNOSTICS_RESULTS &&
-                                    relationship.MedicalRecordLink.IsNew && relationship.RelationshipType.Value == (short)MEDICAL_RECORD_RELATIONSHIP.eRelationshipType.InboundLink)
+                                    relationship.MedicalRecordLink.IsNew && relationship.RelationshipType.Value == (short)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2)
                                 {
                                     IncomingRouteToDiagnosticsClone0.State.Value = (short)INCOMING_ROUTE_TO_DIAGNOSTICS.eState.Processed;
                                 }

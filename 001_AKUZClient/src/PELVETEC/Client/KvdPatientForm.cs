@@ -303,7 +303,7 @@ namespace AKUZ.Client
         /// Stays null until search criteria are assigned elsewhere in the class. No constructor
         /// sets it.
         /// </summary>
-        private KvdSearchParam SearchParam = null;
+        private KvdSearchParam SearchParam;
         private bool OnlyPatient = false;
 
         /// <summary>

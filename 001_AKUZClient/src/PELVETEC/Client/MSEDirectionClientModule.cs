@@ -118,9 +118,9 @@ namespace AKUZ.Client
 
             // These lookups run once per module initialization, and the static dictionaries are
             // replaced as a whole. Until this runs, they stay empty.
-            VitalParamTypes = PELVETEC.Processes.CdaMseReferralGetVitalParamTypesProcess.Run(null);
-            Citizenship = PELVETEC.Processes.CdaMseReferralGetCitizenshipProcess.Run();
-            LocationTypes = PELVETEC.Processes.CdaMseReferralGetLocationTypesProcess.Run();
+            VitalParamTypes = AKUZ.Processes.CdaMseReferralGetVitalParamTypesProcess.Run(null);
+            Citizenship = AKUZ.Processes.CdaMseReferralGetCitizenshipProcess.Run();
+            LocationTypes = AKUZ.Processes.CdaMseReferralGetLocationTypesProcess.Run();
         }
 
         public override List<ProcessKey> GetProcessKeys()

@@ -170,7 +170,7 @@ namespace AKUZ.Client {
                 search.Birthday = File.Birthdate.Value;
             }
 
-            FindAmbulanceCardForm form = new FindAmbulanceCardForm2("registry", search) { SchemaComponent = this.GetSchemaComponent() };
+            FindAmbulanceCardFormBase form = new FindAmbulanceCardForm2("registry", search) { SchemaComponent = this.GetSchemaComponent() };
             PriteTra.Common.BaseObject result = OpenFormProcess.Run(form,
                 true,
                 this.Context,

@@ -195,7 +195,7 @@ namespace AKUZ.Client
                 // booking are dropped from the loaded lists directly, without marking the form
                 // changed.
                 PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(admissionAmbulance, true,
-                                                                           (int) AKUZ.Entities.EntryPlace.Ambulance).Run();
+                                                                           (int) AKUZ.Entities.ENTRY_BASE.OperatorEntryPlace.Doctor).Run();
                 this.MovementsDivisionCard.Movement.EmergencyEvent.EntryAmbulances.GetRealList().Remove(admissionAmbulance);
 
                 this.MovementsDivisionCard.Movement.EmergencyEvent.RouteToDiagnosticss.GetRealList().Remove(routeToDiagnostics);
@@ -331,10 +331,10 @@ namespace AKUZ.Client
             MEDICAL_EXAMINATION examClone = (MEDICAL_EXAMINATION)lastExamination.GetTheSame<MEDICAL_EXAMINATION>();
             MEDICAL_RECORD_RELATIONSHIP rel = (MEDICAL_RECORD_RELATIONSHIP)newRouteToDiag.Relationships.AddNewChild();
             rel.MedicalRecordLink = examClone;
-            rel.RelationshipType.Value = (int)MedicalRecordRelationshipType.ConsequenceOf;
+            rel.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._1;
             rel = (MEDICAL_RECORD_RELATIONSHIP)examClone.Relationships.AddNewChild();
             rel.MedicalRecordLink = newRouteToDiag;
-            rel.RelationshipType.Value = (int)MedicalRecordRelationshipType.ConsequenceOf;
+            rel.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._1;
 
             //Заполняем если не заполнено Мкб. Конфигурация
             if (newRouteToDiag.Mkb.IsNull)

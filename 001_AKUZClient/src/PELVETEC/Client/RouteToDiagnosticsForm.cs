@@ -69,7 +69,7 @@ namespace AKUZ.Client
             // Payment is checked only when no result is linked yet. An already created result can
             // be reopened even if the service is still unpaid.
             EVENT_SERVICE serv = null;
-            List<EVENT_SERVICE> services = this.RouteToDiagnostics.GetServiceRelationByType(EVENT_SERVICE.REL_NOMENCLATURE);
+            List<EVENT_SERVICE> services = this.RouteToDiagnostics.GetServiceRelationByType(SERVICE_RELATION_SHIPS._RelationshipType._1);
             if (services.Count > 0)
             {
                 serv = services[0];
@@ -195,11 +195,11 @@ namespace AKUZ.Client
                 // Later clicks find the result through the referral-side link.
                 MEDICAL_RECORD_RELATIONSHIP rc = copy_results.Relationships.AddNewChild() as MEDICAL_RECORD_RELATIONSHIP;
                 rc.MedicalRecordLink = copy as MEDICAL_RECORD;
-                rc.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP.PrescriptionCreating;
+                rc.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
 
                 MEDICAL_RECORD_RELATIONSHIP rc2 = copy.Relationships.AddNewChild() as MEDICAL_RECORD_RELATIONSHIP;
                 rc2.MedicalRecordLink = copy_results as MEDICAL_RECORD;
-                rc2.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP.PrescriptionCreating;
+                rc2.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
 
 
                 // The result is also added to the ambulance event's record list. The form process
@@ -240,10 +240,10 @@ namespace AKUZ.Client
                     {
                         // The service is linked to a document only once. If any DocumentBondagee
                         // relation already exists, no new one is added.
-                        if (serv.GetServiceRelationByType(SERVICE_RELATION_SHIPS.DocumentBondagee).Count == 0)
+                        if (serv.GetServiceRelationByType(SERVICE_RELATION_SHIPS._RelationshipType._2).Count == 0)
                         {
                             SERVICE_RELATION_SHIPS dd3 = copy_results.ServiceRelationShips.AddNewChild() as SERVICE_RELATION_SHIPS;
-                            dd3.RelationshipType.Value = SERVICE_RELATION_SHIPS.DocumentBondagee;
+                            dd3.RelationshipType.Value = SERVICE_RELATION_SHIPS._RelationshipType._2;
                             serv.ServiceRelationShips.Add(dd3);
                         }
                     }
@@ -296,7 +296,7 @@ namespace AKUZ.Client
 
             #region ПРОВЕРКА ОПЛАТЫ УСЛУГИ
             EVENT_SERVICE serv = null;
-            List<EVENT_SERVICE> services = this.RouteToDiagnostics.GetServiceRelationByType(EVENT_SERVICE.REL_NOMENCLATURE);
+            List<EVENT_SERVICE> services = this.RouteToDiagnostics.GetServiceRelationByType(SERVICE_RELATION_SHIPS._RelationshipType._1);
             if (services.Count > 0)
             {
                 serv = services[0];
@@ -342,11 +342,11 @@ namespace AKUZ.Client
                 // lets later clicks find this cancellation.
                 MEDICAL_RECORD_RELATIONSHIP rc = copy_results.Relationships.AddNewChild() as MEDICAL_RECORD_RELATIONSHIP;
                 rc.MedicalRecordLink = copy as MEDICAL_RECORD;
-                rc.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP.PrescriptionCanceling;
+                rc.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType._3;
 
                 MEDICAL_RECORD_RELATIONSHIP rc2 = copy.Relationships.AddNewChild() as MEDICAL_RECORD_RELATIONSHIP;
                 rc2.MedicalRecordLink = copy_results as MEDICAL_RECORD;
-                rc2.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP.PrescriptionCanceling;
+                rc2.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType._3;
 
 
                 copy_results = OpenFormProcess.Run(copy_results, true, this.Context, this,
@@ -358,10 +358,10 @@ namespace AKUZ.Client
                     #region создает EVENT_SERVICE на DIAGNOSTICS_RESULTS(если нет) и линкует(если еще не был слинкован) его к базовому
                     if (serv != null)
                     {
-                        if (serv.GetServiceRelationByType(SERVICE_RELATION_SHIPS.DocumentBondagee).Count == 0)
+                        if (serv.GetServiceRelationByType(SERVICE_RELATION_SHIPS._RelationshipType._2).Count == 0)
                         {
                             SERVICE_RELATION_SHIPS dd3 = copy_results.ServiceRelationShips.AddNewChild() as SERVICE_RELATION_SHIPS;
-                            dd3.RelationshipType.Value = SERVICE_RELATION_SHIPS.DocumentBondagee;
+                            dd3.RelationshipType.Value = SERVICE_RELATION_SHIPS._RelationshipType._2;
                             serv.ServiceRelationShips.Add(dd3);
                         }
                     }

@@ -33,30 +33,30 @@ namespace AKUZ.Server
 		{
 			return new List<ProcessKey>()
 			{
-				new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.AMBULANCE_DOCTOR_INSPECTION.DataName),
-				new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.AMBULANCE_DOCTOR_INSPECTION.DataName),
-				new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.AMBULANCE_DOCTOR_INSPECTION.DataName),
+				new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.AMBULANCE_DOCTOR_INSPECTION._Entity),
+				new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.AMBULANCE_DOCTOR_INSPECTION._Entity),
+				new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.AMBULANCE_DOCTOR_INSPECTION._Entity),
 
 
-				new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.DOCTOR_INSPECTION_RE.DataName),
-				new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.DOCTOR_INSPECTION_RE.DataName),
-				new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.DOCTOR_INSPECTION_RE.DataName),
+				new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.DOCTOR_INSPECTION_RE._Entity),
+				new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.DOCTOR_INSPECTION_RE._Entity),
+				new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.DOCTOR_INSPECTION_RE._Entity),
 
-				new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.DIAGNOSTICS_RESULTS.DataName),
-				new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.DIAGNOSTICS_RESULTS.DataName),
-				new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.DIAGNOSTICS_RESULTS.DataName),
+				new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.DIAGNOSTICS_RESULTS._Entity),
+				new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.DIAGNOSTICS_RESULTS._Entity),
+				new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.DIAGNOSTICS_RESULTS._Entity),
 
-				new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.ENTRY_AMBULANCE.DataName),
-				new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.ENTRY_AMBULANCE.DataName),
+				new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.ENTRY_AMBULANCE._Entity),
+				new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.ENTRY_AMBULANCE._Entity),
 
-				new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.MEDICAL_CERTIFICATE.DataName),
-				new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.MEDICAL_CERTIFICATE_CLOSE.DataName),
+				new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.MEDICAL_CERTIFICATE._Entity),
+				new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.MEDICAL_CERTIFICATE_CLOSE._Entity),
 
-				new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.EXAMINATION_TYPE_LINK.DataName),
-				new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.EXAMINATION_TYPE_LINK.DataName),
-				new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.EXAMINATION_TYPE_LINK.DataName),
+				new ProcessKey(BaseObjectProcess.KERNEL_INSERT, AKUZ.Entities.EXAMINATION_TYPE_LINK._Entity),
+				new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.EXAMINATION_TYPE_LINK._Entity),
+				new ProcessKey(BaseObjectProcess.KERNEL_DELETE, AKUZ.Entities.EXAMINATION_TYPE_LINK._Entity),
 
-				new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.EXAMINATION_BASE.DataName),
+				new ProcessKey(BaseObjectProcess.KERNEL_UPDATE, AKUZ.Entities.EXAMINATION_BASE._Entity),
 			};
 		}
 		#endregion
@@ -123,9 +123,9 @@ namespace AKUZ.Server
 				{
 					switch (entryAmbulance.DataName)
 					{
-						case AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION.DataName:
-						case AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION_RE.DataName:
-						case AKUZ.Entities.SICK_CALL_ACCEPT_LINK.DataName:
+						case AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION._Entity:
+						case AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION_RE._Entity:
+						case AKUZ.Entities.SICK_CALL_ACCEPT_LINK._Entity:
 							{
 								if (process.Name == BaseObjectProcess.KERNEL_DELETE)
 								{
@@ -205,11 +205,11 @@ namespace AKUZ.Server
 				{
 					switch (entryAmbulance.DataName)
 					{
-						case ENTRY_TO_DOCTOR_INSPECTION.DataName:
-						case ENTRY_TO_DOCTOR_INSPECTION_RE.DataName:
+						case ENTRY_TO_DOCTOR_INSPECTION._Entity:
+						case ENTRY_TO_DOCTOR_INSPECTION_RE._Entity:
 						// A sick-call link is reported only for entry places 6 and 9; other places
 						// are not sent.
-						case SICK_CALL_ACCEPT_LINK.DataName when entryAmbulance.EntryPlace.Value == 6 || entryAmbulance.EntryPlace.Value == 9:
+						case SICK_CALL_ACCEPT_LINK._Entity when entryAmbulance.EntryPlace.Value == 6 || entryAmbulance.EntryPlace.Value == 9:
 							// The delete reason comes from the process parameter, not from the
 							// head-process value used above.
 							process.SetDataValue("AppointmentData", FindVisit(entryAmbulance, process.GetParameter("TypeDeleteReason") as int?, _ewsm));
@@ -311,21 +311,21 @@ namespace AKUZ.Server
 			// booking or a sick-call link.
 			if (adi is AKUZ.Entities.DOCTOR_INSPECTION_RE)
 			{
-				criteria.Add(new Criterion(new Path(BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription(AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION_RE.DataName).Index)));
+				criteria.Add(new Criterion(new Path(BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription(AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION_RE._Entity).Index)));
 			}
 			else
 			{
 				criteria.Add(new Criterion(new Path(BaseObject.SSObjectType),
 					new LexemList(
-						new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription(ENTRY_TO_DOCTOR_INSPECTION.DataName).Index), 
-						new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK.DataName).Index)), CriterionOperator.Any));
+						new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription(ENTRY_TO_DOCTOR_INSPECTION._Entity).Index), 
+						new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK._Entity).Index)), CriterionOperator.Any));
 			}
 			criteria.Add(new Criterion(new Path(ENTRY_AMBULANCE.sipAmbulanceEvent), new ConstOperand(adi.AmbulanceEvent.EventID.Value)));
 			criteria.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(adi.VisitDate.Value)));
 			criteria.Add(new Criterion(new Path(ENTRY_BASE.sipResource), new ConstOperand(adi.Post.ResourceID.Value)));
 
 			// Only the first match is used if more than one booking fits.
-			var query = new Query(ENTRY_AMBULANCE.DataName, criteria) { Top = 1 };
+			var query = new Query(ENTRY_AMBULANCE._Entity, criteria) { Top = 1 };
 
 			query.ReturnAttributes = new PathsCollection();
 			query.ReturnAttributes.Add(new Path(ENTRY_BASE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.silFerMo, FER_MO.siaoid));
@@ -585,13 +585,13 @@ namespace AKUZ.Server
 						var queryVisit = new QueryValue
 						{
 							Top = 1,
-							EntityName = DOCTOR_VISIT.DataName
+							EntityName = DOCTOR_VISIT._Entity
 						};
 
 						var crt = new Criteria();
 						// Looks for a visit of the matching inspection type on the same case, date
 						// and post. If one exists, the booking counts as cancelled, not missed.
-						crt.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(entry is ENTRY_TO_DOCTOR_INSPECTION_RE ? DOCTOR_INSPECTION_RE.DataName : AMBULANCE_DOCTOR_INSPECTION.DataName).Index)));
+						crt.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(entry is ENTRY_TO_DOCTOR_INSPECTION_RE ? DOCTOR_INSPECTION_RE._Entity : AMBULANCE_DOCTOR_INSPECTION._Entity).Index)));
 						crt.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent), new ConstOperand(entry.AmbulanceEvent.EventID.Value)));
 						crt.Add(new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(entry.EntryDate.Value)));
 						crt.Add(new Criterion(new Path(VISIT.sipPost), new ConstOperand(entry.Resource.ResourceID.Value)));
@@ -654,11 +654,11 @@ namespace AKUZ.Server
 				// entity is not sent.
 				switch (resultDataShedule.Entity)
 				{
-					case AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION.DataName:
-					case AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION_RE.DataName:
+					case AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION._Entity:
+					case AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION_RE._Entity:
 						_ewsm.UpdateAppointmentStatus(resultDataShedule);
 						break;
-					case AKUZ.Entities.SICK_CALL_ACCEPT_LINK.DataName:
+					case AKUZ.Entities.SICK_CALL_ACCEPT_LINK._Entity:
 						_ewsm.UpdateSickCallStatus(resultDataShedule);
 						break;
 				}

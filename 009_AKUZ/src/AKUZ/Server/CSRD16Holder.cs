@@ -530,7 +530,7 @@ namespace AKUZ.Server
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(SICK_CALL_BASE.siaSickCallID, new ConstOperand(sickCallId)));
             criteria.Add(new Criterion(SICK_CALL_BASE.silSickCallCancel, new ConstOperand(null)));
-            Query query = new Query(SICK_CALL_BASE.DataName)
+            Query query = new Query(SICK_CALL_BASE._Entity)
             {
                 Condition = criteria
             };
@@ -540,7 +540,7 @@ namespace AKUZ.Server
                 return Services.MsgService.GetErrorDataObject("Не найден вызов на дом.", 200);
             SICK_CALL_BASE sickCallBase = qResult[0] as SICK_CALL_BASE;
 
-            SICK_CALL_CANCEL cancel = BaseObject.GetInstance(SICK_CALL_CANCEL.DataName, true) as SICK_CALL_CANCEL;
+            SICK_CALL_CANCEL cancel = BaseObject.GetInstance(SICK_CALL_CANCEL._Entity, true) as SICK_CALL_CANCEL;
             cancel.TypeDeleteReason.Value = 1;
             cancel.Reason.Value = reason;
             cancel.SickCallBase = sickCallBase.GetTheSame(cancel.Apartment);
@@ -563,7 +563,7 @@ namespace AKUZ.Server
                 return Services.MsgService.GetErrorDataObject("Неверный аргумент (patient_ids).", 200);
 
             DataObject result = DataObject.GetNewInstance(processObject.Name + "_result");
-            var queryById = new Query(PATIENT.DataName,
+            var queryById = new Query(PATIENT._Entity,
                 new Criterion(PATIENT.siaPatientID, new ConstOperand(patientIDs),
                     CriterionOperator.In));
             queryById.ReturnAttributes.Add(PATIENT.siaBirthday);

@@ -1,5 +1,6 @@
 using PriteTra.Common;
 using PriteTra.Expression;
+using Path = PriteTra.Expression.Path;
 using PriteTra.Remote.Client;
 using AKUZ.Entities;
 using AKUZ.Common;

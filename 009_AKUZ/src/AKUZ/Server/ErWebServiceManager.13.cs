@@ -59,7 +59,7 @@ namespace AKUZ.Server
 			var criteria = new Criteria();
 			criteria.Add(new Criterion(new Path(TicketNumberInfo.siaTicketID),
 				new ConstOperand(slotID)));
-			var query = new Query(TicketNumberInfo.SName, criteria)
+			var query = new Query(TicketNumberInfo._Entity, criteria)
 			{
 				ReturnAttributes = new PathsCollection(new Path(TicketNumberInfo.sipWorkScheduleItem,
 					AKUZ.Entities.WORK_SCHEDULE_ITEM.sipWorkSchedule,
@@ -190,14 +190,14 @@ namespace AKUZ.Server
 			criteriaSickCall.Add(new Criterion(new Path(SICK_CALL_BASE.sipPatient, PATIENT.siaPatientID), new ConstOperand(patId)));
 			q.Condition = criteriaSickCall;
 			var qlList = new LexemList();
-			qlList.Add(SICK_CALL_BASE.siaSickCallID);
+			qlList.Add(SICK_CALL_BASE.siaSickCallBaseID);
 			qlList.Add(new Path(SICK_CALL_BASE.silSickCallCancel, SICK_CALL_CANCEL.siaSickCallCancelID));
 			q.Value = qlList;
 
 			var q2 = new QueryValue
 			{
 				Top = 1,
-				EntityName = AMBULANCE_DOCTOR_INSPECTION.SName,
+				EntityName = AMBULANCE_DOCTOR_INSPECTION._Entity,
 				Value = new Path(VISIT.siaVisitID)
 			};
 			var criteriaVisit = new Criteria();
@@ -351,7 +351,7 @@ namespace AKUZ.Server
 				Value = new LexemList(ENTRY_BASE.siaEntryBaseID, ENTRY_TO_SICK_CALL.sipSickCallBaseObject, new Path(ENTRY_TO_SICK_CALL.sipSickCallBaseObject, SICK_CALL_BASE.silSickCallAcceptLink, SICK_CALL_ACCEPT_LINK.sipSickCallBase, SICK_CALL_BASE.silSickCallCancel), new QueryValue
 				{
 					Top = 1,
-					EntityName = AMBULANCE_DOCTOR_INSPECTION.SName,
+					EntityName = AMBULANCE_DOCTOR_INSPECTION._Entity,
 					Condition = new Criteria(new Criterion(VISIT.sipPost, new Path(ENTRY_TO_SICK_CALL.sipSickCallBaseObject, SICK_CALL_BASE.silSickCallAcceptLink, ENTRY_BASE.sipResource) { OwnerQueryLevel = 1 }), new Criterion(VISIT.siaVisitDate, new Path(ENTRY_TO_SICK_CALL.sipSickCallBaseObject, SICK_CALL_BASE.silSickCallAcceptLink, ENTRY_BASE.siaEntryDate) { OwnerQueryLevel = 1 }),
 						new Criterion(VISIT.sipAmbulanceEvent, new Path(ENTRY_TO_SICK_CALL.sipSickCallBaseObject, SICK_CALL_BASE.silSickCallAcceptLink, ENTRY_AMBULANCE.sipAmbulanceEvent) { OwnerQueryLevel = 1 })),
 					Value = new Path(VISIT.siaVisitID)
@@ -387,7 +387,7 @@ namespace AKUZ.Server
 			Process p = null;
 			if (res[0, 4] != null)
 			{
-				p = RegistrationEntryProcess.DeleteEntryProcess((ENTRY_BASE)(SICK_CALL_ACCEPT_LINK)sickCallEntry.Apartment.GetInstance(SICK_CALL_ACCEPT_LINK.SName, (Guid)res[0, 4]), entryPlace);
+				p = RegistrationEntryProcess.DeleteEntryProcess((ENTRY_BASE)(SICK_CALL_ACCEPT_LINK)sickCallEntry.Apartment.GetInstance(SICK_CALL_ACCEPT_LINK._Entity, (Guid)res[0, 4]), entryPlace);
 				p.SetParameterValue(ENTRY_BASE._Entity, sickCallEntry);
 			}
 			else p = RegistrationEntryProcess.DeleteEntryProcess(sickCallEntry, entryPlace);

@@ -84,7 +84,7 @@ namespace AKUZ.Server
             // The permission mask is tested as (permission & mask) == mask, so a resource needs
             // every bit in entryPlace2, not just one. Those bits are the Web bit, either the FOMS
             // bit or the ticket-search bit, and the SNILS bit when patient data is present.
-            crit.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(entryPlace2, RESOURCE._Entity, RESOURCE.CodePermission) }, new ChoiceOperand(entryPlace2, RESOURCE._Entity, RESOURCE.CodePermission)));
+            crit.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(entryPlace2, RESOURCE._Entity, RESOURCE.chPermission) }, new ChoiceOperand(entryPlace2, RESOURCE._Entity, RESOURCE.chPermission)));
             crit.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new LexemList(new ConstOperand(qDate1), new ConstOperand(qDate2)), Null.Between));
             // Items with no start time are excluded.
             crit.Add(new Criterion(WORK_SCHEDULE_ITEM.siaTimeBegin.Path(), new ConstOperand(null), true));
@@ -128,7 +128,7 @@ namespace AKUZ.Server
             critCondition.Add(crit1);
 
             critPerm.Add(critCondition);
-            critPerm.Add(new Criterion(WORKER_HOLIDAY.sichHolidayType.Path(), new ChoiceOperand((int)HolidayType.Disease, WORKER_HOLIDAY._Entity, WORKER_HOLIDAY.CodeHolidayType), true));
+            critPerm.Add(new Criterion(WORKER_HOLIDAY.sichHolidayType.Path(), new ChoiceOperand((int)HolidayType.Disease, WORKER_HOLIDAY._Entity, WORKER_HOLIDAY.chHolidayType), true));
             critPerm.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate) { OwnerQueryLevel = 1 }, new LexemList(WORKER_HOLIDAY.siaBeginDate.Path(), WORKER_HOLIDAY.siaEndDate.Path()), Null.Between));
             critPermExist.Condition = critPerm;
             crit.Add(critPermExist);
@@ -158,7 +158,7 @@ namespace AKUZ.Server
                 Criteria challServ = new Criteria();
                 // Here the service permission is tested as a bit mask, while the booking-type
                 // branches below compare it for equality with 1.
-                challServ.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = RESOURCE_SERVICE.sichPermission.Path(), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.CodePermission) }, new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.CodePermission)));
+                challServ.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = RESOURCE_SERVICE.sichPermission.Path(), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) }, new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                 challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                 challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(MEDICAL_SERVICE.sipVaccinalTypeFer3), new ConstOperand(sd.VaccinationID.Value)));
 
@@ -175,7 +175,7 @@ namespace AKUZ.Server
                     critResServ.Path = WORK_SCHEDULE_ITEM.sipWorkSchedule.Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                     critResServ.EntityName = RESOURCE_SERVICE._Entity;
                     Criteria challServ = new Criteria();
-                    challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.CodePermission)));
+                    challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                     challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                     challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(MEDICAL_SERVICE.siaCode), new ConstOperand(DispMedicalServiceCode)));
                     critResServ.Condition = challServ;
@@ -191,7 +191,7 @@ namespace AKUZ.Server
                     critResServ.Path = WORK_SCHEDULE_ITEM.sipWorkSchedule.Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                     critResServ.EntityName = RESOURCE_SERVICE._Entity;
                     Criteria challServ = new Criteria();
-                    challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.CodePermission)));
+                    challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                     challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                     challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(MEDICAL_SERVICE.siaCode), new ConstOperand(CovidMedicalServiceCode)));
                     critResServ.Condition = challServ;
@@ -208,7 +208,7 @@ namespace AKUZ.Server
                 	critResServ.Path = WORK_SCHEDULE_ITEM.sipWorkSchedule.Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                 	critResServ.EntityName = RESOURCE_SERVICE._Entity;
                 	Criteria challServ = new Criteria();
-                	challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.CodePermission)));
+                	challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                 	challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                 	challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(MEDICAL_SERVICE.siaCode), new ConstOperand(CovidMedicalServiceCode)));
                 	critResServ.Condition = challServ;

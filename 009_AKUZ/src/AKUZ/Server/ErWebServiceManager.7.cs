@@ -49,7 +49,7 @@ namespace AKUZ.Server
             patient = null;
             if (!TryGetSessionFer3N(session, out sd) || sd.Patient == null)
             {
-                ec = ApplicationMessage.SESSION_TIMED_OUT;
+                ec = ws.telritec.fer3N.Fer3NService.ErrorCodeStr.SESSION_TIMED_OUT;
                 em = "Истекло время ожидания сессии";
                 return false;
             }
@@ -104,7 +104,7 @@ namespace AKUZ.Server
                 {
                     // Reached only when a non-empty list held no recognisable OID; an empty or
                     // null list falls through to the patient's own organisation instead.
-                    ec= ApplicationMessage.INTERNAL_ERROR;
+                    ec= ws.telritec.fer3N.Fer3NService.ErrorCodeStr.INTERNAL_ERROR;
                     em = "Не удалось определить OID медицинской организации из входных данных:" + s;
                     return false;
                 }
@@ -113,7 +113,7 @@ namespace AKUZ.Server
                 // медицинская организация
                 if (string.IsNullOrEmpty(sd.MoID) || !U.GuidTryParse(sd.MoID, out Guid moGuid))
                 {
-                    ec = ApplicationMessage.INTERNAL_ERROR;
+                    ec = ws.telritec.fer3N.Fer3NService.ErrorCodeStr.INTERNAL_ERROR;
                     em = "Медицинская организация не найдена!";
                     return false;
                 }
@@ -258,7 +258,7 @@ namespace AKUZ.Server
 
             if (result.Count == 0)
             {
-                ec = ApplicationMessage.NO_DATA_FOUND;
+                ec = ws.telritec.fer3N.Fer3NService.ErrorCodeStr.NO_DATA_FOUND;
                 em = "По запросу данных не найдено";
                 return false;
             }

@@ -6,6 +6,7 @@ using VCLib.Extensions.BaseObject;
 using VCLib.SDProcessing;
 using PriteTra.Expression;
 using AKUZ.Entities;
+using POST = AKUZ.Entities.POST;
 using VCLib.Smev;
 using System.Security.Cryptography;
 using PriteTra.Common.Holders;
@@ -284,7 +285,7 @@ namespace AKUZ.Server
                 {
                     // new Guid throws on a malformed referral id rather than returning an error
                     // code.
-                    Query ambRecQuery = new Query(ROUTE_RECORD.Identifier, AMBULANCE_CARD_RECORD.siaMedicalRecordID.EqualsConst(new Guid(sessionData.GetMOResourceInfoRequest.Referral_Id)));
+                    Query ambRecQuery = new Query(ROUTE_RECORD._Entity, AMBULANCE_CARD_RECORD.siaMedicalRecordID.EqualsConst(new Guid(sessionData.GetMOResourceInfoRequest.Referral_Id)));
                     ambRecQuery.Top = 1;
                     ambRecQuery.ReturnAttributes.Add(AMBULANCE_CARD_RECORD.sipAmbulanceCard.To(AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID));
                     ambRecQuery.ReturnAttributes.Add(AMBULANCE_CARD_RECORD.sipAmbulanceCard.To(AMBULANCE_CARD.sipPatient, PATIENT.sipSNILS));
@@ -329,7 +330,7 @@ namespace AKUZ.Server
                         Phone = sessionData.GetMOResourceInfoRequest.Patient_Data.Phone,
                         EntryPlace = entryPlace,
                     });
-                    Query patientListQuery = new Query(PATIENT.Identifier, patientCondemtion);
+                    Query patientListQuery = new Query(PATIENT._Entity, patientCondemtion);
                     // At most 10 candidates are read; the disambiguation below works only on
                     // these.
                     patientListQuery.Top = 10;
@@ -352,20 +353,20 @@ namespace AKUZ.Server
                         // With no match a new patient and a card in the slot's institution are
                         // built in memory; they are saved together with the entry during
                         // registration.
-                        patient = (PATIENT)PATIENT.GetInstance(PATIENT.Identifier, true);
+                        patient = (PATIENT)PATIENT.GetInstance(PATIENT._Entity, true);
                         patient.DocType = enumHolder["DocType", 2, patient.Apartment];
                         patient.LastName.Value = sessionData.GetMOResourceInfoRequest.Patient_Data.Last_Name;
                         patient.FirstName.Value = sessionData.GetMOResourceInfoRequest.Patient_Data.First_Name;
                         patient.FatherName.Value = sessionData.GetMOResourceInfoRequest.Patient_Data.Middle_Name;
                         patient.Birthday.Value = sessionData.GetMOResourceInfoRequest.Patient_Data.Birth_Date;
                         patient.Sex = sessionData.GetMOResourceInfoRequest.Patient_Data.Sex == ws.telritec.fer3N.Sex.M ? enumHolder["Sex", 1, null] : enumHolder["Sex", 2, null];
-                        patient.AddressReal = (PATIENT_ADDRESS)patient.Apartment.GetInstance(PATIENT_ADDRESS.Identifier, true);
+                        patient.AddressReal = (PATIENT_ADDRESS)patient.Apartment.GetInstance(PATIENT_ADDRESS._Entity, true);
                         patient.AddressReal.SetAttribute(PATIENT_ADDRESS.siaFreeAddressString, "Пользователь портала госуслуг.");
                         ambCard = (AMBULANCE_CARD)patient.AmbulanceCards.AddNewChild();
                         ambCard.CardLpu = lpuSettings.LpuMain.GetTheSame(ambCard.Apartment);
                         // The card number is generated from the institution's name and display
                         // formats using the current time.
-                        ambCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.Identifier, lpuSettings.CardNumberNameFormat.Value, lpuSettings.CardNumberDisplayFormat.Value, DateTime.Now, lpuSettings.LpuMain.Code.Value);
+                        ambCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity, lpuSettings.CardNumberNameFormat.Value, lpuSettings.CardNumberDisplayFormat.Value, DateTime.Now, lpuSettings.LpuMain.Code.Value);
                     }
                     else if (patientListQueryResult.Count > 1)
                     {
@@ -454,7 +455,7 @@ namespace AKUZ.Server
             }
             else if (sessionData.VaccinationID.HasValue)
             {
-                string cmd = VACCINATION_ROUTE_TYPE.Identifier;
+                string cmd = VACCINATION_ROUTE_TYPE._Entity;
                 Criteria vaccinationRouteTypeCriteria = new Criteria();
                 // The vaccination reference is found by the portal's vaccine type on its medical
                 // service; the cached first match is used.
@@ -500,7 +501,7 @@ namespace AKUZ.Server
                 }
                 else
                 {
-                    string q = VACCINATION_EVENT.Identifier;
+                    string q = VACCINATION_EVENT._Entity;
                     Criteria criteria = new Criteria();
                     // An open vaccination event (no close date) of the same route on the same card
                     // is reused so repeat doses join one episode.
@@ -517,7 +518,7 @@ namespace AKUZ.Server
                 }
                 if (vaccinationEvent == null)
                 {
-                    vaccinationEvent = (VACCINATION_EVENT)VACCINATION_EVENT.GetInstance(VACCINATION_EVENT.Identifier, true);
+                    vaccinationEvent = (VACCINATION_EVENT)VACCINATION_EVENT.GetInstance(VACCINATION_EVENT._Entity, true);
                     vaccinationEvent.EventDate.Value = LocalConfiguration.GetDateTime().Date;
                     vaccinationEvent.EventPerpose = enumHolder["DirectionPerpose", 7, null].GetTheSame(vaccinationEvent.Apartment);
                     vaccinationEvent.AmbulanceCard = ambCard;
@@ -525,7 +526,7 @@ namespace AKUZ.Server
                 }
                 // The medical-service entry is created standalone and linked to the event by
                 // reference, unlike doctor entries which are event children.
-                entry = (ENTRY_TO_MEDSERVICE)vaccinationEvent.Apartment.GetInstance(ENTRY_TO_MEDSERVICE.Identifier, true);
+                entry = (ENTRY_TO_MEDSERVICE)vaccinationEvent.Apartment.GetInstance(ENTRY_TO_MEDSERVICE._Entity, true);
                 entry.EntryPlace.Value = entryPlace;
                 ((ENTRY_AMBULANCE)entry).AmbulanceEvent = vaccinationEvent;
                 ((ENTRY_TO_MEDSERVICE)entry).MedicalService = vaccinationRoute.MedicalService;
@@ -534,7 +535,7 @@ namespace AKUZ.Server
             {
                 // Pre-registration creates an entry with only the free-text patient name; patient
                 // stays null, so the patient checks below are skipped.
-                entry = (ENTRY_PRE)ENTRY_PRE.GetInstance(ENTRY_PRE.Identifier, true);
+                entry = (ENTRY_PRE)ENTRY_PRE.GetInstance(ENTRY_PRE._Entity, true);
                 entry.EntryPlace.Value = entryPlace;
                 ((ENTRY_PRE)entry).PatientName.Value = sessionData.PatientData.PatientStr;
             }
@@ -551,7 +552,7 @@ namespace AKUZ.Server
 
                 if (ambCardAndEvent.Count == 0) //Зарегистрированная ИЭМК не найдена - создаём.
                 {
-                    Query patientQuery = new Query(PATIENT.Identifier, PATIENT.siaPatientID.EqualsConst(sessionData.Patient.PatientID.Value));
+                    Query patientQuery = new Query(PATIENT._Entity, PATIENT.siaPatientID.EqualsConst(sessionData.Patient.PatientID.Value));
                     patientQuery.ReturnAttributes.Add(PATIENT.siaLastName);
                     patientQuery.ReturnAttributes.Add(PATIENT.siaFirstName);
                     patientQuery.ReturnAttributes.Add(PATIENT.siaFatherName);
@@ -574,7 +575,7 @@ namespace AKUZ.Server
                 }
                 else
                 {
-                    ambCard = (AMBULANCE_CARD)AMBULANCE_CARD.GetInstance(AMBULANCE_CARD.Identifier, ambCardAndEvent[0, 0]);
+                    ambCard = (AMBULANCE_CARD)AMBULANCE_CARD.GetInstance(AMBULANCE_CARD._Entity, ambCardAndEvent[0, 0]);
                 }
 
                 if (registration || ambCardAndEvent == null || ambCardAndEvent.Count == 0 || ambCardAndEvent[0, 4] == null) // При настроенном параметре "Иметь только одну карту   " создаём ИМЭК
@@ -604,15 +605,15 @@ namespace AKUZ.Server
             // 10:10.
             if (patient != null && entryPlace == 6)
             {
-                Query branchExistingEntryQuery = new Query(TICKET.Identifier);
+                Query branchExistingEntryQuery = new Query(TICKET._Entity);
                 branchExistingEntryQuery.Top = 1;
                 Criteria branchExistingEntryCriteria = new Criteria();
-                branchExistingEntryCriteria.Add(new Criterion(TICKET.sipEntryBase.To(new StepAs(ENTRY_AMBULANCE.Identifier), ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), patient.PatientID.Value.CreateConst()));
+                branchExistingEntryCriteria.Add(new Criterion(TICKET.sipEntryBase.To(new StepAs(ENTRY_AMBULANCE._Entity), ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), patient.PatientID.Value.CreateConst()));
                 branchExistingEntryCriteria.Add(new Criterion(new Path(TICKET.siaTicketTime), new LexemList(new ILexem[] { new ConstOperand(ticket.TicketTime.Value.AddMinutes(-10)), new ConstOperand(ticket.TicketTime.Value.AddMinutes(10)) }), CriterionOperator.Between));
                 branchExistingEntryQuery.Condition = branchExistingEntryCriteria;
                 branchExistingEntryQuery.ReturnAttributes = new PathsCollection
                 {
-                    TICKET.sipWorkScheduleItem.To(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(POST.Identifier), POST.sipWorker, BaseObject.SSDisplayName),
+                    TICKET.sipWorkScheduleItem.To(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipWorker, BaseObject.SSDisplayName),
                     TICKET.sipWorkScheduleItem.To(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipPostType, BaseObject.SSDisplayName),
                     TICKET.sipWorkScheduleItem.To(WORK_SCHEDULE_ITEM.sipPlace, BaseObject.SSDisplayName),
                     new Path(TICKET.siaTicketTime),
@@ -630,7 +631,7 @@ namespace AKUZ.Server
                         em = "Извините, запись невозможна. Пациент уже записан на это время к другому специалисту. Выберите другое время";
                         parameters = new[]
                         {
-                            new[] { "Specialist", alreadyExistingTicket.GetAttributeAsString(TICKET.sipWorkScheduleItem.To(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(POST.Identifier), POST.sipWorker, BaseObject.SSDisplayName)) },
+                            new[] { "Specialist", alreadyExistingTicket.GetAttributeAsString(TICKET.sipWorkScheduleItem.To(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipWorker, BaseObject.SSDisplayName)) },
                             new[] { "Post", alreadyExistingTicket.GetAttributeAsString(TICKET.sipWorkScheduleItem.To(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipPostType, BaseObject.SSDisplayName)) },
                             new[] { "Room", alreadyExistingTicket.GetAttributeAsString(TICKET.sipWorkScheduleItem.To(WORK_SCHEDULE_ITEM.sipPlace, BaseObject.SSDisplayName)) },
                             new[] { "VisitTime", ((DateTime)alreadyExistingTicket.GetAttribute(new Path(TICKET.siaTicketTime))).ToString("dd.MM.yy HH:mm") },

@@ -49,8 +49,8 @@ namespace AKUZ.Server
             }
             // A bitwise AND compared with the full mask means the resource must have every
             // requested permission bit set, not just any one of them.
-            exC.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(permFlags, RESOURCE._Entity, RESOURCE.ATTR_Permission) },
-              new ChoiceOperand(permFlags, RESOURCE._Entity, RESOURCE.ATTR_Permission)));
+            exC.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(permFlags, RESOURCE._Entity, RESOURCE.chPermission) },
+              new ChoiceOperand(permFlags, RESOURCE._Entity, RESOURCE.chPermission)));
             exC.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate),
               new LexemList { new ConstOperand(startTime), new ConstOperand(endTime) }, CriterionOperator.Between));
             // Slots with no begin time are excluded.
@@ -69,7 +69,7 @@ namespace AKUZ.Server
                         Criteria countCriteria = new Criteria();
                         countCriteria.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkScheduleItemID),
                                                 new Path(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID) { OwnerQueryLevel = 1 }));
-                        countCriteria.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(1, PRIMARY_TICKET._Entity, PRIMARY_TICKET.ATTR_Category)));
+                        countCriteria.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(1, PRIMARY_TICKET._Entity, PRIMARY_TICKET.chCategory)));
                         countCriteria.Add(new Criterion(new Path(TICKET.sipEntryBase), new BaseObjectOperand(ENTRY_BASE._Entity, null)));
                         // The upper bound is one day past endTime so tickets on the last day of
                         // the window with a time of day still fall inside the range.
@@ -106,7 +106,7 @@ namespace AKUZ.Server
                 exists2.Path = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                 exists2.EntityName = RESOURCE_SERVICE._Entity;
                 Criteria c = new Criteria();
-                c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.ATTR_Permission)));
+                c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                 c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                 c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode), new ConstOperand(CovidMedicalServiceCode)));
                 exists2.Condition = c;
@@ -120,8 +120,8 @@ namespace AKUZ.Server
                 Criteria c = new Criteria();
                 // Unlike the COVID case, this matches any permission value with bit 1 set, not
                 // exactly 1.
-                c.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.ATTR_Permission) },
-                    new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.ATTR_Permission)));
+                c.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) },
+                    new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                 c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                 c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.sipVaccinalTypeFer3), new ConstOperand(sessionData.VaccinationID.Value)));
                 exists2.Condition = c;
@@ -135,7 +135,7 @@ namespace AKUZ.Server
                     exists2.Path = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                     exists2.EntityName = RESOURCE_SERVICE._Entity;
                     Criteria c = new Criteria();
-                    c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.ATTR_Permission)));
+                    c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                     c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                     c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode), new ConstOperand(DispMedicalServiceCode)));
                     exists2.Condition = c;
@@ -157,7 +157,7 @@ namespace AKUZ.Server
                     exists2.Path = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                     exists2.EntityName = RESOURCE_SERVICE._Entity;
                     Criteria c = new Criteria();
-                    c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.ATTR_Permission)));
+                    c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                     c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                     c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode), new ConstOperand(CovidMedicalServiceCode)));
                     exists2.Condition = c;
@@ -222,7 +222,7 @@ namespace AKUZ.Server
         {
             Criteria crRegistrationCurrent = new Criteria();
             crRegistrationCurrent.Add(new Criterion(new Path(REGISTRATION.sichStatus),
-                    new ChoiceOperand(1, REGISTRATION._Entity, REGISTRATION.ATTR_Status)));
+                    new ChoiceOperand(1, REGISTRATION._Entity, REGISTRATION.chStatus)));
             crRegistrationCurrent.Add(new Criterion(new Path(REGISTRATION.sipPatient, PATIENT.siaPatientID),
                     new ConstOperand(patientID)));
             QueryValue registrationQueryValue = new QueryValue();
@@ -239,10 +239,10 @@ namespace AKUZ.Server
                 Criteria registrationCancelsC = new Criteria(ConditionType.Or);
                 registrationCancelsC.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel), new BaseObjectOperand(REGISTRATION_CANCEL._Entity, null)));
                 registrationCancelsC.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel, REGISTRATION_CANCEL.sichStatus),
-                    new ChoiceOperand(2, REGISTRATION_CANCEL._Entity, REGISTRATION_CANCEL.ATTR_Status), true));
+                    new ChoiceOperand(2, REGISTRATION_CANCEL._Entity, REGISTRATION_CANCEL.chStatus), true));
                 exC.Add(registrationCancelsC);
                 exC.Add(new Criterion(new Path(REGISTRATION.sichAttachmentStatus),
-                    new ChoiceOperand(0, REGISTRATION._Entity, REGISTRATION.ATTR_AttachmentStatus), CriterionOperator.NotEqual));
+                    new ChoiceOperand(0, REGISTRATION._Entity, REGISTRATION.chAttachmentStatus), CriterionOperator.NotEqual));
                 exC.Add(new Criterion(new Path(REGISTRATION.sichProfile), new Path(REGISTRATION.sichProfile) { OwnerQueryLevel = 1 }));
                 registrationQueryValue.Condition = exC;
             }

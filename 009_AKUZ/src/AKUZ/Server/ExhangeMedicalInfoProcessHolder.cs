@@ -9,6 +9,7 @@ using PriteTra.Processes.LowLevel;
 using VCLib.Common;
 using VCLib.Common.Logging;
 using VCLib.SDProcessing;
+using AKUZ.Entities;
 
 namespace AKUZ.Server
 {
@@ -209,7 +210,7 @@ namespace AKUZ.Server
                     {
                         // Check stage: the record's related fields are fetched first, because the
                         // code and patient fields read below come from _drRequiredAttributes.
-                        case NotifyStage.Check:
+                        case NotifyStage.Before:
                             {
                                 switch (process.Name)
                                 {
@@ -307,7 +308,7 @@ namespace AKUZ.Server
                             break;
                         // Teardown stage: applies the changes decided at Check, each through its
                         // own KernelUpdateProcess.
-                        case NotifyStage.Teardown:
+                        case NotifyStage.After:
                             {
                                 switch (process.Name)
                                 {
@@ -410,7 +411,7 @@ namespace AKUZ.Server
                 PRG_CONTINGENT prg = bo as PRG_CONTINGENT;
                 // Refreshes the cached default contingent in place after its record is updated.
                 // The match is by primary key, and only at Teardown of KERNEL_UPDATE.
-                if (prg != null && stage == NotifyStage.Teardown && process.Name == "KERNEL_UPDATE" && _defaultPrgContingent != null && prg.PrimaryKey == _defaultPrgContingent.PrimaryKey)
+                if (prg != null && stage == NotifyStage.After && process.Name == "KERNEL_UPDATE" && _defaultPrgContingent != null && prg.PrimaryKey == _defaultPrgContingent.PrimaryKey)
                 {
                     // Fetches only the fields copied below, plus the period inputs, before reading
                     // them.

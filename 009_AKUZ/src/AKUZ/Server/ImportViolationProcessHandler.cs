@@ -104,7 +104,7 @@ namespace AKUZ.Server
                         {
                             // Clears only this user's earlier rows, inside the same transaction as
                             // the load, so a failed import leaves the previous data in place.
-                            string command = string.Format(sql, tableDescription.MappingInfo.DefaultTable.Name, usersIdProperty.MappingInfo.WrappedName, ((BASE_USERS)LocalConfiguration.CurrentUser).UserId.Value);
+                            string command = string.Format(sql, tableDescription.MappingInfo.DefaultTable.Name, usersIdProperty.MappingInfo.WrappedName, ((BASE_USERS)LocalConfiguration.CurrentUser).UserID.Value);
                             using (IDbCommand cmd = Parser.Current.GetCommand())
                             {
                                 cmd.Transaction = transaction;
@@ -121,7 +121,7 @@ namespace AKUZ.Server
                                 excelIdProperty.MappingInfo.WrappedName,
                                 tableDescription.PrimaryKey.MappingInfo.WrappedName,
                                 usersIdProperty.MappingInfo.WrappedName,
-                                ((BASE_USERS)LocalConfiguration.CurrentUser).UserId.Value);
+                                ((BASE_USERS)LocalConfiguration.CurrentUser).UserID.Value);
                             using (IDbCommand cmd = Parser.Current.GetCommand())
                             {
                                 cmd.Transaction = transaction;

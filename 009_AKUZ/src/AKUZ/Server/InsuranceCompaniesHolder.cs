@@ -47,8 +47,8 @@ namespace AKUZ.Server
         public InsuranceCompaniesHolder()
 		{
 			Description = "Холдер СМО субъекта";
-			base.refreshMode = VCLib.Common.ComponentStartType.OnLoad;
-			storedEntity = INSURANCE_COMPANY.cncClassName;
+			base.refreshMode = RefreshMode.Reload;
+			storedEntity = INSURANCE_COMPANY._Entity;
 			TempTableMode = true;
             CurrentHolder=this;
         }
@@ -99,15 +99,15 @@ namespace AKUZ.Server
 			result.Add(new Criterion(new Path(INSURANCE_COMPANY.sichInsuranceType), new ConstOperand(0)));
 			CriterionChildExists exists = new CriterionChildExists();
 			exists.Path = new Path(ORGANIZATION.sicContracts);
-			exists.EntityName = CONTRACT.cncClassName;
+			exists.EntityName = CONTRACT._Entity;
 			Criteria c1 = new Criteria();
 
-			c1.Add(new Criterion(new Path(CONTRACT.siaStartDate), new ConstOperand(nowPlus14), CriterionOperator.LESS_OR_EQUAL));
+			c1.Add(new Criterion(new Path(CONTRACT.siaStartDate), new ConstOperand(nowPlus14), CriterionOperator.LessOrEqual));
 
 			Criteria cx = new Criteria(ConditionType.Or);
 			// A missing finish date counts as an open-ended contract.
 			cx.Add(new Criterion(new Path(CONTRACT.siaFinishDate), new ConstOperand(null)));
-			cx.Add(new Criterion(new Path(CONTRACT.siaFinishDate), new ConstOperand(now), CriterionOperator.GREATER_OR_EQUAL));
+			cx.Add(new Criterion(new Path(CONTRACT.siaFinishDate), new ConstOperand(now), CriterionOperator.GreaterOrEqual));
 			c1.Add(cx);
 
 			exists.Condition = c1;
@@ -118,7 +118,7 @@ namespace AKUZ.Server
 			// is picked per code.
 			QueryValue rootQueryValue = new QueryValue();
 			rootQueryValue.Top = 1;
-			rootQueryValue.EntityName = INSURER.cncClassName;
+			rootQueryValue.EntityName = INSURER._Entity;
 			rootQueryValue.Value = new Path(INSURER.siaInsurerID);
 			Criterion insurerJoin = new Criterion(new Path(INSURER.siaSmoCod), new Path(INSURANCE_COMPANY.sipInsurer, INSURER.siaSmoCod)
 			{

@@ -49,7 +49,7 @@ namespace AKUZ.Server
 		{
 			Description = "Холдер настройки папок ведомств ИПРА";
 			storedEntity = "AKUZ.IPRA_FOLDERS_SETTING";
-			refreshMode = VCLib.Common.ComponentStartType.OnStart;
+			refreshMode = RefreshMode.Reload;
 		}
 
 		public override void Initialize(ComponentInfo info)
@@ -79,7 +79,7 @@ namespace AKUZ.Server
 		/// </summary>
 		protected override void OnStart(Dictionary<string, object> data)
 		{
-			if (_processIpraResulstHolder.Get<ProcessIpraResulstHolder>().CI.State != PriteTra.ExecutionState.Enabled)
+			if (_processIpraResulstHolder.Get<ProcessIpraResulstHolder>().CI.State != PriteTra.ExecutionState.Running)
 			{
 				return;
 			}
@@ -100,7 +100,7 @@ namespace AKUZ.Server
 		{
 			// Matches OnStart: with the processor not enabled, nothing was started, so nothing is
 			// stopped.
-			if (_processIpraResulstHolder.Get<ProcessIpraResulstHolder>().CI.State != PriteTra.ExecutionState.Enabled)
+			if (_processIpraResulstHolder.Get<ProcessIpraResulstHolder>().CI.State != PriteTra.ExecutionState.Running)
 			{
 				return;
 			}

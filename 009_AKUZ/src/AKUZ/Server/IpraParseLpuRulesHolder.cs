@@ -31,7 +31,7 @@ namespace AKUZ.Server
 		{
 			Description = "Холдер правил установки организации прикрепления для записей ИПРА";
 			storedEntity = IPRA_PARSE_LPU_RULE._Entity;
-			refreshMode = ComponentStartType.OnStart;
+			refreshMode = RefreshMode.Reload;
 		}
 
 		protected override PathsCollection GetRequiredAttributes()
@@ -112,7 +112,7 @@ namespace AKUZ.Server
 				}
 				else
 				{
-					filter.Add(new ConstOperand(process.Object.PrimaryKey));
+					filter.Add(new ConstOperand(((BaseObject)process.Object).PrimaryKey));
 				}
 				List<Process> processes = new List<Process>();
 				AcquireReaderLock();

@@ -105,7 +105,7 @@ namespace AKUZ.Server
             // ones are being stopped.
             foreach (var thread in threads.Values)
             {
-                thread.Stop();
+                thread.TryStop();
             }
             threads = null;
             // Every file process still recorded in the table is stopped.
@@ -418,7 +418,7 @@ namespace AKUZ.Server
                 // stopped and dropped from both maps first.
                 if (threads.TryGetValue(folderSetting.LoadFrom.Value, out thread))
                 {
-                    thread.Stop();
+                    thread.TryStop();
                     threads.Remove(folderSetting.LoadFrom.Value);
                     Threads.Remove(folderSetting.LoadFrom.Value);
                 }
@@ -444,7 +444,7 @@ namespace AKUZ.Server
                 ProcessIpraFilesThread thread;
                 if (threads.TryGetValue(folderSetting.LoadFrom.Value, out thread))
                 {
-                    thread.Stop();
+                    thread.TryStop();
                     threads.Remove(folderSetting.LoadFrom.Value);
                     Threads.Remove(folderSetting.LoadFrom.Value);
                 }

@@ -100,7 +100,7 @@ namespace AKUZ.Server
             // same slots. The finally block always releases the same array, even when the process
             // aborts or an exception is thrown. The early returns above run before the lock is
             // taken, so they need no release.
-            this.WaitOne(resourceIdArr, "CompleteRemoteDirection", process.Guid);
+            WaitOne(resourceIdArr, "CompleteRemoteDirection", process.Guid);
             try
             {
 
@@ -478,7 +478,7 @@ namespace AKUZ.Server
             finally
             {
                 // remove lock
-                this.Set(resourceIdArr);
+                Set(resourceIdArr);
             }
         }
         #endregion

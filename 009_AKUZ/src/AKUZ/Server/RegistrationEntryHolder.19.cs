@@ -179,7 +179,7 @@ namespace AKUZ.Server
                                             if (entry.Resource.PostType != null)
                                             {
                                                 //Фактически лечим по враческой специальности, так как разные врачи с должности терапевтов лечат, а по своему профилю нет
-                                                if (Array.Exists(AKUZ.Entities.POST_TYPE.TherapyCodes, s => s == entry.Resource.Speciality.Code))
+                                                if (Array.Exists(AKUZ.Entities.POST_TYPE.TherapyCodes, s => s == entry.Resource.Speciality.Code.Value))
                                                 {
                                                     //Фильтруем жестко по должности
                                                     criteriaSelect.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.VISIT.sipPost, AKUZ.Entities.RESOURCE.sipPostType, AKUZ.Entities.POST_TYPE.siaCode), new PriteTra.Expression.ConstOperand(AKUZ.Entities.POST_TYPE.TherapyCodes), PriteTra.Expression.CriterionOperator.In));

@@ -450,7 +450,7 @@ namespace AKUZ.Server
                                 // registration is judged by the date being booked, not by today.
                                 foreach (Entities.REGISTRATION registration in patient.GetAttribute(new StepString("cRegistrations", new LexemList(new ILexem[] { new ConstOperand(scheduleItem.day), new ConstOperand(false) }))))
                                 {
-                                    if (registration.Status.Value == (int)Entities.REGISTRATION.RegistrationStatus.Open)
+                                    if (registration.Status.Value == (int)Entities.REGISTRATION.RegistrationStatus.Attached)
                                     {
                                         // When the branch has a state post for this resource on
                                         // that day, the registration must point to one of the

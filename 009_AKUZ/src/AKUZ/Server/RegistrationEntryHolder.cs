@@ -248,7 +248,7 @@ namespace AKUZ.Server
         /// </summary>
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.StartProcessing)
+            if (stage == NotifyStage.Before)
             {
                 var entity = (BaseObject)process.Object;
                 if (entity is Entities.VISIT visit)
@@ -321,7 +321,7 @@ namespace AKUZ.Server
                     }
                 }
             }
-            else if (stage == NotifyStage.CompleteProcessing)
+            else if (stage == NotifyStage.After)
             {
                 // Completion work runs in a non-apartment context and bypasses security. Cache
                 // rebuilding must not depend on the rights of the user who made the change.

@@ -54,7 +54,7 @@ namespace AKUZ.Server
 
             lpu.Fetch();
 
-            WorkerHolidayHolder.LpuHoliday lpuHoliday = _workerHolidayHolder.Get<WorkerHolidayHolder>().GetValue((long)lpu.LpuID);
+            WorkerHolidayHolder.LpuHoliday lpuHoliday = _workerHolidayHolder.Get<WorkerHolidayHolder>().GetValue(lpu.LpuID.Value);
 
             DataObject result = DataObject.GetNewInstance("LpuBranches");
             result.SetString("Code", lpuCode);

@@ -213,7 +213,7 @@ namespace AKUZ.Server
             Guid id = processObject.GetGuid("hvid");
 
             Criteria cr = new Criteria();
-            cr.Add(new Criterion(new Path(SICK_CALL_BASE.siaSickCallID), new ConstOperand(id)));
+            cr.Add(new Criterion(new Path(SICK_CALL_BASE.siaSickCallBaseID), new ConstOperand(id)));
             Query qSickcall = new Query("AKUZ.SICK_CALL_BASE", cr);
             qSickcall.Top = 1;
             qSickcall.ReturnAttributes.Add(new Path(SICK_CALL_BASE.silSickCallCancel));
@@ -326,7 +326,7 @@ namespace AKUZ.Server
                 }
                 if (type == HomeVisitType.Active && sickcall.SickCallAcceptLink == null)
                 {
-                    dObj.SetGuid("hvid", sickcall.SickCallID.Value);
+                    dObj.SetGuid("hvid", sickcall.SickCallBaseID.Value);
                 }
             }
             return processResult;

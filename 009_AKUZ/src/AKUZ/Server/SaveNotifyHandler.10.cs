@@ -88,7 +88,7 @@ namespace AKUZ.Server
 				a.Fetch(false);
 				// Approved attachment to a district whose profile is emergency care is aborted
 				// before the attachment status or any list timestamps are set.
-				if (a.Status.Value == REGISTRATION.StatusCatalog.Approved && a.State != null && a.State.StateProfile.Value == STATE.StateProfileCatalog.EmergencyCare)
+				if (a.Status.Value == (int)REGISTRATION.RegistrationStatus.Attached && a.State != null && a.State.StateProfile.Value == STATE.StateProfileCatalog.EmergencyCare)
 				{
 					process.Abort("Попытка прикрепить к участку с профилем \"Экстренная помощь\".");
 				}
@@ -105,7 +105,7 @@ namespace AKUZ.Server
 							// Central registry needs all of: central attachment allowed, adult or
 							// children profile, approved status, a cause other than temporary
 							// presence, and an identified patient.
-							if (a.Status.Value == REGISTRATION.StatusCatalog.Approved && a.Cause.Value != REGISTRATION.CauseCatalog.temporarilyPresent && !a.Patient.UnidentifiedPatient)
+							if (a.Status.Value == (int)REGISTRATION.RegistrationStatus.Attached && a.Cause.Value != REGISTRATION.CauseCatalog.temporarilyPresent && !a.Patient.UnidentifiedPatient)
 							{
 								centralRegistry = true;
 							}

@@ -447,7 +447,7 @@ namespace AKUZ.Server
                 // birth-house profile. If none matches, StateNumber is left unset.
                 foreach (REGISTRATION reg in (IEnumerable)mr.AmbulanceCard.Patient.GetAttribute(new StepString("cRegistrations")))
                 {
-                    if (reg.Status.Value == (Int32)RegistrationStatus.Registration)
+                    if (reg.Status.Value == (Int32)REGISTRATION.RegistrationStatus.Attached)
                     {
                         if (reg.Profile.Value == (Int32)RegistrationProfile.BirthHospital || reg.Profile.Value == (Int32)RegistrationProfile.BirthHouse)
                         {

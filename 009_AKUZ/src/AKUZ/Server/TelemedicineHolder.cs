@@ -143,9 +143,9 @@ namespace AKUZ.Server
 							var fa = new PathsCollection();
 							fa.Add(new Path(ROUTE_RECORD.sipPerformerLpu, LPU_MAIN.siaCode));
 							fa.Add(new Path(MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.siaName));
-							fa.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION.DataName), MEDICAL_EXAMINATION.siaAnamnesisMorbi));
-							fa.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION.DataName), MEDICAL_EXAMINATION.siaComplaint));
-							fa.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION.DataName), MEDICAL_EXAMINATION.siaObjectiveStatus));
+							fa.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaAnamnesisMorbi));
+							fa.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaComplaint));
+							fa.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaObjectiveStatus));
 							fa.Add(new Path(MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaRegistryPhones));
 							fa.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipSex));
 							fa.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaLastName));
@@ -240,7 +240,7 @@ namespace AKUZ.Server
 					}
 					// Finds the initiator's user settings that mention UserEmail; the e-mail
 					// address itself is read out of the XML config value below.
-					var q= new Query(USER_CONFIG.DataName);
+					var q= new Query(USER_CONFIG._Entity);
 
 					var c = new Criteria();
 					var orByConfigType = new Criteria(ConditionType.Or);
@@ -380,7 +380,7 @@ namespace AKUZ.Server
 			{
 				// The true argument to GetInstance is expected to create a new instance; it is
 				// saved only at the end of this method.
-				REMOTE_DIRECTION rd = (REMOTE_DIRECTION)BaseObject.GetInstance(REMOTE_DIRECTION.DataName, true);
+				REMOTE_DIRECTION rd = (REMOTE_DIRECTION)BaseObject.GetInstance(REMOTE_DIRECTION._Entity, true);
 				
 				StringBuilder validationError = new StringBuilder();
 				
@@ -434,7 +434,7 @@ namespace AKUZ.Server
 				// The director organization is found by the OID of the local organization's EIP
 				// link; see the branch below for one match, several matches or none.
 				var directorLpuOid = LocalConfiguration.LpuSettings.LpuMain.EhrRusMdr308.oid.Value;
-				Query directorLpuQuery = new Query(LPU_MAIN.DataName);
+				Query directorLpuQuery = new Query(LPU_MAIN._Entity);
 				
 				var directorLpuAttributes = new PathsCollection();
 				directorLpuAttributes.Add(LPU_MAIN.siaCode);
@@ -525,7 +525,7 @@ namespace AKUZ.Server
 
 				#region ICLDevice
 				//  Брать данные ICL_DEVICE_RESEARCH не из связей направления базового ПО, а из обращения для консультации
-				Query deviceQuery = new Query(ROUTE_TO_DOCTOR_INSPECTION.DataName);
+				Query deviceQuery = new Query(ROUTE_TO_DOCTOR_INSPECTION._Entity);
 				deviceQuery.Top = 1;
 
 				deviceQuery.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(rd.InitialDirectionID.Value));
@@ -628,7 +628,7 @@ namespace AKUZ.Server
 				rd.FetchAttributes.Add(new Path(REMOTE_DIRECTION.siaResultCardNoteID));
 				rd.Fetch(false);
 
-				Query query = new Query(ROUTE_TO_DOCTOR_INSPECTION.DataName);
+				Query query = new Query(ROUTE_TO_DOCTOR_INSPECTION._Entity);
 				query.Top = 1;
 
 				Criteria c = new Criteria();
@@ -689,7 +689,7 @@ namespace AKUZ.Server
 						paths.Add(ROUTE_RECORD_CANCEL.sichCancelSource);
 						paths.Add(new Path(
 							ROUTE_RECORD_CANCEL.sipRouteRecord, 
-							new StepAs(ROUTE_TO_DOCTOR_INSPECTION.DataName), 
+							new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), 
 							ROUTE_TO_DOCTOR_INSPECTION.siaRemoteDirectionID));
 						rrCancel.FetchAttributes = paths;
 						rrCancel.Fetch(false);
@@ -717,7 +717,7 @@ namespace AKUZ.Server
 						paths.Add(REMOTE_DIRECTION_CANCEL.sichCancelSource);
 						paths.Add(new Path(
 							REMOTE_DIRECTION_CANCEL.sipRemoteDirection,
-							new StepAs(REMOTE_DIRECTION.DataName),
+							new StepAs(REMOTE_DIRECTION._Entity),
 							DIRECTION_BASE.siaDirectionID));
 						rdCancel.FetchAttributes = paths;
 						rdCancel.Fetch(false);
@@ -754,7 +754,7 @@ namespace AKUZ.Server
 			{
 				case "AKUZ.ROUTE_RECORD_CANCEL":
 					Guid directionId = processObject.GetGuid("DirectionID");
-					Query query = new Query(REMOTE_DIRECTION.DataName);
+					Query query = new Query(REMOTE_DIRECTION._Entity);
 					query.Top = 1;
 
 					Criteria criteria = new Criteria();
@@ -774,7 +774,7 @@ namespace AKUZ.Server
 
 						// The cancel object is created in the same apartment as the referral so
 						// they are saved together.
-						REMOTE_DIRECTION_CANCEL rdCancel = (REMOTE_DIRECTION_CANCEL)rd.Apartment.GetInstance(REMOTE_DIRECTION_CANCEL.DataName, true);
+						REMOTE_DIRECTION_CANCEL rdCancel = (REMOTE_DIRECTION_CANCEL)rd.Apartment.GetInstance(REMOTE_DIRECTION_CANCEL._Entity, true);
 						rdCancel.CancelDate.Value = processObject.GetDateTime("CancelDate");
 						rdCancel.CancelReason.Value = processObject.GetString("CancelReason");
 						rdCancel.ResponsiblePost.Value = processObject.GetString("ResponsiblePost");
@@ -793,7 +793,7 @@ namespace AKUZ.Server
 					break;
 				case "AKUZ.REMOTE_DIRECTION_CANCEL":
 					Guid directionId2 = processObject.GetGuid("DirectionID");
-					Query query2 = new Query(ROUTE_TO_DOCTOR_INSPECTION.DataName);
+					Query query2 = new Query(ROUTE_TO_DOCTOR_INSPECTION._Entity);
 					query2.Top = 1;
 
 					Criteria criteria2 = new Criteria();
@@ -808,7 +808,7 @@ namespace AKUZ.Server
 					{
 						ROUTE_TO_DOCTOR_INSPECTION route = (ROUTE_TO_DOCTOR_INSPECTION)queryResult2[0];
 
-						ROUTE_RECORD_CANCEL rrCancel = (ROUTE_RECORD_CANCEL)route.Apartment.GetInstance(ROUTE_RECORD_CANCEL.DataName, true);
+						ROUTE_RECORD_CANCEL rrCancel = (ROUTE_RECORD_CANCEL)route.Apartment.GetInstance(ROUTE_RECORD_CANCEL._Entity, true);
 						rrCancel.CancelDate.Value = processObject.GetDateTime("CancelDate");
 						rrCancel.CancelReason.Value = processObject.GetString("CancelReason");
 						rrCancel.ResponsiblePost.Value = processObject.GetString("ResponsiblePost");

@@ -257,7 +257,7 @@ namespace AKUZ.Server
         /// </summary>
         public override void Notify(NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.ExternalStart && process.Object is TRANSFUSION_REQUEST)
+            if (stage == NotifyStage.Before && process.Object is TRANSFUSION_REQUEST && (process.Name == "Save" || process.Name == "Delete"))
             {
                 if (process.Name == "Save")
                 {
@@ -309,7 +309,7 @@ namespace AKUZ.Server
                     tr.MonoclonalAntibodyReagents.RemoveAll();
                 }
             }
-            else if (stage == NotifyStage.ValueChange)
+            else if (stage == NotifyStage.Before)
             {
                 if (process.GetHeadProcess().Name != TransfusionRequestAnswerProcess
                     && (process.Name == "KERNEL_INSERT" || process.Name == "KERNEL_UPDATE" || process.Name == "KERNEL_DELETE"))
@@ -330,7 +330,7 @@ namespace AKUZ.Server
                     }
                 }
             }
-            else if (stage == NotifyStage.ValueChangeEnd)
+            else if (stage == NotifyStage.After)
             {
                 if (process.GetHeadProcess().Name != TransfusionRequestAnswerProcess)
                 {

@@ -298,7 +298,7 @@ namespace AKUZ.Server
             // A year takes precedence over the start and end pair. A transfer is selected by the
             // year of its holiday's begin date, or by its holiday date lying in the range.
             if (year != null)
-                wc.Add(new Criterion(new DatePart(DatePartEnum.YEAR, new Path(WORKER_HOLIDAY_TRANSFER.sipWorkerHoliday, WORKER_HOLIDAY.siaBeginDate)), new ConstOperand(year)));
+                wc.Add(new Criterion(new DatePart(DatePartEnum.Year, new Path(WORKER_HOLIDAY_TRANSFER.sipWorkerHoliday, WORKER_HOLIDAY.siaBeginDate)), new ConstOperand(year)));
             else if (start != null && end != null)
                 wc.Add(new Criterion(new Path(WORKER_HOLIDAY_TRANSFER.siaHolidayDate), new ConstOperand(new DateTime[] { (DateTime)start, (DateTime)end }), CriterionOperator.Between));
             else
@@ -331,7 +331,7 @@ namespace AKUZ.Server
             wc = new Criteria();
 
             if (year != null)
-                wc.Add(new Criterion(new DatePart(DatePartEnum.YEAR, WORKER_HOLIDAY.siaBeginDate), new ConstOperand(year)));
+                wc.Add(new Criterion(new DatePart(DatePartEnum.Year, WORKER_HOLIDAY.siaBeginDate), new ConstOperand(year)));
             else
                 wc.Add(new Criterion(new Path(WORKER_HOLIDAY.siaBeginDate), new ConstOperand(new DateTime[] { (DateTime)start, (DateTime)end }), CriterionOperator.Between));
 

@@ -76,6 +76,12 @@ namespace PriteTra.Common.Holders
 			var obj = process.Object as TEntity;
 			if (stage != NotifyStage.AfterCommit || obj == null || refreshMode == RefreshMode.Never)
 				return;
+			if (refreshMode == RefreshMode.Reload)
+			{
+				if (CI != null)
+					CI.Refresh();
+				return;
+			}
 			AcquireWriterLock();
 			try
 			{
@@ -132,23 +138,60 @@ namespace PriteTra.Common.Holders
 		protected override void OnStart(Dictionary<string, object> data)
 		{
 			base.OnStart(data);
+			if (data == null || !data.ContainsKey(DataKey))
+				return;
+			innerHashtable = KeyLoaded(data, false);
+		}
+
+		private IDictionary<TKey, TEntity> KeyLoaded(Dictionary<string, object> data, bool clone)
+		{
 			object loaded;
 			if (data == null || !data.TryGetValue(DataKey, out loaded))
-				return;
-			var table = new Dictionary<TKey, TEntity>();
-			foreach (var obj in (List<TEntity>)loaded)
+				return GetDictionary(0);
+			var list = (List<TEntity>)loaded;
+			var table = GetDictionary(list.Count);
+			foreach (var obj in list)
 			{
 				var key = GetHashKey(obj);
-				if (key != null)
-					table[key] = obj;
+				if (key == null)
+					continue;
+				TEntity earlier;
+				if (table.TryGetValue(key, out earlier))
+					ResolveDuplicateObject(earlier, obj, key);
+				table[key] = clone ? (TEntity)obj.Clone() : obj;
 			}
-			innerHashtable = table;
+			return table;
+		}
+
+		/// <summary>
+		/// The dictionary the cache is kept in (a holder may keep it sorted, or compare keys its own way).
+		/// </summary>
+		protected virtual IDictionary<TKey, TEntity> GetDictionary(int capacity)
+		{
+			return new Dictionary<TKey, TEntity>(capacity);
+		}
+
+		/// <summary>
+		/// Told, while the cache is built, that an object read (duplicate) has the key of one read before it (source);
+		/// the later one takes the key. Nothing here.
+		/// </summary>
+		protected virtual void ResolveDuplicateObject(BaseObject source, BaseObject duplicate, TKey key)
+		{
+		}
+
+		/// <summary>
+		/// In OnLoad (after base.OnLoad): the objects just read, keyed as the cache will be (OnStart makes them the
+		/// cache); with clone, copies (BaseObject.Clone), as GetValue gives.
+		/// </summary>
+		protected IDictionary<TKey, TEntity> GetInnerHashtable(Dictionary<string, object> data, bool clone)
+		{
+			return KeyLoaded(data, clone);
 		}
 
 		protected override void OnUnload()
 		{
 			base.OnUnload();
-			innerHashtable = new Dictionary<TKey, TEntity>();
+			innerHashtable = GetDictionary(0);
 		}
 
 		public IDictionary<TKey, TEntity> GetInnerHashtable()

@@ -44,6 +44,11 @@ namespace PriteTra.Server.Processing
 
 		public CancellationTokenSource Cancellation { get; private set; }
 
+		/// <summary>
+		/// Set when the run of the head process has ended (committed or rolled back).
+		/// </summary>
+		public ManualResetEventSlim Ended { get; } = new ManualResetEventSlim(false);
+
 		public IDbConnection Connection { get; private set; }
 
 		public IDbTransaction Transaction { get; private set; }

@@ -39,6 +39,7 @@ namespace PriteTra.Server.Processing
 		private static readonly object sync = new object();
 		private static readonly Dictionary<string, List<Registration>> handlers = new Dictionary<string, List<Registration>>();
 		private static readonly Dictionary<string, List<Registration>> observers = new Dictionary<string, List<Registration>>();
+		private static readonly Dictionary<Guid, ProcessingContext> running = new Dictionary<Guid, ProcessingContext>();
 
 		/// <summary>
 		/// Makes a connection to the server's database (for GetTransaction and stored procedures).
@@ -131,6 +132,8 @@ namespace PriteTra.Server.Processing
 			var outer = ProcessingContext.Current;
 			var context = new ProcessingContext(head, output);
 			ProcessingContext.Current = context;
+			lock (running)
+				running[head.Guid] = context;
 			IDisposable scope = null;
 			try
 			{
@@ -149,6 +152,13 @@ namespace PriteTra.Server.Processing
 				if (scope != null)
 					scope.Dispose();
 				ProcessingContext.Current = outer;
+				lock (running)
+				{
+					ProcessingContext registered;
+					if (running.TryGetValue(head.Guid, out registered) && registered == context)
+						running.Remove(head.Guid);
+				}
+				context.Ended.Set();
 			}
 			foreach (var process in context.Ran)
 			{
@@ -165,6 +175,24 @@ namespace PriteTra.Server.Processing
 				}
 			}
 			return output;
+		}
+
+		/// <summary>
+		/// Asks the head process with this Guid that runs on this server to stop: its cancellation is requested, so it
+		/// stops before the next process it begins (or at an SQL command that watches the token) and its transaction
+		/// is rolled back. With wait, returns once its run has ended. A Guid of no running process is ignored.
+		/// </summary>
+		public static void Stop(Guid processGuid, bool wait)
+		{
+			ProcessingContext context;
+			lock (running)
+			{
+				if (!running.TryGetValue(processGuid, out context))
+					return;
+			}
+			context.Cancellation.Cancel();
+			if (wait)
+				context.Ended.Wait();
 		}
 
 		private static void RunOne(Process process, ProcessingContext context)

@@ -153,11 +153,11 @@ namespace AKUZ.Server.Holders
 
             switch (visitLocation.DoctorVisit.VisitLocation.Value)
             {
-                case (int)VisitLocation.CLINIC:
+                case (int)AKUZ.Entities.EnumHolder.VisitLocation.AmbulanceInspectionPlace:
                     return new List<CodeableConcept>{new CodeableConcept(urnOid, "1", "Амбулаторнополиклиническое учреждение", "1 Амбулаторнополиклиническое учреждение")};
-                case (int)VisitLocation.STATIONARY:
+                case (int)AKUZ.Entities.EnumHolder.VisitLocation.Stationary:
                     return new List<CodeableConcept>{new CodeableConcept(urnOid, "2", "На дому", "2 На дому")};
-                case (int)VisitLocation.HOME:
+                case (int)AKUZ.Entities.EnumHolder.VisitLocation.Home:
                     return new List<CodeableConcept>{new CodeableConcept(urnOid, "2", "На дому", "2 На дому")};
             }
 

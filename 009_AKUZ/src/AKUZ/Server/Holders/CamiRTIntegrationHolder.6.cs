@@ -165,7 +165,7 @@ namespace AKUZ.Server.Holders
 
                         // Добавление услуг исследования
                         AKUZ.Entities.RESEARCH research = null;
-                        AKUZ.Entities.TRANSCRIPTION_SERVICE transcriptionService = null;
+                        AKUZ.Entities.RESEARCH transcriptionService = null;
                         // An MRT sample prefers the research and transcription service of its
                         // SpecMode. The examination organ is the fallback when SpecMode or its
                         // research is null.

@@ -359,7 +359,7 @@ namespace AKUZ.Server.Holders
                                  ? AKUZ.Entities.BRANCH._Entity
                                  : isDivision
                                      ? AKUZ.Entities.DIVISION._Entity
-                                     : AKUZ.Entities.LPU_MAIN.EntityName,
+                                     : AKUZ.Entities.LPU_MAIN._Entity,
                 Condition = !isBranch
                                 ? !isDivision
                                       ? new PriteTra.Expression.Criteria { new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.LPU_MAIN.siaLpuID), new PriteTra.Expression.ConstOperand(id.Value)) }

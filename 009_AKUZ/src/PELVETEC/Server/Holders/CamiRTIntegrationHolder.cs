@@ -535,12 +535,12 @@ namespace AKUZ.Server.Holders
                     {
                         // Nothing is saved when the status is already Sended, so LastUpdate is not
                         // bumped again.
-                        if (!sample.DiagnosticsReportStatus.IsNull && sample.DiagnosticsReportStatus.Value == (int)aeDiagnosticsReportStatus.Sended)
+                        if (!sample.DiagnosticsReportStatus.IsNull && sample.DiagnosticsReportStatus.Value == (int)AKUZ.Entities.DiagnosticsReportStatus.Sended)
                         {
                             return;
                         }
 
-                        sample.DiagnosticsReportStatus.Value = (int)aeDiagnosticsReportStatus.Sended;
+                        sample.DiagnosticsReportStatus.Value = (int)AKUZ.Entities.DiagnosticsReportStatus.Sended;
                         sample.LastUpdate.Value = LocalConfiguration.GetDateTime();
                         sample.Save();
                         WriteCamiHolderInformation("Cтатус объекта " + id + " успешно изменен на \"Отправлено\"", nameof(CamiRTIntegrationHolder) + "." + nameof(GetDiagnosticReportLoopThread));

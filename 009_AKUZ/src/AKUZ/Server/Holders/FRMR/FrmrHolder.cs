@@ -1,4 +1,5 @@
 using AKUZ.Entities;
+using EHR.Entities;
 using AKUZ.MessageObjects;
 using AKUZ.Server.Holders.FRMR;
 using AKUZ.Server.Holders.FRMR.Models;
@@ -500,7 +501,7 @@ namespace AKUZ.Server.Holders.FRMR
           // After a successful send the object is marked in sync and saved straight through
           // KernelSaveProcess.
           frmr_object.ObjectStatus.Value = 2;
-          KernelSaveProcess.Create(frmr_object).Run();
+          KernelSaveProcess.Create((BaseObject)frmr_object).Run();
         }
         return true;
       }
@@ -717,7 +718,7 @@ namespace AKUZ.Server.Holders.FRMR
       head.x5c = new string[] { Convert.ToBase64String(certificate.Export(X509ContentType.Cert)) };
 
       payload body = new payload();
-      body.sub = Configuration.GetSubParam();
+      body.sub = Configuration.FederalServiceClientEntityId();
       if (Uri.TryCreate(GetParameterValue("CRServiceAddress"), UriKind.Absolute, out Uri? result))
         body.aud = result.GetLeftPart(UriPartial.Authority);
       else

@@ -1,0 +1,14 @@
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// Kinds of route map of an examination type (EXAMINATION_TYPE.RouteMapType, codes of _RouteMapType) that
+	/// ExaminationEventForm filters and checks by: 1241 the sport examination (ROUTE_MAP_SPORT in DoctorClientModule.6;
+	/// SportsExaminationListForm filters by 1241), 60000 the rehabilitation (ROUTE_MAP_REABILITATION in DoctorClientModule.6;
+	/// ExaminationEventForm.4 opens the rehabilitation card for 60000).
+	/// </summary>
+	public enum RouteMapType
+	{
+		SportExamination = 1241,
+		RehabReabilitation = 60000
+	}
+}

@@ -1,0 +1,14 @@
+namespace AKUZ.Entities
+{
+	public partial class EnumHolder
+	{
+		/// <summary>
+		/// The codes of SICK_CALL_BASE.CallLocation that the client sets by name: 2 the calling place, which a new
+		/// emergency call entered by hand (no call info from dispatch) gets (SickCallModule sets 2 for it).
+		/// </summary>
+		public enum CallLocations
+		{
+			CallingPlace = 2
+		}
+	}
+}
