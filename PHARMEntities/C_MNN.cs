@@ -77,9 +77,9 @@ namespace PHARM.Entities
 			get { return (StringField)Fields[aNameRus]; }
 		}
 
-		public GuidField OtherID
+		public IntField OtherID
 		{
-			get { return (GuidField)Fields[aOtherID]; }
+			get { return (IntField)Fields[aOtherID]; }
 		}
 		#endregion
 

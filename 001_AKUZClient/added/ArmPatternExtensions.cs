@@ -4,7 +4,8 @@ using VCLib.WinForms.Controls.NetGrid;
 namespace AKUZ.Client
 {
 	/// <summary>
-	/// The call forms pattern.SetNetGridEvents(), pattern.SetPreferenceNetGrid(listView) and pattern.RestoreSettings() that
+	/// The call forms pattern.SetNetGridEvents(), pattern.SetPreferenceNetGrid(listView), pattern.RestoreSettings() and
+	/// pattern.OpenPatientArchive(patient, ...) / patient.OpenPatientArchive(...) that
 	/// the workplace patterns use for the static methods of ArmExtension (a partial class that is not static, so it cannot
 	/// hold extension methods itself).
 	/// </summary>
@@ -38,6 +39,23 @@ namespace AKUZ.Client
 		public static void RestoreSettings(this MainPattern mainPattern, iGrid grid = null)
 		{
 			ArmExtension.RestoreSettings(mainPattern, grid);
+		}
+
+		/// <summary>ArmExtension.OpenPatientArchive(patient, ...) called on a pattern (CompletedPregnancyPattern): the patient's
+		/// archive, positioned on selectedContentID.</summary>
+		public static void OpenPatientArchive(this MainPattern mainPattern, AKUZ.Entities.PATIENT patient, AKUZ.Entities.POST currentPost,
+			VCLib.ISchemaComponent schemaComponent, System.Guid? excludeEventId = null, System.Guid? includeEventId = null,
+			PriteTra.Common.BaseObject selectedContentID = null)
+		{
+			ArmExtension.OpenPatientArchive(patient, currentPost, schemaComponent, excludeEventId, includeEventId, selectedContentID);
+		}
+
+		/// <summary>ArmExtension.OpenPatientArchive(patient, ...) called on the patient (DistrictEventsPattern).</summary>
+		public static void OpenPatientArchive(this AKUZ.Entities.PATIENT patient, AKUZ.Entities.POST currentPost,
+			VCLib.ISchemaComponent schemaComponent, System.Guid? excludeEventId = null, System.Guid? includeEventId = null,
+			PriteTra.Common.BaseObject selectedObject = null)
+		{
+			ArmExtension.OpenPatientArchive(patient, currentPost, schemaComponent, excludeEventId, includeEventId, selectedObject);
 		}
 	}
 }

@@ -1268,7 +1268,7 @@ namespace AKUZ.Client
                         frmrPerson.Fetch(false);
                         // A post can only be created for an FRMR person already linked to a
                         // worker; otherwise the user is warned and nothing opens.
-                        var worker = frmrPerson.GetAttribute(FRMR_person.sipWorker) as WORKER;
+                        worker = frmrPerson.GetAttribute(FRMR_person.sipWorker) as WORKER;
                         if (worker == null)
                         {
                             MessageBox.Show(

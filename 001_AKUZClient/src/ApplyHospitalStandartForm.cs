@@ -247,7 +247,7 @@ namespace AKUZ.Client
                 {
                     standardInfo.Info = "Будет пропущен: Причина отмены (несоответствие даты)";
                 }
-                else if ((int)pair.Key.RouteType.Value == (int)RouteType.Курация)
+                else if ((int)pair.Key.RouteType.Value == STANDART_LINK_ROUTE._RouteType._3)
                 {
                     // Regimen rows need a hospital movement. Without one they are skipped and
                     // never reach the dictionary.
@@ -415,9 +415,9 @@ namespace AKUZ.Client
                 {
                     int addDay;
                     string addDayStringValue = standartLinkRoute.DayAfterDiagnosisIdentification.Value.ToString();
-                    switch ((RouteType)standartLinkRoute.RouteType.Value)
+                    switch (standartLinkRoute.RouteType.Value)
                     {
-                        case RouteType.Исследование:
+                        case STANDART_LINK_ROUTE._RouteType._0:
                             XmlSerializer serializer = new XmlSerializer(typeof(HospitalRouteToDiagnostickObjectSerialise));
                             using (TextReader reader = new StringReader(standartLinkRoute.Recipe.Value))
                             {
@@ -441,7 +441,7 @@ namespace AKUZ.Client
                                 }
                             }
                             break;
-                        case RouteType.Консультация:
+                        case STANDART_LINK_ROUTE._RouteType._1:
                             ROUTE_TO_DOCTOR_INSPECTION doctorRecord = GenerateRouteToDoctorInspection(
                                 standartLinkRoute.Recipe.Value, addDayStringValue, examinationCopy);
                             if (doctorRecord == null)
@@ -458,13 +458,13 @@ namespace AKUZ.Client
                                 recordsForMerge.Add(doctorRecord);
                             }
                             break;
-                        case RouteType.Назначение:
+                        case STANDART_LINK_ROUTE._RouteType._2:
                             // A null result from GenerateAppointment is stored as is. Unlike the
                             // other branches, no message is shown.
                             routeLink.AmbulanceCardRecord = GenerateAppointment(
                                 standartLinkRoute.Recipe.Value, addDayStringValue, examinationCopy);
                             break;
-                        case RouteType.Курация:
+                        case STANDART_LINK_ROUTE._RouteType._3:
                             routeLink.PatientRegimen = GenerateRegimen(standartLinkRoute.Recipe.Value, addDayStringValue, examinationCopy);
                             if (routeLink.PatientRegimen == null)
                             {
@@ -1151,7 +1151,7 @@ namespace AKUZ.Client
             {
                 KeyValuePair<STANDART_LINK_ROUTE, string> pair =
                     (KeyValuePair<STANDART_LINK_ROUTE, string>)AppointmentlistView.SelectedItems[0].Tag;
-                if ((int)pair.Key.RouteType.Value == (int)RouteType.Назначение)
+                if ((int)pair.Key.RouteType.Value == STANDART_LINK_ROUTE._RouteType._2)
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(HospitalRecipeSerialize));
                     using (TextReader reader = new StringReader(pair.Key.Recipe.Value))
@@ -1188,7 +1188,7 @@ namespace AKUZ.Client
                         }
                     }
                 }
-                else if ((int)pair.Key.RouteType.Value == (int)RouteType.Исследование)
+                else if ((int)pair.Key.RouteType.Value == STANDART_LINK_ROUTE._RouteType._0)
                 {
                     RouteToDiagnostickStandartForm form = new RouteToDiagnostickStandartForm(pair.Key.Recipe.Value);
                     form.SchemaComponent = this.GetSchemaComponent();

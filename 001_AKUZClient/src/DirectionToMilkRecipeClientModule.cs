@@ -311,7 +311,7 @@ namespace AKUZ.Client
                 // The && binds tighter than ||. In lists the delete command is always replaced,
                 // while in a menu it is replaced only when the direction has not yet been
                 // rejected.
-                if (requestType == CommandsRequestType.List || requestType == CommandsRequestType.Menu && milkDirection.DirectionToMilkRecipeDiscard == null)
+                if (requestType == CommandsRequestType.All || requestType == CommandsRequestType.Menu && milkDirection.DirectionToMilkRecipeDiscard == null)
                 {
                     collection.RemoveByName("Удалить");
                     collection.AddToAll(ProcessCommand.CreateForObject("Отбраковать", "DeleteDirectionToMilkRecipeProcess"));

@@ -365,7 +365,7 @@ namespace AKUZ.Client
 
 									obj.FetchAttributes = paths;
 									obj.Fetch();
-									EVVEVIK_DISP_PROGRAM program = (EVVEVIK_DISP_PROGRAM)obj;
+									program = (EVVEVIK_DISP_PROGRAM)obj;
 									obj = program.EvvevikDispProgramGroup;
 									
 									QueryValue query = new QueryValue();

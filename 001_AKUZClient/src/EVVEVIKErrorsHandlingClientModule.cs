@@ -156,7 +156,7 @@ namespace AKUZ.Client
 				// Single-packet retry is offered for the whole list while it builds its command
 				// set, but for a row only when the row has text content and its ErrorType is not
 				// 4.
-				if ((requestType == CommandsRequestType.Enumeration) || (err != null && err.HasTextContent.Value && err.ErrorType.Value != 4))
+				if ((requestType == CommandsRequestType.All) || (err != null && err.HasTextContent.Value && err.ErrorType.Value != 4))
 				{
 					// повтор обработки, для класса(таблицы) в целом не вызывается
 					collection.AddToAll(ProcessCommand.CreateForObject("Повторить обработку пакета", Processes.EVVEVIKTryHandleMessageProcess.Create()), "AKUZ.Client", "AKUZ.Client.Resources.PositiveAckMessage.ico");		

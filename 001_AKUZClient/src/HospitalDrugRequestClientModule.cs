@@ -244,7 +244,7 @@ namespace AKUZ.Client
             {
                 // The context is null when the parameter is missing or is not a string. Null never
                 // equals the dictionary context, so a catalog entry then gets no form.
-                string context = process.GetParameter(ProcessParameterKeys.PROCESS_CONTEXT) as string;
+                string context = process.GetParameter(OpenFormProcess.Context) as string;
                 if (process.Object is BaseObject)
                 {
                     // The form-open request is kept on the client. This is set for every

@@ -240,7 +240,7 @@ namespace AKUZ.Client
 					if (context == IpraForAllocationCtx)
 					{
 						var ipraMain = (IPRA_MAIN) bo;
-						if (requestType == CommandsRequestType.Browsing || ipraMain.Organization == null || ipraMain.State.Value == (int?)IPRA_MAIN.IpraStates.MseFormed)
+						if (requestType == CommandsRequestType.All || ipraMain.Organization == null || ipraMain.State.Value == (int?)IPRA_MAIN.IpraStates.MseFormed)
 						{
 							collection.AddToMenu(ProcessCommand.CreateForObject("Установить организацию", SetIpraLpuPorcess));
 							collection.AddToMenu(ProcessCommand.CreateForObject("Подобрать организацию", "ChooseIpraLpuProcessName"));

@@ -306,7 +306,7 @@ namespace AKUZ.Client
         {
             // When both modules are loaded, the handler marks the event handled and creates no
             // child registration.
-            if (AKUZ.Motherhood.Client.MotherhoodClientModule.IsLoaded() && AKUZ.HospitalARMSMain.Client.HospitalARMSClientModule.IsLoaded())
+            if (MotherhoodClientModule.IsLoaded() && HospitalARMSClientModule.IsLoaded())
             {
                 e.Handled = true;
                 return;

@@ -420,7 +420,7 @@ namespace AKUZ.Client
                 MILK_RECIPE mr = (MILK_RECIPE)bo;
                 // The reject command replaces delete for all requests, but for incremental
                 // requests only while the recipe is not yet rejected.
-                if (requestType == CommandsRequestType.All || (requestType == CommandsRequestType.Increment && mr.RecipeDiscard == null))
+                if (requestType == CommandsRequestType.All || (requestType == CommandsRequestType.Menu && mr.RecipeDiscard == null))
                 {
                     collection.RemoveByName(PriteTra.Common.BaseObject.DeleteObjectCommandName);
                     collection.AddToAll(ProcessCommand.CreateForObject("Отбраковать", "DeleteRecipe"), null, null);

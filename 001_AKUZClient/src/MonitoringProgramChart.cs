@@ -55,12 +55,12 @@ namespace AKUZ.Client
         /// </summary>
         private void InitilizeChart()
         {
-            ((ChartLabel)chart.YAxis.Title).Text = "Давление";
+            ((ZedGraph.Label)chart.YAxis.Title).Text = "Давление";
             // Starting axis ranges. HandleMeasuring can raise the maxima, so the axes must be set
             // up before any readings are handled.
             chart.YAxis.Scale.Max = 180;
             chart.YAxis.Scale.Min = 20;
-            ((ChartLabel)chart.Y2Axis.Title).Text = "Глюкоза";
+            ((ZedGraph.Label)chart.Y2Axis.Title).Text = "Глюкоза";
             chart.Y2Axis.Scale.Min = 0;
             chart.Y2Axis.Scale.Max = 20;
             chart.Y2Axis.IsVisible = false;

@@ -552,12 +552,12 @@ namespace AKUZ.Client
                 {
                     // Outside Info requests, rejection is offered only for an open event that is
                     // not deleted; Info requests always list both commands.
-                    if (requestType == CommandsRequestType.Info || !sk.Deleted.Value && sk.CloseDate.IsNull)
+                    if (requestType == CommandsRequestType.All || !sk.Deleted.Value && sk.CloseDate.IsNull)
                         collection.AddToMenu(ProcessCommand.CreateForObject("Отбраковать", DeleteCommand),
                             "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico");
                     // Editing is offered only for a closed event that is not deleted, which makes
                     // it the counterpart of rejection.
-                    if (requestType == CommandsRequestType.Info || !sk.Deleted.Value && !sk.CloseDate.IsNull)
+                    if (requestType == CommandsRequestType.All || !sk.Deleted.Value && !sk.CloseDate.IsNull)
                         collection.AddToMenu(ProcessCommand.CreateForObject("Редактировать", EditCommand), "AKUZ.Client", "AKUZ.Client.Resources.Edit.ico");
                 }
                 else

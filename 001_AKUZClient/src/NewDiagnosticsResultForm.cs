@@ -877,13 +877,13 @@ namespace AKUZ.Client
 					MEDICAL_RECORD_RELATIONSHIP relation1 = (MEDICAL_RECORD_RELATIONSHIP)newDr.Apartment.GetInstance(MEDICAL_RECORD_RELATIONSHIP._Entity, true);
 					relation1.MedicalRecord = newDr;
 					relation1.MedicalRecordLink = drMain;
-					relation1.RelationshipType.Value = (int)MEDICAL_RECORD_TYPE.MRT_ASSOCIATED;
+					relation1.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType._0;
 					newDr.Relationships.Add(relation1);
 
 					MEDICAL_RECORD_RELATIONSHIP relation2 = (MEDICAL_RECORD_RELATIONSHIP)newDr.Apartment.GetInstance(MEDICAL_RECORD_RELATIONSHIP._Entity, true);
 					relation2.MedicalRecord = drMain;
 					relation2.MedicalRecordLink = newDr;
-					relation2.RelationshipType.Value = (int)MEDICAL_RECORD_TYPE.MRT_ASSOCIATED;
+					relation2.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType._0;
 					drMain.Relationships.Add(relation2);
 					drMain.AmbulanceEvent.AmbulanceRecords.Add(newDr);
 

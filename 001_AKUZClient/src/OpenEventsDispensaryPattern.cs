@@ -459,13 +459,13 @@ namespace AKUZ.Client
                 }
                 else
                 {
-                    ArmDataForm form = this.CreateDoctorDiaryForm(examinationData, examinationData.AmbulanceEvent, Context, ARMMainForm, CurrentDate, CurrentPost);
+                    ArmDataForm form = ArmExtension.CreateDoctorDiaryForm(examinationData, examinationData.AmbulanceEvent, Context, ARMMainForm, CurrentDate, CurrentPost);
                     if (form != null)
                     {
-                        var process = this.CreateDoctorDiaryProcess(form, this, Context);
+                        var process = ArmExtension.CreateDoctorDiaryProcess(form, this, Context);
                         process.SetDataValue("OriginalObject", examinationData.AmbulanceEvent);
                         process.SetDataValue("WasOld", true);
-                        OutputCollection output = process.Run();
+                        ProcessOutput output = process.Run();
                         if (output[process] != null)
                         {
                             ArmExtension.ArmSave(examinationData.AmbulanceEvent, ArmExtension.ArmSaveMode.Merge);

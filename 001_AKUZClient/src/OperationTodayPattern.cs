@@ -379,7 +379,7 @@ namespace AKUZ.Client
                 // the protocol columns agree about which stage is current.
                 OPERATION_PROTOCOL_STAGE lastEmptyStage = route.OperationProtocol.GetActualStage(false,true);
                 //Если находится отмене
-                if (lastEmptyStage != null && lastEmptyStage.StageType.Value == (int)OPERATION_PROTOCOL_STAGE_OPERTION_TYPE.Cancel)
+                if (lastEmptyStage != null && lastEmptyStage.StageType.Value == OPERATION_PROTOCOL_STAGE_TYPE_ENUM.Cancel)
                 {
                     if (string.IsNullOrEmpty(result))
                     {
@@ -513,7 +513,7 @@ namespace AKUZ.Client
                 saveForm.SetDataValue("CurrentPost", GetArmAttribute("CurrentPost"));
                 // Only the date part of the current date is passed to the form.
                 saveForm.SetDataValue("CurrentDate", ((DateTime)GetArmAttribute("CurrentDate")).Date);
-                ProcessResult result = saveForm.Run();
+                ProcessOutput result = saveForm.Run();
                 // The route is merged and the list reloaded only when the process returned a
                 // result for this form.
                 if (result[saveForm] != null)

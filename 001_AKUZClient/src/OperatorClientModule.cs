@@ -1362,7 +1362,7 @@ namespace AKUZ.Client {
 					Query query = new Query(OMS_CONTRACT.ObjectDescription);
 					query.ReturnAttributes.Add(new Path(OMS_CONTRACT.sipWarrantyProgram, WARRANTY_PROGRAM.siaName));
 					query.ReturnAttributes.Add(new Path(OMS_CONTRACT.sipWarrantyProgram, WARRANTY_PROGRAM.sicWarrantyProgramGroups));
-					query.ReturnAttributes.Add(new Path(OMS_CONTRACT.sipWarrantyProgram, WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sipEntity, ENTITIES.siaEntName));
+					query.ReturnAttributes.Add(new Path(OMS_CONTRACT.sipWarrantyProgram, WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sipEntity, VCLib.Entities.ENTITIES.siaEntName));
 					Criteria crit = new Criteria();
 					crit.Add(new Criterion(OMS_CONTRACT.sipWarrantyProgram, new ConstOperand((ConstOperand)null), true));
 					crit.Add(new Criterion(OMS_CONTRACT.sichContractType, new ConstOperand((ConstOperand)null), true));
@@ -1376,7 +1376,7 @@ namespace AKUZ.Client {
 					CriterionChildExists child = new CriterionChildExists();
 					child.Path = new Path(OMS_CONTRACT.sipWarrantyProgram, WARRANTY_PROGRAM.sicWarrantyProgramGroups);
 					child.EntityName = WARRANTY_PROGRAM_GROUP.ObjectDescription;
-					child.Condition= new Criterion(new Path(WARRANTY_PROGRAM_GROUP.sipEntity), new BaseObjectOperand(ENTITIES.ObjectDescription, billObj));
+					child.Condition= new Criterion(new Path(WARRANTY_PROGRAM_GROUP.sipEntity), new BaseObjectOperand(VCLib.Entities.ENTITIES.ObjectDescription, billObj));
 					crit.Add(child);
 					query.Condition = crit;
 					// Top 2 is enough to tell one match from several; zero or several matches open
@@ -1421,13 +1421,13 @@ namespace AKUZ.Client {
 					Query query = new Query(WARRANTY_PROGRAM.ObjectDescription);
 					query.ReturnAttributes.Add(new Path(WARRANTY_PROGRAM.siaName));
 					query.ReturnAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups));
-					query.ReturnAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sipEntity, ENTITIES.siaEntName));
+					query.ReturnAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sipEntity, VCLib.Entities.ENTITIES.siaEntName));
 					Criteria crit = new Criteria();
 					crit.Add(new Criterion(WARRANTY_PROGRAM.siaValidThrough, new ConstOperand(date), CriterionOperator.GreaterOrEqual));
 					CriterionChildExists child = new CriterionChildExists();
 					child.Path = new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups);
 					child.EntityName = WARRANTY_PROGRAM_GROUP.ObjectDescription;
-					child.Condition = new Criterion(new Path(WARRANTY_PROGRAM_GROUP.sipEntity), new BaseObjectOperand(ENTITIES.ObjectDescription, billObj));
+					child.Condition = new Criterion(new Path(WARRANTY_PROGRAM_GROUP.sipEntity), new BaseObjectOperand(VCLib.Entities.ENTITIES.ObjectDescription, billObj));
 					crit.Add(child);
 					query.Condition = crit;
 					query.Top = 2;

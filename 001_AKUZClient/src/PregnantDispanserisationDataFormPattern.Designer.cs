@@ -193,7 +193,7 @@ namespace AKUZ.Client
                 BloodGroupEditReason = (PATIENT_FIELD_EDIT_REASON)PregnantDispanserisation.PatientBase.PatientFieldEditReasons.AddNewChild();
                 BloodGroupEditReason.EditDate.Value = CurrentDate;
                 BloodGroupEditReason.Patient = PregnantDispanserisation.PatientBase;
-                BloodGroupEditReason.AttributeName.Value = (int)PatientField.BloodGroup;
+                BloodGroupEditReason.AttributeName.Value = (int)EditPatientAttribute.BloodGroup;
                 BloodGroupEditReason.OldValue.Value = PregnantDispanserisation.PatientBase?.BloodGroup?.Name?.Value ?? string.Empty;
                 BloodGroupEditReason.NewValue.Value = BloodGroupEditReason.OldValue.Value;
                 BloodGroupEditReason.Reason.Value = "Уточнение персональных данных";
@@ -201,7 +201,7 @@ namespace AKUZ.Client
                 RhEditReason = (PATIENT_FIELD_EDIT_REASON)PregnantDispanserisation.PatientBase.PatientFieldEditReasons.AddNewChild();
                 RhEditReason.EditDate.Value = CurrentDate;
                 RhEditReason.Patient = PregnantDispanserisation.PatientBase;
-                RhEditReason.AttributeName.Value = (int)PatientField.RhesusFactor;
+                RhEditReason.AttributeName.Value = (int)EditPatientAttribute.RhFactor;
                 RhEditReason.OldValue.Value = PregnantDispanserisation.PatientBase.Rhesus_factor?.Name?.Value ?? string.Empty;
                 RhEditReason.NewValue.Value = RhEditReason.OldValue.Value;
                 RhEditReason.Reason.Value = "Уточнение персональных данных";
@@ -299,7 +299,7 @@ namespace AKUZ.Client
 
         private bool isRecordAvailable(POST currentPost, POST creator)
         {
-            if ((creator.Division.Branch.BranchSettings.Value & (int)BranchSetting.WithoutLpuID) == 0
+            if ((creator.Division.Branch.BranchSettings.Value & (int)BranchSettings.WithoutLpuID) == 0
                 || object.Equals(CurrentPost.Division.Branch.LpuID.Value, creator.Division.Branch.LpuID.Value))
             {
                 if ((creator.Division.Branch.LpuMain.LpuSettings.Preferences.Value & (int)LpuPreference.IsWithoutPredefinedFilter) == 0

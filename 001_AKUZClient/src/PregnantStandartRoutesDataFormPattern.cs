@@ -941,7 +941,7 @@ namespace AKUZ.Client
                 int diagDay = sLR.DayAfterDiagnosisIdentification.Value;
                 switch (sLR.RouteType.Value)
                 {
-                    case (int)STANDART_LINK_ROUTE.RouteTypeValues.toDiagnostik:
+                    case STANDART_LINK_ROUTE._RouteType._0:
                         {
                             Serialise.XmlSerializer serRecipe = new XmlSerializer(typeof(HospitalRouteToDiagnostickObjectSerialise));
                             // Recipe holds the serialized diagnostic order; deserialization throws
@@ -967,7 +967,7 @@ namespace AKUZ.Client
                             }
                             break;
                         }
-                    case (int)STANDART_LINK_ROUTE.RouteTypeValues.toConsultation:
+                    case STANDART_LINK_ROUTE._RouteType._1:
                         {
                             rr = ArmExtension.GenerateRouteToDoctorInspection(
                                 sLR.Recipe.Value, hsah.ApplicationDate.Value.AddDays(diagDay), me, CurrentDate, CurrentDivision);

@@ -50,7 +50,7 @@ namespace AKUZ.Client
             {
                 // The card form edits a clone, so an abandoned edit leaves this.Card untouched;
                 // the card is reloaded afterwards to pick up what was saved.
-                OpenFormProcess.OpenModal(this.Card.Clone() as AMBULANCE_CARD, (this as FindCardFormBase).newCardFormContext);
+                OpenFormProcess.OpenModal(this.Card.Clone() as AMBULANCE_CARD, this.newCardFormContext);
                 Card = Card.GetTheSame<AMBULANCE_CARD>(null);
                 DoRefresh();
             }

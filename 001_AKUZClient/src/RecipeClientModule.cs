@@ -653,7 +653,7 @@ namespace AKUZ.Client
 				{
 					// With Ctrl, the commands are offered even for deleted recipes. Changing the
 					// number is not offered for RECIPE_GENERAL.
-					if (requestType == CommandsRequestType.Ctrl || !recipe.Deleted.Value)
+					if (requestType == CommandsRequestType.All || !recipe.Deleted.Value)
 					{
 						if (RecipeForOperator)
 						{
@@ -669,7 +669,7 @@ namespace AKUZ.Client
 					{
 						// A consumed general recipe cannot be cancelled except through the Ctrl
 						// request.
-						if (requestType != CommandsRequestType.Ctrl && ((RECIPE_GENERAL) recipe).Consumed.IsNull == false && ((RECIPE_GENERAL) recipe).Consumed.Value)
+						if (requestType != CommandsRequestType.All && ((RECIPE_GENERAL) recipe).Consumed.IsNull == false && ((RECIPE_GENERAL) recipe).Consumed.Value)
 						{
 							collection.RemoveByName("Отбраковать");
 						}

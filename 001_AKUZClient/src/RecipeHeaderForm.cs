@@ -726,9 +726,9 @@ namespace AKUZ.Client
                 // For non-palliative recipes the FR record must be an NSU record with an NSU
                 // period covering the recipe date. For palliative recipes only the main period is
                 // checked.
-                cond5.Add(new Criterion(new Path(FR_RECORD.siaNSU), new ConstOperand(this.Recipe.Palliativ.Value != (int)RECIPE.PalliativType.Палиативный)));
+                cond5.Add(new Criterion(new Path(FR_RECORD.siaNSU), new ConstOperand(this.Recipe.Palliativ.Value != RECIPE._Palliativ._1)));
                 cond5.Add(new Criterion(new Path(FR_RECORD.siaDateBegin), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
-                if (this.Recipe.Palliativ.Value != (int)RECIPE.PalliativType.Палиативный)
+                if (this.Recipe.Palliativ.Value != RECIPE._Palliativ._1)
                 {
                     cond5.Add(new Criterion(new Path(FR_RECORD.siaDateNsuBegin), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                 }
@@ -739,7 +739,7 @@ namespace AKUZ.Client
                 _cond3.Add(new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(null)));
                 cond5.Add(_cond3);
 
-                if (this.Recipe.Palliativ.Value != (int)RECIPE.PalliativType.Палиативный)
+                if (this.Recipe.Palliativ.Value != RECIPE._Palliativ._1)
                 {
                     Criteria _cond4 = new Criteria(ConditionType.Or);
                     _cond4.Add(new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));

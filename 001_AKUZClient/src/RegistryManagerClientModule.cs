@@ -363,7 +363,7 @@ namespace AKUZ.Client
             {
                 // Copy is offered from grids and for saved rules. A new rule opened in its own
                 // form does not get it.
-                if (requestType == CommandsRequestType.Grid || !bo.IsNew)
+                if (requestType == CommandsRequestType.All || !bo.IsNew)
                     collection.AddToMenu(ProcessCommand.CreateForObject("Копировать", "CopyQuotaRule"));
             }
         }

@@ -371,7 +371,7 @@ namespace AKUZ.Client {
                 if (lpuMain != null) {
                     c_r.Add(new Criterion(new Path(REGISTRATION.sipLpuMain), new BaseObjectOperand(lpuMain)));
                 }
-                c_r.Add(new Criterion(new Path(REGISTRATION.sichStatus), new ChoiceOperand(REGISTRATION.CHSTATUS_ACTUAL, Names.REGISTRATION, REGISTRATION.chStatus)));
+                c_r.Add(new Criterion(new Path(REGISTRATION.sichStatus), new ChoiceOperand((int)REGISTRATION.RegistrationStatus.Attached, Names.REGISTRATION, REGISTRATION.chStatus)));
 
                 if (state != null) {
                     // Only the area test honours not. The branch test below is always positive.

@@ -883,10 +883,10 @@ namespace AKUZ.Client
 			Process process = OpenFormProcess.Create(SourceEpicris, true, processName, this, new Path(MOVEMENT.sicHospitalSummaryEpicriss));
 			process.SetParameterValue("BlockMainControls", true);
 			process.SetParameterValue("CurrentCard", tempCard.MedicalEpisodeID.Value);
-			IDictionary<string, object> dispr = process.Run();
+			var dispr = process.Run();
 			// Only a non-null output from the epicrisis form counts as a save. Only then is the
 			// clone merged back and the form marked dirty.
-			if (dispr[EpicrisProcessObject.EpicrisisOutputParameter] != null)
+			if (dispr[process] != null)
             {
                 SurgicalOperation.MergeFrom(CloneSurgicalOperation);
                 SetDirty();
@@ -1016,8 +1016,8 @@ namespace AKUZ.Client
 			Process process = OpenFormProcess.Create(SourceEpicris, true, processName, this, new Path(MOVEMENT.sicHospitalSummaryEpicriss));
 			process.SetParameterValue("BlockMainControls", true);
 			process.SetParameterValue("CurrentCard", tempCard.MedicalEpisodeID.Value);
-			IDictionary<string, object> dispr = process.Run();
-			if (dispr[EpicrisProcessObject.EpicrisisOutputParameter] != null)
+			var dispr = process.Run();
+			if (dispr[process] != null)
             {
                 SurgicalOperation.MergeFrom(CloneSurgicalOperation);
                 SetDirty();

@@ -15,7 +15,7 @@ using System.Globalization;
 
 namespace AKUZ.Client
 {
-    public static class Utils
+    public static partial class Utils
     {
         internal static VCLib.Common.Collections.ReportResults GenerateReport(object reportObject, string templName)
         {

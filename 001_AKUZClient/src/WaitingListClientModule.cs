@@ -292,7 +292,7 @@ namespace AKUZ.Client
 			wl.RemoteEntry = (REMOTE_ENTRY)process.GetParameterValue("RemoteEntry");
 			// The entry place is Phone when the registry form is in call mode and Other in every
 			// other case.
-			wl.EntryPlace.Value = DoRegistryForm.EntryByCall ? (int)EntryPlace.Phone : (int)EntryPlace.Other;
+			wl.EntryPlace.Value = DoRegistryForm.EntryByCall ? (int)ENTRY_BASE.OperatorEntryPlace.Callcenter : (int)ENTRY_BASE.OperatorEntryPlace.Registry;
 			Guid? branchId = (Guid?)process.GetParameterValue("Branch");
 
 			if (branchId != null)

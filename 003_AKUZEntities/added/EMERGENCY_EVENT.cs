@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class EMERGENCY_EVENT : AMBULANCE_EVENT
+	public partial class EMERGENCY_EVENT : AMBULANCE_EVENT
 	{
 		#region Attributes names
 		public const string lReceptionDiagnosis = "ReceptionDiagnosis";
@@ -71,9 +71,9 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
-		public DIAGNOSIS ReceptionDiagnosis
+		public RECEPTION_DIAGNOSIS ReceptionDiagnosis
 		{
-			get { return (DIAGNOSIS)Fields[lReceptionDiagnosis].Value; }
+			get { return (RECEPTION_DIAGNOSIS)Fields[lReceptionDiagnosis].Value; }
 			set { Fields[lReceptionDiagnosis].Value = value; }
 		}
 

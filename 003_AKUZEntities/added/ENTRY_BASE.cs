@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class ENTRY_BASE : AKUZDataObject
+	public partial class ENTRY_BASE : AKUZDataObject
 	{
 		#region Attributes names
 		public const string aEntryBaseID = "EntryBaseID";

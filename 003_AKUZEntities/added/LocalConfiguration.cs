@@ -182,6 +182,14 @@ namespace AKUZ.Entities
 		public static string EmdrClientEntityID { get; set; }
 
 		/// <summary>
+		/// The access and secret tokens of the institution at the pharmacy prescriptions service (GarneNor), which
+		/// DestinationIntegrationHolder sends with each call; null when not set.
+		/// </summary>
+		public static string IntegrationUserName { get; set; }
+
+		public static string IntegrationPassword { get; set; }
+
+		/// <summary>
 		/// The institution's sender code at the regional policy-check service (CheckPolicy); empty when not set.
 		/// </summary>
 		public static string PolicyServiceCode { get; set; }

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class REMOTE_DIRECTION : AKUZDataObject
+	public partial class REMOTE_DIRECTION : AKUZDataObject
 	{
 		#region Attributes names
 		public const string aRemoteDirectionID = "RemoteDirectionID";

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class SPECIALITY : AKUZDataObject
+	public partial class SPECIALITY : AKUZDataObject
 	{
 		#region Attributes names
 		public const string aTFomsCode = "TFomsCode";

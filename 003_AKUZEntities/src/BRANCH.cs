@@ -18,7 +18,7 @@ namespace AKUZ.Entities
 	/// described with. The cast in each getter throws if the stored field is of another type.
 	/// </summary>
 	[Serializable]
-	public class BRANCH : AKUZDataObject
+	public partial class BRANCH : AKUZDataObject
 	{
 		#region Constructors
 

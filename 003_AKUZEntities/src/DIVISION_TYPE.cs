@@ -16,7 +16,7 @@ namespace AKUZ.Entities
     /// DIVISION_LINK_STRUCTURE_BED.DivisionType, which is a reference to this entity.
     /// </summary>
     [Serializable]
-    public class DIVISION_TYPE : AKUZDataObject
+    public partial class DIVISION_TYPE : AKUZDataObject
     {
         public const string aDivisionTypeID = "DivisionTypeID";
         /// <summary>

@@ -14,7 +14,7 @@ namespace AKUZ.Entities
 /// Журнал записей в МО
 /// </summary>
 [Serializable]
-public class ENTRY_HISTORY : AKUZDataObject
+public partial class ENTRY_HISTORY : AKUZDataObject
 {
 	/// <summary>
 	/// One journal row per booking event. Most links are stored as plain ids (int, Guid or string)

@@ -18,7 +18,7 @@ namespace AKUZ.Entities
   /// of the choice fields.
   /// </summary>
   [Serializable()]
-  public class LPU_SETTINGS : AKUZDataObject
+  public partial class LPU_SETTINGS : AKUZDataObject
   {
     /// <summary>
     /// Attribute names used as keys into Fields. Names with the ch prefix are read as ChoiceField.

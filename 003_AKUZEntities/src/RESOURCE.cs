@@ -14,7 +14,7 @@ namespace AKUZ.Entities
 	/// Интерфейсный класс для объекта "Ресурс".
 	/// </summary>	
 	[Serializable]
-	public class RESOURCE : AKUZDataObject
+	public partial class RESOURCE : AKUZDataObject
 	{
 	    /// <summary>
 	    /// Each constant must match its field name in Fields, because every property and StepString

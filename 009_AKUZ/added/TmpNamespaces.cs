@@ -559,3 +559,9 @@ namespace AKUZ.MIAC.Entities { }
 namespace ws.telritec.fer3N.Entities { }
 namespace ws.telritec.fer3N.Entities.Irmu { }
 namespace ws.telritec.fer3N.Entities.RequestAccessData { }
+// (helper S4) imported by src/AKUZ/Server/EsiaAuthentication/EsiaServerCallContext.cs, which takes no type from it.
+namespace AKUZ.Server.Utils { }
+// (helper S4) imported by src/AKUZ/Server/GarneNorIntegrationHolder.cs, which takes no type from them (Confluent.Kafka, Apache.Avro).
+namespace Confluent.Kafka { }
+namespace Avro.Generic { }
+namespace Avro.IO { }

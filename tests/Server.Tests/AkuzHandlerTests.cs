@@ -224,6 +224,24 @@ namespace Server.Tests
 			Assert.Equal(2L, server.Scalar("SELECT count(*) FROM akuz.t_medical_service_word w JOIN akuz.t_medical_service s ON s.medicalserviceid = w.medicalservice WHERE s.name = 'shared-copy' AND w.searchword = 'blood'"));
 		}
 
+		[Fact]
+		public void AppointmentsHolderListsTheCurrentResearchesAndTemplateSetsOfAnLpu()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "AP1");
+			Saved<RESEARCH>(a, RESEARCH._Entity, r => { r.PerformerLpu = lpu; r.Code.Value = "R1"; r.Name.Value = "chest x-ray"; r.DateBegin.Value = new DateTime(2020, 1, 1); });
+			Saved<RESEARCH>(a, RESEARCH._Entity, r => { r.PerformerLpu = lpu; r.Code.Value = "R0"; r.Name.Value = "ended"; r.DateBegin.Value = new DateTime(2020, 1, 1); r.DateEnd.Value = new DateTime(2021, 1, 1); });
+			Saved<ROUTE_TEMPLATES_SET>(a, ROUTE_TEMPLATES_SET._Entity, t => { t.LpuMain = lpu; t.Name.Value = "check-up set"; });
+
+			// the appointment selector asks for the appointments of the user's LPU
+			var process = new Process("GetCachedAppointments", "AP1");
+			var names = ((PELVETEC.Common.MessageObjects.AppointmentList)process.Run()["CachedItems"]).Select(x => x.Name).ToList();
+
+			Assert.Contains("chest x-ray", names);
+			Assert.Contains("check-up set", names);
+			Assert.DoesNotContain("ended", names);
+		}
+
 		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject
 		{
 			var o = (T)apartment.GetInstance(entity, true);

@@ -15,8 +15,9 @@ namespace AKUZ.Client
 	/// <summary>
 	/// EmergencyCallForm, the half with the field handlers: an "other" text box is editable only while its choice asks
 	/// for it (and is cleared when locked), the diagnosis text follows the chosen MKB code, the call duration follows the
-	/// accept and back times, the tongue incrustation box follows bit 8 of the tongue choice; the card of the linked call
-	/// event is opened or the link deleted.
+	/// accept and back times, the tongue incrustation box follows bit 8 of the tongue choice; the call is linked to a
+	/// patient's card found by its name and age (a new call event), the card of the linked call event is opened or the
+	/// link deleted.
 	/// </summary>
 	public partial class EmergencyCallForm
 	{
@@ -123,6 +124,72 @@ namespace AKUZ.Client
 				EmergencyAmbulance.ObjTongueIncrustation.IsNull = true;
 				ObjIncrustationTextBox.RefreshData();
 			}
+		}
+
+		private void CreateLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			ValidateErrorsCollection errors = EmergencyAmbulance.Validate();
+			if (errors.Count > 0)
+			{
+				validationResult = errors;
+				ShowErrors();
+				return;
+			}
+			string year = string.Empty;
+			int z = EmergencyAmbulance.CallDate.Value.Year;
+			int x;
+			if (!EmergencyAmbulance.Age.IsNull && int.TryParse(EmergencyAmbulance.Age.Value, out x))
+				year = " " + (z - x).ToString();
+			else if (!EmergencyAmbulance.Birthday.IsNull)
+				year = " " + EmergencyAmbulance.Birthday.Year;
+			else if (!EmergencyAmbulance.AgeValue.IsNull)
+			{
+				switch (EmergencyAmbulance.AgeType.Value)
+				{
+					case AgeComboboxTypes.Year:
+						year = " " + (z - EmergencyAmbulance.AgeValue.Value);
+						break;
+					case AgeComboboxTypes.Month:
+						year = EmergencyAmbulance.CallDate.Value.Month - EmergencyAmbulance.AgeValue.Value > 0 ? " " + z.ToString() : " " + (z - 1).ToString();
+						break;
+					case AgeComboboxTypes.Week:
+						year = (EmergencyAmbulance.CallDate.Value.Month == 1) && (EmergencyAmbulance.CallDate.Value.Day / 7 < EmergencyAmbulance.AgeValue.Value) ? " " + (z - 1).ToString() : " " + z.ToString();
+						break;
+					case AgeComboboxTypes.Day:
+						year = (EmergencyAmbulance.CallDate.Value.Month == 1) && (EmergencyAmbulance.CallDate.Value.Day < EmergencyAmbulance.AgeValue.Value) ? " " + (z - 1).ToString() : " " + z.ToString();
+						break;
+				}
+			}
+			string patientInfo = string.Format("{0}{1}{2}{3}", EmergencyAmbulance.LastName.Value,
+				EmergencyAmbulance.FirstName.Value != null ? " " + EmergencyAmbulance.FirstName.Value : string.Empty,
+				EmergencyAmbulance.PatronymicName.Value != null ? " " + EmergencyAmbulance.PatronymicName.Value : string.Empty,
+				year != string.Empty ? year : string.Empty);
+			Process process = OpenFormProcess.Create(new FindAmbulanceCardForm2(Context, patientInfo) { SchemaComponent = UIHelper.GetSchemaComponent(this) }, true);
+			BaseObject card = process.Run()[process] as BaseObject;
+			if (card != null)
+			{
+				AMBULANCE_CARD foundCard = (AMBULANCE_CARD)card;
+				// This form has no document box, unlike EmergencyAmbulanceForm; the rest is copied as there.
+				if (FirstNameDbcTextBox.Text == string.Empty && LastNameDbcTextBox.Text == string.Empty && PatronymicNameDbcTextBox.Text == string.Empty)
+				{
+					card.FetchAttributes.Add(AMBULANCE_CARD.sipPatient);
+					card.FetchAttributes.Add(new PriteTra.Expression.Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFirstName));
+					card.FetchAttributes.Add(new PriteTra.Expression.Path(AMBULANCE_CARD.sipPatient, PATIENT.siaLastName));
+					card.FetchAttributes.Add(new PriteTra.Expression.Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFatherName));
+					card.FetchAttributes.Add(new PriteTra.Expression.Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday));
+					card.Fetch(false);
+					FirstNameDbcTextBox.Text = foundCard.Patient.FirstName.Value;
+					LastNameDbcTextBox.Text = foundCard.Patient.LastName.Value;
+					PatronymicNameDbcTextBox.Text = foundCard.Patient.FatherName.Value;
+					AgeDbcTextBox.Text = (LocalConfiguration.GetDateTime().Year - foundCard.Patient.Birthday.Year).ToString();
+				}
+				EMERGENCY_CALL_EVENT call = EmergencyAmbulance.Apartment.GetInstance("AKUZ.EMERGENCY_CALL_EVENT", true) as EMERGENCY_CALL_EVENT;
+				call.AmbulanceCard = foundCard;
+				call.EventDate.Value = EmergencyAmbulance.CallDate.Value;
+				EmergencyAmbulance.EmergencyCallEvent = call;
+				SetDirty();
+			}
+			RefreshData();
 		}
 
 		private void ChangeLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -30,7 +30,7 @@ namespace AKUZ.Client
 			public EXAMINATION_TYPE_LINK Link { get; set; }
 
 			/// <summary>The referral made for the link (ROUTE_TO_DIAGNOSTICS, ROUTE_TO_DOCTOR_INSPECTION ...).</summary>
-			public ROUTE_RECORD Route { get; set; }
+			public PRESCRIPTION_RECORD Route { get; set; }
 
 			/// <summary>The procedure record made for the link instead of a referral.</summary>
 			public PRESCRIPTION_RECORD Treatment { get; set; }

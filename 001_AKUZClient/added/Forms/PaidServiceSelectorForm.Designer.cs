@@ -156,8 +156,8 @@ namespace AKUZ.Client
             searchPanel.Dock = System.Windows.Forms.DockStyle.Top;
             searchPanel.Name = "searchPanel";
             searchPanel.Size = new System.Drawing.Size(1000, 86);
-            SetRadioButton(FindByResradioButton, "FindByResradioButton", "По ресурсу", 6, 4);
             FindByResradioButton.Checked = true;
+            SetRadioButton(FindByResradioButton, "FindByResradioButton", "По ресурсу", 6, 4);
             SetRadioButton(EntryradioButton, "EntryradioButton", "По записи", 6, 24);
             SetRadioButton(FindByCardradioButton, "FindByCardradioButton", "По номеру карты", 6, 44);
             SetRadioButton(FindByDogovorradioButton, "FindByDogovorradioButton", "По номеру договора", 6, 64);

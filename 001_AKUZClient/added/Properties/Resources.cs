@@ -273,9 +273,10 @@ namespace AKUZ.Client.Properties
 			get { return (Icon)ResourceManager.GetObject("Printing", Culture); }
 		}
 
-		internal static Bitmap SamplePicture
+		/// <summary>The sample picture as file bytes (the forms write it to a file: PatientForm, WorkerForm, BranchForm).</summary>
+		internal static byte[] SamplePicture
 		{
-			get { return (Bitmap)ResourceManager.GetObject("SamplePicture", Culture); }
+			get { return (byte[])ResourceManager.GetObject("SamplePicture", Culture); }
 		}
 
 		internal static Bitmap SelectedUsersFactsAnamnesis

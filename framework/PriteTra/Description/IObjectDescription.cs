@@ -30,5 +30,9 @@ namespace PriteTra.Description
 		ObjectDescriptionSet OwnerSet { get; }
 		/// <summary>A new object of the entity in the apartment (Apartment.GetInstance of Name, new).</summary>
 		PriteTra.Common.BaseObject GetObject(PriteTra.Common.Apartment apartment);
+		/// <summary>The description of the attribute at the end of the path (ObjectDescriptionExtensions).</summary>
+		IAttributeDescription GetAttributeDescription(PriteTra.Expression.ILexem path, bool throwIfMissing = true);
+		/// <summary>The description of the objects the path leads to (ObjectDescriptionExtensions).</summary>
+		IObjectDescription GetObjectDescription(PriteTra.Expression.ILexem path, bool throwIfMissing = true);
 	}
 }

@@ -32,6 +32,16 @@ namespace PriteTra.Description
 			return apartment.GetInstance(Name, true);
 		}
 
+		public IAttributeDescription GetAttributeDescription(PriteTra.Expression.ILexem path, bool throwIfMissing = true)
+		{
+			return ObjectDescriptionExtensions.GetAttributeDescription(this, path, throwIfMissing);
+		}
+
+		public IObjectDescription GetObjectDescription(PriteTra.Expression.ILexem path, bool throwIfMissing = true)
+		{
+			return ObjectDescriptionExtensions.GetObjectDescription(this, path, throwIfMissing);
+		}
+
 		/// <summary>
 		/// What the description was made from, with its attributes.
 		/// </summary>

@@ -14,7 +14,7 @@ namespace PriteTra.UI
 	/// sign when MinValue allows it. A number is written back while typing; with CheckRange only one within
 	/// MinValue..MaxValue (an out-of-range number is marked and not written). Empty text writes null.
 	/// </summary>
-	public class DbcNumBox : TextBox, IDataControl, IRequiredAttributes, IDataControlProperties
+	public partial class DbcNumBox : TextBox, IDataControl, IRequiredAttributes, IDataControlProperties
 	{
 		private readonly CommonDCProcessing dc;
 		private bool refreshing;

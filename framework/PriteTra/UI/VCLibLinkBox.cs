@@ -14,7 +14,7 @@ namespace PriteTra.UI
 	/// condition for the typed text), limited by other link boxes (AddDependedControl: only objects linked to their
 	/// chosen objects) and by HiddenTreeFilter; with CanOpenObject a double click opens the chosen object.
 	/// </summary>
-	public class VCLibLinkBox : LinkBox
+	public partial class VCLibLinkBox : LinkBox
 	{
 		private readonly List<KeyValuePair<LinkBox, ILexem>> depended = new List<KeyValuePair<LinkBox, ILexem>>();
 		private bool requiredIndicate;

@@ -19,7 +19,7 @@ namespace VCLib.SDProcessing
 	/// also be a bare value (GetNewValue), a JSON array of texts or numbers.
 	/// </summary>
 	[Serializable]
-	public class DataObject : IEnumerable<KeyValuePair<string, object>>
+	public class DataObject : IEnumerable<KeyValuePair<string, object>>, IDataObject
 	{
 		public const string ObjectsList = "Objects";
 

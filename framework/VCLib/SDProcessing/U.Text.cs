@@ -16,6 +16,14 @@ namespace VCLib.SDProcessing
 		private const string LatinSigns = "[[]];;'',,..``/";
 
 		/// <summary>
+		/// Null for an empty text, else the text (a message's empty value stored as no value).
+		/// </summary>
+		public static string EmptyAsNull(this string text)
+		{
+			return string.IsNullOrEmpty(text) ? null : text;
+		}
+
+		/// <summary>
 		/// The text as it would have come with the Latin keyboard layout: each Russian letter becomes the Latin letter
 		/// of the same key (Д is L, А is F); other characters stay. With changeLetterRegistry the case of the
 		/// converted letters is turned over (the text was typed with Caps Lock on); with convertSigns the keys that

@@ -213,7 +213,7 @@ namespace AKUZ.Client
 
                     // The process builds the referral on the clone. Its result is merged back into
                     // the clone before the referral form opens.
-                    EntityInstanceResult resultObject = process.Run();
+                    ProcessOutput resultObject = process.Run();
 
                     INCOMING_ROUTE_TO_DIAGNOSTICS IncomingRouteToDiagnosticsClone1 = resultObject[process] as INCOMING_ROUTE_TO_DIAGNOSTICS;
                     

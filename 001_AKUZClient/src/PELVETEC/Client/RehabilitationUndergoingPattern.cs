@@ -249,7 +249,7 @@ namespace AKUZ.Client
             this.columnHeader2 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
             this.columnHeader3 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
             this.columnHeader4 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
-            this.customFiltersControl1 = new PELVETEC.Client.CustomFiltersControl();
+            this.customFiltersControl1 = new AKUZ.Client.CustomFiltersControl();
             this.SuspendLayout();
             // 
             // searchControl1

@@ -58,7 +58,7 @@ namespace AKUZ.MessageObjects
 			body.text.representation = "B64";
 			if (!string.IsNullOrEmpty(fileExtension))
 				body.text.mediaType = System.Web.MimeMapping.GetMimeMapping("file" + (fileExtension.StartsWith(".") ? fileExtension : "." + fileExtension));
-			body.text.Text = new[] { Convert.ToBase64String(content ?? new byte[0]) };
+			body.text.Text = new[] { Convert.ToBase64String(content) };
 			clinicalDocument.component = new POCD_MT000040Component2();
 			clinicalDocument.component.Item = body;
 

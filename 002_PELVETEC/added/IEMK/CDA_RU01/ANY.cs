@@ -8,7 +8,7 @@ namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 {
 	/// <summary>The base of the HL7 data types: a value, or the reason it is missing (nullFlavor).</summary>
 	[Serializable]
-	[XmlInclude(typeof(ED))]
+	[XmlInclude(typeof(BIN))]
 	[XmlType(Namespace = "urn:hl7-org:v3")]
 	public abstract class ANY
 	{

@@ -6,10 +6,10 @@ using System.Xml.Serialization;
 // clinical document read with XmlSerializer, whose non-XML body holds the file as base64 text).
 namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 {
-	/// <summary>Encapsulated data: its media type and representation, and its text content.</summary>
+	/// <summary>Encapsulated data: its media type and representation; its text content is BIN.Text.</summary>
 	[Serializable]
 	[XmlType(Namespace = "urn:hl7-org:v3")]
-	public class ED : ANY
+	public class ED : BIN
 	{
 		/// <summary>The content's media type (e.g. "application/pdf").</summary>
 		[XmlAttribute]
@@ -18,9 +18,5 @@ namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 		/// <summary>How the text is encoded ("B64" for base64).</summary>
 		[XmlAttribute]
 		public string representation;
-
-		/// <summary>The text content (mixed content of the element, in pieces).</summary>
-		[XmlText]
-		public string[] Text;
 	}
 }

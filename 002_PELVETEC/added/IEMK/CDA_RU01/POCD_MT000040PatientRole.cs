@@ -6,11 +6,15 @@ using System.Xml.Serialization;
 // clinical document read with XmlSerializer).
 namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 {
-	/// <summary>The patient role (the medical record): addresses, telecoms, the patient and the provider.</summary>
+	/// <summary>The patient role (the medical record): its ids, addresses, telecoms, the patient and the provider.</summary>
 	[Serializable]
 	[XmlType(Namespace = "urn:hl7-org:v3")]
 	public class POCD_MT000040PatientRole
 	{
+		/// <summary>The ids of the record (the patient's id in the extension of the first).</summary>
+		[XmlElement("id")]
+		public II[] id;
+
 		/// <summary>The addresses.</summary>
 		[XmlElement("addr")]
 		public AD[] addr;

@@ -318,7 +318,7 @@ namespace AKUZ.Server
 				criteria.Add(new Criterion(new Path(BaseObject.SSObjectType),
 					new LexemList(
 						new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription(ENTRY_TO_DOCTOR_INSPECTION._Entity).Index), 
-						new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK._Entity).Index)), CriterionOperator.Any));
+						new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK._Entity).Index)), CriterionOperator.In));
 			}
 			criteria.Add(new Criterion(new Path(ENTRY_AMBULANCE.sipAmbulanceEvent), new ConstOperand(adi.AmbulanceEvent.EventID.Value)));
 			criteria.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(adi.VisitDate.Value)));

@@ -56,13 +56,13 @@ namespace AKUZ.Server
         remoteEntry = (ROUTE_REMOTE_ENTRY) ROUTE_REMOTE_ENTRY.GetInstance("AKUZ.ROUTE_REMOTE_ENTRY", true);
         remoteEntry.RouteToDoctorInspection = routeRecord.GetTheSame(remoteEntry.Apartment);
       }
-      remoteEntry.RemoteEntry.Value = (object) request.Book_Id_Mis;
-      remoteEntry.EntryDate.Value = (object) request.Visit_Time.Date;
-      remoteEntry.EntryTime.Value = (object) request.Visit_Time;
-      remoteEntry.DoctorFIO.Value = (object) request.Resource_Name;
-      remoteEntry.MO_Name.Value = (object) request.MO_Name;
-      remoteEntry.MO_OID.Value = (object) request.MO_OID;
-      remoteEntry.Appointment_Status.Value = (object) (int) request.Appointment_Status;
+      remoteEntry.RemoteEntry.Value = request.Book_Id_Mis;
+      remoteEntry.EntryDate.Value = request.Visit_Time.Date;
+      remoteEntry.EntryTime.Value = request.Visit_Time;
+      remoteEntry.DoctorFIO.Value = request.Resource_Name;
+      remoteEntry.MO_Name.Value = request.MO_Name;
+      remoteEntry.MO_OID.Value = request.MO_OID;
+      remoteEntry.Appointment_Status.Value = (int) request.Appointment_Status;
       KernelSaveProcess.Create(remoteEntry).Run();
       ec = (string) null;
       em = (string) null;

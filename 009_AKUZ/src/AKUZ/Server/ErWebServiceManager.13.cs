@@ -313,9 +313,9 @@ namespace AKUZ.Server
 			sickCallEntry.Ticket = ticket;
 
 			//запись на приём
-			if (!Processes.RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, sickCallEntry, ticket))
+			if (!PELVETEC.Processes.RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, sickCallEntry, ticket))
 			{
-				var info = Processes.RegistrationEntryProcess.GetLastInfo() as string;
+				var info = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
 				ec = 1;
 				em = "Внутренняя ошибка системы;";
 				comment = "Ошибка записи. " + info;

@@ -21,7 +21,7 @@ namespace AKUZ.Server
         {
             CriterionExists ce = new CriterionExists();
             ce.Not = true;
-            ((QueryBase)ce).EntityName = "AKUZ.SCHEDULE_TIME";
+            ce.EntityName = "AKUZ.SCHEDULE_TIME";
 
             Path OuterPath(params ILexem[] steps)
             {
@@ -168,7 +168,7 @@ namespace AKUZ.Server
             objectType.Add(entryPlaceTime);
             condition.Add(objectType);
 
-            ((QueryBase)ce).Condition = condition;
+            ce.Condition = condition;
             return ce;
         }
 

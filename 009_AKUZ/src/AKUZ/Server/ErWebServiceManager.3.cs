@@ -164,7 +164,7 @@ namespace AKUZ.Server
                 CLINIC_EXAMINATION_ITEM clinicExaminationItem = (CLINIC_EXAMINATION_ITEM)pat.ClinicExaminationItems.AddNewChild();
                 clinicExaminationItem.Patient = pat;
                 clinicExaminationItem.Branch = ticket.WorkScheduleItem.WorkSchedule.Resource.Division.Branch;
-                clinicExaminationItem.Status.Value = (int)ClinicExaminationItemStatus.NotStart;
+                clinicExaminationItem.Status.Value = CLINIC_EXAMINATION_ITEM._Status._0;
                 clinicExaminationItem.CreatePlace.Value = 2;
                 clinicExaminationItem.ExaminationType.Value = (int)ClinicExaminationWorkingKind.MedicalExamination;
 

@@ -659,14 +659,14 @@ namespace AKUZ.Server
             string registratorCode = entryPlace == 5 ? "Робот122" : null;
             // Registration saves the entry and may refuse it; its last info text and additional
             // data are turned into portal error codes below.
-            if (!RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, entry, ticket, null, true, null, registratorCode))
+            if (!PELVETEC.Processes.RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, entry, ticket, null, true, null, registratorCode))
             {
-                string lastInfo = RegistrationEntryProcess.GetLastInfo() as string;
+                string lastInfo = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
                 if (lastInfo != null)
                 {
                     // An existing entry time in the additional data means the patient already has
                     // a visit that day with the named resource and place.
-                    if (RegistrationEntryProcess.GetLastAdditionalInfo() is Dictionary<string, object> additionalInfo && additionalInfo.TryGetValue("existingEntryDateTime", out object existingEntryDateTime))
+                    if (PELVETEC.Processes.RegistrationEntryProcess.GetLastAdditionalInfo() is Dictionary<string, object> additionalInfo && additionalInfo.TryGetValue("existingEntryDateTime", out object existingEntryDateTime))
                     {
                         additionalInfo.TryGetValue("resource", out object resourceName);
                         additionalInfo.TryGetValue("place", out object visitPlaceName);

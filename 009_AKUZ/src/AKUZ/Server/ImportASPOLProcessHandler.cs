@@ -16,6 +16,7 @@ using VCLib.Common.ImportExport;
 using VCLib.Extensions.BaseObject;
 using System.Threading;
 using AKUZ.Common;
+using PELVETEC.Common;
 using VCLib.Expressions;
 
 
@@ -294,12 +295,12 @@ namespace AKUZ.Server
                 // Placeholder employee and department for diagnoses whose staff code has no post.
                 // They are created here but saved only the first time they are needed, so a run
                 // where every code matches saves neither.
-                WORKER pseudoworker = (WORKER)BaseObject.GetInstance(WORKER.TypeKey, true);
+                WORKER pseudoworker = (WORKER)BaseObject.GetInstance(WORKER._Entity, true);
                 pseudoworker.LastName.Value = "?";
                 pseudoworker.FirstName.Value = "?";
                 pseudoworker.IsRedundant.Value = true;
 
-                AKUZ.Entities.DIVISION pseudodivision = (AKUZ.Entities.DIVISION)BaseObject.GetInstance(AKUZ.Entities.DIVISION.TypeKey, true);
+                AKUZ.Entities.DIVISION pseudodivision = (AKUZ.Entities.DIVISION)BaseObject.GetInstance(AKUZ.Entities.DIVISION._Entity, true);
                 pseudodivision.Name.Value = "?";
                 // "~~~" is the department code of the placeholder; each run that needs one saves a
                 // new placeholder department.
@@ -311,7 +312,7 @@ namespace AKUZ.Server
 
                 // Trauma dictionary keyed by integer code, used to resolve the legacy trauma
                 // field.
-                var trauma_storage = BaseObjectStorage<int, TRAUMA>.Create(AKUZ.Entities.TRAUMA.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(TRAUMA.TypeKey));
+                var trauma_storage = BaseObjectStorage<int, TRAUMA>.Create(AKUZ.Entities.TRAUMA.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(TRAUMA._Entity));
 
 
 
@@ -355,7 +356,7 @@ namespace AKUZ.Server
 
                             if (!existInSrm)
                             {
-                                OUTCOM_OF_INSPECTION outcom = (OUTCOM_OF_INSPECTION)BaseObject.GetInstance(OUTCOM_OF_INSPECTION.TypeKey, true);
+                                OUTCOM_OF_INSPECTION outcom = (OUTCOM_OF_INSPECTION)BaseObject.GetInstance(OUTCOM_OF_INSPECTION._Entity, true);
                                 // Left-pads the staff code with zeros to at least three characters
                                 // to match the post codes stored by the main import; for example
                                 // "7" becomes "007", while "1234" is unchanged. The raw code is
@@ -373,7 +374,7 @@ namespace AKUZ.Server
                                     if (pseudodivision.IsNew)
                                         pseudodivision.Save();
 
-                                    post = (POST)outcom.Apartment.GetInstance(POST.TypeKey, true);
+                                    post = (POST)outcom.Apartment.GetInstance(POST._Entity, true);
                                     post.Worker = pseudoworker.GetTheSame(post.Apartment);
                                     post.Division = pseudodivision.GetTheSame(post.Apartment);
                                     // The generated post keeps the unpadded code and lasts a
@@ -384,7 +385,7 @@ namespace AKUZ.Server
                                     post.DateBegin.Value = DateTime.Today;
                                     post.DateEnd.Value = post.DateBegin.Value;
                                     post.InOms.Value = false;
-                                    post.PostType = (POST_TYPE)post.Apartment.GetInstance(POST_TYPE.TypeKey, Guid.Parse("B73319FE-1935-4E8C-9C44-043B5B295C7D"));
+                                    post.PostType = (POST_TYPE)post.Apartment.GetInstance(POST_TYPE._Entity, Guid.Parse("B73319FE-1935-4E8C-9C44-043B5B295C7D"));
 
                                     posts[post.Code.Value] = post;
                                 }
@@ -495,8 +496,8 @@ namespace AKUZ.Server
             {
                 // Two collectors are used: the AKUZ one for the workplace and district imports,
                 // and the VCLib one for the departments, SNILS, staff and posts.
-                AKUZ.Common.ImportCollector collector = (AKUZ.Common.ImportCollector)process.GetParameterValue("Collector")
-                                            ?? new AKUZ.Common.ImportCollector();
+                PELVETEC.Common.ImportCollector collector = (PELVETEC.Common.ImportCollector)process.GetParameterValue("Collector")
+                                            ?? new PELVETEC.Common.ImportCollector();
 
                 VCLib.Common.ImportExport.ImportCollector _collector = new VCLib.Common.ImportExport.ImportCollector();
 
@@ -515,7 +516,7 @@ namespace AKUZ.Server
                 // Each block runs in its own transaction, so industries and workplaces are
                 // committed before districts, and a failure in a later block leaves the earlier
                 // ones in place.
-                using (var transaction = new AKUZ.Common.TransactionSaveControl())
+                using (var transaction = new PELVETEC.Common.TransactionSaveControl())
                 {
                     process.SetProcesStatus(0, "Справочник отраслей мест учебы/работы");
                     var wpbData = new DataTable("wpbData");
@@ -541,7 +542,7 @@ namespace AKUZ.Server
 
                         // Industries are matched by code; Objects of this import is reused below
                         // to link workplaces to their industry.
-                        wpbImport = new RefreshImport<string, AKUZ.Entities.WORKPLACE_BRANCH>(wpbData, new AKUZ.Common.LinkItem(AKUZ.Entities.WORKPLACE_BRANCH.siaCode, "Code"), null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(AKUZ.Entities.WORKPLACE_BRANCH.TypeKey));
+                        wpbImport = new RefreshImport<string, AKUZ.Entities.WORKPLACE_BRANCH>(wpbData, new AKUZ.Common.LinkItem(AKUZ.Entities.WORKPLACE_BRANCH.siaCode, "Code"), null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(AKUZ.Entities.WORKPLACE_BRANCH._Entity));
 
                         wpbImport.Add(new AKUZ.Common.LinkItem(AKUZ.Entities.WORKPLACE_BRANCH.siaName, "Name"));
 
@@ -585,7 +586,7 @@ namespace AKUZ.Server
                         }
 
                         RefreshImport<string, AKUZ.Entities.WORKPLACE> wpImport = new RefreshImport<string, AKUZ.Entities.WORKPLACE>(wpData, new AKUZ.Common.LinkItem(AKUZ.Entities.WORKPLACE.siaCode, "Code"), null,
-                                                                        ObjectDescriptionHelper.CurrentSet.GetObjectDescription(AKUZ.Entities.WORKPLACE.TypeKey)
+                                                                        ObjectDescriptionHelper.CurrentSet.GetObjectDescription(AKUZ.Entities.WORKPLACE._Entity)
                                     );
 
                         wpImport.Add(new AKUZ.Common.LinkItem(AKUZ.Entities.WORKPLACE.siaName, "Name"));
@@ -596,7 +597,7 @@ namespace AKUZ.Server
 
                     transaction.Complete();
                 }
-                using (var transaction = new AKUZ.Common.TransactionSaveControl())
+                using (var transaction = new PELVETEC.Common.TransactionSaveControl())
                 {
                     process.SetProcesStatus(1, "Справочник участков");
                     var statesData = new DataTable("statesData");
@@ -618,7 +619,7 @@ namespace AKUZ.Server
                             statesData.Rows.Add(number);
                         }
 
-                        RefreshImport<int, AKUZ.Entities.STATE> statesImport = new RefreshImport<int, AKUZ.Entities.STATE>(statesData, new AKUZ.Common.LinkItem(AKUZ.Entities.STATE.siaStateNumber, "Number"), null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(STATE.TypeKey));
+                        RefreshImport<int, AKUZ.Entities.STATE> statesImport = new RefreshImport<int, AKUZ.Entities.STATE>(statesData, new AKUZ.Common.LinkItem(AKUZ.Entities.STATE.siaStateNumber, "Number"), null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(STATE._Entity));
                         statesImport.Import(collector);
                     }
 
@@ -675,7 +676,7 @@ namespace AKUZ.Server
                         }
                     }
 
-                    IObjectDescription divisionDescription = BaseObject.GetObjectDescription(DIVISION.TypeKey);
+                    IObjectDescription divisionDescription = BaseObject.GetObjectDescription(DIVISION._Entity);
 
                     // The existing departments compared by the import are limited to the current
                     // branch.
@@ -765,7 +766,7 @@ namespace AKUZ.Server
                             workersData.Rows.Add(uniqueId, lastName, firstName, fatherName, isRedundant, snils);
                         }
 
-                        IObjectDescription workerDescription = BaseObject.GetObjectDescription(WORKER.TypeKey);
+                        IObjectDescription workerDescription = BaseObject.GetObjectDescription(WORKER._Entity);
 
                         workerImport = new RefreshImport(workerDescription, workersData.CreateDataReader(), null);
 
@@ -832,16 +833,16 @@ namespace AKUZ.Server
                             }
                         }
 
-                        DictionaryStorage postTypeStorage = DictionaryStorage.Create(POST_TYPE.TypeKey,
+                        DictionaryStorage postTypeStorage = DictionaryStorage.Create(POST_TYPE._Entity,
                                                                                     new Path(
                                                                                         POST_TYPE.siaCode),
                                                                                     null);
-                        DictionaryStorage specialityStorage = DictionaryStorage.Create(SPECIALITY.TypeKey,
+                        DictionaryStorage specialityStorage = DictionaryStorage.Create(SPECIALITY._Entity,
                                                                                     new Path(
                                                                                         SPECIALITY.siaCode),
                                                                                     null);
 
-                        IObjectDescription postDescription = BaseObject.GetObjectDescription(POST.TypeKey);
+                        IObjectDescription postDescription = BaseObject.GetObjectDescription(POST._Entity);
 
                         // Existing posts are compared only within departments of the current
                         // branch.

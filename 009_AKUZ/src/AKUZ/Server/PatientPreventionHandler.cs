@@ -141,7 +141,7 @@ namespace AKUZ.Server
                     {
                         // Without a post, only the card clinic's hide flag decides. needAll and
                         // the universal-branch rule play no part.
-                        if ((currExamination.AmbulanceCard.CardLpu.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.Preferences.HideLpuForOthers) != 0)
+                        if ((currExamination.AmbulanceCard.CardLpu.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.HideLpuForOthers) != 0)
                             continue;
                     }
 
@@ -212,7 +212,7 @@ namespace AKUZ.Server
             List<SCHEDULED_VACCINATION> scvReduced = new List<SCHEDULED_VACCINATION>();
             foreach (SCHEDULED_VACCINATION scv in scvResult)
             {
-                if (Object.Equals(scv.AmbulanceCard.CardLpu.LpuID.Value, myPost.Division.Branch.LpuMain.LpuID.Value) || (needAll && (scv.AmbulanceCard.CardLpu.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.Preferences.HideLpuForOthers) == 0))
+                if (Object.Equals(scv.AmbulanceCard.CardLpu.LpuID.Value, myPost.Division.Branch.LpuMain.LpuID.Value) || (needAll && (scv.AmbulanceCard.CardLpu.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.HideLpuForOthers) == 0))
                 {
                     scvReduced.Add(scv);
                 }
@@ -342,7 +342,7 @@ namespace AKUZ.Server
                 // A scheduled entry is shown when it belongs to the requesting clinic or when its
                 // card clinic does not hide data.
                 if (!Object.Equals(scv.AmbulanceCard.CardLpu.LpuID.Value, myPost.Division.Branch.LpuMain.LpuID.Value)
-                    && (scv.AmbulanceCard.CardLpu.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.Preferences.HideLpuForOthers) != 0)
+                    && (scv.AmbulanceCard.CardLpu.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.HideLpuForOthers) != 0)
                 {
                     continue;
                 }
@@ -464,7 +464,7 @@ namespace AKUZ.Server
             criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(new DateTime(year + 1, 1, 1)), CriterionOperator.Less));
             Criteria innerC = new Criteria(ConditionType.Or);
             innerC.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(new DateTime(year, 1, 1)), CriterionOperator.GreaterOrEqual));
-            innerC.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(null), CriterionOperator.IsNull));
+            innerC.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(null), CriterionOperator.Equal));
             criteria.Add(innerC);
             patientQuery.Condition = criteria;
             patientQuery.ReturnAttributes.Add(new PriteTra.Expression.Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaCode));
@@ -751,9 +751,9 @@ namespace AKUZ.Server
         {
             if (!Object.Equals(currentDataObjectPost.Division.Branch.LpuID.Value, myPost.Division.Branch.LpuID.Value))
             {
-                if ((currentDataObjectPost.Division.Branch.BranchSettings.Value & (int)BRANCH.BranchSettings.Universal) != 0
+                if ((currentDataObjectPost.Division.Branch.BranchSettings.Value & (int)BRANCH.BranchSettingsFlag.Universal) != 0
                     ||
-                    (currentDataObjectPost.Division.Branch.LpuMain.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.Preferences.HideLpuForOthers) != 0
+                    (currentDataObjectPost.Division.Branch.LpuMain.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.HideLpuForOthers) != 0
                     )
                 {
                     return false;
@@ -770,9 +770,9 @@ namespace AKUZ.Server
         {
             if (!Object.Equals(branch.LpuID.Value, myPost.Division.Branch.LpuID.Value))
             {
-                if ((branch.BranchSettings.Value & (int)BRANCH.BranchSettings.Universal) != 0
+                if ((branch.BranchSettings.Value & (int)BRANCH.BranchSettingsFlag.Universal) != 0
                     ||
-                    (branch.LpuMain.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.Preferences.HideLpuForOthers) != 0
+                    (branch.LpuMain.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.HideLpuForOthers) != 0
                     )
                 {
                     return false;
@@ -788,7 +788,7 @@ namespace AKUZ.Server
         bool IsHiddenFromOthers(BRANCH branch, POST myPost)
         {
             return !Object.Equals(branch.LpuID.Value, myPost.Division.Branch.LpuID.Value)
-                && (branch.LpuMain.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.Preferences.HideLpuForOthers) != 0;
+                && (branch.LpuMain.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.HideLpuForOthers) != 0;
         }
 
         /// <summary>

@@ -207,7 +207,7 @@ namespace AKUZ.Server
                         // The registry is told only when its service is active, the screening
                         // service was found and the delete place is not 6. Place 6 is also
                         // excluded from the portal slot deletion below.
-                        if (erWebServiceManager.CI.State == ExecutionState.Active && deletePlace != 6 && disp != null)
+                        if (erWebServiceManager.CI.State == ExecutionState.Running && deletePlace != 6 && disp != null)
                         {
                             string postPersonName;
                             POST post = ((ENTRY_BASE)currEntry).Resource as POST;

@@ -96,7 +96,7 @@ namespace AKUZ.Server
                     Process processBlock = new Process("BLANK_PROCESS");
                     processBlock.SetParameterValue("DeleteEntryProcess", "DeleteEntryProcess");
 
-                    Query query = new Query(ENTRY_AMBULANCE.TYPE,
+                    Query query = new Query(ENTRY_AMBULANCE._Entity,
                         new Criterion(
                             new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, AMBULANCE_EVENT.sipRemoteDirection),
                             // ReSharper disable once PossibleInvalidOperationException
@@ -116,7 +116,7 @@ namespace AKUZ.Server
                     query.ReturnAttributes.Add(ENTRY_AMBULANCE.sichEntryPlace);
                     query.ReturnAttributes.Add(new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.siaCloseDate));
                     query.ReturnAttributes.Add(new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard));
-                    query.ReturnAttributes.Add(new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, StepAs.For(EXAMINATION_BASE.TYPE), EXAMINATION_BASE.sicExaminationOwnedDocss));
+                    query.ReturnAttributes.Add(new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, new StepAs(EXAMINATION_BASE._Entity), EXAMINATION_BASE.sicExaminationOwnedDocss));
                     query.ReturnAttributes.Add(new Path(ENTRY_AMBULANCE.sipAmbulanceRecord));
 
                     IList entryAmbulanceList = query.Run();
@@ -126,7 +126,7 @@ namespace AKUZ.Server
                         Process deleteProcess = DeleteProcess.Create(entryAmbulance);
                         processBlock.Add(deleteProcess);
 
-                        entryHistory = (ENTRY_HISTORY)entryAmbulance.Apartment.GetInstance(ENTRY_HISTORY.TYPE, true);
+                        entryHistory = (ENTRY_HISTORY)entryAmbulance.Apartment.GetInstance(ENTRY_HISTORY._Entity, true);
                         // DeletePlace is optional. When it is absent or not an int, the cache
                         // place is used.
                         int? deletePlace = process.GetParameterValue("DeletePlace") as int? ?? (int) EntryDeletePlace.Cache;
@@ -143,18 +143,18 @@ namespace AKUZ.Server
 
                         // One history row per deleted entry records the place, the reason and the
                         // card of the event, or null when the event has no card.
-                        FillEntryHistory(entryAmbulance, entryAmbulance.Ticket, entryHistory, false, deletePlace.Value, (int)EntryAction.Delete, ambulanceCard != null ? ambulanceCard.PrimaryKey : null,null, deleteReason,typeDeleteReason);
+                        FillEntryHistory(entryAmbulance, entryAmbulance.Ticket, entryHistory, false, deletePlace.Value, (int)ENTRY_HISTORY.Actions.delete, ambulanceCard != null ? ambulanceCard.PrimaryKey : null,null, deleteReason,typeDeleteReason);
                         processBlock.Add(KernelInsertProcess.Create(entryHistory));
 
                         Hashtable ht = new Hashtable();
-                        ht.Add("Action", (int)EntryAction.Delete);
+                        ht.Add("Action", (int)ENTRY_HISTORY.Actions.delete);
                         ht.Add("EntryID", entryAmbulance.EntryBaseID.Value);
                         // Each deleted entry is reported to both log procedures with the same
                         // action and id.
                         processBlock.Add(ExecStoredProcedureProcess.Create("sp_ProcessEntryLog", ht));
 
                         ht = new Hashtable();
-                        ht.Add("Action", (int)EntryAction.Delete);
+                        ht.Add("Action", (int)ENTRY_HISTORY.Actions.delete);
                         ht.Add("EntryID", entryAmbulance.EntryBaseID.Value);
                         processBlock.Add(ExecStoredProcedureProcess.Create("sp_ProcessEntryLog2", ht));
 
@@ -168,7 +168,7 @@ namespace AKUZ.Server
 
                             // The ticket still points at the entry, so its update must run before
                             // the entry is deleted.
-                            deleteProcess.SetDependencyOn(KernelUpdateProcess.Type, updateProcess.Object);
+                            deleteProcess.SetDependencyOn(BaseObjectProcess.KERNEL_UPDATE, updateProcess.Object);
                         }
 
                         if (UseApiTatar.Enabled)
@@ -206,9 +206,9 @@ namespace AKUZ.Server
                         // remote entries alone.
                         lexemList.Add(new ConstOperand(re.EntryBaseID.Value));
 
-                        entryHistory = (ENTRY_HISTORY)re.Apartment.GetInstance(ENTRY_HISTORY.TYPE, true);
+                        entryHistory = (ENTRY_HISTORY)re.Apartment.GetInstance(ENTRY_HISTORY._Entity, true);
                         int? deletePlace = process.GetParameterValue("DeletePlace") as int? ?? (int)EntryDeletePlace.Cache;
-                        FillEntryHistory(re, re.Ticket, entryHistory, false, deletePlace.Value, (int)EntryAction.Delete, null, null, deleteReason, typeDeleteReason);
+                        FillEntryHistory(re, re.Ticket, entryHistory, false, deletePlace.Value, (int)ENTRY_HISTORY.Actions.delete, null, null, deleteReason, typeDeleteReason);
                         processBlock.Add(KernelInsertProcess.Create(entryHistory));
 
                         if (re.Ticket != null)
@@ -257,19 +257,19 @@ namespace AKUZ.Server
                         processBlock.Add(KernelDeleteProcess.Create(re));
 
                         Hashtable ht = new Hashtable();
-                        ht.Add("Action", (int)EntryAction.Delete);
+                        ht.Add("Action", (int)ENTRY_HISTORY.Actions.delete);
                         ht.Add("EntryID", re.EntryBaseID.Value);
                         processBlock.Add(ExecStoredProcedureProcess.Create("sp_ProcessEntryLog", ht));
 
                         ht = new Hashtable();
-                        ht.Add("Action", (int)EntryAction.Delete);
+                        ht.Add("Action", (int)ENTRY_HISTORY.Actions.delete);
                         ht.Add("EntryID", re.EntryBaseID.Value);
                         processBlock.Add(ExecStoredProcedureProcess.Create("sp_ProcessEntryLog2", ht));
                     }
 
 
 
-                    Query query2 = new Query(ENTRY_LOG2.TYPE, new Criterion(ENTRY_LOG2.siaEntryID, lexemList, CriterionOperator.In));
+                    Query query2 = new Query(ENTRY_LOG2._Entity, new Criterion(ENTRY_LOG2.siaEntryID, lexemList, CriterionOperator.In));
                     IList entryLogList = query2.Run();
                     foreach (BaseObject log in entryLogList)
                     {

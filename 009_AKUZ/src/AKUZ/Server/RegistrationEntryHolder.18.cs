@@ -72,7 +72,7 @@ namespace AKUZ.Server
         ErWebServiceManager erWebServiceManager = _erWebServiceManager.Get<ErWebServiceManager>();
         // The service state is read once, so one call either gathers and sends status data or does
         // neither, even if the state changes partway through.
-        bool newErWsLoad = erWebServiceManager.CI.State == PriteTra.ExecutionState.Loaded;
+        bool newErWsLoad = erWebServiceManager.CI.State == PriteTra.ExecutionState.Running;
         // Only the post's resource is locked. Accept.Post must be set and have a ResourceID,
         // otherwise this throws before the lock is taken.
         int[] toLock = { accept.Post.ResourceID.Value };
@@ -245,7 +245,7 @@ namespace AKUZ.Server
                             // BookID and EntryPlace come from the entry the sick call points to.
                             // When the sick call has no such entry, they fall back to the link
                             // itself.
-                            ENTRY_BASE entryToSickCall = link.SickCallBase?.EntryToSickCall ?? link;
+                            ENTRY_BASE entryToSickCall = (ENTRY_BASE)link.SickCallBase?.EntryToSickCall ?? link;
 
                             usStatusData.Add(new ErWebServiceManager.USData { Status = "ACCEPTED", BookID = entryToSickCall.EntryBaseID.Value.ToString(), VisitTime = dFull, MO_Id = link.GetAttributeAsString(new Path(ENTRY_BASE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaLpuID)), MO_Name = $"{link.GetAttributeAsString(new Path(ENTRY_BASE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipEhrRusBr9ap1s2qb, EHR_RUS_BR9AP1S2QB.siaNameEHR))}, {link.GetAttributeAsString(new Path(ENTRY_BASE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.sipEhrRusMdr308, EHR_RUS_MDR308.sianameShort))}", MO_OID = link.GetAttributeAsString(new Path(ENTRY_BASE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipEhrRusBr9ap1s2qb, EHR_RUS_BR9AP1S2QB.siaCodeEHR)), Resource_Id = resourceID, Resource_Name = resourceName, ServiceSpec_Id = link.GetAttributeAsString(new Path(ENTRY_BASE.sipResource, RESOURCE.sipPostType, POST_TYPE.sipEhrRusMdp365, EHR_RUS_MDP365.siaIdEHR)), ServiceSpec_Name = link.GetAttributeAsString(new Path(ENTRY_BASE.sipResource, RESOURCE.sipPostType, POST_TYPE.sipEhrRusMdp365, EHR_RUS_MDP365.siaNameEHR)), EntryPlace = entryToSickCall.EntryPlace.Value, TimeLenght = link.Ticket == null ? 0 : link.Ticket.TimeLength.Value, Entity = "AKUZ.SICK_CALL_ACCEPT_LINK" });
                         }

@@ -27,8 +27,8 @@ namespace AKUZ.Server
                     // of its group rows names a resource group containing the resource.
                     Criteria criteria = new Criteria(ConditionType.Or);
                     Criterion criterion1 = new Criterion(new Path(RESOURCE_GROUP_LINK.sipResource), resID);
-                    CriterionChildExists cce2 = new CriterionChildExists(RESOURCE_QUOTA_GROUP.sipResourceGroup.Append(RESOURCE_GROUP.sicResourceGroupLinks), RESOURCE_GROUP_LINK._Entity, criterion1);
-                    CriterionChildExists cce1 = new CriterionChildExists(RESOURCE_QUOTA.sicResourceQuotaGroups, RESOURCE_QUOTA_GROUP._Entity, cce2);
+                    CriterionChildExists cce2 = new CriterionChildExists(RESOURCE_GROUP_LINK._Entity, RESOURCE_QUOTA_GROUP.sipResourceGroup.Append(RESOURCE_GROUP.sicResourceGroupLinks), criterion1);
+                    CriterionChildExists cce1 = new CriterionChildExists(RESOURCE_QUOTA_GROUP._Entity, RESOURCE_QUOTA.sicResourceQuotaGroups, cce2);
                     criteria.Add(cce1);
                     Criterion criterion2 = new Criterion(RESOURCE_QUOTA.sipResourceQuotaLink.Append(RESOURCE_QUOTA_LINK.sipResource), resID);
                     criteria.Add(criterion2);

@@ -70,7 +70,7 @@ namespace AKUZ.Server
 
                         p.Add(SaveProcess.Create(ticket1));
 
-                        ENTRY_HISTORY entryHistory = (ENTRY_HISTORY)ticket1.Apartment.GetInstance(ENTRY_HISTORY.SSObjectTypeID, true);
+                        ENTRY_HISTORY entryHistory = (ENTRY_HISTORY)ticket1.Apartment.GetInstance(ENTRY_HISTORY._Entity, true);
                         // The place defaults to 1 when the process has no "DeletePlace" parameter
                         // or it is not an int.
                         int place = p.GetParameterValue("DeletePlace") as int? ?? 1;
@@ -108,7 +108,7 @@ namespace AKUZ.Server
 
                     if (entry is EntryToMedService)
                     {
-                        query.EntityName = ENTRY_TO_MEDSERVICE.SSObjectTypeID;
+                        query.EntityName = ENTRY_TO_MEDSERVICE._Entity;
                         // Service bookings clash only with dentist services having the same code
                         // that are not yet tied to an event service.
                         criteria.Add(new Criterion(new Path(ENTRY_TO_MEDSERVICE.sipMedicalService,BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription("AKUZ.DENTIST_SERVICE").Index)));
@@ -117,11 +117,11 @@ namespace AKUZ.Server
                     }
                     else
                     {
-                        query.EntityName = ENTRY_AMBULANCE.SSObjectTypeID;
+                        query.EntityName = ENTRY_AMBULANCE._Entity;
                         // For inspection bookings the query runs over ambulance entries but
                         // excludes the service-booking type, so a service booking never blocks an
                         // inspection booking.
-                        criteria.Add(new Criterion(new Path(BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", ObjectDescriptionHelper.CurrentSet.GetObjectDescription(EntryToMedService.SSObjectTypeID).Index, null), true));
+                        criteria.Add(new Criterion(new Path(BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", ObjectDescriptionHelper.CurrentSet.GetObjectDescription(EntryToMedService._Entity).Index, null), true));
                     }
                  
                     // Duplicates are searched only within the same ambulance card as the entry's
@@ -139,11 +139,11 @@ namespace AKUZ.Server
                         if (additionalInfo!=null)
                         {
                             additionalInfo.Add("entryID", (Guid)queryResult[0, 0]);
-                            Query q = new Query(ENTRY_BASE.SSObjectTypeID, new Criterion(ENTRY_BASE.siaEntryBaseID, new ConstOperand((Guid)queryResult[0, 0])));
+                            Query q = new Query(ENTRY_BASE._Entity, new Criterion(ENTRY_BASE.siaEntryBaseID, new ConstOperand((Guid)queryResult[0, 0])));
                             q.ReturnAttributes.Add(new Path(ENTRY_BASE.siaEntryDate));
                             q.ReturnAttributes.Add(new Path(ENTRY_BASE.silTicket, TICKET.siaTicketTime));
                             q.ReturnAttributes.Add(new Path(ENTRY_BASE.silTicket, TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipPlace, Step.SSDisplayName));
-                            q.ReturnAttributes.Add(new Path(new StepAs(EntryToDoctorInspection.SSObjectTypeID), ENTRY_TO_DOCTOR_INSPECTION.sipAmbulanceDoctorInspection));
+                            q.ReturnAttributes.Add(new Path(new StepAs(EntryToDoctorInspection._Entity), ENTRY_TO_DOCTOR_INSPECTION.sipAmbulanceDoctorInspection));
                             q.ReturnAttributes.Add(new Path(ENTRY_BASE.sipResource, Step.SSDisplayName));
                             QueryResult queryResult2= q.Run();
                             if (queryResult2.Count>0)
@@ -190,7 +190,7 @@ namespace AKUZ.Server
                 }
                 else if (entry is ENTRY_PRE)
                 {
-                    Query q = new Query(ENTRY_PRE.SSObjectTypeID);
+                    Query q = new Query(ENTRY_PRE._Entity);
                     q.Top = 1;
                     Criteria conditions = new Criteria();
                     conditions.Add(new Criterion(ENTRY_PRE.siaPatientName, new ConstOperand(((ENTRY_PRE)entry).PatientName.Value)));
@@ -206,7 +206,7 @@ namespace AKUZ.Server
                 }
                 else if (entry is REMOTE_ENTRY)
                 {
-                    Query q = new Query(REMOTE_ENTRY.SSObjectTypeID);
+                    Query q = new Query(REMOTE_ENTRY._Entity);
                     q.Top = 1;
                     Criteria conditions = new Criteria();
                     conditions.Add(new Criterion(new Path(ENTRY_BASE.silTicket, TICKET.sipWorkScheduleItem), new BaseObjectOperand(item, null)));

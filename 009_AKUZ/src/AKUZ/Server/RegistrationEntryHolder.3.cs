@@ -19,8 +19,8 @@ namespace AKUZ.Server
             {
                 criteria.Add(WORK_SCHEDULE_ITEM.siaWorkDate.GreatEqual(request.dateFrom.Value.Date));
                 // Slots without a begin or end time are left out only when a start date is given.
-                criteria.Add(new Criterion(WORK_SCHEDULE_ITEM.siaTimeBegin, IsNull, true));
-                criteria.Add(new Criterion(WORK_SCHEDULE_ITEM.siaTimeEnd, IsNull, true));
+                criteria.Add(new Criterion(WORK_SCHEDULE_ITEM.siaTimeBegin, new ConstOperand(null), true));
+                criteria.Add(new Criterion(WORK_SCHEDULE_ITEM.siaTimeEnd, new ConstOperand(null), true));
             }
             if (request.dateTo != null)
             {
@@ -112,14 +112,14 @@ namespace AKUZ.Server
             // code, 18 post code. Inserting or reordering a column shifts every index after it.
             LexemList returnValue = new LexemList();
             returnValue.Add(branchPath.Append(BRANCH.siaLpuID));
-            returnValue.Add(branchPath.Append(DisplayName));
+            returnValue.Add(branchPath.Append(BaseObject.SSDisplayName));
             returnValue.Add(branchPath.Append(BRANCH.sichBranchSettings));
 
             returnValue.Add(resourceServicePath.Append(RESOURCE.sipSpeciality, SPECIALITY.siaSpecialityID));
-            returnValue.Add(resourceServicePath.Append(RESOURCE.sipSpeciality, DisplayName));
+            returnValue.Add(resourceServicePath.Append(RESOURCE.sipSpeciality, BaseObject.SSDisplayName));
             returnValue.Add(resourceServicePath.Append(RESOURCE.siaResourceID));
-            returnValue.Add(resourceServicePath.SNot<Entities.ROOM>(DisplayName));
-            returnValue.Add(resourceServicePath.SNot<Entities.POST>(DisplayName));
+            returnValue.Add(resourceServicePath.Append(new StepAs(Entities.ROOM._Entity), BaseObject.SSDisplayName));
+            returnValue.Add(resourceServicePath.Append(new StepAs(Entities.POST._Entity), BaseObject.SSDisplayName));
             returnValue.Add(resourceServicePath.Append(RESOURCE.sichPermission));
             returnValue.Add(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID);
             returnValue.Add(WORK_SCHEDULE_ITEM.siaWorkDate);
@@ -128,9 +128,9 @@ namespace AKUZ.Server
             var ticketQuery = new QueryValue();
             ticketQuery.EntityName = "AKUZ.TICKET";
             Criteria baseCriteria = new Criteria();
-            baseCriteria.Add(TICKET.sipEntryBase.Compare(IsNull));
+            baseCriteria.Add(TICKET.sipEntryBase.Compare(new ConstOperand(null)));
             baseCriteria.Add(TICKET.sichCategory.Compare(1));
-            baseCriteria.Add(ObjectTypeID.Like("AKUZ.PRIMARY_TICKET"));
+            baseCriteria.Add(BaseObject.SSObjectTypeID.Compare("AKUZ.PRIMARY_TICKET", CriterionOperator.InheritedFrom));
             // Ties each counted ticket to the schedule item of the outer row, so the count is per
             // slot. It counts primary tickets of category 1 that have no entry base, and that
             // count is used as the number of free places.
@@ -144,7 +144,7 @@ namespace AKUZ.Server
             returnValue.Add(branchPath.Append(BRANCH.siaAddressString));
             returnValue.Add(WORK_SCHEDULE_ITEM.siaMoment.Append());
             returnValue.Add(branchPath.Append(BRANCH.siaBranchCode));
-            returnValue.Add(resourceServicePath.SNot<Entities.POST>(Entities.POST.siaCode));
+            returnValue.Add(resourceServicePath.Append(new StepAs(Entities.POST._Entity), Entities.POST.siaCode));
             var query = new QueryValue();
             query.EntityName = "AKUZ.WORK_SCHEDULE_ITEM";
             query.Condition = criteria;
@@ -155,7 +155,7 @@ namespace AKUZ.Server
             // order in the grouped dictionaries.
             orderBy.Add(branchPath.Append(BRANCH.siaLpuID));
             orderBy.Add(resourceServicePath.Append(RESOURCE.sipSpeciality, Entities.SPECIALITY.siaName));
-            orderBy.Add(resourceServicePath.Append(DisplayName));
+            orderBy.Add(resourceServicePath.Append(BaseObject.SSDisplayName));
             orderBy.Add(WORK_SCHEDULE_ITEM.siaWorkDate);
             query.OrderBy = orderBy;
 
@@ -195,9 +195,9 @@ namespace AKUZ.Server
                         // dateFrom and be open, or end after dateTo.
                         criteria1.Add(STATE_POST.sipResource.Append(RESOURCE.sipDivision, DIVISION.sipBranch).Compare(lpuId));
                         criteria1.Add(STATE_POST.siaDateBegin
-                                .Compare(request.dateFrom, CriterionOperator.IsLessEqualValues));
+                                .Compare(request.dateFrom, CriterionOperator.LessOrEqual));
                         var criteria2 = new Criteria(ConditionType.Or);
-                        criteria2.Add(STATE_POST.siaDateEnd.Compare(IsNull));
+                        criteria2.Add(STATE_POST.siaDateEnd.Compare(new ConstOperand(null)));
                         criteria2.Add(STATE_POST.siaDateEnd
                             .Compare(request.dateTo, CriterionOperator.Greater));
                         criteria1.Add(criteria2);
@@ -448,7 +448,7 @@ namespace AKUZ.Server
                                 bool checkPrimaryTicket = false;
                                 // Reads the patient's registrations as of the slot's day, so a
                                 // registration is judged by the date being booked, not by today.
-                                foreach (Entities.REGISTRATION registration in patient.GetAttribute(new StepString("cRegistrations", new LexemList(new ILexem[] { new ConstOperand(scheduleItem.day), new ConstOperand(false) }))))
+                                foreach (Entities.REGISTRATION registration in (System.Collections.IEnumerable)patient.GetAttribute(new StepString("cRegistrations", new LexemList(new ILexem[] { new ConstOperand(scheduleItem.day), new ConstOperand(false) }))))
                                 {
                                     if (registration.Status.Value == (int)Entities.REGISTRATION.RegistrationStatus.Attached)
                                     {

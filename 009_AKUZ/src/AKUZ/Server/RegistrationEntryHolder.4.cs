@@ -245,12 +245,12 @@ namespace AKUZ.Server
                 // The subquery packs the case into one string of the form "<event id>|<event type
                 // entity id>". The code that splits this string later depends on this exact order
                 // and on the '|' separator.
-                afQueryTMPOperator.Operand1 = new Cast(new Path(EVENT_BASE.siaEventID), DataType.Unstructured);
+                afQueryTMPOperator.Operand1 = new Cast(new LexemList { new Path(EVENT_BASE.siaEventID), new ConstOperand("String") });
                 afQueryTMPOperator.Operand2 = new ConstOperand("|");
 
                 MathOperator afQueryResultOperator = new MathOperator();
                 afQueryResultOperator.Operand1 = afQueryTMPOperator;
-                afQueryResultOperator.Operand2 = new Cast(new Path(EVENT_BASE.sipEventType, ENTITIES.siaEntityID), DataType.Unstructured);
+                afQueryResultOperator.Operand2 = new Cast(new LexemList { new Path(EVENT_BASE.sipEventType, ENTITIES.siaEntityID), new ConstOperand("String") });
                 afQuery.Value = afQueryResultOperator;
 
                 aCardPersonalInformationValue.Add(afQuery);

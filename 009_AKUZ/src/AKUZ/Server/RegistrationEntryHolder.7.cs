@@ -643,12 +643,12 @@ namespace AKUZ.Server
                         if ((ticket is PRIMARY_TICKET))
                         {
                             Hashtable htTmp2 = new Hashtable();
-                            htTmp2.Add("Action", (int)EntryLogAction.CHANGE);
+                            htTmp2.Add("Action", (int)ENTRY_HISTORY.Actions.update);
                             htTmp2.Add("EntryID", ticket.EntryBase.EntryBaseID.Value);
                             htTmp2.Add("OwnerID", entry.EntryBaseID.Value);
                             save.Add(ExecStoredProcedureProcess.Create("sp_ProcessEntryLog", htTmp2));
                             htTmp2 = new Hashtable();
-                            htTmp2.Add("Action", (int)EntryLogAction.CHANGE);
+                            htTmp2.Add("Action", (int)ENTRY_HISTORY.Actions.update);
                             htTmp2.Add("EntryID", ticket.EntryBase.EntryBaseID.Value);
                             htTmp2.Add("DirectorRemoteUser", entry.EntryBaseID.Value);
                             save.Add(ExecStoredProcedureProcess.Create("sp_ProcessEntryLog2", htTmp2));
@@ -680,7 +680,7 @@ namespace AKUZ.Server
                                 }
 
                                 Hashtable htTmp = new Hashtable();
-                                htTmp.Add("Action", (int)EntryLogAction.INSERT);
+                                htTmp.Add("Action", (int)ENTRY_HISTORY.Actions.create);
                                 htTmp.Add("EntryID", entry.EntryBaseID.Value);
                                 htTmp.Add("ResourceID", ticket.WorkScheduleItem.WorkSchedule.Resource.ResourceID.Value);
                                 htTmp.Add("WorkDate", entry.EntryDate.Value);
@@ -698,7 +698,7 @@ namespace AKUZ.Server
                                 save.Add(ExecStoredProcedureProcess.Create("sp_ProcessEntryLog", htTmp));
 
                                 htTmp = new Hashtable();
-                                htTmp.Add("Action", (int)EntryLogAction.INSERT);
+                                htTmp.Add("Action", (int)ENTRY_HISTORY.Actions.create);
                                 htTmp.Add("EntryID", entry.EntryBaseID.Value);
                                 htTmp.Add("PerformerMO", ticket.WorkScheduleItem.WorkSchedule.Resource.Division.Branch.LpuMain.LpuID.Value);
                                 htTmp.Add("PerformerResource", ticket.WorkScheduleItem.WorkSchedule.Resource.ResourceID.Value);
@@ -737,7 +737,7 @@ namespace AKUZ.Server
                                 if (oldTicket)
                                 {
                                     Hashtable htTmp = new Hashtable();
-                                    htTmp.Add("Action", (int)EntryLogAction.CHANGE);
+                                    htTmp.Add("Action", (int)ENTRY_HISTORY.Actions.update);
                                     htTmp.Add("EntryID", entry.EntryBaseID.Value);
                                     htTmp.Add("ResourceID", ticket.WorkScheduleItem.WorkSchedule.Resource.ResourceID.Value);
                                     htTmp.Add("WorkDate", entry.EntryDate.Value);
@@ -745,7 +745,7 @@ namespace AKUZ.Server
                                     save.Add(ExecStoredProcedureProcess.Create("sp_ProcessEntryLog", htTmp));
 
                                     htTmp = new Hashtable();
-                                    htTmp.Add("Action", (int)EntryLogAction.CHANGE);
+                                    htTmp.Add("Action", (int)ENTRY_HISTORY.Actions.update);
                                     htTmp.Add("EntryID", entry.EntryBaseID.Value);
                                     htTmp.Add("PerformerMO", ticket.WorkScheduleItem.WorkSchedule.Resource.Division.Branch.LpuMain.LpuID.Value);
                                     htTmp.Add("PerformerResource", ticket.WorkScheduleItem.WorkSchedule.Resource.ResourceID.Value);
@@ -868,7 +868,7 @@ namespace AKUZ.Server
                     var entryHistoryNew = (ENTRY_HISTORY)ticket.Apartment.GetInstance("AKUZ.ENTRY_HISTORY", true);
                     // State UseExtra marks a rebooking and Use marks a first booking. The optional
                     // OwnerID parameter is passed as a string.
-                    FillEntryHistory(ticket.EntryBase, ticket, entryHistoryNew, false, 0, (oldTicket ? (int)EntryHistoryState.UseExtra : (int)EntryHistoryState.Use), ambulanceEventID, process.GetParameterValue("OwnerID") as string);
+                    FillEntryHistory(ticket.EntryBase, ticket, entryHistoryNew, false, 0, (oldTicket ? (int)ENTRY_HISTORY.Actions.update : (int)ENTRY_HISTORY.Actions.create), ambulanceEventID, process.GetParameterValue("OwnerID") as string);
                     save.Add(KernelInsertProcess.Create(entryHistoryNew));
 
                     if (entry is EPGU_ENTRY)

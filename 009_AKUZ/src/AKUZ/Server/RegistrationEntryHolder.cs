@@ -134,7 +134,7 @@ namespace AKUZ.Server
             Quotas.Clear();
             if (!GetParameterValueBool("DisableResourceQuota"))
             {
-                FillQuotas();
+                FillQuotas(null);
             }
             FillQuotaRules();
             deleteReservEntryThread.Start();
@@ -353,7 +353,7 @@ namespace AKUZ.Server
                             }
                         }
                     }
-                    else if (process.Object.DataName == AKUZ.Entities.QUOTA_RULE._Entity && headProcess.GetDataValue("processed") == null)
+                    else if (((BaseObject)process.Object).DataName == AKUZ.Entities.QUOTA_RULE._Entity && headProcess.GetDataValue("processed") == null)
                     {
                         using (new BypassSecuritySection())
                         {

@@ -54,7 +54,7 @@ namespace AKUZ.Server
 
             lpu.Fetch();
 
-            WorkerHolidayHolder.LpuHoliday lpuHoliday = _workerHolidayHolder.Get<WorkerHolidayHolder>().GetValue(lpu.LpuID.Value);
+            WorkerHolidayHolder.LpuHoliday lpuHoliday = _workerHolidayHolder.Get<WorkerHolidayHolder>().GetValue(lpu.LpuID.Value, true);
 
             DataObject result = DataObject.GetNewInstance("LpuBranches");
             result.SetString("Code", lpuCode);

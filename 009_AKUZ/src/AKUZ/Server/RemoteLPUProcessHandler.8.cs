@@ -66,7 +66,7 @@ namespace AKUZ.Server
                     new Criterion(STATE_POST.sipState, new ConstOperand(resourceGroupID)),
                     new Criterion(STATE_POST.sipResource, new ConstOperand(sResourceID))
                 };
-                var query = new Query($"{AppProcesses.EntityNamespace}.{STATE_POST.EntityName}", c)
+                var query = new Query(STATE_POST._Entity, c)
                 {
                     IsolationLevel = IsolationLevel.ReadUncommitted,
                     ReturnAttributes = new PathsCollection(STATE_POST.siaDateBegin)
@@ -98,7 +98,7 @@ namespace AKUZ.Server
                     }
                 }
             }
-            var wsQuery = new Query($"{AppProcesses.EntityNamespace}.{RESOURCE._Entity}",
+            var wsQuery = new Query(RESOURCE._Entity,
                 new Criterion(RESOURCE.siaResourceID, new ConstOperand(sResourceID)))
             {
                 Top = 1,
@@ -144,8 +144,8 @@ namespace AKUZ.Server
             QueryValue q = new QueryValue()
             {
                 IsolationLevel = IsolationLevel.ReadUncommitted,
-                EntityName = $"{AppProcesses.EntityNamespace}.{WORK_SCHEDULE_ITEM._Entity}",
-                Condition = new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule), new BaseObjectOperand($"{AppProcesses.EntityNamespace}.{WORK_SCHEDULE._Entity}", weekID))
+                EntityName = WORK_SCHEDULE_ITEM._Entity,
+                Condition = new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule), new BaseObjectOperand(WORK_SCHEDULE._Entity, weekID))
             };
             LexemList ll = new LexemList();
             q.Value = ll;
@@ -176,14 +176,14 @@ namespace AKUZ.Server
 
             if (channel != 0)
             {
-                const string entryBaseNameSpace = AppProcesses.EntityNamespace;
+                const string entryBaseNameSpace = "AKUZ";
 
                 var pQuery = new QueryValue()
                 {
-                    EntityName = $"{entryBaseNameSpace}.{TICKET._Entity}",
+                    EntityName = TICKET._Entity,
                     Condition = new Criteria
                     {
-                        new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand($"{AppProcesses.EntityNamespace}.PRIMARY_TICKET"), CriterionOperator.RevertedIsA),
+                        new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.PRIMARY_TICKET"), CriterionOperator.InheritedFrom),
                         new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkScheduleItemID), new Path(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID) {OwnerQueryLevel = 1}),
                     },
                     Value = new Count()
@@ -194,7 +194,7 @@ namespace AKUZ.Server
                 {
                     pQuery = new QueryValue()
                     {
-                        EntityName = $"{entryBaseNameSpace}.{ENTRY_LOG._Entity}",
+                        EntityName = ENTRY_LOG._Entity,
                         Condition = new Criteria
                         {
                             new Criterion(new Path(ENTRY_LOG.sichChannel), new ConstOperand(channel)),
@@ -216,7 +216,7 @@ namespace AKUZ.Server
 
                 pQuery = new QueryValue()
                 {
-                    EntityName = $"{entryBaseNameSpace}.{ENTRY_LOG._Entity}",
+                    EntityName = ENTRY_LOG._Entity,
                     Condition = new Criteria
                     {
                         new Criterion(new Path(ENTRY_LOG.sichChannel), new ConstOperand(channel)),
@@ -246,17 +246,17 @@ namespace AKUZ.Server
                 {
                     Top = 10000,
                     IsolationLevel = IsolationLevel.ReadUncommitted,
-                    EntityName = $"{AppProcesses.EntityNamespace}.{TICKET._Entity}"
+                    EntityName = TICKET._Entity
                 };
                 Criteria cr = new Criteria();
                 if (processObject.Contains("TicketType"))
                 {
-                    cr.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(TICKET.TicketTypeEntity(processObject.GetInt("TicketType"))), CriterionOperator.RevertedIsA));
+                    cr.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(TICKET.TicketTypeEntity(processObject.GetInt("TicketType"))), CriterionOperator.InheritedFrom));
                 }
-                cr.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule), new BaseObjectOperand($"{AppProcesses.EntityNamespace}.{WORK_SCHEDULE._Entity}", weekID)));
+                cr.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule), new BaseObjectOperand(WORK_SCHEDULE._Entity, weekID)));
                 // Secondary tickets are excluded, so only primary and other non-secondary tickets
                 // are listed.
-                cr.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand($"{AppProcesses.EntityNamespace}.{SECONDARY_TICKET._Entity}"), CriterionOperator.RevertedIsA, true));
+                cr.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(SECONDARY_TICKET._Entity), CriterionOperator.InheritedFrom, true));
 
                 q1.Condition = cr;
 
@@ -273,7 +273,7 @@ namespace AKUZ.Server
                 ll1.Add(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaType));
                 // The entry kind is read through ENTRY_PRE and is used as IsReserve below, with
                 // null counting as 0.
-                ll1.Add(new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{ENTRY_PRE._Entity}"), ENTRY_BASE.sichEntryKind));
+                ll1.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_PRE._Entity), ENTRY_BASE.sichEntryKind));
 
                 // When the caller's LPU differs from the schedule's LPU, a name is shown only for
                 // remote entries sent from the caller's own LPU. Other booked tickets show "***",
@@ -282,16 +282,16 @@ namespace AKUZ.Server
                 {
                     Criteria cr1 = new Criteria
                     {
-                        new Criterion(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaType), new ConstOperand(BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{REMOTE_ENTRY._Entity}").Index)),
-                        new Criterion(new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{REMOTE_ENTRY._Entity}"), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.sipRemoteUser, REMOTE_USER.sipLpuUser, LPU_MAIN.siaCode), new ConstOperand(ulpu))
+                        new Criterion(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaType), new ConstOperand(BaseObject.GetObjectDescription(REMOTE_ENTRY._Entity).Index)),
+                        new Criterion(new Path(TICKET.sipEntryBase, new StepAs(REMOTE_ENTRY._Entity), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.sipRemoteUser, REMOTE_USER.sipLpuUser, LPU_MAIN.siaCode), new ConstOperand(ulpu))
                     };
                     // A missing father name becomes an empty string rather than a null. This keeps
                     // the concatenation below from collapsing to null.
-                    Case fatherName = new Case().If(new Criterion(new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{REMOTE_ENTRY._Entity}"), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaFatherName), new ConstOperand(null)), new ConstOperand(String.Empty)).Else(new MathOperator
+                    Case fatherName = new Case().If(new Criterion(new Path(TICKET.sipEntryBase, new StepAs(REMOTE_ENTRY._Entity), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaFatherName), new ConstOperand(null)), new ConstOperand(String.Empty)).Else(new MathOperator
                     {
                         Sign = "+",
                         Operand1 = new ConstOperand(" "),
-                        Operand2 = new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{REMOTE_ENTRY._Entity}"), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaFatherName)
+                        Operand2 = new Path(TICKET.sipEntryBase, new StepAs(REMOTE_ENTRY._Entity), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaFatherName)
                     });
                     ll1.Add(new Case().If(cr1, new MathOperator
                     {
@@ -309,11 +309,11 @@ namespace AKUZ.Server
                                     {
                                         Sign = "+",
                                         Operand1 = new ConstOperand("<<<<"),
-                                        Operand2 = new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{REMOTE_ENTRY._Entity}"), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaLastName)
+                                        Operand2 = new Path(TICKET.sipEntryBase, new StepAs(REMOTE_ENTRY._Entity), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaLastName)
                                     },
                                     Operand2 = new ConstOperand(" ")
                                 },
-                                Operand2 = new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{REMOTE_ENTRY._Entity}"), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaFirstName)
+                                Operand2 = new Path(TICKET.sipEntryBase, new StepAs(REMOTE_ENTRY._Entity), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaFirstName)
                             },
                             Operand2 = fatherName
                         },
@@ -326,49 +326,49 @@ namespace AKUZ.Server
                 else
                 {
                     var siaPatientName = PATIENT.siaFIO;
-                    var pathPatientName = new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.ENTRY_TO_SICK_CALL"), ENTRY_TO_SICK_CALL.sipSickCallBaseObject, SICK_CALL_BASE.sipPatient, siaPatientName);
+                    var pathPatientName = new Path(TICKET.sipEntryBase, new StepAs("AKUZ.ENTRY_TO_SICK_CALL"), ENTRY_TO_SICK_CALL.sipSickCallBaseObject, SICK_CALL_BASE.sipPatient, siaPatientName);
 
                     // For the caller's own LPU, the name source depends on the entry type. Remote
                     // entries are wrapped in <<<< >>>> and ENTRY_PRE names in << >>, so the client
                     // can tell them apart. Unknown types give an empty string.
                     ll1.Add(new Case().
-                      If(new Criterion(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaType), new ConstOperand(BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{ENTRY_TO_SICK_CALL._Entity}").Index)), pathPatientName).
+                      If(new Criterion(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaType), new ConstOperand(BaseObject.GetObjectDescription(ENTRY_TO_SICK_CALL._Entity).Index)), pathPatientName).
                       Else(new Case().
-                        If(new Criterion(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaType), new ConstOperand(BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{CLINIC_EXAMINATION_ENTRY._Entity}").Index)), new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{CLINIC_EXAMINATION_ENTRY._Entity}"), CLINIC_EXAMINATION_ENTRY.sipClinicExaminationItem, CLINIC_EXAMINATION_ITEM.sipPatient, siaPatientName)).
+                        If(new Criterion(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaType), new ConstOperand(BaseObject.GetObjectDescription(CLINIC_EXAMINATION_ENTRY._Entity).Index)), new Path(TICKET.sipEntryBase, new StepAs(CLINIC_EXAMINATION_ENTRY._Entity), CLINIC_EXAMINATION_ENTRY.sipClinicExaminationItem, CLINIC_EXAMINATION_ITEM.sipPatient, siaPatientName)).
                         Else(new Case().
-                          If(new Criterion(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaType), new ConstOperand(BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{EPGU_ENTRY._Entity}").Index)), new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{EPGU_ENTRY._Entity}"), EPGU_ENTRY.siaFIO)).
+                          If(new Criterion(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaType), new ConstOperand(BaseObject.GetObjectDescription(EPGU_ENTRY._Entity).Index)), new Path(TICKET.sipEntryBase, new StepAs(EPGU_ENTRY._Entity), EPGU_ENTRY.siaFIO)).
                           Else(new Case().
-                            If(new Criterion(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaType), new ConstOperand(BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{ENTRY_PRE._Entity}").Index)), new MathOperator
+                            If(new Criterion(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaType), new ConstOperand(BaseObject.GetObjectDescription(ENTRY_PRE._Entity).Index)), new MathOperator
                             {
                                 Operand1 = new ConstOperand("<<"),
                                 Operand2 = new MathOperator
                                 {
-                                    Operand1 = new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{ENTRY_PRE._Entity}"), ENTRY_PRE.siaPatientName),
+                                    Operand1 = new Path(TICKET.sipEntryBase, new StepAs(ENTRY_PRE._Entity), ENTRY_PRE.siaPatientName),
                                     Operand2 = new ConstOperand(">>")
                                 }
                             })
                             .Else(
-                              new Case().If(new Criterion(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaType), new ConstOperand(BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{REMOTE_ENTRY._Entity}").Index)), new MathOperator
+                              new Case().If(new Criterion(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaType), new ConstOperand(BaseObject.GetObjectDescription(REMOTE_ENTRY._Entity).Index)), new MathOperator
                               {
                                   Operand1 = new MathOperator
                                   {
                                       Operand1 = new ConstOperand("<<<<"),
                                       Operand2 = new MathOperator
                                       {
-                                          Operand1 = new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{REMOTE_ENTRY._Entity}"), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaLastName),
+                                          Operand1 = new Path(TICKET.sipEntryBase, new StepAs(REMOTE_ENTRY._Entity), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaLastName),
                                           Operand2 = new MathOperator
                                           {
                                               Operand1 = new ConstOperand(" "),
                                               Operand2 = new MathOperator
                                               {
-                                                  Operand1 = new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{REMOTE_ENTRY._Entity}"), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaFirstName),
+                                                  Operand1 = new Path(TICKET.sipEntryBase, new StepAs(REMOTE_ENTRY._Entity), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaFirstName),
                                                   Operand2 = new Case().If(
-                                                      new Criterion(new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{REMOTE_ENTRY._Entity}"), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaFatherName), new ConstOperand(null)),
+                                                      new Criterion(new Path(TICKET.sipEntryBase, new StepAs(REMOTE_ENTRY._Entity), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaFatherName), new ConstOperand(null)),
                                                       new ConstOperand(String.Empty)
                                                   ).Else(new MathOperator()
                                                   {
                                                       Operand1 = new ConstOperand(" "),
-                                                      Operand2 = new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{REMOTE_ENTRY._Entity}"), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaFatherName)
+                                                      Operand2 = new Path(TICKET.sipEntryBase, new StepAs(REMOTE_ENTRY._Entity), REMOTE_ENTRY.sipRemoteDirection, REMOTE_DIRECTION.siaFatherName)
                                                   })
                                               }
                                           }
@@ -379,17 +379,17 @@ namespace AKUZ.Server
                                 .Else(
                                   new Case().If(new Criterion(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaType), new ConstOperand(new int[]
                                   {
-                                    BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{ENTRY_AMBULANCE._Entity}").Index,
-                                    BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{ENTRY_TO_DOCTOR_INSPECTION._Entity}").Index,
-                                    BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{ENTRY_TO_DOCTOR_INSPECTION_RE._Entity}").Index,
-                                    BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{ENTRY_TO_MEDSERVICE._Entity}").Index,
-                                    BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{SELF_SERVICE_ENTRY._Entity}").Index,
-                                    BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{SICK_CALL_ACCEPT_LINK.EntityName}").Index,
-                                    BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{ENTRY_TO_TELECONSULTATION._Entity}").Index,
-                                    BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{SICK_CALL_ACCEPT_LINK_ADD.EntityName}").Index,
-                                    BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{ENTRY_DISPANSERISATION._Entity}").Index
+                                    BaseObject.GetObjectDescription(ENTRY_AMBULANCE._Entity).Index,
+                                    BaseObject.GetObjectDescription(ENTRY_TO_DOCTOR_INSPECTION._Entity).Index,
+                                    BaseObject.GetObjectDescription(ENTRY_TO_DOCTOR_INSPECTION_RE._Entity).Index,
+                                    BaseObject.GetObjectDescription(ENTRY_TO_MEDSERVICE._Entity).Index,
+                                    BaseObject.GetObjectDescription(SELF_SERVICE_ENTRY._Entity).Index,
+                                    BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK._Entity).Index,
+                                    BaseObject.GetObjectDescription(ENTRY_TO_TELECONSULTATION._Entity).Index,
+                                    BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK_ADD._Entity).Index,
+                                    BaseObject.GetObjectDescription(ENTRY_DISPANSERISATION._Entity).Index
                                 }
-                                   ), CriterionOperator.In), new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{ENTRY_AMBULANCE._Entity}"), ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, siaPatientName)).
+                                   ), CriterionOperator.In), new Path(TICKET.sipEntryBase, new StepAs(ENTRY_AMBULANCE._Entity), ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, siaPatientName)).
                                   Else(new ConstOperand(String.Empty))
                                 ))
                           ))
@@ -398,18 +398,18 @@ namespace AKUZ.Server
                     );
                 }
 
-                ll1.Add(new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{ENTRY_TO_MEDSERVICE._Entity}"), ENTRY_TO_MEDSERVICE.sipMedicalService));
+                ll1.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipMedicalService));
                 ll1.Add(new MathOperator
                 {
-                    Operand1 = new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{ENTRY_TO_MEDSERVICE._Entity}"), ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode),
+                    Operand1 = new Path(TICKET.sipEntryBase, new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode),
                     Operand2 = new MathOperator
                     {
                         Operand1 = new ConstOperand("|"),
-                        Operand2 = new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{ENTRY_TO_MEDSERVICE._Entity}"), ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.siaName)
+                        Operand2 = new Path(TICKET.sipEntryBase, new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.siaName)
                     }
                 });
 
-                ll1.Add(new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{ENTRY_AMBULANCE._Entity}"), ENTRY_AMBULANCE.silWaitingList));
+                ll1.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_AMBULANCE._Entity), ENTRY_AMBULANCE.silWaitingList));
 
                 var tic = q1.Run();
                 // Sorting by work schedule item (column 5) and then by ticket time (column 2) is
@@ -445,7 +445,7 @@ namespace AKUZ.Server
                         ti.IsReserve = item[8] == null ? 0 : (int)item[8];
                         // A ticket with an entry but no name text is shown as reserved.
                         ti.EntryDN = item[9] == null ? "Зарезервировано" : (string)item[9];
-                        if (ti.EntryType == BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{ENTRY_TO_MEDSERVICE._Entity}").Index)
+                        if (ti.EntryType == BaseObject.GetObjectDescription(ENTRY_TO_MEDSERVICE._Entity).Index)
                         {
                             ti.MedServID = ((Guid)item[10]).ToString();
                             ti.MedServDN = (string)item[11];
@@ -594,7 +594,7 @@ namespace AKUZ.Server
                             t.SetInt("EntryType", ti.EntryType);
                             t.SetInt("IsReserve", ti.IsReserve);
                             t.SetString("EntryDN", ti.EntryDN);
-                            if (ti.EntryType == BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{ENTRY_TO_MEDSERVICE._Entity}").Index)
+                            if (ti.EntryType == BaseObject.GetObjectDescription(ENTRY_TO_MEDSERVICE._Entity).Index)
                             {
                                 t.SetString("MedServID", ti.MedServID);
                                 t.SetString("MedServDN", ti.MedServDN);

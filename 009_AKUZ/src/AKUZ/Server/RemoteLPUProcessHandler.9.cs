@@ -336,13 +336,13 @@ namespace AKUZ.Server
             DataObject directionDO = processObject.GetDataObject("remotedirection");
             rd.DirectionDate.Value = directionDO.GetDateTime("target_date");
 
-            rd.Perpose = (DIRECTION_PERPOSE)enumHolder["DirectionPerpose", directionDO.GetInt("direction_perpose"), rd.Apartment];
+            rd.Perpose = (ENUMS)enumHolder["DirectionPerpose", directionDO.GetInt("direction_perpose"), rd.Apartment];
 
-            rd.Director = (DIRECTION_DIRECTOR)enumHolder["Director", directionDO.GetInt("director"), rd.Apartment];
+            rd.Director = (ENUMS)enumHolder["Director", directionDO.GetInt("director"), rd.Apartment];
 
             DataObject patientDO = processObject.GetDataObject("patient");
             int docType = patientDO.GetInt("document_type");
-            rd.DocType = (DOC_TYPE)enumHolder["DocType",
+            rd.DocType = (ENUMS)enumHolder["DocType",
                 docType,
                 rd.Apartment];
 
@@ -353,7 +353,7 @@ namespace AKUZ.Server
                 rd.Employment.Value = patientDO.GetInt("employment");
             }
 
-            rd.Sex = (SEX)enumHolder["Sex", patientDO.GetInt("sex"), rd.Apartment];
+            rd.Sex = (ENUMS)enumHolder["Sex", patientDO.GetInt("sex"), rd.Apartment];
             rd.Birthday.Value = patientDO.GetDateTime("birthday");
 
 

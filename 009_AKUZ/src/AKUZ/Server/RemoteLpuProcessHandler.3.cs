@@ -90,7 +90,7 @@ namespace AKUZ.Server
                         // Bitwise test (Permission & Observer) == Observer: every bit of the
                         // Observer choice value must be set in the resource's permission, and any
                         // other bits are ignored.
-                        criteria.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Observer, RESOURCE._Entity, RESOURCE.siaPermission) }, new ChoiceOperand(Permissions.Observer, RESOURCE._Entity, RESOURCE.siaPermission)));
+                        criteria.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Observer, RESOURCE._Entity, RESOURCE.chPermission) }, new ChoiceOperand(Permissions.Observer, RESOURCE._Entity, RESOURCE.chPermission)));
 
                         // A branch user sees resources that either belong to no branch group, or
                         // belong to at least one group linked to that user's branch. Without this
@@ -198,7 +198,7 @@ namespace AKUZ.Server
                         criteria.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain), new ConstOperand(lpuSettings.LpuMain.LpuID.Value)));
                         if (branchCode != "None")
                             criteria.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode), new ConstOperand(branchCode)));
-                        criteria.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Observer, RESOURCE._Entity, RESOURCE.siaPermission) }, new ChoiceOperand(Permissions.Observer, RESOURCE._Entity, RESOURCE.siaPermission)));
+                        criteria.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Observer, RESOURCE._Entity, RESOURCE.chPermission) }, new ChoiceOperand(Permissions.Observer, RESOURCE._Entity, RESOURCE.chPermission)));
                         {
                             CriterionChildExists critExistsChild = new CriterionChildExists();
                             critExistsChild.Path = new Path(RESOURCE.sicResourceServices);
@@ -212,7 +212,7 @@ namespace AKUZ.Server
                                 // below then walks every loaded service of the resource and keeps
                                 // only those in the user's list.
                                 critCondition.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaMedicalServiceID), new ConstOperand(medicalServices), CriterionOperator.In));
-                                critCondition.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.siaPermission) }, new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.siaPermission)));
+                                critCondition.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) }, new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                                 critExistsChild.Condition = critCondition;
                                 criteria.Add(critExistsChild);
                             }
@@ -275,7 +275,7 @@ namespace AKUZ.Server
                         criteria = new Criteria();
                         {
                             Criteria subCriteria = new Criteria();
-                            subCriteria.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(COMISSION_LINK_POST.sichPermission), Operand2 = new ChoiceOperand(Permissions.Create, COMISSION_LINK_POST.genTypeName, COMISSION_LINK_POST.siaPermission) }, new ChoiceOperand(Permissions.Create, COMISSION_LINK_POST.genTypeName, COMISSION_LINK_POST.siaPermission)));
+                            subCriteria.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(COMISSION_LINK_POST.sichPermission), Operand2 = new ChoiceOperand(Permissions.Create, COMISSION_LINK_POST._Entity, COMISSION_LINK_POST.chPermission) }, new ChoiceOperand(Permissions.Create, COMISSION_LINK_POST._Entity, COMISSION_LINK_POST.chPermission)));
                             subCriteria.Add(new Criterion(new Path(COMISSION_LINK_POST.sipExaminationComission, EXAMINATION_COMISSION.sipBranch, BRANCH.sipLpuMain), new ConstOperand(lpuSettings.LpuMain.LpuID.Value)));
                             if (branchCode != "None")
                                 subCriteria.Add(new Criterion(new Path(COMISSION_LINK_POST.sipExaminationComission, EXAMINATION_COMISSION.sipBranch, BRANCH.siaBranchCode), new ConstOperand(branchCode)));
@@ -303,7 +303,7 @@ namespace AKUZ.Server
                             }
                         }
 
-                        Query query = new Query(COMISSION_LINK_POST.genTypeName, criteria);
+                        Query query = new Query(COMISSION_LINK_POST._Entity, criteria);
                         query.IsolationLevel = System.Data.IsolationLevel.ReadUncommitted;
                         query.ReturnAttributes.Add(new Path(COMISSION_LINK_POST.sipExaminationComission, EXAMINATION_COMISSION.sipExaminationType, EXAMINATION_TYPE.siaName));
                         query.ReturnAttributes.Add(new Path(COMISSION_LINK_POST.sipExaminationComission, EXAMINATION_COMISSION.sipExaminationType, EXAMINATION_TYPE.siaCode));
@@ -357,7 +357,7 @@ namespace AKUZ.Server
                         DataObjectList directorObjectList = toReturn.SetList("Directors");
                         foreach (Object[] row in result)
                         {
-                            DataObject objEnum = directorObjectList.Add(VCLib.Entities.ENUMS.genTypeName);
+                            DataObject objEnum = directorObjectList.Add(VCLib.Entities.ENUMS._Entity);
                             // Casts follow the column order of the Value list (code, then name).
                             // Changing that order breaks these casts.
                             objEnum.SetInt("Code", (int)row[0]);
@@ -371,7 +371,7 @@ namespace AKUZ.Server
                         // reset, so it must not be consumed earlier.
                         while (employmentPair.MoveNext())
                         {
-                            DataObject objEnum = employmentObjectList.Add(VCLib.Entities.ENUMS.genTypeName);
+                            DataObject objEnum = employmentObjectList.Add(VCLib.Entities.ENUMS._Entity);
                             objEnum.SetInt("Code", employmentPair.Current.Key);
                             objEnum.SetString("Name", employmentPair.Current.Value);
                         }
@@ -381,7 +381,7 @@ namespace AKUZ.Server
                         DataObjectList policyFormObjectList = toReturn.SetList("PolicyForms");
                         while (policyFormPair.MoveNext())
                         {
-                            DataObject objEnum = policyFormObjectList.Add(VCLib.Entities.ENUMS.genTypeName);
+                            DataObject objEnum = policyFormObjectList.Add(VCLib.Entities.ENUMS._Entity);
                             objEnum.SetInt("Code", policyFormPair.Current.Key);
                             objEnum.SetString("Name", policyFormPair.Current.Value);
                         }
@@ -389,7 +389,7 @@ namespace AKUZ.Server
                     {
                         var query = new QueryValue();
                         query.IsolationLevel = IsolationLevel.ReadUncommitted;
-                        query.EntityName = AKUZ.Entities.SOCIAL_STATUS.genTypeName;
+                        query.EntityName = AKUZ.Entities.SOCIAL_STATUS._Entity;
                         query.GroupBy = new LexemList(new Path(SOCIAL_STATUS.siaName),
                                                       new Path(SOCIAL_STATUS.siaCode));
                         query.Value = new LexemList(new Path(SOCIAL_STATUS.siaName),
@@ -399,7 +399,7 @@ namespace AKUZ.Server
                         DataObjectList socialStatusObjectList = toReturn.SetList("SocialStatuses");
                         foreach (Object[] row in result)
                         {
-                            DataObject objEnum = socialStatusObjectList.Add(VCLib.Entities.ENUMS.genTypeName);
+                            DataObject objEnum = socialStatusObjectList.Add(VCLib.Entities.ENUMS._Entity);
                             // Value lists name first, then code. The indexes here follow that
                             // order, which is the reverse of the director rows.
                             objEnum.SetString("Name", (string)row[0]);

@@ -11,7 +11,7 @@ using VCLib.Common;
 using VCLib.SDProcessing;
 using VCLib.Server;
 
-namespace PELVETEC.Server
+namespace AKUZ.Server
 {
     /// <summary>
     /// Описание класса работы с СМЭВ

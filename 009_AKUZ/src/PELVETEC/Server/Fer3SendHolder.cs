@@ -35,6 +35,7 @@ using ErrorType = ws.telritec.fer3.dispensarycallback.ErrorType;
 using Sex = ws.telritec.fer3.pmo20.BookingResultService.Sex;
 using Update_Status_Request = ws.telritec.fer3N.Callback.Update_Status_Request;
 using Update_Status_Response = ws.telritec.fer3N.Callback.Update_Status_Response;
+using ErWebServiceManager = AKUZ.Server.ErWebServiceManager;
 
 namespace PELVETEC.Server
 {

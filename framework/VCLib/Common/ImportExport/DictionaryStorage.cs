@@ -52,6 +52,17 @@ namespace VCLib.Common.ImportExport
 		}
 
 		/// <summary>
+		/// All the objects of the entity with fetch, keyed by one attribute (the path of a value attribute), as the
+		/// attribute overload keys them (a ParentLinkItem finds its parent in it by that attribute).
+		/// </summary>
+		public static DictionaryStorage Create(string entity, Path keyPath, PathsCollection fetch)
+		{
+			var description = BaseObject.GetObjectDescription(entity);
+			var attribute = BaseObject.GetAttributeDescription(description, keyPath);
+			return Create(entity, new[] { attribute }, fetch, null, null);
+		}
+
+		/// <summary>
 		/// Reads the objects of the entity that meet the condition (all when null) with the key paths and fetch into
 		/// the apartment (a new one when null), keyed by the values of the key paths alone (new LinkKey(values), no
 		/// entity): a lookup of objects by a code (TryGetObject(new LinkKey(code), out obj)). KeyAttributes is null.

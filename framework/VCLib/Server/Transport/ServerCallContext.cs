@@ -12,6 +12,39 @@ namespace VCLib.Server.Transport
 		private static readonly Dictionary<string, Type> contextTypes = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
 
 		/// <summary>
+		/// A context made for a call, in the scope of the components that serve it.
+		/// </summary>
+		protected ServerCallContext(IScopedComponentProvider provider)
+		{
+		}
+
+		/// <summary>
+		/// The kind of authentication of this context.
+		/// </summary>
+		public abstract AuthenticationType AuthenticationType { get; }
+
+		/// <summary>
+		/// The name the kind is registered under (AddContextType).
+		/// </summary>
+		public abstract string AuthenticationTypeName { get; }
+
+		/// <summary>
+		/// The identity of the caller once authenticated.
+		/// </summary>
+		public abstract System.Security.Principal.IIdentity CreateIdentity();
+
+		/// <summary>
+		/// The first step of the authentication: what the caller needs to authenticate (e.g. the request to send to an
+		/// outside authentication service).
+		/// </summary>
+		public abstract object PreAuthenticate();
+
+		/// <summary>
+		/// The second step: the parameters the caller got back (e.g. an authorization code).
+		/// </summary>
+		protected abstract void setAuthParams(byte[] authParams);
+
+		/// <summary>
 		/// Registers the call context class of an authentication kind; a later class for the same name replaces the
 		/// earlier one.
 		/// </summary>

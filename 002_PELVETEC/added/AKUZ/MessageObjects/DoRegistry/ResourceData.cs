@@ -16,5 +16,9 @@ namespace AKUZ.MessageObjects.DoRegistry
 		public int permission;
 
 		public List<ScheduleItemData> scheduleItems;
+
+		/// <summary>Whether the patient of the request may book this resource (the server's permission checks by
+		/// attachment, RegistrationEntryHolder.GetDoRegistryResponse).</summary>
+		public bool isOK;
 	}
 }

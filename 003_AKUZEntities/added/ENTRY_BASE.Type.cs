@@ -1,0 +1,30 @@
+using PriteTra.Common;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	/// <summary>
+	/// The calculated Type of an entry: the index of its object description (which kind of entry it is: ENTRY_PRE,
+	/// REMOTE_ENTRY, ENTRY_TO_MEDSERVICE ...), as EVENT_BASE has it; in a query it is the type column (the server's
+	/// registry filters and returns entries by it).
+	/// </summary>
+	public partial class ENTRY_BASE
+	{
+		public const string aType = "Type";
+
+		public static readonly StepString siaType = new StepString(aType);
+
+		protected override void CalculateAttribute(IObjectField of, StepString step)
+		{
+			switch (of.Description.Name)
+			{
+				case aType:
+					of.Value = Description.Index;
+					break;
+				default:
+					base.CalculateAttribute(of, step);
+					break;
+			}
+		}
+	}
+}
