@@ -149,7 +149,7 @@ namespace AKUZ.Client
 		/// full string, including the assembly part. A null format or an unlisted handler returns
 		/// null.
 		/// </summary>
-		private string GetReportFileExtensions(VCLib.Entities.ReportFileFormat format)
+		internal static string GetReportFileExtensions(VCLib.Entities.ReportFileFormat format)
 		{
 			if (format != null)
 			{

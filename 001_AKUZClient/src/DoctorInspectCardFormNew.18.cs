@@ -241,7 +241,7 @@ namespace AKUZ.Client
 										Dictionary<TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION, Dictionary<TREATMENT_TEMPLATE_MEDICAMENT_GROUP, List<TREATMENT_DISEASE_LINK_MEDICAMENT>>> sortedLinks = new Dictionary<TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION, Dictionary<TREATMENT_TEMPLATE_MEDICAMENT_GROUP, List<TREATMENT_DISEASE_LINK_MEDICAMENT>>>();
 										foreach (BaseObject bo in treatmentDiseaseForm.TreatmentDiseaseTemplate.TreatmentTemplateMedicamentCombinations) {
 											TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION combin = (TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION)bo;
-											ColorType combinColor = ColorType.White;
+											ColorType combinColor = ColorType.Black;
 											Dictionary<TREATMENT_TEMPLATE_MEDICAMENT_GROUP, List<TREATMENT_DISEASE_LINK_MEDICAMENT>> sortedGroups;
 											if (!sortedLinks.TryGetValue(combin, out sortedGroups)) {
 												sortedGroups = new Dictionary<TREATMENT_TEMPLATE_MEDICAMENT_GROUP, List<TREATMENT_DISEASE_LINK_MEDICAMENT>>();
@@ -257,7 +257,7 @@ namespace AKUZ.Client
 														combinColor = ColorType.Red;
 														break;
 													} else {
-														combinColor = ColorType.None;
+														combinColor = ColorType.Green;
 													}
 												}
 											}
@@ -273,7 +273,7 @@ namespace AKUZ.Client
 																combinColor = ColorType.Red;
 																break;
 															} else {
-																combinColor = ColorType.None;
+																combinColor = ColorType.Green;
 															}
 														}
 													}
@@ -306,10 +306,10 @@ namespace AKUZ.Client
 															if (exclusionsCount == linkCombinGroup.TreatmentTemplateMedicamentGroup.TreatmentTemplateMedicamentLinkGroups.Count) {
 																combinColor = ColorType.Red;
 															} else {
-																combinColor = ColorType.Orange;
+																combinColor = ColorType.Yellow;
 															}
 														} else if (noExclusion) {
-															combinColor = ColorType.None;
+															combinColor = ColorType.Green;
 														}
 													}
 													// Every medicament referenced by a group must also

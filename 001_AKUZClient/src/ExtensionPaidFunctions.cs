@@ -10,7 +10,7 @@ namespace AKUZ.Client
 {
     public static class ExtensionPaidFunctions
     {
-        public static Criteria GetFilterPaidMedicalService(DateTime currentDate, PHYSICAL_CONTRACT pc)
+        public static Criteria GetFilterPaidMedicalService(this DateTime currentDate, PHYSICAL_CONTRACT pc)
         {
             // All attributes are registered before the single Fetch below. This way the contract,
             // the cost category and each contract service's medical service load together, instead

@@ -359,7 +359,7 @@ namespace AKUZ.Client
 		private void SetPolicyNumberMask()
 		{
 			// По умолчанию
-			if (Policy.PolicyForm.Value == AKUZ.Entities.PolicyForms.Paper)
+			if (Policy.PolicyForm.Value == ePolicyForm.Old)
 			{
 				SerialTextBox.Enabled = true;
 				SerialTextBox.Mask = null;
@@ -402,7 +402,7 @@ namespace AKUZ.Client
 					return;
 				}
 			}
-			else if (Policy.PolicyForm.Value == PolicyForms.Paper9 || Policy.PolicyForm.Value == PolicyForms.Plastic9)
+			else if (Policy.PolicyForm.Value == ePolicyForm.Unlimited || Policy.PolicyForm.Value == ePolicyForm.Limited)
 			{
 				SerialTextBox.Enabled = false;
 				SerialTextBox.Mask = null;
@@ -456,8 +456,8 @@ namespace AKUZ.Client
 		{
 			// Установка маски ввода номера полиса
 			SetPolicyNumberMask();
-			if (Policy.PolicyForm.Value == AKUZ.Entities.PolicyForms.Paper9 ||
-				Policy.PolicyForm.Value == AKUZ.Entities.PolicyForms.Plastic9)
+			if (Policy.PolicyForm.Value == ePolicyForm.Unlimited ||
+				Policy.PolicyForm.Value == ePolicyForm.Limited)
 			{
 				EnrichmentServiceButton.Visible = true;
 			}

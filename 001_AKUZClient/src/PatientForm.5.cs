@@ -545,9 +545,9 @@ namespace AKUZ.Client
                     // Only the exact text "мужской" restores male. Any other stored text restores
                     // female.
                     if (fieldEditReason.OldValue.Value == "мужской")
-                        patient.Sex = enums["Sex", (int)Enums.Sex.Male, patient.Apartment];                        
+                        patient.Sex = enums["Sex", Sexs.Male, patient.Apartment];                        
                     else
-                        patient.Sex = enums["Sex", (int)Enums.Sex.Female, patient.Apartment];                        
+                        patient.Sex = enums["Sex", Sexs.Female, patient.Apartment];                        
 					break;
 				case (int)EditPatientAttribute.INN:
 					patient.Inn.Value = fieldEditReason.OldValue.Value;

@@ -305,7 +305,7 @@ namespace AKUZ.Client
             // The check on designer mode keeps the designer from reading local configuration that
             // exists only at run time. The request button is enabled only when the region is 11
             // and otherwise keeps its designer state.
-            if (UsageMode != LicenseUsageMode.Designtime && AKUZ.Entities.LocalConfiguration.LpuSettings.Region == 11)
+            if (LicenseManager.UsageMode != LicenseUsageMode.Designtime && AKUZ.Entities.LocalConfiguration.LpuSettings.Region == 11)
             {
                 RequestSMEVButton.Enabled = true;
             }

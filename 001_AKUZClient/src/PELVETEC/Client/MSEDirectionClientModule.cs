@@ -62,7 +62,7 @@ namespace AKUZ.Client
         {
             Process process = new Process("GetServerHolderState");
             process.SetParameterValue("HolderName", new ComponentKey("PELVETEC", "MSEReferralIntegrationHolder"));
-            Result result = process.Run();
+            ProcessOutput result = process.Run();
             // The module loads only if the server reports the referral integration holder as
             // Completed. In any other state, the reason is logged and loading is refused.
             if ((ExecutionState)result[process] != ExecutionState.Completed)

@@ -103,7 +103,7 @@ namespace AKUZ.Server
                 string city = processObject.GetString("City");
                 // The city is resolved first because both the political district and the street
                 // lookups below filter by its primary key.
-                patientAddress.City = (CITY)GetObject(city, Cities, "AKUZ.CITY", CITY.siaCode);
+                patientAddress.City = (CITY)GetObject(city, Cities, "AKUZ.CITY", CITY.siaCode, null);
                 if (processObject.Contains("PoliticalDistrict"))
                 {
                     Criteria criteria = new Criteria();

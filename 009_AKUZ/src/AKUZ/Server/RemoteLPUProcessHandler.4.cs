@@ -44,7 +44,7 @@ namespace AKUZ.Server
                 {
                     return MsgService.GetErrorDataObject("Не указан Код МО.");
                 }
-                if (!_lpuSettingsHolder.Get<AKUZ.Server.Cache.LpuSettingsHolder>().Contains(lpuCode))
+                if (!_lpuSettingsHolder.Get<AKUZ.Entities.LpuSettingsHolder>().Contains(lpuCode))
                 {
                     return MsgService.GetErrorDataObject(string.Format("Не найдена МО с кодом {0}.", lpuCode));
                 }
@@ -199,7 +199,7 @@ namespace AKUZ.Server
 
                     localRemoteDir.SetString("AddressStr",
                         remoteDir.GetAttributeAsString(new Path(REMOTE_DIRECTION.sipPatientAddress, PATIENT_ADDRESS.siaAddress)));
-                    localRemoteDir.SetInt("EntryPlace", remoteDir.RemoteEntrys.Count > 0 ? remoteDir.RemoteEntrys[0].EntryPlace.Value : 0);
+                    localRemoteDir.SetInt("EntryPlace", remoteDir.RemoteEntrys.Count > 0 ? ((REMOTE_ENTRY)remoteDir.RemoteEntrys[0]).EntryPlace.Value : 0);
 
                     localRemoteDir.SetString("Mkb", remoteDir.GetAttributeAsString(DIRECTION_BASE.siaMkb));
                     localRemoteDir.SetString("Diagnosis", remoteDir.GetAttributeAsString(DIRECTION_BASE.siaDiagnosis));

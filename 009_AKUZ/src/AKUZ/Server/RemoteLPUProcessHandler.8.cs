@@ -416,7 +416,7 @@ namespace AKUZ.Server
                 // required by the loop below. Grouping only starts a new list when the item id
                 // changes, so the tickets of one item must be contiguous. If they were not, a
                 // repeated key would make Dictionary.Add throw.
-                tic.Sort(new List<int> { 5, 2 });
+                tic.Sort(new[] { 5, 2 });
 
                 ticketGroup = new Dictionary<Guid, List<TicketInfo>>();
                 Guid tmp = Guid.Empty;
@@ -465,7 +465,7 @@ namespace AKUZ.Server
                 r.SetDateTime("WorkDate", workDate);
                 r.SetString("Place", (result[2] == null ? String.Empty : (String)result[2]));
                 // The schedule in force on that date is used, not the one for today.
-                RESOURCE_SCHEDULE crs = resource?.GetAttribute(new StepString(nameof(RESOURCE.CurrentSchedule), new LexemList(1) { new ConstOperand(workDate) })) as RESOURCE_SCHEDULE;
+                RESOURCE_SCHEDULE crs = resource?.GetAttribute(new StepString(RESOURCE.pCurrentSchedule, new LexemList(1) { new ConstOperand(workDate) })) as RESOURCE_SCHEDULE;
                 SCHEDULE_ITEM si = null;
                 if (crs != null)
                 {

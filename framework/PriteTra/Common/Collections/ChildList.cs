@@ -33,7 +33,11 @@ namespace PriteTra.Common.Collections
 			get { return items.Count; }
 		}
 
-		public BaseObject this[int index]
+		/// <summary>
+		/// The child at the index, as its own entity class (dynamic, as the enumerator gives it): list[0].PostingDate reads
+		/// the member of that class without a cast.
+		/// </summary>
+		public dynamic this[int index]
 		{
 			get { return items[index]; }
 		}
