@@ -43,6 +43,10 @@ namespace AKUZ.Client
 
 			public string DoseView { get; set; }
 
+			/// <summary>The free-text amount of a recipe stored in the older form, where DoseView then holds the code of the dose
+			/// view (PHARM.DOSE_VIEW); SetValuesFromSerializeObject merges the two into one text. Not written any more.</summary>
+			public decimal? DosetextBox { get; set; }
+
 			public string Methodology { get; set; }
 
 			public string ComponentName { get; set; }

@@ -289,7 +289,7 @@ namespace AKUZ.Client
             // Saved settings are restored only after the grid has been filled, so they apply to
             // the current rows.
             NetGrid.FillWithDataTable();
-            this.ArmExtension.RestoreSettings(this, null);
+            ArmExtension.RestoreSettings(this, null);
             // Assigning a different value first turns the next assignment into a real change even
             // when the box text is the same, so the search is applied again to the freshly filled
             // rows.

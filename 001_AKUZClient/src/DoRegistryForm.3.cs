@@ -309,11 +309,11 @@ namespace AKUZ.Client
 									// A preliminary entry goes on to the patient search, which may
 									// open a card. A cabinet entry offers to print the stat ticket
 									// and then clears Entry so the next booking starts fresh.
-									if (((ENTRY_PRE)Entry).EntryKind.Value == (int)EntryKind.Predv)
+									if (((ENTRY_PRE)Entry).EntryKind.Value == (int)EntryKind.Planned)
 									{
 										OpenFormFindAndCreatePatient((ENTRY_PRE)Entry);
 									}
-									else if (((ENTRY_PRE)Entry).EntryKind.Value == (int)EntryKind.Cab)
+									else if (((ENTRY_PRE)Entry).EntryKind.Value == (int)EntryKind.StatTalon)
 									{
 										if (DialogResult.Yes == MessageBox.Show("Запись произведена, напечатать талон?", "Печать", MessageBoxButtons.YesNo))
 										{

@@ -260,7 +260,7 @@ namespace AKUZ.Client
                     // DoRegistry returns false, it remains in that event's collection.
                     route.AmbulanceEvent.EntryAmbulances.Add(TELECONSULTATION);
                     if (EntryAmbulanceForm.DoRegistry(TELECONSULTATION,
-                                                      speciality: 5))
+                                                      null, null, 5))
                     {
                         // When registration succeeds, the event that now holds the new entry is
                         // merged over the examination's event, overwriting all values.
@@ -278,7 +278,7 @@ namespace AKUZ.Client
                     entryDo.AmbulanceRecord = route;
                     route.AmbulanceEvent.EntryAmbulances.Add(entryDo);
                     if (EntryAmbulanceForm.DoRegistry(entryDo,
-                                                      speciality: 5))
+                                                      null, null, 5))
                     {
                         Medical_Examination.AmbulanceEvent.MergeFrom(
                             entryDo.AmbulanceEvent, MergeOverwriteMode.Overwrite, null);

@@ -94,7 +94,7 @@ namespace AKUZ.Client
                     conslink.MedicalRecordLink = route;
                     // Both links use the same relationship type, so the link reads the same from
                     // either side.
-                    conslink.RelationshipType.Value = (int)EItrSysRecordRelationship._1;
+                    conslink.RelationshipType.Value = (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._1;
                 }
                 else
                 {
@@ -113,7 +113,7 @@ namespace AKUZ.Client
                     {
                         MEDICAL_RECORD_RELATIONSHIP conslink = (MEDICAL_RECORD_RELATIONSHIP)route.Relationships.AddNewChild();
                         conslink.MedicalRecordLink = consult;
-                        conslink.RelationshipType.Value =  (int)EItrSysRecordRelationship._1;
+                        conslink.RelationshipType.Value =  (int)MEDICAL_RECORD_RELATIONSHIP._RelationshipType._1;
                     }
                     // A booking slot is taken only when the route asks for one. A null flag counts
                     // as not required.

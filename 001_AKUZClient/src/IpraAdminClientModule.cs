@@ -188,7 +188,7 @@ namespace AKUZ.Client
 
 					// Forms known to the user module take priority; the switch below covers only
 					// the settings entities this module owns.
-					form = IpraUserClientModule.GetObjectForm(bo.Description.Name, out dataBOExists, IpraUserClientModule.ConfirmationEnabled);
+					form = IpraUserClientModule.GetObjectForm(bo.Description.Name, ref dataBOExists, IpraUserClientModule.ConfirmationEnabled);
 
 					if (form == null)
 					{

@@ -290,7 +290,7 @@ namespace AKUZ.Client
                         {
                             form = new MakeCopyForm();
                         }
-                        else if (context == DoctorDoneListForm.Context || context == DoctorListForm.Context || context == RecipeForm.RecipeContext)
+                        else if (context == DoctorDoneListForm.Context || context == DoctorListForm.Context || context == RecipeClientModule.RecipeContext)
                         {
                             CARD_NOTE cardNote = (CARD_NOTE)bo;
                             // The template picker appears only for a brand-new note that has
@@ -464,7 +464,7 @@ namespace AKUZ.Client
             {
                 // In the doctor, done-list and recipe contexts, templates are only picked from the
                 // list, so deleting them is removed there.
-                if (context == DoctorListForm.Context || context == DoctorDoneListForm.Context || context == RecipeForm.RecipeContext)
+                if (context == DoctorListForm.Context || context == DoctorDoneListForm.Context || context == RecipeClientModule.RecipeContext)
                 {
                     collection.RemoveByName("Удалить");
                 }

@@ -154,7 +154,7 @@ namespace AKUZ.Client
             this.ExecutionTimeVcLibDateBox.ButtonVisible = false;
             this.ExecutionTimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.ExecutionTimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.ExecutionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.None;
+            this.ExecutionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.ExecutionTimeVcLibDateBox.Location = new System.Drawing.Point(265, 139);
             this.ExecutionTimeVcLibDateBox.Name = "ExecutionTimeVcLibDateBox";
             this.ExecutionTimeVcLibDateBox.Size = new System.Drawing.Size(59, 20);

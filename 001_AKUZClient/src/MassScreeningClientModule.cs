@@ -130,7 +130,7 @@ namespace AKUZ.Client
                                     {
                                         return;
                                     }
-                                    dicomFileDirectory = new DicomFileDirectory(openFileDialog1.FileName, DicomFileDirectory.DicomFileDirectoryType.TypeArchive);
+                                    dicomFileDirectory = new DicomFileDirectory(openFileDialog1.FileName, DicomFileDirectory.DicomFileDirectoryType.Zip);
                                     if (dicomFileDirectory.Count == 0)
                                     {
                                         MessageBox.Show("В данном архиве отсутсвуют файлы с расширением *.dcm");
@@ -154,7 +154,7 @@ namespace AKUZ.Client
                                     {
                                         return;
                                     }
-                                    dicomFileDirectory = new DicomFileDirectory(folderBrowserDiaglog.SelectedPath, DicomFileDirectory.DicomFileDirectoryType.TypeFolder);
+                                    dicomFileDirectory = new DicomFileDirectory(folderBrowserDiaglog.SelectedPath, DicomFileDirectory.DicomFileDirectoryType.Folder);
                                     if (dicomFileDirectory.Count == 0)
                                     {
                                         MessageBox.Show("В данной папке отсутсвуют файлы с расширением *.dcm");

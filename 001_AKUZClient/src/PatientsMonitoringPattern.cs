@@ -173,7 +173,7 @@ namespace AKUZ.Client {
             CurrentPost.FetchAttributes.Add(RESOURCE.sicStatePosts, STATE_POST.sipState, STATE.siaStateNumber);
             CurrentPost.Fetch(false);
 
-            Query query = new Query(EXAMINATION_TYPE.Name);
+            Query query = new Query(EXAMINATION_TYPE._Entity);
             query.ReturnAttributes.Add(EXAMINATION_TYPE.siaName);
             query.ReturnAttributes.Add(EXAMINATION_TYPE.siaSelectionFilterLexem);
             foreach (EXAMINATION_TYPE examinationType in query.Run()) {

@@ -352,13 +352,13 @@ namespace AKUZ.Client
                     PREGNANT_RESEARCH_PARAMETER param = (PREGNANT_RESEARCH_PARAMETER)pregnantResearchResult.PregnantReseachParameters.AddNewChild();
                     param.Name.Value = child.Name.Value;
 
-                    if (child.ValueType.Value == (int)ValueType.CheckBox)
+                    if (child.ValueType.Value == (int)AnalysistValueType.Checkbox)
                     {
                         // A null checkbox value is recorded as "Нет", the same as unchecked.
                         param.Value.Value = (!child.CheckBoxValue.IsNull && child.CheckBoxValue.Value) ? "Да" : "Нет";
                     }
                     else
-                        if (child.ValueType.Value == (int)ValueType.Dictionary)
+                        if (child.ValueType.Value == (int)AnalysistValueType.Choice)
                         {
                             // For dictionary-typed values the chosen dictionary entry's name is
                             // stored, not its key.

@@ -418,7 +418,7 @@ namespace AKUZ.Client
             this.BeginTimeVCLibDateBox.ButtonVisible = false;
             this.BeginTimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.BeginTimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.BeginTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HeshOrHeshHesh;
+            this.BeginTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.BeginTimeVCLibDateBox.Location = new System.Drawing.Point(180, 7);
             this.BeginTimeVCLibDateBox.Name = "BeginTimeVCLibDateBox";
             this.BeginTimeVCLibDateBox.Size = new System.Drawing.Size(76, 20);

@@ -1238,7 +1238,7 @@ namespace AKUZ.Client
                 epic.HospitalSummaryEpicris = epicrsuOperaton;
                
 
-                epicrsuOperaton.EpicrisisType.Value = (int)MedicalRepresentationType.InspectionCard;
+                epicrsuOperaton.EpicrisisType.Value = (int)HospitalSummaryEpicrisType.PreoperativeEpicrisis;
                 epicrsuOperaton.Post = post;
                 epicrsuOperaton.Division = currentEpicrisisDivisionCard.Division;
                 epicrsuOperaton.StructureBed = currentEpicrisisDivisionCard.StructureBed;
@@ -1267,7 +1267,7 @@ namespace AKUZ.Client
                     (EPICRIS_DIAGNOSIS)epicrsuOperaton.EpicrisDiagnosiss.AddNewChild();
                 diagnosis.AmbulanceEvent =
                     (AMBULANCE_EVENT)epicrsuOperaton.Movement.EmergencyEvent;
-                diagnosis.DiagnosisType.Value = (int)MkbType.Basic;
+                diagnosis.DiagnosisType.Value = (int)EpicrisDiagnosisType.ManinDiagnosis;
                 diagnosis.Mkb.Value = RouteToOperation.Mkb.Value;
                 diagnosis.Diagnosis.Value = RouteToOperation.Diagnosis.Value;
                 diagnosis.PostingDate.Value = LocalConfiguration.GetDateTime().Date;

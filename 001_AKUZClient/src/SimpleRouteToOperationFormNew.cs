@@ -1246,7 +1246,7 @@ BRANCH.sipLpuMain));
 
                 var cardepicrisis = (CARD_EPICRISIS)divCard.CardEpicrisiss.AddNewChild();
                 cardepicrisis.HospitalSummaryEpicris = ep;
-                ep.EpicrisisType.Value = EPICRISIS_TYPE.PreOperation;
+                ep.EpicrisisType.Value = (int)HospitalSummaryEpicrisType.PreoperativeEpicrisis;
                 ep.Post = this.post;
                 ep.Division = divCard.Division;
                 ep.StructureBed = divCard.StructureBed;
@@ -1273,7 +1273,7 @@ BRANCH.sipLpuMain));
 
                 var epdiagnosis = (EPICRIS_DIAGNOSIS)ep.EpicrisDiagnosiss.AddNewChild();
                 epdiagnosis.AmbulanceEvent = (AMBULANCE_EVENT)ep.Movement.EmergencyEvent;
-                epdiagnosis.DiagnosisType.Value = DIAGNOSIS_TYPE.WindUpDiagnosis;
+                epdiagnosis.DiagnosisType.Value = (int)EpicrisDiagnosisType.ManinDiagnosis;
 
                 epdiagnosis.Mkb.Value = RouteToOperation.Mkb.Value;
                 epdiagnosis.Diagnosis.Value = RouteToOperation.Diagnosis.Value;

@@ -383,7 +383,7 @@ namespace AKUZ.Client
             this.CurrentTimeDateBox.DateTimeFormat = "HH:mm";
             this.CurrentTimeDateBox.EditTextInShortDateFromat = true;
             this.CurrentTimeDateBox.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.CurrentTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.NoSlashes;
+            this.CurrentTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.CurrentTimeDateBox.Location = new System.Drawing.Point(282, 204);
             this.CurrentTimeDateBox.Name = "CurrentTimeDateBox";
             this.CurrentTimeDateBox.Size = new System.Drawing.Size(70, 23);

@@ -13,7 +13,7 @@ using PHARM.Entities;
 
 namespace AKUZ.Client
 {
-    public class TicketForm : AKUZDataForm
+    public partial class TicketForm : AKUZDataForm
     {
         private bool locked;
         private int Mode;

@@ -11,8 +11,8 @@ namespace AKUZ.Entities
 		public enum BranchSettingsFlag
 		{
 			/// <summary>A universal branch, whose records other branches do not see: 64, the bit the patient history's
-			/// archive (PatientVisitsHistoryHandler, isBranchAvailable) tests for the same purpose.</summary>
-			Universal = 64
+			/// archive (PatientVisitsHistoryHandler, isBranchAvailable) tests for the same purpose; the client's BranchSettings.WithoutLpuID names the same bit.</summary>
+			Universal = _BranchSettings._64
 		}
 	}
 }

@@ -14,6 +14,12 @@ namespace AKUZ.Entities
 
 		public static readonly StepString siaType = new StepString(aType);
 
+		/// <summary>
+		/// The calculated Type (not a Field property, so that the attribute stays calculated; RegistrationLogic reads
+		/// eb.Type.Value).
+		/// </summary>
+		public int? Type => (int?)GetAttribute(siaType);
+
 		protected override void CalculateAttribute(IObjectField of, StepString step)
 		{
 			switch (of.Description.Name)

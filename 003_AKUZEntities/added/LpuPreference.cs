@@ -9,8 +9,8 @@ namespace AKUZ.Entities
 		/// The LPU's records are not shown to other LPUs (bit 262144: the server's patient archive,
 		/// ArchiveExtension, the preferential recipes handler, FindPolyclinicPatientForm and DispanserisationStatusFormNew
 		/// hide another LPU's records by it, the same test PregnantDispanserisationDataFormPattern.isRecordAvailable makes
-		/// by this name).
+		/// by this name): the bit LPU_SETTINGS.PreferencesFlag.HideLpuForOthers under the name these callers use.
 		/// </summary>
-		IsWithoutPredefinedFilter = 262144
+		IsWithoutPredefinedFilter = (int)LPU_SETTINGS.PreferencesFlag.HideLpuForOthers
 	}
 }

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class PATIENT_ADDRESS : AKUZDataObject
+	public partial class PATIENT_ADDRESS : AKUZDataObject
 	{
 		#region Attributes names
 		public const string aCityAddress = "CityAddress";

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class SICK_CALL_BASE : AKUZDataObject
+	public partial class SICK_CALL_BASE : AKUZDataObject
 	{
 		#region Attributes names
 		public const string aSickCallBaseID = "SickCallBaseID";

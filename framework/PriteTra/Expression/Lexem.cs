@@ -9,7 +9,7 @@ namespace PriteTra.Expression
 	/// on an object in memory by Evaluate, and the data provider turns the same tree into SQL.
 	/// </summary>
 	[Serializable]
-	public abstract class Lexem : ILexem, ICriterion
+	public abstract partial class Lexem : ILexem, ICriterion
 	{
 		public abstract object Evaluate(object obj, Hashtable parameters);
 

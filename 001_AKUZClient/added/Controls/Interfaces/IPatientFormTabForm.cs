@@ -10,5 +10,11 @@ namespace AKUZ.Client.Controls.Interfaces
 	{
 		/// <summary>Called while the tab control switches tabs; may cancel the switch (e.Cancel).</summary>
 		void Selecting(TabControlCancelEventArgs e);
+
+		/// <summary>
+		/// Connects the card form to the tab's form, as a data form connects its controls (the card form does it when it
+		/// connects its own patient form); the tab's data form has it from the framework form (BaseForm.Connect).
+		/// </summary>
+		void Connect(PriteTra.UI.Common.IDataControl control);
 	}
 }

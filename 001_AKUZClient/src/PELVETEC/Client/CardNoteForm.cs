@@ -1443,7 +1443,7 @@ namespace PELVETEC.Client
                 process.SetParameterValue("TemplateName", postSR.SignRole.SignForm.Name.Value);
                 process.SetParameterValue("NEED_FETCH", true);
                 process.SetParameterValue("SMART_FETCH", true);
-                ProcessReturn pResult = process.Run();
+                ProcessOutput pResult = process.Run();
                 var ress = (ReportResults)pResult[process];
                 var res = ress[0];
                 if (res != null)

@@ -404,7 +404,7 @@ namespace AKUZ.Client
             this.BirthTimeDateBox.ButtonVisible = false;
             this.BirthTimeDateBox.DateTimeFormat = "HH:mm";
             this.BirthTimeDateBox.EditTextInShortDateFromat = true;
-            this.BirthTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Auto;
+            this.BirthTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.BirthTimeDateBox.Location = new System.Drawing.Point(316, 44);
             this.BirthTimeDateBox.Name = "BirthTimeDateBox";
             this.BirthTimeDateBox.Size = new System.Drawing.Size(67, 20);

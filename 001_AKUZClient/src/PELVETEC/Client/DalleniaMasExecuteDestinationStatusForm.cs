@@ -269,7 +269,7 @@ namespace AKUZ.Client
                         {
                             loadParamProcess.SetParameterValue("Sgtin", sgtin);
                         }
-                        ProcessResult loadParamResults = loadParamProcess.Run();
+                        ProcessOutput loadParamResults = loadParamProcess.Run();
                         foreach (REMAINS_FROM_DALLENIA remainFromDallenia in (QueryResult)loadParamResults["Remains"])
                         {
                             if (remainFromDallenia.BillOfGoods != null)

@@ -135,7 +135,7 @@ namespace AKUZ.Client
             this.EndTimeVCLibDateBox.ButtonVisible = false;
             this.EndTimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.EndTimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.EndTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.RU;
+            this.EndTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.EndTimeVCLibDateBox.Location = new System.Drawing.Point(632, 60);
             this.EndTimeVCLibDateBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.EndTimeVCLibDateBox.Name = "EndTimeVCLibDateBox";
@@ -148,7 +148,7 @@ namespace AKUZ.Client
             this.ComingMOTimeVCLibDateBox.ButtonVisible = false;
             this.ComingMOTimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.ComingMOTimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.ComingMOTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.RU;
+            this.ComingMOTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.ComingMOTimeVCLibDateBox.Location = new System.Drawing.Point(543, 60);
             this.ComingMOTimeVCLibDateBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.ComingMOTimeVCLibDateBox.Name = "ComingMOTimeVCLibDateBox";
@@ -161,7 +161,7 @@ namespace AKUZ.Client
             this.ComingTimeVCLibDateBox.ButtonVisible = false;
             this.ComingTimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.ComingTimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.ComingTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.RU;
+            this.ComingTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.ComingTimeVCLibDateBox.Location = new System.Drawing.Point(294, 60);
             this.ComingTimeVCLibDateBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.ComingTimeVCLibDateBox.Name = "ComingTimeVCLibDateBox";
@@ -174,7 +174,7 @@ namespace AKUZ.Client
             this.TransTimeVCLibDateBox.ButtonVisible = false;
             this.TransTimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.TransTimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.TransTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.RU;
+            this.TransTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.TransTimeVCLibDateBox.Location = new System.Drawing.Point(382, 60);
             this.TransTimeVCLibDateBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.TransTimeVCLibDateBox.Name = "TransTimeVCLibDateBox";

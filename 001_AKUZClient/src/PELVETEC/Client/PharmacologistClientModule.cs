@@ -245,7 +245,7 @@ namespace AKUZ.Client
                                 // The stored XML is turned back into the serializable shape and
                                 // then into the working recipe. MKB, division and post are taken
                                 // from the record rather than from the XML.
-                                HospitalRecipeSerialize hospitalRecipeSerialize = hospitalDestination.Recipe.Value.DeserializeXMLFileToObject<HospitalRecipeSerialize>();
+                                HospitalRecipeSerialize hospitalRecipeSerialize = ArmExtension.DeserializeXMLFileToObject<HospitalRecipeSerialize>(hospitalDestination.Recipe.Value);
 
                                 hospitalDestinationRecipe.SetValuesFromSerializeObject(hospitalRecipeSerialize);
                                 hospitalDestinationRecipe.Mkb = hospitalDestination.MKBCode.Value;

@@ -42,7 +42,7 @@ namespace AKUZ.Server
 			{
 				if (!(baseTicket is PRIMARY_TICKET)
 					|| baseTicket.EntryBase != null
-					|| baseTicket.Category.Value != (int)TICKET.Categories.ORDINARY)
+					|| baseTicket.Category.Value != TICKET._Category._1)
 				{
 					continue;
 				}
@@ -289,7 +289,7 @@ namespace AKUZ.Server
 
 							PATIENT patient = (PATIENT)entry.GetAttribute(new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient));
 							update.PatientBirthday = patient.Birthday.Value;
-							update.PatientIsVillager = patient.AddressReal.Location.Value == (int)PLACE.Categories.villageGroup ? bool.TrueString : bool.FalseString;
+							update.PatientIsVillager = patient.AddressReal.Location.Value == PATIENT_ADDRESS._Location._1 ? bool.TrueString : bool.FalseString;
 							// Patient identity details are sent only when registration callbacks
 							// are enabled.
 							if (wsm.IsRegCallbackEnabled)

@@ -200,7 +200,7 @@ namespace AKUZ.Server
                 queryWLCondition.Add(queryWLConditionRes);
 
                 queryWLCondition.Add(new Criterion(new Path(WAITING_LIST.sichStatus),
-                    new ChoiceOperand((int)WAITING_LIST.Statuses.Open, "AKUZ.WAITING_LIST", "Status")));
+                    new ChoiceOperand(WAITING_LIST._Status._0, "AKUZ.WAITING_LIST", "Status")));
 
                 queryWLCondition.Add(new Criterion(new Path(WAITING_LIST.siaDateFrom), new ConstOperand(toDate.Date), CriterionOperator.GreaterOrEqual));
                 queryWLCondition.Add(new Criterion(new Path(WAITING_LIST.siaDateTo), new ConstOperand(fromDate.Date), CriterionOperator.LessOrEqual));

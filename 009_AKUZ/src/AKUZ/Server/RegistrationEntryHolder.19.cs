@@ -202,8 +202,8 @@ namespace AKUZ.Server
                                         // their subtypes) are accepted; other DOCTOR_VISIT kinds
                                         // are ignored.
                                         PriteTra.Expression.Criteria validCriterias = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or);
-                                        validCriterias.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new PriteTra.Expression.ConstOperand("AKUZ.AMBULANCE_DOCTOR_INSPECTION"), PriteTra.Expression.CriterionOperator.InHierarchyOf));
-                                        validCriterias.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new PriteTra.Expression.ConstOperand("AKUZ.DOCTOR_INSPECTION_RE"), PriteTra.Expression.CriterionOperator.InHierarchyOf));
+                                        validCriterias.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new PriteTra.Expression.ConstOperand("AKUZ.AMBULANCE_DOCTOR_INSPECTION"), PriteTra.Expression.CriterionOperator.InheritedFrom));
+                                        validCriterias.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new PriteTra.Expression.ConstOperand("AKUZ.DOCTOR_INSPECTION_RE"), PriteTra.Expression.CriterionOperator.InheritedFrom));
                                         criteriaSelect.Add(validCriterias);
                                         PriteTra.Expression.Query queryFindVisit = new PriteTra.Expression.Query("AKUZ.DOCTOR_VISIT", criteriaSelect);
 

@@ -89,7 +89,7 @@ namespace AKUZ.Server
                     // Selects entries whose creation time is before now minus reserveMinutes. For
                     // example, with 5 minutes and now at 12:00, an entry created at 11:54 is
                     // deleted and one created at 11:56 is kept.
-                    c.Add(new Criterion(new Path(ENTRY_BASE.siaCreationDateTime), new DateAdd(DatePartEnum.minute, new ConstOperand(-1 * reserveMinutes), new ConstOperand(now)), CriterionOperator.LT));
+                    c.Add(new Criterion(new Path(ENTRY_BASE.siaCreationDateTime), new DateAdd(VCLib.SDProcessing.DatePartEnum.Minute, new ConstOperand(-1 * reserveMinutes), new ConstOperand(now)), CriterionOperator.Less));
 
                     q.Condition = c;
 
@@ -270,7 +270,7 @@ namespace AKUZ.Server
                 string obmerexIntegrationAccount = null;
                 string obmerexIntegrationPassword = null;
 
-                if (!lpuSettings.GetSettingsParameter<string>("ObmerexIntegrationUser", out obmerexIntegrationAccount) || !lpuSettings.GetSettingsParameter<string>("ObmerexIntegrationPassword", out obmerexIntegrationPassword)
+                if (!lpuSettings.GetSettingsParameter("ObmerexIntegrationUser", out obmerexIntegrationAccount) || !lpuSettings.GetSettingsParameter("ObmerexIntegrationPassword", out obmerexIntegrationPassword)
                 || string.IsNullOrEmpty(obmerexIntegrationAccount) || string.IsNullOrEmpty(obmerexIntegrationPassword))
                 {
                     throw new Exception("Не указаны настройки доступа ПГУ");
@@ -434,7 +434,7 @@ namespace AKUZ.Server
                 string obmerexIntegrationAccount = null;
                 string obmerexIntegrationPassword = null;
 
-                if (!lpuSettings.GetSettingsParameter<string>("ObmerexIntegrationUser", out obmerexIntegrationAccount) || !lpuSettings.GetSettingsParameter<string>("ObmerexIntegrationPassword", out obmerexIntegrationPassword)
+                if (!lpuSettings.GetSettingsParameter("ObmerexIntegrationUser", out obmerexIntegrationAccount) || !lpuSettings.GetSettingsParameter("ObmerexIntegrationPassword", out obmerexIntegrationPassword)
                 || string.IsNullOrEmpty(obmerexIntegrationAccount) || string.IsNullOrEmpty(obmerexIntegrationPassword))
                 {
                     throw new Exception("Не указаны настройки доступа ПГУ");
@@ -469,7 +469,7 @@ namespace AKUZ.Server
                 string obmerexIntegrationAccount = null;
                 string obmerexIntegrationPassword = null;
 
-                if (!lpuSettings.GetSettingsParameter<string>("ObmerexIntegrationUser", out obmerexIntegrationAccount) || !lpuSettings.GetSettingsParameter<string>("ObmerexIntegrationPassword", out obmerexIntegrationPassword)
+                if (!lpuSettings.GetSettingsParameter("ObmerexIntegrationUser", out obmerexIntegrationAccount) || !lpuSettings.GetSettingsParameter("ObmerexIntegrationPassword", out obmerexIntegrationPassword)
                 || string.IsNullOrEmpty(obmerexIntegrationAccount) || string.IsNullOrEmpty(obmerexIntegrationPassword))
                 {
                     throw new Exception("Не указаны настройки доступа ПГУ");
@@ -500,7 +500,7 @@ namespace AKUZ.Server
                 string obmerexIntegrationAccount = null;
                 string obmerexIntegrationPassword = null;
 
-                if (!lpuSettings.GetSettingsParameter<string>("ObmerexIntegrationUser", out obmerexIntegrationAccount) || !lpuSettings.GetSettingsParameter<string>("ObmerexIntegrationPassword", out obmerexIntegrationPassword)
+                if (!lpuSettings.GetSettingsParameter("ObmerexIntegrationUser", out obmerexIntegrationAccount) || !lpuSettings.GetSettingsParameter("ObmerexIntegrationPassword", out obmerexIntegrationPassword)
                 || string.IsNullOrEmpty(obmerexIntegrationAccount) || string.IsNullOrEmpty(obmerexIntegrationPassword))
                 {
                     throw new Exception("Не указаны настройки доступа ПГУ");

@@ -77,9 +77,9 @@ namespace AKUZ.Server
                 remoteDirection.Snils.Value = processObject.GetString("Snils", true).EmptyAsNull();
                 // Patient is optional: an absent or unparsable GUID leaves the field null, and
                 // later the outpatient card lookup for waiting-list entries is skipped.
-                if (U.GuidTryParse(processObject.GetString("Patient", true), out Guid patient))
+                if (U.GuidTryParse(processObject.GetString("Patient", true), out Guid patientId))
                 {
-                    remoteDirection.Patient.Value = patient;
+                    remoteDirection.Patient.Value = patientId;
                 }
                 remoteDirection.Mkb.Value = processObject.GetString("Mkb");
                 remoteDirection.Diagnosis.Value = processObject.GetString("Diagnosis");

@@ -15,6 +15,7 @@ using PriteTra.Processes.LowLevel;
 
 using AKUZ.Entities;
 using PELVETEC.Processes;
+using AKUZ.Processes;
 
 
 namespace AKUZ.Server
@@ -190,16 +191,16 @@ namespace AKUZ.Server
                      reg.Birthday.Value = objectdat.GetDateTime("birthday");
                      // Nonzero flags map to true; a missing key is read through GetInt as the
                      // library returns it.
-                     reg.Sex.Value = objectdat.GetInt("sex") != 0;
+                     reg.Sex.Value = objectdat.GetInt("sex") != 0 ? 1 : 0;
                      reg.CreationDT.Value = LocalConfiguration.GetDateTime();
-                     reg.ReasonAttachments.Value = objectdat.GetInt("reason_attachments") != 0;
+                     reg.ReasonAttachments.Value = objectdat.GetInt("reason_attachments") != 0 ? 1 : 0;
                      reg.Document.Value = objectdat.GetString("document");
 
                      // Optional fields are set only when present, so absent keys leave the
                      // attribute null instead of overwriting it.
                      if (objectdat.Contains("state_profile"))
                      {
-                        reg.StateProfile.Value = objectdat.GetInt("state_profile") != 0;
+                        reg.StateProfile.Value = objectdat.GetInt("state_profile") != 0 ? 1 : 0;
                      }
 
                      if (objectdat.Contains("branch_code"))

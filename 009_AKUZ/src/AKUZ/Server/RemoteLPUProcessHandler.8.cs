@@ -603,7 +603,7 @@ namespace AKUZ.Server
                             {
                                 t.SetBool("WaitingList", true);
                             }
-                            if (ti.TicketType == (int)ChoiceValues.TicketType.Primary)
+                            if (ti.TicketType == TICKET._TicketType._1)
                             {
                                 // The EntryKind column is counted here as a service-entry booking.
                                 // t2ep counts adults and t1ep counts children, and only primary
@@ -611,7 +611,7 @@ namespace AKUZ.Server
                                 if (ti.Category == (int)ChoiceValues.TicketCategory.ForAdult) t2ep++; else t1ep++; // Запись в талоны (для мед услуг)
                             }
                         }
-                        if (ti.TicketType == (int)ChoiceValues.TicketType.Primary)
+                        if (ti.TicketType == TICKET._TicketType._1)
                         {
                             // Every primary ticket in the list is counted whether booked or not,
                             // as adult (t2) or child (t1).

@@ -206,14 +206,14 @@ namespace AKUZ.Server
                             Guid[] medicalServices = new Guid[remoteMedicalServices.Keys.Count];
                             remoteMedicalServices.Keys.CopyTo(medicalServices, 0);
                             {
-                                Criteria critCondition = new Criteria();
+                                Criteria critServiceCondition = new Criteria();
                                 // The resource must have at least one service from the user's list
                                 // that carries the Create permission bits. The filter in the loop
                                 // below then walks every loaded service of the resource and keeps
                                 // only those in the user's list.
-                                critCondition.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaMedicalServiceID), new ConstOperand(medicalServices), CriterionOperator.In));
-                                critCondition.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) }, new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
-                                critExistsChild.Condition = critCondition;
+                                critServiceCondition.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaMedicalServiceID), new ConstOperand(medicalServices), CriterionOperator.In));
+                                critServiceCondition.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) }, new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
+                                critExistsChild.Condition = critServiceCondition;
                                 criteria.Add(critExistsChild);
                             }
 

@@ -33,5 +33,38 @@ namespace AKUZ.Common.Processes
 				process.SetParameterValue("forResendingHolder", forResendingHolder.Value);
 			return process;
 		}
+
+		/// <summary>
+		/// Asks the regional register for the metadata of the document with the given EMDR id; the holder answers
+		/// with the metadata, or null when there is none (or the register's settings message when they are wrong).
+		/// </summary>
+		public static Process CreateRIEMKGetMetaDataProcess(string emdrId)
+		{
+			var process = new Process("RIEMKGetMetaDataProcess");
+			process.SetParameterValue("EmdrId", emdrId);
+			return process;
+		}
+
+		/// <summary>
+		/// Downloads the body of the document with the given EMDR id from the regional register; the holder answers
+		/// with its bytes, or null when it got none.
+		/// </summary>
+		public static Process CreateRIEMKGetDocumentBodyProcess(string emdrId)
+		{
+			var process = new Process("RIEMKGetDocumentBodyProcess");
+			process.SetParameterValue("EmdrId", emdrId);
+			return process;
+		}
+
+		/// <summary>
+		/// Downloads the target document with the given EMDR id from the regional register; the holder answers with
+		/// its bytes, and the document's type under "docType".
+		/// </summary>
+		public static Process CreateRIEMKGetTargetDocumentProcess(string targetEmdId)
+		{
+			var process = new Process("RIEMKGetTargetDocument");
+			process.SetParameterValue("targetEmdId", targetEmdId);
+			return process;
+		}
 	}
 }
