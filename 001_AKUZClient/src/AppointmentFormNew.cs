@@ -1018,7 +1018,7 @@ namespace AKUZ.Client
         {
             return System.Net.WebUtility.HtmlEncode(Convert.ToString(value));
         }
-        private string GetResultInformation(DIAGNOSTICS_RESULTS result)
+        internal static string GetResultInformation(DIAGNOSTICS_RESULTS result)
         {           
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("<b>Результаты исследования:</b>");                                   

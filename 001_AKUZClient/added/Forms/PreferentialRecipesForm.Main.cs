@@ -148,77 +148,10 @@ namespace AKUZ.Client
             }
         }
 
-        /// <summary>
-        /// The results of a research as HTML: the table of its parameters, else of its analysis, then the decision and
-        /// the description (as the other history views show a diagnostics result).
-        /// </summary>
+        /// <summary>The results of a research as HTML, as the appointment form shows them (AppointmentFormNew.GetResultInformation).</summary>
         private string GetResultInformation(DIAGNOSTICS_RESULTS result)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendLine("<b>Результаты исследования:</b>");
-            sb.AppendLine("<br>");
-            bool isValidResult = false;
-            if (result.Parameters.Count > 0)
-            {
-                sb.AppendLine("<table width=\"100%\" class=\"secondColumnText\">");
-                result.Parameters.Sort(new LexemList(new Path(DIAGNOSTIC_PARAMS.sipParameter, RESEARCH_PARAMS.sipResearchParam, RESEARCH_PARAM.siaName)));
-                foreach (DIAGNOSTIC_PARAMS param in result.Parameters)
-                {
-                    sb.Append("<tr>");
-                    sb.AppendLine("<td width=\"50%\">" + HtmlText(param.Parameter.ResearchParam.Name.Value) + "</td>");
-                    if (!param.ParamValue.IsEmpty)
-                    {
-                        sb.AppendLine("<td width=\"25%\">" + HtmlText(param.ParamValue.Value) + "</td>");
-                    }
-                    else if (!param.DecimalValue.IsNull)
-                    {
-                        string format = "F" + param.Parameter.ResearchParam.Parts.Value.ToString();
-                        sb.AppendLine("<td width=\"25%\" >" + param.DecimalValue.Value.ToString(format) + "</td>");
-                    }
-                    if (param.Parameter.ResearchParam.UnitMeasure == null)
-                        sb.AppendLine("<td width=\"25%\">&nbsp;</td>");
-                    else
-                        sb.AppendLine("<td width=\"25%\" align=\"left\"><i>" + HtmlText(param.Parameter.ResearchParam.UnitMeasure.Name.Value) + "</i></td>");
-                    sb.AppendLine("</tr>");
-                }
-                sb.AppendLine("</table>");
-                isValidResult = true;
-            }
-            else if (result.AnalysisDiagnosticResultLink != null && result.AnalysisDiagnosticResultLink.Analysis != null)
-            {
-                sb.AppendLine("<table width=\"100%\" class=\"secondColumnText\">");
-                result.AnalysisDiagnosticResultLink.Analysis.RootChildren.Sort(new LexemList(new Path(ANALYSIS.siaName)));
-                foreach (ANALYSIS analysis in result.AnalysisDiagnosticResultLink.Analysis.RootChildren)
-                {
-                    string resultString = analysis.GetAttributeAsString(ANALYSIS.siaResultString);
-                    if (!string.IsNullOrEmpty(resultString))
-                    {
-                        sb.Append("<tr>");
-                        sb.AppendLine("<td width=\"50%\">" + HtmlText(analysis.Name.Value) + "</td>");
-                        sb.AppendLine("<td width=\"25%\">" + HtmlText(resultString) + "</td>");
-                        sb.AppendLine("<td width=\"25%\">" + HtmlText(analysis.Measurement.Value) + "</td>");
-                        sb.AppendLine("</tr>");
-                    }
-                }
-                sb.AppendLine("</table>");
-                isValidResult = true;
-            }
-            if (!result.ResultDescription.IsEmpty || !result.Decision.IsEmpty)
-            {
-                if (isValidResult)
-                    sb.AppendLine("<br>");
-                if (!result.Decision.IsEmpty)
-                {
-                    sb.AppendLine("&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + HtmlText(result.Decision.Value));
-                    if (!result.ResultDescription.IsEmpty)
-                        sb.AppendLine("." + HtmlText(result.ResultDescription.Value));
-                }
-                else
-                {
-                    sb.AppendLine("&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + HtmlText(result.ResultDescription.Value));
-                }
-            }
-            return sb.ToString();
+            return AppointmentFormNew.GetResultInformation(result);
         }
     }
 }
