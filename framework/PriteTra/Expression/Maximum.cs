@@ -1,7 +1,4 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Linq;
 
 namespace PriteTra.Expression
 {
@@ -10,37 +7,11 @@ namespace PriteTra.Expression
 	/// out, and a group without a value gives null (one null cell when nothing meets the condition).
 	/// </summary>
 	[Serializable]
-	public class Maximum : Lexem
+	public class Maximum : ExtremeAggregate
 	{
 		public Maximum(ILexem lexem)
+			: base(lexem, 1)
 		{
-			if (lexem == null)
-				throw new ArgumentNullException("lexem");
-			Lexem = lexem;
-		}
-
-		public ILexem Lexem { get; private set; }
-
-		/// <summary>
-		/// On one object: the value of the lexem.
-		/// </summary>
-		public override object Evaluate(object obj, Hashtable parameters)
-		{
-			return Lexem.Evaluate(obj, parameters);
-		}
-
-		/// <summary>
-		/// Over a group of objects.
-		/// </summary>
-		public object Aggregate(IEnumerable<object> objects)
-		{
-			object max = null;
-			foreach (var value in objects.Select(o => Evaluate(o, null)).Where(v => v != null))
-			{
-				if (max == null || Comparer.DefaultInvariant.Compare(value, max) > 0)
-					max = value;
-			}
-			return max;
 		}
 	}
 }

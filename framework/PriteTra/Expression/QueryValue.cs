@@ -160,12 +160,9 @@ namespace PriteTra.Expression
 					var count = lexems[i] as Count;
 					if (count != null)
 						row[i] = count.Aggregate(group.Value);
-					var maximum = lexems[i] as Maximum;
-					if (maximum != null)
-						row[i] = maximum.Aggregate(group.Value);
-					var minimum = lexems[i] as Minimum;
-					if (minimum != null)
-						row[i] = minimum.Aggregate(group.Value);
+					var extreme = lexems[i] as ExtremeAggregate;
+					if (extreme != null)
+						row[i] = extreme.Aggregate(group.Value);
 					var sum = lexems[i] as Sum;
 					if (sum != null)
 						row[i] = sum.Aggregate(group.Value);
@@ -182,7 +179,7 @@ namespace PriteTra.Expression
 		/// </summary>
 		private static bool IsAggregate(ILexem lexem)
 		{
-			return lexem is Count || lexem is Maximum || lexem is Minimum || lexem is Sum;
+			return lexem is Count || lexem is ExtremeAggregate || lexem is Sum;
 		}
 
 		/// <summary>
@@ -196,10 +193,8 @@ namespace PriteTra.Expression
 				paths.Add((Step)lexem);
 			else if (lexem is Count && ((Count)lexem).Lexem != null)
 				AddPaths(paths, ((Count)lexem).Lexem);
-			else if (lexem is Maximum)
-				AddPaths(paths, ((Maximum)lexem).Lexem);
-			else if (lexem is Minimum)
-				AddPaths(paths, ((Minimum)lexem).Lexem);
+			else if (lexem is ExtremeAggregate)
+				AddPaths(paths, ((ExtremeAggregate)lexem).Lexem);
 			else if (lexem is Sum)
 				AddPaths(paths, ((Sum)lexem).Lexem);
 			else if (lexem is LexemList)
