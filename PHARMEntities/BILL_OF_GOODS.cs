@@ -86,9 +86,9 @@ namespace PHARM.Entities
 			set { Fields[pMedicationForms].Value = value; }
 		}
 
-		public GuidField OtherID
+		public IntField OtherID
 		{
-			get { return (GuidField)Fields[aOtherID]; }
+			get { return (IntField)Fields[aOtherID]; }
 		}
 
 		public ChildList BillOfGoodsLinkDoseViews
@@ -170,6 +170,16 @@ namespace PHARM.Entities
 			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aPackageCoefficientType]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaPackageCoefficientType = new global::PriteTra.Expression.StepString(aPackageCoefficientType);
+		#endregion
+
+		#region Attributes the server uses
+		/// <summary>The batch is in use (DalleniaPrescriptionProcessHolder matches drug codes against active batches only).</summary>
+		public const string aActive = "Active";
+		public global::PriteTra.Common.Fields.BoolField Active
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aActive]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaActive = new global::PriteTra.Expression.StepString(aActive);
 		#endregion
 	}
 }

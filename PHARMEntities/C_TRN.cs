@@ -88,9 +88,9 @@ namespace PHARM.Entities
 			get { return (ChoiceField)Fields[chProductType]; }
 		}
 
-		public GuidField OtherID
+		public IntField OtherID
 		{
-			get { return (GuidField)Fields[aOtherID]; }
+			get { return (IntField)Fields[aOtherID]; }
 		}
 
 		public StringField NameRus

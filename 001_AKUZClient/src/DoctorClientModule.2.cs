@@ -543,7 +543,7 @@ namespace AKUZ.Client
             // leaves IsOrphanedChildrenHolderStarted unchanged.
             VCLib.Common.Process procGetIsOrphanedChildrenHolderSubscribed = new VCLib.Common.Process("GetServerHolderState");
             procGetIsOrphanedChildrenHolderSubscribed.SetParameterValue("HolderName", new VCLib.Common.ComponentKey("AKUZ", "OrphanedChildrenHolder"));
-            if ((ExecutionState) procGetIsOrphanedChildrenHolderSubscribed.Run()[procGetIsOrphanedChildrenHolderSubscribed] == ExecutionState.Success)
+            if ((PriteTra.ExecutionState) procGetIsOrphanedChildrenHolderSubscribed.Run()[procGetIsOrphanedChildrenHolderSubscribed] == PriteTra.ExecutionState.Running)
             {
                 IsOrphanedChildrenHolderStarted = true;
             }

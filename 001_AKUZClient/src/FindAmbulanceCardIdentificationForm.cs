@@ -172,7 +172,7 @@ namespace AKUZ.Client
             holder_process.SetParameterValue("HolderName", new ComponentKey("AKUZ", "PatientIdentityServiceHolder"));
             // The request is sent only when the identity holder on the server reports Started;
             // otherwise the user is warned and nothing is run or refreshed.
-            if ((ExecutionState)holder_process.Run()[holder_process] != ExecutionState.Started)
+            if ((ExecutionState)holder_process.Run()[holder_process] != ExecutionState.Running)
             {
                 MessageBox.Show("Не запущен серверный холдер: Холдер идентификации пациента (ИП ООГУЗ).", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

@@ -551,7 +551,7 @@ namespace AKUZ.Client
             course.LpuMain = examination.AmbulanceEvent.AmbulanceCard.CardLpu;
             course.Referral = referral;
             course.CourseOpeningDate.Value = examination.ExaminationDate.Value;
-            course.RehabilitationPhase.Value = (byte)AKUZ.Entities.EventRehabilitationCard.RehabilitationPhaseEnum.TheSecondPhase;
+            course.RehabilitationPhase.Value = (byte)REHAB_COURSE._RehabilitationPhase._2;
 
             string contextName = "HospitalRefferalNewRehabFilter";
             // When the new course is the registry's only one, the referral requires a consilium
@@ -601,7 +601,7 @@ namespace AKUZ.Client
             course.LpuMain = examination.AmbulanceEvent.AmbulanceCard.CardLpu.GetTheSame(registry.Apartment);
             course.Referral = referral;
             course.CourseOpeningDate.Value = examination.ExaminationDate.Value;
-            course.RehabilitationPhase.Value = (byte)EventRehabilitationCard.RehabilitationPhaseEnum.ThirdlyDownPhase;
+            course.RehabilitationPhase.Value = (byte)REHAB_COURSE._RehabilitationPhase._3;
 
             String contextName = "HospitalRefferalNewRehabFilter";
             var process = PriteTra.Processes.UI.OpenFormProcess.Create(referral, true, contextName, owner: this, path: new PriteTra.Expression.Path( REHAB_REGISTRY.sicRehabCourses, REHAB_COURSE.sipReferral ));

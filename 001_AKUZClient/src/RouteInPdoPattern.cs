@@ -382,7 +382,7 @@ namespace AKUZ.Client
                     {
                         ArmDataForm dataform = CreateArmDataForm.DoctorDiaryForm(
                             emergencyEvent,
-                            ARMMainForm.SchemaComponent);
+                            ARMMainForm.SchemaComponent, Context);
                         // ARM attributes are copied first, then CurrentRoute is set so the form
                         // receives this route.
                         foreach(var item in ArmExtension.GetSelectedArm().ArmData)

@@ -185,7 +185,7 @@ namespace AKUZ.Client
             // Only instrumental research is listed.
             criteria.Add(new Criterion(
                 new Path(ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.sichResearchKind),
-                new ConstOperand((int)RESEARCH_KIND.Instrumental)));
+                new ConstOperand((int)ResearchKind.Instrumental)));
             // The performer must be the main LPU of the current post's branch, so the post needs a
             // division and branch.
             criteria.Add(new Criterion(

@@ -280,7 +280,7 @@ namespace AKUZ.Client
                 StopProcessButton.Visible = false;
                 MOFilterNameDbcTextBox.Visible = false;
             }
-            else if ((int)Schet.Fields[SCHET.sichStatus].Value == (int)SCHET_Status.Queued)
+            else if ((int)Schet.Fields[SCHET.sichStatus].Value == SCHET._Status._0)
             {
                 ForceReadOnly = true;
                 IsTakedCheckBox.Enabled = false;

@@ -270,7 +270,7 @@ namespace AKUZ.Client
                 object Parameters = result["Parameters"];
                 // When the holder call does not succeed, the button keeps the Enabled = false it
                 // got in the designer.
-                if ((state != null) && ((ExecutionState)state == ExecutionState.Success))
+                if ((state != null) && ((ExecutionState)state == ExecutionState.Running))
                 {
                     // paramList is used without a null check, so the holder output "Parameters"
                     // must be a SortedList<string, string>.

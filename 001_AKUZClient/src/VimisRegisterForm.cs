@@ -161,7 +161,7 @@ namespace AKUZ.Client
 			{
         // Only the first report result is shown; the stylesheet read from the form resources
         // replaces the placeholder before the text goes to the browser.
-        ReportResult result = (Utils.GenerateReport(VimisRegister, "VimisRegister", true, false, true) as List<ReportResult>)[0];
+        ReportResult result = (VCLib.Client.Utils.GenerateReport(VimisRegister, "VimisRegister", true, false, true) as List<ReportResult>)[0];
 
         string html = result.Encoding.GetString(result.Content);
         // сгенерировать контент для браузера

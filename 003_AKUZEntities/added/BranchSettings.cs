@@ -1,18 +1,12 @@
 namespace AKUZ.Entities
 {
 	/// <summary>
-	/// Named bits of BRANCH.BranchSettings (the flag set of BRANCH._BranchSettings) that client code tests by name.
+	/// Bits of BRANCH.BranchSettings that the server tests by name (the shipped BRANCH._BranchSettings names 1..128).
 	/// </summary>
 	public enum BranchSettings
 	{
-		/// <summary>Automatic booking of a new visit (BRANCH._BranchSettings._32); WaitingListClientModule turns a waiting list's auto-booking on by it.</summary>
-		EnableWaitingListAutoRecording = BRANCH._BranchSettings._32,
-
-		/// <summary>
-		/// The branch's records are seen only inside the branch's own LPU id (bit 64: the server's patient archive,
-		/// ArchiveExtension.isBranchAvailable, and DispanserisationStatusFormNew hide another branch's records by it,
-		/// the same test PregnantDispanserisationDataFormPattern.isRecordAvailable makes by this name).
-		/// </summary>
-		WithoutLpuID = BRANCH._BranchSettings._64
+		/// <summary>The branch is a medical organization of its own (the registry's branch list marks it so,
+		/// RegistrationEntryHolder.3). Value ours: the tree gives none.</summary>
+		bsLPU = 256
 	}
 }

@@ -154,7 +154,19 @@ namespace AKUZ.Entities
 			/// <summary>Value ours: the tree gives none.</summary>
 			StationocatCard = 10,
 			/// <summary>Value ours: the tree gives none.</summary>
-			RegisteryLink = 11
+			RegisteryLink = 11,
+			/// <summary>Another place: the dispensary plan entry that the federal booking service makes
+			/// (ErWebServiceManager.3). Value ours: the tree gives none.</summary>
+			Other = 12,
+			/// <summary>A regional portal's booking after the patient's identification (ErWebServiceManager.3 then
+			/// searches the patient without a policy). Value ours: the tree gives none.</summary>
+			RegByIdentification = 13,
+			/// <summary>The territorial fund's NetMIS booking (ErWebServiceManager.4 offers it the resources of
+			/// Permission.NetMISFoms). Value ours: the tree gives none.</summary>
+			NetMIS_E4DMZ = 14,
+			/// <summary>A booking by the request's parameters (ErWebServiceManager.8 offers it the resources of the
+			/// RESOURCE.Permission bit 4096 instead of the federal 16). Value ours: the tree gives none.</summary>
+			Parameters = 15
 		}
 
 		/// <summary>

@@ -12,7 +12,20 @@ namespace AKUZ.Entities
 		{
 			/// <summary>The clinic's records are not shown to other clinics: 262144, the bit the patient history's
 			/// archive (PatientVisitsHistoryHandler, isLpuAvailable) tests for the same purpose.</summary>
-			HideLpuForOthers = 262144
+			HideLpuForOthers = 262144,
+
+			/// <summary>Entries and schedules are synchronised with the federal portal (OBMEREX / Gosuslugi): 4096, the bit
+			/// the registration holder tests before it publishes slots or rules to OBMEREX (RegistrationEntryHolder.8,
+			/// .10, .12, .16, AKUZ_Impl, BranchForm).</summary>
+			EnableSynchronizeWithGosUslugi = 4096,
+
+			/// <summary>A booking always opens a new ambulance event instead of reusing one found for the day: 4194304, the
+			/// bit ErWebServiceManager.9 and .13 pass to InquiryService.GetAmbCardAndEvent for the same purpose.</summary>
+			AutoReentryEnabled = 4194304,
+
+			/// <summary>An SMS is queued to the patient on registration (RegistrationEntryHolder.7). Value ours: the tree
+			/// gives none (a bit no file uses).</summary>
+			SmsNotificationsOnRegistration = 16777216
 		}
 	}
 }

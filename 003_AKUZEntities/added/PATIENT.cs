@@ -460,6 +460,12 @@ namespace AKUZ.Entities
 			Студент = 128,
 			/// <summary>A patient made from a request (the ASPOL patient import leaves them out). value ours: the tree gives none</summary>
 			Request = 256,
+			/// <summary>The patient needs no ambulance card (RegistrationEntryHolder's pre-entry looks cards up by it). value ours: the tree gives none</summary>
+			ACardNotNeeded = 512,
+			/// <summary>An ambulance card may be created for the patient (RegistrationEntryHolder). value ours: the tree gives none</summary>
+			ACardCanBeCreated = 1024,
+			/// <summary>No reason is given for the special case (RegistrationEntryHolder). value ours: the tree gives none</summary>
+			ReasonEmpty = 2048,
 		}
 
 		/// <summary>

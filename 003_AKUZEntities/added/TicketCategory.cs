@@ -14,6 +14,13 @@ namespace AKUZ.Entities
 		Reception = 3,
 
 		/// <summary>An additional reception ticket (code 4, shown from 900).</summary>
-		ReceptionAdditional = 4
+		ReceptionAdditional = 4,
+
+		/// <summary>An archived ticket: RegistrationEntryHolder deletes it with its entry instead of freeing it. Value
+		/// ours: the tree gives none (TICKET._Category lists 1 to 4).</summary>
+		Archive = 5,
+
+		/// <summary>A cancelled ticket, deleted with its entry like an archived one. Value ours: the tree gives none.</summary>
+		Cancel = 6
 	}
 }

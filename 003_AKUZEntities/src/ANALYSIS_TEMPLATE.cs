@@ -587,7 +587,7 @@ public const int _4 = 4;
 			return PrepareRequiredAttrs(GetDefaultFetchPaths(), false);
 		}
 
-		public static PathsCollection PrepareRequiredAttrs(PathsList paths, bool includeDefaultPaths)
+		public static PathsCollection PrepareRequiredAttrs(PathsList paths, bool includeDefaultPaths = false)
 		{
 			// A null list yields an empty collection, which fetches none of the tree paths.
 			if(paths == null) return new PathsCollection();

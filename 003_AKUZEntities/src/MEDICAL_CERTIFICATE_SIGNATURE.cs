@@ -13,7 +13,7 @@ namespace AKUZ.Entities
 	/// Подпись медицинского листа
 	/// </summary>
 	[Serializable]
-	public class MEDICAL_CERTIFICATE_SIGNATURE : AKUZDataObject
+	public partial class MEDICAL_CERTIFICATE_SIGNATURE : AKUZDataObject
 	{
 		public const string aMedicalCertificateSignatureID = "MedicalCertificateSignatureID";
 		public const string aSignature = "Signature";

@@ -565,3 +565,5 @@ namespace AKUZ.Server.Utils { }
 namespace Confluent.Kafka { }
 namespace Avro.Generic { }
 namespace Avro.IO { }
+// (helper S3) imported by src/AKUZ/Server/ServicesProcessHandler.cs, which takes no type from it.
+namespace AKUZ.FACADE { }

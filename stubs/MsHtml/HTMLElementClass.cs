@@ -24,6 +24,8 @@ namespace mshtml
                     return new HTMLTableClass(node);
                 case "tr":
                     return new HTMLTableRowClass(node);
+                case "a":
+                    return new HTMLAnchorElementClass(node);
             }
             return new HTMLElementClass(node);
         }

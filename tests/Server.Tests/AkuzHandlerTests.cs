@@ -242,6 +242,94 @@ namespace Server.Tests
 			Assert.DoesNotContain("ended", names);
 		}
 
+		[Fact]
+		public void PostSignRoleHolderAnswersAPostsSigningRoleAndForgetsItOnChange()
+		{
+			var a = new Apartment();
+			var post = Saved<POST>(a, POST._Entity, p => p.Worker = Saved<WORKER>(a, WORKER._Entity, w => { }));
+			var docType = Saved<EMDR_DOC_TYPE>(a, EMDR_DOC_TYPE._Entity, d => d.Name.Value = "epicrisis");
+			var role = Saved<SIGN_ROLE>(a, SIGN_ROLE._Entity, r =>
+			{
+				r.EhrRus = Saved<EHR.Entities.EHR_RUS_RL682>(a, EHR.Entities.EHR_RUS_RL682._Entity, e => e.CodeEHR.Value = "7");
+				r.EmdrDocType = docType;
+			});
+			var binding = Saved<POST_SIGN_ROLE>(a, POST_SIGN_ROLE._Entity, b => { b.Post = post; b.SignRole = role; b.Thumbprint.Value = "AB"; });
+			// the signing of a medical document asks with the key CodeEHR/SignType/document type (no sign type: 0)
+			Func<string, VCLib.Common.ProcessOutput> ask = key =>
+			{
+				var process = new Process("GetPostSignRoleProcess", POST.GetInstance(post.PrimaryKey, new Apartment()));
+				process.SetParameterValue("SignType", key);
+				return process.Run();
+			};
+			var key7 = "7/0/" + docType.EmdrDocTypeID.Value;
+
+			Assert.Equal("AB", ((POST_SIGN_ROLE)ask(key7)["POST_SIGN_ROLE"]).Thumbprint.Value);
+			Assert.Null(ask("8/0/" + docType.EmdrDocTypeID.Value)["POST_SIGN_ROLE"]);
+
+			// a changed binding leaves the cache, and the answer tells when it changed
+			binding.Thumbprint.Value = "CD";
+			SaveProcess.Run(binding);
+			var changed = ask(key7);
+			Assert.Equal("CD", ((POST_SIGN_ROLE)changed["POST_SIGN_ROLE"]).Thumbprint.Value);
+			Assert.IsType<DateTime>(changed["UpdateTime"]);
+		}
+
+		[Fact]
+		public void ExtraOperationsHandlerCancelsAnEventsDestinationsAfterDischargeAndReturnsThem()
+		{
+			var a = new Apartment();
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { }));
+			var hospitalEvent = Saved<EMERGENCY_EVENT>(a, EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = card);
+			var discharged = new DateTime(2026, 3, 10);
+			var movement = Saved<MOVEMENTS_DIVISION_CARD>(a, MOVEMENTS_DIVISION_CARD._Entity, m => m.RealDateOut.Value = discharged);
+			var destination = Saved<HOSPITAL_DESTINATION>(a, HOSPITAL_DESTINATION._Entity, d => d.AmbulanceEvent = hospitalEvent);
+			Func<DateTime, DESTINATION_EXECUTE_ELEMENT> element = declared => Saved<DESTINATION_EXECUTE_ELEMENT>(a, DESTINATION_EXECUTE_ELEMENT._Entity, d => { d.HospitalDestination = destination; d.DeclareDateTime.Value = declared; });
+			var after = element(discharged.AddDays(1));
+			var before = element(discharged.AddDays(-1));
+			const string statuses = "SELECT count(*) FROM akuz.t_dest_execute_element_status WHERE destinationexecuteelement = @p0";
+
+			// the destinations declared from the discharge on are cancelled, and the card keeps the list
+			var cancel = new Process("CancelAllDestinationsProcessName", EMERGENCY_EVENT.GetInstance(hospitalEvent.PrimaryKey, new Apartment()));
+			cancel.SetParameterValue("MovementsDivisionCard", MOVEMENTS_DIVISION_CARD.GetInstance(movement.PrimaryKey, new Apartment()));
+			cancel.SetParameterValue("Post", Saved<POST>(a, POST._Entity, p => { }));
+			cancel.SetParameterValue("Destinations", true);
+			cancel.SetParameterValue("Routes", false);
+			cancel.SetParameterValue("Consultations", false);
+			cancel.Run();
+			Assert.Equal(1L, server.Scalar(statuses, after.PrimaryKey));
+			Assert.Equal(0L, server.Scalar(statuses, before.PrimaryKey));
+
+			// DivisionMovenmentForm's return of the cancelled destinations
+			var restore = new Process("ReturnAllCanceledDestinationsProcessName");
+			restore.SetParameterValue("MovementsDivisionCard", MOVEMENTS_DIVISION_CARD.GetInstance(movement.PrimaryKey, new Apartment()));
+			restore.Run();
+			Assert.Equal(0L, server.Scalar(statuses, after.PrimaryKey));
+			Assert.Equal(DBNull.Value, server.Scalar("SELECT cancelleddestinations FROM akuz.t_movements_division_card WHERE medicalepisodeid = @p0", movement.PrimaryKey));
+		}
+
+		[Fact]
+		public void TNMSValuesHolderPicksTheStagesOfTheDiagnosisItsHeadingOrNone()
+		{
+			var a = new Apartment();
+			var from2020 = new DateTime(2020, 1, 1);
+			var heading = Saved<N002_OnkStad>(a, N002_OnkStad._Entity, n => { n.DS_St.Value = "C50"; n.KOD_St.Value = "1"; n.ID_St.Value = 10; n.DATEBEG.Value = from2020; });
+			Saved<N002_OnkStad>(a, N002_OnkStad._Entity, n => { n.KOD_St.Value = "1"; n.ID_St.Value = 11; n.DATEBEG.Value = from2020; });
+			var unbound = Saved<N003_OnkT>(a, N003_OnkT._Entity, n => { n.KOD_T.Value = "T1"; n.ID_T.Value = 20; n.DATEBEG.Value = from2020; });
+			// the diagnosis' own row has ended, so the T of no diagnosis is taken
+			Saved<N003_OnkT>(a, N003_OnkT._Entity, n => { n.DS_T.Value = "C50.1"; n.KOD_T.Value = "T1"; n.ID_T.Value = 21; n.DATEBEG.Value = from2020; n.DATEEND.Value = new DateTime(2021, 1, 1); });
+			var onkCase = ONK_TREATMENT_CASE.GetInstance(true, a);
+			onkCase.MKB.Value = "C50.1";
+
+			// the oncology case form asks for the dictionary rows of its stage, T, N and M codes
+			var process = new Process("GetDictionariesBaseObjects", onkCase);
+			process.SetParameterValue("STNM", new[] { "1", "T1", "N0", "M0" });
+			var output = process.Run();
+
+			Assert.Equal(heading.PrimaryKey, ((N002_OnkStad)output["StageValues"]).PrimaryKey);
+			Assert.Equal(unbound.PrimaryKey, ((N003_OnkT)output["TumorValues"]).PrimaryKey);
+			Assert.Null(output["NodusValues"]);
+		}
+
 		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject
 		{
 			var o = (T)apartment.GetInstance(entity, true);

@@ -178,6 +178,15 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// A new (isNew) object of the entity with this id (IObjectDescription.Index), in a new apartment: the handlers make
+		/// the clinic's default event this way (LPU_SETTINGS.DefaultEventType holds the entity's index).
+		/// </summary>
+		public static BaseObject GetInstance(int entityIndex, bool isNew = true)
+		{
+			return new Apartment().GetInstance(entityIndex, isNew);
+		}
+
+		/// <summary>
 		/// The same stored object (EqualsTo), or both null.
 		/// </summary>
 		public static bool Equals(BaseObject a, BaseObject b)
@@ -831,6 +840,8 @@ namespace PriteTra.Common
 					continue;
 				var target = Fields[field.Name];
 				if (mode == MergeOverwriteMode.KeepExisting && !target.IsNull)
+					continue;
+				if (mode == MergeOverwriteMode.NotEmpty && field.IsNull)
 					continue;
 				target.Value = field.Value;
 			}

@@ -294,6 +294,8 @@ namespace PriteTra.DataAccess
 			}
 			if (function is Str)
 				return "CAST(" + Operand(function.Parameters[0], null) + " AS text)";
+			if (function is StringLen)
+				return "LENGTH(CAST(" + FunctionOperand(node, function.Parameters[0]) + " AS text))";
 			if (function is SubString)
 			{
 				var text = "CAST(" + FunctionOperand(node, function.Parameters[0]) + " AS text)";
@@ -449,8 +451,9 @@ namespace PriteTra.DataAccess
 			{
 				if (last)
 				{
-					// a back-link compared with null: no child points here (Equal) or one does (NotEqual)
-					if (criterion.Right is ConstOperand && criterion.Right.Evaluate(null, null) == null && (criterion.Operator == CriterionOperator.Equal || criterion.Operator == CriterionOperator.NotEqual))
+					// a back-link compared with null or with no object: no child points here (Equal) or one does (NotEqual)
+					var right = criterion.Right as BaseObjectOperand;
+					if ((criterion.Right is ConstOperand && criterion.Right.Evaluate(null, null) == null || right != null && right.PrimaryKey == null) && (criterion.Operator == CriterionOperator.Equal || criterion.Operator == CriterionOperator.NotEqual))
 						return SubQuery(((IChildAttributeDescription)attribute).RelatedObjectDescription, null, criterion.Operator == CriterionOperator.Equal, node, (IChildAttributeDescription)attribute);
 					throw new NotSupportedException("A condition cannot compare the child list " + attribute + " itself.");
 				}

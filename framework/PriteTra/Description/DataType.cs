@@ -21,6 +21,8 @@ namespace PriteTra.Description
 		/// <summary>Bool by the name some callers use.</summary>
 		Boolean = Bool,
 		/// <summary>A floating-point value; no field class of the framework has it yet.</summary>
-		Double = Reference + 1
+		Double = Reference + 1,
+		/// <summary>An item of a choice attribute (a user query asks for a code of UserQueryOperand.ChoiceAttributeName).</summary>
+		ChoiceList = Double + 1
 	}
 }

@@ -114,6 +114,14 @@ namespace PriteTra.Description
 			return GetEnumerator();
 		}
 
+		/// <summary>
+		/// The description of the entity with the name (GetObjectDescription); null if there is none.
+		/// </summary>
+		public IObjectDescription this[string name]
+		{
+			get { return GetObjectDescription(name); }
+		}
+
 		public IObjectDescription GetObjectDescription(string name)
 		{
 			lock (byName)

@@ -17,6 +17,30 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The value converted to the data type (String, Integer, Long, Decimal, DateTime, Guid, Bool, Double).
+		/// </summary>
+		public Cast(ILexem value, PriteTra.Description.DataType type)
+			: base(new LexemList(value, new ConstOperand(TypeNameOf(type))))
+		{
+		}
+
+		private static string TypeNameOf(PriteTra.Description.DataType type)
+		{
+			switch (type)
+			{
+				case PriteTra.Description.DataType.String: return "String";
+				case PriteTra.Description.DataType.Integer: return "Int32";
+				case PriteTra.Description.DataType.Long: return "Int64";
+				case PriteTra.Description.DataType.Decimal: return "Decimal";
+				case PriteTra.Description.DataType.DateTime: return "DateTime";
+				case PriteTra.Description.DataType.Guid: return "Guid";
+				case PriteTra.Description.DataType.Bool: return "Boolean";
+				case PriteTra.Description.DataType.Double: return "Double";
+			}
+			throw new ArgumentException("Cast to " + type + " is not possible.");
+		}
+
+		/// <summary>
 		/// The name of the type converted to.
 		/// </summary>
 		public string TypeName

@@ -24,6 +24,11 @@ namespace PriteTra.Expression
 		public object Obj { get; set; }
 
 		/// <summary>
+		/// The null constant as a value: new ConstOperand(ConstOperand.NULL) tests that the attribute is empty.
+		/// </summary>
+		public const object NULL = null;
+
+		/// <summary>
 		/// A date as a constant ((ConstOperand)dateNow in a criterion).
 		/// </summary>
 		public static explicit operator ConstOperand(DateTime value)

@@ -14,6 +14,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The value of a lexem that needs no object (a constant, a resolved user query).
+		/// </summary>
+		public static object Evaluate(this ILexem lexem)
+		{
+			return lexem.Evaluate(null, null);
+		}
+
+		/// <summary>
 		/// Adds the paths that the lexem reads on the object it is evaluated on (LexemProcessor.GetRequiredAttributes)
 		/// to the paths to fetch.
 		/// </summary>

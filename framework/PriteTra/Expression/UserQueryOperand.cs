@@ -36,6 +36,11 @@ namespace PriteTra.Expression
 		public bool isMultiValue { get; set; }
 
 		/// <summary>
+		/// The choice attribute of Entity whose item is asked for (Type ChoiceList).
+		/// </summary>
+		public string ChoiceAttributeName { get; set; }
+
+		/// <summary>
 		/// The value given; null while the operand is not resolved.
 		/// </summary>
 		public ILexem Value { get; set; }
@@ -58,6 +63,42 @@ namespace PriteTra.Expression
 				if (query.Text != null && resolved.TryGetValue(query.Text, out value))
 					query.Value = value;
 			});
+		}
+
+		/// <summary>
+		/// Asks the user for the values of the operands (UserQueryForm) and gives each its Value: the values by the
+		/// operands' Text, or null when the user cancels.
+		/// </summary>
+		public static Dictionary<string, ILexem> ResolveUserQueryOperands(IList<UserQueryOperand> operands)
+		{
+			if (operands == null)
+				throw new ArgumentNullException("operands");
+			IList<ILexem> values;
+			using (var form = new PriteTra.UI.UserQueryForm(operands))
+			{
+				if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+					return null;
+				values = form.GetValues();
+			}
+			var resolved = new Dictionary<string, ILexem>();
+			for (var i = 0; i < operands.Count; i++)
+			{
+				operands[i].Value = values[i];
+				if (operands[i].Text != null)
+					resolved[operands[i].Text] = values[i];
+			}
+			return resolved;
+		}
+
+		/// <summary>
+		/// Asks the user for the values of the user query operands of the expression and gives each its Value; false
+		/// when the user cancels (true at once when the expression has none).
+		/// </summary>
+		public static bool ResolveUserQueryOperands(ILexem lexem)
+		{
+			var operands = new List<UserQueryOperand>();
+			ForEach(lexem, operands.Add);
+			return operands.Count == 0 || ResolveUserQueryOperands(operands) != null;
 		}
 
 		/// <summary>

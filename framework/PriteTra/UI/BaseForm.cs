@@ -89,6 +89,13 @@ namespace PriteTra.UI
 		public string MDIParentID { get; set; }
 
 		/// <summary>
+		/// The form is a window of its own (a dialog of settings, choosing a workspace), not a view of a data object;
+		/// set by such forms in their constructor.
+		/// </summary>
+		[Browsable(false)]
+		public bool IsUIForm { get; set; }
+
+		/// <summary>
 		/// The form this form was opened from (the one holding the list or box it was opened from); null for a
 		/// form opened from the menu.
 		/// </summary>
@@ -149,6 +156,14 @@ namespace PriteTra.UI
 		public T GetComponent<T>(ComponentKey key) where T : class
 		{
 			return UIHelper.GetComponent<T>(this, key);
+		}
+
+		/// <summary>
+		/// The running component of the type T (a module or holder), as UIHelper.GetComponent finds it for this form.
+		/// </summary>
+		public T GetComponent<T>() where T : class
+		{
+			return UIHelper.GetComponent<T>(this);
 		}
 
 		public VCLib.ISchemaComponent GetSchemaComponent()

@@ -255,6 +255,12 @@ namespace PriteTra.UI
 			return null;
 		}
 
+		/// <summary>GetRequiredAttributes with no particular situation.</summary>
+		public PathsCollection GetRequiredAttributes()
+		{
+			return GetRequiredAttributes(new RequiredAttributeContext());
+		}
+
 		/// <summary>The child list with the paths of the columns below it.</summary>
 		public PathsCollection GetRequiredAttributes(RequiredAttributeContext context)
 		{

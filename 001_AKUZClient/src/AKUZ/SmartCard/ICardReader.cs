@@ -5,6 +5,10 @@ namespace AKUZ.SmartCard
     /// </summary>
     public interface ICardReader
     {
+        /// <summary>
+        /// The name of the reader the card is in (CardReaderHolder's key; FindAmbulanceCardFormBase picks a reader by it).
+        /// </summary>
+        string ReaderName { get; }
 
         /// <summary>
         /// Устанавливает связь со смарт-картой

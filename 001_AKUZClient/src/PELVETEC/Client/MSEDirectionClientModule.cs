@@ -65,7 +65,7 @@ namespace AKUZ.Client
             ProcessOutput result = process.Run();
             // The module loads only if the server reports the referral integration holder as
             // Completed. In any other state, the reason is logged and loading is refused.
-            if ((ExecutionState)result[process] != ExecutionState.Completed)
+            if ((ExecutionState)result[process] != ExecutionState.Running)
             {
                 TraceWrapper.WriteLine("Не удалось загрузить MSEDirectionClientModule, так как не запущен MSEReferralIntegrationHolder", "MSEDirectionClientModule", LogLevel.Error);
                 return false;

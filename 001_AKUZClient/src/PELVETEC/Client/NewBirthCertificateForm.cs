@@ -206,9 +206,9 @@ namespace AKUZ.Client
                 if (this.IsValid())
                 {
                     // Both print buttons share this handler, and the print form key is the
-                    // module's PrintFormKey with the clicked control's Name ("Page1" or "Page2")
+                    // module's ReportPrefix with the clicked control's Name ("Page1" or "Page2")
                     // appended. Renaming either button changes which print form is requested.
-                    Utils.Print(this.BirthCertificate, UIHelper.GetComponent<MedicalBirthCertificateClientModule>(this,MedicalBirthCertificateClientModule.Key).PrintFormKey + ((Control)(sender)).Name, false,true);
+                    Utils.Print(this.BirthCertificate, UIHelper.GetComponent<MedicalBirthCertificateClientModule>(this,MedicalBirthCertificateClientModule.Key).ReportPrefix + ((Control)(sender)).Name, false,true);
                 }
             }
             else

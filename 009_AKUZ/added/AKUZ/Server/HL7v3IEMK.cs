@@ -1,16 +1,23 @@
 using System.IO;
+using System.ServiceModel;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
+using AKUZ.Entities;
+using PriteTra.Expression;
+using Path = PriteTra.Expression.Path;
+using VCLib.Common;
+using VCLib.SDProcessing;
 
 namespace AKUZ.Server
 {
 	/// <summary>
 	/// The HL7v3 messages of the exchange with the federal electronic medical record (IEMK, PIX manager, CDA documents).
-	/// Only the member that the document senders need beside the exchange is here: GetSerializationToString, the XML
-	/// text of a message or document object (ServicesProcessHandler, LocalDirectionHandler and SendToIemkHolder store or
-	/// send it). The builders and senders of the exchange (GetFromPatient, SendPatientToIEMK, SendDocument ...) are not
-	/// written: no file gives them.
+	/// Here: GetSerializationToString, the XML text of a message or document object (ServicesProcessHandler,
+	/// LocalDirectionHandler and SendToIemkHolder store or send it); GetLpuAddress and ValidationDataObjectToIEMK, the
+	/// clinic's part of a patient's PIX data object (IEMKExchangeDocuments fills it in before sending); SendPatientToIEMK,
+	/// a stand-in for the send to the IEMK PIX manager, which cannot be reached from here. The builders of the
+	/// exchange (GetFromPatient, GetPRPA_IN201305RU01, SendDocument ...) are not written: no file gives them.
 	/// </summary>
 	internal static partial class HL7v3IEMK
 	{
@@ -29,6 +36,74 @@ namespace AKUZ.Server
 					serializer.Serialize(writer, obj);
 				return Encoding.UTF8.GetString(stream.ToArray());
 			}
+		}
+
+		/// <summary>
+		/// The postal address of the clinic as the IEMK messages carry it: the clinic's stored address string when it
+		/// has one, else the address put together from its parts as country, city, street, house, block, flat,
+		/// separated by commas - the rule of SendToIemkHolder.CreateDataObject, which fills "lpu_addr" of the same data
+		/// object.
+		/// </summary>
+		public static string GetLpuAddress(LPU_MAIN lpu)
+		{
+			lpu.FetchAttributes = new PathsCollection();
+			lpu.FetchAttributes.Add(LPU_MAIN.siaAddressString);
+			lpu.FetchAttributes.Add(new Path(LPU_MAIN.silAddress, ADDRESS.sipCity, CITY.sipCountry, COUNTRY.siaFullName));
+			lpu.FetchAttributes.Add(new Path(LPU_MAIN.silAddress, ADDRESS.sipCity, CITY.siaName));
+			lpu.FetchAttributes.Add(new Path(LPU_MAIN.silAddress, ADDRESS.sipCity, CITY.siaCityType));
+			lpu.FetchAttributes.Add(new Path(LPU_MAIN.silAddress, ADDRESS.sipStreet, STREET.siaStreetType));
+			lpu.FetchAttributes.Add(new Path(LPU_MAIN.silAddress, ADDRESS.sipStreet, STREET.siaName));
+			lpu.FetchAttributes.Add(new Path(LPU_MAIN.silAddress, ADDRESS.siaHouse));
+			lpu.FetchAttributes.Add(new Path(LPU_MAIN.silAddress, ADDRESS.siaBlock));
+			lpu.FetchAttributes.Add(new Path(LPU_MAIN.silAddress, ADDRESS.siaFlat));
+			lpu.Fetch();
+
+			if (!lpu.AddressString.IsNull && !string.IsNullOrEmpty(lpu.AddressString.Value))
+				return lpu.AddressString.Value;
+
+			var stringBuilder = new StringBuilder();
+			if (lpu.Address != null && lpu.Address.City != null && lpu.Address.City.Country != null && !lpu.Address.City.Country.FullName.IsNull)
+				stringBuilder.Append(lpu.Address.City.Country.FullName.Value);
+			if (lpu.Address != null && lpu.Address.City != null && !lpu.Address.City.Name.IsNull && !string.IsNullOrEmpty(lpu.Address.City.Name.Value))
+				stringBuilder.Append(",").Append((!lpu.Address.City.CityType.IsNull && !string.IsNullOrEmpty(lpu.Address.City.CityType.Value) ? lpu.Address.City.CityType.Value + "." : "") + lpu.Address.City.Name.Value);
+			stringBuilder.Append((!lpu.Address.Street.StreetType.IsNull && !string.IsNullOrEmpty(lpu.Address.Street.StreetType.Value) ? "," + lpu.Address.Street.StreetType.Value + "." : ""));
+			stringBuilder.Append(lpu.Address.Street.Name.Value);
+			stringBuilder.Append("," + (!lpu.Address.House.IsNull ? lpu.Address.House.Value : ""));
+			stringBuilder.Append("," + (!lpu.Address.Block.IsNull ? lpu.Address.Block.Value : ""));
+			stringBuilder.Append("," + (!lpu.Address.Flat.IsNull ? lpu.Address.Flat.Value : ""));
+			return stringBuilder.ToString();
+		}
+
+		/// <summary>
+		/// Checks a patient's PIX data object before it is sent: the checks SendToIemkHolder.CreateDataObject makes
+		/// on the same fields - the clinic's phone ("lpu_tel"; IEMKExchangeDocuments writes "NA" when there is none),
+		/// its link to the register of medical organisations ("lpu_oid", "lpu_name") and the patient's SNILS ("ss",
+		/// 11 digits without dashes and spaces). False with the messages of the failed checks, one a line.
+		/// </summary>
+		public static bool ValidationDataObjectToIEMK(DataObject dataObject, out string message)
+		{
+			var errors = new StringBuilder();
+			var phone = dataObject.GetString("lpu_tel", true);
+			if (string.IsNullOrEmpty(phone) || phone == "NA")
+				errors.AppendLine("Не задан контактный телефон МО!");
+			if (string.IsNullOrEmpty(dataObject.GetString("lpu_oid", true)) || string.IsNullOrEmpty(dataObject.GetString("lpu_name", true)))
+				errors.AppendLine("Для МО не задана связь с Реестром медицинских организаций Российской Федерации (Версия 2)");
+			var snils = dataObject.GetString("ss", true);
+			if (string.IsNullOrEmpty(snils) || snils.Replace("-", "").Replace(" ", "").Length != 11)
+				errors.AppendLine("У пациента не задан СНИЛС, либо СНИЛС заведен не по формату!");
+			message = errors.ToString();
+			return errors.Length == 0;
+		}
+
+		/// <summary>
+		/// Stand-in for the send of a patient (the PIX event's HL7v3 message) to the IEMK PIX manager: the service
+		/// cannot be reached from here, so the call fails as a client with no reachable endpoint does
+		/// (EndpointNotFoundException). IEMKExchangeDocuments stops the batch on it and leaves the event unsent;
+		/// SendToIemkHolder reports its message.
+		/// </summary>
+		public static void SendPatientToIEMK(IEMK_IHE_PIX_EVENT pixEvent, DataObject dataObject, ComponentInfo mdn366Holder)
+		{
+			throw new EndpointNotFoundException("The IEMK PIX manager is not available.");
 		}
 	}
 }

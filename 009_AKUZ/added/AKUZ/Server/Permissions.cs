@@ -19,5 +19,12 @@ namespace AKUZ.Server
 		/// (RESOURCE_SERVICE.PermissionAllowed tests it): the service (commission post) may be booked.
 		/// </summary>
 		public const int Create = RESOURCE_SERVICE._Permission._1;
+
+		/// <summary>
+		/// RESOURCE.Permission: the resource is open to the federal electronic registry, bit 0x10
+		/// (RESOURCE.FederalServiceAllowed, "Через ФРГУ"; the fer3 dispensary service and FrAvroSerializationHolder test
+		/// the same bit 16). ErWebServiceManager offers only the resources that carry it.
+		/// </summary>
+		public const int ER_MAIN = RESOURCE._Permission._16;
 	}
 }

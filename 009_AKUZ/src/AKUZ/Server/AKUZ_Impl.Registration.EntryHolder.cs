@@ -336,7 +336,7 @@ namespace AKUZ.Server
 		/// actions the ticket's doctor/patient deletion flags are cleared, so the caller must save
 		/// the ticket as well.
 		/// </summary>
-		internal static void FillEntryHistory(ENTRY_BASE entry, TICKET t, ENTRY_HISTORY eh, bool needFetch, int deleteplace, int entryAction, object ambulanceCardID, string entryOwner = null, string deleteReason = null, int? typeDeleteReason = null)
+		internal static void FillEntryHistory(ENTRY_BASE entry, TICKET t, ENTRY_HISTORY eh, bool needFetch, int deleteplace = 0, int entryAction = (int)ENTRY_HISTORY.Actions.create, object ambulanceCardID = null, string entryOwner = null, string deleteReason = null, int? typeDeleteReason = null)
 		{
 			if (t != null)
 			{

@@ -18,6 +18,7 @@ namespace AKUZ.Server {
     using VCLib.Extensions.BaseObject;
     using PriteTra.Entities;
     using Path = PriteTra.Expression.Path;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     internal static class CSOperationsHandler {
         private static List<object[]> DayOfWeek = new List<object[]> {
@@ -836,7 +837,7 @@ namespace AKUZ.Server {
                     if (cardResult[0, 1] == null) {
                         ambulanceEvent = (AMBULANCE_EVENT) ambulanceCard.Apartment.GetInstance(eventType, true);
                         ambulanceEvent.EventDate.Value = LocalConfiguration.GetDateTime().Date;
-                        ambulanceEvent.EventPerpose = BaseObjectExtensions.GetTheSame<ENUMS>(BaseEnumHolder.CurrentHolder["DirectionPerpose", 7, (Apartment) null], ambulanceEvent.Apartment);
+                        ambulanceEvent.EventPerpose = VCLib.Extensions.BaseObject.BaseObjectExtensions.GetTheSame<ENUMS>(BaseEnumHolder.CurrentHolder["DirectionPerpose", 7, (Apartment) null], ambulanceEvent.Apartment);
                         ambulanceEvent.AmbulanceCard = ambulanceCard;
                     }
                     else {

@@ -119,7 +119,7 @@ namespace AKUZ.Server
             }
 
             int eventType = lpuSettings.DefaultEventType.Value;
-            bool useActiveBookingEvents = (lpuSettings.Preferences.Value & (int)LpuPreferences.UseActiveBookingEvents) > 0;
+            bool useActiveBookingEvents = (lpuSettings.Preferences.Value & LPU_SETTINGS._Preferences._4194304) > 0;
             #endregion
 
             QueryValueResult amb_card_qvr = InquiryService.GetAmbCardAndEvent(
@@ -170,7 +170,7 @@ namespace AKUZ.Server
 
                 CLINIC_EXAMINATION_ENTRY clinicExaminationEntry = (CLINIC_EXAMINATION_ENTRY)clinicExaminationItem.Apartment.GetInstance(CLINIC_EXAMINATION_ENTRY._Entity, true);
                 clinicExaminationEntry.EntryKind.Value = (int)EntryKind.Pacient;
-                clinicExaminationEntry.EntryPlace.Value = (int)EntryPlace.Other;
+                clinicExaminationEntry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Other;
                 clinicExaminationItem.ClinicExaminationEntry = clinicExaminationEntry;
 
                 entryBase = (ENTRY_BASE)clinicExaminationEntry;
@@ -207,7 +207,7 @@ namespace AKUZ.Server
             }
 
             if (!RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, entryBase, ticket, null,
-                    checkPatientTimeExisting: true, entryPlace: default(int?)))
+                    needReturnInfo: true, channel: default(int?)))
             {
                 string lastInfo = RegistrationEntryProcess.GetLastInfo() as string;
                 if (lastInfo != null)
@@ -289,8 +289,8 @@ namespace AKUZ.Server
         internal bool GetPatientInfo3N(string sessionId, PatientData patientData, out string ec, out string em, out SessionDataFer3N sd)
         {
             sd = null;
-            bool searchWithoutPolicy = patientData.EntryPlace == (int)EntryPlace
-                .Epgu || patientData.EntryPlace == (int)EntryPlace.RegByIdentification && RpguRegion == "16";
+            bool searchWithoutPolicy = patientData.EntryPlace == (int)ENTRY_BASE.OperatorEntryPlace
+                .OnlineBooking || patientData.EntryPlace == (int)ENTRY_BASE.OperatorEntryPlace.RegByIdentification && RpguRegion == "16";
 
             var patient = FindPatient(patientData, out ec, out em, searchWithoutPolicy, AddPolicySearch, IgnoreDublicatePatient);
 

@@ -76,7 +76,7 @@ namespace AKUZ.Server
             crit.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipPostType, POST_TYPE.siaPostTypeID), new Path(POST_TYPE.siaPostTypeID) { OwnerQueryLevel = 1 }));
             crit.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch), new ConstOperand(lpuID)));
             int entryPlace2 =
-                entryPlace == (int)EntryPlaceType.NetMIS_E4DMZ ? (int)Permission.NetMISFoms :
+                entryPlace == (int)ENTRY_BASE.OperatorEntryPlace.NetMIS_E4DMZ ? (int)Permission.NetMISFoms :
                 (int) Permission.SearchByTicket;
             entryPlace2 |= (int) Permission.Web;
             if (sd.PatientData != null)
@@ -97,7 +97,7 @@ namespace AKUZ.Server
                 ticketCrit.Add(new Criterion(TICKET.sipWorkScheduleItem.Path(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID),
                     new Path(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID) { OwnerQueryLevel = 1 }));
                 // Only tickets in the Free category with an entry base set are counted.
-                ticketCrit.Add(new Criterion(TICKET.sichCategory.Path(), new ChoiceOperand((int) PrimaryTicketCategory.Free, "AKUZ.PRIMARY_TICKET",
+                ticketCrit.Add(new Criterion(TICKET.sichCategory.Path(), new ChoiceOperand((int) TICKET_Category.NormalTicket, "AKUZ.PRIMARY_TICKET",
                     "Category")));
                 ticketCrit.Add(new Criterion(TICKET.sipEntryBase.Path(), new BaseObjectOperand("AKUZ.ENTRY_BASE")));
                 // Tickets are counted from qTime rather than from midnight, so a ticket starting

@@ -223,7 +223,7 @@ namespace AKUZ.Server
             int permission = 0;
             // Builds the permission mask the resource must have. Every bit in it must be set on
             // the resource, because the test is resource & mask == mask, not just any overlap.
-            permission = entryPlace == (int)WmEntryPlace.Parameters ? 4096 : 16;
+            permission = entryPlace == (int)ENTRY_BASE.OperatorEntryPlace.Parameters ? 4096 : 16;
 
             if (request.Referral_Id != null)
                 permission |= 128;
@@ -363,7 +363,7 @@ namespace AKUZ.Server
                 WORK_SCHEDULE.sipResource) { OwnerQueryLevel = 1 }));
             cr1.Add(new Criterion(new Path(ENTRY_LOG.siaWorkDate), new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate)
             { OwnerQueryLevel = 1 }));
-            cr1.Add(new Criterion(new Path(ENTRY_LOG.sichPayType), new ChoiceOperand((int)PayType.NoStipulation, "AKUZ.ENTRY_LOG", "PayType")));
+            cr1.Add(new Criterion(new Path(ENTRY_LOG.sichPayType), new ChoiceOperand(PayTypes.FreeOfCharge, "AKUZ.ENTRY_LOG", "PayType")));
             qvValue.Add(qv);
             qvValue.Add(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipPlace, VISIT_PLACE.siaCode));
             qv = new QueryValue();

@@ -448,7 +448,7 @@ namespace AKUZ.Server
                                     int ticketCount = 0;
 
                                     foreach (TICKET ticket in workScheduleItem.Tickets)
-                                        if (ticket is PRIMARY_TICKET && ticket.TicketType == (int)TICKET.TicketTypes.Patient &&
+                                        if (ticket is PRIMARY_TICKET && ticket.TicketType == TICKET._TicketType._1 &&
                                             ticket.Category.Value == 1)
                                         {
                                             ticketCount++;
@@ -460,7 +460,7 @@ namespace AKUZ.Server
 
                                     foreach (TICKET ticket in workScheduleItem.Tickets)
                                     {
-                                        if (ticket is PRIMARY_TICKET && ticket.TicketType == (int)TICKET.TicketTypes.Patient &&
+                                        if (ticket is PRIMARY_TICKET && ticket.TicketType == TICKET._TicketType._1 &&
                                            ticket.Category.Value == 1)
                                         {
                                             if (entryCount <= 0)
@@ -485,7 +485,7 @@ namespace AKUZ.Server
                                                 {
                                                     int eventType = lpuSetting.DefaultEventType.Value;
 
-                                                    bool ignoreCase = (lpuSetting.Preferences.Value & (int)LPU_SETTINGS.PreferencesTypes.IdenticalAmbulanceEventsIsFound) != 0;
+                                                    bool ignoreCase = (lpuSetting.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.AutoReentryEnabled) != 0;
 
                                                     AMBULANCE_EVENT ambulanceEvent = null;
 
@@ -600,7 +600,7 @@ namespace AKUZ.Server
                     // Portal rules are updated for every saved week id before the save runs. This
                     // happens only when the portal is enabled, short recording is on, and the
                     // branch is accessible in the settings apartment.
-                    if (LocalConfiguration.EnableObmerex && (lpuSetting.Preferences.Value & (int)LPU_SETTINGS.PreferencesTypes.OBMEREXShortRecord) != 0)
+                    if (LocalConfiguration.EnableObmerex && (lpuSetting.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.EnableSynchronizeWithGosUslugi) != 0)
                     {
                         BRANCH billing = (BRANCH)lpuSetting.Apartment[resource.Division.Branch];
 

@@ -214,7 +214,7 @@ namespace AKUZ.Server
                         if (re.Ticket != null)
                         {
                             // статус - архив
-                            if (re.Ticket.Category.Value == (int) TicketType.Archive || re.Ticket.Category.Value == (int) TicketType.Cancel)
+                            if (re.Ticket.Category.Value == (int) TicketCategory.Archive || re.Ticket.Category.Value == (int) TicketCategory.Cancel)
                                 processBlock.Add(KernelDeleteProcess.Create(re.Ticket));
                             else
                             {
@@ -230,7 +230,7 @@ namespace AKUZ.Server
                                     if (lpuSettings != null)
                                     {
                                         // Если в настройках ЛПУ установлена синхронизации с госуслугами
-                                        if ((lpuSettings.Preferences.Value & (int) LpuPreferences.EnableSynchronizeWithGosUslugi) != 0)
+                                        if ((lpuSettings.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.EnableSynchronizeWithGosUslugi) != 0)
                                         {
                                             // The branch is taken from the settings apartment.
                                             // When it is not there, the slot is left as is.

@@ -474,7 +474,7 @@ namespace AKUZ.Server
 
                 // Absolute quotas are capped at totalCount. Percentage quotas are truncated toward
                 // zero, so 10 slots at 15% give 1, not 1.5.
-                if (qd.Type == (int)QuotaType.AbsoluteQuota)
+                if (qd.Type == RESOURCE_QUOTA._CountType._1)
                 {
                     switch (payType)
                     {
@@ -526,7 +526,7 @@ namespace AKUZ.Server
                 // already-limited channel count, not to totalCount.
                 if (qd.RemoteUsers.TryGetValue(remoteUserID, out remoteUserQD))
                 {
-                    if (remoteUserQD.Type == (int)QuotaType.AbsoluteQuota)
+                    if (remoteUserQD.Type == RESOURCE_QUOTA._CountType._1)
                     {
                         switch (payType)
                         {

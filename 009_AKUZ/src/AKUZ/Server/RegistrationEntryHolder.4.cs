@@ -210,11 +210,11 @@ namespace AKUZ.Server
                 // trailing true flag. Together they filter cards by the SPECIAL_CASE values
                 // ACardNotNeeded, ACardCanBeCreated and ReasonEmpty.
                 aCardCriteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sichSpecialCase),
-                    new ChoiceOperand((int)SPECIAL_CASE.ACardNotNeeded, "AKUZ.PATIENT", "SpecialCase"), true));
+                    new ChoiceOperand((int)PATIENT.SpecialCaseEnum.ACardNotNeeded, "AKUZ.PATIENT", "SpecialCase"), true));
                 aCardCriteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sichSpecialCase),
-                    new ChoiceOperand((int)SPECIAL_CASE.ACardCanBeCreated, "AKUZ.PATIENT", "SpecialCase"), true));
+                    new ChoiceOperand((int)PATIENT.SpecialCaseEnum.ACardCanBeCreated, "AKUZ.PATIENT", "SpecialCase"), true));
                 aCardCriteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sichSpecialCase),
-                    new ChoiceOperand((int)SPECIAL_CASE.ReasonEmpty, "AKUZ.PATIENT", "SpecialCase"), true));
+                    new ChoiceOperand((int)PATIENT.SpecialCaseEnum.ReasonEmpty, "AKUZ.PATIENT", "SpecialCase"), true));
                 aCardQuery.Condition = aCardCriteria;
 
                 // The order of these values fixes the result columns: 0 is the card id, 1 is the
@@ -299,7 +299,7 @@ namespace AKUZ.Server
                 }
 
                 ENTRY_TO_DOCTOR_INSPECTION newEntry = (ENTRY_TO_DOCTOR_INSPECTION)ae.EntryToDoctorInspections.AddNewChild();
-                newEntry.EntryPlace.Value = (int)ENTRY_PLACE.Registry;
+                newEntry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Registry;
                 newEntry.EntryType = enumHolder["EntryType", 1, newEntry.Apartment];
 
                 if (!RegistrationEntryProcess.Run(theTicket.WorkScheduleItem.WorkSchedule.Resource, newEntry, theTicket, null, true))

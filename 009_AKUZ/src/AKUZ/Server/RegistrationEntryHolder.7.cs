@@ -634,7 +634,7 @@ namespace AKUZ.Server
 
                         // The released reservation is written to history with state 3 for a
                         // pre-booking and 2 otherwise.
-                        FillEntryHistory(ticket.EntryBase, ticket, entryHistoryOld, true, deletePlace.Value, (ticket.EntryBase is ENTRY_PRE ? 3 : 2), null, myEntriesCount: null);
+                        FillEntryHistory(ticket.EntryBase, ticket, entryHistoryOld, true, deletePlace.Value, (ticket.EntryBase is ENTRY_PRE ? 3 : 2), null);
 
                         save.Add(KernelInsertProcess.Create(entryHistoryOld));
 
@@ -876,13 +876,13 @@ namespace AKUZ.Server
                         ticket.FerSlotID.Value = ((EPGU_ENTRY)entry).SlotID.Value;
                     }
 
-                    if (LocalConfiguration.EnableObmerex && lpuSettings != null && (lpuSettings.Preferences.Value & (int)PreferencesType.RegisterEntriesInObmerex_v2_0) != 0)
+                    if (LocalConfiguration.EnableObmerex && lpuSettings != null && (lpuSettings.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.EnableSynchronizeWithGosUslugi) != 0)
                     {
                         // Проверка, что данное расписание является приемом врача в филиале с техн. возможностью
                         BRANCH bch = (BRANCH)lpuSettings.Apartment[ticket.WorkScheduleItem.WorkSchedule.Resource.Division.Branch];
                         // The slot is sent to OBMEREX only when the branch has Accessibility set, the
                         // ticket type is Division and the category is Primary.
-                        if (bch != null && bch.Accessibility && ticket.TicketType == (int)TicketTypeType.Division && ticket.Category.Value == (int)TicketCategoryType.Primary)
+                        if (bch != null && bch.Accessibility && ticket.TicketType == TICKET._TicketType._1 && ticket.Category.Value == TICKET._Category._1)
                         {
                             PutObmerexSlot(entry, lpuSettings);
                         }
@@ -1078,7 +1078,7 @@ namespace AKUZ.Server
                     int entryPlace = entry.EntryPlace.Value;
                     // An SMS is queued when the organisation enables registration notifications,
                     // or always for EntryPlace 2. Only ambulance entries are sent.
-                    if (((lpuSettings.Preferences.Value & (int)PreferencesType.SmsNotificationsOnRegistration) > 0)
+                    if (((lpuSettings.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.SmsNotificationsOnRegistration) > 0)
                         || (entryPlace == 2))
                     {
                         if (entry is ENTRY_AMBULANCE)

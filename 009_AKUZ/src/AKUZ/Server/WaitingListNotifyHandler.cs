@@ -47,7 +47,7 @@ namespace AKUZ.Server
         {
             WAITING_LIST wl = (WAITING_LIST)process.Object;
 
-            if (stage == NotifyStage.BeforeMain)
+            if (stage == NotifyStage.Before)
             {             
                 wl.FetchAttributes = new PathsCollection(WAITING_LIST.siaEnableAutoRec);
                 wl.FetchAttributes.Add(WAITING_LIST.sipEntryAmbulance);
@@ -74,7 +74,7 @@ namespace AKUZ.Server
                     }
                 }
             }
-            else if(stage == NotifyStage.DuringMain)
+            if (stage == NotifyStage.Before)
             {
                 if (!wl.IsNew && wl.EnableAutoRec.WasEdited && wl.EnableAutoRec.Value && wl.EntryAmbulance == null)
                 {
@@ -104,7 +104,7 @@ namespace AKUZ.Server
                     }
                 }
             }
-            else if (stage == NotifyStage.AfterMain)
+            else if (stage == NotifyStage.After)
             {
                 bool need_proceed;
                 object need_procced_obj = process.GetParameterValue("need_proceed");
@@ -217,7 +217,7 @@ namespace AKUZ.Server
                 {
                     int ambulanceEventType = lpu.DefaultEventType.Value;
                     // Preferences is a bit mask. Any set AutoReentryEnabled bit counts as enabled.
-                    bool reentry = (lpu.Preferences.Value & (int)EHR.Entities.Preferences.AutoReentryEnabled) > 0;
+                    bool reentry = (lpu.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.AutoReentryEnabled) > 0;
 
                     AMBULANCE_EVENT ambulanceEvent = null;
                     AMBULANCE_CARD card = wl.AmbulanceCard;
@@ -255,7 +255,7 @@ namespace AKUZ.Server
 
                     ENTRY_TO_DOCTOR_INSPECTION entry = (ENTRY_TO_DOCTOR_INSPECTION)process.GetDataValue("entry");
                     entry.AmbulanceEvent = ambulanceEvent;
-                    entry.EntryType = _enumHolder.Get<EnumHolder>()["EntryType", (int)EntryType.FirstEntry, entry.Apartment];
+                    entry.EntryType = _enumHolder.Get<EnumHolder>()["EntryType", (int)ENTRY_BASE.EntryTypes.OnAppointment, entry.Apartment];
                     entry.EntryPlace.Value = wl.EntryPlace.Value;
 
                     // On a failed registration the waiting-list entry keeps its state and the last
@@ -263,7 +263,7 @@ namespace AKUZ.Server
                     if (RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, entry, ticket, entry.EntryBaseID.Value))
                     {
                         wl.EntryAmbulance = entry;
-                        wl.Status.Value = (int)EhrEnums.RecordStatus.Done;
+                        wl.Status.Value = WAITING_LIST._Status._2;
 
                         // This save goes through the same notify key. EnableAutoRec is not edited
                         // in it, so the handler does not book again.

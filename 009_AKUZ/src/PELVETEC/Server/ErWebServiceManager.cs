@@ -79,8 +79,8 @@ namespace AKUZ.Server
                 new MathOperator() {
                     Sign = "&",
                     Operand1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission),
-                    Operand2 = new ChoiceOperand(Permissions.ER_MAIN, RESOURCE._Entity, RESOURCE.__Permission) },
-                new ChoiceOperand(Permissions.ER_MAIN, RESOURCE._Entity, RESOURCE.__Permission)));
+                    Operand2 = new ChoiceOperand(Permissions.ER_MAIN, RESOURCE._Entity, RESOURCE.chPermission) },
+                new ChoiceOperand(Permissions.ER_MAIN, RESOURCE._Entity, RESOURCE.chPermission)));
             // The window runs from today to the same day next month, for example 15.03 to 15.04.
             subCriteria.Add(new Criterion(
 				new Path(WORK_SCHEDULE_ITEM.siaWorkDate),
@@ -91,7 +91,7 @@ namespace AKUZ.Server
 			subCriteria.Add(new Criterion(
 				new Path(WORK_SCHEDULE_ITEM.siaTimeBegin),
 				new ConstOperand(null),
-				exclude: true));
+				not: true));
             // The two service codes are compared without regard to case, and each selects doctors
             // by an allowed dentist-service link instead of by specialty. Any other specID is
             // taken as a numeric specialty code.
@@ -103,7 +103,7 @@ namespace AKUZ.Server
                 Criteria servicesCriteria = new Criteria();
                 servicesCriteria.Add(new Criterion(
                     new Path(RESOURCE_SERVICE.sichPermission),
-                    new ChoiceOperand(PermTypes.Allow, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.__Permission)));
+                    new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                 servicesCriteria.Add(new Criterion(
                     new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID),
                     new ConstOperand(BaseObject.GetObjectDescription(typeof(DENTIST_SERVICE)).Index)));
@@ -121,7 +121,7 @@ namespace AKUZ.Server
                 Criteria servicesCriteria = new Criteria();
                 servicesCriteria.Add(new Criterion(
                     new Path(RESOURCE_SERVICE.sichPermission),
-                    new ChoiceOperand(PermTypes.Allow, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.__Permission)));
+                    new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                 servicesCriteria.Add(new Criterion(
                     new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID),
                     new ConstOperand(BaseObject.GetObjectDescription(typeof(DENTIST_SERVICE)).Index)));
@@ -211,13 +211,13 @@ namespace AKUZ.Server
             // are selected.
             resCriteria.Add(new Criterion(new Path(TICKET.siaTicketTime), new LexemList { new ConstOperand(dateBegin), new ConstOperand(dateEnd) }, CriterionOperator.Between));
 
-            resCriteria.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(TicketCategories.Free, TICKET._Entity, TICKET.__Category)));
-            resCriteria.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(PRIMARY_TICKET._Entity), CriterionOperator.InstanceOf));
+            resCriteria.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand((int)TICKET_Category.NormalTicket, TICKET._Entity, TICKET.chCategory)));
+            resCriteria.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(PRIMARY_TICKET._Entity), CriterionOperator.InheritedFrom));
             resCriteria.Add(new Criterion(new Path(TICKET.sipEntryBase), new ConstOperand(null)));
             // This is the same bitmask test as in GetResourceInfo. Only tickets of resources with
             // all ER_MAIN permission bits set are kept.
-            resCriteria.Add(new Criterion(new MathOperator() { Sign = "&", Operand1 = new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(Permissions.ER_MAIN, RESOURCE._Entity, RESOURCE.__Permission) }, 
-                new ChoiceOperand(Permissions.ER_MAIN, RESOURCE._Entity, RESOURCE.__Permission)));
+            resCriteria.Add(new Criterion(new MathOperator() { Sign = "&", Operand1 = new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(Permissions.ER_MAIN, RESOURCE._Entity, RESOURCE.chPermission) }, 
+                new ChoiceOperand(Permissions.ER_MAIN, RESOURCE._Entity, RESOURCE.chPermission)));
 
             // Registrations are loaded once per session and shared with GetResourceInfo.
             if (sessionData.Registrations == null)
@@ -247,7 +247,7 @@ namespace AKUZ.Server
             // Талончик в той же расписаниии
             countCondition1.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem), new Path(TICKET.sipWorkScheduleItem) { OwnerQueryLevel = 1 }));
             // На первичный прием
-            countCondition1.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(TicketCategories.Free, PRIMARY_TICKET._Entity, PRIMARY_TICKET.__Category)));
+            countCondition1.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand((int)TICKET_Category.NormalTicket, PRIMARY_TICKET._Entity, PRIMARY_TICKET.chCategory)));
             countCondition1.Add(new Criterion(new Path(TICKET.sipEntryBase), new BaseObjectOperand(ENTRY_BASE._Entity, null, null)));
             primTickQuery.Condition = countCondition1;
             admTickRetList.Add(primTickQuery);
@@ -258,12 +258,12 @@ namespace AKUZ.Server
             enLogQuery.Value = new Count();
             Criteria countCondition2 = new Criteria();
             // По е-регистратуре
-            countCondition2.Add(new Criterion(new Path(ENTRY_LOG.sichChannel), new ChoiceOperand(EntryChannels.Er, ENTRY_LOG._Entity, ENTRY_LOG.__Channel)));
+            countCondition2.Add(new Criterion(new Path(ENTRY_LOG.sichChannel), new ChoiceOperand(EntryChannels.Er, ENTRY_LOG._Entity, ENTRY_LOG.chChannel)));
             // На прием
-            countCondition2.Add(new Criterion(new Path(ENTRY_LOG.sichEntryKind), new ChoiceOperand(EntryKinds.Doctor, ENTRY_LOG._Entity, ENTRY_LOG.__EntryKind)));
+            countCondition2.Add(new Criterion(new Path(ENTRY_LOG.sichEntryKind), new ChoiceOperand(EntryKinds.Doctor, ENTRY_LOG._Entity, ENTRY_LOG.chEntryKind)));
             countCondition2.Add(new Criterion(new Path(ENTRY_LOG.sipResource), new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource) { OwnerQueryLevel = 1 }));
             countCondition2.Add(new Criterion(new Path(ENTRY_LOG.siaWorkDate), new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate) { OwnerQueryLevel = 1 }));
-            countCondition2.Add(new Criterion(new Path(ENTRY_LOG.sichPayType), new ChoiceOperand(PayTypes.FreeOfCharge, ENTRY_LOG._Entity, ENTRY_LOG.__PayType)));
+            countCondition2.Add(new Criterion(new Path(ENTRY_LOG.sichPayType), new ChoiceOperand(PayTypes.FreeOfCharge, ENTRY_LOG._Entity, ENTRY_LOG.chPayType)));
             enLogQuery.Condition = countCondition2;
             admTickRetList.Add(enLogQuery);
             // This is a correlated count of all free primary tickets in the same schedule item,
@@ -273,7 +273,7 @@ namespace AKUZ.Server
             absPrimTickQuery.Value = new Count();
             Criteria countCondition3 = new Criteria();
             countCondition3.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem), new Path(TICKET.sipWorkScheduleItem) { OwnerQueryLevel = 1 }));
-            countCondition3.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(TicketCategories.Free, PRIMARY_TICKET._Entity, PRIMARY_TICKET.__Category)));
+            countCondition3.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand((int)TICKET_Category.NormalTicket, PRIMARY_TICKET._Entity, PRIMARY_TICKET.chCategory)));
             absPrimTickQuery.Condition = countCondition3;
             admTickRetList.Add(absPrimTickQuery);
             admTickRetList.Add(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaLpuID));

@@ -35,5 +35,18 @@ namespace PriteTra.UI.Common
 		{
 			return new FormCommand(name, code) { Default = true };
 		}
+
+		/// <summary>
+		/// The look of the command's button (image, alignments); null: a plain button with the caption.
+		/// </summary>
+		public FormCommandSettings Settings { get; set; }
+
+		/// <summary>
+		/// A default button of the form with the caption name, the key code and the look of its button.
+		/// </summary>
+		public static FormCommand CreateDefault(string name, string code, FormCommandSettings settings)
+		{
+			return new FormCommand(name, code) { Default = true, Settings = settings };
+		}
 	}
 }

@@ -43,5 +43,23 @@ namespace PriteTra.UI.Common
 				return null;
 			return info.Get<T>();
 		}
+
+		/// <summary>
+		/// The first running component of the type T (in the order of registration), found through the control's
+		/// schema component; null when the control has none or no component is T.
+		/// </summary>
+		public static T GetComponent<T>(object control) where T : class
+		{
+			var component = GetSchemaComponent(control);
+			if (component == null || component.CI == null)
+				return null;
+			foreach (var info in component.CI.Provider.Components)
+			{
+				var found = info.Get<T>();
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
 	}
 }

@@ -487,6 +487,15 @@ namespace VCLib.Client.UserInterface
 			}
 		}
 
+		/// <summary>
+		/// Takes the named commands of the toolbars from whichever form they were registered for.
+		/// </summary>
+		public void UnregisterControlCommands(IEnumerable<string> names)
+		{
+			foreach (var name in names)
+				controlCommands.Remove(name);
+		}
+
 		#endregion
 	}
 }

@@ -7,6 +7,9 @@ namespace AKUZ.Server
 	public enum ENTRY_PLACE
 	{
 		/// <summary>At the patient's home. Value ours: the tree gives none.</summary>
-		AT_HOME = 3
+		AT_HOME = 3,
+		/// <summary>A preliminary entry made through the registration holder's "EntryPreProcess" call (a ticket and a
+		/// patient's name only). Value ours: the tree gives none (outside ENTRY_BASE.OperatorEntryPlace's 1..15).</summary>
+		PreRecord = 16
 	}
 }

@@ -2,14 +2,15 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace AKUZ.Client
+namespace VCLib.WinForms.Controls
 {
 	/// <summary>
-	/// The sound recorder of the memo form (EventMemoRecordForm): records from the default input into a wave device,
+	/// The sound recorder and player of the client (memo form, chat voice notes, diary): records from the default input into a wave device,
 	/// saves the take to a file and plays a file, through the Windows multimedia command interface (winmm
-	/// mciSendString). Where winmm is missing (not Windows) the commands fail with the DllNotFoundException.
+	/// mciSendString). Like mciSendString, a command that fails (also where there is no winmm: not Windows) does nothing
+	/// and throws nothing.
 	/// </summary>
-	internal static class Mci
+	public static class Mci
 	{
 		private const string RecordAlias = "recsound";
 		private const string PlayAlias = "playsound";
@@ -17,9 +18,17 @@ namespace AKUZ.Client
 		[DllImport("winmm.dll", CharSet = CharSet.Unicode, EntryPoint = "mciSendStringW")]
 		private static extern int mciSendString(string command, StringBuilder returnValue, int returnLength, IntPtr callback);
 
+		/// <summary>The command's result code (0 on success); -1 where there is no winmm (not Windows): no device.</summary>
 		private static int Send(string command)
 		{
-			return mciSendString(command, null, 0, IntPtr.Zero);
+			try
+			{
+				return mciSendString(command, null, 0, IntPtr.Zero);
+			}
+			catch (DllNotFoundException)
+			{
+				return -1;
+			}
 		}
 
 		/// <summary>Opens a new wave device for a recording.</summary>

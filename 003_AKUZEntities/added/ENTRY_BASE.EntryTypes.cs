@@ -1,0 +1,15 @@
+namespace AKUZ.Entities
+{
+	public partial class ENTRY_BASE
+	{
+		/// <summary>
+		/// Codes of the enum list "EntryType" (ENTRY_BASE.EntryType) that the server books with.
+		/// </summary>
+		public enum EntryTypes
+		{
+			/// <summary>An entry by appointment: 1, the type WaitingListRegistrationForm books a waiting-list request
+			/// with (enumHolder["EntryType", 1]) and the one the registry's entries take.</summary>
+			OnAppointment = 1
+		}
+	}
+}
