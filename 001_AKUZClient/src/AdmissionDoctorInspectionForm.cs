@@ -757,13 +757,13 @@ namespace AKUZ.Client
         {
             MEDICAL_RECORD_RELATIONSHIP relationship = ( MEDICAL_RECORD_RELATIONSHIP ) mrClone.Relationships.AddNewChild( );
             relationship.MedicalRecordLink = route;
-            relationship.RelationshipType.Value = RelationshipTypesEnum.Route;
+            relationship.RelationshipType.Value = (int)MedicalRecordLinkType.Route;
             route = OpenFormProcess.Run( route, true, Context, this, null) as ROUTE_RECORD;
             if ( route != null )
             {
                 MEDICAL_RECORD_RELATIONSHIP relationship2 = ( MEDICAL_RECORD_RELATIONSHIP ) route.Relationships.AddNewChild( );
                 relationship2.MedicalRecordLink = mrClone;
-                relationship2.RelationshipType.Value = RelationshipTypesEnum.Route;
+                relationship2.RelationshipType.Value = (int)MedicalRecordLinkType.Route;
                 this.Inspection.OutcomeRecord.MergeFrom( mrClone );
                 RouteRecordVLibListView.RefreshData( );
                 SetDirty( );
@@ -777,10 +777,10 @@ namespace AKUZ.Client
         {
             MEDICAL_RECORD_RELATIONSHIP relationship = ( MEDICAL_RECORD_RELATIONSHIP ) Inspection.OutcomeRecord.Relationships.AddNewChild( );
             relationship.MedicalRecordLink = route;
-            relationship.RelationshipType.Value = RelationshipTypesEnum.Route;
+            relationship.RelationshipType.Value = (int)MedicalRecordLinkType.Route;
             MEDICAL_RECORD_RELATIONSHIP relationship2 = ( MEDICAL_RECORD_RELATIONSHIP ) route.Relationships.AddNewChild( );
             relationship2.MedicalRecordLink = Inspection.OutcomeRecord;
-            relationship2.RelationshipType.Value = RelationshipTypesEnum.Route;
+            relationship2.RelationshipType.Value = (int)MedicalRecordLinkType.Route;
         }
 
         private void ServicesListView_OnOpen(object sender, DbcListViewCancelEventArgs e)

@@ -679,7 +679,7 @@ namespace AKUZ.Client
                                         status.Post = examination.Post;
                                         status.DestinationExecuteElement = executeElement;
                                         status.PostingDate.Value = currentDate;
-                                        status.Status.Value = (int)DestinationExecStatus.Отменен;
+                                        status.Status.Value = (int)DestinationExecuteStatus.Cancel;
                                         status.AdditionalInfo.Value = "Переназначение шаблона лечения";
                                         executeElement.DestExecuteElementStatus = status;
                                     }

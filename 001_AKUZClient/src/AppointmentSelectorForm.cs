@@ -102,6 +102,7 @@ namespace AKUZ.Client
             Dictionary<SAMPLE_DIAGNOSTICS, int> dictSampCount = new Dictionary<SAMPLE_DIAGNOSTICS, int>();
             Dictionary<POINT_EXCHANGE_CLINICALDOCUMENT, int> dictExchgCount = new Dictionary<POINT_EXCHANGE_CLINICALDOCUMENT, int>();
             Dictionary<SAMPLE_DIAGNOSTICS, Dictionary<POINT_EXCHANGE_CLINICALDOCUMENT, int>> dictCount = new Dictionary<SAMPLE_DIAGNOSTICS, Dictionary<POINT_EXCHANGE_CLINICALDOCUMENT, int>>();
+            var grouping = new RouteGrouping { routeInfos = routeInfos, dictCount = dictCount };
             // Each candidate is sorted into one of three groups. With a sample and an exchange
             // point, it goes into dictSamp once per (sample, point) pair. With a sample but no
             // exchange point, it goes into sampDictDelete once per sample. With no sample, it goes
@@ -121,14 +122,14 @@ namespace AKUZ.Client
                                 if (dictSamp.TryGetValue(sample, out routeInfo))
                                 {
                                     routeInfo.Add(new CombineObject { PointExchange = pe, Route = ri });
-                                    createDictCount(sample, pe, ref routeInfos);
+                                    IncrementSamplePointCount(sample, pe, ref grouping);
                                 }
                                 else
                                 {
                                     routeInfo = new List<CombineObject>();
                                     routeInfo.Add(new CombineObject { PointExchange = pe, Route = ri });
                                     dictSamp.Add(sample, routeInfo);
-                                    createDictCount(sample, pe, ref routeInfos);
+                                    IncrementSamplePointCount(sample, pe, ref grouping);
                                 }
                             }
                         }
@@ -206,7 +207,7 @@ namespace AKUZ.Client
                                 // on this key.
                                 if (isFirst)
                                 {
-                                    firstTemp = mergeData(firstTemp, isFirst, item[i].Route, ref routeInfos);
+                                    firstTemp = AttachRoute(firstTemp, isFirst, item[i].Route, ref grouping);
                                     isFirst = false;
                                 }
                                 else
@@ -216,7 +217,7 @@ namespace AKUZ.Client
                                     // referral, are dropped, so it is not merged again under this
                                     // key. The j-- and i-- keep the scan on the element that
                                     // slides into the removed slot.
-                                    mergeData(firstTemp, isFirst, item[i].Route, ref routeInfos);
+                                    AttachRoute(firstTemp, isFirst, item[i].Route, ref grouping);
                                     for (int j = i + 1; j < item.Count; j++)
                                     {
                                         if (!item[j].Equals(item[i]))
@@ -243,12 +244,12 @@ namespace AKUZ.Client
             var sampMax = Extensions.maxValueKey(dictSampCount);
             if (sampMax != null)
             {
-                deleteData(dictSampCount, sampMax, sampDictDelete, ref routeInfos);
+                MergeRoutesByMaxCount(dictSampCount, sampMax, sampDictDelete, ref grouping);
             }
 
             var exchgMax = Extensions.maxValueKey(dictExchgCount);
             if (exchgMax != null)
-                deleteData(dictExchgCount, exchgMax, dictExchg, ref routeInfos);
+                MergeRoutesByMaxCount(dictExchgCount, exchgMax, dictExchg, ref grouping);
 
             // The warning lists only base services that will survive. Referrals marked ToDelete
             // are not listed even if they hold nested services.

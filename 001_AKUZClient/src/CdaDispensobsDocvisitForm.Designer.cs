@@ -11,7 +11,7 @@ namespace AKUZ.Client
 		private PriteTra.UI.VCLibDateBox DispensObsBeginDateVCLibDateBox;
 		private System.Windows.Forms.Label DiagnosisDescriptionLabel;
 		private PriteTra.UI.DbcTextBox MkbDescDbcTextBox;
-		private PriteTra.UI.MKBCodeLinkBox MkbCodeLinkBox;
+		private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
 		private System.Windows.Forms.Label MkbLabel;
 		private PriteTra.UI.VCLibLinkBox EhrRusUjga66rppkVcLibLinkBox;
 		private System.Windows.Forms.Label label2;

@@ -6,7 +6,7 @@ namespace AKUZ.Client
 
 		private System.Windows.Forms.Label DiagnosisDescriptionLabel;
 		private PriteTra.UI.DbcTextBox MkbDescDbcTextBox;
-		private PriteTra.UI.MKBCodeLinkBox MkbCodeLinkBox;
+		private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
 		private System.Windows.Forms.Label MkbLabel;
 	}
 }

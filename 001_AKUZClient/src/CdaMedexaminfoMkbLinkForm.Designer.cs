@@ -11,7 +11,7 @@ namespace AKUZ.Client {
         {
             this.DiagnosisDescriptionLabel = new System.Windows.Forms.Label();
             this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.MkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
+            this.MkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
             this.MkbLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(presetProvider)).BeginInit();

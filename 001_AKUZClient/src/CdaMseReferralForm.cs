@@ -68,9 +68,8 @@ namespace AKUZ.Client
                 for (int i = 0; i < ((CARD_NOTE)CdaMseReferral.CardNote).EmdrMessages.Count; i++)
                 {
                     EMDR_MESSAGE message = (EMDR_MESSAGE) ((CARD_NOTE)CdaMseReferral.CardNote).EmdrMessages[i];
-                    if (message.RegistrationState.Value == (int) Contexture.enEMDR_MESSAGE_RegistrationState.
-                                                                    RSRefused ||
-                        message.RegistrationState.Value == (int) Contexture.enEMDR_MESSAGE_RegistrationState.RSNotSent)
+                    if (message.RegistrationState.Value == (int) EMDR_MESSAGE.MessageRegistrationState.Error ||
+                        message.RegistrationState.Value == (int) EMDR_MESSAGE.MessageRegistrationState.NotProcessed)
                     {
                         send = true;
                         break;

@@ -440,7 +440,7 @@ namespace AKUZ.Client
 					{
 						foreach (EMDR_MESSAGE currMessage in cardNote.EmdrMessages)
 						{
-							if (currMessage.WhereToSend.Value == WhereToSendType.EMDR
+							if (currMessage.WhereToSend.Value == (int)EMDR_MESSAGE.AddressCodes.Remd
 								&& !currMessage.EmdrID.IsEmpty)
 							{
 								emdrMessage = currMessage;
@@ -555,7 +555,7 @@ namespace AKUZ.Client
 				{
 					foreach (EMDR_MESSAGE currMessage in carnote.EmdrMessages)
 					{
-						if (currMessage.WhereToSend.Value == WhereToSendType.EMDR
+						if (currMessage.WhereToSend.Value == (int)EMDR_MESSAGE.AddressCodes.Remd
 							&& !currMessage.EmdrID.IsEmpty)
 						{
 							emdrMessage = currMessage;

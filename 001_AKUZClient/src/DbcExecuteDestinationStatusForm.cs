@@ -64,7 +64,7 @@ namespace AKUZ.Client
         /// This is evaluated once when the form is created. Later changes to the storage
         /// configuration or to module loading are not seen by this form.
         /// </summary>
-        bool workStorage = AKUZ.Entities.LocalConfiguration.Storage != null && STOR.Client.App.AKUZStorageClientModule.IsLoaded;
+        bool workStorage = AKUZ.Entities.LocalConfiguration.Storage != null && AKUZStorageClientModule.IsLoaded;
         #endregion
 
         #region CONSTRUCTORS -- Конструкторы класса

@@ -209,7 +209,7 @@ namespace AKUZ.Client
         {
             // Leaving the surgical cause clears the operation link, date and name, so surgery data
             // is never kept for other causes.
-            if (DeathOccurence.CauseOfDeath.Value != (int)CAUSE_OF_DEATH.surgery)
+            if (DeathOccurence.CauseOfDeath.Value != DEATH_OCCURENCE._CauseOfDeath._4)
             {
                 DeathOccurence.Operation = null;
                 DeathOccurence.OperationDate.IsNull = true;
@@ -222,7 +222,7 @@ namespace AKUZ.Client
         {
             // Operation fields can only be edited when the cause is surgical; an empty cause locks
             // them as well.
-            if (!DeathOccurence.CauseOfDeath.IsNull && DeathOccurence.CauseOfDeath.Value == (int)CAUSE_OF_DEATH.surgery)
+            if (!DeathOccurence.CauseOfDeath.IsNull && DeathOccurence.CauseOfDeath.Value == DEATH_OCCURENCE._CauseOfDeath._4)
             {
                 this.OperationVCLibLinkBox.ForceReadOnly = false;
                 this.OperationNameDbcTextBox.ForceReadOnly = false;

@@ -23,7 +23,7 @@ namespace AKUZ.Client
         private void InitializeComponent() {
             DiagnosisDescriptionLabel = new System.Windows.Forms.Label();
             MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
-            MkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
+            MkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
             MkbLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
@@ -88,7 +88,7 @@ namespace AKUZ.Client
             this.PerformLayout();
         }
         #endregion
-        private PriteTra.UI.MKBCodeLinkBox MkbCodeLinkBox;
+        private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
         private System.Windows.Forms.Label MkbLabel;
         private PriteTra.UI.DbcTextBox MkbDescDbcTextBox;
         private Label DiagnosisDescriptionLabel;

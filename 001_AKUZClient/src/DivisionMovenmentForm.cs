@@ -535,7 +535,7 @@ namespace AKUZ.Client
                     Criteria condition = new Criteria();
                     condition.Add(new Criterion(new Path(DIVISION.siaIsActive), new ConstOperand(true)));
                     condition.Add(new Criterion(new Path(DIVISION.siaIsReanimationDubler), new ConstOperand(false)));
-                    condition.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(ENUMS._Entity, (int)LpuDivisionProfile.Reanimation, null)));
+                    condition.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(ENUMS._Entity, (int)Enums.DivisionTypeSpecial.ReanimationAndIntenseTherapyDepartment, null)));
                     condition.Add(new Criterion(new Path(DIVISION.siaCodeMz), new ConstOperand(MovementsDivisionCard.Division.CodeMz.Value)));
                     query.Condition = condition;
                     query.Top = 1;
@@ -666,11 +666,11 @@ namespace AKUZ.Client
                     // criterion with the flag set, which keeps reanimation wards out.
                     if (MovementsDivisionCard.MovementTypeOut.Value == 99)
                     {
-                        criteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(ENUMS._Entity, (int)LpuDivisionProfile.Reanimation, null)));
+                        criteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(ENUMS._Entity, (int)Enums.DivisionTypeSpecial.ReanimationAndIntenseTherapyDepartment, null)));
                     }
                     else if (MovementsDivisionCard.MovementTypeOut.Value != 99)
                     {
-                        criteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(ENUMS._Entity, (int)LpuDivisionProfile.Reanimation, null), true));
+                        criteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(ENUMS._Entity, (int)Enums.DivisionTypeSpecial.ReanimationAndIntenseTherapyDepartment, null), true));
                     }
                 }
 

@@ -38,12 +38,12 @@ namespace AKUZ.Client
         {
 
             if (Context == "doctor")
-                return (int)EntryPlaceName.FromReceptionDoctor;
+                return (int)ENTRY_BASE.OperatorEntryPlace.Doctor;
 
             if (!DoRegistryForm.EntryByCall)
-                return (int)EntryPlaceName.REGISTRY;
+                return (int)ENTRY_BASE.OperatorEntryPlace.Registry;
             else
-                return (int)EntryPlaceName.Call;
+                return (int)ENTRY_BASE.OperatorEntryPlace.Callcenter;
 
         }
 

@@ -207,7 +207,7 @@ namespace AKUZ.Client {
 
                     if (Medical_Examination.AmbulanceEvent is EMERGENCY_EVENT)
                     {
-                        mex.MedicalExaminationType.Value = Medical_Examination.GetMedicalExaminationType(Context);
+                        mex.MedicalExaminationType.Value = ArmExtension.GetMedicalExaminationType(Medical_Examination, Context);
                     }
                     else
                     {
@@ -355,7 +355,7 @@ namespace AKUZ.Client {
                         visit.MedicalExamination.Post = visit.Post;
                         if (visit.AmbulanceEvent is EMERGENCY_EVENT)
                         {
-                            visit.MedicalExamination.MedicalExaminationType.Value = Medical_Examination.GetMedicalExaminationType(Context);
+                            visit.MedicalExamination.MedicalExaminationType.Value = ArmExtension.GetMedicalExaminationType(Medical_Examination, Context);
                         }
                         else
                         {
@@ -380,7 +380,7 @@ namespace AKUZ.Client {
                         mex.PostingDate.Value = entry.EntryDate.Value;
                         if (Medical_Examination.AmbulanceEvent is EMERGENCY_EVENT)
                         {
-                            mex.MedicalExaminationType.Value = Medical_Examination.GetMedicalExaminationType(Context);
+                            mex.MedicalExaminationType.Value = ArmExtension.GetMedicalExaminationType(Medical_Examination, Context);
                         }
                         else
                         {

@@ -10,6 +10,7 @@ using PriteTra.Expression;
 using PriteTra.UI.Common;
 using PriteTra.Processes.UI;
 using VCLib.Client;
+using UserInterface = VCLib.Client.UserInterface;
 using VCLib.Common;
 using VCLib.WinForms.Controls;
 using AKUZ.Client.Barcode;

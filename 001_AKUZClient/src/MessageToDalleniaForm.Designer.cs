@@ -225,7 +225,7 @@ namespace AKUZ.Client
             // MessageTextPanel
             // 
             this.MessageTextPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.MessageTextPanel.Language = VCLib.WinForms.Controls.ColoredPrivateItems.Language.Русский;
+            this.MessageTextPanel.Language = VCLib.WinForms.Controls.ColoredPrivateItems.Language.Russian;
             this.MessageTextPanel.Location = new System.Drawing.Point(3, 3);
             this.MessageTextPanel.Name = "MessageTextPanel";
             this.MessageTextPanel.Size = new System.Drawing.Size(763, 160);

@@ -62,7 +62,7 @@ namespace AKUZ.Client
             IndicatorPanelLinksAkuzListView.SetAddButton(AddLinkLabel);
             IndicatorPanelLinksAkuzListView.SetDelButton(DelLinkLabel);
             // Rows are ordered by panel order, not by the order they were added.
-            IndicatorPanelLinksAkuzListView.ListViewItemSorter = new VCLibListViewComparer(
+            IndicatorPanelLinksAkuzListView.ListViewItemSorter = new PriteTra.UI.VCLibListViewComparer(
                 new OrderBy(new Path(INDICATOR_PANEL_LINK.siaPanelOrder), false));
             Connect(IndicatorPanelLinksAkuzListView);
             // Deleting a link asks the user to confirm first.

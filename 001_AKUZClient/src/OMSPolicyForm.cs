@@ -295,7 +295,7 @@ namespace AKUZ.Client
 					errorProvider.SetIconPadding(DocTypeComboBox, -35);
 					result = false;
 				}
-				else if (!BaseObject.Equals(Policy.DocType, enumHolder["DocType", DocType.Unknown]))
+				else if (!BaseObject.Equals(Policy.DocType, enumHolder["DocType", VCLib.Entities.ENUMS.DocType.Unknown]))
 				{
 					// Номер документа
 					if (Policy.DocNumber.Value == null)

@@ -448,11 +448,11 @@ namespace AKUZ.Client
                     pd.Name.Value = System.IO.Path.GetFileName(dl.FileName);
 
 
-                    pd.SaveFileLocation.Value = (int)ENUM_SAVE_FILE_LOCATION.Server;
+                    pd.SaveFileLocation.Value = VCLib.Entities.FILE._SaveFileLocation._1;
                     // The whole file is read into memory and stored as content with a server save
                     // location.
                     pd.SetContent(File.ReadAllBytes(dl.FileName));
-                    pd.FileNameForm.Value = (int)ENUM_FILE_NAME_FORM.Text;
+                    pd.FileNameForm.Value = VCLib.Entities.FILE._FileNameForm._1;
 
                     pd.PalliativeRegistryManipulation = drm;
 

@@ -94,7 +94,7 @@ namespace AKUZ.Client
             {
                 // In the Sakhalin region every role stays selectable, so roles held by other
                 // participants are hidden only elsewhere.
-                if (LocalConfiguration.LpuSettings.Region != (int)Entities.RegionCodes.Sakhalin)//для сахалинской области везде можно выбрать
+                if (LocalConfiguration.LpuSettings.Region != (int)VCLib.VarConsts.Regions.Sakhalin)//для сахалинской области везде можно выбрать
                 {
                     this.ExludeSurgieonType();
                 }

@@ -90,7 +90,7 @@ namespace AKUZ.Client
             allergicColumnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.siaPostingDate));
             allergicColumnAttributes.Add(new Path(ALLERGIC_ANAMNESIS.sichAllergicType));
             allergicColumnAttributes.Add(new Path(ALLERGIC_ANAMNESIS.siaAllergenSummary));
-            allergicColumnAttributes.Add(new Path(ALLERGIC_ANAMNESIS.sipEhrRusKpp726, EHR_RUS_KPP726.siaNameEHR));
+            allergicColumnAttributes.Add(new Path(ALLERGIC_ANAMNESIS.sipEhrRusKpp726, EHR.Entities.EHR_RUS_KPP726.siaNameEHR));
             allergicColumnAttributes.Add(new Path(ALLERGIC_ANAMNESIS.sipPost, BaseObject.SSDisplayName));
             allergicColumnAttributes.Add(new Path(ALLERGIC_ANAMNESIS.sichInformationSource));
             AllergicListView.Attributes = allergicColumnAttributes;

@@ -365,7 +365,7 @@ namespace AKUZ.Client
                 {
                     if (item.Name == "lviAfterOperationbuttonView")
                     {
-                        if (ActualOperationProtocolStage.StageType.Value != AKUZ.Entities.OPERATION_PROTOCOL_STAGE_STAGE_TYPE.sevFinish)
+                        if (ActualOperationProtocolStage.StageType.Value != AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType.Finish)
                         {
                             return null;
                         }

@@ -187,7 +187,7 @@ namespace AKUZ.Client
             String path = null;
 			// Only the first template configuration found is used; its template path is resolved
 			// against the folder of the default report file.
-			foreach (REPORTS_CONFIG reportsConfig in GetTemplateConfigProcess.Run("PerinatalDeathCertificate"))
+			foreach (VCLib.Entities.REPORTS_CONFIG reportsConfig in GetTemplateConfigProcess.Run("PerinatalDeathCertificate"))
             {
                 path = FileReaderHandler.GetDefaultReportFilePath();
                 path = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(path), reportsConfig.TemplatePath.Value);

@@ -33,7 +33,7 @@ namespace AKUZ.Client
             {
                 if (item.DisplayString == "Мать")
                 {
-                    PerinatalDeathCertificate.FamilyOtherTies = (EHR_RUS_7C1SKGLUAH)item.Object;
+                    PerinatalDeathCertificate.FamilyOtherTies = (EHR.Entities.EHR_RUS_7C1SKGLUAH)item.Object;
                     TiesComboBox.RefreshData();
                     break;
                 }

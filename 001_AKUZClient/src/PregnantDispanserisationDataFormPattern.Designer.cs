@@ -299,7 +299,7 @@ namespace AKUZ.Client
 
         private bool isRecordAvailable(POST currentPost, POST creator)
         {
-            if ((creator.Division.Branch.BranchSettings.Value & (int)BranchSettings.WithoutLpuID) == 0
+            if ((creator.Division.Branch.BranchSettings.Value & (int)BRANCH.BranchSettingsFlag.Universal) == 0
                 || object.Equals(CurrentPost.Division.Branch.LpuID.Value, creator.Division.Branch.LpuID.Value))
             {
                 if ((creator.Division.Branch.LpuMain.LpuSettings.Preferences.Value & (int)LpuPreference.IsWithoutPredefinedFilter) == 0

@@ -410,7 +410,7 @@ namespace AKUZ.Client
             // SocioBiologicalCollapsePanel
             // 
             SocioBiologicalCollapsePanel.BottomBorderVisible = true;
-            SocioBiologicalCollapsePanel.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.Radio;
+            SocioBiologicalCollapsePanel.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.RadioButton;
             SocioBiologicalCollapsePanel.CollapsedWhenChecked = false;
             SocioBiologicalCollapsePanel.CollapsePanelCaption = "Социально-биологические факторы риска";
             SocioBiologicalCollapsePanel.Dock = DockStyle.Top;

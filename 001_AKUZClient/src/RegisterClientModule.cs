@@ -251,7 +251,7 @@ namespace AKUZ.Client
                             {
                                 //процесс с контекстом решение вопреки задачи 4608
                                 List<PriteTra.Expression.UserQueryOperand> userQueryOperands = new List<PriteTra.Expression.UserQueryOperand>();
-                                userQueryOperands.Add(new PriteTra.Expression.UserQueryOperand(DataType.Object, "Укажите LPU")
+                                userQueryOperands.Add(new PriteTra.Expression.UserQueryOperand(PriteTra.Description.DataType.Reference, "Укажите LPU")
                                 {
                                     Entity = AKUZ.Entities.LPU_MAIN._Entity
                                 });

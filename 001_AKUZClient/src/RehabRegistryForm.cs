@@ -418,8 +418,8 @@ namespace AKUZ.Client
                 {
                     var file = (AKUZ.Entities.REHAB_FILE)registry.RehabFiles.AddNewChild();
                     file.CreateDateTime.Value = AKUZ.Entities.LocalConfiguration.GetDateTime();
-                    file.FileNameForm.Value = (byte)VCLib.Entities.FILE.FileNameForms.Original;
-                    file.SaveFileLocation.Value = (byte)VCLib.Entities.FILE.SaveFileLocations.Database;
+                    file.FileNameForm.Value = VCLib.Entities.FILE._FileNameForm._1;
+                    file.SaveFileLocation.Value = VCLib.Entities.FILE._SaveFileLocation._1;
                     file.SetContent(System.IO.File.ReadAllBytes(ofd.FileName), null);
                     // Path.GetFileName returns null only for a null path. The fallback keeps Name
                     // non-null.

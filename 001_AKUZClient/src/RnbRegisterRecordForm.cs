@@ -351,7 +351,7 @@ namespace AKUZ.Client
 			DeathInfoSeriaNumDbcTextBox.Text = string.Empty;
 			DeathCertIssueDate.Text = string.Empty;
 			DeathCertificateInfoGroupBox.Hide();
-			if (RnbRegisterRecord.DnStopReason.IsNull || RnbRegisterRecord.DnStopReason.Value != ((int)RNB_REGISTER_RECORD.RnbDeregistrOtherReasonCodeEnum.Death))
+			if (RnbRegisterRecord.DnStopReason.IsNull || RnbRegisterRecord.DnStopReason.Value != (RNB_REGISTER_RECORD._DnStopReason._6))
 			{
 				return;
 			}
@@ -393,8 +393,8 @@ namespace AKUZ.Client
 		{
 			if (!RnbRegisterRecord.DnStopReason.IsNull)
 			{
-				if (RnbRegisterRecord.DnStopReason.Value == (int)RNB_REGISTER_RECORD.RnbDeregistrOtherReasonCodeEnum.Anotherterritory
-					|| RnbRegisterRecord.DnStopReason.Value == (int)RNB_REGISTER_RECORD.RnbDeregistrOtherReasonCodeEnum.Therapeutic)
+				if (RnbRegisterRecord.DnStopReason.Value == RNB_REGISTER_RECORD._DnStopReason._2
+					|| RnbRegisterRecord.DnStopReason.Value == RNB_REGISTER_RECORD._DnStopReason._0)
 				{
 					MedBoardDateVcLibDateBox.Enabled = true;
 					MedBoardNumberDbcTextBox.Enabled = true;

@@ -97,12 +97,12 @@ namespace AKUZ.Client
                     // display name of the linked entity. The first column shows the medical
                     // service and the second the speciality.
                     EXAMINATION_ROUTE_NEXT.sipMedicalService,
-                    EHR.Entities.MEDICAL_SERVICE.SSDisplayName
+                    AKUZ.Entities.MEDICAL_SERVICE.SSDisplayName
                 },
                 new Path
                 {
                     EXAMINATION_ROUTE_NEXT.sipSpeciality,
-                    STOR.Entities.SPECIALITY.SSDisplayName
+                    AKUZ.Entities.SPECIALITY.SSDisplayName
                 }
             };
             // The referral list is reached through the ambulance event. StepAs treats that event

@@ -54,7 +54,7 @@ namespace AKUZ.Client
                 AKUZ.Entities.EVENT_BASE.sipAmbulanceCard,
                 AKUZ.Entities.AMBULANCE_CARD.sipPatient,
                 AKUZ.Entities.PATIENT.sipSex,
-                AKUZ.Entities.SEX.SSDisplayName));
+                PriteTra.Common.BaseObject.SSDisplayName));
             this.Connect(this.SexLabel);
             this.InformationTextBox.SetDataPath(new PriteTra.Expression.Path(
                  AKUZ.Entities.ROUTE_TO_OPERATION.siaActualInformation));

@@ -1353,7 +1353,7 @@ namespace AKUZ.Client
                 linkbox.OnSelecting -= AddServiceLibListView_OnSelecting;
                 var entity = linkbox.Entity;
 
-                if (entity == RaldaViaObjectTypeId.MedicalService)
+                if (entity == MEDICAL_SERVICE._Entity)
                 {
                     linkbox.OnSelecting += AddServiceLibListView_OnSelecting;
                 }

@@ -545,7 +545,7 @@ namespace AKUZ.Client
         {
             // With the Main request type, bo can be null. In that case the switch on
             // bo.Description.Name would throw.
-            if (requestType == CommandsRequestType.All || bo != null)
+            if (requestType == PriteTra.CommandsRequestType.All || bo != null)
             {
                 switch (bo.Description.Name)
                 {

@@ -1268,7 +1268,7 @@ BRANCH.sipLpuMain));
 
                 ep.DateBegin.Value = divCard.Movement.MovementTimeDate.Value;
                 ep.CreateDate.Value = ep.PostingDate.Value = currentDate;
-                ep.MedicalSertifcate.Value = (int)MedicalSertificateType.OutIllness;
+                ep.MedicalSertifcate.Value = HOSPITAL_SUMMARY_EPICRIS._MedicalSertifcate._0;
                 ep.RecordTime.Value = LocalConfiguration.GetDateTime();
 
                 var epdiagnosis = (EPICRIS_DIAGNOSIS)ep.EpicrisDiagnosiss.AddNewChild();

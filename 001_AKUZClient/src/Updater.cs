@@ -8,7 +8,7 @@ namespace AKUZ.Client
         /// Marks the keys as changed now on the server; the stamp is kept there for 30 minutes.
         /// Returns the stamp written, or null on any failure.
         /// </summary>
-        public static DateTime? UpdateControl(string[] controlName)
+        public static DateTime? UpdateControl(params string[] controlName)
         {
             try
             {
@@ -30,7 +30,7 @@ namespace AKUZ.Client
         /// Returns one nullable stamp per key in the order given, null for a key with no stamp, or
         /// a null array if the call fails or the result is not of that type.
         /// </summary>
-        public static DateTime?[] Check(string[] controlName)
+        public static DateTime?[] Check(params string[] controlName)
         {
             try
             {

@@ -642,7 +642,7 @@ namespace AKUZ.Client
                     {
                         foreach (KeyValuePair<string, string> errorField in errorFields.Value)
                         {
-                            Description.IAttributeDescription attrDesc = bObj.Description.Attributes[errorField.Key];
+                            PriteTra.Description.IAttributeDescription attrDesc = bObj.Description.Attributes[errorField.Key];
                             // Each failing attribute adds its description followed by a comma. For
                             // example, two failing fields give "Дата,Доза,", with a trailing
                             // comma.

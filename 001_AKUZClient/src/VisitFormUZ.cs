@@ -85,7 +85,7 @@ namespace AKUZ.Client
 
             // Outside region Ufa the visit mark box can receive focus in edit mode. The designer
             // sets it to read-only and out of the tab order.
-            if (this.UsageMode == DataFormUsageMode.Edit && LocalConfiguration.LpuSettings.Region != VCLibServerTypes.ServerTypes.Region.Ufa)
+            if (this.UsageMode == DataFormUsageMode.Edit && LocalConfiguration.LpuSettings.Region != (int)VCLib.VarConsts.Regions.Ufa)
                 this.VisitMarkComboBox.TabStop = true;
         }
 
@@ -203,7 +203,7 @@ namespace AKUZ.Client
 
             
             // In region BY any specialist may enter a service code. Elsewhere only dentists may.
-            if (LocalConfiguration.LpuSettings.Region == VCLibServerTypes.ServerTypes.Region.BY)
+            if (LocalConfiguration.LpuSettings.Region == (int)VCLib.VarConsts.Regions.BY)
                 this.MedicalServiceLinkBox.ForceReadOnly = false;
             else
                 this.MedicalServiceLinkBox.ForceReadOnly = !this.Dentist;
@@ -262,7 +262,7 @@ namespace AKUZ.Client
             try
             {
                 // Если УЗ, то можно вводить услуги всем, а не только стоматологам
-                if (LocalConfiguration.LpuSettings.Region == VCLibServerTypes.ServerTypes.Region.BY)
+                if (LocalConfiguration.LpuSettings.Region == (int)VCLib.VarConsts.Regions.BY)
                     this.MedicalServiceLinkBox.ForceReadOnly = false;
                 else
                     this.MedicalServiceLinkBox.ForceReadOnly = !this.Dentist;
@@ -352,7 +352,7 @@ namespace AKUZ.Client
             {
                 // In region Ufa an empty service code is filled with the module's default dentist
                 // service.
-                if (LocalConfiguration.LpuSettings.Region == VCLibServerTypes.ServerTypes.Region.Ufa && Visit.MedicalService == null)
+                if (LocalConfiguration.LpuSettings.Region == (int)VCLib.VarConsts.Regions.Ufa && Visit.MedicalService == null)
                     Visit.MedicalService = OperatorClientModule.DefaultDentistService;
             }
             else

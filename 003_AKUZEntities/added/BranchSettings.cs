@@ -7,6 +7,10 @@ namespace AKUZ.Entities
 	{
 		/// <summary>The branch is a medical organization of its own (the registry's branch list marks it so,
 		/// RegistrationEntryHolder.3). Value ours: the tree gives none.</summary>
-		bsLPU = 256
+		bsLPU = 256,
+
+		/// <summary>Waiting-list auto-recording is on for the branch (WaitingListClientModule tests it beside the LPU's
+		/// notification setting).</summary>
+		EnableWaitingListAutoRecording = BRANCH._BranchSettings._32
 	}
 }

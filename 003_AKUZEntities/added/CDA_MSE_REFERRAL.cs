@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class CDA_MSE_REFERRAL : AKUZDataObject
+	public partial class CDA_MSE_REFERRAL : AKUZDataObject
 	{
 		#region Attributes names
 		public const string aCdaMseReferralID = "CdaMseReferralID";

@@ -163,10 +163,7 @@ namespace AKUZ.Entities
 			RegByIdentification = 13,
 			/// <summary>The territorial fund's NetMIS booking (ErWebServiceManager.4 offers it the resources of
 			/// Permission.NetMISFoms). Value ours: the tree gives none.</summary>
-			NetMIS_E4DMZ = 14,
-			/// <summary>A booking by the request's parameters (ErWebServiceManager.8 offers it the resources of the
-			/// RESOURCE.Permission bit 4096 instead of the federal 16). Value ours: the tree gives none.</summary>
-			Parameters = 15
+			NetMIS_E4DMZ = 14
 		}
 
 		/// <summary>

@@ -190,6 +190,12 @@ namespace AKUZ.Entities
 		public static string IntegrationPassword { get; set; }
 
 		/// <summary>
+		/// The login to the regional RMIS referral and patient services as "user|password" (RmisRemoteDirectionalIntegrationHolder);
+		/// null when not set.
+		/// </summary>
+		public static string RMIS_Credentials { get; set; }
+
+		/// <summary>
 		/// The institution's sender code at the regional policy-check service (CheckPolicy); empty when not set.
 		/// </summary>
 		public static string PolicyServiceCode { get; set; }

@@ -466,6 +466,8 @@ namespace AKUZ.Entities
 			ACardCanBeCreated = 1024,
 			/// <summary>No reason is given for the special case (RegistrationEntryHolder). value ours: the tree gives none</summary>
 			ReasonEmpty = 2048,
+			/// <summary>The patient's data may not be sent out (SendAttachmentHolder leaves such patients out of the register's messages). value ours: the tree gives none</summary>
+			Restriction = 4096,
 		}
 
 		/// <summary>

@@ -21,8 +21,13 @@ namespace AKUZ.Entities
 		public static class CauseCatalog
 		{
 			/// <summary>The patient stays in the area for a time. Value ours: the tree gives none (the client writes 6
-			/// for an attachment by application, the exchange with the fund reads 2).</summary>
-			public const int temporarilyPresent = 3;
+			/// for an attachment by application, the exchange with the fund reads 2, an attachment the fund's exchange
+			/// reports is 3).</summary>
+			public const int temporarilyPresent = 7;
+
+			/// <summary>An attachment the fund's (the regional register's) exchange reports: 3, the cause
+			/// AttachmentsProcessHandler gives such an attachment (with Status 1 and AttachmentStatus 1).</summary>
+			public const int Attach = 3;
 		}
 
 		/// <summary>

@@ -98,9 +98,9 @@ namespace AKUZ.Entities
 		}
 
 		/// <summary>The ResourceID of the post that started the remote consultation (its telemedicine mails go to the users of that post).</summary>
-		public GuidField Initiator
+		public IntField Initiator
 		{
-			get { return (GuidField)Fields[aInitiator]; }
+			get { return (IntField)Fields[aInitiator]; }
 		}
 
 		public ChildList RemoteDirectionEntity

@@ -330,6 +330,65 @@ namespace Server.Tests
 			Assert.Null(output["NodusValues"]);
 		}
 
+		[Fact]
+		public void PatientPreventionHandlerListsTheYearsExaminationsButThoseOfAClinicThatHidesItsData()
+		{
+			var a = new Apartment();
+			Func<string, int, POST> postOf = (code, preferences) =>
+			{
+				var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = code);
+				Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, l => { l.LpuMain = lpu; l.LpuMainCode.Value = code; l.Preferences.Value = preferences; });
+				var branch = Saved<BRANCH>(a, BRANCH._Entity, b => b.LpuMain = lpu);
+				var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = branch);
+				return Saved<POST>(a, POST._Entity, p => p.Division = division);
+			};
+			var own = postOf("PV1", 0);
+			var hiding = postOf("PV2", (int)LPU_SETTINGS.PreferencesFlag.HideLpuForOthers);
+			var patient = Saved<PATIENT>(a, PATIENT._Entity, p => { p.LastName.Value = "Prevent"; p.Birthday.Value = new DateTime(1980, 2, 3); });
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Patient = patient; c.CardLpu = own.Division.Branch.LpuMain; c.Number.Value = "77"; });
+			patient.AmbulanceCard = card;
+			patient.Save();
+			var type = Saved<EXAMINATION_TYPE>(a, EXAMINATION_TYPE._Entity, t => t.Name.Value = "check-up");
+			foreach (var post in new[] { own, hiding })
+				Saved<EXAMINATION_OTHER>(a, EXAMINATION_OTHER._Entity, e => { e.AmbulanceCard = card; e.ExaminationType = type; e.Post = post; e.EventDate.Value = new DateTime(2026, 4, 1); });
+
+			// the dispensary status form asks for the prevention card of the patient's year
+			var process = new Process("GetProfHistory", POST.GetInstance(own.PrimaryKey, new Apartment()));
+			process.SetParameterValue("PatientID", patient.PatientID.Value);
+			process.SetParameterValue("Year", 2026);
+			process.SetParameterValue("NeedAll", true);
+			var card2026 = (VCLib.SDProcessing.DataObject)process.Run()["ProfHistory"];
+
+			var rows = card2026.GetList("ProfList");
+			Assert.Equal(1, rows.Count);
+			Assert.Equal("PV1", rows[0].GetString("LpuCode"));
+			Assert.Equal("Проходит", rows[0].GetString("ResultInfo"));
+		}
+
+		[Fact]
+		public void KvdProcessHandlerUnitesPatientsWithTheMainOneButNotOneThatHasItsOwn()
+		{
+			var a = new Apartment();
+			Func<KVD_PATIENT> patient = () => Saved<KVD_PATIENT>(a, KVD_PATIENT._Entity, p => p.LastName.Value = "Kvd");
+			var main = patient();
+			var single = patient();
+			var holding = patient();
+			var held = patient();
+			held.UnitedKvdPatient = holding;
+			held.Save();
+
+			// the notify module's union of the chosen patients with the main one
+			var process = new Process("KvdUnitePatient");
+			process.SetParameterValue("mainObject", KVD_PATIENT.GetInstance(main.PrimaryKey, new Apartment()));
+			process.SetParameterValue("patientIds", new[] { single.KvdPatientID.Value, holding.KvdPatientID.Value, main.KvdPatientID.Value });
+			process.Run();
+
+			const string united = "SELECT unitedkvdpatient FROM akuz.t_kvd_patient WHERE kvdpatientid = @p0";
+			Assert.Equal(main.PrimaryKey, server.Scalar(united, single.PrimaryKey));
+			Assert.Equal(DBNull.Value, server.Scalar(united, holding.PrimaryKey));
+			Assert.Equal(DBNull.Value, server.Scalar(united, main.PrimaryKey));
+		}
+
 		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject
 		{
 			var o = (T)apartment.GetInstance(entity, true);

@@ -115,9 +115,10 @@ namespace AKUZ.Client
 
 		/// <summary>
 		/// The archive that returns records of the given entities (all when none), first ordered by sort; the third
-		/// argument is the first value of NeedReturnObject.
+		/// argument is the first value of NeedReturnObject (false when not given: PolyclinicBottomExaminationForm passes two
+		/// and sets NeedReturnObject itself).
 		/// </summary>
-		public PatientArxiveForm(List<string> requiredEntities, ArchiveSort sort, bool needReturnObject)
+		public PatientArxiveForm(List<string> requiredEntities, ArchiveSort sort, bool needReturnObject = false)
 		{
 			InitializeComponent();
 			RequiredEntities = requiredEntities;

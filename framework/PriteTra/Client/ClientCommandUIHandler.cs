@@ -114,6 +114,7 @@ namespace PriteTra.Client
 			var onClosed = modal ? null : process.GetDataValue("delegate") as PriteTra.UI.UserInterface.MdiFormResult;
 			var result = MainForm.Form.OpenUserForm(form, null, owner, modal, null, null, process, output, onClosed);
 			output[process] = result != null ? result.Data : null;
+			output[UIProcessParameters.DefaultResult] = output[process];
 			process.SendOnServer = false;
 		}
 
@@ -154,7 +155,12 @@ namespace PriteTra.Client
 			IForm form;
 			var type = TreeListControls != null ? TreeListControls[parameters.Entity] as Type : null;
 			if (type != null)
+			{
 				form = (IForm)Activator.CreateInstance(type, parameters.Entity, modal);
+				var treeList = form as VCLibTreeListControl;
+				if (treeList != null)
+					treeList.ListParams = parameters;
+			}
 			else
 				form = new StandardListForm { ListParams = parameters };
 			form.SchemaComponent = this;

@@ -112,6 +112,15 @@ namespace PriteTra.Common
 			return GetInstance(BaseObject.GetObjectDescription(entityIndex).Name, isNew);
 		}
 
+		/// <summary>
+		/// The object of the entity class T with the key, in this apartment (GetInstance(entity name, key) with the entity
+		/// of the class).
+		/// </summary>
+		public T GetInstance<T>(object primaryKey) where T : BaseObject
+		{
+			return (T)GetInstance(BaseObject.GetObjectDescription(typeof(T)).Name, primaryKey);
+		}
+
 		public BaseObject GetInstance(string entityName, object primaryKey)
 		{
 			if (primaryKey == null)

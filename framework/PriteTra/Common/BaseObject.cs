@@ -843,6 +843,8 @@ namespace PriteTra.Common
 					continue;
 				if (mode == MergeOverwriteMode.NotEmpty && field.IsNull)
 					continue;
+				if (mode == MergeOverwriteMode.IfNotModified && target.WasEdited)
+					continue;
 				target.Value = field.Value;
 			}
 		}
@@ -1032,6 +1034,14 @@ namespace PriteTra.Common
 		{
 			ForDelete = false;
 			IsDeleted = true;
+		}
+
+		/// <summary>
+		/// Marks the object as deleted from storage by a process that ran elsewhere (a delete on the server).
+		/// </summary>
+		public void SetDeletedFlag()
+		{
+			MarkDeleted();
 		}
 
 		internal static void CollectChanges(BaseObject obj, List<BaseObject> saved, List<BaseObject> deleted, HashSet<BaseObject> seen)

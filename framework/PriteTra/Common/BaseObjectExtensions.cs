@@ -27,6 +27,14 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// The value of the path written as dotted attribute names (new Path(string)) as a string, as GetAttributeAsString(ILexem).
+		/// </summary>
+		public static string GetAttributeAsString(this BaseObject obj, string path)
+		{
+			return obj.GetAttributeAsString(new PriteTra.Expression.Path(path));
+		}
+
+		/// <summary>
 		/// Writes the attributes of the paths (the first steps of the collection, by their names) as one JSON object,
 		/// {"name": value, ...}, in the format of DataObject.SerializeToJson; with skipNull the attributes without a
 		/// value are left out.

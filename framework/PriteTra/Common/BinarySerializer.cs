@@ -248,6 +248,14 @@ namespace PriteTra.Common
 			}
 		}
 
+		/// <summary>
+		/// A writer over a new memory stream (its BaseStream), for a caller that packs into it and then takes the bytes.
+		/// </summary>
+		public static BinaryWriter GetBinaryWriter()
+		{
+			return new BinaryWriter(new MemoryStream());
+		}
+
 		public static object Unpack(byte[] data)
 		{
 			using (var reader = new BinaryReader(new MemoryStream(data)))

@@ -124,6 +124,31 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// Adds the commands of another collection (a command of the same name is replaced) and its submenus (merged
+		/// into the submenus of the same caption).
+		/// </summary>
+		public void AddRange(CommandCollection other)
+		{
+			if (other == null)
+				return;
+			foreach (var item in other.items)
+			{
+				var index = IndexOf(item.Command.Name);
+				if (index >= 0)
+					items[index] = item;
+				else
+					items.Add(item);
+			}
+			foreach (var collection in other.collections)
+			{
+				var own = GetCollection(collection.Name);
+				if (collection.MenuOnly)
+					own.MenuOnly = true;
+				own.AddRange(collection);
+			}
+		}
+
+		/// <summary>
 		/// Adds a command to the menu at the position index (the first items of the menu); a command of the same name
 		/// is replaced.
 		/// </summary>

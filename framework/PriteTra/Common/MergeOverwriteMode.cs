@@ -11,6 +11,9 @@ namespace PriteTra.Common
 		KeepExisting,
 		/// <summary>Only the source's filled values replace the target's; an empty source value leaves the target as it
 		/// is (RegistrationEntryHolder merges a cached entry this way so that empty cached values blank nothing).</summary>
-		NotEmpty
+		NotEmpty,
+		/// <summary>The source value replaces the target's unless the target's field was edited (VimisRegisterHolder fills the
+		/// object being saved from the stored one).</summary>
+		IfNotModified
 	}
 }

@@ -373,7 +373,17 @@ namespace PriteTra.Description
 					childDescription = distinct[0];
 			}
 			if (childDescription == null)
+			{
+				// No entity named like the list: {Link}s lists the objects whose link {Link} points to the owner
+				// (KVD_PATIENT.UnitedKvdPatients by KVD_PATIENT.UnitedKvdPatient).
+				var named = candidates.Where(p => p.Name + (child.Kind == AttributeKind.Child ? "s" : string.Empty) == child.Name).ToList();
+				if (named.Count == 1)
+				{
+					child.RelatedObjectDescription = named[0].Owner;
+					child.RelatedAttributeDescription = named[0];
+				}
 				return;
+			}
 			var back = candidates.Where(p => p.Owner == childDescription || IsDerivedFrom(childDescription, p.Owner)).ToList();
 			// None points to the owner or its bases: a link typed by an entity derived from the owner (a list or
 			// back-link declared on the base, AMBULANCE_EVENT.NotificationAboutHospital by NOTIFICATION_ABOUT_HOSPITAL.EmergencyEvent).

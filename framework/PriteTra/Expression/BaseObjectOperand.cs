@@ -36,6 +36,15 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// No object of the entity of the class entityType (new BaseObjectOperand(typeof(ENUMS))): compared with a link
+		/// it tests that the link is empty.
+		/// </summary>
+		public BaseObjectOperand(Type entityType)
+			: this(BaseObject.GetObjectDescription(entityType).Name, null)
+		{
+		}
+
+		/// <summary>
 		/// With the text a filter shows for the object (its display name when null).
 		/// </summary>
 		public BaseObjectOperand(BaseObject bo, string displayText)

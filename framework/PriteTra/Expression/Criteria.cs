@@ -92,6 +92,22 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// Adds the comparison of the dotted path (new Path(string)) with a value, as Add(ILexem, object, CriterionOperator).
+		/// </summary>
+		public Criteria Add(string path, object value, CriterionOperator op = CriterionOperator.Equal)
+		{
+			return Add(new Path(path), value, op);
+		}
+
+		/// <summary>
+		/// Adds the comparison of the dotted path (new Path(string)) with a value, the operator before the value.
+		/// </summary>
+		public Criteria Add(string path, CriterionOperator op, object value)
+		{
+			return Add(new Path(path), value, op);
+		}
+
+		/// <summary>
 		/// Adds the comparison for equality, negated when not is set, like new Criterion(path, operand, true).
 		/// </summary>
 		public Criteria Add(ILexem left, object value, bool not)

@@ -20,6 +20,16 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The path written as the dotted names of its attributes ("Patient.SNILS.Snils"): one StepString per name (the
+		/// string forms of Criteria.Add, PathsCollection.Add and GetAttributeAsString read their path this way).
+		/// </summary>
+		public Path(string path)
+		{
+			foreach (var name in path.Split('.'))
+				Add(new StepString(name));
+		}
+
+		/// <summary>
 		/// A step where a path is expected is the path of that one step (new Path(step)).
 		/// </summary>
 		/// <summary>

@@ -32,6 +32,22 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The paths of a list as a collection: (PathsCollection)pathsList.
+		/// </summary>
+		public static explicit operator PathsCollection(PathsList paths)
+		{
+			return paths == null ? null : new PathsCollection(paths);
+		}
+
+		/// <summary>
+		/// The paths of the collection as a list (ToPathsList), where a list of paths is taken (a list view's Attributes).
+		/// </summary>
+		public static implicit operator PathsList(PathsCollection paths)
+		{
+			return paths == null ? null : paths.ToPathsList();
+		}
+
+		/// <summary>
 		/// The paths of a list (PathsList).
 		/// </summary>
 		public PathsCollection(IEnumerable<Path> paths)
@@ -122,6 +138,14 @@ namespace PriteTra.Expression
 			var collection = this;
 			foreach (var step in path)
 				collection = collection.GetCollection(step);
+		}
+
+		/// <summary>
+		/// Adds the path written as dotted attribute names (new Path(string)).
+		/// </summary>
+		public void Add(string path)
+		{
+			Add(new Path(path));
 		}
 
 		/// <summary>

@@ -10,7 +10,7 @@ namespace PriteTra.Expression
 	/// Run hands it to the data provider, which makes parameterised SQL of it.
 	/// </summary>
 	[Serializable]
-	public class Query
+	public partial class Query : QueryBase
 	{
 		/// <summary>
 		/// A query whose EntityName is set afterwards.

@@ -14,7 +14,7 @@ namespace PriteTra.Expression
 	/// a sub-query in SQL.
 	/// </summary>
 	[Serializable]
-	public class QueryValue : Lexem
+	public partial class QueryValue : Lexem, QueryBase
 	{
 		public QueryValue()
 		{
@@ -189,6 +189,8 @@ namespace PriteTra.Expression
 		{
 			if (lexem is Path)
 				paths.Add((Path)lexem);
+			else if (lexem is StepLexem)
+				((StepLexem)lexem).AddOuterPaths(paths);
 			else if (lexem is Step)
 				paths.Add((Step)lexem);
 			else if (lexem is Count && ((Count)lexem).Lexem != null)

@@ -164,6 +164,18 @@ namespace PriteTra.UI
 			remove { dc.ApplyingChanges -= value; }
 		}
 
+		/// <summary>
+		/// Raised when an edited cell has been written to its row's object (sender: the cell's editing control, the
+		/// grid when there is none).
+		/// </summary>
+		public event EventHandler ColumnDataContolEdited;
+
+		/// <summary>
+		/// Raised when an edit in the new row has added a child (DataObjects: the new child, before the edited value is
+		/// written to it); Cancel takes the child out again.
+		/// </summary>
+		public event DbcListViewCancelEventHandler OnAdd;
+
 		public void SetDataPath(Path path)
 		{
 			dc.DataPath = path;
@@ -251,13 +263,19 @@ namespace PriteTra.UI
 			var text = column as DbcDataGridViewColumn;
 			if (text != null)
 				return text.Path;
+			var combo = column as DbcComboboxDataGridViewColumn;
+			if (combo != null)
+				return combo.Path;
 			var check = column as DbcCheckedDataGridViewColumn;
 			return check != null ? check.Path : null;
 		}
 
-		/// <summary>The cell's value: a check box's yes/no, else the value as text.</summary>
+		/// <summary>The cell's value: a check box's yes/no, a combo box's item of the value, else the value as text.</summary>
 		private static object CellValue(BaseObject child, DataGridViewColumn column)
 		{
+			var combo = column as DbcComboboxDataGridViewColumn;
+			if (combo != null)
+				return combo.ItemOf(child.GetAttribute(combo.EditPath ?? combo.Path));
 			var value = child.GetAttribute(PathOf(column));
 			if (column is DbcCheckedDataGridViewColumn)
 				return value is bool && (bool)value;
@@ -337,7 +355,9 @@ namespace PriteTra.UI
 				return;
 			var checkColumn = Columns[e.ColumnIndex] as DbcCheckedDataGridViewColumn;
 			var column = Columns[e.ColumnIndex] as DbcDataGridViewColumn;
-			if ((column == null || column.Path == null) && (checkColumn == null || checkColumn.Path == null))
+			var comboColumn = Columns[e.ColumnIndex] as DbcComboboxDataGridViewColumn;
+			if ((column == null || column.Path == null) && (checkColumn == null || checkColumn.Path == null)
+				&& (comboColumn == null || comboColumn.Path == null))
 				return;
 			BaseObject obj;
 			if (e.RowIndex < rowObjects.Count)
@@ -348,13 +368,32 @@ namespace PriteTra.UI
 				if (list == null)
 					return;
 				obj = list.AddNewChild();
+				if (OnAdd != null)
+				{
+					var args = new DbcListViewCancelEventArgs(new[] { obj });
+					OnAdd(this, args);
+					if (args.Cancel)
+					{
+						list.Remove(obj);
+						return;
+					}
+				}
 				rowObjects.Add(obj);
+			}
+			if (comboColumn != null)
+			{
+				var item = Rows[e.RowIndex].Cells[e.ColumnIndex].Value as WrapperItem;
+				obj.SetAttribute(comboColumn.EditPath ?? comboColumn.Path, item == null ? null : item.Obj);
+				dc.SetDirty();
+				RaiseColumnDataContolEdited();
+				return;
 			}
 			if (checkColumn != null)
 			{
 				var cellValue = Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
 				obj.SetAttribute(checkColumn.EditPath ?? checkColumn.Path, cellValue is bool && (bool)cellValue);
 				dc.SetDirty();
+				RaiseColumnDataContolEdited();
 				return;
 			}
 			var attribute = obj.GetAttributeDescription(column.Path, false);
@@ -364,6 +403,14 @@ namespace PriteTra.UI
 				return;
 			obj.SetAttribute(column.Path, value);
 			dc.SetDirty();
+			RaiseColumnDataContolEdited();
+		}
+
+		private void RaiseColumnDataContolEdited()
+		{
+			var handler = ColumnDataContolEdited;
+			if (handler != null)
+				handler((object)EditingControl ?? this, EventArgs.Empty);
 		}
 
 		/// <summary>

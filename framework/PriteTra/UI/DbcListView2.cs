@@ -309,6 +309,19 @@ namespace PriteTra.UI
 			Done(OnAdded, args.DataObjects);
 		}
 
+		private bool addByModalForm = true;
+
+		/// <summary>
+		/// Whether Add opens a new child's form in a dialog, as AddDefault does. The designers of two lists set it
+		/// false, both lists with CanAddObjects false; no other way of adding is written, so the list does not read it.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool AddByModalForm
+		{
+			get { return addByModalForm; }
+			set { addByModalForm = value; }
+		}
+
 		/// <summary>Adds a new child opened in its form (dropped when the form is cancelled); false when none was added.</summary>
 		protected virtual bool AddDefault(List<BaseObject> added)
 		{
@@ -348,6 +361,17 @@ namespace PriteTra.UI
 		}
 
 		/// <summary>Deletes the chosen objects: OnDel's handler, else removed from the child list (after asking).</summary>
+		private Path dataPathForDelete;
+
+		/// <summary>
+		/// The list (a path of the form's object) that Delete removes the objects from, when the list shows them by
+		/// another path (a visit's routes kept in its event's records); null: the list shown.
+		/// </summary>
+		public void SetDataPathForDelete(Path path)
+		{
+			dataPathForDelete = path;
+		}
+
 		public void DeleteObject()
 		{
 			var selected = SelectedItems.Cast<ListViewItem>().Select(item => item.Tag as BaseObject).Where(o => o != null).ToList();
@@ -364,7 +388,7 @@ namespace PriteTra.UI
 			{
 				if (!DeleteWithoutConfirming && MessageBox.Show(this, "Удалить выбранные записи?", "Удаление", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 					return;
-				var list = Children as ChildList;
+				var list = (dataPathForDelete != null && DataObject != null ? DataObject.GetAttribute(dataPathForDelete) : Children) as ChildList;
 				if (list == null)
 					return;
 				foreach (var obj in args.DataObjects)

@@ -119,6 +119,12 @@ namespace PriteTra.UI
 			dc.DataPath = path;
 		}
 
+		/// <summary>The path of these steps, one after the other.</summary>
+		public void SetDataPath(Step[] steps)
+		{
+			SetDataPath(new Path(steps));
+		}
+
 		public void SetDataPath(Step step)
 		{
 			dc.DataPath = step == null ? null : new Path(step);

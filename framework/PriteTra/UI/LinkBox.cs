@@ -145,6 +145,12 @@ namespace PriteTra.UI
 			searchPaths = paths;
 		}
 
+		/// <summary>The typed text is searched in the path of these steps, one after the other.</summary>
+		public void SetSearchPath(Step[] steps)
+		{
+			SetSearchPath(new Path(steps));
+		}
+
 		public void SetSearchPath(PathsList paths)
 		{
 			SetSearchPath(paths == null ? new Path[0] : paths.ToArray());

@@ -86,6 +86,11 @@ namespace PriteTra.UI
 		/// </summary>
 		public string LeafEntityName { get; protected set; }
 
+		/// <summary>
+		/// The parameters the list was opened with; the objects listed also meet their HiddenFilterLexem. Null: none.
+		/// </summary>
+		public PriteTra.Common.UI.StandardListFormParameters ListParams { get; set; }
+
 		public Panel TopPanel
 		{
 			get { return topPanel; }
@@ -288,6 +293,9 @@ namespace PriteTra.UI
 				if (condition != null && condition.Any())
 					query.Condition = condition;
 			}
+			var hidden = ListParams != null ? ListParams.HiddenFilterLexem : null;
+			if (hidden != null)
+				query.Condition = query.Condition == null ? hidden : new Criteria((ICriterion)query.Condition, (ICriterion)hidden);
 			objectList.SetObjects(query.Run().ToList());
 		}
 

@@ -56,6 +56,22 @@ namespace VCLib.Common
 			InitializedFromServer = Runner is PriteTra.Server.Processing.ServerProcessor;
 		}
 
+		/// <summary>
+		/// A process of its own made from another (a command's process, a process a factory made): its name, object,
+		/// parameters, data values and flags, under a new Guid; no sub-processes.
+		/// </summary>
+		public Process(Process source)
+			: this(source.Name, source.Object)
+		{
+			NeedTransaction = source.NeedTransaction;
+			SendOnServer = source.SendOnServer;
+			NeedReturnObject = source.NeedReturnObject;
+			foreach (var pair in source.parameters)
+				parameters[pair.Key] = pair.Value;
+			if (source.dataValues != null)
+				dataValues = new Dictionary<string, object>(source.dataValues);
+		}
+
 		public string Name { get; private set; }
 
 		public object Object { get; set; }

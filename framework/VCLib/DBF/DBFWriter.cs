@@ -23,6 +23,12 @@ namespace VCLib.DBF
 
 		public byte LanguageDriver { get; set; }
 
+		/// <summary>
+		/// Whether the header carries the 263-byte database container (.dbc) backlink of Visual FoxPro tables; off by
+		/// default (a plain dBase III table).
+		/// </summary>
+		public bool DbcSupport { get; set; }
+
 		public DBFField[] Fields
 		{
 			get { return fields; }
@@ -78,7 +84,7 @@ namespace VCLib.DBF
 			int recordLength = 1;
 			foreach (DBFField f in fields)
 				recordLength += f.FieldLength;
-			short headerLength = (short)(32 + 32 * fields.Length + 1);
+			short headerLength = (short)(32 + 32 * fields.Length + 1 + (DbcSupport ? 263 : 0));
 			byte[] header = new byte[32];
 			DateTime now = DateTime.Now;
 			header[0] = 0x03;
@@ -99,6 +105,8 @@ namespace VCLib.DBF
 				stream.Write(d, 0, d.Length);
 			}
 			stream.WriteByte(0x0D);
+			if (DbcSupport)
+				stream.Write(new byte[263], 0, 263);
 			headerWritten = true;
 		}
 

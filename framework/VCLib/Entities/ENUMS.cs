@@ -79,6 +79,15 @@ namespace VCLib.Entities
 		public static class DocType
 		{
 			public const string Class = "DocType";
+
+			/// <summary>"не указано": the kind written when the document is not known (ExaminationOrgForm, RegistrationApplicationForm).</summary>
+			public const int Unknown = 99;
+		}
+
+		/// <summary>The enum type of the decisions of a mass screening (PRG_DIAGNOSTICS.PrgDecision; holder[Class, code]).</summary>
+		public static class PrgDecision
+		{
+			public const string Class = "PrgDecision";
 		}
 
 		/// <summary>

@@ -142,6 +142,14 @@ namespace VCLib.Entities
 		}
 
 		/// <summary>
+		/// The codes of FileNameForm (1: what every attachment in the tree is written with).
+		/// </summary>
+		public static class _FileNameForm
+		{
+			public const int _1 = 1;
+		}
+
+		/// <summary>
 		/// Stores the content as it is; entities that keep it zipped override this (with SetZippedContent).
 		/// The parameters are for the entities that make the content from them.
 		/// </summary>

@@ -29,6 +29,15 @@ namespace VCLib.VarConsts
 		Vologda = 25,
 
 		/// <summary>The region RecipeHeaderForm checks for its recipe numbering. Value ours: the tree gives none.</summary>
-		Zalnovex = 26
+		Zalnovex = 26,
+
+		/// <summary>Sakhalin region (every surgeon role selectable in ParticipatedOperationForm). Value ours: the tree gives none.</summary>
+		Sakhalin = 27,
+
+		/// <summary>Ufa (Republic of Bashkortostan). Value ours: the tree gives none.</summary>
+		Ufa = 28,
+
+		/// <summary>Belarus (any specialist may enter a service code in VisitFormUZ). Value ours: the tree gives none.</summary>
+		BY = 29
 	}
 }

@@ -30,6 +30,7 @@ namespace NHapi.Base.Parser
 			{ "2.5/QBP_Q21", () => new NHapi.Model.V25.Message.QBP_Q21() },
 			{ "2.5/RSP_K23", () => new NHapi.Model.V25.Message.RSP_K23() },
 			{ "2.3.1/ADT_A01", () => new NHapi.Model.V231.Message.ADT_A01() },
+			{ "2.4/ORU_R01", () => new NHapi.Model.V24.Message.ORU_R01() },
 		};
 
 		public string Encode(IMessage message)

@@ -1426,7 +1426,7 @@ namespace PELVETEC.Client
             Bitmap result = null;
             if (cert != null)
             {
-                DataObject mask = DataObject.GetNewInstance("SignForm");
+                DataObject mask = VCLib.SDProcessing.DataObject.GetNewInstance("SignForm");
                 mask.SetString("Thumbprint", cert.Thumbprint);
                 mask.SetString("DateFrom", cert.NotBefore.ToShortDateString());
                 mask.SetString("DateTo", cert.NotAfter.ToShortDateString());

@@ -39,7 +39,7 @@ namespace AKUZ.Client
             this.IsNewDiseaseDbcCheckBox = new PriteTra.UI.DbcCheckBox();
             this.DiagnosisDescriptionLabel = new System.Windows.Forms.Label();
             this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.MkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
+            this.MkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
             this.MkbLabel = new System.Windows.Forms.Label();
             this.DispensaryObservationDateVcLibDateBox = new PriteTra.UI.VCLibDateBox();
             this.label1 = new System.Windows.Forms.Label();
@@ -292,7 +292,7 @@ namespace AKUZ.Client
         private PriteTra.UI.DbcCheckBox IsNewDiseaseDbcCheckBox;
         private System.Windows.Forms.Label DiagnosisDescriptionLabel;
         private PriteTra.UI.DbcTextBox MkbDescDbcTextBox;
-        private PriteTra.UI.MKBCodeLinkBox MkbCodeLinkBox;
+        private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
         private System.Windows.Forms.Label MkbLabel;
         private PriteTra.UI.VCLibDateBox DispensaryObservationDateVcLibDateBox;
         private System.Windows.Forms.Label label1;

@@ -474,13 +474,13 @@ namespace AKUZ.Client
                                 // or closing post. Example: at 09:00 BEGIN covers 09:00–09:10 and
                                 // IN_PROCESS begins at 09:10.
                                 OPERATION_PROTOCOL_STAGE stage1 = (OPERATION_PROTOCOL_STAGE)Form.OperationProtocolStages.AddNewChild();
-                                stage1.StageType.Value = (int)OPERATION_PROTOCOL_STAGE.OPERATION_PROTOCOL_STAGE_TYPE.BEGIN;           
+                                stage1.StageType.Value = OPERATION_PROTOCOL_STAGE._StageType._1;           
                                 stage1.CreatePost = CurrentPost;  
                                 stage1.BeginTime.Value = CurrentDateTime; 
                                 stage1.ClosePost = stage1.CreatePost; 
                                 stage1.EndTime.Value = stage1.BeginTime.Value.AddMinutes(10);
                                 OPERATION_PROTOCOL_STAGE stage2 = (OPERATION_PROTOCOL_STAGE)Form.OperationProtocolStages.AddNewChild();
-                                stage2.StageType.Value = (int)OPERATION_PROTOCOL_STAGE.OPERATION_PROTOCOL_STAGE_TYPE.IN_PROCESS;             
+                                stage2.StageType.Value = OPERATION_PROTOCOL_STAGE._StageType._2;             
                                 stage2.CreatePost = stage1.CreatePost;           
                                 stage2.BeginTime.Value = stage1.EndTime.Value;
                                 Process ProcessOpenForm = OpenFormProcess.Create(Form, true, Context, this);
@@ -607,7 +607,7 @@ namespace AKUZ.Client
                         // A RESCHEDULED actual stage is reported as cancelled in the protocol,
                         // with the stage creator and its begin date. It takes precedence over any
                         // holds recorded on that stage.
-                        if (iStage.StageType.Value == (int)OPERATION_PROTOCOL_STAGE.OPERATION_PROTOCOL_STAGE_TYPE.RESCHEDULED)
+                        if (iStage.StageType.Value == OPERATION_PROTOCOL_STAGE._StageType._0)
                         {
                             result =
                                 "Отменена в протоколе." + iStage.CreatePost.DisplayName + "." +

@@ -65,7 +65,7 @@ namespace PriteTra.UI
             }
             catch (Exception exception)
             {
-                Client.ExceptionHandler.Catch(exception);
+                PriteTra.Client.ExceptionHandler.Catch(exception);
             }
         }
 

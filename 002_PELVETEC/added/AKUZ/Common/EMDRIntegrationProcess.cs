@@ -13,7 +13,7 @@ namespace AKUZ.Common
     /// Builds the EMDR integration processes the client sends to EMDRIntegrationProcessHolder and
     /// runs in EMDRClientModule and EMDRDocumentTemplatesHolder.
     /// </summary>
-    public static class EMDRIntegrationProcess
+    public static partial class EMDRIntegrationProcess
     {
         public static Process CreateSignFilteredCardNoteBackgroundProcess(List<Guid> objects, int signType, string id = null)
         {

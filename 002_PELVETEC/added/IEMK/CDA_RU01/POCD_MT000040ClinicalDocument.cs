@@ -12,6 +12,10 @@ namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 	[XmlRoot("ClinicalDocument", Namespace = "urn:hl7-org:v3", IsNullable = false)]
 	public class POCD_MT000040ClinicalDocument
 	{
+		/// <summary>The document's identifier (RegistrationEntryHolder.13 reads the original route's key from its
+		/// extension).</summary>
+		public II id;
+
 		/// <summary>The kind of the document.</summary>
 		public CE code;
 

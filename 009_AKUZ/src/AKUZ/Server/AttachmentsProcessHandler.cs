@@ -25,6 +25,7 @@ using PriteTra.Processes;
 using PriteTra.Processes.LowLevel;
 
 using Newtonsoft.Json.Linq;
+using File = System.IO.File;
 
 namespace AKUZ.Server
 {
@@ -210,10 +211,10 @@ namespace AKUZ.Server
 			registration.Cause.Value = 0;
 			switch (a.AttachmentType)
 			{
-				case AttachmentType.Attachment:
+				case (int)TAttachmentType.Attachment:
 				registration.Status.Value = 1;
 				break;
-				case AttachmentType.Detachment:
+				case (int)TAttachmentType.Detachment:
 				registration.Status.Value = 2;
 				break;
 			}

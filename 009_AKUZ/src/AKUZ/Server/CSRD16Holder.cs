@@ -528,7 +528,7 @@ namespace AKUZ.Server
             string cancelPerson = processObject.GetString("cancelPerson");
 
             Criteria criteria = new Criteria();
-            criteria.Add(new Criterion(SICK_CALL_BASE.siaSickCallID, new ConstOperand(sickCallId)));
+            criteria.Add(new Criterion(SICK_CALL_BASE.siaSickCallBaseID, new ConstOperand(sickCallId)));
             criteria.Add(new Criterion(SICK_CALL_BASE.silSickCallCancel, new ConstOperand(null)));
             Query query = new Query(SICK_CALL_BASE._Entity)
             {

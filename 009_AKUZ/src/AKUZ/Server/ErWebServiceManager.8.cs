@@ -223,7 +223,7 @@ namespace AKUZ.Server
             int permission = 0;
             // Builds the permission mask the resource must have. Every bit in it must be set on
             // the resource, because the test is resource & mask == mask, not just any overlap.
-            permission = entryPlace == (int)ENTRY_BASE.OperatorEntryPlace.Parameters ? 4096 : 16;
+            permission = entryPlace == (int)ENTRY_BASE.OperatorEntryPlace.PersonalAccount ? 4096 : 16;
 
             if (request.Referral_Id != null)
                 permission |= 128;

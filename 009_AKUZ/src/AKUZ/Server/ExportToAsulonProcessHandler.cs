@@ -143,7 +143,7 @@ namespace AKUZ.Server
             ind1.Add(DLO_ACCESSED_POSTS.siaEndAccessDate.Name, null);
             cr.Add(ind1);
 
-            Query eq = new Query(DLO_ACCESSED_POSTS.ObjectName, cr);
+            Query eq = new Query(DLO_ACCESSED_POSTS._Entity, cr);
             eq.ReturnAttributes.Add(DLO_ACCESSED_POSTS.siaPostCode.Name);
             eq.ReturnAttributes.Add(DLO_ACCESSED_POSTS.sipPostType.Name);
 
@@ -278,7 +278,7 @@ namespace AKUZ.Server
             cr.Add("LPU_INF", lm.Code.Value);
             cr.Add(PATIENT_BENEFITS.sipBenefits.Name + "." + BENEFITS.sipBenefitViews.Name + "." + ENUMS.siaCode.Name, new LexemList(new ConstOperand(2), new ConstOperand(3), new ConstOperand(7)), CriterionOperator.In);
             
-            Query eq = new Query(PATIENT_BENEFITS.ObjectName, cr);
+            Query eq = new Query(PATIENT_BENEFITS._Entity, cr);
             eq.ReturnAttributes.Add(PATIENT_BENEFITS.siaPAC_ID.Name);
             eq.ReturnAttributes.Add(PATIENT_BENEFITS.sipBenefits.Name + "." + BENEFITS.siaBenefitCode.Name);
 
@@ -337,8 +337,8 @@ namespace AKUZ.Server
         /// </summary>
         private void MakeTerDbf(QueryResult qr, string pathTer1, string pathTer2, string pathTer3)
         {
-            var sodType1 = (IChoiceAttributeDescription)BaseObject.GetObjectDescription(PATIENT_BENEFITS.ObjectName).Attributes["ReasonRegistration"];
-            var sodType2 = (IChoiceAttributeDescription)BaseObject.GetObjectDescription(PATIENT_BENEFITS.ObjectName).Attributes["ReasonDeregistration"];
+            var sodType1 = (IChoiceAttributeDescription)BaseObject.GetObjectDescription(PATIENT_BENEFITS._Entity).Attributes["ReasonRegistration"];
+            var sodType2 = (IChoiceAttributeDescription)BaseObject.GetObjectDescription(PATIENT_BENEFITS._Entity).Attributes["ReasonDeregistration"];
             using (DBFWriter dbfwTer1 = new DBFWriter(pathTer1))
             {
                 using (DBFWriter dbfwTer2 = new DBFWriter(pathTer2))

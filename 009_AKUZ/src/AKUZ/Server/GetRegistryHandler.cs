@@ -173,15 +173,15 @@ namespace AKUZ.Server {
             // dispanserisation, then the first Surgery-type service. When none of these applies,
             // the key is not set at all.
             if (regData.IsTeleconsultation) {
-                requestData.SetInt("TicketType", (int)TicketType.TeleconsultationTicket);
+                requestData.SetInt("TicketType", TICKET._TicketType._8);
             }
             else if (regData.IsDispanserisation) {
-                requestData.SetInt("TicketType", (int)TicketType.DispanserisationTicket);
+                requestData.SetInt("TicketType", TICKET._TicketType._9);
             }
             else if (regData.SpecMedServices != null && regData.SpecMedServices.Count > 0) {
                 foreach (RegistryData.SpecialityMedService service in regData.SpecMedServices) {
                     if (service.Type == (int)RegistryData.SpecMedServiceType.Surgery) {
-                        requestData.SetInt("TicketType", (int)TicketType.VisitServiceTicket);
+                        requestData.SetInt("TicketType", TICKET._TicketType._6);
                         break;
                     }
                 }
@@ -422,7 +422,7 @@ namespace AKUZ.Server {
                                             registryResourceGroup.Name.Value = key;
                                             registryResourceGroup.ServiceCode.Value = medicalService.Code.Value;
                                             registryResourceGroup.SpecServiceName.Value = medicalService.Name.Value;
-                                            registryResourceGroup.RegType.Value = (int)RegistryResourceGroup_RegType.Medservice;
+                                            registryResourceGroup.RegType.Value = (int)RegistryData.SpecMedServiceType.Medservice;
                                             registry.RegistryResourceGroups.Add(registryResourceGroup);
                                             sl.Add(registryResourceGroup.Name.Value, registryResourceGroup);
                                         }
@@ -439,7 +439,7 @@ namespace AKUZ.Server {
                                         registryResourceGroup.Name.Value = key;
                                         registryResourceGroup.ServiceCode.Value = medService.Code;
                                         registryResourceGroup.SpecServiceName.Value = medService.Name;
-                                        registryResourceGroup.RegType.Value = (int)RegistryResourceGroup_RegType.Surgery;
+                                        registryResourceGroup.RegType.Value = (int)RegistryData.SpecMedServiceType.Surgery;
                                         registry.RegistryResourceGroups.Add(registryResourceGroup);
                                         sl.Add(registryResourceGroup.Name.Value, registryResourceGroup);
                                     }
@@ -479,7 +479,7 @@ namespace AKUZ.Server {
                     registryResourceGroup.ServiceCode.Value = speciality.Code.Value;
                     registryResourceGroup.SpecServiceName.Value = speciality.Name.Value;
                     registryResourceGroup.Name.Value = speciality.Name.Value;
-                    registryResourceGroup.RegType.Value = (int)RegistryResourceGroup_RegType.Spec;
+                    registryResourceGroup.RegType.Value = (int)RegistryData.SpecMedServiceType.Speciality;
                     registry.RegistryResourceGroups.Add(registryResourceGroup);
                     sl.Add(registryResourceGroup.Name.Value, registryResourceGroup);
                 }
@@ -579,7 +579,7 @@ namespace AKUZ.Server {
                 criteria1.Add(new Criterion(new Path(STATE_POST.sipState, STATE.siaStateNumber), new ConstOperand(stateNumber)));
             }
 
-            Query query = new Query(STATE_POST.EntityName, criteria1) {
+            Query query = new Query(STATE_POST._Entity, criteria1) {
                 IsolationLevel = IsolationLevel.ReadUncommitted,
                 ReturnAttributes = new PathsCollection(new Path(STATE_POST.sipResource)) { new Path(STATE_POST.sipState, STATE.siaStateNumber) }
             };
@@ -651,7 +651,7 @@ namespace AKUZ.Server {
                 if (!sl.TryGetValue(key, out REGISTRY_RESOURCE_GROUP registryResourceGroup)) {
                     registryResourceGroup = registry.Apartment.GetInstance<REGISTRY_RESOURCE_GROUP>(sp.State.StateID.Value.ToString());
                     registryResourceGroup.Name.Value = key.ToString();
-                    registryResourceGroup.RegType.Value = (int)RegistryResourceGroup_RegType.Spec;
+                    registryResourceGroup.RegType.Value = (int)RegistryData.SpecMedServiceType.Speciality;
                     registry.RegistryResourceGroups.Add(registryResourceGroup);
                     sl.Add(key, registryResourceGroup);
                 }
@@ -709,11 +709,11 @@ namespace AKUZ.Server {
                 new ConstOperand(currentDate.AddDays(-7)), CriterionOperator.Greater));
             // For teleconsultation, only items that hold at least one ticket of that type
             // hierarchy are returned.
-            if (ticketType == (int)TicketType.TeleconsultationTicket) {
+            if (ticketType == TICKET._TicketType._8) {
                 criteria.Add(new CriterionChildExists {
                     Path = new Path(WORK_SCHEDULE_ITEM.sicTickets),
                     EntityName = TICKET._Entity,
-                    Condition = new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(TELECONSULTATION_TICKET._Entity), CriterionOperator.InHierarchy)
+                    Condition = new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(TELECONSULTATION_TICKET._Entity), CriterionOperator.InheritedFrom)
                 });
             }
             Query query = new Query(WORK_SCHEDULE_ITEM._Entity, criteria) { IsolationLevel = IsolationLevel.ReadUncommitted };
@@ -761,7 +761,7 @@ namespace AKUZ.Server {
                 DataObjectList ticketListRef = item.SetList("Tickets");
                 foreach (TICKET ticket in wSItem.Tickets) {
                     if (ticketType == null || ticketType.Value == ticket.TicketType) {
-                        if (ticketType == null && ticket.TicketType == (int)TicketType.TeleconsultationTicket) {
+                        if (ticketType == null && ticket.TicketType == TICKET._TicketType._8) {
                             continue;
                         }
                         DataObject ticketData = ticketListRef.Add("Ticket");
@@ -779,13 +779,13 @@ namespace AKUZ.Server {
                                     ticketData.SetString("WaitingList", entryAmbulance.WaitingList.WaitingListID.Value.ToString());
                                 }
                             }
-                            if (ticket.TicketType == (int)TicketType.TicketFormR3) issued++;
+                            if (ticket.TicketType == TICKET._TicketType._1) issued++;
                             ticketData.SetString("EntryID", ticket.EntryBase.EntryBaseID.Value.ToString());
                             int dataIndex = ticket.EntryBase.DataIndex;
                             ticketData.SetInt("EntryType", dataIndex);
                             ticketData.SetString("EntryDN", ticket.EntryBase.DisplayName);
                         }
-                        if (ticket.TicketType == (int)TicketType.TicketFormR3) all++;
+                        if (ticket.TicketType == TICKET._TicketType._1) all++;
                     }
                 }
                 item.SetString("TalonTotal", all.ToString());
@@ -805,7 +805,7 @@ namespace AKUZ.Server {
                 // The trailing true argument is shown only on this criterion. It makes the test
                 // exclude SECONDARY_TICKET and its subtypes when secondary tickets are not
                 // requested.
-                criteria.Add(new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(SECONDARY_TICKET._Entity), CriterionOperator.InHierarchy, true));
+                criteria.Add(new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(SECONDARY_TICKET._Entity), CriterionOperator.InheritedFrom, true));
             }
             CriterionExists existsCriterion = ErWebServiceManager.GetScheduleTimeCondition(
                 RemoteLPUProcessHandler.BitEntryPlace[entryPlace]);

@@ -63,7 +63,7 @@ namespace AKUZ.Server
 
                 #region Загрузка справочников
                 {
-                    dict.Add(EHR_RUS_MDR308.Description.FullName, new Dictionary<object, EHRDataObject>()); // справочник видов регистрируемых электронных медицинских документов
+                    dict.Add(EHR_RUS_MDR308._Entity, new Dictionary<object, EHRDataObject>()); // справочник видов регистрируемых электронных медицинских документов
 
                     {
                         var ehrs = GetEhrProcess.GetEhrs("AKUZ.CARD_NOTE_ASSOCIATION", "EhrRusS2DLJAP3QT", null /*criteria*/, null /*paths*/, -1 /*pageNumber*/);
@@ -82,7 +82,7 @@ namespace AKUZ.Server
                                 idEhrKinds[item.IdEHR.Value] = item;
                         }
 
-                        dict.Add(EHR_RUS_S2DLJAP3QT.Description.FullName, idEhrKinds);
+                        dict.Add(EHR_RUS_S2DLJAP3QT._Entity, idEhrKinds);
                     }
 
                     {
@@ -100,7 +100,7 @@ namespace AKUZ.Server
                                 codeEhrs[item.CodeEHR.Value] = item;
                         }
 
-                        dict.Add(EHR_RUS_RL682.Description.FullName, codeEhrs);
+                        dict.Add(EHR_RUS_RL682._Entity, codeEhrs);
                     }
 
                     
@@ -119,7 +119,7 @@ namespace AKUZ.Server
                                 idEhrStaff[item.IdEHR.Value] = item;
                         }
 
-                        dict.Add(EHR_RUS_LS9R0Q4VR4.Description.FullName, idEhrStaff);
+                        dict.Add(EHR_RUS_LS9R0Q4VR4._Entity, idEhrStaff);
                     }
 
                     {
@@ -137,7 +137,7 @@ namespace AKUZ.Server
                                 idEhrMedWorkers[item.IdEHR.Value] = item;
                         }
 
-                        dict.Add(EHR_RUS_UK23AMLFL7.Description.FullName, idEhrMedWorkers);
+                        dict.Add(EHR_RUS_UK23AMLFL7._Entity, idEhrMedWorkers);
                     }
                 }
                 #endregion
@@ -319,7 +319,7 @@ namespace AKUZ.Server
                             return true;
                         }
                         
-                        var query = new Query(CARD_NOTE_ASSOCIATION.Description.ToString())
+                        var query = new Query(CARD_NOTE_ASSOCIATION._Entity)
                         {
                             Top = top,
                             ReturnAttributes = new PathsCollection()
@@ -472,8 +472,8 @@ namespace AKUZ.Server
         #region ComponentKey
         public static readonly ComponentKey Key =
            new ComponentKey(
-                  moduleName: "AKUZ",
-                  componentName: "LoadCardNoteAssotiationsInfoHolder");
+                  schema: "AKUZ",
+                  name: "LoadCardNoteAssotiationsInfoHolder");
         #endregion
 
         #region BooleanSwitch

@@ -216,7 +216,7 @@ namespace AKUZ.Server
                         massScreeningFileDto.Sex = MassScreeningFileDto.SexEnum.Female;
                         break;
                     default:
-                        massScreeningFileDto.Sex = MassScreeningFileDto.SexEnum.Undefined;
+                        massScreeningFileDto.Sex = MassScreeningFileDto.SexEnum.None;
                         break;
                 }
             }

@@ -67,7 +67,7 @@ namespace AKUZ.Server
                 // With redirects off, the 3xx answer from the login page stays in the response,
                 // and its Location header can be read below.
                 stcOptions.FollowRedirects = false;
-                restClient = new RestClient(stcOptions, null, null, false);
+                restClient = new RestClient(stcOptions);
             }
         }
 

@@ -71,7 +71,7 @@ namespace AKUZ.Server
 			{
 				BasicGetResult result = (BasicGetResult)process.Object;
 
-				RABBIT_RECEIVE_OBJECT rro = (RABBIT_RECEIVE_OBJECT)BaseObject.GetInstance(RABBIT_RECEIVE_OBJECT.ClassAlias, true);
+				RABBIT_RECEIVE_OBJECT rro = (RABBIT_RECEIVE_OBJECT)BaseObject.GetInstance(RABBIT_RECEIVE_OBJECT._Entity, true);
 				rro.AppId.Value = result.BasicProperties.AppId;
 				rro.ClusterId.Value = result.BasicProperties.ClusterId;
 				rro.ContentType.Value = result.BasicProperties.ContentType;
@@ -178,7 +178,7 @@ namespace AKUZ.Server
 					query.ReturnAttributes.Add(new Path(AKUZ.Entities.ENTRY_BASE.sipResource, AKUZ.Entities.POST.SSDisplayName));
 					// StepAs fetches medical-service data only for entries that are
 					// ENTRY_TO_MEDSERVICE. For other entries the as-cast below gives null.
-					query.ReturnAttributes.Add(new Path(new StepAs(AKUZ.Entities.ENTRY_TO_MEDSERVICE.EntityType), AKUZ.Entities.ENTRY_TO_MEDSERVICE.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaName));
+					query.ReturnAttributes.Add(new Path(new StepAs(AKUZ.Entities.ENTRY_TO_MEDSERVICE._Entity), AKUZ.Entities.ENTRY_TO_MEDSERVICE.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaName));
 					query.ReturnAttributes.Add(new Path(AKUZ.Entities.ENTRY_BASE.silTicket, AKUZ.Entities.TICKET.sichTicketType));
 					QueryResult result = query.Run();
 
@@ -237,12 +237,12 @@ namespace AKUZ.Server
 						else
 							result1.SetString("doctor", room.DisplayName);
 
-						RABBIT_SEND_OBJECT rro = (RABBIT_SEND_OBJECT)BaseObject.GetInstance(RABBIT_SEND_OBJECT.ClassAlias, true);
+						RABBIT_SEND_OBJECT rro = (RABBIT_SEND_OBJECT)BaseObject.GetInstance(RABBIT_SEND_OBJECT._Entity, true);
 						rro.QueueName.Value = "Cyrizo.AKUZ";
 						rro.Content.Value = DataObject.Serialize(result1);
 						rro.ContentEncoding.Value = "utf-8";
 						rro.Type.Value = "entry_info";
-						rro.State.Value = (int)SendState.New;
+						rro.State.Value = RABBIT_SEND_OBJECT._State._0;
 						rro.CreateDateTime.Value = DateTime.UtcNow;
 						rro.Save();
 					}
@@ -251,12 +251,12 @@ namespace AKUZ.Server
 						DataObject result1 = DataObject.GetNewInstance("entry_info_null");
 						result1.SetGuid("entry_id", data.GetGuid("entry_id"));
 
-						RABBIT_SEND_OBJECT rro = (RABBIT_SEND_OBJECT)BaseObject.GetInstance(RABBIT_SEND_OBJECT.ClassAlias, true);
+						RABBIT_SEND_OBJECT rro = (RABBIT_SEND_OBJECT)BaseObject.GetInstance(RABBIT_SEND_OBJECT._Entity, true);
 						rro.QueueName.Value = "Cyrizo.AKUZ";
 						rro.Content.Value = DataObject.Serialize(result1);
 						rro.ContentEncoding.Value = "utf-8";
 						rro.Type.Value = "entry_info_null";
-						rro.State.Value = (int)SendState.New;
+						rro.State.Value = RABBIT_SEND_OBJECT._State._0;
 						rro.CreateDateTime.Value = DateTime.UtcNow;
 						rro.Save();
 					}
@@ -279,7 +279,7 @@ namespace AKUZ.Server
 					DataObject resultObj = DataObject.GetNewInstance("request_creating_response");
 					resultObj.SetGuid("message_id", messageID);
 
-					QueryValue queryPatient = new QueryValue { EntityName = PATIENT.EntityType };
+					QueryValue queryPatient = new QueryValue { EntityName = PATIENT._Entity };
 					queryPatient.Condition = new Criterion(PATIENT.siaPatientID, new ConstOperand(patientID));
 					queryPatient.Value = PATIENT.siacFIO;
 					QueryValueResult resPatient = queryPatient.Run();
@@ -329,7 +329,7 @@ namespace AKUZ.Server
 							}
 							else
 							{
-								REQUEST_RECIEVED req = (REQUEST_RECIEVED)BaseObject.GetInstance(REQUEST_RECIEVED.EntityType, true);
+								REQUEST_RECIEVED req = (REQUEST_RECIEVED)BaseObject.GetInstance(REQUEST_RECIEVED._Entity, true);
 								req.RequestText.Value = data.Xml;
 								// The LPU and branch come from the cached settings, so they are
 								// re-bound to the request's apartment before assignment.
@@ -502,7 +502,7 @@ namespace AKUZ.Server
 					lpuCode = info.GetString("CodeLpu");
 					string visitID = info.GetString("VisitID");
 
-					Query q = new Query(DOCTOR_INSPECTION.EntityType, new Criterion(VISIT.siaVisitID, new ConstOperand(visitID)));
+					Query q = new Query(DOCTOR_INSPECTION._Entity, new Criterion(VISIT.siaVisitID, new ConstOperand(visitID)));
 					q.ReturnAttributes.Add(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaLpuCode));
 					q.Top = 1;
 					QueryResult qr = q.Run();
@@ -640,7 +640,7 @@ namespace AKUZ.Server
 							var error = new ErrorPacket();
 							error.FillFromJsonObject(jsonObject);
 
-							var registration = (REGISTRATION)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION.EntityType, new Guid(error.ID));
+							var registration = (REGISTRATION)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION._Entity, new Guid(error.ID));
 							registration.AttachmentStatus.Value = (int)TAttachStatus.Cancelled;
 							if (!string.IsNullOrEmpty(error.Error))
 							{
@@ -667,7 +667,7 @@ namespace AKUZ.Server
 							// point handles detachments.
 							if (attachment.AttachmentType == (int)TAttachmentType.Attachment)
 							{
-								var registration = (REGISTRATION)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION.EntityType, new Guid(attachment.AttachmentID));
+								var registration = (REGISTRATION)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION._Entity, new Guid(attachment.AttachmentID));
 								registration.AttachmentStatus.Value = (int)TAttachStatus.Sended;
 								registration.Save();
 								return true;
@@ -676,18 +676,18 @@ namespace AKUZ.Server
 							if (!string.IsNullOrEmpty(attachment.DetachedID))
 							{
 								QueryValue q = new QueryValue();
-								q.EntityName = AKUZ.Entities.REGISTRATION.EntityType;
+								q.EntityName = AKUZ.Entities.REGISTRATION._Entity;
 								q.Condition = new Criterion(AKUZ.Entities.REGISTRATION.siaRegistrationID, new ConstOperand(new Guid(attachment.DetachedID)));
 
 								q.Value = new LexemList(AKUZ.Entities.REGISTRATION.sipPatient, AKUZ.Entities.REGISTRATION.siaCardNumber,
 									AKUZ.Entities.REGISTRATION.sipState, AKUZ.Entities.REGISTRATION.sipLpuMain, AKUZ.Entities.REGISTRATION.sichProfile);
 
-								QueryValueResult qr = q.Run();
+								QueryValueResult qrDetached = q.Run();
 
 								// Если прикрепления пришли с кодом лпу, кодом участка и специализацией, то попробуем найти существующее прикрепления
-								if (qr != null && qr.Count == 1 && qr[0, 2] != null && qr[0, 3] != null)
+								if (qrDetached != null && qrDetached.Count == 1 && qrDetached[0, 2] != null && qrDetached[0, 3] != null)
 								{
-									var registration = (REGISTRATION)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION.EntityType, true);
+									var registration = (REGISTRATION)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION._Entity, true);
 									// The registration date is one day before the attach date. For
 									// example, AttachDate 2024-03-01 gives RegistrationDate
 									// 2024-02-29.
@@ -695,25 +695,25 @@ namespace AKUZ.Server
 
 									if (attachment.RequestNumber != null)
 										registration.AttachNumber.Value = attachment.RequestNumber;
-									if (qr[0, 1] != null)
-										registration.CardNumber.Value = (string)qr[0, 1];
+									if (qrDetached[0, 1] != null)
+										registration.CardNumber.Value = (string)qrDetached[0, 1];
 									if (attachment.Code != null)
 										registration.CardID.Value = attachment.Code;
 
-									registration.Patient = (PATIENT)registration.Apartment.GetInstance(AKUZ.Entities.PATIENT.EntityType, qr[0, 0]);
+									registration.Patient = (PATIENT)registration.Apartment.GetInstance(AKUZ.Entities.PATIENT._Entity, qrDetached[0, 0]);
 									if (attachment.RequestDate != null)
 										registration.AttachDate.Value = attachment.RequestDate.Value;
 
-									registration.Cause.Value = (int)TCause.Attach;
-									registration.Status.Value = (int)TRegStatus.Default;
+									registration.Cause.Value = AKUZ.Entities.REGISTRATION.CauseCatalog.Attach;
+									registration.Status.Value = (int)AKUZ.Entities.REGISTRATION.RegistrationStatus.Attached;
 									registration.AttachmentStatus.Value = (int)TAttachStatus.Sended;
 									// The cast to int assumes a profile value is present in column
 									// 4. Only columns 2 and 3 are checked for null above.
-									registration.Profile.Value = (int)qr[0, 4];
+									registration.Profile.Value = (int)qrDetached[0, 4];
 
-									if (qr[0, 2] != null)
-										registration.State = (STATE)registration.Apartment.GetInstance(AKUZ.Entities.STATE.EntityType, qr[0, 2]);
-									registration.LpuMain = (LPU_MAIN)registration.Apartment.GetInstance(AKUZ.Entities.LPU_MAIN.EntityType, qr[0, 3]);
+									if (qrDetached[0, 2] != null)
+										registration.State = (STATE)registration.Apartment.GetInstance(AKUZ.Entities.STATE._Entity, qrDetached[0, 2]);
+									registration.LpuMain = (LPU_MAIN)registration.Apartment.GetInstance(AKUZ.Entities.LPU_MAIN._Entity, qrDetached[0, 3]);
 
 									if (!string.IsNullOrEmpty(attachment.Comment))
 										registration.Comment.Value = attachment.Comment;
@@ -776,7 +776,7 @@ namespace AKUZ.Server
 							QueryResult qr = null;
 							if (patientCriteria != null)
 							{
-								qr = new Query(AKUZ.Entities.PATIENT.EntityType, patientCriteria) { ReturnAttributes = returnAttributes }.Run();
+								qr = new Query(AKUZ.Entities.PATIENT._Entity, patientCriteria) { ReturnAttributes = returnAttributes }.Run();
 							}
 
 							// qr is null here when DocNumber is null, because only the first query
@@ -785,12 +785,12 @@ namespace AKUZ.Server
 							// DocNumber.
 							if (patientCriteria1 != null && qr.Count == 0)
 							{
-								qr = new Query(AKUZ.Entities.PATIENT.EntityType, patientCriteria1) { ReturnAttributes = returnAttributes }.Run();
+								qr = new Query(AKUZ.Entities.PATIENT._Entity, patientCriteria1) { ReturnAttributes = returnAttributes }.Run();
 							}
 
 							if (patientCriteria2 != null && qr.Count == 0)
 							{
-								qr = new Query(AKUZ.Entities.PATIENT.EntityType, patientCriteria2) { ReturnAttributes = returnAttributes }.Run();
+								qr = new Query(AKUZ.Entities.PATIENT._Entity, patientCriteria2) { ReturnAttributes = returnAttributes }.Run();
 							}
 
 							// This is the only fallback that tests qr for null, because it is the
@@ -798,7 +798,7 @@ namespace AKUZ.Server
 							// ran.
 							if (patientCriteria3 != null && (qr == null || qr.Count == 0))
 							{
-								qr = new Query(AKUZ.Entities.PATIENT.EntityType, patientCriteria3) { ReturnAttributes = returnAttributes }.Run();
+								qr = new Query(AKUZ.Entities.PATIENT._Entity, patientCriteria3) { ReturnAttributes = returnAttributes }.Run();
 							}
 
 							if (qr != null && qr.Count > 0)
@@ -858,7 +858,7 @@ namespace AKUZ.Server
 							}
 							else
 							{
-								SCHET schet = (SCHET)BaseObject.GetInstance(AKUZ.Entities.SCHET.EntityType, new Guid(response.ID));
+								SCHET schet = (SCHET)BaseObject.GetInstance(AKUZ.Entities.SCHET._Entity, new Guid(response.ID));
 								schet.Json.Value = content;
 								schet.JsonDateTime.Value = LocalConfiguration.GetDateTime();
 								// Any Result other than "calculate" is treated as a transfer.
@@ -906,7 +906,7 @@ namespace AKUZ.Server
 							}
 							else
 							{
-								Query q = new Query(AKUZ.Entities.SCHET.EntityType, new Criterion(AKUZ.Entities.SCHET.siaSchetID, new ConstOperand(Guid.Parse(result.SchetID))));
+								Query q = new Query(AKUZ.Entities.SCHET._Entity, new Criterion(AKUZ.Entities.SCHET.siaSchetID, new ConstOperand(Guid.Parse(result.SchetID))));
 								QueryResult qr = q.Run();
 								// Anything other than exactly one SCHET for the ID is logged as
 								// not found. Duplicates are not updated either.
@@ -1000,7 +1000,7 @@ namespace AKUZ.Server
 								Criteria find = new Criteria();
 								find.Add(new Criterion(AKUZ.Entities.TFOMS_SCHET_NOTIFICATION.sipSchet, new ConstOperand(outerReseult.SchetID)));
 								find.Add(new Criterion(VCLib.Entities.FILE.siaName, new ConstOperand(outerReseult.Akt.Name)));
-								Query q = new Query(AKUZ.Entities.TFOMS_SCHET_NOTIFICATION.EntityType, find) { Top = 1 };
+								Query q = new Query(AKUZ.Entities.TFOMS_SCHET_NOTIFICATION._Entity, find) { Top = 1 };
 								QueryResult qr = q.Run();
 								TFOMS_SCHET_NOTIFICATION schetNotify;
 								if (qr.Count > 0)
@@ -1012,9 +1012,9 @@ namespace AKUZ.Server
 								}
 								else
 								{
-									schetNotify = (TFOMS_SCHET_NOTIFICATION)BaseObject.GetInstance(AKUZ.Entities.TFOMS_SCHET_NOTIFICATION.EntityType, true);
+									schetNotify = (TFOMS_SCHET_NOTIFICATION)BaseObject.GetInstance(AKUZ.Entities.TFOMS_SCHET_NOTIFICATION._Entity, true);
 									schetNotify.Name.Value = outerReseult.Akt.Name;
-									schetNotify.Schet = (SCHET)schetNotify.Apartment.GetInstance(AKUZ.Entities.SCHET.EntityType, new Guid(outerReseult.SchetID));
+									schetNotify.Schet = (SCHET)schetNotify.Apartment.GetInstance(AKUZ.Entities.SCHET._Entity, new Guid(outerReseult.SchetID));
 								}
 								schetNotify.SetContent(outerReseult.Akt.Content);
 								schetNotify.Save();
@@ -1040,11 +1040,11 @@ namespace AKUZ.Server
 							// be located and a new REGISTRATION_CANCEL created.
 							if (attachinfo.AttachmentCancelID != null)
 							{
-								var cancel = (REGISTRATION_CANCEL)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION_CANCEL.EntityType, new Guid(attachinfo.AttachmentCancelID));
-								cancel.Status.Value = (int)TRegCancelStatus.Sended;
+								var cancel = (REGISTRATION_CANCEL)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION_CANCEL._Entity, new Guid(attachinfo.AttachmentCancelID));
+								cancel.Status.Value = AKUZ.Entities.REGISTRATION_CANCEL._Status._1;
 								cancel.Save();
 
-								var cancelledReg = (REGISTRATION)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION.EntityType, new Guid(attachinfo.CancelledAttachment.AttachmentID));
+								var cancelledReg = (REGISTRATION)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION._Entity, new Guid(attachinfo.CancelledAttachment.AttachmentID));
 								cancelledReg.AttachmentStatus.Value = (int)TAttachStatus.Cancelled;
 								cancelledReg.Save();
 							}
@@ -1055,7 +1055,7 @@ namespace AKUZ.Server
 
 								if (attachinfo.CancelledAttachment.DetachedID != null)
 								{
-									r = (REGISTRATION)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION.EntityType, new Guid(attachinfo.CancelledAttachment.DetachedID));
+									r = (REGISTRATION)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION._Entity, new Guid(attachinfo.CancelledAttachment.DetachedID));
 									res = true;
 								}
 								else if (attachinfo.CancelledAttachment.RequestDate != null)
@@ -1069,9 +1069,9 @@ namespace AKUZ.Server
 										Criteria crit = new Criteria();
 										crit.Add(new Criterion(AKUZ.Entities.REGISTRATION.siaAttachNumber, new ConstOperand(attachinfo.CancelledAttachment.RequestNumber)));
 										crit.Add(new Criterion(AKUZ.Entities.REGISTRATION.siaAttachDate, new ConstOperand(date)));
-										crit.Add(new Criterion(AKUZ.Entities.REGISTRATION.sichStatus, new ConstOperand((int)TRegStatus.Default)));
+										crit.Add(new Criterion(AKUZ.Entities.REGISTRATION.sichStatus, new ConstOperand((int)AKUZ.Entities.REGISTRATION.RegistrationStatus.Attached)));
 
-										QueryValue q = new QueryValue { EntityName = AKUZ.Entities.REGISTRATION.EntityType };
+										QueryValue q = new QueryValue { EntityName = AKUZ.Entities.REGISTRATION._Entity };
 										q.Condition = crit;
 										q.Top = 1;
 										q.Value = AKUZ.Entities.REGISTRATION.siaRegistrationID;
@@ -1079,7 +1079,7 @@ namespace AKUZ.Server
 
 										if (qr.Count == 1)
 										{
-											r = (REGISTRATION)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION.EntityType, qr[0, 0]);
+											r = (REGISTRATION)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION._Entity, qr[0, 0]);
 											res = true;
 										}
 									}
@@ -1092,7 +1092,7 @@ namespace AKUZ.Server
 									Criteria polCrit = new Criteria();
 									if (!string.IsNullOrEmpty(attachinfo.CancelledAttachment.PolNumber))
 									{
-										foundPatient = new Query(AKUZ.Entities.POLICY.EntityType);
+										foundPatient = new Query(AKUZ.Entities.POLICY._Entity);
 										if (!string.IsNullOrEmpty(attachinfo.CancelledAttachment.PolSeries))
 										{
 											polCrit.Add(new Criterion(AKUZ.Entities.POLICY.siaSerial, new ConstOperand(attachinfo.CancelledAttachment.PolSeries)));
@@ -1111,7 +1111,7 @@ namespace AKUZ.Server
 										foundPatient.Top = 1;
 									}
 
-									Query foundPatientByName = new Query(AKUZ.Entities.PATIENT.EntityType);
+									Query foundPatientByName = new Query(AKUZ.Entities.PATIENT._Entity);
 									// The FIO is built with non-breaking spaces between the name
 									// parts, and ё is folded to е, so it compares equal to the
 									// stored PATIENT FIO format. Plain spaces or an unfolded ё
@@ -1137,7 +1137,7 @@ namespace AKUZ.Server
 									// reaches the SNILS lookup.
 									if (!string.IsNullOrEmpty(attachinfo.CancelledAttachment.SNILS) && Regex.IsMatch(attachinfo.CancelledAttachment.SNILS, "^[0-9]{3}-[0-9]{3}-[0-9]{3} [0-9]{2}$"))
 									{
-										foundPatientBySnils = new Query(AKUZ.Entities.PATIENT.EntityType);
+										foundPatientBySnils = new Query(AKUZ.Entities.PATIENT._Entity);
 										foundPatientBySnils.Condition = new Criterion(new Path(AKUZ.Entities.PATIENT.sipSNILS, AKUZ.Entities.SNILS.siaSnils), new ConstOperand(attachinfo.CancelledAttachment.SNILS));
 										foundPatientBySnils.ReturnAttributes = new PathsCollection();
 										foundPatientBySnils.ReturnAttributes.Add(new Path(AKUZ.Entities.PATIENT.sicRegistrations, AKUZ.Entities.REGISTRATION.siaRegistrationDate));
@@ -1224,11 +1224,11 @@ namespace AKUZ.Server
 									// The cancel record is saved before the registration is
 									// updated, so that r.RegistrationCancel points at an already
 									// persisted object.
-									REGISTRATION_CANCEL cancel = (REGISTRATION_CANCEL)r.Apartment.GetInstance(AKUZ.Entities.REGISTRATION_CANCEL.EntityType, true);
+									REGISTRATION_CANCEL cancel = (REGISTRATION_CANCEL)r.Apartment.GetInstance(AKUZ.Entities.REGISTRATION_CANCEL._Entity, true);
 									cancel.Registration = r;
 									cancel.DocDate.Value = attachinfo.DocDate;
 									cancel.DocNumber.Value = attachinfo.DocNumber;
-									cancel.Status.Value = (int)TRegCancelStatus.Sended;
+									cancel.Status.Value = AKUZ.Entities.REGISTRATION_CANCEL._Status._1;
 									cancel.Save();
 									r.AttachmentStatus.Value = (int)TAttachStatus.Cancelled;
 									r.RegistrationCancel = cancel;
@@ -1256,8 +1256,8 @@ namespace AKUZ.Server
 							ErrorPacket error = new ErrorPacket();
 							error.FillFromJsonObject(jsonObject);
 
-							var cancel = (REGISTRATION_CANCEL)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION_CANCEL.EntityType, new Guid(error.ID));
-							cancel.Status.Value = (int)TRegCancelStatus.Error;
+							var cancel = (REGISTRATION_CANCEL)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION_CANCEL._Entity, new Guid(error.ID));
+							cancel.Status.Value = AKUZ.Entities.REGISTRATION_CANCEL._Status._2;
 							if (!string.IsNullOrEmpty(error.Error))
 							{
 								cancel.CancelError.Value = error.Error;
@@ -1293,7 +1293,7 @@ namespace AKUZ.Server
 							// One pack collects every insured person in the message and is saved
 							// once at the end. An exception for any person, such as unknown LPU
 							// settings, discards the whole pack.
-							PERSON_PACK personPack = (PERSON_PACK)BaseObject.GetInstance(PERSON_PACK.EntityType, true);
+							PERSON_PACK personPack = (PERSON_PACK)BaseObject.GetInstance(PERSON_PACK._Entity, true);
 							personPack.DateTimePack.Value = DateTime.Now;
 							foreach (Insured insured in insureds.InsuredList)
 							{
@@ -1330,7 +1330,7 @@ namespace AKUZ.Server
 								// insured person's LPU code wins for the pack.
 								personPack.LpuMain = lpuSettings.LpuMain.GetTheSame(personPack.Apartment);
 								// Any Sex other than 1 is mapped to the female value.
-								personInfo.Sex = (ENUMS)BaseObject.GetInstance(ENUMS.EntityType, insured.Sex == 1 ? TGroupEnum.Gender__М : TGroupEnum.Gender__Ж);
+								personInfo.Sex = (ENUMS)BaseObject.GetInstance(ENUMS._Entity, insured.Sex == 1 ? TGroupEnum.Gender__М : TGroupEnum.Gender__Ж);
 								personInfo.DocNumber.Value = insured.DocNumber;
 								personInfo.DocSeries.Value = insured.DocSeria;
 								if (docTypes.TryGetValue(insured.DocType, out ENUMS docTypeEnum))
@@ -1421,14 +1421,14 @@ namespace AKUZ.Server
 				}
 
 				QueryValue q = new QueryValue();
-				q.EntityName = CITY.EntityType;
+				q.EntityName = CITY._Entity;
 				q.Top = 1;
 				q.Condition = criteria;
 				q.Value = new LexemList(CITY.siaCityID, CITY.siaCityType);
 				QueryValueResult qr = q.Run();
 				if (qr.Count == 1)
 				{
-					city = (CITY)pi.Apartment.GetInstance(CITY.EntityType, qr[0, 0]);
+					city = (CITY)pi.Apartment.GetInstance(CITY._Entity, qr[0, 0]);
 					city.FetchAttributes = new PathsCollection(CITY.siaCityType);
 					city.Fetch(false);
 					// locationID becomes 0 for a city type and 1 for anything else. It stays 0
@@ -1457,18 +1457,18 @@ namespace AKUZ.Server
 				}
 
 				QueryValue q = new QueryValue();
-				q.EntityName = STREET.EntityType;
+				q.EntityName = STREET._Entity;
 				q.Top = 1;
 				q.Condition = criteria;
 				q.Value = new LexemList(STREET.siaStreetID);
 				QueryValueResult qr = q.Run();
 				if (qr.Count == 1)
 				{
-					street = (STREET)pi.Apartment.GetInstance(STREET.EntityType, qr[0, 0]);
+					street = (STREET)pi.Apartment.GetInstance(STREET._Entity, qr[0, 0]);
 				}
 			}
 
-			PATIENT_ADDRESS personAddress = (PATIENT_ADDRESS)pi.Apartment.GetInstance(PATIENT_ADDRESS.EntityType, true);
+			PATIENT_ADDRESS personAddress = (PATIENT_ADDRESS)pi.Apartment.GetInstance(PATIENT_ADDRESS._Entity, true);
 			personAddress.City = city;
 			personAddress.Location.Value = locationID;
 			personAddress.Street = street;
@@ -1534,9 +1534,9 @@ namespace AKUZ.Server
 
 			// Only an active registration can be detached. A sent one that is still Default or
 			// closed triggers the exception below.
-			if (lastReg != null && (lastReg).Status.Value == (int)TRegStatus.Active)
+			if (lastReg != null && (lastReg).Status.Value == (int)AKUZ.Entities.REGISTRATION.RegistrationStatus.Attached)
 			{
-				var registration = (REGISTRATION)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION.EntityType, true);
+				var registration = (REGISTRATION)BaseObject.GetInstance(AKUZ.Entities.REGISTRATION._Entity, true);
 				registration.RegistrationDate.Value = atch.AttachDate.AddDays(-1);
 
 				// A RequestDate of MinValue is treated as absent here, unlike the detached-ID
@@ -1551,8 +1551,8 @@ namespace AKUZ.Server
 					registration.CardID.Value = atch.Code;
 
 				registration.Patient = p;
-				registration.Cause.Value = (int)TCause.Attach;
-				registration.Status.Value = (int)TRegStatus.Default;
+				registration.Cause.Value = AKUZ.Entities.REGISTRATION.CauseCatalog.Attach;
+				registration.Status.Value = (int)AKUZ.Entities.REGISTRATION.RegistrationStatus.Attached;
 				registration.AttachmentStatus.Value = (int)TAttachStatus.Sended;
 				registration.Profile.Value = lastReg.Profile.Value;
 				registration.State = lastReg.State;

@@ -54,7 +54,7 @@ public class RegistrationNotifyHandler : BaseHandler
             // are skipped, so that import sends no attachment messages.
             if (registration.Comment.IsEmpty || registration.Comment.Value != "UlImportPatientPolisysProcess")
             {
-                if (Configuration.px ( ).Equals ( "Allowed" ))
+                if (Configuration.Records ( ).Equals ( "Allowed" ))
                 {
                     if (registration.Profile.Value == 1 || registration.Profile.Value == 2)
                     {
@@ -75,7 +75,7 @@ public class RegistrationNotifyHandler : BaseHandler
     { REGISTRATION_CANCEL cancel = ( REGISTRATION_CANCEL ) obj ;
         // Requires a linked registration whose RegistrationCancel field was edited in this change;
         // otherwise no cancellation message is prepared.
-        if (Configuration.px ( ).Equals ( "Allowed" ) && cancel.Fields["Registration"].HasValue && cancel.Registration.Fields["RegistrationCancel"].WasEdited)
+        if (Configuration.Records ( ).Equals ( "Allowed" ) && cancel.Fields["Registration"].HasValue && cancel.Registration.Fields["RegistrationCancel"].WasEdited)
         { process.SetParameterValue ( "AttachmentMessageType" , "AttachmentCancel" ) ;
             process.SetParameterValue ( "JSonObject" , new AKUZ.MessageObjects.AttachmentCancel ( cancel.Registration , true ) ) ;
         }

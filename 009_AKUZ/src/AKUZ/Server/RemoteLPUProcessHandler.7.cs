@@ -15,7 +15,6 @@ using PriteTra.Processes.LowLevel;
 
 using AKUZ.Entities;
 using PELVETEC.Processes;
-using AKUZ.Processes;
 
 
 namespace AKUZ.Server

@@ -59,7 +59,7 @@ namespace AKUZ.Server
 
             // In resource-group mode, the state-post periods limit which days are open. The loop
             // below blanks the days that fall outside every period.
-            if (regMode == (int)ChoiceValues.MedicalServiceReceipt.ResourceGroup)
+            if (regMode == (int)RegistryData.RegMode.State)
             {
                 var c = new Criteria
                 {
@@ -166,7 +166,7 @@ namespace AKUZ.Server
             // Self-service always books as Elsewhere. Otherwise EntryPlace is optional, and
             // without it no fixed entry-place times are applied.
             int? entryPlace = (entryKind == (int)ChoiceValues.EntryKind.Selfservice) ?
-                    (int)ChoiceValues.EntryPlace.Elsewhere :
+                    (int)ENTRY_BASE.OperatorEntryPlace.Other :
                     processObject.Contains("EntryPlace") ? processObject.GetInt("EntryPlace") : (int?)null;
 
             // если регистратура по квоте, то uid учетной записи ЕПГУ
@@ -645,11 +645,11 @@ namespace AKUZ.Server
                     {
                         switch (channel)
                         {
-                            case (int)ChoiceValues.PatientEntryChannel.Receptionist:
+                            case (int)MedCardExchangeChannel.Group:
                                 // данные по квотам пользователя
                                 quotaData = RegistryQuotaProcess.GetGroupQuotaData(resourceID, workDate, ownerID, maxQuota, 0, 0, minQuota, 0, 0, tmpAvailable, payType);
                                 break;
-                            case (int)ChoiceValues.PatientEntryChannel.Internet:
+                            case (int)MedCardExchangeChannel.RemoteUser:
                                 // данные по квотам регистратуры
                                 if (ownerID.HasValue)
                                 {
@@ -658,9 +658,9 @@ namespace AKUZ.Server
                                 // For Internet with no owner, quotaData stays null, so Available
                                 // is not set for that day. FreeTickets is still written.
                                 break;
-                            case (int)ChoiceValues.PatientEntryChannel.TerminalService:
+                            case (int)MedCardExchangeChannel.Registry:
                                 // данные по квотам на врача
-                                quotaData = RegistryQuotaProcess.GetResourceQuotaData(resourceID, workDate, (int)ChoiceValues.YESNO.Yes, minQuota, minQuota, minQuota, tmpAvailable, payType);
+                                quotaData = RegistryQuotaProcess.GetResourceQuotaData(resourceID, workDate, (int)MedCardExchangeChannel.Registry, minQuota, minQuota, minQuota, tmpAvailable, payType);
                                 break;
                             default:
                                 break;

@@ -104,7 +104,7 @@ namespace AKUZ.Server
 										// bounds are sent as dates without time, for example a
 										// parameter of 2 March run on 5 March asks for 2 March to
 										// 5 March.
-										if (!DateTime.TryParse(process.GetParameter("RMIS_RefFromDate"), out refFromDate))
+										if (!DateTime.TryParse(process.GetParameterValue<string>("RMIS_RefFromDate"), out refFromDate))
 										{
 											refFromDate = currDate;
 										}

@@ -21,7 +21,7 @@ using VCLib.SDProcessing.Server;
 
 namespace AKUZ.Server
 {
-    public class SendAttachmentHolder : HolderBase
+    public partial class SendAttachmentHolder : HolderBase
     {
         public static readonly ComponentKey Key = new ComponentKey(nameof(AKUZ), nameof(SendAttachmentHolder));
 
@@ -89,11 +89,11 @@ namespace AKUZ.Server
                         Criteria cri = new Criteria();
 
                         // Сделано отдельное поле REGISTRATION.AttachmentStatus, в котором выбираются только записи с незакрытым или открывающим сообщением
-                        cri.Add(new Criterion(REGISTRATION.sichAttachmentStatus, new ChoiceOperand((int)RegistrationAttachmentStatuses.HasOpenAttachment, nameof(AKUZ) + "." + nameof(REGISTRATION), nameof(REGISTRATION.AttachmentStatus))));
+                        cri.Add(new Criterion(REGISTRATION.sichAttachmentStatus, new ChoiceOperand((int)TAttachStatus.Sended, nameof(AKUZ) + "." + nameof(REGISTRATION), nameof(REGISTRATION.AttachmentStatus))));
 
                         // The trailing true negates the criterion, excluding patients marked with
                         // the Restriction special case.
-                        cri.Add(new Criterion(new Path(REGISTRATION.sipPatient, PATIENT.sichSpecialCase), new ChoiceOperand((int)SpecialCases.Restriction, nameof(AKUZ) + "." + nameof(PATIENT), nameof(PATIENT.SpecialCase)), true));
+                        cri.Add(new Criterion(new Path(REGISTRATION.sipPatient, PATIENT.sichSpecialCase), new ChoiceOperand((int)PATIENT.SpecialCaseEnum.Restriction, nameof(AKUZ) + "." + nameof(PATIENT), nameof(PATIENT.SpecialCase)), true));
 
                         // Only Attachment.RequiredAttributes are fetched; adding fields to the
                         // attachment JSON requires extending that list.

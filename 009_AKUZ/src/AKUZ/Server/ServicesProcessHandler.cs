@@ -261,7 +261,7 @@ namespace AKUZ.Server
                         cond.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.EMERGENCY_CALL_EVENT"), CriterionOperator.Like, true));
                         cond.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.OUTSIDE_EVENT"), CriterionOperator.Like, true));
                         // Only events dated on or after 2008-01-01 are considered.
-                        cond.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(2008, 1, 1)), CriterionOperator.GreatOrEqual));
+                        cond.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(2008, 1, 1)), CriterionOperator.GreaterOrEqual));
                         // An event is deleted only when no record of any listed type refers to it.
                         // Adding a new type that refers to events needs another NOT EXISTS here.
                         CriterionExists notVisitCond = new CriterionExists { Not = true };
@@ -470,7 +470,7 @@ namespace AKUZ.Server
                         stateCond.Add(new Criterion(STATE.siaBeginDate, new ConstOperand(date.Date), CriterionOperator.LessOrEqual));
                         Criteria actualDateCond = new Criteria(ConditionType.Or);
                         actualDateCond.Add(new Criterion(STATE.siaActualDate, new ConstOperand(null)));
-                        actualDateCond.Add(new Criterion(STATE.siaActualDate, new ConstOperand(date.Date), CriterionOperator.Great));
+                        actualDateCond.Add(new Criterion(STATE.siaActualDate, new ConstOperand(date.Date), CriterionOperator.Greater));
                         stateCond.Add(actualDateCond);
                         stateCond.Add(new Criterion(new Path(STATE.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
 
@@ -922,7 +922,7 @@ namespace AKUZ.Server
                         Criteria lpuCond = new Criteria(ConditionType.Or);
                         // An LPU must be either not removed or removed today or later.
                         lpuCond.Add(new Criterion(new Path(LPU_SETTINGS.sipLpuMain, LPU_MAIN.siaDateRemove), new ConstOperand(null)));
-                        lpuCond.Add(new Criterion(new Path(LPU_SETTINGS.sipLpuMain, LPU_MAIN.siaDateRemove), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreatOrEqual));
+                        lpuCond.Add(new Criterion(new Path(LPU_SETTINGS.sipLpuMain, LPU_MAIN.siaDateRemove), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                         cond.Add(lpuCond);
 
                         QueryValue q = new QueryValue("AKUZ.STATE", cond);
@@ -1032,7 +1032,7 @@ namespace AKUZ.Server
                         cit.EntityName = "AKUZ.WORK_SCHEDULE_ITEM";
                         cit.Path = new Path(WORK_SCHEDULE.sicWorkScheduleItems);
                         Criteria crt = new Criteria();
-                        crt.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreatOrEqual));
+                        crt.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                         // With -1 the query keeps every future date. Otherwise the range runs from
                         // today to today plus datesCount days inclusive.
                         if (datesCount != -1)
@@ -1363,7 +1363,7 @@ namespace AKUZ.Server
                     {
                         ExecStoredProcedureProcess.Run("spx_LoadPolicyAtHospital");
                         // The policy holder is refreshed only if it has already been loaded.
-                        if (_policyAtHospitalHolder.State == ExecutionState.Executed)
+                        if (_policyAtHospitalHolder.State == ExecutionState.Running)
                         {
                             _policyAtHospitalHolder.Refresh();
                         }
@@ -1525,7 +1525,7 @@ namespace AKUZ.Server
                         Caption = "Получение клинических рекоммендаций",
                         Text = loadedCount > 0 ? $"Обновлено {processed} клинических рекомендацй из {loadedCount} полученных" : "Все рекомендации актуальны",
                         Icon = MessageBoxIcon.Information,
-                        Buttons = MessageBoxButtons.Ok
+                        Buttons = MessageBoxButtons.OK
                     });
                     // All collected saves run in one batch after the message is prepared. The
                     // message is set before the run, so a failing save surfaces as an exception
@@ -1538,7 +1538,7 @@ namespace AKUZ.Server
                     Caption = "Получение клинических рекоммендаций",
                     Text = "Ошибка при запросе в Росминздрав",
                     Icon = MessageBoxIcon.Error,
-                    Buttons = MessageBoxButtons.Ok
+                    Buttons = MessageBoxButtons.OK
                 });
             }
         }

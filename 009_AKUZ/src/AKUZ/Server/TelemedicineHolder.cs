@@ -531,10 +531,10 @@ namespace AKUZ.Server
 				deviceQuery.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(rd.InitialDirectionID.Value));
 
 				var deviceAttributes = new PathsCollection();
-				deviceAttributes.Add(new Path(ROUTE_TO_DOCTOR_INSPECTION.sicIclDeviceResearchs, new StepAll()));
-				deviceAttributes.Add(new Path(ROUTE_TO_DOCTOR_INSPECTION.sicIclDeviceResearchs, ICL_DEVICE_RESEARCH.sicIclResearchParams, new StepAll()));
-				deviceAttributes.Add(new Path(ROUTE_TO_DOCTOR_INSPECTION.sicIclDeviceResearchs, ICL_DEVICE_RESEARCH.sicIclResearchFiles, new StepAll()));
-				deviceAttributes.Add(new Path(ROUTE_TO_DOCTOR_INSPECTION.sicRouteRecordFiles, new StepAll()));
+				deviceAttributes.Add(new Path(ROUTE_TO_DOCTOR_INSPECTION.sicIclDeviceResearchs, Step.All));
+				deviceAttributes.Add(new Path(ROUTE_TO_DOCTOR_INSPECTION.sicIclDeviceResearchs, ICL_DEVICE_RESEARCH.sicIclResearchParams, Step.All));
+				deviceAttributes.Add(new Path(ROUTE_TO_DOCTOR_INSPECTION.sicIclDeviceResearchs, ICL_DEVICE_RESEARCH.sicIclResearchFiles, Step.All));
+				deviceAttributes.Add(new Path(ROUTE_TO_DOCTOR_INSPECTION.sicRouteRecordFiles, Step.All));
 
 				deviceQuery.ReturnAttributes = deviceAttributes;
 

@@ -18,7 +18,7 @@ using PriteTra.Processes.LowLevel;
 using PriteTra.Threading;
 
 using AKUZ.Entities;
-using PELVETEC.Server.Services.MilkRecipe;
+using AKUZ.Server.Services.MilkRecipe;
 
 using MSS = Milk.Department.Front.WebServices.MIRSyncService.ServiceClasses;
 using MSSD = Milk.Department.Front.WebServices.MIRSyncService.ServiceClasses.Documents;

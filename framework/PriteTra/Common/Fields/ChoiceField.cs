@@ -15,6 +15,14 @@ namespace PriteTra.Common.Fields
 		}
 
 		/// <summary>
+		/// The description of the choice attribute (its items: GetString of a code).
+		/// </summary>
+		public new IChoiceAttributeDescription Description
+		{
+			get { return base.Description as IChoiceAttributeDescription; }
+		}
+
+		/// <summary>
 		/// The field's value, as the files read a field where an int is wanted; a field without a value cannot be read so.
 		/// </summary>
 		public static implicit operator int(ChoiceField field)

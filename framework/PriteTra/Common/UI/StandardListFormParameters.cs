@@ -10,6 +10,11 @@ namespace PriteTra.Common.UI
 	[Serializable]
 	public class StandardListFormParameters : EntityContextProcessObject
 	{
+		/// <summary>
+		/// The name of the process parameter that carries a list's parameters to a command run from the list.
+		/// </summary>
+		public const string ListFormParametersParamName = "ListFormParametersParamName";
+
 		public string Caption { get; set; }
 
 		public StandardListFormParameters()

@@ -13,7 +13,7 @@ namespace PriteTra.Processes.LowLevel
 	[Serializable]
 	public class DataProcess : Process
 	{
-		public const string DATA_PROCESS = "KERNEL_DATA";
+		public const string DATA_PROCESS = "DATA";
 		public const string ConnectionStringParameter = "ConnectionString";
 		public const string OwnConnectionParameter = "OwnConnection";
 

@@ -96,6 +96,14 @@ namespace PriteTra.Processes.UI
 		}
 
 		/// <summary>
+		/// Opens the form as mode says (ForceInNewInstance: in a dialog) and returns its data when it closed.
+		/// </summary>
+		public static object Run(object obj, OpenMode mode, string context = null, object owner = null, Path path = null)
+		{
+			return Run(obj, mode == OpenMode.ForceInNewInstance, context, owner, path, false);
+		}
+
+		/// <summary>
 		/// Opens the form modal and returns its data when it closed.
 		/// </summary>
 		public static object OpenModal(object obj, string context = null, bool readOnly = false)

@@ -42,6 +42,14 @@ namespace PriteTra.UI.Common
 		public FormCommandSettings Settings { get; set; }
 
 		/// <summary>
+		/// A default button of the form that shows an image (FormCommandSettings) and is recognised by code.
+		/// </summary>
+		public static FormCommand CreateDefault(string code, System.Drawing.Image image)
+		{
+			return CreateDefault(code, code, new FormCommandSettings(image));
+		}
+
+		/// <summary>
 		/// A default button of the form with the caption name, the key code and the look of its button.
 		/// </summary>
 		public static FormCommand CreateDefault(string name, string code, FormCommandSettings settings)

@@ -350,7 +350,7 @@ WHERE NOT EXISTS(SELECT * FROM {7} where type_ = {8} and {9} = '{10}');",
                             command.CommandText = cmd;
                             command.CommandType = CommandType.Text;
                             command.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
-                            command.ExecuteAndLog(SqlCommandType.Execute, cancellationToken);
+                            command.ExecuteAndLog(SqlCommandType.NonQuery, cancellationToken);
                         }
                     }
 
@@ -547,7 +547,7 @@ WHERE NOT EXISTS(SELECT * FROM {7} where type_ = {8} and {9} = '{10}');",
         /// </summary>
         private static void logErrorAndTryMark(BaseObject bo, Exception ex)
         {
-            TraceWrapper.WriteLine(string.Format("Ошибка генерации сводной информации по регистру ВИМИС: {0}", ex), "VimisRegisterHolder", LogLevel.Important);
+            TraceWrapper.WriteLine(string.Format("Ошибка генерации сводной информации по регистру ВИМИС: {0}", ex), "VimisRegisterHolder", LogLevel.Error);
 
             try
             {

@@ -7,7 +7,7 @@ using System.Text;
 using VCLib.Common.Logging;
 using VCLib.SDProcessing;
 
-namespace PELVETEC.Server.Holders
+namespace AKUZ.Server.Holders
 {
     public partial class FrmoHolder : VCLib.Common.HolderBase
     {

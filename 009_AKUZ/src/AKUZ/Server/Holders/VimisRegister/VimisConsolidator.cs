@@ -16,6 +16,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using System.Xml.Xsl;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Server.Holders.VimisRegister
 {
@@ -161,10 +162,10 @@ namespace AKUZ.Server.Holders.VimisRegister
 				"Content",
 				new QueryValue
 				(
-					"VCLib.FILE_CONTENT",
+					FILE._Entity,
 					new Criterion
 					(
-						FILE_CONTENT.siaFileContentID,
+						FILE.siaFileID,
 						new Path(FILE.siaFileID)
 						{
 							OwnerQueryLevel = 1
@@ -175,7 +176,7 @@ namespace AKUZ.Server.Holders.VimisRegister
 					// При выборке первого значения.
 					Top = 1,
 					// Блок контента.
-					Value = FILE_CONTENT.siaFileContentID
+					Value = FILE.siaContent
 				}
 			);
 			// Each map value is that field's column index in the query row, so the insertion order

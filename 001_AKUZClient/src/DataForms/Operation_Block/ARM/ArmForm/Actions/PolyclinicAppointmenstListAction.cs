@@ -1,4 +1,4 @@
-using chg;
+using VCLib.Client;
 using fug;
 using hue;
 using idr;

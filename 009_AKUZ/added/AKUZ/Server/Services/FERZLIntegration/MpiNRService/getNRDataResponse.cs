@@ -4,5 +4,7 @@ namespace AKUZ.Server.Services.FERZLIntegration.MpiNRService
     [System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://ffoms.ru/types/24.1.4/mpiNRSchema")]
     public class getNRDataResponse : CommonResponseType
     {
+        [System.Xml.Serialization.XmlElement("NR", Order = 0)]
+        public NRType[] NR { get; set; }
     }
 }

@@ -156,7 +156,7 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                         cr.Add(new Criterion(new Path(PATIENT.sipSNILS), new ConstOperand(patientData.SNILS.Insert(9, " ").Insert(6, "-").Insert(3, "-"))));
                     var sex = ((EnumHolder)_enumHolder.Get<EnumHolder>())["Sex", patientData.Sex == Sex.M ? 1 : 2, null];
                     cr.Add(new Criterion(new Path(PATIENT.sipSex), new ConstOperand(sex.EnumID.Value)));
-                    var query = new Query(PATIENT.sn, cr);
+                    var query = new Query(PATIENT._Entity, cr);
                     query.ReturnAttributes.Add(PATIENT.siaPatientID);
                     query.ReturnAttributes.Add(PATIENT.siaBirthday);
                     query.ReturnAttributes.Add(new Path(PATIENT.sipPolicyOMS, POLICY.siaNumber));
@@ -177,10 +177,10 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                     query.ReturnAttributes.Add(new Path(PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sipEhrRusFl82iuutib, EHR_RUS_FL82IUUTIB.siaIdEHR));
                     query.ReturnAttributes.Add(new Path(PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.siaDateBegin));
                     query.ReturnAttributes.Add(new Path(PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.siaDateEnd));
-                    query.ReturnAttributes.Add(new Path(PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST.sn), POST.sipWorker, WORKER.siaLastName));
-                    query.ReturnAttributes.Add(new Path(PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST.sn), POST.sipWorker, WORKER.siaFirstName));
-                    query.ReturnAttributes.Add(new Path(PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST.sn), POST.sipWorker, WORKER.siaFatherName));
-                    query.ReturnAttributes.Add(new Path(PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST.sn), POST.sipWorker, WORKER.siaSnils));
+                    query.ReturnAttributes.Add(new Path(PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaLastName));
+                    query.ReturnAttributes.Add(new Path(PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFirstName));
+                    query.ReturnAttributes.Add(new Path(PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFatherName));
+                    query.ReturnAttributes.Add(new Path(PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaSnils));
                     query.ReturnAttributes.Add(new Path(PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, RESOURCE.sipPostType, POST_TYPE.sipEhrRusUk23amlfl7, EHR_RUS_UK23AMLFL7.siaIdEHR));
                     var isQuestionnaireFilled = false;
                     PATIENT patient = null;
@@ -296,7 +296,7 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                                         }
                                         if (examItem == null)
                                         {
-                                            examItem = (CLINIC_EXAMINATION_ITEM)PriteTra.Common.BaseObject.GetInstance(CLINIC_EXAMINATION_ITEM.sn, true);
+                                            examItem = (CLINIC_EXAMINATION_ITEM)PriteTra.Common.BaseObject.GetInstance(CLINIC_EXAMINATION_ITEM._Entity, true);
                                             examItem.Patient = patient.GetTheSame(examItem.Apartment);
                                             examItem.Branch = lpu.GetTheSame(examItem.Apartment);
                                             examItem.Status.Value = (int)CLINIC_EXAMINATION_ITEM.Status_.DatePlanned;
@@ -424,16 +424,16 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                     if (clinicExamItem.ClinicalExaminationBase == null)
                     {
                         if (age < 65)
-                            clinicExamItem.ClinicalExaminationBase = (CLINICAL_EXAMINATION_BASE)clinicExamItem.Apartment.GetInstance(CLINICAL_EXAMINATION_SURVEYS_V3.sn, true);
+                            clinicExamItem.ClinicalExaminationBase = (CLINICAL_EXAMINATION_BASE)clinicExamItem.Apartment.GetInstance(CLINICAL_EXAMINATION_SURVEYS_V3._Entity, true);
                         else
-                            clinicExamItem.ClinicalExaminationBase = (CLINICAL_EXAMINATION_BASE)clinicExamItem.Apartment.GetInstance(CLINICAL_EXAMINATION_OVER65.sn, true);
+                            clinicExamItem.ClinicalExaminationBase = (CLINICAL_EXAMINATION_BASE)clinicExamItem.Apartment.GetInstance(CLINICAL_EXAMINATION_OVER65._Entity, true);
                     }
                     else
                     {
                         if (age < 65 && !(clinicExamItem.ClinicalExaminationBase is CLINICAL_EXAMINATION_SURVEYS_V3))
-                            clinicExamItem.ClinicalExaminationBase = (CLINICAL_EXAMINATION_BASE)clinicExamItem.Apartment.GetInstance(CLINICAL_EXAMINATION_SURVEYS_V3.sn, true);
+                            clinicExamItem.ClinicalExaminationBase = (CLINICAL_EXAMINATION_BASE)clinicExamItem.Apartment.GetInstance(CLINICAL_EXAMINATION_SURVEYS_V3._Entity, true);
                         else if (age >= 65 && !(clinicExamItem.ClinicalExaminationBase is CLINICAL_EXAMINATION_OVER65))
-                            clinicExamItem.ClinicalExaminationBase = (CLINICAL_EXAMINATION_BASE)clinicExamItem.Apartment.GetInstance(CLINICAL_EXAMINATION_OVER65.sn, true);
+                            clinicExamItem.ClinicalExaminationBase = (CLINICAL_EXAMINATION_BASE)clinicExamItem.Apartment.GetInstance(CLINICAL_EXAMINATION_OVER65._Entity, true);
                         else
                             clinicExamItem.Fields[CLINIC_EXAMINATION_ITEM.sipClinicalExaminationBase].WasEdited = true;
                     }
@@ -576,7 +576,7 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
         /// </summary>
         private Tuple<Error_Type, PATIENT, int> GetPatient(string id, DateTime today, PathsCollection pc = null)
         {
-            var query = new Query(PATIENT.sn, new Criterion(PATIENT.siaPatientID, new ConstOperand(new Guid(id))));
+            var query = new Query(PATIENT._Entity, new Criterion(PATIENT.siaPatientID, new ConstOperand(new Guid(id))));
             query.ReturnAttributes.Add(new Path(PATIENT.siaBirthday));
             query.ReturnAttributes.Add(new Path(PATIENT.sicClinicExaminationItems, CLINIC_EXAMINATION_ITEM.sichStatus));
             query.ReturnAttributes.Add(new Path(PATIENT.sicClinicExaminationItems, CLINIC_EXAMINATION_ITEM.siaDatePlannedDisp));
@@ -602,7 +602,7 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
 
         internal static MEDICAL_SERVICE GetDispMedicalService()
         {
-            var query = new Query(MEDICAL_SERVICE.sn, new Criterion(MEDICAL_SERVICE.siaCode, new ConstOperand(AKUZ.Server.Configuration.qn())));
+            var query = new Query(MEDICAL_SERVICE._Entity, new Criterion(MEDICAL_SERVICE.siaCode, new ConstOperand(AKUZ.Server.Configuration.qn())));
             query.ReturnAttributes.Add(MEDICAL_SERVICE.siaCode);
             query.ReturnAttributes.Add(MEDICAL_SERVICE.siaName);
             query.ReturnAttributes.Add(MEDICAL_SERVICE.siaPrepareMedService);
@@ -690,7 +690,7 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                     else
                     {
                         var cr = new Criteria();                        
-                        var min = new QueryValue(TICKET.sn);
+                        var min = new QueryValue(TICKET._Entity);
                         min.Top = 1;
                         min.Value = new Minimum(new Path(TICKET.siaTicketTime));
 
@@ -701,16 +701,16 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                         {
                             Sign = "&",
                             Operand1 = new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission)),
-                            Operand2 = new ChoiceOperand((int)RESOURCE.Permission_.service_pmo2_dispensary, RESOURCE.sn, RESOURCE.siachPermission)
-                        }, new ChoiceOperand((int)RESOURCE.Permission_.service_pmo2_dispensary, RESOURCE.sn, RESOURCE.siachPermission)));
+                            Operand2 = new ChoiceOperand((int)RESOURCE.Permission_.service_pmo2_dispensary, RESOURCE._Entity, RESOURCE.chPermission)
+                        }, new ChoiceOperand((int)RESOURCE.Permission_.service_pmo2_dispensary, RESOURCE._Entity, RESOURCE.chPermission)));
                         cr1.Add(new Criterion(new Path(TICKET.siaTicketTime), new ConstOperand(LocalConfiguration.GetDateTime().AddHours(1)), CriterionOperator.Greater));
                         cr1.Add(new Criterion(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaTimeBegin)), new ConstOperand(null), true));
-                        cr1.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand((int)TICKET.Category_.AvailableForAppointment, TICKET.sn, TICKET.siachCategory)));
-                        cr1.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(EXAM_TICKET.sn), CriterionOperator.TypeIs));
+                        cr1.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand((int)TICKET_Category.NormalTicket, TICKET._Entity, TICKET.chCategory)));
+                        cr1.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(EXAM_TICKET._Entity), CriterionOperator.InheritedFrom));
                         cr1.Add(new Criterion(new Path(TICKET.sipEntryBase), new ConstOperand(null)));
                         min.Condition = cr1;
                         cr.Add(new Criterion(new Path(TICKET.siaTicketTime), new LexemList(min)));
-                        var query = new Query(TICKET.sn, cr);
+                        var query = new Query(TICKET._Entity, cr);
                         query.Top = 1;
                         query.ReturnAttributes.Add(new Path(TICKET.siaTimeLength));
                         var result2 = query.Run();
@@ -841,12 +841,12 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                         start = near;
                     var tCr = new Criteria();
                     tCr.Add(new Criterion(new Path(TICKET.siaTicketTime), new LexemList(new ConstOperand(start), new ConstOperand(end.AddDays(1))), CriterionOperator.Between));                    
-                    tCr.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand((int)TICKET.Category_.AvailableForAppointment, TICKET.sn, TICKET.siachCategory)));
-                    tCr.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(EXAM_TICKET.sn), CriterionOperator.TypeIs));
+                    tCr.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand((int)TICKET_Category.NormalTicket, TICKET._Entity, TICKET.chCategory)));
+                    tCr.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(EXAM_TICKET._Entity), CriterionOperator.InheritedFrom));
                     tCr.Add(new Criterion(new Path(TICKET.sipEntryBase), new ConstOperand(null)));
                     var curCr = new CriterionExists();
                     tCr.Add(curCr);
-                    curCr.EntityName = WORK_SCHEDULE_ITEM.sn;
+                    curCr.EntityName = WORK_SCHEDULE_ITEM._Entity;
                     var cr = new Criteria();
                     curCr.Condition = cr;
                     cr.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID), new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkScheduleItemID)) { OwnerQueryLevel = 1 }));
@@ -854,10 +854,10 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                     {
                         Sign = "&",
                         Operand1 = new Path(new LexemList(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission)),
-                        Operand2 = new ChoiceOperand((int)RESOURCE.Permission_.service_pmo2_dispensary, RESOURCE.sn, RESOURCE.siachPermission)
-                    }, new ChoiceOperand((int)RESOURCE.Permission_.service_pmo2_dispensary, RESOURCE.sn, RESOURCE.siachPermission)));
+                        Operand2 = new ChoiceOperand((int)RESOURCE.Permission_.service_pmo2_dispensary, RESOURCE._Entity, RESOURCE.chPermission)
+                    }, new ChoiceOperand((int)RESOURCE.Permission_.service_pmo2_dispensary, RESOURCE._Entity, RESOURCE.chPermission)));
                     cr.Add(new Criterion(new Path(new LexemList(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch)), new ConstOperand(lpu.LpuID.Value)));
-                    var tQuery = new QueryValue(TICKET.sn, tCr);
+                    var tQuery = new QueryValue(TICKET._Entity, tCr);
                     tQuery.Value = new LexemList(TICKET.siaTicketID, TICKET.siaTicketTime);
                     var tResult = tQuery.Run();
                     tResult.Sort(new int[] { 1 });
@@ -938,7 +938,7 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                     }
                     var cr = new Criteria();
                     cr.Add(new Criterion(new Path(TICKET.siaTicketID), new ConstOperand(request.BookingRequest1.Slot_Id)));
-                    var query = new Query(TICKET.sn, cr);
+                    var query = new Query(TICKET._Entity, cr);
                     query.ReturnAttributes = new PathsCollection(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource)));
                     query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate)));
                     query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaToken)));
@@ -950,15 +950,15 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                     query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaRegistryPhones)));
                     query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, Step.SSDisplayName)));
                     query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipPlace, Step.SSDisplayName)));
-                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(POST.sn), POST.sipEhrRus7pjsam6gjm, EHR_RUS_7PJSAM6GJM.siaIdEHR)));
-                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(POST.sn), POST.sipWorker, WORKER.siaSnils)));
-                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(POST.sn), POST.sipWorker, WORKER.siaLastName)));
-                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(POST.sn), POST.sipWorker, WORKER.siaFirstName)));
-                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(POST.sn), POST.sipWorker, WORKER.siaFatherName)));
+                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipEhrRus7pjsam6gjm, EHR_RUS_7PJSAM6GJM.siaIdEHR)));
+                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaSnils)));
+                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaLastName)));
+                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFirstName)));
+                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFatherName)));
                     query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipPostType, POST_TYPE.sipEhrRusUk23amlfl7, EHR_RUS_UK23AMLFL7.siaIdEHR)));
-                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(ROOM.sn), ROOM.siaName)));
-                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(ROOM.sn), ROOM.siaCode)));
-                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(ROOM.sn), ROOM.sipEhrRusEp3fvd4dul, EHR_RUS_EP3FVD4DUL.siaCodeEHR)));
+                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(ROOM._Entity), ROOM.siaName)));
+                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(ROOM._Entity), ROOM.siaCode)));
+                    query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, new StepAs(ROOM._Entity), ROOM.sipEhrRusEp3fvd4dul, EHR_RUS_EP3FVD4DUL.siaCodeEHR)));
                     query.ReturnAttributes.Add(new Path(TICKET.siaTicketTime));
                     query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase));
                     query.ReturnAttributes.Add(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission)));
@@ -1004,13 +1004,13 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                     clinicExamItem.Status.Value = (int)CLINIC_EXAMINATION_ITEM.Status_.RecordedPatient;
                     if (clinicExamItem.AcceptDate.IsNull)
                         clinicExamItem.AcceptDate.Value = today;
-                    CLINIC_EXAMINATION_ENTRY entry = (CLINIC_EXAMINATION_ENTRY)ticket.Apartment.GetInstance(CLINIC_EXAMINATION_ENTRY.sn, true);
+                    CLINIC_EXAMINATION_ENTRY entry = (CLINIC_EXAMINATION_ENTRY)ticket.Apartment.GetInstance(CLINIC_EXAMINATION_ENTRY._Entity, true);
                     entry.ClinicExaminationItem = clinicExamItem;
                     entry.EntryPlace.Value = (int)CLINIC_EXAMINATION_ENTRY.EntryPlace_.EntryBook;
                     string info;
-                    if (!RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, entry, ticket, null, true, null, null, null, false))
+                    if (!PELVETEC.Processes.RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, entry, ticket, null, true, null, null, null, false))
                     {
-                        info = RegistrationEntryProcess.GetLastInfo() as string;
+                        info = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
                         TraceWrapper.WriteLine("Ошибка записи. " + info, "DispensaryCallbackService", LogLevel.Error);
                         response.Examination_Booking_Status = new Status() { Status_Code = "INTERNAL_ERROR", Comment = "Внутренняя ошибка ИС Поставщика (" + info + ")" };
                         var answer = proxy.BookingResult(response);
@@ -1101,10 +1101,10 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                     var cr = new Criteria();
                     cr.Add(new Criterion(ENTRY_BASE.siaEntryBaseID, new ConstOperand(bookId)));
                     cr.Add(new Criterion(new Path(new LexemList(CLINIC_EXAMINATION_ENTRY.sipClinicExaminationItem, CLINIC_EXAMINATION_ITEM.sipPatient)), new ConstOperand(patientId)));
-                    var query = new QueryValue(CLINIC_EXAMINATION_ENTRY.sn, cr);
+                    var query = new QueryValue(CLINIC_EXAMINATION_ENTRY._Entity, cr);
                     var qv = new QueryValue();
                     qv.Top = 1;
-                    qv.EntityName = VISIT.sn;
+                    qv.EntityName = VISIT._Entity;
                     qv.Value = new Path(VISIT.siaVisitID);
                     var cr1 = new Criteria();
                     cr1.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent), new Path(new LexemList(CLINIC_EXAMINATION_ENTRY.sipClinicExaminationItem, CLINIC_EXAMINATION_ITEM.silExaminationBase)) { OwnerQueryLevel = 1 }));
@@ -1129,7 +1129,7 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                             TraceWrapper.WriteLine("BookingResultResponse, код ошибки: " + answer.Error.Error_Code + ", ошибка: " + answer.Error.Error_Message, "DispensaryCallbackService", LogLevel.Error);
                         return;
                     }
-                    var entry = (ENTRY_BASE)BaseObject.GetInstance(CLINIC_EXAMINATION_ENTRY.sn, (Guid)result[0, 0]);
+                    var entry = (ENTRY_BASE)BaseObject.GetInstance(CLINIC_EXAMINATION_ENTRY._Entity, (Guid)result[0, 0]);
                     string reason = null;
                     int? reasonType = null;
                     switch (request.CancelBookingRequest1.Canceled_Reason)
@@ -1291,8 +1291,8 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
             pc.Add(new Path(new LexemList(PATIENT.sicClinicExaminationItems, CLINIC_EXAMINATION_ITEM.sipBranch, BRANCH.sipEhrRusBr9ap1s2qb, EHR_RUS_BR9AP1S2QB.siaCodeEHR)));
             pc.Add(new Path(new LexemList(PATIENT.sicClinicExaminationItems, CLINIC_EXAMINATION_ITEM.sipBranch, BRANCH.silAddress, ADDRESS.siaAddressFederalService)));
             pc.Add(new Path(new LexemList(PATIENT.sicClinicExaminationItems, CLINIC_EXAMINATION_ITEM.sipBranch, BRANCH.siaRegistryPhones)));
-            pc.Add(new Path(new LexemList(PATIENT.sicClinicExaminationItems, CLINIC_EXAMINATION_ITEM.silClinicExaminationEntry, ENTRY_BASE.sipResource, new StepAs(POST.sn), POST.sipEhrRus7pjsam6gjm, EHR_RUS_7PJSAM6GJM.siaIdEHR)));
-            pc.Add(new Path(new LexemList(PATIENT.sicClinicExaminationItems, CLINIC_EXAMINATION_ITEM.silClinicExaminationEntry, ENTRY_BASE.sipResource, new StepAs(POST.sn), POST.sipWorker, WORKER.siaSnils)));
+            pc.Add(new Path(new LexemList(PATIENT.sicClinicExaminationItems, CLINIC_EXAMINATION_ITEM.silClinicExaminationEntry, ENTRY_BASE.sipResource, new StepAs(POST._Entity), POST.sipEhrRus7pjsam6gjm, EHR_RUS_7PJSAM6GJM.siaIdEHR)));
+            pc.Add(new Path(new LexemList(PATIENT.sicClinicExaminationItems, CLINIC_EXAMINATION_ITEM.silClinicExaminationEntry, ENTRY_BASE.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaSnils)));
            
             AvailableServicesPC = pc;
         }

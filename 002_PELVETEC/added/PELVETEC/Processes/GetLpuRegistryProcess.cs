@@ -1,7 +1,7 @@
 using AKUZ.Entities;
 using VCLib.Common;
 
-namespace AKUZ.Processes
+namespace PELVETEC.Processes
 {
 	/// <summary>
 	/// The process "GetLpuRegistryProcess": the registry of a clinic served by this server, built by GetRegistryHandler

@@ -1,0 +1,11 @@
+// Added (no file declares it): the priority ApplyHospitalStandartForm gives the referrals of a treatment template
+// (PRESCRIPTION_RECORD.Priority).
+namespace AKUZ.Client
+{
+	/// <summary>Codes of PRESCRIPTION_RECORD.Priority (PRESCRIPTION_RECORD._Priority: 1, 2).</summary>
+	public enum PriorityType
+	{
+		/// <summary>Planned: 2 (EventRouteToDiagnosticsForm writes 2 with the comment "плановая").</summary>
+		План = 2,
+	}
+}

@@ -1,0 +1,11 @@
+namespace PeltaNo.ReferralService
+{
+	/// <summary>
+	/// The request of getReferralById.
+	/// </summary>
+	[System.Serializable]
+	public class getReferralByIdRequest
+	{
+		public referralId getReferralByIdRequest1 { get; set; }
+	}
+}
