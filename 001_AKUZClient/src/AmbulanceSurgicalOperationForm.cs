@@ -413,7 +413,7 @@ namespace AKUZ.Client
 
             //специальности оказывающие услугу
             CriterionChildExists ccExists = new CriterionChildExists();
-            ccExists.EntityName = MidicalServiceSpecialityInfo.EntityDescriptor.Id;
+            ccExists.EntityName = MIDICAL_SERVICE_SPECIALITY._Entity;
             ccExists.Path = MEDICAL_SERVICE.sicMidicalServiceSpecialitys;
             // With no doctor, the child-exists check has no condition, so any service with at
             // least one speciality link passes.
@@ -509,7 +509,7 @@ namespace AKUZ.Client
                 Criteria cr1 = new Criteria(ConditionType.Or);
 
                 CriterionExists ce = new CriterionExists();
-                ce.EntityName = MedicalServiceMkbLinkInfo.EntityDescriptor.Id;
+                ce.EntityName = MEDICAL_SERVICE_MKB_LINK._Entity;
 
                 Criteria crit = new Criteria();
                 crit.Add(new Criterion(new Path(MEDICAL_SERVICE_MKB_LINK.sipMedicalService), new BaseObjectOperand(this.AmbulanceSurgicalOperation.MedicalService, null)));
@@ -520,7 +520,7 @@ namespace AKUZ.Client
 
                 CriterionExists ce1 = new CriterionExists();
                 ce1.Not = true;
-                ce1.EntityName = MedicalServiceMkbLinkInfo.EntityDescriptor.Id;
+                ce1.EntityName = MEDICAL_SERVICE_MKB_LINK._Entity;
 
                 Criteria crit1 = new Criteria();
                 crit1.Add(new Criterion(new Path(MEDICAL_SERVICE_MKB_LINK.sipMedicalService), new BaseObjectOperand(this.AmbulanceSurgicalOperation.MedicalService, null)));
@@ -534,7 +534,7 @@ namespace AKUZ.Client
                 CriterionChildExists cce = new CriterionChildExists();
                 cce.Not = true;
                 cce.Path = new Path(MKB.sicChildren);
-                cce.EntityName = MKBInfo.EntityDescriptor.Id;
+                cce.EntityName = MKB._Entity;
                 cr.Add(cce);
 
                 // Отдельное условие на дату исключения 
@@ -555,7 +555,7 @@ namespace AKUZ.Client
                 CriterionChildExists cce = new CriterionChildExists();
                 cce.Not = true;
                 cce.Path = new Path(MKB.sicChildren);
-                cce.EntityName = MKBInfo.EntityDescriptor.Id;
+                cce.EntityName = MKB._Entity;
                 cr.Add(cce);
 
                 Criteria crExc = new Criteria(ConditionType.Or);

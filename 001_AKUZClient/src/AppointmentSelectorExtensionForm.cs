@@ -312,9 +312,9 @@ namespace AKUZ.Client
 			{
 				if (((PRESCRIPTION_RECORD)RouteRecord).Mkb.Value.Equals("Z03.1"))
 				{
-					if (LocalConfiguration.LpuSettings.Region == (int)OncologyRegion.Chelyabinsk ||
-						LocalConfiguration.LpuSettings.Region == (int)OncologyRegion.SverdlVersion1 ||
-                        LocalConfiguration.LpuSettings.Region == (int)OncologyRegion.Kurgan)
+					if (LocalConfiguration.LpuSettings.Region == (int)VCLib.VarConsts.Regions.CHEL ||
+						LocalConfiguration.LpuSettings.Region == (int)VCLib.VarConsts.Regions.Sverdlovsk ||
+                        LocalConfiguration.LpuSettings.Region == (int)VCLib.VarConsts.Regions.Kurgan)
 					{
 						return true;
 					}

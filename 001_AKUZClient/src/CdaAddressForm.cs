@@ -55,7 +55,7 @@ namespace AKUZ.Client
             Connect(FIASHouseRaldaViaLinkBox);
 
             RegionObjRaldaViaLinkBox.SetDataPath(Entities.CDA_ADDRESS.sipRegionObj);
-            RegionObjRaldaViaLinkBox.FetchAttributes = new PathsCollection() { EHR.Entities.EHR.siaIdEHR, EHR.Entities.EHR.siaNameEHR, EHR.Entities.EHR.siaCODE_FNS };
+            RegionObjRaldaViaLinkBox.FetchAttributes = new PathsCollection() { EHR.Entities.EHR_RUS_J5PHS5F9RA.siaIdEHR, EHR.Entities.EHR_RUS_J5PHS5F9RA.siaNameEHR, EHR.Entities.EHR_RUS_J5PHS5F9RA.siaCODE_FNS };
             Connect(RegionObjRaldaViaLinkBox);
         }
         #endregion
@@ -70,7 +70,7 @@ namespace AKUZ.Client
             // code, e.g. "7" becomes "07"; a value that is already two or more digits is left as
             // is.
             string OKATO = DataObjectAtPath.GetAttributeAsString(
-                    new Path(Entities.CDA_ADDRESS.sipRegionObj, EHR.Entities.EHR.siaCODE_FNS)).PadLeft(2, '0');
+                    new Path(Entities.CDA_ADDRESS.sipRegionObj, EHR.Entities.EHR_RUS_J5PHS5F9RA.siaCODE_FNS)).PadLeft(2, '0');
             Criteria fias_filter = new Criteria();
             fias_filter.Add(new Criterion(new Path(ADDROBJ.siaREGIONCODE), new ConstOperand(OKATO)));
             // Choice 1 of LIVESTATUS keeps only current address objects; the street filter uses

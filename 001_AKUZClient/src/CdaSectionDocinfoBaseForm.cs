@@ -98,7 +98,7 @@ namespace AKUZ.Client
         private void EhrRus876TV2P893VCLibLinkBox_OnSelecting(object sender, EventArgs e)
         {
             // Добавляем условие по документу
-            var cdaDocument = CdaSectionDocinfoWeapon.CdaPassingNarcologicalDispensary ?? CdaSectionDocinfoWeapon.CdaWeapon;
+            var cdaDocument = (CDA_DOCUMENT)CdaSectionDocinfoWeapon.CdaPassingNarcologicalDispensary ?? CdaSectionDocinfoWeapon.CdaWeapon;
 
             // The filter is set only when the document type has a linked EhrRus365 entry;
             // otherwise any previous HiddenFilter stays as it was.

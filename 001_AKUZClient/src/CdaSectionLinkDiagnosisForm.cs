@@ -112,7 +112,7 @@ namespace AKUZ.Client
         CDA_DIAGNOSIS resultCdaDiagnosis = OpenFormProcess.Run(cloneCdaDiagnosis, true, Context, this) as CDA_DIAGNOSIS;
         // Only hospital sections are searched here; a link from an ambulatory section gives a null
         // document and the edit is not written back.
-        CDA_DOCUMENT baseDocument = CdaSectionLinkDiagnosis.CdaSectionHosp?.CdaHospitalEpicris ?? CdaSectionLinkDiagnosis.CdaSectionHosp?.CdaMaterinityEpicris;
+        CDA_DOCUMENT baseDocument = (CDA_DOCUMENT)CdaSectionLinkDiagnosis.CdaSectionHosp?.CdaHospitalEpicris ?? CdaSectionLinkDiagnosis.CdaSectionHosp?.CdaMaterinityEpicris;
         ChildList baseDocumentSaveDiagnosis = null;
         if (baseDocument is CDA_HOSPITAL_EPICRIS)
         {
@@ -159,7 +159,7 @@ namespace AKUZ.Client
         }
         else
         {
-          baseDocument = cloneItem.CdaSectionHosp.CdaHospitalEpicris ?? cloneItem.CdaSectionHosp.CdaMaterinityEpicris;
+          baseDocument = (CDA_DOCUMENT)cloneItem.CdaSectionHosp.CdaHospitalEpicris ?? cloneItem.CdaSectionHosp.CdaMaterinityEpicris;
         }
         //Вставляем діагноз например в эпикриз и объект связи диагноза.
         if (baseDocument is CDA_AMBULATORY_SUMMARY_DOCUMENT)

@@ -358,7 +358,7 @@ namespace AKUZ.Client
                 fetchAttributes.Add(EXAMINATION_BASE.silRouteMap);
                 fetchAttributes.Add(EVENT_BASE.siaEventDate);
                 fetchAttributes.Add(EXAMINATION_BASE.sipClinicExaminationItem);
-                fetchAttributes.Add(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipSex, V005.siaCode));
+                fetchAttributes.Add(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipSex, ENUMS.siaCode));
                 fetchAttributes.Add(new Path(EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sichRouteMapType));
                 fetchAttributes.Add(new Path(EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sichPreviousStageRouteMapType));
                 fetchAttributes.Add(new Path(EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.siaSearchPreviousStageLexem));

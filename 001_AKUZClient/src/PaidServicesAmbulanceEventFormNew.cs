@@ -2661,7 +2661,7 @@ namespace AKUZ.Client
 			{
 				// Posting needs saved data, so a dirty or new form must be saved first. Cancel or
 				// a failed save stops here.
-				if (IsDirty || Data.IsNew)
+				if (IsDirty || DataObject.IsNew)
 				{
 					if (MessageBox.Show(this, "Данные формы были изменены, для продолжения необходимо их сохранить." +
 											"\n\rСохранить данные?", "Сохранение", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)

@@ -657,7 +657,7 @@ namespace AKUZ.Client
             {
                 switch (ad.TypeDisease.Value)
                 {
-                    case (int)ASSOCIATED_DISEASE.ASSOCIATED_DISEASE_TYPE.Other:
+                    case (int)ASSOCIATED_DISEASE.ASSOCIATED_DISEASE_TYPE.Accompanying:
                         {
                             accdiagnostr += (ad.Mkb.IsNull ? "..." : ad.Mkb.Value) + ". " + (ad.Diagnosis.IsNull ? "" : ad.Diagnosis.Value);
                             break;

@@ -304,7 +304,7 @@ namespace AKUZ.Client
             {
                 foreach (var item in examination.AssociatedDiseases)
                 {
-                    if (item.TypeDisease.Value == (byte)Common.ASSOCIATED_DISEASE_TYPE.Complication)
+                    if (item.TypeDisease.Value == (byte)ASSOCIATED_DISEASE.ASSOCIATED_DISEASE_TYPE.Complication)
                     {
                         if (first)
                         {
@@ -334,7 +334,7 @@ namespace AKUZ.Client
                 first = true;
                 foreach (var item in examination.AssociatedDiseases)
                 {
-                    if (item.TypeDisease.Value == (byte)Common.ASSOCIATED_DISEASE_TYPE.Accompanying)
+                    if (item.TypeDisease.Value == (byte)ASSOCIATED_DISEASE.ASSOCIATED_DISEASE_TYPE.Accompanying)
                     {
                         if (first)
                         {

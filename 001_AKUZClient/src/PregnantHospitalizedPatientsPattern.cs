@@ -287,7 +287,7 @@ namespace AKUZ.Client
                     SelectedObject = pregnancyEvent;
                     // The info panel shows the dispanserisation linked to the pregnancy event, not
                     // the event itself.
-                    ARMMainForm.SetInfoPanel(SelectedObject.GetAttribute(PREGNANCY_EVENT.sipPregnantDispanserisation));
+                    ARMMainForm.SetInfoPanel(pregnancyEvent.GetAttribute(PREGNANCY_EVENT.sipPregnantDispanserisation));
                 }
             }
             

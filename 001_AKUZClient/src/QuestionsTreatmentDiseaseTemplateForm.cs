@@ -201,7 +201,7 @@ namespace AKUZ.Client
                     List<string> QueriesList = new List<string>(Queries.Count);
                     foreach (PriteTra.Expression.UserQueryOperand Q in Queries)
                     {
-                        QueriesList.Add(Q.Name);
+                        QueriesList.Add(Q.Text);
                     }
                     foreach (AKUZ.Entities.TREATMENT_DISEASES_QUESTIONS_PARAMETRS Param in TreatmentDisease.TreatmentDiseasesQuestionsParametrss)
                     {

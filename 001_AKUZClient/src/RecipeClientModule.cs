@@ -25,7 +25,7 @@ using System.Xml;
 using System.Security.Cryptography.X509Certificates;
 using Recipe.Common.Signing;
 using AKUZ.Client.Signing;
-
+using VCLib.Crypto.GostCryptography.Reflection;
 using DataObject = VCLib.SDProcessing.DataObject;
 using MessageBox = System.Windows.Forms.MessageBox;
 

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class ASSOCIATED_DISEASE : AKUZDataObject
+	public partial class ASSOCIATED_DISEASE : AKUZDataObject
 	{
 		#region Attributes names
 		public const string aAssociatedDiseaseID = "AssociatedDiseaseID";

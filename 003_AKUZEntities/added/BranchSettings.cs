@@ -11,6 +11,10 @@ namespace AKUZ.Entities
 
 		/// <summary>Waiting-list auto-recording is on for the branch (WaitingListClientModule tests it beside the LPU's
 		/// notification setting).</summary>
-		EnableWaitingListAutoRecording = BRANCH._BranchSettings._32
+		EnableWaitingListAutoRecording = BRANCH._BranchSettings._32,
+
+		/// <summary>The branch offers the portal's dispensary booking (ПМО 2.0, DispensaryServiceHolder): 16, "Диспансерный
+		/// прием", the bit the fer3 dispensary service (DispensaryServiceManager) tests for the same booking.</summary>
+		service_pmo2_dispensary = BRANCH._BranchSettings._16
 	}
 }

@@ -195,5 +195,47 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaFirstTimeDiagnosis = new global::PriteTra.Expression.StepString(aFirstTimeDiagnosis);
 		#endregion
+
+		#region MKB code lists that open a clarification form (CdaDgnNosologicalUnitForm)
+		/// <summary>ОНМК (stroke) codes: open the neurology clarification. The list of VimisInnerDiagnosisForm(New).</summary>
+		public static readonly System.Collections.Generic.List<string> _onmkDiagnosis = new System.Collections.Generic.List<string>()
+		{
+			"I60.0", "I60.1", "I60.2", "I60.3", "I60.4", "I60.5", "I60.6", "I60.7", "I60.8", "I60.9",
+			"I61.0", "I61.1", "I61.2", "I61.3", "I61.4", "I61.5", "I61.6", "I61.8", "I61.9",
+			"I62.0", "I62.1", "I62.9",
+			"I63.0", "I63.1", "I63.2", "I63.3", "I63.4", "I63.5", "I63.6", "I63.8", "I63.9",
+			"I64",
+			"I69", "I69.0", "I69.1", "I69.2", "I69.3", "I69.4", "I69.8",
+			"G45.0", "G45.1", "G45.2", "G45.3", "G45.4", "G45.8", "G45.9",
+			"G46.0", "G46.1", "G46.2", "G46.3", "G46.4", "G46.5", "G46.6", "G46.7", "G46.8"
+		};
+
+		/// <summary>ОКС (acute coronary syndrome) codes: the cardiology clarification, context 0. The list of VimisInnerDiagnosisForm(New).</summary>
+		public static readonly System.Collections.Generic.List<string> _oksDiagnosis = new System.Collections.Generic.List<string>()
+		{
+			"I20.0",
+			"I21.0", "I21.1", "I21.2", "I21.3", "I21.4", "I21.9",
+			"I22.0", "I22.1", "I22.8", "I22.9",
+			"I24.0", "I24.8", "I24.9"
+		};
+
+		/// <summary>Angina pectoris codes (context 1): the I20 codes of the cardiology protocol list of AmbulanceMedicalExaminationForm (I20.0 is in _oksDiagnosis).</summary>
+		public static readonly System.Collections.Generic.List<string> _oksDiagnosisAnginaPectoris = new System.Collections.Generic.List<string>()
+		{
+			"I20.1", "I20.8", "I20.9"
+		};
+
+		/// <summary>Atrial fibrillation codes (context 2): the I48 codes of the same list.</summary>
+		public static readonly System.Collections.Generic.List<string> _oksDiagnosisFibrillation = new System.Collections.Generic.List<string>()
+		{
+			"I48.0", "I48.1", "I48.2", "I48.9"
+		};
+
+		/// <summary>Heart failure codes (context 3): the I50 codes of the same list.</summary>
+		public static readonly System.Collections.Generic.List<string> _oksDiagnosisHeartFailure = new System.Collections.Generic.List<string>()
+		{
+			"I50.0", "I50.1", "I50.9"
+		};
+		#endregion
 	}
 }

@@ -112,5 +112,11 @@ namespace AKUZ.Entities
 		public static readonly StepString silCdaSectionReftreatVimis = new StepString(lCdaSectionReftreatVimis);
 		public static readonly StepString sipEhrRusPrk373 = new StepString(pEhrRusPrk373);
 		#endregion
+
+		#region Links the client form binds (only the path is used)
+		/// <summary>The referring person: the link CdaHospdissummaryIndiprofilesForm binds its SenderPersonInfoVcLibLinkBox to.</summary>
+		public const string pSenderPersonInfo = "SenderPersonInfo";
+		public static readonly StepString sipSenderPersonInfo = new StepString(pSenderPersonInfo);
+		#endregion
 	}
 }

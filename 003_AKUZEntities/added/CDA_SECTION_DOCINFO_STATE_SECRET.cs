@@ -87,5 +87,11 @@ namespace AKUZ.Entities
 		public static readonly StepString sicCdaConsultStateSecrets = new StepString(cCdaConsultStateSecrets);
 		public static readonly StepString sipCdaDocMedcontrAbsenceStateSecret = new StepString(pCdaDocMedcontrAbsenceStateSecret);
 		#endregion
+
+		#region Links the client form binds (only the path is used)
+		/// <summary>Заключение: the link CdaSectionDocinfoStateSecretForm binds its ConclusionvcLibLinkBox to.</summary>
+		public const string pConclusion = "Conclusion";
+		public static readonly StepString sipConclusion = new StepString(pConclusion);
+		#endregion
 	}
 }

@@ -237,5 +237,16 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString sipEhrRus7nt75hk6cf2 = new global::PriteTra.Expression.StepString(pEhrRus7nt75hk6cf2);
 		#endregion
+
+		#region Links the client form binds (names after its controls; only the paths are used)
+		public const string pBlastocyst = "Blastocyst";
+		public static readonly global::PriteTra.Expression.StepString sipBlastocyst = new global::PriteTra.Expression.StepString(pBlastocyst);
+
+		public const string pCellsInnerMass = "CellsInnerMass";
+		public static readonly global::PriteTra.Expression.StepString sipCellsInnerMass = new global::PriteTra.Expression.StepString(pCellsInnerMass);
+
+		public const string pTrophectoderm = "Trophectoderm";
+		public static readonly global::PriteTra.Expression.StepString sipTrophectoderm = new global::PriteTra.Expression.StepString(pTrophectoderm);
+		#endregion
 	}
 }

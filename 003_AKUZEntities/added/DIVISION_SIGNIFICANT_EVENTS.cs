@@ -58,9 +58,10 @@ namespace AKUZ.Entities
 			get { return (GuidField)Fields[aDivisionSignificantEventsID]; }
 		}
 
-		public MEDICAL_EPISODE MedicalEpisode
+		/// <summary>The diagnosis episode of the event: the polyclinic examination data (ChangeDiagnosisPolyclinicEventForm clears its Trauma and ExternalCause).</summary>
+		public MEDICAL_EXAMINATION_DATA MedicalEpisode
 		{
-			get { return (MEDICAL_EPISODE)Fields[pMedicalEpisode].Value; }
+			get { return (MEDICAL_EXAMINATION_DATA)Fields[pMedicalEpisode].Value; }
 			set { Fields[pMedicalEpisode].Value = value; }
 		}
 

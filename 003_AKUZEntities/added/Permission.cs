@@ -29,6 +29,10 @@ namespace AKUZ.Entities
 
 		/// <summary>The resource is found by a search by the patient's SNILS. Value ours: the tree gives none (0x10000:
 		/// every described bit below it is taken).</summary>
-		SearchBySNILS = 0x10000
+		SearchBySNILS = 0x10000,
+
+		/// <summary>Open to the portal's dispensary booking (ПМО 2.0, DispensaryServiceHolder): 0x10, the federal registry's
+		/// bit (RESOURCE.FederalServiceAllowed) that the fer3 dispensary service tests for the same booking.</summary>
+		service_pmo2_dispensary = RESOURCE._Permission._16
 	}
 }

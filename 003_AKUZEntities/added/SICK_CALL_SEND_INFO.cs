@@ -73,9 +73,10 @@ namespace AKUZ.Entities
 			set { Fields[pSickCallEmergency].Value = value; }
 		}
 
-		public StringField SendStatus
+		/// <summary>The sending succeeded (the server's AmbulanceInteractionHandler sets true or false; SickCallModule reads it).</summary>
+		public BoolField SendStatus
 		{
-			get { return (StringField)Fields[aSendStatus]; }
+			get { return (BoolField)Fields[aSendStatus]; }
 		}
 
 		public DateTimeField SendTime

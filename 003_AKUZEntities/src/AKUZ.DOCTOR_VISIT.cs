@@ -18,7 +18,7 @@ namespace AKUZ.Entities
     /// prescriptions, the linked examination and the service unit total.
     /// </summary>
     [Serializable()]
-    public class DOCTOR_VISIT : VISIT
+    public partial class DOCTOR_VISIT : VISIT
     {
         #region Данные сущности
         public const string pVisitPurpose = "VisitPurpose";

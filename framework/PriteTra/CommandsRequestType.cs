@@ -12,6 +12,10 @@ namespace PriteTra
 		/// <summary>Asks which documents of the object are still to be made (SelectEmdrTemplateForm).</summary>
 		CheckExistence,
 		/// <summary>As CheckExistence, and which of the documents made are out of date.</summary>
-		CheckExistenceAndActuality
+		CheckExistenceAndActuality,
+		/// <summary>The commands of the object's own (inner) menu (StatisticsClientModule offers deleting an entry there).</summary>
+		Inner,
+		/// <summary>The commands of an entity class as a whole rather than of one object (SickCallModule).</summary>
+		ForEntityClass
 	}
 }

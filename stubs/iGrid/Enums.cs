@@ -6,15 +6,20 @@ namespace VCLib.WinForms.Controls.NetGrid
 	/// <summary>How a column sorts: not at all, by the cells' text, by their values, or by the grid's CustomSort event.</summary>
 	public enum iGSortType { None, ByText, ByValue, Custom }
 
-	public enum iGSearchAsTypeMode { Seek, Filter }
+	/// <summary>Search by typing: Seek, Filter (rows not matching are hidden), ExprEval (the text is an expression; the
+	/// stand-in filters only in Filter mode).</summary>
+	public enum iGSearchAsTypeMode { Seek, Filter, ExprEval }
 
 	public enum iGMatchRule { StartsWith, Contains }
 
-	public enum iGScrollBarVisibility { Hide, OnDemand, Always }
+	/// <summary>When a scroll bar shows; OnMouseOver: when the mouse is over the grid (the stand-in keeps the setting only).</summary>
+	public enum iGScrollBarVisibility { Hide, OnDemand, Always, OnMouseOver }
 
 	public enum iGRowResizeMode { None, Default }
 
-	public enum iGSelectionMode { One, MultiSimple, MultiExtended }
+	/// <summary>How many rows can be selected: One, or several (every other mode; MultiRow and RowRange select whole rows,
+	/// as the row-mode grids of PhysioTherapyAppointmentForm and RehabRegistryForm set them).</summary>
+	public enum iGSelectionMode { One, MultiSimple, MultiExtended, MultiRow, RowRange }
 
 	public enum iGContentAlignment { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
 

@@ -323,6 +323,18 @@ namespace VCLib.WinForms.Controls.NetGrid
 		}
 
 		/// <summary>
+		/// Sorts the grid by this column in the order given, as a click on its header does: the column becomes the
+		/// only sort key, or, with Control held (modifierKeys), is added after the keys already set.
+		/// </summary>
+		public void DoDefaultSort(Keys modifierKeys, iGSortOrder order)
+		{
+			if ((modifierKeys & Keys.Control) != Keys.Control)
+				Grid.SortObject.Clear();
+			Grid.SortObject.Add(Index).SortOrder = order;
+			Grid.Sort();
+		}
+
+		/// <summary>
 		/// The place of the column on the screen, from the left.
 		/// </summary>
 		public int Order { get; set; }

@@ -389,6 +389,26 @@ namespace Server.Tests
 			Assert.Equal(DBNull.Value, server.Scalar(united, main.PrimaryKey));
 		}
 
+		[Fact]
+		public void DataNotifyHandlerBuildsAReportForItsQueryAndNeedsItsDate()
+		{
+			Func<DateTime?, QueryResult> report = date =>
+			{
+				// the report forms query AKUZ.BASE_REPORT_COMP with the report's name and parameters as the condition
+				var condition = new Criteria();
+				condition.Add(new Criterion(new Path(BASE_REPORT_COMP.siaName), new ConstOperand("Сведения по участкам")));
+				if (date != null)
+					condition.Add(new Criterion(new Path(BASE_REPORT_COMP.siaDateBegin), new ConstOperand(date.Value)));
+				return new Query(BASE_REPORT_COMP._Entity, condition).Run();
+			};
+
+			var pages = report(new DateTime(2026, 6, 1)).Cast<BASE_REPORT_COMP>().ToList();
+			Assert.Equal(new[] { "до 3\r\n месяцев", "9 лет" }, pages.Select(p => p.Header1.Value));
+
+			var refused = Assert.ThrowsAny<Exception>(() => report(null));
+			Assert.Contains("Не задана дата отчета!", refused.ToString());
+		}
+
 		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject
 		{
 			var o = (T)apartment.GetInstance(entity, true);

@@ -34,7 +34,7 @@ namespace Server.Tests
 				// 009's handlers of AkuzHandlerTests, while its SchemaServerStarter (which registers them) is not in the build;
 				// DeleteNotifyHandler observes every Delete (ProcessKey("Delete", null)), as the shipped starter registers it
 				// RabbitSendObjectHolder publishes the RABBIT_SEND_OBJECT rows (RabbitSendObjectHolderTests gives it a broker)
-				foreach (var name in new[] { "MedicalRecordHandler", "LaboratoryProcessHandler", "DeleteNotifyHandler", "RabbitSendObjectHolder", "CreateNorririaReestrProcessHandler", "MilkRecipeProcessHandler", "LpuSettingsHolder", "CreateAmbulanceCardHandler", "HospitalHandler", "CopyMedServiceHandler", "AppointmentsHolder", "PostSignRoleHolder", "Handlers.ExtraOperationsHandler", "TNMSValuesHolder", "PatientPreventionHandler", "KvdProcessHandler" })
+				foreach (var name in new[] { "MedicalRecordHandler", "LaboratoryProcessHandler", "DeleteNotifyHandler", "RabbitSendObjectHolder", "CreateNorririaReestrProcessHandler", "MilkRecipeProcessHandler", "LpuSettingsHolder", "CreateAmbulanceCardHandler", "HospitalHandler", "CopyMedServiceHandler", "AppointmentsHolder", "PostSignRoleHolder", "Handlers.ExtraOperationsHandler", "TNMSValuesHolder", "PatientPreventionHandler", "KvdProcessHandler", "DataNotifyHandler" })
 				{
 					var type = System.Type.GetType("AKUZ.Server." + name + ", AKUZ.ServerComponents", true);
 					if (!starter.Provider.Components.Any(c => c.ComponentType == type))

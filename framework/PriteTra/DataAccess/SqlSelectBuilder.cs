@@ -498,6 +498,9 @@ namespace PriteTra.DataAccess
 				return InSubSelects(column, attribute, right, criterion.Operator == CriterionOperator.In);
 			else if (right is Case)
 				other = CaseOperand(Level(0), (Case)right, attribute);
+			// a scalar sub-query, a query level of its own whose paths may name the enclosing queries
+			else if (right is QueryValue)
+				other = "(" + SubSelect((QueryValue)right) + ")";
 			else if (right != null)
 				value = right.Evaluate(null, null);
 			switch (criterion.Operator)

@@ -24,5 +24,10 @@ namespace PriteTra.Description
 		/// The value is text (Type is String).
 		/// </summary>
 		bool IsString { get; }
+
+		/// <summary>
+		/// The value is kept as a large binary column (MetadataType "binary": an image, or text kept compressed).
+		/// </summary>
+		bool IsBlob { get; }
 	}
 }

@@ -24,6 +24,11 @@ namespace PriteTra.Description
 			get { return Type == DataType.String; }
 		}
 
+		public bool IsBlob
+		{
+			get { return MetadataType == "binary"; }
+		}
+
 		public bool IsNumeric
 		{
 			get { return Type == DataType.Integer || Type == DataType.Long || Type == DataType.Decimal || Type == DataType.Double; }

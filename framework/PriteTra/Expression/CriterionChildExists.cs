@@ -59,6 +59,19 @@ namespace PriteTra.Expression
 		/// </summary>
 		public bool Not { get; set; }
 
+		/// <summary>
+		/// The order of the sub-query's rows (as Query.OrderBy); OrderByDescending holds a true for each key sorted
+		/// from the end. The test asks only whether a row exists, so order and Top do not change whether it is met.
+		/// </summary>
+		public LexemList OrderBy { get; set; }
+
+		public ArrayList OrderByDescending { get; set; }
+
+		/// <summary>
+		/// The most rows the sub-query gives (as Query.Top; 0 or less: no limit).
+		/// </summary>
+		public int Top { get; set; }
+
 		public override object Evaluate(object obj, Hashtable parameters)
 		{
 			return IsMetBy(obj);

@@ -69,6 +69,16 @@ namespace PriteTra.Expression
 			return path;
 		}
 
+		/// <summary>
+		/// A path of the entity's attributes written as names joined by dots: the path starts at the entity described
+		/// (the caller resolves it there: BaseObject.GetAttributeDescription(description, path)); the names are read
+		/// as ParseToPath(text) reads them.
+		/// </summary>
+		public static Path ParseToPath(PriteTra.Description.IObjectDescription description, string text)
+		{
+			return ParseToPath(text);
+		}
+
 		#endregion
 
 		#region Required attributes

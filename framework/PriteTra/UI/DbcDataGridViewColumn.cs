@@ -50,6 +50,23 @@ namespace PriteTra.UI
 		{
 		}
 
+		/// <summary>
+		/// A column that shows the value of a lexem (a path, a Case over paths) of each row's object, edited as
+		/// controlType says.
+		/// </summary>
+		public DbcDataGridViewColumn(ILexem displayPath, Type controlType)
+			: this(displayPath as Path ?? new Path(displayPath), controlType)
+		{
+		}
+
+		public DbcDataGridViewColumn(ILexem displayPath, Path editPath, Type controlType,
+			DbcDataGridView.InitializeDataControl initialize, DbcDataGridView.DetachDataControl detach)
+			: this(displayPath, editPath, controlType)
+		{
+			InitializeControl = initialize;
+			DetachControl = detach;
+		}
+
 		public DbcDataGridViewColumn(Path displayPath, Path editPath, Type controlType,
 			DbcDataGridView.InitializeDataControl initialize, DbcDataGridView.DetachDataControl detach)
 			: this(displayPath, editPath, controlType)

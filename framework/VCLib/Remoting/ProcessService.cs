@@ -45,7 +45,11 @@ namespace VCLib.Remoting
 			return Serve(context, () =>
 			{
 				query.Apartment = null;
-				return DataProvider.Current.Run(query).ToArray();
+				// a client's query is the process DATA on the server, which its observers watch (DataNotifyHandler
+				// answers the report queries, QueryPublisherHolder forwards them)
+				var process = new PriteTra.Processes.LowLevel.DataProcess(query, false);
+				var result = ServerProcessor.RunHead(process)[process] as QueryResult;
+				return result == null ? new BaseObject[0] : result.ToArray();
 			});
 		}
 

@@ -3,7 +3,7 @@ namespace VCLib.VarConsts
 	/// <summary>
 	/// Regions that client forms compare with the institution's region (LPU_SETTINGS.Region, the choice index that
 	/// LPU_SETTINGS.SetRegionCode turns into a KLADR code). That list holds the indexes 1 to 18 and names none of these
-	/// regions, so each value here lies outside it. Value ours: the tree gives none.
+	/// regions but Sverdlovsk (index 2), so each other value here lies outside it. Value ours where marked.
 	/// </summary>
 	public enum Regions
 	{
@@ -38,6 +38,15 @@ namespace VCLib.VarConsts
 		Ufa = 28,
 
 		/// <summary>Belarus (any specialist may enter a service code in VisitFormUZ). Value ours: the tree gives none.</summary>
-		BY = 29
+		BY = 29,
+
+		/// <summary>Kurgan region. Value ours: the tree gives none.</summary>
+		Kurgan = 30,
+
+		/// <summary>
+		/// Sverdlovsk region: LPU_SETTINGS index 2 (SetRegionCode(2) gives KLADR 6600000000000, the Sverdlovsk region),
+		/// the one region of this list that the settings' list holds.
+		/// </summary>
+		Sverdlovsk = 2
 	}
 }

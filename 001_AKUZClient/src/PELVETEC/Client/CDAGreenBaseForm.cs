@@ -66,10 +66,10 @@ namespace AKUZ.Client
 		protected override void CustomInitControls()
 		{
 			//Подготовка связки PATIENT
-			PatientdbcLabel.SetDataPath(new Path(AKUZ.Entities.CDA_DOCUMENT.sipCardNote, Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard, Entities.AMBULANCE_CARD.sipPatient, PATIENT.siacFIO));
+			PatientdbcLabel.SetDataPath(new Path(CdaDocument.sipCardNote, Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard, Entities.AMBULANCE_CARD.sipPatient, PATIENT.siacFIO));
 			Connect(PatientdbcLabel);
 
-			AuthorLinkBox.SetDataPath(new Path(CDA_DOCUMENT.sipCardNote, MEDICAL_RECORD.sipPost));
+			AuthorLinkBox.SetDataPath(new Path(CdaDocument.sipCardNote, MEDICAL_RECORD.sipPost));
 			Connect(AuthorLinkBox); 
 		}
 

@@ -46,7 +46,7 @@ namespace AKUZ.Client
 			}
 
 		    EnumHolder enums = UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key);
-		    if (DrugFormLinkBox.Entity == REQUEST_CATALOG.SSObjectTypeID)
+		    if (DrugFormLinkBox.Entity == REQUEST_CATALOG._Entity)
 		    {
                 // The preview form is given the intake end date when there is one and the recipe
                 // date otherwise. The filter below still uses the recipe date throughout.

@@ -718,7 +718,7 @@ namespace AKUZ.Entities
 		/// returns -1 when there are no signatures or when element 0 is not a RECIPE_SIGNATURE, and
 		/// callers must treat -1 as "no state".
 		/// </summary>
-		public static int SignaStatus(RECIPE_BASE rec, bool fetch)
+		public static int SignaStatus(RECIPE_BASE rec, bool fetch = false)
 		{
 			var tmpRec = rec;
 			if (fetch)

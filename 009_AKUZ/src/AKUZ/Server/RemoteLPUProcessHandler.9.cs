@@ -365,8 +365,8 @@ namespace AKUZ.Server
                 return MsgService.GetErrorDataObject("Указан неверный код СМО.");
             }
 
-            rd.InsuranceCompany = (ORGANIZATION)enumHolder["InsuranceCompany",
-                smoKey, rd.Apartment];
+            rd.InsuranceCompany = _insuranceCompaniesHolder.Get<InsuranceCompaniesHolder>().GetValue(
+                patientDO.GetString("insurance_company").Split(',')[0])?.GetTheSame<INSURANCE_COMPANY>(rd.Apartment);
             if (rd.InsuranceCompany == null)
             {
                 return MsgService.GetErrorDataObject("Указаный код СМО не соответствует справочнику.");

@@ -1,7 +1,7 @@
 using AKUZ.Entities;
 using AKUZ.MessageObjects;
 using AKUZ.MessageObjects.IEMK.CDA_RU01;
-using PELVETEC.Server.Services.RLIS;
+using AKUZ.Server.Services.RLIS;
 using EHR.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
@@ -106,7 +106,7 @@ namespace PELVETEC.Server
 
 						if (isFlag)
 						{
-							TraceWrapper.WriteLine("Логирование запроса - URL:" + url + " Authorization: Bearer ***" + " Responce: " + responce, "RequestRLisProcessHandler.RouteInDiagnosticsToRlis", LogLevel.INFO);
+							TraceWrapper.WriteLine("Логирование запроса - URL:" + url + " Authorization: Bearer ***" + " Responce: " + responce, "RequestRLisProcessHandler.RouteInDiagnosticsToRlis", LogLevel.Info);
 						}
 
 						List<Class1> list = JsonConvert.DeserializeObject<List<Class1>>(responce);
@@ -234,7 +234,7 @@ namespace PELVETEC.Server
 							{
 								if (routeToDiagnostics.Research.ResearchType == null)
 								{
-									routeToDiagnosticsResult = (DIAGNOSTICS_RESULTS)((BaseObject)routeToDiagnostics).Apartment.GetInstance(DIAGNOSTICS_RESULTS.CLASS_NAME);
+									routeToDiagnosticsResult = (DIAGNOSTICS_RESULTS)((BaseObject)routeToDiagnostics).Apartment.GetInstance(DIAGNOSTICS_RESULTS._Entity);
 								}
 
 								if (!((ObjectField_)routeToDiagnostics.Diagnosis).IsNull)
@@ -268,7 +268,7 @@ namespace PELVETEC.Server
 
 								if (routeToDiagnostics.Research.AnalysisMedicalServiceLink != null)
 								{
-									ANALYSIS_DIAGNOSTIC_RESULT_LINK analysisDiagnosticResultLink = (ANALYSIS_DIAGNOSTIC_RESULT_LINK)((BaseObject)routeToDiagnostics).Apartment.GetInstance(ANALYSIS_DIAGNOSTIC_RESULT_LINK.CLASS_NAME);
+									ANALYSIS_DIAGNOSTIC_RESULT_LINK analysisDiagnosticResultLink = (ANALYSIS_DIAGNOSTIC_RESULT_LINK)((BaseObject)routeToDiagnostics).Apartment.GetInstance(ANALYSIS_DIAGNOSTIC_RESULT_LINK._Entity);
 									if (!((ObjectField_)routeToDiagnostics.TemplateContext).IsNull)
 									{
 										analysisDiagnosticResultLink.TemplateSelection.Value = routeToDiagnostics.TemplateContext.Value;
@@ -384,17 +384,17 @@ namespace PELVETEC.Server
 									// The test is logged and skipped.
 									if (test.dpcNmuId == 0)
 									{
-										TraceWrapper.WriteLine($"Сервис RLIS вернул пустой dpcNmuId.", "RequestRLisProcessHandler.TestResult", LogLevel.INFO);
+										TraceWrapper.WriteLine($"Сервис RLIS вернул пустой dpcNmuId.", "RequestRLisProcessHandler.TestResult", LogLevel.Info);
 									}
 									else
 									{
 										if (!keyValuePairs.TryGetValue(test.dpcNmuId.ToString(), out Dictionary<string, Guid> pairs))
 										{
-											TraceWrapper.WriteLine($"Не найден код основного анализа rlis входящий атрибут dpcNMUId: {test.dpcNmuId}", "RequestRLisProcessHandler.TestResult", LogLevel.INFO);
+											TraceWrapper.WriteLine($"Не найден код основного анализа rlis входящий атрибут dpcNMUId: {test.dpcNmuId}", "RequestRLisProcessHandler.TestResult", LogLevel.Info);
 										}
 										else if (!pairs.TryGetValue(test.dpcTestId.ToString(), out Guid analysisTemplateId))
 										{
-											TraceWrapper.WriteLine($"Не найден шаблон анализ с кодом rlis analysisTemplateID с входящим атрибутом dpcTestId: {test.dpcTestId.ToString()}", "RequestRLisProcessHandler.TestResult", LogLevel.INFO);
+											TraceWrapper.WriteLine($"Не найден шаблон анализ с кодом rlis analysisTemplateID с входящим атрибутом dpcTestId: {test.dpcTestId.ToString()}", "RequestRLisProcessHandler.TestResult", LogLevel.Info);
 										}
 										else 
 										{
@@ -512,7 +512,7 @@ namespace PELVETEC.Server
 
 															criteria.Add(criteriaOR);
 
-															Query query1 = new Query(POST.CLASS_NAME, criteria);
+															Query query1 = new Query(POST._Entity, criteria);
 															query1.Top = 1;
 
 															var result = query1.Run();
@@ -563,13 +563,13 @@ namespace PELVETEC.Server
 					}
 					catch (WebException ex)
 					{
-						TraceWrapper.WriteLine($"Exception:{ex} Request:{url}", "RequestRLisProcessHandler", LogLevel.INFO);
+						TraceWrapper.WriteLine($"Exception:{ex} Request:{url}", "RequestRLisProcessHandler", LogLevel.Info);
 						throw;
 					}
 					catch (JsonSerializationException)
 					{
 						string exceptionMassage = $"Exception: Ошибка десериализации. Request:{url}";
-						TraceWrapper.WriteLine(exceptionMassage, "RequestRLisProcessHandler", LogLevel.INFO);
+						TraceWrapper.WriteLine(exceptionMassage, "RequestRLisProcessHandler", LogLevel.Info);
 						throw new Exception(exceptionMassage);
 					}
 					#endregion
@@ -581,7 +581,7 @@ namespace PELVETEC.Server
 
 					Criteria innerCriteria = new Criteria();
 					innerCriteria.Add(new Criterion(new Path(ROUTE_RECORD.siaExternalNumber), new ConstOperand(dataRequestId)));
-					Query query = new Query(ROUTE_TO_DIAGNOSTICS.CLASS_NAME, innerCriteria)
+					Query query = new Query(ROUTE_TO_DIAGNOSTICS._Entity, innerCriteria)
 					{
 						ReturnAttributes = new PathsCollection()
 					};
@@ -751,7 +751,7 @@ namespace PELVETEC.Server
 					throw new ClientInformationException($"Ошибка при обращении к внешнему сервису. System.Net.WebException: {webException.Message}, Status: {webException.Status}. Подробности в логе.");
 				}
 
-				TraceWrapper.WriteLine(exc.ToString(), "RequestRLisProcessHandler", LogLevel.INFO);
+				TraceWrapper.WriteLine(exc.ToString(), "RequestRLisProcessHandler", LogLevel.Info);
 				throw;
 			}
 
@@ -829,12 +829,12 @@ namespace PELVETEC.Server
 				if (outerRouteToDiagnostics != null)
 				{
 					#region Query
-					Query query = new Query(INCOMING_ROUTE_TO_DIAGNOSTICS.CLASS_NAME);
+					Query query = new Query(INCOMING_ROUTE_TO_DIAGNOSTICS._Entity);
 					query.Top = 1;
 					Criteria criteria = new Criteria();
 
 					QueryValue queryValueSubQuery = new QueryValue();
-					queryValueSubQuery.EntityName = ROUTE_TO_DIAGNOSTICS.CLASS_NAME;
+					queryValueSubQuery.EntityName = ROUTE_TO_DIAGNOSTICS._Entity;
 					queryValueSubQuery.Value = new Path(MEDICAL_RECORD.siaMedicalRecordID);
 					queryValueSubQuery.Condition = new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent), new BaseObjectOperand(((AMBULANCE_CARD_RECORD)outerRouteToDiagnostics).AmbulanceEvent));
 
@@ -844,7 +844,7 @@ namespace PELVETEC.Server
 					// are reused.
 					criteria.Add(new Criterion(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.siaOriginalRouteId), new LexemList() { queryValueSubQuery }, CriterionOperator.NotIn));
 
-					criteria.Add(new Criterion(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipRouteToDiagnostics), new BaseObjectOperand(ROUTE_TO_DIAGNOSTICS.CLASS_NAME), true));
+					criteria.Add(new Criterion(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipRouteToDiagnostics), new BaseObjectOperand(ROUTE_TO_DIAGNOSTICS._Entity), true));
 					criteria.Add(new Criterion(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipRecieverLpu), new BaseObjectOperand(incomingRouteToDiagnostics.RecieverLpu)));
 					query.Condition = criteria;
 
@@ -870,7 +870,7 @@ namespace PELVETEC.Server
 				if (patient == null && document != null && document.recordTarget != null && document.recordTarget[0] != null && document.recordTarget[0].patientRole != null && document.recordTarget[0].patientRole.id[0] != null)
 				{
 					#region Query
-					Query query = new Query(PATIENT.CLASS_NAME);
+					Query query = new Query(PATIENT._Entity);
 					query.Top = 1;
 					Criteria criteria = new Criteria();
 					criteria.Add(new Criterion(new Path(PATIENT.siaPatientID), new ConstOperand(document.recordTarget[0].patientRole.id[0].extension)));
@@ -907,7 +907,7 @@ namespace PELVETEC.Server
 					}
 					if (ambulanceCard == null)
 					{
-						ambulanceCard = (AMBULANCE_CARD)((BaseObject)incomingRouteToDiagnostics).Apartment.GetInstance(AMBULANCE_CARD.CLASS_NAME);
+						ambulanceCard = (AMBULANCE_CARD)((BaseObject)incomingRouteToDiagnostics).Apartment.GetInstance(AMBULANCE_CARD._Entity);
 						PathsCollection paths = new PathsCollection();
 						paths.Add(new Path(LPU_MAIN.silLpuSettings, LPU_SETTINGS.siaCardNumberNameFormat));
 						paths.Add(new Path(LPU_MAIN.silLpuSettings, LPU_SETTINGS.siaCardNumberDisplayFormat));
@@ -916,7 +916,7 @@ namespace PELVETEC.Server
 						ambulanceCard.CardLpu = incomingRouteToDiagnostics.RecieverLpu.GetTheSame(paths, ambulanceCard.Apartment);
 						// The new card's number is generated from the receiving LPU's name and
 						// display formats, using the operation date and the LPU code.
-						ambulanceCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.CLASS_NAME, ambulanceCard.CardLpu.LpuSettings.CardNumberNameFormat.Value, ambulanceCard.CardLpu.LpuSettings.CardNumberDisplayFormat.Value, operationDate, ambulanceCard.CardLpu.Code.Value);
+						ambulanceCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity, ambulanceCard.CardLpu.LpuSettings.CardNumberNameFormat.Value, ambulanceCard.CardLpu.LpuSettings.CardNumberDisplayFormat.Value, operationDate, ambulanceCard.CardLpu.Code.Value);
 						ambulanceCard.Patient = patient.GetTheSame(ambulanceCard.Apartment);
 					}
 					#endregion
@@ -986,10 +986,10 @@ namespace PELVETEC.Server
 						// the new route. Other info classes are not copied.
 						switch (routeslaDD.Description.Name)
 						{
-							case ADD_CLARIFY_QUESTIONS.CLASS_NAME:
+							case ADD_CLARIFY_QUESTIONS._Entity:
 								#region ADD_CLARIFY_QUESTIONS
 								ADD_CLARIFY_QUESTIONS addClarifyQuestios = (ADD_CLARIFY_QUESTIONS)routeslaDD;
-								ADD_CLARIFY_QUESTIONS temp = (ADD_CLARIFY_QUESTIONS)((BaseObject)routeToDiagnosticsOverload).Apartment.GetInstance(ADD_CLARIFY_QUESTIONS.CLASS_NAME);
+								ADD_CLARIFY_QUESTIONS temp = (ADD_CLARIFY_QUESTIONS)((BaseObject)routeToDiagnosticsOverload).Apartment.GetInstance(ADD_CLARIFY_QUESTIONS._Entity);
 								((PRESCRIPTION_RECORD)routeToDiagnosticsOverload).RouteToDiagnosticsAddInfo = temp;
 								temp.RouteToDiagnostics = routeToDiagnosticsOverload;
 								foreach (ADD_CLARIFY_QUESTION item in addClarifyQuestios.AddClarifyQuestions)
@@ -1027,10 +1027,10 @@ namespace PELVETEC.Server
 								}
 								break;
 							#endregion
-							case HISTOLOGICAL_DIAGNOSTICS_ADD_INFO.CLASS_NAME:
+							case HISTOLOGICAL_DIAGNOSTICS_ADD_INFO._Entity:
 								#region HISTOLOGICAL_DIAGNOSTICS_ADD_INFO
 								HISTOLOGICAL_DIAGNOSTICS_ADD_INFO headClarifyQuestionsOuter = (HISTOLOGICAL_DIAGNOSTICS_ADD_INFO)routeslaDD;
-								HISTOLOGICAL_DIAGNOSTICS_ADD_INFO headClarifyQuestions = (HISTOLOGICAL_DIAGNOSTICS_ADD_INFO)((BaseObject)routeToDiagnosticsOverload).Apartment.GetInstance(HISTOLOGICAL_DIAGNOSTICS_ADD_INFO.CLASS_NAME);
+								HISTOLOGICAL_DIAGNOSTICS_ADD_INFO headClarifyQuestions = (HISTOLOGICAL_DIAGNOSTICS_ADD_INFO)((BaseObject)routeToDiagnosticsOverload).Apartment.GetInstance(HISTOLOGICAL_DIAGNOSTICS_ADD_INFO._Entity);
 								((PRESCRIPTION_RECORD)routeToDiagnosticsOverload).RouteToDiagnosticsAddInfo = headClarifyQuestions;
 								headClarifyQuestions.RouteToDiagnostics = routeToDiagnosticsOverload;
 								if (!headClarifyQuestionsOuter.ClinicalData.IsNull)
@@ -1060,10 +1060,10 @@ namespace PELVETEC.Server
 
 								break;
 							#endregion
-							case X_RAY_ADD_INFO.CLASS_NAME:
+							case X_RAY_ADD_INFO._Entity:
 								#region X_RAY_ADD_INFO
 								X_RAY_ADD_INFO xRayAddInfo = (X_RAY_ADD_INFO)routeslaDD;
-								X_RAY_ADD_INFO xRayAddInfoTemp = (X_RAY_ADD_INFO)((BaseObject)routeToDiagnosticsOverload).Apartment.GetInstance(X_RAY_ADD_INFO.CLASS_NAME);
+								X_RAY_ADD_INFO xRayAddInfoTemp = (X_RAY_ADD_INFO)((BaseObject)routeToDiagnosticsOverload).Apartment.GetInstance(X_RAY_ADD_INFO._Entity);
 								((PRESCRIPTION_RECORD)routeToDiagnosticsOverload).RouteToDiagnosticsAddInfo = xRayAddInfoTemp;
 								xRayAddInfoTemp.RouteToDiagnostics = routeToDiagnosticsOverload;
 								xRayAddInfoTemp.XRayType.Value = xRayAddInfo.XRayType.Value;
@@ -1077,10 +1077,10 @@ namespace PELVETEC.Server
 								}
 								break;
 							#endregion
-							case INTOXICATION_ADD_INFO.CLASS_NAME:
+							case INTOXICATION_ADD_INFO._Entity:
 								#region INTOXICATION_ADD_INFO
 								INTOXICATION_ADD_INFO intoxication = (INTOXICATION_ADD_INFO)routeslaDD;
-								INTOXICATION_ADD_INFO intoxicationTemp = (INTOXICATION_ADD_INFO)((BaseObject)routeToDiagnosticsOverload).Apartment.GetInstance(INTOXICATION_ADD_INFO.CLASS_NAME);
+								INTOXICATION_ADD_INFO intoxicationTemp = (INTOXICATION_ADD_INFO)((BaseObject)routeToDiagnosticsOverload).Apartment.GetInstance(INTOXICATION_ADD_INFO._Entity);
 								((PRESCRIPTION_RECORD)routeToDiagnosticsOverload).RouteToDiagnosticsAddInfo = intoxicationTemp;
 								intoxicationTemp.RouteToDiagnostics = routeToDiagnosticsOverload;
 								intoxicationTemp.SendingDateTime.Value = intoxication.SendingDateTime.Value;
@@ -1148,7 +1148,7 @@ namespace PELVETEC.Server
 			}
 			catch (WebException ex)
 			{
-				TraceWrapper.WriteLine("URL:" + url + "  Exception:" + ex.ToString(), "RequestRLisProcessHandler.Authenticate", LogLevel.INFO);
+				TraceWrapper.WriteLine("URL:" + url + "  Exception:" + ex.ToString(), "RequestRLisProcessHandler.Authenticate", LogLevel.Info);
 				throw;
 
 			}
@@ -1359,7 +1359,7 @@ namespace PELVETEC.Server
 
 				if (isFlag)
 				{
-					TraceWrapper.WriteLine("Логирование запроса - URL:" + url + " Authorization: Bearer ***" + " Request:" + request + "  Responce: " + responce, "RequestRLisProcessHandler.RouteInDiagnosticsToRlis", LogLevel.INFO);
+					TraceWrapper.WriteLine("Логирование запроса - URL:" + url + " Authorization: Bearer ***" + " Request:" + request + "  Responce: " + responce, "RequestRLisProcessHandler.RouteInDiagnosticsToRlis", LogLevel.Info);
 				}
 
 				// The service can answer 200 with status false. That is treated as a failure, and
@@ -1386,11 +1386,11 @@ namespace PELVETEC.Server
 				{
 					if (!String.IsNullOrEmpty(testRef?.error))
 					{
-						TraceWrapper.WriteLine($"Exception:{ex} URL:{url} Authorization: Bearer *** Request:{request} Error {testRef.error}", "RequestRLisProcessHandler.RouteInDiagnosticsToRlis", LogLevel.INFO);
+						TraceWrapper.WriteLine($"Exception:{ex} URL:{url} Authorization: Bearer *** Request:{request} Error {testRef.error}", "RequestRLisProcessHandler.RouteInDiagnosticsToRlis", LogLevel.Info);
 					}
 					else if (isFlag)
 					{
-						TraceWrapper.WriteLine($"Exception:{ex} URL:{url} Authorization: Bearer *** Request:{request}  Responce: empty", "RequestRLisProcessHandler.RouteInDiagnosticsToRlis", LogLevel.INFO);
+						TraceWrapper.WriteLine($"Exception:{ex} URL:{url} Authorization: Bearer *** Request:{request}  Responce: empty", "RequestRLisProcessHandler.RouteInDiagnosticsToRlis", LogLevel.Info);
 					}
 				}
 				else
@@ -1403,11 +1403,11 @@ namespace PELVETEC.Server
 					testRef = JsonConvert.DeserializeObject<TestResultObject>(text);
 					if (!String.IsNullOrEmpty(testRef?.error))
 					{
-						TraceWrapper.WriteLine($"Exception:{ex} URL:{url} Authorization: Bearer *** Request:{request} Error {testRef.error}", "RequestRLisProcessHandler.RouteInDiagnosticsToRlis", LogLevel.INFO);
+						TraceWrapper.WriteLine($"Exception:{ex} URL:{url} Authorization: Bearer *** Request:{request} Error {testRef.error}", "RequestRLisProcessHandler.RouteInDiagnosticsToRlis", LogLevel.Info);
 					}
 					else if (isFlag)
 					{
-						TraceWrapper.WriteLine($"Exception:{ex} URL:{url} Authorization: Bearer *** Request:{request}  Responce: {text}", "RequestRLisProcessHandler.RouteInDiagnosticsToRlis", LogLevel.INFO);
+						TraceWrapper.WriteLine($"Exception:{ex} URL:{url} Authorization: Bearer *** Request:{request}  Responce: {text}", "RequestRLisProcessHandler.RouteInDiagnosticsToRlis", LogLevel.Info);
 					}
 
 					if (testRef != null && !testRef.status)
@@ -1542,7 +1542,7 @@ namespace PELVETEC.Server
 			}
 			catch (WebException ex)
 			{
-				TraceWrapper.WriteLine("URL:" + url + " Request:" + request + " Exception:" + ex.ToString(), "RequestRLisProcessHandler.SearchPatient", LogLevel.INFO);
+				TraceWrapper.WriteLine("URL:" + url + " Request:" + request + " Exception:" + ex.ToString(), "RequestRLisProcessHandler.SearchPatient", LogLevel.Info);
 				throw;
 			}
 		}
@@ -1619,7 +1619,7 @@ namespace PELVETEC.Server
 			}
 			catch (WebException ex)
 			{
-				TraceWrapper.WriteLine("Request:" + request + " Exception:" + ex.ToString(), "RequestRLisProcessHandler.SearchDoctor", LogLevel.INFO);
+				TraceWrapper.WriteLine("Request:" + request + " Exception:" + ex.ToString(), "RequestRLisProcessHandler.SearchDoctor", LogLevel.Info);
 				throw;
 			}
 		}

@@ -168,6 +168,16 @@ namespace PriteTra.Common.Collections
 			Sort(keys, keys == null ? null : Enumerable.Repeat(descending, keys.Count).ToArray());
 		}
 
+		/// <summary>Orders the children as the comparer does (children it finds equal keep their order).</summary>
+		public void Sort(IComparer<BaseObject> comparer)
+		{
+			if (comparer == null || items.Count < 2)
+				return;
+			var sorted = items.OrderBy(c => c, comparer).ToList();
+			items.Clear();
+			items.AddRange(sorted);
+		}
+
 		#endregion
 
 		public int IndexOf(BaseObject child)

@@ -224,7 +224,7 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                             var examinationStatus = Examination_Status.UNAVAILABLE;
                             var today = LocalConfiguration.GetDateTime().Date;
                             var year = today.Year;
-                            if ((lpu.BranchSettings.Value & (int)BRANCH_SETTINGS.service_pmo2_dispensary) == 0)
+                            if ((lpu.BranchSettings.Value & (int)BranchSettings.service_pmo2_dispensary) == 0)
                                 examinationStatusDetails = "Медицинская организация не предоставляет услугу в электронном виде";
                             else
                             {
@@ -299,7 +299,7 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                                             examItem = (CLINIC_EXAMINATION_ITEM)PriteTra.Common.BaseObject.GetInstance(CLINIC_EXAMINATION_ITEM._Entity, true);
                                             examItem.Patient = patient.GetTheSame(examItem.Apartment);
                                             examItem.Branch = lpu.GetTheSame(examItem.Apartment);
-                                            examItem.Status.Value = (int)CLINIC_EXAMINATION_ITEM.Status_.DatePlanned;
+                                            examItem.Status.Value = CLINIC_EXAMINATION_ITEM._Status._1;
                                             examItem.DatePlannedDisp.Value = today;
                                             examItem.CreatePlace.Value = 2;
                                             examItem.ClinicalExaminationBase = null;
@@ -679,7 +679,7 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                     };
                     if (clinicExamItem.ClinicExaminationEntry != null)
                     {
-                        if (clinicExamItem.Status.Value == (int)CLINIC_EXAMINATION_ITEM.Status_.RecordedPatient)
+                        if (clinicExamItem.Status.Value == CLINIC_EXAMINATION_ITEM._Status._6)
                         {
                             serviceData.Service_Status = Service_Status.RECORDED;
                             provided.Average_Duration = 20;
@@ -701,8 +701,8 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                         {
                             Sign = "&",
                             Operand1 = new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission)),
-                            Operand2 = new ChoiceOperand((int)RESOURCE.Permission_.service_pmo2_dispensary, RESOURCE._Entity, RESOURCE.chPermission)
-                        }, new ChoiceOperand((int)RESOURCE.Permission_.service_pmo2_dispensary, RESOURCE._Entity, RESOURCE.chPermission)));
+                            Operand2 = new ChoiceOperand((int)Permission.service_pmo2_dispensary, RESOURCE._Entity, RESOURCE.chPermission)
+                        }, new ChoiceOperand((int)Permission.service_pmo2_dispensary, RESOURCE._Entity, RESOURCE.chPermission)));
                         cr1.Add(new Criterion(new Path(TICKET.siaTicketTime), new ConstOperand(LocalConfiguration.GetDateTime().AddHours(1)), CriterionOperator.Greater));
                         cr1.Add(new Criterion(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaTimeBegin)), new ConstOperand(null), true));
                         cr1.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand((int)TICKET_Category.NormalTicket, TICKET._Entity, TICKET.chCategory)));
@@ -854,8 +854,8 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                     {
                         Sign = "&",
                         Operand1 = new Path(new LexemList(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission)),
-                        Operand2 = new ChoiceOperand((int)RESOURCE.Permission_.service_pmo2_dispensary, RESOURCE._Entity, RESOURCE.chPermission)
-                    }, new ChoiceOperand((int)RESOURCE.Permission_.service_pmo2_dispensary, RESOURCE._Entity, RESOURCE.chPermission)));
+                        Operand2 = new ChoiceOperand((int)Permission.service_pmo2_dispensary, RESOURCE._Entity, RESOURCE.chPermission)
+                    }, new ChoiceOperand((int)Permission.service_pmo2_dispensary, RESOURCE._Entity, RESOURCE.chPermission)));
                     cr.Add(new Criterion(new Path(new LexemList(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch)), new ConstOperand(lpu.LpuID.Value)));
                     var tQuery = new QueryValue(TICKET._Entity, tCr);
                     tQuery.Value = new LexemList(TICKET.siaTicketID, TICKET.siaTicketTime);
@@ -930,7 +930,7 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                         return;
                     }
                     var clinicExamItem = result1.Item2;
-                    if (clinicExamItem.ClinicExaminationEntry != null || clinicExamItem.Status.Value == (int)CLINIC_EXAMINATION_ITEM.Status_.RecordedPatient)
+                    if (clinicExamItem.ClinicExaminationEntry != null || clinicExamItem.Status.Value == CLINIC_EXAMINATION_ITEM._Status._6)
                     {
                         response.Examination_Booking_Status = new Status() { Status_Code = "INTERNAL_ERROR", Comment = "Запись на диспансеризацию уже существует!" };
                         proxy.BookingResult(response);
@@ -976,7 +976,7 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                             proxy.BookingResult(response);
                             return;
                         }
-                        if ((ticket.WorkScheduleItem.WorkSchedule.Resource.Permission.Value & (int)RESOURCE.Permission_.service_pmo2_dispensary) == 0)
+                        if ((ticket.WorkScheduleItem.WorkSchedule.Resource.Permission.Value & (int)Permission.service_pmo2_dispensary) == 0)
                         {
                             error = "Ресурс не найден";
                         }
@@ -1001,12 +1001,12 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                         return;
                     }
                     clinicExamItem.TimeStart.Value = ticket.TicketTime.Value;
-                    clinicExamItem.Status.Value = (int)CLINIC_EXAMINATION_ITEM.Status_.RecordedPatient;
+                    clinicExamItem.Status.Value = CLINIC_EXAMINATION_ITEM._Status._6;
                     if (clinicExamItem.AcceptDate.IsNull)
                         clinicExamItem.AcceptDate.Value = today;
                     CLINIC_EXAMINATION_ENTRY entry = (CLINIC_EXAMINATION_ENTRY)ticket.Apartment.GetInstance(CLINIC_EXAMINATION_ENTRY._Entity, true);
                     entry.ClinicExaminationItem = clinicExamItem;
-                    entry.EntryPlace.Value = (int)CLINIC_EXAMINATION_ENTRY.EntryPlace_.EntryBook;
+                    entry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.OnlineBooking;
                     string info;
                     if (!PELVETEC.Processes.RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, entry, ticket, null, true, null, null, null, false))
                     {
@@ -1152,7 +1152,7 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                             break;
                     }
                     var process = new VCLib.Common.Process("DeleteEntryProcess", entry);
-                    process.SetParameterValue("DeletePlace", (int)ENTRY_BASE.DeletePlace_.AK);
+                    process.SetParameterValue("DeletePlace", (int)ENTRY_BASE.OperatorEntryPlace.OnlineBooking);
                     process.SetParameterValue("DeleteReason", reason);
                     process.SetParameterValue("TypeDeleteReason", reasonType);
                     var processOutput = process.Run();

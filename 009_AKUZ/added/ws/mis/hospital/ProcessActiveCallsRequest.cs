@@ -1,0 +1,10 @@
+namespace ws.mis.hospital
+{
+	/// <summary>
+	/// The request of ProcessActiveCalls: the outcome of each active call processed.
+	/// </summary>
+	public class ProcessActiveCallsRequest
+	{
+		public ActiveCallStatus[] Calls { get; set; }
+	}
+}

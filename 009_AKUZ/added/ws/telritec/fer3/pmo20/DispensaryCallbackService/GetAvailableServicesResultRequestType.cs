@@ -1,0 +1,12 @@
+namespace ws.telritec.fer3.pmo20.DispensaryCallbackService
+{
+    /// <summary>
+    /// The GetAvailableServicesResult message the clinic sends back to the portal's ПМО 2.0 callback service (outside
+    /// contract), with the members the DispensaryServiceHolder fills.
+    /// </summary>
+    public class GetAvailableServicesResultRequestType
+    {
+        public string Request_Id { get; set; }
+        public object[] Items { get; set; }
+    }
+}
