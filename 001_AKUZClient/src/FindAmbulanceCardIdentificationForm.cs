@@ -170,7 +170,7 @@ namespace AKUZ.Client
             //Проверка состояния необходимого холдера
             var holder_process = new VCLib.Common.Process("GetServerHolderState");
             holder_process.SetParameterValue("HolderName", new ComponentKey("AKUZ", "PatientIdentityServiceHolder"));
-            // The request is sent only when the identity holder on the server reports Started;
+            // The request is sent only when the identity holder on the server reports Running;
             // otherwise the user is warned and nothing is run or refreshed.
             if ((ExecutionState)holder_process.Run()[holder_process] != ExecutionState.Running)
             {

@@ -78,7 +78,7 @@ namespace AKUZ.Client
                 args.MultiSelect = false;
                 args.StyleType = "COLOR_TYPE";
 
-                SelectCommand command = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(args));
+                RootCommand command = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(args));
 
                 item.Add(command);
 
@@ -123,7 +123,7 @@ namespace AKUZ.Client
                 args.MultiSelect = false;
                 args.StyleType = "COLOR_TYPE";
 
-                SelectCommand command = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(args));
+                RootCommand command = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(args));
 
                 item.Add(command);
 
@@ -173,7 +173,7 @@ namespace AKUZ.Client
             }
 
             //журнал онлайн консультациий
-            SelectCommand selectCommand = RootCommand.CreateForAction(new ProcessCommand("Онлайн-консультации", new VCLib.Common.Process("ViewTMCallsForm")));
+            RootCommand selectCommand = RootCommand.CreateForAction(new ProcessCommand("Онлайн-консультации", new VCLib.Common.Process("ViewTMCallsForm")));
             item.Add(selectCommand);
         }
 

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class SENTRY_ISSUE_PLACE : AKUZDataObject
+	public class SENTRY_ISSUE_PLACE : ISSUE_PLACE
 	{
 		#region Attributes names
 		public const string aSentryIssuePlaceID = "SentryIssuePlaceID";

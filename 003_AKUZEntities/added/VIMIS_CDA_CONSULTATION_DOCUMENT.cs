@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class VIMIS_CDA_CONSULTATION_DOCUMENT : AKUZDataObject
+	public class VIMIS_CDA_CONSULTATION_DOCUMENT : CDA_DOCUMENT
 	{
 		#region Attributes names
 		public const string aVimisCdaConsultationDocumentID = "VimisCdaConsultationDocumentID";

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class VIMIS_HOSPITAL_EPICRISIS : AKUZDataObject
+	public class VIMIS_HOSPITAL_EPICRISIS : CDA_DOCUMENT
 	{
 		#region Attributes names
 		public const string aVimisHospitalEpicrisisID = "VimisHospitalEpicrisisID";

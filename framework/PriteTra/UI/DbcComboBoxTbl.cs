@@ -38,6 +38,23 @@ namespace PriteTra.UI
 		[DefaultValue(false)]
 		public bool EnumAutoFillMode { get; set; }
 
+		/// <summary>
+		/// The items are the objects of the child list at ChildDataPath (on the box's object), shown by
+		/// ChildDisplayPath; they are read again at every RefreshData, as the list may have grown.
+		/// </summary>
+		[DefaultValue(false)]
+		public bool ChildAttributeMode { get; set; }
+
+		/// <summary>The child list whose objects the box offers (ChildAttributeMode).</summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Path ChildDataPath { get; set; }
+
+		/// <summary>The path (on a child) of the text shown for it (ChildAttributeMode; null: its display name).</summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Path ChildDisplayPath { get; set; }
+
 		/// <summary>The box is being edited in a grid cell.</summary>
 		[DefaultValue(false)]
 		public bool Editing { get; set; }
@@ -200,14 +217,22 @@ namespace PriteTra.UI
 		{
 			var paths = new PathsCollection();
 			dc.CollectRequiredAttributes(paths);
+			if (ChildAttributeMode && ChildDataPath != null)
+				paths.Add(ChildDisplayPath != null ? ChildDataPath.Add(true, ChildDisplayPath) : ChildDataPath);
 			return paths;
 		}
 
 		#endregion
 
-		/// <summary>Fills the items of a choice (its codes) or of an enumeration link (the linked objects) once.</summary>
+		/// <summary>Fills the items of a choice (its codes) or of an enumeration link (the linked objects) once; the children of
+		/// ChildDataPath every time.</summary>
 		private void FillItems()
 		{
+			if (ChildAttributeMode && ChildDataPath != null && DataObject != null)
+			{
+				FillComboBoxWithBaseObjects(DataObject.GetAttribute(ChildDataPath) as IEnumerable, ChildDisplayPath);
+				return;
+			}
 			var attribute = dc.AttributeDescription;
 			if (attribute == null || attribute == filledFor)
 				return;

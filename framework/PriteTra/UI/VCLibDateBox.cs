@@ -119,6 +119,14 @@ namespace PriteTra.UI
 			set { textBox.Text = value; }
 		}
 
+		/// <summary>The text box in which the date is typed (a form clears it after refusing the date typed).</summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public TextBox textBox1
+		{
+			get { return textBox; }
+		}
+
 		#region IDataControl
 
 		[Browsable(false)]

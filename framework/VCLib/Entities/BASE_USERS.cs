@@ -19,6 +19,8 @@ namespace VCLib.Entities
 		public const string aActive = "Active";
 		public const string aUserParameters = "UserParameters";
 		public const string pIdentity = "Identity";
+		/// <summary>The user's division in the framework's divisions tree (a VCLib.DIVISIONS).</summary>
+		public const string pDivisionID = "DivisionID";
 		public const string ObjectDescription = "Пользователь";
 		public const string _Entity = "VCLib.BASE_USERS";
 
@@ -26,6 +28,7 @@ namespace VCLib.Entities
 		public static readonly StepString siaActive = new StepString(aActive);
 		public static readonly StepString siaUserParameters = new StepString(aUserParameters);
 		public static readonly StepString sipIdentity = new StepString(pIdentity);
+		public static readonly StepString sipDivisionID = new StepString(pDivisionID);
 
 		#endregion
 
@@ -75,9 +78,13 @@ namespace VCLib.Entities
 			get { return (BoolField)Fields[aActive]; }
 		}
 
-		public StringField UserParameters
+		/// <summary>
+		/// The user's saved parameters as bytes (a marked binary-packed dictionary of values, or a BinaryFormatter
+		/// image: UserForm reads both).
+		/// </summary>
+		public ImageField UserParameters
 		{
-			get { return (StringField)Fields[aUserParameters]; }
+			get { return (ImageField)Fields[aUserParameters]; }
 		}
 
 		/// <summary>

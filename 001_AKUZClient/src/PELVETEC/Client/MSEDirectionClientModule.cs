@@ -64,7 +64,7 @@ namespace AKUZ.Client
             process.SetParameterValue("HolderName", new ComponentKey("PELVETEC", "MSEReferralIntegrationHolder"));
             ProcessOutput result = process.Run();
             // The module loads only if the server reports the referral integration holder as
-            // Completed. In any other state, the reason is logged and loading is refused.
+            // Running. In any other state, the reason is logged and loading is refused.
             if ((ExecutionState)result[process] != ExecutionState.Running)
             {
                 TraceWrapper.WriteLine("Не удалось загрузить MSEDirectionClientModule, так как не запущен MSEReferralIntegrationHolder", "MSEDirectionClientModule", LogLevel.Error);
