@@ -98,6 +98,21 @@ namespace Entities.Tests
 		}
 
 		[Fact]
+		public void AScalarSubQueryComparedWithAColumnIsTiedToTheOuterRow()
+		{
+			SaveProtocol("Pulse", "Пульс");
+			SaveProtocol("None");
+			// the name of the protocol of the row's first link: the row's own name, or none without links
+			var ownName = new QueryValue(OBSTETRIC_PROT_PARAM_LINK._Entity, new Criterion(new Path(OBSTETRIC_PROT_PARAM_LINK.sipObstetricProtocol), new Path(Step.CurrentObject) { OwnerQueryLevel = 1 }))
+			{
+				Value = new LexemList(new Path(OBSTETRIC_PROT_PARAM_LINK.sipObstetricProtocol, OBSTETRIC_PROTOCOL.siaName)),
+				Top = 1
+			};
+
+			Assert.Equal(new[] { "Pulse" }, Names(new Criterion(OBSTETRIC_PROTOCOL.siaName, ownName)));
+		}
+
+		[Fact]
 		public void SystemStepsAndIsolationLevelInQueries()
 		{
 			var saved = SaveProtocol("System");

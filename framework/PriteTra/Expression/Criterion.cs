@@ -48,6 +48,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The yes/no attribute (or value) at left is true: new Criterion(RESEARCH.siaIsCommonService).
+		/// </summary>
+		public Criterion(ILexem left)
+			: this(left, new ConstOperand(true))
+		{
+		}
+
+		/// <summary>
 		/// The comparison with a constant value (a ConstOperand).
 		/// </summary>
 		public Criterion(ILexem left, object value, CriterionOperator op = CriterionOperator.Equal)

@@ -27,13 +27,22 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
-		/// Met when the children (or the object) that the path reaches hold one of the entity that meets the condition.
+		/// Met when the children (or the object) that the path (childrenSelectors) reaches hold one of the entity
+		/// (relationName) that meets the condition (predicateLexem).
 		/// </summary>
-		public CriterionChildExists(string entityName, ILexem path, ICriterion condition)
+		public CriterionChildExists(string relationName, ILexem childrenSelectors, ICriterion predicateLexem)
 		{
-			EntityName = entityName;
-			Path = path;
-			Condition = condition;
+			EntityName = relationName;
+			Path = childrenSelectors;
+			Condition = predicateLexem;
+		}
+
+		/// <summary>
+		/// The same, the path given first: the children at the path, of the entity, that meet the condition.
+		/// </summary>
+		public CriterionChildExists(ILexem path, string entityName, ICriterion condition)
+			: this(entityName, path, condition)
+		{
 		}
 
 		public string EntityName { get; set; }
