@@ -238,7 +238,7 @@ namespace AKUZ.Client
                     {
                         // The recipe is added as a child of a cloned event, so cancelling leaves
                         // the card's event unchanged. DoRefresh then reloads what was saved.
-                        RECIPE_FORM recipeForm = (RECIPE_FORM)((AMBULANCE_EVENT)((AMBULANCE_EVENT)Medical_Examination.AmbulanceEvent.Clone()).RecipeForms.AddNewChild());
+                        RECIPE_FORM recipeForm = (RECIPE_FORM)((AMBULANCE_EVENT)Medical_Examination.AmbulanceEvent.Clone()).RecipeForms.AddNewChild();
                         // The post is taken into the recipe's own apartment, so the form edits
                         // objects from one context.
                         recipeForm.Post = examination.Post.GetTheSame<POST>(recipeForm.Apartment);

@@ -313,16 +313,16 @@ namespace AKUZ.Client {
 							ProcessOutput output = process.Run();
 							object obj = output[process];
 							if(obj is PATIENT) {
-								PATIENT patient = (PATIENT)obj;
+								PATIENT foundPatient = (PATIENT)obj;
 								// A patient that the process returns as new gets a fresh card with
 								// a generated number in the card's LPU format.
-								if(patient.IsNew) {
-									var newCard = (AMBULANCE_CARD)patient.AmbulanceCards.AddNewChild();
+								if(foundPatient.IsNew) {
+									var newCard = (AMBULANCE_CARD)foundPatient.AmbulanceCards.AddNewChild();
 									newCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber("AKUZ.AMBULANCE_CARD",
 										LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
 										LocalConfiguration.GetDateTime(), newCard.CardLpu.Code.Value);
 								} else {
-									AMBULANCE_CARD card = patient.GetAttribute(PATIENT.sipAmbulanceCard) as AMBULANCE_CARD;
+									AMBULANCE_CARD card = foundPatient.GetAttribute(PATIENT.sipAmbulanceCard) as AMBULANCE_CARD;
 									if(card != null && card.DeathInfo != null) {
 										string toolTip = string.Format("Дата смерти: {0:dd.MM.yyyy}", card.DeathInfo.DeathDate.Value);
 										deathInfoErrorProvider.SetError(FIOTextBox, toolTip);
@@ -332,7 +332,7 @@ namespace AKUZ.Client {
 								}
 								// The card is taken from the patient's sipAmbulanceCard attribute,
 								// not from the card created above.
-								this.DataObject = patient.GetAttribute(PATIENT.sipAmbulanceCard) as AMBULANCE_CARD;
+								this.DataObject = foundPatient.GetAttribute(PATIENT.sipAmbulanceCard) as AMBULANCE_CARD;
 								if(OnCardFinded != null) {
 									OnCardFinded(null, null);
 								}

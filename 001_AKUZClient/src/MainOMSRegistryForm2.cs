@@ -432,9 +432,9 @@ namespace AKUZ.Client
                     BranchStripComboBox.Items.Clear();
 
 
-                    foreach (DataObject lpu in lpuList)
+                    foreach (DataObject lpuItem in lpuList)
                     {
-                        string codeLpu = lpu.GetString("Code");
+                        string codeLpu = lpuItem.GetString("Code");
                         if (selectedLpu.Code.Value == codeLpu)
                         {
 
@@ -443,20 +443,20 @@ namespace AKUZ.Client
                             //--------------- Добавляем все отделения ----------------
                             BranchStripComboBox.Items.Add(new LpuBranchComboItem("Все филиалы", null));
                             DataObjectList branches;
-                            if (lpu.TryGetList("Branches", out branches))
+                            if (lpuItem.TryGetList("Branches", out branches))
                             {
                                 LexemList SortLexemList = new LexemList();
                                 SortLexemList.Add(new Path(new StepString("Name")));
                                 branches.Sort(SortLexemList);
                                 for (int i = 0; i < branches.Count; i++)
                                 {
-                                    string branchCode = branches[i].GetString("Code");
+                                    string lpuBranchCode = branches[i].GetString("Code");
                                     string branchName = branches[i].GetString("Name");
                                     if (branches[i].GetInt("Category") != 5)
                                     {
-                                        LpuBranchComboItem NewLpuBranchComboItem = new LpuBranchComboItem(branchName, branchCode);
+                                        LpuBranchComboItem NewLpuBranchComboItem = new LpuBranchComboItem(branchName, lpuBranchCode);
                                         int index = BranchStripComboBox.Items.Add(NewLpuBranchComboItem);
-                                        if (selectedBranchCode != null && selectedBranchCode == branchCode)
+                                        if (selectedBranchCode != null && selectedBranchCode == lpuBranchCode)
                                             selectedIndex = index;
                                     }
                                 }
@@ -577,9 +577,9 @@ namespace AKUZ.Client
                     BranchStripComboBox.Items.Clear();
 
 
-                    foreach (DataObject lpu in lpuList)
+                    foreach (DataObject lpuItem in lpuList)
                     {
-                        string codeLpu = lpu.GetString("Code");
+                        string codeLpu = lpuItem.GetString("Code");
                         if (selectedLpu.Code.Value == codeLpu)
                         {
 
@@ -588,20 +588,20 @@ namespace AKUZ.Client
                             //--------------- Добавляем все отделения ----------------
                             BranchStripComboBox.Items.Add(new LpuBranchComboItem("Все филиалы", null));
                             DataObjectList branches;
-                            if (lpu.TryGetList("Branches", out branches))
+                            if (lpuItem.TryGetList("Branches", out branches))
                             {
                                 LexemList SortLexemList = new LexemList();
                                 SortLexemList.Add(new Path(new StepString("Name")));
                                 branches.Sort(SortLexemList);
                                 for (int i = 0; i < branches.Count; i++)
                                 {
-                                    string branchCode = branches[i].GetString("Code");
+                                    string lpuBranchCode = branches[i].GetString("Code");
                                     string branchName = branches[i].GetString("Name");
                                     if (branches[i].GetInt("Category") != 5)
                                     {
-                                        LpuBranchComboItem NewLpuBranchComboItem = new LpuBranchComboItem(branchName, branchCode);
+                                        LpuBranchComboItem NewLpuBranchComboItem = new LpuBranchComboItem(branchName, lpuBranchCode);
                                         int index = BranchStripComboBox.Items.Add(NewLpuBranchComboItem);
-                                        if (selectedBranchCode != null && selectedBranchCode == branchCode)
+                                        if (selectedBranchCode != null && selectedBranchCode == lpuBranchCode)
                                             selectedIndex = index;
                                     }
                                 }

@@ -212,7 +212,7 @@ namespace AKUZ.Client
                                                         if (@byte != null)
                                                             riskIndicator.Image = @byte.GetImageFromNativeSvg(50, 50);
                                                         else
-                                                            riskIndicator.Image = "Resources.OperationBlock.Отменить операцию".GetImageFromSvg(50, 50);
+                                                            riskIndicator.Image = ArmExtension.GetImageFromSvg("Resources.OperationBlock.Отменить операцию", 50, 50);
                                                     }
                                                     iList.Images.Add(riskIndicator.Image);
                                                 }

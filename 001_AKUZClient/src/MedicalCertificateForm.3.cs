@@ -236,11 +236,11 @@ namespace AKUZ.Client
 
                         contextCommands.AddToAll(signCommand, "AKUZ.Client", "AKUZ.Client.Resources.signed.ico",
                                             "Подписать лист нетрудоспособности", CommandDisplayStyle.Default,
-                                            PriteTra.Common.UI.TextImageRelation.ImageBeforeText, true);
+                                            System.Windows.Forms.TextImageRelation.ImageBeforeText, true);
 
                         contextCommands.AddToAll(unSignCommand, "AKUZ.Client", "AKUZ.Client.Resources.Error_6206.ico",
                                             "Удалить подпись листа нетрудоспособности", CommandDisplayStyle.Default,
-                                            PriteTra.Common.UI.TextImageRelation.ImageBeforeText);
+                                            System.Windows.Forms.TextImageRelation.ImageBeforeText);
                     }
                 }
                 return contextCommands;

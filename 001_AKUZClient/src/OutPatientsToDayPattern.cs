@@ -622,16 +622,16 @@ namespace AKUZ.Client
 
                         // The diary edits a clone, so the listed card changes only when its
                         // changes are merged back.
-                        MOVEMENTS_DIVISION_CARD newCard = (MOVEMENTS_DIVISION_CARD)card.Clone();
+                        MOVEMENTS_DIVISION_CARD diaryCard = (MOVEMENTS_DIVISION_CARD)card.Clone();
                         var ArmDataForm = CreateArmDataForm.DoctorDiaryForm
-                            (newCard.Movement.EmergencyEvent, this.ARMMainForm.SchemaComponent, this.Context, null);
+                            (diaryCard.Movement.EmergencyEvent, this.ARMMainForm.SchemaComponent, this.Context, null);
                         // The diary form is keyed by the episode id, which must have a value.
-                        ArmDataForm.KeyOfUnique = newCard.MedicalEpisodeID.Value.ToString();
+                        ArmDataForm.KeyOfUnique = diaryCard.MedicalEpisodeID.Value.ToString();
                         foreach (var item in ArmExtension.GetSelectedArm().ArmData)
                         {
                             ArmDataForm.DataFormAttribute.Add(item.Key, item.Value);
                         }
-                        ArmDataForm.SetArmAttribute("CurrentCard", newCard);
+                        ArmDataForm.SetArmAttribute("CurrentCard", diaryCard);
                         ArmDataForm.SetArmAttribute("IsTreatingDoctor", treatDoctor);
                         Process p1 = null;
 
@@ -642,7 +642,7 @@ namespace AKUZ.Client
                             ArmDataForm.IsMDIForm = true;
                             p1 = OpenFormProcess.Create(ArmDataForm, false, Context);
                             p1.SetDataValue("delegate", new MdiFormResult(Form_Result));
-                            p1.SetDataValue("delegateObj", newCard);
+                            p1.SetDataValue("delegateObj", diaryCard);
                         }
                         else
                         {
@@ -654,7 +654,7 @@ namespace AKUZ.Client
                         // card and saves it.
                         if (RelustOfForm is EMERGENCY_EVENT)
                         {
-                            card.MergeFrom(newCard, MergeOverwriteMode.Overwrite);
+                            card.MergeFrom(diaryCard, MergeOverwriteMode.Overwrite);
 
                             card.Movement = card.Movement;
                             card.Movement.EmergencyEvent = card.Movement.EmergencyEvent;

@@ -250,7 +250,7 @@ namespace AKUZ.Client
 					
 				// isInArray tells SetHospitalizationDate whether the date came from the
 				// highlighted set; in manual mode it stays false.
-				HospitalisationRefferal.SetHospitalizationDate(isInArray, resultDate, this.divisionService);
+				ArmExtension.SetHospitalizationDate(HospitalisationRefferal, isInArray, resultDate, this.divisionService);
 				SelectDatelabel.Text = calendarControl1.SelectedDate.ToShortDateString();
 				
 				this.SetDirty();

@@ -90,9 +90,9 @@ namespace AKUZ.Entities
 
 		#region Attributes the client forms use
 		public const string aStartTime = "StartTime";
-		public global::PriteTra.Common.Fields.StringField StartTime
+		public global::PriteTra.Common.Fields.DateTimeField StartTime
 		{
-			get { return (global::PriteTra.Common.Fields.StringField)Fields[aStartTime]; }
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aStartTime]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaStartTime = new global::PriteTra.Expression.StepString(aStartTime);
 		// The measured breath alcohol (decimal: the forms compare it with the device error 0.161).

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public partial class CDA_MSE_REFERRAL : AKUZDataObject
+	public partial class CDA_MSE_REFERRAL : CDA_DOCUMENT
 	{
 		#region Attributes names
 		public const string aCdaMseReferralID = "CdaMseReferralID";
@@ -223,9 +223,9 @@ namespace AKUZ.Entities
 			set { Fields[lCdaMseReferralSourcePayment].Value = value; }
 		}
 
-		public CARD_NOTE CardNote
+		public new CN_CDA_MSE_REFERRAL CardNote
 		{
-			get { return (CARD_NOTE)Fields[pCardNote].Value; }
+			get { return (CN_CDA_MSE_REFERRAL)Fields[pCardNote].Value; }
 			set { Fields[pCardNote].Value = value; }
 		}
 

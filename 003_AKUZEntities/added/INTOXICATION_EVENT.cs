@@ -64,9 +64,9 @@ namespace AKUZ.Entities
 			get { return (StringField)Fields[aPatientFIO]; }
 		}
 
-		public StringField Age
+		public IntField Age
 		{
-			get { return (StringField)Fields[aAge]; }
+			get { return (IntField)Fields[aAge]; }
 		}
 
 		public ChoiceField InspectionReasonDocument

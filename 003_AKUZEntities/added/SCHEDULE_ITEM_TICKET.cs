@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class SCHEDULE_ITEM_TICKET : AKUZDataObject
+	public partial class SCHEDULE_ITEM_TICKET : AKUZDataObject
 	{
 		#region Attributes names
 		public const string aScheduleItemTicketID = "ScheduleItemTicketID";

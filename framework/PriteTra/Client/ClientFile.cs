@@ -7,7 +7,7 @@ namespace PriteTra.Client
 	/// <summary>
 	/// Files that the client gets from the server (documents, reports) opened with the programs of the machine.
 	/// </summary>
-	public static class ClientFile
+	public static partial class ClientFile
 	{
 		/// <summary>
 		/// Writes the content to fileName in the client's document folder (a subfolder per fileId when given) and

@@ -69,6 +69,19 @@ namespace PriteTra.Common
 			}
 		}
 
+		/// <summary>
+		/// The value cached under key (under the reader lock); none (default) when nothing is cached under it, as a
+		/// Hashtable answers.
+		/// </summary>
+		public TValue this[TKey key]
+		{
+			get
+			{
+				TValue value;
+				return TryGetValue(key, out value) ? value : default(TValue);
+			}
+		}
+
 		public bool TryGetValue(TKey key, out TValue value)
 		{
 			AcquireReaderLock();

@@ -56,7 +56,7 @@ namespace PriteTra.Common
 		/// <summary>
 		/// The collection as a Collection&lt;Command&gt;: what is added to it is added here.
 		/// </summary>
-		public static explicit operator System.Collections.ObjectModel.Collection<Command>(CommandCollection collection)
+		public static implicit operator System.Collections.ObjectModel.Collection<Command>(CommandCollection collection)
 		{
 			return collection == null ? null : new CommandCollectionView(collection);
 		}
@@ -109,6 +109,19 @@ namespace PriteTra.Common
 		{
 			AddToAll(command, assembly, icon, beginGroup);
 			items[IndexOf(command.Name)].DisplayStyle = displayStyle;
+		}
+
+		/// <summary>
+		/// AddToAll, the command shown as displayStyle says, with the tool tip toolTipText and its picture placed against
+		/// its text as textImageRelation says.
+		/// </summary>
+		public void AddToAll(Command command, string assembly, string icon, string toolTipText, CommandDisplayStyle displayStyle,
+			System.Windows.Forms.TextImageRelation textImageRelation, bool beginGroup = false)
+		{
+			AddToAll(command, assembly, icon, displayStyle, beginGroup);
+			var item = items[IndexOf(command.Name)];
+			item.ToolTipText = toolTipText;
+			item.TextImageRelation = textImageRelation;
 		}
 
 		public void Add(Command command, CommandPlaces places, string iconAssembly, string iconResource, bool beginGroup)

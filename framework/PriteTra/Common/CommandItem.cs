@@ -33,6 +33,16 @@ namespace PriteTra.Common
 		public CommandDisplayStyle DisplayStyle { get; set; }
 
 		/// <summary>
+		/// The tool tip of the item's button (null: the command's name).
+		/// </summary>
+		public string ToolTipText { get; set; }
+
+		/// <summary>
+		/// Where the picture of the item's button stands against its text (null: the toolbar's default).
+		/// </summary>
+		public System.Windows.Forms.TextImageRelation? TextImageRelation { get; set; }
+
+		/// <summary>
 		/// The command of the item (so that foreach (Command c in collection) walks the commands).
 		/// </summary>
 		public static explicit operator Command(CommandItem item)

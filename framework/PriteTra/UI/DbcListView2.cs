@@ -546,8 +546,34 @@ namespace PriteTra.UI
 			base.OnDrawItem(e);
 		}
 
+		private System.Drawing.Color focusColor = System.Drawing.Color.Empty;
+
+		/// <summary>
+		/// The background of the selected rows (empty: the system's highlight); setting a colour draws the rows here.
+		/// </summary>
+		public System.Drawing.Color FocusColor
+		{
+			get { return focusColor; }
+			set
+			{
+				focusColor = value;
+				if (!value.IsEmpty)
+					OwnerDraw = true;
+				Invalidate();
+			}
+		}
+
 		protected override void OnDrawSubItem(DrawListViewSubItemEventArgs e)
 		{
+			if (!focusColor.IsEmpty && e.Item != null && e.Item.Selected && e.SubItem != null)
+			{
+				using (var brush = new System.Drawing.SolidBrush(focusColor))
+					e.Graphics.FillRectangle(brush, e.Bounds);
+				TextRenderer.DrawText(e.Graphics, e.SubItem.Text, e.Item.Font ?? Font, e.Bounds, e.Item.ForeColor,
+					TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+				base.OnDrawSubItem(e);
+				return;
+			}
 			e.DrawDefault = true;
 			base.OnDrawSubItem(e);
 		}

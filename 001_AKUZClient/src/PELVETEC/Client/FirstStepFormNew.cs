@@ -436,7 +436,7 @@ namespace AKUZ.Client
                     // build its own direction here.
                     if (!HospitalARMSClientModule.IsLoaded())
                     {
-                        amb.GetDirection();
+                        ArmExtension.GetDirection(amb);
                     }
                 }
 
@@ -458,7 +458,7 @@ namespace AKUZ.Client
 
                     amb.EventPerpose = holder["DirectionPerpose", 1, amb.Apartment];
 
-                    amb.GetDirection();
+                    ArmExtension.GetDirection(amb);
                     // A day-hospital case requires a direction. If there is none, the case is not
                     // saved and EmergencyEvent is cleared.
                     if (amb.Direction != null)

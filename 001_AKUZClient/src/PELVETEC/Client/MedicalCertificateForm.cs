@@ -287,8 +287,8 @@ namespace AKUZ.Client
 
                         if (p[search] is PATIENT)
                         {
-                            PATIENT patient = (PATIENT)p[search];
-                            GetInformation(patient);
+                            PATIENT foundPatient = (PATIENT)p[search];
+                            GetInformation(foundPatient);
                         }
                         return;
                     }

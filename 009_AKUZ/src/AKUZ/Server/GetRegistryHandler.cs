@@ -774,8 +774,8 @@ namespace AKUZ.Server {
                             if (ticket.EntryBase is ENTRY_AMBULANCE entryAmbulance && entryAmbulance.WaitingList != null) {
                                 // The waiting-list ID is exported only for the NotSet and
                                 // Reestablished statuses.
-                                if (entryAmbulance.WaitingList.Status.Value == (int)WAITINGLIST_STATUS.NotSet
-                                    || entryAmbulance.WaitingList.Status.Value == (int)WAITINGLIST_STATUS.Reestablished) {
+                                if (entryAmbulance.WaitingList.Status.Value == WAITING_LIST._Status._0
+                                    || entryAmbulance.WaitingList.Status.Value == WAITING_LIST._Status._0) {
                                     ticketData.SetString("WaitingList", entryAmbulance.WaitingList.WaitingListID.Value.ToString());
                                 }
                             }
@@ -837,8 +837,8 @@ namespace AKUZ.Server {
                 if (ticket.EntryBase != null) {
                     if (ticket.EntryBase is ENTRY_AMBULANCE entryAmbulance) {
                         if (entryAmbulance.WaitingList != null) {
-                            if (entryAmbulance.WaitingList.Status.Value == (int)WAITINGLIST_STATUS.NotSet
-                            || entryAmbulance.WaitingList.Status.Value == (int)WAITINGLIST_STATUS.Reestablished) {
+                            if (entryAmbulance.WaitingList.Status.Value == WAITING_LIST._Status._0
+                            || entryAmbulance.WaitingList.Status.Value == WAITING_LIST._Status._0) {
                                 ticketData.SetString("WaitingList", entryAmbulance.WaitingList.WaitingListID.Value.ToString());
                             }
                         }

@@ -53,7 +53,7 @@ namespace VCLib.Client.UserInterface
 				var baseForm = form as BaseForm;
 				if (baseForm != null)
 					baseForm.InModalState = true;
-				using (var dialog = new DialogWindow(form, caption ?? form.Caption))
+				using (var dialog = new ModalForm(form, caption ?? form.Caption))
 				{
 					var ownerControl = owner as Control;
 					var ownerWindow = ownerControl != null && ownerControl.FindForm() != null ? ownerControl.FindForm() : this;
@@ -107,7 +107,7 @@ namespace VCLib.Client.UserInterface
 		public bool CloseUserForm(IForm form, bool discardData)
 		{
 			var control = form as Control;
-			var dialog = control != null ? control.FindForm() as DialogWindow : null;
+			var dialog = control != null ? control.FindForm() as ModalForm : null;
 			if (dialog != null)
 			{
 				if (!form.CanClose(true))
@@ -171,57 +171,6 @@ namespace VCLib.Client.UserInterface
 					e.Cancel = true;
 					return;
 				}
-			}
-		}
-
-		/// <summary>
-		/// The dialog a modal form opens in: OK (a data form checks and, unless it only gives the object back,
-		/// saves it) and Cancel.
-		/// </summary>
-		private class DialogWindow : System.Windows.Forms.Form
-		{
-			private readonly IForm form;
-
-			public DialogWindow(IForm form, string caption)
-			{
-				this.form = form;
-				var control = (Control)form;
-				Text = caption;
-				StartPosition = FormStartPosition.CenterParent;
-				ShowInTaskbar = false;
-				MinimizeBox = false;
-				var size = control.Size;
-				ClientSize = new Size(Math.Max(size.Width, 300), Math.Max(size.Height, 120) + 40);
-				control.Dock = DockStyle.Fill;
-				var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(6) };
-				var cancel = new Button { Text = "Отмена", DialogResult = DialogResult.Cancel, Width = 90 };
-				buttons.Controls.Add(cancel);
-				if (form is VCLibDataForm)
-				{
-					var ok = new Button { Text = "OK", Width = 90 };
-					ok.Click += (s, e) => Accept();
-					buttons.Controls.Add(ok);
-					AcceptButton = ok;
-				}
-				CancelButton = cancel;
-				Controls.Add(control);
-				Controls.Add(buttons);
-			}
-
-			private void Accept()
-			{
-				var dataForm = (VCLibDataForm)form;
-				if (!dataForm.ForceReadOnly && !dataForm.DoSave())
-					return;
-				form.Closing(false);
-				DialogResult = DialogResult.OK;
-			}
-
-			protected override void OnFormClosing(FormClosingEventArgs e)
-			{
-				base.OnFormClosing(e);
-				if (DialogResult == DialogResult.Cancel && !form.CanClose(true))
-					e.Cancel = true;
 			}
 		}
 

@@ -407,10 +407,12 @@ namespace VCLib.Client.UserInterface
 				var button = new ToolStripButton(command.Name, image, (s, e) => ExecuteCommand(command))
 				{
 					Enabled = command.Enabled,
-					ToolTipText = command.Name,
+					ToolTipText = item.ToolTipText ?? command.Name,
 					DisplayStyle = ToolStripStyle(item.DisplayStyle, image),
 					Tag = command
 				};
+				if (item.TextImageRelation.HasValue)
+					button.TextImageRelation = item.TextImageRelation.Value;
 				bar.Items.Add(button);
 			}
 			bars.Add(bar);

@@ -1,0 +1,59 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using PriteTra.UI.Common;
+using VCLib.Client;
+
+namespace PriteTra.UI.UserInterface
+{
+	/// <summary>
+	/// The dialog a modal form opens in (MainForm.OpenUserForm with forceModal): OK (a data form checks and, unless it
+	/// only gives the object back, saves it) and Cancel, its CancelButton (a form in it relabels it: LocalRemoteDirectionNewForm).
+	/// </summary>
+	public class ModalForm : System.Windows.Forms.Form
+	{
+		private readonly IForm form;
+
+		public ModalForm(IForm form, string caption)
+		{
+			this.form = form;
+			var control = (Control)form;
+			Text = caption;
+			StartPosition = FormStartPosition.CenterParent;
+			ShowInTaskbar = false;
+			MinimizeBox = false;
+			var size = control.Size;
+			ClientSize = new Size(Math.Max(size.Width, 300), Math.Max(size.Height, 120) + 40);
+			control.Dock = DockStyle.Fill;
+			var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(6) };
+			var cancel = new Button { Text = "Отмена", DialogResult = DialogResult.Cancel, Width = 90 };
+			buttons.Controls.Add(cancel);
+			if (form is VCLibDataForm)
+			{
+				var ok = new Button { Text = "OK", Width = 90 };
+				ok.Click += (s, e) => Accept();
+				buttons.Controls.Add(ok);
+				AcceptButton = ok;
+			}
+			CancelButton = cancel;
+			Controls.Add(control);
+			Controls.Add(buttons);
+		}
+
+		private void Accept()
+		{
+			var dataForm = (VCLibDataForm)form;
+			if (!dataForm.ForceReadOnly && !dataForm.DoSave())
+				return;
+			form.Closing(false);
+			DialogResult = DialogResult.OK;
+		}
+
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			base.OnFormClosing(e);
+			if (DialogResult == DialogResult.Cancel && !form.CanClose(true))
+				e.Cancel = true;
+		}
+	}
+}
