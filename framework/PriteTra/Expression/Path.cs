@@ -20,13 +20,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
-		/// The path written as the dotted names of its attributes ("Patient.SNILS.Snils"): one StepString per name (the
-		/// string forms of Criteria.Add, PathsCollection.Add and GetAttributeAsString read their path this way).
+		/// The path written as the dotted names of its attributes ("Patient.SNILS.Snils"), read as
+		/// LexemProcessor.ParseToPath reads it (the string forms of Criteria.Add, PathsCollection.Add and
+		/// GetAttributeAsString read their path this way).
 		/// </summary>
 		public Path(string path)
 		{
-			foreach (var name in path.Split('.'))
-				Add(new StepString(name));
+			foreach (var step in LexemProcessor.ParseToPath(path))
+				Add(step);
 		}
 
 		/// <summary>
