@@ -88,6 +88,12 @@ namespace PHARM.Entities
 			get { return (ChoiceField)Fields[chProductType]; }
 		}
 
+		/// <summary>
+		/// ProductType of a medical product (not a drug): the recipe forms set IsMI when ProductType is 1
+		/// (RecipeGeneralForm.2, CommercialRecipeElementForm, PatientMedicationsListForm).
+		/// </summary>
+		public const int PT_MEDT = 1;
+
 		public IntField OtherID
 		{
 			get { return (IntField)Fields[aOtherID]; }

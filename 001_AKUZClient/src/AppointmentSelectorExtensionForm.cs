@@ -698,7 +698,7 @@ namespace AKUZ.Client
                             if (selectedOMC != null)
                             {
                                 AMBULANCE_CARD_RECORD acr = (AMBULANCE_CARD_RECORD)route.GetRelationMedicalRecord<MEDICAL_EXAMINATION>
-                          (MedicalRecordClass.AmbulanceCardRecord);
+                          ((int)MedicalRecordLinkType.Route);
 
                                 selectedOMC.CurrentExamination = acr;
                                 selectedOMC = (ONK_MOVEMENT_CARD)

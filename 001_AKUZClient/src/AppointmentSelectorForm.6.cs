@@ -167,7 +167,7 @@ namespace AKUZ.Client
             newRoute.PostingDate.Value = actualDate.Date;
             newRoute.TicketDateTime.Value = actualDate.Date;
             newRoute.AmbulanceCard = this.cloneEvent.AmbulanceCard;
-            newRoute.Priority.Value = Convert.ToInt32(RoutePriorityTypes.EMERGENCY);
+            newRoute.Priority.Value = Convert.ToInt32(PriorityType.Экстренный);
             newRoute.PatientBase = this.cloneEvent.AmbulanceCard.Patient;
             newRoute.PatientHivContingent = this.cloneEvent.PatientHivContingent;
             // The post is loaded again in the route's own apartment instead of sharing the form's

@@ -763,7 +763,7 @@ namespace AKUZ.Client {
                 }
 
                 object[] execute_result = OBMEREXServiceProcess.RunOperation(Branch, Branch,
-                                                                         OBMEREXServiceProcess.Entity.Mo,
+                                                                         OBMEREXServiceProcess.Entity.LPU,
                                                                          OBMEREXServiceProcess.Operation.ListEgis,
                                                                          new OBMEREXServiceProcess.ObmerexToken(login,
                                                                                                         password));
@@ -837,7 +837,7 @@ namespace AKUZ.Client {
                     return;
                 }
                 object[] execute_result = OBMEREXServiceProcess.RunOperation(Branch, Branch,
-                                                                         OBMEREXServiceProcess.Entity.Branch,
+                                                                         OBMEREXServiceProcess.Entity.DEPARTMENT,
                                                                          OBMEREXServiceProcess.Operation.ListEgis,
                                                                          new OBMEREXServiceProcess.ObmerexToken(login,
                                                                                                         password));

@@ -480,7 +480,7 @@ namespace AKUZ.Client
             // to it by a relationship of type 2.
             if (newSerivce.ServiceRelationShips.Count > 0)
             {
-                List<MEDICAL_RECORD> records = newSerivce.GetServiceRelationByType(ServiceRelationTypes.ExaminationCreateRelation);
+                List<MEDICAL_RECORD> records = newSerivce.GetServiceRelationByType(SERVICE_RELATION_SHIPS.enServiceRelationShipTypeEnum.Необходимое.Value);
                 if (records.Count > 0)
                     ambExam = records[0].GetTheSame();
             }
@@ -539,7 +539,7 @@ namespace AKUZ.Client
 
             if (newSerivce.ServiceRelationShips.Count > 0)
             {
-                List<MEDICAL_RECORD> records = newSerivce.GetServiceRelationByType(ServiceRelationTypes.ExaminationCreateRelation);
+                List<MEDICAL_RECORD> records = newSerivce.GetServiceRelationByType(SERVICE_RELATION_SHIPS.enServiceRelationShipTypeEnum.Необходимое.Value);
                 if (records.Count > 0)
                     ambExam = records[0].GetTheSame();
             }
@@ -631,7 +631,7 @@ namespace AKUZ.Client
                         result.Mkb.Value = ((MEDICAL_EXAMINATION)(MEDICAL_EXAMINATION)record).Mkb.Value;
                         result.Diagnosis.Value = ((MEDICAL_EXAMINATION)(MEDICAL_EXAMINATION)record).
                             Diagnosis.Value;
-                        result.Status.Value = (int)DiagnosticResultStatusCode.Created;
+                        result.Status.Value = (int)EventServiceResultStatus.Created;
                     }
 
                     else if (record is DIAGNOSTICS_RESULTS)
@@ -650,7 +650,7 @@ namespace AKUZ.Client
                         result.Date.Value = ((DIAGNOSTICS_RESULTS)record).PostingDate.Value;
                         result.Mkb.Value = ((DIAGNOSTICS_RESULTS)record).Mkb.Value;
                         result.Diagnosis.Value = ((DIAGNOSTICS_RESULTS)record).Diagnosis.Value;
-                        result.Status.Value = (int)DiagnosticResultStatusCode.Created;
+                        result.Status.Value = (int)EventServiceResultStatus.Created;
                     }
 
                     else if (record is CANCEL_DIAGNOSTICS)
@@ -666,7 +666,7 @@ namespace AKUZ.Client
 
                         result.Date.Value = ((CANCEL_DIAGNOSTICS)record).DateCancel.Value;
                         result.Diagnosis.Value = ((CANCEL_DIAGNOSTICS)record).CancelReason.Value;
-                        result.Status.Value = (int)DiagnosticResultStatusCode.Canceled;
+                        result.Status.Value = (int)EventServiceResultStatus.NotExecutable;
                     }
 
                     // A record type other than the three above still gets a result and a

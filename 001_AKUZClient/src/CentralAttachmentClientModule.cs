@@ -183,7 +183,7 @@ namespace AKUZ.Client
                         // The status is set to in-processing on the object before the Attachment
                         // is built from it, so the payload sent to the register carries that
                         // status rather than the refused or accepted one shown in the list.
-                        regist.AttachmentStatus.Value = AttachEnum.InProcess;
+                        regist.AttachmentStatus.Value = REGISTRATION.AttachmentStatusCatalog.LocalRegistry;
                         Attachment att = new Attachment(regist, true);
                         // Sending runs on the client; SendOnServer is cleared above so the process
                         // is not also passed to the server.

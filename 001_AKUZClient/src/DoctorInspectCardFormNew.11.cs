@@ -283,7 +283,7 @@ namespace AKUZ.Client
             // Referral details come from the record this examination was sent from. When there is
             // none, the same fields are read from the entry's ambulance record through the
             // ROUTE_TO_DOCTOR_INSPECTION step.
-            ROUTE_TO_DOCTOR_INSPECTION route_record = Medical_Examination?.GetRelationMedicalRecord<ROUTE_TO_DOCTOR_INSPECTION>(MedVisitRelation.WasSent);
+            ROUTE_TO_DOCTOR_INSPECTION route_record = Medical_Examination?.GetRelationMedicalRecord<ROUTE_TO_DOCTOR_INSPECTION>((int)MedicalRecordLinkType.Result);
             if (route_record != null)
             {
                 PosttextBox.Text = route_record.GetAttributeAsString(new PriteTra.Expression.Path(MEDICAL_RECORD.sipPost, BaseObject.SSDisplayName));

@@ -171,7 +171,7 @@ namespace AKUZ.Client
                         MessageBox.Show("В адресе по прописке не указан населенный пункт, либо не соответствует справочнику.",
                             "Удаленная запись", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
-                    else if (meClone.AmbulanceEvent.AmbulanceCard.Patient.AddressLegal.Location.Value == (int)GLocation.City &&
+                    else if (meClone.AmbulanceEvent.AmbulanceCard.Patient.AddressLegal.Location.Value == PATIENT_ADDRESS._Location._0 &&
                         (meClone.AmbulanceEvent.AmbulanceCard.Patient.AddressLegal.Street == null 
                         || meClone.AmbulanceEvent.AmbulanceCard.Patient.AddressLegal.Street.Name.IsEmpty))
                     {

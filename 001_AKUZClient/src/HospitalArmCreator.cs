@@ -89,7 +89,7 @@ namespace AKUZ.Client
             if (HospitalARMSClientModule.EnableEditEventRecords)
                 actionsGroup.Add(new ActionARM(typeof(ChildRemoveAction)));
 
-            pattern = new PatternARM("Найти пациента", typeof(FindPatientsInMOPattern));
+            pattern = new PatternARM("Найти пациента", typeof(PatientsInMoPattern));
                 var actionsGroup2 = new ActionGroupARM("Печать");
                 actionsGroup2.Add(new ActionARM(typeof(PrintSevenFormNewAction)));                
             // The print group is added before the management group, so it comes first on the tab
@@ -99,7 +99,7 @@ namespace AKUZ.Client
             patternsControl.Add(pattern);
             // The default tab is passed as a type name and must match the type of a pattern in the
             // list; here it is the only tab.
-            return new ARMMainForm("АРМ \"Администратор МИС\"", patternsControl, typeof(FindPatientsInMOPattern).Name, process.Name)
+            return new ARMMainForm("АРМ \"Администратор МИС\"", patternsControl, typeof(PatientsInMoPattern).Name, process.Name)
             {
                 ArmData = armData,
                 SchemaComponent = schemaComponent,

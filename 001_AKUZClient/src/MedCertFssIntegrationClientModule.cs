@@ -144,7 +144,7 @@ namespace AKUZ.Client
                     new Count(),
                     new Criterion(
                         new Path(MEDICAL_CERTIFICATE_SIGNATURE.sichSignatureType),
-                        new ChoiceOperand((int)MEDICAL_CERTIFICATE_SIGNATURE.SIGNATURE_TYPE.PHYS_UNIT, MEDICAL_CERTIFICATE_SIGNATURE._Entity, "SignatureType"))
+                        new ChoiceOperand((int)MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._1, MEDICAL_CERTIFICATE_SIGNATURE._Entity, "SignatureType"))
                     );
                 // A certificate is waiting for the VK chairman while the count of prolongations
                 // with a VK post equals the count of PHYS_UNIT signatures.
@@ -282,8 +282,8 @@ namespace AKUZ.Client
                         return;
                     var info = new MedCertInfo(medCert);
                     signature = MEDICAL_CERTIFICATE_SIGNATURE.GetInstance(true, medCert.Apartment);
-                	signature.SignatureObject.Value = (int) MEDICAL_CERTIFICATE_SIGNATURE.SIGNATURE_OBJECT.BODY_MESSAGE;
-                	signature.SignatureType.Value = (int) MEDICAL_CERTIFICATE_SIGNATURE.SIGNATURE_TYPE.LPU;
+                	signature.SignatureObject.Value = (int) MEDICAL_CERTIFICATE_SIGNATURE._SignatureObject._0;
+                	signature.SignatureType.Value = (int) MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._2;
 					signature.RefUri.Value = info.RefUri;
 					signature.ActorId.Value = MEDICAL_CERTIFICATE_SIGNATURE.CreateActorId(info.OGRN,
 						signature.SignatureType.Value, signature.SignatureObject.Value);
@@ -291,7 +291,7 @@ namespace AKUZ.Client
 					// The signature is made over the same body that the send process builds, so
 					// RefUri and ActorId have to match what sendLNMessageBody puts into the
 					// message.
-					signature.Signature.Value = ElnSignedXml.SignXml(cert, body, signature.ActorId.Value, signature.RefUri.Value, null, (int) MEDICAL_CERTIFICATE_SIGNATURE.SIGNATURE_OBJECT.BODY_MESSAGE);
+					signature.Signature.Value = ElnSignedXml.SignXml(cert, body, signature.ActorId.Value, signature.RefUri.Value, null, (int) MEDICAL_CERTIFICATE_SIGNATURE._SignatureObject._0);
                 	medCert.MedicalCertificateSignatures.Add(signature);
                     process.Add(InteractiveSaveProcess.Create(medCert));
                 }
@@ -491,8 +491,8 @@ namespace AKUZ.Client
                         // Linked through GetTheSame so the saved signature refers to the
                         // certificate record, not to the fetched copy used to build the message.
                         sign.MedicalCertificate = medCert.GetTheSame();
-                        sign.SignatureObject.Value = (int)MEDICAL_CERTIFICATE_SIGNATURE.SIGNATURE_OBJECT.BODY_MESSAGE;
-                        sign.SignatureType.Value = (int)MEDICAL_CERTIFICATE_SIGNATURE.SIGNATURE_TYPE.LPU;
+                        sign.SignatureObject.Value = (int)MEDICAL_CERTIFICATE_SIGNATURE._SignatureObject._0;
+                        sign.SignatureType.Value = (int)MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._2;
                         sign.RefUri.Value = info.RefUri;
                         sign.ActorId.Value = actorId;
                         sign.Signature.Value = newSignature;

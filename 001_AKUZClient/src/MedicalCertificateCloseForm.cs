@@ -175,8 +175,8 @@ namespace AKUZ.Client
                     };
                     MedicalCertificateClose.Fetch();
                     sign = MEDICAL_CERTIFICATE_SIGNATURE.GetInstance(true, MedicalCertificateClose.Apartment);
-                    sign.SignatureObject.Value = (int)MEDICAL_CERTIFICATE_SIGNATURE.sicSignatureObject.Информация_о_закрытии_ЭЛН;
-                    sign.SignatureType.Value = (int)MEDICAL_CERTIFICATE_SIGNATURE.sicSignatureType.Врач;
+                    sign.SignatureObject.Value = (int)MEDICAL_CERTIFICATE_SIGNATURE._SignatureObject._2;
+                    sign.SignatureType.Value = (int)MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._0;
                     sign.RefUri.Value = info.RefUri;
                     // The actor id depends on the certificate number, signature type and object,
                     // so those must be set before this call.

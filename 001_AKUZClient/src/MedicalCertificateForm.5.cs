@@ -417,7 +417,7 @@ namespace AKUZ.Client
 							mchdId = MedicalCertificate.Post?.MchdFssID?.Value;
 						}
 
-						var certificate = VCLib.Client.SelectCertificateForm.SelectCertificate(UIHelper.GetSchemaComponent(this), "Подпись информации о нарушении режима", "Выберите сертификат врача", $"{nameof(FssPostCertificateCache)}{0}", contactPerson);
+						var certificate = VCLib.Client.SelectCertificateForm.SelectCertificate(UIHelper.GetSchemaComponent(this), "Подпись информации о нарушении режима", "Выберите сертификат врача", $"{MedCertFssIntegrationClientModule.PostCacheId}{0}", contactPerson);
 						if (certificate == null)
 						{
 							return;

@@ -234,7 +234,7 @@ namespace AKUZ.Client
             {
                 // Operator precedence makes link fields always pass, even primary keys or unmapped
                 // ones; other fields pass only if mapped, non-key and non-additional.
-                if (!ofl.Description.IsPrimaryKey && !ofl.Description.IsAdditional && ofl.Description.IsMappedToDB || ofl.Description.IsLink)
+                if (!ofl.Description.IsPrimaryKey && !ofl.Description.IsCustom && ofl.Description.IsMappedToDB || ofl.Description.IsLink)
                 {
                     SetDataObjectValue(ofl, ending);
                 }

@@ -393,7 +393,7 @@ namespace AKUZ.Client
                     // Search.Do is run again each time a patient is activated. Its result and
                     // result2 lists are read by the same index, so they are expected to have the
                     // same length.
-                    var result = Search.Do(vars.first, vars.movements, out result2);
+                    var result = AKUZ.Entities.Search.Do(vars.first, vars.movements, out result2);
 
                     for (int i = 0; i < result.Count; i++)
                     {

@@ -189,7 +189,7 @@ namespace AKUZ.Client
             // name and description are kept for the extra table columns.
             foreach (IAttributeDescription attr in ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.TEMPERATURE_LIST_NEW").Attributes.Values)
             {
-                if (attr.IsAdditional && attr.IsValue)
+                if (attr.IsCustom && attr.IsValue)
                 {
                     paths.Add(new Path(new ILexem[] { AMBULANCE_EVENT.sicTemperatureListNews, new StepString(attr.Name) }));
                     if(CurrentMovement != null)

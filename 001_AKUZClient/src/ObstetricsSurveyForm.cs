@@ -498,7 +498,7 @@ namespace AKUZ.Client
                 guidList.Add(item._guid);
             }
 
-            List<Destination> destinationList = ObcstetricCareProcess.GetAssignmentList(guidList, "1", paramList, ObstetricsSurvey.ObstetricPlan.OutID.Value)[(object)"GetAssignmentList"] as List<Destination>;
+            List<OBSC.Entities.Destination> destinationList = ObcstetricCareProcess.GetAssignmentList(guidList, "1", paramList, ObstetricsSurvey.ObstetricPlan.OutID.Value)[(object)"GetAssignmentList"] as List<OBSC.Entities.Destination>;
             ObstetricsSurvey.SetDestinationList(destinationList);
             DestinationDbcDataGrid.RefreshData();
         }

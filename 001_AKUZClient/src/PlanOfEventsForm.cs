@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using PriteTra.Expression;
 using PriteTra.UI;
 using AKUZ.Entities;
-using AKUZ.Client.Properties;
+using Resources = AKUZ.Client.Properties.Resources;
 using PriteTra.Controls.SimpleControls;
 using OBSC.Entities;
 using System.Drawing;

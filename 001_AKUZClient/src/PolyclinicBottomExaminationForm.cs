@@ -432,7 +432,7 @@ namespace AKUZ.Client
             openFormProcess.SetParameterValue("CurrentPost", CurrentPost);
             openFormProcess.SetParameterValue("CurrentDate", CurrentDateTime);
            
-            data = openFormProcess.Run().Get(openFormProcess) as MEDICAL_EXAMINATION_DATA;
+            data = openFormProcess.Run()[openFormProcess] as MEDICAL_EXAMINATION_DATA;
             if (data != null)
             {
                 // The data was new and is still unsaved after the dialog, so the snapshot is

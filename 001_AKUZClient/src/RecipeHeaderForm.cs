@@ -689,7 +689,7 @@ namespace AKUZ.Client
 
                 // A benefit paying 100 percent gets the "Без_скидки" discount type; any other
                 // percentage counts as a benefit discount.
-                this.Recipe.Discount.Value = (this.Recipe.Benefits.PercentPay.Value == 100) ? (int)RECIPE.DiscountType.Без_скидки : (int)RECIPE.DiscountType.Льгота;
+                this.Recipe.Discount.Value = (this.Recipe.Benefits.PercentPay.Value == 100) ? RECIPE._Discount._1 : RECIPE._Discount._2;
                 this.RefreshData();
             }
         }

@@ -341,7 +341,7 @@ namespace AKUZ.Client
                             bdd.Benefits = benefit;
                             // The data row is always added as a federal benefit, with its own
                             // ChangeType 1, whatever ChangeType the direction has.
-                            bdd.BenefitViews.Value = (int)REGIONAL_BENEFITS_DIRECTION_DATA.BenefitView.Federal; //федеральная
+                            bdd.BenefitViews.Value = REGIONAL_BENEFITS_DIRECTION_DATA._BenefitViews._1; //федеральная
                             bdd.ChangeType.Value = 1;
 
                             pbd.Save();

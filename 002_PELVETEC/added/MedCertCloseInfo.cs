@@ -20,5 +20,13 @@ namespace AKUZ.Common.Messaging
 
 		/// <summary>The date to return to work; null when none.</summary>
 		public DateTime? ReturnDate;
+
+		/// <summary>The doctor's signature of the closing (signature object 2, type 0 among the signatures of its
+		/// certificate, as the certificate's check before sending reads it); null when it is not signed.</summary>
+		public static AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE GetSignature(AKUZ.Entities.MEDICAL_CERTIFICATE_CLOSE close)
+		{
+			return MedCertInfo.FindSignature(close.MedicalCertificate, AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureObject._2,
+				AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._0);
+		}
 	}
 }

@@ -142,5 +142,27 @@ namespace AKUZ.Common.Messaging
 
 		/// <summary>The closing of the certificate; null while it is open.</summary>
 		public MedCertCloseInfo CloseInfo;
+
+		/// <summary>The clinic's signature of the certificate (signature object 0, type 2 among the certificate's
+		/// signatures: the pair the certificate's style and FillStaticFields test); null when there is none.</summary>
+		public static AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE GetSignature(AKUZ.Entities.MEDICAL_CERTIFICATE certificate)
+		{
+			return FindSignature(certificate, AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureObject._0,
+				AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._2);
+		}
+
+		/// <summary>The signature of the given object and type in the certificate's list of signatures (the list,
+		/// so that one added and not yet saved counts); null when there is none.</summary>
+		internal static AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE FindSignature(AKUZ.Entities.MEDICAL_CERTIFICATE certificate,
+			int signatureObject, int signatureType)
+		{
+			foreach (AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE signature in certificate.MedicalCertificateSignatures)
+			{
+				if (!signature.SignatureObject.IsNull && signature.SignatureObject.Value == signatureObject
+					&& !signature.SignatureType.IsNull && signature.SignatureType.Value == signatureType)
+					return signature;
+			}
+			return null;
+		}
 	}
 }

@@ -20,5 +20,16 @@ namespace AKUZ.Common.Messaging
 
 		/// <summary>The doctor's full name.</summary>
 		public string DocFio;
+
+		/// <summary>The doctor's signature of the period (type 0, the signature object the period gives: its
+		/// SignatureObject, 3..5, among the signatures of its certificate); null when it is not signed.</summary>
+		public static AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE GetSignature(AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION prolongation)
+		{
+			var signatureObject = prolongation.GetAttribute(AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.sichSignatureObject) as int?;
+			if (signatureObject == null)
+				return null;
+			return MedCertInfo.FindSignature(prolongation.MedicalCertificate, signatureObject.Value,
+				AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._0);
+		}
 	}
 }

@@ -14,5 +14,13 @@ namespace AKUZ.Common.Messaging
 
 		/// <summary>The date of the breach.</summary>
 		public DateTime BreachDate;
+
+		/// <summary>The doctor's signature of the breach (signature object 1, type 0 among the certificate's
+		/// signatures, as the certificate's check before sending reads it); null when it is not signed.</summary>
+		public static AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE GetSignature(AKUZ.Entities.MEDICAL_CERTIFICATE certificate)
+		{
+			return MedCertInfo.FindSignature(certificate, AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureObject._1,
+				AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._0);
+		}
 	}
 }

@@ -17,5 +17,16 @@ namespace AKUZ.Common.Messaging
 
 		/// <summary>The period and the doctor.</summary>
 		public MedCertProlongationInfo Prolongation;
+
+		/// <summary>The commission chairman's signature of the period (type 1, the signature object the period gives:
+		/// its SignatureObject, among the signatures of its certificate); null when it is not signed.</summary>
+		public static AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE GetSignature(AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION prolongation)
+		{
+			var signatureObject = prolongation.GetAttribute(AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.sichSignatureObject) as int?;
+			if (signatureObject == null)
+				return null;
+			return MedCertInfo.FindSignature(prolongation.MedicalCertificate, signatureObject.Value,
+				AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._1);
+		}
 	}
 }

@@ -85,6 +85,12 @@ namespace AKUZ.Entities
 			get { return (ChildList)Fields[chospitalSubdivisionBeds]; }
 		}
 
+		public EHR.Entities.EHR_RUS_KG386 subdivisionId
+		{
+			get { return (EHR.Entities.EHR_RUS_KG386)Fields[psubdivisionId].Value; }
+			set { Fields[psubdivisionId].Value = value; }
+		}
+
 		public FRMO_departHospital FrmoDepartHospital
 		{
 			get { return (FRMO_departHospital)Fields[pFrmoDepartHospital].Value; }

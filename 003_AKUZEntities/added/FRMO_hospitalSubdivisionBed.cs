@@ -71,9 +71,9 @@ namespace AKUZ.Entities
 			set { Fields[pid].Value = value; }
 		}
 
-		public StringField bedCount
+		public IntField bedCount
 		{
-			get { return (StringField)Fields[abedCount]; }
+			get { return (IntField)Fields[abedCount]; }
 		}
 		#endregion
 

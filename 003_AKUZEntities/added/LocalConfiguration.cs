@@ -27,10 +27,22 @@ namespace AKUZ.Entities
 			set { PriteTra.Common.LocalConfiguration.CurrentUser = value; }
 		}
 
+		private static POST currentPost;
+
 		/// <summary>
-		/// The post the user works at in this session.
+		/// The post the user works at in this session: set explicitly, else the user's post.
 		/// </summary>
-		public static POST CurrentPost { get; set; }
+		public static POST CurrentPost
+		{
+			get
+			{
+				if (currentPost != null)
+					return currentPost;
+				var user = CurrentUser;
+				return user == null ? null : user.Post;
+			}
+			set { currentPost = value; }
+		}
 
 		/// <summary>
 		/// The organization the user works for in this session.

@@ -463,5 +463,21 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaPrepareMedService = new global::PriteTra.Expression.StepString(aPrepareMedService);
 		#endregion
+
+		#region Attributes the client forms use (3)
+		// The DICOM modality of the research (ResearchForm's DICOMComboBox; the tree's catalog of modalities).
+		public const string pDICOMModalities = "DICOMModalities";
+		public global::AKUZ.Entities.DICOM_MODALITY DICOMModalities
+		{
+			get { return (global::AKUZ.Entities.DICOM_MODALITY)Fields[pDICOMModalities].Value; }
+			set { Fields[pDICOMModalities].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipDICOMModalities = new global::PriteTra.Expression.StepString(pDICOMModalities);
+
+		// The group of researches the service is in (ResearchForm's MedServiceGroupLinkBox; entity AKUZ.MEDICAL_SERVICE_GROUP,
+		// which no class declares, so the link is untyped here).
+		public const string pMedicalServiceGroup = "MedicalServiceGroup";
+		public static readonly global::PriteTra.Expression.StepString sipMedicalServiceGroup = new global::PriteTra.Expression.StepString(pMedicalServiceGroup);
+		#endregion
 	}
 }

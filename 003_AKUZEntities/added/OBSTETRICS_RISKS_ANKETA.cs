@@ -189,6 +189,50 @@ namespace AKUZ.Entities
 			foreach (var part in parts)
 				Fields[part].Value = null;
 		}
+
+		/// <summary>
+		/// Fills the questionnaire with the answers of the patient's previous one ("Заполнить из предыдущей анкеты";
+		/// PregnantRisksPattern calls it for a new questionnaire): the latest other questionnaire of the patient (by
+		/// PostingDate) gives its answer parts (the parts ClearAnketa clears), each copied (its values) into a new part
+		/// of this questionnaire. Nothing changes when the patient has no other questionnaire.
+		/// </summary>
+		public void PrefillAttributes()
+		{
+			if (Patient == null)
+				return;
+			OBSTETRICS_RISKS_ANKETA previous = null;
+			foreach (OBSTETRICS_RISKS_ANKETA anketa in Patient.ObstetricsRisksAnketas)
+			{
+				if (ReferenceEquals(anketa, this) || BaseObject.Equals(anketa, this))
+					continue;
+				if (previous == null || !anketa.PostingDate.IsNull
+					&& (previous.PostingDate.IsNull || anketa.PostingDate.Value > previous.PostingDate.Value))
+					previous = anketa;
+			}
+			if (previous == null)
+				return;
+			var parts = new[]
+			{
+				lExtragenitalDiseasePt1, lExtragenitalDiseasePt2, lExtragenitalDiseasePt3, lExtragenitalDiseasePt4,
+				lExtragenitalDiseasePt5, lFetusComplications, lObstetricsAnamnesisPt1, lObstetricsAnamnesisPt2,
+				lObstetricsAnamnesisPt3, lPregnantComplicationsPt1, lPregnantComplicationsPt2, lPregnantComplicationsPt3,
+				lPregnantComplicationsPt4, lSociobiologicalRiskFactors
+			};
+			previous.FetchAttributes = new PathsCollection();
+			foreach (var part in parts)
+				previous.FetchAttributes.Add(new Path(new StepString(part), Step.All));
+			previous.Fetch(false);
+			foreach (var part in parts)
+			{
+				var source = previous.Fields[part].Value as BaseObject;
+				if (source == null)
+					continue;
+				var copy = Apartment.GetInstance(source.DataName, true);
+				global::VCLib.Common.Utilities.CopyFields(source, copy, new PathsCollection(Step.All), null);
+				// setting the back-link points the copy's parent link at this questionnaire
+				Fields[part].Value = copy;
+			}
+		}
 		#endregion
 
 		#region Static object instances retrieving methods

@@ -15,6 +15,9 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string pPaymentType = "PaymentType";
+		// The source of financing of the payment kind; the drug forms fetch it with the remains they pick
+		// (DestinationExecutionTimeForm, PatientAppointmetExecutionForm). No file reads it or names its catalog.
+		public const string pFinance = "Finance";
 		#endregion
 
 		#region Fields
@@ -27,6 +30,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString sipPaymentType = new StepString(pPaymentType);
+		public static readonly StepString sipFinance = new StepString(pFinance);
 		#endregion
 	}
 }

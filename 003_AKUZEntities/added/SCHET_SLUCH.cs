@@ -653,6 +653,15 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aSUMP]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaSUMP = new global::PriteTra.Expression.StepString(aSUMP);
+
+		// The case this one corrects: Schet03Form's correcting copy of a case links back to the original.
+		public const string pSchetSluchCorr = "SchetSluchCorr";
+		public SCHET_SLUCH SchetSluchCorr
+		{
+			get { return (SCHET_SLUCH)Fields[pSchetSluchCorr].Value; }
+			set { Fields[pSchetSluchCorr].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipSchetSluchCorr = new global::PriteTra.Expression.StepString(pSchetSluchCorr);
 		#endregion
 	}
 }

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class SICK_CALL_ACCEPT_LINK : ENTRY_BASE
+	public class SICK_CALL_ACCEPT_LINK : ENTRY_AMBULANCE
 	{
 		#region Attributes names
 		public const string pSickCallBase = "SickCallBase";
@@ -80,24 +80,6 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString sipSickCallBase = new StepString(pSickCallBase);
 		public static readonly StepString sipSickCallAccept = new StepString(pSickCallAccept);
-		#endregion
-
-		#region Attributes the client forms use
-		public const string pAmbulanceEvent = "AmbulanceEvent";
-		public global::AKUZ.Entities.AMBULANCE_EVENT AmbulanceEvent
-		{
-			get { return (global::AKUZ.Entities.AMBULANCE_EVENT)Fields[pAmbulanceEvent].Value; }
-			set { Fields[pAmbulanceEvent].Value = value; }
-		}
-		public static readonly global::PriteTra.Expression.StepString sipAmbulanceEvent = new global::PriteTra.Expression.StepString(pAmbulanceEvent);
-
-		public const string pMedicalExamination = "MedicalExamination";
-		public global::AKUZ.Entities.MEDICAL_EXAMINATION MedicalExamination
-		{
-			get { return (global::AKUZ.Entities.MEDICAL_EXAMINATION)Fields[pMedicalExamination].Value; }
-			set { Fields[pMedicalExamination].Value = value; }
-		}
-		public static readonly global::PriteTra.Expression.StepString sipMedicalExamination = new global::PriteTra.Expression.StepString(pMedicalExamination);
 		#endregion
 	}
 }

@@ -25,7 +25,7 @@ namespace AKUZ.Entities
 		/// The step to this entity from a link to its base (new StepAs(_Entity)): path(..., SPORT_EXAMINATION_BASE.Alias,
 		/// an attribute of this entity).
 		/// </summary>
-		public static readonly StepAs Alias = new StepAs(_Entity);
+		public static new readonly StepAs Alias = new StepAs(_Entity);
 		#endregion
 
 		#region Constructors

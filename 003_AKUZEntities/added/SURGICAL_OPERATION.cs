@@ -204,6 +204,11 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aCode]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaCode = new global::PriteTra.Expression.StepString(aCode);
+
+		// The kind of the operation, a link chosen in the combo box SpecOpertionTypeComboBox of the operation forms
+		// (SurgicalOperationForm, SurgicalOperationFormNew; spelled so). No file names the linked catalog.
+		public const string pSpecOpertionType = "SpecOpertionType";
+		public static readonly global::PriteTra.Expression.StepString sipSpecOpertionType = new global::PriteTra.Expression.StepString(pSpecOpertionType);
 		#endregion
 
 		#region Attributes the client forms use (w3)

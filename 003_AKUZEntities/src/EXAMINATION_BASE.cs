@@ -31,7 +31,7 @@ namespace AKUZ.Entities
     /// next route steps.
     /// </summary>
     [Serializable]
-    public class EXAMINATION_BASE : MAINTENANCE_EVENT
+    public partial class EXAMINATION_BASE : MAINTENANCE_EVENT
     {
         #region Описания реквизитов, ссылок и коллекций в EST
 

@@ -17,7 +17,7 @@ namespace AKUZ.Entities
 	/// a-constants key plain fields, ch marks the choice field, p marks the reference.
 	/// </summary>
 	[Serializable]
-	public class REGISTRATION_CANCEL : AKUZDataObject
+	public partial class REGISTRATION_CANCEL : AKUZDataObject
 	{
 		public const string aRegistrationCancelID = "RegistrationCancelID";
 		public const string aDocDate = "DocDate";

@@ -49,7 +49,7 @@ namespace System.Windows.Forms.Calendar
 
         /// <summary>The headers of the day columns, in order (the date is shown where none is given).</summary>
         [Browsable(false)]
-        public List<string> HeadersText { get; private set; }
+        public List<string> HeadersText { get; set; }
 
         public CalendarHighlightRange[] HighlightRanges { get; set; }
 

@@ -48,4 +48,7 @@ namespace VCLib.WinForms.Controls.NetGrid
 	/// <summary>Extra kinds of a cell (a button cell); values ours: the tree gives none.</summary>
 	[System.Flags]
 	public enum iGCellTypeFlags { None = 0, Button = 1, b4 = 4 }
+
+	/// <summary>How iGPrintManager prints a grid: Grid, the cells with their lines drawn.</summary>
+	public enum iGPrintingStyle { Grid }
 }

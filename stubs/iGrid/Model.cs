@@ -568,6 +568,11 @@ namespace VCLib.WinForms.Controls.NetGrid
 			Visible = true;
 		}
 
+		internal iGHeader(iGrid grid) : this()
+		{
+			Cells = new iGColHdrCollection(grid);
+		}
+
 		public int Height { get; set; }
 
 		public bool Visible { get; set; }
@@ -575,7 +580,7 @@ namespace VCLib.WinForms.Controls.NetGrid
 		/// <summary>
 		/// The cells of the header rows (a caption over several columns: SpanCols).
 		/// </summary>
-		public iGColHdrCollection Cells { get; } = new iGColHdrCollection();
+		public iGColHdrCollection Cells { get; } = new iGColHdrCollection(null);
 
 		/// <summary>
 		/// The rows of the header (one at first).
@@ -599,8 +604,9 @@ namespace VCLib.WinForms.Controls.NetGrid
 	/// </summary>
 	public class iGColHdr
 	{
-		internal iGColHdr(int rowIndex, int colIndex)
+		internal iGColHdr(iGrid grid, int rowIndex, int colIndex)
 		{
+			Grid = grid;
 			RowIndex = rowIndex;
 			ColIndex = colIndex;
 			SpanCols = 1;
@@ -610,6 +616,24 @@ namespace VCLib.WinForms.Controls.NetGrid
 		public int RowIndex { get; private set; }
 
 		public int ColIndex { get; private set; }
+
+		internal iGrid Grid { get; private set; }
+
+		/// <summary>
+		/// The header row the cell is in.
+		/// </summary>
+		public iGHeaderRow Row
+		{
+			get { return new iGHeaderRow(RowIndex); }
+		}
+
+		/// <summary>
+		/// The column of the grid the cell is over (null for a header not made by a grid).
+		/// </summary>
+		public iGCol Col
+		{
+			get { return Grid == null ? null : Grid.Cols[ColIndex]; }
+		}
 
 		public object Value { get; set; }
 
@@ -625,6 +649,12 @@ namespace VCLib.WinForms.Controls.NetGrid
 	public class iGColHdrCollection : IEnumerable<iGColHdr>
 	{
 		private readonly Dictionary<long, iGColHdr> cells = new Dictionary<long, iGColHdr>();
+		private readonly iGrid grid;
+
+		internal iGColHdrCollection(iGrid grid)
+		{
+			this.grid = grid;
+		}
 
 		/// <summary>
 		/// The header cell of the row and the column (made when first asked for).
@@ -636,7 +666,7 @@ namespace VCLib.WinForms.Controls.NetGrid
 				var key = ((long)rowIndex << 32) | (uint)colIndex;
 				iGColHdr cell;
 				if (!cells.TryGetValue(key, out cell))
-					cells[key] = cell = new iGColHdr(rowIndex, colIndex);
+					cells[key] = cell = new iGColHdr(grid, rowIndex, colIndex);
 				return cell;
 			}
 		}

@@ -40,7 +40,7 @@ namespace VCLib.WinForms.Controls.NetGrid
 			VScrollBar = new iGScrollBar();
 			Footer = new iGFooter();
 			FrozenArea = new iGFrozenArea();
-			Header = new iGHeader();
+			Header = new iGHeader(this);
 			IndicatorColumnIndex = -1;
 			RowMode = true;
 			view = new DataGridView

@@ -45,5 +45,15 @@ namespace Entities.Tests
 			Assert.Same(files, stageFiles.RelatedObjectDescription);
 			Assert.Equal(VMP_STAGE_FILES.pVmpEvent, stageFiles.RelatedAttributeDescription.Name);
 		}
+
+		[Fact]
+		public void AListNamedLikeAnEntityWhoseNameIsPluralIsResolvedToItsLink()
+		{
+			var set = EntityAssemblies.Load();
+			ObjectDescriptionBuilder.AddAssembly(set, typeof(AKUZ.Entities.EVENT_SERVICE).Assembly);
+			var relations = (IChildAttributeDescription)set.GetObjectDescription(AKUZ.Entities.EVENT_SERVICE._Entity).Attributes[AKUZ.Entities.EVENT_SERVICE.cServiceRelationShips];
+			Assert.Equal(AKUZ.Entities.SERVICE_RELATION_SHIPS._Entity, relations.RelatedObjectDescription.Name);
+			Assert.Equal(AKUZ.Entities.SERVICE_RELATION_SHIPS.pEventService, relations.RelatedAttributeDescription.Name);
+		}
 	}
 }

@@ -84,6 +84,20 @@ namespace Entities.Tests
 		}
 
 		[Fact]
+		public void AStoredObjectMadeFromItsKeyReadsAValueOrALinkWhenItIsFirstAskedFor()
+		{
+			var apartment = new Apartment();
+			var saved = SaveProtocol("Read " + Guid.NewGuid(), NewParam(apartment, "Пульс", "Pulse"));
+			var savedLink = saved.ObstetricProtParamLinks.Cast<OBSTETRIC_PROT_PARAM_LINK>().Single();
+
+			var fresh = new Apartment();
+			Assert.Equal(saved.Name.Value, OBSTETRIC_PROTOCOL.GetInstance(saved.PrimaryKey, fresh).Name.Value);
+			var link = (OBSTETRIC_PROT_PARAM_LINK)fresh.GetInstance(OBSTETRIC_PROT_PARAM_LINK._Entity, savedLink.PrimaryKey);
+			Assert.Equal("Пульс", link.ObstetricParam.NameRu.Value);
+			Assert.Null(((OBSTETRIC_PROTOCOL)fresh.GetInstance(OBSTETRIC_PROTOCOL._Entity, Guid.NewGuid())).Name.Value);
+		}
+
+		[Fact]
 		public void DerivedFileIsStoredInBothTablesAndComesBackAsItsOwnClass()
 		{
 			var vmpEvent = VMP_EVENT.GetInstance();

@@ -217,10 +217,17 @@ namespace Server.Tests
 				s.MedicalServiceWords.Add(word);
 			});
 
-			// the dictionaries module's copy to the LPU sends the ids of the chosen services
+			// a user of the LPU (his post's) logs in; the dictionaries module's copy to the LPU sends the ids of the chosen services
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "CP1");
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => b.LpuMain = lpu));
+			Saved<USERS>(a, USERS._Entity, u => { u.Identity = Saved<VCLib.Entities.IDENTITY>(a, VCLib.Entities.IDENTITY._Entity, i => i.IdentityName.Value = "copier"); u.Post = Saved<POST>(a, POST._Entity, p => p.Division = division); });
+			var client = new VCLib.Client.ClientHost();
+			client.Connect("127.0.0.1", server.Port, "copier");
+			client.Start();
 			new Process("CopyMedServiceHandler", new System.Collections.Generic.List<Guid> { service.MedicalServiceID.Value }).Run();
 
 			Assert.Equal(2L, server.Scalar("SELECT count(*) FROM akuz.t_medical_service WHERE name = 'shared-copy'"));
+			Assert.Equal(lpu.PrimaryKey, server.Scalar("SELECT performerlpu FROM akuz.t_medical_service WHERE name = 'shared-copy' AND medicalserviceid <> @p0", service.PrimaryKey));
 			Assert.Equal(2L, server.Scalar("SELECT count(*) FROM akuz.t_medical_service_word w JOIN akuz.t_medical_service s ON s.medicalserviceid = w.medicalservice WHERE s.name = 'shared-copy' AND w.searchword = 'blood'"));
 		}
 

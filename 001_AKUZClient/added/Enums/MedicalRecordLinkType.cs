@@ -17,6 +17,12 @@ namespace AKUZ.Client
 		/// </summary>
 		Route = 1,
 
+		/// <summary>
+		/// A referral's link to the record that is its result, and back: 2 ("Вид связи - является результатом",
+		/// AppointmentInspectionsViewForm; MEDICAL_RECORD.LinkEntryWithMedicalRecord and OperationPlannedForm write it both ways).
+		/// </summary>
+		Result = 2,
+
 		/// <summary>The referral's link to the record that cancels it.</summary>
 		Отменяет = 3,
 

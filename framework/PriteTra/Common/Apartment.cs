@@ -105,6 +105,14 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// A new object of the entity with this index (IObjectDescription.Index) in this apartment, as GetInstance(string).
+		/// </summary>
+		public BaseObject GetInstance(int entityIndex)
+		{
+			return GetInstance(entityIndex, true);
+		}
+
+		/// <summary>
 		/// GetInstance(string, bool) for the entity of this index.
 		/// </summary>
 		public BaseObject GetInstance(int entityIndex, bool isNew)

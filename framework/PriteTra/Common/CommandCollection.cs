@@ -281,6 +281,30 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// As GetCollection: a sub-collection whose toolbar commands make a toolbar (NewbornInformationExchangeClientModule
+		/// puts its commands on the "Регистратура" one).
+		/// </summary>
+		public CommandCollection GetCollectionForToolBar(string name)
+		{
+			return GetCollection(name);
+		}
+
+		/// <summary>
+		/// The toolbar item of that name that holds commands under it (a RootCommand; ExaminationEventForm fills the
+		/// "Мед. документация" one with its document commands); it is added to the toolbar if there is none.
+		/// </summary>
+		public RootCommand GetRootForToolBar(string name)
+		{
+			var root = items.Select(item => item.Command).OfType<RootCommand>().FirstOrDefault(command => command.Name == name);
+			if (root == null)
+			{
+				root = new RootCommand(name);
+				AddToToolBar(root);
+			}
+			return root;
+		}
+
+		/// <summary>
 		/// As GetCollection, for a submenu of the main menu only.
 		/// </summary>
 		public CommandCollection GetCollectionForMenu(string name)

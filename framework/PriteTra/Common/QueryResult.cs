@@ -28,6 +28,15 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// Adds the objects; with clone, copies of them (BaseObject.Clone), as a holder's GetValue(key, clone) gives.
+		/// </summary>
+		public void AddRange(IEnumerable<BaseObject> objects, bool clone)
+		{
+			foreach (BaseObject obj in objects)
+				Add(clone && obj != null ? (BaseObject)obj.Clone() : obj);
+		}
+
+		/// <summary>
 		/// Orders the objects by the values of the keys, ascending.
 		/// </summary>
 		public void Sort(LexemList keys)

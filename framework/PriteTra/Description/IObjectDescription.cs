@@ -18,6 +18,8 @@ namespace PriteTra.Description
 		int Index { get; }
 		IObjectDescription RootDescription { get; }
 		bool IsMappedToDB { get; }
+		/// <summary>The entity's rows form a nested-set tree: it has the attributes LeftIndex, RightIndex and TreeLevel.</summary>
+		bool IsHierarchical { get; }
 		IObjectDescription BaseDescription { get; }
 		IObjectMappingInfo MappingInfo { get; }
 		IValueAttributeDescription PrimaryKey { get; }

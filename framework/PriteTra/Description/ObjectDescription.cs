@@ -75,6 +75,11 @@ namespace PriteTra.Description
 			get { return false; }
 		}
 
+		public bool IsHierarchical
+		{
+			get { return Attributes.Contains("LeftIndex") && Attributes.Contains("RightIndex") && Attributes.Contains("TreeLevel"); }
+		}
+
 		public IObjectDescription BaseDescription
 		{
 			get { return null; }

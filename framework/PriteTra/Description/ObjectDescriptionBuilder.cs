@@ -365,7 +365,9 @@ namespace PriteTra.Description
 			if (childDescription == null)
 			{
 				var suffix = child.Kind == AttributeKind.Child ? "s" : string.Empty;
-				var byName = candidates.Select(p => p.Owner).Distinct().Where(d => ToCamel(d.ShortName) + suffix == child.Name).ToList();
+				// the list named after its entity, with the plural "s" or, for an entity named in the plural
+				// (SERVICE_RELATION_SHIPS: EVENT_SERVICE.ServiceRelationShips), without it
+				var byName = candidates.Select(p => p.Owner).Distinct().Where(d => ToCamel(d.ShortName) + suffix == child.Name || ToCamel(d.ShortName) == child.Name).ToList();
 				var distinct = candidates.Select(p => p.Owner).Distinct().ToList();
 				if (byName.Count == 1)
 					childDescription = byName[0];

@@ -96,6 +96,11 @@ namespace PriteTra.Description
 			get { return true; }
 		}
 
+		public bool IsHierarchical
+		{
+			get { return Attributes.Contains("LeftIndex") && Attributes.Contains("RightIndex") && Attributes.Contains("TreeLevel"); }
+		}
+
 		public IObjectMappingInfo MappingInfo { get; private set; }
 
 		public IValueAttributeDescription PrimaryKey { get; internal set; }

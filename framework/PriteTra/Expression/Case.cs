@@ -38,6 +38,23 @@ namespace PriteTra.Expression
 			return this;
 		}
 
+		/// <summary>
+		/// A branch whose value is a constant (.If(condition, "на дому"), .If(condition, true)): If(condition, new
+		/// ConstOperand(value)).
+		/// </summary>
+		public Case If(ICriterion condition, object value)
+		{
+			return If(condition, new ConstOperand(value));
+		}
+
+		/// <summary>
+		/// A constant as the value when no condition is met (.Else("Ошибка"), .Else(false)).
+		/// </summary>
+		public Case Else(object value)
+		{
+			return Else(new ConstOperand(value));
+		}
+
 		public override object Evaluate(object obj, Hashtable parameters)
 		{
 			foreach (var branch in branches)

@@ -21,6 +21,15 @@ namespace PriteTra.Expression
 			Obj = value;
 		}
 
+		/// <summary>
+		/// A constant for the attribute given (which only names what the value is compared with: RouteMapForm's
+		/// new ConstOperand(EXAMINATION_TYPE_LINK.sipMedicalService, null), the null constant of that link).
+		/// </summary>
+		public ConstOperand(ILexem attribute, object value)
+			: this(value)
+		{
+		}
+
 		public object Obj { get; set; }
 
 		/// <summary>
@@ -32,6 +41,22 @@ namespace PriteTra.Expression
 		/// A date as a constant ((ConstOperand)dateNow in a criterion).
 		/// </summary>
 		public static explicit operator ConstOperand(DateTime value)
+		{
+			return new ConstOperand(value);
+		}
+
+		/// <summary>
+		/// A key as a constant ((ConstOperand)record.ID.Value in a criterion; PolyclinicBottomExaminationForm).
+		/// </summary>
+		public static explicit operator ConstOperand(Guid value)
+		{
+			return new ConstOperand(value);
+		}
+
+		/// <summary>
+		/// A number as a constant ((ConstOperand)7 in a criterion; PolyclinicBottomExaminationForm).
+		/// </summary>
+		public static explicit operator ConstOperand(int value)
 		{
 			return new ConstOperand(value);
 		}

@@ -34,6 +34,14 @@ namespace PriteTra.Expression
 			items.AddRange(criteria);
 		}
 
+		/// <summary>
+		/// A new empty list whose conditions all have to be met, for a chain of Add (Criteria.And().Add(...).Add(...)).
+		/// </summary>
+		public static Criteria And()
+		{
+			return new Criteria(ConditionType.And);
+		}
+
 		public ConditionType Type { get; set; }
 
 		public bool Not { get; set; }
@@ -74,11 +82,13 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
-		/// Adds a condition held under a lexem type (a Criterion or Criteria kept in a list of lexems).
+		/// Adds a condition held under a lexem type (a Criterion or Criteria kept in a list of lexems); gives this list
+		/// back, as the other Add (new Criteria().Add(lexem) in FindAmbulanceCardForm2).
 		/// </summary>
-		public void Add(ILexem criterion)
+		public Criteria Add(ILexem criterion)
 		{
 			items.Add((ICriterion)criterion);
+			return this;
 		}
 
 		/// <summary>

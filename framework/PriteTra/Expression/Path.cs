@@ -154,6 +154,29 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The comparisons of a path with a date (criteria.Add(new Path(X.siaActualDate) >= dateFrom); DistrictEventsPattern).
+		/// </summary>
+		public static Criterion operator >=(Path left, DateTime right)
+		{
+			return new Criterion(left, new ConstOperand(right), CriterionOperator.GreaterOrEqual);
+		}
+
+		public static Criterion operator <=(Path left, DateTime right)
+		{
+			return new Criterion(left, new ConstOperand(right), CriterionOperator.LessOrEqual);
+		}
+
+		public static Criterion operator >(Path left, DateTime right)
+		{
+			return new Criterion(left, new ConstOperand(right), CriterionOperator.Greater);
+		}
+
+		public static Criterion operator <(Path left, DateTime right)
+		{
+			return new Criterion(left, new ConstOperand(right), CriterionOperator.Less);
+		}
+
+		/// <summary>
 		/// A new path of the step followed by the path's steps (link + STL.Path(entity) + attribute).
 		/// </summary>
 		public static Path operator +(Step left, Path right)

@@ -86,6 +86,43 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The path of the two steps, written with | (DIVISION.sipBranch | BRANCH.sipLpuMain), as +.
+		/// </summary>
+		public static Path operator |(Step left, Step right)
+		{
+			return new Path(left, right);
+		}
+
+		/// <summary>
+		/// The comparison of the attribute of the step with a number, as a criterion
+		/// (BaseObject.SSObjectTypeID == description.Index in a Case; EntryAmbulanceForm). A step compared with null or
+		/// with another step is still compared as an object.
+		/// </summary>
+		public static Criterion operator ==(Step left, int right)
+		{
+			return new Criterion(left, new ConstOperand(right), CriterionOperator.Equal);
+		}
+
+		public static Criterion operator !=(Step left, int right)
+		{
+			return new Criterion(left, new ConstOperand(right), CriterionOperator.NotEqual);
+		}
+
+		/// <summary>
+		/// The comparison of the attribute of the step with a date, as a criterion
+		/// (WARRANTY_PROGRAM.siaValidThrough >= date; Schet03Form).
+		/// </summary>
+		public static Criterion operator >=(Step left, DateTime right)
+		{
+			return new Criterion(left, new ConstOperand(right), CriterionOperator.GreaterOrEqual);
+		}
+
+		public static Criterion operator <=(Step left, DateTime right)
+		{
+			return new Criterion(left, new ConstOperand(right), CriterionOperator.LessOrEqual);
+		}
+
+		/// <summary>
 		/// Text joined to a step stays text (step + "." + step), as the concatenation of its name.
 		/// </summary>
 		public static string operator +(Step left, string right)

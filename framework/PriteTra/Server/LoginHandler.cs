@@ -9,8 +9,8 @@ namespace PriteTra.Server
 {
 	/// <summary>
 	/// The server's side of a client's login (LOGIN: the caller's name and the server's time and version) and of
-	/// GetServerVersion. Users are not checked against a store yet: every named caller is let in, as a user (not
-	/// stored) whose identity bears the caller's name.
+	/// GetServerVersion. Passwords are not checked (a stand-in sign-in): every named caller is let in, as the stored
+	/// user whose identity bears the caller's name (with his post and branch), else as a user (not stored) of that name.
 	/// </summary>
 	public class LoginHandler : BaseHandler
 	{
@@ -42,15 +42,34 @@ namespace PriteTra.Server
 			if (string.IsNullOrWhiteSpace(userName))
 				process.Abort("Не указано имя пользователя.");
 			TraceWrapper.WriteLine("Login of " + userName + " from " + (caller.MachineName ?? "?"), "LoginHandler");
-			var user = BASE_USERS.GetInstance(true, new Apartment());
-			user.Active.Value = true;
-			user.Identity = IDENTITY.GetInstance(true, user.Apartment);
-			user.Identity.IdentityName.Value = userName;
+			var user = StoredUser(userName);
+			if (user == null)
+			{
+				user = BASE_USERS.GetInstance(true, new Apartment());
+				user.Active.Value = true;
+				user.Identity = IDENTITY.GetInstance(true, user.Apartment);
+				user.Identity.IdentityName.Value = userName;
+			}
 			PriteTra.Authentication.AuthenticationHolder.Register(caller, user);
 			var entityIds = new Dictionary<string, int>();
 			foreach (var description in PriteTra.Description.ObjectDescriptionHelper.CurrentSet.Descriptions)
 				entityIds[description.Name] = description.Index;
 			processOutput[process] = new LoginInfo(userName, DateTime.Now, ServerVersion) { User = user, EntityIds = entityIds };
+		}
+
+		/// <summary>
+		/// The stored user (of any entity derived from BASE_USERS) whose identity has the name, or null (also on a
+		/// server without storage).
+		/// </summary>
+		private static BASE_USERS StoredUser(string userName)
+		{
+			if (!PriteTra.DataAccess.DataProvider.IsSet)
+				return null;
+			var query = new PriteTra.Expression.Query(BASE_USERS._Entity, new PriteTra.Expression.Criterion(
+				new PriteTra.Expression.Path(BASE_USERS.sipIdentity, IDENTITY.siaIdentityName), new PriteTra.Expression.ConstOperand(userName)));
+			foreach (BASE_USERS user in query.Run())
+				return user;
+			return null;
 		}
 	}
 }

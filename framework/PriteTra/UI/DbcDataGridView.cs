@@ -242,7 +242,12 @@ namespace PriteTra.UI
 			{
 				var below = paths.GetCollection(DataPath);
 				foreach (var column in BoundColumns)
+				{
 					below.Add(PathOf(column));
+					var dbcColumn = column as DbcDataGridViewColumn;
+					if (dbcColumn != null && dbcColumn.RequiredAttributes != null)
+						below.Add(dbcColumn.RequiredAttributes);
+				}
 			}
 			return paths;
 		}

@@ -88,6 +88,27 @@ namespace PriteTra.UI
 
 		public DbcDataGridView.DetachDataControl DetachControl { get; set; }
 
+		/// <summary>
+		/// Paths of the row's object that the column needs besides its own (e.g. the attributes of the linked post a
+		/// cell editor shows); the grid reads them with the rows. Null: none.
+		/// </summary>
+		public PathsCollection RequiredAttributes { get; set; }
+
+		/// <summary>
+		/// The paths of the row's object the column reads: its Path, EditPath and RequiredAttributes.
+		/// </summary>
+		public PathsCollection GetRequiredAttributes(RequiredAttributeContext context)
+		{
+			var paths = new PathsCollection();
+			if (Path != null)
+				paths.Add(Path);
+			if (EditPath != null)
+				paths.Add(EditPath);
+			if (RequiredAttributes != null)
+				paths.Add(RequiredAttributes);
+			return paths;
+		}
+
 		public override object Clone()
 		{
 			var column = (DbcDataGridViewColumn)base.Clone();
@@ -96,6 +117,7 @@ namespace PriteTra.UI
 			column.ControlType = ControlType;
 			column.InitializeControl = InitializeControl;
 			column.DetachControl = DetachControl;
+			column.RequiredAttributes = RequiredAttributes;
 			return column;
 		}
 	}

@@ -55,10 +55,6 @@ namespace PriteTra.UI
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public Path ParentPath { get; set; }
 
-		/// <summary>Images for the column headers (by the headers' ImageIndex).</summary>
-		[DefaultValue(null)]
-		public ImageList HeaderImages { get; set; }
-
 		/// <summary>The colour of the chosen row.</summary>
 		public Color FocusColor { get; set; }
 
@@ -96,7 +92,7 @@ namespace PriteTra.UI
 			{
 				Entity = link.RelatedObjectDescription.Name,
 				Context = ListContext,
-				MultiSelect = true,
+				MultiSelect = selecting.MultiSelect,
 				CloseOnSelect = true,
 				PreferedFilterLexem = selecting.PreferedFilter,
 				HiddenFilterLexem = selecting.HiddenFilter

@@ -176,6 +176,17 @@ namespace PriteTra.UI
 			get { return dc.ObjectDescription; }
 		}
 
+		/// <summary>The entity of the list's objects (the name of ObjectDescription; null before the list is bound).</summary>
+		[Browsable(false)]
+		public string Entity
+		{
+			get { return ObjectDescription == null ? null : ObjectDescription.Name; }
+		}
+
+		/// <summary>Images for the column headers (by the headers' ImageIndex; DbcListView draws them).</summary>
+		[DefaultValue(null)]
+		public ImageList HeaderImages { get; set; }
+
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public bool IsUserConfigured

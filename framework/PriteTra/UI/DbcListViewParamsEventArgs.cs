@@ -23,5 +23,8 @@ namespace PriteTra.UI
 		public ICriterion HiddenFilter { get; set; }
 
 		public bool Cancel { get; set; }
+
+		/// <summary>Several objects may be chosen at once (true unless the handler says otherwise).</summary>
+		public bool MultiSelect { get; set; } = true;
 	}
 }

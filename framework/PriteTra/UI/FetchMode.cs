@@ -10,6 +10,9 @@ namespace PriteTra.UI
 		/// <summary>Nothing is read: the form shows the object as it was given.</summary>
 		None,
 		/// <summary>All the value attributes of the object are read.</summary>
-		Full
+		Full,
+		/// <summary>The paths that the form's controls show are read, as Default, when the form is first shown (a data form
+		/// reads in its OnLoad, which a form on a page not yet opened runs when the page is activated).</summary>
+		WhenActivated
 	}
 }

@@ -293,7 +293,7 @@ namespace PriteTra.UI
 			if (ListParams != null && ListParams.HasButtonReport)
 				toolStrip.Items.Add(new ToolStripButton("Печать", null, (s, e) => PrintRows()));
 			// Read once the window is laid out; an error shows in the status bar.
-			if (deferLoad)
+			if (deferLoad || ListParams != null && !ListParams.AutoInitRefresh)
 				return;
 			if (IsHandleCreated)
 				BeginInvoke(new MethodInvoker(() => LoadObjects(false)));

@@ -5,10 +5,12 @@ using System.Collections.Generic;
 namespace VCLib.Common
 {
 	/// <summary>
-	/// The results of a process tree: one per process (by the process) and named values.
+	/// The results of a process tree: one per process (by the process) and named values. Callers also hold it as a
+	/// table (IDictionary, or Dictionary&lt;object, object&gt;): the value of a process under the process, the named
+	/// values under their names.
 	/// </summary>
 	[Serializable]
-	public class ProcessOutput
+	public class ProcessOutput : IDictionary
 	{
 		private readonly Dictionary<Guid, object> byProcess = new Dictionary<Guid, object>();
 		private readonly Dictionary<string, object> byName = new Dictionary<string, object>();
@@ -90,10 +92,106 @@ namespace VCLib.Common
 		}
 
 		/// <summary>
+		/// The output as a table (Dictionary&lt;object, object&gt; result = process.Run(); result[process]), keyed as the
+		/// Hashtable above. A copy.
+		/// </summary>
+		public static implicit operator Dictionary<object, object>(ProcessOutput output)
+		{
+			if (output == null)
+				return null;
+			var table = new Dictionary<object, object>(new ProcessKeyComparer());
+			foreach (var pair in output.byProcess)
+				table[pair.Key] = pair.Value;
+			foreach (var pair in output.byName)
+				table[pair.Key] = pair.Value;
+			return table;
+		}
+
+		#region IDictionary (the output itself as a table: a process or a name as the key)
+
+		bool IDictionary.Contains(object key)
+		{
+			var process = key as Process;
+			return process != null ? byProcess.ContainsKey(process.Guid) : byName.ContainsKey(KeyName(key));
+		}
+
+		void IDictionary.Add(object key, object value)
+		{
+			this[key] = value;
+		}
+
+		void IDictionary.Clear()
+		{
+			byProcess.Clear();
+			byName.Clear();
+		}
+
+		void IDictionary.Remove(object key)
+		{
+			var process = key as Process;
+			if (process != null)
+				byProcess.Remove(process.Guid);
+			else
+				byName.Remove(KeyName(key));
+		}
+
+		IDictionaryEnumerator IDictionary.GetEnumerator()
+		{
+			return ((Hashtable)this).GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return ((Hashtable)this).GetEnumerator();
+		}
+
+		ICollection IDictionary.Keys
+		{
+			get { return ((Hashtable)this).Keys; }
+		}
+
+		ICollection IDictionary.Values
+		{
+			get { return ((Hashtable)this).Values; }
+		}
+
+		bool IDictionary.IsReadOnly
+		{
+			get { return false; }
+		}
+
+		bool IDictionary.IsFixedSize
+		{
+			get { return false; }
+		}
+
+		int ICollection.Count
+		{
+			get { return byProcess.Count + byName.Count; }
+		}
+
+		void ICollection.CopyTo(Array array, int index)
+		{
+			((Hashtable)this).CopyTo(array, index);
+		}
+
+		object ICollection.SyncRoot
+		{
+			get { return this; }
+		}
+
+		bool ICollection.IsSynchronized
+		{
+			get { return false; }
+		}
+
+		#endregion
+
+		/// <summary>
 		/// Keys of the table: a process stands for its Guid.
 		/// </summary>
 		[Serializable]
-		private sealed class ProcessKeyComparer : IEqualityComparer
+		private sealed class ProcessKeyComparer : IEqualityComparer, IEqualityComparer<object>
 		{
 			private static object Key(object key)
 			{
@@ -102,6 +200,11 @@ namespace VCLib.Common
 			}
 
 			bool IEqualityComparer.Equals(object x, object y)
+			{
+				return object.Equals(Key(x), Key(y));
+			}
+
+			bool IEqualityComparer<object>.Equals(object x, object y)
 			{
 				return object.Equals(Key(x), Key(y));
 			}

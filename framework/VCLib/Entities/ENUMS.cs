@@ -90,6 +90,21 @@ namespace VCLib.Entities
 			public const string Class = "PrgDecision";
 		}
 
+		/// <summary>The sex list: the EnumID of its values (VCLib.ENUMS 10301 male, 10302 female, as WorkerForm and the
+		/// handlers compare PATIENT.Sex.EnumID).</summary>
+		public static class GU_SEX
+		{
+			public const int Male = 10301;
+		}
+
+		/// <summary>The source that wrote a service log row (ADAPTER_SERVICE_LOG.LogOwner).</summary>
+		public enum AKUZ_LOG_OWNER
+		{
+			/// <summary>The portal (EGIS / OBMEREX) exchange of the server. Value ours: the tree gives none (the entity's
+			/// list names 0 and 3 only).</summary>
+			AkuzTerminalGateway = 1
+		}
+
 		/// <summary>
 		/// The running enum holder (BaseEnumHolder.CurrentHolder), that gives the values by list and code.
 		/// </summary>

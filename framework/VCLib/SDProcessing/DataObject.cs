@@ -52,7 +52,7 @@ namespace VCLib.SDProcessing
 
 		public string Name { get; set; }
 
-		public static DataObject GetNewInstance(string name)
+		public static DataObject GetNewInstance(string name = null)
 		{
 			return new DataObject { Name = name };
 		}

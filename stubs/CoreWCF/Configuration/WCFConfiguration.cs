@@ -11,5 +11,14 @@ namespace CoreWCF.Configuration
         {
             return new System.ServiceModel.ChannelFactory<T>(endpointConfigurationName);
         }
+
+        /// <summary>
+        /// The client settings of the application's configuration file (its client endpoints by name), read anew on
+        /// each call; a file that cannot be read throws.
+        /// </summary>
+        public static ServiceModelConfiguration GetConfiguration()
+        {
+            return new ServiceModelConfiguration(System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+        }
     }
 }

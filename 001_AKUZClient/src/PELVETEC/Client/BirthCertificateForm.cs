@@ -271,7 +271,7 @@ namespace AKUZ.Client
 			{
 				if( IsValid() )
 				{
-					VCLib.Client.Utils.Print(BirthCertificate, PriteTra.UI.Common.UIHelper.GetComponent<MedicalBirthCertificateClientModule>(this, MedicalBirthCertificateClientModule.Key).RptPath + ((Control)sender).Name, false, true );
+					VCLib.Client.Utils.Print(BirthCertificate, PriteTra.UI.Common.UIHelper.GetComponent<MedicalBirthCertificateClientModule>(this, MedicalBirthCertificateClientModule.Key).ReportPrefix + ((Control)sender).Name, false, true );
 					
 				}
 			}

@@ -777,7 +777,7 @@ namespace AKUZ.Client
             this.groupBox2.Controls.Add(this.label95);
             this.groupBox2.Controls.Add(this.ObjLymphNodesPainLabel);
             this.groupBox2.Controls.Add(this.ObjLymphNodesPainDbcComboBoxTbl);
-            this.groupBox2.Controls.Add(this.ObjLymphNodesSizePELVETECNumBox);
+            this.groupBox2.Controls.Add(this.ObjLymphNodesSizeAKUZNumBox);
             this.groupBox2.Controls.Add(this.ObjLymphNodesPalpDbcComboBoxTbl);
             this.groupBox2.Controls.Add(this.ObjCrepitusLabel);
             this.groupBox2.Controls.Add(this.ObjCrepitusDbcComboBoxTbl);

@@ -7,7 +7,7 @@ using VCLib.Common;
 using VCLib.Extensions;
 using VCLib.Extensions.BaseObject;
 using AKUZ.Entities;
-using AKUZ.Client.Properties;
+using Resources = AKUZ.Client.Properties.Resources;
 using EHR.Entities;
 using VMP.Entities;
 using PriteTra.Expression;

@@ -11,6 +11,10 @@ namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 	[XmlType(Namespace = "urn:hl7-org:v3")]
 	public class POCD_MT000040AssignedAuthor
 	{
+		/// <summary>The author's identifiers (the SNILS of the person).</summary>
+		[XmlElement("id")]
+		public II[] id;
+
 		/// <summary>The role (post) of the author.</summary>
 		public CE code;
 

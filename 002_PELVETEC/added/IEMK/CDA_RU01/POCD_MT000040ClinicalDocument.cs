@@ -28,6 +28,10 @@ namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 		/// <summary>The confidentiality of the document.</summary>
 		public CE confidentialityCode;
 
+		/// <summary>The identifier of the set of versions of the document (ServicesProcessHandler sends a stored document
+		/// under the route's key in both id and setId).</summary>
+		public II setId;
+
 		/// <summary>The patients the document is about.</summary>
 		[XmlElement("recordTarget")]
 		public POCD_MT000040RecordTarget[] recordTarget;
@@ -45,6 +49,13 @@ namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 
 		/// <summary>The organisation that keeps the document.</summary>
 		public POCD_MT000040Custodian custodian;
+
+		/// <summary>The recipients (LisProcessHolder reads the performing clinic from the first).</summary>
+		[XmlElement("informationRecipient")]
+		public POCD_MT000040InformationRecipient[] informationRecipient;
+
+		/// <summary>The encounter the document belongs to (the laboratory exchange: the referral).</summary>
+		public POCD_MT000040Component1 componentOf;
 
 		/// <summary>The document's body.</summary>
 		public POCD_MT000040Component2 component;

@@ -9,7 +9,7 @@ namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 	/// <summary>A nested section of a section.</summary>
 	[Serializable]
 	[XmlType(Namespace = "urn:hl7-org:v3")]
-	public class POCD_MT000040Component5
+	public partial class POCD_MT000040Component5
 	{
 		/// <summary>The section.</summary>
 		public POCD_MT000040Section section;

@@ -11,6 +11,11 @@ namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 	[XmlType(Namespace = "urn:hl7-org:v3")]
 	public class POCD_MT000040CustodianOrganization
 	{
+		/// <summary>The organisation's identifiers (LisProcessHolder reads the sender's register code from the extension of
+		/// the first).</summary>
+		[XmlElement("id")]
+		public II[] id;
+
 		/// <summary>The name.</summary>
 		public ON name;
 

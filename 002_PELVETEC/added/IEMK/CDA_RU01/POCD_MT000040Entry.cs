@@ -11,8 +11,9 @@ namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 	[XmlType(Namespace = "urn:hl7-org:v3")]
 	public class POCD_MT000040Entry
 	{
-		/// <summary>The statement; a POCD_MT000040Observation, null for another kind of statement.</summary>
+		/// <summary>The statement: a POCD_MT000040Observation or a POCD_MT000040ObservationMedia; null for another kind.</summary>
 		[XmlElement("observation", typeof(POCD_MT000040Observation))]
+		[XmlElement("observationMedia", typeof(POCD_MT000040ObservationMedia))]
 		public object Item;
 	}
 }

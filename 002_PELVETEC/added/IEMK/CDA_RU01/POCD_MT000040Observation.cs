@@ -11,7 +11,19 @@ namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 	[XmlType(Namespace = "urn:hl7-org:v3")]
 	public class POCD_MT000040Observation
 	{
+		/// <summary>The identifiers of the observation (LisProcessHolder reads a payment type code from the extension of
+		/// the first).</summary>
+		[XmlElement("id")]
+		public II[] id;
+
 		/// <summary>What is observed.</summary>
 		public CD code;
+
+		/// <summary>The observation as text (LisProcessHolder reads dates as yyyyMMddHHmmss from it).</summary>
+		public ED text;
+
+		/// <summary>Statements related to the observation.</summary>
+		[XmlElement("entryRelationship")]
+		public POCD_MT000040EntryRelationship[] entryRelationship;
 	}
 }

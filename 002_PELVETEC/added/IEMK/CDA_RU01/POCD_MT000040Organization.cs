@@ -11,6 +11,10 @@ namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 	[XmlType(Namespace = "urn:hl7-org:v3")]
 	public class POCD_MT000040Organization
 	{
+		/// <summary>The identifiers (LisProcessHolder reads register codes from the extension of the first).</summary>
+		[XmlElement("id")]
+		public II[] id;
+
 		/// <summary>The names.</summary>
 		[XmlElement("name")]
 		public ON[] name;
@@ -22,5 +26,8 @@ namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 		/// <summary>The telecommunication addresses.</summary>
 		[XmlElement("telecom")]
 		public TEL[] telecom;
+
+		/// <summary>The organisation this one is part of.</summary>
+		public POCD_MT000040OrganizationPartOf asOrganizationPartOf;
 	}
 }

@@ -14,5 +14,9 @@ namespace AKUZ.MessageObjects.IEMK.CDA_RU01
 		/// <summary>The names.</summary>
 		[XmlElement("name")]
 		public PN[] name;
+
+		/// <summary>The person's SNILS (LisProcessHolder finds the author's post by it).</summary>
+		[XmlElement("snils")]
+		public PersonSnils[] snils;
 	}
 }

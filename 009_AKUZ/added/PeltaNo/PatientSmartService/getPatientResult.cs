@@ -7,5 +7,8 @@ namespace PeltaNo.PatientSmartService
 	public class getPatientResult
 	{
 		public xPatientCard patientCard { get; set; }
+
+		/// <summary>The error of the answer (OBMEREXIntegrationHandler takes a card only when there is none).</summary>
+		public string error { get; set; }
 	}
 }

@@ -14,6 +14,7 @@ using PriteTra.Exceptions;
 using PriteTra.Expression;
 using PriteTra.Processes.LowLevel;
 using PriteTra.Threading;
+using PELVETEC.Server;
 using Newtonsoft.Json;
 using RestSharp;
 using VCLib.Common;

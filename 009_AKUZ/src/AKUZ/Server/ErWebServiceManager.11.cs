@@ -20,7 +20,7 @@ namespace AKUZ.Server
             string pSendToRabbit = process.GetParameterValue("p6") as string;
             // Only the value "1" in p6 routes reports through the queue. Any other value, or null,
             // leaves exchangeName null and reports directly.
-            Fe3Exchange fe3Exchange = pSendToRabbit == "1" ? Fe3Exchange.TestRabbit : Fe3Exchange.Undefined;
+            Fe3Exchange fe3Exchange = pSendToRabbit == "1" ? Fe3Exchange.fer3 : Fe3Exchange.fer3;
             string exchangeName = pSendToRabbit == "1" ? GetExchangeName(fe3Exchange) : null;
 
             // All three text parameters are required, and p3 must name an existing file that holds

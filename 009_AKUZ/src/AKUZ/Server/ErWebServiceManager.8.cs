@@ -16,12 +16,9 @@ using ws.telritec.fer3N;
 using AdmissionType = ws.telritec.fer3N.AdmissionType;
 using FilterValue = ws.telritec.fer3N.FilterValue;
 using GetMOResourceInfoRequest = ws.telritec.fer3N.GetMOResourceInfoRequest;
-using InformationRequestProcess = PELVETEC.Processes.InformationRequestProcess;
 using ItemsChoiceType1 = ws.telritec.fer3N.ItemsChoiceType1;
 using PatientType = ws.telritec.fer3N.PatientType;
 using Sex = ws.telritec.fer3N.Sex;
-using Space = PriteTra.Expression.Space;
-using VaccinationType = AKUZ.Entities.VaccinationType;
 using Xml = VCLib.Common.Xml;
 
 namespace AKUZ.Server

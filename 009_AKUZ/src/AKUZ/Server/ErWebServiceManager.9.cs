@@ -120,7 +120,6 @@ using RabbitMQ.Client;
 using RabbitMQ.Client.Exceptions;
 using COVIDLib.Entities.Covid.Entities;
 using COVIDLib.Entities.MongoEntities;
-using static COVIDLib.Entities.Covid.Entities.RoadListDPTManagement;
 using VCLib.MFC;
 using RegionalCovidLib.Entities;
 using VCEntities.About.COVID_19.Entity;

@@ -214,19 +214,19 @@ namespace AKUZ.Server
                 mrrNew.MedicalRecordLink = routeToDiagnostics;
                 // Every link made here uses the Replace relationship type in both directions.
                 // GetOrCreateDiagnosticsResultToCode finds results only through these links.
-                mrrNew.RelationshipType.Value = (int)EnumRelationshipTypes.Replace; // 2
+                mrrNew.RelationshipType.Value = (int)MedicalRecordRelationshipTypes.Execute; // 2
                 MEDICAL_RECORD_RELATIONSHIP mrrNew2 = (MEDICAL_RECORD_RELATIONSHIP)routeToDiagnostics.Relationships.AddNewChild();
                 mrrNew2.MedicalRecordLink = newDiagnosticsResults;
-                mrrNew2.RelationshipType.Value = (int)EnumRelationshipTypes.Replace; // 2
+                mrrNew2.RelationshipType.Value = (int)MedicalRecordRelationshipTypes.Execute; // 2
             }
             else
             {
                 MEDICAL_RECORD_RELATIONSHIP mrrNew3 = (MEDICAL_RECORD_RELATIONSHIP)newDiagnosticsResults.Relationships.AddNewChild();
                 mrrNew3.MedicalRecordLink = main;
-                mrrNew3.RelationshipType.Value = (int)EnumRelationshipTypes.Replace; // 2
+                mrrNew3.RelationshipType.Value = (int)MedicalRecordRelationshipTypes.Execute; // 2
                 MEDICAL_RECORD_RELATIONSHIP mrrNew4 = (MEDICAL_RECORD_RELATIONSHIP)main.Relationships.AddNewChild();
                 mrrNew4.MedicalRecordLink = newDiagnosticsResults;
-                mrrNew4.RelationshipType.Value = (int)EnumRelationshipTypes.Replace; // 2
+                mrrNew4.RelationshipType.Value = (int)MedicalRecordRelationshipTypes.Execute; // 2
             }
             // The result joins the event's records, so it is saved along with the event.
             routeToDiagnostics.AmbulanceEvent.AmbulanceRecords.Add(newDiagnosticsResults);
@@ -354,7 +354,7 @@ namespace AKUZ.Server
                                 // The match is by research identity. MergeFrom with ReplacedOnly
                                 // refreshes the loaded research on the existing sibling from the
                                 // one just found.
-                                diagnosticsResults.Research.MergeFrom(research, PriteTra.Common.MergeOverwriteMode.ReplacedOnly);
+                                diagnosticsResults.Research.MergeFrom(research, PriteTra.Common.MergeOverwriteMode.Overwrite);
                                 main = diagnosticsResults;
                                 completed = true;
                                 break;
@@ -390,7 +390,7 @@ namespace AKUZ.Server
                 throw new Exception(strError_IncorrectClinicalDocumentID);
             IHE_CLINICALDOCUMENT_EVENT iheCDA = null;
 
-            Query query = new Query(IHE_CLINICALDOCUMENT_EVENT.sqlEntityName)
+            Query query = new Query(IHE_CLINICALDOCUMENT_EVENT._Entity)
             {
                 ReturnAttributes = new PathsCollection { Step.All }
             };
@@ -559,7 +559,7 @@ namespace AKUZ.Server
                 incomingROUTE_TO_DIAGNOSTICS.Save();
                 return true;
             }
-            Query queryLpu = new Query(LPU_MAIN.sqlEntityName);
+            Query queryLpu = new Query(LPU_MAIN._Entity);
             queryLpu.ReturnAttributes = new PathsCollection(new Path(LPU_MAIN.sipEhrRusMdr308, EHR_RUS_MDR308.siaIdEHR));
             Criteria criteria = new Criteria(ConditionType.Or);
             // Both codes must be numeric. Int32.Parse throws otherwise, and the exception reaches
@@ -602,7 +602,7 @@ namespace AKUZ.Server
             // another id, that is already tied to a route. If one exists, its route and research
             // are reused and the state becomes Read, which skips creating the outgoing referral
             // below.
-            Query queryIncRTD = new Query(INCOMING_ROUTE_TO_DIAGNOSTICS.sqlEntityName);
+            Query queryIncRTD = new Query(INCOMING_ROUTE_TO_DIAGNOSTICS._Entity);
             queryIncRTD.ReturnAttributes = new PathsCollection(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipRouteToDiagnostics));
             queryIncRTD.ReturnAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipResearch));
             Criteria criteriaIncRTD = new Criteria();
@@ -870,7 +870,7 @@ namespace AKUZ.Server
             // in.
             iheCDA = GetIheClinicalDocumentEventToId(cldoc_new.componentOf.encompassingEncounter.id[0].extension);
 
-            Query queryROUTE_TO_DIAGNOSTICS = new Query(ROUTE_TO_DIAGNOSTICS.sqlEntityName);
+            Query queryROUTE_TO_DIAGNOSTICS = new Query(ROUTE_TO_DIAGNOSTICS._Entity);
             queryROUTE_TO_DIAGNOSTICS.Top = 1;
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(idRoute)));

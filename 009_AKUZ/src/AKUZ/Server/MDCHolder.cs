@@ -102,13 +102,13 @@ namespace AKUZ.Server
                     }
                 }
 
-                Query cardQuery = new Query(AMBULANCE_CARD.Description.Name);
+                Query cardQuery = new Query(AMBULANCE_CARD._Entity);
                 cardQuery.Condition = new Criterion(new Path(AMBULANCE_CARD.siaAmbulanceCardID), cardLexems, CriterionOperator.In);
                 cardQuery.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipState, STATE.sipResponsiblePost, RESOURCE.sipDivision));
                 cardQuery.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaCode));
                 QueryResult cardResult = cardQuery.Run();
 
-                Query eventQuery = new Query(EXAMINATION_BASE.Description.Name);
+                Query eventQuery = new Query(EXAMINATION_BASE._Entity);
                 eventQuery.Condition = new Criterion(new Path(EVENT_BASE.siaEventID), caseLexems, CriterionOperator.In);
                 eventQuery.ReturnAttributes.Add(new Path(EVENT_BASE.sipAmbulanceCard));
                 eventQuery.ReturnAttributes.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sichType));
@@ -116,29 +116,29 @@ namespace AKUZ.Server
                 eventQuery.ReturnAttributes.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sichBundleType));
                 eventQuery.ReturnAttributes.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipMedicalService, MEDICAL_SERVICE.siaCode));
                 eventQuery.ReturnAttributes.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipMedicalService, MEDICAL_SERVICE.silAnalysisMedicalServiceLink, ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate));
-                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS.Description.Name), MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain));
-                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS.Description.Name), ROUTE_TO_DIAGNOSTICS.sipResearch));
-                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS.Description.Name), ROUTE_RECORD.sipPerformerLpu));
-                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS.Description.Name), ROUTE_TO_DIAGNOSTICS.sicRouteToDiagnosticsSampless));
-                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION.Description.Name), AMBULANCE_SURGICAL_OPERATION.siaOperationDate));
-                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION.Description.Name), MEDICAL_RECORD.sipPost));
-                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION.Description.Name), AMBULANCE_SURGICAL_OPERATION.sipMedicalService));
-                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.Description.Name), DIAGNOSTICS_RESULTS.sipResearch));
-                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.Description.Name), DIAGNOSTICS_RESULTS.sipResearchLpu));
-                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.Description.Name), DIAGNOSTICS_RESULTS.silAnalysisDiagnosticResultLink, ANALYSIS_DIAGNOSTIC_RESULT_LINK.silAnalysis, ANALYSIS.sicRootChildren, ANALYSIS.siaTemplateGuid));
-                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.Description.Name), DIAGNOSTICS_RESULTS.silAnalysisDiagnosticResultLink, ANALYSIS_DIAGNOSTIC_RESULT_LINK.silAnalysis, ANALYSIS.sicRootChildren, ANALYSIS.sichValueType));
+                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain));
+                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.sipResearch));
+                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_RECORD.sipPerformerLpu));
+                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.sicRouteToDiagnosticsSampless));
+                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION._Entity), AMBULANCE_SURGICAL_OPERATION.siaOperationDate));
+                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION._Entity), MEDICAL_RECORD.sipPost));
+                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION._Entity), AMBULANCE_SURGICAL_OPERATION.sipMedicalService));
+                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.sipResearch));
+                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.sipResearchLpu));
+                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.silAnalysisDiagnosticResultLink, ANALYSIS_DIAGNOSTIC_RESULT_LINK.silAnalysis, ANALYSIS.sicRootChildren, ANALYSIS.siaTemplateGuid));
+                eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.silAnalysisDiagnosticResultLink, ANALYSIS_DIAGNOSTIC_RESULT_LINK.silAnalysis, ANALYSIS.sicRootChildren, ANALYSIS.sichValueType));
                 eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicDoctorVisits, VISIT.sipPost, RESOURCE.sipPostType, POST_TYPE.siaCode));
                 eventQuery.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicDoctorVisits, VISIT.siaVisitDate));
                 QueryResult eventResult = eventQuery.Run();
 
-                Query postQuery = new Query(POST.Description.Name);
+                Query postQuery = new Query(POST._Entity);
                 postQuery.Condition = new Criterion(new Path(RESOURCE.siaResourceID), postLexems, CriterionOperator.In);
                 postQuery.ReturnAttributes.Add(POST.siaCode);
                 postQuery.ReturnAttributes.Add(new Path(RESOURCE.sipPostType, POST_TYPE.siaCode));
                 postQuery.ReturnAttributes.Add(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain));
                 QueryResult postResult = postQuery.Run();
 
-                Query lpuQuery = new Query(LPU_MAIN.Description.Name);
+                Query lpuQuery = new Query(LPU_MAIN._Entity);
                 lpuQuery.Condition = new Criterion(new Path(LPU_MAIN.siaLpuCode), lpuLexems, CriterionOperator.In);
                 lpuQuery.ReturnAttributes.Add(LPU_MAIN.siaLpuCode);
                 QueryResult lpuResult = lpuQuery.Run();
@@ -160,7 +160,7 @@ namespace AKUZ.Server
                         if (cardResult.Count > 0)
                         {
                             eventApartment = cardResult[0].Apartment;
-                            ambulanceCard = (AMBULANCE_CARD)eventApartment[AMBULANCE_CARD.Description.Name, cardGuid];
+                            ambulanceCard = (AMBULANCE_CARD)eventApartment[AMBULANCE_CARD._Entity, cardGuid];
                         }
                         if (ambulanceCard == null)
                         {
@@ -171,7 +171,7 @@ namespace AKUZ.Server
                         EXAMINATION_BASE examinationEvent = null;
                         if (eventResult.Count > 0)
                         {
-                            examinationEvent = (EXAMINATION_BASE)eventResult[0].Apartment[EXAMINATION_BASE.Description.Name, caseGuid];
+                            examinationEvent = (EXAMINATION_BASE)eventResult[0].Apartment[EXAMINATION_BASE._Entity, caseGuid];
                             // The found examination is re-added to the card's Apartment so that
                             // the card, the event and every record created below live in one
                             // object graph and are saved together.
@@ -179,7 +179,7 @@ namespace AKUZ.Server
                         }
                         if (examinationEvent == null)
                         {
-                            examinationEvent = (EXAMINATION_BASE)BaseObject.GetInstance(EXAMINATION_BASE.Description.Name, caseGuid);
+                            examinationEvent = (EXAMINATION_BASE)BaseObject.GetInstance(EXAMINATION_BASE._Entity, caseGuid);
                             examinationEvent.SetIsNewFlag();
                             // A new examination is attached to the same Apartment as its card.
                             // Number -1 and the DirectionPerpose enum value 5 are the fixed
@@ -215,22 +215,22 @@ namespace AKUZ.Server
                             switch (examinationEvent.ExaminationType.RouteMapType.Value)
                             {
                                 case ROUTE_MAP.DescriptionIndex:
-                                    whereToSave = (ANKETA)examinationEvent.Apartment.GetInstance(ROUTE_MAP.Description.Name, true);
+                                    whereToSave = (ANKETA)examinationEvent.Apartment.GetInstance(ROUTE_MAP._Entity, true);
                                     break;
                                 case UNDERAGE_EXAMINATION.DescriptionIndex:
-                                    whereToSave = (ANKETA)examinationEvent.Apartment.GetInstance(UNDERAGE_EXAMINATION.Description.Name, true);
+                                    whereToSave = (ANKETA)examinationEvent.Apartment.GetInstance(UNDERAGE_EXAMINATION._Entity, true);
                                     break;
                                 case ROUTE_MAP_F131U.DescriptionIndex:
-                                    whereToSave = (ANKETA)examinationEvent.Apartment.GetInstance(ROUTE_MAP_F131U.Description.Name, true);
+                                    whereToSave = (ANKETA)examinationEvent.Apartment.GetInstance(ROUTE_MAP_F131U._Entity, true);
                                     break;
                                 case ROUTE_MAP_SPORT.DescriptionIndex:
-                                    whereToSave = (ANKETA)examinationEvent.Apartment.GetInstance(ROUTE_MAP_SPORT.Description.Name, true);
+                                    whereToSave = (ANKETA)examinationEvent.Apartment.GetInstance(ROUTE_MAP_SPORT._Entity, true);
                                     break;
                                 case ROUTE_MAP_F131U_V2.DescriptionIndex:
-                                    whereToSave = (ANKETA)examinationEvent.Apartment.GetInstance(ROUTE_MAP_F131U_V2.Description.Name, true);
+                                    whereToSave = (ANKETA)examinationEvent.Apartment.GetInstance(ROUTE_MAP_F131U_V2._Entity, true);
                                     break;
                                 case ROUTE_MAP_REABILITATION.DescriptionIndex:
-                                    whereToSave = (ANKETA)examinationEvent.Apartment.GetInstance(ROUTE_MAP_REABILITATION.Description.Name, true);
+                                    whereToSave = (ANKETA)examinationEvent.Apartment.GetInstance(ROUTE_MAP_REABILITATION._Entity, true);
                                     break;
                             }
                             if (examinationEvent.Post != null)
@@ -272,7 +272,7 @@ namespace AKUZ.Server
                                     }
                                     if ((ageLexem != null && (Boolean)ageLexem.Evaluate(examinationEvent, null)) || ageLexem == null)
                                     {
-                                        EXAMINATION_TYPE_LINK examinationTypeLink = (EXAMINATION_TYPE_LINK)examinationEvent.Apartment.GetInstance(EXAMINATION_TYPE_LINK.Description.Name, true);
+                                        EXAMINATION_TYPE_LINK examinationTypeLink = (EXAMINATION_TYPE_LINK)examinationEvent.Apartment.GetInstance(EXAMINATION_TYPE_LINK._Entity, true);
                                         examinationTypeLink.AgeGroup = bundleExamination.AgeGroup;
                                         examinationTypeLink.ExaminationCount.Value = bundleExamination.ExaminationCount.Value;
                                         examinationTypeLink.MedicalService = bundleExamination.MedicalService;
@@ -330,7 +330,7 @@ namespace AKUZ.Server
                                 {
                                     if (postResult.Count > 0)
                                     {
-                                        serviceDoctor = (POST)postResult[0].Apartment[POST.Description.Name, new Guid(doctorCode)];
+                                        serviceDoctor = (POST)postResult[0].Apartment[POST._Entity, new Guid(doctorCode)];
                                     }
                                     if (serviceDoctor == null)
                                     {
@@ -382,12 +382,12 @@ namespace AKUZ.Server
                                         }
                                         if (routeToDiagnostics == null)
                                         {
-                                            routeToDiagnostics = (ROUTE_TO_DIAGNOSTICS)eventApartment.GetInstance(ROUTE_TO_DIAGNOSTICS.Description.Name, true);
+                                            routeToDiagnostics = (ROUTE_TO_DIAGNOSTICS)eventApartment.GetInstance(ROUTE_TO_DIAGNOSTICS._Entity, true);
                                             routeToDiagnostics.Research = (RESEARCH)examinationTypeLink.MedicalService;
                                             routeToDiagnostics.AmbulanceEvent = examinationEvent;
                                             // The number is generated per card LPU code only when
                                             // the referral is new.
-                                            routeToDiagnostics.Number.Value = GEN_NUMBERS.GenerateNumber(ROUTE_TO_DIAGNOSTICS.Description.Name, ambulanceCard.CardLpu.Code.Value);
+                                            routeToDiagnostics.Number.Value = GEN_NUMBERS.GenerateNumber(ROUTE_TO_DIAGNOSTICS._Entity, ambulanceCard.CardLpu.Code.Value);
                                             if (routeToDiagnostics.Research.AnalysisMedicalServiceLink != null)
                                             {
                                                 routeToDiagnostics.Research.AnalysisMedicalServiceLink.AnalysisTemplate.FetchAttributes = ANALYSIS_TEMPLATE.PrepareRequiredAttrs(ANALYSIS_TEMPLATE.ContextPaths);
@@ -402,7 +402,7 @@ namespace AKUZ.Server
                                         // barcode must parse as Int32, or the patient fails.
                                         if (serviceBarcode != null && !String.IsNullOrEmpty(serviceBarcode.InnerText) && routeToDiagnostics.RouteToDiagnosticsSampless.Count == 0)
                                         {
-                                            var sample = (DIAGNOSTICS_SAMPLES_RESEARCH)routeToDiagnostics.Apartment.GetInstance(DIAGNOSTICS_SAMPLES_RESEARCH.Description.Name, true);
+                                            var sample = (DIAGNOSTICS_SAMPLES_RESEARCH)routeToDiagnostics.Apartment.GetInstance(DIAGNOSTICS_SAMPLES_RESEARCH._Entity, true);
                                             sample.Number.Value = Int32.Parse(serviceBarcode.InnerText); //порядковый номер пробирки
                                             sample.TestTubeNumber.Value = serviceBarcode.InnerText;
                                             sample.DateTimeSampling.Value = serviceDate;
@@ -447,7 +447,7 @@ namespace AKUZ.Server
                                         }
                                         if (diagnosticsResult == null)
                                         {
-                                            diagnosticsResult = (DIAGNOSTICS_RESULTS)eventApartment.GetInstance(DIAGNOSTICS_RESULTS.Description.Name, true);
+                                            diagnosticsResult = (DIAGNOSTICS_RESULTS)eventApartment.GetInstance(DIAGNOSTICS_RESULTS._Entity, true);
                                             diagnosticsResult.AmbulanceEvent = examinationEvent;
                                             // A new result is added to the event's
                                             // DiagnosticsResultss and to AmbulanceRecords, so
@@ -459,7 +459,7 @@ namespace AKUZ.Server
 
                                             if (diagnosticsResult.Research.AnalysisMedicalServiceLink != null)
                                             {
-                                                ANALYSIS_DIAGNOSTIC_RESULT_LINK link = (ANALYSIS_DIAGNOSTIC_RESULT_LINK)diagnosticsResult.Apartment.GetInstance(ANALYSIS_DIAGNOSTIC_RESULT_LINK.Description.Name, true);
+                                                ANALYSIS_DIAGNOSTIC_RESULT_LINK link = (ANALYSIS_DIAGNOSTIC_RESULT_LINK)diagnosticsResult.Apartment.GetInstance(ANALYSIS_DIAGNOSTIC_RESULT_LINK._Entity, true);
                                                 DO fullContext = ANALYSIS_TEMPLATE.CreateFullContext(diagnosticsResult.Research.AnalysisMedicalServiceLink.AnalysisTemplate);
                                                 // The analysis tree is built from the full template
                                                 // context before unchecked parts are removed. The
@@ -490,7 +490,7 @@ namespace AKUZ.Server
                                         XmlNode serviceFile = serviceNode.SelectSingleNode("FILE");
                                         if (serviceFile != null)
                                         {
-                                            DIAGNOSTICS_RESULTS_FILE resultFile = (DIAGNOSTICS_RESULTS_FILE)diagnosticsResult.Apartment.GetInstance(DIAGNOSTICS_RESULTS_FILE.Description.Name, true);
+                                            DIAGNOSTICS_RESULTS_FILE resultFile = (DIAGNOSTICS_RESULTS_FILE)diagnosticsResult.Apartment.GetInstance(DIAGNOSTICS_RESULTS_FILE._Entity, true);
                                             resultFile.DiagnosticsResult = diagnosticsResult;
                                             resultFile.Name.Value = ambulanceCard.AmbulanceCardID.Value.ToString();
                                             // The FILE node holds Base64 content that is wrapped
@@ -528,11 +528,11 @@ namespace AKUZ.Server
                                         }
                                         if (i == null)
                                         {
-                                            i = (AMBULANCE_DOCTOR_INSPECTION)examinationEvent.Apartment.GetInstance(AMBULANCE_DOCTOR_INSPECTION.Description.Name, true);
+                                            i = (AMBULANCE_DOCTOR_INSPECTION)examinationEvent.Apartment.GetInstance(AMBULANCE_DOCTOR_INSPECTION._Entity, true);
                                             i.AmbulanceEvent = examinationEvent;
                                             i.EntryType = (ENUMERATION)enumHolder["EntryType", 1, i.Apartment];
                                             i.VisitLocation.Value = VISIT.Locations.Дома;
-                                            i.Number.Value = GEN_NUMBERS.GenerateNumber(DOCTOR_INSPECTION.Description.Name, ambulanceCard.CardLpu.Code.Value);
+                                            i.Number.Value = GEN_NUMBERS.GenerateNumber(DOCTOR_INSPECTION._Entity, ambulanceCard.CardLpu.Code.Value);
                                             i.VisitDate.Value = serviceDate;
                                             i.Post = serviceDoctor;
                                             examinationEvent.DoctorVisits.Add(i);
@@ -560,7 +560,7 @@ namespace AKUZ.Server
                                         }
                                         if (v == null)
                                         {
-                                            v = (DOCTOR_INSPECTION_RE)examinationEvent.Apartment.GetInstance(DOCTOR_INSPECTION_RE.Description.Name, true);
+                                            v = (DOCTOR_INSPECTION_RE)examinationEvent.Apartment.GetInstance(DOCTOR_INSPECTION_RE._Entity, true);
                                             v.AmbulanceEvent = examinationEvent;
                                             v.VisitLocation.Value = VISIT.Locations.Дома;
                                             v.VisitDate.Value = serviceDate;
@@ -586,7 +586,7 @@ namespace AKUZ.Server
                                         }
                                         if (op == null)
                                         {
-                                            op = (AMBULANCE_SURGICAL_OPERATION)examinationEvent.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION.Description.Name, true);
+                                            op = (AMBULANCE_SURGICAL_OPERATION)examinationEvent.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION._Entity, true);
                                             op.AmbulanceEvent = examinationEvent;
                                             op.OperationDate.Value = serviceDate;
                                             op.PostingDate.Value = serviceDate;
@@ -597,7 +597,7 @@ namespace AKUZ.Server
                                     }
 
                                     //свойства консультации, операции, анализа
-                                    IObjectDescription routeMapDescription = ObjectDescriptionHelper.CurrentSet[ROUTE_MAP_F131U.Description.Name];
+                                    IObjectDescription routeMapDescription = ObjectDescriptionHelper.CurrentSet[ROUTE_MAP_F131U._Entity];
                                     foreach (XmlNode serviceResult in serviceNode.SelectNodes("RESULTS/RESULT"))
                                     {
                                         if (serviceResult.Attributes["ID"] != null)
@@ -626,7 +626,7 @@ namespace AKUZ.Server
                                                 {
                                                     foreach (ANALYSIS analysis in diagnosticsResult.AnalysisDiagnosticResultLink.Analysis.RootChildren)
                                                     {
-                                                        ANALYSIS_TEMPLATE template = (ANALYSIS_TEMPLATE)base.GetValues()[0].Apartment[ANALYSIS_TEMPLATE.Description.Name, analysis.TemplateGuid.Value];
+                                                        ANALYSIS_TEMPLATE template = (ANALYSIS_TEMPLATE)base.GetValues()[0].Apartment[ANALYSIS_TEMPLATE._Entity, analysis.TemplateGuid.Value];
                                                         if (template != null)
                                                         {
                                                             foreach (ANALYSIS_CODES code in template.AnalysisCodess)
@@ -651,10 +651,10 @@ namespace AKUZ.Server
                                                 {
                                                     switch (foundAnalysis.ValueType.Value)
                                                     {
-                                                        case (int)ANALYSIS.ValueTypes.APPRAISAL_TEXT_BOX:
+                                                        case (int)EnumAnalysisValueTypes.Text:
                                                             foundAnalysis.Value.Value = resultValue;
                                                             break;
-                                                        case (int)ANALYSIS.ValueTypes.APPRAISAL_COMBO_BOX:
+                                                        case (int)EnumAnalysisValueTypes.Dropdown:
                                                             QueryResult qr = null;
                                                             // Dictionary entries are cached per template GUID
                                                             // for the life of the holder and cleared in OnStop,
@@ -662,7 +662,7 @@ namespace AKUZ.Server
                                                             // picked up.
                                                             if (!analysisDictionaries.TryGetValue(foundAnalysis.TemplateGuid.Value, out qr))
                                                             {
-                                                                Query dictQuery = new Query(ANALYSIS_DICTIONARY.Description.Name);
+                                                                Query dictQuery = new Query(ANALYSIS_DICTIONARY._Entity);
                                                                 dictQuery.Condition = new Criterion(new Path(ANALYSIS_DICTIONARY.siaTemplateGuid), new ConstOperand(foundAnalysis.TemplateGuid.Value));
                                                                 dictQuery.ReturnAttributes.Add(ANALYSIS_DICTIONARY.siaCode);
                                                                 qr = dictQuery.Run();
@@ -680,16 +680,16 @@ namespace AKUZ.Server
                                                                 }
                                                             }
                                                             break;
-                                                        case (int)ANALYSIS.ValueTypes.APPRAISAL_CHECK_BOX:
+                                                        case (int)EnumAnalysisValueTypes.CheckBox:
                                                             // Boolean.Parse accepts only "True"/"False"
                                                             // (case-insensitive); any other text throws and the
                                                             // patient fails.
                                                             foundAnalysis.CheckBoxValue.Value = Boolean.Parse(resultValue);
                                                             break;
-                                                        case (int)ANALYSIS.ValueTypes.APPRAISAL_DATA:
+                                                        case (int)EnumAnalysisValueTypes.Date:
                                                             foundAnalysis.Date.Value = DateTime.Parse(resultValue, CultureInfo.GetCultureInfo("ru-RU"));
                                                             break;
-                                                        case (int)ANALYSIS.ValueTypes.APPRAISAL_TEXT_BOX_MULTILINE:
+                                                        case (int)EnumAnalysisValueTypes.Multiline:
                                                             foundAnalysis.MultilineText.Value = resultValue;
                                                             break;
                                                     }
@@ -786,7 +786,7 @@ namespace AKUZ.Server
             criteria.Add(new Criterion(EXAMINATION_TYPE.siaCode, new ConstOperand(defaultCode)));
             // The cache holds only types with the default code and the F131U route map, so the
             // RouteMapType switch above sees only that case from this cache.
-            criteria.Add(new Criterion(EXAMINATION_TYPE.sichRouteMapType, new ConstOperand(BaseObject.GetObjectDescription(ROUTE_MAP_F131U.Description.Name).Index)));
+            criteria.Add(new Criterion(EXAMINATION_TYPE.sichRouteMapType, new ConstOperand(BaseObject.GetObjectDescription(ROUTE_MAP_F131U._Entity).Index)));
             return criteria;
         }
 
@@ -871,7 +871,7 @@ namespace AKUZ.Server
             POCD_MT000040NonXMLBody component = new POCD_MT000040NonXMLBody();
             clinicalDocument.component.Item = component;
             component.text = new ED();
-            component.text.representation = BinaryDataEncoding.Base64;
+            component.text.representation = BinaryDataEncoding.B64;
             new RegistryPermission(RegistryPermissionAccess.Read, "\\HKEY_CLASSES_ROOT");
             RegistryKey root = Registry.ClassesRoot;
             // The media type is found by scanning the registry MIME database for an entry whose

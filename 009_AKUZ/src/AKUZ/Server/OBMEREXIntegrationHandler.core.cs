@@ -1,5 +1,5 @@
 using AKUZ.Entities;
-using PELVETEC.Processes;
+using AKUZ.Processes;
 using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Processes;
@@ -76,7 +76,7 @@ namespace AKUZ.Server
                 if (workScheduleIDs == null || workScheduleIDs.Length == 0)
                 {
                     cScheduleInner.Add(new Criterion(WORK_SCHEDULE.sipResource, new ConstOperand(resource.PrimaryKey)));
-                    cScheduleInner.Add(new Criterion(WORK_SCHEDULE.siaDateBegin, new ConstOperand(DateTime.Now.Date.AddDays(7)), CriterionOperator.LessOrEqualTo));
+                    cScheduleInner.Add(new Criterion(WORK_SCHEDULE.siaDateBegin, new ConstOperand(DateTime.Now.Date.AddDays(7)), CriterionOperator.LessOrEqual));
                 }
                 else
                 {
@@ -140,8 +140,8 @@ namespace AKUZ.Server
                                 TICKET ticket = (TICKET)item.Tickets[i];
                                 // Only free system-created tickets are published. Booked or
                                 // special tickets become gaps.
-                                if (ticket.TicketType != ENUMS.TICKET_TYPE.System ||
-                                    ticket.Category.Value != ENUMS.TICKET_CATEGORY.Free)
+                                if (ticket.TicketType != TICKET._TicketType._1 ||
+                                    ticket.Category.Value != TICKET._Category._1)
                                 {
                                     continue;
                                 }
@@ -185,7 +185,7 @@ namespace AKUZ.Server
                     if (workScheduleIDs == null || workScheduleIDs.Length == 0)
                     {
                         cScheduleInner.Add(new Criterion(WORK_SCHEDULE.sipResource, new ConstOperand(resource.PrimaryKey)));
-                        cScheduleInner.Add(new Criterion(WORK_SCHEDULE.siaDateBegin, new ConstOperand(DateTime.Now.Date.AddDays(7)), CriterionOperator.LessOrEqualTo));
+                        cScheduleInner.Add(new Criterion(WORK_SCHEDULE.siaDateBegin, new ConstOperand(DateTime.Now.Date.AddDays(7)), CriterionOperator.LessOrEqual));
                     }
                     else
                     {

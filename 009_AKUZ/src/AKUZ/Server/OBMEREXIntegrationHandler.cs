@@ -1,5 +1,5 @@
 using AKUZ.Entities;
-using PELVETEC.Processes;
+using AKUZ.Processes;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;

@@ -8,6 +8,7 @@ using PriteTra.Expression;
 using VCLib.Entities;
 using AKUZ.Entities;
 using PELVETEC.Processes;
+using AKUZ.Processes;
 using PriteTra.Processes.LowLevel;
 using VCLib.WebApi.Entities;
 using VCLib.Smev.SmevNSI;

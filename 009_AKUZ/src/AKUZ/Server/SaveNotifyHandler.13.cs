@@ -1,6 +1,7 @@
 using AKUZ.Common;
 using AKUZ.Entities;
 using PELVETEC.Processes;
+using AKUZ.Processes;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;

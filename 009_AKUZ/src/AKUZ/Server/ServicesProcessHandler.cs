@@ -13,6 +13,7 @@ using AKUZ.FACADE;
 using AKUZ.MessageObjects;
 using AKUZ.MessageObjects.IEMK.CDA_RU01;
 using AKUZ.Processes;
+using PELVETEC.Processes;
 using EHR.Entities;
 using PriteTra;
 using PriteTra.Common;
@@ -1592,7 +1593,7 @@ namespace AKUZ.Server
                     // connection. Without one, the global settings are used.
                     if (!RabbitParametrs.ContainsKey("SERVER_NAME") || string.IsNullOrEmpty(RabbitParametrs["SERVER_NAME"]))
                     {
-                        factory = Configuration.GetRabbitSettings();
+                        factory = Configuration.GetRabbitConnectionFactory();
                     }
                     else
                     {

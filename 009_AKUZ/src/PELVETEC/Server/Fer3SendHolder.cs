@@ -8,9 +8,9 @@ using PriteTra.Common;
 using Newtonsoft.Json;
 using RabbitMQ.Client;
 using VCLib.SDProcessing;
-using ws.telritec.extensions.MessageInspector;
+using static ws.telritec.extensions.MessageInspector;
 using ws.telritec.fer3;
-using ws.telritec.fer3.dispensarycallback;
+using ws.telritec.fer3.dispensary;
 using ws.telritec.fer3.hc;
 using ws.telritec.fer3.pmo20.BookingResultService;
 using ws.telritec.fer3N.Callback;
@@ -27,17 +27,16 @@ using UpdateAppointmentStatusRequest = ws.telritec.fer3.UpdateAppointmentStatusR
 using UpdateAppointmentStatusResponse = ws.telritec.fer3.UpdateAppointmentStatusResponse;
 using UpdateBookingDetailsRequest = ws.telritec.fer3.pmo20.BookingResultService.UpdateBookingDetailsRequest;
 using UpdateBookingDetailsResponse = ws.telritec.fer3.pmo20.BookingResultService.UpdateBookingDetailsResponse;
-using UpdateBookingDetailsRequestType = ws.telritec.fer3.dispensarycallback.UpdateBookingDetailsRequestType;
-using UpdateBookingDetailsResponseType = ws.telritec.fer3.dispensarycallback.UpdateBookingDetailsResponseType;
+using UpdateBookingDetailsRequestType = ws.telritec.fer3.dispensary.UpdateBookingDetailsRequestType;
+using UpdateBookingDetailsResponseType = ws.telritec.fer3.dispensary.UpdateBookingDetailsResponseType;
 using UpdateHouseCallStatusRequest = ws.telritec.fer3.hc.UpdateHouseCallStatusRequest;
 using UpdateHouseCallStatusResponse = ws.telritec.fer3.hc.UpdateHouseCallStatusResponse;
-using ErrorType = ws.telritec.fer3.dispensarycallback.ErrorType;
+using ErrorType = ws.telritec.fer3.dispensary.ErrorType;
 using Sex = ws.telritec.fer3.pmo20.BookingResultService.Sex;
 using Update_Status_Request = ws.telritec.fer3N.Callback.Update_Status_Request;
 using Update_Status_Response = ws.telritec.fer3N.Callback.Update_Status_Response;
-using ErWebServiceManager = AKUZ.Server.ErWebServiceManager;
 
-namespace PELVETEC.Server
+namespace AKUZ.Server
 {
 	internal class Fer3SendHolder : VCLib.Common.HolderBase
 	{
@@ -633,7 +632,7 @@ namespace PELVETEC.Server
 
 		private void CallUpdateBookingDetails(ErWebServiceManager.USData data)
 		{
-			using (var client = new ws.telritec.fer3.dispensarycallback.UpdateBookingDetailsPortTypeClient(EndpointConfigNames[3]))
+			using (var client = new ws.telritec.fer3.dispensary.UpdateBookingDetailsPortTypeClient(EndpointConfigNames[3]))
 			{
 				var req = new UpdateBookingDetailsRequestType();
 				req.rmisId = Configuration.GetBookingRmisId();

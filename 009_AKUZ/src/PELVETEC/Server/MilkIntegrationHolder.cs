@@ -25,7 +25,7 @@ using MSSD = Milk.Department.Front.WebServices.MIRSyncService.ServiceClasses.Doc
 using SCS = Milk.Department.Front.WebServices.SyncService.ServiceClasses;
 
 
-namespace PELVETEC.Server
+namespace AKUZ.Server
 {
     public class MilkIntegrationHolder : PriteTra.Common.CachedDataHolder<string, object>
     {

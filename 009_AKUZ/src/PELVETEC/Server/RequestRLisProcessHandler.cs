@@ -1109,7 +1109,7 @@ namespace PELVETEC.Server
 				}
 				// REACKNOWLEDGED is set whenever a route was created, even when errors were
 				// recorded.
-				incomingRouteToDiagnostics.State.Value = (int)INCOMING_ROUTE_TO_DIAGNOSTICS_STATE.REACKNOWLEDGED;
+				incomingRouteToDiagnostics.State.Value = (int)EnumClinicaldocumentProcess.Read;
 				processOutput[process] = incomingRouteToDiagnostics;
 				return;
 			}

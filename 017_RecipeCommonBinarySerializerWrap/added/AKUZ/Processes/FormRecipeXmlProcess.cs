@@ -28,5 +28,15 @@ namespace AKUZ.Processes
 			process.SetParameterValue(RequireSignatureParam, requireSignature);
 			return process.Run();
 		}
+
+		/// <summary>
+		/// Builds and signs the XML of the recipe (as RecipeHeaderForm asks for a recipe whose signature status calls for
+		/// signing: OperationType.Sign, signature required); CommercialRecipeFormListMass reads the signed recipe back
+		/// under "Recipe".
+		/// </summary>
+		public static ProcessOutput Run(BaseObject recipe)
+		{
+			return Run(recipe, OperationType.Sign, true);
+		}
 	}
 }

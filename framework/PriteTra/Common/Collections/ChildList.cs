@@ -304,7 +304,8 @@ namespace PriteTra.Common.Collections
 			get { return false; }
 		}
 
-		void ICollection<BaseObject>.CopyTo(BaseObject[] array, int arrayIndex)
+		/// <summary>Copies the children into an array from the index on (callers copy a list into a BaseObject[]).</summary>
+		public void CopyTo(BaseObject[] array, int arrayIndex)
 		{
 			items.CopyTo(array, arrayIndex);
 		}

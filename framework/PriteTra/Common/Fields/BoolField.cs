@@ -21,5 +21,13 @@ namespace PriteTra.Common.Fields
 		{
 			return field != null && !field.IsNull && field.Value;
 		}
+
+		/// <summary>
+		/// The field's value, as the files read a field where a bool? is wanted (DataObject.SetBool); null without a value.
+		/// </summary>
+		public static implicit operator bool?(BoolField field)
+		{
+			return (object)field == null || field.IsNull ? (bool?)null : field.Value;
+		}
 	}
 }

@@ -13,5 +13,13 @@ namespace PriteTra.Common.Fields
 			: base(owner, description)
 		{
 		}
+
+		/// <summary>
+		/// The field's value, as the files read a field where a decimal? is wanted (DataObject.SetDecimal); null without a value.
+		/// </summary>
+		public static implicit operator decimal?(DecimalField field)
+		{
+			return (object)field == null || field.IsNull ? (decimal?)null : field.Value;
+		}
 	}
 }

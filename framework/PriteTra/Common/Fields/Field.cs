@@ -16,6 +16,8 @@ namespace PriteTra.Common.Fields
 		private bool wasReaded;
 		[NonSerialized]
 		private bool calculating;
+		[NonSerialized]
+		private bool fetching;
 
 		protected Field(BaseObject owner, IAttributeDescription description)
 		{
@@ -100,8 +102,32 @@ namespace PriteTra.Common.Fields
 			get { return value; }
 		}
 
+		/// <summary>
+		/// A stored object made from its key is read on demand: the field of a stored attribute that was neither read
+		/// nor set is fetched when its value is first asked for (a stored object that is gone leaves it empty).
+		/// </summary>
+		protected void FetchUnread()
+		{
+			if (wasReaded || wasEdited || fetching || !description.IsMappedToDB || owner.IsNew || !DataAccess.DataProvider.IsSet
+				|| owner.Description.PrimaryKey == null || description.Name == owner.Description.PrimaryKey.Name || owner.PrimaryKeyField.RawValue == null)
+				return;
+			fetching = true;
+			try
+			{
+				DataAccess.DataProvider.Current.Fetch(owner, new Expression.PathsCollection { new Expression.StepString(description.Name) }, false);
+			}
+			catch (DataAccess.ObjectNotFoundException)
+			{
+			}
+			finally
+			{
+				fetching = false;
+			}
+		}
+
 		protected virtual object GetValue()
 		{
+			FetchUnread();
 			if (description.IsCalculating && !calculating)
 			{
 				calculating = true;

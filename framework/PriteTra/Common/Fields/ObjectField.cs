@@ -24,6 +24,7 @@ namespace PriteTra.Common.Fields
 		{
 			get
 			{
+				FetchUnread();
 				var linked = RawValue as BaseObject;
 				return linked != null ? linked.PrimaryKey : key;
 			}
@@ -31,11 +32,16 @@ namespace PriteTra.Common.Fields
 
 		public override bool IsNull
 		{
-			get { return RawValue == null && key == null; }
+			get
+			{
+				FetchUnread();
+				return RawValue == null && key == null;
+			}
 		}
 
 		protected override object GetValue()
 		{
+			FetchUnread();
 			if (RawValue == null && key != null)
 			{
 				var related = ((IParentAttributeDescription)Description).RelatedObjectDescription;

@@ -24,5 +24,13 @@ namespace PriteTra.Common.Fields
 		{
 			get { return Value == null ? 0 : Value.Length; }
 		}
+
+		/// <summary>
+		/// The field's value, as the files read a field where a string is wanted (SetString, == "text"); null without a value.
+		/// </summary>
+		public static implicit operator string(StringField field)
+		{
+			return (object)field == null || field.IsNull ? null : field.Value;
+		}
 	}
 }

@@ -30,6 +30,15 @@ namespace PriteTra.Common.UI
 		}
 
 		/// <summary>
+		/// The parameters of the list of an entity, opened in a context (passed to the forms opened from it).
+		/// </summary>
+		public StandardListFormParameters(string entity, string context)
+		{
+			Entity = entity;
+			Context = context;
+		}
+
+		/// <summary>
 		/// A copy of the parameters given (every settable property, those of the base class too), so that a list
 		/// opened with it can be changed without changing the source.
 		/// </summary>
@@ -117,5 +126,10 @@ namespace PriteTra.Common.UI
 		/// The list shows no preview of the selected object, even when the entity has a PreviewForm.
 		/// </summary>
 		public bool SwitchOffPreview { get; set; }
+
+		/// <summary>
+		/// The list reads its objects as soon as it opens (true by default); false: only when the user refreshes it.
+		/// </summary>
+		public bool AutoInitRefresh { get; set; } = true;
 	}
 }

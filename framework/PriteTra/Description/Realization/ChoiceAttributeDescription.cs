@@ -33,9 +33,17 @@ namespace PriteTra.Description.Realization
 			}
 		}
 
-		public IEnumerator<KeyValuePair<int, string>> Pairs
+		/// <summary>
+		/// The items in the order of their codes, walked with MoveNext / Current or with foreach.
+		/// </summary>
+		public ChoicePairs Pairs
 		{
-			get { return Items.GetEnumerator(); }
+			get { return new ChoicePairs(Items.GetEnumerator()); }
+		}
+
+		IEnumerator<KeyValuePair<int, string>> IChoiceAttribute.Pairs
+		{
+			get { return Pairs; }
 		}
 
 		public bool IsFlag

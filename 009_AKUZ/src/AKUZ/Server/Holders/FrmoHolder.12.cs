@@ -6,6 +6,7 @@ using VCLib.Expressions;
 using VCLib.SDProcessing;
 using static VCLib.Common.HolderBase;
 using AKUZ.Common;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Server.Holders
 {

@@ -5,12 +5,10 @@ using System.Web;
 using AKUZ.Common;
 using AKUZ.Entities;
 using AKUZ.Entities.Exchange;
-using AKUZ.Server.Exchange.Service.Adapters;
 using PriteTra.Common.Fields;
 using PriteTra.Connector.Connectors;
 using PriteTra.Entities.Base;
 using PriteTra.Entities.Service.Models;
-using PriteTra.Exchange.Enums;
 using PriteTra.KafkaTools.KafkaExtensions;
 using PriteTra.KafkaTools.Serializer;
 using PriteTra.Trace.Core.Processing;
@@ -23,7 +21,6 @@ using VCLib.Entities;
 using VCLib.Entities.Access;
 using VCLib.Entities.Constants;
 using VCLib.Entities.Enums;
-using VCLib.Entities.Queue;
 using VCLib.Expressions;
 using VCLib.SDProcessing;
 using VCLib.Server;
@@ -31,10 +28,8 @@ using VCLib.Server.Core;
 using VCLib.Tools;
 using VCLib.WebApi;
 using VCLib.WebApi.Constants;
-using VCLib.WebApi.Enums;
 using VCLib.Xml;
 using VCLib.Exceptions;
-using VCLib.Server.Core.Enums;
 
 #endregion ?????????? using
 

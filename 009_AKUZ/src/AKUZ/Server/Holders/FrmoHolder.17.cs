@@ -342,7 +342,7 @@ namespace AKUZ.Server.Holders
 
             var payload = new payload();
 
-            payload.sub = Configuration.nj();
+            payload.sub = Configuration.FederalServiceClientEntityId();
 
             if (Uri.TryCreate(GetParameterValue("CRServiceAddress"), UriKind.Absolute, out Uri uri))
             {

@@ -1,6 +1,5 @@
 using PriteTra.Expression;
 using AKUZ.Entities;
-using AKUZ.Server.Holders.Fetch;
 using EHR.Entities;
 using VCLib.Common;
 using VCLib.NMLib.TextFunctions;

@@ -9,7 +9,7 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
-using PriteTra.Report;
+using Path = PriteTra.Expression.Path;
 using Hl7.Fhir.Rest;
 using NHapi.Model.V25.Datatype;
 using RestSharp;
@@ -155,8 +155,8 @@ namespace AKUZ.Server.Holders
                                     {
                                         Caption = "",
                                         Text = "Данные успешно загружены",
-                                        Icon = MessageBoxIcon.Info,
-                                        Buttons = MessageBoxButtons.Ok
+                                        Icon = MessageBoxIcon.Information,
+                                        Buttons = MessageBoxButtons.OK
                                     });
 
                                 // Returning here skips the break below. The break is reached only
@@ -190,8 +190,8 @@ namespace AKUZ.Server.Holders
                                 {
                                     Caption = "Выгрузка изменений Организация",
                                     Text = "Изменения успешно отправлены",
-                                    Icon = MessageBoxIcon.Info,
-                                    Buttons = MessageBoxButtons.Ok
+                                    Icon = MessageBoxIcon.Information,
+                                    Buttons = MessageBoxButtons.OK
                                 });
                         }
                         // Deletion of the organisation data runs after the children have been
@@ -346,8 +346,8 @@ namespace AKUZ.Server.Holders
                                  {
                                      Caption = "Пометить на удаление",
                                      Text = message,
-                                     Icon = MessageBoxIcon.Info,
-                                     Buttons = MessageBoxButtons.Ok
+                                     Icon = MessageBoxIcon.Information,
+                                     Buttons = MessageBoxButtons.OK
                                  });
                         break;
 
@@ -488,8 +488,8 @@ namespace AKUZ.Server.Holders
                                         {
                                             Caption = string.Empty,
                                             Text = "Данные успешно загружены",
-                                            Icon = MessageBoxIcon.Info,
-                                            Buttons = MessageBoxButtons.Ok
+                                            Icon = MessageBoxIcon.Information,
+                                            Buttons = MessageBoxButtons.OK
                                         });
                             }
                         }
@@ -513,15 +513,15 @@ namespace AKUZ.Server.Holders
                 {
                     // For a POST, the identifier returned by the register replaces the local one,
                     // so later PUT and DELETE calls address the record the register created.
-                    record.airAmbulanceId.Value = CreateRequest(record, "airAmbulance", processOutput, record.airAmbulanceId.Value, RestSharp.Method.POST, CreateJsonAirAmbulance(record));
+                    record.airAmbulanceId.Value = CreateRequest(record, "airAmbulance", processOutput, record.airAmbulanceId.Value, RestSharp.Method.Post, CreateJsonAirAmbulance(record));
                 }
                 else if (record.ObjectStatus.Value == 2)
                 {
-                    CreateRequest(record, "airAmbulance", processOutput, record.airAmbulanceId.Value, RestSharp.Method.PUT, CreateJsonAirAmbulance(record));
+                    CreateRequest(record, "airAmbulance", processOutput, record.airAmbulanceId.Value, RestSharp.Method.Put, CreateJsonAirAmbulance(record));
                 }
                 else if (record.ObjectStatus.Value == 3)
                 {
-                    CreateRequest(record, "airAmbulance", processOutput, record.airAmbulanceId.Value, RestSharp.Method.DELETE, null);
+                    CreateRequest(record, "airAmbulance", processOutput, record.airAmbulanceId.Value, RestSharp.Method.Delete, null);
                 }
                 // Success is read from the shared processOutput. A "success" entry left by an
                 // earlier call in the same process would mark this record as sent too.
@@ -542,15 +542,15 @@ namespace AKUZ.Server.Holders
             {
                 if (record.ObjectStatus.Value == 1)
                 {
-                    record.moTerritorialDepartId.Value = CreateRequest(record, "territorialDepart", processOutput, record.moTerritorialDepartId.Value, RestSharp.Method.POST, CreateJsonTerritorialDepart(record));
+                    record.moTerritorialDepartId.Value = CreateRequest(record, "territorialDepart", processOutput, record.moTerritorialDepartId.Value, RestSharp.Method.Post, CreateJsonTerritorialDepart(record));
                 }
                 else if (record.ObjectStatus.Value == 2)
                 {
-                    CreateRequest(record, "territorialDepart", processOutput, record.moTerritorialDepartId.Value, RestSharp.Method.PUT, CreateJsonTerritorialDepart(record));
+                    CreateRequest(record, "territorialDepart", processOutput, record.moTerritorialDepartId.Value, RestSharp.Method.Put, CreateJsonTerritorialDepart(record));
                 }
                 else if (record.ObjectStatus.Value == 3)
                 {
-                    CreateRequest(record, "territorialDepart", processOutput, record.moTerritorialDepartId.Value, RestSharp.Method.DELETE, null);
+                    CreateRequest(record, "territorialDepart", processOutput, record.moTerritorialDepartId.Value, RestSharp.Method.Delete, null);
                 }
                 if (processOutput["success"] != null)
                 {
@@ -569,15 +569,15 @@ namespace AKUZ.Server.Holders
                 {
                     // For services, the register identifier is the guid field, and the POST result
                     // is written back into it.
-                    record.guid.Value = CreateRequest(record, "servicesInfo", processOutput, record.guid.Value, RestSharp.Method.POST, CreateJsonServicesInfo(record));
+                    record.guid.Value = CreateRequest(record, "servicesInfo", processOutput, record.guid.Value, RestSharp.Method.Post, CreateJsonServicesInfo(record));
                 }
                 else if (record.ObjectStatus.Value == 2)
                 {
-                    CreateRequest(record, "servicesInfo", processOutput, record.guid.Value, RestSharp.Method.PUT, CreateJsonServicesInfo(record));
+                    CreateRequest(record, "servicesInfo", processOutput, record.guid.Value, RestSharp.Method.Put, CreateJsonServicesInfo(record));
                 }
                 else if (record.ObjectStatus.Value == 3)
                 {
-                    CreateRequest(record, "servicesInfo", processOutput, record.guid.Value, RestSharp.Method.DELETE, null);
+                    CreateRequest(record, "servicesInfo", processOutput, record.guid.Value, RestSharp.Method.Delete, null);
                 }
                 // Unlike the other Send methods, this one checks for the absence of errorMessage
                 // rather than the presence of success. It also sets status 4 without saving or
@@ -598,7 +598,7 @@ namespace AKUZ.Server.Holders
             record.Fetch();
             if (record.ObjectStatus.Value == 2)
             {
-                CreateRequest(record, "mo", processOutput, record.oid.Value, RestSharp.Method.PUT, CreateJsonMo(record));
+                CreateRequest(record, "mo", processOutput, record.oid.Value, RestSharp.Method.Put, CreateJsonMo(record));
             }
             // The success check runs even when nothing was sent, so a leftover "success" entry
             // would still move the organisation to status 4.
@@ -617,15 +617,15 @@ namespace AKUZ.Server.Holders
                 if (record.ObjectStatus.Value == 1)
                 {
                     // The boolean passed to CreateJsonDepart is false on every path in this file.
-                    record.OID.Value = CreateRequest(record, "depart", processOutput, record.OID.Value, RestSharp.Method.POST, CreateJsonDepart(record, false));
+                    record.OID.Value = CreateRequest(record, "depart", processOutput, record.OID.Value, RestSharp.Method.Post, CreateJsonDepart(record, false));
                 }
                 else if (record.ObjectStatus.Value == 2)
                 {
-                    CreateRequest(record, "depart", processOutput, record.OID.Value, RestSharp.Method.PUT, CreateJsonDepart(record, false));
+                    CreateRequest(record, "depart", processOutput, record.OID.Value, RestSharp.Method.Put, CreateJsonDepart(record, false));
                 }
                 else if (record.ObjectStatus.Value == 3)
                 {
-                    CreateRequest(record, "depart", processOutput, record.OID.Value, RestSharp.Method.DELETE, null);
+                    CreateRequest(record, "depart", processOutput, record.OID.Value, RestSharp.Method.Delete, null);
                 }
                 if (processOutput["success"] != null)
                 {
@@ -642,15 +642,15 @@ namespace AKUZ.Server.Holders
             {
                 if (record.ObjectStatus.Value == 1)
                 {
-                    record.id.Value = CreateRequest(record, "building", processOutput, record.id.Value, RestSharp.Method.POST, CreateJsonBuilding(record));
+                    record.id.Value = CreateRequest(record, "building", processOutput, record.id.Value, RestSharp.Method.Post, CreateJsonBuilding(record));
                 }
                 else if (record.ObjectStatus.Value == 2)
                 {
-                    CreateRequest(record, "building", processOutput, record.id.Value, RestSharp.Method.PUT, CreateJsonBuilding(record));
+                    CreateRequest(record, "building", processOutput, record.id.Value, RestSharp.Method.Put, CreateJsonBuilding(record));
                 }
                 else if (record.ObjectStatus.Value == 3)
                 {
-                    CreateRequest(record, "building", processOutput, record.id.Value, RestSharp.Method.DELETE, null);
+                    CreateRequest(record, "building", processOutput, record.id.Value, RestSharp.Method.Delete, null);
                 }
                 if (processOutput["success"] != null)
                 {
@@ -669,15 +669,15 @@ namespace AKUZ.Server.Holders
                 {
                     if (record.ObjectStatus.Value == 1)
                     {
-                        record.mobileDepartId.Value = CreateRequest(record, "mobileDeparts", processOutput, record.mobileDepartId.Value, RestSharp.Method.POST, CreateJsonMobileDeparts(record));
+                        record.mobileDepartId.Value = CreateRequest(record, "mobileDeparts", processOutput, record.mobileDepartId.Value, RestSharp.Method.Post, CreateJsonMobileDeparts(record));
                     }
                     else if (record.ObjectStatus.Value == 2)
                     {
-                        CreateRequest(record, "mobileDeparts", processOutput, record.mobileDepartId.Value, RestSharp.Method.PUT, CreateJsonMobileDeparts(record));
+                        CreateRequest(record, "mobileDeparts", processOutput, record.mobileDepartId.Value, RestSharp.Method.Put, CreateJsonMobileDeparts(record));
                     }
                     else if (record.ObjectStatus.Value == 3)
                     {
-                        CreateRequest(record, "mobileDeparts", processOutput, record.mobileDepartId.Value, RestSharp.Method.DELETE, null);
+                        CreateRequest(record, "mobileDeparts", processOutput, record.mobileDepartId.Value, RestSharp.Method.Delete, null);
                     }
                     if (processOutput["success"] != null)
                     {
@@ -694,15 +694,15 @@ namespace AKUZ.Server.Holders
             {
                 if (record.ObjectStatus.Value == 1)
                 {
-                    record.equipmentId.Value = CreateRequest(record, "equipment", processOutput, record.equipmentId.Value, RestSharp.Method.POST, CreateJsonEquipment(record));
+                    record.equipmentId.Value = CreateRequest(record, "equipment", processOutput, record.equipmentId.Value, RestSharp.Method.Post, CreateJsonEquipment(record));
                 }
                 else if (record.ObjectStatus.Value == 2)
                 {
-                    CreateRequest(record, "equipment", processOutput, record.equipmentId.Value, RestSharp.Method.PUT, CreateJsonEquipment(record));
+                    CreateRequest(record, "equipment", processOutput, record.equipmentId.Value, RestSharp.Method.Put, CreateJsonEquipment(record));
                 }
                 else if (record.ObjectStatus.Value == 3)
                 {
-                    CreateRequest(record, "equipment", processOutput, record.equipmentId.Value, RestSharp.Method.DELETE, null);
+                    CreateRequest(record, "equipment", processOutput, record.equipmentId.Value, RestSharp.Method.Delete, null);
                 }
                 if (processOutput["success"] != null)
                 {
@@ -719,15 +719,15 @@ namespace AKUZ.Server.Holders
             {
                 if (record.ObjectStatus.Value == 1)
                 {
-                    record.houseGroundId.Value = CreateRequest(record, "houseGround", processOutput, record.houseGroundId.Value, RestSharp.Method.POST, CreateJsonHouseGround(record));
+                    record.houseGroundId.Value = CreateRequest(record, "houseGround", processOutput, record.houseGroundId.Value, RestSharp.Method.Post, CreateJsonHouseGround(record));
                 }
                 else if (record.ObjectStatus.Value == 2)
                 {
-                    CreateRequest(record, "houseGround", processOutput, record.houseGroundId.Value, RestSharp.Method.PUT, CreateJsonHouseGround(record));
+                    CreateRequest(record, "houseGround", processOutput, record.houseGroundId.Value, RestSharp.Method.Put, CreateJsonHouseGround(record));
                 }
                 else if (record.ObjectStatus.Value == 3)
                 {
-                    CreateRequest(record, "houseGround", processOutput, record.houseGroundId.Value, RestSharp.Method.DELETE, null);
+                    CreateRequest(record, "houseGround", processOutput, record.houseGroundId.Value, RestSharp.Method.Delete, null);
                 }
                 if (processOutput["success"] != null)
                 {
@@ -744,15 +744,15 @@ namespace AKUZ.Server.Holders
             {
                 if (record.ObjectStatus.Value == 1)
                 {
-                    record.uSiteNameId.Value = CreateRequest(record, "sites", processOutput, record.uSiteNameId.Value, RestSharp.Method.POST, CreateJsonSites(record));
+                    record.uSiteNameId.Value = CreateRequest(record, "sites", processOutput, record.uSiteNameId.Value, RestSharp.Method.Post, CreateJsonSites(record));
                 }
                 else if (record.ObjectStatus.Value == 2)
                 {
-                    CreateRequest(record, "sites", processOutput, record.uSiteNameId.Value, RestSharp.Method.PUT, CreateJsonSites(record));
+                    CreateRequest(record, "sites", processOutput, record.uSiteNameId.Value, RestSharp.Method.Put, CreateJsonSites(record));
                 }
                 else if (record.ObjectStatus.Value == 3)
                 {
-                    CreateRequest(record, "sites", processOutput, record.uSiteNameId.Value, RestSharp.Method.DELETE, null);
+                    CreateRequest(record, "sites", processOutput, record.uSiteNameId.Value, RestSharp.Method.Delete, null);
                 }
                 if (processOutput["success"] != null)
                 {
@@ -769,15 +769,15 @@ namespace AKUZ.Server.Holders
             {
                 if (record.ObjectStatus.Value == 1)
                 {
-                    record.staffId.Value = CreateRequest(record, "staff", processOutput, record.staffId.Value, RestSharp.Method.POST, CreateJsonStaff(record));
+                    record.staffId.Value = CreateRequest(record, "staff", processOutput, record.staffId.Value, RestSharp.Method.Post, CreateJsonStaff(record));
                 }
                 else if (record.ObjectStatus.Value == 2)
                 {
-                    CreateRequest(record, "staff", processOutput, record.staffId.Value, RestSharp.Method.PUT, CreateJsonStaff(record));
+                    CreateRequest(record, "staff", processOutput, record.staffId.Value, RestSharp.Method.Put, CreateJsonStaff(record));
                 }
                 else if (record.ObjectStatus.Value == 3)
                 {
-                    CreateRequest(record, "staff", processOutput, record.staffId.Value, RestSharp.Method.DELETE, null);
+                    CreateRequest(record, "staff", processOutput, record.staffId.Value, RestSharp.Method.Delete, null);
                 }
                 if (processOutput["success"] != null)
                 {

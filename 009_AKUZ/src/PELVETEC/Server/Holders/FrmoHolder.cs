@@ -217,7 +217,7 @@ namespace AKUZ.Server.Holders
         /// </summary>
         /// <param name="url">Запрос</param>
         /// <returns>Ответ сервера или ошибка, если запрос невыполнен</returns>
-        private RestResponse DoRequest(string url, string authorization, Method method, string message)
+        private RestResponse DoRequest(string url, string authorization, Method method, string message = null)
         {
             // A null client means no connection could be set up; this throws instead of returning
             // null, so callers can tell it apart from a failed call.

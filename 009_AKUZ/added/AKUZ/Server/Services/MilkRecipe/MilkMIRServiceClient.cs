@@ -30,6 +30,11 @@ namespace AKUZ.Server.Services.MilkRecipe
 			throw NotAvailable();
 		}
 
+		public MSS.ListChanges GetReferenceUpdatePackage(MSS.RequestForUpdatesReferenceBooks requestForUpdatesContract)
+		{
+			throw NotAvailable();
+		}
+
 		public void Dispose()
 		{
 		}

@@ -21,5 +21,13 @@ namespace ws.telritec.fer3.dispensary
 
         [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, Order = 3)]
         public BookingResourceType resource { get; set; }
+
+        /// <summary>The booked service (the booking-status report, Fer3SendHolder).</summary>
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, Order = 4)]
+        public MedicalServiceType service { get; set; }
+
+        /// <summary>Where the booking was made: REG, CC, EPGU, INFOMAT, RPGU or OTHER (the booking-status report, Fer3SendHolder).</summary>
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, Order = 5)]
+        public string sourceCode { get; set; }
     }
 }

@@ -1,0 +1,14 @@
+// Added (no file declares it): the kind of a referral to a doctor (ROUTE_TO_DOCTOR_INSPECTION.RouteType) that
+// DoctorInspectCardFormNew.8 tells apart when it makes the entry of a referral.
+namespace AKUZ.Client
+{
+	/// <summary>Codes of ROUTE_TO_DOCTOR_INSPECTION.RouteType.</summary>
+	public enum DirectionTypes
+	{
+		/// <summary>
+		/// A teleconsultation: 1 (RouteToDoctorInspectionForm's RouteTypeTelemedicine = 1, AppointmentSelectorForm.8
+		/// "1 - телеконсультация", PolyclinicAppointmentsListForm labels RouteType 1 "Телеконсультация").
+		/// </summary>
+		Teleconsultation = 1,
+	}
+}

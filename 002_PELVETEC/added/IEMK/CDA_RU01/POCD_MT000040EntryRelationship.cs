@@ -1,0 +1,19 @@
+using System;
+using System.Xml.Serialization;
+
+// Added: an HL7 CDA R2 class of the IEMK CDA_RU01 schema classes (namespace urn:hl7-org:v3), in the shape of
+// classes generated from the schema, with the members that the callers read (LisProcessHolder: the clinical documents
+// of the laboratory exchange).
+namespace AKUZ.MessageObjects.IEMK.CDA_RU01
+{
+	/// <summary>A statement related to an observation.</summary>
+	[Serializable]
+	[XmlType(Namespace = "urn:hl7-org:v3")]
+	public class POCD_MT000040EntryRelationship
+	{
+		/// <summary>The related statement: a POCD_MT000040Observation or a POCD_MT000040ObservationMedia.</summary>
+		[XmlElement("observation", typeof(POCD_MT000040Observation))]
+		[XmlElement("observationMedia", typeof(POCD_MT000040ObservationMedia))]
+		public object Item;
+	}
+}

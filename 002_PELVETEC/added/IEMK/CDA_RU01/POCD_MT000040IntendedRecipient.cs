@@ -1,0 +1,22 @@
+using System;
+using System.Xml.Serialization;
+
+// Added: an HL7 CDA R2 class of the IEMK CDA_RU01 schema classes (namespace urn:hl7-org:v3), in the shape of
+// classes generated from the schema, with the members that the callers read (LisProcessHolder: the clinical documents
+// of the laboratory exchange).
+namespace AKUZ.MessageObjects.IEMK.CDA_RU01
+{
+	/// <summary>The intended recipient: its identifiers and the organisation that receives the document.</summary>
+	[Serializable]
+	[XmlType(Namespace = "urn:hl7-org:v3")]
+	public class POCD_MT000040IntendedRecipient
+	{
+		/// <summary>The identifiers.</summary>
+		[XmlElement("id")]
+		public II[] id;
+
+		/// <summary>The organisation that receives the document (LisProcessHolder reads the performer's register code from
+		/// the extension of its first id).</summary>
+		public POCD_MT000040Organization receivedOrganization;
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Xml.Serialization;
+
+// Added: an HL7 CDA R2 class of the IEMK CDA_RU01 schema classes (namespace urn:hl7-org:v3), in the shape of
+// classes generated from the schema, with the members that the callers read (LisProcessHolder: the clinical documents
+// of the laboratory exchange).
+namespace AKUZ.MessageObjects.IEMK.CDA_RU01
+{
+	/// <summary>A multimedia observation: a file (its value, base64 with its media type).</summary>
+	[Serializable]
+	[XmlType(Namespace = "urn:hl7-org:v3")]
+	public class POCD_MT000040ObservationMedia
+	{
+		/// <summary>The identifiers.</summary>
+		[XmlElement("id")]
+		public II[] id;
+
+		/// <summary>The file.</summary>
+		public ED value;
+	}
+}

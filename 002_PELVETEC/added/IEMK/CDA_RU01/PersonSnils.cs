@@ -1,0 +1,18 @@
+using System;
+using System.Xml.Serialization;
+
+// Added: an HL7 CDA R2 class of the IEMK CDA_RU01 schema classes (namespace urn:hl7-org:v3), in the shape of
+// classes generated from the schema, with the members that the callers read (LisProcessHolder: the clinical documents
+// of the laboratory exchange).
+namespace AKUZ.MessageObjects.IEMK.CDA_RU01
+{
+	/// <summary>The SNILS of a person (the snils element of a person in the documents of the laboratory exchange): its text.</summary>
+	[Serializable]
+	[XmlType(Namespace = "urn:hl7-org:v3")]
+	public class PersonSnils
+	{
+		/// <summary>The SNILS as text.</summary>
+		[XmlText]
+		public string Text;
+	}
+}

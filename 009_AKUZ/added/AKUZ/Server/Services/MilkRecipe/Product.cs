@@ -1,0 +1,10 @@
+namespace AKUZ.Server.Services.MilkRecipe
+{
+	/// <summary>
+	/// A milk product as the milk kitchen service (IMilkKIRService.GetProducts) answers it. The contract's layout is not in the tree and no file reads or sets a member, so it has none.
+	/// </summary>
+	[System.Serializable]
+	public class Product
+	{
+	}
+}

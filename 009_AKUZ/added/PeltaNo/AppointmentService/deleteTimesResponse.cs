@@ -1,0 +1,10 @@
+namespace PeltaNo.AppointmentService
+{
+	/// <summary>
+	/// The answer to deleteTimesRequest (callers only log it).
+	/// </summary>
+	[System.Serializable]
+	public class deleteTimesResponse
+	{
+	}
+}

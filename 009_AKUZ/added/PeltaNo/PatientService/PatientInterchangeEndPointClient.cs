@@ -1,0 +1,34 @@
+using System;
+using System.ServiceModel;
+using System.ServiceModel.Description;
+
+namespace PeltaNo.PatientService
+{
+	/// <summary>
+	/// Stand-in for the client of the regional portal's (EGIS / OBMEREX) patient service. The service cannot be reached from here:
+	/// each call fails as a client with no reachable endpoint does (EndpointNotFoundException), which
+	/// OBMEREXIntegrationHandler logs and reports (the error text of the request, or the request's null answer).
+	/// </summary>
+	public class PatientInterchangeEndPointClient : IDisposable
+	{
+		public PatientInterchangeEndPointClient()
+		{
+		}
+
+		public ClientCredentials ClientCredentials { get; } = new ClientCredentials();
+
+		public string createPatient(savePatientRequest request)
+		{
+			throw NotAvailable();
+		}
+
+		public void Dispose()
+		{
+		}
+
+		private static Exception NotAvailable()
+		{
+			return new EndpointNotFoundException("The portal patient service is not available.");
+		}
+	}
+}

@@ -1,0 +1,39 @@
+using System;
+using System.ServiceModel;
+using System.ServiceModel.Description;
+
+namespace PeltaNo.PlaceService
+{
+	/// <summary>
+	/// Stand-in for the client of the regional portal's (EGIS / OBMEREX) place (clinic) service. The service cannot be reached from here:
+	/// each call fails as a client with no reachable endpoint does (EndpointNotFoundException), which
+	/// OBMEREXIntegrationHandler logs and reports (the error text of the request, or the request's null answer).
+	/// </summary>
+	public class SOAPServicePortTypeClient : IDisposable
+	{
+		public SOAPServicePortTypeClient()
+		{
+		}
+
+		public ClientCredentials ClientCredentials { get; } = new ClientCredentials();
+
+		public int[] getPlaces(getPlacesRequest request)
+		{
+			throw NotAvailable();
+		}
+
+		public getPlaceResponse getPlace(getPlaceRequest request)
+		{
+			throw NotAvailable();
+		}
+
+		public void Dispose()
+		{
+		}
+
+		private static Exception NotAvailable()
+		{
+			return new EndpointNotFoundException("The portal place (clinic) service is not available.");
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace ws.telritec.fer3
+{
+    /// <summary>
+    /// The answer message of the hosted fer3 operation CancelAppointment (ErWebService, xsd-5.0.cs). The message layout of the fer3 service is not in the tree, so it carries no member: nothing sets one.
+    /// </summary>
+    [System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
+    public class CancelAppointmentResponse1
+    {
+    }
+}

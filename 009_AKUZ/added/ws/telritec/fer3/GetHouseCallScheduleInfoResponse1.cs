@@ -1,0 +1,10 @@
+namespace ws.telritec.fer3
+{
+    /// <summary>
+    /// The answer message of the hosted house-call operation GetHouseCallScheduleInfo (HouseCallWebService). The message layout of the house-call service is not in the tree, so it carries no member: nothing sets one.
+    /// </summary>
+    [System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
+    public class GetHouseCallScheduleInfoResponse1
+    {
+    }
+}
