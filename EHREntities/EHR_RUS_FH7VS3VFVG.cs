@@ -17,6 +17,7 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRusFh7vs3vfvgID = "EhrRusFh7vs3vfvgID";
 		public const string aIdEHR = "IdEHR";
+		public const string areason = "reason";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,12 @@ namespace EHR.Entities
 		{
 			get { return (IntField)Fields[aIdEHR]; }
 		}
+
+		/// <summary>The name of the reason (the display of FrmomobuildingForm's liquidation reason box).</summary>
+		public StringField reason
+		{
+			get { return (StringField)Fields[areason]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +86,7 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusFh7vs3vfvgID = new StepString(aEhrRusFh7vs3vfvgID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siareason = new StepString(areason);
 		#endregion
 	}
 }

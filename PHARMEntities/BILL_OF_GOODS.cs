@@ -170,6 +170,12 @@ namespace PHARM.Entities
 			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aPackageCoefficientType]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaPackageCoefficientType = new global::PriteTra.Expression.StepString(aPackageCoefficientType);
+
+		/// <summary>The product form of the unit price (as REMAINS.sipcUnitPrice).</summary>
+		public static readonly global::PriteTra.Expression.StepString sipcUnitPrice = new global::PriteTra.Expression.StepString("cUnitPrice");
+
+		/// <summary>The product form of the write-off unit (as REMAINS.sipcWriteOff).</summary>
+		public static readonly global::PriteTra.Expression.StepString sipcWriteOff = new global::PriteTra.Expression.StepString("cWriteOff");
 		#endregion
 
 		#region Attributes the server uses

@@ -5,8 +5,8 @@ using AKUZ.Entities;
 namespace AKUZ.Client
 {
 	/// <summary>
-	/// The call forms movement.GetActualCard(date), examinationData.CreateDispanserisationInit(date) and
-	/// outcome.DeleteOutcome() that the forms use for the static methods of ArmExtension (a partial class that is not
+	/// The call forms movement.GetActualCard(date), examinationData.CreateDispanserisationInit(date),
+	/// outcome.DeleteOutcome(), pregnancy.GetPeviousExamination(examination) and svgBytes.GetImageFromNativeSvg(w, h) that the forms use for the static methods of ArmExtension (a partial class that is not
 	/// static, so it cannot hold extension methods itself), as ArmSaveExtensions / ArmPatternExtensions.
 	/// </summary>
 	public static class ArmRecordExtensions
@@ -27,6 +27,18 @@ namespace AKUZ.Client
 		public static bool DeleteOutcome(this OUTCOME_OF_INSPECTION outcome)
 		{
 			return ArmExtension.DeleteOutcome(outcome);
+		}
+
+		/// <summary>ArmExtension.GetPeviousExamination(pregnancy, currentExamination): the examination before the current one.</summary>
+		public static MEDICAL_EXAMINATION GetPeviousExamination(this PREGNANT_DISPANSERISATION pregnancy, MEDICAL_EXAMINATION currentExamination)
+		{
+			return ArmExtension.GetPeviousExamination(pregnancy, currentExamination);
+		}
+
+		/// <summary>ArmExtension.GetImageFromNativeSvg(svg, width, height): the picture drawn from the SVG bytes.</summary>
+		public static System.Drawing.Image GetImageFromNativeSvg(this byte[] svgInArray, int width, int heigth)
+		{
+			return ArmExtension.GetImageFromNativeSvg(svgInArray, width, heigth);
 		}
 	}
 }

@@ -9,7 +9,9 @@ namespace AKUZ.Client
 	/// <summary>A route and its result record (null while the route has none).</summary>
 	public class RouteObject
 	{
-		public ROUTE_RECORD Route { get; set; }
+		/// <summary>The route: a ROUTE_RECORD, or a hospital prescription's execution (DESTINATION_EXECUTE_ELEMENT, as
+		/// EventHtmlReportGenerator reads it).</summary>
+		public AKUZDataObject Route { get; set; }
 
 		public MEDICAL_RECORD Result { get; set; }
 	}

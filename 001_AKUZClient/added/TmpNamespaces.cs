@@ -25,7 +25,6 @@ namespace AKUZ.Client.ArmsCallHospitalization { }
 namespace AKUZ.Client.AssignEHRAreaForms { }
 namespace AKUZ.Client.AttachedFiles { }
 namespace AKUZ.Client.Attaching { }
-namespace AKUZ.Client.Attachment { }
 namespace AKUZ.Client.Base { }
 namespace AKUZ.Client.BaseForms { }
 namespace AKUZ.Client.BirthCard { }

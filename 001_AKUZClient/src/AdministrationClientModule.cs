@@ -1775,7 +1775,7 @@ namespace AKUZ.Client
                 new Criterion(
                     new Path(REGISTRATION.sichAttachmentStatus),
                     new ChoiceOperand(
-                        (int) Registration_AttachmentStatus.Current,
+                        (int) AttachmentStatus.Current,
                         REGISTRATION._Entity,
                         REGISTRATION.chAttachmentStatus),
                     CriterionOperator.NotEqual));

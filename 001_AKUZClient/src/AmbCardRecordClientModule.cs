@@ -202,7 +202,7 @@ namespace AKUZ.Client
                     form = null;
                     // The study UID must be in the fetch list before Fetch, otherwise
                     // StudyInstanceUID may not be loaded when the URL is built.
-                    process.Object.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.CAMI_STUDY.siaStudyInstanceUID));
+                    process.ObjectAs<Entities.CAMI_STUDY>().FetchAttributes.Add(new PriteTra.Expression.Path(Entities.CAMI_STUDY.siaStudyInstanceUID));
                     process.ObjectAs<Entities.CAMI_STUDY>().Fetch();
                     System.Diagnostics.Process p = new System.Diagnostics.Process();
                     // DicomUrlFormat must contain a {0} placeholder for the UID; a format without

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using PriteTra.Common;
 
 namespace AKUZ.Client
 {
@@ -287,7 +288,7 @@ namespace AKUZ.Client
 			doctorInspectionRes.MedicalExamination = medicalExaminationRes;
 			// Only a visit returned by the form is added to the list, and then the outcome is
 			// refreshed from it.
-			PriteTra.Common.BaseObject newObject = PriteTra.Processes.UI.OpenFormProcess.Run(doctorInspectionRes, true, "operator", this, this.visitsListView.DataPath);
+			PriteTra.Common.BaseObject newObject = (PriteTra.Common.BaseObject)PriteTra.Processes.UI.OpenFormProcess.Run(doctorInspectionRes, true, "operator", this, this.visitsListView.DataPath);
 			if ((newObject != null))
 			{
 				e.DataObjects.Add(newObject);
@@ -757,7 +758,7 @@ namespace AKUZ.Client
 			hospitalizationReferral.AmbulanceEvent = doctorInspection.AmbulanceEvent;
 			hospitalizationReferral.Post = doctorInspection.Post;
 			hospitalizationReferral.PostingDate.Value = AKUZ.Entities.LocalConfiguration.GetDateTime().Date;
-			e.DataObjects.Add(PriteTra.Processes.UI.OpenFormProcess.Run(hospitalizationReferral, true, null, this, this.HospitalizationListView.DataPath));
+			e.DataObjects.Add((PriteTra.Common.BaseObject)PriteTra.Processes.UI.OpenFormProcess.Run(hospitalizationReferral, true, null, this, this.HospitalizationListView.DataPath));
 		}
 		
 		private void dependInspectionsListView_OnAdd(object sender, PriteTra.UI.DbcListViewCancelEventArgs e)

@@ -43,7 +43,7 @@ namespace AKUZ.Client
             Connect(SaturationNumBox);
             ExaminationBox.SetDataPath(MEDICAL_EXAMINATION.siaExamination);
             ExaminationBox.ObjectType = DataObjectType.Document;
-            ExaminationBox.ReadContentMode = ReadMode.WithContent;
+            ExaminationBox.ReadContentMode = ReadMode.Html;
             Connect(ExaminationBox);
             HeartRetractionFrequenceBox.SetDataPath(MEDICAL_EXAMINATION.siaHeartRetractionFrequence);
             Connect(HeartRetractionFrequenceBox);

@@ -888,7 +888,7 @@ namespace AKUZ.Client
             PROPERTY_PROTOCOL_ASO ppa = (PROPERTY_PROTOCOL_ASO)tsi.Tag;
             ppa.FetchAttributes.Add(PROPERTY_PROTOCOL_BASE.siaDesigner);
             ppa.Fetch(false);
-            bool isDesign = ppa.Designer.Value;
+            bool isDesign = !string.IsNullOrEmpty(ppa.Designer.Value);
             BASE_INTERVENTION_PROTOCOL bip = aso.Apartment.GetInstance(ppa.Entities.EntityID.Value, true) as BASE_INTERVENTION_PROTOCOL;
             aso.BaseInterventionProtocols.Add(bip);
             bip.AmbulanceSurgicalOperation = aso;

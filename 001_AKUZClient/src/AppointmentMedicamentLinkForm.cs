@@ -95,9 +95,9 @@ namespace AKUZ.Client
                 CriterionExists notExists = new CriterionExists();
                 notExists.EntityName = "STOR.REMAINS";
                 Criteria zeroSub = new Criteria();
-                // The remains amount is compared with 0 by CompareX, so only remains entries
-                // passing that test against zero count.
-                zeroSub.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.CompareX));
+                // The remains amount must be above 0 (Greater), so only remains entries in stock
+                // count.
+                zeroSub.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.Greater));
 
                 // A storage counts as local if any one of its issue-place kinds leads back to the
                 // configured institution, hence OR.
@@ -188,7 +188,7 @@ namespace AKUZ.Client
                 CriterionExists notExists = new CriterionExists();
                 notExists.EntityName = "STOR.REMAINS";
                 Criteria zeroSub = new Criteria();
-                zeroSub.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.CompareX));
+                zeroSub.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.Greater));
 
                 Criteria localPlacesCondition = new Criteria(ConditionType.Or);
 

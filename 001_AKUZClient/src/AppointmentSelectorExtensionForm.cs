@@ -822,11 +822,11 @@ namespace AKUZ.Client
 						SetDirty();
 						return;
 					}
-					// The route type is reset to Choice, and the performer is forced back to the
+					// The route type is reset to Common (an ordinary referral), and the performer is forced back to the
 					// local facility.
 					MessageBox.Show("По данной специальности нельзя провести телеконсультацию.\r\nОтсутствует указание на федеральный справочник типов консультаций");
 					internalRefresh = true;
-					doctorRoute.RouteType.Value = RouteType.Choice;
+					doctorRoute.RouteType.Value = (int)DirectionTypes.Common;
 					RouteTypeComboBox.RefreshData();
 					CheckLpu();
 					internalRefresh = false;
@@ -850,7 +850,7 @@ namespace AKUZ.Client
 				// performer's settings are fetched, and the facility counts as ready only if one
 				// parameter is named "telemed_email". Otherwise the user is warned, but the choice
 				// is kept.
-				if (doctorRoute != null && !doctorRoute.RouteType.IsNull && doctorRoute.RouteType.Value == RouteType.PointToPoint)
+				if (doctorRoute != null && !doctorRoute.RouteType.IsNull && doctorRoute.RouteType.Value == (int)DirectionTypes.Teleconsultation)
 				{
                     RouteRecord.FetchAttributes.Add(new Path(ROUTE_RECORD.sipPerformerLpu, LPU_MAIN.silLpuSettings, LPU_SETTINGS.sicSettingsParameter, SETTINGS_PARAMETER.siaParamName));
 					RouteRecord.FetchAttributes.Add(new Path(ROUTE_RECORD.sipPerformerLpu, LPU_MAIN.silLpuSettings, LPU_SETTINGS.sicSettingsParameter, SETTINGS_PARAMETER.siaParamValue));

@@ -109,7 +109,7 @@ namespace AKUZ.Client
                     {
                         ENTRY_TO_DOCTOR_INSPECTION entry = (ENTRY_TO_DOCTOR_INSPECTION)PriteTra.Common.BaseObject.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, true);
                         entry.AmbulanceEvent = ((AMBULANCE_CARD_RECORD)linkInfo.Route).AmbulanceEvent.GetTheSame(new PathsCollection(AMBULANCE_EVENT.sipAmbulanceCard), entry.Apartment);
-                        entry.EntryType = UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key)[ENTRY_TO_DOCTOR_INSPECTION.pEntryType, (int)ENTRY_BASE.EntryTypeEnum.Route, entry.Apartment];
+                        entry.EntryType = UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key)[ENTRY_TO_DOCTOR_INSPECTION.pEntryType, (int)ENTRY_BASE.EntryTypes.Route, entry.Apartment];
                         bool isCallCenterClientModuleLoaded = CallCenterClientModule.IsLoaded();
                         // The entry place depends on the owner's context. Operator and registry
                         // screens record CallCenter when the call-center module is loaded and

@@ -108,7 +108,7 @@ namespace AKUZ.Client
             }
             newRoute.Post = post;
             newRoute.PerformerLpu = division.Branch.LpuMain;
-            newRoute.RouteType.Value = Convert.ToInt32(RouteTypes.ONLY_DESTINATION);
+            newRoute.RouteType.Value = Convert.ToInt32(DirectionTypes.Common);
             newRoute.RequestSource.Value = Convert.ToInt32(RouteRequestSource.FinancialLpu);
             newRoute.ProcessingState.Value = Convert.ToInt32(TicketProcessingStates.NOT_PROCESSED);
             newRoute.AidType.Value = Convert.ToInt32(MedicalAidTypes.FIRST);

@@ -114,10 +114,10 @@ namespace AKUZ.Client
                             if (!String.IsNullOrEmpty((string)cb.Value))
                             {
                                 // Column 0's Tag holds the list of exchange points for the row;
-                                // the combo only keeps the ClinicalDocument text, so the object is
+                                // the combo only keeps the point's Name text, so the object is
                                 // found by matching ToString() to it. If nothing matches, Find
                                 // returns null and the next line throws.
-                                POINT_EXCHANGE_CLINICALDOCUMENT clinicalDoc = ((List<POINT_EXCHANGE_CLINICALDOCUMENT>)ExchangePointsGrid.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].Tag).Find(CLDOC => CLDOC.ClinicalDocument.ToString() == (string)cb.Value);
+                                POINT_EXCHANGE_CLINICALDOCUMENT clinicalDoc = ((List<POINT_EXCHANGE_CLINICALDOCUMENT>)ExchangePointsGrid.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].Tag).Find(CLDOC => CLDOC.Name.ToString() == (string)cb.Value);
                                 ((ROUTE_TO_DIAGNOSTICS)((ExaminationTicketsChoiceForm.LinkInfo)CorrentRow.Tag).Route).PointExchangeClinicaldocument = clinicalDoc;
                                 ((ROUTE_TO_DIAGNOSTICS)((ExaminationTicketsChoiceForm.LinkInfo)CorrentRow.Tag).Route).PerformerLpu = clinicalDoc.LpuMain; 
                             }
@@ -232,7 +232,7 @@ namespace AKUZ.Client
                 if (consRoute != null)
                 {
                     specialitiesCodes.Add(consRoute.Speciality.Code.Value);
-                    if (consRoute.RouteType.Value == (Int32)ROUTE_TYPE.CONSULTATION)
+                    if (consRoute.RouteType.Value == (Int32)DirectionTypes.Teleconsultation)
                     {
                         // Only a consultation route sets the institution; with several, the last
                         // one wins, and without any the local institution is used.

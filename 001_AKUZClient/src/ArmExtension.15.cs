@@ -48,7 +48,7 @@ namespace AKUZ.Client
                         {
                             // Only renewal links count. When several renewal links hold an
                             // examination, the last one in the collection wins.
-                            if (medicalRecordRelationship.RelationshipType.Value == (int)MedicalExaminationRelationship.Renewal)
+                            if (medicalRecordRelationship.RelationshipType.Value == (int)MedicalRecordRelationshipTypes.Renewal)
                             {
                                 MEDICAL_EXAMINATION me = medicalRecordRelationship.MedicalRecordLink as MEDICAL_EXAMINATION;
                                 if (me != null)
@@ -81,7 +81,7 @@ namespace AKUZ.Client
                 // here.
                 foreach (MEDICAL_RECORD_RELATIONSHIP medicalRecordRelationship in (bo as MEDICAL_RECORD).Relationships)
                 {
-                    if (medicalRecordRelationship.RelationshipType.Value == (int)MedicalExaminationRelationship.Renewal)
+                    if (medicalRecordRelationship.RelationshipType.Value == (int)MedicalRecordRelationshipTypes.Renewal)
                     {
                         MEDICAL_EXAMINATION me = medicalRecordRelationship.MedicalRecordLink as MEDICAL_EXAMINATION;
                         if (me != null)

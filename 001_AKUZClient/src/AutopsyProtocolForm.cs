@@ -302,7 +302,7 @@ namespace AKUZ.Client
             AddressLegalEditLinkLabel.Enabled = !tempflg;
             HighEducationDbcComboBoxTbl.ForceReadOnly = tempflg;
             EmploymentDbcComboBoxTbl.ForceReadOnly = tempflg;
-            YearAKUZNumBox.tooltip1.Active = DeathDateVCLibDateBox.toolTip1.Active = tempflg;
+            YearAKUZNumBox.toolTip1.Active = DeathDateVCLibDateBox.toolTip1.Active = tempflg;
 
             MaritalStatusDbcComboBoxTbl.RefreshData();
             HighEducationDbcComboBoxTbl.RefreshData();

@@ -58,7 +58,7 @@ namespace AKUZ.Client
 
         void CreateDocument()
         {
-            DataForm dataForm = new ChoiceInsertDocMetodForm();
+            VCLibDataForm dataForm = new ChoiceInsertDocMetodForm();
             dataForm.SchemaComponent = PriteTra.UI.Common.UIHelper.GetSchemaComponent(this);
 
             string res = OpenFormProcess.Run(dataForm, true) as string;

@@ -275,7 +275,7 @@ namespace AKUZ.Client
                         // block. Checkbox values print as yes or no, with null counted as no.
                         // Dictionary values print the dictionary name, or nothing when it is
                         // absent. Picture and text indicators are left out.
-                        if (analysis.ValueType.Value == (short)ValueTypeEnum.Чекбокс)
+                        if (analysis.ValueType.Value == (short)AnalysistValueType.Checkbox)
                         {
                             docNote.Append(analysis.Name.Value);
                             docNote.Append(": ");
@@ -285,7 +285,7 @@ namespace AKUZ.Client
                             docNote.Append(" ");
                             docNote.Append(analysis.NormativText.Value);
                         }
-                        else if (analysis.ValueType.Value == (short)ValueTypeEnum.Справочник)
+                        else if (analysis.ValueType.Value == (short)AnalysistValueType.Choice)
                         {
                             docNote.Append(analysis.Name.Value);
                             docNote.Append(": ");
@@ -295,8 +295,8 @@ namespace AKUZ.Client
                             docNote.Append(" ");
                             docNote.Append(analysis.NormativText.Value);
                         }
-                        else if (analysis.ValueType.Value != (short)ValueTypeEnum.Картинка &&
-                            analysis.ValueType.Value != (short)ValueTypeEnum.Текст)
+                        else if (analysis.ValueType.Value != (short)AnalysistValueType.Picture &&
+                            analysis.ValueType.Value != (short)AnalysistValueType.Textbox)
                         {
                             docNote.Append(analysis.Name.Value);
                             docNote.Append(": ");

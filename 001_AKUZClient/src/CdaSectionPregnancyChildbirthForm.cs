@@ -183,7 +183,7 @@ namespace AKUZ.Client
                 tempCdaSectionPregnancyChildbirth.AddressLiving = (ENTITIES.PATIENT_ADDRESS)tempCdaSectionPregnancyChildbirth.Apartment.GetInstance("AKUZ.PATIENT_ADDRESS", true);
             }
 
-            ENTITIES.PATIENT_ADDRESS patientAddress_Result = OpenFormProcess.Run(tempCdaSectionPregnancyChildbirth.AddressLiving, true, this) as ENTITIES.PATIENT_ADDRESS;
+            ENTITIES.PATIENT_ADDRESS patientAddress_Result = OpenFormProcess.Run(tempCdaSectionPregnancyChildbirth.AddressLiving, true, null, this) as ENTITIES.PATIENT_ADDRESS;
             if (patientAddress_Result != null)
             {
                 CdaSectionPregnancyChildbirth.MergeFrom(tempCdaSectionPregnancyChildbirth);
@@ -212,7 +212,7 @@ namespace AKUZ.Client
                 tempCdaSectionPregnancyChildbirth.AddressRegistry = (ENTITIES.PATIENT_ADDRESS)tempCdaSectionPregnancyChildbirth.Apartment.GetInstance("AKUZ.PATIENT_ADDRESS", true);
             }
 
-            ENTITIES.PATIENT_ADDRESS patientAddress_Result = OpenFormProcess.Run(tempCdaSectionPregnancyChildbirth.AddressRegistry, true, this) as ENTITIES.PATIENT_ADDRESS;
+            ENTITIES.PATIENT_ADDRESS patientAddress_Result = OpenFormProcess.Run(tempCdaSectionPregnancyChildbirth.AddressRegistry, true, null, this) as ENTITIES.PATIENT_ADDRESS;
             if (patientAddress_Result != null)
             {
                 CdaSectionPregnancyChildbirth.MergeFrom(tempCdaSectionPregnancyChildbirth);

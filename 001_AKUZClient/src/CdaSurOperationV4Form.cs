@@ -63,7 +63,7 @@ namespace AKUZ.Client
             // QueryResult, so both shapes must be handled.
             if (result is EHR_RUS_UDGGTNAMT9)
             {
-                CdaSurOperationV4.CdaOperationDeviceLinkV4s.AddNewChild().EhrRusUdggtnamt9 = (EHR_RUS_UDGGTNAMT9)result;
+                ((CDA_OPERATION_DEVICE_LINK_V4)CdaSurOperationV4.CdaOperationDeviceLinkV4s.AddNewChild()).EhrRusUdggtnamt9 = (EHR_RUS_UDGGTNAMT9)result;
             }
             else
             {
@@ -74,7 +74,7 @@ namespace AKUZ.Client
                     return;
                 foreach (EHR_RUS_UDGGTNAMT9 item in list)
                 {
-                    CdaSurOperationV4.CdaOperationDeviceLinkV4s.AddNewChild().EhrRusUdggtnamt9 = item;
+                    ((CDA_OPERATION_DEVICE_LINK_V4)CdaSurOperationV4.CdaOperationDeviceLinkV4s.AddNewChild()).EhrRusUdggtnamt9 = item;
                 }
             }
 
@@ -104,7 +104,7 @@ namespace AKUZ.Client
             // QueryResult.
             if (result is EHR_RUS_9PDRCQ63TV)
             {
-                CdaSurOperationV4.CdaOperationImplantLinkV4s.AddNewChild().EhrRus9pdrcq63tv = (EHR_RUS_9PDRCQ63TV)result;
+                ((CDA_OPERATION_IMPLANT_LINK_V4)CdaSurOperationV4.CdaOperationImplantLinkV4s.AddNewChild()).EhrRus9pdrcq63tv = (EHR_RUS_9PDRCQ63TV)result;
             }
             else
             {
@@ -113,7 +113,7 @@ namespace AKUZ.Client
                     return;
                 foreach (EHR_RUS_9PDRCQ63TV item in list)
                 {
-                    CdaSurOperationV4.CdaOperationImplantLinkV4s.AddNewChild().EhrRus9pdrcq63tv = item;
+                    ((CDA_OPERATION_IMPLANT_LINK_V4)CdaSurOperationV4.CdaOperationImplantLinkV4s.AddNewChild()).EhrRus9pdrcq63tv = item;
                 }
             }
 

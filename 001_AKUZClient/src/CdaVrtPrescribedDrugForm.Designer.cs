@@ -124,7 +124,7 @@ namespace AKUZ.Client
             this.columnHeader4});
             this.CdaDrugInstructionDbcListView.FullRowSelect = true;
             this.CdaDrugInstructionDbcListView.GridLines = true;
-            ((PriteTra.Controls.SimpleControls.SmartListView)(this.CdaDrugInstructionDbcListView)).HeaderImages = null;
+            ((PriteTra.UI.DbcListView2)(this.CdaDrugInstructionDbcListView)).HeaderImages = null;
             this.CdaDrugInstructionDbcListView.HideSelection = false;
             this.CdaDrugInstructionDbcListView.Location = new System.Drawing.Point(8, 149);
             this.CdaDrugInstructionDbcListView.MultiSelect = false;

@@ -346,7 +346,7 @@ namespace AKUZ.Client
                 {
                     BackColor = this.BackColor,
                     BottomBorderVisible = true,
-                    CheckBoxControlType = WinUICheckBox.WinUICheckBoxType.DbcVisorControl,
+                    CheckBoxControlType = WinUICheckBox.WinUICheckBoxType.CollapseToggleArrow,
                     CollapsedWhenChecked = false,
                     CollapsePanelCaption = linkStandart.HospitalStandart.Name.Value ?? "",
                     Dock = DockStyle.Top,

@@ -55,7 +55,7 @@ namespace AKUZ.Client
         {
             //Протокол
             ExaminationBox.SetDataPath(CONSILIUM_DECISION.siaHtmlResult);
-            ExaminationBox.ReadContentMode = DbcWordProcessor.ReadMode.Boundle;
+            ExaminationBox.ReadContentMode = DbcWordProcessor.ReadMode.Html;
             ExaminationBox.ObjectType = DbcWordProcessor.DataObjectType.Document;
             ExaminationBox.EnableDeepEditMode = LocalAdminClientModule.IsLoaded;
             this.Connect(ExaminationBox);

@@ -137,7 +137,7 @@ namespace AKUZ.Client
 					for (int i = 0; i < FormatComboBox.Items.Count; i++)
 					{
 						DbcComboBoxItem item = (DbcComboBoxItem)FormatComboBox.Items[i];
-						if (ContractTemplateFile.ReportFileFormat.EqualsTo(item.Object))
+						if (ContractTemplateFile.ReportFileFormat.EqualsTo((BaseObject)item.Object))
 						{
 							try
 							{

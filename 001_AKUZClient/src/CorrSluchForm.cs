@@ -189,10 +189,10 @@ namespace AKUZ.Client
             // The KSG/KPG record is edited as a clone. It is merged back only when the dialog
             // returns an object, and then SetDirty marks the form as changed. If the dialog is
             // cancelled, the case stays as it was.
-            BaseObject obj = OpenFormProcess.Run(SchetSluch.Fields[SCHET_SLUCH.silSchetKsgKpg].Value.Clone(), true, Context, this, new Path(SCHET_SLUCH.silSchetKsgKpg)) as BaseObject;
+            BaseObject obj = OpenFormProcess.Run(((BaseObject)SchetSluch.Fields[SCHET_SLUCH.silSchetKsgKpg].Value).Clone(), true, Context, this, new Path(SCHET_SLUCH.silSchetKsgKpg)) as BaseObject;
             if (obj != null)
             {
-                SchetSluch.Fields[SCHET_SLUCH.silSchetKsgKpg].Value.MergeFrom(obj, MergeOverwriteMode.Overwrite);
+                ((BaseObject)SchetSluch.Fields[SCHET_SLUCH.silSchetKsgKpg].Value).MergeFrom(obj, MergeOverwriteMode.Overwrite);
                 SetDirty();
             }
         }
@@ -222,10 +222,10 @@ namespace AKUZ.Client
         {
             // Same flow as the KSG/KPG link: edit a clone, then merge selectively and mark the
             // form dirty only if an object comes back.
-            BaseObject obj = OpenFormProcess.Run(SchetSluch.Fields[SCHET_SLUCH.silSchetOnkSls].Value.Clone(), true, Context, this, new Path(SCHET_SLUCH.silSchetOnkSls)) as BaseObject;
+            BaseObject obj = OpenFormProcess.Run(((BaseObject)SchetSluch.Fields[SCHET_SLUCH.silSchetOnkSls].Value).Clone(), true, Context, this, new Path(SCHET_SLUCH.silSchetOnkSls)) as BaseObject;
             if (obj != null)
             {
-                SchetSluch.Fields[SCHET_SLUCH.silSchetOnkSls].Value.MergeFrom(obj, MergeOverwriteMode.Overwrite);
+                ((BaseObject)SchetSluch.Fields[SCHET_SLUCH.silSchetOnkSls].Value).MergeFrom(obj, MergeOverwriteMode.Overwrite);
                 SetDirty();
             }
         }

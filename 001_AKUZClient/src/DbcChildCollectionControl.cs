@@ -490,7 +490,7 @@ namespace AKUZ.Client
         {
             // A kind with derived kinds gets a node only when at least one descendant leaf has
             // entries. Otherwise null is returned and the branch is left out.
-            if (ObjectDescriptionHelper.CurrentSet.DerivedDescriptions[od].DerivedTreeCount > 0)
+            if (ObjectDescriptionHelper.CurrentSet.DerivedDescriptions[od].Count > 0)
             {
                 TreeNode tn = null;
                 foreach (IObjectDescription iod in ObjectDescriptionHelper.CurrentSet.DerivedDescriptions[od])

@@ -163,7 +163,7 @@ namespace AKUZ.Client
                     isFirstFilling = false;
                     // A single execution tied to a storage invoice in the delivered state marks
                     // the whole record as completed, and the form becomes read-only.
-                    if (re.InvoiceItem != null && re.InvoiceItem.StorageInvoice.State.Value == (int)STOR.Entities.STORAGE_INVOICE_STATE.Доставленная)
+                    if (re.InvoiceItem != null && re.InvoiceItem.StorageInvoice.State.Value == (short)STOR.Common.StorDocumentState.ACCEPTED)
                     {
                         isCompleted = true;
                         break;

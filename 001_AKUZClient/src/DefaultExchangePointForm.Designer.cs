@@ -25,17 +25,17 @@ namespace AKUZ.Client
       //  ИЛ
       ResearchVCLibLinkBox.SetDataPath(DEFAULT_EXCHANGE_POINT.sipResearch);
       ResearchVCLibLinkBox.FetchAttributes = new(
-        new(
+        new Path(
           MEDICAL_SERVICE.sicMedicalServicePointExchangeLinks,
           MEDICAL_SERVICE_POINT_EXCHANGE_LINK.sipPointExchangeClinicaldocument,
           POINT_EXCHANGE_CLINICALDOCUMENT.siaIsInternal
           ));
-      ResearchVCLibLinkBox.FetchAttributes.Add(new(
+      ResearchVCLibLinkBox.FetchAttributes.Add(new Path(
         MEDICAL_SERVICE.sicMedicalServicePointExchangeLinks,
         MEDICAL_SERVICE_POINT_EXCHANGE_LINK.sipPointExchangeClinicaldocument,
         POINT_EXCHANGE_CLINICALDOCUMENT.sipLpuMain,
         BaseObject.SSDisplayName));
-      ResearchVCLibLinkBox.FetchAttributes.Add(new(
+      ResearchVCLibLinkBox.FetchAttributes.Add(new Path(
         MEDICAL_SERVICE.sicMedicalServicePointExchangeLinks,
         MEDICAL_SERVICE_POINT_EXCHANGE_LINK.sipPointExchangeClinicaldocument,
         BaseObject.SSDisplayName));

@@ -143,7 +143,7 @@ namespace AKUZ.Client
             // The clone goes to the editor. The row object itself stays in the collection and
             // later receives the edits by merging.
             DEPARTINFO_PROC_RESINFO_DEV object2 = object1.Clone() as DEPARTINFO_PROC_RESINFO_DEV;
-            BaseObject baseObject = OpenFormProcess.Run((object) object2, true, (string) null, (object) this, (Path) null);
+            BaseObject baseObject = (BaseObject)OpenFormProcess.Run((object) object2, true, (string) null, (object) this, (Path) null);
             DEPARTINFO_PROC_RESINFO_DEV medService = baseObject as DEPARTINFO_PROC_RESINFO_DEV;
             // A null or differently typed result means the edit was cancelled, so the parent form
             // is not marked dirty.
@@ -166,7 +166,7 @@ namespace AKUZ.Client
         {
             PROC_SECTIONS_MEDSERVICE object1 = this.ProcSectionsMedservicesDbcListView.SelectedObject as PROC_SECTIONS_MEDSERVICE;
             PROC_SECTIONS_MEDSERVICE object2 = object1.Clone() as PROC_SECTIONS_MEDSERVICE;
-            BaseObject baseObject = OpenFormProcess.Run((object) object2, true, (string) null, (object) this, (Path) null);
+            BaseObject baseObject = (BaseObject)OpenFormProcess.Run((object) object2, true, (string) null, (object) this, (Path) null);
             PROC_SECTIONS_MEDSERVICE medService = baseObject as PROC_SECTIONS_MEDSERVICE;
             if (medService == null)
                 return;
@@ -183,7 +183,7 @@ namespace AKUZ.Client
         {
             PROC_RESINFO_DGN object1 = this.ProcResinfoDgnsVcLibListView.SelectedObject as PROC_RESINFO_DGN;
             PROC_RESINFO_DGN object2 = object1.Clone() as PROC_RESINFO_DGN;
-            BaseObject baseObject = OpenFormProcess.Run((object) object2, true, (string) null, (object) this, (Path) null);
+            BaseObject baseObject = (BaseObject)OpenFormProcess.Run((object) object2, true, (string) null, (object) this, (Path) null);
             PROC_RESINFO_DGN procResinfoDgn = baseObject as PROC_RESINFO_DGN;
             if (procResinfoDgn == null)
                 return;

@@ -68,7 +68,7 @@ namespace AKUZ.Client
             this.NetGrid.DoubleClick += new EventHandler(this.DiagnosticsShedule_DoubleClick);
 
             // NetGrid must exist before its events are set.
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
 
         #endregion
@@ -233,7 +233,7 @@ namespace AKUZ.Client
         /// </summary>
         private void SetDiagnosticsSheduleListView()
         {
-            this.SetPreferenceNetGrid(RoutesToDiagnostickView);
+            ArmExtension.SetPreferenceNetGrid(this, RoutesToDiagnostickView);
             
             foreach (ENTRY_TO_MEDSERVICE entry in this.GetRouteToDiagnostics())
             {
@@ -263,7 +263,7 @@ namespace AKUZ.Client
             // Saved settings are restored after that.
             NetGrid.FillWithDataTable();
 
-            this.RestoreSettings();
+            ArmExtension.RestoreSettings(this);
 
             // A different value is set first so that setting the box text is always a change and
             // the filter reruns over the new rows, even when the search text is the same as

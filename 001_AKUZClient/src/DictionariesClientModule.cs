@@ -398,7 +398,7 @@ namespace AKUZ.Client
       dictionariesCollection.Add(command);
 
       // The Crimea drug dictionary appears only for that region.
-      if (LocalConfiguration.LpuSettings.Region == (int)RegionsCodes.rcRepublicOfCrimea)
+      if (LocalConfiguration.LpuSettings.Region == (int)VCLib.VarConsts.Regions.RepublicOfCrimea)
       {
         listParams = new StandardListFormParameters { Caption = "Справочник ЛС для реестров (Крым)", Entity = "AKUZ.LS_82_DICT", MultiSelect = false };
         command = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(listParams));

@@ -179,7 +179,7 @@ namespace AKUZ.Client
                 if (outBase != null)
                 {
                     newBase.MergeFrom(outBase);
-                    newBase.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                    ArmExtension.ArmSave(newBase, ArmExtension.ArmSaveMode.Merge);
                 }
             }
             catch (Exception ex)

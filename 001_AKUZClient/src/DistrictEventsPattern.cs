@@ -68,7 +68,7 @@ namespace AKUZ.Client
             NetGrid.DoubleClick += ListView_DoubleClick;
             NetGrid.SelectionChanged += ListView_SelectedIndexChanged;
             NetGrid.CellEllipsisButtonClick += SetNoted;
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace AKUZ.Client
         private void GetPatientsWard()
         {
             // Grid preferences are applied to the list view before rows are added.
-            this.SetPreferenceNetGrid(DistrictEventsScallableListView);
+            ArmExtension.SetPreferenceNetGrid(this, DistrictEventsScallableListView);
             var patients = GetPatients();
             List<int> rows = new List<int>();
             if (patients != null)
@@ -260,7 +260,7 @@ namespace AKUZ.Client
 
                 }
             NetGrid.FillWithDataTable();
-            this.RestoreSettings();
+            ArmExtension.RestoreSettings(this);
             // Assigning a different value first makes the next assignment a change, even when the
             // box text is the same.
             NetGrid.SearchAsType.SearchText = " ";
@@ -316,7 +316,7 @@ namespace AKUZ.Client
                     if (importantOccasion != null)
                     {
                         resource.MergeFrom(importantOccasion, MergeOverwriteMode.Overwrite);
-                        resource.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                        ArmExtension.ArmSave(resource, ArmExtension.ArmSaveMode.Merge);
                     }
                     
                     
@@ -354,7 +354,7 @@ namespace AKUZ.Client
                             MessageBox.Show("Данный объект был удален", "Невозможно открыть объект", MessageBoxButtons.OK,MessageBoxIcon.Information);
                             return;
                         }  
-                        patient.OpenPatientArchive(CurrentPost, ARMMainForm.SchemaComponent,null,null,resource.GetBaseObject());
+                        ArmExtension.OpenPatientArchive(patient, CurrentPost, ARMMainForm.SchemaComponent,null,null,resource.GetBaseObject());
 
                     }
 
@@ -404,7 +404,7 @@ namespace AKUZ.Client
             }
             var link1 = occasion.ImportantOccasionsLinkPosts.AddNewChild() as IMPORTANT_OCCASIONS_LINK_POST;
             link1.Post = CurrentPost;
-            occasion.ArmSave(ArmExtension.ArmSaveMode.Merge);
+            ArmExtension.ArmSave(occasion, ArmExtension.ArmSaveMode.Merge);
             RefreshPattern();
         }
 

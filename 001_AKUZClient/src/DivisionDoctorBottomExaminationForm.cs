@@ -70,7 +70,7 @@ namespace AKUZ.Client
                     // winning and saved in merge mode before copying, so the examination receives
                     // what was just saved.
                     card.MergeFrom(res, MergeOverwriteMode.Overwrite, null);
-                    card.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                    ArmExtension.ArmSave(card, ArmExtension.ArmSaveMode.Merge);
                     // The target examination is taken from the owning main form's data object, so
                     // this form must be owned by a MainExaminationForm.
                     this.SetCurrentDiagnosis(card, (MEDICAL_EXAMINATION)((MainExaminationForm)this.Owner).DataObject);
@@ -221,7 +221,7 @@ namespace AKUZ.Client
                         SummonDiagnosisRichTextBox.AppendLine("Осложнения " + stateText + ": ", Color.Black, FontStyle.Bold);
                         flag = true;
                     }
-                    SummonDiagnosisRichTextBox.AppendLine(d.Mkb.Value + ". " + d.Diagnosis.Value, Color.Black, FontStyle.Regular);
+                    SummonDiagnosisRichTextBox.AppendLine((string)(d.Mkb.Value + ". " + d.Diagnosis.Value), Color.Black, FontStyle.Regular);
                 }
             }
 
@@ -237,7 +237,7 @@ namespace AKUZ.Client
                         SummonDiagnosisRichTextBox.AppendLine("Сопутствующие заболевания: ", Color.Black, FontStyle.Bold);
                         flag = true;
                     }
-                    SummonDiagnosisRichTextBox.AppendLine(d.Mkb.Value + ". " + d.Diagnosis.Value, Color.Black, FontStyle.Regular);
+                    SummonDiagnosisRichTextBox.AppendLine((string)(d.Mkb.Value + ". " + d.Diagnosis.Value), Color.Black, FontStyle.Regular);
                 }
             }
 
@@ -252,7 +252,7 @@ namespace AKUZ.Client
                     SummonDiagnosisRichTextBox.AppendLine("Перенесенные заболевания: ", Color.Black, FontStyle.Bold);
                     flag = true;
                 }
-                SummonDiagnosisRichTextBox.AppendLine(d.DiagnosisHistory.Mkb.Value + ". " + d.DiagnosisHistory.Diagnosis.Value, Color.Black, FontStyle.Regular);
+                SummonDiagnosisRichTextBox.AppendLine((string)(d.DiagnosisHistory.Mkb.Value + ". " + d.DiagnosisHistory.Diagnosis.Value), Color.Black, FontStyle.Regular);
             }
 
             SummonDiagnosisRichTextBox.ResumeLayout();

@@ -146,8 +146,8 @@ namespace AKUZ.Client
 					// rules.
 					Criteria cr = new Criteria()
 					{
-						new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(AKUZ.Entities.DENTIST_SERVICE.SSObjectTypeID), OP.IS_SUBTYPE, true),
-						new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(AKUZ.Entities.RESEARCH.SSObjectTypeID), OP.IS_SUBTYPE, true)
+						new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(AKUZ.Entities.DENTIST_SERVICE.SSObjectTypeID), CriterionOperator.InheritedFrom, true),
+						new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(AKUZ.Entities.RESEARCH.SSObjectTypeID), CriterionOperator.InheritedFrom, true)
 					};
 
 					cr_Where.Add(cr);

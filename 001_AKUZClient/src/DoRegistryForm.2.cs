@@ -332,7 +332,7 @@ namespace AKUZ.Client
                     {
                         bool isReserve = (ticket.GetInt("IsReserve") == 1);
                         int entryType = ticket.GetInt("EntryType");
-                        ObjectDescription entryEntity = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(entryType);
+                        IObjectDescription entryEntity = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(entryType);
 
                         // The non-short-circuit & is used, but both sides are plain values here,
                         // so the result is the same as &&.
@@ -358,7 +358,7 @@ namespace AKUZ.Client
                             if (viewType == 1)
                             {
                                 int entryType = ticket.GetInt("EntryType");
-                                ObjectDescription obj = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(entryType);
+                                IObjectDescription obj = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(entryType);
                                 // For ambulance entries the service name is shown, or "Занято"
                                 // when the slot is taken with no service attached. All other entry
                                 // kinds show the entry name.

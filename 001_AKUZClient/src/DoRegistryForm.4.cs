@@ -269,7 +269,7 @@ namespace AKUZ.Client
                 int isReserve = curTi.Contains("IsReserve") ? curTi.GetInt("IsReserve") : 0;
                 bool reserved = isReserve == 1;
 
-                ObjectDescription od = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(curTi.GetInt("EntryType"));
+                IObjectDescription od = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(curTi.GetInt("EntryType"));
                 string entName = od.Name;
 
                 OpenCardToolStripMenuItem.Enabled = entName == "AKUZ.ENTRY_TO_DOCTOR_INSPECTION"
@@ -630,7 +630,7 @@ namespace AKUZ.Client
                 if (ea != null)
                 {
                     SPECIALITY speciality = null;
-                    if (rrg != null && rrg.RegType.Value == (int)VisitType.FIRST)
+                    if (rrg != null && rrg.RegType.Value == (int)RegistryData.SpecMedServiceType.Speciality)
                         speciality = (SPECIALITY)BaseObject.GetInstance("AKUZ.SPECIALITY", new Guid(rrg.RegistryResourceGroupID.Value));
 
                     ProcessWaitingList(ea, speciality, null);
@@ -645,7 +645,7 @@ namespace AKUZ.Client
                 process.SetParameterValue("lpu", lmain);
                 process.SetParameterValue("branch", branch);
 
-                if (rrg != null && rrg.RegType.Value == (int)VisitType.FIRST)
+                if (rrg != null && rrg.RegType.Value == (int)RegistryData.SpecMedServiceType.Speciality)
                     process.SetParameterValue("spec", BaseObject.GetInstance("AKUZ.SPECIALITY", new Guid(rrg.RegistryResourceGroupID.Value)));
                 process.Run();
             }

@@ -69,7 +69,7 @@ namespace AKUZ.Client
                             WAITING_LIST wl = (WAITING_LIST)cloneRemoteEntry.Apartment.GetInstance("AKUZ.WAITING_LIST", true);
                             // The mapping is inverted: when EntryByCall is true the place is
                             // REG_AMB, otherwise CALL.
-                            wl.EntryPlace.Value = EntryByCall ? (int)WAITING_LIST.ENTRY_PLACE.REG_AMB : (int)WAITING_LIST.ENTRY_PLACE.CALL;
+                            wl.EntryPlace.Value = EntryByCall ? (int)ENTRY_BASE.OperatorEntryPlace.Registry : (int)ENTRY_BASE.OperatorEntryPlace.Callcenter;
                             // The specialty is created in the clone's apartment from the group ID,
                             // which must be a valid Guid string, or the Guid constructor throws.
                             wl.Speciality = (SPECIALITY)cloneRemoteEntry.Apartment.GetInstance("AKUZ.SPECIALITY", new Guid(rg.RegistryResourceGroupID.Value));
@@ -185,7 +185,7 @@ namespace AKUZ.Client
 
                                 // A specialty is passed only for SPEC-type groups; for other
                                 // groups it stays null. The rg null check always passes here.
-                                if (rg != null && rg.RegType.Value == (int)REGISTRY_RESOURCE_GROUP.Types.SPEC)
+                                if (rg != null && rg.RegType.Value == (int)RegistryData.SpecMedServiceType.Speciality)
                                 {
                                     spec = (SPECIALITY)BaseObject.GetInstance("AKUZ.SPECIALITY", new Guid(rg.RegistryResourceGroupID.Value));
                                 }
@@ -205,7 +205,7 @@ namespace AKUZ.Client
                                 process.SetParameterValue("lpu", lpu);
                                 process.SetParameterValue("branch", branch);
 
-                                if (rg != null && rg.RegType.Value == (int)REGISTRY_RESOURCE_GROUP.Types.SPEC)
+                                if (rg != null && rg.RegType.Value == (int)RegistryData.SpecMedServiceType.Speciality)
                                 {
                                     process.SetParameterValue("spec", BaseObject.GetInstance("AKUZ.SPECIALITY",
                                                                                              new Guid(rg.RegistryResourceGroupID.Value)));

@@ -268,7 +268,7 @@ namespace AKUZ.Client
 				BranchStripComboBox.BackColor = Color.Azure;
 			}
 
-			if (LocalConfiguration.LpuSettings.Region == LpusSettings.KnownRegions.AkmolaRegion)
+			if (LocalConfiguration.LpuSettings.Region == AllRegion.Akmola)
 			{
 				ProfileDbcTextBox.ForeColor = System.Drawing.Color.Red;
 			}

@@ -195,7 +195,7 @@ namespace AKUZ.Client
 
                                 doctor_visit.EntryType = _enumHolder.Get<EnumHolder>()
                                         [EnumHolder.EntryType,
-                                        (int)EntryType.MedicalRecord,
+                                        EnumTypes.EntryType.Ambulance,
                                         doctor_visit.Apartment];
                                 doctor_visit.MedicalExamination.ExaminationDate.Value
                                     = LocalConfiguration.GetDateTime().Date;
@@ -258,7 +258,7 @@ namespace AKUZ.Client
 
                             doctor_visit.EntryType = _enumHolder.Get<EnumHolder>()
                                     [EnumHolder.EntryType,
-                                    (int)EntryType.MedicalRecord,
+                                    EnumTypes.EntryType.Ambulance,
                                     doctor_visit.Apartment];
                             doctor_visit.MedicalExamination.ExaminationDate.Value
                                 = LocalConfiguration.GetDateTime().Date;

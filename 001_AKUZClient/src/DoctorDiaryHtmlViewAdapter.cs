@@ -200,7 +200,7 @@ namespace AKUZ.Client
                                     MEMO_RECORD_RECIPIENT memoRecordRecipient = MEMO_RECORD_RECIPIENT.GetInstance(recipient.MemoRecordRecipientID.Value);
                                     memoRecordRecipient.AlsoView.Value = true;
 
-                                    memoRecordRecipient.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                    ArmExtension.ArmSave(memoRecordRecipient, ArmExtension.ArmSaveMode.Merge);
 
                                     Updater.UpdateControl(new string[] { "notificationNoteControl/" + recipient.Post.ResourceID.Value });
                                     Update(memo);
@@ -274,7 +274,7 @@ namespace AKUZ.Client
 
                             if (this.BaseForm != null)
                             {
-                                medicalExamination.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(medicalExamination, ArmExtension.ArmSaveMode.Merge);
                             }
                             this.Update(medicalExamination);
                             this.DoRefresh();
@@ -686,7 +686,7 @@ namespace AKUZ.Client
                             rs.UserInfo.Value = me.Post.DisplayName;
                             rs.SignDateTime.Value = LocalConfiguration.GetDateTime();
                             me.RecordSign = rs;
-                            me.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                            ArmExtension.ArmSave(me, ArmExtension.ArmSaveMode.Merge);
                             this.Update(me);
                             this.DoRefresh();
 
@@ -709,7 +709,7 @@ namespace AKUZ.Client
 
                             if (this.BaseForm != null)
                             {
-                                hseInstance.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(hseInstance, ArmExtension.ArmSaveMode.Merge);
                             }
                             Update(hseInstance);
                         }
@@ -753,7 +753,7 @@ namespace AKUZ.Client
 
                             if (this.BaseForm != null)
                             {
-                                routeToOperation.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(routeToOperation, ArmExtension.ArmSaveMode.Merge);
                             }
                             Update(routeToOperation);
                         }
@@ -775,7 +775,7 @@ namespace AKUZ.Client
 
                             if (this.BaseForm != null)
                             {
-                                hr.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(hr, ArmExtension.ArmSaveMode.Merge);
                             }
                             Update(hr);
                         }
@@ -797,7 +797,7 @@ namespace AKUZ.Client
 
                                 if (this.BaseForm != null)
                                 {
-                                    pt.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                    ArmExtension.ArmSave(pt, ArmExtension.ArmSaveMode.Merge);
                                 }
                                 Update(pt);
                             }
@@ -820,7 +820,7 @@ namespace AKUZ.Client
 
                             if (this.BaseForm != null)
                             {
-                                hseInstance.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(hseInstance, ArmExtension.ArmSaveMode.Merge);
                             }
                             Update(hseInstance);
                         }
@@ -852,7 +852,7 @@ namespace AKUZ.Client
 
                             if (this.BaseForm != null)
                             {
-                                outcome.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(outcome, ArmExtension.ArmSaveMode.Merge);
                             }
 
                             Update(outcome);
@@ -887,7 +887,7 @@ namespace AKUZ.Client
 
                             if (this.BaseForm != null)
                             {
-                                prescr.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(prescr, ArmExtension.ArmSaveMode.Merge);
                             }
 
                             this.Update(prescr);
@@ -919,7 +919,7 @@ namespace AKUZ.Client
 
                             if (this.BaseForm != null)
                             {
-                                hseInstance.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(hseInstance, ArmExtension.ArmSaveMode.Merge);
                             }
 
                             Update(hseInstance);
@@ -947,7 +947,7 @@ namespace AKUZ.Client
 
                             if (this.BaseForm != null)
                             {
-                                anestCard.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(anestCard, ArmExtension.ArmSaveMode.Merge);
                             }
 
                             Update(anestCard);
@@ -993,7 +993,7 @@ namespace AKUZ.Client
 
                                 if (this.BaseForm != null)
                                 {
-                                    burnCard.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                    ArmExtension.ArmSave(burnCard, ArmExtension.ArmSaveMode.Merge);
                                 }
                                 Update(burnCard);
                             }
@@ -1015,7 +1015,7 @@ namespace AKUZ.Client
                             {
                                 if (this.BaseForm != null)
                                 {
-                                    rr.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                    ArmExtension.ArmSave(rr, ArmExtension.ArmSaveMode.Merge);
                                 }
                                 this.Update(rr);
                             }

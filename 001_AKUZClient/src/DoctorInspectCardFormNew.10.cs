@@ -236,9 +236,9 @@ namespace AKUZ.Client
 			}
 
 			InitializeComponent();
-			// This is set to ByMyself here, and CustomInitControls later sets it to Manually. The
+			// This is set to Default (ByMyself) here, and CustomInitControls later sets it to None (Manually). The
 			// value that ends up in force depends on when CustomInitControls runs.
-			FormSaveBehaviour = SaveBehaviour.ByMyself;
+			FormSaveBehaviour = SaveBehaviour.Default;
 
 			this.ticketNumber = ticketNumber;
 
@@ -361,7 +361,7 @@ namespace AKUZ.Client
 						BaseObject.SSDisplayName) };
 			Connect(EntryListView);
 
-			FormSaveBehaviour = SaveBehaviour.Manually;
+			FormSaveBehaviour = SaveBehaviour.None;
 			wb_main.Dock = DockStyle.Fill;
 			wb_main.Visible = true;
 			wb_main.IsWebBrowserContextMenuEnabled = false;

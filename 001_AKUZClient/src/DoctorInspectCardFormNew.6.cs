@@ -126,12 +126,12 @@ namespace AKUZ.Client
                     MEDICAL_RECORD_RELATIONSHIP medicalExaminationToParentRelationship =
                         (MEDICAL_RECORD_RELATIONSHIP)currentMedicalExanimationWorkingCopy.Relationships.AddNewChild();
                     medicalExaminationToParentRelationship.MedicalRecordLink = firstSurveyOfPregnant;
-                    medicalExaminationToParentRelationship.RelationshipType.Value = (int)MedicalRecordRelationship.RelationshipType.Parent;
+                    medicalExaminationToParentRelationship.RelationshipType.Value = (int)MedicalRecordRelationshipTypes.Parent;
 
                     MEDICAL_RECORD_RELATIONSHIP parentToMedicalExaminationRelationship =
                         (MEDICAL_RECORD_RELATIONSHIP)firstSurveyOfPregnant.Relationships.AddNewChild();
                     parentToMedicalExaminationRelationship.MedicalRecordLink = currentMedicalExanimationWorkingCopy;
-                    parentToMedicalExaminationRelationship.RelationshipType.Value = (int)MedicalRecordRelationship.RelationshipType.Parent;
+                    parentToMedicalExaminationRelationship.RelationshipType.Value = (int)MedicalRecordRelationshipTypes.Parent;
                 }
 
                 //run FirstSurveyOfPregnant process

@@ -105,7 +105,7 @@ namespace AKUZ.Client
                         var ENTRY_TO_DOCTOR_INSPECTION = (ENTRY_TO_DOCTOR_INSPECTION)TempRoute.Apartment.GetInstance("AKUZ.ENTRY_TO_DOCTOR_INSPECTION", true);
                         ENTRY_TO_DOCTOR_INSPECTION.EntryPlace.Value = 7; //Из амбулатории
                         ENTRY_TO_DOCTOR_INSPECTION.AmbulanceEvent = TempRoute.AmbulanceEvent;
-                        ENTRY_TO_DOCTOR_INSPECTION.EntryType = this.GetComponent<EnumHolder>(BaseEnumHolder.Key)["EntryType", (int)EntryType.ToDoctorInspection].GetTheSame(ENTRY_TO_DOCTOR_INSPECTION.Apartment);
+                        ENTRY_TO_DOCTOR_INSPECTION.EntryType = this.GetComponent<EnumHolder>(BaseEnumHolder.Key)["EntryType", (int)ENTRY_BASE.EntryTypes.Route].GetTheSame(ENTRY_TO_DOCTOR_INSPECTION.Apartment);
                         ENTRY_TO_DOCTOR_INSPECTION.AmbulanceRecord = TempRoute;
                         var so = new VCLib.Common.Process("OpenDoRegistryForm", ENTRY_TO_DOCTOR_INSPECTION);
                         so.SetDataValue("AKUZ.SPECIALITY", TempRoute.Speciality?.Code.Value);

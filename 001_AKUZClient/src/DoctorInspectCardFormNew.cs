@@ -253,7 +253,7 @@ namespace AKUZ.Client
             // Counts the divisions of the current main LPU whose division type is one of four
             // listed enum values. The count decides later whether the "hospitalise in my own LPU"
             // item is offered.
-            QueryBase setts = new PriteTra.Expression.Query("AKUZ.DIVISION");
+            var setts = new PriteTra.Expression.Query("AKUZ.DIVISION");
             setts.Condition = new PriteTra.Expression.Criteria();
             setts.Condition.Add(new Criterion(new Path(new Step[]
             { DIVISION.sipBranch, BRANCH.sipLpuMain }), new

@@ -117,7 +117,7 @@ namespace AKUZ.Client
             NetGrid = new iGrid { Name = "PatientsInDivisionPatternView" };
             NetGrid.DoubleClick += new EventHandler(DynamicObservationListView_DoubleClick);
             NetGrid.CellClick += new iGCellClickEventHandler(DynamicObservationListView_SelectedIndexChanged);
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
 
         #endregion
@@ -219,13 +219,13 @@ namespace AKUZ.Client
                 return;
             }
             OnlineUpdateManager.Current.View(UpdateKey, true);
-            this.SetPreferenceNetGrid(DynamicObservationListView);
+            ArmExtension.SetPreferenceNetGrid(this, DynamicObservationListView);
 
             DynamicObservationView(DynamicObservationListView);
             // Rows are first added through AddRowNetGrid and only then loaded into the grid.
             NetGrid.FillWithDataTable();
 
-            this.RestoreSettings();
+            ArmExtension.RestoreSettings(this);
             // Setting a space first makes the next assignment a change, so the current search box
             // text is applied again to the refilled rows.
             NetGrid.SearchAsType.SearchText = " ";

@@ -46,7 +46,7 @@ namespace AKUZ.Client
 
             StandardListFormParameters listParameters;
 
-            ICollection<Command> requests = commands.GetCollection("Документооборот").GetCollection("Заявки");
+            var requests = commands.GetCollection("Документооборот").GetCollection("Заявки");
             listParameters = new StandardListFormParameters();
             listParameters = new StandardListFormParameters();
             listParameters.Caption = "Входящие";

@@ -58,7 +58,7 @@ namespace AKUZ.Client
                         AKUZ.Entities.EXAMINATION_TYPE_LINK.sichType
                         ),
                     new ChoiceOperand(
-                        Entities.CommonConsts.propertiesTypesConstants.MedicalServiceType,
+                        AKUZ.Entities.EXAMINATION_TYPE_LINK.ExaminationType.MedicalService,
                         AKUZ.Entities.EXAMINATION_TYPE_LINK._Entity,
                         AKUZ.Entities.EXAMINATION_TYPE_LINK.sichType.Name)),
                 new Path(

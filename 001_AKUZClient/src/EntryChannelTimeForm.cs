@@ -68,8 +68,8 @@ namespace AKUZ.Client
             this.Connect(this.EntryChannelDirectorsVcLibListView);
             // The add and delete link labels have no click handlers of their own here; the list
             // view is handed them as its add and delete buttons.
-            this.EntryChannelDirectorsVcLibListView.SetAddButton((Object)this.AddEntryChannelTimeLinkLabel);
-            this.EntryChannelDirectorsVcLibListView.SetDelButton((Object)this.DelEntryChannelTimeLinkLabel);
+            this.EntryChannelDirectorsVcLibListView.SetAddButton((Control)this.AddEntryChannelTimeLinkLabel);
+            this.EntryChannelDirectorsVcLibListView.SetDelButton((Control)this.DelEntryChannelTimeLinkLabel);
             this.EntryChannelDirectorsVcLibListView.FormContext = "registry";            
         }
 

@@ -261,7 +261,7 @@ namespace AKUZ.Client
                 // date and no main-institution standard with the same code is still valid. A
                 // main-institution standard is offered when it is valid at the end date, or when
                 // no active local standard shares its code.
-                if (LocalConfiguration.LpuSettings.Region == RegionType.Aktau)
+                if (LocalConfiguration.LpuSettings.Region == AllRegion.Aktau)
                 {
                     Criteria aktauCrit = new Criteria(ConditionType.Or);
                     Criteria aktauLpu = new Criteria();

@@ -181,7 +181,7 @@ namespace AKUZ.Client
 						// Every contract line must reference a medical service with an ID; a
 						// missing one throws here. GetRequiredAttributes fetches these paths for
 						// ORG_CONTRACT so the collection is loaded.
-						medicalServiceIdArray[i] = ((CONTRACT_SERVICE)contract.ContractMedicalServices[i]).MedicalService.MedicalServiceID.Value.Value;
+						medicalServiceIdArray[i] = ((CONTRACT_SERVICE)contract.ContractMedicalServices[i]).MedicalService.MedicalServiceID.Value;
 					}
 
 					hiddenFilter.
@@ -318,7 +318,7 @@ namespace AKUZ.Client
 		public static void AddEventServiceResultFor(EVENT_SERVICE es)
 		{
 			EVENT_SERVICE_RESULT esr = (EVENT_SERVICE_RESULT)BaseObject.GetInstance(EVENT_SERVICE_RESULT._Entity, true);
-			esr.Status.Value = (int)EVENT_SERVICE_RESULT_STATUSTYPE.Performed;
+			esr.Status.Value = (int)EventServiceResultStatus.Created;
 
 			esr.ServiceCount.Value = es.ServiceCount.Value;
 			esr.ServiceCode.Value = es.MedicalService.Code.Value;
@@ -363,7 +363,7 @@ namespace AKUZ.Client
 			{
 				if (es.Contract != null)
 				{
-					uniqContractsIds.Add(es.Contract.ContractID.Value.Value);
+					uniqContractsIds.Add(es.Contract.ContractID.Value);
 				}
 			}
 
@@ -400,7 +400,7 @@ namespace AKUZ.Client
 				var contract = (PAID_SERVICE_CONTRACT)(PHYSICAL_CONTRACT)this.ContractAkuzLinkBox.SelectedObject;
 				// The price depends on the visit date, the contract's cost category and the main
 				// LPU. CostD starts equal to Cost.
-				this.EventService.Cost.Value = medicalService.GetCurrentCost((DateTime)this.EventService.AmbulanceEvent.EventDate.Value, contract.CostCategory.CostCategoryID.Value.Value, LocalConfiguration.LpuMain.LpuID.Value.Value);
+				this.EventService.Cost.Value = medicalService.GetCurrentCost((DateTime)this.EventService.AmbulanceEvent.EventDate.Value, contract.CostCategory.CostCategoryID.Value, LocalConfiguration.LpuMain.LpuID.Value);
 				this.EventService.CostD.Value = this.EventService.Cost.Value;
 			}
 

@@ -372,7 +372,7 @@ namespace AKUZ.Client
                                 }
                                 ambi.Post = arm.GetArmAttribute("CurrentPost") as POST;
                                 ambi.VisitDate.Value = (DateTime)arm.GetArmAttribute("CurrentDate");
-                                ambi.EntryType = eh["EntryType", (int)EntryType.ORDINARY, ambi.Apartment];
+                                ambi.EntryType = eh["EntryType", EnumTypes.EntryType.Ambulance, ambi.Apartment];
                                 ambi.PaymentType = eh["PaymentType", (int)PaymentType.OMS, ambi.Apartment];
                                 ambi.VisitLocation.Value = PolyclinicARMsClientModule.VisitLocation;
                                 or = ambi;

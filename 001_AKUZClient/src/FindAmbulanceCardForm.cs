@@ -16,7 +16,6 @@ using AKUZ.Client;
 using AKUZ.Entities;
 using EHR.Entities;
 using VCLib.Interop;
-using AKUZ.Client.Attachment;
 using AKUZ.Client.ClientModule;
 using VCLib.Extensions;
 using VCLib.Util;

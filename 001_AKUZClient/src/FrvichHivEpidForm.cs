@@ -100,7 +100,7 @@ namespace AKUZ.Client
     protected override void Save()
     {
       // New records are always offered for sending, even when nothing was edited.
-      if (((BaseObject) this.FrvichHivEpid).IsNewObj.Value)
+      if (this.FrvichHivEpid.IsNewObj.Value)
       {
         if (MessageBox.Show("Вы уверены, что хотите добавить данные в регистр?", "Отправка данных", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
           this.SendFrvichHivEpid();
@@ -132,7 +132,7 @@ namespace AKUZ.Client
         int num = (int) MessageBox.Show(str, "Федеральный регистр больных ВИЧ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return;
       }
-      ((BaseObject) this.FrvichHivEpid).IsNewObj.Value = false;
+      this.FrvichHivEpid.IsNewObj.Value = false;
       // The register's "message" is optional; with none, nothing is shown.
       if (!(processOutput[(object) "message"] is string message))
         return;

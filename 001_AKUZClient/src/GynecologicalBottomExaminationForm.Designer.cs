@@ -644,7 +644,7 @@ namespace AKUZ.Client
             // GynecologicalBottomExaminationForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.FetchMode = PriteTra.UI.FetchMode.Enabled;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(1148, 200);
             this.Name = "GynecologicalBottomExaminationForm";
             this.Size = new System.Drawing.Size(1148, 250);

@@ -283,7 +283,7 @@ namespace AKUZ.Client
             {
 
                 var fetusTempList = new FetusTemperatureListForm(i + 1, term);
-                fetusTempList.FetchMode = FetchMode.Enabled;
+                fetusTempList.FetchMode = FetchMode.Default;
                 fetusTempList.FormSaveBehaviour = SaveBehaviour.None;
                 fetusTempList.Location = new System.Drawing.Point(0, i*fetusTempList.Height);
                 fetusTempList.Name = "FetusTemperatureListForm";

@@ -288,7 +288,7 @@ namespace AKUZ.Client {
 					ProcessPrgStateChange(this, process, processOutput);
 					break;
 				case OpenFormProcess.Name:
-					string contextStr = process.GetParameter("Context");
+					string contextStr = (string)process.GetParameter("Context");
 					IForm form = null;
 					bool ipraPrgformEdit = false;
 					BaseObject obj = (BaseObject)process.Object;

@@ -196,7 +196,7 @@ namespace AKUZ.Client
 
             // The report template is chosen by the name "KeKJournalOneRecord"; one entry can yield
             // several reports, and each one is opened.
-            ReportResultCollection reports = Utils.GenerateReport(KekJournalRecord, "KeKJournalOneRecord");
+            ReportResults reports = Utils.GenerateReport(KekJournalRecord, "KeKJournalOneRecord");
 
             foreach (ReportResult report in reports)
             {

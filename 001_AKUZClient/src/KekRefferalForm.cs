@@ -83,7 +83,7 @@ namespace AKUZ.Client
             }
 
             //Утилита отчетов
-            ReportResultsCollection result1 = Utils.GenerateReport(KekRefferal, "KeKRefferral");
+            ReportResults result1 = Utils.GenerateReport(KekRefferal, "KeKRefferral");
 
             // The generator may return several results; each is opened with the configured print
             // mode and its own printer.

@@ -24,8 +24,8 @@ namespace AKUZ.Client
         {
             if (LocalConfiguration.LpuSettings.Region == 1 || LocalConfiguration.LpuSettings.Region == 3)
             {
-                IEnumerator<BaseObject> movIt = Movement.MovementResults.GetEnumerator();
-                IEnumerator<BaseObject> otherIt = Movement.MovementResults.GetEnumerator();
+                IEnumerator<BaseObject> movIt = ((IEnumerable<BaseObject>)Movement.MovementResults).GetEnumerator();
+                IEnumerator<BaseObject> otherIt = ((IEnumerable<BaseObject>)Movement.MovementResults).GetEnumerator();
                 while (movIt.MoveNext())
                 {
                     MOVEMENT_RESULT res = (MOVEMENT_RESULT)movIt.Current;

@@ -245,7 +245,7 @@ namespace AKUZ.Client
                             isComplicationTitleWrited = true;
                             SummonDiagnosisRichTextBox.AppendText("Осложнение: ", Color.Black, FontStyle.Bold);
                         }
-                        SummonDiagnosisRichTextBox.AppendLine(rld.Diagnosis.Mkb.Value + ". " + rld.Diagnosis.Diagnosis.Value, Color.Black, FontStyle.Regular);
+                        SummonDiagnosisRichTextBox.AppendLine((string)(rld.Diagnosis.Mkb.Value + ". " + rld.Diagnosis.Diagnosis.Value), Color.Black, FontStyle.Regular);
                     }
                 }
                 foreach (var rld in MedicalcardRegistration.EmergencyEvent.ReceptionDiagnosis.RegistrationLinkDiagnosiss)
@@ -257,7 +257,7 @@ namespace AKUZ.Client
                             isAssociatedTitleWrited = true;
                             SummonDiagnosisRichTextBox.AppendText("Сопутствующие заболевания: ", Color.Black, FontStyle.Bold);
                         }
-                        SummonDiagnosisRichTextBox.AppendLine(rld.Diagnosis.Mkb.Value + ". " + rld.Diagnosis.Diagnosis.Value, Color.Black, FontStyle.Regular);
+                        SummonDiagnosisRichTextBox.AppendLine((string)(rld.Diagnosis.Mkb.Value + ". " + rld.Diagnosis.Diagnosis.Value), Color.Black, FontStyle.Regular);
                     }
                 }
                 foreach (var rld in MedicalcardRegistration.EmergencyEvent.ReceptionDiagnosis.RegistrationLinkDiagnosiss)
@@ -269,7 +269,7 @@ namespace AKUZ.Client
                             isSufferedTitleWrited = true;
                             SummonDiagnosisRichTextBox.AppendText("Перенесенные заболевания: ", Color.Black, FontStyle.Bold);
                         }
-                        SummonDiagnosisRichTextBox.AppendLine(rld.Diagnosis.Mkb.Value + ". " + rld.Diagnosis.Diagnosis.Value, Color.Black, FontStyle.Regular);
+                        SummonDiagnosisRichTextBox.AppendLine((string)(rld.Diagnosis.Mkb.Value + ". " + rld.Diagnosis.Diagnosis.Value), Color.Black, FontStyle.Regular);
                     }
                 }
             }

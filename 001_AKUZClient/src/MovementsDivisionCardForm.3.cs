@@ -296,7 +296,7 @@ namespace AKUZ.Client
                 if (!bed.IsRemoved.Value && !bed.DoesNotWork.Value)
                 {
                     StringBuilder stringBuilder = new StringBuilder();
-                    BaseObject attribute = bed.GetAttribute(new Path((Step)BED_IN_PROFILE.sipMovementsDivisionCard));
+                    BaseObject attribute = (BaseObject)bed.GetAttribute(new Path((Step)BED_IN_PROFILE.sipMovementsDivisionCard));
                     MOVEMENTS_DIVISION_CARD movementsDivisionCard = attribute as MOVEMENTS_DIVISION_CARD;
                     if (movementsDivisionCard != null)
                     {
@@ -334,7 +334,7 @@ namespace AKUZ.Client
             {
                 if (!this.MovementsDivisionCard.IsNew)
                 {
-                    BaseObject attribute = this.MovementsDivisionCard.GetAttribute(MOVEMENTS_DIVISION_CARD.sipBeingBedInfo as Step);
+                    BaseObject attribute = (BaseObject)this.MovementsDivisionCard.GetAttribute(MOVEMENTS_DIVISION_CARD.sipBeingBedInfo as Step);
                     BEING_BED_INFO beingBedInfo = attribute as BEING_BED_INFO;
                     if (beingBedInfo != null)
                     {
@@ -353,7 +353,7 @@ namespace AKUZ.Client
                     return;
                 if (!this.MovementsDivisionCard.IsNew)
                 {
-                    BaseObject attribute = this.MovementsDivisionCard.GetAttribute(MOVEMENTS_DIVISION_CARD.sipBeingBedInfo as Step);
+                    BaseObject attribute = (BaseObject)this.MovementsDivisionCard.GetAttribute(MOVEMENTS_DIVISION_CARD.sipBeingBedInfo as Step);
                     // A card that already holds a temporary bed does not get another one.
                     if (((attribute as BEING_BED_INFO)?.BedInProfile as TEMPORARY_BED) != null)
                         return;

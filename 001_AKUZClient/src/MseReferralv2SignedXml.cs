@@ -6,6 +6,7 @@ using System.Security.Cryptography.X509Certificates;
 using GostCryptography.Xml;
 using GostCryptography.Base;
 using System.Security.Cryptography.Pkcs;
+using VCLib.Crypto.GostCryptography.Reflection;
 
 namespace AKUZ.Client {
 	public class MseReferralv2SignedXml : SignedXml {

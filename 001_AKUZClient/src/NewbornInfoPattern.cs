@@ -71,7 +71,7 @@ namespace AKUZ.Client
             NetGrid.Name = "NewbornInfoPatternView";
             NetGrid.SelectionChanged += ListView_SelectedIndexChanged;
             NetGrid.DoubleClick += ListView_DoubleClick;
-            this.SetNetGridEvents(); 
+            ArmExtension.SetNetGridEvents(this); 
         }
 
         public override void GetData()
@@ -275,7 +275,7 @@ namespace AKUZ.Client
         {
             scallableListView1.Items.Clear();
             QueryResult qresult = GetPatients();
-            this.SetPreferenceNetGrid(scallableListView1);
+            ArmExtension.SetPreferenceNetGrid(this, scallableListView1);
            
             ListViewItem item = null;
             foreach (MOVEMENTS_DIVISION_CARD divisionCard in qresult)
@@ -314,7 +314,7 @@ namespace AKUZ.Client
             }
 
             NetGrid.FillWithDataTable();
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
             // Assigning a different value first makes the next assignment a real change, so the
             // current search box text is applied again to the freshly filled rows.
             NetGrid.SearchAsType.SearchText = " ";
@@ -363,7 +363,7 @@ namespace AKUZ.Client
                 if (child != null)
                 {
                     ((CHILD_REGISTRATION)SelectedObject).MergeFrom(child);
-                    ((CHILD_REGISTRATION)SelectedObject).ArmSave(ArmExtension.ArmSaveMode.Merge);
+                    ArmExtension.ArmSave(((CHILD_REGISTRATION)SelectedObject), ArmExtension.ArmSaveMode.Merge);
                     RefreshPattern();
                 }
             }

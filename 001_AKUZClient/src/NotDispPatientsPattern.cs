@@ -207,7 +207,7 @@ namespace AKUZ.Client
             // Items are cleared first so that a reload does not add duplicate rows.
             NotDispPatientsScallableListView.Items.Clear();
 
-            this.SetPreferenceNetGrid(NotDispPatientsScallableListView);
+            ArmExtension.SetPreferenceNetGrid(this, NotDispPatientsScallableListView);
             foreach (DISPANSERISATION_INIT item in GetPatients())
             {
                 AMBULANCE_CARD card = item.AmbulanceCard;
@@ -254,7 +254,7 @@ namespace AKUZ.Client
             }
 
             NetGrid.FillWithDataTable();
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
             // Setting a space first means the next assignment always differs from the current
             // value, even when the search box text has not changed, so the filter runs again on
             // the reloaded rows.

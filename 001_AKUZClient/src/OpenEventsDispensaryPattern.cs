@@ -65,7 +65,7 @@ namespace AKUZ.Client
             NetGrid.DoubleClick += OpenEventsListView_DoubleClick;
             NetGrid.SelectionChanged += OpenEventsListView_SelectedIndexChanged;
             NetGrid.IndicatorColumnIndex = 0;
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
         
         /// <summary>
@@ -173,7 +173,7 @@ namespace AKUZ.Client
             // Принимаем изменения
             OnlineUpdateManager.Current.View(UpdateKey);
 
-            this.SetPreferenceNetGrid(OpenEventsListView);
+            ArmExtension.SetPreferenceNetGrid(this, OpenEventsListView);
 
             NewOpenEventsView();
             
@@ -380,7 +380,7 @@ namespace AKUZ.Client
             
                 NetGrid.FillWithDataTable();
             
-                this.RestoreSettings();
+                ArmExtension.RestoreSettings(this);
                 // Setting a different value first means the real search text is always a change,
                 // so the search is reapplied to the fresh rows even when the box text did not
                 // change.

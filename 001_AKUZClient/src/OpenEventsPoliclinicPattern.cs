@@ -106,7 +106,7 @@ namespace AKUZ.Client
             // updates the info panel and refreshes the view.
             NetGrid.CellClick += new VCLib.WinForms.Controls.NetGrid.iGCellClickEventHandler(OpenEventsListView_SelectedIndexChanged);
 
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
 
         /// <summary> Получает данные, отображаемые на колонках </summary>
@@ -186,11 +186,11 @@ namespace AKUZ.Client
             }
             OnlineUpdateManager.Current.View(this.UpdateKey, true);
 
-            this.SetPreferenceNetGrid(OpenEventsListView);
+            ArmExtension.SetPreferenceNetGrid(this, OpenEventsListView);
             OpenEventsView(OpenEventsListView, true);
 
             this.NetGrid.FillWithDataTable();
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
 
             // Setting a single space first makes the next assignment a real change. The current
             // search box text is then applied again to the refilled grid, even when it equals the
@@ -457,7 +457,7 @@ namespace AKUZ.Client
                 ambulanceEvent = process.Run()[process] as AMBULANCE_EVENT;
                 if (ambulanceEvent != null)
                 {
-                    SelectedObject.MergeFrom(ambulanceEvent);
+                    ((AMBULANCE_EVENT)SelectedObject).MergeFrom(ambulanceEvent);
 
                     ArmExtension.ArmSave((AMBULANCE_EVENT)SelectedObject, ArmExtension.ArmSaveMode.Merge);
                     this.RefreshPattern();

@@ -629,7 +629,7 @@ namespace AKUZ.Client
                 // rows pass the filters.
                 if (process.Run()[process] != null)
                 {
-                    selectedMovementByRoute.Value.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                    ArmExtension.ArmSave(selectedMovementByRoute.Value, ArmExtension.ArmSaveMode.Merge);
                     this.RefreshPattern(true, true);
                 }
             }

@@ -85,7 +85,7 @@ namespace AKUZ.Client
             this.NetGrid.Name = "PatientsInDivisionPatternView";
             this.NetGrid.SelectionChanged += new EventHandler(scallableListView1_SelectedIndexChanged);
             this.NetGrid.DoubleClick += new EventHandler(scallableListView1_DoubleClick);
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
 
         public override void GetData()
@@ -151,7 +151,7 @@ namespace AKUZ.Client
 
         private void GetPatientsWard()
         {
-            this.SetPreferenceNetGrid(this.scallableListView1);
+            ArmExtension.SetPreferenceNetGrid(this, this.scallableListView1);
 
             var patientsMovement = GetPatients();
 
@@ -220,7 +220,7 @@ namespace AKUZ.Client
 
              // Restores saved grid settings after the data is in place, then reapplies the search
              // text.
-             this.RestoreSettings(null);
+             ArmExtension.RestoreSettings(this, null);
              // Setting a different value first ensures the second assignment differs from the
              // current one, so the search filter is applied to the freshly loaded rows even when
              // the box text has not changed.

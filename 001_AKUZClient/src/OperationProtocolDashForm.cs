@@ -337,7 +337,7 @@ namespace AKUZ.Client
                     OperationProtocol.CloseDateTime.IsNull = true;
                     OperationProtocol.ClosePost = null;
                     OperationProtocol.CloseReason.IsNull = true;
-                    OperationProtocol.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                    ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                     this.DoRefresh();
                 }
             }
@@ -365,7 +365,7 @@ namespace AKUZ.Client
                         // The stage end time equals the protocol close time chosen in the form.
                         selectStage.EndTime.Value = OperationProtocol_clone.CloseDateTime.Value;
                         OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Overwrite);
-                        OperationProtocol.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                        ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                         this.DoRefresh();
                     }
                 }
@@ -441,7 +441,7 @@ namespace AKUZ.Client
                                 stage.StageType.Value = 0;
 
                                 OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Overwrite);
-                                OperationProtocol.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                                 this.DoRefresh();
                             }
                         }
@@ -495,7 +495,7 @@ namespace AKUZ.Client
                                 stage.StageType.Value = 0;
 
                                 OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Overwrite);
-                                OperationProtocol.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                                 this.DoRefresh();
                             }
                         }
@@ -549,7 +549,7 @@ namespace AKUZ.Client
                                 stage.StageType.Value = 0;
 
                                 OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Overwrite);
-                                OperationProtocol.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                                 this.DoRefresh();
                             }
                         }
@@ -586,7 +586,7 @@ namespace AKUZ.Client
                     newstage.CreatePost = stagecopy.ClosePost;
                     newstage.BeginTime.Value = stagecopy.EndTime.Value;
                     OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Overwrite);
-                    OperationProtocol.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                    ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                     this.DoRefresh();
                 }
             }
@@ -673,7 +673,7 @@ namespace AKUZ.Client
                 selectStage.EndTime.IsNull = true;
                 // Removes the stage control for the deleted stage.
                 StagegroupBox.Controls.Clear();
-                OperationProtocol.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                 this.DoRefresh();
             }
         }

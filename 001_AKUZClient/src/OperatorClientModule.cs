@@ -90,7 +90,7 @@ namespace AKUZ.Client {
             rm.AddToMenu(new ProcessCommand("Услуги ВМП", "InputHighTechServices"));
             rm.AddToMenu(new ProcessCommand("Ввод талонов по случаю обращения", "InputAmbulanceEvent"));
 
-			string serv = VCLib.Processes.ServerConfigurationProcess.Run("DefaultDentistService") as string;
+			string serv = OBSC.Processes.ServerConfigurationProcess.Run("DefaultDentistService") as string;
 			if (LocalConfiguration.LpuSettings.Region == 1 && !string.IsNullOrEmpty(serv)) {
                 QueryResult r = new Query(DENTIST_SERVICE.ObjectDescription, new Criterion(MEDICAL_SERVICE.siaCode, serv)
                 ) { ReturnAttributes = new PathsCollection(BaseObject.SSDisplayName) }.Run();

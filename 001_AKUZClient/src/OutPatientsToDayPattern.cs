@@ -74,7 +74,7 @@ namespace AKUZ.Client
             NetGrid.Name = "PatientsInDivisionPatternView";
             NetGrid.SelectionChanged += new EventHandler(ListView_SelectedIndexChanged);
             NetGrid.DoubleClick += new EventHandler(ListView_DoubleClick);
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
 
         public override void GetData()
@@ -137,7 +137,7 @@ namespace AKUZ.Client
         /// </summary>
         private void GetPatientsWard()
         {       
-            this.SetPreferenceNetGrid(scallableListView1);
+            ArmExtension.SetPreferenceNetGrid(this, scallableListView1);
 
             foreach (MOVEMENTS_DIVISION_CARD card in GetPatients())
             {
@@ -221,7 +221,7 @@ namespace AKUZ.Client
             // only after that.
             this.NetGrid.FillWithDataTable();
 
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
 
             // Assigning a different value first means the second assignment is always a change,
             // even when the box text matches the previous filter, so the filter applies to the
@@ -431,7 +431,7 @@ namespace AKUZ.Client
                             // saved or refreshed.
                             if (p.Run()[p] != null)
                             {
-                                card.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(card, ArmExtension.ArmSaveMode.Merge);
 
                                 // A follow-up card is created only when the form set a destination
                                 // that was empty before and the module setting allows it.
@@ -509,7 +509,7 @@ namespace AKUZ.Client
                                             newCard.MovementTypeIn.Value = 2;
                                         }
 
-                                        newCard.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                        ArmExtension.ArmSave(newCard, ArmExtension.ArmSaveMode.Merge);
                                     }
                                 }
                                 // Refresh follows any accepted form, whether or not a follow-up
@@ -659,7 +659,7 @@ namespace AKUZ.Client
                             card.Movement = card.Movement;
                             card.Movement.EmergencyEvent = card.Movement.EmergencyEvent;
 
-                            card.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                            ArmExtension.ArmSave(card, ArmExtension.ArmSaveMode.Merge);
 
                             RefreshPattern(true);
                         }
@@ -680,7 +680,7 @@ namespace AKUZ.Client
                 MOVEMENTS_DIVISION_CARD card = process.GetDataValue("delegateObj") as MOVEMENTS_DIVISION_CARD;
                 if (card != null)
                 {
-                    card.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                    ArmExtension.ArmSave(card, ArmExtension.ArmSaveMode.Merge);
                     // Nothing is refreshed while the main form is closing. If another pattern of
                     // this type is selected, that one is refreshed instead.
                     if (!ARMMainForm.Close)

@@ -312,7 +312,7 @@ namespace AKUZ.Client
                             // In full mode a diagnostics result is opened through a process that
                             // also gets the service and a copy of its included services. It is
                             // saved only when it has card notes, not according to wasChanged.
-                            VCLib.Common.Process process1 = OpenFormProcess.Create(element.record, readOnly: true, outputContext: "paid_service_doctor", parentForm: this);
+                            VCLib.Common.Process process1 = OpenFormProcess.Create(element.record, true, "paid_service_doctor", this, readOnly: true);
                             process1.SetParameterValue("service", element.service);
                             List<EVENT_SERVICE> incServ = new List<EVENT_SERVICE>();
                             foreach (var v in element.service.IncludedEventServices)
@@ -532,8 +532,8 @@ namespace AKUZ.Client
                                 GetPolicyDMS(selectContract.ContractDate.Date);
 
                 var runner = OpenFormProcess.Create(eventSevice, readOnly: true,
-                    outputContext: "registry", parentForm: this,
-                    insertionPoint: new Path(AMBULANCE_EVENT.sicEventServices));
+                    context: "registry", owner: this, modal: true,
+                    path: new Path(AMBULANCE_EVENT.sicEventServices));
                 eventSevice = (EVENT_SERVICE)runner.Run()[runner];
 
                 if (eventSevice != null)

@@ -403,7 +403,7 @@ namespace AKUZ.Client
 			pmp.PersonalMedicalDeviceMeasurings.AddChild(pmdm);
 
 			VCLib.Common.Process p2 = PriteTra.Processes.UI.OpenFormProcess.Create(pmdm, true, null, this, new Path(PATIENT_MONITORING_PROGRAM.sicPersonalMedicalDeviceMeasurings));
-			Dictionary<VCLib.Common.Process, BaseObject> result = p2.Run();
+			var result = p2.Run();
 			if (result[p2] != null)
 			{
 				PatientMonitoringProgram.MergeFrom(pmp, MergeOverwriteMode.Overwrite, null);

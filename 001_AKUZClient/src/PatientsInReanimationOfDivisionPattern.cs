@@ -89,7 +89,7 @@ namespace AKUZ.Client
             this.NetGrid.DoubleClick += new System.EventHandler(this.ListView_DoubleClick);
             this.NetGrid.CellClick += new VCLib.WinForms.Controls.NetGrid.iGCellClickEventHandler(this.ListView_SelectedIndexChanged);
             this.NetGrid.IndicatorColumnIndex = 0;
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
 
 
@@ -285,7 +285,7 @@ namespace AKUZ.Client
             // Rows are added one per stay, and subitems must follow the header order: record
             // number, admission, name, room, bed profile, diagnosis, operation, days, protocol
             // state, last event.
-            this.SetPreferenceNetGrid(PatientsInReanimationListView);
+            ArmExtension.SetPreferenceNetGrid(this, PatientsInReanimationListView);
             foreach (MOVEMENTS_DIVISION_CARD card in GetPatients())
             {
                 ChildList dcList = card.MovementsDivisionReanimationCards;
@@ -343,7 +343,7 @@ namespace AKUZ.Client
             // Rows are only buffered until this call fills the grid; saved column settings are
             // restored after the data is in place.
             this.NetGrid.FillWithDataTable();            
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
             // Setting a different value first means the assignment that follows differs from the
             // current one. The filter is then applied again even when the box text equals the last
             // search.

@@ -328,7 +328,7 @@ namespace AKUZ.Client
                         Process.SetDataValue("CurrentDate", ((System.DateTime)this.GetArmAttribute("CurrentDate")).Date);
                         if (Process.Run()[Process] != null)
                         {
-                            RouteToOpeartion.Value.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                            ArmExtension.ArmSave(RouteToOpeartion.Value, ArmExtension.ArmSaveMode.Merge);
                             this.RefreshPattern(true, true);
                         }
                     }

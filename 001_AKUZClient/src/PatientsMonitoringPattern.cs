@@ -82,7 +82,7 @@ namespace AKUZ.Client {
             NetGrid.DoubleClick += ListView_DoubleClick;
             NetGrid.SelectionChanged += ListView_SelectedIndexChanged;
             NetGrid.IndicatorColumnIndex = 0;
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
 
         public override void GetData() {
@@ -220,7 +220,7 @@ namespace AKUZ.Client {
             OnlineUpdateManager.Current.View(UpdateKey, true);
             QueryResult res = GetPatientsfromExaminationTypes();
 
-            this.SetPreferenceNetGrid(DistrictPatientsScallableListView);
+            ArmExtension.SetPreferenceNetGrid(this, DistrictPatientsScallableListView);
 
             if ((res) != null) {
                 foreach (PATIENT item in res) {
@@ -251,7 +251,7 @@ namespace AKUZ.Client {
 
             NetGrid.FillWithDataTable();
 
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
             NetGrid.SearchAsType.SearchText = " ";
             NetGrid.SearchAsType.SearchText = searchControl1.SearchBox.Text;
         }
@@ -321,7 +321,7 @@ namespace AKUZ.Client {
             // Returns before touching the grid while the control's handle does not exist yet.
             if (!Created) return;
             OnlineUpdateManager.Current.View(UpdateKey, true);
-            this.SetPreferenceNetGrid(DistrictPatientsScallableListView);
+            ArmExtension.SetPreferenceNetGrid(this, DistrictPatientsScallableListView);
 
             QueryResult res = GetPatients();
 
@@ -373,7 +373,7 @@ namespace AKUZ.Client {
 
             NetGrid.FillWithDataTable();
 
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
             // Setting a different value first means the next assignment always changes SearchText,
             // so the search is applied again to the new rows even when the box text has not
             // changed.

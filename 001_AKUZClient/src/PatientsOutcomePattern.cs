@@ -73,7 +73,7 @@ namespace AKUZ.Client {
 			this.NetGrid.Name = "PatientsInDivisionPatternView";
 			this.NetGrid.SelectionChanged += new EventHandler(this.ListView_SelectedIndexChanged);
 			this.NetGrid.DoubleClick += new EventHandler(this.ListView_DoubleClick);
-			this.SetNetGridEvents();
+			ArmExtension.SetNetGridEvents(this);
 		}
 		
 		public override void GetData() {
@@ -265,7 +265,7 @@ namespace AKUZ.Client {
 		}
 
 		private void GetPatientsWard() {
-			this.SetPreferenceNetGrid(this.scallableListView1);
+			ArmExtension.SetPreferenceNetGrid(this, this.scallableListView1);
 			// Each row must add exactly 14 cells in header order, and every branch below keeps
 			// that count. Dropping or adding a cell shifts all later columns.
 			foreach(MOVEMENTS_DIVISION_CARD card in GetPatients())

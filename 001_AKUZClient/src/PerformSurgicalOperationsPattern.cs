@@ -75,7 +75,7 @@ namespace AKUZ.Client
             NetGrid.Name = "PatientsInDivisionPatternView";
             NetGrid.SelectionChanged += new EventHandler(scallableListView1_SelectedIndexChanged);
             NetGrid.DoubleClick += new EventHandler(scallableListView1_DoubleClick);
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
         protected override void OnLoad(EventArgs e)
         {
@@ -210,7 +210,7 @@ namespace AKUZ.Client
         }
         private void SetPlannedOperationInListView()
         {
-            this.SetPreferenceNetGrid(scallableListView1);
+            ArmExtension.SetPreferenceNetGrid(this, scallableListView1);
             foreach (SURGICAL_OPERATION item in GetPlannedOperation())
             {
                 var actCard = GetActualCard(item, CurrentDateTime);
@@ -307,7 +307,7 @@ namespace AKUZ.Client
                 
             }
             this.NetGrid.FillWithDataTable();
-            this.RestoreSettings();
+            ArmExtension.RestoreSettings(this);
             // Setting a different value first turns the next assignment into a change, so the grid
             // re-applies the current search text even when the search box has not changed since
             // the last load.
@@ -391,7 +391,7 @@ namespace AKUZ.Client
                                 incidentClone = (ROUTE_TO_OPERATION) records[p];
                                 if (incidentClone != null)
                                 {
-                                    incidentClone.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                    ArmExtension.ArmSave(incidentClone, ArmExtension.ArmSaveMode.Merge);
                                     this.RefreshPattern();
                                 }
                             }
@@ -416,7 +416,7 @@ namespace AKUZ.Client
                             if (records[p1] != null)
                             {
                                 o.MergeFrom(operationClone);
-                                o.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(o, ArmExtension.ArmSaveMode.Merge);
                                 this.RefreshPattern();
                             }
                         }

@@ -50,7 +50,7 @@ namespace AKUZ.Client
             NetGrid.SelectionChanged += ListView_SelectedIndexChanged;
             NetGrid.DoubleClick += ListView_DoubleClick;
 			
-			this.SetNetGridEvents();
+			ArmExtension.SetNetGridEvents(this);
         } 
         #endregion
         #endregion Дизайн
@@ -123,13 +123,13 @@ namespace AKUZ.Client
         {
             scallableListView1.Items.Clear();
 
-            this.SetPreferenceNetGrid(scallableListView1);
+            ArmExtension.SetPreferenceNetGrid(this, scallableListView1);
 
             FillPhysicalTherapyReferral();
 
             NetGrid.FillWithDataTable();
 
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
 
             //обновление вьюхи, если выбран searchcontrol
             NetGrid.SearchAsType.SearchText = " ";

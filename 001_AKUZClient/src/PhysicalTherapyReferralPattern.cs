@@ -24,7 +24,7 @@ namespace AKUZ.Client
             // the selection from NetGrid.
             this.NetGrid.SelectionChanged += ListView_SelectedIndexChanged;
             this.NetGrid.DoubleClick += ListView_DoubleClick;
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
 
         public override void GetData()
@@ -54,12 +54,12 @@ namespace AKUZ.Client
         {
             // The old rows are cleared before the query, so an empty result leaves an empty grid.
             this.scallableListView1.Items.Clear();
-            this.SetPreferenceNetGrid(this.scallableListView1);
+            ArmExtension.SetPreferenceNetGrid(this, this.scallableListView1);
             FillPhysicalTherapyReferral();
 
             // Rows are added to NetGrid first, and only then is the grid built from them.
             this.NetGrid.FillWithDataTable();
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
             // Assigning a different text first means the next line is always a change, even when
             // the box text equals the previous search, so the filter is applied to the freshly
             // loaded rows.

@@ -28,7 +28,7 @@ namespace AKUZ.Client
             NetGrid.Name = "PhysicalTherapyDevicesView";
             NetGrid.SelectionChanged += ListView_SelectedIndexChanged;
             NetGrid.DoubleClick += ListView_DoubleClick;
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
 
         public override void GetData()
@@ -86,11 +86,11 @@ namespace AKUZ.Client
             // Rows and grid settings are reset before refilling, so a refresh does not duplicate
             // rows.
             scallableListView1.Items.Clear();
-            this.SetPreferenceNetGrid(scallableListView1);
+            ArmExtension.SetPreferenceNetGrid(this, scallableListView1);
             // Заполняем данными из таблицы в базе данных
             FillPhysicalTherapyReferral();
             NetGrid.FillWithDataTable();
-            this.RestoreSettings();
+            ArmExtension.RestoreSettings(this);
             // A different value is assigned first, so the final assignment of the box text always
             // differs from the current value, even when the text is unchanged.
             NetGrid.SearchAsType.SearchText = " ";

@@ -60,7 +60,7 @@ namespace AKUZ.Client
 			NetGrid.Name = "PlacedDispRegistryThisYearPatternView";
 			NetGrid.DoubleClick += ListView_DoubleClick;
 			NetGrid.SelectionChanged += ListView_SelectedIndexChanged;
-			this.SetNetGridEvents();
+			ArmExtension.SetNetGridEvents(this);
 		}
 
 		/// <summary>
@@ -168,7 +168,7 @@ namespace AKUZ.Client
 		{
 			// The list is cleared first so a reload does not duplicate rows.
 			PlacedDispScallableListView.Items.Clear();
-			this.SetPreferenceNetGrid(PlacedDispScallableListView);
+			ArmExtension.SetPreferenceNetGrid(this, PlacedDispScallableListView);
 			foreach (DISPANSERISATION_INIT disp in GetPatients())
 			{
 				AMBULANCE_CARD card = disp.AmbulanceCard;
@@ -200,7 +200,7 @@ namespace AKUZ.Client
 
 			NetGrid.FillWithDataTable();
 
-			this.RestoreSettings(null);
+			ArmExtension.RestoreSettings(this, null);
 
 			// Assigning a different value first makes the second assignment a change even when the
 			// box text is the same, so the search text is set again over the rebuilt rows.

@@ -182,7 +182,7 @@ namespace AKUZ.Client
             cn.FetchAttributes.Add(new Path(CARD_NOTE.sipEmdrTemplate, EMDR_TEMPLATE.sipConvertionFromEntity));
             cn.FetchAttributes.Add(new Path(CARD_NOTE.sipEmdrTemplate, EMDR_TEMPLATE.siaLexem));
             cn.FetchAttributes.Add(new Path(CARD_NOTE.sipEmdrTemplate, EMDR_TEMPLATE.sipEmdrDocType, EMDR_DOC_TYPE.silSchematronFile));
-            cn.FetchAttributes.Add(new Path(CARD_NOTE.silCdaDocument));
+            cn.FetchAttributes.Add(new Path(cn.silCdaDocument));
             cn.FetchAttributes.Add(new Path(CARD_NOTE.sipAmbulanceCardRecord));
             cn.Fetch();
 

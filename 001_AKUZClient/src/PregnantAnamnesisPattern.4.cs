@@ -217,7 +217,7 @@ namespace AKUZ.Client
             {
                 // The pregnancy record is saved before the card editor opens. The editor works on
                 // a clone, so the live card is changed only by the merge below.
-                this.PregnantDispanserisation.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                ArmExtension.ArmSave(this.PregnantDispanserisation, ArmExtension.ArmSaveMode.Merge);
                 AMBULANCE_CARD compareAmbCart = (AMBULANCE_CARD)this.PregnantDispanserisation.AmbulanceCard.Clone();
                 compareAmbCart = OpenFormProcess.Run(compareAmbCart, true, null, this, null) as AMBULANCE_CARD;
                 // A null result leaves the live card as it was. The refresh below still runs,
@@ -228,7 +228,7 @@ namespace AKUZ.Client
                     // saved on its own.
                     this.PregnantDispanserisation.AmbulanceCard.MergeFrom(compareAmbCart, MergeOverwriteMode.Overwrite, null);
                     this.SetDirty();
-                    this.PregnantDispanserisation.AmbulanceCard.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                    ArmExtension.ArmSave(this.PregnantDispanserisation.AmbulanceCard, ArmExtension.ArmSaveMode.Merge);
                 }
                 base.DoRefresh();
             }

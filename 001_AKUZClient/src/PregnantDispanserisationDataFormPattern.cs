@@ -128,7 +128,7 @@ namespace AKUZ.Client
                         // Merge mode is passed explicitly. The refresh below runs only after
                         // ArmSave returns, so an exception during the save skips the refresh and
                         // leaves the user's edits on screen.
-                        PregnantDispanserisation.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                        ArmExtension.ArmSave(PregnantDispanserisation, ArmExtension.ArmSaveMode.Merge);
                         // Refreshing after the save makes the form show the record as stored
                         // rather than as typed.
                         DoRefresh();

@@ -235,7 +235,7 @@ namespace AKUZ.Client
                             EHR_RUS_5P7QT9V2NB newSelectedObject = (EHR_RUS_5P7QT9V2NB)o;
                             // Entries already on the device are not checked, so picking one twice
                             // adds a second child.
-                            PrgDevice.PrgDeviceServices.AddNewChild().EhrRus5p7qt9v2nb = newSelectedObject;
+                            ((PRG_DEVICE_SERVICE)PrgDevice.PrgDeviceServices.AddNewChild()).EhrRus5p7qt9v2nb = newSelectedObject;
                         }
                         // Children are added straight to the data object, so the form is marked
                         // dirty and the list refreshed by hand, once after the loop. An empty
@@ -249,7 +249,7 @@ namespace AKUZ.Client
                     EHR_RUS_5P7QT9V2NB selectedObject = obj as EHR_RUS_5P7QT9V2NB;
                     if (selectedObject != null)
                     {
-                        PrgDevice.PrgDeviceServices.AddNewChild().EhrRus5p7qt9v2nb = selectedObject;
+                        ((PRG_DEVICE_SERVICE)PrgDevice.PrgDeviceServices.AddNewChild()).EhrRus5p7qt9v2nb = selectedObject;
                         SetDirty();
                         DiagnosticsResultsDevicesDbcListView2.RefreshData();
                     }

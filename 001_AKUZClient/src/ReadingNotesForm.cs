@@ -315,7 +315,7 @@ namespace AKUZ.Client
 				if (medMessage.MemoRecordRecipient != null)
 				{
 					medMessage.MemoRecordRecipient.AlsoView.Value = true;
-					medMessage.MemoRecordRecipient.ArmSave(ArmExtension.ArmSaveMode.Merge);
+					ArmExtension.ArmSave(medMessage.MemoRecordRecipient, ArmExtension.ArmSaveMode.Merge);
 				}
 				bool send = false;
 				if (item.Author.Equals(Post))

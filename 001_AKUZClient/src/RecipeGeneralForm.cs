@@ -37,7 +37,7 @@ namespace AKUZ.Client
 			// from grouped bills of goods rather than the request catalog, and each branch sets
 			// its own entity, fetch paths and search paths, so the two setups must be kept in step
 			// with what the form reads from the chosen item.
-			if ((LocalConfiguration.LpuSettings.Preferences.Value & (int)PHARM.Entities.ENUMS.eMainPreferences.IsLpuMireVex) != 0)
+			if ((LocalConfiguration.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.IsLpuMireVex) != 0)
 			{
 				this.DrugFormLinkBox.ListParams.StyleType = "COLOR_TYPE";
 				this.DrugFormLinkBox.Entity = "PHARM.GROUPED_BILL_OF_GOODS";

@@ -93,7 +93,7 @@ namespace AKUZ.Client
             this.NetGrid.Name = "PatientsInDivisionPatternView";
             this.NetGrid.SelectionChanged += new EventHandler(this.ListView_SelectedIndexChanged);
             this.NetGrid.DoubleClick += new EventHandler(this.ListView_DoubleClick);
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
         #endregion
 
@@ -199,7 +199,7 @@ namespace AKUZ.Client
 
 		private void GetPatientsWard()
         {
-            this.SetPreferenceNetGrid(this.ListView);
+            ArmExtension.SetPreferenceNetGrid(this, this.ListView);
 
             // Each row must get exactly ten cells in header order: number, referral date,
             // appointment, referrer, division, hospitalisation date, name, diagnosis, operation,
@@ -332,7 +332,7 @@ namespace AKUZ.Client
             // Saved grid settings are restored only after the table is filled, so they apply to
             // the loaded rows.
             this.NetGrid.FillWithDataTable();
-            this.RestoreSettings();
+            ArmExtension.RestoreSettings(this);
             // Setting a blank first guarantees the search text changes, so the filter is applied
             // again to the reloaded rows even when the box holds the same text as before.
             this.NetGrid.SearchAsType.SearchText = " ";

@@ -203,7 +203,7 @@ namespace AKUZ.Client
 			// Free days are searched up to 180 days ahead of today.
 			process.SetParameterValue("PeriodEnd", LocalConfiguration.GetDateTime().Date.AddDays(180));
 
-			QueryResult result = process.Run();
+			var result = process.Run();
 			return (DateTime[])result[process];
 		}
 		

@@ -52,7 +52,7 @@ namespace AKUZ.Client
             NetGrid.DoubleClick += ListView_DoubleClick;
             NetGrid.SelectionChanged += ListView_SelectedIndexChanged;
 
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
             return;
         }
 
@@ -174,7 +174,7 @@ namespace AKUZ.Client
             // The list is cleared before every load so that repeated refreshes do not duplicate
             // rows.
             RehabCourseScallableListView.Items.Clear();
-            this.SetPreferenceNetGrid(RehabCourseScallableListView);
+            ArmExtension.SetPreferenceNetGrid(this, RehabCourseScallableListView);
 
             QueryResult rehabCoures = GetRehabCourses();
 
@@ -198,7 +198,7 @@ namespace AKUZ.Client
             // Rows are only queued until FillWithDataTable runs, so saved settings are restored
             // after it.
             NetGrid.FillWithDataTable();
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
 
             // Assigning a different value first means the second assignment always changes the
             // search text, so the current search box text is applied to the freshly loaded rows.

@@ -43,7 +43,7 @@ namespace AKUZ.Client
             NetGrid.DoubleClick += new EventHandler(ListView_DoubleClick);
             NetGrid.SelectionChanged += new EventHandler(ListView_SelectedIndexChanged);
 
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
 
         #endregion
@@ -171,7 +171,7 @@ namespace AKUZ.Client
         {
             // Clearing first keeps a refresh from adding the same rows twice.
             RemovedDispScallableListView.Items.Clear();
-            this.SetPreferenceNetGrid(RemovedDispScallableListView);
+            ArmExtension.SetPreferenceNetGrid(this, RemovedDispScallableListView);
 
             foreach (DISPANSERISATION_INIT dispInit in GetPatients())
             {
@@ -210,7 +210,7 @@ namespace AKUZ.Client
             }
 
             NetGrid.FillWithDataTable();
-            this.RestoreSettings();
+            ArmExtension.RestoreSettings(this);
 
             // Setting a different value first makes the next assignment a real change, so the
             // current search text is applied again to the refilled grid.

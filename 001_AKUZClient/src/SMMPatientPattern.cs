@@ -31,7 +31,7 @@ namespace AKUZ.Client
             // and double-click behave the same on either control.
             this.NetGrid.DoubleClick += new EventHandler(ListView1_DoubleClick);
             this.NetGrid.SelectionChanged += new EventHandler(ListView1_SelectedIndexChanged);
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }        
         
         public override void GetData()
@@ -59,7 +59,7 @@ namespace AKUZ.Client
         {
             // Grid settings are applied before the rows are filled and the saved settings restored
             // at the end.
-            this.SetPreferenceNetGrid(this.scallableListView1);
+            ArmExtension.SetPreferenceNetGrid(this, this.scallableListView1);
 
             Query query = new Query(NOTIFICATION_ABOUT_HOSPITAL._Entity);
             Criteria criteria = new Criteria();
@@ -164,7 +164,7 @@ namespace AKUZ.Client
                 this.NetGrid.AddRowNetGrid(item, null);
             }            
             NetGrid.FillWithDataTable();
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
             // Assigning a different value first makes the next assignment a change, so the current
             // search text is applied again to the freshly filled rows.
             NetGrid.SearchAsType.SearchText = " ";

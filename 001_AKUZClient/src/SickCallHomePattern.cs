@@ -97,7 +97,7 @@ namespace AKUZ.Client
             // NetGrid gets the same handlers the designer wires to the list view.
             NetGrid.DoubleClick += ListView_DoubleClick;
             NetGrid.SelectionChanged += ListView_SelectedIndexChanged;
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
 
         public override void GetData()
@@ -306,7 +306,7 @@ namespace AKUZ.Client
 
             #region --- Получение данных ---
 
-            this.SetPreferenceNetGrid(DistrictPatientsScallableListView);
+            ArmExtension.SetPreferenceNetGrid(this, DistrictPatientsScallableListView);
             QueryResult results = GetPatients();
             OnlineUpdateManager.Current.View(this.UpdateKey, true);
 
@@ -452,7 +452,7 @@ namespace AKUZ.Client
             // The rows are pushed into the grid only after all of them have been added. Saved grid
             // settings are then restored on top of the new data.
             NetGrid.FillWithDataTable();
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
 
             // Assigning a single space first makes the next assignment a change, unless the search
             // box itself holds exactly one space. That way the typed search is applied again to

@@ -50,7 +50,7 @@ namespace AKUZ.Client
             // same in either control.
             NetGrid.SelectionChanged += scallableListView1_SelectedIndexChanged;
             NetGrid.DoubleClick += scallableListView1_DoubleClick;
-            this.SetNetGridEvents();          
+            ArmExtension.SetNetGridEvents(this);          
         }
         
         /// <summary>
@@ -58,7 +58,7 @@ namespace AKUZ.Client
         /// </summary>
         private void GetHospitalisationPatients()
         {
-            this.SetPreferenceNetGrid(scallableListView1);
+            ArmExtension.SetPreferenceNetGrid(this, scallableListView1);
 
             QueryResult patientTransportationPassCollection = GetPatients();
             foreach (EMERGENCY_EVENT item in patientTransportationPassCollection)
@@ -92,7 +92,7 @@ namespace AKUZ.Client
 
             NetGrid.FillWithDataTable();
 
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
 
             NetGrid.SearchAsType.SearchText = " ";
             // Setting a different value first makes this assignment a change, so the current

@@ -385,7 +385,7 @@ namespace AKUZ.Client {
 			// schedule.
 			PlaceLinkBox.HiddenFilter =
 				new Criterion(VISIT_PLACE.sipBranch,
-					new BaseObjectOperand(ScheduleItem.GetAttribute(new Path(
+					new BaseObjectOperand((BaseObject)ScheduleItem.GetAttribute(new Path(
 						SCHEDULE_ITEM.sipResourceSchedule,
 						RESOURCE_SCHEDULE.sipResource,
 						RESOURCE.sipDivision, DIVISION.sipBranch))));

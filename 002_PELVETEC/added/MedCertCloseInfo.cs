@@ -28,5 +28,16 @@ namespace AKUZ.Common.Messaging
 			return MedCertInfo.FindSignature(close.MedicalCertificate, AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureObject._2,
 				AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._0);
 		}
+
+		/// <summary>Removes the doctor's signature of the closing from its certificate's signatures when the closing was
+		/// changed after it was signed (the signed block no longer matches).</summary>
+		public static void RemoveInvalidSignature(AKUZ.Entities.MEDICAL_CERTIFICATE_CLOSE close)
+		{
+			if (close == null || !close.IsModified())
+				return;
+			var signature = GetSignature(close);
+			if (signature != null)
+				close.MedicalCertificate.MedicalCertificateSignatures.Remove(signature);
+		}
 	}
 }

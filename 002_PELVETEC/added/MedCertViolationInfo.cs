@@ -22,5 +22,17 @@ namespace AKUZ.Common.Messaging
 			return MedCertInfo.FindSignature(certificate, AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureObject._1,
 				AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._0);
 		}
+
+		/// <summary>Removes the doctor's signature of the breach from the certificate's signatures when the breach (its
+		/// kind ModeViolationType or date ModeViolationDate) was changed after it was signed.</summary>
+		public static void RemoveInvalidSignature(AKUZ.Entities.MEDICAL_CERTIFICATE certificate)
+		{
+			if (!certificate.Fields[AKUZ.Entities.MEDICAL_CERTIFICATE.chModeViolationType].WasEdited
+				&& !certificate.Fields[AKUZ.Entities.MEDICAL_CERTIFICATE.aModeViolationDate].WasEdited)
+				return;
+			var signature = GetSignature(certificate);
+			if (signature != null)
+				certificate.MedicalCertificateSignatures.Remove(signature);
+		}
 	}
 }

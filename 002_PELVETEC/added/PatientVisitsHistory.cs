@@ -44,6 +44,9 @@ namespace AKUZ.MessageObjects
 		/// <summary>The entity name of the object the node stands for (e.g. "AKUZ.EMERGENCY_EVENT").</summary>
 		public string EntName { get; set; }
 
+		/// <summary>The key of the event (case) the node belongs to, as text (Guid.ToString).</summary>
+		public string EventId { get; set; }
+
 		/// <summary>The object the node opens; null for group nodes.</summary>
 		public KernelId? Tag { get; set; }
 

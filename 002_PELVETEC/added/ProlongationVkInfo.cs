@@ -28,5 +28,16 @@ namespace AKUZ.Common.Messaging
 			return MedCertInfo.FindSignature(prolongation.MedicalCertificate, signatureObject.Value,
 				AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._1);
 		}
+
+		/// <summary>Removes the commission chairman's signature of the period from its certificate's signatures when the
+		/// period was changed after it was signed (the signed block no longer matches).</summary>
+		public static void RemoveInvalidSignature(AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION prolongation)
+		{
+			if (!prolongation.IsModified())
+				return;
+			var signature = GetSignature(prolongation);
+			if (signature != null)
+				prolongation.MedicalCertificate.MedicalCertificateSignatures.Remove(signature);
+		}
 	}
 }

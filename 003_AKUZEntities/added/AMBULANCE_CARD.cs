@@ -34,7 +34,6 @@ namespace AKUZ.Entities
 		public const string cDispanserisationInits = "DispanserisationInits";
 		public const string cMonitoringPrograms = "MonitoringPrograms";
 		public const string cSchedluedVaccinations = "SchedluedVaccinations";
-		public const string cStemEntityName = "StemEntityName";
 		public const string cVaccinationAccepts = "VaccinationAccepts";
 		public const string cVaccinationCancels = "VaccinationCancels";
 		public const string cVaccinationImmunitys = "VaccinationImmunitys";
@@ -178,11 +177,6 @@ namespace AKUZ.Entities
 			get { return (ChildList)Fields[cSchedluedVaccinations]; }
 		}
 
-		public ChildList StemEntityName
-		{
-			get { return (ChildList)Fields[cStemEntityName]; }
-		}
-
 		public ChildList VaccinationAccepts
 		{
 			get { return (ChildList)Fields[cVaccinationAccepts]; }
@@ -203,9 +197,9 @@ namespace AKUZ.Entities
 			get { return (ChildList)Fields[cWaitingLists]; }
 		}
 
-		public DEATH_CERTIFICATE DeathCertificate
+		public MEDICAL_DEATH_CERTIFICATE DeathCertificate
 		{
-			get { return (DEATH_CERTIFICATE)Fields[lDeathCertificate].Value; }
+			get { return (MEDICAL_DEATH_CERTIFICATE)Fields[lDeathCertificate].Value; }
 			set { Fields[lDeathCertificate].Value = value; }
 		}
 
@@ -265,7 +259,6 @@ namespace AKUZ.Entities
 		public static readonly StepString sicDispanserisationInits = new StepString(cDispanserisationInits);
 		public static readonly StepString sicMonitoringPrograms = new StepString(cMonitoringPrograms);
 		public static readonly StepString sicSchedluedVaccinations = new StepString(cSchedluedVaccinations);
-		public static readonly StepString sicStemEntityName = new StepString(cStemEntityName);
 		public static readonly StepString sicVaccinationAccepts = new StepString(cVaccinationAccepts);
 		public static readonly StepString sicVaccinationCancels = new StepString(cVaccinationCancels);
 		public static readonly StepString sicVaccinationImmunitys = new StepString(cVaccinationImmunitys);

@@ -25,7 +25,6 @@ namespace AKUZ.Entities
 		public const string pCheckUpStatus = "CheckUpStatus";
 		public const string aExternalCause = "ExternalCause";
 		public const string chTraumaT = "TraumaT";
-		public const string cStemEntityName = "StemEntityName";
 		public const string pMedicalExamination = "MedicalExamination";
 		#endregion
 
@@ -122,11 +121,6 @@ namespace AKUZ.Entities
 			get { return (ChoiceField)Fields[chTraumaT]; }
 		}
 
-		public ChildList StemEntityName
-		{
-			get { return (ChildList)Fields[cStemEntityName]; }
-		}
-
 		public MEDICAL_EXAMINATION MedicalExamination
 		{
 			get { return (MEDICAL_EXAMINATION)Fields[pMedicalExamination].Value; }
@@ -166,7 +160,6 @@ namespace AKUZ.Entities
 		public static readonly StepString sipCheckUpStatus = new StepString(pCheckUpStatus);
 		public static readonly StepString siaExternalCause = new StepString(aExternalCause);
 		public static readonly StepString sichTraumaT = new StepString(chTraumaT);
-		public static readonly StepString sicStemEntityName = new StepString(cStemEntityName);
 		public static readonly StepString sipMedicalExamination = new StepString(pMedicalExamination);
 		#endregion
 

@@ -28,5 +28,8 @@ namespace AKUZ.Entities
 
 		/// <summary>A multi-line text (MultilineText).</summary>
 		public const int MultilineText = 6;
+
+		/// <summary>A picture. Value ours: the codes of ANALYSIS give none (CdaSectionMedicalReportLinkdocsForm leaves it out).</summary>
+		public const int Picture = 7;
 	}
 }

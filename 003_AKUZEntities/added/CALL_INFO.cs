@@ -129,5 +129,23 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaSPID = new global::PriteTra.Expression.StepString(aSPID);
 		#endregion
+
+		#region Attributes the server's AmbulanceInteractionHandler uses
+		/// <summary>The call's request as received (XML), read back with SelnovioService.Deserialize.</summary>
+		public const string aData = "Data";
+		public global::PriteTra.Common.Fields.StringField Data
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aData]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaData = new global::PriteTra.Expression.StepString(aData);
+
+		/// <summary>The number of the call in the emergency dispatch system.</summary>
+		public const string aNumber = "Number";
+		public global::PriteTra.Common.Fields.IntField Number
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNumber = new global::PriteTra.Expression.StepString(aNumber);
+		#endregion
 	}
 }

@@ -163,7 +163,10 @@ namespace AKUZ.Entities
 			RegByIdentification = 13,
 			/// <summary>The territorial fund's NetMIS booking (ErWebServiceManager.4 offers it the resources of
 			/// Permission.NetMISFoms). Value ours: the tree gives none.</summary>
-			NetMIS_E4DMZ = 14
+			NetMIS_E4DMZ = 14,
+			/// <summary>At the medical organisation's request: CSRD16Holder cancels a check-up entry with it (named
+			/// there ENTRYBASE_CANCEL_REASON.LPU_request). Value ours: the tree gives none.</summary>
+			LpuRequest = 15
 		}
 
 		/// <summary>

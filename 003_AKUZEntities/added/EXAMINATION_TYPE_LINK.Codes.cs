@@ -17,13 +17,21 @@ namespace AKUZ.Entities
 		}
 
 		/// <summary>
-		/// Values of Status (_Status): assigned, done, refused.
+		/// Values of Status (_Status): assigned, done, refused, cancelled, done before the event.
 		/// </summary>
 		public static class ExaminationStatus
 		{
 			public const int New = _Status._0;
 			public const int Executed = _Status._2;
 			public const int Declined = _Status._4;
+			/// <summary>"Отменено" (MDCHolder cancels a link the service reports refused).</summary>
+			public const int Cancelled = _Status._5;
+			/// <summary>
+			/// "Выполнено ранее": done before the event (MDCHolder's and MDC2Holder's state of that name;
+			/// FillExaminationBaseProcessHandler gives it a link whose result is dated before the event). Value ours: the
+			/// list _Status names no such code.
+			/// </summary>
+			public const int ExecutedEarlier = 6;
 		}
 
 		/// <summary>

@@ -28,7 +28,18 @@ namespace AKUZ.Entities
 			/// <summary>Орфанные заболевания.</summary>
 			Orphan = 10,
 			/// <summary>COVID-19.</summary>
-			COVID19 = 11
+			COVID19 = 11,
+			/// <summary>The benefit of an RL patient reference, written on a regional recipe (RecipeProcessHandler). Value ours:
+			/// the tree gives none.</summary>
+			PozvocVred = 12,
+			/// <summary>A benefit written on a federal recipe of its own (RecipeProcessHandler). Value ours: the tree gives none.</summary>
+			SopvocVred = 13,
+			/// <summary>The oncology benefit of the ЕВВ/ЕВИК registers, on a federal recipe. Value ours: the tree gives none.</summary>
+			ZabInternStacOsn = 14,
+			/// <summary>A benefit of the ЕВВ/ЕВИК registers on a federal recipe. Value ours: the tree gives none.</summary>
+			Epilep = 15,
+			/// <summary>The federal benefit of an RDO patient reference (ЕВВ/ЕВИК registers). Value ours: the tree gives none.</summary>
+			ReabPosleZabRDO = 16
 		}
 	}
 }

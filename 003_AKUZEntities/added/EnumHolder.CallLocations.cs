@@ -8,7 +8,10 @@ namespace AKUZ.Entities
 		/// </summary>
 		public enum CallLocations
 		{
-			CallingPlace = 2
+			CallingPlace = 2,
+			/// <summary>Another place: the server's call made from a hospital's active call. Value ours: the tree gives
+			/// none (the client compares with 1, 2 and 3).</summary>
+			Other = 4
 		}
 	}
 }

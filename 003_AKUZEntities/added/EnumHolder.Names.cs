@@ -18,6 +18,9 @@ namespace AKUZ.Entities
 
 			/// <summary>The outcome of a hospital stay (eh["HospitalOutcome", code]).</summary>
 			public const string HospitalOutcome = "HospitalOutcome";
+
+			/// <summary>The kind of a recipe's benefit (BenefitTypeEnum).</summary>
+			public const string BenefitType = "BenefitType";
 		}
 	}
 }

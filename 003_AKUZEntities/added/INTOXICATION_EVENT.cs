@@ -206,6 +206,42 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aHash]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaHash = new global::PriteTra.Expression.StepString(aHash);
+
+		/// <summary>Направлен сотрудником: the choice of who sent the person (IntoxicationEventForm's GuideDbcLinkBox).</summary>
+		public const string pGuide = "Guide";
+		public INTOXICATION_ACT_CHOICE Guide
+		{
+			get { return (INTOXICATION_ACT_CHOICE)Fields[pGuide].Value; }
+			set { Fields[pGuide].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipGuide = new global::PriteTra.Expression.StepString(pGuide);
 		#endregion
+
+		/// <summary>
+		/// Whether every route of the event is closed: a research route with its result, or a route that a
+		/// CANCEL_DIAGNOSTICS record cancels (linked through the route's Relationships, as the form cancels it).
+		/// </summary>
+		public bool IsRoutesClosed()
+		{
+			foreach (BaseObject item in RouteToDiagnosticss)
+			{
+				var research = item as ROUTE_TO_INTOXICATION_RESEARCH;
+				if (research != null && research.IntoxicationResearchResult != null)
+					continue;
+				var cancelled = false;
+				var record = item as MEDICAL_RECORD;
+				if (record != null)
+				{
+					foreach (BaseObject rel in record.Relationships)
+					{
+						if (((MEDICAL_RECORD_RELATIONSHIP)rel).MedicalRecordLink is CANCEL_DIAGNOSTICS)
+							cancelled = true;
+					}
+				}
+				if (!cancelled)
+					return false;
+			}
+			return true;
+		}
 	}
 }

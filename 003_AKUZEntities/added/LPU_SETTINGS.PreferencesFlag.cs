@@ -19,6 +19,10 @@ namespace AKUZ.Entities
 			/// .10, .12, .16, AKUZ_Impl, BranchForm).</summary>
 			EnableSynchronizeWithGosUslugi = 4096,
 
+			/// <summary>The recipe forms pick drugs from the clinic's grouped stock batches (PHARM.GROUPED_BILL_OF_GOODS) instead
+			/// of the request catalogue: 16384, the bit RecipeGeneralForm.Partial tests for the same choice.</summary>
+			IsLpuMireVex = 16384,
+
 			/// <summary>A booking always opens a new ambulance event instead of reusing one found for the day: 4194304, the
 			/// bit ErWebServiceManager.9 and .13 pass to InquiryService.GetAmbCardAndEvent for the same purpose.</summary>
 			AutoReentryEnabled = 4194304,

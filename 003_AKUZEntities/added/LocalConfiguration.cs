@@ -170,6 +170,11 @@ namespace AKUZ.Entities
 		public static bool UseEVVEVIKRegisters { get; set; }
 
 		/// <summary>
+		/// A patient's benefit may come from a patient reference in force (PATIENT_REFERENCE.Benefits) when recipes are drafted.
+		/// </summary>
+		public static bool AllowBenefitByReference { get; set; }
+
+		/// <summary>
 		/// The exchange of resources with the federal registry of appointments is on.
 		/// </summary>
 		public static bool EnableObmerex { get; set; }
@@ -211,6 +216,12 @@ namespace AKUZ.Entities
 		/// The institution's sender code at the regional policy-check service (CheckPolicy); empty when not set.
 		/// </summary>
 		public static string PolicyServiceCode { get; set; }
+
+		/// <summary>
+		/// The version of the recipe barcode and messages (CreateRecipePrintFormProcessHandler prints version 102 only;
+		/// RecipeProcessHandler writes it into the recipe message); null when not set.
+		/// </summary>
+		public static string RecipeVersion { get; set; }
 
 		/// <summary>
 		/// The institutions (code) and their divisions (codes) that order drugs through the Dallenia pharmacy

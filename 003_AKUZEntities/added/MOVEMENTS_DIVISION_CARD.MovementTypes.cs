@@ -13,8 +13,10 @@ namespace AKUZ.Entities
 			/// <summary>The first card of the stay, admitted from the admission department (_MovementTypeIn._0).</summary>
 			public const int FromSkorPomouch = _MovementTypeIn._0;
 
-			/// <summary>Moved in from another department of the hospital. Value ours: the tree gives none.</summary>
-			public const int FromOtdelenie = 20;
+			/// <summary>Moved in from another department of the hospital (_MovementTypeIn._2, which needs DivisionFrom:
+			/// HospitalServicesProcessHolder writes a return from reanimation with it, which form 007 counts as "came from
+			/// another division", code 2).</summary>
+			public const int FromOtdelenie = _MovementTypeIn._2;
 
 			/// <summary>Goes on after a change of diagnosis. Value ours: the tree gives none.</summary>
 			public const int FromChangeMkb = 21;
@@ -24,13 +26,27 @@ namespace AKUZ.Entities
 
 			/// <summary>Goes on in the same place. Value ours: the tree gives none.</summary>
 			public const int FromOtstalsyaTamJe = 23;
+
+			/// <summary>A move within the hospital (HospitalServicesProcessHolder). Value ours: the tree gives none.</summary>
+			public const int MovementWithinLPU = 24;
+
+			/// <summary>A move within the division (HospitalServicesProcessHolder). Value ours: the tree gives none.</summary>
+			public const int MovementWithinDivision = 25;
+
+			/// <summary>A move within (HospitalServicesProcessHolder). Value ours: the tree gives none.</summary>
+			public const int MoveWithin = 26;
+
+			/// <summary>A move that is no hospitalisation (HospitalServicesProcessHolder). Value ours: the tree gives none.</summary>
+			public const int NonGospMovement = 27;
 		}
 
 		/// <summary>How a card of the stay ended (MovementTypeOut).</summary>
 		public static class MovementTypeOutEnum
 		{
-			/// <summary>Moved to another department of the same hospital (_MovementTypeOut._11).</summary>
-			public const int ToOtderlenie = _MovementTypeOut._11;
+			/// <summary>Moved to another department of the same hospital (_MovementTypeOut._1: DivisionMovenmentForm's
+			/// "Переведен в другое отделение", the receiving ward is chosen for 1 and 99 only; HospitalServicesProcessHolder
+			/// writes a move into reanimation with it, which form 007 counts as "moved out to another division", code 1).</summary>
+			public const int ToOtderlenie = _MovementTypeOut._1;
 
 			/// <summary>Ended by a change of diagnosis. Value ours: the tree gives none.</summary>
 			public const int ToChangeMkb = 20;
@@ -51,6 +67,26 @@ namespace AKUZ.Entities
 			/// discharge does (SaveNotifyHandler.15's "NotDied").
 			/// </summary>
 			public const int NotDied = 23; // value ours: the tree gives none
+
+			/// <summary>Died in the division (_MovementTypeOut._6: form 007 counts code 6 as died).</summary>
+			public const int DODeath = _MovementTypeOut._6;
+
+			/// <summary>Left by the way HospitalServicesProcessHolder names PAId. Value ours: the tree gives none.</summary>
+			public const int PAId = 24;
+
+			/// <summary>Left to patronage (HospitalServicesProcessHolder). Value ours: the tree gives none.</summary>
+			public const int ToPatronage = 25;
+
+			/// <summary>Left to accompanying care, as from reanimation (HospitalServicesProcessHolder). Value ours: the tree
+			/// gives none.</summary>
+			public const int ToVAccompanying = 26;
+
+			/// <summary>A move within the hospital with a change of bed (HospitalServicesProcessHolder). Value ours: the tree
+			/// gives none.</summary>
+			public const int MoveWithinHosp = 27;
+
+			/// <summary>A move within the division (HospitalServicesProcessHolder). Value ours: the tree gives none.</summary>
+			public const int MovementWithinDivision = 28;
 		}
 	}
 }

@@ -7,7 +7,22 @@ namespace AKUZ.Entities
 	/// </summary>
 	public enum MedicalRecordRelationshipTypes
 	{
+		/// <summary>
+		/// A record and its parent record, stored in both directions with the same code (OUTCOME_OF_INSPECTION links
+		/// itself and its dispensary start with 0 both ways).
+		/// </summary>
+		Parent = 0,
+		/// <summary>
+		/// A record that routed to another (an examination and the referral it gave; AppointmentSelectorRemoteReferralForm
+		/// links a remote referral with 1, "ROUTING").
+		/// </summary>
+		Routing = 1,
 		Execute = 2,
 		Cancel = 3,
+		/// <summary>
+		/// An examination renewed by another (ArmExtension reads the examination of a record's renewal link). Ours: no
+		/// file gives the value.
+		/// </summary>
+		Renewal = 12,
 	}
 }

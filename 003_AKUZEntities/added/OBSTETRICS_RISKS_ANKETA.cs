@@ -297,13 +297,13 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaPostSnils = new global::PriteTra.Expression.StepString(aPostSnils);
 
-		public const string pPost = "Post";
-		public global::AKUZ.Entities.POST Post
+		public const string aPost = "Post";
+		/// <summary>The author's post as text (PregnantRisksPattern stores the post's display name; the author is PostSnils).</summary>
+		public global::PriteTra.Common.Fields.StringField Post
 		{
-			get { return (global::AKUZ.Entities.POST)Fields[pPost].Value; }
-			set { Fields[pPost].Value = value; }
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPost]; }
 		}
-		public static readonly global::PriteTra.Expression.StepString sipPost = new global::PriteTra.Expression.StepString(pPost);
+		public static readonly global::PriteTra.Expression.StepString siaPost = new global::PriteTra.Expression.StepString(aPost);
 		#endregion
 
 		#region Attributes the client forms use

@@ -26,7 +26,6 @@ namespace AKUZ.Entities
 		public const string cDloAccessedPostsDirections = "DloAccessedPostsDirections";
 		public const string cPostRooms = "PostRooms";
 		public const string cPostSignRoles = "PostSignRoles";
-		public const string cStemEntityName = "StemEntityName";
 		public const string cUsers = "Users";
 		public const string chProfileSP = "ProfileSP";
 		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
@@ -138,11 +137,6 @@ namespace AKUZ.Entities
 			get { return (ChildList)Fields[cPostSignRoles]; }
 		}
 
-		public ChildList StemEntityName
-		{
-			get { return (ChildList)Fields[cStemEntityName]; }
-		}
-
 		public ChildList Users
 		{
 			get { return (ChildList)Fields[cUsers]; }
@@ -220,7 +214,6 @@ namespace AKUZ.Entities
 		public static readonly StepString sicDloAccessedPostsDirections = new StepString(cDloAccessedPostsDirections);
 		public static readonly StepString sicPostRooms = new StepString(cPostRooms);
 		public static readonly StepString sicPostSignRoles = new StepString(cPostSignRoles);
-		public static readonly StepString sicStemEntityName = new StepString(cStemEntityName);
 		public static readonly StepString sicUsers = new StepString(cUsers);
 		public static readonly StepString sichProfileSP = new StepString(chProfileSP);
 		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);

@@ -8,6 +8,8 @@ namespace AKUZ.Entities
 	public enum ProcessingState
 	{
 		RejectedByEMDR = 0,
-		ApprovedByEMDR = 1
+		ApprovedByEMDR = 1,
+		/// <summary>The register answered with errors (ErrorList; EMDRClientModule). Value ours: no file gives the value.</summary>
+		Error = 3
 	}
 }

@@ -13,6 +13,17 @@ namespace AKUZ.Entities
 
 			/// <summary>Children: code 2.</summary>
 			public const int Children = 2;
+
+			/// <summary>Hospital care, as the hospital's active calls look up the attachment. Value ours: the tree gives
+			/// none (STATE._StateProfile lists codes up to 99).</summary>
+			public const int STAT_POMOSH = 100;
+
+			/// <summary>Urgent care (the same look-up). Value ours: the tree gives none.</summary>
+			public const int POMOSH_SROCH = 101;
+
+			/// <summary>An examination of hospital care (the look-up of such an active call). Value ours: the tree gives
+			/// none.</summary>
+			public const int ОСМОТР_СТАЦИОНАРНОЙ_ПОМОЩИ = 102;
 		}
 
 		/// <summary>

@@ -18,7 +18,6 @@ namespace AKUZ.Entities
 		public const string pSpeciality = "Speciality";
 		public const string cIclDeviceResearchs = "IclDeviceResearchs";
 		public const string cRouteToDoctorInspectionEntity = "RouteToDoctorInspectionEntity";
-		public const string cStemEntityName = "StemEntityName";
 		public const string chRequestSource = "RequestSource";
 		public const string chRouteType = "RouteType";
 		public const string pEhrRusCncm76clke = "EhrRusCncm76clke";
@@ -85,11 +84,6 @@ namespace AKUZ.Entities
 			get { return (ChildList)Fields[cRouteToDoctorInspectionEntity]; }
 		}
 
-		public ChildList StemEntityName
-		{
-			get { return (ChildList)Fields[cStemEntityName]; }
-		}
-
 		public ChoiceField RequestSource
 		{
 			get { return (ChoiceField)Fields[chRequestSource]; }
@@ -133,7 +127,6 @@ namespace AKUZ.Entities
 		public static readonly StepString sipSpeciality = new StepString(pSpeciality);
 		public static readonly StepString sicIclDeviceResearchs = new StepString(cIclDeviceResearchs);
 		public static readonly StepString sicRouteToDoctorInspectionEntity = new StepString(cRouteToDoctorInspectionEntity);
-		public static readonly StepString sicStemEntityName = new StepString(cStemEntityName);
 		public static readonly StepString sichRequestSource = new StepString(chRequestSource);
 		public static readonly StepString sichRouteType = new StepString(chRouteType);
 		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);

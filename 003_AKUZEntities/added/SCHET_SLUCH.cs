@@ -514,6 +514,16 @@ namespace AKUZ.Entities
 		{
 			get { return multiplySluchs; }
 		}
+
+		/// <summary>
+		/// A new service of the case in the case's apartment, linked to the case (the caller adds it to SchetUsls).
+		/// </summary>
+		public SCHET_USL CreateUsl()
+		{
+			var usl = SCHET_USL.GetInstance(true, Apartment);
+			usl.SchetSluch = this;
+			return usl;
+		}
 		#endregion
 
 		#region Static object instances retrieving methods

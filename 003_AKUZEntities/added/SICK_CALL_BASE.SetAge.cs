@@ -14,26 +14,38 @@ namespace AKUZ.Entities
 		/// </summary>
 		public void SetAge(DateTime birthday)
 		{
+			string ageText;
+			int age;
+			GetAges(birthday, out ageText, out age);
+			Age.Value = age;
+			AgeText.Value = ageText;
+		}
+
+		/// <summary>
+		/// The age unit and count as SetAge sets them (AmbulanceInteractionHandler fills a call's age with them).
+		/// </summary>
+		public static void GetAges(DateTime birthday, out string ageText, out int age)
+		{
 			var diff = U.GetDateTimeSpan(birthday.Date, LocalConfiguration.GetDateTime().Date);
 			if (diff.Years > 0)
 			{
-				Age.Value = 1;
-				AgeText.Value = diff.Years.ToString();
+				age = 1;
+				ageText = diff.Years.ToString();
 			}
 			else if (diff.Months > 0)
 			{
-				Age.Value = 2;
-				AgeText.Value = diff.Months.ToString();
+				age = 2;
+				ageText = diff.Months.ToString();
 			}
 			else if (diff.Days > 7)
 			{
-				Age.Value = 3;
-				AgeText.Value = (diff.Days / 7).ToString();
+				age = 3;
+				ageText = (diff.Days / 7).ToString();
 			}
 			else
 			{
-				Age.Value = 4;
-				AgeText.Value = diff.Days.ToString();
+				age = 4;
+				ageText = diff.Days.ToString();
 			}
 		}
 	}

@@ -20,6 +20,8 @@ namespace AKUZ.Entities
 		public const string aSendStatus = "SendStatus";
 		public const string aSendTime = "SendTime";
 		public const string pUsers = "Users";
+		public const string pSickCallReject = "SickCallReject";
+		public const string aErrorMessage = "ErrorMessage";
 		#endregion
 
 		#region Object description
@@ -89,6 +91,19 @@ namespace AKUZ.Entities
 			get { return (USERS)Fields[pUsers].Value; }
 			set { Fields[pUsers].Value = value; }
 		}
+
+		/// <summary>The refusal sent (the server's AmbulanceInteractionHandler, RejectCalling).</summary>
+		public SICK_CALL_REJECT SickCallReject
+		{
+			get { return (SICK_CALL_REJECT)Fields[pSickCallReject].Value; }
+			set { Fields[pSickCallReject].Value = value; }
+		}
+
+		/// <summary>The error the sending answered with.</summary>
+		public StringField ErrorMessage
+		{
+			get { return (StringField)Fields[aErrorMessage]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -110,6 +125,8 @@ namespace AKUZ.Entities
 		public static readonly StepString siaSendStatus = new StepString(aSendStatus);
 		public static readonly StepString siaSendTime = new StepString(aSendTime);
 		public static readonly StepString sipUsers = new StepString(pUsers);
+		public static readonly StepString sipSickCallReject = new StepString(pSickCallReject);
+		public static readonly StepString siaErrorMessage = new StepString(aErrorMessage);
 		#endregion
 	}
 }

@@ -19,7 +19,6 @@ namespace AKUZ.Entities
 		public const string aSpecialityID = "SpecialityID";
 		public const string aName = "Name";
 		public const string cRelatedSpecialityLinks = "RelatedSpecialityLinks";
-		public const string cStemEntityName = "StemEntityName";
 		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
 		public const string pEhrRusLs9r0q4vr4 = "EhrRusLs9r0q4vr4";
 		public const string pEhrRusUk23amlfl7 = "EhrRusUk23amlfl7";
@@ -83,11 +82,6 @@ namespace AKUZ.Entities
 			get { return (ChildList)Fields[cRelatedSpecialityLinks]; }
 		}
 
-		public ChildList StemEntityName
-		{
-			get { return (ChildList)Fields[cStemEntityName]; }
-		}
-
 		public EHR.Entities.EHR_RUS_BO2NF8PT7N EhrRusBo2nf8pt7n
 		{
 			get { return (EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7n].Value; }
@@ -128,7 +122,6 @@ namespace AKUZ.Entities
 		public static readonly StepString siaSpecialityID = new StepString(aSpecialityID);
 		public static readonly StepString siaName = new StepString(aName);
 		public static readonly StepString sicRelatedSpecialityLinks = new StepString(cRelatedSpecialityLinks);
-		public static readonly StepString sicStemEntityName = new StepString(cStemEntityName);
 		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
 		public static readonly StepString sipEhrRusLs9r0q4vr4 = new StepString(pEhrRusLs9r0q4vr4);
 		public static readonly StepString sipEhrRusUk23amlfl7 = new StepString(pEhrRusUk23amlfl7);

@@ -226,6 +226,16 @@ namespace AKUZ.Entities
 		    public const int _2 = 2;
 		    public const int _3 = 3;
 		}
+
+        /// <summary>
+        /// Named status codes. Our reading: the request is sent for approval with 1 and sent again with 3 (the demand
+        /// forms lock a request of status 1 or 3 under approval, and its comments are written then); no file names them.
+        /// </summary>
+        public static class Statuses
+        {
+            public const int SentToOkuz = _Status._1;
+            public const int SentToOkuzAgain = _Status._3;
+        }
         #endregion
 
         /// <summary>

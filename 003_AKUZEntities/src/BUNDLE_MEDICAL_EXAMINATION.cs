@@ -536,6 +536,17 @@ namespace AKUZ.Entities
 
         };
 
+        /// <summary>
+        /// Named values of Condition that the client forms use.
+        /// </summary>
+        public static class ConditionConst
+        {
+            /// <summary>
+            /// No condition set (ExaminationEventTabForm offers these bundles first). Value ours: no file gives the value.
+            /// </summary>
+            public const int Not_defined = 2;
+        }
+
 
         /// <summary>
         /// {265DCC7C-D2C2-4aa0-8F07-43B335E31B93}

@@ -470,5 +470,18 @@ namespace AKUZ.Entities
             public const int _51 = 51; // Открыт доступ для пациента
         }
 
+        /// <summary>
+        /// The states of the invitation as the exchange of CSRD16Holder names them. Their codes are our reading of the
+        /// labels of _Status (the tree names none): a new item waits (0), a booked time puts it in examination (1), a
+        /// passed examination is completed (2), a renounced one is rejected (5).
+        /// </summary>
+        public enum Statuses
+        {
+            Awaiting = _Status._0,
+            RecordTime = _Status._1,
+            Pass = _Status._2,
+            Renouncement = _Status._5
+        }
+
 	}
 }

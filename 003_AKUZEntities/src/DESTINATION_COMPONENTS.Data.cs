@@ -68,6 +68,15 @@ namespace AKUZ.Entities
 			public const int _0 = 0;
 			public const int _1 = 1;
 		}
+
+		/// <summary>
+		/// The ComponentType value of a drug component (trade or generic name); the other value is a procedure. Ours: the
+		/// tree gives the values 0 and 1 without names.
+		/// </summary>
+		public enum COMPONENT_TYPE
+		{
+			Medicament = _ComponentType._0
+		}
 		#endregion
 
 		public const string ObjectDescription = "Компоненты назначения";

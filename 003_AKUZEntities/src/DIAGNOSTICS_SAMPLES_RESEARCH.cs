@@ -26,6 +26,24 @@ namespace AKUZ.Entities
         public const string _Entity = "AKUZ.DIAGNOSTICS_SAMPLES_RESEARCH";
 
         /// <summary>
+        /// Системное имя поля "Number" (порядковый номер пробирки)
+        /// </summary>
+        public const string aNumber = "Number";
+
+        /// <summary>
+        /// Шаг к полю Number
+        /// </summary>
+        public static readonly StepString siaNumber = new StepString(aNumber);
+
+        /// <summary>
+        /// Порядковый номер пробирки (MDCHolder writes the barcode's number here)
+        /// </summary>
+        public IntField Number
+        {
+            get { return (IntField)Fields[aNumber]; }
+        }
+
+        /// <summary>
         /// Конструктор по умолчанию. Используется сериализацией и компонентами уровня данных. 
         /// </summary>
         public DIAGNOSTICS_SAMPLES_RESEARCH() : base(_Entity)

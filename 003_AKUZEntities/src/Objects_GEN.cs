@@ -1033,6 +1033,17 @@ public partial class TREATMENT_RECORD: PRESCRIPTION_RECORD
 		/// </summary>
 		public const int _3 = 3;
 	}
+
+	/// <summary>
+	/// Named values of IntakeRegime that the client forms use.
+	/// </summary>
+	public static class IntakeRegimeConst
+	{
+		/// <summary>
+		/// As the doctor appointed (a procedure of an examination programme). Value ours: no file gives the value.
+		/// </summary>
+		public const int As_appointed_by_doctor = 4;
+	}
 	
 	/// <summary>
 	/// _PrescriptionRate

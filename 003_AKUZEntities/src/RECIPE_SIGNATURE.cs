@@ -387,6 +387,26 @@ namespace AKUZ.Entities
         /// <summary>
         /// Подписан
         /// </summary>
+        /// <summary>
+        /// DataState as the recipe handler writes it: 0 a recipe written without electronic signing, 2 signed (to be
+        /// sent), as SentRecipeProcess reads RECIPE_BASE.SignaStatus; 1, the XML made and waiting for a further signature,
+        /// is the code left.
+        /// </summary>
+        public enum DataStateEnum
+        {
+            NoDocData = 0,
+            XMLCreated = 1,
+            RecipeSigned = 2
+        }
+        /// <summary>
+        /// SignedObject holds the Recipe.Common.Messages.OperationType of the signed XML (the handler writes
+        /// (int)operationType): a creation (CreationRecipeOnServer 0) or a deletion (DeletionRecipeFromServer 2).
+        /// </summary>
+        public enum SignedObjectEnum
+        {
+            RecipeWithSign = 0,
+            Trash = 2
+        }
         public static class _SignedObject
         {
             /// <summary>

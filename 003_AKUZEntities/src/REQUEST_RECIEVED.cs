@@ -182,6 +182,14 @@ namespace AKUZ.Entities
 		#endregion Wrapper Methods
 	#endregion Expression Factory
 		/// <summary>
+		/// The Status codes by name, as the server's RequestsHolder sets them: ACTIVE is 1 (started), DONE 2.
+		/// </summary>
+		public enum ChStatus
+		{
+			ACTIVE = 1,
+			DONE = 2
+		}
+		/// <summary>
 		/// Codes stored in Status: 0 created, 1 started, 2 done, 3 done with error. Stored records
 		/// keep the number, so renumbering changes the meaning of existing data.
 		/// </summary>

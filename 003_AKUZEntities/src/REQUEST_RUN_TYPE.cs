@@ -124,6 +124,19 @@ namespace AKUZ.Entities
 		#endregion Wrapper Methods
 	#endregion Expression Factory
 		/// <summary>
+		/// The Status codes by name, as the server's RequestsHolder sets them: IN_PROCESS 1 (in work), DONE 2, ERROR 3.
+		/// WAIT_SIGN (waiting for a signature) and WAIT_HANDS (waiting for manual handling) are ours (6, 7): the tree
+		/// gives them no code.
+		/// </summary>
+		public enum ChStatus
+		{
+			IN_PROCESS = 1,
+			DONE = 2,
+			ERROR = 3,
+			WAIT_SIGN = 6,
+			WAIT_HANDS = 7
+		}
+		/// <summary>
 		/// Step status codes. They do not line up with REQUEST_RECIEVED._Status: here 3 means
 		/// error, and 4 and 5 exist only here. Check the meaning before copying a number from one
 		/// status to the other.

@@ -103,6 +103,14 @@ protected override void Initialize()
 		#region constants definition 
 
 		/// <summary>
+		/// ProcessType by name, as the server's RequestsHolder reads it: SERVICE, a step that is done as soon as it
+		/// has run. The value is ours (0, the default of a new type): the tree names none of the codes.
+		/// </summary>
+		public enum ChProcessType
+		{
+			SERVICE = 0
+		}
+		/// <summary>
 		/// Values accepted by ProcessType. _0 is the default set in Initialize.
 		/// </summary>
 		public static class _ProcessType { 

@@ -19,6 +19,10 @@ namespace AKUZ.Entities
 		/// </summary>
 		public new const string _Entity = "AKUZ.ROUTE_MAP";
 		/// <summary>
+		/// The code of this route map in EXAMINATION_TYPE.RouteMapType (980: read off the route-map type list (_RouteMapType 980; MDC2Holder names it ROUTE_MAP_980)).
+		/// </summary>
+		public const int DescriptionIndex = 980;
+		/// <summary>
 		/// Each constant is the key its property uses to look up Fields. If a key does not match
 		/// the field description, that property fails at run time.
 		/// </summary>

@@ -789,6 +789,19 @@ namespace AKUZ.Entities
 
 		public const string ObjectDescription = "Основные результаты диспансеризации по форме 131/у";
 		public const string _Entity = "AKUZ.ROUTE_MAP_F131U";
+		/// <summary>
+		/// The code of this route map in EXAMINATION_TYPE.RouteMapType (1240: read off MDCHolder, whose result IDs 12400019..12400025 are attributes of ROUTE_MAP_F131U: the entity's code times 10000 plus the attribute's).
+		/// </summary>
+		public const int DescriptionIndex = 1240;
+
+		/// <summary>
+		/// Flags of Questions that the server sets (the bits 1..256 of _Questions are the card's own questions).
+		/// </summary>
+		public static class Question
+		{
+			/// <summary>The patient has passed the diagnostics the case reports (MDCHolder, MDC2Holder). Value ours: the tree gives none.</summary>
+			public const int ПрошелДиагностику = 512;
+		}
 
 		/// <summary>
 		/// Sets defaults for a new record. The base call comes first so that these zeros override

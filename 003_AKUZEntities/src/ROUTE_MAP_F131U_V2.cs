@@ -730,6 +730,10 @@ namespace AKUZ.Entities
         /// при обращении к фабрике    
         /// </summary>
 	    public const string _Entity = "AKUZ.ROUTE_MAP_F131U_V2";
+	    /// <summary>
+	    /// The code of this route map in EXAMINATION_TYPE.RouteMapType (59428: ours among the codes of _RouteMapType: 59428 is the only type whose questionnaire may be filled automatically (ExaminationTypeForm), as the 131/u card's are).
+	    /// </summary>
+	    public const int DescriptionIndex = 59428;
 
 		#endregion
 

@@ -96,6 +96,10 @@ namespace AKUZ.Entities
         /// при обращении к фабрике    
         /// </summary>
 	    public const string _Entity = "AKUZ.ROUTE_MAP_REABILITATION";
+	    /// <summary>
+	    /// The code of this route map in EXAMINATION_TYPE.RouteMapType (60000: read off the client (ExaminationEventForm opens the rehabilitation card for 60000)).
+	    /// </summary>
+	    public const int DescriptionIndex = 60000;
 
 		#endregion
 

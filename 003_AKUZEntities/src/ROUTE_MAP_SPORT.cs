@@ -113,6 +113,10 @@ namespace AKUZ.Entities
         /// the result to ROUTE_MAP_SPORT, so it must resolve to this class.
         /// </summary>
         public const string _Entity = "AKUZ.ROUTE_MAP_SPORT";
+        /// <summary>
+        /// The code of this route map in EXAMINATION_TYPE.RouteMapType (1241: read off the client (SportsExaminationListForm filters sport examinations by 1241)).
+        /// </summary>
+        public const int DescriptionIndex = 1241;
         public ROUTE_MAP_SPORT() : base(_Entity)
         { }
         protected ROUTE_MAP_SPORT(string DataName) : base(DataName)

@@ -58,6 +58,17 @@ namespace AKUZ.Entities
 			public const int _4 = 4; // Частоты пульса
 			public const int _5 = 5; // Частоты дыхательных движений
 		}
+		/// <summary>
+		/// The kinds of value (ValueType) by the names the examination form builds its controls by: a drop-down list is
+		/// "Элемент списка" (0), a string "Поле ввода" (1), yes/no "Галочка" (2); the whole and decimal numbers and the
+		/// lexem-computed text are values ours (the list gives none).
+		/// </summary>
+		public const int ВыпадающийСписок = _ValueType._0;
+		public const int Строка = _ValueType._1;
+		public const int Да_Нет = _ValueType._2;
+		public const int ЧисловоеЦелое = 6;
+		public const int ЧисловоеДробное = 7;
+		public const int Лексема = 8;
 		// Описание объекта
 		public const string ObjectDescription = "Описание параметра температурного листа";
 		// Сущность объекта

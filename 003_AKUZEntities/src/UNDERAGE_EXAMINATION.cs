@@ -256,6 +256,10 @@ namespace AKUZ.Entities
 		public static readonly PriteTra.Expression.StepString sicUnderageExaminationDocs = new PriteTra.Expression.StepString(cUnderageExaminationDocs);
 		public const string ObjectDescription = "Карта диспансеризации несовершеннолетнего";
 		public const string _Entity = "AKUZ.UNDERAGE_EXAMINATION";
+		/// <summary>
+		/// The code of this route map in EXAMINATION_TYPE.RouteMapType (1003: ours among the codes of _RouteMapType: the tree does not say which).
+		/// </summary>
+		public const int DescriptionIndex = 1003;
 		#endregion
 		
 		#region Constructor

@@ -242,6 +242,7 @@ namespace VCLib.Crypto.Signature { }
 namespace VCLib.DBF { }
 namespace VCLib.Data { }
 namespace VCLib.Data.Reportosaurus { }
+namespace VCLib.DataAccess.Data { }
 namespace VCLib.DataSource { }
 namespace VCLib.Diagnostics { }
 namespace VCLib.Diagnostics.Loggers { }
@@ -393,6 +394,7 @@ namespace VCLib.Tools.Queue { }
 namespace VCLib.Tools.UID { }
 namespace VCLib.Tools.Validators { }
 namespace VCLib.Tools.Xml { }
+namespace VCLib.Types { }
 namespace VCLib.ValueTypes { }
 namespace VCLib.WebApi { }
 namespace VCLib.WebApi.CommonMethodResponses.OutputMessages.Base { }
@@ -425,8 +427,16 @@ namespace AKUZ.Entities.Illnesses { }
 namespace AKUZ.Entities.Message { }
 namespace AKUZ.Entities.MisConverter { }
 namespace AKUZ.Entities.Units { }
+namespace AKUZ.Entities.Sluch { }
 namespace AKUZ.MessageObjects.DoRegistry { }
 namespace AKUZ.Server.AkuzGenerator { }
+namespace AKUZ.Server.BPR { }
+namespace AKUZ.Server.BPR.ErSluchBPR { }
+namespace AKUZ.Server.BPR.MedicalEmployeeBPR { }
+namespace AKUZ.Server.BPR.PatientBPR { }
+namespace AKUZ.Server.BPR.SluchBPR { }
+namespace AKUZ.Server.DBProcessing { }
+namespace AKUZ.Server.Helpers { }
 namespace AKUZ.Server.Holders.FRMR.Models { }
 namespace AKUZ.Server.Holders.PmpIntegrations.Models { }
 namespace AKUZ.Server.MisLpuRegistrator { }
@@ -437,6 +447,7 @@ namespace AKUZ.Server.Services.Datamart.DatamartModel { }
 namespace AKUZ.Server.Services.Datamart.ModelIncomings { }
 namespace AKUZ.Server.Services.Datamart.ShowCase { }
 namespace AKUZ.Server.Services.Ehealth { }
+namespace AKUZ.Server.Services.FPUMP { }
 namespace AKUZ.Server.Services.HostService { }
 namespace AKUZ.Server.Services.IDN { }
 namespace AKUZ.Server.Services.OrphanedChildren { }
@@ -452,6 +463,7 @@ namespace PELVETEC.Server.Services.MonitoringProgramService { }
 namespace PELVETEC.Server.Services.RLIS { }
 namespace PHARM.Entities.EntityEnum { }
 namespace PHARM.Entities._EP_CARD { }
+namespace ru.ibs.fss.ln.ws { }
 namespace PeltaNo.AddressService { }
 namespace PeltaNo.AppointmentNotificationService { }
 namespace PeltaNo.IndividualService { }
@@ -623,3 +635,28 @@ namespace VCUTConfig { }
 namespace VCUTConfig.ConfigComponent { }
 namespace VCUTConfig.Servicies { }
 namespace VcCrypto.NoMssql.VC_Crypto { }
+// (helper S4) imported by the CSRD16Holder halves (.7, .9, .10, .14, .15), which take no type from them.
+namespace AKUZ.Server.Attributes { }
+namespace AKUZ.Entities.Workers { }
+namespace PriteTra.Common.Configuration { }
+namespace PriteTra.Core.Types { }
+namespace AKUZ.Common.Services { }
+namespace AKUZ.Server.Services.ServicePoints { }
+// (helper S3) imported by the BrowserHtmlVisualizerHandler halves (.3, .11, .12, .13, .14, .16) and ArchiveExtension.7,
+// which take no type from them.
+namespace AKUZ.Common.ExchangeLibrary { }
+namespace AKUZ.Server.Reports { }
+namespace AKUZ.Server.Reports.Common { }
+namespace OBSC.Entities.Emd { }
+namespace PriteTra.Exception { }
+namespace PriteTra.Import { }
+namespace PriteTra.LogManagement { }
+namespace PriteTra.Persistence.Schema { }
+namespace PriteTra.Report { }
+namespace PriteTra.Server.Database { }
+// (helper S3) Aspose.Words (a commercial document library, not served), imported by the BrowserHtmlVisualizerHandler
+// halves (.9, .11, .16) and the ArchiveExtension half AKUZ.Server.Handlers.PatientVisitsHistoryHandler.ArchiveExtension,
+// which take no type from it.
+namespace Aspose.Words { }
+namespace Aspose.Words.Drawing { }
+namespace Aspose.Words.Tables { }

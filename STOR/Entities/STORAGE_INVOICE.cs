@@ -131,6 +131,47 @@ namespace STOR.Entities
 		}
 		#endregion
 
+		#region Marking codes
+		/// <summary>
+		/// Reads a drug's marking code (GS1 DataMatrix: (01) GTIN of 14 digits, (21) serial number of 13 characters, then
+		/// (91)/(92) separated by the GS character). A scanned code keeps its GS characters; a typed one may write the
+		/// application identifiers in brackets. The keys: "error" (empty when the code is read), "markCode" (the code)
+		/// and "sgtin" (GTIN and serial number).
+		/// </summary>
+		public static System.Collections.Generic.Dictionary<string, string> GetParametrs(string mark, bool scanner)
+		{
+			var result = new System.Collections.Generic.Dictionary<string, string> { { "error", string.Empty }, { "markCode", string.Empty }, { "sgtin", string.Empty } };
+			string code = (mark ?? string.Empty).Trim('\r', '\n', ' ');
+			if (!scanner)
+				code = System.Text.RegularExpressions.Regex.Replace(code, @"\((\d{2})\)", "$1").Replace(" ", string.Empty);
+			var match = System.Text.RegularExpressions.Regex.Match(code, "^01(\\d{14})21([^\u001d]{1,20})");
+			if (!match.Success || match.Groups[2].Value.Length < 13)
+			{
+				result["error"] = "Код маркировки не распознан: ожидается (01) GTIN из 14 цифр и (21) серийный номер из 13 символов.";
+				return result;
+			}
+			result["markCode"] = code;
+			result["sgtin"] = match.Groups[1].Value + match.Groups[2].Value.Substring(0, 13);
+			return result;
+		}
+
+		/// <summary>
+		/// The marking code if it is a valid GS1 code of a drug: the GTIN's check digit is right and the serial number has 13
+		/// characters; otherwise null.
+		/// </summary>
+		public static string GetValidBarCode(string markCode)
+		{
+			var match = System.Text.RegularExpressions.Regex.Match(markCode ?? string.Empty, "^01(\\d{14})21([^\u001d]{13})(\u001d|$)");
+			if (!match.Success)
+				return null;
+			string gtin = match.Groups[1].Value;
+			int sum = 0;
+			for (int i = 0; i < 13; i++)
+				sum += (gtin[i] - '0') * (i % 2 == 0 ? 3 : 1);
+			return (10 - sum % 10) % 10 == gtin[13] - '0' ? markCode : null;
+		}
+		#endregion
+
 		#region Static step indentify declarations
 		[ObjectPropertyKey]
 		public static readonly StepString siaInvoiceID = new StepString(aInvoiceID);

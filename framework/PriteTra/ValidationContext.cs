@@ -8,5 +8,10 @@ namespace PriteTra
 	[Serializable]
 	public class ValidationContext : RequiredAttributeContext
 	{
+		/// <summary>
+		/// The fields not modified are checked too (the framework's checks of the required attributes always check every
+		/// field, modified or not).
+		/// </summary>
+		public bool ForceNotModifiedFields { get; set; }
 	}
 }

@@ -18,8 +18,8 @@ namespace VCLib.WinForms.Controls.NetGrid
 	public enum iGRowResizeMode { None, Default }
 
 	/// <summary>How many rows can be selected: One, or several (every other mode; MultiRow and RowRange select whole rows,
-	/// as the row-mode grids of PhysioTherapyAppointmentForm and RehabRegistryForm set them).</summary>
-	public enum iGSelectionMode { One, MultiSimple, MultiExtended, MultiRow, RowRange }
+	/// as the row-mode grids of PhysioTherapyAppointmentForm and RehabRegistryForm set them, and SelectRows, as ExecuteDestinationStatusForm does).</summary>
+	public enum iGSelectionMode { One, MultiSimple, MultiExtended, MultiRow, RowRange, SelectRows }
 
 	public enum iGContentAlignment { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
 
@@ -34,7 +34,7 @@ namespace VCLib.WinForms.Controls.NetGrid
 	/// <summary>How the grid's frame and headers are drawn.</summary>
 	public enum iGControlPaintAppearance { Flat, Office2003, Office2007 }
 
-	public enum iGBorderStyle { None, Flat, Thin, System }
+	public enum iGBorderStyle { None, Flat, Thin, System, Fixed3D }
 
 	/// <summary>What is highlighted of the current row when the grid is not in row mode.</summary>
 	public enum iGRowSelectionInCellModeTypes { None, SingleCell, SingleRow }

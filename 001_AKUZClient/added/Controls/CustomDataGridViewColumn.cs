@@ -15,5 +15,18 @@ namespace AKUZ.Client
 			: base(displayPath, controlType)
 		{
 		}
+
+		/// <summary>
+		/// The column with the set-up and the undoing of its cell editor, each called with the editor as a control.
+		/// </summary>
+		public CustomDataGridViewColumn(ILexem displayPath, Type controlType, DbcDataGridView.InitializeControl initialize,
+			DbcDataGridView.DetachControl detach)
+			: base(displayPath, controlType)
+		{
+			if (initialize != null)
+				InitializeControl = dc => initialize((System.Windows.Forms.Control)dc);
+			if (detach != null)
+				DetachControl = dc => detach((System.Windows.Forms.Control)dc);
+		}
 	}
 }

@@ -10,5 +10,11 @@ namespace AKUZ.Client
 		/// "1 - телеконсультация", PolyclinicAppointmentsListForm labels RouteType 1 "Телеконсультация").
 		/// </summary>
 		Teleconsultation = 1,
+
+		/// <summary>
+		/// An ordinary referral, not a teleconsultation (AppointmentSelectorForm.6 makes a new referral so,
+		/// AppointmentSelectorExtensionForm falls back to it). Value ours: the tree tests only RouteType 1.
+		/// </summary>
+		Common = 0,
 	}
 }

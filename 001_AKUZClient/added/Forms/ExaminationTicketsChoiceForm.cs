@@ -201,6 +201,13 @@ namespace AKUZ.Client
 		/// <summary>True once entries were made (the caller fetches its referrals and entries again).</summary>
 		public bool WasModified { get; private set; }
 
+		/// <summary>The owner: set to a control (the data form that opens it, a hosted control), the window that holds it.</summary>
+		public new Control Owner
+		{
+			get { return base.Owner; }
+			set { base.Owner = value == null ? null : value as Form ?? value.FindForm(); }
+		}
+
 		public ExaminationTicketsChoiceForm(VCLib.ISchemaComponent schemaComponent, Dictionary<Guid, LinkInfo> linksInfos)
 		{
 			this.schemaComponent = schemaComponent;

@@ -198,9 +198,10 @@ namespace AKUZ.Client.Properties
 			get { return (Bitmap)ResourceManager.GetObject("Help", Culture); }
 		}
 
-		internal static Bitmap HotTask
+		/// <summary>The sound of a new hot task (HotTasksForm plays it).</summary>
+		internal static UnmanagedMemoryStream HotTask
 		{
-			get { return (Bitmap)ResourceManager.GetObject("HotTask", Culture); }
+			get { return ResourceManager.GetStream("HotTask", Culture); }
 		}
 
 		internal static UnmanagedMemoryStream Informer

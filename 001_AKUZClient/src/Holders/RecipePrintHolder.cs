@@ -31,6 +31,7 @@ using VCLib.Extensions.BaseObject;
 using VCLib.Exceptions;
 using FILE = VCLib.Entities.FILE;
 using Path = PriteTra.Expression.Path;
+using DialogResult = System.Windows.Forms.DialogResult;
 
 namespace AKUZ.Client.Holders
 {

@@ -78,6 +78,14 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// The stored object of the entity of the description with this key, as GetInstance(string, object).
+		/// </summary>
+		public BaseObject GetInstance(IObjectDescription description, object primaryKey)
+		{
+			return GetInstance(description.Name, primaryKey);
+		}
+
+		/// <summary>
 		/// A new object of the entity when isNew (with a new key if the key is a Guid, and Initialize run); otherwise
 		/// an empty object that is not new and has no key.
 		/// </summary>
@@ -195,6 +203,22 @@ namespace PriteTra.Common
 		public BaseObject this[string entityName, object primaryKey]
 		{
 			get { return GetInstance(entityName, primaryKey); }
+		}
+
+		/// <summary>
+		/// The stored object of the entity of the description with this key (GetInstance).
+		/// </summary>
+		public BaseObject this[IObjectDescription description, object primaryKey]
+		{
+			get { return GetInstance(description.Name, primaryKey); }
+		}
+
+		/// <summary>
+		/// The stored object of the entity with this entity id (IObjectDescription.Index) and key (GetInstance).
+		/// </summary>
+		public BaseObject this[int entityIndex, object primaryKey]
+		{
+			get { return GetInstance(BaseObject.GetObjectDescription(entityIndex).Name, primaryKey); }
 		}
 
 		/// <summary>

@@ -159,6 +159,14 @@ namespace PriteTra.Common
 			return GetInstance(entityName, true);
 		}
 
+		/// <summary>
+		/// A new object of the entity class T, in a new apartment (GetInstance(entity name) with the entity of the class).
+		/// </summary>
+		public static T GetInstance<T>() where T : BaseObject
+		{
+			return (T)GetInstance(GetObjectDescription(typeof(T)).Name);
+		}
+
 		public static BaseObject GetInstance(string entityName, bool isNew)
 		{
 			return new Apartment().GetInstance(entityName, isNew);

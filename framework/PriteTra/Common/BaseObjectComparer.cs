@@ -35,7 +35,19 @@ namespace PriteTra.Common
 		public BaseObjectComparer(LexemList keys, IList<bool> descending)
 		{
 			this.keys = keys ?? new LexemList();
-			this.descending = descending;
+			this.descending = new List<bool>(descending ?? new bool[0]);
+		}
+
+		/// <summary>
+		/// Adds a key that orders the objects equal by the keys before it; returns this comparer.
+		/// </summary>
+		public BaseObjectComparer Add(ILexem key, bool descending)
+		{
+			while (this.descending.Count < keys.Count)
+				this.descending.Add(false);
+			keys.Add(key);
+			this.descending.Add(descending);
+			return this;
 		}
 
 		public int Compare(BaseObject x, BaseObject y)

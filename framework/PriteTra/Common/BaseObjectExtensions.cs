@@ -27,11 +27,35 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// A copy of the object (Clone), typed as the object.
+		/// </summary>
+		public static T GetClone<T>(this T obj) where T : BaseObject
+		{
+			return (T)obj.Clone();
+		}
+
+		/// <summary>
 		/// The value of the path written as dotted attribute names (new Path(string)) as a string, as GetAttributeAsString(ILexem).
 		/// </summary>
 		public static string GetAttributeAsString(this BaseObject obj, string path)
 		{
 			return obj.GetAttributeAsString(new PriteTra.Expression.Path(path));
+		}
+
+		/// <summary>
+		/// The value of the path of the steps given one by one (new Path(steps)) as a string, as GetAttributeAsString(ILexem).
+		/// </summary>
+		public static string GetAttributeAsString(this BaseObject obj, params ILexem[] steps)
+		{
+			return obj.GetAttributeAsString(new PriteTra.Expression.Path(steps));
+		}
+
+		/// <summary>
+		/// The value of the path of the steps given one by one (new Path(steps)), as GetAttribute(ILexem).
+		/// </summary>
+		public static object GetAttribute(this BaseObject obj, params ILexem[] steps)
+		{
+			return obj.GetAttribute(new PriteTra.Expression.Path(steps));
 		}
 
 		/// <summary>

@@ -51,6 +51,22 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// The cached keys with their values (a copy, taken under the reader lock).
+		/// </summary>
+		public KeyValuePair<TKey, TValue>[] GetPairs()
+		{
+			AcquireReaderLock();
+			try
+			{
+				return new List<KeyValuePair<TKey, TValue>>(innerHashtable).ToArray();
+			}
+			finally
+			{
+				ReleaseReaderLock();
+			}
+		}
+
+		/// <summary>
 		/// The number of cached values (under the reader lock).
 		/// </summary>
 		public int Count

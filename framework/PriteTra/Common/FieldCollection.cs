@@ -45,6 +45,17 @@ namespace PriteTra.Common
 			get { return this[step.Name]; }
 		}
 
+		/// <summary>The field at the position of the step (StepInt) among the entity's attributes.</summary>
+		public IObjectField this[StepInt step]
+		{
+			get
+			{
+				if (step.Index >= items.Count)
+					throw new KeyNotFoundException("The entity " + owner.DataName + " has no attribute " + step.Name + ".");
+				return items[step.Index];
+			}
+		}
+
 		public IObjectField this[IAttributeDescription attribute]
 		{
 			get { return this[attribute.Name]; }
@@ -84,9 +95,9 @@ namespace PriteTra.Common
 		private static IObjectField CreateField(BaseObject owner, IAttributeDescription attribute)
 		{
 			if (attribute.IsParent)
-				return new ObjectField(owner, attribute);
+				return new ParentField(owner, attribute);
 			if (attribute.IsLink)
-				return new LinkedObjectField(owner, attribute);
+				return new LinkField(owner, attribute);
 			if (attribute.IsChild)
 				return new ChildList(owner, attribute);
 			var type = ((ReflectedAttributeDescription)attribute).FieldType;

@@ -17,6 +17,14 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// The key of an object whose entity is not named (Entity null): a node's tag of a patient-log entry.
+		/// </summary>
+		public KernelId(Guid primaryKey)
+			: this(null, primaryKey)
+		{
+		}
+
+		/// <summary>
 		/// A KernelId written by Pack.
 		/// </summary>
 		public KernelId(System.IO.BinaryReader reader)

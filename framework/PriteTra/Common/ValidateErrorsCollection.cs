@@ -77,6 +77,14 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// Whether there is a message for the attribute (by name) of the object.
+		/// </summary>
+		public bool Contains(BaseObject obj, string attribute)
+		{
+			return Find(obj, attribute) != null;
+		}
+
+		/// <summary>
 		/// Adds the message to the attribute's message, on a new line, or sets it when there is none.
 		/// </summary>
 		public void JoinErrorWithDelimiter(BaseObject obj, Step step, string message)

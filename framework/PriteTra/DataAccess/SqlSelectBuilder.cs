@@ -296,6 +296,8 @@ namespace PriteTra.DataAccess
 				return "CAST(" + Operand(function.Parameters[0], null) + " AS text)";
 			if (function is StringLen)
 				return "LENGTH(CAST(" + FunctionOperand(node, function.Parameters[0]) + " AS text))";
+			if (function is Upper)
+				return "UPPER(CAST(" + FunctionOperand(node, function.Parameters[0]) + " AS text))";
 			if (function is SubString)
 			{
 				var text = "CAST(" + FunctionOperand(node, function.Parameters[0]) + " AS text)";
@@ -310,6 +312,8 @@ namespace PriteTra.DataAccess
 			if (cast != null)
 				return "CAST(" + FunctionOperand(node, cast.Parameters[0]) + " AS " + SqlTypeOf(cast.TypeName) + ")";
 			var math = function as MathOperator;
+			if (math != null && math.Sign == "\\")
+				return "DIV(" + FunctionOperand(node, math.Operand1) + ", " + FunctionOperand(node, math.Operand2) + ")";
 			if (math != null)
 				return "(" + FunctionOperand(node, math.Operand1) + " " + math.Sign + " " + FunctionOperand(node, math.Operand2) + ")";
 			var dateAdd = function as DateAdd;
@@ -513,6 +517,10 @@ namespace PriteTra.DataAccess
 					if (other != null)
 						return column + " IS DISTINCT FROM " + other;
 					return value == null ? column + " IS NOT NULL" : "(" + column + " <> " + AddParameter(SqlNames.Coerce(attribute, value)) + " OR " + column + " IS NULL)";
+				case CriterionOperator.IsNotNull:
+					if (other != null)
+						return column + " <> " + other;
+					return value == null ? column + " IS NOT NULL" : column + " <> " + AddParameter(SqlNames.Coerce(attribute, value));
 				case CriterionOperator.Like:
 				case CriterionOperator.NotLike:
 					var text = attribute != null && SqlNames.GetValueType(attribute) == typeof(string) ? column : "CAST(" + column + " AS text)";
@@ -667,6 +675,7 @@ namespace PriteTra.DataAccess
 				case CriterionOperator.In:
 					return indexes.Count == 0 ? "FALSE" : column + " IN (" + string.Join(", ", indexes.Select(i => AddParameter(i))) + ")";
 				case CriterionOperator.NotEqual:
+				case CriterionOperator.IsNotNull:
 				case CriterionOperator.NotIn:
 					return indexes.Count == 0 ? "TRUE" : column + " NOT IN (" + string.Join(", ", indexes.Select(i => AddParameter(i))) + ")";
 			}

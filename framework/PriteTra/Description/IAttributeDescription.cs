@@ -14,6 +14,8 @@ namespace PriteTra.Description
 		bool IsParent { get; }
 		bool IsLink { get; }
 		bool IsChild { get; }
+		/// <summary>The value is one object (a parent link p or a back-link l), not a value or a list.</summary>
+		bool IsReference { get; }
 		bool IsPrimaryKey { get; }
 		bool IsRequired { get; }
 		bool IsMappedToDB { get; }

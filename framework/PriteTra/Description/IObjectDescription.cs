@@ -3,7 +3,7 @@ namespace PriteTra.Description
 	/// <summary>
 	/// Description of one entity: its attributes, key, base entity and the table it is stored in.
 	/// </summary>
-	public interface IObjectDescription
+	public interface IObjectDescription : IAttributesDescription
 	{
 		/// <summary>Entity name, "Domain.SHORT" (the _Entity constant).</summary>
 		string Name { get; }
@@ -23,8 +23,7 @@ namespace PriteTra.Description
 		IObjectDescription BaseDescription { get; }
 		IObjectMappingInfo MappingInfo { get; }
 		IValueAttributeDescription PrimaryKey { get; }
-		AttributeDescriptionCollection Attributes { get; }
-		/// <summary>The attributes by position (Attributes).</summary>
+		/// <summary>The attributes by position (Attributes, of IAttributesDescription).</summary>
 		AttributeDescriptionCollection Fields { get; }
 		/// <summary>The entity's custom settings by name (e.g. the attribute that an outside column name maps to); a missing name gives null.</summary>
 		System.Collections.Specialized.NameValueCollection Custom { get; }

@@ -9,6 +9,15 @@ namespace PriteTra.Description
 	public static class ObjectDescriptionExtensions
 	{
 		/// <summary>
+		/// The descriptions of a list of derived descriptions (ObjectDescriptionSet.DerivedDescriptions[d]: those of
+		/// every depth, each base before the ones derived from it) as a collection.
+		/// </summary>
+		public static IObjectDescriptionCollection AsTree(this System.Collections.Generic.List<IObjectDescription> descriptions)
+		{
+			return new ObjectDescriptionCollection(descriptions);
+		}
+
+		/// <summary>
 		/// The description of the attribute at the end of the path (BaseObject.GetAttributeDescription); null when
 		/// it is missing and throwIfMissing is false.
 		/// </summary>

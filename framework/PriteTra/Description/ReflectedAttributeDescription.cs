@@ -66,6 +66,11 @@ namespace PriteTra.Description
 			get { return Kind == AttributeKind.Child; }
 		}
 
+		public bool IsReference
+		{
+			get { return IsParent || IsLink; }
+		}
+
 		public bool IsPrimaryKey { get; internal set; }
 
 		public bool IsRequired { get; set; }

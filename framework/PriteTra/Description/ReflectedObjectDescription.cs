@@ -6,7 +6,7 @@ namespace PriteTra.Description
 	/// The description of an entity class, built by ObjectDescriptionBuilder. Attributes holds the inherited
 	/// attributes too (the same objects as in the base description); a derived entity shares the key of its root.
 	/// </summary>
-	public class ReflectedObjectDescription : IObjectDescription
+	public class ReflectedObjectDescription : IObjectDescription, IOldAttributeDescriptionCollection
 	{
 		public ReflectedObjectDescription(Type entityType, string name, string caption, ReflectedObjectDescription baseDescription, int index)
 		{
@@ -29,6 +29,30 @@ namespace PriteTra.Description
 		}
 
 		public Type EntityType { get; private set; }
+
+		/// <summary>
+		/// The attribute of an id of the older format (IOldAttributeDescriptionCollection): the code of the entity's
+		/// class (its int constant DescriptionIndex) times 10000 plus the 1-based position in Attributes; null when the
+		/// class has no code or the position is out of range.
+		/// </summary>
+		private IAttributeDescription OldAttribute(int id)
+		{
+			var field = EntityType == null ? null : EntityType.GetField("DescriptionIndex", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly);
+			if (field == null || !field.IsLiteral || field.FieldType != typeof(int) || id / 10000 != (int)field.GetValue(null))
+				return null;
+			var position = id % 10000;
+			return position >= 1 && position <= Attributes.Count ? Attributes[position - 1] : null;
+		}
+
+		bool IOldAttributeDescriptionCollection.Contains(int id)
+		{
+			return OldAttribute(id) != null;
+		}
+
+		object IOldAttributeDescriptionCollection.this[int id]
+		{
+			get { return OldAttribute(id); }
+		}
 
 		/// <summary>
 		/// The set that ObjectDescriptionBuilder made the description in.

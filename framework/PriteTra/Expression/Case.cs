@@ -24,6 +24,19 @@ namespace PriteTra.Expression
 
 		public ILexem ElseValue { get; private set; }
 
+		/// <summary>
+		/// The case's value compared with true or false, as a criterion (criteria.Add(theCase == true); DistrictEventsPattern).
+		/// </summary>
+		public static Criterion operator ==(Case left, bool right)
+		{
+			return new Criterion(left, new ConstOperand(right), CriterionOperator.Equal);
+		}
+
+		public static Criterion operator !=(Case left, bool right)
+		{
+			return new Criterion(left, new ConstOperand(right), CriterionOperator.NotEqual);
+		}
+
 		public Case If(ICriterion condition, ILexem value)
 		{
 			if (condition == null)

@@ -30,6 +30,11 @@ namespace PriteTra.Expression
 				Left = left is Step ? new Path(left) : (Path)left;
 			Right = right;
 			Operator = op;
+			if (op == CriterionOperator.NotInheritedFrom)
+			{
+				Operator = CriterionOperator.InheritedFrom;
+				Not = true;
+			}
 		}
 
 		/// <summary>
@@ -68,6 +73,22 @@ namespace PriteTra.Expression
 		/// </summary>
 		public Criterion(ILexem left, CriterionOperator op, object value)
 			: this(left, new ConstOperand(value), op)
+		{
+		}
+
+		/// <summary>
+		/// The comparison with the operator given, or for equality when none is (null).
+		/// </summary>
+		public Criterion(ILexem left, ILexem right, CriterionOperator? op)
+			: this(left, right, op ?? CriterionOperator.Equal)
+		{
+		}
+
+		/// <summary>
+		/// The comparison of the path written as dotted attribute names ("Branch.LpuMain") with a constant value.
+		/// </summary>
+		public Criterion(string path, CriterionOperator op, object value)
+			: this(new Path(path), op, value)
 		{
 		}
 
@@ -152,6 +173,11 @@ namespace PriteTra.Expression
 		/// </summary>
 		public bool Not { get; set; }
 
+		/// <summary>
+		/// Strings are equal without regard to case (Equal, NotEqual in memory; in SQL the database's collation decides).
+		/// </summary>
+		public bool IgnoreCase { get; set; }
+
 		public override object Evaluate(object obj, Hashtable parameters)
 		{
 			return IsMetBy(obj);
@@ -177,9 +203,11 @@ namespace PriteTra.Expression
 			switch (Operator)
 			{
 				case CriterionOperator.Equal:
-					return ValuesEqual(left, right);
+					return IgnoreCase && left is string && right is string ? string.Equals((string)left, (string)right, StringComparison.OrdinalIgnoreCase) : ValuesEqual(left, right);
 				case CriterionOperator.NotEqual:
-					return !ValuesEqual(left, right);
+					return !(IgnoreCase && left is string && right is string ? string.Equals((string)left, (string)right, StringComparison.OrdinalIgnoreCase) : ValuesEqual(left, right));
+				case CriterionOperator.IsNotNull:
+					return left != null && !ValuesEqual(left, right);
 				case CriterionOperator.In:
 					return Flatten(right).Any(v => ValuesEqual(left, v is BaseObject ? ((BaseObject)v).PrimaryKey : v));
 				case CriterionOperator.NotIn:

@@ -38,6 +38,15 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// Met when the object has a child in the child list at the path (EntityName and Condition set after, e.g. by
+		/// SetEntityName and SetCondition).
+		/// </summary>
+		public CriterionChildExists(ILexem path)
+			: this(null, path, null)
+		{
+		}
+
+		/// <summary>
 		/// The same, the path given first: the children at the path, of the entity, that meet the condition.
 		/// </summary>
 		public CriterionChildExists(ILexem path, string entityName, ICriterion condition)
@@ -62,6 +71,24 @@ namespace PriteTra.Expression
 		}
 
 		public ICriterion Condition { get; set; }
+
+		/// <summary>
+		/// Sets EntityName and returns this criterion, so that the settings chain.
+		/// </summary>
+		public CriterionChildExists SetEntityName(string entityName)
+		{
+			EntityName = entityName;
+			return this;
+		}
+
+		/// <summary>
+		/// Sets Condition and returns this criterion.
+		/// </summary>
+		public CriterionChildExists SetCondition(ICriterion condition)
+		{
+			Condition = condition;
+			return this;
+		}
 
 		/// <summary>
 		/// Met when there is no such child.

@@ -29,6 +29,24 @@ namespace PriteTra.Expression
 		public ICriterion Condition { get; set; }
 
 		/// <summary>
+		/// Sets EntityName and returns this criterion, so that the settings chain.
+		/// </summary>
+		public CriterionExists SetEntityName(string entityName)
+		{
+			EntityName = entityName;
+			return this;
+		}
+
+		/// <summary>
+		/// Sets Condition and returns this criterion.
+		/// </summary>
+		public CriterionExists SetCondition(ICriterion condition)
+		{
+			Condition = condition;
+			return this;
+		}
+
+		/// <summary>
 		/// Met when there is no such object.
 		/// </summary>
 		public bool Not { get; set; }

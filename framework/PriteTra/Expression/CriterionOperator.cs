@@ -27,6 +27,12 @@ namespace PriteTra.Expression
 		/// from it. (An exact type is Equal on SSObjectTypeID.)
 		/// </summary>
 		InheritedFrom,
+		/// <summary>The negation of InheritedFrom: the object is of none of the entities on the right (a Criterion keeps it as
+		/// InheritedFrom with Not).</summary>
+		NotInheritedFrom,
+		/// <summary>The value is not null and differs from the right operand (SQL's plain &lt;&gt;; with a null right operand,
+		/// IS NOT NULL). NotEqual lets a null value pass.</summary>
+		IsNotNull,
 		/// <summary>Equal by another name (IS: with a null right operand, IS NULL).</summary>
 		Is = Equal,
 		/// <summary>NotEqual by another name (IS NOT: with a null right operand, IS NOT NULL).</summary>
@@ -41,9 +47,13 @@ namespace PriteTra.Expression
 		IntervalClosed = Between,
 		/// <summary>Between by another name: the interval of the right operand's two bounds.</summary>
 		INTERVAL = Between,
+		/// <summary>Between by another name: the value lies in (meets) the interval of the right operand's two bounds.</summary>
+		Intersected = Between,
 		/// <summary>Like by another name: a prefix pattern (the callers end it with %).</summary>
 		LikeStart = Like,
 		/// <summary>InheritedFrom by another name: the object is of the named entity or of one derived from it.</summary>
-		OBJECT_INCLUDES = InheritedFrom
+		OBJECT_INCLUDES = InheritedFrom,
+		/// <summary>NotInheritedFrom by another name: the object is not of the named entity nor of one derived from it.</summary>
+		NotContainTyped = NotInheritedFrom
 	}
 }

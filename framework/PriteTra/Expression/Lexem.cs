@@ -14,6 +14,31 @@ namespace PriteTra.Expression
 		public abstract object Evaluate(object obj, Hashtable parameters);
 
 		/// <summary>
+		/// The comparison of a lexem with a number, as a criterion ((Lexem)SENDING_DN.sichSendStatus == code;
+		/// SendingDNHolder). A step has its own.
+		/// </summary>
+		public static Criterion operator ==(Lexem left, int right)
+		{
+			return new Criterion(left, new ConstOperand(right), CriterionOperator.Equal);
+		}
+
+		public static Criterion operator !=(Lexem left, int right)
+		{
+			return new Criterion(left, new ConstOperand(right), CriterionOperator.NotEqual);
+		}
+
+		/// <summary>
+		/// The plain value of an evaluation result: a constant gives its value, DBNull null, anything else itself.
+		/// </summary>
+		public static object AsValue(object value)
+		{
+			var constant = value as ConstOperand;
+			if (constant != null)
+				return constant.Obj;
+			return value is DBNull ? null : value;
+		}
+
+		/// <summary>
 		/// A lexem standing where a condition goes (a filter or a query condition held as a Lexem): met when it
 		/// evaluates to true for the object. The conditions (Criterion, Criteria, the Exists criteria) have their own.
 		/// </summary>

@@ -22,6 +22,22 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The value of the lexem as text in a format (new Str(lexem, format); null: its plain text).
+		/// </summary>
+		public static Str ToStr(this ILexem lexem, string format)
+		{
+			return new Str(lexem, format);
+		}
+
+		/// <summary>
+		/// The lexem equals the constant value (new Criterion(lexem, new ConstOperand(value))).
+		/// </summary>
+		public static Criterion Eq(this ILexem lexem, object value)
+		{
+			return new Criterion(lexem, new ConstOperand(value), CriterionOperator.Equal);
+		}
+
+		/// <summary>
 		/// Adds the paths that the lexem reads on the object it is evaluated on (LexemProcessor.GetRequiredAttributes)
 		/// to the paths to fetch.
 		/// </summary>
@@ -29,6 +45,15 @@ namespace PriteTra.Expression
 		{
 			if (lexem != null)
 				paths.Add(LexemProcessor.GetRequiredAttributes(lexem));
+		}
+
+		/// <summary>
+		/// The paths the lexem reads on the object it is evaluated on, in the context given (none: the default), for a
+		/// lexem held as ILexem (MDC2Holder reads an age-group criterion this way).
+		/// </summary>
+		public static PathsCollection GetRequiredAttributes(this ILexem lexem, RequiredAttributeContext context)
+		{
+			return LexemProcessor.GetRequiredAttributes(lexem, context);
 		}
 
 		/// <summary>

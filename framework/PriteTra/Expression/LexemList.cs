@@ -27,11 +27,36 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// A list of the lexems given (a list built before, e.g. the constants of an IN / NOT IN criterion).
+		/// </summary>
+		public LexemList(List<ILexem> lexems)
+			: base(lexems)
+		{
+		}
+
+		/// <summary>
+		/// A copy of another list (its lexems, not the list as one lexem).
+		/// </summary>
+		public LexemList(LexemList lexems)
+			: base(lexems)
+		{
+		}
+
+		/// <summary>
 		/// A list of constant values, e.g. the right side of an IN / NOT IN criterion.
 		/// </summary>
 		public LexemList(IEnumerable<ConstOperand> values)
 			: base(values)
 		{
+		}
+
+		/// <summary>
+		/// A list of text constants (a ConstOperand each), e.g. the entity names or captions on the right of an IN criterion.
+		/// </summary>
+		public LexemList(params string[] values)
+		{
+			foreach (var value in values)
+				base.Add(new ConstOperand(value));
 		}
 
 		/// <summary>
@@ -41,6 +66,15 @@ namespace PriteTra.Expression
 		public Str STR()
 		{
 			return new Str(this);
+		}
+
+		/// <summary>
+		/// Adds a lexem and returns this list, so that additions chain: new LexemList().Add(a).Add(b).
+		/// </summary>
+		public new LexemList Add(ILexem lexem)
+		{
+			base.Add(lexem);
+			return this;
 		}
 
 		public object Evaluate(object obj, Hashtable parameters)
@@ -53,7 +87,7 @@ namespace PriteTra.Expression
 
 		public static implicit operator LexemList(Lexem lexem)
 		{
-			return new LexemList(lexem);
+			return new LexemList(new ILexem[] { lexem });
 		}
 	}
 }

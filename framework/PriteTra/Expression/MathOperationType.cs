@@ -18,6 +18,8 @@ namespace PriteTra.Expression
 		/// <summary>| (the bits of either operand)</summary>
 		BitOr,
 		/// <summary>&lt;&gt; (true when the operands differ)</summary>
-		NotEqual
+		NotEqual,
+		/// <summary>\ (the quotient without its fraction, as VB's integer division)</summary>
+		IntegerDivision
 	}
 }

@@ -60,6 +60,8 @@ namespace PriteTra.Expression
 					return "*";
 				case MathOperationType.Mod:
 					return "%";
+				case MathOperationType.IntegerDivision:
+					return "\\";
 				case MathOperationType.BitAnd:
 					return "&";
 				case MathOperationType.BitOr:
@@ -84,11 +86,20 @@ namespace PriteTra.Expression
 
 		/// <summary>
 		/// The operands in order (the function's parameters), as a collection initializer fills them:
-		/// new MathOperator { Sign = "+", Childs = { left, right } }.
+		/// new MathOperator { Sign = "+", Childs = { left, right } }; set, the list's operands replace them.
 		/// </summary>
 		public LexemList Childs
 		{
 			get { return Parameters; }
+			set
+			{
+				if (ReferenceEquals(value, Parameters))
+					return;
+				Parameters.Clear();
+				if (value != null)
+					foreach (ILexem lexem in value)
+						Parameters.Add(lexem);
+			}
 		}
 
 		private void SetOperand(int index, ILexem value)
@@ -132,6 +143,8 @@ namespace PriteTra.Expression
 					return x / y;
 				case "%":
 					return x % y;
+				case "\\":
+					return decimal.Truncate(x / y);
 			}
 			throw new NotSupportedException("Unknown operation " + Sign + ".");
 		}

@@ -20,6 +20,24 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The steps given as lexems or as text (new Path(sipEvent, "AKUZ.EXAMINATION_BASE", sicLinks)): a text that
+		/// names an entity is a cast to it (StepAs), any other text the dotted attribute names that new Path(text) reads.
+		/// </summary>
+		public Path(params object[] steps)
+		{
+			foreach (var step in steps)
+			{
+				var text = step as string;
+				if (text == null)
+					Add((ILexem)step);
+				else if (PriteTra.Description.ObjectDescriptionHelper.CurrentSet.GetObjectDescription(text) != null)
+					Add(new StepAs(text));
+				else
+					Add(new Path(text));
+			}
+		}
+
+		/// <summary>
 		/// The path written as the dotted names of its attributes ("Patient.SNILS.Snils"), read as
 		/// LexemProcessor.ParseToPath reads it (the string forms of Criteria.Add, PathsCollection.Add and
 		/// GetAttributeAsString read their path this way).
@@ -39,6 +57,24 @@ namespace PriteTra.Expression
 		public static Path Create(params ILexem[] steps)
 		{
 			return new Path(steps);
+		}
+
+		/// <summary>
+		/// The paths to fetch below the end of this path, when it is added to a collection of paths
+		/// (ReturnAttributes = { new Path(sipEvent) { eventPaths } }); null when none were given.
+		/// </summary>
+		public PathsCollection Below { get; private set; }
+
+		/// <summary>
+		/// Adds paths below the end of this path (see Below).
+		/// </summary>
+		public void Add(PathsCollection paths)
+		{
+			if (paths == null)
+				return;
+			if (Below == null)
+				Below = new PathsCollection();
+			Below.Add(paths);
 		}
 
 		public static implicit operator Path(Step step)
@@ -63,9 +99,18 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
-		/// Appends a step, or the steps of a path or of a list (new Path(new LexemList(a, b))).
+		/// The count steps from the index start, as a path of their own (a column's path without its first step).
 		/// </summary>
-		public void Add(ILexem lexem)
+		public Path SubPath(int start, int count)
+		{
+			return new Path(steps.Skip(start).Take(count).Cast<ILexem>().ToArray());
+		}
+
+		/// <summary>
+		/// Appends a step, or the steps of a path or of a list (new Path(new LexemList(a, b))); returns this path, so
+		/// that appends chain (sipEvent.Add(new StepAs(...)).Add(sipRegistration)).
+		/// </summary>
+		public Path Add(ILexem lexem)
 		{
 			var path = lexem as Path;
 			var list = lexem as LexemList;
@@ -83,6 +128,7 @@ namespace PriteTra.Expression
 					throw new ArgumentException("A path is made of steps, not " + (lexem == null ? "null" : lexem.GetType().Name) + ".");
 				steps.Add(step);
 			}
+			return this;
 		}
 
 		/// <summary>
@@ -182,6 +228,14 @@ namespace PriteTra.Expression
 		public static Path operator +(Step left, Path right)
 		{
 			return new Path(left).Append(right);
+		}
+
+		/// <summary>
+		/// A new path of the left path's steps followed by the right one's (a chained path + a chained path).
+		/// </summary>
+		public static Path operator +(Path left, Path right)
+		{
+			return left.Append(right);
 		}
 
 		/// <summary>

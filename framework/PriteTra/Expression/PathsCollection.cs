@@ -74,6 +74,15 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The attribute of the step and the paths of another collection (null: none).
+		/// </summary>
+		public PathsCollection(Step step, PathsCollection paths)
+			: this(paths)
+		{
+			Add(step);
+		}
+
+		/// <summary>
 		/// A copy of the paths of another collection (null: none).
 		/// </summary>
 		public PathsCollection(PathsCollection paths)
@@ -81,6 +90,16 @@ namespace PriteTra.Expression
 		{
 			if (paths != null)
 				Add(paths);
+		}
+
+		/// <summary>
+		/// The paths of another collection (null: none) and the paths given.
+		/// </summary>
+		public PathsCollection(PathsCollection paths, params Path[] more)
+			: this(paths)
+		{
+			foreach (var path in more)
+				Add(path);
 		}
 
 		/// <summary>
@@ -138,6 +157,7 @@ namespace PriteTra.Expression
 			var collection = this;
 			foreach (var step in path)
 				collection = collection.GetCollection(step);
+			collection.Add(path.Below);
 		}
 
 		/// <summary>
@@ -296,6 +316,19 @@ namespace PriteTra.Expression
 		{
 			children.Remove(steps[index].Key);
 			steps.RemoveAt(index);
+		}
+
+		/// <summary>
+		/// Removes a collection of this level (a GetCollection result) with the paths below it; false when it is
+		/// not one of this level's.
+		/// </summary>
+		public bool Remove(PathsCollection collection)
+		{
+			var index = collection == null || collection.Step == null ? -1 : GetIndexOf(collection.Step);
+			if (index < 0 || !ReferenceEquals(children[steps[index].Key], collection))
+				return false;
+			RemoveAt(index);
+			return true;
 		}
 
 		public bool Contains(Step step)

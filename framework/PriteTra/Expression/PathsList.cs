@@ -22,6 +22,18 @@ namespace PriteTra.Expression
 				Add(path as Path ?? new Path(path));
 		}
 
+		/// <summary>
+		/// The paths given as lexems or as text (a text is the dotted attribute names of one path: "Division.DisplayName").
+		/// </summary>
+		public PathsList(params object[] paths)
+		{
+			foreach (var path in paths)
+			{
+				var text = path as string;
+				Add(text != null ? new Path(text) : path as Path ?? new Path((ILexem)path));
+			}
+		}
+
 		public PathsList Add(Step step)
 		{
 			return Add(new Path(step));

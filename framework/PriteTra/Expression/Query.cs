@@ -41,6 +41,26 @@ namespace PriteTra.Expression
 		/// </summary>
 		public ILexem Condition { get; set; }
 
+		/// <summary>
+		/// The condition as a list that all have to be met, to add to (query.Criteria.Add(...)): the Condition when it is
+		/// such a list, else a new list holding the Condition so far, which becomes the Condition.
+		/// </summary>
+		public Criteria Criteria
+		{
+			get
+			{
+				var criteria = Condition as Criteria;
+				if (criteria == null || criteria.Type != ConditionType.And)
+				{
+					criteria = new Criteria();
+					if (Condition != null)
+						criteria.Add(Condition);
+					Condition = criteria;
+				}
+				return criteria;
+			}
+		}
+
 		public PathsCollection ReturnAttributes { get; set; }
 
 		/// <summary>

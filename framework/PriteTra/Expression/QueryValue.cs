@@ -28,6 +28,15 @@ namespace PriteTra.Expression
 			Condition = condition;
 		}
 
+		/// <summary>
+		/// The condition given as a lexem (a Criteria held as ILexem): it must be a criterion, a lexem that is no condition
+		/// is refused.
+		/// </summary>
+		public QueryValue(string entityName, ILexem condition)
+			: this(entityName, condition == null ? null : condition as ICriterion ?? throw new ArgumentException("The lexem is no condition.", "condition"))
+		{
+		}
+
 		public string EntityName { get; set; }
 
 		public ICriterion Condition { get; set; }

@@ -51,6 +51,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The path of this one step in the query ownerQueryLevel levels out (1: the query that encloses a sub-query).
+		/// </summary>
+		public Path ToPath(int ownerQueryLevel)
+		{
+			return new Path(this) { OwnerQueryLevel = ownerQueryLevel };
+		}
+
+		/// <summary>
 		/// The sort by this step, ascending or not.
 		/// </summary>
 		public PriteTra.Common.OrderBy ToOrderBy(bool ascending = true)
@@ -67,6 +75,14 @@ namespace PriteTra.Expression
 			foreach (var lexem in lexems)
 				path.Add(lexem);
 			return path;
+		}
+
+		/// <summary>
+		/// A path of this step followed by the given step or path (AMBULANCE_CARD_RECORD.sipAmbulanceEvent.Add(AMBULANCE_EVENT.sicRecipes)).
+		/// </summary>
+		public Path Add(ILexem lexem)
+		{
+			return Append(lexem);
 		}
 
 		/// <summary>

@@ -19,6 +19,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The value as its plain text: Str(value, null).
+		/// </summary>
+		public Str(ILexem value)
+			: this(value, null)
+		{
+		}
+
+		/// <summary>
 		/// The value as text in a format (e.g. "dd.MM.yy"; null: its plain text).
 		/// </summary>
 		public Str(ILexem value, string format)

@@ -15,6 +15,11 @@ namespace PriteTra.Expression
 		{
 		}
 
+		public SubString(ILexem value, ILexem start, ILexem length)
+			: this(new LexemList { value, start, length })
+		{
+		}
+
 		public override object Evaluate(object obj, Hashtable parameters)
 		{
 			var value = Parameters[0].Evaluate(obj, parameters);

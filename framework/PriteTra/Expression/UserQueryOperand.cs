@@ -14,11 +14,38 @@ namespace PriteTra.Expression
 	{
 		public UserQueryOperand(DataType type, string text)
 		{
-			Type = type;
+			ConstType = type;
 			Text = text;
 		}
 
-		public DataType Type { get; private set; }
+		/// <summary>
+		/// The kinds of user query operands: Value, a value the user gives (the only kind there is here).
+		/// </summary>
+		public enum OperandType
+		{
+			Value
+		}
+
+		/// <summary>
+		/// The kind of the operand (always OperandType.Value).
+		/// </summary>
+		public OperandType Type
+		{
+			get { return OperandType.Value; }
+		}
+
+		/// <summary>
+		/// The type of the value asked for.
+		/// </summary>
+		public DataType ConstType { get; private set; }
+
+		/// <summary>
+		/// The name of the value: its question (Text).
+		/// </summary>
+		public string Name
+		{
+			get { return Text; }
+		}
 
 		/// <summary>
 		/// The question, which also names the value.
@@ -26,7 +53,7 @@ namespace PriteTra.Expression
 		public string Text { get; private set; }
 
 		/// <summary>
-		/// The entity of the objects asked for (Type Reference).
+		/// The entity of the objects asked for (ConstType Reference).
 		/// </summary>
 		public string Entity { get; set; }
 
@@ -36,7 +63,7 @@ namespace PriteTra.Expression
 		public bool isMultiValue { get; set; }
 
 		/// <summary>
-		/// The choice attribute of Entity whose item is asked for (Type ChoiceList).
+		/// The choice attribute of Entity whose item is asked for (ConstType ChoiceList).
 		/// </summary>
 		public string ChoiceAttributeName { get; set; }
 

@@ -75,7 +75,7 @@ namespace PriteTra.Expression
 				return new XElement("Path", new XAttribute("OwnerQueryLevel", 0), WriteStep(step));
 			var userQuery = lexem as UserQueryOperand;
 			if (userQuery != null)
-				return new XElement("UserQuery", new XAttribute("Type", userQuery.Type), new XAttribute("Text", userQuery.Text ?? string.Empty),
+				return new XElement("UserQuery", new XAttribute("Type", userQuery.ConstType), new XAttribute("Text", userQuery.Text ?? string.Empty),
 					userQuery.Entity == null ? null : new XAttribute("Entity", userQuery.Entity), new XAttribute("MultiValue", userQuery.isMultiValue));
 			var constant = lexem as ConstOperand;
 			if (constant != null)

@@ -92,18 +92,12 @@ namespace PriteTra.Processes
 		}
 
 		/// <summary>
-		/// Run with the parameters given as a dictionary of names and values.
+		/// Run with the parameters given as a dictionary of names and values (a Dictionary&lt;string, object&gt;, or one cast to
+		/// IDictionary).
 		/// </summary>
-		public static ProcessOutput Run(string procedureName, System.Collections.Generic.IDictionary<string, object> parameters)
+		public static ProcessOutput Run(string procedureName, IDictionary parameters)
 		{
-			Hashtable table = null;
-			if (parameters != null)
-			{
-				table = new Hashtable();
-				foreach (var pair in parameters)
-					table[pair.Key] = pair.Value;
-			}
-			return Create(procedureName, table).Run();
+			return Create(procedureName, parameters == null ? null : new Hashtable(parameters)).Run();
 		}
 	}
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using PriteTra.Common;
 using PriteTra.Expression;
 using VCLib.Entities;
@@ -11,13 +13,14 @@ namespace PriteTra.Processes
 	public static class GetTemplateConfigProcess
 	{
 		/// <summary>
-		/// The REPORTS_CONFIG entries of the template, with their TemplatePath read.
+		/// The REPORTS_CONFIG entries of the template, with their TemplatePath read (typed, so that a caller's
+		/// foreach (var item ...) reads item.TemplatePath).
 		/// </summary>
-		public static QueryResult Run(string templateName)
+		public static List<REPORTS_CONFIG> Run(string templateName)
 		{
 			var query = new Query(REPORTS_CONFIG._Entity, new Criterion(new Path(REPORTS_CONFIG.siaTemplateName), new ConstOperand(templateName)));
 			query.ReturnAttributes.Add(REPORTS_CONFIG.siaTemplatePath);
-			return query.Run();
+			return query.Run().Cast<REPORTS_CONFIG>().ToList();
 		}
 	}
 }

@@ -73,6 +73,7 @@ namespace PriteTra.Server
 			starter.AddComponent(PriteTra.Authentication.AuthenticationHolder.Key, typeof(PriteTra.Authentication.AuthenticationHolder));
 			starter.AddComponent(LoginHandler.Key, typeof(LoginHandler));
 			starter.AddComponent(ReportHandler.Key, typeof(ReportHandler));
+			starter.AddComponent(VCLib.Processes.ValidateObjectHandler.Key, typeof(VCLib.Processes.ValidateObjectHandler));
 			starter.AddComponent(VCLib.Common.TimeStampHolder.Key, typeof(VCLib.Common.TimeStampHolder));
 			starter.AddComponent(VCLib.Common.Holders.TemporaryStorageHolder.Key, typeof(VCLib.Common.Holders.TemporaryStorageHolder));
 			foreach (var schemaStarter in schemaStarters)

@@ -31,6 +31,16 @@ namespace PriteTra.UI
 		/// </summary>
 		public delegate void DetachDataControl(IDataControl dc);
 
+		/// <summary>
+		/// InitializeDataControl for a cell editor taken as a plain control (a combo box of the form's own).
+		/// </summary>
+		public delegate void InitializeControl(Control control);
+
+		/// <summary>
+		/// Undoes InitializeControl.
+		/// </summary>
+		public delegate void DetachControl(Control control);
+
 		public DbcDataGridView()
 		{
 			dc = new CommonDCProcessing(this);
@@ -175,6 +185,11 @@ namespace PriteTra.UI
 		/// written to it); Cancel takes the child out again.
 		/// </summary>
 		public event DbcListViewCancelEventHandler OnAdd;
+
+		/// <summary>
+		/// Raised before the object of a row is opened (DataObjects: that object); Cancel or Handled keeps its form from opening.
+		/// </summary>
+		public event DbcListViewCancelEventHandler OnOpen;
 
 		public void SetDataPath(Path path)
 		{
@@ -426,6 +441,13 @@ namespace PriteTra.UI
 			base.OnRowHeaderMouseDoubleClick(e);
 			if (!CanOpenObjects || e.RowIndex < 0 || e.RowIndex >= rowObjects.Count)
 				return;
+			if (OnOpen != null)
+			{
+				var args = new DbcListViewCancelEventArgs(new[] { rowObjects[e.RowIndex] });
+				OnOpen(this, args);
+				if (args.Cancel || args.Handled)
+					return;
+			}
 			var readOnly = dc.EffectiveReadOnly;
 			if (PriteTra.Processes.UI.OpenFormProcess.Run(rowObjects[e.RowIndex], true, Context, this, DataPath, readOnly) != null && !readOnly)
 				dc.SetDirty();

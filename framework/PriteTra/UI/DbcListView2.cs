@@ -77,6 +77,9 @@ namespace PriteTra.UI
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public Lexem Filter { get; set; }
 
+		/// <summary>The text shown as the tooltip of a row: this lexem evaluated on the row's object (none when null).</summary>
+		public ILexem ToolTipLexem { get; set; }
+
 		[DefaultValue(FetchConnectedBehaviour.Default)]
 		public FetchConnectedBehaviour FetchConnected { get; set; }
 
@@ -282,6 +285,8 @@ namespace PriteTra.UI
 				var below = paths.GetCollection(DataPath);
 				foreach (var path in ColumnPaths())
 					below.Add(path);
+				if (ToolTipLexem != null)
+					below.Add(LexemProcessor.GetRequiredAttributes(ToolTipLexem));
 			}
 			return paths;
 		}
@@ -479,7 +484,7 @@ namespace PriteTra.UI
 				if (Columns.Count == 0)
 				{
 					foreach (var path in paths)
-						Columns.Add(ColumnCaption(path), 120);
+						Columns.Add(new PathColumnHeader(path) { Text = ColumnCaption(path), Width = 120 });
 				}
 				Items.Clear();
 				var filter = Filter as ICriterion;
@@ -491,6 +496,11 @@ namespace PriteTra.UI
 					for (var i = 1; i < paths.Count && i < Columns.Count; i++)
 						item.SubItems.Add(CellText(obj.GetAttribute(paths[i])));
 					item.Selected = toSelect.Any(o => BaseObject.Equals(o, obj));
+					if (ToolTipLexem != null)
+					{
+						item.ToolTipText = Convert.ToString(ToolTipLexem.Evaluate(obj, null));
+						ShowItemToolTips = true;
+					}
 					Items.Add(item);
 				}
 			}

@@ -211,6 +211,25 @@ namespace PriteTra.UI
 			return TextToHtml(textBox.Text);
 		}
 
+		/// <summary>The text as a whole HTML document (UTF-8).</summary>
+		public string GetHtmlDocument()
+		{
+			return "<html><head><meta charset=\"utf-8\"></head><body>" + GetTextBodyDocument() + "</body></html>";
+		}
+
+		/// <summary>The text as an HTML document whose body can be read and replaced (Document.Body.InnerHtml).</summary>
+		public WordProcessorDocument Document
+		{
+			get { return new WordProcessorDocument(this); }
+		}
+
+		/// <summary>The HTML of the text (GetTextBodyDocument); set, the text of the HTML given (HtmlToText).</summary>
+		internal string BodyHtml
+		{
+			get { return GetTextBodyDocument(); }
+			set { textBox.Text = HtmlToText(value); }
+		}
+
 		/// <summary>The text of an HTML fragment or document: line breaks for br and block ends, tags dropped, entities decoded.</summary>
 		public static string HtmlToText(string html)
 		{

@@ -330,6 +330,19 @@ namespace PriteTra.UI
 			}
 		}
 
+		/// <summary>
+		/// Chooses what a list gave (a list form's Data): the object, or the first object of a list of them; nothing else
+		/// changes the choice.
+		/// </summary>
+		protected void SelectObject(object result, bool preserveText)
+		{
+			var chosen = result as BaseObject;
+			if (chosen == null && result is IList && ((IList)result).Count > 0)
+				chosen = ((IList)result)[0] as BaseObject;
+			if (chosen != null)
+				SelectObject(chosen, preserveText);
+		}
+
 		/// <summary>Chooses the object: shows it, writes it to the bound link and raises OnEdited.</summary>
 		protected virtual void SelectObject(BaseObject newObj, bool preserveText)
 		{

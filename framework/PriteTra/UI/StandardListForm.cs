@@ -153,6 +153,23 @@ namespace PriteTra.UI
 		public event EventHandler ItemActivated;
 
 		/// <summary>
+		/// Raised with the process of an action of the list before it runs (COMMAND_OPEN_FORM of the row opened,
+		/// COMMAND_CREATE of a new object: the entity's name, its Context parameter); the owner may change its
+		/// parameters, cancel it (Cancel) or stop it (StopProcessing).
+		/// </summary>
+		public event PriteTra.Controls.ObjectList.RunProcessesEventHandler RunProcesses;
+
+		private bool RaiseRunProcesses(VCLib.Common.Process process)
+		{
+			var handler = RunProcesses;
+			if (handler == null)
+				return true;
+			var args = new ObjectList.RunProcessesEventArgs(new List<VCLib.Common.Process> { process });
+			handler(this, args);
+			return !args.Cancel && !process.StopProcessing;
+		}
+
+		/// <summary>
 		/// The status bar under the list (the count of rows, and of the rows selected).
 		/// </summary>
 		public bool StatusPanelVisible
@@ -400,6 +417,13 @@ namespace PriteTra.UI
 			}
 			listView.EndUpdate();
 			ShowRows();
+			if (ListParams.PreselectedObject == null)
+				return;
+			foreach (ListViewItem item in listView.Items)
+			{
+				var obj = item.Tag as BaseObject;
+				item.Selected = obj != null && obj.EqualsTo(ListParams.PreselectedObject);
+			}
 		}
 
 		private ICriterion Condition()
@@ -562,7 +586,9 @@ namespace PriteTra.UI
 				return;
 			try
 			{
-				OpenFormProcess.Run(selected[0], false, ListParams != null ? ListParams.Context : null, this);
+				var process = OpenFormProcess.Create(selected[0], false, ListParams != null ? ListParams.Context : null, this);
+				if (RaiseRunProcesses(process))
+					process.Run();
 			}
 			catch (Exception ex)
 			{
@@ -576,8 +602,12 @@ namespace PriteTra.UI
 				return;
 			try
 			{
+				var create = new VCLib.Common.Process(VCLib.Entities.VCLibDataObject.CreateProcessName, ListParams.Entity);
+				create.SetParameterValue(OpenFormProcess.Context, ListParams.Context);
+				if (!RaiseRunProcesses(create))
+					return;
 				var obj = BaseObject.GetInstance(ListParams.Entity, true);
-				if (OpenFormProcess.Run(obj, true, ListParams.Context, this) != null)
+				if (OpenFormProcess.Run(obj, true, create.GetParameterValue(OpenFormProcess.Context) as string, this) != null)
 				{
 					LoadObjects(true);
 					if (ListParams.AutoSelectNewObject)

@@ -66,7 +66,7 @@ namespace PriteTra.UI
 
 		private Control CreateInput(UserQueryOperand operand)
 		{
-			switch (operand.Type)
+			switch (operand.ConstType)
 			{
 				case DataType.DateTime:
 				{
@@ -86,7 +86,7 @@ namespace PriteTra.UI
 				case DataType.Double:
 				{
 					var box = new TextBox { Width = 250 };
-					var type = operand.Type;
+					var type = operand.ConstType;
 					readers.Add(() => new ConstOperand(ParseNumber(box.Text, type)));
 					return box;
 				}

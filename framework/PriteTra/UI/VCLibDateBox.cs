@@ -90,6 +90,10 @@ namespace PriteTra.UI
 		[DefaultValue(false)]
 		public bool Editing { get; set; }
 
+		/// <summary>Only the time of a value may be changed: a value typed keeps the date it had, and the calendar does not open.</summary>
+		[DefaultValue(false)]
+		public bool DatePartReadOnly { get; set; }
+
 		/// <summary>The date a time alone is put on when the attribute is empty.</summary>
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -307,6 +311,8 @@ namespace PriteTra.UI
 					: DefaultDateTime != DateTime.MinValue ? DefaultDateTime.Date : DateTime.Today;
 				parsed = day + parsed.TimeOfDay;
 			}
+			if (DatePartReadOnly && Value.HasValue)
+				parsed = Value.Value.Date + parsed.TimeOfDay;
 			Editing = false;
 			if (Value != parsed)
 				dc.SetValue(parsed);
@@ -348,7 +354,7 @@ namespace PriteTra.UI
 
 		private void ButtonClick(object sender, EventArgs e)
 		{
-			if (textBox.ReadOnly)
+			if (textBox.ReadOnly || DatePartReadOnly)
 				return;
 			var calendar = new MonthCalendar { MaxSelectionCount = 1 };
 			if (Value.HasValue)

@@ -77,6 +77,16 @@ namespace VCLib.Client
 			}
 		}
 
+		/// <summary>
+		/// The process OpenObjectsList: opens the list of the process's object (list parameters or an entity name), as
+		/// COMMAND_OPEN_LIST does.
+		/// </summary>
+		public static void OpenObjectList(Process process, ISchemaComponent schemaComponent)
+		{
+			if (process.Object != null)
+				PriteTra.Processes.UI.OpenListProcess.Run(process.Object, false);
+		}
+
 		public override void InitializeModule(CommandCollection commands, Hashtable features)
 		{
 			var administration = commands.GetCollectionForMenu(MenuName + Command.Delimitr + "Администрирование");

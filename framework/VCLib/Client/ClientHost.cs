@@ -98,6 +98,8 @@ namespace VCLib.Client
 				schema.BeforeStart();
 			// the lists' values, as on the server: entities take their defaults from it (BaseEnumHolder.CurrentHolder)
 			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(PriteTra.Entities.BaseEnumHolder));
+			// the validation of objects (ValidateObjectProcess) runs on the client
+			starter.AddComponent(VCLib.Processes.ValidateObjectHandler.Key, typeof(VCLib.Processes.ValidateObjectHandler));
 			foreach (var schema in schemaStarters)
 			{
 				TraceWrapper.WriteLine("Schema " + schema.Name + ": registering client components", "ClientHost");

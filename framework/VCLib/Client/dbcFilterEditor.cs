@@ -42,5 +42,21 @@ namespace VCLib.Client
 		/// </summary>
 		[DefaultValue(false)]
 		public bool ValueMode { get; set; }
+
+		/// <summary>
+		/// The text is an expression that parses (LexemProcessor.ParseAny); an empty text is valid (no condition).
+		/// </summary>
+		public bool IsValid()
+		{
+			try
+			{
+				PriteTra.Expression.LexemProcessor.ParseAny(Text);
+				return true;
+			}
+			catch (System.Exception)
+			{
+				return false;
+			}
+		}
 	}
 }

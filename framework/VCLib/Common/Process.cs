@@ -131,6 +131,16 @@ namespace VCLib.Common
 		/// component that handled it locally sets false.
 		/// </summary>
 		public bool SendOnServer { get; set; } = true;
+		/// <summary>
+		/// Its sub-processes run in the order they were added, not reordered by their dependencies (a group whose order
+		/// the caller built).
+		/// </summary>
+		public bool DisableSorting { get; set; }
+
+		/// <summary>
+		/// Its sub-processes stay under it; nothing here moves sub-processes to another parent, so the setting only states it.
+		/// </summary>
+		public bool DisableMoving { get; set; }
 
 		/// <summary>
 		/// The caller waits for the result of the process; false: the result is not sent back.
@@ -150,6 +160,14 @@ namespace VCLib.Common
 		public IList<Process> SubProcesses
 		{
 			get { return children.AsReadOnly(); }
+		}
+
+		/// <summary>
+		/// The sub-process at the index.
+		/// </summary>
+		public Process this[int index]
+		{
+			get { return children[index]; }
 		}
 
 		/// <summary>
@@ -264,6 +282,20 @@ namespace VCLib.Common
 		}
 
 		/// <summary>
+		/// Takes the parameters of source: those this process does not set, and with overwrite also those it sets.
+		/// </summary>
+		public void Merge(Process source, bool overwrite)
+		{
+			if (source == null)
+				return;
+			foreach (var pair in source.parameters)
+			{
+				if (overwrite || !parameters.ContainsKey(pair.Key))
+					parameters[pair.Key] = pair.Value;
+			}
+		}
+
+		/// <summary>
 		/// The process of this tree (this one or a sub-process at any depth) with the name and the object of the
 		/// sample; null when there is none.
 		/// </summary>
@@ -352,6 +384,21 @@ namespace VCLib.Common
 			var head = GetHeadProcess();
 			object value;
 			return head.dataValues != null && head.dataValues.TryGetValue(name, out value) ? value : null;
+		}
+
+		/// <summary>
+		/// True when the scratch value (SetDataValue) is there and is a T.
+		/// </summary>
+		public bool TryGetDataValue<T>(string name, out T value)
+		{
+			object raw = GetDataValue(name);
+			if (raw is T)
+			{
+				value = (T)raw;
+				return true;
+			}
+			value = default(T);
+			return false;
 		}
 
 		#endregion

@@ -104,5 +104,15 @@ namespace VCLib.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString sicBaseUserss = new global::PriteTra.Expression.StepString(cBaseUserss);
 		#endregion
+
+		#region Attributes the server uses (1)
+		public const string cLogins = "Logins";
+		/// <summary>The person's login names (LOGIN).</summary>
+		public global::PriteTra.Common.Collections.ChildList Logins
+		{
+			get { return (global::PriteTra.Common.Collections.ChildList)Fields[cLogins].Value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sicLogins = new global::PriteTra.Expression.StepString(cLogins);
+		#endregion
 	}
 }

@@ -12,8 +12,14 @@ namespace VCLib.Entities
 	/// Роль: a role of users (VCLib.USERS_ROLES links users to roles).
 	/// </summary>
 	[Serializable]
-	public class ROLES : VCLibDataObject
+	public class ROLES : VCLibDataObject, IRole
 	{
+		/// <summary>The role's stored object: this role (IRole).</summary>
+		BaseObject IRole.Object
+		{
+			get { return this; }
+		}
+
 		#region Constants
 
 		public const string aRoleID = "RoleID";

@@ -34,6 +34,15 @@ namespace VCLib.SDProcessing
 			V1
 		}
 
+		/// <summary>
+		/// The outcome of a command in its answer's "result" (0 done, 1 failed, as the answers of CSRD16Holder read).
+		/// </summary>
+		public enum DataState
+		{
+			Success = 0,
+			Error = 1
+		}
+
 		private const string ObjectElement = "DataObject";
 		private const string ListElement = "List";
 		private const string ValueElement = "Value";
@@ -379,6 +388,14 @@ namespace VCLib.SDProcessing
 		public string Xml
 		{
 			get { return Serialize(this); }
+		}
+
+		/// <summary>
+		/// The bag as XML text: Serialize(this).
+		/// </summary>
+		public string Serialize()
+		{
+			return Serialize(this);
 		}
 
 		public static string Serialize(DataObject obj, XmlVersion version = XmlVersion.V1)

@@ -18,5 +18,11 @@ namespace VCLib.SDProcessing
 			get { return owner.Get(name); }
 			set { owner.Set(name, value); }
 		}
+
+		/// <summary>The values with their names, in order (foreach over DataObject.Fields).</summary>
+		public System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<string, object>> GetEnumerator()
+		{
+			return owner.GetEnumerator();
+		}
 	}
 }

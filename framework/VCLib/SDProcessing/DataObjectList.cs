@@ -9,7 +9,7 @@ namespace VCLib.SDProcessing
 	/// A named list of DataObjects, the value of DataObject.SetList: bags (Add) or bare values (AddValue).
 	/// </summary>
 	[Serializable]
-	public class DataObjectList : IEnumerable<DataObject>
+	public class DataObjectList : IEnumerable<DataObject>, PriteTra.Common.ISortable
 	{
 		private readonly List<DataObject> items = new List<DataObject>();
 

@@ -34,6 +34,16 @@ namespace VCLib.SDProcessing
 			TraceWrapper.WriteLine("Событие " + eventInfo.EventName + " (контекст " + eventInfo.Context + ") для " + appCode + ": диаграмма состояний не загружена", "StateDiagramHolder", LogLevel.Info);
 		}
 
+		/// <summary>
+		/// Raises the event and waits up to timeout (negative: no limit) for the diagram's answer in
+		/// eventInfo.DataObject; true when the diagram handled it. With no diagram loaded nothing handles it: false.
+		/// </summary>
+		public bool RaiseEventSync(IEventInfo eventInfo, System.TimeSpan timeout, string appCode)
+		{
+			RaiseEvent(eventInfo, appCode);
+			return false;
+		}
+
 		protected override void OnStart()
 		{
 			base.OnStart();

@@ -24,6 +24,22 @@ namespace VCLib.SDProcessing
 		}
 
 		/// <summary>
+		/// Whether the first character of the text that is not white space is c ("  [..." for '['); false for a
+		/// text of white space only or null.
+		/// </summary>
+		public static bool IsFirstNonWhiteChar(this string text, char c)
+		{
+			if (text == null)
+				return false;
+			foreach (char ch in text)
+			{
+				if (!char.IsWhiteSpace(ch))
+					return ch == c;
+			}
+			return false;
+		}
+
+		/// <summary>
 		/// The text as it would have come with the Latin keyboard layout: each Russian letter becomes the Latin letter
 		/// of the same key (Д is L, А is F); other characters stay. With changeLetterRegistry the case of the
 		/// converted letters is turned over (the text was typed with Caps Lock on); with convertSigns the keys that

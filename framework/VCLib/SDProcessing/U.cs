@@ -360,6 +360,27 @@ namespace VCLib.SDProcessing
 		}
 
 		/// <summary>
+		/// The time from from to to (to later) in words: days, and with withTime hours and minutes ("2 дня 2 часа 30
+		/// минут"); the parts that are zero are left out, an empty or negative span is "0 минут" or "0 дней".
+		/// </summary>
+		public static string GetSpan(DateTime to, DateTime from, bool withTime)
+		{
+			var span = to - from;
+			if (span < TimeSpan.Zero)
+				span = TimeSpan.Zero;
+			var parts = new System.Collections.Generic.List<string>();
+			if (span.Days > 0)
+				parts.Add(span.Days + " " + NumberWord(span.Days, "день", "дня", "дней"));
+			if (withTime && span.Hours > 0)
+				parts.Add(span.Hours + " " + NumberWord(span.Hours, "час", "часа", "часов"));
+			if (withTime && (span.Minutes > 0 || parts.Count == 0))
+				parts.Add(span.Minutes + " " + NumberWord(span.Minutes, "минута", "минуты", "минут"));
+			if (parts.Count == 0)
+				parts.Add("0 дней");
+			return string.Join(" ", parts);
+		}
+
+		/// <summary>
 		/// The form of a Russian noun that goes with the number n: one for 1, 21, 31 ... (год), few for 2-4, 22-24
 		/// ... (года), many for the rest and for 11-14 (лет).
 		/// </summary>

@@ -3,7 +3,7 @@ namespace VCLib.VarConsts
 	/// <summary>
 	/// Regions that client forms compare with the institution's region (LPU_SETTINGS.Region, the choice index that
 	/// LPU_SETTINGS.SetRegionCode turns into a KLADR code). That list holds the indexes 1 to 18 and names none of these
-	/// regions but Sverdlovsk (index 2), so each other value here lies outside it. Value ours where marked.
+	/// regions but Sverdlovsk (index 2) and Crimea (index 14), so each other value here lies outside it. Value ours where marked.
 	/// </summary>
 	public enum Regions
 	{
@@ -47,6 +47,9 @@ namespace VCLib.VarConsts
 		/// Sverdlovsk region: LPU_SETTINGS index 2 (SetRegionCode(2) gives KLADR 6600000000000, the Sverdlovsk region),
 		/// the one region of this list that the settings' list holds.
 		/// </summary>
-		Sverdlovsk = 2
+		Sverdlovsk = 2,
+
+		/// <summary>Republic of Crimea: LPU_SETTINGS index 14 (KLADR 9100000000000).</summary>
+		RepublicOfCrimea = 14
 	}
 }

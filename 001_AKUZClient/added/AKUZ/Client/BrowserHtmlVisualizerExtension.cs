@@ -10,7 +10,7 @@ using System.Windows.Forms;
 namespace AKUZ.Client
 {
 	/// <summary>HTML page helpers of the client's browser views.</summary>
-	public static class BrowserHtmlVisualizerExtension
+	public static partial class BrowserHtmlVisualizerExtension
 	{
 		/// <summary>Raised by callers while they build the HTML of records; they put back the value they found.</summary>
 		public static bool IsLock { get; set; }

@@ -16,5 +16,14 @@ namespace AKUZ.Client
 		{
 			return ClientModulesProcessor.IsModuleLoaded(Key);
 		}
+
+		/// <summary>
+		/// Whether the user may refer to the commission (DoctorInspectCardFormNew's menu). The privileges are the module's
+		/// own and the tree does not hold them, so only a loaded module could grant them: without it, no user has them.
+		/// </summary>
+		public static bool CheckUserHasREKPrivilege()
+		{
+			return IsLoaded();
+		}
 	}
 }

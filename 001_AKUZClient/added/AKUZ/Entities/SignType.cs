@@ -13,6 +13,10 @@ namespace AKUZ.Entities
         /// <summary>Role of the reference book, signed before the document is sent: the same code as Author.</summary>
         СОтправкой = 0,
         /// <summary>The organisation's (MO) signer.</summary>
-        Подписант = 1
+        Подписант = 1,
+        /// <summary>A role's signature of the document sent to the IEMK (CdaMseReferralForm's legal author check). Ours: no file gives the value.</summary>
+        ИЭМК = 2,
+        /// <summary>A role's signature of the document's text (CdaMseReferralForm's legal author check). Ours: no file gives the value.</summary>
+        Текст = 3
     }
 }

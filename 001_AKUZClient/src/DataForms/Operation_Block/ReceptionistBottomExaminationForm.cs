@@ -178,7 +178,7 @@ namespace AKUZ.Client.DataForms.Operation_Block
                 // SetCurrentDiagnosis reads it, so the re-fetch sees the diagnoses the editor
                 // produced.
                 divMovementCard.MergeFrom(needSaveDivMovementCard, MergeOverwriteMode.Overwrite, null);
-                divMovementCard.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                ArmExtension.ArmSave(divMovementCard, ArmExtension.ArmSaveMode.Merge);
                 SetCurrentDiagnosis(divMovementCard, MedicalExamination);
                                 
                 // Refreshes after the copy so the tabs and the tumour staging state follow the new

@@ -303,10 +303,10 @@ namespace AKUZ.Client
 				MotherPlaceGroupBox.Enabled = !MotherPlaceCheckBox.Checked;
 			}
 
-			// Licence number and date become read-only only when the module has both a Login and a
-			// DateLicence; if either is missing they stay editable.
-			if ( !string.IsNullOrEmpty(PriteTra.UI.Common.UIHelper.GetComponent<MedicalBirthCertificateClientModule>(this, MedicalBirthCertificateClientModule.Key).Login) )
-				if ( PriteTra.UI.Common.UIHelper.GetComponent<MedicalBirthCertificateClientModule>(this, MedicalBirthCertificateClientModule.Key).DateLicence.HasValue )
+			// Licence number and date become read-only only when the module has both a FetchMode and a
+			// UserID (the licence is read); if either is missing they stay editable.
+			if ( !string.IsNullOrEmpty(PriteTra.UI.Common.UIHelper.GetComponent<MedicalBirthCertificateClientModule>(this, MedicalBirthCertificateClientModule.Key).FetchMode) )
+				if ( PriteTra.UI.Common.UIHelper.GetComponent<MedicalBirthCertificateClientModule>(this, MedicalBirthCertificateClientModule.Key).UserID.HasValue )
 				{
 					LicenceDateDateBox.Enabled = false;
 					LicenceNumberTextBox.Enabled = false;
@@ -382,9 +382,9 @@ namespace AKUZ.Client
 			ForceReadOnly = BirthCertificate.Culled.Value;
 			Page1.Enabled = !BirthCertificate.Culled.Value;
 			Page2.Enabled = !BirthCertificate.Culled.Value;
-			// Without IsPermit the Culled button is disabled once the certificate is culled, so
-			// such a user can cull but not undo it; with IsPermit the button is left as it was.
-			if ( PriteTra.UI.Common.UIHelper.GetComponent<MedicalBirthCertificateClientModule>(this, MedicalBirthCertificateClientModule.Key).IsPermit == false )
+			// Without IsUserMode the Culled button is disabled once the certificate is culled, so
+			// such a user can cull but not undo it; with IsUserMode the button is left as it was.
+			if ( PriteTra.UI.Common.UIHelper.GetComponent<MedicalBirthCertificateClientModule>(this, MedicalBirthCertificateClientModule.Key).IsUserMode == false )
 				CulledButton.Enabled = !BirthCertificate.Culled.Value;
 		}
 

@@ -162,7 +162,7 @@ namespace AKUZ.Client
 								// encoding the template declares.
 								var schematron = Encoding.UTF8.GetString(fillDocument.CardNote.EmdrDocType.SchematronFile.Content.Value as byte[]).Trim('\uFEFF');
 								Exception exception;
-								var schematronErrors = EmdrMethods.Schematron.Validate(schematron, fillDocument.SerializedCompletedDocument, true, out exception);
+								var schematronErrors = AKUZ.Common.EmdrMethods.Schematron.Validate(schematron, fillDocument.SerializedCompletedDocument, true, out exception);
 
 								// A failure of the validator itself is only reported as a warning;
 								// building continues and the document is still shown unless
@@ -208,7 +208,7 @@ namespace AKUZ.Client
 						}
 						// Signatures are prefilled with the posting date, so this must run after
 						// the date is read from the built document.
-						EmdrMethods.PrefillCardNoteSignatures(fillDocument.CardNote, ((AMBULANCE_CARD_RECORD)fillDocument.CardNote).PostingDate.Value, true);
+						AKUZ.Common.EmdrMethods.PrefillCardNoteSignatures(fillDocument.CardNote, ((AMBULANCE_CARD_RECORD)fillDocument.CardNote).PostingDate.Value, true);
 					}
 					else if (fillDocument.SerializedCompletedDocument == null)
 					{

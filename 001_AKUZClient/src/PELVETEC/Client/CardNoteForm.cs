@@ -904,7 +904,7 @@ namespace PELVETEC.Client
             {
                 if (this.CardNote.CdaDocument is CDA_MSE_REFERRAL cdaMseReferral)
                 {
-                    cdaMseReferral.CardNote = this.CardNote;
+                    cdaMseReferral.CardNote = (CN_CDA_MSE_REFERRAL)this.CardNote;
                     MseReferralSendRemdProcess.Run(cdaMseReferral, this);
                 }
                 else
@@ -1960,7 +1960,7 @@ namespace PELVETEC.Client
                 }
                 else
                 {
-                    PELVETEC.Common.EmdrMethods.PrefillCardNoteSignatures(cloned, now, true);
+                    AKUZ.Common.EmdrMethods.PrefillCardNoteSignatures(cloned, now, true);
                 }
                 cloned.Name.Value = CardNote.Name.Value;
 

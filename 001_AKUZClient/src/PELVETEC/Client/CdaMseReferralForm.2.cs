@@ -297,7 +297,7 @@ namespace AKUZ.Client
 
                 // Signatures are prefilled after the preview closes, using the note's posting
                 // date, and the file is saved before the form is marked dirty and refreshed.
-                EmdrMethods.PrefillCardNoteSignatures(CdaMseReferral.CardNote, CdaMseReferral.CardNote.PostingDate.Value, true);
+                AKUZ.Common.EmdrMethods.PrefillCardNoteSignatures(CdaMseReferral.CardNote, CdaMseReferral.CardNote.PostingDate.Value, true);
 
                 CdaMseReferral.CardNote.CardNoteFile.Save();
                 SetDirty();

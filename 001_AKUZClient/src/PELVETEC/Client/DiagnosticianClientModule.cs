@@ -310,7 +310,7 @@ namespace AKUZ.Client
                         MonitoringProgramFindCardForm programForm = new MonitoringProgramFindCardForm();
                         programForm.SchemaComponent = this;
 
-                        OpenFormProcess formProcess = OpenFormProcess.Create(programForm, true);
+                        var formProcess = OpenFormProcess.Create(programForm, true);
 
                         ProcessOutput output = formProcess.Run();
                         // Any other result, including a cancelled form, comes back as null through

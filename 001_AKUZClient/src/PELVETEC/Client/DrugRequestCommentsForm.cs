@@ -62,8 +62,8 @@ namespace AKUZ.Client
         {
             // The form is editable only while the request status is SentToOkuz or SentToOkuzAgain;
             // any other status forces read-only mode.
-            ForceReadOnly = DrugRequestComments.DrugRequest.Status.Value != BaseDrugRequest.Statuses.SentToOkuz
-                && DrugRequestComments.DrugRequest.Status.Value != BaseDrugRequest.Statuses.SentToOkuzAgain;
+            ForceReadOnly = DrugRequestComments.DrugRequest.Status.Value != BASE_DRUG_REQUEST.Statuses.SentToOkuz
+                && DrugRequestComments.DrugRequest.Status.Value != BASE_DRUG_REQUEST.Statuses.SentToOkuzAgain;
 
             // ForceReadOnly is set before the base refresh, so the refreshed controls already see
             // the current read-only state.

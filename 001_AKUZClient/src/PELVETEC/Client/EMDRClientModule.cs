@@ -1783,7 +1783,7 @@ namespace AKUZ.Client
                                                 else
                                                 {
                                                     if (SRM.ProcessingState ==
-                                                        (int)SearchRegistryMessage.ProcessState.Success)
+                                                        (int)AKUZ.Entities.ProcessingState.ApprovedByEMDR)
                                                     {
                                                         resultInfo[em.CardNote.MedicalRecordID.Value][em.EmdrMessageID.Value] =
                                                             (em.CardNote as AMBULANCE_CARD_RECORD).AmbulanceCard.DisplayName + "(" + em.CardNote.DocumentNumber.Value + ") (" +
@@ -1795,7 +1795,7 @@ namespace AKUZ.Client
                                                             (int)EMDR_MESSAGE.MessageRegistrationState.Registered;
                                                     }
                                                     else if (SRM.ProcessingState ==
-                                                             (int)SearchRegistryMessage.ProcessState.NotSuccess)
+                                                             (int)AKUZ.Entities.ProcessingState.RejectedByEMDR)
                                                     {
                                                         resultInfo[em.CardNote.MedicalRecordID.Value][em.EmdrMessageID.Value] =
                                                    (em.CardNote as AMBULANCE_CARD_RECORD).AmbulanceCard.DisplayName + "(" + em.CardNote.DocumentNumber.Value + ") (" +
@@ -1807,7 +1807,7 @@ namespace AKUZ.Client
                                                         em.Warnings.Value = SRM.Description;
                                                     }
                                                     else if (SRM.ProcessingState ==
-                                                             (int)SearchRegistryMessage.ProcessState.Error)
+                                                             (int)AKUZ.Entities.ProcessingState.Error)
                                                     {
                                                         // ErrorList is read without a null check in this
                                                         // branch.

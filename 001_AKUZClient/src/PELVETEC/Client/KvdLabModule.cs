@@ -20,6 +20,7 @@ namespace AKUZ.Client
     using VCLib.Entities.Scheme;
     using PriteTra.Common.Fields;
     using VCLib.Diagnostics.Configuration;
+    using ENUMS = VCLib.Entities.ENUMS;
 
     /// <summary>
     /// Client module for the venereal-disease lab: registers menu and tree commands, opens forms

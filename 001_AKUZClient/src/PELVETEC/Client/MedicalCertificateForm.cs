@@ -38,7 +38,7 @@ namespace AKUZ.Client
             }
 	        // The new prolongation is created as a child of a clone, so the live certificate gains
 	        // no row unless the opened form returns one for e.DataObjects.
-	        var cd = ((MEDICAL_CERTIFICATE)MedicalCertificate.Clone()).MedicalCertificateProlongations.AddNewChild();
+	        var cd = (MEDICAL_CERTIFICATE_PROLONGATION)((MEDICAL_CERTIFICATE)MedicalCertificate.Clone()).MedicalCertificateProlongations.AddNewChild();
             if (maxProlongationDate.HasValue)
                 cd.ProlongationStartDate.Value = maxProlongationDate.Value.AddDays(1);
             e.DataObjects.Add(OpenFormProcess.Run(cd, true, MedSertifProlongationListView.FormContext, this, MedSertifProlongationListView.DataPath) as MEDICAL_CERTIFICATE_PROLONGATION);

@@ -454,7 +454,7 @@ namespace AKUZ.Client
             pop.OperationTime.Value = dt;
             // The save happens straight after the drag, and the rebuild then redraws the item,
             // with its recomputed end, from the stored data.
-            pop.ArmSave(ArmExtension.ArmSaveMode.Merge);
+            ArmExtension.ArmSave(pop, ArmExtension.ArmSaveMode.Merge);
 
             GenerateCalenDarItems();
         }
@@ -525,7 +525,7 @@ namespace AKUZ.Client
             deleted.RouteToOperation = null;
 
             dop.PlannedOperations.Remove(deleted);
-            dop.ArmSave(ArmExtension.ArmSaveMode.Merge);
+            ArmExtension.ArmSave(dop, ArmExtension.ArmSaveMode.Merge);
             GenerateCalenDarItems();
         }
 
@@ -575,7 +575,7 @@ namespace AKUZ.Client
                 {
                     plannedOperationItem.ContinueTime.Value = (int)frm.OperationTimePicker.Value.TimeOfDay.TotalMinutes;
                     plannedOperationItem.PostCleanPeriod.Value = (int)frm.PostOperationPeriodTimePicker.Value.TimeOfDay.TotalMinutes;
-                    plannedOperationItem.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                    ArmExtension.ArmSave(plannedOperationItem, ArmExtension.ArmSaveMode.Merge);
                     GenerateCalenDarItems();
                 }
             }
@@ -599,7 +599,7 @@ namespace AKUZ.Client
                 plannedOperationItem = OpenFormProcess.Run(plannedOperationItem, true, "SurgeonSelect", this) as PLANNED_OPERATION;
                 if (plannedOperationItem != null)
                 {
-                    plannedOperationItem.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                    ArmExtension.ArmSave(plannedOperationItem, ArmExtension.ArmSaveMode.Merge);
                     GenerateCalenDarItems();
                 }
             }

@@ -81,7 +81,7 @@ namespace AKUZ.Client
             NetGrid.SelectionChanged += ListView_SelectedIndexChanged;
             // Column 0 is the "Индикаторы риска" header.
             NetGrid.IndicatorColumnIndex = 0;
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
             PatientsWithCAS.Visible = false;
         }
 
@@ -387,7 +387,7 @@ namespace AKUZ.Client
         {
             PatientsInDispScallableListView.Items.Clear();
 
-            this.SetPreferenceNetGrid(PatientsInDispScallableListView);
+            ArmExtension.SetPreferenceNetGrid(this, PatientsInDispScallableListView);
             String Risks = "---";
             if (CardsWinUICheckBox.Checked)
             {
@@ -513,7 +513,7 @@ namespace AKUZ.Client
                 }
             }
             NetGrid.FillWithDataTable();
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
             // Setting a different value first guarantees the next assignment is a change, even
             // when the search box text is the same as before. Any handler tied to a change of the
             // search text therefore runs again against the refilled rows.

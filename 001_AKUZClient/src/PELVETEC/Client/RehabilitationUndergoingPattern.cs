@@ -71,7 +71,7 @@ namespace AKUZ.Client
             NetGrid.DoubleClick += new EventHandler(ListView_DoubleClick);
             NetGrid.SelectionChanged += new EventHandler(ListView_SelectedIndexChanged);
 
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
         }
 
         public override void GetData()
@@ -165,7 +165,7 @@ namespace AKUZ.Client
             EventRehabilitationCardsView.Items.Clear();
 
             // Сохраняем настройки списка
-            this.SetPreferenceNetGrid(EventRehabilitationCardsView);
+            ArmExtension.SetPreferenceNetGrid(this, EventRehabilitationCardsView);
 
             QueryResult listOfActiveEmergencyEstabilished = GetRehabilitationCards();
 
@@ -191,7 +191,7 @@ namespace AKUZ.Client
             NetGrid.FillWithDataTable();
 
             // Saved list settings are restored only after the rows exist.
-            this.RestoreSettings(null);
+            ArmExtension.RestoreSettings(this, null);
 
             // Setting a space first makes the next assignment differ from the previous value. The
             // search is then reapplied to the freshly loaded rows even when the box text has not

@@ -80,7 +80,7 @@ namespace AKUZ.Client
             NetGrid.Name = "PatientsInDivisionPatternView";
             NetGrid.SelectionChanged += ListView_SelectedIndexChanged;
             NetGrid.DoubleClick += ListView_DoubleClick;
-            this.SetNetGridEvents();
+            ArmExtension.SetNetGridEvents(this);
 		}
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace AKUZ.Client
 
         private void SetRouteToOperationInListView()
         {
-            this.SetPreferenceNetGrid(scallableListView1);
+            ArmExtension.SetPreferenceNetGrid(this, scallableListView1);
             foreach (ROUTE_TO_OPERATION item in GetRouteToOperation())
             {
                 MOVEMENTS_DIVISION_CARD card = ArmExtension.GetActualCard(item, CurrentDateTime);

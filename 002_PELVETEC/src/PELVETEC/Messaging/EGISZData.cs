@@ -41,7 +41,11 @@ namespace AKUZ.Messaging
         public DateTime LastRequestTime;
         public int Page;
         public string Error;
-        public object Cnas;
+        /// <summary>
+        /// The associations found: a ConcurrentQueue of CARD_NOTE_ASSOCIATION while the server collects them, a
+        /// List of them when sent; dynamic, as the clients enumerate it and read its Count.
+        /// </summary>
+        public dynamic Cnas;
 
         public AssociatedDocsResult()
         { }

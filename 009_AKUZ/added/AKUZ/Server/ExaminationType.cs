@@ -15,5 +15,8 @@ namespace AKUZ.Server
 
 		/// <summary>Outpatient help (builder 60: results of another MO carry its code in COMENTU, VID_VME is written). value ours: the tree gives none</summary>
 		public const int OutPatientHelp = 17;
+
+		/// <summary>A consultation by telephone (MDC2Holder: not a preventive examination). value ours: the tree gives none</summary>
+		public const int Phone = 19;
 	}
 }

@@ -26,5 +26,10 @@ namespace AKUZ.Server
 		/// the same bit 16). ErWebServiceManager offers only the resources that carry it.
 		/// </summary>
 		public const int ER_MAIN = RESOURCE._Permission._16;
+
+		/// <summary>
+		/// RESOURCE.Permission: work with the schedule, bit 0x4 (CSRD16Holder.6 tests the same bit 4, "Работа с графиком").
+		/// </summary>
+		public const int WorkSchedulePermission = RESOURCE._Permission._4;
 	}
 }

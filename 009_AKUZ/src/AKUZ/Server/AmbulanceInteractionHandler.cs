@@ -71,7 +71,7 @@ namespace AKUZ.Server
             if (context != null)
                 eventInfo.Context = context;
             else if (user != null)
-                eventInfo.Context = user.UserId.Value.ToString();
+                eventInfo.Context = user.UserID.Value.ToString();
 
             switch (process.Name)
             {
@@ -193,7 +193,7 @@ namespace AKUZ.Server
                         calling = new EmergencyCalling(call_Info.CallInfoID.Value, 0);
                         calling.CallType = CallType.Cancel;
                         if (call_Info.InitialCallInfo.SickCallEmergency != null) {
-                            calling.SickCallEmergency = call_Info.InitialCallInfo.SickCallEmergency.SickCallID.Value;
+                            calling.SickCallEmergency = call_Info.InitialCallInfo.SickCallEmergency.SickCallBaseID.Value;
                         }
 
                         // A cancel with no data of its own is treated as a server-side cancel

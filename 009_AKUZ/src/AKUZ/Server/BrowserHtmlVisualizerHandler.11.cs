@@ -36,6 +36,7 @@ using PriteTra.Common.Collections.Tree;
 using VCLib.WebApi;
 using STOR.Server;
 using STOR.Entities;
+using POST = AKUZ.Entities.POST;
 using Aspose.Words;
 using System.Drawing.Imaging;
 

@@ -14,6 +14,7 @@ using VCLib.Entities;
 using PriteTra.Common.CommonOperators;
 using OBSC.Entities;
 using OBSC.Entities.Emd;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Server
 {
@@ -43,12 +44,12 @@ namespace AKUZ.Server
                 res.Add(new Path(PHYSICAL_THERAPY_REFERRAL.siaComment));
                 // Each reference path ends at the display name of the linked dictionary entry, so
                 // the HTML shows readable names, not raw links.
-                res.Add(new Path(PHYSICAL_THERAPY_REFERRAL.sipMedicalService, NSI.MedicalService.SSDisplayName));
-                res.Add(new Path(PHYSICAL_THERAPY_REFERRAL.sipPrgDevice, NSI.PRG_DEVICE.SSDisplayName));
-                res.Add(new Path(PRESCRIPTION_RECORD.sipResource, NSI.Resource.SSDisplayName));
-                res.Add(new Path(PHYSICAL_THERAPY_REFERRAL.sipAppointmentsFrequencyDictionary, NSI.AppointmentsFrequencyDictionary.SSDisplayName));
-                res.Add(new Path(PHYSICAL_THERAPY_REFERRAL.sipInfluenceArea, NSI.INFLUENCE_AREA.SSDisplayName));
-                res.Add(new Path(MEDICAL_RECORD.sipPost, NSI.BASE_POST.SSDisplayName));
+                res.Add(new Path(PHYSICAL_THERAPY_REFERRAL.sipMedicalService, MEDICAL_SERVICE.SSDisplayName));
+                res.Add(new Path(PHYSICAL_THERAPY_REFERRAL.sipPrgDevice, PRG_DEVICE.SSDisplayName));
+                res.Add(new Path(PRESCRIPTION_RECORD.sipResource, RESOURCE.SSDisplayName));
+                res.Add(new Path(PHYSICAL_THERAPY_REFERRAL.sipAppointmentsFrequencyDictionary, APPOINTMENTS_FREQUENCY_DICTIONARY.SSDisplayName));
+                res.Add(new Path(PHYSICAL_THERAPY_REFERRAL.sipInfluenceArea, EHR.Entities.EHR_RUS_DGU0H3GBK1.SSDisplayName));
+                res.Add(new Path(MEDICAL_RECORD.sipPost, POST.SSDisplayName));
                 // Walks from the card record through the event and the ambulance card to the
                 // patient, to get the patient's full name.
                 res.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
@@ -73,9 +74,9 @@ namespace AKUZ.Server
                 // The StepAs step casts the ambulance event to the emergency event type, so
                 // EMERGENCY_EVENT fields can be reached; the paths below that need those fields
                 // keep the same cast.
-                res.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(PriteTra.Storage.Interface.TOKENS.TNAME_AKUZ_EMERGENCY_EVENT), EMERGENCY_EVENT.sipAdmissionDivision, DIVISION.sipPost, NSI.DivisionPost.sipPostType));
-                res.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(PriteTra.Storage.Interface.TOKENS.TNAME_AKUZ_EMERGENCY_EVENT), EMERGENCY_EVENT.sipAdmissionDivision, DIVISION.sipPost, NSI.DivisionPost.SSDisplayName));
-                res.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(PriteTra.Storage.Interface.TOKENS.TNAME_AKUZ_EMERGENCY_EVENT), EMERGENCY_EVENT.sipAdmissionDivision, DIVISION.sipPost, NSI.DivisionPost.sipWorker,  NSI.WORKER.siaFIO));
+                res.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(PriteTra.Storage.Interface.TOKENS.TNAME_AKUZ_EMERGENCY_EVENT), EMERGENCY_EVENT.sipAdmissionDivision, DIVISION.sipPost, POST.sipPostType));
+                res.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(PriteTra.Storage.Interface.TOKENS.TNAME_AKUZ_EMERGENCY_EVENT), EMERGENCY_EVENT.sipAdmissionDivision, DIVISION.sipPost, POST.SSDisplayName));
+                res.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(PriteTra.Storage.Interface.TOKENS.TNAME_AKUZ_EMERGENCY_EVENT), EMERGENCY_EVENT.sipAdmissionDivision, DIVISION.sipPost, POST.sipWorker,  WORKER.siaFIO));
                 // Loads the first, second and third rehabilitation phases as three separate paths
                 // from the same rehabilitation card of the event.
                 res.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(PriteTra.Storage.Interface.TOKENS.TNAME_AKUZ_EMERGENCY_EVENT), EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.silFirstPhaseRehabilitation));

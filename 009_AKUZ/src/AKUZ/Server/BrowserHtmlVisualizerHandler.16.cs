@@ -135,14 +135,14 @@ namespace AKUZ.Server
                 PathsCollection inner = new PathsCollection();
                 inner.Add(new Path(MEDICAL_RECORD.sipPost));
                 inner.Add(new Path(RECIPE_BASE.siaRecipeDate));
-                inner.Add(new Path(new StepAs(RECIPE.cObjectName), RECIPE.siaUnitsCount));
-                inner.Add(new Path(new StepAs(RECIPE_GENERAL.cObjectName), RECIPE_GENERAL.siaRGDoseView));
+                inner.Add(new Path(new StepAs(RECIPE._Entity), RECIPE.siaUnitsCount));
+                inner.Add(new Path(new StepAs(RECIPE_GENERAL._Entity), RECIPE_GENERAL.siaRGDoseView));
                 // Both the Russian and the English names are loaded for the C_MNN and C_TRN
                 // references.
-                inner.Add(new Path(new StepAs(RECIPE_GENERAL.cObjectName), RECIPE_GENERAL.sipCMnn, PHARM.Entities.C_MNN.siaNameRus));
-                inner.Add(new Path(new StepAs(RECIPE_GENERAL.cObjectName), RECIPE_GENERAL.sipCMnn, PHARM.Entities.C_MNN.siaNameEng));
-                inner.Add(new Path(new StepAs(RECIPE_GENERAL.cObjectName), RECIPE_GENERAL.sipCTrn, PHARM.Entities.C_TRN.siaNameRus));
-                inner.Add(new Path(new StepAs(RECIPE_GENERAL.cObjectName), RECIPE_GENERAL.sipCTrn, PHARM.Entities.C_TRN.siaNameEng));
+                inner.Add(new Path(new StepAs(RECIPE_GENERAL._Entity), RECIPE_GENERAL.sipCMnn, PHARM.Entities.C_MNN.siaNameRus));
+                inner.Add(new Path(new StepAs(RECIPE_GENERAL._Entity), RECIPE_GENERAL.sipCMnn, PHARM.Entities.C_MNN.siaNameEng));
+                inner.Add(new Path(new StepAs(RECIPE_GENERAL._Entity), RECIPE_GENERAL.sipCTrn, PHARM.Entities.C_TRN.siaNameRus));
+                inner.Add(new Path(new StepAs(RECIPE_GENERAL._Entity), RECIPE_GENERAL.sipCTrn, PHARM.Entities.C_TRN.siaNameEng));
                 return inner;
             }
         }
@@ -158,8 +158,8 @@ namespace AKUZ.Server
                 var collection = new PathsCollection();
                 collection.Add(new Path(MEDICAL_RECORD.sipPost));
                 collection.Add(new Path(RECIPE_BASE.siaRecipeDate));
-                collection.Add(new Path(new StepAs(RECIPE_FORM.cObjectName), RECIPE_FORM.sicRecipeFormElements, RECIPE_FORM_ELEMENT.sipCTrn, PHARM.Entities.C_TRN.siaNameRus));
-                collection.Add(new Path(new StepAs(RECIPE_FORM.cObjectName), RECIPE_FORM.sicRecipeFormElements, RECIPE_FORM_ELEMENT.sipCMnn, PHARM.Entities.C_MNN.siaNameRus));
+                collection.Add(new Path(new StepAs(RECIPE_FORM._Entity), RECIPE_FORM.sicRecipeFormElements, RECIPE_FORM_ELEMENT.sipCTrn, PHARM.Entities.C_TRN.siaNameRus));
+                collection.Add(new Path(new StepAs(RECIPE_FORM._Entity), RECIPE_FORM.sicRecipeFormElements, RECIPE_FORM_ELEMENT.sipCMnn, PHARM.Entities.C_MNN.siaNameRus));
                 return collection;
             }
         }
@@ -175,7 +175,7 @@ namespace AKUZ.Server
                 var collection = new PathsCollection();
                 collection.Add(new Path(MEDICAL_RECORD.sipPost));
                 collection.Add(new Path(REFERRAL.siaReferralDate));
-                collection.Add(new Path(new StepAs(REK_REFFERAL.cObjectName), REK_REFFERAL.sichEventPurpose));
+                collection.Add(new Path(new StepAs(REK_REFFERAL._Entity), REK_REFFERAL.sichEventPurpose));
                 return collection;
             }
         }

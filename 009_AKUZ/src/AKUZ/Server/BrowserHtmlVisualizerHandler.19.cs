@@ -7,6 +7,7 @@ using PHARM.Entities;
 using PHARM.Entities.EntityEnum;
 using PHARM.Server;
 using STOR.Entities;
+using POST = AKUZ.Entities.POST;
 using STOR.Entities.Lib;
 using System;
 using System.Collections.Generic;

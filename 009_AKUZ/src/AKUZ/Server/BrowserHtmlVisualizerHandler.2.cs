@@ -8,6 +8,7 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using VCLib.SDProcessing;
 using PriteTra.Expression;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Server
 {

@@ -65,7 +65,7 @@ namespace AKUZ.Server
            // changed together.
            Criteria criteria = new Criteria();
             MathOperator mathOperator1 = new MathOperator();
-            mathOperator1.Sign = MathOperator.MathOperationTypeToString(MathOperationType.Bitwise);
+            mathOperator1.Sign = MathOperator.MathOperationTypeToString(MathOperationType.BitAnd);
             mathOperator1.Childs.Add(new Path(RESOURCE.sichPermission));
             mathOperator1.Childs.Add(new ConstOperand((Int32)4));
             criteria.Add(new Criterion(mathOperator1, new ConstOperand((Int32)4)));
@@ -76,7 +76,7 @@ namespace AKUZ.Server
                 Operand2 = new ChoiceOperand((Int32)16384, "AKUZ.RESOURCE", "Permission")
             }, new ConstOperand((Int32)0)));
             MathOperator mathOperator2 = new MathOperator();
-            mathOperator2.Sign = MathOperator.MathOperationTypeToString(MathOperationType.Bitwise);
+            mathOperator2.Sign = MathOperator.MathOperationTypeToString(MathOperationType.BitAnd);
             mathOperator2.Childs.Add(new Path(RESOURCE.sichPermission));
             mathOperator2.Childs.Add(new ConstOperand((Int32)128));
             criteria.Add(new Criterion(mathOperator2, new ConstOperand((Int32)128), CriterionOperator.NotEqual));
@@ -134,7 +134,7 @@ namespace AKUZ.Server
             // than now. Rows for resources outside the first result are ignored by the TryGetValue
             // below.
             QueryValue query2 = new QueryValue();
-            query2.EntityName = STATE_POST.EntityName;
+            query2.EntityName = STATE_POST._Entity;
             query2.Value = new LexemList(new Path(STATE_POST.sipResource, RESOURCE.siaResourceIdGuid), STATE_POST.sipState);
             Criteria crit2 = new Criteria();
             {
@@ -143,7 +143,7 @@ namespace AKUZ.Server
             Criteria crit3 = new Criteria(ConditionType.Or);
             {
                 crit3.Add(new Criterion(new Path(STATE_POST.siaDateEnd), new ConstOperand(null)));
-                crit3.Add(new Criterion(new Path(STATE_POST.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.GreatThan));
+                crit3.Add(new Criterion(new Path(STATE_POST.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.Greater));
             }
             crit2.Add(crit3);
             query2.Condition = crit2;
@@ -194,7 +194,7 @@ namespace AKUZ.Server
                                 }
                                 else
                                 {
-                                    foreach (REGISTRATION registration in patient.GetAttribute(PATIENT.siccRegistrations))
+                                    foreach (REGISTRATION registration in (System.Collections.IEnumerable)patient.GetAttribute(PATIENT.siccRegistrations))
                                     {
                                         if (registration.Status.Value == 1 &&
                                             registration.LpuMain.LpuID.Value == (Guid)resources[i][8] &&
@@ -309,7 +309,7 @@ namespace AKUZ.Server
                 {
                     crit = new Criteria();
                     MathOperator mo = new MathOperator();
-                    mo.Sign = MathOperator.MathOperationTypeToString(MathOperationType.Bitwise);
+                    mo.Sign = MathOperator.MathOperationTypeToString(MathOperationType.BitAnd);
                     mo.Childs.Add(new Path(RESOURCE.sichPermission));
                     mo.Childs.Add(new ConstOperand((Int32)4));
                     crit.Add(new Criterion(mo,
@@ -321,7 +321,7 @@ namespace AKUZ.Server
                     // example, on a Wednesday the current date minus 4 days. This means at least a
                     // current or future week is planned. Bit 128 is not checked here, unlike the
                     // listing.
-                    crit.Add(new CriterionChildExists { Path = new Path(RESOURCE.sicWorkSchedules), EntityName = WORK_SCHEDULE._Entity, Condition = new Criterion(WORK_SCHEDULE.siaDateBegin, new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(-(int)LocalConfiguration.GetDateTime().DayOfWeek - 1)), CriterionOperator.GreatThan) });
+                    crit.Add(new CriterionChildExists { Path = new Path(RESOURCE.sicWorkSchedules), EntityName = WORK_SCHEDULE._Entity, Condition = new Criterion(WORK_SCHEDULE.siaDateBegin, new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(-(int)LocalConfiguration.GetDateTime().DayOfWeek - 1)), CriterionOperator.Greater) });
                     query = new Query(RESOURCE._Entity, crit);
                     query.ReturnAttributes.Add(new Path(RESOURCE.sipSpeciality));
                     query.ReturnAttributes.Add(new Path(RESOURCE.sichPermission));

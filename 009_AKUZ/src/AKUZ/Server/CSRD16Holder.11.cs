@@ -44,7 +44,7 @@ namespace AKUZ.Server
             Criteria q1Criteria = new Criteria();
             // Branch codes are collected per service, so duplicates can occur, which is harmless
             // for a containment test.
-            q1Criteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode), branchCodes, CriterionOperator.Contained));
+            q1Criteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode), branchCodes, CriterionOperator.In));
             
             q1Criteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaCode), new ConstOperand(LpuCode)));
 
@@ -56,7 +56,7 @@ namespace AKUZ.Server
             CriterionChildExists griecResService = new CriterionChildExists();
             griecResService.Path = new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.sicServiceCosts);
             griecResService.EntityName = "AKUZ.PAID_SERVICE_COST";
-            griecResService.Condition = new Criterion(new Path(PAID_SERVICE_COST.siaPaidServiceCostID), serviceCosts, CriterionOperator.Contained);
+            griecResService.Condition = new Criterion(new Path(PAID_SERVICE_COST.siaPaidServiceCostID), serviceCosts, CriterionOperator.In);
             c1.Add(griecResService);
             // Bitwise AND with 1 greater than 0 means bit 1 of the resource service permission
             // must be set.
@@ -73,8 +73,8 @@ namespace AKUZ.Server
             // The resource must have bit 16384 of Permission clear, while bit 4 above must be set.
             q1Criteria.Add(new Criterion(new MathOperator() { Sign = "&", Operand1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(16384, "AKUZ.RESOURCE", "Permission") }, new ConstOperand(0)));
             //Есть даты в диапазоне
-            q1Criteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dataObject.GetDateTime("datebegin")), CriterionOperator.GreaterEqualThan));
-            q1Criteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dataObject.GetDateTime("dateend")), CriterionOperator.LesserEqualThan));
+            q1Criteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dataObject.GetDateTime("datebegin")), CriterionOperator.GreaterOrEqual));
+            q1Criteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dataObject.GetDateTime("dateend")), CriterionOperator.LessOrEqual));
 
             QueryValue q1 = new QueryValue();
             q1.Condition = q1Criteria;
@@ -108,9 +108,9 @@ namespace AKUZ.Server
             QueryValue q1_0 = new QueryValue();
             q1_0.EntityName = "AKUZ.TICKET";
             Criteria q1_0Criteria = new Criteria();
-            q1_0Criteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.PRIMARY_TICKET"), CriterionOperator.Childs));
+            q1_0Criteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.PRIMARY_TICKET"), CriterionOperator.InheritedFrom));
             // Only tickets from now on are counted, so past slots of today do not count.
-            q1_0Criteria.Add(new Criterion(new Path(TICKET.siaTicketTime), new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.GreaterEqualThan));
+            q1_0Criteria.Add(new Criterion(new Path(TICKET.siaTicketTime), new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.GreaterOrEqual));
             // OwnerQueryLevel 1 ties the count to the current outer WORK_SCHEDULE_ITEM row, making
             // this a correlated per-row subquery.
             q1_0Criteria.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkScheduleItemID), new Path(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID) { OwnerQueryLevel = 1 }));
@@ -136,8 +136,8 @@ namespace AKUZ.Server
             QueryValue q1_2 = new QueryValue();
             q1_2.EntityName = "AKUZ.TICKET";
             Criteria q1_2Criteria = new Criteria();
-            q1_2Criteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.PRIMARY_TICKET"), CriterionOperator.Childs));
-            q1_2Criteria.Add(new Criterion(new Path(TICKET.siaTicketTime), new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.GreaterEqualThan));
+            q1_2Criteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.PRIMARY_TICKET"), CriterionOperator.InheritedFrom));
+            q1_2Criteria.Add(new Criterion(new Path(TICKET.siaTicketTime), new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.GreaterOrEqual));
             // Free tickets are those with no entry bound, category 1, primary type and not in the
             // past.
             q1_2Criteria.Add(new Criterion(new Path(TICKET.sipEntryBase), new ConstOperand(null)));
@@ -153,7 +153,7 @@ namespace AKUZ.Server
             // which one comes back is not fixed by any ordering here.
             q1_3.Top = 1;
             Criteria q1_3Criteria = new Criteria();
-            q1_3Criteria.Add(new Criterion(new Path(PAID_SERVICE_COST.siaPaidServiceCostID), serviceCosts, CriterionOperator.Contained));
+            q1_3Criteria.Add(new Criterion(new Path(PAID_SERVICE_COST.siaPaidServiceCostID), serviceCosts, CriterionOperator.In));
             Criteria q1_3Resource = new Criteria();
             q1_3Resource.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService), new Path(PAID_SERVICE_COST.sipMedicalService) { OwnerQueryLevel = 1 }));
             // OwnerQueryLevel 2 reaches past this EXISTS and the cost subquery to the outer

@@ -69,21 +69,21 @@ internal partial class CSRD16Holder
       crt.Add(new Criterion(
          new Path(BaseObject.SSObjectTypeID),
          new ConstOperand("AKUZ.PRIMARY_TICKET"),
-         CriterionOperator.Inherit));
+         CriterionOperator.InheritedFrom));
     }
     else if (type == 8)
     {
       crt.Add(new Criterion(
          new Path(BaseObject.SSObjectTypeID),
          new ConstOperand("AKUZ.TELECONSULTATION_TICKET"),
-         CriterionOperator.Inherit));
+         CriterionOperator.InheritedFrom));
     }
     else
     {
       crt.Add(new Criterion(
          new Path(BaseObject.SSObjectTypeID),
          new ConstOperand("AKUZ.SECONDARY_TICKET"),
-         CriterionOperator.Inherit));
+         CriterionOperator.InheritedFrom));
     }
     QueryValue qvl = new QueryValue();
     qvl.EntityName = "AKUZ.TICKET";
@@ -283,7 +283,7 @@ internal partial class CSRD16Holder
           crPolicies.Condition = new Criterion(
               new Path(POLICY.siaNumber),
               new ConstOperand(policy),
-               CriterionOperator.EqualPreset);
+               CriterionOperator.Equal);
           polisnSnils.Add(crPolicies);
         }
         if (!string.IsNullOrEmpty(snils))
@@ -535,7 +535,7 @@ internal partial class CSRD16Holder
         crAmbulanceCard.Condition = new Criterion(
             new Path(AMBULANCE_CARD.siaAmbulanceCardID),
             new ConstOperand(ambCs),
-             CriterionOperator.EqualPreset);
+             CriterionOperator.Equal);
         cr.Add(crAmbulanceCard);
 
 
@@ -582,7 +582,7 @@ internal partial class CSRD16Holder
     ccc.Condition = new Criterion(
        new Path(new ILexem[] { AMBULANCE_CARD.siaAmbulanceCardID }),
        new ConstOperand(acarN),
-    CriterionOperator.EqualPreset);
+    CriterionOperator.Equal);
 
 
     // Takes the first patient owning any of the listed cards and reports that patient's
@@ -654,7 +654,7 @@ internal partial class CSRD16Holder
       PATIENT patient = (PATIENT)qrsP[0];
       result = DataObject.GetNewInstance("patient_attcahments");
       DataObjectList attachmentList = result.SetList("attachments");
-      foreach (REGISTRATION regi in patient.GetAttribute(PATIENT.siccRegistrations))
+      foreach (REGISTRATION regi in (System.Collections.IEnumerable)patient.GetAttribute(PATIENT.siccRegistrations))
       {
         if (regi.State != null)
         {

@@ -195,10 +195,10 @@ namespace AKUZ.Server
             {
                 Operand1 = new MathOperator
                 {
-                    Operand1 = new Cast(EVENT_BASE.siaEventID, PriteTra.Common.DataType.String),
+                    Operand1 = new Cast(EVENT_BASE.siaEventID, PriteTra.Description.DataType.String),
                     Operand2 = new ConstOperand("|")
                 },
-                Operand2 = new Cast(new Path(EVENT_BASE.sipEventType, VCLib.Entities.ENTITIES.siaEntityID), PriteTra.Common.DataType.String)
+                Operand2 = new Cast(new Path(EVENT_BASE.sipEventType, VCLib.Entities.ENTITIES.siaEntityID), PriteTra.Description.DataType.String)
             };
 
             amQueryList.Add(eventQuery);
@@ -256,10 +256,10 @@ namespace AKUZ.Server
 
             // Result 0 carries the new entry id; result 1 means the registration process refused
             // the ticket, with its last info added as Description when that is a string.
-            if (!AKUZ.Processes.RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, entry, ticket, null))
+            if (!PELVETEC.Processes.RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, entry, ticket, null))
             {
                 resultObject.SetInt("result", 1);
-                if (AKUZ.Processes.RegistrationEntryProcess.GetLastInfo() is string description)
+                if (PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() is string description)
                 {
                     resultObject.SetString("Description", description);
                 }

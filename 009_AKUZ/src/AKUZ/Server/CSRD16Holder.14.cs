@@ -46,7 +46,7 @@ namespace AKUZ.Server
             // The patient is resolved through the ambulance card; only the first card found is
             // used.
             Criterion crit = new Criterion(new PriteTra.Expression.Path(AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID), new ConstOperand(patientID));
-            PriteTra.Expression.Query cardQuery = new PriteTra.Expression.Query(AMBULANCE_CARD.ofClass, crit);
+            PriteTra.Expression.Query cardQuery = new PriteTra.Expression.Query(AMBULANCE_CARD._Entity, crit);
             cardQuery.ReturnAttributes.Add(new PriteTra.Expression.Path(AMBULANCE_CARD.siaAmbulanceCardID));
             PriteTra.Common.QueryResult cardResult = cardQuery.Run();
             if (cardResult.Count == 0)
@@ -82,7 +82,7 @@ namespace AKUZ.Server
                 contract.LpuMain = ls.LpuMain.GetTheSame<LPU_MAIN>(contract.Apartment);
 
                 #region Список шаблонов
-                PriteTra.Expression.Query templQuery = new PriteTra.Expression.Query(CONTRACT_TEMPLATE.ofClass);
+                PriteTra.Expression.Query templQuery = new PriteTra.Expression.Query(CONTRACT_TEMPLATE._Entity);
                 Criteria critTmpl = new Criteria();
                 critTmpl.Add(new Criterion(CONTRACT_TEMPLATE.siaFileID, new ConstOperand(contractID)));
                 templQuery.Condition = critTmpl;
@@ -110,7 +110,7 @@ namespace AKUZ.Server
                 #endregion
 
                 #region Услуги физического лица
-                PriteTra.Expression.Query query = new PriteTra.Expression.Query(COST_CATEGORY.ofClass);
+                PriteTra.Expression.Query query = new PriteTra.Expression.Query(COST_CATEGORY._Entity);
                 Criteria cr = new Criteria();
                 // Selects cost categories whose permission flags have bit 4 clear, i.e.
                 // (permission & 4) == 0.
@@ -142,7 +142,7 @@ namespace AKUZ.Server
                 // The number is generated from the template's formats, with the contract date and
                 // the LPU code as arguments.
                 contract.Number.Value = GEN_NUMBERS.GenerateFormatNumber(
-                        EVENT_SERVICE.ofClass, tmpl.NumberNameFormat.Value, tmpl.NumberDisplayFormat.Value, new object[] { date, ls.LpuMain.Code.Value });
+                        EVENT_SERVICE._Entity, tmpl.NumberNameFormat.Value, tmpl.NumberDisplayFormat.Value, new object[] { date, ls.LpuMain.Code.Value });
                 #endregion
 
                 #region Проверка услуг
@@ -176,7 +176,7 @@ namespace AKUZ.Server
                         ticketCodes.Add(new ConstOperand(ticketID));
                     }
                 }
-                PriteTra.Expression.Query ticketQuery = new PriteTra.Expression.Query(TICKET.ofClass,
+                PriteTra.Expression.Query ticketQuery = new PriteTra.Expression.Query(TICKET._Entity,
                         new Criterion(TICKET.siaTicketID, ticketCodes, CriterionOperator.In));
                 ticketQuery.ReturnAttributes.Add(new PriteTra.Expression.Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate));
                 ticketQuery.ReturnAttributes.Add(new PriteTra.Expression.Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.siaResourceIdGuid));
@@ -190,7 +190,7 @@ namespace AKUZ.Server
                     return MsgService.GetErrorDataObject("Талоны не найдены.", 200);
                 }
 
-                PriteTra.Expression.Query costQuery = new PriteTra.Expression.Query(PAID_SERVICE_COST.ofClass,
+                PriteTra.Expression.Query costQuery = new PriteTra.Expression.Query(PAID_SERVICE_COST._Entity,
                     new Criterion(new PriteTra.Expression.Path(PAID_SERVICE_COST.siaPaidServiceCostID),
                     costCodes, CriterionOperator.In));
                 costQuery.ReturnAttributes.Add(PAID_SERVICE_COST.siaCost);
@@ -240,7 +240,7 @@ namespace AKUZ.Server
                     contract.EventServices.Add(con);
 
                     #region Формирование похлного совпадения платежа
-                    PAYMENT_PHYSICAL payment = (PAYMENT_PHYSICAL)mce.Apartment.GetInstance(PAYMENT_PHYSICAL.ofClass);
+                    PAYMENT_PHYSICAL payment = (PAYMENT_PHYSICAL)mce.Apartment.GetInstance(PAYMENT_PHYSICAL._Entity);
                     con.PaymentBases.Add(payment);
                     // The payment starts at zero cost and takes its count from the service.
                     payment.Cost.Value = 0;
@@ -248,7 +248,7 @@ namespace AKUZ.Server
                     #endregion
                     payment.MedicalService = con.MedicalService;
                     //формирование записей на приём или услуги
-                    ENTRY_TO_MEDSERVICE entry = (ENTRY_TO_MEDSERVICE)mce.Apartment.GetInstance(ENTRY_TO_MEDSERVICE.ofClass);
+                    ENTRY_TO_MEDSERVICE entry = (ENTRY_TO_MEDSERVICE)mce.Apartment.GetInstance(ENTRY_TO_MEDSERVICE._Entity);
                     PriteTra.Expression.PathsCollection eventPrintAttributes = new PriteTra.Expression.PathsCollection();
                     eventPrintAttributes.Add(EVENT_SERVICE.sipAmbulanceEvent);
                     eventPrintAttributes.Add(new PriteTra.Expression.Path(EVENT_SERVICE.sipMedicalService, Step.SSDisplayName));
@@ -280,12 +280,12 @@ namespace AKUZ.Server
 
                             //получим ресусурс 
                             {
-                                PriteTra.Expression.Query rq = new PriteTra.Expression.Query(RESOURCE.ofClass,
+                                PriteTra.Expression.Query rq = new PriteTra.Expression.Query(RESOURCE._Entity,
                                     new Criterion(RESOURCE.siaResourceIdGuid, new ConstOperand(tk.WorkScheduleItem.WorkSchedule.Resource.ResourceIdGuid.Value)));
                                 rq.ReturnAttributes.Add(RESOURCE.siaFerResourceID);
                                 rq.ReturnAttributes.Add(new PriteTra.Expression.Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaToken));
-                                rq.ReturnAttributes.Add(new PriteTra.Expression.Path(new StepAs(POST.ofClass), POST.sipWorker, WORKER.siaFIO));
-                                rq.ReturnAttributes.Add(new PriteTra.Expression.Path(new StepAs(ROOM.ofClass), ROOM.siaName));
+                                rq.ReturnAttributes.Add(new PriteTra.Expression.Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFIO));
+                                rq.ReturnAttributes.Add(new PriteTra.Expression.Path(new StepAs(ROOM._Entity), ROOM.siaName));
                                 rq.Top = 1;
                                 PriteTra.Common.QueryResult rqRes = rq.Run();
                                 // Assumes the resource exists; an empty result would throw here,
@@ -326,7 +326,7 @@ namespace AKUZ.Server
                         // its outcome.
                         Process registerProcess = new Process("RegistrationEntries", regList);
                         registerProcess.SetParameterValue("GroupSave", true);
-                        registerProcess.SetParameterValue("EntryKind", (int)ENTRY_BASE.EntryKind.RecPhysical);
+                        registerProcess.SetParameterValue("EntryKind", (int)ENTRY_HISTORY.ENTRY_KIND.Entry);
                         registerProcess.SetParameterValue("Channel", 5);
                         registerProcess.SetParameterValue("PaidService", true);
                         resList = registerProcess.Run()[registerProcess] as Dictionary<Guid, ENTRY_BASE.EntryInfo>;
@@ -366,16 +366,16 @@ namespace AKUZ.Server
                                     case ENTRY_BASE.EntryResult.Success:
                                         resMsg = "Запись успешна!";
                                         break;
-                                    case ENTRY_BASE.EntryResult.EntryDuplication:
+                                    case ENTRY_BASE.EntryResult.DuplicateEntry:
                                         resMsg = "Запись к этому специалисту уже существует!";
                                         break;
-                                    case ENTRY_BASE.EntryResult.TicketIsIn:
+                                    case ENTRY_BASE.EntryResult.TicketExists:
                                         resMsg = "Выбранный талон уже занят другим пациентом!";
                                         break;
-                                    case ENTRY_BASE.EntryResult.TicketIsDeleted:
+                                    case ENTRY_BASE.EntryResult.TicketDeleted:
                                         resMsg = "Выбранный талон был удален сотрудниками МО!";
                                         break;
-                                    case ENTRY_BASE.EntryResult.LimitWasExhausted:
+                                    case ENTRY_BASE.EntryResult.ByLimit:
                                         resMsg = "Ваш лимит на этот день исчерпан!";
                                         break;
                                     case ENTRY_BASE.EntryResult.LPUTypeOld:
@@ -424,12 +424,12 @@ namespace AKUZ.Server
             ROUTE_RECORD c = null;
             if (etm.MedicalService is DENTIST_SERVICE ds)
             {
-                ROUTE_TO_DOCTOR_INSPECTION ti = (ROUTE_TO_DOCTOR_INSPECTION)etm.Apartment.GetInstance(ROUTE_TO_DOCTOR_INSPECTION.ofClass);
+                ROUTE_TO_DOCTOR_INSPECTION ti = (ROUTE_TO_DOCTOR_INSPECTION)etm.Apartment.GetInstance(ROUTE_TO_DOCTOR_INSPECTION._Entity);
                 c = ti;
             }
             else if (etm.MedicalService is RESEARCH r)
             {
-                ROUTE_TO_DIAGNOSTICS td = (ROUTE_TO_DIAGNOSTICS)etm.Apartment.GetInstance(ROUTE_TO_DIAGNOSTICS.ofClass);
+                ROUTE_TO_DIAGNOSTICS td = (ROUTE_TO_DIAGNOSTICS)etm.Apartment.GetInstance(ROUTE_TO_DIAGNOSTICS._Entity);
                 // The analysis template is copied only when the service has one.
                 if (!es.AnalisisTemplate.IsEmpty)
                 {
@@ -439,7 +439,7 @@ namespace AKUZ.Server
                 td.Priority.Value = 2;
                 // Diagnostics routes get their own number per LPU code, separate from the contract
                 // number.
-                td.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateNumber(ROUTE_TO_DIAGNOSTICS.ofClass, lpuCode);
+                td.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateNumber(ROUTE_TO_DIAGNOSTICS._Entity, lpuCode);
                 c = td;
             }
             else
@@ -462,7 +462,7 @@ namespace AKUZ.Server
                 etm.AmbulanceRecord = (AMBULANCE_RECORD)c;
                 etm.AmbulanceEvent.AmbulanceRecords.Add(c);
                 // A relationship of type 1 links the event service to the route from both sides.
-                SERVICE_RELATION_SHIPS ssh1 = (SERVICE_RELATION_SHIPS)etm.Apartment.GetInstance(SERVICE_RELATION_SHIPS.ofClass);
+                SERVICE_RELATION_SHIPS ssh1 = (SERVICE_RELATION_SHIPS)etm.Apartment.GetInstance(SERVICE_RELATION_SHIPS._Entity);
                 etm.EventService.ServiceRelationShips.Add(ssh1);
                 ssh1.RelationshipType.Value = 1;
                 pr.ServiceRelationShips.Add(ssh1);

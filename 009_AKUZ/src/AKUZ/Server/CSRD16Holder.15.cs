@@ -242,14 +242,14 @@ namespace AKUZ.Server
                 }
                 // Failure is reported as result 1 and success as result 0. The reason text is
                 // added only when the process supplied a string.
-                if (!AKUZ.Processes.RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, entryAmbulance, ticket, null, true, null, null, null))
+                if (!PELVETEC.Processes.RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, entryAmbulance, ticket, null, true, null, null, null))
                 {
                     replyObject.SetInt("result", 1);
-                    var reson = AKUZ.Processes.RegistrationEntryProcess.GetLastInfo() as string;
+                    var reson = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
                     if (reson != null)
                     {
                         replyObject.SetString("Description", reson);
-                        var addData = AKUZ.Processes.RegistrationEntryProcess.GetLastAdditionalInfo() as Dictionary<string, object>;
+                        var addData = PELVETEC.Processes.RegistrationEntryProcess.GetLastAdditionalInfo() as Dictionary<string, object>;
                         // The existing-entry details are copied only when all three keys are
                         // present. The direct casts throw if a value has another type.
                         if (addData != null && addData.TryGetValue("existingEntryDateTime", out var existingEntryDateTimeObj) && addData.TryGetValue("entryID", out var entryIDObj) && addData.TryGetValue("visited", out var visitedObj))

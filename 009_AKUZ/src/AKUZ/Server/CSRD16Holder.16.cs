@@ -24,7 +24,7 @@ namespace AKUZ.Server
             // Only entries whose event belongs to one of the requested outpatient cards.
             criteria1.Add(new Criterion(
                 new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.siaAmbulanceCardID),
-                new ConstOperand(acs), CriterionOperator.EQ_IN_COLLECTION));
+                new ConstOperand(acs), CriterionOperator.In));
             // Filters on the patient's SpecialCase choice value. The last argument changes how the
             // criterion is applied, so keep it when editing.
             criteria1.Add(new Criterion(
@@ -156,7 +156,7 @@ namespace AKUZ.Server
                 // For example, a value with 15:30 keeps entries from 00:00 of that day.
                 criteria1.Add(new Criterion(
                 new Path(ENTRY_BASE.siaEntryDate),
-                new ConstOperand(date_begin.Date), CriterionOperator.GTEQ
+                new ConstOperand(date_begin.Date), CriterionOperator.GreaterOrEqual
                 )); 
             }
             

@@ -28,7 +28,7 @@ namespace AKUZ.Server
             entriesCriteria.Add(new Criterion(new Path(WAITING_LIST.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID), new ConstOperand(patient_id)));
             // получение записи по пациенту создание запроса
             Query query = new Query("AKUZ.WAITING_LIST", entriesCriteria);
-            query.ReturnAttributes.Add(new Path(new StepAll()));
+            query.ReturnAttributes.Add(new Path(Step.All));
             query.ReturnAttributes.Add(new Path(WAITING_LIST.sipBranch, BRANCH.siaBranchCode));
             query.ReturnAttributes.Add(new Path(WAITING_LIST.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaCode));
             query.ReturnAttributes.Add(new Path(WAITING_LIST.sipSpeciality, SPECIALITY.siaName));

@@ -26,9 +26,9 @@ namespace AKUZ.Server
             Guid patientID = dataObject.GetGuid("patient_id");
 
             Criteria critsRouteToDoctorInspection = new Criteria();
-            critsRouteToDoctorInspection.Add(new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceEvent.EVENT_BASE.sipAmbulanceCard.AMBULANCE_CARD.sipPatient.PATIENT.siaPatientID, new ConstOperand(patientID)));
+            critsRouteToDoctorInspection.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID), new ConstOperand(patientID)));
             // A null close date limits the search to episodes that are still open.
-            critsRouteToDoctorInspection.Add(new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceEvent.EVENT_BASE.siaCloseDate, new ConstOperand(null)));
+            critsRouteToDoctorInspection.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(null)));
             // Only referrals routed within the last month count, measured from the server's local
             // clock. A referral from exactly one month ago is excluded, because More is strict.
             critsRouteToDoctorInspection.Add(new Criterion(PRESCRIPTION_RECORD.siaRouteDate, new ConstOperand(DateTime.Now.AddMonths(-1)), CriterionOperator.Greater));
@@ -40,14 +40,14 @@ namespace AKUZ.Server
             critExists.EntityName = AKUZ.Entities.ENTRY_AMBULANCE._Entity;
             Criteria critExiststsRouteToDoctorInspection = new Criteria();
             critExiststsRouteToDoctorInspection.Add(new Criterion(AKUZ.Entities.ENTRY_AMBULANCE.sipAmbulanceEvent, new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent) { OwnerQueryLevel = 1, }));
-            critExiststsRouteToDoctorInspection.Add(new Criterion(AKUZ.Entities.ENTRY_AMBULANCE.sipAmbulanceRecord.MEDICAL_RECORD.siaMedicalRecordID, new Path(MEDICAL_RECORD.siaMedicalRecordID) { OwnerQueryLevel = 1, }));
+            critExiststsRouteToDoctorInspection.Add(new Criterion(new Path(AKUZ.Entities.ENTRY_AMBULANCE.sipAmbulanceRecord, MEDICAL_RECORD.siaMedicalRecordID), new Path(MEDICAL_RECORD.siaMedicalRecordID) { OwnerQueryLevel = 1, }));
             critExists.Condition = critExiststsRouteToDoctorInspection;
             critsRouteToDoctorInspection.Add(critExists);
 
             PriteTra.Expression.Query queryRouteToDoctorInspection = new PriteTra.Expression.Query(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION._Entity, critsRouteToDoctorInspection);
-            queryRouteToDoctorInspection.ReturnAttributes.Add(AKUZ.Entities.ROUTE_RECORD.sipPerformerLpu.LPU_MAIN.siaCode);
+            queryRouteToDoctorInspection.ReturnAttributes.Add(new Path(AKUZ.Entities.ROUTE_RECORD.sipPerformerLpu, LPU_MAIN.siaCode));
             queryRouteToDoctorInspection.ReturnAttributes.Add(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality);
-            queryRouteToDoctorInspection.ReturnAttributes.Add(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality.SPECIALITY.siaName);
+            queryRouteToDoctorInspection.ReturnAttributes.Add(new Path(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.siaName));
 
             QueryResult routeToDoctorInspections = queryRouteToDoctorInspection.Run();
             // The "records" list is created only when something matched. A patient with no open
@@ -59,9 +59,9 @@ namespace AKUZ.Server
                 foreach (ROUTE_TO_DOCTOR_INSPECTION routeToDoctorInspection in routeToDoctorInspections)
                 {
                     VCLib.SDProcessing.DataObject record = records.Add("med_record");
-                    record.SetString("lpu_code", routeToDoctorInspection.GetAttributeAsString(AKUZ.Entities.ROUTE_RECORD.sipPerformerLpu.LPU_MAIN.siaCode));
-                    record.SetString("special_id", routeToDoctorInspection.GetAttributeAsString(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality.SPECIALITY.siaSpecialityID));
-                    record.SetString("special_name", routeToDoctorInspection.GetAttributeAsString(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality.SPECIALITY.siaName));
+                    record.SetString("lpu_code", routeToDoctorInspection.GetAttributeAsString(new Path(AKUZ.Entities.ROUTE_RECORD.sipPerformerLpu, LPU_MAIN.siaCode)));
+                    record.SetString("special_id", routeToDoctorInspection.GetAttributeAsString(new Path(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.siaSpecialityID)));
+                    record.SetString("special_name", routeToDoctorInspection.GetAttributeAsString(new Path(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.siaName)));
                     // This value comes from the MEDICAL_RECORD path, which is also what the NOT
                     // EXISTS condition matches on.
                     record.SetString("medical_record_id", routeToDoctorInspection.GetAttributeAsString(MEDICAL_RECORD.siaMedicalRecordID));
@@ -84,7 +84,7 @@ namespace AKUZ.Server
 
             QueryValue qv = new QueryValue();
             qv.EntityName = PATIENT._Entity;
-            qv.Condition = new Criterion(PATIENT.siaPatientID, new ConstOperand(patientIDs), CriterionOperator.ListIncludes);
+            qv.Condition = new Criterion(PATIENT.siaPatientID, new ConstOperand(patientIDs), CriterionOperator.In);
             qv.Value = new LexemList();
             qv.Value.Add(PATIENT.siaPatientID);
             qv.Value.Add(PATIENT.siaLastName);
@@ -125,8 +125,8 @@ namespace AKUZ.Server
 
             Criteria critEntriesToDoctorInspection = new Criteria();
             // Appointments are counted only in the listed patients' open episodes.
-            critEntriesToDoctorInspection.Add(new Criterion(ENTRY_AMBULANCE.sipAmbulanceEvent.EVENT_BASE.sipAmbulanceCard.AMBULANCE_CARD.sipPatient, new ConstOperand(patientIDs), CriterionOperator.ListIncludes));
-            critEntriesToDoctorInspection.Add(new Criterion(ENTRY_AMBULANCE.sipAmbulanceEvent.EVENT_BASE.siaCloseDate, new ConstOperand(null)));
+            critEntriesToDoctorInspection.Add(new Criterion(new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new ConstOperand(patientIDs), CriterionOperator.In));
+            critEntriesToDoctorInspection.Add(new Criterion(new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(null)));
             if (processObject.Contains("date_begin"))
             {
                 DateTime dateBegin = processObject.GetDateTime("date_begin");
@@ -141,7 +141,7 @@ namespace AKUZ.Server
             qv.Condition = critEntriesToDoctorInspection;
             // Column 0 is the patient id and column 1 the appointment date, matching the casts
             // below.
-            qv.Value = new LexemList(new ILexem[]{ENTRY_AMBULANCE.sipAmbulanceEvent.EVENT_BASE.sipAmbulanceCard.AMBULANCE_CARD.sipPatient.PATIENT.siaPatientID,
+            qv.Value = new LexemList(new ILexem[]{new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID),
                                                   ENTRY_BASE.siaEntryDate});
             qvResult = qv.Run();
             foreach (object[] row in qvResult)
@@ -189,12 +189,12 @@ namespace AKUZ.Server
             query.EntityName = DOCTOR_VISIT._Entity;
             LexemList lexemList = new LexemList();
             lexemList.Add(VISIT.siaVisitDate);
-            lexemList.Add(VISIT.sipPost.RESOURCE.sipSpeciality.SPECIALITY.siaName);
-            lexemList.Add(VISIT.sipPost.POST.sipWorker.WORKER.siaFIO);
-            lexemList.Add(VISIT.sipPost.RESOURCE.sipDivision.DIVISION.sipBranch.BRANCH.sipLpuMain.LPU_MAIN.siaCode);
-            lexemList.Add(VISIT.sipPost.RESOURCE.sipDivision.DIVISION.sipBranch.BRANCH.siaBranchCode);
-            lexemList.Add(VISIT.sipPost.RESOURCE.siaResourceIdGuid);
-            lexemList.Add(VISIT.sipPost.POST.sipWorker.WORKER.siaSnils);
+            lexemList.Add(new Path(VISIT.sipPost, RESOURCE.sipSpeciality, SPECIALITY.siaName));
+            lexemList.Add(new Path(VISIT.sipPost, POST.sipWorker, WORKER.siaFIO));
+            lexemList.Add(new Path(VISIT.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaCode));
+            lexemList.Add(new Path(VISIT.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode));
+            lexemList.Add(new Path(VISIT.sipPost, RESOURCE.siaResourceIdGuid));
+            lexemList.Add(new Path(VISIT.sipPost, POST.sipWorker, WORKER.siaSnils));
             query.Value = lexemList;
             query.Condition = crit;
             QueryValueResult result = query.Run();
@@ -235,7 +235,7 @@ namespace AKUZ.Server
             bool withClosed = processObject.Contains("with_closed");
 
             Criteria critEvents = new Criteria();
-            critEvents.Add(new Criterion(AMBULANCE_EVENT.sipAmbulanceCard.AMBULANCE_CARD.sipPatient, new ConstOperand(patientID)));
+            critEvents.Add(new Criterion(new Path(AMBULANCE_EVENT.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new ConstOperand(patientID)));
             // The two branches differ only in the third Criterion argument on the close-date
             // condition. close_date is written below only in the with_closed case.
             if (withClosed)
@@ -247,29 +247,29 @@ namespace AKUZ.Server
                 critEvents.Add(new Criterion(AMBULANCE_EVENT.siaCloseDate, new ConstOperand(null), true));
             }
 
-            PriteTra.Expression.Query queryEvents = new PriteTra.Expression.Query(AKUZ.Entities.AMBULANCE_EVENT.EntityName, critEvents);
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.EVENT_BASE.sipEventPerpose.ENUMS.siaCode);
+            PriteTra.Expression.Query queryEvents = new PriteTra.Expression.Query(AKUZ.Entities.AMBULANCE_EVENT._Entity, critEvents);
+            queryEvents.ReturnAttributes.Add(new Path(AKUZ.Entities.EVENT_BASE.sipEventPerpose, VCLib.Entities.ENUMS.siaCode));
             queryEvents.ReturnAttributes.Add(AKUZ.Entities.EVENT_BASE.siaCloseDate);
             queryEvents.ReturnAttributes.Add(AKUZ.Entities.EVENT_BASE.siaEventDate);
             // These attributes are read through the entry collection, so each event's
             // appointments, resources, tickets and inspections come back with the query. The loop
             // below reads them from here.
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.sipResource.RESOURCE.sipDivision.DIVISION.sipBranch.BRANCH.sipLpuMain.LPU_MAIN.siaCode);
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.sipResource.RESOURCE.sipDivision.DIVISION.sipBranch.BRANCH.siaBranchCode);
+            queryEvents.ReturnAttributes.Add(new Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, ENTRY_BASE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaCode));
+            queryEvents.ReturnAttributes.Add(new Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, ENTRY_BASE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode));
             // The resource is read both as POST and as ROOM, because an appointment's resource may
             // be either one.
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.sipResource.As(new StepAs(AKUZ.Entities.POST._Entity)).POST.sipWorker.WORKER.siaFIO);
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.sipResource.As(new StepAs(AKUZ.Entities.POST._Entity)).POST.sipWorker.WORKER.siaSnils);
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.sipResource.As(new StepAs(AKUZ.Entities.ROOM._Entity)).ROOM.siaName);
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.sipResource.RESOURCE.sipSpeciality.SPECIALITY.siaName);
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_AMBULANCE.siaTimeOrTurn);
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_AMBULANCE.siaWorkTime);
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.siaEntryDate);
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_AMBULANCE.siaNumber);
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_AMBULANCE.siaPlace);
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.silTicket.TICKET.siaNumber);
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_TO_DOCTOR_INSPECTION.sipAmbulanceDoctorInspection);
-            queryEvents.ReturnAttributes.Add(new Path((Step)new StepAll()));
+            queryEvents.ReturnAttributes.Add(new Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, ENTRY_BASE.sipResource, new StepAs(AKUZ.Entities.POST._Entity), POST.sipWorker, WORKER.siaFIO));
+            queryEvents.ReturnAttributes.Add(new Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, ENTRY_BASE.sipResource, new StepAs(AKUZ.Entities.POST._Entity), POST.sipWorker, WORKER.siaSnils));
+            queryEvents.ReturnAttributes.Add(new Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, ENTRY_BASE.sipResource, new StepAs(AKUZ.Entities.ROOM._Entity), ROOM.siaName));
+            queryEvents.ReturnAttributes.Add(new Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, ENTRY_BASE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaName));
+            queryEvents.ReturnAttributes.Add(new Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, ENTRY_AMBULANCE.siaTimeOrTurn));
+            queryEvents.ReturnAttributes.Add(new Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, ENTRY_AMBULANCE.siaWorkTime));
+            queryEvents.ReturnAttributes.Add(new Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, ENTRY_BASE.siaEntryDate));
+            queryEvents.ReturnAttributes.Add(new Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, ENTRY_AMBULANCE.siaNumber));
+            queryEvents.ReturnAttributes.Add(new Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, ENTRY_AMBULANCE.siaPlace));
+            queryEvents.ReturnAttributes.Add(new Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, ENTRY_BASE.silTicket, TICKET.siaNumber));
+            queryEvents.ReturnAttributes.Add(new Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, ENTRY_TO_DOCTOR_INSPECTION.sipAmbulanceDoctorInspection));
+            queryEvents.ReturnAttributes.Add(new Path((Step)Step.All));
             QueryResult qvEvents = queryEvents.Run();
             LexemList orderBy = new LexemList();
             orderBy.Add(AKUZ.Entities.EVENT_BASE.siaEventDate);
@@ -297,8 +297,8 @@ namespace AKUZ.Server
                 foreach (AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION entry in event_.EntryToDoctorInspections)
                 {
                     VCLib.SDProcessing.DataObject entryDataObject = entriesDataObject.Add("entry");
-                    entryDataObject.SetString("lpu_code", entry.GetAttributeAsString(ENTRY_BASE.sipResource.RESOURCE.sipDivision.DIVISION.sipBranch.BRANCH.sipLpuMain.LPU_MAIN.siaCode));
-                    entryDataObject.SetString("branch_code", entry.GetAttributeAsString(ENTRY_BASE.sipResource.RESOURCE.sipDivision.DIVISION.sipBranch.BRANCH.siaBranchCode));
+                    entryDataObject.SetString("lpu_code", entry.GetAttributeAsString(new Path(ENTRY_BASE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaCode)));
+                    entryDataObject.SetString("branch_code", entry.GetAttributeAsString(new Path(ENTRY_BASE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode)));
                     entryDataObject.SetGuid("entry_id", entry.EntryBaseID.Value);
                     // Null optional strings are sent as empty strings so that every entry has the
                     // same keys.
@@ -307,7 +307,7 @@ namespace AKUZ.Server
                     entryDataObject.SetDateTime("entry_date", entry.EntryDate.Value);
                     entryDataObject.SetInt("number", entry.Number.Value);
                     entryDataObject.SetString("place", (entry.Place.IsNull) ? string.Empty : entry.Place.Value);
-                    entryDataObject.SetString("qnumber", entry.GetAttributeAsString(ENTRY_BASE.silTicket.TICKET.siaNumber));
+                    entryDataObject.SetString("qnumber", entry.GetAttributeAsString(new Path(ENTRY_BASE.silTicket, TICKET.siaNumber)));
  
                     string worker_fio = string.Empty;
                     string worker_snils = string.Empty;

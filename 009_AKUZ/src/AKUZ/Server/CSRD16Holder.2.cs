@@ -232,7 +232,7 @@ namespace AKUZ.Server
                     {
                         // Age is measured in years from the birthday to the current configured
                         // time.
-                        int age = U.GetDateTimeDiff(DatePartEnum.YEAR, patient.Birthday.Value, LocalConfiguration.GetDateTime());
+                        int age = U.GetDateTimeDiff(DatePartEnum.Year, patient.Birthday.Value, LocalConfiguration.GetDateTime());
 
                         // A registration qualifies only if it has a state, its status is 1, and
                         // its profile matches the patient's age: profile 1 for 18 and over,

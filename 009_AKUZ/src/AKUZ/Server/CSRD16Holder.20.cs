@@ -90,7 +90,7 @@ namespace AKUZ.Server
             query.ReturnAttributes.Add(new Path(STATE.sichStateProfile));
             where = new Criteria();
             if (stateIDs.Count > 0)
-                where.Add(new Criterion(new Path(STATE.siaStateID), new ConstOperand(stateIDs.ToArray()), CriterionOperator.InArray, true));
+                where.Add(new Criterion(new Path(STATE.siaStateID), new ConstOperand(stateIDs.ToArray()), CriterionOperator.In, true));
             where.Add(new Criterion(new Path(STATE.siaStateNumber), new ConstOperand(0), true));
             where.Add(new Criterion(new Path(STATE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaCode), new ConstOperand(lpuCode)));
             where.Add(new Criterion(new Path(STATE.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode), new ConstOperand(branchCode)));
@@ -115,7 +115,7 @@ namespace AKUZ.Server
             if (states.Count > 0)
             {
                 Criteria swhere = new Criteria();
-                swhere.Add(new Criterion(STATE.siaStateID, new ConstOperand(stateIDs.ToArray()), CriterionOperator.InArray));
+                swhere.Add(new Criterion(STATE.siaStateID, new ConstOperand(stateIDs.ToArray()), CriterionOperator.In));
                 Query squery = new Query("AKUZ.STATE", swhere);
                 squery.ReturnAttributes.Add(new Path(STATE.siaStateNumber));
                 squery.ReturnAttributes.Add(new Path(STATE.sichStateProfile));

@@ -22,7 +22,7 @@ namespace AKUZ.Server
         return MsgService.GetErrorDataObject("Не найдена МО с указанным кодом: " + lpu_code);
       string branch_code = processObject.GetString("branch_code");
       var wHholder = _workerHolidayHolder.Get<WorkerHolidayHolder>();
-      var lh = wHholder.GetValue(lpuSettings.LpuMain.LpuID.Value);
+      var lh = wHholder.GetValue(lpuSettings.LpuMain.LpuID.Value, true);
       DataObjectList result_workers = result.SetList("workers");
       var workersCriteria = new Criteria();
 
@@ -45,7 +45,7 @@ namespace AKUZ.Server
 
       // или имеется штат в указанном подразделении
       CriterionExists stateExists = new CriterionExists();
-      stateExists.EntityName = STATE_POST.EntityName;
+      stateExists.EntityName = STATE_POST._Entity;
       var stateExistsCriteria = new Criteria();
       stateExistsCriteria.Add(
         new Criterion(new Path(STATE_POST.sipState, STATE.sipLpuMain, LPU_MAIN.siaCode), new ConstOperand(lpu_code))
@@ -69,7 +69,7 @@ namespace AKUZ.Server
 
       var q = new Query()
       {
-        Entity = AKUZ.Entities.WORKER._Entity,
+        EntityName = AKUZ.Entities.WORKER._Entity,
         Condition = workersCriteria,
         TempTableMode = true
       };
@@ -132,7 +132,7 @@ namespace AKUZ.Server
             // post dropped as a duplicate still adds its resource's holidays, and a missing
             // holiday holder (lh null) simply yields no holidays.
             if (lh != null)
-              wHholder.GetResourceHolidays(lh, w_post.ResourceID.Value)?.ForEach(wh =>
+              wHholder.GetResourceHolidays(lh, w_post.ResourceID.Value, true)?.ForEach(wh =>
                 {
                   // выводим отпуска только добавленные или работающие сечас
                   if (wh.End >= LocalConfiguration.GetDateTime())
@@ -197,7 +197,7 @@ namespace AKUZ.Server
       DataObjectList result_services = result.SetList("services");
       var q = new Query()
       {
-        Entity = MEDICAL_SERVICE._Entity,
+        EntityName = MEDICAL_SERVICE._Entity,
         Condition = new Criteria() {
         new CriterionChildExists()
         {
@@ -208,7 +208,7 @@ namespace AKUZ.Server
             new Criterion(new Path(RESOURCE_SERVICE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode), new ConstOperand(branch_code))
           }
         },
-        new CriterionChildExists() { Path = new Path(MEDICAL_SERVICE.sicPaidServiceCosts), EntityName = PAID_SERVICE_COST.EntityName } }
+        new CriterionChildExists() { Path = new Path(MEDICAL_SERVICE.sicPaidServiceCosts), EntityName = PAID_SERVICE_COST._Entity } }
       };
       q.ReturnAttributes.Add(MEDICAL_SERVICE.siaCode);
       q.ReturnAttributes.Add(MEDICAL_SERVICE.siaName);
@@ -308,10 +308,10 @@ namespace AKUZ.Server
       {
         var query = new Query()
         {
-          Entity = STREET._Entity,
+          EntityName = STREET._Entity,
           Condition = new Criterion(STREET.siaCode, new ConstOperand(code))
         };
-        query.ReturnAttributes.Add(new StepAll());
+        query.ReturnAttributes.Add(Step.All);
         query.ReturnAttributes.Add(new Path(STREET.sipCity, CITY.siaCode));
         query.ReturnAttributes.Add(new Path(STREET.sipDistrict, DISTRICT.siaCode));
         // Only the first matching row is used, even if the code is not unique.
@@ -335,10 +335,10 @@ namespace AKUZ.Server
       {
         var query = new Query()
         {
-          Entity = DISTRICT._Entity,
+          EntityName = DISTRICT._Entity,
           Condition = new Criterion(DISTRICT.siaCode, new ConstOperand(code))
         };
-        query.ReturnAttributes.Add(new StepAll());
+        query.ReturnAttributes.Add(Step.All);
         query.ReturnAttributes.Add(new Path(DISTRICT.sipCity, CITY.siaCode));
         query.Top = 1;
         var res = query.Run();
@@ -357,10 +357,10 @@ namespace AKUZ.Server
       {
         var query = new Query()
         {
-          Entity = CITY._Entity,
+          EntityName = CITY._Entity,
           Condition = new Criterion(CITY.siaCode, new ConstOperand(code))
         };
-        query.ReturnAttributes.Add(new StepAll());
+        query.ReturnAttributes.Add(Step.All);
         query.ReturnAttributes.Add(new Path(CITY.sipRegion, REGION.siaCode));
         query.ReturnAttributes.Add(new Path(CITY.sipRajon, RAJON.siaCode));
         query.Top = 1;
@@ -382,10 +382,10 @@ namespace AKUZ.Server
       {
         var query = new Query()
         {
-          Entity = RAJON._Entity,
+          EntityName = RAJON._Entity,
           Condition = new Criterion(RAJON.siaCode, new ConstOperand(code))
         };
-        query.ReturnAttributes.Add(new StepAll());
+        query.ReturnAttributes.Add(Step.All);
         query.ReturnAttributes.Add(new Path(RAJON.sipRegion, REGION.siaCode));
         query.Top = 1;
         var res = query.Run();
@@ -412,7 +412,7 @@ namespace AKUZ.Server
       bool status = processObject.GetInt("status") > 0;
       var query = new Query()
       {
-        Entity = AKUZ.Entities.DORVEZO_SERVICES._Entity,
+        EntityName = AKUZ.Entities.DORVEZO_SERVICES._Entity,
         Condition = new Criterion(AKUZ.Entities.DORVEZO_SERVICES.siaDORVEZOServiceName, new ConstOperand(service_name))
       };
       query.ReturnAttributes.Add(DORVEZO_SERVICES.siaStatus);

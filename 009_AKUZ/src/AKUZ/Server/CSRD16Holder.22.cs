@@ -69,7 +69,7 @@ namespace AKUZ.Server
                 // When a referral already has an entry in the booked-time status, the list is
                 // dropped and only that booking's branch and clinic codes are returned, with
                 // is_records set to 1. Any referrals after it are not read.
-                if (obj.ClinicExaminationEntry != null && obj.Status.Value == CLINIC_EXAMINATION_ITEM.CLINIC_EXAMINATION_ITEM_Status.RecordTime)
+                if (obj.ClinicExaminationEntry != null && obj.Status.Value == (int)CLINIC_EXAMINATION_ITEM.Statuses.RecordTime)
                 {
                     result.Remove("recs");
                     result.SetString("branch_code", obj.Branch.BranchCode.Value);
@@ -137,7 +137,7 @@ namespace AKUZ.Server
 
             // A referral already in the booked-time status is refused, and the reply text is the
             // status name.
-            if (ClinicExaminationItem.Status.Value == CLINIC_EXAMINATION_ITEM.CLINIC_EXAMINATION_ITEM_Status.RecordTime)
+            if (ClinicExaminationItem.Status.Value == (int)CLINIC_EXAMINATION_ITEM.Statuses.RecordTime)
             {
                 return MsgService.GetErrorDataObject(ClinicExaminationItem.Status.ToString((string)null, null), 200);
             }
@@ -197,7 +197,7 @@ namespace AKUZ.Server
                 // The referral is changed in memory before registration. The result of a failed
                 // registration is reported, but the status change is not undone here.
                 ClinicExaminationItem.TimeStart.Value = ticket.TicketTime.Value;
-                ClinicExaminationItem.Status.Value = CLINIC_EXAMINATION_ITEM.CLINIC_EXAMINATION_ITEM_Status.RecordTime;
+                ClinicExaminationItem.Status.Value = (int)CLINIC_EXAMINATION_ITEM.Statuses.RecordTime;
                 // AcceptDate and Email are overwritten only when they already hold a value; empty
                 // ones stay empty.
                 if (ClinicExaminationItem.AcceptDate.HasValue)
@@ -286,14 +286,14 @@ namespace AKUZ.Server
                     return result;
                 }
                 CLINIC_EXAMINATION_ENTRY entry = (CLINIC_EXAMINATION_ENTRY)result1[0];
-                if (entry.ClinicExaminationItem.ExaminationBase != null || entry.ClinicExaminationItem.Status.Value != CLINIC_EXAMINATION_ITEM.CLINIC_EXAMINATION_ITEM_Status.RecordTime)
+                if (entry.ClinicExaminationItem.ExaminationBase != null || entry.ClinicExaminationItem.Status.Value != (int)CLINIC_EXAMINATION_ITEM.Statuses.RecordTime)
                 {
                     result.SetInt("result", 2);
                     result.SetString("description", "Нельзя удалить запись с посещением.");
                     return result;
                 }
                 // The cancellation is recorded with the clinic-request reason.
-                RegistrationEntryProcess.DeleteEntryProcess(entry, ENTRY_BASE.ENTRYBASE_CANCEL_REASON.LPU_request).Run();
+                RegistrationEntryProcess.DeleteEntryProcess(entry, (int)ENTRY_BASE.OperatorEntryPlace.LpuRequest).Run();
 
                 result.SetInt("result", 0);
             }
@@ -342,7 +342,7 @@ namespace AKUZ.Server
             }
             CLINIC_EXAMINATION_ITEM ClinicExaminationItem = (CLINIC_EXAMINATION_ITEM)result1[0];
 
-            if (ClinicExaminationItem.Status.Value == CLINIC_EXAMINATION_ITEM.CLINIC_EXAMINATION_ITEM_Status.RecordTime)
+            if (ClinicExaminationItem.Status.Value == (int)CLINIC_EXAMINATION_ITEM.Statuses.RecordTime)
             {
                 // A booked status is assumed to always have an entry, since ClinicExaminationEntry
                 // is read here without a null check.

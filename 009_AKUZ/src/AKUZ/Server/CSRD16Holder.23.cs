@@ -7,6 +7,7 @@ using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Expression;
 using VCLib.Entities;
+using PELVETEC.Server;
 
 namespace AKUZ.Server
 {
@@ -72,14 +73,14 @@ namespace AKUZ.Server
             Criteria searchCriteria = new Criteria();
             searchCriteria.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipPlace, VISIT_PLACE.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaCode), new ConstOperand(listitem.Branch.LpuMain.Code.Value)));
             searchCriteria.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipPlace, VISIT_PLACE.sipBranch, BRANCH.siaBranchCode), new ConstOperand(listitem.Branch.BranchCode.Value)));
-            searchCriteria.Add(new Criterion(TICKET.sichCategory, new ConstOperand((int)TICKET.Categories.Free)));
+            searchCriteria.Add(new Criterion(TICKET.sichCategory, new ConstOperand(TICKET._Category._1)));
             searchCriteria.Add(new Criterion(TICKET.siaTicketTime, new ConstOperand(startDate), CriterionOperator.Greater));
-            searchCriteria.Add(new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(EXAM_TICKET.SSObjectTypeID), CriterionOperator.OfType));
+            searchCriteria.Add(new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(EXAM_TICKET._Entity), CriterionOperator.InheritedFrom));
             searchCriteria.Add(new Criterion(new Path(TICKET.sipEntryBase, ENTRY_BASE.siaEntryBaseID), new ConstOperand(null)));
 
             PriteTra.Expression.QueryValue queryTicketValue = new PriteTra.Expression.QueryValue()
             {
-                EntityName = TICKET.SSObjectTypeID,
+                EntityName = TICKET._Entity,
                 Condition = searchCriteria,
                 Value = new PriteTra.Expression.LexemList()
             };
@@ -252,7 +253,7 @@ namespace AKUZ.Server
                 createImportTemplate.SetParameterValue("NEED_FETCH", true);
                 createImportTemplate.SetParameterValue("SMART_FETCH", false);
                 createImportTemplate.SetParameterValue("OutputFormat", 1);
-                VCLib.Common.CachedParameterCollection results = createImportTemplate.Run();
+                VCLib.Common.ProcessOutput results = createImportTemplate.Run();
                 VCLib.Common.Collections.ReportResults reportResults = results[createImportTemplate] as VCLib.Common.Collections.ReportResults;
                 if (reportResults.Count > 0)
                 {

@@ -47,7 +47,7 @@ namespace AKUZ.Server
             // The year filter applies to the issue date, not the end date. A recipe issued in late
             // December that is still valid in January appears only when the earlier year is
             // requested.
-            criteria.Add(new Criterion(new DatePart(DatePartEnum.YEAR, new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)), new ConstOperand(year)));
+            criteria.Add(new Criterion(new DatePart(DatePartEnum.Year, new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)), new ConstOperand(year)));
             if (!all)
             {
                 // With all=false, a recipe counts as still valid while its issue date plus the
@@ -59,27 +59,27 @@ namespace AKUZ.Server
                     new PriteTra.Expression.Case()
                         .If(
                             new Criterion(new PriteTra.Expression.Path(RECIPE_BASE.sichPeriod), new ChoiceOperand(0, "AKUZ.RECIPE_BASE", "Period")),
-                            new DateAdd(DatePartEnum.DAY, new ConstOperand(30),new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)))
+                            new DateAdd(DatePartEnum.Day, new ConstOperand(30),new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)))
                         .If(
                             new Criterion(new PriteTra.Expression.Path(RECIPE_BASE.sichPeriod), new ChoiceOperand(1, "AKUZ.RECIPE_BASE", "Period")),
-                            new DateAdd(DatePartEnum.DAY, new ConstOperand(14), new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)))
+                            new DateAdd(DatePartEnum.Day, new ConstOperand(14), new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)))
                         .If(
                             new Criterion(new PriteTra.Expression.Path(RECIPE_BASE.sichPeriod), new ChoiceOperand(2, "AKUZ.RECIPE_BASE", "Period")),
-                            new DateAdd(DatePartEnum.DAY, new ConstOperand(90), new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)))
+                            new DateAdd(DatePartEnum.Day, new ConstOperand(90), new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)))
                         .If(
                             new Criterion(new PriteTra.Expression.Path(RECIPE_BASE.sichPeriod), new ChoiceOperand(3, "AKUZ.RECIPE_BASE", "Period")),
-                            new DateAdd(DatePartEnum.DAY, new ConstOperand(5), new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)))
+                            new DateAdd(DatePartEnum.Day, new ConstOperand(5), new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)))
                         .If(
                             new Criterion(new PriteTra.Expression.Path(RECIPE_BASE.sichPeriod), new ChoiceOperand(4, "AKUZ.RECIPE_BASE", "Period")),
-                            new DateAdd(DatePartEnum.DAY, new ConstOperand(10), new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)))
+                            new DateAdd(DatePartEnum.Day, new ConstOperand(10), new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)))
                         .If(
                             new Criterion(new PriteTra.Expression.Path(RECIPE_BASE.sichPeriod), new ChoiceOperand(5, "AKUZ.RECIPE_BASE", "Period")),
-                            new DateAdd(DatePartEnum.DAY, new ConstOperand(15), new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)))
+                            new DateAdd(DatePartEnum.Day, new ConstOperand(15), new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)))
                         .If(
                             new Criterion(new PriteTra.Expression.Path(RECIPE_BASE.sichPeriod), new ChoiceOperand(6, "AKUZ.RECIPE_BASE", "Period")),
-                            new DateAdd(DatePartEnum.DAY, new ConstOperand(60), new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)))
+                            new DateAdd(DatePartEnum.Day, new ConstOperand(60), new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate)))
                         .Else(
-                            new DateAdd(DatePartEnum.YEAR, new ConstOperand(1), new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate))),
+                            new DateAdd(DatePartEnum.Year, new ConstOperand(1), new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate))),
                     new ConstOperand(LocalConfiguration.GetDateTime().Date),
                     CriterionOperator.GreaterOrEqual));
 
@@ -147,7 +147,7 @@ namespace AKUZ.Server
                 // is built later by GetBarcodeProcess, which here needs only the issue date.
                 // Otherwise the paths that GetBarcodeString reads must be loaded by this query,
                 // and this test must stay the same as the one inside the loop.
-                if (_barcodeTemplateHolder.Get<BarcodeTemplateHolder>() != null && _barcodeTemplateHolder.Get<BarcodeTemplateHolder>().CI.State == PriteTra.ExecutionState.Normal)
+                if (_barcodeTemplateHolder.Get<BarcodeTemplateHolder>() != null && _barcodeTemplateHolder.Get<BarcodeTemplateHolder>().CI.State == PriteTra.ExecutionState.Running)
                 {
                     query.ReturnAttributes.Add(new PriteTra.Expression.Path(RECIPE_BASE.siaRecipeDate));
                 }
@@ -206,7 +206,7 @@ namespace AKUZ.Server
 
                     // This must match the check made before the query, or the barcode code would
                     // read attributes that were never loaded.
-                    if (_barcodeTemplateHolder.Get<BarcodeTemplateHolder>() != null && _barcodeTemplateHolder.Get<BarcodeTemplateHolder>().CI.State == PriteTra.ExecutionState.Normal)
+                    if (_barcodeTemplateHolder.Get<BarcodeTemplateHolder>() != null && _barcodeTemplateHolder.Get<BarcodeTemplateHolder>().CI.State == PriteTra.ExecutionState.Running)
                     {
                         Process handler = new Process("GetBarcodeProcess", recipe);
                         handler.SetParameterValue("ActualDate", recipe.RecipeDate.Value);

@@ -108,9 +108,9 @@ namespace AKUZ.Server {
 				Criteria stateCriteria = new Criteria();
 				stateCriteria.Add(stateRegionCriterion);
 
-				Criteria townCriteria = new Criteria(ConditionType.OR);
+				Criteria townCriteria = new Criteria(ConditionType.Or);
 				Criteria attlpuCriteria = new Criteria();
-				Criteria noattCriteria = new Criteria(ConditionType.OR);
+				Criteria noattCriteria = new Criteria(ConditionType.Or);
 				if (addressLex != null) {
 					noattCriteria.Add(addressLex);
 				}
@@ -134,7 +134,7 @@ namespace AKUZ.Server {
 
 				List<AKUZ.Entities.STATE> states = query.Run().OfType<AKUZ.Entities.STATE>().ToList();
 
-				Criteria statesCriteria = new Criteria(ConditionType.OR);
+				Criteria statesCriteria = new Criteria(ConditionType.Or);
 				if (addressLex != null) {
 					statesCriteria.Add(addressLex);
 				}

@@ -73,10 +73,10 @@ namespace AKUZ.Server
                 // call time after the cursor value. A call on the cursor's own day is therefore
                 // only returned if its time is later.
                 var c1 = new Criteria(ConditionType.Or);
-                c1.Add(new Criterion(SICK_CALL_BASE.siaCallDate, new ConstOperand(lastFetchedSickCallDateTime.Date), CriterionOperator.GT));
+                c1.Add(new Criterion(SICK_CALL_BASE.siaCallDate, new ConstOperand(lastFetchedSickCallDateTime.Date), CriterionOperator.Greater));
                 var c2 = new Criteria();
                 c2.Add(new Criterion(SICK_CALL_BASE.siaCallDate, new ConstOperand(lastFetchedSickCallDateTime.Date)));
-                c2.Add(new Criterion(SICK_CALL_BASE.siaCallTime, new ConstOperand(lastFetchedSickCallDateTime), CriterionOperator.GT));
+                c2.Add(new Criterion(SICK_CALL_BASE.siaCallTime, new ConstOperand(lastFetchedSickCallDateTime), CriterionOperator.Greater));
                 c1.Add(c2);
                 c.Add(c1);
             }
@@ -105,7 +105,7 @@ namespace AKUZ.Server
             foreach (SICK_CALL_BASE sickCall in queryResult.OfType<SICK_CALL_BASE>())
             {
                 var so = list.Add("sick_call_home");
-                so.SetGuid("sickCallId", sickCall.SickCallID.Value);
+                so.SetGuid("sickCallId", sickCall.SickCallBaseID.Value);
                 so.SetString("patientFIO", (string)sickCall.GetAttribute(new StepString("FIOPatient")));
                 so.SetString("ageText", (string)sickCall.GetAttribute(new StepString("CalcAge")));
 

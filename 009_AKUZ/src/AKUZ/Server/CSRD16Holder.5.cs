@@ -25,7 +25,7 @@ namespace AKUZ.Server
 
             DataObject rSchedule = DataObject.GetNewInstance("resources_schedule");
 
-            QueryValue uq = new QueryValue() { EntityName = SCHEDULE_ITEM.Name };
+            QueryValue uq = new QueryValue() { EntityName = SCHEDULE_ITEM._Entity };
             Criteria uqcrit = new Criteria();
             uqcrit.Add(new Criterion(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaCode),
                                                                         new ConstOperand(LpuCode)));
@@ -39,7 +39,7 @@ namespace AKUZ.Server
                                                                     new ConstOperand((ConstOperand)null), true));
 
             //Разрешено ли расписание
-            uqcrit.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(16384, RESOURCE.Name, "Permission") },
+            uqcrit.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(16384, RESOURCE._Entity, "Permission") },
                                                                     new ConstOperand(0)));
 
             uq.Condition = uqcrit;
@@ -48,7 +48,7 @@ namespace AKUZ.Server
             uq.IsolationLevel = System.Data.IsolationLevel.ReadUncommitted;
 
             LexemList uqlex = new LexemList();
-            CriterionExists criterionExistsOverride = new CriterionExists() { EntityName = WORK_SCHEDULE_ITEM.Name, Condition = new Criteria() };
+            CriterionExists criterionExistsOverride = new CriterionExists() { EntityName = WORK_SCHEDULE_ITEM._Entity, Condition = new Criteria() };
 
             // Correlated to the outer row's resource through OwnerQueryLevel 1; the result feeds
             // column 1 of each row.
@@ -63,24 +63,24 @@ namespace AKUZ.Server
             uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaSpecialityID));
             uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaName));
             uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, RESOURCE.siaResourceIdGuid));
-            uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, new StepAs(POST.Name), POST.sipWorker, WORKER.siaFIO));
+            uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFIO));
             uqlex.Add(new Path(SCHEDULE_ITEM.siaMoment));
             uqlex.Add(new Path(SCHEDULE_ITEM.sipPlace, VISIT_PLACE.siaCode));
             uqlex.Add(new Path(SCHEDULE_ITEM.sichDaysOfWeek));
             uqlex.Add(new Path(SCHEDULE_ITEM.siaWorkBegin));
             uqlex.Add(new Path(SCHEDULE_ITEM.siaWorkEnd));
-            uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, new StepAs(ROOM.Name),ROOM.siaName));
+            uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, new StepAs(ROOM._Entity),ROOM.siaName));
             uqlex.Add(new Path(SCHEDULE_ITEM.siaActual));
             uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sichWeekType));
             uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sichDayType));
             
 
-            uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, new StepAs(POST.Name), POST.sipWorker, WORKER.siaSnils));
+            uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaSnils));
 
             uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, RESOURCE.siaProfile));
 
             uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.siaName));
-            uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, new StepAs(POST.Name), POST.sipWorker, WORKER.siaWorkerID));
+            uqlex.Add(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaWorkerID));
 
             
 
@@ -180,7 +180,7 @@ namespace AKUZ.Server
                                     holidayCriteria.Add(new Criterion((ILexem)WORKER_HOLIDAY.siaEndDate, new ConstOperand(reportDate), CriterionOperator.GreaterOrEqual));
                                     holidayCriteria.Add(new Criterion((ILexem)WORKER_HOLIDAY.siaBeginDate, new ConstOperand(reportDate.AddDays(14)), CriterionOperator.LessOrEqual));
 
-                                    Query getHolidays = new Query(WORKER_HOLIDAY.Name,holidayCriteria);
+                                    Query getHolidays = new Query(WORKER_HOLIDAY._Entity,holidayCriteria);
                                     getHolidays.ReturnAttributes.Add(new Path(WORKER_HOLIDAY.siaBeginDate));
                                     getHolidays.ReturnAttributes.Add(new Path(WORKER_HOLIDAY.siaEndDate));
                                     getHolidays.ReturnAttributes.Add(new Path(WORKER_HOLIDAY.sichHolidayType));

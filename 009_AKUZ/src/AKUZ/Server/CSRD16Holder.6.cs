@@ -55,7 +55,7 @@ namespace AKUZ.Server
             {
                 {
                     QueryValue query = new QueryValue();
-                    query.EntityName = WORK_SCHEDULE_ITEM.sicClassName;
+                    query.EntityName = WORK_SCHEDULE_ITEM._Entity;
                     query.Value = new LexemList(
                         new Path(WORK_SCHEDULE_ITEM.siaWorkDate),
                         new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.siaResourceIdGuid),
@@ -88,11 +88,11 @@ namespace AKUZ.Server
                             // 16384 of "Permission", so (Permission & that value) must be 0.
                             MathOperator childLexem = new MathOperator() { Sign = "&" };
                             childLexem.Operand1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission);  // Разрешения ресурса
-                            childLexem.Operand2 = new ChoiceOperand(16384, RESOURCE.sicClassName, "Permission");
+                            childLexem.Operand2 = new ChoiceOperand(16384, RESOURCE._Entity, "Permission");
                             tCondition.Add(new Criterion(childLexem, new ConstOperand((Int32)0)));
                         }
-                        tCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.GreaterThanOrEqual));   // По дате начала
-                        tCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessThanOrEqual));         // по дата окончания
+                        tCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.GreaterOrEqual));   // По дате начала
+                        tCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessOrEqual));         // по дата окончания
                         // Schedule items with no start time are skipped, so a day with an empty
                         // slot does not count as a working date.
                         tCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaTimeBegin), new ConstOperand(null), true));         // time_begin is not NULL (TimeBegin - требование)
@@ -138,7 +138,7 @@ namespace AKUZ.Server
                 HashSet<Guid> patIds = new HashSet<Guid>();
                 {
                     QueryValue query = new QueryValue();
-                    query.EntityName = STATE_POST.sicClassName;
+                    query.EntityName = STATE_POST._Entity;
                     query.Value = new LexemList(
                         new Path(STATE_POST.sipResource, RESOURCE.siaResourceIdGuid),
                         STATE_POST.sipState,
@@ -151,10 +151,10 @@ namespace AKUZ.Server
                         // These conditions select posts whose period overlaps the request,
                         // inclusive at both ends. A post running 5th–10th overlaps a request for
                         // 10th–20th. A null end date means the post is still open.
-                        tCondition.Add(new Criterion(new Path(STATE_POST.siaDateBegin), new ConstOperand(dateEnd), CriterionOperator.LessThanOrEqual));         // по дата окончания
+                        tCondition.Add(new Criterion(new Path(STATE_POST.siaDateBegin), new ConstOperand(dateEnd), CriterionOperator.LessOrEqual));         // по дата окончания
                         Criteria tCondition2 = new Criteria(ConditionType.Or);
                         tCondition2.Add(new Criterion(new Path(STATE_POST.siaDateEnd), new ConstOperand(null)));
-                        tCondition2.Add(new Criterion(new Path(STATE_POST.siaDateEnd), new ConstOperand(dateBegin), CriterionOperator.GreaterThanOrEqual));
+                        tCondition2.Add(new Criterion(new Path(STATE_POST.siaDateEnd), new ConstOperand(dateBegin), CriterionOperator.GreaterOrEqual));
                         tCondition.Add(tCondition2);
                         query.Condition = tCondition;
                     }
@@ -239,16 +239,16 @@ namespace AKUZ.Server
                                 if (specIdsByResID.TryGetValue(pair.Key, out specId))
                                 {
                                     QueryValue q2 = new QueryValue();
-                                    q2.EntityName = ROUTE_TO_DOCTOR_INSPECTION.sicClassName;
+                                    q2.EntityName = ROUTE_TO_DOCTOR_INSPECTION._Entity;
                                     q2.Value = MEDICAL_RECORD.siaMedicalRecordID;
                                     Criteria tCondition3 = new Criteria();
                                     tCondition3.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID), new ConstOperand(patID)));
                                     tCondition3.Add(new Criterion(new Path(ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.siaSpecialityID), new ConstOperand(specId)));
                                     tCondition3.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(null)));
-                                    tCondition3.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(DateTime.Now.AddMonths(-1)), CriterionOperator.GreaterThanOrEqual));
+                                    tCondition3.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(DateTime.Now.AddMonths(-1)), CriterionOperator.GreaterOrEqual));
                                     CriterionExists critExists = new CriterionExists();
                                     critExists.Not = true;
-                                    critExists.EntityName = ENTRY_AMBULANCE.sicClassName;
+                                    critExists.EntityName = ENTRY_AMBULANCE._Entity;
                                     var c2 = new Criteria();
                                     {
                                         var p1 = new Path(ENTRY_AMBULANCE.sipAmbulanceEvent);
@@ -390,8 +390,8 @@ namespace AKUZ.Server
 
             CriterionChildExists includeCrit = new CriterionChildExists();
             includeCrit.Path = new Path(RESOURCE.sicWorkSchedules);
-            includeCrit.EntityName = WORK_SCHEDULE.sicClassName;
-            includeCrit.Condition = new Criterion(new Path(WORK_SCHEDULE.siaDateBegin), new ConstOperand(dateBegin), CriterionOperator.GreaterThanOrEqual);
+            includeCrit.EntityName = WORK_SCHEDULE._Entity;
+            includeCrit.Condition = new Criterion(new Path(WORK_SCHEDULE.siaDateBegin), new ConstOperand(dateBegin), CriterionOperator.GreaterOrEqual);
             c3.Add(includeCrit);
 
             var c4 = new Criteria(ConditionType.Or);

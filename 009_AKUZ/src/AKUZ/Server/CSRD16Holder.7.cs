@@ -10,6 +10,7 @@ using VCLib.Common;
 using PriteTra.Entities.Structure;
 using System.Xml;
 using System.IO;
+using Path = PriteTra.Expression.Path;
 using PriteTra.Expression.Config;
 using PriteTra.Tools;
 using VCLib.Crypto;

@@ -13,6 +13,7 @@ namespace AKUZ.Server
     using AKUZ.Server.Services;
     using PriteTra.Common.Fields;
     using VCLib.Common;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     internal partial class CSRD16Holder : CachedDataHolder<string, Dictionary<string, object>>
     {

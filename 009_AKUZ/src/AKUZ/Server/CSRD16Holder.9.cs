@@ -30,24 +30,24 @@ namespace AKUZ.Server
             {
                 condition.Add(new Criterion
                 {
-                    LeftPath = new Path(BaseObject.SSObjectTypeID),
-                    RightExpression = new ConstOperand(ticketType == 1 ? "AKUZ.PRIMARY_TICKET" : "AKUZ.TELECONSULTATION_TICKET"),
-                    Operation = CriterionOperator.Like
+                    Exp1 = new Path(BaseObject.SSObjectTypeID),
+                    Exp2 = new ConstOperand(ticketType == 1 ? "AKUZ.PRIMARY_TICKET" : "AKUZ.TELECONSULTATION_TICKET"),
+                    Operator = CriterionOperator.Like
                 });
                 condition.Add(new Criterion
                 {
-                    LeftPath = new Path(TICKET.siaTicketTime),
-                    RightExpression = new ConstOperand(LocalConfiguration.GetDateTime()),
-                    Operation = CriterionOperator.BiggerOrEqual
+                    Exp1 = new Path(TICKET.siaTicketTime),
+                    Exp2 = new ConstOperand(LocalConfiguration.GetDateTime()),
+                    Operator = CriterionOperator.GreaterOrEqual
                 });
             }
             else
             {
                 condition.Add(new Criterion
                 {
-                    LeftPath = new Path(BaseObject.SSObjectTypeID),
-                    RightExpression = new ConstOperand("AKUZ.SECONDARY_TICKET"),
-                    Operation = CriterionOperator.Like
+                    Exp1 = new Path(BaseObject.SSObjectTypeID),
+                    Exp2 = new ConstOperand("AKUZ.SECONDARY_TICKET"),
+                    Operator = CriterionOperator.Like
                 });
             }
             return condition;
@@ -138,7 +138,7 @@ namespace AKUZ.Server
             // integer resource id. Inserting a column shifts all of these.
             QueryValue qv = new QueryValue
             {
-                EntityName = WORK_SCHEDULE_ITEM._EntityName,
+                EntityName = WORK_SCHEDULE_ITEM._Entity,
                 Value = new LexemList
                 {
                     new Path(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.siaResourceIdGuid)),
@@ -158,21 +158,21 @@ namespace AKUZ.Server
                     new Path(WORK_SCHEDULE_ITEM.siaTimeEnd),
                     new QueryValue
                     {
-                        EntityName = TICKET._EntityName,
+                        EntityName = TICKET._Entity,
                         Condition = new Criteria
                         {
                             GetTicketKindCondition(ticketType),
                             new Criterion
                             {
-                                LeftPath = new Path(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkScheduleItemID)),
-                                RightExpression = new Path(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID) { OwnerQueryLevel = 1 }
+                                Exp1 = new Path(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkScheduleItemID)),
+                                Exp2 = new Path(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID) { OwnerQueryLevel = 1 }
                             }
                         },
                         Value = new Count()
                     },
                     new QueryValue
                     {
-                        EntityName = ENTRY_LOG._EntityName,
+                        EntityName = ENTRY_LOG._Entity,
                         Condition = new Criteria
                         {
                             new Criterion
@@ -180,57 +180,57 @@ namespace AKUZ.Server
                                 // Counts active-pay electronic entries for the same resource and
                                 // work date that have a ticket but no owner. This becomes AmbCount
                                 // and is passed to the quota calculation.
-                                LeftPath = new Path(ENTRY_LOG.sichChannel),
-                                RightExpression = new ConstOperand((int)EntryChannels.ELECTR)
+                                Exp1 = new Path(ENTRY_LOG.sichChannel),
+                                Exp2 = new ConstOperand((int)EntryChannels.Er)
                             },
                             new Criterion
                             {
-                                LeftPath = new Path(ENTRY_LOG.sipResource),
-                                RightExpression = new Path(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource)) { OwnerQueryLevel = 1 }
+                                Exp1 = new Path(ENTRY_LOG.sipResource),
+                                Exp2 = new Path(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource)) { OwnerQueryLevel = 1 }
                             },
                             new Criterion
                             {
-                                LeftPath = new Path(ENTRY_LOG.siaWorkDate),
-                                RightExpression = new Path(WORK_SCHEDULE_ITEM.siaWorkDate) { OwnerQueryLevel = 1 }
+                                Exp1 = new Path(ENTRY_LOG.siaWorkDate),
+                                Exp2 = new Path(WORK_SCHEDULE_ITEM.siaWorkDate) { OwnerQueryLevel = 1 }
                             },
                             new Criterion
                             {
-                                LeftPath = new Path(ENTRY_LOG.sichEntryKind),
-                                RightExpression = new ConstOperand((Int32)EntryKind.haveTicket)
+                                Exp1 = new Path(ENTRY_LOG.sichEntryKind),
+                                Exp2 = new ConstOperand(EntryKinds.Doctor)
                             },
                             new Criterion
                             {
-                                LeftPath = new Path(ENTRY_LOG.siaOwnerID),
-                                RightExpression = new ConstOperand(null)
+                                Exp1 = new Path(ENTRY_LOG.siaOwnerID),
+                                Exp2 = new ConstOperand(null)
                             },
                             new Criterion
                             {
-                                LeftPath = new Path(ENTRY_LOG.sichPayType),
-                                RightExpression = new ChoiceOperand((int)EntryPayType.active, ENTRY_LOG._EntityName, ENTRY_LOG._PayType)
+                                Exp1 = new Path(ENTRY_LOG.sichPayType),
+                                Exp2 = new ChoiceOperand(ENTRY_LOG._PayType._1, ENTRY_LOG._Entity, ENTRY_LOG.chPayType)
                             }
                         },
                         Value = new Count()
                     },
                     new QueryValue
                     {
-                        EntityName = TICKET._EntityName,
+                        EntityName = TICKET._Entity,
                         Condition = new Criteria
                         {
                             GetTicketKindCondition(ticketType),
                             new Criterion
                             {
-                                LeftPath = new Path(TICKET.sipEntryBase),
-                                RightExpression = new ConstOperand(null)
+                                Exp1 = new Path(TICKET.sipEntryBase),
+                                Exp2 = new ConstOperand(null)
                             },
                             new Criterion
                             {
-                                LeftPath = TICKET.sichCategory,
-                                RightExpression = new ConstOperand((Int32)PatientCategory.DoctorInternal)
+                                Exp1 = TICKET.sichCategory,
+                                Exp2 = new ConstOperand(TICKET._Category._1)
                             },
                             new Criterion
                             {
-                                LeftPath = new Path(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkScheduleItemID)),
-                                RightExpression = new Path(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID) { OwnerQueryLevel = 1 }
+                                Exp1 = new Path(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkScheduleItemID)),
+                                Exp2 = new Path(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID) { OwnerQueryLevel = 1 }
                             }
                         },
                         Value = new Count()
@@ -238,7 +238,7 @@ namespace AKUZ.Server
                     new QueryValue
                     {
                         Top = 1,
-                        EntityName = WORK_SCHEDULE_ITEM._EntityName,
+                        EntityName = WORK_SCHEDULE_ITEM._Entity,
                         Value = new Path(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID),
                         Condition = new Criteria
                         {
@@ -247,20 +247,20 @@ namespace AKUZ.Server
                                 // Looks for any item of the same resource after dateEnd that has
                                 // an empty start time. Column 18 is non-null when one exists,
                                 // which drives is_schedule.
-                                LeftPath = new Path(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource)),
-                                RightExpression = new Path(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource)) { OwnerQueryLevel = 1 }
+                                Exp1 = new Path(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource)),
+                                Exp2 = new Path(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource)) { OwnerQueryLevel = 1 }
                             },
                             new Criterion
                             {
-                                LeftPath = new Path(WORK_SCHEDULE_ITEM.siaTimeBegin),
-                                RightExpression = new ConstOperand(null),
+                                Exp1 = new Path(WORK_SCHEDULE_ITEM.siaTimeBegin),
+                                Exp2 = new ConstOperand(null),
                                 IgnoreCase = true
                             },
                             new Criterion
                             {
-                                LeftPath = new Path(WORK_SCHEDULE_ITEM.siaWorkDate),
-                                RightExpression = new ConstOperand(dateEnd),
-                                Operation = CriterionOperator.Bigger
+                                Exp1 = new Path(WORK_SCHEDULE_ITEM.siaWorkDate),
+                                Exp2 = new ConstOperand(dateEnd),
+                                Operator = CriterionOperator.Greater
                             }
                         }
                     },
@@ -272,8 +272,8 @@ namespace AKUZ.Server
                     {
                         // Only resources whose division belongs to the requested branch are
                         // returned.
-                        LeftPath = new Path(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch)),
-                        RightExpression = new ConstOperand((branchID))
+                        Exp1 = new Path(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch)),
+                        Exp2 = new ConstOperand((branchID))
                     }
                 }
             };
@@ -281,18 +281,18 @@ namespace AKUZ.Server
             {
                 ((Criteria)qv.Condition).Add(new Criterion
                 {
-                    LeftPath = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaSpecialityID),
-                    RightExpression = new ConstOperand(specs.ToArray()),
-                    Operation = CriterionOperator.In
+                    Exp1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaSpecialityID),
+                    Exp2 = new ConstOperand(specs.ToArray()),
+                    Operator = CriterionOperator.In
                 });
             }
             if (posts.Count > 0)
             {
                 ((Criteria)qv.Condition).Add(new Criterion
                 {
-                    LeftPath = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.siaResourceIdGuid),
-                    RightExpression = new ConstOperand(posts.ToArray()),
-                    Operation = CriterionOperator.In
+                    Exp1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.siaResourceIdGuid),
+                    Exp2 = new ConstOperand(posts.ToArray()),
+                    Operator = CriterionOperator.In
                 });
             }
             if (states.Count > 0)
@@ -302,50 +302,50 @@ namespace AKUZ.Server
                 // end is replaced by dateEnd for the work-date test.
                 CriterionExists crit = new CriterionExists
                 {
-                    EntityName = STATE_POST._EntityName,
+                    EntityName = STATE_POST._Entity,
                     Condition = new Criteria
                     {
                         new Criterion
                         {
-                            LeftPath = new Path(STATE_POST.sipResource),
-                            RightExpression = new Path(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource)) { OwnerQueryLevel = 1 }
+                            Exp1 = new Path(STATE_POST.sipResource),
+                            Exp2 = new Path(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource)) { OwnerQueryLevel = 1 }
                         },
                         new Criterion
                         {
-                            LeftPath = new Path(STATE_POST.siaDateBegin),
-                            RightExpression = new ConstOperand(dateEnd),
-                            Operation = CriterionOperator.SmallerOrEqual
+                            Exp1 = new Path(STATE_POST.siaDateBegin),
+                            Exp2 = new ConstOperand(dateEnd),
+                            Operator = CriterionOperator.LessOrEqual
                         },
                         new Criteria(ConditionType.Or)
                         {
                             new Criterion
                             {
                                 // A null end date means the state is still open.
-                                LeftPath = new Path(STATE_POST.siaDateEnd),
-                                RightExpression = new ConstOperand(null)
+                                Exp1 = new Path(STATE_POST.siaDateEnd),
+                                Exp2 = new ConstOperand(null)
                             },
                             new Criterion
                             {
-                                LeftPath = new Path(STATE_POST.siaDateEnd),
-                                RightExpression = new ConstOperand(dateBegin),
-                                Operation = CriterionOperator.BiggerOrEqual
+                                Exp1 = new Path(STATE_POST.siaDateEnd),
+                                Exp2 = new ConstOperand(dateBegin),
+                                Operator = CriterionOperator.GreaterOrEqual
                             }
                         },
                         new Criterion
                         {
-                            LeftPath = new Path(STATE_POST.siaDateBegin),
-                            RightExpression = new Path(WORK_SCHEDULE_ITEM.siaWorkDate) { OwnerQueryLevel = 1 },
-                            Operation = CriterionOperator.SmallerOrEqual
+                            Exp1 = new Path(STATE_POST.siaDateBegin),
+                            Exp2 = new Path(WORK_SCHEDULE_ITEM.siaWorkDate) { OwnerQueryLevel = 1 },
+                            Operator = CriterionOperator.LessOrEqual
                         },
                         new Criterion(
                             new IsNull(new LexemList { new Path(STATE_POST.siaDateEnd), new ConstOperand(dateEnd) }),
                             new Path(WORK_SCHEDULE_ITEM.siaWorkDate) { OwnerQueryLevel = 1 },
-                            CriterionOperator.BiggerOrEqual),
+                            CriterionOperator.GreaterOrEqual),
                         new Criterion
                         {
-                            LeftPath = new Path(STATE_POST.sipState),
-                            RightExpression = new ConstOperand(states.ToArray()),
-                            Operation = CriterionOperator.In
+                            Exp1 = new Path(STATE_POST.sipState),
+                            Exp2 = new ConstOperand(states.ToArray()),
+                            Operator = CriterionOperator.In
                         }
                     }
                 };
@@ -365,25 +365,25 @@ namespace AKUZ.Server
             {
                 Sign = "&",
                 Operand1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission),
-                Operand2 = new ChoiceOperand(16384, RESOURCE._EntityName, "Permission")
+                Operand2 = new ChoiceOperand(16384, RESOURCE._Entity, "Permission")
             }, new ConstOperand(0)));
 
             ((Criteria)qv.Condition).Add(
                 new Criterion
                 {
-                    LeftPath = new Path(WORK_SCHEDULE_ITEM.siaWorkDate),
-                    RightExpression = new ConstOperand(dateBegin),
-                    Operation = CriterionOperator.BiggerOrEqual
+                    Exp1 = new Path(WORK_SCHEDULE_ITEM.siaWorkDate),
+                    Exp2 = new ConstOperand(dateBegin),
+                    Operator = CriterionOperator.GreaterOrEqual
                 });
             ((Criteria)qv.Condition).Add(
                 new Criterion
                 {
-                    LeftPath = new Path(WORK_SCHEDULE_ITEM.siaWorkDate),
-                    RightExpression = new ConstOperand(dateEnd),
-                    Operation = CriterionOperator.SmallerOrEqual
+                    Exp1 = new Path(WORK_SCHEDULE_ITEM.siaWorkDate),
+                    Exp2 = new ConstOperand(dateEnd),
+                    Operator = CriterionOperator.LessOrEqual
                 });
             ((Criteria)qv.Condition).Add(new Criterion()
-            { LeftPath = new Path(WORK_SCHEDULE_ITEM.siaTimeBegin), RightExpression = new ConstOperand(null), IgnoreCase = true });
+            { Exp1 = new Path(WORK_SCHEDULE_ITEM.siaTimeBegin), Exp2 = new ConstOperand(null), IgnoreCase = true });
 
             // is_schedule becomes 1 as soon as any returned row has the later empty item in column
             // 18.
@@ -451,33 +451,33 @@ namespace AKUZ.Server
             // fill Ids, the set of states valid on each schedule item's date.
             QueryValue qv2 = new QueryValue
             {
-                EntityName = STATE_POST._EntityName,
+                EntityName = STATE_POST._Entity,
                 Value = new LexemList { new Path(new Path(STATE_POST.sipResource, RESOURCE.siaResourceIdGuid)), STATE_POST.sipState, STATE_POST.siaDateBegin, STATE_POST.siaDateEnd },
                 Condition = new Criteria
                 {
                     new Criterion
                     {
-                        LeftPath = new Path(new Path(STATE_POST.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch)),
-                        RightExpression = new ConstOperand((branchID))
+                        Exp1 = new Path(new Path(STATE_POST.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch)),
+                        Exp2 = new ConstOperand((branchID))
                     },
                     new Criterion
                     {
-                        LeftPath = new Path(STATE_POST.siaDateBegin),
-                        RightExpression = new ConstOperand(dateEnd),
-                        Operation = CriterionOperator.SmallerOrEqual
+                        Exp1 = new Path(STATE_POST.siaDateBegin),
+                        Exp2 = new ConstOperand(dateEnd),
+                        Operator = CriterionOperator.LessOrEqual
                     },
                     new Criteria(ConditionType.Or)
                     {
                         new Criterion
                         {
-                            LeftPath = new Path(STATE_POST.siaDateEnd),
-                            RightExpression = new ConstOperand(null)
+                            Exp1 = new Path(STATE_POST.siaDateEnd),
+                            Exp2 = new ConstOperand(null)
                         },
                         new Criterion
                         {
-                            LeftPath = new Path(STATE_POST.siaDateEnd),
-                            RightExpression = new ConstOperand(dateBegin),
-                            Operation = CriterionOperator.BiggerOrEqual
+                            Exp1 = new Path(STATE_POST.siaDateEnd),
+                            Exp2 = new ConstOperand(dateBegin),
+                            Operator = CriterionOperator.GreaterOrEqual
                         }
                     }
                 }
@@ -515,7 +515,7 @@ namespace AKUZ.Server
             // The patient is read with registrations. A missing patient_id or unknown patient
             // yields no rows, which denies every restricted resource.
             Guid patientID = dataObject.GetGuid("patient_id");
-            Query patientQuery = new Query(PATIENT._EntityName);
+            Query patientQuery = new Query(PATIENT._Entity);
             patientQuery.ReturnAttributes.Add(new Path(PATIENT.siccRegistrations, REGISTRATION.sipLpuMain));
             patientQuery.ReturnAttributes.Add(new Path(PATIENT.siccRegistrations, REGISTRATION.sichStatus));
             patientQuery.ReturnAttributes.Add(new Path(PATIENT.siccRegistrations, REGISTRATION.sipState));
@@ -544,7 +544,7 @@ namespace AKUZ.Server
                             // attachment is judged per work date.
                             foreach (REGISTRATION reg in (System.Collections.IEnumerable)patient.GetAttribute(new StepString("cRegistrations", new LexemList(mainSteps))))
                             {
-                                if (reg.Status.Value == (int)LpuStatuses.Atached)
+                                if (reg.Status.Value == (int)REGISTRATION.RegistrationStatus.Attached)
                                 {
                                     // When the date has states, attachment must be to one of those
                                     // states. Otherwise attachment to this LPU is enough.
@@ -582,46 +582,46 @@ namespace AKUZ.Server
                     WS_ResInfo wsRInfo = (WS_ResInfo)item.Value;
                     QueryValue qv3 = new QueryValue
                     {
-                        EntityName = ROUTE_TO_DOCTOR_INSPECTION._EntityName,
+                        EntityName = ROUTE_TO_DOCTOR_INSPECTION._Entity,
                         Value = MEDICAL_RECORD.siaMedicalRecordID,
                         Condition = new Criteria
                         {
                             new Criterion
                             {
-                                LeftPath = new Path(ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.siaSpecialityID),
-                                RightExpression = new ConstOperand((wsRInfo.SpecID))
+                                Exp1 = new Path(ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.siaSpecialityID),
+                                Exp2 = new ConstOperand((wsRInfo.SpecID))
                             },
                             new Criterion
                             {
-                                LeftPath = new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID),
-                                RightExpression = new ConstOperand((patientID))
+                                Exp1 = new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID),
+                                Exp2 = new ConstOperand((patientID))
                             },
                             new Criterion
                             {
-                                LeftPath = new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaCloseDate),
-                                RightExpression = new ConstOperand(null)
+                                Exp1 = new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaCloseDate),
+                                Exp2 = new ConstOperand(null)
                             },
                             new Criterion
                             {
-                                LeftPath = new Path(PRESCRIPTION_RECORD.siaRouteDate),
-                                RightExpression = new ConstOperand(DateTime.Now.AddMonths(-1)),
-                                Operation = CriterionOperator.BiggerOrEqual
+                                Exp1 = new Path(PRESCRIPTION_RECORD.siaRouteDate),
+                                Exp2 = new ConstOperand(DateTime.Now.AddMonths(-1)),
+                                Operator = CriterionOperator.GreaterOrEqual
                             },
                             new CriterionExists
                             {
                                 Not= true,
-                                EntityName = ENTRY_AMBULANCE._EntityName,
+                                EntityName = ENTRY_AMBULANCE._Entity,
                                 Condition = new Criteria
                                 {
                                     new Criterion
                                     {
-                                        LeftPath = new Path(ENTRY_AMBULANCE.sipAmbulanceEvent),
-                                        RightExpression = new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent){OwnerQueryLevel=1}
+                                        Exp1 = new Path(ENTRY_AMBULANCE.sipAmbulanceEvent),
+                                        Exp2 = new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent){OwnerQueryLevel=1}
                                     },
                                     new Criterion
                                     {
-                                        LeftPath = new Path(ENTRY_AMBULANCE.sipAmbulanceRecord, MEDICAL_RECORD.siaMedicalRecordID),
-                                        RightExpression = new Path(MEDICAL_RECORD.siaMedicalRecordID){OwnerQueryLevel=1}
+                                        Exp1 = new Path(ENTRY_AMBULANCE.sipAmbulanceRecord, MEDICAL_RECORD.siaMedicalRecordID),
+                                        Exp2 = new Path(MEDICAL_RECORD.siaMedicalRecordID){OwnerQueryLevel=1}
                                     }
                                 }
                             }

@@ -13,6 +13,7 @@ using VCLib.Extensions.IO;
 using VCLib.Extensions.Xml;
 using VCLib.Extensions.BaseObject;
 using Path = PriteTra.Expression.Path;
+using PELVETEC.Server;
 
 namespace AKUZ.Server
 {
@@ -256,7 +257,7 @@ namespace AKUZ.Server
             {
                 case is_alive:
                     result = DataObject.GetNewInstance(is_alive);
-                    result.SetString("version", LocalConfiguration.ServerVersion);
+                    result.SetString("version", PriteTra.Server.LoginHandler.ServerVersion);
                     SortedList<string, bool> services = new SortedList<string, bool>();
                     foreach (KeyValuePair<string, DORVEZO_SERVICES> pair in _DORVEZOServicesHolder.Get<DORVEZOServicesHolder>().GetPairs())
                     {

@@ -129,7 +129,7 @@ namespace AKUZ.Server
             // When the barcode template component is present and loaded, the barcode comes from
             // GetBarcodeProcess for the recipe date. Otherwise it is built locally in the 102
             // format.
-            if (_barcodeTemplateHolder.Get<PHARM.Server.BarcodeTemplateHolder>() != null && _barcodeTemplateHolder.Get<PHARM.Server.BarcodeTemplateHolder>().CI.State == PriteTra.ExecutionState.Loaded)
+            if (_barcodeTemplateHolder.Get<PHARM.Server.BarcodeTemplateHolder>() != null && _barcodeTemplateHolder.Get<PHARM.Server.BarcodeTemplateHolder>().CI.State == PriteTra.ExecutionState.Running)
             {
                 barcode = string.Empty;
                 VCLib.Common.Process processBarcode = new VCLib.Common.Process("GetBarcodeProcess", recipe1);

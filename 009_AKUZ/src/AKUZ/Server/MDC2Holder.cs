@@ -288,7 +288,7 @@ namespace AKUZ.Server
 						}
 
 						#region Запрос на существующую АК пациента
-						Query q1 = new Query(AMBULANCE_CARD.sicStemEntityName);
+						Query q1 = new Query(AMBULANCE_CARD._Entity);
 						Criteria criteria = new Criteria();
 						criteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient), new ConstOperand(_case.@case.patient_id)));
 						criteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipCardLpu), new ConstOperand(lpuSettings.LpuMain.LpuID.Value)));
@@ -300,7 +300,7 @@ namespace AKUZ.Server
 						#endregion
 
 						#region Запрос на существующее обращение, с указанным идентификатором
-						Query q2 = new Query(EXAMINATION_BASE.sicStemEntityName);
+						Query q2 = new Query(EXAMINATION_BASE._Entity);
 						q2.Condition = new Criterion(EVENT_BASE.siaEventID, new ConstOperand(_case.@case.id));
 						q2.ReturnAttributes.Add(new Path(EVENT_BASE.siaEventDate));
 						q2.ReturnAttributes.Add(new Path(EVENT_BASE.siaCloseDate));
@@ -317,20 +317,20 @@ namespace AKUZ.Server
 						q2.ReturnAttributes.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sichStatus));
 						q2.ReturnAttributes.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipMedicalService, MEDICAL_SERVICE.siaCode));
 						q2.ReturnAttributes.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipMedicalService, MEDICAL_SERVICE.silAnalysisMedicalServiceLink, ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_RECORD.sicStemEntityName), ROUTE_RECORD.silRouteToOnk));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS.sicStemEntityName), MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS.sicStemEntityName), ROUTE_TO_DIAGNOSTICS.sipResearch));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS.sicStemEntityName), ROUTE_RECORD.sipPerformerLpu));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS.sicStemEntityName), ROUTE_TO_DIAGNOSTICS.sicRouteToDiagnosticsSampless));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION.sicStemEntityName), AMBULANCE_SURGICAL_OPERATION.siaOperationDate));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION.sicStemEntityName), MEDICAL_RECORD.sipPost));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION.sicStemEntityName), AMBULANCE_SURGICAL_OPERATION.sipMedicalService));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.sicStemEntityName), DIAGNOSTICS_RESULTS.sipResearch));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.sicStemEntityName), DIAGNOSTICS_RESULTS.sipResearchLpu));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.sicStemEntityName), DIAGNOSTICS_RESULTS.siaResultDescription));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.sicStemEntityName), DIAGNOSTICS_RESULTS.silAnalysisDiagnosticResultLink, ANALYSIS_DIAGNOSTIC_RESULT_LINK.silAnalysis, ANALYSIS.sicRootChildren, ANALYSIS.siaTemplateGuid));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.sicStemEntityName), DIAGNOSTICS_RESULTS.silAnalysisDiagnosticResultLink, ANALYSIS_DIAGNOSTIC_RESULT_LINK.silAnalysis, ANALYSIS.sicRootChildren, ANALYSIS.sichValueType));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.sicStemEntityName), DIAGNOSTICS_RESULTS.silAnalysisDiagnosticResultLink, ANALYSIS_DIAGNOSTIC_RESULT_LINK.silAnalysis, ANALYSIS.sicRootChildren, ANALYSIS.siaTabOrder));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_RECORD._Entity), ROUTE_RECORD.silRouteToOnk));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.sipResearch));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_RECORD.sipPerformerLpu));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.sicRouteToDiagnosticsSampless));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION._Entity), AMBULANCE_SURGICAL_OPERATION.siaOperationDate));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION._Entity), MEDICAL_RECORD.sipPost));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION._Entity), AMBULANCE_SURGICAL_OPERATION.sipMedicalService));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.sipResearch));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.sipResearchLpu));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.siaResultDescription));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.silAnalysisDiagnosticResultLink, ANALYSIS_DIAGNOSTIC_RESULT_LINK.silAnalysis, ANALYSIS.sicRootChildren, ANALYSIS.siaTemplateGuid));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.silAnalysisDiagnosticResultLink, ANALYSIS_DIAGNOSTIC_RESULT_LINK.silAnalysis, ANALYSIS.sicRootChildren, ANALYSIS.sichValueType));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.silAnalysisDiagnosticResultLink, ANALYSIS_DIAGNOSTIC_RESULT_LINK.silAnalysis, ANALYSIS.sicRootChildren, ANALYSIS.siaTabOrder));
 						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicDoctorVisits, VISIT.sipPost, RESOURCE.sipPostType, POST_TYPE.siaCode));
 						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicDoctorVisits, VISIT.sipPost, POST.siaCode));
 						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicDoctorVisits, DOCTOR_VISIT.sipMedicalExamination));
@@ -344,17 +344,17 @@ namespace AKUZ.Server
 						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, DOCTOR_INSPECTION.sicDoctorInspectionRes));
 						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, VISIT.sipOutcomeRecord));
 						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, DOCTOR_INSPECTION.sicDoctorInspectionRes));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_MAP_F131U.sicStemEntityName), ROUTE_MAP_F131U.sichQuestions));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_MAP_F131U.sicStemEntityName), ROUTE_MAP_F131U.silClinicalExaminationBase));
-						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_MAP_F131U_V2.sicStemEntityName), ROUTE_MAP_F131U_V2.silClinicalExaminationBase));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_MAP_F131U._Entity), ROUTE_MAP_F131U.sichQuestions));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_MAP_F131U._Entity), ROUTE_MAP_F131U.silClinicalExaminationBase));
+						q2.ReturnAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_MAP_F131U_V2._Entity), ROUTE_MAP_F131U_V2.silClinicalExaminationBase));
 						QueryResult examinations = q2.Run();
 						#endregion
 
 						#region Запрос должности по коду
-						Query q3 = new Query(POST.sicStemEntityName);
+						Query q3 = new Query(POST._Entity);
 						Criteria criteria3 = new Criteria();
 						criteria3.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(lpuSettings.LpuMain)));
-						criteria3.Add(new Criterion(POST.siaCode, performerCodes, CriterionOperator.Contain));
+						criteria3.Add(new Criterion(POST.siaCode, performerCodes, CriterionOperator.In));
 						q3.Condition = criteria3;
 						q3.ReturnAttributes.Add(POST.siaCode);
 						q3.ReturnAttributes.Add(RESOURCE.sipDivision);
@@ -374,8 +374,8 @@ namespace AKUZ.Server
 								}
 							}
 						}
-						Query query = new Query(MKB.sicStemEntityName);
-						query.Condition = new Criterion(MKB.siaMCBCode, mkbCodes, CriterionOperator.Contain);
+						Query query = new Query(MKB._Entity);
+						query.Condition = new Criterion(MKB.siaMCBCode, mkbCodes, CriterionOperator.In);
 						query.ReturnAttributes.Add(MKB.siaMCBCode);
 						query.ReturnAttributes.Add(MKB.siaName);
 						QueryResult mkb = query.Run();
@@ -406,7 +406,7 @@ namespace AKUZ.Server
 								// event, its records and every instance created below share one
 								// apartment and are saved together by the single Save call at the
 								// end.
-								examinationBase = (EXAMINATION_BASE)card.Apartment.Add(examinationBase, MergeOverwriteMode.AcceptNegative);
+								examinationBase = (EXAMINATION_BASE)card.Apartment.Add(examinationBase, MergeOverwriteMode.Overwrite);
 							}
 						}
 
@@ -439,11 +439,11 @@ namespace AKUZ.Server
 							// The new event takes the identifier supplied by the unit as its key.
 							// A later request with the same case id is then found by the lookup
 							// above and is updated instead of creating a duplicate.
-							examinationBase = (EXAMINATION_BASE)card.Apartment.GetInstance(EXAMINATION_BASE.sicStemEntityName, new Guid(_case.@case.id));
+							examinationBase = (EXAMINATION_BASE)card.Apartment.GetInstance(EXAMINATION_BASE._Entity, new Guid(_case.@case.id));
 							examinationBase.SetIsNewFlag();
 							examinationBase.ExaminationType = holderExaminationType;
 							examinationBase.ConsentOfRepresentative.Value = false;
-							examinationBase.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateNumber(EVENT_BASE.sicStemEntityName, lpuSettings.LpuMain.Code.Value);
+							examinationBase.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateNumber(EVENT_BASE._Entity, lpuSettings.LpuMain.Code.Value);
 							examinationBase.AmbulanceCard = card;
 							examinationBase.EventDate.Value = _case.@case.event_date;
 							if (_case.@case.result_codeSpecified)
@@ -456,7 +456,7 @@ namespace AKUZ.Server
 								{
 									throw new Exception("Отказы не принимаются.");
 								}
-								examinationBase.V017DispResult = (V017_DISP_RESULT)examinationBase.Apartment.GetInstance(V017_DISP_RESULT.sicStemEntityName, (int)_case.@case.result_code);
+								examinationBase.V017DispResult = (V017_DISP_RESULT)examinationBase.Apartment.GetInstance(V017_DISP_RESULT._Entity, (int)_case.@case.result_code);
 							}
 							if (card.State?.ResponsiblePost != null)
 							{
@@ -482,7 +482,7 @@ namespace AKUZ.Server
 								// criteria need before Evaluate runs.
 								if ((lex != null && (bool)lex.Evaluate(examinationBase, null)) || lex == null)
 								{
-									EXAMINATION_TYPE_LINK examinationTypeLink = (EXAMINATION_TYPE_LINK)examinationBase.Apartment.GetInstance(EXAMINATION_TYPE_LINK.sicStemEntityName, true);
+									EXAMINATION_TYPE_LINK examinationTypeLink = (EXAMINATION_TYPE_LINK)examinationBase.Apartment.GetInstance(EXAMINATION_TYPE_LINK._Entity, true);
 									examinationTypeLink.AgeGroup = bundle.AgeGroup;
 									examinationTypeLink.ExaminationCount.Value = bundle.ExaminationCount.Value;
 									examinationTypeLink.MedicalService = bundle.MedicalService;
@@ -565,16 +565,16 @@ namespace AKUZ.Server
 
 									if (inspection == null)
 									{
-										inspection = (AMBULANCE_DOCTOR_INSPECTION)examinationBase.Apartment.GetInstance(AMBULANCE_DOCTOR_INSPECTION.sicStemEntityName, true);
+										inspection = (AMBULANCE_DOCTOR_INSPECTION)examinationBase.Apartment.GetInstance(AMBULANCE_DOCTOR_INSPECTION._Entity, true);
 										// BunchID ties the bundle link to the record created for
 										// it.
 										link.BunchID.Value = inspection.VisitID.Value;
-										inspection.MedicalExamination = (MEDICAL_EXAMINATION)(MEDICAL_EXAMINATION_MAIN)examinationBase.Apartment.GetInstance(MEDICAL_EXAMINATION_MAIN.sicStemEntityName, true);
+										inspection.MedicalExamination = (MEDICAL_EXAMINATION)(MEDICAL_EXAMINATION_MAIN)examinationBase.Apartment.GetInstance(MEDICAL_EXAMINATION_MAIN._Entity, true);
 										inspection.MedicalExamination.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
 										inspection.AmbulanceEvent = examinationBase;
 										inspection.EntryType = holderEnums["EntryType", 1, inspection.Apartment];
 										inspection.VisitLocation.Value = (int)VISIT_LOCATION.AMBULATOR;
-										inspection.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateNumber(DOCTOR_INSPECTION.sicStemEntityName, card.CardLpu.Code.Value);
+										inspection.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateNumber(DOCTOR_INSPECTION._Entity, card.CardLpu.Code.Value);
 										inspection.VisitDate.Value = appointment.date.Date;
 										inspection.Post = post;
 										inspection.MedicalExamination.Post = post;
@@ -688,12 +688,12 @@ namespace AKUZ.Server
 										{
 											if (routeToDiagnostics == null)
 											{
-												routeToDiagnostics = (ROUTE_TO_DIAGNOSTICS)examinationBase.Apartment.GetInstance(ROUTE_TO_DIAGNOSTICS.sicStemEntityName, true);
-												routeToDiagnostics.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateNumber(ROUTE_TO_DIAGNOSTICS.sicStemEntityName, card.CardLpu.Code.Value);
+												routeToDiagnostics = (ROUTE_TO_DIAGNOSTICS)examinationBase.Apartment.GetInstance(ROUTE_TO_DIAGNOSTICS._Entity, true);
+												routeToDiagnostics.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateNumber(ROUTE_TO_DIAGNOSTICS._Entity, card.CardLpu.Code.Value);
 												Criteria criteria5 = new Criteria();
 												criteria5.Add(new Criterion(MEDICAL_SERVICE.siaCode, new ConstOperand(appointment.oncology.service_code)));
 												criteria5.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(appointment.date.Date), CriterionOperator.LessOrEqual));
-												Criteria criteria8 = new Criteria(ConditionType.Disjunction);
+												Criteria criteria8 = new Criteria(ConditionType.Or);
 												criteria8.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(appointment.date.Date), CriterionOperator.GreaterOrEqual));
 												criteria8.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(null)));
 												criteria5.Add(criteria8);
@@ -701,7 +701,7 @@ namespace AKUZ.Server
 												// The research must have this code, be valid on the
 												// appointment date (open end allowed) and not be
 												// tied to a performer LPU.
-												routeToDiagnostics.Research = (RESEARCH)VCLibDataObject.GetObject(RESEARCH.sicStemEntityName, criteria5, new PathsCollection(new Path(MEDICAL_SERVICE.silAnalysisMedicalServiceLink, ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate)), true, false);
+												routeToDiagnostics.Research = (RESEARCH)VCLibDataObject.GetObject(RESEARCH._Entity, criteria5, new PathsCollection(new Path(MEDICAL_SERVICE.silAnalysisMedicalServiceLink, ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate)), true, false);
 												if (routeToDiagnostics.Research.AnalysisMedicalServiceLink != null)
 												{
 													routeToDiagnostics.Research.AnalysisMedicalServiceLink.AnalysisTemplate.FetchAttributes = ANALYSIS_TEMPLATE.PrepareRequiredAttrs(ANALYSIS_TEMPLATE.ContextPaths);
@@ -716,9 +716,9 @@ namespace AKUZ.Server
 										{
 											if (routeToDoctorInspection == null)
 											{
-												routeToDoctorInspection = (ROUTE_TO_DOCTOR_INSPECTION)examinationBase.Apartment.GetInstance(ROUTE_TO_DOCTOR_INSPECTION.sicStemEntityName, true);
-												routeToDoctorInspection.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateNumber(ROUTE_TO_DOCTOR_INSPECTION.sicStemEntityName, card.CardLpu.Code.Value);
-												SPECIALITY speciality = (SPECIALITY)VCLibDataObject.GetObject(SPECIALITY.sicStemEntityName, new Criterion(SPECIALITY.siaCode, new ConstOperand(appointment.oncology.direction_type_code)), null, false, true);
+												routeToDoctorInspection = (ROUTE_TO_DOCTOR_INSPECTION)examinationBase.Apartment.GetInstance(ROUTE_TO_DOCTOR_INSPECTION._Entity, true);
+												routeToDoctorInspection.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateNumber(ROUTE_TO_DOCTOR_INSPECTION._Entity, card.CardLpu.Code.Value);
+												SPECIALITY speciality = (SPECIALITY)VCLibDataObject.GetObject(SPECIALITY._Entity, new Criterion(SPECIALITY.siaCode, new ConstOperand(appointment.oncology.direction_type_code)), null, false, true);
 												if (speciality == null)
 												{
 													throw new Exception(string.Format("Код специальности {0} для создания направления не найден.", appointment.oncology.direction_type_code));
@@ -734,17 +734,17 @@ namespace AKUZ.Server
 										// overwritten every time.
 										if (prescription.IsNew)
 										{
-											prescription.RouteToOnk = (ROUTE_TO_ONK)examinationBase.Apartment.GetInstance(ROUTE_TO_ONK.sicStemEntityName, true);
+											prescription.RouteToOnk = (ROUTE_TO_ONK)examinationBase.Apartment.GetInstance(ROUTE_TO_ONK._Entity, true);
 											prescription.AmbulanceEvent = examinationBase;
 											examinationBase.AmbulanceRecords.Add(prescription);
 
 											MEDICAL_RECORD_RELATIONSHIP recordRelationship = (MEDICAL_RECORD_RELATIONSHIP)inspection.MedicalExamination.Relationships.AddNewChild();
 											recordRelationship.MedicalRecordLink = (MEDICAL_RECORD)prescription;
-											recordRelationship.RelationshipType.Value = (int)RELATIONSHIP_TYPE.DETERMINED;
+											recordRelationship.RelationshipType.Value = (int)MedicalRecordRelationshipTypes.Routing;
 
 											MEDICAL_RECORD_RELATIONSHIP recordRelationship2 = (MEDICAL_RECORD_RELATIONSHIP)((MEDICAL_RECORD)prescription).Relationships.AddNewChild();
 											recordRelationship2.MedicalRecordLink = inspection.MedicalExamination;
-											recordRelationship2.RelationshipType.Value = (int)RELATIONSHIP_TYPE.DETERMINED;
+											recordRelationship2.RelationshipType.Value = (int)MedicalRecordRelationshipTypes.Routing;
 										}
 
 										prescription.RouteDate.Value = appointment.date.Date;
@@ -754,7 +754,7 @@ namespace AKUZ.Server
 
 										if (!String.IsNullOrWhiteSpace(appointment.oncology.hospital_code))
 										{
-											prescription.PerformerLpu = (LPU_MAIN)VCLibDataObject.GetObject(LPU_MAIN.sicStemEntityName, new Criterion(LPU_MAIN.siaLpuCode, new ConstOperand(appointment.oncology.hospital_code)), null, true, false);
+											prescription.PerformerLpu = (LPU_MAIN)VCLibDataObject.GetObject(LPU_MAIN._Entity, new Criterion(LPU_MAIN.siaLpuCode, new ConstOperand(appointment.oncology.hospital_code)), null, true, false);
 										}
 										else
 										{
@@ -807,7 +807,7 @@ namespace AKUZ.Server
 										{
 											foreach (ASSOCIATED_DISEASE ad in inspection.MedicalExamination.AssociatedDiseases)
 											{
-												if (ad.TypeDisease.Value == (int)ASSOCIATED_DISEASE_TYPE.OFFEND && ad.Mkb.Value == item.mkb)
+												if (ad.TypeDisease.Value == (int)ASSOCIATED_DISEASE.ASSOCIATED_DISEASE_TYPE.Accompanying && ad.Mkb.Value == item.mkb)
 												{
 													newDiagnosis = false;
 													break;
@@ -838,7 +838,7 @@ namespace AKUZ.Server
 												inspection.MedicalExamination.Diagnosis.Value = diagnosisName;
 												if (inspection.OutcomeRecord == null)
 												{
-													inspection.OutcomeRecord = (OUTCOME_OF_INSPECTION)(OUTCOM_OF_INSPECTION)examinationBase.Apartment.GetInstance(OUTCOM_OF_INSPECTION.sicStemEntityName, true);
+													inspection.OutcomeRecord = (OUTCOME_OF_INSPECTION)(OUTCOM_OF_INSPECTION)examinationBase.Apartment.GetInstance(OUTCOM_OF_INSPECTION._Entity, true);
 													inspection.OutcomeRecord.AmbulanceEvent = inspection.AmbulanceEvent;
 													inspection.OutcomeRecord.AmbulanceCard = inspection.AmbulanceEvent.AmbulanceCard;
 													inspection.OutcomeRecord.Post = inspection.Post;
@@ -881,7 +881,7 @@ namespace AKUZ.Server
 											}
 											else if (item.type == 2)
 											{
-												ASSOCIATED_DISEASE associatedDisease = (ASSOCIATED_DISEASE)examinationBase.Apartment.GetInstance(ASSOCIATED_DISEASE.sicStemEntityName, true);
+												ASSOCIATED_DISEASE associatedDisease = (ASSOCIATED_DISEASE)examinationBase.Apartment.GetInstance(ASSOCIATED_DISEASE._Entity, true);
 												associatedDisease.MedicalExamination = inspection.MedicalExamination;
 												associatedDisease.TypeDisease.Value = 0;
 												associatedDisease.Mkb.Value = item.mkb;
@@ -920,7 +920,7 @@ namespace AKUZ.Server
 											}
 											else if (item.type == 3)
 											{
-												MKB mkbObject = (MKB)MKB.GetInstance(MKB.sicStemEntityName, true);
+												MKB mkbObject = (MKB)MKB.GetInstance(MKB._Entity, true);
 												mkbObject.MCBCode.Value = item.mkb;
 
 												bool diag = false;
@@ -929,7 +929,7 @@ namespace AKUZ.Server
 													EXAMINATION_DISEASE exDiagnosis = (EXAMINATION_DISEASE)obj;
 													if (exDiagnosis.DiseaseType.Value == (int)DISEASE_TYPE.COMPLICATION && !exDiagnosis.MkbLexem.IsNull && (bool)((ILexem)XmlHRSerializer.ReadString(exDiagnosis.MkbLexem.Value)).Evaluate(mkbObject, null))
 													{
-														OUTCOME_OF_EXAMINATION_DISEASE complication = (OUTCOME_OF_EXAMINATION_DISEASE)examinationBase.Apartment.GetInstance(OUTCOME_OF_EXAMINATION_DISEASE.sicStemEntityName, true);
+														OUTCOME_OF_EXAMINATION_DISEASE complication = (OUTCOME_OF_EXAMINATION_DISEASE)examinationBase.Apartment.GetInstance(OUTCOME_OF_EXAMINATION_DISEASE._Entity, true);
 														complication.MKBCode.Value = item.mkb;
 														complication.Diagnosis.Value = diagnosisName;
 														complication.AmbulanceCard = inspection.AmbulanceEvent.AmbulanceCard;
@@ -985,7 +985,7 @@ namespace AKUZ.Server
 
 									if (selectedVisit == null)
 									{
-										selectedVisit = (DOCTOR_INSPECTION_RE)examinationBase.Apartment.GetInstance(DOCTOR_INSPECTION_RE.sicStemEntityName, true);
+										selectedVisit = (DOCTOR_INSPECTION_RE)examinationBase.Apartment.GetInstance(DOCTOR_INSPECTION_RE._Entity, true);
 										selectedVisit.AmbulanceEvent = examinationBase;
 										selectedVisit.MedicalExamination = inspection.MedicalExamination;
 										selectedVisit.VisitLocation.Value = (int)VISIT_LOCATION.AMBULATOR;
@@ -1012,12 +1012,12 @@ namespace AKUZ.Server
 						{
 							switch (examinationBase.ExaminationType.RouteMapType.Value)
 							{
-								case (int)ROUTE_MAP_TYPE.ROUTE_MAP_980: examinationRoutemap = (ANKETA)examinationBase.Apartment.GetInstance(ROUTE_MAP.sicStemEntityName, true); break;
-								case (int)ROUTE_MAP_TYPE.ROUTE_MAP_SCHOOL: examinationRoutemap = (ANKETA)examinationBase.Apartment.GetInstance(UNDERAGE_EXAMINATION.sicStemEntityName, true); break;
-								case (int)ROUTE_MAP_TYPE.ROUTE_MAP_F131U: examinationRoutemap = (ANKETA)examinationBase.Apartment.GetInstance(ROUTE_MAP_F131U.sicStemEntityName, true); break;
-								case (int)ROUTE_MAP_TYPE.ROUTE_MAP_SPORT: examinationRoutemap = (ANKETA)examinationBase.Apartment.GetInstance(ROUTE_MAP_SPORT.sicStemEntityName, true); break;
-								case (int)ROUTE_MAP_TYPE.ROUTE_MAP_F131U_V2: examinationRoutemap = (ANKETA)examinationBase.Apartment.GetInstance(ROUTE_MAP_F131U_V2.sicStemEntityName, true); break;
-								case (int)ROUTE_MAP_TYPE.ROUTE_MAP_REABILITATION: examinationRoutemap = (ANKETA)examinationBase.Apartment.GetInstance(ROUTE_MAP_REABILITATION.sicStemEntityName, true); break;
+								case (int)ROUTE_MAP_TYPE.ROUTE_MAP_980: examinationRoutemap = (ANKETA)examinationBase.Apartment.GetInstance(ROUTE_MAP._Entity, true); break;
+								case (int)ROUTE_MAP_TYPE.ROUTE_MAP_SCHOOL: examinationRoutemap = (ANKETA)examinationBase.Apartment.GetInstance(UNDERAGE_EXAMINATION._Entity, true); break;
+								case (int)ROUTE_MAP_TYPE.ROUTE_MAP_F131U: examinationRoutemap = (ANKETA)examinationBase.Apartment.GetInstance(ROUTE_MAP_F131U._Entity, true); break;
+								case (int)ROUTE_MAP_TYPE.ROUTE_MAP_SPORT: examinationRoutemap = (ANKETA)examinationBase.Apartment.GetInstance(ROUTE_MAP_SPORT._Entity, true); break;
+								case (int)ROUTE_MAP_TYPE.ROUTE_MAP_F131U_V2: examinationRoutemap = (ANKETA)examinationBase.Apartment.GetInstance(ROUTE_MAP_F131U_V2._Entity, true); break;
+								case (int)ROUTE_MAP_TYPE.ROUTE_MAP_REABILITATION: examinationRoutemap = (ANKETA)examinationBase.Apartment.GetInstance(ROUTE_MAP_REABILITATION._Entity, true); break;
 							}
 							examinationBase.AmbulanceRecords.Add(examinationRoutemap);
 							examinationBase.RouteMap = examinationRoutemap;
@@ -1038,7 +1038,7 @@ namespace AKUZ.Server
 							routemapF131U = (ROUTE_MAP_F131U)examinationRoutemap;
 							// The flag is OR-ed into the existing bit set, so other answered
 							// questions are kept.
-							routemapF131U.Questions.Value |= (int)ROUTE_MAP_F131U_QUESTIONS.A_38;
+							routemapF131U.Questions.Value |= ROUTE_MAP_F131U.Question.ПрошелДиагностику;
 
 							if (!String.IsNullOrWhiteSpace(_case.@case.group) && _case.@case.group != "нет")
 							{
@@ -1200,12 +1200,12 @@ namespace AKUZ.Server
 										// there is one.
 										if (routeToDiagnostics == null)
 										{
-											routeToDiagnostics = (ROUTE_TO_DIAGNOSTICS)examinationBase.Apartment.GetInstance(ROUTE_TO_DIAGNOSTICS.sicStemEntityName, true);
+											routeToDiagnostics = (ROUTE_TO_DIAGNOSTICS)examinationBase.Apartment.GetInstance(ROUTE_TO_DIAGNOSTICS._Entity, true);
 											// The link's service is used as the research, so it
 											// must be a RESEARCH instance.
 											routeToDiagnostics.Research = (RESEARCH)link.MedicalService;
 											routeToDiagnostics.AmbulanceEvent = examinationBase;
-											routeToDiagnostics.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateNumber(ROUTE_TO_DIAGNOSTICS.sicStemEntityName, card.CardLpu.Code.Value);
+											routeToDiagnostics.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateNumber(ROUTE_TO_DIAGNOSTICS._Entity, card.CardLpu.Code.Value);
 											if (routeToDiagnostics.Research.AnalysisMedicalServiceLink != null)
 											{
 												routeToDiagnostics.Research.AnalysisMedicalServiceLink.AnalysisTemplate.FetchAttributes = ANALYSIS_TEMPLATE.PrepareRequiredAttrs(ANALYSIS_TEMPLATE.ContextPaths);
@@ -1218,11 +1218,11 @@ namespace AKUZ.Server
 											{
 												MEDICAL_RECORD_RELATIONSHIP mrer = (MEDICAL_RECORD_RELATIONSHIP)inspection.MedicalExamination.Relationships.AddNewChild();
 												mrer.MedicalRecordLink = routeToDiagnostics;
-												mrer.RelationshipType.Value = (int)RELATIONSHIP_TYPE.DETERMINED;
+												mrer.RelationshipType.Value = (int)MedicalRecordRelationshipTypes.Routing;
 
 												MEDICAL_RECORD_RELATIONSHIP mrer2 = (MEDICAL_RECORD_RELATIONSHIP)routeToDiagnostics.Relationships.AddNewChild();
 												mrer2.MedicalRecordLink = inspection.MedicalExamination;
-												mrer2.RelationshipType.Value = (int)RELATIONSHIP_TYPE.DETERMINED;
+												mrer2.RelationshipType.Value = (int)MedicalRecordRelationshipTypes.Routing;
 											}
 										}
 
@@ -1245,7 +1245,7 @@ namespace AKUZ.Server
 										// changed tube number is ignored.
 										if (!String.IsNullOrEmpty(sampleNumber) && routeToDiagnostics.RouteToDiagnosticsSampless.Count == 0)
 										{
-											DIAGNOSTICS_SAMPLES_RESEARCH sample = (DIAGNOSTICS_SAMPLES_RESEARCH)routeToDiagnostics.Apartment.GetInstance(DIAGNOSTICS_SAMPLES_RESEARCH.sicStemEntityName, true);
+											DIAGNOSTICS_SAMPLES_RESEARCH sample = (DIAGNOSTICS_SAMPLES_RESEARCH)routeToDiagnostics.Apartment.GetInstance(DIAGNOSTICS_SAMPLES_RESEARCH._Entity, true);
 											sample.TestTubeNumber.Value = sampleNumber;
 											sample.DateTimeSampling.Value = service.date;
 											sample.RouteToDiagnostics = routeToDiagnostics;
@@ -1291,7 +1291,7 @@ namespace AKUZ.Server
 
 											if (diagnosticsResults == null)
 											{
-												diagnosticsResults = (DIAGNOSTICS_RESULTS)examinationBase.Apartment.GetInstance(DIAGNOSTICS_RESULTS.sicStemEntityName, true);
+												diagnosticsResults = (DIAGNOSTICS_RESULTS)examinationBase.Apartment.GetInstance(DIAGNOSTICS_RESULTS._Entity, true);
 												// BunchID ties the bundle link to this result
 												// record.
 												link.BunchID.Value = diagnosticsResults.MedicalRecordID.Value;
@@ -1304,7 +1304,7 @@ namespace AKUZ.Server
 												diagnosticsResults.ResultDescription.Value = string.Empty;
 												if (diagnosticsResults.Research.AnalysisMedicalServiceLink != null)
 												{
-													var analysisDiagnosticResultLink = (ANALYSIS_DIAGNOSTIC_RESULT_LINK)diagnosticsResults.Apartment.GetInstance(ANALYSIS_DIAGNOSTIC_RESULT_LINK.sicStemEntityName, true);
+													var analysisDiagnosticResultLink = (ANALYSIS_DIAGNOSTIC_RESULT_LINK)diagnosticsResults.Apartment.GetInstance(ANALYSIS_DIAGNOSTIC_RESULT_LINK._Entity, true);
 													DataObject analysisCleanContext = ANALYSIS_TEMPLATE.CreateFullContext(diagnosticsResults.Research.AnalysisMedicalServiceLink.AnalysisTemplate, true);
 													analysisDiagnosticResultLink.Analysis = ANALYSIS.CreateAnalysisFromTemplate(diagnosticsResults.Research.AnalysisMedicalServiceLink.AnalysisTemplate, analysisCleanContext);
 													ANALYSIS_TEMPLATE.CleanUnchecked(analysisCleanContext);
@@ -1362,7 +1362,7 @@ namespace AKUZ.Server
 												{
 													throw new Exception(string.Format("Не найден осмотр врача {0} для услуги с кодом {1}", service.appointment_id, service.code));
 												}
-												surgicalOperation = (AMBULANCE_SURGICAL_OPERATION)examinationBase.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION.sicStemEntityName, true);
+												surgicalOperation = (AMBULANCE_SURGICAL_OPERATION)examinationBase.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION._Entity, true);
 												// This ties the bundle link to the inspection rather
 												// than to the operation.
 												link.BunchID.Value = inspection.VisitID.Value;
@@ -1407,7 +1407,7 @@ namespace AKUZ.Server
 																// fetched there through the required attribute
 																// paths; otherwise the lookup yields null and the
 																// result is skipped.
-																var template = (ANALYSIS_TEMPLATE)base.GetValues()[0].Apartment[ANALYSIS_TEMPLATE.sicStemEntityName, analysis.TemplateGuid.Value];
+																var template = (ANALYSIS_TEMPLATE)base.GetValues()[0].Apartment[ANALYSIS_TEMPLATE._Entity, analysis.TemplateGuid.Value];
 																if (template != null)
 																{
 																	foreach (BaseObject code in template.AnalysisCodess)
@@ -1664,11 +1664,11 @@ namespace AKUZ.Server
 														{
 															continue;
 														}
-														const int TEXT = (int)ANALYSIS_VALUE_TYPE.TEXT;
-														const int MULTILINE_TEXT = (int)ANALYSIS_VALUE_TYPE.MULTILINE_TEXT;
-														const int EXTENDED = (int)ANALYSIS_VALUE_TYPE.EXTENDED;
-														const int DATE = (int)ANALYSIS_VALUE_TYPE.DATE;
-														const int CHECKBOX = (int)ANALYSIS_VALUE_TYPE.CHECKBOX;
+														const int TEXT = (int)AnalysisValueType.Text;
+														const int MULTILINE_TEXT = (int)AnalysisValueType.MultilineText;
+														const int EXTENDED = (int)AnalysisValueType.MultipleChoice;
+														const int DATE = (int)AnalysisValueType.Date;
+														const int CHECKBOX = (int)AnalysisValueType.CheckBox;
 														switch (foundAnalysis.ValueType.Value)
 														{
 															case TEXT: foundAnalysis.Value.Value = result.value; break;
@@ -1682,7 +1682,7 @@ namespace AKUZ.Server
 																// runs are not seen until a restart.
 																if (!this.analysisDictionaries.TryGetValue(foundAnalysis.TemplateGuid.Value, out dictionaries))
 																{
-																	Query q = new Query(ANALYSIS_DICTIONARY.sicStemEntityName);
+																	Query q = new Query(ANALYSIS_DICTIONARY._Entity);
 																	q.Condition = new Criterion(ANALYSIS_DICTIONARY.siaTemplateGuid, new ConstOperand(foundAnalysis.TemplateGuid.Value));
 																	q.ReturnAttributes.Add(ANALYSIS_DICTIONARY.siaCode);
 																	dictionaries = q.Run();
@@ -1782,7 +1782,7 @@ namespace AKUZ.Server
 													{
 														try
 														{
-															var diagnosticsResultsFile = (DIAGNOSTICS_RESULTS_FILE)diagnosticsResults.Apartment.GetInstance(DIAGNOSTICS_RESULTS_FILE.sicStemEntityName, true);
+															var diagnosticsResultsFile = (DIAGNOSTICS_RESULTS_FILE)diagnosticsResults.Apartment.GetInstance(DIAGNOSTICS_RESULTS_FILE._Entity, true);
 															diagnosticsResultsFile.DiagnosticsResult = diagnosticsResults;
 															diagnosticsResultsFile.Name.Value = card.AmbulanceCardID.Value.ToString();
 															diagnosticsResultsFile.SetContent(GetClinicalDocument(diagnosticsResults, card.CardLpu, post, Convert.FromBase64String(sample), ".pdf"), null);
@@ -1848,7 +1848,7 @@ namespace AKUZ.Server
 																		var _name = field.Attributes[0].Value;
 																		var _value = field.InnerText;
 																		var currentField = clinicExamination65.Fields[_name];
-																		if (currentField.Description.Type == DataType.Logical)
+																		if (currentField.Description.Type == PriteTra.Description.DataType.Bool)
 																		{
 																			// Logical fields are true only for the text "1";
 																			// anything else, including "true", is stored as
@@ -1900,7 +1900,7 @@ namespace AKUZ.Server
 																		var _name = field.Attributes[0].Value;
 																		var _value = field.InnerText;
 																		var currentField = clinicExamination65.Fields[_name];
-																		if (currentField.Description.Type == DataType.Logical)
+																		if (currentField.Description.Type == PriteTra.Description.DataType.Bool)
 																		{
 																			currentField.Value = _value == "1" ? true : false;
 																		}
@@ -1934,15 +1934,15 @@ namespace AKUZ.Server
 										// CONTAIN relationship.
 										if (routeToDiagnostics != null && diagnosticsResults != null)
 										{
-											MEDICAL_RECORD_RELATIONSHIP mrer = (MEDICAL_RECORD_RELATIONSHIP)diagnosticsResults.Apartment.GetInstance(MEDICAL_RECORD_RELATIONSHIP.sicStemEntityName, true);
+											MEDICAL_RECORD_RELATIONSHIP mrer = (MEDICAL_RECORD_RELATIONSHIP)diagnosticsResults.Apartment.GetInstance(MEDICAL_RECORD_RELATIONSHIP._Entity, true);
 											mrer.MedicalRecord = diagnosticsResults;
 											mrer.MedicalRecordLink = diagnosticsResults;
-											mrer.RelationshipType.Value = (int)RELATIONSHIP_TYPE.CONTAIN;
+											mrer.RelationshipType.Value = (int)MedicalRecordRelationshipTypes.Execute;
 											routeToDiagnostics.Relationships.Add(mrer);
 
 											MEDICAL_RECORD_RELATIONSHIP mrer2 = (MEDICAL_RECORD_RELATIONSHIP)diagnosticsResults.Relationships.AddNewChild();
 											mrer2.MedicalRecordLink = routeToDiagnostics;
-											mrer2.RelationshipType.Value = (int)RELATIONSHIP_TYPE.CONTAIN;
+											mrer2.RelationshipType.Value = (int)MedicalRecordRelationshipTypes.Execute;
 											routeToDiagnostics.AmbulanceEvent.AmbulanceRecords.Add(diagnosticsResults);
 											diagnosticsResults.Relationships.Add(mrer2);
 										}
@@ -1978,7 +1978,7 @@ namespace AKUZ.Server
 							bool empty = examinationBase.ExaminationTypeLinks.Count == 0;
 							foreach (EXAMINATION_TYPE_LINK item in examinationBase.ExaminationTypeLinks)
 							{
-								if (item.Status.Value == (int)EVENT_BASE_EXAMINATION_STATUS.Appointed)
+								if (item.Status.Value == EXAMINATION_TYPE_LINK.ExaminationStatus.New)
 								{
 									empty = true;
 								}
@@ -2064,13 +2064,13 @@ namespace AKUZ.Server
 							}
 						}
 
-						Query q = new Query(POST.sicStemEntityName);
+						Query q = new Query(POST._Entity);
 						Criteria criteria = new Criteria();
 						criteria.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaLpuCode), new ConstOperand(_request.lpu_id)));
 						// Only posts of the requested LPU whose code is in the list are returned.
 						// Codes absent from the result are reported as unknown, and duplicates in
 						// the request are reported once per occurrence.
-						criteria.Add(new Criterion(POST.siaCode, new ConstOperand(_request.code), CriterionOperator.Contain));
+						criteria.Add(new Criterion(POST.siaCode, new ConstOperand(_request.code), CriterionOperator.In));
 						q.Condition = criteria;
 						q.ReturnAttributes.Add(POST.siaCode);
 
@@ -2207,7 +2207,7 @@ namespace AKUZ.Server
 			// card, LPU, patient and research through them.
 			diagnosticsResult.FetchAttributes = new PriteTra.Expression.PathsCollection();
 			diagnosticsResult.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu));
-			diagnosticsResult.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EXAMINATION_BASE.sicStemEntityName), EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sichExaminationType));
+			diagnosticsResult.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EXAMINATION_BASE._Entity), EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sichExaminationType));
 			diagnosticsResult.FetchAttributes.Add(MEDICAL_RECORD.sipPost);
 			diagnosticsResult.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient));
 			diagnosticsResult.FetchAttributes.Add(new Path(DIAGNOSTICS_RESULTS.sipResearch, MEDICAL_SERVICE.sipIcmService, ICM_SERVICE.siaCode));
@@ -2219,7 +2219,7 @@ namespace AKUZ.Server
 			bool isPreventiveExamination;
 			EXAMINATION_BASE examinationBase = diagnosticsResult.AmbulanceEvent as EXAMINATION_BASE;
 			// Any loaded event type counts as preventive except PHONE and type value 10.
-			isPreventiveExamination = (examinationBase != null && (examinationBase.ExaminationType.ExaminationType.Value != (int)EXAMINATION_TYPE_TYPE.PHONE && examinationBase.ExaminationType.ExaminationType.Value != 10));
+			isPreventiveExamination = (examinationBase != null && (examinationBase.ExaminationType.ExaminationType.Value != ExaminationType.Phone && examinationBase.ExaminationType.ExaminationType.Value != 10));
 
 			POCD_MT000040ClinicalDocument document = XCDA_FactoryClinicalDocument.GetRealClinicalDocument(lpu, lpu, post, null, diagnosticsResult.AmbulanceEvent.AmbulanceCard.Patient, isPreventiveExamination, null);
 			document.code = new CE();

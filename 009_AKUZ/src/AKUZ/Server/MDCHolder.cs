@@ -190,7 +190,7 @@ namespace AKUZ.Server
                             examinationEvent.Number.Value = -1;
                             examinationEvent.AmbulanceCard = ambulanceCard;
                             if (ambulanceCard.State != null && ambulanceCard.State.ResponsiblePost != null) examinationEvent.Post = ambulanceCard.State.ResponsiblePost;
-                            examinationEvent.EventPerpose = (ENUMERATION)enumHolder["DirectionPerpose", 5, examinationEvent.Apartment];
+                            examinationEvent.EventPerpose = (VCLib.Entities.ENUMS)enumHolder["DirectionPerpose", 5, examinationEvent.Apartment];
                             examinationEvent.EventDate.Value = DateTime.Parse(patient.SelectSingleNode("TRANSM").Attributes["DATE"].Value, CultureInfo.GetCultureInfo("ru-RU"));
                             foreach (EXAMINATION_TYPE examinationType in GetValues())
                             {
@@ -254,7 +254,7 @@ namespace AKUZ.Server
                                 // Only "Choise" bundle entries are turned into links; each one
                                 // whose age-group criterion holds on the event date, or that has
                                 // no age group, becomes a scheduled examination link.
-                                if (bundleExamination.Condition.Value == (int)BundleMedicalExaminationConditions.Choise)
+                                if (bundleExamination.Condition.Value == (int)CONDITION.CONDITIONAL)
                                 {
                                     ILexem ageLexem = null;
                                     if (bundleExamination.AgeGroup != null)
@@ -280,7 +280,7 @@ namespace AKUZ.Server
                                         examinationTypeLink.Speciality = bundleExamination.Speciality;
                                         examinationTypeLink.Type.Value = bundleExamination.Type.Value;
                                         examinationTypeLink.Condition.Value = bundleExamination.Condition.Value;
-                                        examinationTypeLink.Status.Value = (int)ExaminationEnums.Назначена;
+                                        examinationTypeLink.Status.Value = EXAMINATION_TYPE_LINK.ExaminationStatus.New;
                                         examinationTypeLink.RouteRequired.Value = bundleExamination.RouteRequired.Value;
                                         examinationTypeLink.BundleType.Value = bundleExamination.BundleType.Value;
                                         examinationEvent.ExaminationTypeLinks.Add(examinationTypeLink);
@@ -311,7 +311,7 @@ namespace AKUZ.Server
                             // silently, without an error.
                             foreach (EXAMINATION_TYPE_LINK link in examinationEvent.ExaminationTypeLinks)
                             {
-                                if (link.Type.Value == EXAMINATION_TYPE_LINK.Types.Исследование && link.MedicalService != null && link.MedicalService.Code.Value == code)
+                                if (link.Type.Value == EXAMINATION_TYPE_LINK.ExaminationType.MedicalService && link.MedicalService != null && link.MedicalService.Code.Value == code)
                                 {
                                     examinationTypeLink = link;
                                     break;
@@ -366,7 +366,7 @@ namespace AKUZ.Server
                                 {
                                     // A referral is created only for links that require routing;
                                     // otherwise the "Назначено" state changes nothing.
-                                    if (examinationTypeLink.RouteRequired.Value == (int)ExaminationRoutingEnums.Назначено)
+                                    if (examinationTypeLink.RouteRequired.Value == EXAMINATION_TYPE_LINK.RouteRequiredConst.Yes)
                                     {
                                         ROUTE_TO_DIAGNOSTICS routeToDiagnostics = null;
                                         foreach (AMBULANCE_CARD_RECORD record in examinationEvent.AmbulanceRecords)
@@ -530,8 +530,8 @@ namespace AKUZ.Server
                                         {
                                             i = (AMBULANCE_DOCTOR_INSPECTION)examinationEvent.Apartment.GetInstance(AMBULANCE_DOCTOR_INSPECTION._Entity, true);
                                             i.AmbulanceEvent = examinationEvent;
-                                            i.EntryType = (ENUMERATION)enumHolder["EntryType", 1, i.Apartment];
-                                            i.VisitLocation.Value = VISIT.Locations.Дома;
+                                            i.EntryType = (VCLib.Entities.ENUMS)enumHolder["EntryType", 1, i.Apartment];
+                                            i.VisitLocation.Value = (int)VISIT_LOCATION.HOME;
                                             i.Number.Value = GEN_NUMBERS.GenerateNumber(DOCTOR_INSPECTION._Entity, ambulanceCard.CardLpu.Code.Value);
                                             i.VisitDate.Value = serviceDate;
                                             i.Post = serviceDoctor;
@@ -562,7 +562,7 @@ namespace AKUZ.Server
                                         {
                                             v = (DOCTOR_INSPECTION_RE)examinationEvent.Apartment.GetInstance(DOCTOR_INSPECTION_RE._Entity, true);
                                             v.AmbulanceEvent = examinationEvent;
-                                            v.VisitLocation.Value = VISIT.Locations.Дома;
+                                            v.VisitLocation.Value = (int)VISIT_LOCATION.HOME;
                                             v.VisitDate.Value = serviceDate;
                                             v.Post = serviceDoctor;
                                             examinationEvent.DoctorVisits.Add(v);
@@ -629,12 +629,12 @@ namespace AKUZ.Server
                                                         ANALYSIS_TEMPLATE template = (ANALYSIS_TEMPLATE)base.GetValues()[0].Apartment[ANALYSIS_TEMPLATE._Entity, analysis.TemplateGuid.Value];
                                                         if (template != null)
                                                         {
-                                                            foreach (ANALYSIS_CODES code in template.AnalysisCodess)
+                                                            foreach (ANALYSIS_CODES analysisCode in template.AnalysisCodess)
                                                             {
                                                                 // A result maps to the analysis whose template has a
                                                                 // code in the "MDC" code system equal to the result
                                                                 // ID.
-                                                                if (!code.CodeSystemName.IsEmpty && code.CodeSystemName.Value == "MDC" && !code.Code.IsEmpty && code.Code.Value == resultId)
+                                                                if (!analysisCode.CodeSystemName.IsEmpty && analysisCode.CodeSystemName.Value == "MDC" && !analysisCode.Code.IsEmpty && analysisCode.Code.Value == resultId)
                                                                 {
                                                                     foundAnalysis = analysis;
                                                                     break;
@@ -700,17 +700,17 @@ namespace AKUZ.Server
 
                                     if (serviceState == "Выполнено")
                                     {
-                                        examinationTypeLink.Status.Value = (int)ExaminationEnums.Выполнено;
+                                        examinationTypeLink.Status.Value = EXAMINATION_TYPE_LINK.ExaminationStatus.Executed;
                                     }
                                     else
                                     {
-                                        examinationTypeLink.Status.Value = (int)ExaminationEnums.Выполненоранее;
+                                        examinationTypeLink.Status.Value = EXAMINATION_TYPE_LINK.ExaminationStatus.ExecutedEarlier;
                                     }
                                     examinationTypeLink.ExecutionDate.Value = serviceDate;
                                 }
                                 else if (serviceState == "Отказ")
                                 {
-                                    examinationTypeLink.Status.Value = (int)ExaminationEnums.Отменена;
+                                    examinationTypeLink.Status.Value = EXAMINATION_TYPE_LINK.ExaminationStatus.Cancelled;
                                     examinationTypeLink.ExecutionDate.Value = serviceDate;
                                 }
                             }
@@ -829,8 +829,8 @@ namespace AKUZ.Server
             if (ev != null)
             {
                 // Any examination type other than OutPatient or Profilactic is flagged as MU.
-                isMU = (ev.ExaminationType.ExaminationType.Value != EXAMINATION_TYPE.ExaminationTypeEnums.OutPatient
-                        && ev.ExaminationType.ExaminationType.Value != EXAMINATION_TYPE.ExaminationTypeEnums.Profilactic);
+                isMU = (ev.ExaminationType.ExaminationType.Value != AKUZ.Server.ExaminationType.OutPatientHelp
+                        && ev.ExaminationType.ExaminationType.Value != EHR.Common.enumExaminationTypeSprav.ProfOsmotr);
             }
 
             POCD_MT000040ClinicalDocument clinicalDocument = XCDA_FactoryClinicalDocument.GetRealClinicalDocument(lpu, lpu, post, (USERS)null, ((EVENT_BASE)diagnosticsResult.AmbulanceEvent).AmbulanceCard.Patient, isMU, (CHILD_REGISTRATION)null);

@@ -51,8 +51,8 @@ namespace AKUZ.Server
             sendingQueue = new Queue<(DOCUMENT_PACKET_CREATION, DateTime)>();
             successPercent = new ConcurrentDictionary<object, KeyValuePair<int, int>>();
             Description = "Холдер пакетного формирования документов";
-            storedEntity = DOCUMENT_PACKET_CREATION.Name;
-            refreshMode = BaseObjectHolderRefreshMode.Full;
+            storedEntity = DOCUMENT_PACKET_CREATION._Entity;
+            refreshMode = RefreshMode.Reload;
         }
         public override Dictionary<string, SafeLoopThread> GetThreads()
         {
@@ -252,7 +252,7 @@ namespace AKUZ.Server
 
                     if (rr != null)
                     {
-                        rnf = (CARD_NOTE_FILE)cnCopy.Apartment.GetInstance(CARD_NOTE_FILE.Name, true);
+                        rnf = (CARD_NOTE_FILE)cnCopy.Apartment.GetInstance(CARD_NOTE_FILE._Entity, true);
                         rnf.CardNote = cnCopy;
                         rnf.Name.Value = template.Name.Value;
                         rnf.FileDescription.Value = template.FileDescription.Value;
@@ -260,7 +260,7 @@ namespace AKUZ.Server
                         // Only real CDA subtypes, not the plain CARD_NOTE description, get the
                         // serialized XML. The leading byte-order mark is trimmed before validation
                         // and parsing.
-                        if (cnCopy.DataIndex != CARD_NOTE.TheDescription.Index)
+                        if (cnCopy.DataIndex != BaseObject.GetObjectDescription(CARD_NOTE._Entity).Index)
                         {
                             cnCopy.CdaDocument.SerializedCompletedDocument = rr.Encoding.GetString(rr.Content).Trim(new[] { '\uFEFF' });
                         }
@@ -319,7 +319,7 @@ namespace AKUZ.Server
                             }
                         }
 
-                        if (cnCopy.DataIndex != CARD_NOTE.TheDescription.Index)
+                        if (cnCopy.DataIndex != BaseObject.GetObjectDescription(CARD_NOTE._Entity).Index)
                         {
                             try
                             {
@@ -519,7 +519,7 @@ namespace AKUZ.Server
                         // AMBULANCE_CARD_RECORD, and against every derived description. This way a
                         // note created through a base or derived type still counts as existing.
                         Criteria pksNotInCrit = new Criteria(ConditionType.Or);
-                        for (var bd = BaseObject.GetObjectDescription(AMBULANCE_CARD_RECORD.Name).BaseDescription;
+                        for (var bd = BaseObject.GetObjectDescription(AMBULANCE_CARD_RECORD._Entity).BaseDescription;
                             description != null && description.Name != bd.Name;
                             description = description.BaseDescription)
                         {
@@ -537,7 +537,7 @@ namespace AKUZ.Server
                         {
                             new CriterionExists
                             {
-                                EntityName = CARD_NOTE.Name,
+                                EntityName = CARD_NOTE._Entity,
                                 Condition = new Criteria {
                                     new Criterion(CARD_NOTE.siaEmdrBaseObjectID, new Path(idAttr) { OwnerQueryLevel = 1 }),
                                     pksNotInCrit
@@ -581,9 +581,9 @@ namespace AKUZ.Server
                             },
                             ReturnAttributes = new PathsCollection
                             {
-                                new Path(new StepAs(AMBULANCE_CARD_RECORD.Name), AMBULANCE_CARD_RECORD.sipAmbulanceCard),
-                                new Path(new StepAs(AMBULANCE_CARD_RECORD.Name), AMBULANCE_CARD_RECORD.sipAmbulanceEvent),
-                                new Path(new StepAs(AMBULANCE_CARD_RECORD.Name), new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard)),
+                                new Path(new StepAs(AMBULANCE_CARD_RECORD._Entity), AMBULANCE_CARD_RECORD.sipAmbulanceCard),
+                                new Path(new StepAs(AMBULANCE_CARD_RECORD._Entity), AMBULANCE_CARD_RECORD.sipAmbulanceEvent),
+                                new Path(new StepAs(AMBULANCE_CARD_RECORD._Entity), new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard)),
                                 requiredAttributes,
                                 returnAttributes,
                                 LexemProcessor.ParseToPath(dpc.PathToPost.Value)
@@ -756,7 +756,7 @@ namespace AKUZ.Server
                 // Description indexes are gathered from the object's own type up toward the base.
                 // The first one that has an entry in the map for this key supplies the rule.
                 IObjectDescription description = bo.Description;
-                for (var bd = BaseObject.GetObjectDescription(AMBULANCE_CARD_RECORD.Name).BaseDescription;
+                for (var bd = BaseObject.GetObjectDescription(AMBULANCE_CARD_RECORD._Entity).BaseDescription;
                         description != null && description.Name != bd.Name;
                         description = description.BaseDescription)
                 {
@@ -788,7 +788,7 @@ namespace AKUZ.Server
                         foreach (IAttributeDescription al in BaseObject
                             .GetObjectDescription(int.Parse(emdrTemplate.EmdrDocType.SemdEntity.PrimaryKeyAsString)).Attributes)
                         {
-                            if (al is IParentAttributeDescription iad && iad.RelatedObjectDescription.BaseDescription.Name.Equals(CARD_NOTE.Name))
+                            if (al is IParentAttributeDescription iad && iad.RelatedObjectDescription.BaseDescription.Name.Equals(CARD_NOTE._Entity))
                             {
                                 cardNoteDescr = iad.RelatedObjectDescription;
                                 break;
@@ -797,7 +797,7 @@ namespace AKUZ.Server
                     }
                     else
                     {
-                        cardNoteDescr = BaseObject.GetObjectDescription(CARD_NOTE.Name);
+                        cardNoteDescr = BaseObject.GetObjectDescription(CARD_NOTE._Entity);
                     }
 
                     if (record != null)
@@ -829,7 +829,7 @@ namespace AKUZ.Server
                     cardNote.Post = cardCopy.GetAttribute(new Path(LexemProcessor.ParseToPath(dpc.PathToPost.Value))) as POST;
                     var dt = DateTime.Now;
                     cardNote.PostingDate.Value = dt;
-                    cardNote.DocumentType.Value = (int)CardNote_DocumentType.Dependently;
+                    cardNote.DocumentType.Value = CARD_NOTE._DocumentType._1;
                     cardNote.RecordDate.Value = dt;
                     cardNote.EmdrDocType = emdrTemplate.EmdrDocType;
 
@@ -988,7 +988,7 @@ namespace AKUZ.Server
                                 cardNote.PostingDate.Value = cardNote.RecordTime.Value = LocalConfiguration.GetDateTime();
 
                             cardNote.EmdrTemplate = emdrTemplate;
-                            var rnf = (CARD_NOTE_FILE)cardNote.Apartment.GetInstance(CARD_NOTE_FILE.Name, true);
+                            var rnf = (CARD_NOTE_FILE)cardNote.Apartment.GetInstance(CARD_NOTE_FILE._Entity, true);
                             cardNote.CardNoteFile = rnf;
                             rnf.CreateDateTime.Value = DateTime.Now;
                             rnf.CardNote = cardNote;

@@ -34,7 +34,7 @@ namespace AKUZ.Server
 			this.PIX_Locker = new Locker<string>();
 			Description = "Холдер логирования важных медицинских событий";
 			storedEntity = "AKUZ.PATIENT_LOG_SETTINGS";
-			refreshMode = RefreshModeType.OnDataBaseUpdate;
+			refreshMode = RefreshMode.Reload;
 		}
 
 		/// <summary>
@@ -156,7 +156,7 @@ namespace AKUZ.Server
 				case NotifyStage.After:
 					switch (process.Name)
 					{
-						case KernelInsertProcess.Name:
+						case KernelInsertProcess.KERNEL_INSERT:
 							if (process.Object is BaseObject bo)
 							{
 								// Unchanged objects leave no journal trace.
@@ -199,7 +199,7 @@ namespace AKUZ.Server
 								}
 							}
 							break;
-						case KernelUpdateProcess.Name:
+						case KernelUpdateProcess.KERNEL_UPDATE:
 							if (process.Object is BaseObject bo1)
 							{
 								if (!bo1.IsModified())
@@ -250,7 +250,7 @@ namespace AKUZ.Server
 								}
 							}
 							break;
-						case KernelDeleteProcess.Name:
+						case KernelDeleteProcess.KERNEL_DELETE:
 							switch (process.Object)
 							{
 								// Deleting a settings record drops its prepared copy from the

@@ -10,6 +10,7 @@ using VCLib.Common;
 using VCLib.Exceptions;
 using VCLib.Extensions.BaseObject;
 using VCLib.SDProcessing;
+using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Server.Processing;
 
@@ -308,14 +309,14 @@ namespace AKUZ.Server {
         command.CommandText = "sp_GetRequestItemRest";
         command.CommandType = CommandType.StoredProcedure;
         command.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
-        command.Parameters.Add(PriteTra.Parsing.Parser.Current.CreateParameter("RequestItemID", process.GetParameter("RequestItemID"), PriteTra.Parsing.VCDBType.UniqueIdentifier));
+        command.Parameters.Add(PriteTra.Parsing.Parser.Current.CreateParameter("RequestItemID", process.GetParameter("RequestItemID"), PriteTra.Parsing.VCDBType.Guid));
         command.Parameters.Add(PriteTra.Parsing.Parser.Current.CreateParameter("OnDate", process.GetParameter("OnDate")));
-        command.Parameters.Add(PriteTra.Parsing.Parser.Current.CreateParameter("LpuID", process.GetParameter("LpuID"), PriteTra.Parsing.VCDBType.UniqueIdentifier));
-        command.Parameters.Add(PriteTra.Parsing.Parser.Current.CreateParameter("RequestCatalogId", process.GetParameter("RequestCatalogId"), PriteTra.Parsing.VCDBType.UniqueIdentifier));
-        command.Parameters.Add(PriteTra.Parsing.Parser.Current.CreateParameter("BranchID", process.GetParameter("BranchID"), PriteTra.Parsing.VCDBType.UniqueIdentifier));
+        command.Parameters.Add(PriteTra.Parsing.Parser.Current.CreateParameter("LpuID", process.GetParameter("LpuID"), PriteTra.Parsing.VCDBType.Guid));
+        command.Parameters.Add(PriteTra.Parsing.Parser.Current.CreateParameter("RequestCatalogId", process.GetParameter("RequestCatalogId"), PriteTra.Parsing.VCDBType.Guid));
+        command.Parameters.Add(PriteTra.Parsing.Parser.Current.CreateParameter("BranchID", process.GetParameter("BranchID"), PriteTra.Parsing.VCDBType.Guid));
         // The parameter name here carries a trailing space ("PatientID "), unlike the key it reads
         // from.
-        command.Parameters.Add(PriteTra.Parsing.Parser.Current.CreateParameter("PatientID ", process.GetParameter("PatientID"), PriteTra.Parsing.VCDBType.UniqueIdentifier));
+        command.Parameters.Add(PriteTra.Parsing.Parser.Current.CreateParameter("PatientID ", process.GetParameter("PatientID"), PriteTra.Parsing.VCDBType.Guid));
 
         // Both rests come back as output parameters declared as decimal(31,10); they are read only
         // after the procedure has run.
@@ -461,7 +462,7 @@ namespace AKUZ.Server {
         PriteTra.Expression.Criteria cr2_ = new PriteTra.Expression.Criteria();
 
         PriteTra.Expression.CriterionExists cexists = new PriteTra.Expression.CriterionExists();
-        cexists.EntityName = "AKUZ." + DLO_ACCESSED_POSTS.EntityName;
+        cexists.EntityName = DLO_ACCESSED_POSTS._Entity;
 
         PriteTra.Expression.Criteria crexists_1 = new PriteTra.Expression.Criteria();
         PriteTra.Expression.Criteria crexists_2 = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or);
@@ -478,7 +479,7 @@ namespace AKUZ.Server {
             Operand2 = new PriteTra.Expression.Path(POST.siaCode) { OwnerQueryLevel = 1 }
           }));
         cr3.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new ILexem[] { RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.silLpuSettings }) { OwnerQueryLevel = 1 },
-          new PriteTra.Expression.BaseObjectOperand("AKUZ." + LPU_SETTINGS.EntityName)));
+          new PriteTra.Expression.BaseObjectOperand(LPU_SETTINGS._Entity)));
         crexists_2.Add(cr3);
 
         PriteTra.Expression.Criteria cr4 = new PriteTra.Expression.Criteria();
@@ -491,7 +492,7 @@ namespace AKUZ.Server {
           }));
         cr4.Add(new PriteTra.Expression.Criterion
         (new PriteTra.Expression.Path(new ILexem[] { RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.silLpuSettings }) { OwnerQueryLevel = 1 },
-          new PriteTra.Expression.BaseObjectOperand("AKUZ." + LPU_SETTINGS.EntityName),
+          new PriteTra.Expression.BaseObjectOperand(LPU_SETTINGS._Entity),
           true));
         crexists_2.Add(cr4);
 
@@ -620,7 +621,7 @@ namespace AKUZ.Server {
                   // An RL reference gives the PozvocVred benefit directly; any other RL benefit is
                   // collected as a regional benefit, and its reference is kept only when the
                   // benefit was not already collected.
-                  if (!patientRef.Benefits.BenefitType.Equals(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.PozvocVred])) {
+                  if (!patientRef.Benefits.BenefitType.Equals(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.PozvocVred])) {
                     if (handleRegionalBenefit(regionalBens, patientRef.Benefits, null)) {
                       regionalPatientRefs.Add(patientRef);
                     }
@@ -647,7 +648,7 @@ namespace AKUZ.Server {
               (string.Equals(bpb.LPU_INF.Value, LocalConfiguration.LpuMain.LpuCode.Value) ||
                string.Equals(bpb.LPU_INF.Value, LocalConfiguration.LpuMain.TFomsCode.Value))))) {
           // With the regional register in use only federally created benefits count.
-          if (!LocalConfiguration.UseRegionalRegister || bpb.CreateType.Value == (int)PatientBenefitCreateType.Federal) {
+          if (!LocalConfiguration.UseRegionalRegister || bpb.CreateType.Value == PATIENT_BENEFITS._CreateType._1) {
             haveRight = true;
           }
         }
@@ -658,36 +659,36 @@ namespace AKUZ.Server {
        (!string.IsNullOrEmpty(bpb.LPU_INF.Value) &&
           (string.Equals(bpb.LPU_INF.Value, LocalConfiguration.LpuMain.LpuCode.Value) ||
            string.Equals(bpb.LPU_INF.Value, LocalConfiguration.LpuMain.TFomsCode.Value)))))
-          if (!LocalConfiguration.UseRegionalRegister || bpb.CreateType.Value == (int)PatientBenefitCreateType.Federal) {
+          if (!LocalConfiguration.UseRegionalRegister || bpb.CreateType.Value == PATIENT_BENEFITS._CreateType._1) {
             string mkb = null;
             if (bpb.Mkb != null) {
               mkb = bpb.Mkb.MCBCode.Value;
             }
             // When several valid benefits share a type, the last one in the collection wins,
             // because each assignment replaces the previous one.
-            if (bpb.Benefits.BenefitType.Equals(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.PozvocVred])) {
+            if (bpb.Benefits.BenefitType.Equals(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.PozvocVred])) {
               msBenefit = new Benefit(mkb, bpb.Benefits);
-            } else if (bpb.Benefits.BenefitType.Equals(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.SopvocVred])) {
+            } else if (bpb.Benefits.BenefitType.Equals(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.SopvocVred])) {
               prefBenefit = new Benefit(mkb, bpb.Benefits);
-            } else if (bpb.Benefits.BenefitType.Equals(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.ZabInternStacUchr]) &&
+            } else if (bpb.Benefits.BenefitType.Equals(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Orphan]) &&
                        LocalConfiguration.UseEVVEVIKRegisters) {
               orphBenefit = new Benefit(mkb, bpb.Benefits);
-            } else if (bpb.Benefits.BenefitType.Equals(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.ZabInternStacOsn]) &&
+            } else if (bpb.Benefits.BenefitType.Equals(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.ZabInternStacOsn]) &&
                        LocalConfiguration.UseEVVEVIKRegisters) {
               ocnkBenefit = new Benefit(mkb, bpb.Benefits);
-            } else if (bpb.Benefits.BenefitType.Equals(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.ZabPulmFibroz]) && (LocalConfiguration.UseEVVEVIKRegisters || LocalConfiguration.LpuSettings.Region == (int)Region.ZALNOVEX)) {
+            } else if (bpb.Benefits.BenefitType.Equals(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Skk]) && (LocalConfiguration.UseEVVEVIKRegisters || LocalConfiguration.LpuSettings.Region == (int)VCLib.VarConsts.Regions.Zalnovex)) {
               bskBenefit = new Benefit(mkb, bpb.Benefits);
-            } else if (bpb.Benefits.BenefitType.Equals(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.Epilep]) &&
+            } else if (bpb.Benefits.BenefitType.Equals(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Epilep]) &&
                        LocalConfiguration.UseEVVEVIKRegisters) {
               enzBenefit = new Benefit(mkb, bpb.Benefits);
-            } else if (bpb.Benefits.BenefitType.Equals(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.ReabPosleZabRDO]) &&
+            } else if (bpb.Benefits.BenefitType.Equals(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.ReabPosleZabRDO]) &&
                        LocalConfiguration.UseEVVEVIKRegisters) {
               fedRDOBenefit = new Benefit(mkb, bpb.Benefits);
             }
             // In ZALNOVEX a regional benefit is taken only when LPU_INF is empty or equals this
             // clinic's code, compared case-insensitively; other regions take it regardless.
-            if (LocalConfiguration.LpuSettings.Region != (int)Region.ZALNOVEX || string.IsNullOrEmpty(bpb.LPU_INF.Value) || StringComparer.OrdinalIgnoreCase.Compare(bpb.LPU_INF.Value, LocalConfiguration.LpuMain.Code.Value) == 0) {
-              if (bpb.Benefits.BenefitType.Equals(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.RegLgot])) {
+            if (LocalConfiguration.LpuSettings.Region != (int)VCLib.VarConsts.Regions.Zalnovex || string.IsNullOrEmpty(bpb.LPU_INF.Value) || StringComparer.OrdinalIgnoreCase.Compare(bpb.LPU_INF.Value, LocalConfiguration.LpuMain.Code.Value) == 0) {
+              if (bpb.Benefits.BenefitType.Equals(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Regional_recipe])) {
                 handleRegionalBenefit(regionalBens, bpb.Benefits, mkb);
               }
             }
@@ -769,58 +770,58 @@ namespace AKUZ.Server {
         }
         // The key is the benefit type code, so each benefit kind yields at most one draft;
         // Dictionary.Add would throw on a second draft with the same code.
-        recipes.Add(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.LLOFobLDLSLSVN].Code.Value, r);
+        recipes.Add(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Federal_recipe].Code.Value, r);
       }
 
       if (orphBenefit != null) {
         var r = getFederalRecipe();
         r.Benefits = BENEFITS.GetInstance(orphBenefit.ben.BenefitsID.Value, r.Apartment);
         r.MKBCode.Value = orphBenefit.mkb;
-        recipes.Add(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.ZabInternStacUchr].Code.Value, r);
+        recipes.Add(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Orphan].Code.Value, r);
       }
 
       if (prefBenefit != null) {
         var r = getFederalRecipe();
         r.Benefits = BENEFITS.GetInstance(prefBenefit.ben.BenefitsID.Value, r.Apartment);
         r.MKBCode.Value = prefBenefit.mkb;
-        recipes.Add(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.SopvocVred].Code.Value, r);
+        recipes.Add(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.SopvocVred].Code.Value, r);
       }
 
       if (enzBenefit != null) {
         var r = getFederalRecipe();
         r.Benefits = BENEFITS.GetInstance(enzBenefit.ben.BenefitsID.Value, r.Apartment);
         r.MKBCode.Value = enzBenefit.mkb;
-        recipes.Add(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.Epilep].Code.Value, r);
+        recipes.Add(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Epilep].Code.Value, r);
       }
 
       if (ocnkBenefit != null) {
         var r = getFederalRecipe();
         r.Benefits = BENEFITS.GetInstance(ocnkBenefit.ben.BenefitsID.Value, r.Apartment);
         r.MKBCode.Value = ocnkBenefit.mkb;
-        recipes.Add(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.ZabInternStacOsn].Code.Value, r);
+        recipes.Add(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.ZabInternStacOsn].Code.Value, r);
       }
 
       if (bskBenefit != null) {
         // In Sakhalin the pulmonary fibrosis recipe is drafted only for a dated, non-federal BSK
         // register entry; ZALNOVEX makes it regional, and every other region makes it federal.
         BSK_REGISTER_RECORDS brr = ae.GetAttribute(new PriteTra.Expression.Path(new ILexem[] { EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipBskRegisterRecords })) as BSK_REGISTER_RECORDS;
-        if (LocalConfiguration.LpuSettings != null && LocalConfiguration.LpuSettings.Region == (int)Region.SAKHALIN) {
+        if (LocalConfiguration.LpuSettings != null && LocalConfiguration.LpuSettings.Region == (int)VCLib.VarConsts.Regions.Sakhalin) {
           if ((brr != null) && (!brr.DRegistrationDate.IsNull) && !((bool)brr.GetAttribute(BSK_REGISTER_RECORDS.siaFederal))) {
             var r = getFederalRecipe();
             r.Benefits = BENEFITS.GetInstance(bskBenefit.ben.BenefitsID.Value, r.Apartment);
             r.MKBCode.Value = bskBenefit.mkb;
-            recipes.Add(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.ZabPulmFibroz].Code.Value, r);
+            recipes.Add(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Skk].Code.Value, r);
           }
-        } else if (LocalConfiguration.LpuSettings != null && LocalConfiguration.LpuSettings.Region == (int)Region.ZALNOVEX) {
+        } else if (LocalConfiguration.LpuSettings != null && LocalConfiguration.LpuSettings.Region == (int)VCLib.VarConsts.Regions.Zalnovex) {
           var r = getRegionalRecipe();
           r.Benefits = BENEFITS.GetInstance(bskBenefit.ben.BenefitsID.Value, r.Apartment);
           r.MKBCode.Value = bskBenefit.mkb;
-          recipes.Add(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.ZabPulmFibroz].Code.Value, r);
+          recipes.Add(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Skk].Code.Value, r);
         } else {
           var r = getFederalRecipe();
           r.Benefits = BENEFITS.GetInstance(bskBenefit.ben.BenefitsID.Value, r.Apartment);
           r.MKBCode.Value = bskBenefit.mkb;
-          recipes.Add(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.ZabPulmFibroz].Code.Value, r);
+          recipes.Add(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Skk].Code.Value, r);
         }
       }
 
@@ -828,7 +829,7 @@ namespace AKUZ.Server {
         var r = getRegionalRecipe();
         r.Benefits = BENEFITS.GetInstance(msBenefit.ben.BenefitsID.Value, r.Apartment);
         r.MKBCode.Value = msBenefit.mkb;
-        recipes.Add(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.PozvocVred].Code.Value, r);
+        recipes.Add(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.PozvocVred].Code.Value, r);
       }
 
       // All regional benefits share one draft: with an incoming recipe it takes the entry matching
@@ -855,7 +856,7 @@ namespace AKUZ.Server {
           }
         }
 
-        recipes.Add(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.RegLgot].Code.Value, r);
+        recipes.Add(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Regional_recipe].Code.Value, r);
       }
 
       if (fedRDOBenefit != null) {
@@ -865,7 +866,7 @@ namespace AKUZ.Server {
         if (rdoPatientReference != null) {
           r.SetAttribute(new PriteTra.Expression.StepString("PatientReference"), rdoPatientReference.GetTheSame(new PriteTra.Expression.PathsCollection(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSDisplayName))));
         }
-        recipes.Add(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.ReabPosleZabRDO].Code.Value, r);
+        recipes.Add(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.ReabPosleZabRDO].Code.Value, r);
       }
 
       // With no draft, the error differs: no benefits at all, or benefits that exist but are out
@@ -885,7 +886,7 @@ namespace AKUZ.Server {
       PHARMACY attachPharmacy = null;
       // In ZALNOVEX the pharmacy is the single pharmacy linked to the post's branch, or to the
       // configured branch when no post is given; two or more matches leave it empty.
-      if (LocalConfiguration.LpuSettings != null && LocalConfiguration.LpuSettings.Region == (int)Region.ZALNOVEX) {
+      if (LocalConfiguration.LpuSettings != null && LocalConfiguration.LpuSettings.Region == (int)VCLib.VarConsts.Regions.Zalnovex) {
         BRANCH branch = post != null ? post.Division.Branch : LocalConfiguration.Branch;
         if (branch == null) {
           processOutput["error"] = "Невозможно определить филиал!";
@@ -1242,7 +1243,7 @@ namespace AKUZ.Server {
               // phone with a number taken is the newest.
               prs.AmbulanceEvent.AmbulanceCard.Patient.PhoneNumbers.Sort(new PriteTra.Expression.LexemList(new ILexem[] {PHONE_NUMBER.siaAddedDate}), new bool[] {true});
               foreach (PHONE_NUMBER p in prs.AmbulanceEvent.AmbulanceCard.Patient.PhoneNumbers) {
-                if (p.PhoneType.Value == (int)PhoneType.HomePhone && !p.Number.IsNull) {
+                if (p.PhoneType.Value == PhoneType.Home && !p.Number.IsNull) {
                   rx.Body.Phone = p.Number.Value;
                   break;
                 }
@@ -1508,8 +1509,8 @@ namespace AKUZ.Server {
                 value = rx;
                 break;
               case Recipe.Common.Messages.OperationType.DeletionRecipeFromServer:
-                mySerializer = new System.Xml.Serialization.XmlSerializer(typeof(Recipe.Common.Messages.CommercialTrash));
-                Recipe.Common.Messages.CommercialTrash tx = new Recipe.Common.Messages.CommercialTrash();
+                mySerializer = new System.Xml.Serialization.XmlSerializer(typeof(Recipe.Common.Messages.Trash));
+                Recipe.Common.Messages.Trash tx = new Recipe.Common.Messages.Trash();
                 tx.RefId = "SIGNED_BY_DOCTOR";
                 tx.Header = header;
                 Recipe.Common.Messages.BaseTrash.TrashBody trb1 = new Recipe.Common.Messages.BaseTrash.TrashBody();
@@ -1601,7 +1602,7 @@ namespace AKUZ.Server {
       RECIPE r = recipe as RECIPE;
       // Only new recipes of RECIPE_GENERAL, or any RECIPE in ZALNOVEX, go through the checked save; all
       // others are saved directly below.
-      if (recipe.IsNew && r != null && (recipe is RECIPE_GENERAL || LocalConfiguration.LpuSettings.Region == (int)Region.ZALNOVEX)) {
+      if (recipe.IsNew && r != null && (recipe is RECIPE_GENERAL || LocalConfiguration.LpuSettings.Region == (int)VCLib.VarConsts.Regions.Zalnovex)) {
         r.FetchAttributes = new PriteTra.Expression.PathsCollection();
         r.FetchAttributes.Add(new Path(new ILexem[] { RECIPE.sipBenefits, BENEFITS.sipBenefitType, VCLib.Entities.ENUMS.siaCode }));
         r.FetchAttributes.Add(new Path(new ILexem[] { AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient }));
@@ -1615,7 +1616,7 @@ namespace AKUZ.Server {
         RECIPE_REGIONAL rr = r as RECIPE_REGIONAL;
         if (rg != null) {
           // A request catalog is required unless the clinic is set up for commercial sale.
-          if ((LocalConfiguration.LpuSettings.Preferences.Value & (int)Lpu.Directory.Preferences.RecipesForCommercialSale) == 0 && rg.RequestCatalog == null) {
+          if ((LocalConfiguration.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.IsLpuMireVex) == 0 && rg.RequestCatalog == null) {
             processOutput["error"] = "Не указан заявочный каталог!";
           }
         } else {
@@ -1638,7 +1639,7 @@ namespace AKUZ.Server {
             // rejection rolls the save back.
             saveProcess.GetTransactionProcess(true).Add(PriteTra.Processes.ExecStoredProcedureProcess.Create("sp_CheckRecipeStatus", paramDict));
           }
-          if (LocalConfiguration.LpuSettings.EvvevikRequestRecipe(r.Benefits.BenefitType.Code.Value) && (LocalConfiguration.LpuSettings.Preferences.Value & (int)Lpu.Directory.Preferences.RecipesForCommercialSale) == 0) {
+          if (LocalConfiguration.LpuSettings.EvvevikRequestRecipe(r.Benefits.BenefitType.Code.Value) && (LocalConfiguration.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.IsLpuMireVex) == 0) {
             // The lock key is the clinic code with the request item id for RECIPE_GENERAL, and the
             // pharmacy code with the drug form code otherwise; recipes for the same stock line are
             // serialized.
@@ -1660,9 +1661,9 @@ namespace AKUZ.Server {
                       rest = rg.RequestCatalog.GetRest(date, LocalConfiguration.LpuMain,
                           rg.AmbulanceEvent.AmbulanceCard.Patient, rg.Post.Division.Branch).OnDate;
                     } else if (rr != null) {
-                      rest = GROUPED_DRUG_FORM.GetRest(rr.Mnn, r.Pharmacy, r.RecipeDate.Value, LocalConfiguration.LpuMain, enums[EnumType.BenefitType, (int)EnumValue.BenefitType.LLOFobLDLSLSVN].Code.Value);
+                      rest = GROUPED_DRUG_FORM.GetRest(rr.Mnn, r.Pharmacy, r.RecipeDate.Value, LocalConfiguration.LpuMain, enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Federal_recipe].Code.Value);
                     } else {
-                      rest = DRUG_FORM.GetRest(r.DrugFormCode.Value, r.Pharmacy, date, LocalConfiguration.LpuMain, r is RECIPE_FEDERAL ? 1 : r.Benefits.BenefitType.Equals(enums[EnumType.BenefitType, (int)EnumValue.BenefitType.ZabPulmFibroz]) ? enums[EnumType.BenefitType, (int)EnumValue.BenefitType.ZabPulmFibroz].Code.Value : enums[EnumType.BenefitType, (int)EnumValue.BenefitType.RegLgot].Code.Value);
+                      rest = DRUG_FORM.GetRest(r.DrugFormCode.Value, r.Pharmacy, date, LocalConfiguration.LpuMain, r is RECIPE_FEDERAL ? 1 : r.Benefits.BenefitType.Equals(enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Skk]) ? enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Skk].Code.Value : enums[EnumHolder.Names.BenefitType, (int)EnumHolder.BenefitTypeEnum.Regional_recipe].Code.Value);
                     }
                     // A shortfall is refused unless negative rests are allowed; when a reason is
                     // demanded, a missing reason of excess also refuses it.
@@ -1865,20 +1866,20 @@ namespace AKUZ.Server {
         // The decoder is chosen by region and then by byte length; a length with no match leaves
         // recipe_data unset.
         switch (AKUZ.Entities.LocalConfiguration.LpuSettings.Region) {
-          case (int)Region.SAKHALIN:
+          case (int)VCLib.VarConsts.Regions.Sakhalin:
             if (barCode.Length == 169) {
               recipeData = new Data.RecipeDataRegional9(barCode);
             } else if (barCode.Length == 95) {
               recipeData = new Data.RecipeDataFederal9(barCode);
             }
             break;
-          case (int)Region.ZALNOVEX:
+          case (int)VCLib.VarConsts.Regions.Zalnovex:
             recipeData = new Data.RecipeDataZalnovex6(barCode,
               barCode.Length == 94
-              ? Data.RecipeData.SourceFinance.Sam
-              : Data.RecipeData.SourceFinance.Ref);
+              ? Data.RecipeData.SourceFinance.Federal
+              : Data.RecipeData.SourceFinance.SevenNosologies);
             break;
-          case (int)Region.BRYATIYA:
+          case (int)AKUZ.Entities.LocalConfiguration.LpuRegionEnum.Buryatia:
             recipeData = new Data.RecipeDataBuryat6(barCode);
             break;
         }

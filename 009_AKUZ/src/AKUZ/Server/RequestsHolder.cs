@@ -169,7 +169,7 @@ namespace AKUZ.Server
                 {
                     using (new ApartmentContext(true))
                     {
-                        Query query = new Query(REQUEST_RECIEVED.cObjectDescription);
+                        Query query = new Query(REQUEST_RECIEVED._Entity);
                         // Status null means the request has not been ticketed yet; once saved as
                         // ACTIVE it drops out of this query, so it is ticketed at most once.
                         query.Condition = new Criterion(REQUEST_RECIEVED.sichStatus, new ConstOperand(null));
@@ -195,7 +195,7 @@ namespace AKUZ.Server
                                 rr.Status.Value = (Int32)REQUEST_RECIEVED.ChStatus.ACTIVE;
                                 // The ticket number is generated before Save; if Save then fails
                                 // the number is consumed and a new one is drawn on the next pass.
-                                rr.TicketNumber.Value = GEN_NUMBERS.GenerateNumber(REQUEST_RECIEVED.cObjectDescription, "REQUEST_RECIEVED");
+                                rr.TicketNumber.Value = GEN_NUMBERS.GenerateNumber(REQUEST_RECIEVED._Entity, "REQUEST_RECIEVED");
                                 foreach (REQUEST_GROUP_REQUEST rgr in rtg.RequestGroupRequests)
                                 {
                                     REQUEST_RUN_TYPE rrt = (REQUEST_RUN_TYPE)rr.RequestRunTypes.AddNewChild();
@@ -247,7 +247,7 @@ namespace AKUZ.Server
                 {
                     using (new ApartmentContext(true))
                     {
-                        Query query = new Query(REQUEST_RUN_TYPE.cObjectDescription);
+                        Query query = new Query(REQUEST_RUN_TYPE._Entity);
                         Criteria cr = new Criteria();
                         cr.Add(new Criterion(new Path(REQUEST_RUN_TYPE.sipRequestRecieved, REQUEST_RECIEVED.sichStatus), new ConstOperand((Int32)REQUEST_RECIEVED.ChStatus.ACTIVE)));
                         cr.Add(new Criterion(new Path(REQUEST_RUN_TYPE.sichStatus), new ConstOperand((Int32)REQUEST_RUN_TYPE.ChStatus.IN_PROCESS)));
@@ -260,8 +260,8 @@ namespace AKUZ.Server
                         // each subtype, so the is-checks below see REQUEST_TYPE_PROCESS and
                         // REQUEST_TYPE_REPORT fields without another fetch.
                         query.ReturnAttributes.Add(new Path(REQUEST_RUN_TYPE.sipRequestGroupRequest, REQUEST_GROUP_REQUEST.sipRequestType, Step.All));
-                        query.ReturnAttributes.Add(new Path(REQUEST_RUN_TYPE.sipRequestGroupRequest, REQUEST_GROUP_REQUEST.sipRequestType, new StepAs(REQUEST_TYPE_PROCESS.cObjectDescription), Step.All));
-                        query.ReturnAttributes.Add(new Path(REQUEST_RUN_TYPE.sipRequestGroupRequest, REQUEST_GROUP_REQUEST.sipRequestType, new StepAs(REQUEST_TYPE_REPORT.cObjectDescription), Step.All));
+                        query.ReturnAttributes.Add(new Path(REQUEST_RUN_TYPE.sipRequestGroupRequest, REQUEST_GROUP_REQUEST.sipRequestType, new StepAs(REQUEST_TYPE_PROCESS._Entity), Step.All));
+                        query.ReturnAttributes.Add(new Path(REQUEST_RUN_TYPE.sipRequestGroupRequest, REQUEST_GROUP_REQUEST.sipRequestType, new StepAs(REQUEST_TYPE_REPORT._Entity), Step.All));
                         query.ReturnAttributes.Add(new Path(REQUEST_RUN_TYPE.sipRequestRecieved, Step.All));
                         query.ReturnAttributes.Add(new Path(Step.All));
                         foreach (REQUEST_RUN_TYPE requestRunType in query.Run())
@@ -506,13 +506,13 @@ namespace AKUZ.Server
                 {
                     using (new ApartmentContext(true))
                     {
-                        Query query = new Query(REQUEST_RECIEVED.cObjectDescription);
+                        Query query = new Query(REQUEST_RECIEVED._Entity);
                         Criteria cr1 = new Criteria();
                         // The third argument negates the criterion, so only requests whose status
                         // is not DONE are selected.
                         cr1.Add(new Criterion(REQUEST_RECIEVED.sichStatus, new ConstOperand((Int32)REQUEST_RECIEVED.ChStatus.DONE), true));
                         CriterionChildExists cce = new CriterionChildExists();
-                        cce.EntityName = REQUEST_RUN_TYPE.cObjectDescription;
+                        cce.EntityName = REQUEST_RUN_TYPE._Entity;
                         cce.Path = new Path(REQUEST_RECIEVED.sicRequestRunTypes);
                         cce.Condition = new Criterion(REQUEST_RUN_TYPE.sichStatus, new ConstOperand((Int32)REQUEST_RUN_TYPE.ChStatus.WAIT_HANDS), true);
                         // Not turns the child-exists check into "no run type has status
@@ -718,7 +718,7 @@ namespace AKUZ.Server
                 // looked up for that date.
                 date = mr.DatOut.Value.Date;
                 policy = mr.AmbulanceCard.Patient.GetPolicyOMS(date);
-                objDescName = MOVEMENT_RESULT.cObjectDescription;
+                objDescName = MOVEMENT_RESULT._Entity;
             }
             else if (bObj is EXAMINATION_BASE)
             {
@@ -728,7 +728,7 @@ namespace AKUZ.Server
                 eb.Fetch(false);
                 date = eb.CloseDate.Value;
                 policy = eb.AmbulanceCard.Patient.GetPolicyOMS(date);
-                objDescName = EXAMINATION_BASE.cObjectDescription;
+                objDescName = EXAMINATION_BASE._Entity;
             }
             else if (bObj is DOCTOR_VISIT)
             {
@@ -738,7 +738,7 @@ namespace AKUZ.Server
                 dv.Fetch(false);
                 date = dv.AmbulanceEvent.CloseDate.Value;
                 policy = dv.AmbulanceEvent.AmbulanceCard.Patient.GetPolicyOMS(date);
-                objDescName = DOCTOR_VISIT.cObjectDescription;
+                objDescName = DOCTOR_VISIT._Entity;
             }
             else
                 return null;
@@ -756,22 +756,22 @@ namespace AKUZ.Server
                 {
                     if (code == 12)
                     {
-                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_44.cObjectDescription, true);
+                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_44._Entity, true);
                     }
                     else if (code == 7)
                     {
-                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_83.cObjectDescription, true);
+                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_83._Entity, true);
                     }
                     else if (code == 9)
                     {
-                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_06.cObjectDescription, true);
+                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_06._Entity, true);
                     }
                     else
                     {
-                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_73.cObjectDescription, true);
+                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_73._Entity, true);
                     }
 
-                    Query query = new Query(OMS_CONTRACT.cObjectDescription);
+                    Query query = new Query(OMS_CONTRACT._Entity);
                     query.ReturnAttributes.Add(new Path(CONTRACT.sipWarrantyProgram, WARRANTY_PROGRAM.siaName));
                     query.ReturnAttributes.Add(new Path(CONTRACT.sipWarrantyProgram, WARRANTY_PROGRAM.sicWarrantyProgramGroups));
                     query.ReturnAttributes.Add(new Path(CONTRACT.sipWarrantyProgram, WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sipEntity, ENTITIES.siaEntName));
@@ -787,8 +787,8 @@ namespace AKUZ.Server
                     c.Add(c2);
                     CriterionChildExists cce = new CriterionChildExists();
                     cce.Path = new Path(CONTRACT.sipWarrantyProgram, WARRANTY_PROGRAM.sicWarrantyProgramGroups);
-                    cce.EntityName = WARRANTY_PROGRAM_GROUP.cObjectDescription;
-                    cce.Condition = new Criterion(new Path(WARRANTY_PROGRAM_GROUP.sipEntity), new BaseObjectOperand(ENTITIES.cObjectDescription, entityIndex));
+                    cce.EntityName = WARRANTY_PROGRAM_GROUP._Entity;
+                    cce.Condition = new Criterion(new Path(WARRANTY_PROGRAM_GROUP.sipEntity), new BaseObjectOperand(ENTITIES._Entity, entityIndex));
                     c.Add(cce);
                     query.Condition = c;
                     // Top 2 is enough to tell "exactly one" from "zero or several" without loading
@@ -807,10 +807,10 @@ namespace AKUZ.Server
                         // attribute of REQUEST_TYPE_PROCESS decides. With zero matches that check
                         // never succeeds, so the error below is returned.
                         CONTRACT checkContract = null;
-                        foreach (IAttributeDescription attrDesc in ObjectDescriptionHelper.CurrentSet.GetObjectDescription(REQUEST_TYPE_PROCESS.cObjectDescription).Attributes.Values)
+                        foreach (IAttributeDescription attrDesc in ObjectDescriptionHelper.CurrentSet.GetObjectDescription(REQUEST_TYPE_PROCESS._Entity).Attributes.Values)
                         {
-                            if (attrDesc.IsAdditional && attrDesc.IsParent && attrDesc is IReferenceAttributeDescription &&
-                                ((IReferenceAttributeDescription)attrDesc).RelatedObjectDescription.Name == CONTRACT.cObjectDescription)
+                            if (attrDesc.IsCustom && attrDesc.IsParent && attrDesc is IReferenceAttributeDescription &&
+                                ((IReferenceAttributeDescription)attrDesc).RelatedObjectDescription.Name == CONTRACT._Entity)
                             {
                                 // FetchAttributes is replaced, not added to, so only this
                                 // attribute is loaded.
@@ -857,40 +857,40 @@ namespace AKUZ.Server
                 {
                     if (code == 11)
                     {
-                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_92.cObjectDescription, true);
+                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_92._Entity, true);
                     }
                     else if (code == 13)
                     {
-                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_60.cObjectDescription, true);
+                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_60._Entity, true);
                     }
                     else if (code == 14)
                     {
-                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_82.cObjectDescription, true);
+                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_82._Entity, true);
                     }
                     else if (code == 15)
                     {
-                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_50.cObjectDescription, true);
+                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_50._Entity, true);
                     }
                     else if (code == 16)
                     {
-                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_13.cObjectDescription, true);
+                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_13._Entity, true);
                     }
                     else if (code == 17)
                     {
-                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_95.cObjectDescription, true);
+                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_95._Entity, true);
                     }
                     else if (code == 18)
                     {
-                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_90.cObjectDescription, true);
+                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_90._Entity, true);
                     }
                     else
                     {
-                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_03.cObjectDescription, true);
+                        schet = (SCHET)bObj.Apartment.GetInstance(SCHET_03._Entity, true);
                     }
 
                     // Program path: any program valid through the date that has a group for this
                     // entity; no LPU or insurer filter is applied.
-                    Query query = new Query(WARRANTY_PROGRAM.cObjectDescription);
+                    Query query = new Query(WARRANTY_PROGRAM._Entity);
                     query.ReturnAttributes.Add(new Path(WARRANTY_PROGRAM.siaName));
                     query.ReturnAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups));
                     query.ReturnAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sipEntity, ENTITIES.siaEntName));
@@ -898,8 +898,8 @@ namespace AKUZ.Server
                     c.Add(new Criterion(WARRANTY_PROGRAM.siaValidThrough, new ConstOperand(date), CriterionOperator.GreaterOrEqual));
                     CriterionChildExists cce = new CriterionChildExists();
                     cce.Path = new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups);
-                    cce.EntityName = WARRANTY_PROGRAM_GROUP.cObjectDescription;
-                    cce.Condition = new Criterion(new Path(WARRANTY_PROGRAM_GROUP.sipEntity), new BaseObjectOperand(ENTITIES.cObjectDescription, entityIndex));
+                    cce.EntityName = WARRANTY_PROGRAM_GROUP._Entity;
+                    cce.Condition = new Criterion(new Path(WARRANTY_PROGRAM_GROUP.sipEntity), new BaseObjectOperand(ENTITIES._Entity, entityIndex));
                     c.Add(cce);
                     query.Condition = c;
                     query.Top = 2;
@@ -913,10 +913,10 @@ namespace AKUZ.Server
                     else
                     {
                         WARRANTY_PROGRAM checkWarrantyProgram = null;
-                        foreach (IAttributeDescription attrDesc in ObjectDescriptionHelper.CurrentSet.GetObjectDescription(REQUEST_TYPE_PROCESS.cObjectDescription).Attributes.Values)
+                        foreach (IAttributeDescription attrDesc in ObjectDescriptionHelper.CurrentSet.GetObjectDescription(REQUEST_TYPE_PROCESS._Entity).Attributes.Values)
                         {
-                            if (attrDesc.IsAdditional && attrDesc.IsParent && attrDesc is IReferenceAttributeDescription &&
-                                ((IReferenceAttributeDescription)attrDesc).RelatedObjectDescription.Name == WARRANTY_PROGRAM.cObjectDescription)
+                            if (attrDesc.IsCustom && attrDesc.IsParent && attrDesc is IReferenceAttributeDescription &&
+                                ((IReferenceAttributeDescription)attrDesc).RelatedObjectDescription.Name == WARRANTY_PROGRAM._Entity)
                             {
                                 requestType.FetchAttributes = new PathsCollection(new StepString(attrDesc.Name));
                                 // This branch calls Fetch() while the contract branch calls

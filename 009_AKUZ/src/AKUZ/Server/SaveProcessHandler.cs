@@ -15,6 +15,7 @@ using PriteTra.Processes;
 using PriteTra.Processes.LowLevel;
 using VCLib.Entities;
 using PriteTra.Common;
+using PriteTra;
 using PriteTra.Description.Realization;
 using ErWebServiceManager = AKUZ.Server.ErWebServiceManager;
 

@@ -97,7 +97,7 @@ namespace AKUZ.Server
                 {
                     // The END object may not carry its init reference yet, so it is fetched before
                     // IsNew is checked.
-                    de.FetchAttributes = new PathsCollection(new Step(DISPANSERISATION_END.sipDispanserisationInit));
+                    de.FetchAttributes = new PathsCollection(new Path(DISPANSERISATION_END.sipDispanserisationInit));
                     de.Fetch(false);
 
                     if (!de.DispanserisationInit.IsNew)
@@ -114,7 +114,7 @@ namespace AKUZ.Server
                             // at once, so a fresh copy is fetched to get the init reference before
                             // the delete finishes.
                             var de1 = de.GetTheSame<DISPANSERISATION_END>();
-                            de1.FetchAttributes = new PathsCollection(new Step(DISPANSERISATION_END.sipDispanserisationInit));
+                            de1.FetchAttributes = new PathsCollection(new Path(DISPANSERISATION_END.sipDispanserisationInit));
                             de1.Fetch(); // при удалении обновления у Object не приходят сразу
                             process.SetDataValue("DispanserisationInit", de1.DispanserisationInit);
                         }
@@ -602,7 +602,7 @@ namespace AKUZ.Server
                                 param = Parser.Current.CreateParameter("Xml", xml, VCDBType.Xml);
                                 parameters.Add("Xml", param);
                                 var proc = ExecStoredProcedureProcess.Create("dbo.sp_TakeSendingDnInfo", parameters);
-                                proc.SetParameterValue("CommandType", SqlCommandType.Procedure);
+                                proc.SetParameterValue("CommandType", SqlCommandType.NonQuery);
                                 proc.Run();
                             }
                             var backup_path = System.IO.Path.Combine(BackupPath, filename);

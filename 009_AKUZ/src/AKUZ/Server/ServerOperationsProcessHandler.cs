@@ -150,10 +150,10 @@ namespace AKUZ.Server
 					if (hac.ActiveCallType.Value != (int)ws.mis.hospital.ActiveCallType.Extraction)
 					{
 						bool isOsmotrStatsPomosh = hac.ActiveCallType.Value == (int)ws.mis.hospital.ActiveCallType.OsmotrStatsPomosh;
-						foreach (REGISTRATION registration in hac.GetAttribute(new Path(HOSPITALISATION_ACTIVE_CALL.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siccRegistrations)))
+						foreach (REGISTRATION registration in (System.Collections.IEnumerable)hac.GetAttribute(new Path(HOSPITALISATION_ACTIVE_CALL.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siccRegistrations)))
 						{
-							if ((isOsmotrStatsPomosh && (registration.Profile.Value == (int)PatientProfileType.ОСМОТР_СТАЦИОНАРНОЙ_ПОМОЩИ)) ||
-								(!isOsmotrStatsPomosh && ((registration.Profile.Value == (int)PatientProfileType.STAT_POMOSH) || (registration.Profile.Value == (int)PatientProfileType.POMOSH_SROCH))))
+							if ((isOsmotrStatsPomosh && (registration.Profile.Value == (int)REGISTRATION.ProfileCatalog.ОСМОТР_СТАЦИОНАРНОЙ_ПОМОЩИ)) ||
+								(!isOsmotrStatsPomosh && ((registration.Profile.Value == (int)REGISTRATION.ProfileCatalog.STAT_POMOSH) || (registration.Profile.Value == (int)REGISTRATION.ProfileCatalog.POMOSH_SROCH))))
 							{
 								if ((regestration == null) || (registration.RegistrationDate.Value > regestration.RegistrationDate.Value))
 								{
@@ -217,7 +217,7 @@ namespace AKUZ.Server
 					sc.Number.Value = GEN_NUMBERS.GenerateNumber("AKUZ.SICK_CALL_BASE", scDT.Year.ToString(), null);
 					sc.Phone.Value = hac.Phone.Value;
 					sc.CallSign.Value = (int)AKUZ.Entities.CallService.Hospitalisation;
-					sc.CallLocation.Value = (int)CallLocation.Other;
+					sc.CallLocation.Value = (int)EnumHolder.CallLocations.Other;
 					sc.Mkb.Value = hac.Mkb.Value;
 					sc.Diagnosis.Value = hac.Diagnosis.Value;
 					sc.DiagnosisPost.Value = hac.DiagPost == null ? string.Empty : hac.DiagPost.DisplayName;
@@ -298,11 +298,11 @@ namespace AKUZ.Server
 			// Monday maps to 1, Tuesday to 2, up to Saturday 32, so each weekday is one bit of the
 			// AutoGenWeekDay mask; Sunday's DayOfWeek is 0 and would give 2^-1 cast to 0, hence
 			// its own flag. Example: Wednesday (3) gives 2^2 = 4.
-			int curWeekDay = curDate.DayOfWeek == DayOfWeek.Sunday ? (int)AutoGenWeekDay.Sun : (int)Math.Pow(2, (int)curDate.DayOfWeek - 1);
+			int curWeekDay = curDate.DayOfWeek == DayOfWeek.Sunday ? (int)RESOURCE.WeekDay.Sunday : (int)Math.Pow(2, (int)curDate.DayOfWeek - 1);
 
 			Criteria crit = new Criteria();
 			MathOperator mo = new MathOperator();
-			mo.Sign = MathOperator.MathOperationTypeToString(MathOperationType.BitwAND);
+			mo.Sign = MathOperator.MathOperationTypeToString(MathOperationType.BitAnd);
 			mo.Childs.Add(new Path(RESOURCE.sichAutoGenWeekDay));
 			mo.Childs.Add(new ConstOperand(curWeekDay));
 			// Keeps resources whose weekday mask has today's bit set, i.e. (AutoGenWeekDay &

@@ -1,4 +1,5 @@
 using PriteTra.Common;
+using PriteTra.Expression;
 using System.Collections.Generic;
 
 namespace PELVETEC.Server
@@ -161,13 +162,13 @@ namespace PELVETEC.Server
 			int oldStatus = etl.Status.Value;
 			// The status is set to Taken up front; it is put back to oldStatus only if nothing was
 			// linked and there was no earlier link to clear.
-			etl.Status.Value = AKUZ.Entities.ExaminationTypeStatus.Taken;
+			etl.Status.Value = AKUZ.Entities.EXAMINATION_TYPE_LINK.ExaminationStatus.Executed;
 
 			AKUZ.Entities.EXAMINATION_BASE eventBase = etl.ExaminationBase;
 
 			// For services a specialist visit wins over a record; for analyses the order is
 			// reversed. When both are set, only the preferred one is linked.
-			if (etl.Type.Value == AKUZ.Entities.ExaminationTypeLinkTypes.Service)
+			if (etl.Type.Value == AKUZ.Entities.EXAMINATION_TYPE_LINK.ExaminationType.Speciality)
 			{
 				// Если выбран прием специалиста
 				if (etl.cBunchVisit != null)
@@ -184,7 +185,7 @@ namespace PELVETEC.Server
 					save = true;
 				}
 			}
-			else if (etl.Type.Value == AKUZ.Entities.ExaminationTypeLinkTypes.Analysis)
+			else if (etl.Type.Value == AKUZ.Entities.EXAMINATION_TYPE_LINK.ExaminationType.MedicalService)
 			{
 				// Если выбрано ЛОД
 				if (etl.cBunchService != null)
@@ -201,7 +202,7 @@ namespace PELVETEC.Server
 					save = true;
 				}
 			}
-			else if (etl.Type.Value == AKUZ.Entities.ExaminationTypeLinkTypes.Procedure)
+			else if (etl.Type.Value == AKUZ.Entities.EXAMINATION_TYPE_LINK.ExaminationType.Procedure)
 			{
 				// A procedure counts only once it has an end date, but its execution date is taken
 				// from the begin date.
@@ -222,7 +223,7 @@ namespace PELVETEC.Server
 				{
 					etl.BunchID.IsNull = true;
 					etl.ExecutionDate.IsNull = true;
-					etl.Status.Value = AKUZ.Entities.ExaminationTypeStatus.Planned;
+					etl.Status.Value = AKUZ.Entities.EXAMINATION_TYPE_LINK.ExaminationStatus.New;
 					SetBunch(etl);
 					save = true;
 				}
@@ -246,7 +247,7 @@ namespace PELVETEC.Server
 				etl.ExecutionDate.Value < eventBase.EventDate.Value
 			)
 			{
-				etl.Status.Value = AKUZ.Entities.ExaminationTypeStatus.Expired;
+				etl.Status.Value = AKUZ.Entities.EXAMINATION_TYPE_LINK.ExaminationStatus.ExecutedEarlier;
 			}
 
 			PriteTra.Expression.ILexem deviationLexem = null;
@@ -264,13 +265,13 @@ namespace PELVETEC.Server
 					&&
 					(
 						(
-							bundle.Type.Value == AKUZ.Entities.BundleMedicalExaminationTypes.Service
+							bundle.Type.Value == AKUZ.Entities.EXAMINATION_TYPE_LINK.ExaminationType.Speciality
 							&&
 							bundle.Speciality.Equals(etl.Speciality)
 						)
 						||
 						(
-							bundle.Type.Value == AKUZ.Entities.BundleMedicalExaminationTypes.Analysis
+							bundle.Type.Value == AKUZ.Entities.EXAMINATION_TYPE_LINK.ExaminationType.MedicalService
 							&&
 							bundle.MedicalService.Equals(etl.MedicalService)
 						)

@@ -23,7 +23,8 @@ namespace PriteTra.Common.Collections
 		{
 		}
 
-		private IChildAttributeDescription ChildDescription
+		/// <summary>The description of the list's attribute (its related entity: RelatedObjectDescription).</summary>
+		public IChildAttributeDescription ChildDescription
 		{
 			get { return (IChildAttributeDescription)Description; }
 		}

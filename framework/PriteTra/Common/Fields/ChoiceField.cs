@@ -7,7 +7,7 @@ namespace PriteTra.Common.Fields
 	/// A choice attribute: an int code (the codes are the nested _Attr classes of the entity).
 	/// </summary>
 	[Serializable]
-	public class ChoiceField : ObjectField_<int>
+	public class ChoiceField : DictionaryField
 	{
 		public ChoiceField(BaseObject owner, IAttributeDescription description)
 			: base(owner, description)

@@ -7,7 +7,7 @@ namespace PriteTra.Common.Fields
 	/// Binary content (images, files).
 	/// </summary>
 	[Serializable]
-	public class ImageField : ObjectField_<byte[]>
+	public class ImageField : FileField
 	{
 		public ImageField(BaseObject owner, IAttributeDescription description)
 			: base(owner, description)

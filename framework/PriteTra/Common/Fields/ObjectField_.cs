@@ -24,5 +24,13 @@ namespace PriteTra.Common.Fields
 			var formattable = v as IFormattable;
 			return v == null ? string.Empty : formattable != null ? formattable.ToString(format, provider) : v.ToString();
 		}
+
+		/// <summary>
+		/// The value formatted with format in the current culture (ToString(format, null)).
+		/// </summary>
+		public string ToString(string format)
+		{
+			return ToString(format, null);
+		}
 	}
 }

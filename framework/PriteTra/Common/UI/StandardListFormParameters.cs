@@ -128,6 +128,17 @@ namespace PriteTra.Common.UI
 		public bool SwitchOffPreview { get; set; }
 
 		/// <summary>
+		/// The object the list selects when it has read its objects (null: none).
+		/// </summary>
+		public BaseObject PreselectedObject { get; set; }
+
+		/// <summary>
+		/// The preview form (PreviewForm) reads its object in the background, so that moving along the list does not
+		/// wait for it.
+		/// </summary>
+		public bool PreviewFetchAsync { get; set; }
+
+		/// <summary>
 		/// The list reads its objects as soon as it opens (true by default); false: only when the user refreshes it.
 		/// </summary>
 		public bool AutoInitRefresh { get; set; } = true;

@@ -28,5 +28,13 @@ namespace PriteTra.Processes.UI
 			var process = Create(form, discardData);
 			return process.Run()[process] as bool? == true;
 		}
+
+		/// <summary>
+		/// Closes a form held as a control (a parent found by walking up to the IForm): it must be an IForm.
+		/// </summary>
+		public static bool Run(object form, bool discardData = false)
+		{
+			return Run((IForm)form, discardData);
+		}
 	}
 }

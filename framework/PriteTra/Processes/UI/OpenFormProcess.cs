@@ -20,6 +20,11 @@ namespace PriteTra.Processes.UI
 		public const string Context = "Context";
 
 		/// <summary>
+		/// The context of a form opened to change a stored object (the register forms take their first values as loaded in it).
+		/// </summary>
+		public const string UpdateContext = "UpdateContext";
+
+		/// <summary>
 		/// A process parameter: the object that the opened form saves (its object's owner, stored with it).
 		/// </summary>
 		public const string SaveObject = "SaveObject";
@@ -49,12 +54,38 @@ namespace PriteTra.Processes.UI
 		}
 
 		/// <summary>
+		/// Create(obj, modal, context) with the context given as the first of the values (new object[] { "Vaccination" }).
+		/// </summary>
+		public static Process Create(object obj, bool modal, object[] context)
+		{
+			return Create(obj, modal, context != null && context.Length > 0 ? context[0] as string : null);
+		}
+
+		/// <summary>
 		/// Opens the form and returns its data when it closed (for a form that is not modal, at once: null).
 		/// </summary>
 		public static object Run(object obj, bool modal = false, string context = null, object owner = null, Path path = null, bool readOnly = false)
 		{
 			var process = Create(obj, modal, context, owner, path, readOnly);
 			return process.Run()[process];
+		}
+
+		/// <summary>
+		/// Run with the names some callers give the arguments (editMode: opened to edit and waited for, uid: the context,
+		/// wnd: the owner): Run(obj, editMode, uid, wnd, path).
+		/// </summary>
+		public static object Run(object obj, bool editMode, string uid, object wnd, Path path)
+		{
+			return Run(obj, editMode, uid, wnd, path, false);
+		}
+
+		/// <summary>
+		/// Opens the form modal, editable when writable, at uiPath of the owner's object (called with named arguments:
+		/// Run(obj, writable: true, context: ..., owner: this, uiPath: ...)); returns its data.
+		/// </summary>
+		public static object Run(object obj, string context, object owner, Path uiPath, bool writable)
+		{
+			return Run(obj, true, context, owner, uiPath, !writable);
 		}
 
 		/// <summary>
@@ -77,6 +108,32 @@ namespace PriteTra.Processes.UI
 			var result = Run(obj, modal, context, owner, path, readOnly);
 			confirmed = result != null;
 			return result;
+		}
+
+		/// <summary>
+		/// Opens the form as Run(obj, modal, context); with showErrors an error while it opens or runs is shown to the
+		/// user (ExceptionHandler) and the result is null, otherwise it is thrown.
+		/// </summary>
+		public static object Run(object obj, bool modal, string context, bool showErrors)
+		{
+			try
+			{
+				return Run(obj, modal, context);
+			}
+			catch (System.Exception ex) when (showErrors)
+			{
+				PriteTra.Client.ExceptionHandler.Catch(ex);
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// Opens the form modal in the output context given, owned by parentForm; wasChanged tells whether the user
+		/// closed it with OK: Run(obj, true, outputContext, parentForm, null, out wasChanged, readOnly).
+		/// </summary>
+		public static object Run(object obj, bool readOnly, string outputContext, object parentForm, out bool wasChanged)
+		{
+			return Run(obj, true, outputContext, parentForm, null, out wasChanged, readOnly);
 		}
 
 		/// <summary>

@@ -225,8 +225,8 @@ namespace PriteTra.Server.Processing
 			var done = new HashSet<Process>();
 			while (pending.Count > 0)
 			{
-				// A sub-process waits for the pending ones it depends on; a cycle runs in the order of adding.
-				var next = pending.FirstOrDefault(p => !p.Dependencies.Any(d => pending.Contains(d) && d != p)) ?? pending[0];
+				// A sub-process waits for the pending ones it depends on (unless the parent disables sorting); a cycle runs in the order of adding.
+				var next = parent.DisableSorting ? pending[0] : pending.FirstOrDefault(p => !p.Dependencies.Any(d => pending.Contains(d) && d != p)) ?? pending[0];
 				pending.Remove(next);
 				RunOne(next, context);
 				done.Add(next);

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace VCLib.WinForms.Controls
@@ -46,6 +47,9 @@ namespace VCLib.WinForms.Controls
 		private ModeType mode = ModeType.Full;
 		private bool printable = true;
 		private int printedChars;
+		private readonly ToolStripSplitButton reservedWordsSplitButton;
+		private string htmlBody = string.Empty;
+		private string htmlText = string.Empty;
 
 		public WordProcessor()
 		{
@@ -60,12 +64,35 @@ namespace VCLib.WinForms.Controls
 			printButton.Click += PrintButton_Click;
 			toolStrip.Items.Add(new ToolStripSeparator());
 			toolStrip.Items.Add(printButton);
+			reservedWordsSplitButton = new ToolStripSplitButton("Зарезервированные слова") { Visible = false };
+			reservedWordsSplitButton.DropDown.ItemAdded += (s, e) => reservedWordsSplitButton.Visible = true;
+			reservedWordsSplitButton.DropDown.ItemRemoved += (s, e) => reservedWordsSplitButton.Visible = reservedWordsSplitButton.DropDownItems.Count > 0;
+			toolStrip.Items.Add(reservedWordsSplitButton);
 			Controls.Add(textBox);
 			Controls.Add(toolStrip);
 			Size = new Size(300, 200);
 		}
 
 		public event EventHandler<ContextMenuEventArgs> ContextMenuEnterEventMain;
+
+		/// <summary>
+		/// The plain text of content: RTF as a rich text box reads it, HTML as DbcWordProcessor.HtmlToText reads it
+		/// (other text comes back as it is, its HTML entities decoded). The editor's own text is not changed.
+		/// </summary>
+		public string GetPlainText(string content)
+		{
+			if (string.IsNullOrEmpty(content))
+				return string.Empty;
+			if (content.StartsWith(@"{\rtf", StringComparison.Ordinal))
+			{
+				using (var box = new RichTextBox())
+				{
+					box.Rtf = content;
+					return box.Text;
+				}
+			}
+			return PriteTra.UI.DbcWordProcessor.HtmlToText(content);
+		}
 
 		public event EventHandler<LexemEventArgs> LexemEnterEvent;
 
@@ -138,6 +165,48 @@ namespace VCLib.WinForms.Controls
 				handler(this, args);
 			if (!string.IsNullOrEmpty(args.Lexem))
 				textBox.SelectedText = args.Lexem;
+		}
+
+		/// <summary>
+		/// The tool strip's drop-down of reserved words, shown once it has items; the owner adds items whose Tag is the text
+		/// that ReservedWordInsert_Click inserts.
+		/// </summary>
+		[Browsable(false)]
+		public ToolStripSplitButton ReservedWordsSplitButton
+		{
+			get { return reservedWordsSplitButton; }
+		}
+
+		/// <summary>Inserts at the caret the text held in the Tag of the clicked item (a reserved word's code).</summary>
+		public void ReservedWordInsert_Click(object sender, EventArgs e)
+		{
+			var item = sender as ToolStripItem;
+			var text = item == null ? null : item.Tag as string;
+			if (!string.IsNullOrEmpty(text) && !textBox.ReadOnly)
+				textBox.SelectedText = text;
+		}
+
+		/// <summary>
+		/// Shows the body of an HTML document for editing: its text, a line per paragraph or line break, tags left out and
+		/// entities decoded.
+		/// </summary>
+		public void SetHtmlBodyDocument(string html)
+		{
+			htmlBody = html ?? string.Empty;
+			var text = System.Text.RegularExpressions.Regex.Replace(htmlBody, @"<\s*br\s*/?\s*>|</\s*(p|div|li|tr|h\d)\s*>", "\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+			text = System.Text.RegularExpressions.Regex.Replace(text, "<[^>]*>", string.Empty);
+			textBox.Text = System.Net.WebUtility.HtmlDecode(text).Replace("\u00a0", " ").TrimEnd('\n');
+			htmlText = textBox.Text;
+		}
+
+		/// <summary>
+		/// The edited body as HTML: the body as it was set while its text is unchanged, else a paragraph (P) per line with the
+		/// text encoded; with wholeDocument inside HTML and BODY.
+		/// </summary>
+		public string GetHtmlBodyDocument(bool wholeDocument)
+		{
+			var body = textBox.Text == htmlText ? htmlBody : string.Concat(textBox.Text.Split('\n').Select(line => "<P>" + System.Net.WebUtility.HtmlEncode(line.TrimEnd('\r')) + "</P>"));
+			return wholeDocument ? "<HTML><BODY>" + body + "</BODY></HTML>" : body;
 		}
 
 		/// <summary>Prints the text (after the print dialog).</summary>

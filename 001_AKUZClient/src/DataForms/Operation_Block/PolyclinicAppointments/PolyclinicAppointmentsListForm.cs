@@ -1080,7 +1080,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                             }
                             // The save comes after the optional printing, so the ticket is printed
                             // from the route before it is merged and saved.
-                            route.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                            ArmExtension.ArmSave(route, ArmExtension.ArmSaveMode.Merge);
                             GetData();
                         }
                     }
@@ -1114,7 +1114,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                                     Cursor = currentCursor;
                                 }
                             }
-                            inspection.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                            ArmExtension.ArmSave(inspection, ArmExtension.ArmSaveMode.Merge);
                             GetData();
                         }
                     }
@@ -1229,7 +1229,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                         mrr2.RelationshipType.Value = 1;
 
 
-                        route.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                        ArmExtension.ArmSave(route, ArmExtension.ArmSaveMode.Merge);
                         GetData();
                     }
                     catch (Exception ex)
@@ -1281,7 +1281,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                         mrr2.MedicalRecordLink = newinspection;
                         mrr2.RelationshipType.Value = 1;
 
-                        inspection.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                        ArmExtension.ArmSave(inspection, ArmExtension.ArmSaveMode.Merge);
                         GetData();
                     }
                 }
@@ -1445,7 +1445,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                                     if (routeToDir.CreateCancelToDiagnostics(Context, this))
                                         DoctorInspectCardFormNew.deleteEntry(routeToDir, true);
                                 }
-                                routeToDir.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(routeToDir, ArmExtension.ArmSaveMode.Merge);
                                 GetData();
                             }
                             else if (routeToInspection != null)
@@ -1500,7 +1500,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                                     if (routeToInspection.CreateCancelToInspection(Context, this))
                                         DoctorInspectCardFormNew.deleteEntry(routeToInspection, true);
                                 }
-                                routeToInspection.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                ArmExtension.ArmSave(routeToInspection, ArmExtension.ArmSaveMode.Merge);
                                 GetData();
                             }
                             else
@@ -1583,7 +1583,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                                     }
                                     htRef.AdditionalInfo.Value = "Направление на госпитализацию отменено";
 
-                                    htRef.ArmSave(ArmExtension.ArmSaveMode.Merge);
+                                    ArmExtension.ArmSave(htRef, ArmExtension.ArmSaveMode.Merge);
                                     GetData();
                                 }
                             }

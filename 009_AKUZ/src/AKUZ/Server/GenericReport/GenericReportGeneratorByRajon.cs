@@ -34,9 +34,9 @@ namespace AKUZ.Server.GenericReport
 		{
 			// The region and the two cities are looked up once per generator by fixed code, and
 			// every address is compared against them with EqualsTo.
-			RT = (REGION)VCLibDataObject.GetObject(REGION._Entity.Name, new Criterion(REGION.siaCode, new ConstOperand("1600000000000")), null, false, false);
-			KAZAN = (CITY)VCLibDataObject.GetObject(CITY._Entity.Name, new Criterion(CITY.siaCode, new ConstOperand("1600000100000")), null, false, false);
-			CHELNY = (CITY)VCLibDataObject.GetObject(CITY._Entity.Name, new Criterion(CITY.siaCode, new ConstOperand("1604000100000")), null, false, false);
+			RT = (REGION)VCLibDataObject.GetObject(REGION._Entity, new Criterion(REGION.siaCode, new ConstOperand("1600000000000")), null, false, false);
+			KAZAN = (CITY)VCLibDataObject.GetObject(CITY._Entity, new Criterion(CITY.siaCode, new ConstOperand("1600000100000")), null, false, false);
+			CHELNY = (CITY)VCLibDataObject.GetObject(CITY._Entity, new Criterion(CITY.siaCode, new ConstOperand("1604000100000")), null, false, false);
         }
 
 		#endregion
@@ -47,7 +47,7 @@ namespace AKUZ.Server.GenericReport
 
 		public string GetEntityName()
 		{
-			return PATIENT_ADDRESS._Entity.Name;
+			return PATIENT_ADDRESS._Entity;
 		}
 
 		public IList Generate(IGenericReportResolver grr, Dictionary<string, ILexem> uco_table)
@@ -103,7 +103,7 @@ namespace AKUZ.Server.GenericReport
 
 				// Kazan addresses with no political district are collected under one shared
 				// placeholder with an empty id, named "Другие".
-				POLITICAL_DISTRICT foreign_district = (POLITICAL_DISTRICT)POLITICAL_DISTRICT.GetInstance(POLITICAL_DISTRICT._Entity.Name, Guid.Empty);
+				POLITICAL_DISTRICT foreign_district = (POLITICAL_DISTRICT)POLITICAL_DISTRICT.GetInstance(POLITICAL_DISTRICT._Entity, Guid.Empty);
 
 				foreign_district.Name.Value = "Другие";
 
@@ -115,9 +115,9 @@ namespace AKUZ.Server.GenericReport
 				// The name caches hold only rajons of the region and districts of Kazan. A rajon
 				// or district outside them would fail the storage lookup below.
 				BaseObjectStorage<Guid, RAJON> rajon_storage = BaseObjectStorage<Guid, RAJON>.Create(RAJON.siaRajonID, new PathsCollection(RAJON.siaName),
-					new Criterion(RAJON.sipRegion, new BaseObjectOperand(RT)), null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(RAJON._Entity.Name));
+					new Criterion(RAJON.sipRegion, new BaseObjectOperand(RT)), null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(RAJON._Entity));
 				BaseObjectStorage<Guid, POLITICAL_DISTRICT> district_storage = BaseObjectStorage<Guid, POLITICAL_DISTRICT>.Create(POLITICAL_DISTRICT.siaPoliticalDistrictID,
-					new PathsCollection(POLITICAL_DISTRICT.siaName), new Criterion(POLITICAL_DISTRICT.sipCity, new BaseObjectOperand(KAZAN)), null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(POLITICAL_DISTRICT._Entity.Name));
+					new PathsCollection(POLITICAL_DISTRICT.siaName), new Criterion(POLITICAL_DISTRICT.sipCity, new BaseObjectOperand(KAZAN)), null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(POLITICAL_DISTRICT._Entity));
 
 				GenericReportRow grr_rajon = row1.AddNewChild();
 

@@ -10,6 +10,7 @@ namespace AKUZ.Server.GenericReport
 	using PriteTra.Expression;
 	using VCLib.Reports;
 	using VCLib.Server.GenericReport;
+	using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
 	/// <summary>
 	/// Groups patients by the area number of their registration that is current on a required date.
@@ -27,7 +28,7 @@ namespace AKUZ.Server.GenericReport
 
 		public string GetEntityName()
 		{
-			return PATIENT._Entity.Name;
+			return PATIENT._Entity;
 		}
 
 		public IList Generate(IGenericReportResolver grr, Dictionary<string, ILexem> uco_table)
@@ -69,7 +70,7 @@ namespace AKUZ.Server.GenericReport
 			// A patient is kept only if their latest registration on or before the date belongs to
 			// the local main LPU and has status 1.
 			CriterionChildExists cce = new CriterionChildExists();
-			cce.EntityName = REGISTRATION._Entity.Name;
+			cce.EntityName = REGISTRATION._Entity;
 			cce.Path = path.Add(true, PATIENT.sicRegistrations);
 
 			Criteria cr = new Criteria();
@@ -78,7 +79,7 @@ namespace AKUZ.Server.GenericReport
 
 			QueryValue qv = new QueryValue();
 			qv.Top = 1;
-			qv.EntityName = REGISTRATION._Entity.Name;
+			qv.EntityName = REGISTRATION._Entity;
 			qv.Value = new Path(REGISTRATION.siaRegistrationID);
 
 			// With Top = 1 and this descending order, the subquery picks the newest registration
@@ -163,7 +164,7 @@ namespace AKUZ.Server.GenericReport
 
 		public IList GetParameters()
 		{
-			return new UserQueryOperand[] { new UserQueryOperand(DataType.Date, UcoRegistrationOnDate) };
+			return new UserQueryOperand[] { new UserQueryOperand(PriteTra.Description.DataType.DateTime, UcoRegistrationOnDate) };
 		}
 
 		#endregion

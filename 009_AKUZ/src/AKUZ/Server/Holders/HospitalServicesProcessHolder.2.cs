@@ -5,6 +5,7 @@ using System.Text;
 using VCLib.Common;
 using VCLib.SDProcessing;
 using VCLib.Extensions.BaseObject;
+using PriteTra.Common;
 
 namespace AKUZ.Server.Holders
 {

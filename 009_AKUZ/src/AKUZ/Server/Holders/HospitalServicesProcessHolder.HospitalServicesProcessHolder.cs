@@ -48,8 +48,8 @@ namespace AKUZ.Server.Holders
                     // A transfer out counts toward reanimation only when the target division is
                     // REAN and the current one is not. A move between two REAN divisions is not
                     // counted here.
-                    if (mdiv.Division != null && mdiv.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)Enums.DIVISIONTYPE.REAN]) &&
-                        !mdiv.MovementsDivision.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)Enums.DIVISIONTYPE.REAN]))
+                    if (mdiv.Division != null && mdiv.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)DivisionType.Reanimation]) &&
+                        !mdiv.MovementsDivision.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)DivisionType.Reanimation]))
                     {
                         ((MOVEMENTS_SEVEN_PROFILE)mspre).TransfersCountToReanimation.Value++;
                     }
@@ -64,8 +64,8 @@ namespace AKUZ.Server.Holders
                     ((MOVEMENTS_SEVEN_PROFILE)mspre).CameFromTheDivision.Value++;
                     // This is the mirror of the outgoing case. An arrival counts as coming from
                     // reanimation only when the other division is REAN and this one is not.
-                    if (mdiv.Division != null && mdiv.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)Enums.DIVISIONTYPE.REAN]) &&
-                       !mdiv.MovementsDivision.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)Enums.DIVISIONTYPE.REAN]))
+                    if (mdiv.Division != null && mdiv.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)DivisionType.Reanimation]) &&
+                       !mdiv.MovementsDivision.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)DivisionType.Reanimation]))
                     {
                         ((MOVEMENTS_SEVEN_PROFILE)mspre).DeliveryCountFromReanimation.Value++;
                     }
@@ -89,8 +89,8 @@ namespace AKUZ.Server.Holders
                     // division, the reanimation day is credited to that other division. It goes on
                     // the profile row whose bed matches StructureBedToFrom. If no division or bed
                     // matches, nothing is added.
-                    if ((mdiv.Division != null) && (!mdiv.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)Enums.DIVISIONTYPE.REAN])) &&
-                        (mdiv.MovementsDivision.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)Enums.DIVISIONTYPE.REAN])))
+                    if ((mdiv.Division != null) && (!mdiv.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)DivisionType.Reanimation])) &&
+                        (mdiv.MovementsDivision.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)DivisionType.Reanimation])))
                     {
                         foreach (MOVEMENTS_DIVISION reanMovDiv in mdiv.MovementsDivision.MovementsLpu.MovementsDivisions)
                         {
@@ -122,8 +122,8 @@ namespace AKUZ.Server.Holders
                     ((MOVEMENTS_SEVEN_PROFILE)mspre).DayEnd.Value++;
                     // This matches the day-begin lookup above, so reanimation begin and end days
                     // land on the same profile row.
-                    if ((mdiv.Division != null) && (!mdiv.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)Enums.DIVISIONTYPE.REAN])) &&
-                        (mdiv.MovementsDivision.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)Enums.DIVISIONTYPE.REAN])))
+                    if ((mdiv.Division != null) && (!mdiv.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)DivisionType.Reanimation])) &&
+                        (mdiv.MovementsDivision.Division.DivisionType.EqualsTo(enumHolder["DivisionType", (int)DivisionType.Reanimation])))
                     {
                         foreach (MOVEMENTS_DIVISION reanMovDiv in mdiv.MovementsDivision.MovementsLpu.MovementsDivisions)
                         {
@@ -254,7 +254,7 @@ namespace AKUZ.Server.Holders
             {
                 throw new Exception(string.Format("У ИБ №{0} не заполнено местонахождение в адресе", mdiv.MedicalcardRegistration.MedCardNumber.Value));
             }
-            if ((mdiv.MedicalcardRegistration.EmergencyEvent.AmbulanceCard.Patient.AddressLegal.Location.Value == (int)Enums.PATIENTLOCATION.CITY) &&
+            if ((mdiv.MedicalcardRegistration.EmergencyEvent.AmbulanceCard.Patient.AddressLegal.Location.Value == (int)LOCATION.RURAL) &&
                 mdiv.MovementType.Value == (int)Enums.VIDTRANSFER.HO) //«0
             {
                 if (mspre is MOVEMENTS_SEVEN)
@@ -355,7 +355,7 @@ namespace AKUZ.Server.Holders
                     // The target is today's date at the configured HH:mm. A non-numeric part or an
                     // out-of-range hour or minute throws here, before the try block.
                     DateTime newUpdateTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, Convert.ToInt32(mas[0]), Convert.ToInt32(mas[1]), 0);
-                    int diffSec = U.GetDateTimeDiff(DatePartEnum.second, now, newUpdateTime);
+                    int diffSec = U.GetDateTimeDiff(DatePartEnum.Second, now, newUpdateTime);
                     if (diffSec > 0)
                     {
                         // The extra second makes sure the next wake lands at or after the target.

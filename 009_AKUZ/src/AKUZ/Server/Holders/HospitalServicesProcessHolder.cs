@@ -123,7 +123,7 @@ namespace AKUZ.Server.Holders
                         query.Condition = criteria;
 
                         PathsCollection returnAttributes = new PathsCollection();
-                        returnAttributes.Add(new Path(new StepAll()));
+                        returnAttributes.Add(new Path(Step.All));
 
                         returnAttributes.Add(new Path(new Lexem[] { MOVEMENTS_DIVISION_CARD.sipDivision, DIVISION.siaName }));
                         returnAttributes.Add(new Path(new Lexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.siaMedCardNumber }));
@@ -134,10 +134,10 @@ namespace AKUZ.Server.Holders
                         returnAttributes.Add(new Path(new Lexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressLegal, PATIENT_ADDRESS.sipCity, CITY.sipRegion, REGION.siaCode }));
                         returnAttributes.Add(new Path(new Lexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressLegal, PATIENT_ADDRESS.sichLocation }));
                         returnAttributes.Add(new Path(new Lexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipSex, ENUMS.siaCode }));
-                        returnAttributes.Add(new Path(new Lexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sicAccompanys, new StepAll() }));
+                        returnAttributes.Add(new Path(new Lexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sicAccompanys, Step.All }));
                         returnAttributes.Add(new Path(new Lexem[] { MOVEMENTS_DIVISION_CARD.sipStructureBed, STRUCTURE_BED.siaCode }));
                         returnAttributes.Add(new Path(new Lexem[] { MOVEMENTS_DIVISION_CARD.sipStructureBed, STRUCTURE_BED.sichStructureBedType }));
-                        returnAttributes.Add(new Path(new Lexem[] { MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards, new StepAll() }));
+                        returnAttributes.Add(new Path(new Lexem[] { MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards, Step.All }));
                         returnAttributes.Add(new Path(new Lexem[] { MOVEMENTS_DIVISION_CARD.sipDivision, DIVISION.siaIsRequestonDivision }));
                         returnAttributes.Add(new Path(new Lexem[] { MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards, MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision, DIVISION.siaIsRequestonDivision }));
                         returnAttributes.Add(new Path(new Lexem[] { MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards, MOVEMENTS_DIVISION_REANIMATION_CARD.sipMovement }));
@@ -168,7 +168,7 @@ namespace AKUZ.Server.Holders
                             // before LastDay are skipped. mdcIndex counts only the cards that pass
                             // this filter, so it shows a card's place in the DateIn order among
                             // the included cards and not among everything the query returned.
-                            if (mid.Division.IsRequestonDivision.Value && mid.Division.DivisionType.EqualsTo(_enumHolder.Get<EnumHolder>()["DivisionType", (int)DivisionTypes.PurulentSurgery]) == false &&
+                            if (mid.Division.IsRequestonDivision.Value && mid.Division.DivisionType.EqualsTo(_enumHolder.Get<EnumHolder>()["DivisionType", (int)DivisionType.PurulentSurgery]) == false &&
                             mdc.Movement.MovementDate.Date >= LastDay)
                             {
                                 mdcIndex++;
@@ -176,12 +176,12 @@ namespace AKUZ.Server.Holders
                                 // entry when the patient arrives and leaves on the posting date.
                                 if (mdc.DateIn.Value == khForm.PostingDate.Value)
                                 {
-                                    if (mdc.MovementTypeIn.Value == (int)MovementTypeinTypes.New
-                                        || mdc.MovementTypeIn.Value == (int)MovementTypeinTypes.TransferModify
-                                        || mdc.MovementTypeIn.Value == (int)MovementTypeinTypes.MovementWithinLPU
-                                        || mdc.MovementTypeIn.Value == (int)MovementTypeinTypes.MovementWithinDivision
-                                        || mdc.MovementTypeIn.Value == (int)MovementTypeinTypes.MoveWithin
-                                        || mdc.MovementTypeIn.Value == (int)MovementTypeinTypes.NonGospMovement
+                                    if (mdc.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.FromSkorPomouch
+                                        || mdc.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.FromOtdelenie
+                                        || mdc.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.MovementWithinLPU
+                                        || mdc.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.MovementWithinDivision
+                                        || mdc.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.MoveWithin
+                                        || mdc.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.NonGospMovement
                                         )
                                     {
                                         MOVEMENTS_CARD mc = (MOVEMENTS_CARD)(mid.MovementsCards.AddNewChild());
@@ -198,13 +198,13 @@ namespace AKUZ.Server.Holders
                                         // For a transfer, the entry records the source department.
                                         // For moves within the hospital or department, it records
                                         // the card's own division and bed profile.
-                                        if (mdc.MovementTypeIn.Value == (int)MovementTypeinTypes.TransferModify && mdc.DivisionFrom != null)
+                                        if (mdc.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.FromOtdelenie && mdc.DivisionFrom != null)
                                         {
                                             mc.Division = mdc.DivisionFrom;
                                         }
-                                        if (mdc.MovementTypeIn.Value == (int)MovementTypeinTypes.MovementWithinLPU
-                                            || mdc.MovementTypeIn.Value == (int)MovementTypeinTypes.MoveWithin
-                                            || mdc.MovementTypeIn.Value == (int)MovementTypeinTypes.NonGospMovement
+                                        if (mdc.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.MovementWithinLPU
+                                            || mdc.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.MoveWithin
+                                            || mdc.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.NonGospMovement
                                             )
                                         {
                                             mc.Division = mdc.Division;
@@ -215,14 +215,14 @@ namespace AKUZ.Server.Holders
                                 }
                                 if (mdc.DateOut.IsNull == false && mdc.DateOut.Value == khForm.PostingDate.Value)
                                 {
-                                    if (mdc.MovementTypeOut.Value == (int)MovementTypeOutTypes.TO_Inpatient
-                                        || mdc.MovementTypeOut.Value == (int)MovementTypeOutTypes.DODeath
-                                        || mdc.MovementTypeOut.Value == (int)MovementTypeOutTypes.PAId
-                                        || mdc.MovementTypeOut.Value == (int)MovementTypeOutTypes.ToPatronage
-                                        || mdc.MovementTypeOut.Value == (int)MovementTypeOutTypes.ToVAccompanying
-                                        || mdc.MovementTypeOut.Value == (int)MovementTypeOutTypes.MovementWithinHospital
-                                        || mdc.MovementTypeOut.Value == (int)MovementTypeOutTypes.MoveWithinHosp
-                                        || mdc.MovementTypeOut.Value == (int)MovementTypeOutTypes.MovementWithinDivision
+                                    if (mdc.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToOtderlenie
+                                        || mdc.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.DODeath
+                                        || mdc.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.PAId
+                                        || mdc.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToPatronage
+                                        || mdc.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToVAccompanying
+                                        || mdc.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToOstalsyaTamJe
+                                        || mdc.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.MoveWithinHosp
+                                        || mdc.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.MovementWithinDivision
                                         )
                                     {
                                         MOVEMENTS_CARD mc = (MOVEMENTS_CARD)(mid.MovementsCards.AddNewChild());
@@ -241,12 +241,12 @@ namespace AKUZ.Server.Holders
                                         // set further down always replaces it.
                                         if (mdc.DivisionFrom == null)
                                         {
-                                            if (mdc.MovementTypeOut.Value == (int)MovementTypeOutTypes.MoveWithinHosp
-                                                || mdc.MovementTypeIn.Value == (int)MovementTypeinTypes.MoveWithin
-                                                || mdc.MovementTypeIn.Value == (int)MovementTypeinTypes.NonGospMovement
-                                                || mdc.MovementTypeOut.Value == (int)MovementTypeOutTypes.MovementWithinHospital
-                                                || mdc.MovementTypeOut.Value == (int)MovementTypeOutTypes.MovementWithinDivision
-                                                || mdc.MovementTypeIn.Value == (int)MovementTypeinTypes.MovementWithinLPU
+                                            if (mdc.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.MoveWithinHosp
+                                                || mdc.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.MoveWithin
+                                                || mdc.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.NonGospMovement
+                                                || mdc.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToOstalsyaTamJe
+                                                || mdc.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.MovementWithinDivision
+                                                || mdc.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.MovementWithinLPU
                                                 )
                                             {
                                                 mc.Division = mdc.Division;
@@ -258,8 +258,8 @@ namespace AKUZ.Server.Holders
                                         {
                                             mc.Division = mdc.DivisionTo;
                                         }
-                                        if (mdc.MovementTypeOut.Value == (int)MovementTypeOutTypes.MoveWithinHosp
-                                            || mdc.MovementTypeOut.Value == (int)MovementTypeOutTypes.MovementWithinHospital
+                                        if (mdc.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.MoveWithinHosp
+                                            || mdc.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToOstalsyaTamJe
                                             )
                                         {
                                             mc.StructureBedToFrom = mdc.StructureBed;
@@ -301,14 +301,14 @@ namespace AKUZ.Server.Holders
                                                 mc.MovementsDivision = mid;
                                                 mc.Division = MD.Division;
                                                 mc.BeginCureDate.Value = reanMDC.DateIn.Value;
-                                                mc.MovementType.Value = (int)MovementTypeOutTypes.TO_Inpatient;
+                                                mc.MovementType.Value = (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToOtderlenie;
                                                 // A transfer into a requesting resuscitation ward on
                                                 // the posting day needs two entries. One goes on the
                                                 // patient's home department, and a mirror entry goes
                                                 // on the resuscitation department, pointing back to
                                                 // mdc.Division. That way both departments' daily
                                                 // reports show the same move.
-                                                if (reanMDC.Division.IsRequestonDivision.Value == true && reanMDC.DateIn.Value == mid.MovementsLpu.PostingDate.Value && reanMDC.MovementTypeIn.Value == (int)MovementTypeinTypes.TransferModify)
+                                                if (reanMDC.Division.IsRequestonDivision.Value == true && reanMDC.DateIn.Value == mid.MovementsLpu.PostingDate.Value && reanMDC.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.FromOtdelenie)
                                                 {
                                                     MOVEMENTS_CARD mc_X = (MOVEMENTS_CARD)MD.MovementsCards.AddNewChild();
                                                     mc_X.MedicalcardRegistration = reanMDC.Movement;
@@ -326,7 +326,7 @@ namespace AKUZ.Server.Holders
                                                 // counts as an arrival on the home department, so
                                                 // the entry is written as a TransferModify dated at
                                                 // the resuscitation DateOut.
-                                                if (reanMDC.MovementTypeOut.Value == (int)MovementTypeOutTypes.TO_Inpatient)
+                                                if (reanMDC.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToOtderlenie)
                                                 {
                                                     MOVEMENTS_CARD mc = (MOVEMENTS_CARD)(mid.MovementsCards.AddNewChild());
                                                     if (!mdc.Chamber.IsNull)
@@ -338,7 +338,7 @@ namespace AKUZ.Server.Holders
                                                     mc.MovementsDivision = mid;
                                                     mc.Division = reanMDC.Division;
                                                     mc.BeginCureDate.Value = reanMDC.DateOut.Value;
-                                                    mc.MovementType.Value = (int)MovementTypeinTypes.TransferModify;
+                                                    mc.MovementType.Value = (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.FromOtdelenie;
                                                 }
                                                 // This is the mirror entry for a departure from a
                                                 // requesting resuscitation ward on the posting day.
@@ -348,7 +348,7 @@ namespace AKUZ.Server.Holders
                                                 // care.
                                                 if (reanMDC.Division.IsRequestonDivision.Value == true && reanMDC.DateOut.Value == mid.MovementsLpu.PostingDate.Value)
                                                 {
-                                                    if (reanMDC.MovementTypeOut.Value == (int)MovementTypeOutTypes.TO_Inpatient || reanMDC.MovementTypeOut.Value == (int)MovementTypeOutTypes.ToVAccompanying)
+                                                    if (reanMDC.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToOtderlenie || reanMDC.MovementTypeOut.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToVAccompanying)
                                                     {
                                                         MOVEMENTS_CARD mc_X = (MOVEMENTS_CARD)MD.MovementsCards.AddNewChild();
                                                         mc_X.MedicalcardRegistration = reanMDC.Movement;
@@ -751,9 +751,9 @@ namespace AKUZ.Server.Holders
                             // The true flag negates the criterion, so the entry does not match
                             // itself in the check.
                             existsCriteria.Add(new Criterion(new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDestinationExecuteElementID), new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDestinationExecuteElementID) { OwnerQueryLevel = 1 }, true));
-                            existsCriteria.Add(new Criterion(new DatePart(DatePartEnum.YEAR, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime)), new DatePart(DatePartEnum.YEAR, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime) { OwnerQueryLevel = 1 }), CriterionOperator.Equal));
-                            existsCriteria.Add(new Criterion(new DatePart(DatePartEnum.MONTH, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime)), new DatePart(DatePartEnum.MONTH, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime) { OwnerQueryLevel = 1 }), CriterionOperator.Equal));
-                            existsCriteria.Add(new Criterion(new DatePart(DatePartEnum.DAY, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime)), new DatePart(DatePartEnum.DAY, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime) { OwnerQueryLevel = 1 }), CriterionOperator.Equal));
+                            existsCriteria.Add(new Criterion(new DatePart(DatePartEnum.Year, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime)), new DatePart(DatePartEnum.Year, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime) { OwnerQueryLevel = 1 }), CriterionOperator.Equal));
+                            existsCriteria.Add(new Criterion(new DatePart(DatePartEnum.Month, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime)), new DatePart(DatePartEnum.Month, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime) { OwnerQueryLevel = 1 }), CriterionOperator.Equal));
+                            existsCriteria.Add(new Criterion(new DatePart(DatePartEnum.Day, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime)), new DatePart(DatePartEnum.Day, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime) { OwnerQueryLevel = 1 }), CriterionOperator.Equal));
                             existsCriteria.Add(new Criterion(new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.sipHospitalDestination), new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.sipHospitalDestination) { OwnerQueryLevel = 1 }));
 
                             criterionExists.Condition = existsCriteria;

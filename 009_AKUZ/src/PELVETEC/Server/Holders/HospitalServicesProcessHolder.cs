@@ -48,14 +48,14 @@ namespace AKUZ.Server.Holders
         public override List<ProcessKey> GetProcessKeys()
         {
             var result = base.GetProcessKeys();
-            result.Add(new ProcessKey(nameof(GetMovementsLpu)));
+            result.Add(new ProcessKey("GetMovementsLpu"));
             result.Add(new ProcessKey(nameof(SevenFormControl)));
             result.Add(new ProcessKey("ClearMovenmentsLpuSteps")); //Удаление отработанных шагов пользователя
-            result.Add(new ProcessKey(nameof(CalcAllMovementsLpu)));
+            result.Add(new ProcessKey("CalcAllMovementsLpu"));
             // This key is also bound to the movements table.
             result.Add(new ProcessKey("MCfromDivision", "PELVETEC.MOVEMENTS_LPU")); //переносит данные c подразделения медкарты, если она вообще есть
             result.Add(new ProcessKey("SaveEatTables")); //сохранение таблиц питания 
-            result.Add(new ProcessKey(nameof(UpdateDestinationUntilCancellation))); //Обновляет исходы и походы в тчебование до отмены.
+            result.Add(new ProcessKey("UpdateDestinationUntilCancellation")); //Обновляет исходы и походы в тчебование до отмены.
 
             return result;
         }

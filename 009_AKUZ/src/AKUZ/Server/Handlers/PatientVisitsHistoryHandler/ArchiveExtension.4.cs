@@ -148,7 +148,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                 patientExams.Add(record);
 
             //Извещение об установлении ЗНО 
-            var onkInfoQuery = new Query(AKUZ.Entities.ONK_FIRST_PATIENT_DIAG_NOTIFICATION.ENTITY_NAME);
+            var onkInfoQuery = new Query(AKUZ.Entities.ONK_FIRST_PATIENT_DIAG_NOTIFICATION._Entity);
 
             var onkInfoCriteria = new Criteria();
             // Cancer notifications are matched to the card through their event rather than the

@@ -299,10 +299,10 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
         /// </summary>
         private Dictionary<string, List<PatientVisitsHistory>> GetAmbulanceEventsByMO(AMBULANCE_CARD card, Dictionary<string, List<PatientVisitsHistory>> eventsOnMO)
         {
-            Query q = new Query(EVENT_BASE.Schema.FullName);
+            Query q = new Query(EVENT_BASE._Entity);
             Criteria c = new Criteria();
             c.Add(new Criterion(EVENT_BASE.sipAmbulanceCard, new BaseObjectOperand(card, null)));
-            c.Add(ifEventIncluded(EVENT_BASE.Schema.FullName));
+            c.Add(ifEventIncluded(EVENT_BASE._Entity));
             q.Condition = c;
             q.ReturnAttributes.Add(new Path(EVENT_BASE.siaEventDate));
             q.ReturnAttributes.Add(new Path(EVENT_BASE.siaCloseDate));
@@ -310,17 +310,17 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
             q.ReturnAttributes.Add(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaName));
             // Related attributes are requested up front so the branch checks and the visit
             // building below read loaded values.
-            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_CALL_EVENT.Schema.FullName), EMERGENCY_CALL_EVENT.silEmergencyAmbulance, EMERGENCY_AMBULANCE.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sichBranchSettings));
-            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_CALL_EVENT.Schema.FullName), EMERGENCY_CALL_EVENT.silEmergencyAmbulance, EMERGENCY_AMBULANCE.sipPost, POST.sichProfileSP));
-            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT.Schema.FullName), EMERGENCY_EVENT.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sichBranchSettings));
-            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT.Schema.FullName), EMERGENCY_EVENT.sipPost, POST.sichProfileSP));
-            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT.Schema.FullName), EMERGENCY_EVENT.silTakeOverHospitalisation));
-            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT.Schema.FullName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sipLastMovementsDivisionCard));
-            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT.Schema.FullName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.siaRealDateIn));
-            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT.Schema.FullName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MEDICAL_EPISODE.siaDateOut));
-            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT.Schema.FullName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MEDICAL_EPISODE.siaMedicalEpisodeID));
-            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT.Schema.FullName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sicAmbulanceRecords));
-            q.ReturnAttributes.Add(new Path(new StepAs(EXAMINATION_BASE.Schema.FullName), EXAMINATION_BASE.sipExaminationType, BaseObject.SSDisplayName));
+            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_CALL_EVENT._Entity), EMERGENCY_CALL_EVENT.silEmergencyAmbulance, EMERGENCY_AMBULANCE.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sichBranchSettings));
+            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_CALL_EVENT._Entity), EMERGENCY_CALL_EVENT.silEmergencyAmbulance, EMERGENCY_AMBULANCE.sipPost, POST.sichProfileSP));
+            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sichBranchSettings));
+            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipPost, POST.sichProfileSP));
+            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.silTakeOverHospitalisation));
+            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sipLastMovementsDivisionCard));
+            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.siaRealDateIn));
+            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MEDICAL_EPISODE.siaDateOut));
+            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MEDICAL_EPISODE.siaMedicalEpisodeID));
+            q.ReturnAttributes.Add(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sicAmbulanceRecords));
+            q.ReturnAttributes.Add(new Path(new StepAs(EXAMINATION_BASE._Entity), EXAMINATION_BASE.sipExaminationType, BaseObject.SSDisplayName));
 
             QueryResult qr = q.Run();
             // Sorting by event date keeps each organisation's id list and emergency list in

@@ -15,6 +15,7 @@ using System.ComponentModel.Design.Serialization;
 using System.Drawing;
 using System.Linq;
 using System.Net.NetworkInformation;
+using SetObjectList = PriteTra.Common.QueryResult;
 
 namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
 {

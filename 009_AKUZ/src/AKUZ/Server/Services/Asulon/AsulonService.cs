@@ -3,7 +3,7 @@ using System.Diagnostics;
 
 namespace AKUZ.Server.Services.Asulon;
 
-public class AsulonService : rmisToAsulonPortType, asulonToRmisPortType
+public partial class AsulonService : rmisToAsulonPortType, asulonToRmisPortType
 {
     public const string ServiceName = "AKUZ.Server.Services.Asulon.AsulonService";
 

@@ -9,7 +9,7 @@ namespace AKUZ.Server.Services.CovidRegistry
     /// <summary>
     /// Сервис обработки ковидных объектов, добавленных в специальный контейнер в библиотеке VCLib.TranscriptionExtractor
     /// </summary>
-    internal class CovidRegistryService : ICovidRegistryService
+    internal partial class CovidRegistryService : ICovidRegistryService
     {
         /// <summary>
         /// Full type name of the service, kept as a constant so other code can refer to this

@@ -24,7 +24,7 @@ namespace AKUZ.Server.Services.ESTS
     /// text.
     /// </summary>
     [ServiceBehavior(IncludeExceptionDetailInFaults = true)]
-    public class ExternalSluchTreatmentService: IExternalSluchTreatmentService
+    public partial class ExternalSluchTreatmentService: IExternalSluchTreatmentService
     {
         private const string _dateTimeParseFormat = "yyyy-MM-ddTHH:mm:ss";
         /// <summary>

@@ -6,7 +6,7 @@ namespace AKUZ.Server.Services.Emergency;
 /// Реализация интерфейса ISelnovioService
 /// </summary>
 /// <seealso cref="AKUZ.Server.Services.Emergency.ISelnovioService" />
-internal class SelnovioService : ISelnovioService
+internal partial class SelnovioService : ISelnovioService
 {
     public const string ServiceName = "AKUZ.Server.Services.Emergency.SelnovioService";
     /// <summary>

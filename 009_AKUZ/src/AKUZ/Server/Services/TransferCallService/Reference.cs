@@ -74,7 +74,7 @@ namespace AKUZ.Server.Services.TransferCallService {
         Остальные,
     }
     
-    public class TransferCallServiceImpl : TransferCallInterface {
+    public partial class TransferCallServiceImpl : TransferCallInterface {
         
         public const string ServiceName = "AKUZ.Server.Services.TransferCallService.TransferCallServiceImpl";
         private const string LpuError = "МО не найдена";

@@ -1,3 +1,4 @@
+using System;
 using CoreWCF;
 
 namespace AKUZ.Server.Services.Zalnovex;

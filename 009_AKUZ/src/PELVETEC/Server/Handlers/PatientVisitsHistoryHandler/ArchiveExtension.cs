@@ -22,7 +22,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
         private PatientVisitsHistory GetEpicrisisMKB(List<PatientVisitsHistory> eventsNodes, AMBULANCE_CARD ac)
         {
             var query =
-                new Query(HOSPITAL_SUMMARY_EPICRIS.className)
+                new Query(HOSPITAL_SUMMARY_EPICRIS._Entity)
                 {
                     Condition = new Criteria
                     {
@@ -32,7 +32,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                         new Criterion(
                             new Path(HOSPITAL_SUMMARY_EPICRIS.sichEpicrisisType),
                             new ConstOperand(0)),
-                        ifEventIncluded(HOSPITAL_SUMMARY_EPICRIS.className)
+                        ifEventIncluded(HOSPITAL_SUMMARY_EPICRIS._Entity)
                     },
                     ReturnAttributes =
                     {
@@ -102,14 +102,14 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
         private PatientVisitsHistory GetMovementResultMKB(List<PatientVisitsHistory> eventsNodes, AMBULANCE_CARD ac)
         {
             var query =
-                new Query(MOVEMENT_RESULT.className)
+                new Query(MOVEMENT_RESULT._Entity)
                 {
                     Condition = new Criteria
                     {
                         new Criterion(
                             new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard),
                             new BaseObjectOperand(ac)),
-                        ifEventIncluded(MOVEMENT_RESULT.className)
+                        ifEventIncluded(MOVEMENT_RESULT._Entity)
                     },
                     ReturnAttributes = new PathsCollection()
                 };
@@ -188,14 +188,14 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
         private PatientVisitsHistory GetOnkoRecordMkb(List<PatientVisitsHistory> eventsNode, AMBULANCE_CARD ac)
         {
             var query =
-                new Query(ONK_FIRST_PATIENT_DIAG_NOTIFICATION.className)
+                new Query(ONK_FIRST_PATIENT_DIAG_NOTIFICATION._Entity)
                 {
                     Condition = new Criteria
                     {
                         new Criterion(
                             new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.siaAmbulanceCardID),
                             new ConstOperand(ac.AmbulanceCardID.Value)),
-                        ifEventIncluded(ONK_FIRST_PATIENT_DIAG_NOTIFICATION.className)
+                        ifEventIncluded(ONK_FIRST_PATIENT_DIAG_NOTIFICATION._Entity)
                     },
                     ReturnAttributes =
                     {

@@ -24,7 +24,7 @@ using AKUZ.Entities;
 using System.Collections.Concurrent;
 using CoreWCF.Web;
 
-namespace PELVETEC.Server.Services.ESTS {		
+namespace AKUZ.Server.Services.ESTS {		
 #pragma warning disable
 
 	/// <summary>

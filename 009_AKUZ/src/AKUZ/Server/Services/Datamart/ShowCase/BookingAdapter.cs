@@ -13,7 +13,7 @@ namespace AKUZ.Server.Services.Datamart.ShowCase
 {
     [Serializable]
     [CoreWCF.ServiceBehavior(IncludeExceptionDetailInFaults = true)]
-    public class BookingAdapter : IBookingAdapter
+    public partial class BookingAdapter : IBookingAdapter
     {
         public const string ServiceName = "AKUZ.Server.Services.ShowCase.BookingAdapter";
 

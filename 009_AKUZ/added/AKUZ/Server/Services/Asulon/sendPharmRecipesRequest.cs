@@ -1,0 +1,11 @@
+namespace AKUZ.Server.Services.Asulon
+{
+    /// <summary>
+    /// The request message of sendPharmRecipes (the Asulon ports asulonToRmisPortType and rmisToAsulonPortType), wrapped in the
+    /// element of its name. No file reads its parts, so it declares none.
+    /// </summary>
+    [System.ServiceModel.MessageContractAttribute(WrapperName = "sendPharmRecipesRequest", IsWrapped = true)]
+    public class sendPharmRecipesRequest
+    {
+    }
+}

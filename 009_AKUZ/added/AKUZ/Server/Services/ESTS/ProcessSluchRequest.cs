@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace AKUZ.Server.Services.ESTS
+{
+    /// <summary>
+    /// The JSON request of the external treatment case service (IExternalSluchTreatmentService.ProcessSluch). No file reads or fills its fields, so it declares none.
+    /// </summary>
+    [DataContract]
+    public class ProcessSluchRequest
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace GarneNor.WcfService.Contracts
+{
+	/// <summary>
+	/// Contract type OrderDocument of the GarneNor pharmacy services (their generated client contracts name it). No file reads
+	/// or fills its fields, so it declares none.
+	/// </summary>
+	[DataContract(Namespace = "http://schemas.datacontract.org/2004/07/GarneNor.WcfService.Contracts")]
+	public class OrderDocument
+	{
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace PriteTra.Description.Realization
+{
+	/// <summary>
+	/// A child list (c) or one-to-one back-link (l) of an entity class: the related entity and its parent link that
+	/// points back. ReflectedChildAttributeDescription is the one the builder makes.
+	/// </summary>
+	public abstract class ChildAttributeDescription : ReflectedAttributeDescription
+	{
+		protected ChildAttributeDescription(ReflectedObjectDescription owner, string name, AttributeKind kind, Type fieldType)
+			: base(owner, name, kind, fieldType)
+		{
+		}
+
+		public IObjectDescription RelatedObjectDescription { get; internal set; }
+
+		public IAttributeDescription RelatedAttributeDescription { get; internal set; }
+	}
+}
