@@ -16,6 +16,8 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRus3nf34s40jiID = "EhrRus3nf34s40jiID";
+		public const string aIdEHR = "IdEHR";
+		public const string aPidEHR = "PidEHR";
 		public const string aNameEHR = "NameEHR";
 		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
@@ -59,6 +61,16 @@ namespace EHR.Entities
 			get { return (GuidField)Fields[aEhrRus3nf34s40jiID]; }
 		}
 
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public IntField PidEHR
+		{
+			get { return (IntField)Fields[aPidEHR]; }
+		}
+
 		public StringField NameEHR
 		{
 			get { return (StringField)Fields[aNameEHR]; }
@@ -85,6 +97,8 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRus3nf34s40jiID = new StepString(aEhrRus3nf34s40jiID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaPidEHR = new StepString(aPidEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion

@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusD7nufl5qdbID = "EhrRusD7nufl5qdbID";
+		public const string aID_NUMBER = "ID_NUMBER";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,11 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusD7nufl5qdbID]; }
 		}
+
+		public StringField ID_NUMBER
+		{
+			get { return (StringField)Fields[aID_NUMBER]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +78,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusD7nufl5qdbID = new StepString(aEhrRusD7nufl5qdbID);
+		public static readonly StepString siaID_NUMBER = new StepString(aID_NUMBER);
 		#endregion
 	}
 }

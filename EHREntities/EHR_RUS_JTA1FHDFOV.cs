@@ -16,6 +16,9 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusJta1fhdfovID = "EhrRusJta1fhdfovID";
+		public const string aNameEHR = "NameEHR";
+		public const string aSTANDARD_FORM = "STANDARD_FORM";
+		public const string aSTANDARD_DOZE = "STANDARD_DOZE";
 		#endregion
 
 		#region Object description
@@ -56,6 +59,21 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusJta1fhdfovID]; }
 		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+
+		public StringField STANDARD_FORM
+		{
+			get { return (StringField)Fields[aSTANDARD_FORM]; }
+		}
+
+		public StringField STANDARD_DOZE
+		{
+			get { return (StringField)Fields[aSTANDARD_DOZE]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +90,9 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusJta1fhdfovID = new StepString(aEhrRusJta1fhdfovID);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siaSTANDARD_FORM = new StepString(aSTANDARD_FORM);
+		public static readonly StepString siaSTANDARD_DOZE = new StepString(aSTANDARD_DOZE);
 		#endregion
 	}
 }

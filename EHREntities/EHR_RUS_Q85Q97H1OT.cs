@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusQ85q97h1otID = "EhrRusQ85q97h1otID";
+		public const string aGTIN = "GTIN";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,11 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusQ85q97h1otID]; }
 		}
+
+		public StringField GTIN
+		{
+			get { return (StringField)Fields[aGTIN]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +78,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusQ85q97h1otID = new StepString(aEhrRusQ85q97h1otID);
+		public static readonly StepString siaGTIN = new StepString(aGTIN);
 		#endregion
 	}
 }

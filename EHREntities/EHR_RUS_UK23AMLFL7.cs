@@ -77,9 +77,9 @@ namespace EHR.Entities
 			set { Fields[pEhrRusRefBooks].Value = value; }
 		}
 
-		public StringField federal_code
+		public IntField federal_code
 		{
-			get { return (StringField)Fields[afederal_code]; }
+			get { return (IntField)Fields[afederal_code]; }
 		}
 		#endregion
 

@@ -492,7 +492,7 @@ namespace AKUZ.Client
                             // Only the first reanimation card of each division card is examined:
                             // whether or not its entry time matches, the inner loop breaks, and
                             // the outer loop goes on to the next division card.
-                            if (dc.MovementTypeIn.Value == (int)MovementTypeIn.emergency)
+                            if (dc.MovementTypeIn.Value == (int)MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.emergency)
                             {
                                 // Admission counts as fast only when three entry times are exactly
                                 // equal: the division card's entry, the registration's movement

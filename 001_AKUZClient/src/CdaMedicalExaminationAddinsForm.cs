@@ -499,8 +499,8 @@ namespace AKUZ.Client
             newAmbulance.AmbulanceRecords.Add(accounting.MedicalExamination);
             newAmbulance.DoctorInspections.Add(accounting);
             accounting.MedicalExamination.Post = LocalConfiguration.CurrentPost;
-            accounting.EntryType = UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key)["EntryType", (int)EntryTypes.Secondary, accounting.Apartment] as
-                             ENTRY_TYPE;
+            accounting.EntryType = UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key)["EntryType", (int)ENTRY_BASE.EntryTypes.Secondary, accounting.Apartment] as
+                             ENUMS;
             // The examination and posting dates are set to today's date, with the time dropped,
             // and the post is set to the current one.
             accounting.MedicalExamination.ExaminationDate.Value = LocalConfiguration.GetDateTime().Date;

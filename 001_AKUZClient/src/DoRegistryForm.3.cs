@@ -368,7 +368,7 @@ namespace AKUZ.Client
                         if (entry != null)
                         {
                         EnumHolder eh = UIHelper.GetComponent<EnumHolder>(this, EnumHolder.Key);
-                        if (entry.EntryType.EqualsTo(eh["EntryType", (int)EntryTypes.CAB]))
+                        if (entry.EntryType.EqualsTo(eh["EntryType", (int)ENTRY_BASE.EntryTypes.CAB]))
                         {
                         entry.FetchAttributes = new PathsCollection();
                         entry.FetchAttributes.Add(new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, BaseObject.SSDisplayName));
@@ -402,8 +402,8 @@ namespace AKUZ.Client
                         process.SetParameterValue("LpuCode", RegistryData.LpuCode);
                         process.SetParameterValue("BranchCode", RegistryData.BranchCode);
                         process.SetParameterValue("TargetDate", LocalConfiguration.GetDateTime().Date);
-                        process.SetParameterValue("DirectionPerpose", (int)DirectreqPerpose.Consult);
-                        process.SetParameterValue("Director", (int)Directors.MBS);
+                        process.SetParameterValue("DirectionPerpose", (int)EnumTypes.DirectionPerpose.Consult);
+                        process.SetParameterValue("Director", (int)EnumTypes.Director.MBS);
                         // DocType, Sex and Birthday are read without null checks. The patient must
                         // therefore have them, or these lines throw.
                         process.SetParameterValue("DocType", p.DocType.Code.Value);

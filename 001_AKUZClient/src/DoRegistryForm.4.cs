@@ -295,7 +295,7 @@ namespace AKUZ.Client
                     ent.Fetch();
                     // Because of operator precedence, the rebook item shows for any entry with
                     // EntryKind CALL, but for REGISTRATION only when the current user created it.
-                    if (BaseObject.Equals(ent.CreatorUser, LocalConfiguration.CurrentUser) && ent.EntryKind.Value == ((int)EntryKinds.REGISTRATION) || (ent.EntryKind.Value == (int)EntryKinds.CALL))
+                    if (BaseObject.Equals(ent.CreatorUser, LocalConfiguration.CurrentUser) && ent.EntryKind.Value == ((int)EntryKind.REGISTRATION) || (ent.EntryKind.Value == (int)EntryKind.CALL))
                     {
                         EntryPreToolStripMenuItem.Visible = true;
                         // The rebook case narrows deletion to ENTRY_PRE, so EPGU entries cannot be
@@ -335,7 +335,7 @@ namespace AKUZ.Client
                 if (df.ShowDialog() == DialogResult.OK)
                 {
                     PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(
-                        entry, true, (int)SourceDataValue.WorkingPlace, null, df.ReasonText, df.TypeDeleteReason).Run();
+                        entry, true, (int)ENTRY_BASE.OperatorEntryPlace.WorkingPlace, null, df.ReasonText, df.TypeDeleteReason).Run();
                 }
             }
             else if (e.ClickedItem == OpenCardToolStripMenuItem)

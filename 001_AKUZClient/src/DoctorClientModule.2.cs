@@ -384,13 +384,13 @@ namespace AKUZ.Client
                         // The hidden filter allows both ambulance reception kinds for the same
                         // post type and division. The preferred filter narrows this to the first
                         // kind for this post only.
-                        cr.Add(new Criterion(new Path(ENTRY_BASE.sichEntryKind), new LexemList { new ChoiceOperand((object)ENTRY_PRE.EntryKind.RECEPTION_AMBULANCE, ENTRY_PRE._Entity, ENTRY_PRE.chEntryKind), new ChoiceOperand((object)ENTRY_PRE.EntryKind.RECEPTION_AMBULANCE_SECOND, ENTRY_PRE._Entity, ENTRY_PRE.chEntryKind) }, CriterionOperator.In));
+                        cr.Add(new Criterion(new Path(ENTRY_BASE.sichEntryKind), new LexemList { new ChoiceOperand((object)(int)EntryKind.RECEPTION_AMBULANCE, ENTRY_PRE._Entity, ENTRY_PRE.chEntryKind), new ChoiceOperand((object)(int)EntryKind.RECEPTION_AMBULANCE_SECOND, ENTRY_PRE._Entity, ENTRY_PRE.chEntryKind) }, CriterionOperator.In));
                         cr.Add(new Criterion(new Path(ENTRY_BASE.sipResource, RESOURCE.sipPostType), new BaseObjectOperand(LocalConfiguration.CurrentPost.PostType)));
                         cr.Add(new Criterion(new Path(ENTRY_BASE.sipResource, RESOURCE.sipDivision), new BaseObjectOperand(LocalConfiguration.CurrentPost.Division)));
                         param.HiddenFilterLexem = cr;
                         cr = new Criteria();
                         cr.Add(new Criterion(new Path(ENTRY_BASE.sipResource), new BaseObjectOperand(LocalConfiguration.CurrentPost)));
-                        cr.Add(new Criterion(ENTRY_BASE.sichEntryKind, new ChoiceOperand((object)ENTRY_PRE.EntryKind.RECEPTION_AMBULANCE, ENTRY_PRE._Entity, ENTRY_PRE.chEntryKind)));
+                        cr.Add(new Criterion(ENTRY_BASE.sichEntryKind, new ChoiceOperand((object)(int)EntryKind.RECEPTION_AMBULANCE, ENTRY_PRE._Entity, ENTRY_PRE.chEntryKind)));
                         param.PreferedFilterLexem = cr;
                         param.SaveListState = false;
                         param.MultiSelect = false;

@@ -1085,7 +1085,7 @@ namespace AKUZ.Client
                         ep.Fetch(false);
                         // Repeat inspection and medical service entries use the document form.
                         // Every other entry kind uses the plain form. Both open modally.
-                        if (ep.EntryKind.Value == (int)EnumHolder.EntryKind.DoctorRepeatedInspection || ep.EntryKind.Value == (int)EnumHolder.EntryKind.MedSerivce)
+                        if (ep.EntryKind.Value == (int)EntryKind.DoctorRepeatedInspection || ep.EntryKind.Value == (int)EntryKind.MedSerivce)
                         {
                             form = new EntryPreDocForm();
                         }

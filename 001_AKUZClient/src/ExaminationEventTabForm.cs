@@ -1338,7 +1338,7 @@ namespace AKUZ.Client
                             else
                                 doctorEntry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Doctor;
                             doctorEntry.AmbulanceEvent = this.Event;
-                            doctorEntry.EntryType = ((BaseEnumHolder)UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key))["EntryType", (int)ENTRY_TO_DOCTOR_INSPECTION.EntryTypeConst.Primary, doctorEntry.Apartment];
+                            doctorEntry.EntryType = ((BaseEnumHolder)UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key))["EntryType", (int)ENTRY_BASE.EntryTypes.FirstTime, doctorEntry.Apartment];
 
                             if (info.Route != null)
                             {

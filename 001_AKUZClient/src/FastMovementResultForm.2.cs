@@ -66,10 +66,10 @@ namespace AKUZ.Client
             // type matches.
             Criteria divisionHiddenFilter = new Criteria();
             Criteria criteriaOsnDivOr = new Criteria(ConditionType.Or);
-            criteriaOsnDivOr.Add(new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType", (int)HoldDivisionType.HospitalReanim])));
-            criteriaOsnDivOr.Add(new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType", (int)HoldDivisionType.Hospital])));
-            criteriaOsnDivOr.Add(new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType", (int)HoldDivisionType.HospitalKSG])));
-            criteriaOsnDivOr.Add(new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType", (int)HoldDivisionType.HospitalVMP])));
+            criteriaOsnDivOr.Add(new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType", (int)DivisionType.Reanimation])));
+            criteriaOsnDivOr.Add(new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType", (int)DivisionType.Hospital])));
+            criteriaOsnDivOr.Add(new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType", (int)DivisionType.HospitalKSG])));
+            criteriaOsnDivOr.Add(new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType", (int)DivisionType.HospitalVMP])));
             divisionHiddenFilter.Add(criteriaOsnDivOr);
             divisionHiddenFilter.Add(new Criterion(new Path(DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
             DivisionLinkBox.HiddenFilter = divisionHiddenFilter;

@@ -461,7 +461,7 @@ namespace AKUZ.Client
 		{
 			Criteria criteria = new Criteria();
 
-			criteria.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichStandartType), new ChoiceOperand((int)StandartType.NotForStandart, MES._Entity, MES.chStandartType)));
+			criteria.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichStandartType), new ChoiceOperand(MES._StandartType._0, MES._Entity, MES.chStandartType)));
 
 			MOVEMENT_RESULT mr = _result as MOVEMENT_RESULT;
 			if (mr != null) {
@@ -478,12 +478,12 @@ namespace AKUZ.Client
 				// other division type adds no hospital-type filter.
 				Criteria crOrHosp = new Criteria(ConditionType.Or);
 				crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand(4, MES._Entity, MES.chHospitalType)));
-				if (BaseObject.Equals(mr.Division.DivisionType, eh["DivisionType", (int)DivisionTypeEnum.PolyclinicDivision, null])) {
+				if (BaseObject.Equals(mr.Division.DivisionType, eh["DivisionType", (int)DivisionType.POLYCLINIC_DEPARTMENT, null])) {
 					crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)HospitalType.PolyclinicProcedure, MES._Entity, MES.chHospitalType)));
 					criteria.Add(crOrHosp);
-				} else if (BaseObject.Equals(mr.Division.DivisionType, eh["DivisionType", (int)DivisionTypeEnum.Hospital, null]) ||
-					  BaseObject.Equals(mr.Division.DivisionType, eh["DivisionType", (int)DivisionTypeEnum.HospitalDiagnosticDepartment, null]) ||
-					  BaseObject.Equals(mr.Division.DivisionType, eh["DivisionType", (int)DivisionTypeEnum.HospitalDepartment, null])) {
+				} else if (BaseObject.Equals(mr.Division.DivisionType, eh["DivisionType", (int)DivisionType.Hospital, null]) ||
+					  BaseObject.Equals(mr.Division.DivisionType, eh["DivisionType", (int)DivisionType.HospitalDiagnosticDepartment, null]) ||
+					  BaseObject.Equals(mr.Division.DivisionType, eh["DivisionType", (int)DivisionType.HospitalDepartment, null])) {
 					crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)HospitalType.OneDaySick, MES._Entity, MES.chHospitalType)));
 					crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)HospitalType.DaySick, MES._Entity, MES.chHospitalType)));
 					crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)HospitalType.Stationary, MES._Entity, MES.chHospitalType)));

@@ -214,7 +214,7 @@ namespace AKUZ.Client
                     ENTRY_TO_DOCTOR_INSPECTION newEntry = (ENTRY_TO_DOCTOR_INSPECTION)BaseObject.GetInstance("AKUZ.ENTRY_TO_DOCTOR_INSPECTION", true);
                     ((ENTRY_AMBULANCE)newEntry).AmbulanceEvent = ev.GetTheSame<AMBULANCE_EVENT>(newEntry.Apartment);
                     EnumHolder holder = UIHelper.GetComponent<EnumHolder>(this);
-                    newEntry.EntryType = holder["EntryType", (int)EntryType.VisitingDoctor, newEntry.Apartment];
+                    newEntry.EntryType = holder["EntryType", (int)ENTRY_BASE.EntryTypes.VisitingDoctor, newEntry.Apartment];
                     newEntry.EntryPlace.Value = (int)AKUZEntryPlace._1;
                     // With an attachment in this branch, the booking is scoped to the local
                     // branch. Otherwise curBranch becomes the local branch only when the
@@ -357,7 +357,7 @@ namespace AKUZ.Client
                         ENTRY_TO_DOCTOR_INSPECTION en = (ENTRY_TO_DOCTOR_INSPECTION)BaseObject.GetInstance("AKUZ.ENTRY_TO_DOCTOR_INSPECTION", true);
                         ((ENTRY_AMBULANCE)en).AmbulanceEvent = ev.GetTheSame<AMBULANCE_EVENT>(en.Apartment);
                         EnumHolder holder = UIHelper.GetComponent<EnumHolder>(this);
-                        en.EntryType = holder["EntryType", (int)EntryType.VisitingDoctor, en.Apartment];
+                        en.EntryType = holder["EntryType", (int)ENTRY_BASE.EntryTypes.VisitingDoctor, en.Apartment];
                         en.EntryPlace.Value = (int)AKUZEntryPlace._1;
                         if (!firstBranch)
                         {

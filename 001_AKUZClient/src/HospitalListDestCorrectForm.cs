@@ -1196,7 +1196,7 @@ namespace AKUZ.Client
             {
                 DESTINATION_EXECUTION_TIME time1 = (DESTINATION_EXECUTION_TIME)ded.AppointmentExecutionTimes.AddNewChild();
                 time1.AppointmentExecutionDate = ded;
-                time1.ExecutionType.Value = (int)DestinationType.Reception;
+                time1.ExecutionType.Value = DESTINATION_EXECUTION_TIME._ExecutionType._0;
                 time1.TimeBegin.Value = dateAdd.AddMinutes(item.Begin);
                 time1.TimeEnd.Value = dateAdd.AddMinutes(item.End);
                 ++c;

@@ -532,11 +532,11 @@ namespace AKUZ.Client
 	                MEDICAL_RECORD_RELATIONSHIP examRelationship =
 	                    (MEDICAL_RECORD_RELATIONSHIP) destination.MedicalExamination.Relationships.AddNewChild();
 	                examRelationship.MedicalRecordLink = physTherapy;
-	                examRelationship.RelationshipType.Value = (int) RelationshipTypeEnum.Composition;
+	                examRelationship.RelationshipType.Value = (int) MedicalRecordRelationshipTypes.Composition;
 	                MEDICAL_RECORD_RELATIONSHIP backExamRelationship =
 	                    (MEDICAL_RECORD_RELATIONSHIP) physTherapy.Relationships.AddNewChild();
 	                backExamRelationship.MedicalRecordLink = destination.MedicalExamination;
-	                backExamRelationship.RelationshipType.Value = (int) RelationshipTypeEnum.Composition;
+	                backExamRelationship.RelationshipType.Value = (int) MedicalRecordRelationshipTypes.Composition;
 	                physTherapy.MedicalService = (MEDICAL_SERVICE) componentInner.Procedure;
 	                physTherapy.HospitalDestination = destination;
 	                physTherapy.ProcedureDuration.Value = destination.ProcedureDuration.Value;

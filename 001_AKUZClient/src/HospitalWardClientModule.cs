@@ -129,7 +129,7 @@ namespace  AKUZ.Client
 
             hospitalList.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(noNumberParameters)));
             //--конец
-            if (LocalConfiguration.LpuSettings.Region == (int)Region.Pavlodar)
+            if (LocalConfiguration.LpuSettings.Region == (int)RegionCode.Pavlodar)
             {
                 StandardListFormParameters amb2stationarParameters = new StandardListFormParameters();
                 amb2stationarParameters.Caption = "Вызовы из скорой помощи";

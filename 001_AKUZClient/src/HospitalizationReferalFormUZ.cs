@@ -932,7 +932,7 @@ namespace AKUZ.Client
 
             // The diagnosis is mandatory only when the LPU settings have the NeedMkbInReferral bit
             // set. Both the code and its text must be filled.
-            if ((LocalConfiguration.LpuSettings.Preferences.Value & (int)AKUZ_LPU_SETTINGS.PreferencesFlag.NeedMkbInReferral) != 0)
+            if ((LocalConfiguration.LpuSettings.Preferences.Value & (int)LPU_SETTINGS.PreferencesFlag.NeedMkbInReferral) != 0)
             {
                 if (Referral.MkbCode.IsEmpty || Referral.Diagnosis.IsEmpty)
                 {

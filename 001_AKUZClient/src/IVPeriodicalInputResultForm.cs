@@ -1008,7 +1008,7 @@ namespace AKUZ.Client
             if (record != null)
             {
                 MEDICAL_RECORD_RELATIONSHIP relation = (MEDICAL_RECORD_RELATIONSHIP)inspection.MedicalExamination.Relationships.AddNewChild();
-                relation.RelationshipType.Value = (int)CALL_RESULT_RELATION_TYPE.CallARMRecord;
+                relation.RelationshipType.Value = (int)MedicalRecordRelationshipTypes.CallARMRecord;
                 relation.MedicalRecordLink = record;
             }
 
@@ -1019,7 +1019,7 @@ namespace AKUZ.Client
 
             inspection.MedicalExamination.Post = LocalConfiguration.CurrentPost;
             // A new inspection is always recorded as a first-time entry.
-            inspection.EntryType = UIHelper.GetComponent<EnumHolder>(this, PriteTra.Entities.BaseEnumHolder.Key)["EntryType", ENTRY_TYPE.FirstTime, inspection.Apartment];
+            inspection.EntryType = UIHelper.GetComponent<EnumHolder>(this, PriteTra.Entities.BaseEnumHolder.Key)["EntryType", (int)ENTRY_BASE.EntryTypes.FirstTime, inspection.Apartment];
             // Examination and posting dates are both set to today's date from the configured
             // clock, with the time part dropped.
             inspection.MedicalExamination.ExaminationDate.Value = LocalConfiguration.GetDateTime().Date;
@@ -1053,7 +1053,7 @@ namespace AKUZ.Client
                 result.Date.Value = mexp.ExaminationDate.Value;
                 result.Mkb.Value = mexp.Mkb.Value;
                 result.Diagnosis.Value = mexp.Diagnosis.Value;
-                result.Status.Value = (int)EVENT_SERVICE_STATUS.Complete;
+                result.Status.Value = (int)EventServiceResultStatus.Created;
                 result.Post = mexp.Post;
 
                 EVENT_SERVICE_PERFORMER performer = (EVENT_SERVICE_PERFORMER)service.EventServicePerformers.AddNewChild();

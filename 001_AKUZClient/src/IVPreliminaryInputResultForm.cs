@@ -833,7 +833,7 @@ namespace AKUZ.Client
             // Entry type comes from the form's enum holder and is created in the inspection's
             // apartment.
             modc.EntryType = ((AkuzEnums.EnumHolder)UIHelper.GetComponent<AkuzEnums.EnumHolder>(this, BaseEnumHolder.Key))["EntryType",
-                (int)AMBULANCE_DOCTOR_INSPECTION._entryType.FirstApplied
+                (int)ENTRY_BASE.EntryTypes.FirstTime
                 , modc.Apartment];
             modc.MedicalExamination.ExaminationDate.Value = AKUZ.Entities.LocalConfiguration.GetDateTime().Date;
             modc.MedicalExamination.PostingDate.Value = AKUZ.Entities.LocalConfiguration.GetDateTime().Date;
@@ -865,7 +865,7 @@ namespace AKUZ.Client
                 result.Date.Value = med.ExaminationDate.Value;
                 result.Mkb.Value = med.Mkb.Value;
                 result.Diagnosis.Value =med.Diagnosis.Value;
-                result.Status.Value = (int)EVENT_SERVICE_RESULT._state.Executed;
+                result.Status.Value = (int)EventServiceResultStatus.Created;
                 result.Post = med.Post;
 
                 EVENT_SERVICE_PERFORMER eventServicePerformer=(EVENT_SERVICE_PERFORMER) service.EventServicePerformers.AddNewChild();

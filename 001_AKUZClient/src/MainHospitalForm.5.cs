@@ -242,12 +242,12 @@ namespace AKUZ.Client
                                     // автоматическое создание записи
                                     var entryToShed = (ENTRY_TO_DOCTOR_INSPECTION)route.Apartment.GetInstance("AKUZ.ENTRY_TO_DOCTOR_INSPECTION");
 
-                                    entryToShed.EntryPlace.Value = (int)PlaceOfEntry.CarPoint;
+                                    entryToShed.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.CarPoint;
                                     entryToShed.AmbulanceEvent = route.AmbulanceEvent;
                                     // The entry type is the "EntryType" enum item for a doctor,
                                     // taken in the entry's Apartment.
                                     entryToShed.EntryType = (ENUMS)
-                                        this.GetComponent<EnumHolder>(PriteTra.Entities.BaseEnumHolder.Key)["EntryType", (long)EntryTypes.Doctor].GetTheSame(entryToShed.Apartment);
+                                        this.GetComponent<EnumHolder>(PriteTra.Entities.BaseEnumHolder.Key)["EntryType", (int)ENTRY_BASE.EntryTypes.Doctor].GetTheSame(entryToShed.Apartment);
                                     entryToShed.AmbulanceRecord = route;
                                     // With no speciality, registration gets a null branch code.
                                     string branchCode = route.Speciality == null ? null : route.Speciality.Code.Value;
@@ -335,14 +335,14 @@ namespace AKUZ.Client
                                 {
                                     // автоматическое создание записи
                                     var entryToShed = (ENTRY_TO_MEDSERVICE)route.Apartment.GetInstance("AKUZ.ENTRY_TO_MEDSERVICE"); 
-                                    entryToShed.EntryPlace.Value = (int)PlaceOfEntry.CarPoint;
+                                    entryToShed.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.CarPoint;
                                     entryToShed.AmbulanceEvent = (AMBULANCE_EVENT)route.AmbulanceEvent;
                                     entryToShed.AmbulanceRecord = route;
                                     entryToShed.MedicalService = (MEDICAL_SERVICE)route.Research;
                                     // Diagnostic booking passes no branch code and uses the
                                     // diagnostic entry type.
                                     if (EntryAmbulanceForm.DoRegistry(entryToShed, null, null,
-                                        (int)EntryTypes.Diagnostic))
+                                        (int)ENTRY_BASE.EntryTypes.Diagnostic))
                                     {
                                         route.DropIsNewFlag();
                                         Movement.EmergencyEvent.EntryAmbulances.Add(entryToShed.GetTheSame(Movement.Apartment));

@@ -29,10 +29,10 @@ namespace AKUZ.Client
              EnumHolder gener = UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key);
              Criteria dcrit = new Criteria();
              Criteria c = new Criteria(ConditionType.Or);
-             c.Add(new Criterion(AKUZ.Entities.DIVISION.sipDivisionType, new BaseObjectOperand(gener["DivisionType", (int)AKUZ.Entities.DIVISION.DIVISION_TYPE.amStac])));
-             c.Add(new Criterion(AKUZ.Entities.DIVISION.sipDivisionType, new BaseObjectOperand(gener["DivisionType", (int)AKUZ.Entities.DIVISION.DIVISION_TYPE.AmbulanceService])));
-             c.Add(new Criterion(AKUZ.Entities.DIVISION.sipDivisionType, new BaseObjectOperand(gener["DivisionType", (int)AKUZ.Entities.DIVISION.DIVISION_TYPE.HospitalDepartment])));
-             c.Add(new Criterion(AKUZ.Entities.DIVISION.sipDivisionType, new BaseObjectOperand(gener["DivisionType", (int)AKUZ.Entities.DIVISION.DIVISION_TYPE.DayStacDepartment])));
+             c.Add(new Criterion(AKUZ.Entities.DIVISION.sipDivisionType, new BaseObjectOperand(gener["DivisionType", (int)AKUZ.Entities.DivisionType.amStac])));
+             c.Add(new Criterion(AKUZ.Entities.DIVISION.sipDivisionType, new BaseObjectOperand(gener["DivisionType", (int)AKUZ.Entities.DivisionType.AmbulanceService])));
+             c.Add(new Criterion(AKUZ.Entities.DIVISION.sipDivisionType, new BaseObjectOperand(gener["DivisionType", (int)AKUZ.Entities.DivisionType.HospitalDepartment])));
+             c.Add(new Criterion(AKUZ.Entities.DIVISION.sipDivisionType, new BaseObjectOperand(gener["DivisionType", (int)AKUZ.Entities.DivisionType.DayHospital])));
              dcrit.Add(c);
              dcrit.Add(new Criterion(new Path(new ILexem[] { AKUZ.Entities.DIVISION.sipBranch, BRANCH.sipLpuMain }), new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
              CriterionChildExists crit = new CriterionChildExists();

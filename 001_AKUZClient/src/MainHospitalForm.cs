@@ -189,16 +189,16 @@ namespace AKUZ.Client
                     new Criteria(ConditionType.Or)
                     {
                         new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType",
-                        (int)AKUZ.Entities.ENUMS.DivisionType.WORKPLACE])),
+                        (int)AKUZ.Entities.DivisionType.WORKPLACE])),
                         // Отделение подготовки к наркозу
                         new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType",
-                        (int)AKUZ.Entities.ENUMS.DivisionType.THE_ANESTHETIC])),
+                        (int)AKUZ.Entities.DivisionType.THE_ANESTHETIC])),
                         // Реанимационное отделение 
                         new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType",
-                        (int)AKUZ.Entities.ENUMS.DivisionType.EMERGENCY_UNIT])),
+                        (int)AKUZ.Entities.DivisionType.Reanimation])),
                         // Операционный блок
                         new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType",
-                        (int)AKUZ.Entities.ENUMS.DivisionType.OPERATING_UNIT]))
+                        (int)AKUZ.Entities.DivisionType.OPERATING_UNIT]))
                     },
                     new Criterion(new Path(DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain))
                 };
@@ -585,7 +585,7 @@ namespace AKUZ.Client
 				.Add(new Path(new StepAs(MOVEMENT_RESULT._Entity), OUTCOME_OF_INSPECTION.siaMKBCode));
 			// In the Rostov region a MES code column is appended after the four common columns, so
 			// the positions of the other columns stay the same in every region.
-			if (LocalConfiguration.LpuSettings.Region == (int)AKUZ.Entities.ENUMS.Region.Rostov_Region)
+			if (LocalConfiguration.LpuSettings.Region == (int)RegionCode.RostovRegion)
 			{
 				MovResListView.Attributes.Add(new Path(new StepAs(MOVEMENT_RESULT._Entity), OUTCOME_OF_INSPECTION.sipMes, MES.siaCode));
 			}

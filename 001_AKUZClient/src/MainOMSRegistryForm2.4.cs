@@ -147,7 +147,7 @@ namespace AKUZ.Client
                 ENTRY_TO_DOCTOR_INSPECTION currentEntry = (ENTRY_TO_DOCTOR_INSPECTION)ambulanceEvent.Apartment.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, true);
                 currentEntry.AmbulanceEvent = ambulanceEvent;
                 // An entry made from the waiting list is always of the Local entry type.
-                currentEntry.EntryType = enumHolder[EntryTypeEnum.Key, EntryTypeEnum.Local, currentEntry.Apartment];
+                currentEntry.EntryType = enumHolder["EntryType", (int)ENTRY_BASE.EntryTypes.OnAppointment, currentEntry.Apartment];
                 Entry = currentEntry;
             }
 
@@ -466,7 +466,7 @@ namespace AKUZ.Client
             // entry type are sent. Every other case shows a hint and stops.
             if (entryToDoc != null)
             {
-                if (entryToDoc.EntryType.EqualsTo(enumHolder[EntryTypeEnum.Key, EntryTypeEnum.Remote]))
+                if (entryToDoc.EntryType.EqualsTo(enumHolder["EntryType", (int)ENTRY_BASE.EntryTypes.Remote]))
                 {
                     // Every patient field the remote request sends is fetched here in one go,
                     // replacing any earlier fetch list.

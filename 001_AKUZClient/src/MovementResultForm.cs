@@ -125,10 +125,10 @@ namespace AKUZ.Client
             // never appear in the lookup.
             Criteria crit = new Criteria();
             Criteria critType = new Criteria(ConditionType.Or);
-            critType.Add(new Criterion(Entities.DIVISION.sipDivisionType, Enums["DivisionType",Entities.DivisionType_.Department]));
-            critType.Add(new Criterion(Entities.DIVISION.sipDivisionType, Enums["DivisionType", Entities.DivisionType_.Brigade]));
-            critType.Add(new Criterion(Entities.DIVISION.sipDivisionType, Enums["DivisionType", Entities.DivisionType_.Center]));
-            critType.Add(new Criterion(Entities.DIVISION.sipDivisionType, Enums["DivisionType", Entities.DivisionType_.OperationalDispatchService]));
+            critType.Add(new Criterion(Entities.DIVISION.sipDivisionType, Enums["DivisionType",Entities.DivisionType.Department]));
+            critType.Add(new Criterion(Entities.DIVISION.sipDivisionType, Enums["DivisionType", Entities.DivisionType.Brigade]));
+            critType.Add(new Criterion(Entities.DIVISION.sipDivisionType, Enums["DivisionType", Entities.DivisionType.Center]));
+            critType.Add(new Criterion(Entities.DIVISION.sipDivisionType, Enums["DivisionType", Entities.DivisionType.OperationalDispatchService]));
             crit.Add(critType);
             crit.Add(new Criterion(Entities.DIVISION.sipBranch + Entities.BRANCH.sipLpuMain, LocalConfiguration.LpuMain));
             // Only in the ambulance services context must a division also have at least one linked

@@ -95,7 +95,7 @@ namespace AKUZ.Client
 
                     // Day-hospital (ON_BED_DAY_SERVICE) departures skip the switch, so Discharged
                     // keeps whatever value it held before; only the label is refreshed.
-                    if( dc.MovementTypeOut.Value != (int)MOVEMENT_TYPES.ON_BED_DAY_SERVICE )
+                    if( dc.MovementTypeOut.Value != (int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ON_BED_DAY_SERVICE )
                         switch ( MovementResult.TreatmentOutcome.IDIZ.Value )
                         {
                             // Outcome codes 101 to 104 map to Discharged 1 to 4; any other code

@@ -620,7 +620,7 @@ namespace AKUZ.Client
                 }
                 // The form receives the card, post and date through these data values, and they
                 // must be set before Run.
-                Process process = OpenFormProcess.Create(selectedMovementByRoute.Value, true, Context, (IPattern)this);
+                Process process = OpenFormProcess.Create(selectedMovementByRoute.Value, true, Context, (IArmPattern)this);
                 process.SetDataValue("CurrentCard", selectedMovementByRoute.Key);
                 process.SetDataValue("CurrentPost", CurrentPost);
                 process.SetDataValue("CurrentDate", CurrentDate);

@@ -967,7 +967,7 @@ namespace AKUZ.Client
                         // not needed, or registered. Deletion errors are swallowed, so the discard
                         // still completes.
                         if (msg == null
-                            || (int)msg.RegistrationState.Value == (int)EMDR_MESSAGE.RegistrationStateEnum.НеНеобходимо
+                            || (int)msg.RegistrationState.Value == (int)EMDR_MESSAGE.MessageRegistrationState.NotNeeded
                             || (int)msg.RegistrationState.Value == (int)EMDR_MESSAGE.MessageRegistrationState.Registered)
                         {
                             try

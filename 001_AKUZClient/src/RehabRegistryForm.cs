@@ -543,7 +543,7 @@ namespace AKUZ.Client
             referral.MkbCode.Value = examination.Mkb.Value;
             referral.Diagnosis.Value = examination.Diagnosis.Value;
             referral.HospitalizationType = PriteTra.UI.Common.UIHelper.GetComponent<EnumHolder>(this, PriteTra.Entities.BaseEnumHolder.Key)
-                            ["HospitalizationType", (int)EntityEnums.HospitalizationTypes.Planning,registry.Apartment];
+                            ["HospitalizationType", (int)HOSPITALIZATION_REFERRAL.HospitalizationType_.PLANNED,registry.Apartment];
 
 
             // Unlike the phase 3 handler, LpuMain is assigned without GetTheSame into the clone's

@@ -55,5 +55,47 @@ namespace AKUZ.Entities
 
 		/// <summary>Purulent surgery, left out of the daily movement report. Value ours: the tree gives none.</summary>
 		public const int PurulentSurgery = 25;
+
+		/// <summary>Department of the ambulance service (MovementResultForm's division filter). Value ours: no file gives the value.</summary>
+		public const int Department = 41;
+
+		/// <summary>Ambulance brigade (MovementResultForm's division filter). Value ours: no file gives the value.</summary>
+		public const int Brigade = 42;
+
+		/// <summary>Centre (MovementResultForm's division filter). Value ours: no file gives the value.</summary>
+		public const int Center = 43;
+
+		/// <summary>Operational dispatch service (MovementResultForm's division filter). Value ours: no file gives the value.</summary>
+		public const int OperationalDispatchService = 44;
+
+		/// <summary>Hospital department paid by KSG (FastMovementResultForm's division filter). Value ours: no file gives the value.</summary>
+		public const int HospitalKSG = 45;
+
+		/// <summary>Hospital department of high-tech care (FastMovementResultForm's division filter). Value ours: no file gives the value.</summary>
+		public const int HospitalVMP = 46;
+
+		/// <summary>Hospital department (FindKSGForm, MainHospitalForm). Value ours: no file gives the value.</summary>
+		public const int HospitalDepartment = 47;
+
+		/// <summary>Diagnostic department of a hospital (FindKSGForm). Value ours: no file gives the value.</summary>
+		public const int HospitalDiagnosticDepartment = 48;
+
+		/// <summary>Outpatient hospital (MainHospitalForm's division filter). Value ours: no file gives the value.</summary>
+		public const int amStac = 49;
+
+		/// <summary>Ambulance service (MainHospitalForm's division filter). Value ours: no file gives the value.</summary>
+		public const int AmbulanceService = 50;
+
+		/// <summary>Workplace division (MainHospitalForm's operation division filter). Value ours: no file gives the value.</summary>
+		public const int WORKPLACE = 51;
+
+		/// <summary>Department of preparation for anaesthesia (MainHospitalForm). Value ours: no file gives the value.</summary>
+		public const int THE_ANESTHETIC = 52;
+
+		/// <summary>Operating unit (MainHospitalForm). Value ours: no file gives the value.</summary>
+		public const int OPERATING_UNIT = 53;
+
+		/// <summary>Gynaecological department, whose visits take the pregnancy term (VisitFormUZ). Value ours: no file gives the value.</summary>
+		public const int GynecologicalBranch = 54;
 	}
 }

@@ -14,7 +14,9 @@ namespace AKUZ.Entities
 			Error = _RegistrationState._2,
 			Registered = _RegistrationState._3,
 			NoConnection = _RegistrationState._4,
-			AddedToIntegrationBus = _RegistrationState._5
+			AddedToIntegrationBus = _RegistrationState._5,
+			/// <summary>Registration is not needed (RecipeHeaderForm deletes the card note then). Value ours: no file gives the value.</summary>
+			NotNeeded = 6
 		}
 	}
 }

@@ -166,7 +166,13 @@ namespace AKUZ.Entities
 			NetMIS_E4DMZ = 14,
 			/// <summary>At the medical organisation's request: CSRD16Holder cancels a check-up entry with it (named
 			/// there ENTRYBASE_CANCEL_REASON.LPU_request). Value ours: the tree gives none.</summary>
-			LpuRequest = 15
+			LpuRequest = 15,
+			/// <summary>The entry that a hospital's route makes by itself when the route requires one (MainHospitalForm).
+			/// Value ours: no file gives the value.</summary>
+			CarPoint = 16,
+			/// <summary>The user's workplace: the entry deleted from the registry form (DoRegistryForm). Value ours: no file gives
+			/// the value.</summary>
+			WorkingPlace = 17
 		}
 
 		/// <summary>

@@ -1,9 +1,10 @@
 namespace AKUZ.Entities
 {
 	/// <summary>
-	/// The flags of ActiveCallStatus that mark a call as not handled in time: the lists of unhandled calls show
-	/// the calls with none of them set. _ActiveCallStatus holds the bits 1, 2, 4, 8, 128 and 256; these take the
-	/// free bits between them.
+	/// The flags of ActiveCallStatus that the outside active-call service's answer sets: OVERDUE the call was taken
+	/// (the client's list «Принятые»), BROKEN or ERROR it was refused («Отказанные»); the calls with none of them
+	/// set are unprocessed. 009's ActiveCallService names them Processed, HasReason (registration not found) and
+	/// PatientNotFound. _ActiveCallStatus holds the bits 1, 2, 4, 8, 128 and 256; these take the free bits between them.
 	/// </summary>
 	public partial class HOSPITALISATION_ACTIVE_CALL
 	{

@@ -29,7 +29,11 @@ namespace AKUZ.Entities
 
 			/// <summary>An SMS is queued to the patient on registration (RegistrationEntryHolder.7). Value ours: the tree
 			/// gives none (a bit no file uses).</summary>
-			SmsNotificationsOnRegistration = 16777216
+			SmsNotificationsOnRegistration = 16777216,
+
+			/// <summary>A hospitalisation referral needs its MKB code (HospitalizationReferalFormUZ). Value ours: no file gives
+			/// the value (a bit no file uses).</summary>
+			NeedMkbInReferral = 33554432
 		}
 	}
 }

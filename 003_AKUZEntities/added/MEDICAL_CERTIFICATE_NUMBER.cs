@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aMedicalCertificateNumberID = "MedicalCertificateNumberID";
 		public const string chNumberState = "NumberState";
+		public const string chFssLnStatus = "FssLnStatus";
 		#endregion
 
 		#region Object description
@@ -61,6 +62,14 @@ namespace AKUZ.Entities
 		{
 			get { return (ChoiceField)Fields[chNumberState]; }
 		}
+
+		/// <summary>
+		/// The state of the number's certificate at the FSS, the codes of MEDICAL_CERTIFICATE._FssLnStatus.
+		/// </summary>
+		public ChoiceField FssLnStatus
+		{
+			get { return (ChoiceField)Fields[chFssLnStatus]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -78,6 +87,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaMedicalCertificateNumberID = new StepString(aMedicalCertificateNumberID);
 		public static readonly StepString sichNumberState = new StepString(chNumberState);
+		public static readonly StepString sichFssLnStatus = new StepString(chFssLnStatus);
 		#endregion
 
 		#region Attributes the client forms use
@@ -108,6 +118,16 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aGeneratedOn]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaGeneratedOn = new global::PriteTra.Expression.StepString(aGeneratedOn);
+		#endregion
+
+		#region Methods
+		/// <summary>
+		/// Gives a number made from its key the defaults of a new number (Initialize), as MEDICAL_CERTIFICATE.InitCertificate does.
+		/// </summary>
+		public void InitNumber()
+		{
+			Initialize();
+		}
 		#endregion
 	}
 }

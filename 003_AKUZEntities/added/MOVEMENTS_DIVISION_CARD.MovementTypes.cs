@@ -38,6 +38,9 @@ namespace AKUZ.Entities
 
 			/// <summary>A move that is no hospitalisation (HospitalServicesProcessHolder). Value ours: the tree gives none.</summary>
 			public const int NonGospMovement = 27;
+
+			/// <summary>Admitted as an emergency (ArmExtension). Value ours: no file gives the value.</summary>
+			public const int emergency = 28;
 		}
 
 		/// <summary>How a card of the stay ended (MovementTypeOut).</summary>
@@ -87,6 +90,23 @@ namespace AKUZ.Entities
 
 			/// <summary>A move within the division (HospitalServicesProcessHolder). Value ours: the tree gives none.</summary>
 			public const int MovementWithinDivision = 28;
+
+			/// <summary>A newborn child's card (IncomingPatientInDivisionPattern). Value ours: no file gives the value.</summary>
+			public const int NewBornChild = 29;
+
+			/// <summary>Moved to ZIS (IncomingPatientInDivisionPattern). Value ours: no file gives the value.</summary>
+			public const int MoveToZis = 30;
+
+			/// <summary>Moved to the reanimation department "GV" (IncomingPatientInDivisionPattern). Value ours: no file gives
+			/// the value.</summary>
+			public const int OtdelenieReanimationGV = 31;
+
+			/// <summary>Moved to the reanimation department "RO" (IncomingPatientInDivisionPattern). Value ours: no file gives
+			/// the value.</summary>
+			public const int OtdelenieReanimationRO = 32;
+
+			/// <summary>Ended in a bed-day service (MovementResultFormV2). Value ours: no file gives the value.</summary>
+			public const int ON_BED_DAY_SERVICE = 33;
 		}
 	}
 }

@@ -24,5 +24,15 @@ namespace AKUZ.Entities
 		/// file gives the value.
 		/// </summary>
 		Renewal = 12,
+		/// <summary>
+		/// A call's inspection linked to the ARM record it was made from (IVPeriodicalInputResultForm). Ours: no file gives
+		/// the value.
+		/// </summary>
+		CallARMRecord = 20,
+		/// <summary>
+		/// Two records that make up one another, linked both ways (HospitalRecipe: an examination and its physiotherapy).
+		/// Ours: no file gives the value.
+		/// </summary>
+		Composition = 21,
 	}
 }

@@ -33,6 +33,14 @@ namespace AKUZ.Entities
 
 		/// <summary>Open to the portal's dispensary booking (ПМО 2.0, DispensaryServiceHolder): 0x10, the federal registry's
 		/// bit (RESOURCE.FederalServiceAllowed) that the fer3 dispensary service tests for the same booking.</summary>
-		service_pmo2_dispensary = RESOURCE._Permission._16
+		service_pmo2_dispensary = RESOURCE._Permission._16,
+
+		/// <summary>Published to the federal datamart (Part II: medical organisations and resources): 16, the bit the
+		/// datamart holder tests by number.</summary>
+		Datamart = RESOURCE._Permission._16,
+
+		/// <summary>Services published to the federal datamart (Part II: services): 128, as the datamart holder's region
+		/// names it.</summary>
+		HAS_PART2128 = RESOURCE._Permission._128
 	}
 }

@@ -24,6 +24,7 @@ namespace AKUZ.Entities
 		public const string aRegistrationDate = "RegistrationDate";
 		public const string pPatient = "Patient";
 		public const string pState = "State";
+		public const string pStatePostActual = "StatePostActual";
 		public const string aAttachDate = "AttachDate";
 		public const string aAttachNumber = "AttachNumber";
 		public const string aComment = "Comment";
@@ -117,6 +118,15 @@ namespace AKUZ.Entities
 			set { Fields[pState].Value = value; }
 		}
 
+		/// <summary>
+		/// The district's post the attachment is with now (the datamart sends its resource).
+		/// </summary>
+		public STATE_POST StatePostActual
+		{
+			get { return (STATE_POST)Fields[pStatePostActual].Value; }
+			set { Fields[pStatePostActual].Value = value; }
+		}
+
 		public DateTimeField AttachDate
 		{
 			get { return (DateTimeField)Fields[aAttachDate]; }
@@ -156,6 +166,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaRegistrationDate = new StepString(aRegistrationDate);
 		public static readonly StepString sipPatient = new StepString(pPatient);
 		public static readonly StepString sipState = new StepString(pState);
+		public static readonly StepString sipStatePostActual = new StepString(pStatePostActual);
 		public static readonly StepString siaAttachDate = new StepString(aAttachDate);
 		public static readonly StepString siaAttachNumber = new StepString(aAttachNumber);
 		public static readonly StepString siaComment = new StepString(aComment);

@@ -1172,6 +1172,17 @@ namespace AKUZ.Entities
         }
 
         /// <summary>
+        /// Named values of State: Newly is 0, the state a record starts in and the one the allocation of an
+        /// organization writes to the history (IpraAdminClientModule).
+        /// </summary>
+        public enum IpraStates
+        {
+            Newly = 0,
+            /// <summary>Formed by the MSE bureau. Value ours: no file gives the value.</summary>
+            MseFormed = 3
+        }
+
+        /// <summary>
         /// This set starts at 0 rather than 1, unlike most of the sets above.
         /// </summary>
         public static class _TypeOfSubmission

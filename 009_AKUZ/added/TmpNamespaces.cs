@@ -463,6 +463,7 @@ namespace PELVETEC.Server.Services.MonitoringProgramService { }
 namespace PELVETEC.Server.Services.RLIS { }
 namespace PHARM.Entities.EntityEnum { }
 namespace PHARM.Entities._EP_CARD { }
+namespace Recipe.Common.FRMO.InternalMessages { }
 namespace ru.ibs.fss.ln.ws { }
 namespace PeltaNo.AddressService { }
 namespace PeltaNo.AppointmentNotificationService { }
@@ -660,3 +661,10 @@ namespace PriteTra.Server.Database { }
 namespace Aspose.Words { }
 namespace Aspose.Words.Drawing { }
 namespace Aspose.Words.Tables { }
+
+// (helper T6) imported by src/AKUZ/Server/Services/ImportAttachmentPolicyService/RestModels/RestPolicyData.cs, which takes
+// no type from it.
+namespace Common { }
+
+// (helper T6) imported by the NetricaExchangeHandler half .4 (out of the build), which takes no type from it.
+namespace N3.EMK.Dto.Result { }

@@ -13,5 +13,14 @@ namespace PriteTra
 		/// field, modified or not).
 		/// </summary>
 		public bool ForceNotModifiedFields { get; set; }
+
+		/// <summary>
+		/// A validation context that a form configures for its own checks, named by Context (TestPersonalDeviceMeasurementForm:
+		/// "TestMeasurementCtx", which PATIENT_MONITORING_PROGRAM_DEVICE_LINK tests); it validates as any ValidationContext.
+		/// </summary>
+		[Serializable]
+		public class VCLibConfigValidationContext : ValidationContext
+		{
+		}
 	}
 }

@@ -528,7 +528,7 @@ namespace PriteTra.Common
 
 		#region Attributes
 
-		public object GetAttribute(ILexem path)
+		public dynamic GetAttribute(ILexem path)
 		{
 			return path.Evaluate(this, null);
 		}
@@ -867,6 +867,14 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// GetTheSame untyped: the same stored object in another apartment (a new one if none is given).
+		/// </summary>
+		public BaseObject GetTheSameObject(Apartment otherApartment)
+		{
+			return GetTheSame<BaseObject>(otherApartment);
+		}
+
+		/// <summary>
 		/// The same stored object in another apartment (a new one if none is given), with the attributes of paths
 		/// (links followed) fetched.
 		/// </summary>
@@ -965,6 +973,38 @@ namespace PriteTra.Common
 				}
 			}
 			OnReset();
+		}
+
+		/// <summary>
+		/// Drops the value of the attribute's field: it is then neither read nor edited, and a save leaves it out.
+		/// </summary>
+		public void ResetField(IAttributeDescription attribute)
+		{
+			var field = Fields[attribute] as Field;
+			if (field != null && !(field is ChildList))
+				field.RestoreState(null, false, false);
+		}
+
+		/// <summary>
+		/// Drops the fields that were not edited from a stored object and from the objects of its read child lists
+		/// (a new object keeps all its fields, a stored one its key), so that a save writes only what was changed.
+		/// </summary>
+		public static void CleanNotModifiedFields(BaseObject obj)
+		{
+			if (obj == null || obj.fields == null)
+				return;
+			foreach (Field field in obj.fields)
+			{
+				var list = field as ChildList;
+				if (list != null)
+				{
+					if (list.WasReaded)
+						foreach (BaseObject child in list)
+							CleanNotModifiedFields(child);
+				}
+				else if (!obj.IsNew && !field.WasEdited && field != obj.PrimaryKeyField)
+					field.RestoreState(null, false, false);
+			}
 		}
 
 		/// <summary>

@@ -32,6 +32,12 @@ namespace PriteTra.Common
 		/// </summary>
 		public string Path { get; set; }
 
+		/// <summary>
+		/// The command is meant for debugging only (the print form hands such ticked commands to its ExternalPrintStage
+		/// instead of running them).
+		/// </summary>
+		public bool OnlyDebugMode { get; set; }
+
 		public override string ToString()
 		{
 			return Name;

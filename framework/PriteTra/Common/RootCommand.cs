@@ -34,6 +34,12 @@ namespace PriteTra.Common
 			get { return commands; }
 		}
 
+		/// <summary>
+		/// The items under this one are filled on demand: only where the object is loaded in full (its context menu,
+		/// SchetReestrClientModule), so the submenu may be empty elsewhere. The shell shows it as any other submenu.
+		/// </summary>
+		public bool OnDemand { get; set; }
+
 		public static RootCommand CreateForAction(Command action)
 		{
 			if (action == null)

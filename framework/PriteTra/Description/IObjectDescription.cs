@@ -31,6 +31,8 @@ namespace PriteTra.Description
 		ObjectDescriptionSet OwnerSet { get; }
 		/// <summary>A new object of the entity in the apartment (Apartment.GetInstance of Name, new).</summary>
 		PriteTra.Common.BaseObject GetObject(PriteTra.Common.Apartment apartment);
+		/// <summary>The stored object with the key in the apartment, fetched at once or not (ObjectDescriptionExtensions).</summary>
+		PriteTra.Common.BaseObject GetObject(PriteTra.Common.Apartment apartment, object primaryKey, bool fetch);
 		/// <summary>The description of the attribute at the end of the path (ObjectDescriptionExtensions).</summary>
 		IAttributeDescription GetAttributeDescription(PriteTra.Expression.ILexem path, bool throwIfMissing = true);
 		/// <summary>The description of the objects the path leads to (ObjectDescriptionExtensions).</summary>

@@ -57,5 +57,25 @@ namespace PriteTra.Description
 			}
 			return false;
 		}
+
+		/// <summary>
+		/// The stored object of the description with the key in the apartment (Apartment.GetInstance); with fetch its
+		/// values are read at once, else each when it is first asked for.
+		/// </summary>
+		public static BaseObject GetObject(this IObjectDescription description, Apartment apartment, object primaryKey, bool fetch)
+		{
+			var obj = apartment.GetInstance(description, primaryKey);
+			if (fetch && obj != null)
+				obj.Fetch();
+			return obj;
+		}
+
+		/// <summary>
+		/// The description is the given one or derives from it (through BaseDescription).
+		/// </summary>
+		public static bool IsInherited(this IObjectDescription description, IObjectDescription baseDescription)
+		{
+			return baseDescription != null && description.IsInherited(baseDescription.Index);
+		}
 	}
 }

@@ -64,6 +64,11 @@ namespace PriteTra.Description
 			return apartment.GetInstance(Name, true);
 		}
 
+		public PriteTra.Common.BaseObject GetObject(PriteTra.Common.Apartment apartment, object primaryKey, bool fetch)
+		{
+			return ObjectDescriptionExtensions.GetObject(this, apartment, primaryKey, fetch);
+		}
+
 		public IAttributeDescription GetAttributeDescription(PriteTra.Expression.ILexem path, bool throwIfMissing = true)
 		{
 			return ObjectDescriptionExtensions.GetAttributeDescription(this, path, throwIfMissing);

@@ -12,7 +12,7 @@ namespace PriteTra.Expression
 	/// attributes of a description.
 	/// </summary>
 	[Serializable]
-	public sealed class SystemStepString : StepString
+	public class SystemStepString : StepString
 	{
 		public const string AllName = "*";
 		public const string DisplayNameName = "DisplayName";

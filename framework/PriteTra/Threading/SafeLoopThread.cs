@@ -35,6 +35,11 @@ namespace PriteTra.Threading
 		}
 
 		/// <summary>
+		/// The pause that the last pass of Loop asked for (after an error, the error pause).
+		/// </summary>
+		public TimeSpan LastTimeout { get; private set; }
+
+		/// <summary>
 		/// Whether a stop was asked; a long Loop may check it.
 		/// </summary>
 		protected bool IsStopping
@@ -140,6 +145,7 @@ namespace PriteTra.Threading
 					TraceWrapper.WriteLine(ThreadName + ": " + ex, "SafeLoopThread", VCLib.Common.Logging.LogLevel.Error);
 					timeout = ErrorPause;
 				}
+				LastTimeout = timeout;
 				if (stopping)
 					break;
 				if (timeout < TimeSpan.Zero)

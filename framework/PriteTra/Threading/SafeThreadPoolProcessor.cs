@@ -34,6 +34,12 @@ namespace PriteTra.Threading
 		public bool Started { get; private set; }
 
 		/// <summary>
+		/// The pause in milliseconds that each thread makes after an item (0, the default, or a value that is no
+		/// finite positive number: none), to spread the work over time.
+		/// </summary>
+		public double Timeout { get; set; }
+
+		/// <summary>
 		/// The number of threads.
 		/// </summary>
 		public int Count
@@ -175,6 +181,9 @@ namespace PriteTra.Threading
 							inWork--;
 						OnItemDone(item);
 					}
+					double pause = Timeout;
+					if (pause > 0 && !double.IsInfinity(pause) && Started)
+						Thread.Sleep(TimeSpan.FromMilliseconds(Math.Min(pause, int.MaxValue)));
 				}
 			}
 		}

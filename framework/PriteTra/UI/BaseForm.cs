@@ -348,5 +348,24 @@ namespace PriteTra.UI
 		public virtual void ShowErrorOnControl(IDataControl control)
 		{
 		}
+
+		/// <summary>
+		/// Runs a process of the form through the server and gives its output; with indication the wait window
+		/// (CircularProgressForm) shows over the form while it runs, and an error of the process is thrown here.
+		/// </summary>
+		public ProcessOutput RunFormProcess(Process process, bool withIndication)
+		{
+			if (!withIndication)
+				return process.Run();
+			using (var wait = new CircularProgressForm())
+			{
+				var result = process.RunAsync(wait);
+				wait.ShowDialog(this);
+				result.AsyncWaitHandle.WaitOne();
+				if (wait.FormProcessException != null)
+					throw wait.FormProcessException;
+				return wait.FormProcessOutput;
+			}
+		}
 	}
 }

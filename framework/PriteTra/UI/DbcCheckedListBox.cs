@@ -22,6 +22,7 @@ namespace PriteTra.UI
 	{
 		private readonly CommonDCProcessing dc;
 		private IList itemsList;
+		private Type itemsType;
 		private bool refreshing;
 
 		public DbcCheckedListBox()
@@ -86,6 +87,32 @@ namespace PriteTra.UI
 
 		/// <summary>Raised with the rows that checking added.</summary>
 		public event DbcListViewEventHandler OnAdded;
+
+		/// <summary>
+		/// Raised when an item with no row is checked, before the row is added: the handler may add the row itself and
+		/// give it in DataObjects (a null entry: no row is added), or set Cancel (the item stays unchecked). With
+		/// DataObjects left empty the list adds the row.
+		/// </summary>
+		public event DbcListViewCancelEventHandler OnAdd;
+
+		/// <summary>The style of the list (as DbcDataGridView.StyleType). Setting only: the list draws its items plainly.</summary>
+		[DefaultValue(null)]
+		public string StyleType { get; set; }
+
+		/// <summary>Whether an entry for an object outside ItemsList is offered. Setting only: the list offers ItemsList.</summary>
+		[DefaultValue(false)]
+		public bool AddAnotherObject { get; set; }
+
+		/// <summary>
+		/// The kind of the items: typeof(DbcChoiceListBoxItem) when ItemsList holds codes of the choice attribute that
+		/// ParentLink names (each shown by the choice's name); otherwise items show their object.
+		/// </summary>
+		public void SetItemsType(Type itemType)
+		{
+			itemsType = itemType;
+			if (itemsList != null)
+				ShowValue();
+		}
 
 		#region IDataControl
 
@@ -257,6 +284,21 @@ namespace PriteTra.UI
 			return item == null ? string.Empty : item.ToString();
 		}
 
+		/// <summary>The choice item of a code (SetItemsType(typeof(DbcChoiceListBoxItem))), or null.</summary>
+		private DbcComboBoxItem ChoiceItemOf(object item)
+		{
+			if (itemsType != typeof(DbcChoiceListBoxItem) || !(item is int) || ParentLink == null || DataPath == null || ObjectDescription == null)
+				return null;
+			var rows = BaseObject.GetAttributeDescription(ObjectDescription, DataPath, false) as IReferenceAttributeDescription;
+			var choice = rows == null || rows.RelatedObjectDescription == null
+				? null
+				: BaseObject.GetAttributeDescription(rows.RelatedObjectDescription, ParentLink, false) as IChoiceAttributeDescription;
+			int code = (int)item;
+			if (choice == null || !choice.ContainsIndex(code))
+				return null;
+			return new DbcChoiceListBoxItem(code, choice.GetItemString(code));
+		}
+
 		private void ShowValue()
 		{
 			refreshing = true;
@@ -270,7 +312,9 @@ namespace PriteTra.UI
 				foreach (var item in itemsList)
 				{
 					var row = RowOf(item);
-					entries.Add(new KeyValuePair<DbcComboBoxItem, bool>(new DbcComboBoxItem(item, TextOf(item, row)) { LinkObject = row }, IsChecked(row)));
+					var entry = ChoiceItemOf(item) ?? new DbcComboBoxItem(item, TextOf(item, row));
+					entry.LinkObject = row;
+					entries.Add(new KeyValuePair<DbcComboBoxItem, bool>(entry, IsChecked(row)));
 				}
 				if (CheckedFirst)
 					entries = entries.Where(e => e.Value).Concat(entries.Where(e => !e.Value)).ToList();
@@ -316,6 +360,21 @@ namespace PriteTra.UI
 			BaseObject added = null;
 			if (check)
 			{
+				if (row == null && OnAdd != null)
+				{
+					var args = DbcListViewCancelEventArgs.Empty;
+					OnAdd(this, args);
+					if (args.Cancel)
+						return false;
+					if (args.DataObjects.Count > 0)
+					{
+						// The handler dealt with the row: the one it gave (none for a null entry).
+						row = args.DataObjects.FirstOrDefault(o => o != null);
+						added = row;
+						if (row == null)
+							return false;
+					}
+				}
 				if (row == null)
 				{
 					row = rows.AddNewChild();

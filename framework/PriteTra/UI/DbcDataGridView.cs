@@ -88,6 +88,13 @@ namespace PriteTra.UI
 		[DefaultValue(false)]
 		public bool CanOpenObjects { get; set; }
 
+		/// <summary>
+		/// Whether the grid shows buttons for its row actions (add, open, delete). Setting only: this grid offers its
+		/// actions through CanAddObjects, CanOpenObjects and CanDeleteObjects and draws no such buttons.
+		/// </summary>
+		[DefaultValue(false)]
+		public bool ActionButtonsVisibility { get; set; }
+
 		[DefaultValue(null)]
 		public string Context { get; set; }
 

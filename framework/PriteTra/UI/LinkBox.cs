@@ -371,6 +371,12 @@ namespace PriteTra.UI
 			get { return !string.IsNullOrEmpty(Entity); }
 		}
 
+		/// <summary>Whether the box may choose an object now: it is not read-only and can search.</summary>
+		protected bool CanSelectObject()
+		{
+			return !dc.EffectiveReadOnly && CanSearchObject;
+		}
+
 		/// <summary>Whether text can be typed into the box.</summary>
 		protected virtual bool CanEnterText
 		{

@@ -51,6 +51,25 @@ namespace VCLib.Entities
 			POSSITIVE = 1 // value ours: the tree gives none
 		}
 
+		/// <summary>
+		/// The codes of the benefit kinds (enum type "BenefitViews", BENEFITS.BenefitViews) by which the DARS message
+		/// picks the source of finance. Codes 1 to 6 are the kinds the imports and forms use (AKUZ.Server.BenefitViews).
+		/// </summary>
+		public enum BENEFIT_VIEWS
+		{
+			ФЗ44 = 7, // value ours: the tree gives none
+			CITIZEN_OPTION1 = 8, // value ours: the tree gives none
+			CITIZEN_OPTION2 = 9, // value ours: the tree gives none
+			CITIZEN_OPTION3 = 10, // value ours: the tree gives none
+			CITIZEN_OPTION4 = 11, // value ours: the tree gives none
+			SPPZ_GARANT = 12, // value ours: the tree gives none
+			PERSONS_WITH_DISABILITY = 13, // value ours: the tree gives none
+			PAYED = 14, // value ours: the tree gives none
+			DISABILITY = 15, // value ours: the tree gives none
+			CHILD_OPTION7 = 16, // value ours: the tree gives none
+			WOMEN_OPTION8 = 17 // value ours: the tree gives none
+		}
+
 		/// <summary>The enum type of the division kinds: its name, the first index of the holder (holder[Class, code]).</summary>
 		public static class DivisionType
 		{

@@ -21,6 +21,12 @@ namespace VCLib.Exceptions
 			Details = details ?? (advancedException == null ? null : advancedException.Message);
 		}
 
+		/// <param name="process">The process in which the error came (null: none); its name is the further text.</param>
+		public ClientInformationException(string message, string caption, MessageBoxIcon icon, Exception innerException, VCLib.Common.Process process)
+			: this(message, caption, icon, innerException, process == null ? null : process.Name)
+		{
+		}
+
 		protected ClientInformationException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{

@@ -23,6 +23,16 @@ namespace AKUZ.Client
 			/// FirstStepFormNew and OpenNewEmergencyEventForm; no file names the codes).
 			/// </summary>
 			public const int Sick = 1;
+
+			/// <summary>Consultation: the purpose of a remote registration entry (DoRegistryForm). Value ours: no file gives the value.</summary>
+			public const int Consult = 11;
+		}
+
+		/// <summary>Codes of the "Director" list (who directs the patient; RemoteLPUProcessHandler reads it).</summary>
+		public static class Director
+		{
+			/// <summary>The director that DoRegistryForm's remote registration names. Value ours: no file gives the value.</summary>
+			public const int MBS = 11;
 		}
 	}
 }

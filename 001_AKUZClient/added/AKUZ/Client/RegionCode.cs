@@ -44,6 +44,9 @@ namespace AKUZ.Client
 		Surgutneftiegas = 35,
 
 		/// <summary>Belgorod region. Value ours: the tree gives none.</summary>
-		Belgorod = 36
+		Belgorod = 36,
+
+		/// <summary>Pavlodar region (HospitalWardClientModule). Value ours: no file gives the value.</summary>
+		Pavlodar = 37
 	}
 }

@@ -197,10 +197,10 @@ namespace AKUZ.Client
             // This OR group admits only these four outgoing movement types; other transfers into
             // this division are not listed.
             Criteria cr = new Criteria(ConditionType.Or);
-            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MovementTypeOut.NewBornChild, MOVEMENTS_DIVISION_CARD._Entity, "MovementTypeOut")));
-            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MovementTypeOut.MoveToZis, MOVEMENTS_DIVISION_CARD._Entity, "MovementTypeOut")));
-            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MovementTypeOut.OtdelenieReanimationGV, MOVEMENTS_DIVISION_CARD._Entity, "MovementTypeOut")));
-            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MovementTypeOut.OtdelenieReanimationRO, MOVEMENTS_DIVISION_CARD._Entity, "MovementTypeOut")));
+            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.NewBornChild, MOVEMENTS_DIVISION_CARD._Entity, "MovementTypeOut")));
+            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.MoveToZis, MOVEMENTS_DIVISION_CARD._Entity, "MovementTypeOut")));
+            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.OtdelenieReanimationGV, MOVEMENTS_DIVISION_CARD._Entity, "MovementTypeOut")));
+            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.OtdelenieReanimationRO, MOVEMENTS_DIVISION_CARD._Entity, "MovementTypeOut")));
             root.Add(cr);
             query.Condition = root;
 

@@ -561,7 +561,7 @@ namespace AKUZ.Client
 		    pi.additionalPrintText.Add(string.Format("№ квитанции:<#10#>{0}", 1000000000000+payment.PaymentNumber.Value));
 		    pi.additionalPrintText.Add(string.Format("Дата договора:<#10#>{0}", payment.CreateDate.Value));
 			pi.receiptNumber = payment.PaymentNumber.Value;
-		    pi.paymentType = (PaymentType) payment.PaymentType.Value;
+		    pi.paymentType = (VCLib.Client.KkmIntegration.PaymentType) payment.PaymentType.Value;
 		    pi.cost = payment.Cost.Value;
 		    // A null CashCost is sent as 0 rather than skipped, so the register always receives a
 		    // cash part.

@@ -433,7 +433,7 @@ namespace AKUZ.Client
 
         private void ExtractCommands(RootCommand rcommand)
         {
-            foreach (var command in rcommand.Commands)
+            foreach (Command command in rcommand.Commands)
             {
                 ProcessCommand process = command as ProcessCommand;
                 if (process != null)

@@ -139,7 +139,7 @@ namespace AKUZ.Client
                     criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
                     criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaBeginPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                     criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaEndPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
-                    criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DRUG_REQUEST.eStatus.Active, DRUG_REQUEST._Entity, "Status")));
+                    criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)AkuzLib.Globalization.ENUMS.DrugRequestStatus.Received, DRUG_REQUEST._Entity, "Status")));
                     criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaActive), new ConstOperand(true)));
 
                     Criteria criteriaCriterionRQ = new Criteria();
@@ -226,7 +226,7 @@ namespace AKUZ.Client
                     criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
                     criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaBeginPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                     criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaEndPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
-                    criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DRUG_REQUEST.eStatus.Active, DRUG_REQUEST._Entity, "Status")));
+                    criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)AkuzLib.Globalization.ENUMS.DrugRequestStatus.Received, DRUG_REQUEST._Entity, "Status")));
                     criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaActive), new ConstOperand(true)));
 
                     Criteria criteriaCriterionRQUn = new Criteria();

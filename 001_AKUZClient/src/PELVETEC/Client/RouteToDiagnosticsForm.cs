@@ -107,7 +107,7 @@ namespace AKUZ.Client
                     // because they may need extra parameters copied from the referral's add-info.
                     if (this.RouteToDiagnostics.Research.ResearchType.FullName == "PELVETEC.X_RAY_DIAGNOSTICS")
                     {
-                        if ((this.RouteToDiagnostics.RouteToDiagnosticsAddInfo != null) && (this.RouteToDiagnostics.RouteToDiagnosticsAddInfo.XRayAddParamss.Count > 0))
+                        if ((this.RouteToDiagnostics.RouteToDiagnosticsAddInfo != null) && (((X_RAY_ADD_INFO)this.RouteToDiagnostics.RouteToDiagnosticsAddInfo).XRayAddParamss.Count > 0))
                         {
                             X_RAY_DIAGNOSTICS diag = copy.Apartment.GetInstance("PELVETEC.X_RAY_DIAGNOSTICS", true) as X_RAY_DIAGNOSTICS;
 

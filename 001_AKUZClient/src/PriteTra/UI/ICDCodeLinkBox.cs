@@ -215,7 +215,7 @@ namespace PriteTra.UI
 
             // The shared ListParams hidden filter is extended for this query only and restored in
             // finally, so repeated searches do not pile up filters.
-            Lexem bak = ListParams.HiddenFilterLexem;
+            var bak = ListParams.HiddenFilterLexem;
             try
             {
                 // Установка скрытого фильтра ContextFilter в свойство HiddenFilter
@@ -288,7 +288,7 @@ namespace PriteTra.UI
         {
             // Both hidden filters are restored afterwards, because the list process may change
             // them.
-            Lexem bak = ListParams.HiddenFilterLexem;
+            var bak = ListParams.HiddenFilterLexem;
             Lexem bakTree = ListParams.HiddenTreeFilterLexem;
             try
             {

@@ -13,7 +13,7 @@ namespace PriteTra.UI
     /// <summary>
     /// Преставляет LinkControl для объектов класса MKB.
     /// </summary>
-    public class MKBLinkBox : VCLibLinkBox
+    public partial class MKBLinkBox : VCLibLinkBox
     {
         /// <summary>
         /// Создает объект класса MKBLinkBox.

@@ -48,5 +48,23 @@ namespace AKUZ.MessageObjects
 			paths.Add(new Path(LPU_MAIN.silAddress, ADDRESS.sipCity, CITY.sipRegion, REGION.siaCode));
 			return paths;
 		}
+
+		/// <summary>The attributes of a medical organisation's address (below LPU_MAIN's Address, as in GetRequiredAttributesOfLpuMain).</summary>
+		public static PathsCollection GetRequiredAttributesOfLpuAddress()
+		{
+			var paths = new PathsCollection();
+			paths.Add(new Path(ADDRESS.sipCity, CITY.sipRegion, REGION.siaCode));
+			return paths;
+		}
+
+		/// <summary>The attributes of a medical organisation's register entry (below LPU_MAIN's EhrRusMdr308, as in GetRequiredAttributesOfLpuMain).</summary>
+		public static PathsCollection GetRequiredAttributesOfLpuEhrRusMdr308()
+		{
+			var paths = new PathsCollection();
+			paths.Add(new Path(EHR_RUS_MDR308.siaoid));
+			paths.Add(new Path(EHR_RUS_MDR308.siaIdEHR));
+			paths.Add(new Path(EHR_RUS_MDR308.siaNameEHR));
+			return paths;
+		}
 	}
 }

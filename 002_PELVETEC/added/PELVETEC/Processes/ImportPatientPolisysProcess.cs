@@ -34,6 +34,12 @@ namespace PELVETEC.Processes
 			return new Process(Name, person);
 		}
 
+		/// <summary>The batch process: the holder checks the policies of every patient that the condition selects.</summary>
+		public static Process Create(PriteTra.Expression.ILexem condition)
+		{
+			return new Process(Name, condition);
+		}
+
 		/// <summary>Runs the look-up: the list of found policies (List of Hashtable) or the register's message.</summary>
 		public static object Run(string lastName, string firstName, string middleName, string docSeries = null,
 			string docNumber = null, DateTime birthDay = default(DateTime), DateTime doseDate = default(DateTime),

@@ -13,5 +13,14 @@ namespace AKUZ.Server
 		{
 			return ConfigurationManager.AppSettings["IEMKKey"];
 		}
+
+		/// <summary>
+		/// The client entity id that the IEMK's transport header carries (authInfo.clientEntityId, SendToIemkHolder's
+		/// PIX requests): the key of the connection to the IEMK (GetIEMKKey).
+		/// </summary>
+		public static string GetAuthInfoClientEntityId()
+		{
+			return GetIEMKKey();
+		}
 	}
 }

@@ -16,8 +16,9 @@ namespace AKUZ.Server
 	/// Here: GetSerializationToString, the XML text of a message or document object (ServicesProcessHandler,
 	/// LocalDirectionHandler and SendToIemkHolder store or send it); GetLpuAddress and ValidationDataObjectToIEMK, the
 	/// clinic's part of a patient's PIX data object (IEMKExchangeDocuments fills it in before sending); SendPatientToIEMK,
-	/// a stand-in for the send to the IEMK PIX manager, which cannot be reached from here. The builders of the
-	/// exchange (GetFromPatient, GetPRPA_IN201305RU01, SendDocument ...) are not written: no file gives them.
+	/// a stand-in for the send to the IEMK PIX manager, which cannot be reached from here; GetFromPatient, the PIX data
+	/// object of a card's patient with the fields its readers take. The other builders of the exchange
+	/// (GetPRPA_IN201305RU01, SendDocument ...) are not written: no file gives them.
 	/// </summary>
 	internal static partial class HL7v3IEMK
 	{
@@ -104,6 +105,33 @@ namespace AKUZ.Server
 		public static void SendPatientToIEMK(IEMK_IHE_PIX_EVENT pixEvent, DataObject dataObject, ComponentInfo mdn366Holder)
 		{
 			throw new EndpointNotFoundException("The IEMK PIX manager is not available.");
+		}
+
+		/// <summary>
+		/// The PIX data object of a card's patient (a new or changed card in AKUZServer.Handlers.cs, SendToIemkHolder's
+		/// HL7PIX_SendPatient), named as CreateDataObject names the PIX query's object, with the fields that the
+		/// readers of the PIX event take from it: the card's clinic code ("mo", which IEMKExchangeDocuments matches with
+		/// the clinics of LpuSettingsHolder to add the clinic's part) and the patient's SNILS ("ss", 11 digits without
+		/// dashes and spaces, as CreateDataObject writes it). No file reads other patient fields from it, so none are
+		/// written. False, with CreateDataObject's message, when the card's patient has no SNILS of 11 digits.
+		/// enumHolder takes no part (no file shows its use).
+		/// </summary>
+		public static bool GetFromPatient(AMBULANCE_CARD card, ComponentInfo enumHolder, out DataObject dataObject, out StringBuilder errors)
+		{
+			errors = new StringBuilder();
+			dataObject = DataObject.GetNewInstance("IEMKDocument");
+			PATIENT patient = card.Patient;
+			string snils = patient == null || patient.SNILS == null || patient.SNILS.Snils.IsNull ? null : patient.SNILS.Snils.Value.Replace("-", "").Replace(" ", "");
+			if (string.IsNullOrEmpty(snils) || snils.Length != 11)
+			{
+				errors.AppendLine("У пациента не задан СНИЛС, либо СНИЛС заведен не по формату!");
+				return false;
+			}
+			LPU_MAIN lpu = card.CardLpu;
+			if (lpu != null && !lpu.LpuCode.IsNull)
+				dataObject.SetString("mo", lpu.LpuCode.Value);
+			dataObject.SetString("ss", snils);
+			return true;
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace AKUZ.Server
 	/// no shipped half holds: ProcessAddress (26 calls), ImproveName (15 calls here, 3 from ImportPersonHandler as
 	/// SaveNotifyHandler.ImproveName) and FillAndDellPatientAppointmentExecutions (7 calls). Their behaviour is read
 	/// from the callers' arguments and comments and from sibling code (ImportWorkersHandler.ImproveName, the GAR
-	/// update holder, PATIENT_APPOINTMENT_EXECUTION).
+	/// update holder, PATIENT_APPOINTMENT_EXECUTION). CloseMonth (SaveNotifyHandler.8) is written from its entities.
 	/// </summary>
 	internal partial class SaveNotifyHandler
 	{
@@ -234,6 +234,43 @@ namespace AKUZ.Server
 			}
 			foreach (var execution in removed)
 				executions.Remove(execution);
+		}
+
+		/// <summary>
+		/// Closes the month of a new CLOSING_MONTHS record (the process's object; SaveNotifyHandler.8): for each
+		/// month plan (VISITS_PLAN_MONTH) of its year and month whose plan's division belongs to its LPU, adds a
+		/// VISITS_FACT_MONTH with the number of visits that the division's posts made in that month. No file shows
+		/// which visits count as examination visits, so ExamVisitCount keeps its default 0.
+		/// </summary>
+		private void CloseMonth(Process process)
+		{
+			CLOSING_MONTHS closing = process.Object as CLOSING_MONTHS;
+			if (closing == null || closing.Years.IsNull || closing.Months == null || closing.Months.Code.IsNull)
+				return;
+			DateTime from = new DateTime(closing.Years.Value, closing.Months.Code.Value, 1);
+			DateTime to = from.AddMonths(1);
+
+			Criteria planCriteria = new Criteria();
+			planCriteria.Add(new Criterion(new Path(VISITS_PLAN_MONTH.sipVisitsPlan, VISITS_PLAN.siaYears), new ConstOperand(closing.Years.Value)));
+			planCriteria.Add(new Criterion(new Path(VISITS_PLAN_MONTH.sipMonths), new BaseObjectOperand(closing.Months)));
+			if (closing.Lpu != null)
+				planCriteria.Add(new Criterion(new Path(VISITS_PLAN_MONTH.sipVisitsPlan, VISITS_PLAN.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(closing.Lpu)));
+			Query planQuery = new Query(VISITS_PLAN_MONTH._Entity, planCriteria);
+			planQuery.ReturnAttributes.Add(new Path(VISITS_PLAN_MONTH.sipVisitsPlan, VISITS_PLAN.sipDivision));
+			foreach (VISITS_PLAN_MONTH planMonth in planQuery.Run())
+			{
+				DIVISION division = planMonth.VisitsPlan == null ? null : planMonth.VisitsPlan.Division;
+				if (division == null)
+					continue;
+				Criteria visitCriteria = new Criteria();
+				visitCriteria.Add(new Criterion(new Path(VISIT.sipPost, POST.sipDivision), new BaseObjectOperand(division)));
+				visitCriteria.Add(new Criterion(VISIT.siaVisitDate, new ConstOperand(from), CriterionOperator.GreaterOrEqual));
+				visitCriteria.Add(new Criterion(VISIT.siaVisitDate, new ConstOperand(to), CriterionOperator.Less));
+				Query visitQuery = new Query(VISIT._Entity, visitCriteria);
+				VISITS_FACT_MONTH fact = (VISITS_FACT_MONTH)closing.VisitsFactMonths.AddNewChild();
+				fact.VisitsPlanMonth = planMonth;
+				fact.VisitCount.Value = visitQuery.Run().Count;
+			}
 		}
 	}
 }

@@ -20,7 +20,7 @@ namespace AKUZ.Server
     using PriteTra.Expression;
     using PriteTra.Common.Fields;
     using VCLib.Common.Logging;
-    using AKUZ.Server.Services.CovidRegistry.CovidRegistryTypes;
+    using static AKUZ.Server.Services.CovidRegistry.CovidRegistryTypes;
     using CovidRegistryTypes = AKUZ.Server.Services.CovidRegistry.CovidRegistryTypes;
     using VCLib.SDProcessing;
 	using EHR.Entities;
@@ -950,7 +950,7 @@ namespace AKUZ.Server
         {
             if (CovidRegistryHolderLog.Enabled)
             {
-                TraceWrapper.WriteLine("Логирование запроса - URL:" + url + " Method:" + method + " Request: " + message, Name, LogLevel.DEBUG);
+                TraceWrapper.WriteLine("Логирование запроса - URL:" + url + " Method:" + method + " Request: " + message, Name, LogLevel.Debug);
             }
 
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
@@ -1026,13 +1026,13 @@ namespace AKUZ.Server
                 HttpWebResponseWrapper result = new HttpWebResponseWrapper((HttpWebResponse)httpWebRequest.GetResponse());
                 if (CovidRegistryHolderLog.Enabled)
                 {
-                    TraceWrapper.WriteLine("Логирование ответа - URL:" + url + " Response: " + result.Content, Name, LogLevel.DEBUG);
+                    TraceWrapper.WriteLine("Логирование ответа - URL:" + url + " Response: " + result.Content, Name, LogLevel.Debug);
                 }
                 return result;
             }
             catch (Exception ex)
             {
-                TraceWrapper.WriteLine($"Exception:{ex} Request:{url}", Name, LogLevel.DEBUG);
+                TraceWrapper.WriteLine($"Exception:{ex} Request:{url}", Name, LogLevel.Debug);
                 throw;
             }
         }
@@ -1061,7 +1061,7 @@ namespace AKUZ.Server
 
             //Заполнение тела токена
             var tokenPayload = new MessageObjects.payload();
-            tokenPayload.sub = Configuration.nj();
+            tokenPayload.sub = Configuration.FederalServiceClientEntityId();
             
             // The callback address is put in the token. It appears to be where the registry sends
             // its asynchronous replies. An empty value stops token creation.
@@ -1243,7 +1243,7 @@ namespace AKUZ.Server
                     {
                         if (CovidRegistryHolderLog.Enabled)
                         {
-                            TraceWrapper.WriteLine("Ошибка при десериализации синхронного ответа от сервиса. Ответ: " + response.Content, Name, LogLevel.DEBUG);
+                            TraceWrapper.WriteLine("Ошибка при десериализации синхронного ответа от сервиса. Ответ: " + response.Content, Name, LogLevel.Debug);
                         }
                         new Exception("Ошибка при десериализации синхронного ответа от сервиса. Ответ: " + response.Content, ex);
                     }
@@ -1398,7 +1398,7 @@ namespace AKUZ.Server
                 } 
                 catch (Exception ex)
                 { 
-                    TraceWrapper.WriteLine(String.Format("{0}: Ошибка при обработке асинхронного запроса в интеграции с сервисом COVID-19: {1}", ThreadName, ex), CovidRegistryHolder.Name, LogLevel.DEBUG);
+                    TraceWrapper.WriteLine(String.Format("{0}: Ошибка при обработке асинхронного запроса в интеграции с сервисом COVID-19: {1}", ThreadName, ex), CovidRegistryHolder.Name, LogLevel.Debug);
                 }
 
                 return true;

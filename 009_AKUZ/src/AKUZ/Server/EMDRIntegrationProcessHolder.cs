@@ -33,7 +33,7 @@ using System.Text;
 using VCLib.Exceptions;
 
 namespace AKUZ.Server{
-    class EMDRIntegrationProcessHolder : HolderBase{
+    partial class EMDRIntegrationProcessHolder : HolderBase{
         public static readonly ComponentKey Key = new ComponentKey("AKUZ", "EMDRIntegrationProcessHolder");
 
         private EndpointAddress _endpointAddress;
@@ -715,7 +715,7 @@ namespace AKUZ.Server{
 
             res.CardNoteFile = file;
             //перезатирание данных объекта
-            cn.MergeFrom(res, PriteTra.Common.MergeOverwriteMode.OverwriteAll);
+            cn.MergeFrom(res, PriteTra.Common.MergeOverwriteMode.Overwrite);
         }
 
         private string getMetadataRequest(string emdrID, ref EmdrMetaData emdrMetaData, bool needAssotiations = false, string grantingEmdrId = null)
@@ -876,7 +876,7 @@ namespace AKUZ.Server{
                                         {
                                             EmdrMetaData.association ass = new EmdrMetaData.association();
                                             ass.targetField = item.target;
-                                            ass.typeField = item.type;
+                                            ass.typeField = (EmdrMetaData.associationType)item.type;
                                             associations.Add(ass);
                                         }
                                         meta.associationsField = associations.ToArray();
@@ -995,7 +995,7 @@ namespace AKUZ.Server{
                 string formid = receiveProcess.GetParameterValue("FormId") as string;
                 resultsBySender.Add(formid, (AssociatedDocsResult)result);
                 Dictionary<string, AssociatedDocsResult> check;
-                if (EmdrRequestResultStructure.TryGetValue(connectedUser.User.UserId.Value, out check))
+                if (EmdrRequestResultStructure.TryGetValue(connectedUser.User.UserID.Value, out check))
                 {
                     // A repeated request from the same form replaces its earlier result.
                     check[formid] = outresult;
@@ -1004,7 +1004,7 @@ namespace AKUZ.Server{
                 {
                     // The first result of a user creates that user's bucket. If a concurrent add
                     // wins, this bucket is dropped.
-                    EmdrRequestResultStructure.TryAdd(connectedUser.User.UserId.Value, resultsBySender);
+                    EmdrRequestResultStructure.TryAdd(connectedUser.User.UserID.Value, resultsBySender);
                 }
 
                 if (EmdrRequestResultStructure.Count > 0)
@@ -1910,7 +1910,7 @@ namespace AKUZ.Server{
                     emdrMessege.CreatedDate.Value = now;
                     emdrMessege.RegistrationState.Value = 0;
                     emdrMessege.WhereToSend.Value = wts;
-                    if (wts == (int)EnumWhereToSend.VIMIS)
+                    if (wts == (int)EMDR_MESSAGE.AddressCodes.Vimis)
                     {
                         emdrMessege.VimisProfiles.Value = resultNewCardNote.VimisProfiles.Value;
                     }
@@ -1955,7 +1955,7 @@ namespace AKUZ.Server{
 
                     // Merging the clone back is the last step, so fromObject stays untouched if
                     // any earlier check throws.
-                    fromObject.MergeFrom(clone, PriteTra.Common.MergeOverwriteMode.OverwriteAll);
+                    fromObject.MergeFrom(clone, PriteTra.Common.MergeOverwriteMode.Overwrite);
                     po[process] = resultNewCardNote;
                     po["GeneratedCardNote"] = resultNewCardNote;
                 }
@@ -2138,8 +2138,8 @@ namespace AKUZ.Server{
                             // A card note is regenerated only when all of its messages are in the
                             // need-sign or model-error state. A note with no messages at all also
                             // passes this check.
-                            if (emdrMes.RegistrationState.Value != (int)SearchRegistryStatusAlias.RESPONSE_NEED_SIGN
-                                && emdrMes.RegistrationState.Value != (int)SearchRegistryStatusAlias.MODEL_ERROR)
+                            if (emdrMes.RegistrationState.Value != (int)EMDR_MESSAGE.MessageRegistrationState.NotProcessed
+                                && emdrMes.RegistrationState.Value != (int)EMDR_MESSAGE.MessageRegistrationState.Error)
                             {
                                 needAbort = true;
                                 break;

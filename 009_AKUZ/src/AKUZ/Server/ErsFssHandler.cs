@@ -538,11 +538,11 @@ namespace AKUZ.Server
                                 // for the record and the output.
                                 case 6:
                                     fssResponse = ((getResultByIdResponse1)fssResult).getResultByIdResponse.responseInfo;
-                                    var createErsResponse = fssResponse.processingResult?.extInfo?.Item as createErsResponse;
-                                    if (createErsResponse != null)
+                                    var createErsResult = fssResponse.processingResult?.extInfo?.Item as createErsResponse;
+                                    if (createErsResult != null)
                                     {
-                                        numberStr = createErsResponse.ersIdentifier;
-                                        processOutput["ersNumber"] = createErsResponse.ersIdentifier;
+                                        numberStr = createErsResult.ersIdentifier;
+                                        processOutput["ersNumber"] = createErsResult.ersIdentifier;
                                     }
                                     // fssInfoId must hold a Guid string here. A null or malformed
                                     // value throws.

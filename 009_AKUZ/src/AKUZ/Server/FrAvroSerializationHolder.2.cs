@@ -316,8 +316,8 @@ namespace AKUZ.Server
 
             foreach (var item in collections)
             {
-                var str = JsonConvert.SerializeObject(item.Value);
-                File.WriteAllText(System.IO.Path.Combine(_currentDirectoryPath, item.Key + ".json"), str, Encoding.UTF8);
+                var str = JsonConvert.SerializeObject(item);
+                File.WriteAllText(System.IO.Path.Combine(_currentDirectoryPath, item.EntityName + ".json"), str, Encoding.UTF8);
             }
         }
 
@@ -381,9 +381,9 @@ namespace AKUZ.Server
                 try
                 {
                     _rabbitMQPublishHolder.Get<RabbitMQPublishHolder>().Publish(
-                        exchange: RabbitExchangeName,
+                        exchangeName: RabbitExchangeName,
                         routingKey: irso.GetRoutingKey(),
-                        body: ro,
+                        data: ro,
                         messageId: irso.GetRoutingKey(),
                         contentType: "application/json",
                         type: null,

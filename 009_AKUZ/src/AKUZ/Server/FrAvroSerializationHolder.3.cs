@@ -70,7 +70,7 @@ namespace AKUZ.Server
                     // The timestamp is taken again for each record, so records on one page may
                     // carry slightly different create_ts values.
                     dm_res.create_ts = LocalConfiguration.GetDateTime();
-                    dm_res.sys_op = (int)DatamartSysOp.Update;
+                    dm_res.sys_op = DatamartOperation.InsertOrUpdate;
                     dm_res.enabled = RESOURCE.GetDatamartPermissionAlias(res.DatamartPermission.Value);
 
                     // A resource that is neither POST nor ROOM is still exported, but without a
@@ -164,7 +164,7 @@ namespace AKUZ.Server
                     dm_att.mo_id = p.GetAttributeAsString(new Path(PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sipDivision, DIVISION.sipBranch, BRANCH.siaLpuID));
                     dm_att.d_observation_reason = p.GetAttributeAsString(new Path(PATIENT.sipRegistration, REGISTRATION.sichCause));
                     dm_att.create_ts = LocalConfiguration.GetDateTime();
-                    dm_att.sys_op = (int)DatamartSysOp.Update;
+                    dm_att.sys_op = DatamartOperation.InsertOrUpdate;
                     dm_att.resource_id = p.GetAttributeAsString(new Path(PATIENT.sipRegistration, REGISTRATION.sipStatePostActual, STATE_POST.sipResource, RESOURCE.siaResourceID));
                     dm_att.cards_id = p.GetAttributeAsString(new Path(PATIENT.sipAmbulanceCard, AMBULANCE_CARD.siaAmbulanceCardID));
                     BRANCH branch = p.GetAttribute(new Path(PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sipDivision, DIVISION.sipBranch)) as BRANCH;
@@ -231,7 +231,7 @@ namespace AKUZ.Server
                 new ParamHolderParam(
                     new StepString($@"{DateHolders.CURRENT_DATE}")
                 ),
-                CriterionOperator.GreaterThenOrEqual);
+                CriterionOperator.GreaterOrEqual);
             query.Condition = criterion;
             query.EntityName = ENTRY_AMBULANCE._Entity;
             query.ReturnAttributes.Add(new Path(ENTRY_BASE.siaEntryDate));
@@ -256,7 +256,7 @@ namespace AKUZ.Server
                     dm_book.id = item.EntryBaseID.Value.ToString();
                     dm_book.rmis_id = _DatamartRmisId;
                     dm_book.create_ts = LocalConfiguration.GetDateTime();
-                    dm_book.sys_op = (int)DatamartSysOp.Update;
+                    dm_book.sys_op = DatamartOperation.InsertOrUpdate;
                     dm_book.type = DM_Book._Type.APPOINTMENT;
                     dm_book.slot_id = item.GetAttributeAsString(new Path(ENTRY_BASE.silTicket, TICKET.siaTicketID));
                     dm_book.patient_id = item.GetAttributeAsString(new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID));
@@ -362,7 +362,7 @@ namespace AKUZ.Server
                 new ParamHolderParam(
                     new StepString($@"{DateHolders.CURRENT_DATE}")
                 ),
-                CriterionOperator.GreaterThenOrEqual));
+                CriterionOperator.GreaterOrEqual));
             Query query = new Query();
             query.EntityName = TICKET._Entity;
             query.Condition = criteria;
@@ -390,7 +390,7 @@ namespace AKUZ.Server
                     dm_slot.rmis_id = _DatamartRmisId;
                     dm_slot.duration = item.TimeLength.Value;
                     dm_slot.create_ts = LocalConfiguration.GetDateTime();
-                    dm_slot.sys_op = (int)DatamartSysOp.Update;
+                    dm_slot.sys_op = DatamartOperation.InsertOrUpdate;
                     // update_ts is read separately from create_ts, so the two values can differ
                     // slightly.
                     dm_slot.update_ts = LocalConfiguration.GetDateTime();

@@ -24,6 +24,7 @@ using System.Security.Cryptography;
 using VCLib.Common;
 using VCLib.Server.AutoWork;
 using static AKUZ.Server.Services.NewFEDD;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Server
 {

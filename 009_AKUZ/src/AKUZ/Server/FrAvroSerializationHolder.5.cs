@@ -47,7 +47,7 @@ namespace AKUZ.Server
 				new Path(
 					PRESCRIPTION_RECORD.siaRouteDate),
 				new ConstOperand(date.AddMonths(-ActualReferralMonths)),
-				CriterionOperator.GrThen));
+				CriterionOperator.Greater));
 
 			// The Or group holds just this one And group, so these period conditions apply
 			// together as a block.

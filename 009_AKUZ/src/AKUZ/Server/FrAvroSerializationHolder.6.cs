@@ -74,14 +74,14 @@ namespace AKUZ.Server
                 {
                     Sign = "&",
                     Operand1 = new Path(RESOURCE.sichPermission),
-                    Operand2 = new ChoiceOperand(Permission.HAS_PART2, RESOURCE._Entity, "Permission")
+                    Operand2 = new ChoiceOperand((int)Permission.Datamart, RESOURCE._Entity, "Permission")
                 },
-                new ChoiceOperand(Permission.HAS_PART2, RESOURCE._Entity, "Permission")));
+                new ChoiceOperand((int)Permission.Datamart, RESOURCE._Entity, "Permission")));
 
             // Resources whose speciality has no linked profile entry are excluded; the loop below
             // reads IdEHR and NameEHR through that link for every row.
             conditionProfileReses.Add(new Criterion(new Path(RESOURCE.sipSpeciality, SPECIALITY.sipEhrRusBo2nf8pt7n),
-                new BaseObjectOperand(EHR_RUS_BO2NF8PT7N._Entity), isNull: true));
+                new BaseObjectOperand(EHR_RUS_BO2NF8PT7N._Entity), not: true));
 
             #endregion
 
@@ -126,7 +126,7 @@ namespace AKUZ.Server
                         DM_Profilecode_resource dmRes = new DM_Profilecode_resource(serviceId);
 
                         dmRes.id = _objectId;
-                        dmRes.sys_op = Operation.INSERT;
+                        dmRes.sys_op = DatamartOperation.InsertOrUpdate;
                         dmRes.rmis_id = _DatamartRmisId;
                         dmRes.create_ts = LocalConfiguration.GetDateTime();
                         dmRes.resource_id = obj.PrimaryKeyAsString;
@@ -150,9 +150,9 @@ namespace AKUZ.Server
                 {
                     Sign = "&",
                     Operand1 = new Path(RESOURCE_SERVICE.sipResource, RESOURCE.sichPermission),
-                    Operand2 = new ChoiceOperand(Permission.HAS_PART2128, RESOURCE._Entity, "Permission")
+                    Operand2 = new ChoiceOperand((int)Permission.HAS_PART2128, RESOURCE._Entity, "Permission")
                 },
-                new ChoiceOperand(Permission.HAS_PART2128, RESOURCE._Entity, "Permission")));
+                new ChoiceOperand((int)Permission.HAS_PART2128, RESOURCE._Entity, "Permission")));
 
             conditionInfSer.Add(new Criterion(
                 new MathOperator()
@@ -160,9 +160,9 @@ namespace AKUZ.Server
                     Sign = "&",
                     Operand1 = new Path(RESOURCE_SERVICE.sipResource,
                         RESOURCE.sichPermission),
-                    Operand2 = new ChoiceOperand(Permission.HAS_PART2, RESOURCE._Entity, "Permission")
+                    Operand2 = new ChoiceOperand((int)Permission.Datamart, RESOURCE._Entity, "Permission")
                 },
-                new ChoiceOperand(Permission.HAS_PART2, RESOURCE._Entity, "Permission")));
+                new ChoiceOperand((int)Permission.Datamart, RESOURCE._Entity, "Permission")));
 
             // Only resource services whose own permission equals AVAILABLE are taken.
             conditionInfSer.Add(new Criterion(
@@ -172,7 +172,7 @@ namespace AKUZ.Server
             // Services with no linked profile entry are excluded, since the id and profile fields
             // below are read through that link.
             conditionInfSer.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.sipEhrRusBo2nf8pt7n),
-                new BaseObjectOperand(EHR_RUS_BO2NF8PT7N._Entity), isNull: true));
+                new BaseObjectOperand(EHR_RUS_BO2NF8PT7N._Entity), not: true));
 
             #endregion
 
@@ -219,7 +219,7 @@ namespace AKUZ.Server
                         DM_Profilecode_resource dmRes = new DM_Profilecode_resource(serviceId);
 
                         dmRes.id = _objectId;
-                        dmRes.sys_op = Operation.INSERT;
+                        dmRes.sys_op = DatamartOperation.InsertOrUpdate;
                         dmRes.rmis_id = _DatamartRmisId;
                         dmRes.create_ts = LocalConfiguration.GetDateTime();
                         dmRes.resource_id = obj.Resource.PrimaryKeyAsString;
@@ -250,10 +250,10 @@ namespace AKUZ.Server
             // and its begin date is today or earlier; only the date part is compared.
             Criteria actualCondition = new Criteria(ConditionType.Or);
             actualCondition.Add(new Criterion(STATE.siaActualDate, new ConstOperand(null)));
-            actualCondition.Add(new Criterion(STATE.siaActualDate, new ConstOperand(_Datetime.Date), CriterionOperator.GREATER_OR_EQUAL));
+            actualCondition.Add(new Criterion(STATE.siaActualDate, new ConstOperand(_Datetime.Date), CriterionOperator.GreaterOrEqual));
             rootCondition.Add(actualCondition);
 
-            rootCondition.Add(new Criterion(STATE.siaBeginDate, new ConstOperand(_Datetime.Date), CriterionOperator.LESS_OR_EQUAL));
+            rootCondition.Add(new Criterion(STATE.siaBeginDate, new ConstOperand(_Datetime.Date), CriterionOperator.LessOrEqual));
 
             var query = new Query("AKUZ.STATE", rootCondition);
 
@@ -283,7 +283,7 @@ namespace AKUZ.Server
                     dmLoc.create_ts = _Datetime;
                     dmLoc.update_ts = _Datetime;
                     dmLoc.rmis_id = _DatamartRmisId;
-                    dmLoc.sys_op = Operation.INSERT;
+                    dmLoc.sys_op = DatamartOperation.InsertOrUpdate;
 
                     // Only four state profiles have their own tag; every other profile value is
                     // sent as OTHER.
@@ -326,10 +326,10 @@ namespace AKUZ.Server
 
             Criteria actualCondition = new Criteria(ConditionType.Or);
             actualCondition.Add(new Criterion(new Path(STATE_POST.sipState, STATE.siaActualDate), new ConstOperand(null)));
-            actualCondition.Add(new Criterion(new Path(STATE_POST.sipState, STATE.siaActualDate), new ConstOperand(_Datetime.Date), CriterionOperator.GREATER_OR_EQUAL));
+            actualCondition.Add(new Criterion(new Path(STATE_POST.sipState, STATE.siaActualDate), new ConstOperand(_Datetime.Date), CriterionOperator.GreaterOrEqual));
             rootCondition.Add(actualCondition);
 
-            rootCondition.Add(new Criterion(new Path(STATE_POST.sipState, STATE.siaBeginDate), new ConstOperand(_Datetime.Date), CriterionOperator.LESS_OR_EQUAL));
+            rootCondition.Add(new Criterion(new Path(STATE_POST.sipState, STATE.siaBeginDate), new ConstOperand(_Datetime.Date), CriterionOperator.LessOrEqual));
 
             var query = new Query("AKUZ.STATE_POST", rootCondition);
 
@@ -364,7 +364,7 @@ namespace AKUZ.Server
                         dmLoc.end_date = DateTime.ParseExact("2099-12-30", "yyyy-MM-dd", CultureInfo.InvariantCulture);
                     dmLoc.create_ts = _Datetime;
                     dmLoc.update_ts = _Datetime;
-                    dmLoc.sys_op = Operation.INSERT;
+                    dmLoc.sys_op = DatamartOperation.InsertOrUpdate;
 
                     idoc.Add(dmLoc);
                 }
@@ -397,7 +397,7 @@ namespace AKUZ.Server
             // id.
             PriteTra.Expression.Query query = new PriteTra.Expression.Query();
 
-            query.EntityName = AKUZ.Entities.AMBULANCE_EVENT.ENTITY_NAME;
+            query.EntityName = AKUZ.Entities.AMBULANCE_EVENT._Entity;
 
             query.ReturnAttributes.Add(new Path(EVENT_BASE.siaEventID));
             query.ReturnAttributes.Add(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID));
@@ -429,7 +429,7 @@ namespace AKUZ.Server
                         dmMC.is_active = true;
                     }
                     dmMC.create_ts = LocalConfiguration.GetDateTime();
-                    dmMC.sys_op = Operation.INSERT;
+                    dmMC.sys_op = DatamartOperation.InsertOrUpdate;
 
                     idoc.Add(dmMC);
                 }
@@ -492,7 +492,7 @@ namespace AKUZ.Server
                     // for it.
                     dmMV.tmk_available = false;
                     dmMV.create_ts = LocalConfiguration.GetDateTime();
-                    dmMV.sys_op = Operation.INSERT;
+                    dmMV.sys_op = DatamartOperation.InsertOrUpdate;
 
                     idoc.Add(dmMV);
                 }

@@ -104,7 +104,7 @@ namespace AKUZ.Server
     {
       // The queue is stopped before the base stop so that queued objects are handled while the
       // component is still running.
-      _innerQueue.Stop();
+      _innerQueue.TryStop();
       base.OnStop();
     }
 

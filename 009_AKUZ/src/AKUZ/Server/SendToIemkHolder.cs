@@ -320,7 +320,7 @@ namespace AKUZ.Server
 
             using (new ApartmentContext(true))
             {
-                var query = new PriteTra.Expression.Query(DOCTOR_INSPECTION.SType);
+                var query = new PriteTra.Expression.Query(DOCTOR_INSPECTION._Entity);
                 query.Top = 1;
                 query.ReturnAttributes = SendDoctorInspectionBatchLoopThread.GetDrInspectionRequiredAttributesForIemk();
                 query.Condition = new Criterion(new Path(VISIT.siaVisitID), new ConstOperand(doctorInspectionId.Value.ToString()));
@@ -393,7 +393,7 @@ namespace AKUZ.Server
 
         private static IEMK_IHE_DOCUMENT_EVENT GetIEMKIHEDocumentEvent(string iemkCDADocumentId, PATIENT patient, PriteTra.Common.BaseObject obj)
         {
-            IEMK_IHE_DOCUMENT_EVENT docEvent = (IEMK_IHE_DOCUMENT_EVENT)IEMK_IHE_DOCUMENT_EVENT.GetInstance(IEMK_IHE_DOCUMENT_EVENT.SType, true);
+            IEMK_IHE_DOCUMENT_EVENT docEvent = (IEMK_IHE_DOCUMENT_EVENT)IEMK_IHE_DOCUMENT_EVENT.GetInstance(IEMK_IHE_DOCUMENT_EVENT._Entity, true);
             docEvent.EventTime.Value = LocalConfiguration.GetDateTime();
             // The patient is merged into the event's apartment so that the event can reference it
             // when saved.
@@ -706,14 +706,14 @@ namespace AKUZ.Server
                     docInspectionsCriteria.Add(sendedCriteriaExists);
 
                     var docInspectionsQuery = new PriteTra.Expression.Query();
-                    docInspectionsQuery.EntityName = DOCTOR_INSPECTION.SType;
+                    docInspectionsQuery.EntityName = DOCTOR_INSPECTION._Entity;
 
                     var lpuName = _lpuSendingParams[lpuId].LpuName;
 
                     if (ResendDocs)
                     {
                         var inspectionsFromDocEventQuery = new PriteTra.Expression.Query();
-                        inspectionsFromDocEventQuery.EntityName = DOCTOR_INSPECTION.SType;
+                        inspectionsFromDocEventQuery.EntityName = DOCTOR_INSPECTION._Entity;
                         inspectionsFromDocEventQuery.ReturnAttributes = new PathsCollection
                         {
                             VISIT.siaVisitID,
@@ -743,7 +743,7 @@ namespace AKUZ.Server
                         }
 
                         var getDocsQuery = new PriteTra.Expression.QueryValue();
-                        getDocsQuery.EntityName = IEMK_IHE_DOCUMENT_FILE.SType;
+                        getDocsQuery.EntityName = IEMK_IHE_DOCUMENT_FILE._Entity;
                         getDocsQuery.Condition = new Criterion(new Path(IEMK_IHE_DOCUMENT_FILE.sipIemkIheDocumentEvent, IEMK_IHE_DOCUMENT_EVENT.siaSentEntityPK), inspectionGuids, CriterionOperator.In);
                         getDocsQuery.Value = new LexemList { VCLib.Entities.FILE.siaFileID, new Path(IEMK_IHE_DOCUMENT_FILE.sipIemkIheDocumentEvent, IEMK_IHE_DOCUMENT_EVENT.siaSentEntityPK), new Path(IEMK_IHE_DOCUMENT_FILE.sipIemkIheDocumentEvent, IEMK_IHE_DOCUMENT_EVENT.siaIemkDocumentOID) };
 
@@ -927,7 +927,7 @@ namespace AKUZ.Server
                         var container_IODF_ID = QueriedDocs.TryGetValue(obj.PrimaryKey, out value) ? value as object[] : null;
                         if (container_IODF_ID != null)
                         {
-                            docFile = PriteTra.Common.BaseObject.GetObjectDescription(IEMK_IHE_DOCUMENT_FILE.SType).GetObject(new Apartment(), container_IODF_ID[0], false) as IEMK_IHE_DOCUMENT_FILE;
+                            docFile = PriteTra.Common.BaseObject.GetObjectDescription(IEMK_IHE_DOCUMENT_FILE._Entity).GetObject(new Apartment(), container_IODF_ID[0], false) as IEMK_IHE_DOCUMENT_FILE;
                             content = Encoding.UTF8.GetString(docFile.GetContent());
                             iemkCDADocumentId = container_IODF_ID[1] as string;
                         }
@@ -1008,7 +1008,7 @@ namespace AKUZ.Server
 
             private static IEMK_IHE_DOCUMENT_EVENT GetNewWrongDocEvent(AKUZ.Entities.DOCTOR_INSPECTION docInspect)
             {
-                IEMK_IHE_DOCUMENT_EVENT iemkEvent = (IEMK_IHE_DOCUMENT_EVENT)PriteTra.Common.BaseObject.GetInstance(IEMK_IHE_DOCUMENT_EVENT.SType, true);
+                IEMK_IHE_DOCUMENT_EVENT iemkEvent = (IEMK_IHE_DOCUMENT_EVENT)PriteTra.Common.BaseObject.GetInstance(IEMK_IHE_DOCUMENT_EVENT._Entity, true);
                 iemkEvent.SentEntityPK.Value = (Guid)docInspect.PrimaryKey;
                 iemkEvent.SentEntityType = (VCLib.Entities.ENTITIES)docInspect.GetAttribute(BaseObject.SSObjectType);
                 iemkEvent.Status.Value = 3;

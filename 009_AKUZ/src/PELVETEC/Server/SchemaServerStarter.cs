@@ -79,7 +79,7 @@ namespace AKUZ.Server
             starter.AddComponent(AKUZ.Server.Holders.GarFiasUpdateHolder.Key, typeof(AKUZ.Server.Holders.GarFiasUpdateHolder), StartupType.Stopped);
             starter.AddComponent(FrAvroSerializationHolder.Key, typeof(FrAvroSerializationHolder), StartupType.Stopped);
             starter.AddComponent(FrDatamartSendHolder.Key, typeof(FrDatamartSendHolder), StartupType.Stopped);
-            starter.AddComponent(PELVETEC.Server.Holders.MonitoringProgramHolder.Key, typeof(PELVETEC.Server.Holders.MonitoringProgramHolder));
+            starter.AddComponent(AKUZ.Server.Holders.MonitoringProgramHolder.Key, typeof(AKUZ.Server.Holders.MonitoringProgramHolder));
             starter.AddComponent(SberAIProcessHolder.Key, typeof(SberAIProcessHolder));
             starter.AddComponent(WelneLorTelemedicineHolder.Key, typeof(WelneLorTelemedicineHolder));
             starter.AddComponent(LanletiaHolder.Key, typeof(LanletiaHolder), StartupType.Stopped);

@@ -67,6 +67,12 @@ namespace PriteTra.Common.UI
 		public ILexem PreferedFilterLexem { get; set; }
 
 		/// <summary>
+		/// The condition on the nodes of a tree list's tree (as DbcLinkBox2.HiddenTreeFilter); the plain list form has
+		/// no tree and does not read it.
+		/// </summary>
+		public Lexem HiddenTreeFilterLexem { get; set; }
+
+		/// <summary>
 		/// The paths shown as columns; the entity's value attributes when empty.
 		/// </summary>
 		public PathsCollection FetchAttributes { get; set; }

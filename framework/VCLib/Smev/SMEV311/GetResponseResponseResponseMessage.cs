@@ -10,6 +10,6 @@ namespace VCLib.Smev.SMEV311
 	[XmlType(Namespace = "urn://x-artefacts-smev-gov-ru/services/message-exchange/types/1.1")]
 	public class GetResponseResponseResponseMessage
 	{
-		public GetResponseResponseResponse Response;
+		public Response Response;
 	}
 }

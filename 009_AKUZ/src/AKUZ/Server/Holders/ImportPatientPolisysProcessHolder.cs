@@ -22,6 +22,7 @@ using PriteTra.Description;
 using VCLib.Entities;
 using VCLib.Communication;
 using AKUZ.Processes;
+using PELVETEC.Processes;
 using AKUZ.Entities;
 using AKUZ.Server.Services.ImportAttachmentPolicyService;
 using AKUZ.Server.Services.ImportAttachmentPolicyService.Interfaces;
@@ -275,11 +276,11 @@ namespace AKUZ.Server.Holders
 						// series, 16 is electronic, anything else is temporary.
 						if (polNumber.Length == 7)
 						{
-							ht["PolicyForm"] = (int)PolicyForm.Paper;
+							ht["PolicyForm"] = (int)PolicyForm.OLD;
 							ht["Serial"] = "16 ЧМ";
 						}
 						else if (polNumber.Length == 16)
-							ht["PolicyForm"] = (int)PolicyForm.Electronic;
+							ht["PolicyForm"] = (int)PolicyForm.NEW;
 						else
 							ht["PolicyForm"] = (int)PolicyForm.Temporary;
 
@@ -386,11 +387,11 @@ namespace AKUZ.Server.Holders
 
 						if (polNumber.Length == 7)
 						{
-							ht["PolicyForm"] = (int)PolicyForm.Paper;
+							ht["PolicyForm"] = (int)PolicyForm.OLD;
 							ht["Serial"] = "16 АБ";
 						}
 						else if (polNumber.Length == 16)
-							ht["PolicyForm"] = (int)PolicyForm.Electronic;
+							ht["PolicyForm"] = (int)PolicyForm.NEW;
 						else
 							ht["PolicyForm"] = (int)PolicyForm.Temporary;
 
@@ -555,9 +556,9 @@ namespace AKUZ.Server.Holders
 									if (cip.Number.Length == 9)
 										ht["PolicyForm"] = (int)PolicyForm.Temporary;
 									else if (cip.Number.Length == 16)
-										ht["PolicyForm"] = (int)PolicyForm.Electronic;
+										ht["PolicyForm"] = (int)PolicyForm.NEW;
 									else
-										ht["PolicyForm"] = (int)PolicyForm.Paper;
+										ht["PolicyForm"] = (int)PolicyForm.OLD;
 
 									if (!string.IsNullOrEmpty(cip.FirstName))
 										ht["FirstName"] = cip.FirstName;
@@ -777,12 +778,12 @@ namespace AKUZ.Server.Holders
 							if (policy.Number.Length == 9)
 								item["PolicyForm"] = (int)PolicyForm.Temporary;
 							else if (policy.Number.Length == 16)
-								item["PolicyForm"] = (int)PolicyForm.Electronic;
+								item["PolicyForm"] = (int)PolicyForm.NEW;
 							else
-								item["PolicyForm"] = (int)PolicyForm.Paper;
+								item["PolicyForm"] = (int)PolicyForm.OLD;
 						}
 						else
-							item["PolicyForm"] = (int)PolicyForm.Paper;
+							item["PolicyForm"] = (int)PolicyForm.OLD;
 
 						if (!string.IsNullOrEmpty(policy.FirstName))
 							item["FirstName"] = policy.FirstName;

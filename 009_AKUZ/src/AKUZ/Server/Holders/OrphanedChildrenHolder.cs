@@ -17,9 +17,9 @@ using EHR.Entities;
 using PriteTra.DataAccess;
 using VCLib.Crypto;
 using PriteTra.Sql;
-using AKUZ.Server.Code.SIEMMonitoring;
+// using AKUZ.Server.Code.SIEMMonitoring; (no file declares it and this file takes no type from it; a namespace AKUZ.Server.Code would hide the type Code that files of AKUZ.Server import)
 using PriteTra.Processes.LowLevel;
-using ws.telritec.extensions.MessageInspector;
+using static ws.telritec.extensions.MessageInspector;
 using PriteTra.Description;
 
 namespace AKUZ.Server.Holders
@@ -104,7 +104,7 @@ namespace AKUZ.Server.Holders
                 SecurityManager.BypassSecurity = true;
                 try
                 {
-                    var request = new Query(ORP_CHILD_REQUEST.TheClassName);
+                    var request = new Query(ORP_CHILD_REQUEST._Entity);
                     request.ReturnAttributes = new PathsCollection
                     {
                         ORP_CHILD_REQUEST.sipUnderageExamination,
@@ -271,7 +271,7 @@ namespace AKUZ.Server.Holders
                 {
                     // The check runs before any channel is opened, so a missing setting fails
                     // every request without network traffic.
-                    if (string.IsNullOrEmpty(Configuration.FederalServiceClientEntityId))
+                    if (string.IsNullOrEmpty(Configuration.FederalServiceClientEntityId()))
                     {
                         throw new Exception("Идентификатор РМИС для взаимодействия с фед.сервисами (FederalServiceClientEntityId) не задан или задан неверно.");
                     }
@@ -281,7 +281,7 @@ namespace AKUZ.Server.Holders
                         // HeaderAddrAttrs is static and shared. The values must be set immediately
                         // before the proxy call so that the header of this message carries this
                         // action and address.
-                        HeaderAddrAttrs.ClientEntityId = Configuration.FederalServiceClientEntityId;
+                        HeaderAddrAttrs.ClientEntityId = Configuration.FederalServiceClientEntityId();
                         HeaderAddrAttrs.Action = "getPatient";
                         // To is copied from the endpoint address in the configuration, so the
                         // header always names the endpoint actually called.
@@ -319,14 +319,14 @@ namespace AKUZ.Server.Holders
             {
                 try
                 {
-                    if (string.IsNullOrEmpty(Configuration.FederalServiceClientEntityId))
+                    if (string.IsNullOrEmpty(Configuration.FederalServiceClientEntityId()))
                     {
                         throw new Exception("Идентификатор РМИС для взаимодействия с фед.сервисами (FederalServiceClientEntityId) не задан или задан неверно.");
                     }
 
                     using (DsServicePortTypeClient proxy = new DsServicePortTypeClient("OrphanedChildrenEndpoint"))
                     {
-                        HeaderAddrAttrs.ClientEntityId = Configuration.FederalServiceClientEntityId;
+                        HeaderAddrAttrs.ClientEntityId = Configuration.FederalServiceClientEntityId();
                         HeaderAddrAttrs.Action = "getCard";
                         HeaderAddrAttrs.To = new Uri(proxy.ChannelFactory.Endpoint.Address.Uri.ToString());
                         HeaderAddrAttrs.MessageID = Guid.NewGuid();
@@ -357,14 +357,14 @@ namespace AKUZ.Server.Holders
             {
                 try
                 {
-                    if (string.IsNullOrEmpty(Configuration.FederalServiceClientEntityId))
+                    if (string.IsNullOrEmpty(Configuration.FederalServiceClientEntityId()))
                     {
                         throw new Exception("Идентификатор РМИС для взаимодействия с фед.сервисами (FederalServiceClientEntityId) не задан или задан неверно.");
                     }
 
                     using (DsServicePortTypeClient proxy = new DsServicePortTypeClient("OrphanedChildrenEndpoint"))
                     {
-                        HeaderAddrAttrs.ClientEntityId = Configuration.FederalServiceClientEntityId;
+                        HeaderAddrAttrs.ClientEntityId = Configuration.FederalServiceClientEntityId();
                         HeaderAddrAttrs.Action = "createCard";
                         HeaderAddrAttrs.To = new Uri(proxy.ChannelFactory.Endpoint.Address.Uri.ToString());
                         HeaderAddrAttrs.MessageID = Guid.NewGuid();
@@ -395,14 +395,14 @@ namespace AKUZ.Server.Holders
             {
                 try
                 {
-                    if (string.IsNullOrEmpty(Configuration.FederalServiceClientEntityId))
+                    if (string.IsNullOrEmpty(Configuration.FederalServiceClientEntityId()))
                     {
                         throw new Exception("Идентификатор РМИС для взаимодействия с фед.сервисами (FederalServiceClientEntityId) не задан или задан неверно.");
                     }
 
                     using (DsServicePortTypeClient proxy = new DsServicePortTypeClient("OrphanedChildrenEndpoint"))
                     {
-                        HeaderAddrAttrs.ClientEntityId = Configuration.FederalServiceClientEntityId;
+                        HeaderAddrAttrs.ClientEntityId = Configuration.FederalServiceClientEntityId();
                         HeaderAddrAttrs.Action = "editCard";
                         HeaderAddrAttrs.To = new Uri(proxy.ChannelFactory.Endpoint.Address.Uri.ToString());
                         HeaderAddrAttrs.MessageID = Guid.NewGuid();
@@ -433,14 +433,14 @@ namespace AKUZ.Server.Holders
             {
                 try
                 {
-                    if (string.IsNullOrEmpty(Configuration.FederalServiceClientEntityId))
+                    if (string.IsNullOrEmpty(Configuration.FederalServiceClientEntityId()))
                     {
                         throw new Exception("Идентификатор РМИС для взаимодействия с фед.сервисами (FederalServiceClientEntityId) не задан или задан неверно.");
                     }
 
                     using (DsServicePortTypeClient proxy = new DsServicePortTypeClient("OrphanedChildrenEndpoint"))
                     {
-                        HeaderAddrAttrs.ClientEntityId = Configuration.FederalServiceClientEntityId;
+                        HeaderAddrAttrs.ClientEntityId = Configuration.FederalServiceClientEntityId();
                         HeaderAddrAttrs.Action = "createPatient";
                         HeaderAddrAttrs.To = new Uri(proxy.ChannelFactory.Endpoint.Address.Uri.ToString());
                         HeaderAddrAttrs.MessageID = Guid.NewGuid();
@@ -465,14 +465,14 @@ namespace AKUZ.Server.Holders
             {
                 try
                 {
-                    if (string.IsNullOrEmpty(Configuration.FederalServiceClientEntityId))
+                    if (string.IsNullOrEmpty(Configuration.FederalServiceClientEntityId()))
                     {
                         throw new Exception("Идентификатор РМИС для взаимодействия с фед.сервисами (FederalServiceClientEntityId) не задан или задан неверно.");
                     }
 
                     using (DsServicePortTypeClient proxy = new DsServicePortTypeClient("OrphanedChildrenEndpoint"))
                     {
-                        HeaderAddrAttrs.ClientEntityId = Configuration.FederalServiceClientEntityId;
+                        HeaderAddrAttrs.ClientEntityId = Configuration.FederalServiceClientEntityId();
                         HeaderAddrAttrs.Action = "editPatient";
                         HeaderAddrAttrs.To = new Uri(proxy.ChannelFactory.Endpoint.Address.Uri.ToString());
                         HeaderAddrAttrs.MessageID = Guid.NewGuid();
@@ -503,14 +503,14 @@ namespace AKUZ.Server.Holders
             {
                 try
                 {
-                    if (string.IsNullOrEmpty(Configuration.FederalServiceClientEntityId))
+                    if (string.IsNullOrEmpty(Configuration.FederalServiceClientEntityId()))
                     {
                         throw new Exception("Идентификатор РМИС для взаимодействия с фед.сервисами (FederalServiceClientEntityId) не задан или задан неверно.");
                     }
 
                     using (DsServicePortTypeClient proxy = new DsServicePortTypeClient("OrphanedChildrenEndpoint"))
                     {
-                        HeaderAddrAttrs.ClientEntityId = Configuration.FederalServiceClientEntityId;
+                        HeaderAddrAttrs.ClientEntityId = Configuration.FederalServiceClientEntityId();
                         HeaderAddrAttrs.Action = "edutDUL";
                         HeaderAddrAttrs.To = new Uri(proxy.ChannelFactory.Endpoint.Address.Uri.ToString());
                         HeaderAddrAttrs.MessageID = Guid.NewGuid();
@@ -856,7 +856,7 @@ namespace AKUZ.Server.Holders
                                                         // local dictionary entry. If the looked-up entry is
                                                         // not of this dictionary type, the "as" cast leaves
                                                         // the status null.
-                                                        ue.Status = GetEhrProcess.GetEhr(UNDERAGE_EXAMINATION.TheClassName,
+                                                        ue.Status = GetEhrProcess.GetEhr(UNDERAGE_EXAMINATION._Entity,
                                                             "Status", int.Parse(cr.card.status.id), null) as EHR_RUS_41KIQD8VAI;
                                                     }
                                                 }

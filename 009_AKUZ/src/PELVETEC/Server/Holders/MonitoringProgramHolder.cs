@@ -15,13 +15,13 @@ using PriteTra.Expression;
 using PriteTra.Description;
 using Hl7.Fhir.Serialization;
 using PriteTra.Common.Collections;
-using PELVETEC.Server.Services.MonitoringProgramService;
-using PELVETEC.Server.Services.MonitoringProgramService.MessageHandlers;
+using AKUZ.Server.Services.MonitoringProgramService;
+using AKUZ.Server.Services.MonitoringProgramService.MessageHandlers;
 using VCLib.Common.Logging;
 using System.Net.WebSockets;
 using VCLib.WebApi.DtoModelExtensions;
 
-namespace PELVETEC.Server.Holders
+namespace AKUZ.Server.Holders
 {
     /// <summary>
     /// Connects monitoring programs and personal devices to the external monitoring platform. It
@@ -964,7 +964,7 @@ namespace PELVETEC.Server.Holders
                                         Caption = "Приостанока или отмена программы мониторинга",
                                         Text = "Не удалось изменить статус программы мониторинга в сервисах ПМП",
                                         Buttons = PriteTra.Common.UI.MessageBoxButtons.OK,
-                                        Icon = PriteTra.Common.UI.MessageBoxIcon.Stop
+                                        Icon = PriteTra.Common.UI.MessageBoxIcon.Error
                                     });
                                 }
 
@@ -1022,7 +1022,7 @@ namespace PELVETEC.Server.Holders
                                     Caption = "Приостанока или отмена программы мониторинга",
                                     Text = "Не удалось изменить статус программы мониторинга в сервисах ПМП",
                                     Buttons = PriteTra.Common.UI.MessageBoxButtons.OK,
-                                    Icon = PriteTra.Common.UI.MessageBoxIcon.Stop
+                                    Icon = PriteTra.Common.UI.MessageBoxIcon.Error
                                 });
                             }
                         }
@@ -2775,7 +2775,7 @@ namespace PELVETEC.Server.Holders
         /// </summary>
         private void ListenObservations(CancellationToken cancellation)
         {
-            Query q = new Query(LPU_SETTINGS.FullName);
+            Query q = new Query(LPU_SETTINGS._Entity);
             Criteria parameterCondition = new Criteria {
                 new Criterion(new Path(SETTINGS_PARAMETER.siaParamValue), new ConstOperand(null), true),
                 new Criteria(ConditionType.Or) {

@@ -126,9 +126,9 @@ namespace ws.mis.hospital
         {
             Query query = new Query("AKUZ.HOSPITALISATION_ACTIVE_CALL");
             Criteria criteria = new Criteria();
-            criteria.Add(new Criterion(new MathOperator() { Sign = "&", Operand1 = new Path(HOSPITALISATION_ACTIVE_CALL.sichActiveCallStatus), Operand2 = new ConstOperand(HOSPITALISATION_ACTIVE_CALL.ActiveCallStatus.Processed) }, new ConstOperand(0)));
-            criteria.Add(new Criterion(new MathOperator() { Sign = "&", Operand1 = new Path(HOSPITALISATION_ACTIVE_CALL.sichActiveCallStatus), Operand2 = new ConstOperand(HOSPITALISATION_ACTIVE_CALL.ActiveCallStatus.HasReason) }, new ConstOperand(0)));
-            criteria.Add(new Criterion(new MathOperator() { Sign = "&", Operand1 = new Path(HOSPITALISATION_ACTIVE_CALL.sichActiveCallStatus), Operand2 = new ConstOperand(HOSPITALISATION_ACTIVE_CALL.ActiveCallStatus.PatientNotFound) }, new ConstOperand(0)));
+            criteria.Add(new Criterion(new MathOperator() { Sign = "&", Operand1 = new Path(HOSPITALISATION_ACTIVE_CALL.sichActiveCallStatus), Operand2 = new ConstOperand((int)HOSPITALISATION_ACTIVE_CALL.SichActiveCallStatusType.OVERDUE) }, new ConstOperand(0)));
+            criteria.Add(new Criterion(new MathOperator() { Sign = "&", Operand1 = new Path(HOSPITALISATION_ACTIVE_CALL.sichActiveCallStatus), Operand2 = new ConstOperand((int)HOSPITALISATION_ACTIVE_CALL.SichActiveCallStatusType.BROKEN) }, new ConstOperand(0)));
+            criteria.Add(new Criterion(new MathOperator() { Sign = "&", Operand1 = new Path(HOSPITALISATION_ACTIVE_CALL.sichActiveCallStatus), Operand2 = new ConstOperand((int)HOSPITALISATION_ACTIVE_CALL.SichActiveCallStatusType.ERROR) }, new ConstOperand(0)));
             criteria.Add(new Criterion(new Path(HOSPITALISATION_ACTIVE_CALL.sipBranch, BRANCH.sipLpuMain), new ConstOperand(lpuIDs), CriterionOperator.In));
 
             query.Condition = criteria;
@@ -205,19 +205,19 @@ namespace ws.mis.hospital
                     switch (status.Status)
                     {
                         case CallStatus.Success:
-                            call.ActiveCallStatusFlag(HOSPITALISATION_ACTIVE_CALL.ActiveCallStatus.Processed, true);
-                            call.ActiveCallStatusFlag(HOSPITALISATION_ACTIVE_CALL.ActiveCallStatus.HasReason, false);
-                            call.ActiveCallStatusFlag(HOSPITALISATION_ACTIVE_CALL.ActiveCallStatus.PatientNotFound, false);
+                            call.ActiveCallStatusFlag((int)HOSPITALISATION_ACTIVE_CALL.SichActiveCallStatusType.OVERDUE, true);
+                            call.ActiveCallStatusFlag((int)HOSPITALISATION_ACTIVE_CALL.SichActiveCallStatusType.BROKEN, false);
+                            call.ActiveCallStatusFlag((int)HOSPITALISATION_ACTIVE_CALL.SichActiveCallStatusType.ERROR, false);
                             break;
                         case CallStatus.RegistrationNotFound:
-                            call.ActiveCallStatusFlag(HOSPITALISATION_ACTIVE_CALL.ActiveCallStatus.Processed, false);
-                            call.ActiveCallStatusFlag(HOSPITALISATION_ACTIVE_CALL.ActiveCallStatus.HasReason, true);
-                            call.ActiveCallStatusFlag(HOSPITALISATION_ACTIVE_CALL.ActiveCallStatus.PatientNotFound, false);
+                            call.ActiveCallStatusFlag((int)HOSPITALISATION_ACTIVE_CALL.SichActiveCallStatusType.OVERDUE, false);
+                            call.ActiveCallStatusFlag((int)HOSPITALISATION_ACTIVE_CALL.SichActiveCallStatusType.BROKEN, true);
+                            call.ActiveCallStatusFlag((int)HOSPITALISATION_ACTIVE_CALL.SichActiveCallStatusType.ERROR, false);
                             break;
                         case CallStatus.PatientNotFound:
-                            call.ActiveCallStatusFlag(HOSPITALISATION_ACTIVE_CALL.ActiveCallStatus.Processed, false);
-                            call.ActiveCallStatusFlag(HOSPITALISATION_ACTIVE_CALL.ActiveCallStatus.HasReason, false);
-                            call.ActiveCallStatusFlag(HOSPITALISATION_ACTIVE_CALL.ActiveCallStatus.PatientNotFound, true);
+                            call.ActiveCallStatusFlag((int)HOSPITALISATION_ACTIVE_CALL.SichActiveCallStatusType.OVERDUE, false);
+                            call.ActiveCallStatusFlag((int)HOSPITALISATION_ACTIVE_CALL.SichActiveCallStatusType.BROKEN, false);
+                            call.ActiveCallStatusFlag((int)HOSPITALISATION_ACTIVE_CALL.SichActiveCallStatusType.ERROR, true);
                             break;
                     }
 

@@ -9,5 +9,12 @@ namespace AKUZ.Server.Services.EMDR
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://egisz.telritec.ru/iehr/emdr/service/")]
     public class demandContentRequest
     {
+        public personalSignature requestSignature;
+
+        public string emdrId;
+
+        public string grantingEmdrId;
+
+        public string messageId;
     }
 }

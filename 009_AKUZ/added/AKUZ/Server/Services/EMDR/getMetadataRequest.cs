@@ -9,5 +9,8 @@ namespace AKUZ.Server.Services.EMDR
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://egisz.telritec.ru/iehr/emdr/service/")]
     public class getMetadataRequest
     {
+        public string emdrId;
+
+        public string grantingEmdrId;
     }
 }

@@ -9,6 +9,7 @@ using N3.EMK.Dto.Case;
 using EMKService.Data.Dto;
 using N3.EMK.Domain.Enums;
 using N3.EMK.Dto.Common;
+using N3.EMK.Services;
 using EHR.Entities;
 namespace AKUZ.Server.Handlers.Netrica
 {

@@ -13,6 +13,7 @@ using N3.EMK.Dto.MedRec.MedDoc;
 using N3.EMK.Dto.Result;
 using N3.EMK.Dto.Step;
 using N3.EMK.Services;
+using N3.EMK.Domain.Enums;
 using RabbitMQ.Client;
 using RestSharp;
 using STOR.Server;

@@ -3,6 +3,7 @@ using AKUZ.Common.Errors;
 using AKUZ.Entities;
 using EHR.Entities;
 using EHR.Server;
+using N3.EMK.Services;
 using PriteTra.Common;
 using PriteTra.Expression;
 using System;

@@ -7,7 +7,7 @@ namespace AKUZ.Server.Services.Datamart
     /// Base for data-mart objects; subclasses supply the entity name, Avro schema, info and
     /// identity.
     /// </summary>
-    public abstract class BaseDatamartObject : IDatamartObject
+    public abstract partial class BaseDatamartObject : IDatamartObject
     {
         private IDatamartObjectId _objectId;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace AKUZ.Server.Services.Datamart
 {
-    public class DatamartObjectInfo
+    public partial class DatamartObjectInfo
     {
         /// <summary>
         /// All fields are readonly, so a DatamartObjectInfo cannot change after it is constructed.

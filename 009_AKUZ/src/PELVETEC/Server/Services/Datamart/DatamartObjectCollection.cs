@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Avro.AvroObjectServices.Schemas.Abstract;
 
-namespace PELVETEC.Server.Services.Datamart;
+namespace AKUZ.Server.Services.Datamart;
 
 public partial class DatamartObjectCollection : IDatamartObjectCollection, IEnumerable<IDatamartObject>, IEnumerable, IDatamartSqlConvertible, IRabbitSendObject
 {
@@ -47,9 +47,9 @@ public partial class DatamartObjectCollection : IDatamartObjectCollection, IEnum
         public IEnumerable<IDatamartObjectId> Ids { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 	
         /// <summary>
-        /// Declared without a setter, so its value is fixed once construction ends.
+        /// The number of records held now.
         /// </summary>
-        public int Count { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+        public int Count { [MethodImpl(MethodImplOptions.NoInlining)] get => _items.Count; }
 	
         /// <summary>
         /// Settable only inside this class, so the upsert and delete indicators reflect what the

@@ -1,4 +1,4 @@
-using PELVETEC.Common;
+using AKUZ.Common;
 using AKUZ.Entities;
 using Avro.AvroObjectServices.Schemas;
 using Avro.AvroObjectServices.Schemas.Abstract;
@@ -6,14 +6,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace PELVETEC.Server.Services.Datamart
+namespace AKUZ.Server.Services.Datamart
 {
     /// <summary>
     /// Central lookup of entity names, Avro schemas and object metadata for both reporting stores.
     /// Each store is kept in its own nested class so that names which appear in both, such as
     /// Observation, do not clash.
     /// </summary>
-    public static class DatamartTools
+    public static partial class DatamartTools
     {
 
         #region EPGU
@@ -21,7 +21,7 @@ namespace PELVETEC.Server.Services.Datamart
         /// <summary>
         /// Record types sent to the state services portal.
         /// </summary>
-        public static class EPGU
+        public static partial class EPGU
         {
             #region Entity names
 
@@ -29,7 +29,7 @@ namespace PELVETEC.Server.Services.Datamart
             /// Short entity names, used by other parts of the server to look a record type up by
             /// name.
             /// </summary>
-            public static class EntityNames
+            public static partial class EntityNames
             {
                 public const string Mo = "mo";
                 public const string Book = "book";
@@ -62,23 +62,23 @@ namespace PELVETEC.Server.Services.Datamart
                 /// </summary>
                 private static readonly Dictionary<string, Type> _modelsEntityNamesDict = new Dictionary<string, Type>()
                 {
-                    { "epgu_model.Mo", typeof(Epgu_Model.Mo) },
-                    { "epgu_model.Book", typeof(Epgu_Model.Book) },
-                    { "epgu_model.Resource", typeof(Epgu_Model.Resource) },
-                    { "epgu_model.Service", typeof(Epgu_Model.Service) },
-                    { "epgu_model.Patient", typeof(Epgu_Model.Patient) },
-                    { "epgu_model.Referral", typeof(Epgu_Model.Referral) },
-                    { "epgu_model.Attachment", typeof(Epgu_Model.Attachment) },
-                    { "epgu_model.Observation", typeof(Epgu_Model.Observation) },
-                    { "epgu_model.Slot_Hidden", typeof(Epgu_Model.Slot_Hidden) },
-                    { "epgu_model.Slot", typeof(Epgu_Model.Slot) },
-                    { "epgu_model.Profilecode_Resource", typeof(Epgu_Model.Profilecode_Resource) },
-                    { "epgu_model.Unaccessible_Period", typeof(Epgu_Model.Unaccessible_Period) },
-                    { "epgu_model.Location", typeof(Epgu_Model.Location) },
-                    { "epgu_model.Resource_Location", typeof(Epgu_Model.Resource_Location) },
-                    { "epgu_model.MedVisit", typeof(Epgu_Model.MedVisit) },
-                    { "epgu_model.MedCase", typeof(Epgu_Model.MedCase) },
-                    { "epgu_model.HomeVisit", typeof(Epgu_Model.HomeVisit) }
+                    { "epgu_model.Mo", typeof(ShowCase.DM_Mo) },
+                    { "epgu_model.Book", typeof(ShowCase.DM_Book) },
+                    { "epgu_model.Resource", typeof(ShowCase.DM_Resource) },
+                    { "epgu_model.Service", typeof(ShowCase.DM_Service) },
+                    { "epgu_model.Patient", typeof(ShowCase.DM_Patient) },
+                    { "epgu_model.Referral", typeof(ShowCase.DM_Referral) },
+                    { "epgu_model.Attachment", typeof(ShowCase.DM_Attachment) },
+                    { "epgu_model.Observation", typeof(ShowCase.DM_Observation) },
+                    { "epgu_model.Slot_Hidden", typeof(ShowCase.DM_Slot_hidden) },
+                    { "epgu_model.Slot", typeof(ShowCase.DM_Slot) },
+                    { "epgu_model.Profilecode_Resource", typeof(ShowCase.DM_Profilecode_resource) },
+                    { "epgu_model.Unaccessible_Period", typeof(ShowCase.DM_Unaccessable_period) },
+                    { "epgu_model.Location", typeof(ShowCase.DM_Location) },
+                    { "epgu_model.Resource_Location", typeof(ShowCase.DM_Resource_location) },
+                    { "epgu_model.MedVisit", typeof(ShowCase.DM_MedVisit) },
+                    { "epgu_model.MedCase", typeof(ShowCase.DM_MedCase) },
+                    { "epgu_model.HomeVisit", typeof(ShowCase.DM_HomeVisit) }
                 };
 
                 /// <summary>
@@ -96,7 +96,7 @@ namespace PELVETEC.Server.Services.Datamart
             /// <summary>
             /// One Avro schema for each portal model type.
             /// </summary>
-            public static class AvroSchemas
+            public static partial class AvroSchemas
             {
                 public static readonly TypeSchema Mo;
                 public static readonly TypeSchema Book;
@@ -128,7 +128,7 @@ namespace PELVETEC.Server.Services.Datamart
             /// <summary>
             /// Metadata for each portal entity, reachable both by entity name and by model type.
             /// </summary>
-            public static class ObjectInfoes
+            public static partial class ObjectInfoes
             {
                 public static readonly DatamartObjectInfo Mo;
                 public static readonly DatamartObjectInfo Book;
@@ -166,11 +166,11 @@ namespace PELVETEC.Server.Services.Datamart
         /// <summary>
         /// Drug and health observation record types sent to the registry.
         /// </summary>
-        public static class GIRVU
+        public static partial class GIRVU
         {
             #region Avro schemas
 
-            public static class AvroSchemas
+            public static partial class AvroSchemas
             {
                 public static readonly TypeSchema ObservationRegDrugs;
                 public static readonly TypeSchema HealthObservation;
@@ -185,7 +185,7 @@ namespace PELVETEC.Server.Services.Datamart
             #endregion
             #region Entity names
 
-            public static class EntityNames
+            public static partial class EntityNames
             {
                 public const string ObservationRegDrugs = "observation_reg_drugs";
                 public const string HealthObservation = "health_observation";
@@ -196,15 +196,15 @@ namespace PELVETEC.Server.Services.Datamart
                 /// </summary>
                 private static readonly Dictionary<string, Type> entityNameTypeDict = new Dictionary<string, Type>()
                 {
-                    { "girvu_model.ObservationRegDrugs", typeof(Girvu_Model.ObservationRegDrugs) },
-                    { "girvu_model.HealthObservation", typeof(Girvu_Model.HealthObservation) }
+                    { "girvu_model.ObservationRegDrugs", typeof(Services.GIRVU.ObservationRegDrugs) },
+                    { "girvu_model.HealthObservation", typeof(Services.GIRVU.HealthObservation) }
                 };
             }
 
             #endregion
             #region Object infoes
 
-            public static class ObjectInfoes
+            public static partial class ObjectInfoes
             {
                 public static readonly DatamartObjectInfo ObservationRegDrugs;
                 public static readonly DatamartObjectInfo HealthObservation;

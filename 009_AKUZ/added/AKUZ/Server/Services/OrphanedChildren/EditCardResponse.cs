@@ -1,0 +1,18 @@
+// Added: a message type of the register of the dispensary examinations of orphaned children (the shipped port type
+// DsServicePortType, src/AKUZ/Server/Services/OrphanedChildren/OrphanedChildren.dsc.cs), written from its caller
+// OrphanedChildrenHolder with the members it sets and reads; element names as the caller spells them (the register's
+// schema is in no file).
+namespace AKUZ.Server.Services.OrphanedChildren
+{
+    /// <summary>
+    /// Answer of editCard: the card changed, or the error message.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "https://egisz.telritec.ru/types")]
+    public class EditCardResponse
+    {
+        public string message { get; set; }
+
+        public card card { get; set; }
+    }
+}

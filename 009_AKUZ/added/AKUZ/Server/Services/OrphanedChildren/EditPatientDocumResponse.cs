@@ -1,0 +1,16 @@
+// Added: a message type of the register of the dispensary examinations of orphaned children (the shipped port type
+// DsServicePortType, src/AKUZ/Server/Services/OrphanedChildren/OrphanedChildren.dsc.cs), written from its caller
+// OrphanedChildrenHolder with the members it sets and reads; element names as the caller spells them (the register's
+// schema is in no file).
+namespace AKUZ.Server.Services.OrphanedChildren
+{
+    /// <summary>
+    /// Answer of edutDUL: the error message, if any.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "https://egisz.telritec.ru/types")]
+    public class EditPatientDocumResponse
+    {
+        public string message { get; set; }
+    }
+}
