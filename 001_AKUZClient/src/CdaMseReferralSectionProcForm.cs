@@ -337,7 +337,7 @@ namespace AKUZ.Client
 					{
 						// Check-box indicators print "Да" only for an explicit true. A null value
 						// prints "Нет".
-						if (analysis.ValueType.Value == (int)AnalysisValueType.CheckBox)
+						if (analysis.ValueType.Value == (int)AnalysistValueType.Checkbox)
 						{
 							result.Append(analysis.Name.Value);
 							result.Append(": ");
@@ -351,7 +351,7 @@ namespace AKUZ.Client
 							result.Append(" ");
 							result.Append(analysis.NormativText.Value);
 						}
-						else if (analysis.ValueType.Value == (int)AnalysisValueType.MultipleChoice)
+						else if (analysis.ValueType.Value == (int)AnalysistValueType.Choice)
 						{
 							result.Append(analysis.Name.Value);
 							result.Append(": ");
@@ -361,8 +361,8 @@ namespace AKUZ.Client
 							result.Append(" ");
 							result.Append(analysis.NormativText.Value);
 						}
-						else if (analysis.ValueType.Value != (int)AnalysisValueType.Note 
-						         && analysis.ValueType.Value != (int)AnalysisValueType.Header)
+						else if (analysis.ValueType.Value != (int)AnalysistValueType.Clinical 
+						         && analysis.ValueType.Value != (int)AnalysistValueType.Komplex)
 						{
 							result.Append(analysis.Name.Value);
 							result.Append(": ");

@@ -1664,11 +1664,11 @@ namespace AKUZ.Server
 														{
 															continue;
 														}
-														const int TEXT = (int)AnalysisValueType.Text;
-														const int MULTILINE_TEXT = (int)AnalysisValueType.MultilineText;
-														const int EXTENDED = (int)AnalysisValueType.MultipleChoice;
-														const int DATE = (int)AnalysisValueType.Date;
-														const int CHECKBOX = (int)AnalysisValueType.CheckBox;
+														const int TEXT = (int)AnalysistValueType.Textbox;
+														const int MULTILINE_TEXT = (int)AnalysistValueType.MultilineText;
+														const int EXTENDED = (int)AnalysistValueType.Choice;
+														const int DATE = (int)AnalysistValueType.Date;
+														const int CHECKBOX = (int)AnalysistValueType.Checkbox;
 														switch (foundAnalysis.ValueType.Value)
 														{
 															case TEXT: foundAnalysis.Value.Value = result.value; break;
