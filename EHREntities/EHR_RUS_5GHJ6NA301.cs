@@ -96,6 +96,17 @@ namespace EHR.Entities
 		#endregion
 
 		#region Static step indentify declarations
+		/// <summary>
+		/// The records that fit a diagnosis: those whose code starts with the diagnosis' heading (its first three characters,
+		/// "C50" of "C50.4"); null (no filter) when there is no diagnosis.
+		/// </summary>
+		public static Lexem GetMkbFilter(string mkb)
+		{
+			if (string.IsNullOrEmpty(mkb))
+				return null;
+			return new Criterion(siaCodeEHR, new ConstOperand(mkb.Length > 3 ? mkb.Substring(0, 3) : mkb), CriterionOperator.StartsWith);
+		}
+
 		public static readonly StepString siaEhrRus5ghj6na301ID = new StepString(aEhrRus5ghj6na301ID);
 		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);

@@ -80,5 +80,15 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRusG91lcu4vrvID = new StepString(aEhrRusG91lcu4vrvID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		#endregion
+
+		#region Attributes the client forms use
+		/// <summary>The IdEHR of the exam type (EHR_RUS_BPD4R559MF) the result belongs to: CovidRegistryClientModule offers the results of a type by it.</summary>
+		public const string aexam_type_id = "exam_type_id";
+		public global::PriteTra.Common.Fields.IntField exam_type_id
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aexam_type_id]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaexam_type_id = new global::PriteTra.Expression.StepString(aexam_type_id);
+		#endregion
 	}
 }

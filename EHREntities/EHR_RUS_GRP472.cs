@@ -89,6 +89,30 @@ namespace EHR.Entities
 		}
 		#endregion
 
+		/// <summary>
+		/// The reference record of a blood group, by the code of the local "BloodGroup" list (IdEHR); null when there is none.
+		/// </summary>
+		public static EHR_RUS_GRP472 GetBloodGroupFromEnum(int code)
+		{
+			return FindByIdEHR(code);
+		}
+
+		/// <summary>
+		/// The reference record of an Rh factor, by the code of the local "Rhesus_factor" list (IdEHR); null when there is none.
+		/// </summary>
+		public static EHR_RUS_GRP472 GetRhFactorFromEnum(int code)
+		{
+			return FindByIdEHR(code);
+		}
+
+		private static EHR_RUS_GRP472 FindByIdEHR(int code)
+		{
+			Query query = new Query(_Entity, new Criterion(siaIdEHR, new ConstOperand(code)));
+			query.Top = 1;
+			var found = query.Run();
+			return found.Count > 0 ? (EHR_RUS_GRP472)found[0] : null;
+		}
+
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusGrp472ID = new StepString(aEhrRusGrp472ID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);

@@ -25,3 +25,6 @@ global using BaseDataForm = VCLib.Client.VCLibDataForm;
 // The framework's payment-type interface of the cards (PriteTra.Processes.UI.IPayment), which the partials of
 // DoctorInspectCardFormNew and AmbulanceDoctorInspectionEditForm name without importing PriteTra.Processes.UI.
 global using IPayment = PriteTra.Processes.UI.IPayment;
+// The framework's object description (PriteTra.Description.IObjectDescription, what BaseObject.GetObjectDescription
+// gives), which IssuedDocumentsClientModule names BaseObjectDescription.
+global using BaseObjectDescription = PriteTra.Description.IObjectDescription;

@@ -206,7 +206,6 @@ namespace AKUZ.Common.Register { }
 namespace AKUZ.Common.Reporting { }
 namespace AKUZ.Common.Reporting.Policlinic.Monitoring { }
 namespace AKUZ.Common.Reports { }
-namespace AKUZ.Common.Resources { }
 namespace AKUZ.Common.SDK { }
 namespace AKUZ.Common.SDSettings { }
 namespace AKUZ.Common.Scripts { }
@@ -1084,7 +1083,6 @@ namespace PriteTra.Expression.ExecContext { }
 namespace PriteTra.Expression.Execution { }
 namespace PriteTra.Expression.Extensions { }
 namespace PriteTra.Expression.Fields { }
-namespace PriteTra.Expression.Format { }
 namespace PriteTra.Expression.FromDsl { }
 namespace PriteTra.Expression.FromTopic { }
 namespace PriteTra.Expression.Functions { }

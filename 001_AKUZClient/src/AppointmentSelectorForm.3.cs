@@ -26,6 +26,7 @@ using PriteTra.UI;
 using System.Linq.Expressions;
 using AKUZ.Common;
 using AKUZ.Client.Properties;
+using Resources = AKUZ.Client.Properties.Resources;
 using VCLib.Reporting.Engine;
 using VCLib.Reporting.ReportGenerator;
 using VCLib.Reporting.Common;

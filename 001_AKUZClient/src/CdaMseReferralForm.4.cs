@@ -35,6 +35,7 @@ using VCLib.Client;
 using PriteTra.Processes.Attachments.Files;
 using PriteTra.Processes;
 using AKUZ.Client.Properties;
+using Resources = AKUZ.Client.Properties.Resources;
 using PriteTra.Processes.Assignments;
 using AKUZ.Common.AKUZWS;
 using System.Security;

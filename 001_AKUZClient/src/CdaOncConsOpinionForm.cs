@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using AKUZ.Client.Properties;
+using Resources = AKUZ.Client.Properties.Resources;
 using AKUZ.Common;
 using AKUZ.Entities;
 using PriteTra.Expression;

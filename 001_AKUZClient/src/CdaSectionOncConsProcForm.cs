@@ -8,6 +8,7 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using AKUZ.Entities;
 using AKUZ.Client.Properties;
+using Resources = AKUZ.Client.Properties.Resources;
 
 namespace AKUZ.Client
 {

@@ -7,7 +7,7 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using PriteTra.Expression;
 using PriteTra.Expression.Value;
-using PriteTra.Expression.Format;
+using static PriteTra.Expression.Format;
 using PriteTra.Common.Fields;
 
 using VCLib.WinForms.Controls;

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using PriteTra.Expression;
-using PriteTra.Expression.Format;
+using static PriteTra.Expression.Format;
 using PriteTra.UI;
 using VCLib.WinForms;
 

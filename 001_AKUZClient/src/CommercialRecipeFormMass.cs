@@ -464,15 +464,15 @@ namespace AKUZ.Client
             if (rfeOld.CTrn != null)
                 rfe.CTrn = C_TRN.GetInstance(rfeOld.CTrn.CTrnID.Value, rfe.Apartment);
             if (rfeOld.EhrRus6kiqts8t99 != null)
-                rfe.EhrRus6kiqts8t99 = EHR_RUS_6KIQTS8T99.GetInstance(rfeOld.EhrRus6kiqts8t99.EhrRusID.Value, rfe.Apartment);
+                rfe.EhrRus6kiqts8t99 = EHR_RUS_6KIQTS8T99.GetInstance(rfeOld.EhrRus6kiqts8t99.EhrRus6kiqts8t99ID.Value, rfe.Apartment);
             if (rfeOld.EhrRus9a9g09e8kl != null)
-                rfe.EhrRus9a9g09e8kl = EHR_RUS_9A9G09E8KL.GetInstance(rfeOld.EhrRus9a9g09e8kl.EhrRusID.Value, rfe.Apartment);
+                rfe.EhrRus9a9g09e8kl = EHR_RUS_9A9G09E8KL.GetInstance(rfeOld.EhrRus9a9g09e8kl.EhrRus9a9g09e8klID.Value, rfe.Apartment);
             if (rfeOld.EhrRusD4U765T5TH != null)
-                rfe.EhrRusD4U765T5TH = EHR_RUS_D4U765T5TH.GetInstance(rfeOld.EhrRusD4U765T5TH.EhrRusID.Value, rfe.Apartment);
+                rfe.EhrRusD4U765T5TH = EHR_RUS_D4U765T5TH.GetInstance(rfeOld.EhrRusD4U765T5TH.EhrRusD4u765t5thID.Value, rfe.Apartment);
             if (rfeOld.EhrRusJe1hcqeueh != null)
-                rfe.EhrRusJe1hcqeueh = EHR_RUS_JE1HCQEUEH.GetInstance(rfeOld.EhrRusJe1hcqeueh.EhrRusID.Value, rfe.Apartment);
+                rfe.EhrRusJe1hcqeueh = EHR_RUS_JE1HCQEUEH.GetInstance(rfeOld.EhrRusJe1hcqeueh.EhrRusJe1hcqeuehID.Value, rfe.Apartment);
             if (rfeOld.EhrRusS0JLHGTLBJ != null)
-                rfe.EhrRusS0JLHGTLBJ = EHR_RUS_S0JLHGTLBJ.GetInstance(rfeOld.EhrRusS0JLHGTLBJ.EhrRusID.Value, rfe.Apartment);
+                rfe.EhrRusS0JLHGTLBJ = EHR_RUS_S0JLHGTLBJ.GetInstance(rfeOld.EhrRusS0JLHGTLBJ.EhrRusS0jlhgtlbjID.Value, rfe.Apartment);
             if (!rfeOld.IssueUnitsCount.IsNull)
                 rfe.IssueUnitsCount.Value = rfeOld.IssueUnitsCount.Value;
             if (rfeOld.MedicationForms != null)
@@ -524,15 +524,15 @@ namespace AKUZ.Client
                         if (rfe.CTrn != null)
                             rfte.CTrn = C_TRN.GetInstance(rfe.CTrn.CTrnID.Value, rfte.Apartment);
                         if (rfe.EhrRus6kiqts8t99 != null)
-                            rfte.EhrRus6kiqts8t99 = EHR_RUS_6KIQTS8T99.GetInstance(rfe.EhrRus6kiqts8t99.EhrRusID.Value, rfte.Apartment);
+                            rfte.EhrRus6kiqts8t99 = EHR_RUS_6KIQTS8T99.GetInstance(rfe.EhrRus6kiqts8t99.EhrRus6kiqts8t99ID.Value, rfte.Apartment);
                         if (rfe.EhrRus9a9g09e8kl != null)
-                            rfte.EhrRus9a9g09e8kl = EHR_RUS_9A9G09E8KL.GetInstance(rfe.EhrRus9a9g09e8kl.EhrRusID.Value, rfte.Apartment);
+                            rfte.EhrRus9a9g09e8kl = EHR_RUS_9A9G09E8KL.GetInstance(rfe.EhrRus9a9g09e8kl.EhrRus9a9g09e8klID.Value, rfte.Apartment);
                         if (rfe.EhrRusD4U765T5TH != null)
-                            rfte.EhrRusD4U765T5TH = EHR_RUS_D4U765T5TH.GetInstance(rfe.EhrRusD4U765T5TH.EhrRusID.Value, rfte.Apartment);
+                            rfte.EhrRusD4U765T5TH = EHR_RUS_D4U765T5TH.GetInstance(rfe.EhrRusD4U765T5TH.EhrRusD4u765t5thID.Value, rfte.Apartment);
                         if (rfe.EhrRusJe1hcqeueh != null)
-                            rfte.EhrRusJe1hcqeueh = EHR_RUS_JE1HCQEUEH.GetInstance(rfe.EhrRusJe1hcqeueh.EhrRusID.Value, rfte.Apartment);
+                            rfte.EhrRusJe1hcqeueh = EHR_RUS_JE1HCQEUEH.GetInstance(rfe.EhrRusJe1hcqeueh.EhrRusJe1hcqeuehID.Value, rfte.Apartment);
                         if (rfe.EhrRusS0JLHGTLBJ != null)
-                            rfte.EhrRusS0JLHGTLBJ = EHR_RUS_S0JLHGTLBJ.GetInstance(rfe.EhrRusS0JLHGTLBJ.EhrRusID.Value, rfte.Apartment);
+                            rfte.EhrRusS0JLHGTLBJ = EHR_RUS_S0JLHGTLBJ.GetInstance(rfe.EhrRusS0JLHGTLBJ.EhrRusS0jlhgtlbjID.Value, rfte.Apartment);
                         if (!rfe.IssueUnitsCount.IsNull)
                             rfte.IssueUnitsCount.Value = rfe.IssueUnitsCount.Value;
                         if (rfe.MedicationForms != null)
@@ -651,15 +651,15 @@ namespace AKUZ.Client
                 if (rfte.CTrn != null)
                     rfee.CTrn = C_TRN.GetInstance(rfte.CTrn.CTrnID.Value, rfee.Apartment);
                 if (rfte.EhrRus6kiqts8t99 != null)
-                    rfee.EhrRus6kiqts8t99 = EHR_RUS_6KIQTS8T99.GetInstance(rfte.EhrRus6kiqts8t99.EhrRusID.Value, rfee.Apartment);
+                    rfee.EhrRus6kiqts8t99 = EHR_RUS_6KIQTS8T99.GetInstance(rfte.EhrRus6kiqts8t99.EhrRus6kiqts8t99ID.Value, rfee.Apartment);
                 if (rfte.EhrRus9a9g09e8kl != null)
-                    rfee.EhrRus9a9g09e8kl = EHR_RUS_9A9G09E8KL.GetInstance(rfte.EhrRus9a9g09e8kl.EhrRusID.Value, rfee.Apartment);
+                    rfee.EhrRus9a9g09e8kl = EHR_RUS_9A9G09E8KL.GetInstance(rfte.EhrRus9a9g09e8kl.EhrRus9a9g09e8klID.Value, rfee.Apartment);
                 if (rfte.EhrRusD4U765T5TH != null)
-                    rfee.EhrRusD4U765T5TH = EHR_RUS_D4U765T5TH.GetInstance(rfte.EhrRusD4U765T5TH.EhrRusID.Value, rfee.Apartment);
+                    rfee.EhrRusD4U765T5TH = EHR_RUS_D4U765T5TH.GetInstance(rfte.EhrRusD4U765T5TH.EhrRusD4u765t5thID.Value, rfee.Apartment);
                 if (rfte.EhrRusJe1hcqeueh != null)
-                    rfee.EhrRusJe1hcqeueh = EHR_RUS_JE1HCQEUEH.GetInstance(rfte.EhrRusJe1hcqeueh.EhrRusID.Value, rfee.Apartment);
+                    rfee.EhrRusJe1hcqeueh = EHR_RUS_JE1HCQEUEH.GetInstance(rfte.EhrRusJe1hcqeueh.EhrRusJe1hcqeuehID.Value, rfee.Apartment);
                 if (rfte.EhrRusS0JLHGTLBJ != null)
-                    rfee.EhrRusS0JLHGTLBJ = EHR_RUS_S0JLHGTLBJ.GetInstance(rfte.EhrRusS0JLHGTLBJ.EhrRusID.Value, rfee.Apartment);
+                    rfee.EhrRusS0JLHGTLBJ = EHR_RUS_S0JLHGTLBJ.GetInstance(rfte.EhrRusS0JLHGTLBJ.EhrRusS0jlhgtlbjID.Value, rfee.Apartment);
                 if (!rfte.IssueUnitsCount.IsNull)
                     rfee.IssueUnitsCount.Value = rfte.IssueUnitsCount.Value;
                 if (rfte.MedicationForms != null)

@@ -37,6 +37,9 @@ namespace AKUZ.Client
 
     public static bool UsingClearChoice = false;
 
+    /// <summary>The kind of care (MES.HospitalType) the KSG search looks in when it is not for a movement result: hospital.</summary>
+    public static HospitalType DefaultMedicalCare = HospitalType.Stationary;
+
     #endregion
 
     #region Реализация IModule

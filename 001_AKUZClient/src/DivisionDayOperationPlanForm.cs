@@ -365,7 +365,7 @@ namespace AKUZ.Client
 
 
             query.Condition = criteria;
-            query.ReturnAttributes.Add(new Path(EVVEVIK_HOSP_REF_LINK_RESEARCH.sipEvvevikHospitalizationReferral, EVVEVIK_HOSPITALIZATION_REFERRAL.sipLpuMainFrom, (Step)ADT.LPU.SSDisplayName));
+            query.ReturnAttributes.Add(new Path(EVVEVIK_HOSP_REF_LINK_RESEARCH.sipEvvevikHospitalizationReferral, EVVEVIK_HOSPITALIZATION_REFERRAL.sipLpuMainFrom, (Step)ADT.LPU_MAIN.SSDisplayName));
             query.ReturnAttributes.Add(new Path(EVVEVIK_HOSP_REF_LINK_RESEARCH.sipEvvevikHospitalizationReferral, EVVEVIK_HOSPITALIZATION_REFERRAL.siaReferralNumber));
             query.ReturnAttributes.Add(new Path(EVVEVIK_HOSP_REF_LINK_RESEARCH.sipEvvevikHospitalizationReferral, EVVEVIK_HOSPITALIZATION_REFERRAL.siaReferralDate));
             query.ReturnAttributes.Add(new Path(EVVEVIK_HOSP_REF_LINK_RESEARCH.sipEvvevikHospitalizationReferral, EVVEVIK_HOSPITALIZATION_REFERRAL.siaDocCode));

@@ -606,9 +606,9 @@ namespace AKUZ.Client
                                             new Path(EXAMINATION_TYPE.sichRouteMapType),
                                             new LexemList(
                                                 new ChoiceOperand(
-                                                    (int)EnumHolder.RouteMapType.MedicalRecordExamination, "AKUZ.EXAMINATION_TYPE", "RouteMapType"),
+                                                    (int)RouteMapType.MedicalRecordExamination, "AKUZ.EXAMINATION_TYPE", "RouteMapType"),
                                                 new ChoiceOperand(
-                                                    (int)EnumHolder.RouteMapType.VaccinationExamination, "AKUZ.EXAMINATION_TYPE", "RouteMapType")),
+                                                    (int)RouteMapType.VaccinationExamination, "AKUZ.EXAMINATION_TYPE", "RouteMapType")),
                                                 CriterionOperator.Between));
 
                                 criteria.Add(new Criterion(new Path(EXAMINATION_TYPE.sichExaminationType), new ConstOperand(clinicEntry.ClinicExaminationItem.ExaminationType.Value)));

@@ -18,7 +18,7 @@ using System.Web;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using ServiceReferenceVedomaakut;
-using AKUZ.Common.Resources;
+using static AKUZ.Common.Resources;
 using VCLib.Crypto.SafeNetEToken;
 using System.Drawing;
 using VCLib.Crypto.Api.Models;

@@ -101,14 +101,14 @@ namespace AKUZ.Client
                         var qw = crit.Exp1 as QueryValue;
                         if (qw != null)
                         {
-                            pathBase = qw.Value as Path;
+                            pathBase = qw.Value[0] as Path;
                             if (pathBase != null)
                             {
                                 qw.Value = pathToAdd.Add(true, pathBase);
                             }
                             else
                             {
-                                stepBase = qw.Value as Step;
+                                stepBase = qw.Value[0] as Step;
                                 if (stepBase != null)
                                 {
                                     qw.Value = pathToAdd.Add(true, stepBase);

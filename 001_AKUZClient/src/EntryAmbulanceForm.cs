@@ -41,8 +41,8 @@ namespace AKUZ.Client
                         new Path(new StepAs(ENTRY_TO_DOCTOR_INSPECTION._Entity), ENTRY_TO_DOCTOR_INSPECTION.sipEntryType, VCLib.Entities.ENUMS.siaName))
                     .If(PriteTra.Common.BaseObject.SSObjectTypeID == PriteTra.Common.BaseObject.GetObjectDescription(ENTRY_TO_MEDSERVICE._Entity).Index,
                         new Case()
-                            .If(new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipEventService) == null, new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.siaName))
-                            .If(new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipEventService) != null, "платное")
+                            .If(new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipEventService) == new ConstOperand(null), new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.siaName))
+                            .If(new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipEventService) != new ConstOperand(null), "платное")
                             .Else("Ошибка"))
                     .If(PriteTra.Common.BaseObject.SSObjectTypeID == PriteTra.Common.BaseObject.GetObjectDescription(ENTRY_TO_DOCTOR_INSPECTION_RE._Entity).Index, "повторное")
                     .If(PriteTra.Common.BaseObject.SSObjectTypeID == PriteTra.Common.BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK._Entity).Index, "на дому")

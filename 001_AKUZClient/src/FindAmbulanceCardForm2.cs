@@ -20,6 +20,7 @@ using PriteTra.Client;
 using AKUZ.Processes;
 using System.Globalization;
 using VCLib.SDProcessing;
+using ToolBarAppearance = PriteTra.Common.ToolBarAppearance;
 
 namespace AKUZ.Client
 {

@@ -738,7 +738,7 @@ namespace AKUZ.Client
         {
             try
             {
-                DataObjectList dataObjectList = e.DataObjects;
+                List<BaseObject> dataObjectList = e.DataObjects;
 
                 if (dataObjectList.Count > 0)
                 {

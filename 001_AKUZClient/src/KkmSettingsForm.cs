@@ -99,7 +99,7 @@ namespace AKUZ.Client
             // Each selected worker gets a new link child; nothing here skips a worker already
             // linked, so picking one twice adds a second row. An empty selection adds nothing but
             // still marks the form dirty.
-            List<WORKER> list = OpenListProcess.OpenListModalMultiSelect(p);
+            var list = OpenListProcess.OpenListModalMultiSelect(p);
             foreach (WORKER wrk in list)
             {
                 ((KKM_WORKER_LINK)KkmSettings.KkmWorkerLinks.AddNewChild()).Worker = wrk;

@@ -19,6 +19,7 @@ using VCLib.Client;
 using VCLib.Common;
 using VCLib.Crypto;
 using VCLib.Entities;
+using Resources = AKUZ.Client.Properties.Resources;
 
 namespace AKUZ.Client
 {

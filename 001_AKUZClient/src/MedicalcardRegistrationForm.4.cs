@@ -84,10 +84,10 @@ namespace AKUZ.Client
             c.Add(ceBeds);
 
             Criteria branchCriteria = new Criteria(PriteTra.Expression.ConditionType.Or);
-            branchCriteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(VCLib.ENUMS.siaDivisionType.departmentOfTransport)));
-            branchCriteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(VCLib.ENUMS.siaDivisionType.inpatientUnit)));
-            branchCriteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(VCLib.ENUMS.siaDivisionType.diagnosticAndAdmissionUnit)));
-            branchCriteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(VCLib.ENUMS.siaDivisionType.otherDivision)));
+            branchCriteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(VCLib.Entities.ENUMS.siaDivisionType.departmentOfTransport)));
+            branchCriteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(VCLib.Entities.ENUMS.siaDivisionType.inpatientUnit)));
+            branchCriteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(VCLib.Entities.ENUMS.siaDivisionType.diagnosticAndAdmissionUnit)));
+            branchCriteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(VCLib.Entities.ENUMS.siaDivisionType.otherDivision)));
             c.Add(branchCriteria);
             c.Add(new Criterion(new Path(DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
 
@@ -189,7 +189,7 @@ namespace AKUZ.Client
                     new BaseObjectOperand(LocalConfiguration.LpuMain)));
                 criteria.Add(new Criterion(new Path(DIVISION.siaIsActive), new ConstOperand(true)));
                 criteria.Add(new Criterion(new Path(DIVISION.sipDivisionType),
-                    new BaseObjectOperand(VCLib.ENUMS.siaDivisionType.reanimation)));
+                    new BaseObjectOperand(VCLib.Entities.ENUMS.siaDivisionType.reanimation)));
                 q.Condition = criteria;
                 // Top = 2 is enough to tell exactly one match from several. The division is filled
                 // in automatically only when it is unambiguous; otherwise the user chooses it in

@@ -25,7 +25,7 @@ namespace AKUZ.Client
 	/// equipment, linked route, files and an HTML report. It also prints the result and writes off
 	/// consumables.
 	/// </summary>
-	public class NewXRayDiagnosticsResultForm : AKUZDataForm
+	public partial class NewXRayDiagnosticsResultForm : AKUZDataForm
 	{
 		private AKUZ.Entities.ENTRY_AMBULANCE Entry;
 		private AKUZ.Entities.EVENT_SERVICE ourEventService;

@@ -516,7 +516,7 @@ namespace AKUZ.Client
 				
 				ENTRY_TO_MEDSERVICE entry = routeClone.Apartment.GetInstance("AKUZ.ENTRY_TO_MEDSERVICE", true) as ENTRY_TO_MEDSERVICE;
 				
-				entry.EntryPlace.Value = (int)EntryPlaceType.MedicalDepartment;
+				entry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.CarPoint;
 				
 				routeClone.AmbulanceEvent.EntryAmbulances.Add(entry);
 				

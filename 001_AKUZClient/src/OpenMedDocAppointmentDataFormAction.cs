@@ -53,13 +53,13 @@ namespace AKUZ.Client
         }
 
         /// <summary>
-        /// Reads TaldaniaEvacPublicity.VPCategory, so changing that constant moves every action
+        /// Reads ActionGroupNames.VPCategory, so changing that constant moves every action
         /// that uses it at once.
         /// </summary>
         public static string GroupName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => TaldaniaEvacPublicity.VPCategory;
+            get => ActionGroupNames.VPCategory;
         }
 
         public static Image Icon

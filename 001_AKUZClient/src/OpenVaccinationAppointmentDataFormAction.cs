@@ -42,7 +42,7 @@ namespace AKUZ.Client
         public static string GroupName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => TaldaniaEvacPublicity.VPCategory;
+            get => ActionGroupNames.VPCategory;
         }
 
         public static Image Icon

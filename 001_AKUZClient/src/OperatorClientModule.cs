@@ -767,7 +767,7 @@ namespace AKUZ.Client {
                                                                         if (ef != null) {
                                                                             var factor = (EXAMINATION_FACTOR_OUTCOME_OEP)oProEv.ExaminationFactorOutcomeOeps.AddNewChild();
                                                                             factor.ExaminationFactor = ef.GetTheSame(factor.Apartment);
-                                                                            factor.Conclusion.Value = (int?)ExaminationProConclusion.Undefined;
+                                                                            factor.Conclusion.Value = (int)ExaminationProConclusion.Undefined;
                                                                         }
                                                                     }
                                                                 }
@@ -803,7 +803,7 @@ namespace AKUZ.Client {
 
 													doc.MedicalExamination = (MEDICAL_EXAMINATION)doc.Apartment.GetInstance(MEDICAL_EXAMINATION_MAIN.ObjectDescription, true);
 													doc.MedicalExamination.AmbulanceEvent = doc.AmbulanceEvent;
-													doc.MedicalExamination.Post = doc.AmbulanceEvent.Post;
+													doc.MedicalExamination.Post = ((CONSULTATION_EVENT)doc.AmbulanceEvent).Post;
 													
 													if (!doc.VisitDate.IsNull) {
 														doc.MedicalExamination.ExaminationDate.Value = doc.VisitDate.Value;

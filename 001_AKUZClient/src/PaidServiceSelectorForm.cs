@@ -362,7 +362,7 @@ namespace AKUZ.Client
                     EnumHolder enumHolder = UIHelper.GetComponent<EnumHolder>
                         (this, EnumHolder.Key);
                     diagnosticsResult.PaymentType = enumHolder["PaymentType"
-                        , (int)EnumWebVars.siePaymentType.NonBudget,
+                        , (int)PaymentType.NonBudget,
                         diagnosticsResult.Apartment];
                     diagnosticsResult.Post = LocalConfiguration.CurrentPost;
                     cloneObj.AmbulanceCard.AmbulanceRecords.Add(diagnosticsResult);

@@ -234,15 +234,15 @@ namespace AKUZ.Client
                    param.Caption = "Выберите кассовый аппарат";
                    // Only the name attribute is fetched, which is all the register picker list
                    // needs.
-                   param.FetchAttributes = new PriteTra.Expression.PathsCollection(new PriteTra.Expression.Path(new PriteTra.Expression.Step(CASH_MACHINE.siaName)));
+                   param.FetchAttributes = new PriteTra.Expression.PathsCollection(new PriteTra.Expression.Path(CASH_MACHINE.siaName));
                    PriteTra.Expression.Criteria crit = new PriteTra.Expression.Criteria();
                    // Shows only registers that have a link to the current user, so staff can pick
                    // only their own.
                    PriteTra.Expression.CriterionChildExists crieq = new PriteTra.Expression.CriterionChildExists();
-                   crieq.Path = new PriteTra.Expression.Path(new PriteTra.Expression.Step(CASH_MACHINE.sicUserCashMachineLinks));
+                   crieq.Path = new PriteTra.Expression.Path(CASH_MACHINE.sicUserCashMachineLinks);
                     crieq.EntityName=USER_CASH_MACHINE_LINK._Entity;
                     crieq.Condition = new PriteTra.Expression.Criterion(
-                                                                new PriteTra.Expression.Path(new PriteTra.Expression.Step(USER_CASH_MACHINE_LINK.sipBaseUsers))
+                                                                new PriteTra.Expression.Path(USER_CASH_MACHINE_LINK.sipBaseUsers)
                                                                 , new PriteTra.Expression.BaseObjectOperand(LocalConfiguration.CurrentUser));
                    crit.Add(crieq);
                    param.HiddenFilterLexem = crit;

@@ -102,7 +102,7 @@ namespace AKUZ.Client
 			// device is not offered twice; an issue dated in the future is not collected here.
 			foreach (PALLIATIVE_USED_MEDICAL_EQUIPMENT item in PalliativeNeededEquipment.PalliativeRegistry.PalliativeUsedMedicalEquipments)
 			{
-				if (item.DateBegin.Value <= dateTime && ((Fields.ObjectField<DateTime?>)(object)item.DateEnd).IsNull)
+				if (item.DateBegin.Value <= dateTime && item.DateEnd.IsNull)
 				{
 					lexemList.Add(new ConstOperand(item.LpuMedicalEquipment.LpuMedicalEquipmentID.Value));
 				}

@@ -212,7 +212,7 @@ namespace AKUZ.Client
                 VKNumberDbcTextBox.Enabled = true;
                 VKDocumentDateVcLibDateBox.Enabled = true;
             }
-            PalliativePatientReportButton.Image = PalliativeRegistryManipulation.Patient.PalliativeRegistry != null ? Resources.ok : null;
+            PalliativePatientReportButton.Image = PalliativeRegistryManipulation.Patient.PalliativeRegistry != null ? Properties.Resources.ok : null;
             glassButton1.Image = PalliativeRegistryManipulation.Patient.PalliativeRegistry != null ? null : global::AKUZ.Client.Properties.Resources.delete1;
 
             // Both buttons require IsRoom and a state other than Deny.

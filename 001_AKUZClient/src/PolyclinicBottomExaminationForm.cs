@@ -745,7 +745,7 @@ namespace AKUZ.Client
                 }
                 else
                 {
-                    ArchiveForm.Init((LPU)LocalConfiguration.LpuMain, card.Patient);
+                    ArchiveForm.Init((LPU_MAIN)LocalConfiguration.LpuMain, card.Patient);
                 }
                 BaseObject resbo = OpenFormProcess.Run(ArchiveForm, true, true) as BaseObject;
 

@@ -28,6 +28,7 @@ using AKUZ.Client.Signing;
 using VCLib.Crypto.GostCryptography.Reflection;
 using DataObject = VCLib.SDProcessing.DataObject;
 using MessageBox = System.Windows.Forms.MessageBox;
+using PerposeTypeEnum = AKUZ.Client.EnumTypes.DirectionPerpose;
 
 namespace AKUZ.Client
 {

@@ -190,8 +190,8 @@ namespace AKUZ.Client
             // end date or ends after that date. The end day itself is excluded.
             filter.Add(new Criterion(PATIENT_REFERENCE.siaDateBegin, new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual) );
             filter.Add(new Criteria(ConditionType.Or) { new Criterion(PATIENT_REFERENCE.siaDateEnd,new ConstOperand(null)), new Criterion(PATIENT_REFERENCE.siaDateEnd, new ConstOperand(Recipe.RecipeDate.Value),CriterionOperator.Greater) });
-            // Only references of the SnowsBenefit type can back a prescription.
-            filter.Add(new Criterion(new Path(PATIENT_REFERENCE.sichTypeOfReference), new ChoiceOperand((int)TypeOfReference.SnowsBenefit, "AKUZ.PATIENT_REFERENCE", "TypeOfReference")));
+            // Only references of the SnowsBenefit type (the regional RL) can back a prescription.
+            filter.Add(new Criterion(new Path(PATIENT_REFERENCE.sichTypeOfReference), new ChoiceOperand((int)TypesOfReferences.RL, "AKUZ.PATIENT_REFERENCE", "TypeOfReference")));
             // When a benefit is already set, the list is narrowed to references for that benefit
             // only.
             if (Recipe.Benefits != null)

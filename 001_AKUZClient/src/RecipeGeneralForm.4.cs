@@ -525,7 +525,7 @@ namespace AKUZ.Client
     {
       // The 40-pixel narrowing leaves room for the MNN or trade-name panel shown only when an EHR
       // identifier exists.
-      if (Recipe.EhrNumber == null)
+      if (Recipe.EhrRus9a9g09e8kl == null)
       {
         MnnDbcTextBox.Size = MedFormTextBox.Size;
         MnnPanel.Visible = false;
@@ -536,7 +536,7 @@ namespace AKUZ.Client
         MnnPanel.Visible = true;
       }
 
-      if (Recipe.CTrn == null || (Recipe.CTrn.EhrId == null && Recipe.CTrn.EhrRusMnnTrnId== null))
+      if (Recipe.CTrn == null || (Recipe.CTrn.EhrRusP08TSH954N == null && Recipe.CTrn.EhrRus575VSF88OG== null))
       {
         TrnLinkBox.Size = MedFormTextBox.Size;
         TrnPanel.Visible = false;

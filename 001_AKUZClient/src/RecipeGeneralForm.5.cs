@@ -11,6 +11,7 @@ using PriteTra.Processes.UI;
 using ObjectField = PriteTra.Common.Fields.ObjectField;
 using PriteTra.UI;
 using Bitmap = System.Drawing.Bitmap;
+using RecipeStatusType = AKUZ.Common.RecipeStatusEnum;
 
 namespace AKUZ.Client
 {
@@ -375,7 +376,7 @@ namespace AKUZ.Client
 
                 criteria3.Add(new Criterion(
                     new Path(RECIPE_SIGNATURE.sipRecipeBase, RECIPE_BASE.sichStatus),
-                    new ConstOperand((int)RecipeStatusType.Defect)
+                    new ConstOperand((int)RecipeStatusType.Del)
                     ));
 
                 criteria2.Add(criteria3);

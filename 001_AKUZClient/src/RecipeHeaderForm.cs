@@ -770,7 +770,7 @@ namespace AKUZ.Client
                 _cond2.Add(cExists3);
 
                 Criteria cond2 = new Criteria();
-                cond2.Add(new Criterion(new Path(PATIENT_REFERENCE.sichTypeOfReference), new ChoiceOperand((int)PATIENT_REFERENCE.TypeOfReferenceEnum.FRG, "AKUZ.PATIENT_REFERENCE", "TypeOfReference")));
+                cond2.Add(new Criterion(new Path(PATIENT_REFERENCE.sichTypeOfReference), new ChoiceOperand((int)TypesOfReferences.LD, "AKUZ.PATIENT_REFERENCE", "TypeOfReference")));
                 cond2.Add(new Criterion(new Path(PATIENT_REFERENCE.siaDateBegin), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                 cond2.Add(new Criterion(PATIENT_REFERENCE.sipPatient, new BaseObjectOperand(this.Recipe.AmbulanceEvent.AmbulanceCard.Patient)));
                 Criteria cond3 = new Criteria(ConditionType.Or);
@@ -792,7 +792,7 @@ namespace AKUZ.Client
                     if (selectedBenefitType.Code.Value == (int)EnumHolder.BenefitTypeEnum.Regional_recipe || selectedBenefitType.Code.Value == (int)EnumHolder.BenefitTypeEnum.Birth_сertificate)
                     {
                         Criteria _cond = new Criteria();
-                        _cond.Add(new Criterion(new Path(PATIENT_REFERENCE.sichTypeOfReference), new ChoiceOperand((int)PATIENT_REFERENCE.TypeOfReferenceEnum.PFIZ, "AKUZ.PATIENT_REFERENCE", "TypeOfReference")));
+                        _cond.Add(new Criterion(new Path(PATIENT_REFERENCE.sichTypeOfReference), new ChoiceOperand((int)TypesOfReferences.RL, "AKUZ.PATIENT_REFERENCE", "TypeOfReference")));
                         _cond.Add(new Criterion(new Path(PATIENT_REFERENCE.siaDateBegin), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                         _cond.Add(new Criterion(PATIENT_REFERENCE.sipPatient, new BaseObjectOperand(this.Recipe.AmbulanceEvent.AmbulanceCard.Patient)));
                         Criteria _cond2 = new Criteria(ConditionType.Or);
@@ -1151,7 +1151,7 @@ namespace AKUZ.Client
                     RECIPE_GENERAL ggg = this.Recipe as RECIPE_GENERAL;
                     if (ggg != null)
                     {
-                        if (ggg.Status.Value == (int)RECIPE_BASE.StatusEnum.NotSent)
+                        if (ggg.Status.Value == (int)MedicalDocumentStatus.ProjectSaved)
                         {
                             int signStatus = RECIPE_BASE.SignaStatus(ggg, true);
                             if (signStatus == 2 || signStatus == -1)
@@ -1205,7 +1205,7 @@ namespace AKUZ.Client
         {
             if (!Recipe.IsNew)
             {
-                if (this.Recipe.Status.Value == (int)RECIPE_BASE.StatusEnum.NotSent)
+                if (this.Recipe.Status.Value == (int)MedicalDocumentStatus.ProjectSaved)
                 {
                     VCLib.Common.Process prc = new VCLib.Common.Process("SentRecipeProcess", this.Recipe);
                     prc.Run();

@@ -156,10 +156,10 @@ namespace AKUZ.Client
 
                 // The ratio can be edited only for ambulance-call registers that are not yet
                 // accepted. GetDbf later uses whether Ratio is null to pick the file letter.
-                RatioNumBox.ForceEditable = Register.MedicalCareType.Value == (int)AKUZ.REGISTER_MAIN.MedicalCareType.AmbulanceCall &&
+                RatioNumBox.ForceEditable = Register.MedicalCareType.Value == (int)AKUZ.Entities.REGISTER_MAIN.MedicalCareTypes.AmbulanceCall &&
                     !Register.IsTaked.Value;
-                RatioLabel.Visible = Register.MedicalCareType.Value == (int)AKUZ.REGISTER_MAIN.MedicalCareType.AmbulanceCall;
-                RatioNumBox.Visible = Register.MedicalCareType.Value == (int)AKUZ.REGISTER_MAIN.MedicalCareType.AmbulanceCall;
+                RatioLabel.Visible = Register.MedicalCareType.Value == (int)AKUZ.Entities.REGISTER_MAIN.MedicalCareTypes.AmbulanceCall;
+                RatioNumBox.Visible = Register.MedicalCareType.Value == (int)AKUZ.Entities.REGISTER_MAIN.MedicalCareTypes.AmbulanceCall;
             }
             // The base refresh runs after the enable and visibility flags are set, so that bound
             // controls pick up ForceReadOnly.
@@ -237,7 +237,7 @@ namespace AKUZ.Client
                 }
                 else
                 {
-                    this.Register.MedicalCareType.Value = (int)AKUZ.REGISTER_MAIN.MedicalCareType.Outpatient;
+                    this.Register.MedicalCareType.Value = (int)AKUZ.Entities.REGISTER_MAIN.MedicalCareTypes.Outpatient;
                     this.MedicalCareTypeComboBox.ForceReadOnly = true;
                 }
                 this.MedicalCareTypeComboBox.RefreshData();
@@ -413,7 +413,7 @@ namespace AKUZ.Client
                 {
                     // Формируем персонифицированный счет-реестр
                     p = new Process("CREATE_DOCUMENT_SERVER", data);
-                    if (Register.Contract.ContractType.Value == (int)AKUZ.CONTRACT.Type.Attached)
+                    if (Register.Contract.ContractType.Value == (int)AKUZ.Entities.CONTRACT.Type.Attached)
                     {
                         p.SetParameterValue("Template", "ReestPersAtt");
                     }
@@ -484,7 +484,7 @@ namespace AKUZ.Client
                             // Header texts depend on the contract type. Single-channel and
                             // high-tech contracts share Header3, and every other type uses the
                             // territorial-programme wording.
-                            if (Register.Contract.ContractType.Value == (int)AKUZ.CONTRACT.Type.SingleChannel)
+                            if (Register.Contract.ContractType.Value == (int)AKUZ.Entities.CONTRACT.Type.SingleChannel)
                             {
                                 report.Header6.Value = "медицинских услуг, оказанных учреждением";
                                 report.Header7.Value = "Врачебное посещение (доп.мед.услуга)";
@@ -616,7 +616,7 @@ namespace AKUZ.Client
 
                             report.Header2.Value = AKUZ.Entities.LocalConfiguration.LpuMain.Name.Value;
 
-                            if (Register.Contract.ContractType.Value == (int)AKUZ.CONTRACT.Type.SingleChannel)
+                            if (Register.Contract.ContractType.Value == (int)AKUZ.Entities.CONTRACT.Type.SingleChannel)
                             {
                                 report.Header6.Value = "медицинских услуг, оказанных учреждением";
                                 report.Header7.Value = "Врачебное посещение (доп.мед.услуга)";
@@ -676,23 +676,23 @@ namespace AKUZ.Client
                 // an exception before any dialog opens.
                 switch (this.Register.MedicalCareType.Value)
                 {
-                    case (int)AKUZ.REGISTER_MAIN.MedicalCareType.Outpatient:
+                    case (int)AKUZ.Entities.REGISTER_MAIN.MedicalCareTypes.Outpatient:
                         fileName = "P";
                         break;
-                    case (int)AKUZ.REGISTER_MAIN.MedicalCareType.AmbulanceCall:
+                    case (int)AKUZ.Entities.REGISTER_MAIN.MedicalCareTypes.AmbulanceCall:
                         if (Register.Ratio.IsNull) fileName = "Q";
                         else fileName = "J";
                         break;
-                    case (int)AKUZ.REGISTER_MAIN.MedicalCareType.DailyHospitalization:
+                    case (int)AKUZ.Entities.REGISTER_MAIN.MedicalCareTypes.DailyHospitalization:
                         fileName = "L";
                         break;
-                    case (int)AKUZ.REGISTER_MAIN.MedicalCareType.LongHospitalization:
+                    case (int)AKUZ.Entities.REGISTER_MAIN.MedicalCareTypes.LongHospitalization:
                         fileName = "D";
                         break;
-                    case (int)AKUZ.REGISTER_MAIN.MedicalCareType.HighTechCare:
+                    case (int)AKUZ.Entities.REGISTER_MAIN.MedicalCareTypes.HighTechCare:
                         fileName = "G";
                         break;
-                    case (int)AKUZ.REGISTER_MAIN.MedicalCareType.ResearchCare:
+                    case (int)AKUZ.Entities.REGISTER_MAIN.MedicalCareTypes.ResearchCare:
                         fileName = "F";
                         break;
                     default:

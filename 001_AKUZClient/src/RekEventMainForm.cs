@@ -111,7 +111,7 @@ namespace AKUZ.Client
 
             // Each group of review types is added to the menu only when the matching module
             // setting is on. Without any of them the "add review" menu has no entries.
-            if (REKAuditLogClientModule.it)
+            if (REKAuditLogClientModule.UseExpertises)
             {
                 ToolStripMenuItem LNBeginMenuItem = new ToolStripMenuItem();
                 ToolStripMenuItem LNProlongationMenuItem = new ToolStripMenuItem();
@@ -170,7 +170,7 @@ namespace AKUZ.Client
                 MainToolStripMenuItem.DropDownItems.Add(RehabMenuItem);
             }
 
-            if (REKAuditLogClientModule.iu)
+            if (REKAuditLogClientModule.UseProfDiseaseExpertise)
             {
                 ToolStripMenuItem BKProfToolStripMenuItem = new ToolStripMenuItem();
                 BKProfToolStripMenuItem.Name = "BKProfToolStripMenuItem";

@@ -22,7 +22,7 @@ namespace AKUZ.Client
             // through this class name.
             get
             {
-                MemoryStream streamIcon = new MemoryStream(Common.Resources.AddForm);
+                MemoryStream streamIcon = new MemoryStream(AKUZ.Common.Resources.AddForm);
                 // The stream is not closed because the returned Image needs it for as long as it
                 // is used.
                 return Image.FromStream(streamIcon);

@@ -328,9 +328,9 @@ namespace AKUZ.Client
             if (!Schet.Fields[SCHET.silSchetQueueError].IsNull)
             {
                 BaseObject schetQueueError = (BaseObject)Schet.Fields[SCHET.silSchetQueueError].Value;
-                if ((int)schetQueueError.Fields[SCHET_QUEUE_ERROR.sichErrorType].Value == (int)SCHET_QUEUE_ERROR.ErrorType.String)
+                if ((int)schetQueueError.Fields[SCHET_QUEUE_ERROR.sichErrorType].Value == SCHET_QUEUE_ERROR._ErrorType._1)
                 {
-                    // String-type errors are opened as a temporary CSV file with a unique name and
+                    // String-type errors (code 1; ours: no file gives the value) are opened as a temporary CSV file with a unique name and
                     // the system default encoding. Any other type is shown in a message box.
                     ClientFile.OpenFileSimple(Guid.NewGuid() + ".csv", Encoding.Default.GetBytes((string)schetQueueError.Fields[SCHET_QUEUE_ERROR.siaErrorText].Value), null, true, false);
                 }

@@ -220,7 +220,7 @@ namespace AKUZ.Client
             AddedFilesListView.SetDataPath(new Path(SCHET.sicSchetFileSluchs));
             AddedFilesListView.Attributes = new PathsList(SCHET_FILE_SLUCH.siaName) {
                 new Case()
-                        .If((SCHET_FILE_SLUCH.sipSchetZSl == null), "")
+                        .If(new Criterion(SCHET_FILE_SLUCH.sipSchetZSl, null), "")
                         .Else(new Format(
                                 "IDCASE:{0}, {1}",
                                 SCHET_FILE_SLUCH.sipSchetZSl + SCHET_Z_SL.siaIDCASE,

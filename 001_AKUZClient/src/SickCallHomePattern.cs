@@ -168,7 +168,7 @@ namespace AKUZ.Client
         {
             base.SetActionEnable();
 
-            Dictionary<int, UpperMenuActions.ActionGroup>.ValueCollection groupCollection = UpperMenu.Groups.Values;
+            List<UpperMenuActions.ActionGroup> groupCollection = UpperMenu.Groups.ConvertAll(g => g.Value);
             List<UpperMenuActions.ActionItem> actions = new List<UpperMenuActions.ActionItem>();
 
             // Only one level of IncludeItems is flattened into the list.

@@ -18,5 +18,17 @@ namespace AKUZ.Common.Messaging
 
 		/// <summary>The children.</summary>
 		public List<child> children;
+
+		/// <summary>The request to attach the third talon's children to the certificate of their mother.</summary>
+		public static AttachChildInfo GetAttachInfo(AKUZ.Entities.CHILDBIRTH_CERTIFICATE_TALON_3 talon)
+		{
+			return new AttachChildInfo
+			{
+				medicalOrganization = ChildbirthCertOrgInfo.Of(talon),
+				personInfo = personInfoFull.Of(talon),
+				ersNumber = talon.ErsNumber.Value,
+				children = child.Of(talon)
+			};
+		}
 	}
 }

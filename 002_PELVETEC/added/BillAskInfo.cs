@@ -14,5 +14,14 @@ namespace AKUZ.Common.Messaging
 
 		/// <summary>The date of the bill.</summary>
 		public DateTime billDate;
+
+		/// <summary>The request for the state of the bill: the organisation, the bill's number and date.</summary>
+		public static BillAskInfo GetInfo(AKUZ.Entities.CHILDBIRTH_CERTIFICATE_BILL bill)
+		{
+			var info = new BillAskInfo { medicalOrganization = ChildbirthCertOrgInfo.Of(bill), billNumber = bill.BillNumber.Value };
+			if (!bill.BillDate.IsNull)
+				info.billDate = bill.BillDate.Value;
+			return info;
+		}
 	}
 }

@@ -63,5 +63,48 @@ namespace AKUZ.Common.Messaging
 
 		/// <summary>The tickets billed.</summary>
 		public List<BillTicket> ticketArray;
+
+		/// <summary>
+		/// The request to create the bill: the organisation and contract, the bill with its bank details, its register and
+		/// month, and its talons (each with its certificate's number, the kind of service and the price).
+		/// </summary>
+		public static BillCreateInfo GetInfo(AKUZ.Entities.CHILDBIRTH_CERTIFICATE_BILL bill)
+		{
+			var info = new BillCreateInfo
+			{
+				medicalOrganization = ChildbirthCertOrgInfo.Of(bill),
+				contractNumber = bill.ContractNumber.Value,
+				billNumber = bill.BillNumber.Value,
+				bankCheckingAcc = bill.BankCheckingAcc.Value,
+				bankName = bill.BankName.Value,
+				bankBIK = bill.BankBIK.Value,
+				billName = bill.BillName.Value,
+				bankCorrAcc = bill.BankCorrAcc.Value,
+				registerNumber = bill.RegisterNumber.Value,
+				month = bill.Month == null || bill.Month.Code.IsNull ? null : bill.Month.Code.Value.ToString(),
+				year = bill.Year.IsNull ? null : bill.Year.Value.ToString(),
+				ticketArray = new List<BillTicket>()
+			};
+			if (!bill.ContractDate.IsNull)
+				info.contractDate = bill.ContractDate.Value;
+			if (!bill.BillDate.IsNull)
+				info.billDate = bill.BillDate.Value;
+			if (!bill.RegisterDate.IsNull)
+				info.registerDate = bill.RegisterDate.Value;
+			var amount = bill.GetAttribute(AKUZ.Entities.CHILDBIRTH_CERTIFICATE_BILL.siaBillAmount) as decimal?;
+			if (amount != null)
+				info.billAmount = amount.Value;
+			foreach (AKUZ.Entities.CHILDBIRTH_CERTIFICATE_BILL_TALON talon in bill.ChildbirthCertificateBillTalons)
+			{
+				info.ticketArray.Add(new BillTicket
+				{
+					ersNumber = talon.ErsNumber.Value,
+					contractServiceType = talon.ContractServiceType.IsNull ? 0 : talon.ContractServiceType.Value,
+					price = talon.Price.IsNull ? 0 : talon.Price.Value
+				});
+			}
+			info.ticketsCount = info.ticketArray.Count;
+			return info;
+		}
 	}
 }

@@ -11,5 +11,16 @@ namespace AKUZ.Common.Messaging
 
 		/// <summary>What to find the certificate by.</summary>
 		public ErsSearchParams getErsDataParams;
+
+		/// <summary>The request for the data of the talon's certificate: the organisation, the certificate's number and
+		/// the woman's SNILS.</summary>
+		public static ChildbirthCertGetDataInfo CreateGetInfo(AKUZ.Entities.CHILDBIRTH_CERTIFICATE_TALON talon)
+		{
+			return new ChildbirthCertGetDataInfo
+			{
+				medicalOrganization = ChildbirthCertOrgInfo.Of(talon),
+				getErsDataParams = new ErsSearchParams { ersNumber = talon.ErsNumber.Value, snils = talon.FssSnils.Value }
+			};
+		}
 	}
 }

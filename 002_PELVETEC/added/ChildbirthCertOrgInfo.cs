@@ -23,5 +23,33 @@ namespace AKUZ.Common.Messaging
 
 		/// <summary>The date of the contract; null when not known.</summary>
 		public DateTime? contractDate;
+
+		/// <summary>The organisation as a talon names it: its name, codes and contract.</summary>
+		internal static ChildbirthCertOrgInfo Of(AKUZ.Entities.CHILDBIRTH_CERTIFICATE_TALON talon)
+		{
+			return new ChildbirthCertOrgInfo
+			{
+				orgName = talon.LpuName.Value,
+				inn = talon.INNCode.Value,
+				ogrn = talon.OGRNCode.Value,
+				kpp = talon.KPPCode.Value,
+				contractNumber = talon.ContractNumber.Value,
+				contractDate = talon.ContractDate.IsNull ? (DateTime?)null : talon.ContractDate.Value
+			};
+		}
+
+		/// <summary>The organisation as a bill names it: its name, codes and contract.</summary>
+		internal static ChildbirthCertOrgInfo Of(AKUZ.Entities.CHILDBIRTH_CERTIFICATE_BILL bill)
+		{
+			return new ChildbirthCertOrgInfo
+			{
+				orgName = bill.OrgName.Value,
+				inn = bill.INNCode.Value,
+				ogrn = bill.OGRNCode.Value,
+				kpp = bill.KPPCode.Value,
+				contractNumber = bill.ContractNumber.Value,
+				contractDate = bill.ContractDate.IsNull ? (DateTime?)null : bill.ContractDate.Value
+			};
+		}
 	}
 }

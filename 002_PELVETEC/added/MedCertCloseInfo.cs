@@ -21,6 +21,23 @@ namespace AKUZ.Common.Messaging
 		/// <summary>The date to return to work; null when none.</summary>
 		public DateTime? ReturnDate;
 
+		public MedCertCloseInfo()
+		{
+		}
+
+		/// <summary>The closing as the doctor signs it: its result (the code of MedCertResult), the next certificate, the
+		/// date of closing, the date to return to work, and the reference of the doctor's signature (type 0, object 2).</summary>
+		public MedCertCloseInfo(AKUZ.Entities.MEDICAL_CERTIFICATE_CLOSE close)
+		{
+			RefUri = AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE.CreateUri(close.MedicalCertificate.CertificateNumber.Value,
+				AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._0, AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureObject._2);
+			if (!close.MedCertResult.IsNull)
+				MseResult = close.MedCertResult.Value.ToString();
+			NextLnCode = close.NextMedCertNumber.Value;
+			OtherDate = close.DateClose.IsNull ? (DateTime?)null : close.DateClose.Value;
+			ReturnDate = close.WorkDate.IsNull ? (DateTime?)null : close.WorkDate.Value;
+		}
+
 		/// <summary>The doctor's signature of the closing (signature object 2, type 0 among the signatures of its
 		/// certificate, as the certificate's check before sending reads it); null when it is not signed.</summary>
 		public static AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE GetSignature(AKUZ.Entities.MEDICAL_CERTIFICATE_CLOSE close)

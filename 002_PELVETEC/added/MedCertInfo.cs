@@ -143,6 +143,114 @@ namespace AKUZ.Common.Messaging
 		/// <summary>The closing of the certificate; null while it is open.</summary>
 		public MedCertCloseInfo CloseInfo;
 
+		public MedCertInfo()
+		{
+		}
+
+		/// <summary>
+		/// The certificate as the clinic signs and sends it: the patient, the clinic, the reason, the hospital stay and
+		/// the voucher, its periods of release from work (in the order of their first days; the first three), the breach
+		/// and the closing, with the reference of the clinic's signature (type 2, object 0). The certificate must have
+		/// read what GetRequiredAttributes names.
+		/// </summary>
+		public MedCertInfo(AKUZ.Entities.MEDICAL_CERTIFICATE certificate)
+		{
+			LN_CODE = certificate.CertificateNumber.Value;
+			RefUri = AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE.CreateUri(LN_CODE, AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._2,
+				AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureObject._0);
+			SNILS = certificate.SentSNILS.Value;
+			SURNAME = certificate.LastName.Value;
+			NAME = certificate.FirstName.Value;
+			PATRONIMIC = certificate.FatherName.Value;
+			if (!certificate.Birthday.IsNull)
+				BIRTHDAY = certificate.Birthday.Value;
+			// The FSS codes of the sex: 0 male, 1 female.
+			GENDER = certificate.Sex != null && !certificate.Sex.EnumID.IsNull
+				&& certificate.Sex.EnumID.Value == VCLib.Entities.ENUMS.GU_SEX.Male ? 0 : 1;
+			PREV_LN_CODE = certificate.PreviousMedcertNumber.Value;
+			PRIMARY_FLAG = string.IsNullOrEmpty(PREV_LN_CODE) ? 1 : 0;
+			DUPLICATE_FLAG = !certificate.IsDuplicate.IsNull && certificate.IsDuplicate.Value ? 1 : 0;
+			if (!certificate.MedcertOutDate.IsNull)
+				LN_DATE = certificate.MedcertOutDate.Value;
+			LPU_NAME = certificate.CardLpuName.Value;
+			LPU_ADDRESS = certificate.BranchAddressStringFss.IsNull ? certificate.BranchAddressString.Value : certificate.BranchAddressStringFss.Value;
+			LPU_OGRN = certificate.OGRNCode.Value;
+			OGRN = certificate.FssOGRNCode.IsNull ? certificate.OGRNCode.Value : certificate.FssOGRNCode.Value;
+			if (certificate.MedicalCertificatesCauses != null)
+				REASON1 = certificate.MedicalCertificatesCauses.ShortName.Value;
+			if (!certificate.AdditionalCausesCode.IsNull)
+				REASON2 = certificate.AdditionalCausesCode.Value.ToString();
+			DIAGNOS = certificate.FssMkbCode.IsNull ? certificate.MKBCode.Value : certificate.FssMkbCode.Value;
+			DATE1 = certificate.DateOne.IsNull ? (DateTime?)null : certificate.DateOne.Value;
+			DATE2 = certificate.DateSecond.IsNull ? (DateTime?)null : certificate.DateSecond.Value;
+			VOUCHER_NO = certificate.VoucherNo.Value;
+			VOUCHER_OGRN = certificate.VoucherOgrn.Value;
+			HOSPITAL_DT1 = certificate.HospDateBegin.IsNull ? (DateTime?)null : certificate.HospDateBegin.Value;
+			HOSPITAL_DT2 = certificate.HospDateEnd.IsNull ? (DateTime?)null : certificate.HospDateEnd.Value;
+			PREGN12W_FLAG = certificate.IsEarlyPregnantRegistration.IsNull ? (int?)null : certificate.IsEarlyPregnantRegistration.Value;
+			IN_REPLACE_CODE = certificate.InReplaceForNumber.Value;
+			WRITTEN_AGGREMENT = !certificate.WrittenAgreement.IsNull ? certificate.WrittenAgreement.Value : 0;
+			FssHash = certificate.FssHash.Value;
+			Unconditional = !certificate.Unconditional.IsNull && certificate.Unconditional.Value;
+
+			var periods = new List<AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION>();
+			foreach (AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION prolongation in certificate.MedicalCertificateProlongations)
+				periods.Add(prolongation);
+			periods.Sort((a, b) => Nullable.Compare(a.ProlongationStartDate.IsNull ? (DateTime?)null : a.ProlongationStartDate.Value,
+				b.ProlongationStartDate.IsNull ? (DateTime?)null : b.ProlongationStartDate.Value));
+			if (periods.Count > 0)
+				FirstProlongation = new ProlongationVkInfo(periods[0]);
+			if (periods.Count > 1)
+				SecondProlongation = new ProlongationVkInfo(periods[1]);
+			if (periods.Count > 2)
+				ThirdProlongation = new ProlongationVkInfo(periods[2]);
+			if (!certificate.ModeViolationType.IsNull)
+				ViolationInfo = new MedCertViolationInfo(certificate);
+			if (certificate.MedicalCertificateClose != null)
+				CloseInfo = new MedCertCloseInfo(certificate.MedicalCertificateClose);
+		}
+
+		/// <summary>What the constructor reads of a certificate: its values, the reason, the sex, the periods and the
+		/// closing.</summary>
+		public static PriteTra.Expression.PathsCollection GetRequiredAttributes()
+		{
+			var paths = new PriteTra.Expression.PathsCollection
+			{
+				AKUZ.Entities.MEDICAL_CERTIFICATE.siaCertificateNumber, AKUZ.Entities.MEDICAL_CERTIFICATE.siaSentSNILS,
+				AKUZ.Entities.MEDICAL_CERTIFICATE.siaLastName, AKUZ.Entities.MEDICAL_CERTIFICATE.siaFirstName,
+				AKUZ.Entities.MEDICAL_CERTIFICATE.siaFatherName, AKUZ.Entities.MEDICAL_CERTIFICATE.siaBirthday,
+				AKUZ.Entities.MEDICAL_CERTIFICATE.siaPreviousMedcertNumber, AKUZ.Entities.MEDICAL_CERTIFICATE.siaIsDuplicate,
+				AKUZ.Entities.MEDICAL_CERTIFICATE.siaMedcertOutDate, AKUZ.Entities.MEDICAL_CERTIFICATE.siaCardLpuName,
+				AKUZ.Entities.MEDICAL_CERTIFICATE.siaBranchAddressString, AKUZ.Entities.MEDICAL_CERTIFICATE.siaBranchAddressStringFss,
+				AKUZ.Entities.MEDICAL_CERTIFICATE.siaOGRNCode, AKUZ.Entities.MEDICAL_CERTIFICATE.siaFssOGRNCode,
+				AKUZ.Entities.MEDICAL_CERTIFICATE.sichAdditionalCausesCode, AKUZ.Entities.MEDICAL_CERTIFICATE.siaMKBCode,
+				AKUZ.Entities.MEDICAL_CERTIFICATE.siaFssMkbCode, AKUZ.Entities.MEDICAL_CERTIFICATE.siaDateOne,
+				AKUZ.Entities.MEDICAL_CERTIFICATE.siaDateSecond, AKUZ.Entities.MEDICAL_CERTIFICATE.siaVoucherNo,
+				AKUZ.Entities.MEDICAL_CERTIFICATE.siaVoucherOgrn, AKUZ.Entities.MEDICAL_CERTIFICATE.siaHospDateBegin,
+				AKUZ.Entities.MEDICAL_CERTIFICATE.siaHospDateEnd, AKUZ.Entities.MEDICAL_CERTIFICATE.sichIsEarlyPregnantRegistration,
+				AKUZ.Entities.MEDICAL_CERTIFICATE.siaInReplaceForNumber, AKUZ.Entities.MEDICAL_CERTIFICATE.sichWrittenAgreement,
+				AKUZ.Entities.MEDICAL_CERTIFICATE.siaFssHash, AKUZ.Entities.MEDICAL_CERTIFICATE.siaUnconditional,
+				AKUZ.Entities.MEDICAL_CERTIFICATE.sichModeViolationType, AKUZ.Entities.MEDICAL_CERTIFICATE.siaModeViolationDate,
+				new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_CERTIFICATE.sipMedicalCertificatesCauses, VCLib.Entities.ENUMS.siaShortName),
+				new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_CERTIFICATE.sipSex, VCLib.Entities.ENUMS.siaEnumID),
+				new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_CERTIFICATE.sicMedicalCertificateSignatures, AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE.sichSignatureObject),
+				new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_CERTIFICATE.sicMedicalCertificateSignatures, AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE.sichSignatureType)
+			};
+			foreach (var attribute in new[] { AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.aProlongationStartDate,
+				AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.aProlongationDate, AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.aPostSpeciality,
+				AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.aPostFIO, AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.aVKSpeciality,
+				AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.aFssVKSpeciality, AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.aVKPostFIO,
+				AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.chSignatureObject })
+				paths.Add(new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_CERTIFICATE.sicMedicalCertificateProlongations,
+					new PriteTra.Expression.StepString(attribute)));
+			foreach (var attribute in new[] { AKUZ.Entities.MEDICAL_CERTIFICATE_CLOSE.chMedCertResult,
+				AKUZ.Entities.MEDICAL_CERTIFICATE_CLOSE.aNextMedCertNumber, AKUZ.Entities.MEDICAL_CERTIFICATE_CLOSE.aDateClose,
+				AKUZ.Entities.MEDICAL_CERTIFICATE_CLOSE.aWorkDate })
+				paths.Add(new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_CERTIFICATE.silMedicalCertificateClose,
+					new PriteTra.Expression.StepString(attribute)));
+			return paths;
+		}
+
 		/// <summary>The clinic's signature of the certificate (signature object 0, type 2 among the certificate's
 		/// signatures: the pair the certificate's style and FillStaticFields test); null when there is none.</summary>
 		public static AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE GetSignature(AKUZ.Entities.MEDICAL_CERTIFICATE certificate)

@@ -20,5 +20,15 @@ namespace AKUZ.Common.Messaging
 
 		/// <summary>The identifier of the direction (dir_id).</summary>
 		public string dir_id;
+
+		/// <summary>Fills what every ticket takes from its talon: the woman, the certificate's number and the date of the
+		/// talon's record.</summary>
+		internal void Fill(AKUZ.Entities.CHILDBIRTH_CERTIFICATE_TALON talon)
+		{
+			personInfo = personInfoFull.Of(talon);
+			ersNumber = talon.ErsNumber.Value;
+			if (!talon.RecordDate.IsNull)
+				createDate = talon.RecordDate.Value;
+		}
 	}
 }

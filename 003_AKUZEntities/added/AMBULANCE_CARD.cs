@@ -271,13 +271,13 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Attributes the client forms use
-		public const string pDiagnosisHistory = "DiagnosisHistory";
-		public global::AKUZ.Entities.DIAGNOSIS_HISTORY DiagnosisHistory
+		public const string cDiagnosisHistory = "DiagnosisHistory";
+		/// <summary>The diagnosis-history records of the card (DIAGNOSIS_HISTORY).</summary>
+		public ChildList DiagnosisHistory
 		{
-			get { return (global::AKUZ.Entities.DIAGNOSIS_HISTORY)Fields[pDiagnosisHistory].Value; }
-			set { Fields[pDiagnosisHistory].Value = value; }
+			get { return (ChildList)Fields[cDiagnosisHistory]; }
 		}
-		public static readonly global::PriteTra.Expression.StepString sipDiagnosisHistory = new global::PriteTra.Expression.StepString(pDiagnosisHistory);
+		public static readonly global::PriteTra.Expression.StepString sicDiagnosisHistory = new global::PriteTra.Expression.StepString(cDiagnosisHistory);
 
 		public const string chType = "Type";
 		public static readonly global::PriteTra.Expression.StepString sichType = new global::PriteTra.Expression.StepString(chType);

@@ -54,6 +54,7 @@ namespace AKUZ.Entities
 		public const string aDateBegin = "DateBegin";
 		public const string aDateEnd = "DateEnd";
 		public const string aIsCommonService = "IsCommonService";
+		public const string aCalculateCurrentPaidCost = "CalculateCurrentPaidCost";
 		#endregion
 
 		#region Object description
@@ -344,6 +345,32 @@ namespace AKUZ.Entities
 			return best == null ? 0m : best.Cost.Value;
 		}
 
+		/// <summary>
+		/// CalculateCurrentPaidCost, never stored: the price GetCurrentCost gives for the step's parameters (the date,
+		/// the cost category's id and the LPU's id, as EditServicesForm passes them); empty without them.
+		/// </summary>
+		protected override void CalculateAttribute(IObjectField of, StepString step)
+		{
+			if (of.Description.Name == aCalculateCurrentPaidCost)
+			{
+				var date = step.ParametersCount > 2 ? ParameterValue(step, 0) : null;
+				var costCategoryId = step.ParametersCount > 2 ? ParameterValue(step, 1) : null;
+				var lpuId = step.ParametersCount > 2 ? ParameterValue(step, 2) : null;
+				if (date is DateTime && costCategoryId is Guid && lpuId is Guid)
+					of.Value = GetCurrentCost((DateTime)date, (Guid)costCategoryId, (Guid)lpuId);
+				else
+					of.IsNull = true;
+				return;
+			}
+			base.CalculateAttribute(of, step);
+		}
+
+		private object ParameterValue(StepString step, int index)
+		{
+			var value = step.GetParameter(index).Evaluate(this, null);
+			return value is IObjectField ? ((IObjectField)value).Value : value;
+		}
+
 		private static long Rank(PAID_SERVICE_COST cost, Guid lpuId)
 		{
 			var own = cost.LpuMain != null && cost.LpuMain.LpuID.Value == lpuId;
@@ -365,6 +392,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaMedicalServiceID = new StepString(aMedicalServiceID);
+		public static readonly StepString siaCalculateCurrentPaidCost = new StepString(aCalculateCurrentPaidCost);
 		public static readonly StepString sicMedicalServiceLinkMedicaments = new StepString(cMedicalServiceLinkMedicaments);
 		public static readonly StepString sicMedicalServicePointExchangeLinks = new StepString(cMedicalServicePointExchangeLinks);
 		public static readonly StepString sipResearchType = new StepString(pResearchType);

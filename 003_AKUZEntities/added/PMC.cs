@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aPmcID = "PmcID";
+		public const string lSummary = "Summary";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,15 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aPmcID]; }
 		}
+
+		/// <summary>
+		/// The procedure summary whose detail record this is (PMC_SUMMARY.Pmc).
+		/// </summary>
+		public PMC_SUMMARY Summary
+		{
+			get { return (PMC_SUMMARY)Fields[lSummary].Value; }
+			set { Fields[lSummary].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +81,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaPmcID = new StepString(aPmcID);
+		public static readonly StepString silSummary = new StepString(lSummary);
 		#endregion
 	}
 }

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public partial class REMOTE_DIRECTION : AKUZDataObject
+	public partial class REMOTE_DIRECTION : DIRECTION_BASE
 	{
 		#region Attributes names
 		public const string aRemoteDirectionID = "RemoteDirectionID";

@@ -591,6 +591,14 @@ namespace AKUZ.Entities
           public const int _1 = 1;
           public const int _2 = 2;
         }
+
+        /// <summary>
+        /// Named values of the State choice (see EnumClinicaldocumentProcess): 1 the referral is tied to a route.
+        /// </summary>
+        public enum eState : short
+        {
+          Processed = _State._1
+        }
         #endregion Choices
 
         #region Instances

@@ -671,6 +671,14 @@ public const int _4 = 4;
 			return false;
 		}
 
+		/// <summary>
+		/// The codes of the checked nodes of the template (GetCodes with onlyChecked).
+		/// </summary>
+		public static List<string> GetCodes(DataObject dObj, string codeSystem)
+		{
+			return GetCodes(dObj, codeSystem, true);
+		}
+
 		public static List<string> GetCodes(DataObject dObj, string codeSystem, bool onlyChecked)
 		{
 			List<string> res = new List<string>();

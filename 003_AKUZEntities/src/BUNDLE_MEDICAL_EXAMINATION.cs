@@ -547,6 +547,14 @@ namespace AKUZ.Entities
             public const int Not_defined = 2;
         }
 
+        /// <summary>
+        /// Condition of a bundle that is offered by default: 0, the one that is not conditional (the server reads 1 as conditional).
+        /// </summary>
+        public static class EDefaultSuggestionCondition
+        {
+            public const int Default = _Condition._0;
+        }
+
 
         /// <summary>
         /// {265DCC7C-D2C2-4aa0-8F07-43B335E31B93}

@@ -188,6 +188,15 @@ namespace AKUZ.Entities
 				return (CDA_SECTION_DISABILITY_ROUTE) apartment.GetInstance(_Entity, isNew);
 		}
 
+		/// <summary>
+		/// A new object; with needBindToSerializedData it is made in the apartment given (bound to its data and sent with
+		/// it), otherwise outside any apartment.
+		/// </summary>
+		public static CDA_SECTION_DISABILITY_ROUTE GetInstance(Apartment Apartment, bool needBindToSerializedData)
+		{
+			return GetInstance(true, needBindToSerializedData ? Apartment : null);
+		}
+
 		public static CDA_SECTION_DISABILITY_ROUTE GetInstance(object primaryKey, Apartment apartment = null)
 		{
 			if (apartment == null)

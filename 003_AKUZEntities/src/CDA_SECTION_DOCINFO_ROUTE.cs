@@ -190,6 +190,15 @@ namespace AKUZ.Entities
             return (CDA_SECTION_DOCINFO_ROUTE)apartment.GetInstance(_Entity, isNew);
         }
 
+        /// <summary>
+        /// A new object; with needBindToSerializedData it is made in the apartment given (bound to its data and sent with
+        /// it), otherwise outside any apartment.
+        /// </summary>
+        public static CDA_SECTION_DOCINFO_ROUTE GetInstance(Apartment Apartment, bool needBindToSerializedData)
+        {
+            return GetInstance(true, needBindToSerializedData ? Apartment : null);
+        }
+
 		/// <summary>
 		/// Получить существующий объект CDA_SECTION_DOCINFO_ROUTE c указанным первичным ключом
 		/// </summary>

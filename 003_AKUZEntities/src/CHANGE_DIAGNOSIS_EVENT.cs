@@ -87,6 +87,13 @@ namespace AKUZ.Entities
 		#endregion
 		#region П о л я
         #region Для Fields
+		/// <summary>The diagnosis episode of the change: in a hospital, the movement card of the division.</summary>
+		public new MEDICAL_EPISODE MedicalEpisode
+        {
+            get { return (MEDICAL_EPISODE)Fields[pMedicalEpisode].Value; }
+            set { Fields[pMedicalEpisode].Value = value; }
+        }
+
 		public StringField Mkb
         {
             get { return (StringField)Fields[aMkb]; }

@@ -10,8 +10,8 @@ using OBSC.Entities;
 namespace AKUZ.Entities
 {  
     /// <summary>
-    /// Consultation case. It is a DISEASE_EVENT with no fields of its own. It differs only in its
-    /// type name and in the purpose set by Initialize.
+    /// Consultation case. It is a DISEASE_EVENT whose only field of its own is the consultant's post. It
+    /// differs otherwise in its type name and in the purpose set by Initialize.
     /// </summary>
     [Serializable]
     public class CONSULTATION_EVENT : DISEASE_EVENT
@@ -20,6 +20,16 @@ namespace AKUZ.Entities
         public const string ObjectDescription = "Консультационный случай";
         /// <summary>Наименование типа</summary>
         public const string _Entity = "AKUZ.CONSULTATION_EVENT";
+        /// <summary>Имя параметра "Post" (должность консультанта; OperatorClientModule copies it to the examination)</summary>
+        public const string pPost = "Post";
+        public static readonly PriteTra.Expression.StepString sipPost = new PriteTra.Expression.StepString(pPost);
+
+        /// <summary>Должность</summary>
+        public POST Post
+        {
+            get { return (POST)Fields[pPost].Value; }
+            set { Fields[pPost].Value = value; }
+        }
 
         /// <summary>Конструктор по умолчанию</summary>
         public CONSULTATION_EVENT() : base("AKUZ.CONSULTATION_EVENT")

@@ -58,6 +58,16 @@ namespace AKUZ.Entities
             public const Int32  _9 = 9;                        // Договор с ДМС
         }
 
+        /// <summary>
+        /// Contract kinds by name (RegisterForm: the register's template and headers). Ours: no file gives the value
+        /// of either; neither is one of the codes of _ContractType.
+        /// </summary>
+        public enum Type
+        {
+            Attached = 10,
+            SingleChannel = 11
+        }
+
         #endregion
 
         #region Конструкторы

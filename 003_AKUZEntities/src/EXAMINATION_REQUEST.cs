@@ -69,6 +69,17 @@ namespace AKUZ.Entities
             public const int _4 = 4;
         }
 
+        /// <summary>
+        /// Named values of the CalculationStatus choice, in the order the forms read them (0 open, 2 calculated, 3 complete).
+        /// </summary>
+        public enum _Status
+        {
+            Open = 0,
+            Calculate = 1,
+            HasBeenCalcualted = 2,
+            Complete = 3
+        }
+
         #endregion
 
         #region -- имен ролей --

@@ -87,6 +87,9 @@ namespace AKUZ.Entities
 		public const string ObjectDescription = "Данные диспансеризации пациента для РДС";
 		public const string _Entity = "AKUZ.EVVEVIK_DISP_PATIENT";
 
+		/// <summary>The context the dispensarisation lists of the state passport open the patients in.</summary>
+		public const string ContextDisp = "Disp";
+
 
 
 		/// <summary>

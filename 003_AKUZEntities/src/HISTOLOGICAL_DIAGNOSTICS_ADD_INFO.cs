@@ -89,6 +89,14 @@ namespace AKUZ.Entities
 			public const int _1 = 1;
 			public const int _2 = 2;
 		}
+
+		/// <summary>
+		/// Named values of the SampleType choice as the client form reads them (the tree names only Biopsy; its code 1 is ours).
+		/// </summary>
+		public enum eSampleType : short
+		{
+			Biopsy = _SampleType._1
+		}
 		
 		public ChoiceField SampleType
 		{   

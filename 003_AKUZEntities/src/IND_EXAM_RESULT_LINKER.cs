@@ -298,6 +298,9 @@ namespace AKUZ.Entities
 
             /// <summary>Выдать заключения</summary>
             public const int _7 = 7;
+
+            /// <summary>Допущен: все ограничения сняты (_6)</summary>
+            public const int Allowed = _6;
         }
         #endregion Mneumonic
     }

@@ -22,7 +22,7 @@ namespace AKUZ.Entities
     /// MDK_POST
     /// </summary>
     [Serializable]
-    public class MDK_POST : AKUZDataObject
+    public class MDK_POST : MKF_DIAGNOSIS_RECORD
     {
        /// <summary>
        /// These names are the keys the properties below pass to Fields, and the StepString names

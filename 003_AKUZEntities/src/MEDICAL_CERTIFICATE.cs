@@ -264,6 +264,32 @@ namespace AKUZ.Entities
             public const int _90 = 90;
         }
 
+        /// <summary>
+        /// FssLnStatus by name, as MedCertFssIntegrationClientModule picks the certificates still to send. PREPARED,
+        /// ERROR and CONFIRM_OK are the codes of _FssLnStatus with that meaning (5, 40, 50).
+        /// </summary>
+        public enum FSS_LN_STATUS
+        {
+            /// <summary>Подготовлено к отправке (_5).</summary>
+            PREPARED = _FssLnStatus._5,
+            /// <summary>Ошибка при отправке (_40).</summary>
+            ERROR = _FssLnStatus._40,
+            /// <summary>Подтверждено сервером, ошибок нет (_50).</summary>
+            CONFIRM_OK = _FssLnStatus._50,
+            /// <summary>В очереди на отправку. Value ours: the tree gives none.</summary>
+            PENDING = 101,
+            /// <summary>Подтверждено сервером, ошибка устранена. Value ours: the tree gives none.</summary>
+            CONFIRM_MADE_CORRECTIONS = 102,
+            /// <summary>Ожидание загрузки запрошенного ЛН. Value ours: the tree gives none.</summary>
+            LOAD_LN_WAITING = 103,
+            /// <summary>ЛН загружен из ФСС. Value ours: the tree gives none.</summary>
+            LN_LOADED = 104,
+            /// <summary>Ожидание проверки наличия дубликата ЛН в ФСС. Value ours: the tree gives none.</summary>
+            CHECK_DUPLICATE_WAITING = 105,
+            /// <summary>Ожидание проверки наличия предыдущего ЛН в ФСС. Value ours: the tree gives none.</summary>
+            CHECK_PREVIOUS_WAITING = 106
+        }
+
         public static class _ModeViolationType
         {
             public const int _0 = 0;

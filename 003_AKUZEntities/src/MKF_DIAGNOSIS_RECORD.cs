@@ -110,6 +110,16 @@ namespace AKUZ.Entities
     #endregion
     #region 'Свойства'
     /// <summary>
+    /// "Реабилитационные задачи" of the record kinds that hold them (MKF_DIAGNOSIS_ELEMENT, REHABILITATION_TARGET, MDK_POST).
+    /// </summary>
+    public ChildList RehabilitationTasks
+    {
+      get
+      {
+        return (ChildList)base.Fields["RehabilitationTasks"];
+      }
+    }
+    /// <summary>
     /// "Идентификатор записи диагноза"
     /// </summary>
     public GuidField MkfDiagnosisRecordID

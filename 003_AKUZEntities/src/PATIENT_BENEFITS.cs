@@ -198,6 +198,14 @@ namespace AKUZ.Entities
     };
 
     /// <summary>
+    /// The record types of CreateType by name (values of _CreateType): a record made here (Initialize) is type 1.
+    /// </summary>
+    public enum CreateTypeEnum
+    {
+      LocalCreate = _CreateType._1
+    }
+
+    /// <summary>
     /// Определяет типы записей о льготах
     /// </summary>
     public const String chCreateType = "CreateType";

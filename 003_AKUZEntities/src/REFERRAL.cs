@@ -15,7 +15,7 @@ namespace AKUZ.Entities
     /// field below.
     /// </summary>
     [Serializable()]
-    public class REFERRAL : AMBULANCE_RECORD
+    public partial class REFERRAL : AMBULANCE_RECORD
     {
         #region ' Fields '
 

@@ -157,6 +157,20 @@ namespace AKUZ.Entities
 			public const int _7 = 7;
 			public const int _8 = 8;
 		}
+
+		/// <summary>
+		/// The care types by name (RegisterForm: the register file's letter, the default without a contract).
+		/// Ours: no file gives the value of any of them; none is one of the codes of _MedicalCareType.
+		/// </summary>
+		public enum MedicalCareTypes
+		{
+			Outpatient = 10,
+			AmbulanceCall = 11,
+			DailyHospitalization = 12,
+			LongHospitalization = 13,
+			HighTechCare = 14,
+			ResearchCare = 15
+		}
 #endregion
 		#endregion
 

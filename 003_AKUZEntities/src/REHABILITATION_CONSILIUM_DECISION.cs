@@ -169,6 +169,15 @@ namespace AKUZ.Entities
       public const int _5 = 5;
 
     }
+
+    /// <summary>
+    /// The decision by name: 0 the consilium confirmed (executed) the referral, as the referral lists read it.
+    /// </summary>
+    public static class ConsiliumDecision_
+    {
+      public const int Исполнено = 0;
+
+    }
         
         #endregion
         #endregion

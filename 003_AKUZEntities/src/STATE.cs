@@ -851,6 +851,14 @@ namespace AKUZ.Entities
 			return name;
 		}
 
+		/// <summary>
+		/// The district profiles whose patients a card's own district link gives (the state passport's card filter): the
+		/// doctor's district, a therapeutic one (code 1, the profile a new district of an adults' clinic gets), and the
+		/// paramedic's, an adults' paramedic district (code 36). Ours: the tree names no code for them.
+		/// </summary>
+		public const int STATE_PROFILE_DOCTOR = _StateProfile._1;
+		public const int STATE_PROFILE_PARAMEDIC = _StateProfile._36;
+
 		private enum Interval { All, Even, Odd }
 
 		public static class _StateProfile

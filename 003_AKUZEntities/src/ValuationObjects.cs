@@ -425,6 +425,14 @@ namespace AKUZ.Entities
 
 		}
 
+		/// <summary>
+		/// Named values of the IsFinished choice: any conclusion given (1 finished, 2 not finished, 3 not passed) is final.
+		/// </summary>
+		public static class _isFinished
+		{
+			public const int FinallyApproved = _IsFinished._1;
+		}
+
 		public static class _NoFinishCause
 		{
 			public const int _1 = 1;

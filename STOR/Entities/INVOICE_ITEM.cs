@@ -12,22 +12,19 @@ using VCLib.Entities;
 namespace STOR.Entities
 {
 	[Serializable]
-	public class INVOICE_ITEM : VCLibDataObject
+	public class INVOICE_ITEM : ELEMENT
 	{
 		#region Attributes names
-		public const string aInvoiceItemID = "InvoiceItemID";
 		public const string pStorageInvoice = "StorageInvoice";
 		public const string aOrdinalNumber = "OrdinalNumber";
-		public const string aAmount = "Amount";
-		public const string pPackageType = "PackageType";
 		public const string pPrepareRemains = "PrepareRemains";
+		public const string pRemains = "Remains";
 		public const string pBillOfGoods = "BillOfGoods";
 		public const string aPrice = "Price";
 		public const string aExpirationDate = "ExpirationDate";
 		public const string aLotNumber = "LotNumber";
 		public const string aSeries = "Series";
 		public const string pStorageInvoiceAdd = "StorageInvoiceAdd";
-		public const string aGTINSerialNumber = "GTINSerialNumber";
 		public const string pSupplierContract = "SupplierContract";
 		public const string pSupplierContractAbr = "SupplierContractAbr";
 		public const string aVAT = "VAT";
@@ -38,12 +35,11 @@ namespace STOR.Entities
 		public const string aScanerCheck = "ScanerCheck";
 		public const string cPatientDrugDeliverys = "PatientDrugDeliverys";
 		public const string aTotalApplicationCount = "TotalApplicationCount";
-		public const string pTotalPackageType = "TotalPackageType";
 		#endregion
 
 		#region Object description
-		public const string ObjectDescription = "INVOICE_ITEM";
-		public const string _Entity = "STOR.INVOICE_ITEM";
+		public new const string ObjectDescription = "INVOICE_ITEM";
+		public new const string _Entity = "STOR.INVOICE_ITEM";
 		#endregion
 
 		#region Constructors
@@ -75,11 +71,6 @@ namespace STOR.Entities
 		#endregion
 
 		#region Fields
-		public GuidField InvoiceItemID
-		{
-			get { return (GuidField)Fields[aInvoiceItemID]; }
-		}
-
 		public STORAGE_INVOICE StorageInvoice
 		{
 			get { return (STORAGE_INVOICE)Fields[pStorageInvoice].Value; }
@@ -91,21 +82,19 @@ namespace STOR.Entities
 			get { return (IntField)Fields[aOrdinalNumber]; }
 		}
 
-		public DecimalField Amount
-		{
-			get { return (DecimalField)Fields[aAmount]; }
-		}
-
-		public PHARM.Entities.PACKAGE_TYPE PackageType
-		{
-			get { return (PHARM.Entities.PACKAGE_TYPE)Fields[pPackageType].Value; }
-			set { Fields[pPackageType].Value = value; }
-		}
-
 		public REMAINS PrepareRemains
 		{
 			get { return (REMAINS)Fields[pPrepareRemains].Value; }
 			set { Fields[pPrepareRemains].Value = value; }
+		}
+
+		/// <summary>
+		/// The remains the posted item moved (StorageProcessHolder sets it when the invoice is posted).
+		/// </summary>
+		public REMAINS Remains
+		{
+			get { return (REMAINS)Fields[pRemains].Value; }
+			set { Fields[pRemains].Value = value; }
 		}
 
 		public PHARM.Entities.BILL_OF_GOODS BillOfGoods
@@ -138,11 +127,6 @@ namespace STOR.Entities
 		{
 			get { return (STORAGE_INVOICE)Fields[pStorageInvoiceAdd].Value; }
 			set { Fields[pStorageInvoiceAdd].Value = value; }
-		}
-
-		public StringField GTINSerialNumber
-		{
-			get { return (StringField)Fields[aGTINSerialNumber]; }
 		}
 
 		public SUPPLIER_CONTRACT SupplierContract
@@ -196,12 +180,6 @@ namespace STOR.Entities
 		{
 			get { return (DecimalField)Fields[aTotalApplicationCount]; }
 		}
-
-		public PHARM.Entities.PACKAGE_TYPE TotalPackageType
-		{
-			get { return (PHARM.Entities.PACKAGE_TYPE)Fields[pTotalPackageType].Value; }
-			set { Fields[pTotalPackageType].Value = value; }
-		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -249,19 +227,16 @@ namespace STOR.Entities
 		#endregion
 
 		#region Static step indentify declarations
-		public static readonly StepString siaInvoiceItemID = new StepString(aInvoiceItemID);
 		public static readonly StepString sipStorageInvoice = new StepString(pStorageInvoice);
 		public static readonly StepString siaOrdinalNumber = new StepString(aOrdinalNumber);
-		public static readonly StepString siaAmount = new StepString(aAmount);
-		public static readonly StepString sipPackageType = new StepString(pPackageType);
 		public static readonly StepString sipPrepareRemains = new StepString(pPrepareRemains);
+		public static readonly StepString sipRemains = new StepString(pRemains);
 		public static readonly StepString sipBillOfGoods = new StepString(pBillOfGoods);
 		public static readonly StepString siaPrice = new StepString(aPrice);
 		public static readonly StepString siaExpirationDate = new StepString(aExpirationDate);
 		public static readonly StepString siaLotNumber = new StepString(aLotNumber);
 		public static readonly StepString siaSeries = new StepString(aSeries);
 		public static readonly StepString sipStorageInvoiceAdd = new StepString(pStorageInvoiceAdd);
-		public static readonly StepString siaGTINSerialNumber = new StepString(aGTINSerialNumber);
 		public static readonly StepString sipSupplierContract = new StepString(pSupplierContract);
 		public static readonly StepString sipSupplierContractAbr = new StepString(pSupplierContractAbr);
 		public static readonly StepString siaVAT = new StepString(aVAT);
@@ -272,7 +247,6 @@ namespace STOR.Entities
 		public static readonly StepString siaScanerCheck = new StepString(aScanerCheck);
 		public static readonly StepString sicPatientDrugDeliverys = new StepString(cPatientDrugDeliverys);
 		public static readonly StepString siaTotalApplicationCount = new StepString(aTotalApplicationCount);
-		public static readonly StepString sipTotalPackageType = new StepString(pTotalPackageType);
 		#endregion
 	}
 }

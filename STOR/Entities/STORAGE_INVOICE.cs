@@ -18,6 +18,7 @@ namespace STOR.Entities
 		public const string aInvoiceID = "InvoiceID";
 		public const string cInvoiceItems = "InvoiceItems";
 		public const string aDate = "Date";
+		public const string aNumber = "Number";
 		public const string pResponsiblePerson = "ResponsiblePerson";
 		public const string pStorage = "Storage";
 		public const string pMarkSchemes = "MarkSchemes";
@@ -75,6 +76,14 @@ namespace STOR.Entities
 		public DateTimeField Date
 		{
 			get { return (DateTimeField)Fields[aDate]; }
+		}
+
+		/// <summary>
+		/// Invoice number (GEN_NUMBERS per storage and year).
+		/// </summary>
+		public StringField Number
+		{
+			get { return (StringField)Fields[aNumber]; }
 		}
 
 		/// <summary>
@@ -177,6 +186,7 @@ namespace STOR.Entities
 		public static readonly StepString siaInvoiceID = new StepString(aInvoiceID);
 		public static readonly StepString sicInvoiceItems = new StepString(cInvoiceItems);
 		public static readonly StepString siaDate = new StepString(aDate);
+		public static readonly StepString siaNumber = new StepString(aNumber);
 		public static readonly StepString sipResponsiblePerson = new StepString(pResponsiblePerson);
 		public static readonly StepString sipStorage = new StepString(pStorage);
 		public static readonly StepString sipMarkSchemes = new StepString(pMarkSchemes);

@@ -54,7 +54,13 @@ namespace PriteTra.Deploy
 			{
 				var table = description.MappingInfo.DefaultTable;
 				if (existingTables == null || !existingTables.Contains((table.Dbo + "." + table.ShortName).ToLowerInvariant()))
+				{
 					GenerateXml.UpdateDBFromObjDescription(database, description);
+					// a view (DBViewAttribute): the model's views come after its tables
+					var info = table as TableInfo;
+					if (info != null && info.ViewSelect != null)
+						database.Views.Add(new View { Name = table.Name, Text = "CREATE OR REPLACE VIEW \"" + table.Dbo.ToLowerInvariant() + "\".\"" + table.ShortName.ToLowerInvariant() + "\" AS " + info.ViewSelect + ";" });
+				}
 			}
 			// PostgreSQL cuts names at 63 characters: a longer unique-constraint name gets the short form that 010
 			// gives foreign keys (ending in a hash), so two long names with the same beginning stay apart.

@@ -21,6 +21,8 @@ namespace Client.Tests
 		public ClientShellTests(ServerFixture server)
 		{
 			this.server = server;
+			// the user works at a post: the AKUZ modules that need one (the doctor's ...) say so in a message box otherwise
+			AKUZ.Entities.LocalConfiguration.CurrentPost = new AKUZ.Entities.POST();
 		}
 
 		private static ToolStripMenuItem Item(ToolStripItemCollection items, string text)
@@ -48,7 +50,9 @@ namespace Client.Tests
 				{
 					window.BuildMenus(host.Commands);
 					var top = window.MainMenu.Items.OfType<ToolStripMenuItem>().Select(i => i.Text).ToArray();
-					Assert.Equal(new[] { "Файл", "Модуль Администратора", "Справочники", "Окна", "Справка" }, top);
+					// the menus of 001's modules join the framework's
+					Assert.Empty(new[] { "Файл", "Заявки", "Модуль Администратора", "Справочники", "Платные услуги", "Ввод данных", "Статистика" }.Except(top));
+					Assert.True(ClientModulesProcessor.IsModuleLoaded(new ComponentKey("AKUZ", "RegistryClientModule")));
 					var users = Item(Item(Item(window.MainMenu.Items, "Модуль Администратора").DropDownItems, "Администрирование").DropDownItems, "Пользователи");
 					var command = Assert.IsType<ProcessCommand>(users.Tag);
 					Assert.Equal("COMMAND_OPEN_LIST", command.Process.Name);

@@ -97,7 +97,7 @@ namespace Client.Tests
 		public void FormOpensInATabOfTheMainWindowAndClosesThroughTheClientsProcesses()
 		{
 			var host = new ClientHost();
-			host.AddSchemaStarters(typeof(AKUZ.Client.SchemaClientStarter).Assembly);
+			host.AddSchemaStarters(typeof(FIAS.Client.SchemaClientStarter).Assembly);
 			try
 			{
 				host.Start();

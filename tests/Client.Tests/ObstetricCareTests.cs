@@ -20,7 +20,7 @@ using ClientMainForm = VCLib.Client.UserInterface.MainForm;
 namespace Client.Tests
 {
 	/// <summary>
-	/// The obstetric-care module (014) in the AKUZ client, on a database of its own (AKUZ_TEST_PG): its menu command
+	/// The obstetric-care module (014) in a client, on a database of its own (AKUZ_TEST_PG): its menu command
 	/// opens its list, and its form of a parameter shows the stored values and saves an edit.
 	/// </summary>
 	public sealed class ObstetricCareTests : IDisposable
@@ -51,7 +51,7 @@ namespace Client.Tests
 		}
 
 		/// <summary>
-		/// The AKUZ client's main window with the OBSC starter (the setting Schemas=OBSC.Client), logged in.
+		/// A client main window with the OBSC starter (the setting Schemas=OBSC.Client) beside the framework's modules (FIAS's starter), logged in.
 		/// </summary>
 		private class TestMainForm : ClientMainForm
 		{
@@ -67,7 +67,7 @@ namespace Client.Tests
 
 			protected override IEnumerable<Assembly> GetSchemaAssemblies()
 			{
-				return new[] { typeof(AKUZ.Client.SchemaClientStarter).Assembly, typeof(SchemaClientStarter).Assembly };
+				return new[] { typeof(FIAS.Client.SchemaClientStarter).Assembly, typeof(SchemaClientStarter).Assembly };
 			}
 		}
 

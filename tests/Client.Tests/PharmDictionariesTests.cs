@@ -9,7 +9,7 @@ using ClientMainForm = VCLib.Client.UserInterface.MainForm;
 namespace Client.Tests
 {
 	/// <summary>
-	/// The pharmacy-dictionaries module (016) in the AKUZ client (the setting Schemas=PHARM.Client): its menu command
+	/// The pharmacy-dictionaries module (016) in a client (the setting Schemas=PHARM.Client): its menu command
 	/// opens the list of its catalog.
 	/// </summary>
 	public class PharmDictionariesTests
@@ -28,7 +28,7 @@ namespace Client.Tests
 
 			protected override IEnumerable<Assembly> GetSchemaAssemblies()
 			{
-				return new[] { typeof(AKUZ.Client.SchemaClientStarter).Assembly, typeof(PHARM.Client.SchemaClientStarter).Assembly };
+				return new[] { typeof(FIAS.Client.SchemaClientStarter).Assembly, typeof(PHARM.Client.SchemaClientStarter).Assembly };
 			}
 		}
 

@@ -55,5 +55,19 @@ namespace Entities.Tests
 			Assert.Equal(AKUZ.Entities.SERVICE_RELATION_SHIPS._Entity, relations.RelatedObjectDescription.Name);
 			Assert.Equal(AKUZ.Entities.SERVICE_RELATION_SHIPS.pEventService, relations.RelatedAttributeDescription.Name);
 		}
+
+		[Fact]
+		public void AnInvoiceItemIsAStorageElementAndTheRegistryLinksToAViewOfSchemas()
+		{
+			var set = EntityAssemblies.Load();
+			ObjectDescriptionBuilder.AddAssembly(set, typeof(AKUZ.Entities.EVENT_SERVICE).Assembly);
+			var item = set.GetObjectDescription(STOR.Entities.INVOICE_ITEM._Entity);
+			Assert.Equal(STOR.Entities.ELEMENT._Entity, item.RootDescription.Name);
+			Assert.Equal(STOR.Entities.ELEMENT.aElementID, item.PrimaryKey.Name);
+			var schema = (IParentAttributeDescription)set.GetObjectDescription(ENTITIES._Entity).Attributes[ENTITIES.pSchema];
+			Assert.Equal(SCHEMA._Entity, schema.RelatedObjectDescription.Name);
+			Assert.Equal(SCHEMA.aSchemaName, schema.RelatedObjectDescription.PrimaryKey.Name);
+			Assert.True(schema.RelatedObjectDescription.MappingInfo.DefaultTable.IsView);
+		}
 	}
 }

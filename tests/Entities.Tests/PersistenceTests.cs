@@ -98,6 +98,15 @@ namespace Entities.Tests
 		}
 
 		[Fact]
+		public void AnEntityRowLinksToItsSchemaByName()
+		{
+			var index = BaseObject.GetObjectDescription(OBSTETRIC_PROTOCOL._Entity).Index;
+			Assert.Equal("OBSC", ENTITIES.GetInstance((object)index, new Apartment()).Schema.SchemaName.Value);
+			var found = new Query(ENTITIES._Entity, new Criterion(new Path(ENTITIES.sipSchema, SCHEMA.siaSchemaName), new ConstOperand("OBSC"))).Run();
+			Assert.Contains(found.Cast<ENTITIES>(), e => e.EntityID.Value == index);
+		}
+
+		[Fact]
 		public void DerivedFileIsStoredInBothTablesAndComesBackAsItsOwnClass()
 		{
 			var vmpEvent = VMP_EVENT.GetInstance();

@@ -54,9 +54,10 @@ namespace Entities.Tests
 					missing.Add("table " + d.MappingInfo.DefaultTable.Name);
 				if (d.BaseDescription != null && !keys.Contains(table + "." + d.PrimaryKey.Name.ToLowerInvariant() + ">" + Lower(d.BaseDescription.MappingInfo.DefaultTable)))
 					missing.Add("key of " + d.Name + " to its base");
-				foreach (var link in d.Attributes.OfType<IParentAttributeDescription>().Where(a => a.Owner == d && a.IsMappedToDB))
+				// a link to a view (ENTITIES.Schema to SCHEMA) has no foreign key
+				foreach (var link in d.Attributes.OfType<IParentAttributeDescription>().Where(a => a.Owner == d && a.IsMappedToDB && !a.RelatedObjectDescription.MappingInfo.DefaultTable.IsView))
 				{
-					if (!keys.Contains(table + "." + link.Name.ToLowerInvariant() + ">" + Lower(link.RelatedObjectDescription.MappingInfo.DefaultTable)))
+					if (!keys.Contains(table + "." + link.MappingInfo.Name.ToLowerInvariant() + ">" + Lower(link.RelatedObjectDescription.MappingInfo.DefaultTable)))
 						missing.Add("foreign key " + link);
 				}
 				if (!registry.Contains(d.Name + "=" + d.Index))
@@ -64,6 +65,8 @@ namespace Entities.Tests
 			}
 			Assert.Empty(missing);
 			Assert.True(db.Set.Descriptions.Count > 1000);
+			// the schema names of the registry, read through the view of SCHEMA
+			Assert.Equal(1L, db.Scalar("select count(*) from vclib.t_schema where schemaname = @p0", "AKUZ"));
 		}
 
 		private static string Lower(ITable table)

@@ -73,6 +73,24 @@ namespace Server.Tests
 		}
 
 		[Fact]
+		public void SaveNotifyHandlerStampsTheEditorOfAChangedHospitalStandard()
+		{
+			var a = new Apartment();
+			var user = Saved<USERS>(a, USERS._Entity, u => u.Identity = Saved<VCLib.Entities.IDENTITY>(a, VCLib.Entities.IDENTITY._Entity, i => i.IdentityName.Value = "editor"));
+			var client = new VCLib.Client.ClientHost();
+			client.Connect("127.0.0.1", server.Port, "editor");
+			client.Start();
+			var standard = HOSPITAL_STANDART.GetInstance(true, new Apartment());
+			standard.Name.Value = "stamped";
+
+			// SaveNotifyHandler.Notify ("Save") sends AKUZ.HOSPITAL_STANDART to HOSPITAL_STANDART_Notify
+			SaveProcess.Run(standard);
+
+			Assert.Equal(user.PrimaryKey, server.Scalar("SELECT lasteditor FROM akuz.t_hospital_standart WHERE hospitalstandartid = @p0", standard.PrimaryKey));
+			Assert.NotNull(server.Scalar("SELECT lasteditdate FROM akuz.t_hospital_standart WHERE hospitalstandartid = @p0", standard.PrimaryKey) as DateTime?);
+		}
+
+		[Fact]
 		public void LaboratoryProcessHandlerDeletesAnAnalysisWithItsParts()
 		{
 			var apartment = new Apartment();
@@ -129,10 +147,12 @@ namespace Server.Tests
 			starter.StopComponents();
 			var post = Saved<POST>(a, POST._Entity, p => p.Division = division);
 			var product = Saved<MILK_PRODUCTS>(a, "AKUZ.MILK_PRODUCTS", p => p.Name.Value = "смесь");
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { }));
 			Func<int> send = () =>
 			{
 				var direction = (DIRECTION_TO_DRY_MILK_PRODUCT)a.GetInstance("AKUZ.DIRECTION_TO_DRY_MILK_PRODUCT", true);
 				direction.Post = post;
+				direction.AmbulanceCard = card;
 				direction.PostingDate.Value = new DateTime(2026, 5, 4);
 				var link = (DIRECTION_TO_DRY_MILK_LINK_PRODUCT)direction.DirectionToDryMilkLinkProducts.AddNewChild();
 				link.MilkProducts = product;
@@ -288,7 +308,8 @@ namespace Server.Tests
 			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { }));
 			var hospitalEvent = Saved<EMERGENCY_EVENT>(a, EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = card);
 			var discharged = new DateTime(2026, 3, 10);
-			var movement = Saved<MOVEMENTS_DIVISION_CARD>(a, MOVEMENTS_DIVISION_CARD._Entity, m => m.RealDateOut.Value = discharged);
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => b.LpuMain = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => { })));
+			var movement = Saved<MOVEMENTS_DIVISION_CARD>(a, MOVEMENTS_DIVISION_CARD._Entity, m => { m.RealDateOut.Value = discharged; m.Division = division; m.MovementTypeIn.Value = MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.FromSkorPomouch; m.DateIn.Value = discharged.AddDays(-5); m.Movement = Saved<MEDICALCARD_REGISTRATION>(a, MEDICALCARD_REGISTRATION._Entity, r => r.EmergencyEvent = hospitalEvent); });
 			var destination = Saved<HOSPITAL_DESTINATION>(a, HOSPITAL_DESTINATION._Entity, d => d.AmbulanceEvent = hospitalEvent);
 			Func<DateTime, DESTINATION_EXECUTE_ELEMENT> element = declared => Saved<DESTINATION_EXECUTE_ELEMENT>(a, DESTINATION_EXECUTE_ELEMENT._Entity, d => { d.HospitalDestination = destination; d.DeclareDateTime.Value = declared; });
 			var after = element(discharged.AddDays(1));

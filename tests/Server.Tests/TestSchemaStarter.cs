@@ -34,11 +34,17 @@ namespace Server.Tests
 				// 009's handlers of AkuzHandlerTests, while its SchemaServerStarter (which registers them) is not in the build;
 				// DeleteNotifyHandler observes every Delete (ProcessKey("Delete", null)), as the shipped starter registers it
 				// RabbitSendObjectHolder publishes the RABBIT_SEND_OBJECT rows (RabbitSendObjectHolderTests gives it a broker)
-				foreach (var name in new[] { "MedicalRecordHandler", "LaboratoryProcessHandler", "DeleteNotifyHandler", "RabbitSendObjectHolder", "CreateNorririaReestrProcessHandler", "MilkRecipeProcessHandler", "LpuSettingsHolder", "CreateAmbulanceCardHandler", "HospitalHandler", "CopyMedServiceHandler", "AppointmentsHolder", "PostSignRoleHolder", "Handlers.ExtraOperationsHandler", "TNMSValuesHolder", "PatientPreventionHandler", "KvdProcessHandler", "DataNotifyHandler" })
+				foreach (var name in new[] { "MedicalRecordHandler", "LaboratoryProcessHandler", "DeleteNotifyHandler", "RabbitSendObjectHolder", "CreateNorririaReestrProcessHandler", "MilkRecipeProcessHandler", "LpuSettingsHolder", "CreateAmbulanceCardHandler", "HospitalHandler", "CopyMedServiceHandler", "AppointmentsHolder", "PostSignRoleHolder", "Handlers.ExtraOperationsHandler", "TNMSValuesHolder", "PatientPreventionHandler", "KvdProcessHandler", "DataNotifyHandler", "SaveNotifyHandler" })
 				{
 					var type = System.Type.GetType("AKUZ.Server." + name + ", AKUZ.ServerComponents", true);
 					if (!starter.Provider.Components.Any(c => c.ComponentType == type))
 						starter.AddComponent(new ComponentKey("AKUZ", type.Name), type);
+				}
+				// the holders that SaveNotifyHandler looks up at its start, under their own keys; their work is not tested
+				foreach (var name in new[] { "AKUZ.Server.MilkIntegrationHolder", "AKUZ.Server.ErWebServiceManager", "AKUZ.Server.IEMKExchangeDocuments", "AKUZ.Server.Holders.GarFiasUpdateHolder", "AKUZ.Server.WorkerHolidayHolder", "AKUZ.Server.Fer3SendHolder", "AKUZ.Server.RabbitMQPublishHolder", "EHR.Server.EHR_RUS_MDN366_Holder, EHRServer" })
+				{
+					var type = System.Type.GetType(name.Contains(",") ? name : name + ", AKUZ.ServerComponents", true);
+					starter.AddComponent((ComponentKey)type.GetField("Key").GetValue(null), type, StartupType.Stopped);
 				}
 			}
 			starter.AddComponent(EchoHandler.Key, typeof(EchoHandler));

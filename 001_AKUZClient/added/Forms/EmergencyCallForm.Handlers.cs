@@ -1,10 +1,13 @@
 // Added (no file of 001 holds it): the handlers of EmergencyCallForm's fields that its designer halves wire and no
 // half declares. EmergencyCallForm edits the same EMERGENCY_AMBULANCE with the same controls as EmergencyAmbulanceForm,
 // whose half EmergencyAmbulanceForm.4 gives these handlers; they do the same here.
+// The call date box and the links "Заполнить из врача" and "Выбрать" have no handler there: those three are written from
+// their controls.
 using System;
 using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Common;
+using PriteTra.Common.UI;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
 using PriteTra.UI.Common;
@@ -215,6 +218,51 @@ namespace AKUZ.Client
 				EmergencyAmbulance.EmergencyCallEvent = null;
 				SetDirty();
 				RefreshData();
+			}
+		}
+
+		/// <summary>
+		/// The call date moves the date of the linked call event, which was made with it (CreateLinkLabel_LinkClicked).
+		/// </summary>
+		private void CallDateVCLibDateBox_OnEdited(object sender, EventArgs e)
+		{
+			if (EmergencyAmbulance.EmergencyCallEvent != null && !EmergencyAmbulance.CallDate.IsNull)
+			{
+				EmergencyAmbulance.EmergencyCallEvent.EventDate.Value = EmergencyAmbulance.CallDate.Value;
+				EventDateBox.RefreshData();
+			}
+		}
+
+		/// <summary>
+		/// "Заполнить из врача": the consent text takes the doctor's name.
+		/// </summary>
+		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			if (EmergencyAmbulance.Doctor.IsNull)
+				return;
+			EmergencyAmbulance.ConsentMedicalIntText.Value = EmergencyAmbulance.Doctor.Value;
+			ConsentMedicalIntDbcTextBox.RefreshData();
+			SetDirty();
+		}
+
+		/// <summary>
+		/// "Выбрать": the feldsher's name is taken from a post chosen in the list of posts of the branch.
+		/// </summary>
+		private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			StandardListFormParameters parameters = new StandardListFormParameters();
+			parameters.Entity = "AKUZ.POST";
+			parameters.Caption = "Выберите должность";
+			parameters.SaveListState = false;
+			parameters.PreferedFilterLexem = new PriteTra.Expression.Criterion(
+				new PriteTra.Expression.Path(RESOURCE.sipDivision, DIVISION.sipBranch),
+				new PriteTra.Expression.BaseObjectOperand(LocalConfiguration.Branch));
+			POST post = OpenListProcess.OpenListModal(parameters) as POST;
+			if (post != null && post.Worker != null)
+			{
+				EmergencyAmbulance.NumFeldsher.Value = post.Worker.FIO.Value;
+				NumFeldsherDbcTextBox.RefreshData();
+				SetDirty();
 			}
 		}
 	}

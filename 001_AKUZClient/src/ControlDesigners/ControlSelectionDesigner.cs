@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
 using System.ComponentModel.Design;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms.Design;
@@ -15,14 +17,14 @@ namespace ControlDesigners
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                // Runs only when the control is a cas and its site is an iva; otherwise just the
+                // Runs only when the control is a ContainerControl and its site is an ISelectionService; otherwise just the
                 // base rules are returned.
-                if (Control is cas && Component?.Site is iva designerHost)
+                if (Control is ContainerControl && Component?.Site is ISelectionService designerHost)
                 {
-                    var components = new List<iva>();
-                    // Nested designers without a component are skipped, so owg never receives null
+                    var components = new List<IComponent>();
+                    // Nested designers without a component are skipped, so SetSelectedComponents never receives null
                     // entries.
-                    foreach (var nestedDesigner in xif.NestedDesigners)
+                    foreach (IDesigner nestedDesigner in ((ITreeDesigner)this).Children)
                     {
                         var component = nestedDesigner.Component;
                         if (component != null)
@@ -31,7 +33,7 @@ namespace ControlDesigners
                         }
                     }
                     // Called on every read of SelectionRules, before the base value is returned.
-                    designerHost.owg(components);
+                    designerHost.SetSelectedComponents(components);
                 }
                 return base.SelectionRules;
             }

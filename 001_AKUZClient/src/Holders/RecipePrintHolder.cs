@@ -236,7 +236,7 @@ namespace AKUZ.Client.Holders
                             ReportResult result = (createPrintProcess.Run()[createPrintProcess] as ReportResults)[0];
                             if (result != null)
                             {
-                                previousCardNote = CARD_NOTE.GetInstance(forUpdate : true);
+                                previousCardNote = CARD_NOTE.GetInstance(isNew : true);
                                 previousCardNote.DocumentType.Value = 1;
                                 previousCardNote.Name.Value = printer.Recipe.Description.Description;
                                 previousCardNote.Descr.Value = printer.Recipe.Description.Description;

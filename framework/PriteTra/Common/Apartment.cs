@@ -104,6 +104,16 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// GetInstance(string, bool) with the new-object flag under the names some callers give it: createSlicing (a new
+		/// object made in the apartment) or loadInstance (the instance made and initialized); a new object unless one
+		/// of them is false.
+		/// </summary>
+		public BaseObject GetInstance(string entityName, bool createSlicing = true, bool loadInstance = true)
+		{
+			return GetInstance(entityName, createSlicing && loadInstance);
+		}
+
+		/// <summary>
 		/// The stored object of the entity with this key: the instance already in the apartment, or a new instance
 		/// whose fields are loaded by Fetch.
 		/// </summary>

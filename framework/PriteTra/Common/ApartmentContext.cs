@@ -3,15 +3,16 @@ using System;
 namespace PriteTra.Common
 {
 	/// <summary>
-	/// A scope with an apartment of its own as the thread's current one (Current): a new apartment, or with
-	/// inherit true the apartment already current (a new one when there is none). Dispose brings back the previous.
+	/// A scope with an apartment of its own as the thread's current one (Current is the innermost scope): a new
+	/// apartment, or with inherit true the apartment already current (a new one when there is none). Dispose brings
+	/// back the previous.
 	/// </summary>
 	public sealed class ApartmentContext : IDisposable
 	{
 		[ThreadStatic]
-		private static Apartment current;
+		private static ApartmentContext current;
 
-		private readonly Apartment previous;
+		private readonly ApartmentContext previous;
 		private bool disposed;
 
 		/// <summary>
@@ -25,14 +26,14 @@ namespace PriteTra.Common
 		public ApartmentContext(bool inherit)
 		{
 			previous = current;
-			Apartment = inherit && previous != null ? previous : new Apartment();
-			current = Apartment;
+			Apartment = inherit && previous != null ? previous.Apartment : new Apartment();
+			current = this;
 		}
 
 		/// <summary>
-		/// The apartment of the innermost scope of the thread; null outside every scope.
+		/// The innermost scope of the thread (its Apartment is the thread's current one); null outside every scope.
 		/// </summary>
-		public static Apartment Current
+		public static ApartmentContext Current
 		{
 			get { return current; }
 		}

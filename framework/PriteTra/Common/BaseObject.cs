@@ -143,6 +143,11 @@ namespace PriteTra.Common
 		public static readonly StepString SSObjectType = new SystemStepString(SystemStepString.ObjectTypeName);
 
 		/// <summary>
+		/// The object's state by name as a step (Modified: IsModified()), for a following StepString of that name.
+		/// </summary>
+		public static readonly StepString SSProperties = new SystemStepString(SystemStepString.PropertiesName);
+
+		/// <summary>
 		/// The attributes a display name is made of, the first one with a value wins.
 		/// </summary>
 		public static readonly string[] DisplayNameAttributes = { "Name", "ShortName", "FullName", "Caption", "Code" };
@@ -901,6 +906,49 @@ namespace PriteTra.Common
 
 		#endregion
 
+		#region Criteria on a link
+
+		/// <summary>
+		/// The criterion that a link (a path, or a link's step) points to the object, written as a comparison:
+		/// criteria.Add(X.sipPost == post) is new Criterion(X.sipPost, new BaseObjectOperand(post)).
+		/// </summary>
+		public static Criterion operator ==(Path left, BaseObject right)
+		{
+			return new Criterion(left, new BaseObjectOperand(right), CriterionOperator.Equal);
+		}
+
+		public static Criterion operator !=(Path left, BaseObject right)
+		{
+			return new Criterion(left, new BaseObjectOperand(right), CriterionOperator.NotEqual);
+		}
+
+		/// <summary>
+		/// null == obj stays the comparison of references: the literal null takes this overload (NullPath is more
+		/// specific than Path), not the criterion above.
+		/// </summary>
+		public static bool operator ==(NullPath left, BaseObject right)
+		{
+			return ReferenceEquals(left, right);
+		}
+
+		public static bool operator !=(NullPath left, BaseObject right)
+		{
+			return !ReferenceEquals(left, right);
+		}
+
+		/// <summary>
+		/// A path that is never made: only the literal null converts to it (operator ==(NullPath, BaseObject)).
+		/// </summary>
+		public sealed class NullPath : Path
+		{
+			private NullPath()
+				: base(new ILexem[0])
+			{
+			}
+		}
+
+		#endregion
+
 		#region Persistence
 
 		/// <summary>
@@ -955,6 +1003,15 @@ namespace PriteTra.Common
 		public void Fetch(bool refetch, System.Data.IsolationLevel isolationLevel)
 		{
 			Fetch(refetch, false, isolationLevel);
+		}
+
+		/// <summary>
+		/// Fetch at the isolation level given; forUpdate reads the stored values again (the read of a record about
+		/// to be changed). The rows are not locked: the read runs in a transaction of its own.
+		/// </summary>
+		public void Fetch(System.Data.IsolationLevel isolationLevel, bool forUpdate)
+		{
+			Fetch(forUpdate, false, isolationLevel);
 		}
 
 		/// <summary>

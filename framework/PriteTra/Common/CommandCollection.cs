@@ -90,15 +90,16 @@ namespace PriteTra.Common
 		/// <summary>
 		/// Adds a command to the menu, the toolbar and the context menu, with the icon held as the resource
 		/// named icon in the assembly named assembly; beginGroup puts a separator before it; recurent adds it to the
-		/// sub-collections (and theirs) as well.
+		/// sub-collections (and theirs) as well; expandImmediately marks the item CommandItem.ExpandImmediately.
 		/// </summary>
-		public void AddToAll(Command command, string assembly = null, string icon = null, bool beginGroup = false, bool recurent = false)
+		public void AddToAll(Command command, string assembly = null, string icon = null, bool beginGroup = false, bool recurent = false, bool expandImmediately = false)
 		{
 			Add(command, CommandPlaces.All, assembly, icon, beginGroup);
+			items[IndexOf(command.Name)].ExpandImmediately = expandImmediately;
 			if (recurent)
 			{
 				foreach (var collection in collections)
-					collection.AddToAll(command, assembly, icon, beginGroup, true);
+					collection.AddToAll(command, assembly, icon, beginGroup, true, expandImmediately);
 			}
 		}
 

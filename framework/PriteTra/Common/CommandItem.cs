@@ -43,6 +43,11 @@ namespace PriteTra.Common
 		public System.Windows.Forms.TextImageRelation? TextImageRelation { get; set; }
 
 		/// <summary>
+		/// The item is to be shown at once, not folded into a submenu (the framework's menus fold none).
+		/// </summary>
+		public bool ExpandImmediately { get; set; }
+
+		/// <summary>
 		/// The command of the item (so that foreach (Command c in collection) walks the commands).
 		/// </summary>
 		public static explicit operator Command(CommandItem item)

@@ -43,7 +43,7 @@ namespace PriteTra.Common
 		public ProcessOutput Run(object obj, System.Collections.Generic.IDictionary<string, object> parameters, object owner)
 		{
 			var process = Process != null ? Process.Clone() : new Process(ProcessName, obj);
-			if (process.Object == null && obj != null)
+			if (process.Object == null && obj != null && !RequiresExternalObject)
 				process.Object = obj;
 			if (parameters != null)
 			{
@@ -66,6 +66,12 @@ namespace PriteTra.Common
 		public string ProcessName { get; private set; }
 
 		public ProcessCommandPurpose Purpose { get; set; }
+
+		/// <summary>
+		/// The command works on an object of its own (its process's), not on the current object: Run does not give the
+		/// process the current object.
+		/// </summary>
+		public bool RequiresExternalObject { get; set; }
 
 		/// <summary>
 		/// The command needs a current object (false for commands of the entity, such as creating one).

@@ -266,6 +266,9 @@ namespace PriteTra.DataAccess
 			var childExists = condition as CriterionChildExists;
 			if (childExists != null)
 				return ChildExists(node, childExists);
+			var tree = condition as TreeQuery;
+			if (tree != null)
+				return TreeCondition(node, tree);
 			var criterion = condition as Criterion;
 			if (criterion == null)
 				throw new NotSupportedException("A condition of type " + condition.GetType().Name + " cannot be turned into SQL.");
@@ -384,6 +387,47 @@ namespace PriteTra.DataAccess
 			}
 			var sql = "EXISTS (SELECT 1 FROM " + scope.From + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : string.Empty) + ")";
 			return not ? "NOT " + sql : sql;
+		}
+
+		/// <summary>
+		/// A TreeQuery: the node's key IN the nodes below those that meet the condition, gathered level by level
+		/// down the parent link by a recursive query (the levels FromLevel to ToLevel; at most 100 without a bound).
+		/// </summary>
+		private string TreeCondition(Node node, TreeQuery tree)
+		{
+			var description = Description(tree.EntityName);
+			var link = TreeQuery.ParentLink(description);
+			if (link == null)
+				throw new NotSupportedException("The entity " + description.Name + " has no link to its own entity: it is no tree.");
+			string key;
+			if (tree.Path == null || tree.Path.Count == 0)
+				key = KeyColumn(node);
+			else
+			{
+				IAttributeDescription attribute;
+				key = ColumnOf(tree.Path.OwnerQueryLevel > 0 ? Level(tree.Path.OwnerQueryLevel) : node, tree.Path, out attribute);
+			}
+			var cte = "tree_" + NewAlias();
+			var anchorScope = new Scope();
+			var anchor = CreateRoot(description, anchorScope);
+			string where = "TRUE";
+			levels.Add(anchor);
+			try
+			{
+				if (tree.Condition != null)
+					where = ConditionOn(anchor, tree.Condition);
+			}
+			finally
+			{
+				levels.RemoveAt(levels.Count - 1);
+			}
+			var childScope = new Scope();
+			var child = CreateRoot(description, childScope);
+			var from = AddParameter(tree.FromLevel > 0 ? tree.FromLevel : 1);
+			var to = AddParameter(tree.ToLevel > 0 ? tree.ToLevel : 100);
+			return key + " IN (WITH RECURSIVE " + cte + " (id, lvl) AS (SELECT " + KeyColumn(anchor) + ", 0 FROM " + anchorScope.From + " WHERE " + where
+				+ " UNION ALL SELECT " + KeyColumn(child) + ", " + cte + ".lvl + 1 FROM " + childScope.From + " JOIN " + cte + " ON " + Column(child, link) + " = " + cte + ".id"
+				+ " WHERE " + cte + ".lvl < " + to + ") SELECT id FROM " + cte + " WHERE lvl >= " + from + ")";
 		}
 
 		/// <summary>

@@ -13,10 +13,12 @@ namespace PriteTra.Description
 	/// Builds object descriptions by reflection over the entity classes: a class with a _Entity constant is an
 	/// entity; its caption is the ObjectDescription constant; its attributes are its prefixed string constants
 	/// (a value, ch choice, p parent link, c child list, l back-link) typed from the properties of the same name;
-	/// its base description is that of the nearest entity base class. The table is {Domain}.T_{SHORT}. The key of a
+	/// its base description is that of the nearest entity base class. The table is {Domain}.T_{SHORT}; a column is named
+	/// after its attribute, or as the constant's [ObjectDescription(entity, attribute, column, nullable)] names it. The key of a
 	/// root is the attribute {Short}ID (ObstetricParamID for OBSTETRIC_PARAM), else the first declared *ID value
 	/// attribute, else a Guid attribute {Short}ID is added. A child list is resolved to the entity whose parent link
-	/// points to the owner: by the name {Child}s, else the only candidate; RelationOverrides settles the rest. A parent
+	/// points to the owner: by the name {Child}s (also of an entity derived from the link's owner), else the only
+	/// candidate; RelationOverrides settles the rest. A parent
 	/// link whose property names no entity class points to the entity named like it (HearingAidRegisterRecord to
 	/// HEARING_AID_REGISTER_RECORD); without one it is not stored.
 	/// </summary>
@@ -118,6 +120,10 @@ namespace PriteTra.Description
 				if (kind == null || string.IsNullOrEmpty(name) || description.Attributes.Contains(name))
 					continue;
 				var attribute = CreateAttribute(description, type, name, kind.Value, calculates, calculated);
+				// [ObjectDescription(entity, attribute, column, nullable)] on the constant: the column that holds it
+				var mapping = (PriteTra.Attributes.ObjectDescriptionAttribute)Attribute.GetCustomAttribute(constant, typeof(PriteTra.Attributes.ObjectDescriptionAttribute), false);
+				if (mapping != null && !string.IsNullOrEmpty(mapping.ColumnName))
+					attribute.MappingInfo = new AttributeMappingInfo(mapping.ColumnName, description.MappingInfo.DefaultTable);
 				// [AttrRequired] on the property: the attribute must have a value
 				var property = type.GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).FirstOrDefault(p => p.Name == name);
 				if (property != null && property.IsDefined(typeof(AttrRequiredAttribute), false))
@@ -368,6 +374,10 @@ namespace PriteTra.Description
 				// the list named after its entity, with the plural "s" or, for an entity named in the plural
 				// (SERVICE_RELATION_SHIPS: EVENT_SERVICE.ServiceRelationShips), without it
 				var byName = candidates.Select(p => p.Owner).Distinct().Where(d => ToCamel(d.ShortName) + suffix == child.Name || ToCamel(d.ShortName) == child.Name).ToList();
+				// none: the list named after an entity derived from the link's owner (MKF_DIAGNOSIS.MdkPosts: MDK_POST by
+				// the MkfDiagnosis link of its base MKF_DIAGNOSIS_RECORD)
+				if (byName.Count == 0)
+					byName = candidates.Select(p => p.Owner).Distinct().SelectMany(d => set.GetDerivedDescriptions(d, true)).Distinct().Where(d => ToCamel(d.ShortName) + suffix == child.Name || ToCamel(d.ShortName) == child.Name).ToList();
 				var distinct = candidates.Select(p => p.Owner).Distinct().ToList();
 				if (byName.Count == 1)
 					childDescription = byName[0];

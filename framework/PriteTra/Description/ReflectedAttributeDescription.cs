@@ -39,7 +39,7 @@ namespace PriteTra.Description
 
 		public string Description { get; set; }
 
-		public IAttributeMappingInfo MappingInfo { get; private set; }
+		public IAttributeMappingInfo MappingInfo { get; internal set; }
 
 		public bool IsValue
 		{

@@ -18,7 +18,8 @@ namespace PriteTra.Description
 			var dot = name.LastIndexOf('.');
 			Domain = dot < 0 ? string.Empty : name.Substring(0, dot);
 			ShortName = name.Substring(dot + 1);
-			MappingInfo = new ObjectMappingInfo(new TableInfo(Domain, "T_" + ShortName));
+			var view = entityType == null ? null : (DBViewAttribute)Attribute.GetCustomAttribute(entityType, typeof(DBViewAttribute), false);
+			MappingInfo = new ObjectMappingInfo(new TableInfo(Domain, "T_" + ShortName, false, view == null ? null : view.Select));
 			Attributes = new AttributeDescriptionCollection();
 			if (baseDescription != null)
 			{

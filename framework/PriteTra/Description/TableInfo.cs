@@ -5,11 +5,12 @@ namespace PriteTra.Description
 	/// </summary>
 	public class TableInfo : ITable
 	{
-		public TableInfo(string dbo, string shortName, bool isView = false)
+		public TableInfo(string dbo, string shortName, bool isView = false, string viewSelect = null)
 		{
 			Dbo = dbo;
 			ShortName = shortName;
-			IsView = isView;
+			IsView = isView || viewSelect != null;
+			ViewSelect = viewSelect;
 		}
 
 		public string Name
@@ -22,6 +23,11 @@ namespace PriteTra.Description
 		public string Dbo { get; private set; }
 
 		public bool IsView { get; private set; }
+
+		/// <summary>
+		/// The SELECT of a view that the schema deployment makes (DBViewAttribute); null for a table.
+		/// </summary>
+		public string ViewSelect { get; private set; }
 
 		public override string ToString()
 		{

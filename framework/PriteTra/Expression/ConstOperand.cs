@@ -61,6 +61,15 @@ namespace PriteTra.Expression
 			return new ConstOperand(value);
 		}
 
+		/// <summary>
+		/// An object operand as the constant of its key ((ConstOperand)baseObjectOperand).Obj, the key a filter's chosen
+		/// object is read back with (RegisterClientModule); null stays null.
+		/// </summary>
+		public static explicit operator ConstOperand(BaseObjectOperand value)
+		{
+			return (object)value == null ? null : new ConstOperand(value.PrimaryKey);
+		}
+
 		public override object Evaluate(object obj, Hashtable parameters)
 		{
 			return Obj;

@@ -93,6 +93,15 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The link's attribute compared for equality with right: new Criterion(link, attribute, right) is
+		/// new Criterion(new Path(link, attribute), right).
+		/// </summary>
+		public Criterion(Step link, Step attribute, ILexem right)
+			: this(new Path(link, attribute), right)
+		{
+		}
+
+		/// <summary>
 		/// The comparison for equality, negated when not is set (new Criterion(path, operand, true): not equal).
 		/// </summary>
 		public Criterion(ILexem left, ILexem right, bool not)

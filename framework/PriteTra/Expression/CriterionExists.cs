@@ -16,6 +16,15 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// Met when such an object exists (true) or when none does (false: Not); entity and condition are set after
+		/// (SetEntityName, SetCondition).
+		/// </summary>
+		public CriterionExists(bool exists)
+		{
+			Not = !exists;
+		}
+
+		/// <summary>
 		/// Met when an object of the entity meets the condition (paths with OwnerQueryLevel 1 read the object tested).
 		/// </summary>
 		public CriterionExists(string entityName, ICriterion condition)

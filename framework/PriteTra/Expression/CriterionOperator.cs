@@ -54,6 +54,12 @@ namespace PriteTra.Expression
 		/// <summary>InheritedFrom by another name: the object is of the named entity or of one derived from it.</summary>
 		OBJECT_INCLUDES = InheritedFrom,
 		/// <summary>NotInheritedFrom by another name: the object is not of the named entity nor of one derived from it.</summary>
-		NotContainTyped = NotInheritedFrom
+		NotContainTyped = NotInheritedFrom,
+		/// <summary>Equal by another name (with a null right operand, IS NULL: WorkerHolidaysForm2's filter of holidays
+		/// without a resource, as its starting filter gives them with Equal).</summary>
+		Super = Equal,
+		/// <summary>InheritedFrom by another name: the object at the left (its SSObjectTypeID) is of the entity named on the
+		/// right (TelemedicineEntryForm's entries to a teleconsultation, an entity no other derives from).</summary>
+		EqualExclusionOr = InheritedFrom
 	}
 }

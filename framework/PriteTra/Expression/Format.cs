@@ -26,6 +26,14 @@ namespace PriteTra.Expression
 		{
 		}
 
+		/// <summary>
+		/// The parameters as an array: the format first, then the values (MedicalCertificatePrivateMkbForm).
+		/// </summary>
+		public Format(Lexem[] parameters)
+			: base(new LexemList(parameters))
+		{
+		}
+
 		public Format(string format, params ILexem[] values)
 			: this(new ConstOperand(format), values)
 		{

@@ -68,5 +68,24 @@ namespace PriteTra.Expression
 				throw new System.InvalidOperationException("Условие не является списком условий (Criteria), в него нельзя добавить условие.");
 			criteria.Add(criterion);
 		}
+
+		extension(ILexem lexem)
+		{
+			/// <summary>
+			/// The lexem can be computed here, in memory (lexem.Evaluate): every lexem of the framework can (ChildCount
+			/// and First too), a list when each of its lexems can; null cannot. Modules check it on a lexem read from a
+			/// setting before they keep it.
+			/// </summary>
+			public bool CanEvaluate
+			{
+				get
+				{
+					var list = lexem as LexemList;
+					if (list != null)
+						return list.TrueForAll(item => item.CanEvaluate);
+					return lexem != null;
+				}
+			}
+		}
 	}
 }

@@ -51,6 +51,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// An array of constant values (an IN list built with ToArray()); without it such an array fits two constructors.
+		/// </summary>
+		public LexemList(ConstOperand[] values)
+			: base(values)
+		{
+		}
+
+		/// <summary>
 		/// A list of text constants (a ConstOperand each), e.g. the entity names or captions on the right of an IN criterion.
 		/// </summary>
 		public LexemList(params string[] values)

@@ -192,6 +192,22 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The path is the one attribute step given (a control's DataPath compared with an entity's sia step); a
+		/// null path equals only a null step.
+		/// </summary>
+		public static bool operator ==(Path left, StepString right)
+		{
+			if (ReferenceEquals(left, null) || ReferenceEquals(right, null))
+				return ReferenceEquals(left, null) && ReferenceEquals(right, null);
+			return left.Count == 1 && right.Equals(left[0]);
+		}
+
+		public static bool operator !=(Path left, StepString right)
+		{
+			return !(left == right);
+		}
+
+		/// <summary>
 		/// A new path of the path's steps followed by the step (a + b + c of steps).
 		/// </summary>
 		public static Path operator +(Path left, Step right)

@@ -278,6 +278,7 @@ namespace PriteTra.Expression
 						continue;
 					case "sys:" + SystemStepString.ObjectTypeIDName:
 					case "sys:" + SystemStepString.ObjectTypeName:
+					case "sys:" + SystemStepString.PropertiesName:
 						// known from the description of the object made
 						continue;
 				}

@@ -50,6 +50,10 @@ namespace PriteTra.Expression
 
 		public override object Evaluate(object obj, Hashtable parameters)
 		{
+			// The state of an object by name (BaseObject.SSProperties).
+			var properties = obj as IDictionary;
+			if (properties != null)
+				return properties[name];
 			var bo = obj as BaseObject;
 			if (bo == null)
 				return null;

@@ -8,7 +8,7 @@ namespace PriteTra.Expression
 	/// A step that names no attribute of the entity but something every object has: all its value attributes
 	/// (Step.All), its display name (BaseObject.SSDisplayName), the object itself (Step.CurrentObject), the id of
 	/// its entity (BaseObject.SSObjectTypeID, IObjectDescription.Index) or the row of its entity in the entity
-	/// registry (BaseObject.SSObjectType, a VCLib.ENTITIES object). PathsCollection.Expand turns them into the
+	/// registry (BaseObject.SSObjectType, a VCLib.ENTITIES object) or its state by name (BaseObject.SSProperties: Modified). PathsCollection.Expand turns them into the
 	/// attributes of a description.
 	/// </summary>
 	[Serializable]
@@ -19,6 +19,7 @@ namespace PriteTra.Expression
 		public const string CurrentObjectName = ".";
 		public const string ObjectTypeIDName = "ObjectTypeID";
 		public const string ObjectTypeName = "ObjectType";
+		public const string PropertiesName = "Properties";
 
 		internal SystemStepString(string name)
 			: base(name)
@@ -41,6 +42,8 @@ namespace PriteTra.Expression
 					return bo == null ? null : (object)bo.Description.Index;
 				case ObjectTypeName:
 					return bo == null ? null : bo.Apartment.GetInstance(VCLib.Entities.ENTITIES._Entity, bo.Description.Index);
+				case PropertiesName:
+					return bo == null ? null : new Hashtable { { "Modified", bo.IsModified() } };
 			}
 			return obj;
 		}

@@ -22,8 +22,9 @@ namespace PriteTra.Expression
 	/// &lt;/Criteria&gt;
 	/// </code>
 	/// and Object (Entity, Key, KeyType, Text), Exists (Entity, Not, a condition), ChildExists (Entity, Step,
-	/// Not, a condition), Count (a lexem or none), List (lexems), Function (Name, its parameters), UserQuery
-	/// (Type, Text, Entity, MultiValue; the value asked for is not kept). A step with parameters holds them as a
+	/// Not, a condition), Tree (Entity, Type, FromLevel, ToLevel, a TreePath, a condition), Count (a lexem or none),
+	/// List (lexems), Function (Name, its parameters), UserQuery (Type, Text, Entity, MultiValue; the value asked
+	/// for is not kept). A step with parameters holds them as a
 	/// List.
 	/// Constants keep their type; a collection constant (for In) holds Item elements.
 	/// </summary>
@@ -67,6 +68,11 @@ namespace PriteTra.Expression
 			if (childExists != null)
 				return new XElement("ChildExists", new XAttribute("Entity", childExists.EntityName ?? string.Empty), new XAttribute("Not", childExists.Not),
 					childExists.Path == null ? null : new XElement("ChildPath", childExists.ChildPath.Select(WriteStep)), childExists.Condition == null ? null : Write(childExists.Condition));
+			var tree = lexem as TreeQuery;
+			if (tree != null)
+				return new XElement("Tree", new XAttribute("Entity", tree.EntityName ?? string.Empty), new XAttribute("Type", tree.Type),
+					new XAttribute("FromLevel", tree.FromLevel), new XAttribute("ToLevel", tree.ToLevel),
+					tree.Path == null ? null : new XElement("TreePath", tree.Path.Select(WriteStep)), tree.Condition == null ? null : Write(tree.Condition));
 			var path = lexem as Path;
 			if (path != null)
 				return new XElement("Path", new XAttribute("OwnerQueryLevel", path.OwnerQueryLevel), path.Select(WriteStep));
@@ -209,6 +215,18 @@ namespace PriteTra.Expression
 						Not = ReadBool(element, "Not"),
 						Condition = element.Elements().Where(e => e.Name.LocalName != "ChildPath").Select(e => (ICriterion)Read(e)).FirstOrDefault()
 					};
+				case "Tree":
+					var treePath = element.Element("TreePath");
+					Path nodePath = null;
+					if (treePath != null)
+					{
+						nodePath = new Path();
+						foreach (var step in treePath.Elements())
+							nodePath.Add(ReadStep(step));
+					}
+					return new TreeQuery((string)element.Attribute("Entity"), ParseEnum<TreeQueryType>(element, "Type", TreeQueryType.AllParents), nodePath,
+						element.Elements().Where(e => e.Name.LocalName != "TreePath").Select(e => (ICriterion)Read(e)).FirstOrDefault(),
+						(int?)element.Attribute("FromLevel") ?? 0, (int?)element.Attribute("ToLevel") ?? 0);
 				case "Path":
 					var path = new Path();
 					foreach (var step in element.Elements())

@@ -298,6 +298,15 @@ namespace PriteTra.UI
 		[DefaultValue(false)]
 		public virtual bool ForceReadOnly { get; set; }
 
+		/// <summary>
+		/// How the form is used: View while it is read-only (ForceReadOnly), else Edit.
+		/// </summary>
+		[Browsable(false)]
+		public DataFormUsageMode UsageMode
+		{
+			get { return ForceReadOnly ? DataFormUsageMode.View : DataFormUsageMode.Edit; }
+		}
+
 		public virtual event EventHandler OnEdited
 		{
 			add { edited += value; }

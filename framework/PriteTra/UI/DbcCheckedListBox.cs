@@ -21,7 +21,7 @@ namespace PriteTra.UI
 	public class DbcCheckedListBox : CheckedListBox, IDataControl, IRequiredAttributes, IDataControlProperties
 	{
 		private readonly CommonDCProcessing dc;
-		private IList itemsList;
+		private IEnumerable itemsList;
 		private Type itemsType;
 		private bool refreshing;
 
@@ -31,10 +31,10 @@ namespace PriteTra.UI
 			CheckOnClick = true;
 		}
 
-		/// <summary>The items to choose from (objects, choice codes or strings).</summary>
+		/// <summary>The items to choose from (objects, choice codes or strings; a child list gives its objects).</summary>
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public IList ItemsList
+		public IEnumerable ItemsList
 		{
 			get { return itemsList; }
 			set
@@ -299,6 +299,16 @@ namespace PriteTra.UI
 			return new DbcChoiceListBoxItem(code, choice.GetItemString(code));
 		}
 
+		/// <summary>The item of an entry that is no choice code: a string item (SetItemsType), an object item, else plain.</summary>
+		private DbcComboBoxItem NewItem(object item, string text)
+		{
+			if (itemsType == typeof(DbcStringListBoxItem) && item is string)
+				return new DbcStringListBoxItem((string)item, text);
+			if (item is BaseObject)
+				return new DbcParentListBoxItem(item, text);
+			return new DbcComboBoxItem(item, text);
+		}
+
 		private void ShowValue()
 		{
 			refreshing = true;
@@ -312,7 +322,7 @@ namespace PriteTra.UI
 				foreach (var item in itemsList)
 				{
 					var row = RowOf(item);
-					var entry = ChoiceItemOf(item) ?? new DbcComboBoxItem(item, TextOf(item, row));
+					var entry = ChoiceItemOf(item) ?? NewItem(item, TextOf(item, row));
 					entry.LinkObject = row;
 					entries.Add(new KeyValuePair<DbcComboBoxItem, bool>(entry, IsChecked(row)));
 				}

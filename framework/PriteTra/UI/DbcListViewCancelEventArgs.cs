@@ -33,5 +33,10 @@ namespace PriteTra.UI
 		/// OnDeleted).
 		/// </summary>
 		public bool Handled { get; set; }
+
+		/// <summary>
+		/// Where the DataObjects handed to an add's handler come from (None: the list's own Add hands none over).
+		/// </summary>
+		public ExternalObjectSource ExternalData { get; set; }
 	}
 }

@@ -24,7 +24,15 @@ namespace PriteTra.UI
 		{
 			Simple,
 			Html,
-			Rtf
+			Rtf,
+			/// <summary>A document's text kept as HTML (as Html).</summary>
+			DOC,
+			/// <summary>The HTML this editor writes (as Html).</summary>
+			DbcWordProcessor,
+			/// <summary>HTML or plain text, as the stored value is (HTML when it starts with a tag).</summary>
+			ReadWithFilePath,
+			/// <summary>HTML or plain text, as the stored value is (HTML when it starts with a tag).</summary>
+			AutoSelectData
 		}
 
 		/// <summary>The kind of record the text belongs to: none, or a document of the object.</summary>
@@ -42,6 +50,8 @@ namespace PriteTra.UI
 		private bool refreshing;
 		private bool pending;
 		private bool enableDeepEditMode;
+		private bool shownAsHtml;
+		private WebBrowser browser;
 
 		/// <summary>The next RefreshData shows the stored text even over an edit not yet written.</summary>
 		public bool firstRefresh;
@@ -223,6 +233,30 @@ namespace PriteTra.UI
 			get { return new WordProcessorDocument(this); }
 		}
 
+		/// <summary>
+		/// The text as a browser's HTML document (its DOM: tables, elements by tag): a hidden browser, made when first
+		/// asked and given the current HTML document each time; waits up to two seconds for the document to load.
+		/// </summary>
+		public WebBrowser webBrowser1
+		{
+			get
+			{
+				if (browser == null)
+					browser = new WebBrowser { ScriptErrorsSuppressed = true };
+				browser.DocumentText = GetHtmlDocument();
+				var until = DateTime.Now.AddSeconds(2);
+				while (browser.ReadyState != WebBrowserReadyState.Complete && DateTime.Now < until)
+					Application.DoEvents();
+				return browser;
+			}
+		}
+
+		/// <summary>The drop-down of the tool strip that inserts prepared text (the reserved words).</summary>
+		public ToolStripDropDownItem ShablonDropDownButton
+		{
+			get { return ReservedWordsSplitButton; }
+		}
+
 		/// <summary>The HTML of the text (GetTextBodyDocument); set, the text of the HTML given (HtmlToText).</summary>
 		internal string BodyHtml
 		{
@@ -260,9 +294,10 @@ namespace PriteTra.UI
 			refreshing = true;
 			try
 			{
+				shownAsHtml = HoldsHtml(value);
 				if (ReadContentMode == ReadMode.Rtf && value.StartsWith(@"{\rtf", StringComparison.Ordinal))
 					textBox.Rtf = value;
-				else if (ReadContentMode == ReadMode.Html)
+				else if (shownAsHtml)
 					textBox.Text = HtmlToText(value);
 				else
 					textBox.Text = value;
@@ -271,6 +306,23 @@ namespace PriteTra.UI
 			finally
 			{
 				refreshing = false;
+			}
+		}
+
+		/// <summary>Whether the stored value is HTML in the current ReadContentMode.</summary>
+		private bool HoldsHtml(string value)
+		{
+			switch (ReadContentMode)
+			{
+				case ReadMode.Html:
+				case ReadMode.DOC:
+				case ReadMode.DbcWordProcessor:
+					return true;
+				case ReadMode.ReadWithFilePath:
+				case ReadMode.AutoSelectData:
+					return value.TrimStart().StartsWith("<", StringComparison.Ordinal);
+				default:
+					return false;
 			}
 		}
 
@@ -287,7 +339,7 @@ namespace PriteTra.UI
 			if (!pending || DataObject == null || DataPath == null)
 				return;
 			var text = ReadContentMode == ReadMode.Rtf ? textBox.Rtf
-				: ReadContentMode == ReadMode.Html ? TextToHtml(textBox.Text)
+				: ReadContentMode == ReadMode.Html || shownAsHtml ? TextToHtml(textBox.Text)
 				: textBox.Text;
 			if (dc.SetValue(text.Length == 0 ? null : text))
 				pending = false;

@@ -148,16 +148,16 @@ namespace PriteTra.UI
 
 		/// <summary>
 		/// Raised when the user activates a row (Enter or double-click) of a list not opened to choose; with a handler
-		/// the list leaves opening the object to it.
+		/// the list leaves opening the object to it. A delegate property, not an event: a designer sets it (to null).
 		/// </summary>
-		public event EventHandler ItemActivated;
+		public EventHandler ItemActivated { get; set; }
 
 		/// <summary>
 		/// Raised with the process of an action of the list before it runs (COMMAND_OPEN_FORM of the row opened,
 		/// COMMAND_CREATE of a new object: the entity's name, its Context parameter); the owner may change its
-		/// parameters, cancel it (Cancel) or stop it (StopProcessing).
+		/// parameters, cancel it (Cancel) or stop it (StopProcessing). A delegate property that a designer sets.
 		/// </summary>
-		public event PriteTra.Controls.ObjectList.RunProcessesEventHandler RunProcesses;
+		public PriteTra.Controls.ObjectList.RunProcessesEventHandler RunProcesses { get; set; }
 
 		private bool RaiseRunProcesses(VCLib.Common.Process process)
 		{
@@ -327,9 +327,14 @@ namespace PriteTra.UI
 		}
 
 		/// <summary>
-		/// The selection of the list changed.
+		/// The selection of the list changed. A delegate property that a designer sets.
 		/// </summary>
-		public event EventHandler SelectedItemChanged;
+		public EventHandler SelectedItemChanged { get; set; }
+
+		/// <summary>
+		/// Called when a read of the objects has ended and the rows are shown. A delegate property that a designer sets.
+		/// </summary>
+		public EventHandler SearchCompleteFinished { get; set; }
 
 		/// <summary>
 		/// Reads the objects of the list again; with keepSelection the objects that were selected are selected again
@@ -417,6 +422,8 @@ namespace PriteTra.UI
 			}
 			listView.EndUpdate();
 			ShowRows();
+			if (SearchCompleteFinished != null)
+				SearchCompleteFinished(this, EventArgs.Empty);
 			if (ListParams.PreselectedObject == null)
 				return;
 			foreach (ListViewItem item in listView.Items)

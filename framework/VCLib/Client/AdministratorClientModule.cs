@@ -34,6 +34,48 @@ namespace VCLib.Client
 		}
 
 		/// <summary>
+		/// The parameter of an export process that holds the file chosen for it; the module's PostExecute writes the
+		/// process's output there.
+		/// </summary>
+		public const string ExportSettingsPath = "ExportSettingsPath";
+
+		/// <summary>
+		/// Prepares the export of the chosen objects of TEntity (the process's object: one object or a list of them):
+		/// the process's object becomes the list of their keys, as the server's export reads it, and the user chooses
+		/// the file (fileName proposed), kept in the parameter ExportSettingsPath. When nothing is chosen or the user
+		/// cancels, the process does not go to the server; for nothing chosen the message process is given, to be run.
+		/// </summary>
+		public static Process PrepareExportProcess<TEntity, TKey>(Process process, IWin32Window owner, string fileName)
+			where TEntity : BaseObject
+		{
+			var keys = new List<TKey>();
+			var single = process.Object as TEntity;
+			if (single != null)
+				keys.Add((TKey)single.PrimaryKey);
+			else if (process.Object is IEnumerable objects)
+				foreach (var item in objects)
+					if (item is TEntity entity)
+						keys.Add((TKey)entity.PrimaryKey);
+			if (keys.Count == 0)
+			{
+				process.SendOnServer = false;
+				return PriteTra.Common.ClientMessageBoxInfo.Create("Не выбраны объекты для выгрузки.", "Выгрузка",
+					PriteTra.Common.UI.MessageBoxButtons.OK, PriteTra.Common.UI.MessageBoxIcon.Information);
+			}
+			using (var dialog = new SaveFileDialog { FileName = fileName, Title = "Выгрузка", Filter = "XML (*.xml)|*.xml|Все файлы (*.*)|*.*" })
+			{
+				if (dialog.ShowDialog(owner) != DialogResult.OK)
+				{
+					process.SendOnServer = false;
+					return null;
+				}
+				process.Object = keys;
+				process.SetParameterValue(ExportSettingsPath, dialog.FileName);
+			}
+			return null;
+		}
+
+		/// <summary>
 		/// Asks for files (several may be chosen) and adds each to the child list as a new file object of the list's
 		/// entity (a VCLib.FILE): its name, content and creation time. Gives the objects added; none when the user
 		/// cancels.

@@ -98,8 +98,12 @@ namespace VCLib.Client
 				schema.BeforeStart();
 			// the lists' values, as on the server: entities take their defaults from it (BaseEnumHolder.CurrentHolder)
 			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(PriteTra.Entities.BaseEnumHolder));
+			// the request parameters (CURRENT_DATE, CURRENT_USER ...), as on the server: modules read them at their start
+			starter.AddComponent(PriteTra.Common.Holders.ParametersHolder.Key, typeof(PriteTra.Common.Holders.ParametersHolder));
 			// the validation of objects (ValidateObjectProcess) runs on the client
 			starter.AddComponent(VCLib.Processes.ValidateObjectHandler.Key, typeof(VCLib.Processes.ValidateObjectHandler));
+			// the extra commands of an object in a context (the print forms' reports)
+			starter.AddComponent(VCLib.Client.Holders.ExtraUICommandHolder.Key, typeof(VCLib.Client.Holders.ExtraUICommandHolder));
 			foreach (var schema in schemaStarters)
 			{
 				TraceWrapper.WriteLine("Schema " + schema.Name + ": registering client components", "ClientHost");

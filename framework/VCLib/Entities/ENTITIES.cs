@@ -19,7 +19,7 @@ namespace VCLib.Entities
 		public const string aEntityID = "EntityID";
 		public const string aEntName = "EntName";
 		public const string aEntDesc = "EntDesc";
-		public const string aSchema = "Schema";
+		public const string pSchema = "Schema";
 		public const string pBaseEntity = "BaseEntity";
 		public const string aBaseEntityName = "BaseEntityName";
 		public const string aCanGroupInTreeListBy = "CanGroupInTreeListBy";
@@ -29,7 +29,7 @@ namespace VCLib.Entities
 		public static readonly StepString siaEntityID = new StepString(aEntityID);
 		public static readonly StepString siaEntName = new StepString(aEntName);
 		public static readonly StepString siaEntDesc = new StepString(aEntDesc);
-		public static readonly StepString siaSchema = new StepString(aSchema);
+		public static readonly StepString sipSchema = new StepString(pSchema);
 		public static readonly StepString sipBaseEntity = new StepString(pBaseEntity);
 		public static readonly StepString siaBaseEntityName = new StepString(aBaseEntityName);
 		public static readonly StepString siaCanGroupInTreeListBy = new StepString(aCanGroupInTreeListBy);
@@ -97,11 +97,12 @@ namespace VCLib.Entities
 		}
 
 		/// <summary>
-		/// The database schema of its table.
+		/// The database schema of its table (the column keeps the schema's name, the key of SCHEMA).
 		/// </summary>
-		public StringField Schema
+		public SCHEMA Schema
 		{
-			get { return (StringField)Fields[aSchema]; }
+			get { return (SCHEMA)Fields[pSchema].Value; }
+			set { Fields[pSchema].Value = value; }
 		}
 
 		/// <summary>
@@ -109,7 +110,7 @@ namespace VCLib.Entities
 		/// </summary>
 		public string FullName
 		{
-			get { return Schema.Value + "." + EntName.Value; }
+			get { return Schema.SchemaName.Value + "." + EntName.Value; }
 		}
 
 		/// <summary>

@@ -76,6 +76,43 @@ namespace VCLib.Entities
 			public const string Class = "DivisionType";
 		}
 
+		/// <summary>
+		/// Values of the division kinds list by name (holder["DivisionType", code]), as filters on DIVISION.DivisionType
+		/// compare them (MedicalcardRegistrationForm).
+		/// </summary>
+		public static class siaDivisionType
+		{
+			/// <summary>Круглосуточный стационар: code 2 (the register builders bill type 2 as round-the-clock care).</summary>
+			public static ENUMS inpatientUnit
+			{
+				get { return CurrentHolder[DivisionType.Class, 2]; }
+			}
+
+			/// <summary>Реанимация: code 6 (the reanimation division type of the hospital forms).</summary>
+			public static ENUMS reanimation
+			{
+				get { return CurrentHolder[DivisionType.Class, 6]; }
+			}
+
+			/// <summary>Приёмное отделение: code 7 (the admission ward the workspace takes from the post's division).</summary>
+			public static ENUMS diagnosticAndAdmissionUnit
+			{
+				get { return CurrentHolder[DivisionType.Class, 7]; }
+			}
+
+			/// <summary>Отделение перевода: code 3. Value ours: the tree gives none.</summary>
+			public static ENUMS departmentOfTransport
+			{
+				get { return CurrentHolder[DivisionType.Class, 3]; }
+			}
+
+			/// <summary>Прочее отделение: code 5. Value ours: the tree gives none.</summary>
+			public static ENUMS otherDivision
+			{
+				get { return CurrentHolder[DivisionType.Class, 5]; }
+			}
+		}
+
 		/// <summary>The enum type of the entry kinds (holder[Class, code]).</summary>
 		public static class EntryType
 		{

@@ -50,6 +50,12 @@ namespace VCLib.VarConsts
 		Sverdlovsk = 2,
 
 		/// <summary>Republic of Crimea: LPU_SETTINGS index 14 (KLADR 9100000000000).</summary>
-		RepublicOfCrimea = 14
+		RepublicOfCrimea = 14,
+
+		/// <summary>Republic of Buryatia: LPU_SETTINGS index 8 (KLADR 0300000000000).</summary>
+		Buryatiya = 8,
+
+		/// <summary>Republic of Dagestan (KLADR 05, which the settings' list does not hold). Value ours: the tree gives none.</summary>
+		Dagestan = 31
 	}
 }

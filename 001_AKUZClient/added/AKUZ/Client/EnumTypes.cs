@@ -26,6 +26,12 @@ namespace AKUZ.Client
 
 			/// <summary>Consultation: the purpose of a remote registration entry (DoRegistryForm). Value ours: no file gives the value.</summary>
 			public const int Consult = 11;
+
+			/// <summary>
+			/// No purpose (RecipeClientModule's new event for a recipe, as PerposeTypeEnum.None): 0 is no code of the list,
+			/// so the holder gives no value and the event is left without one. Value ours: no file gives it.
+			/// </summary>
+			public const int None = 0;
 		}
 
 		/// <summary>Codes of the "Director" list (who directs the patient; RemoteLPUProcessHandler reads it).</summary>

@@ -11,5 +11,10 @@ namespace AKUZ.Client
 		/// default (holder["PaymentType", 1]). That 1 is OMS is our reading: no file names the code.
 		/// </summary>
 		public const int OMS = 1;
+
+		/// <summary>
+		/// The patient's own money (paid services): 2, which CamiRTIntegrationHolder sends as "Средства пациента".
+		/// </summary>
+		public const int NonBudget = 2;
 	}
 }

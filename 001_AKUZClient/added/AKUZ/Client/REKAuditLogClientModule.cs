@@ -12,6 +12,14 @@ namespace AKUZ.Client
 	{
 		public static ComponentKey Key = new ComponentKey("AKUZ", "REKAuditLogClientModule");
 
+		/// <summary>
+		/// Settings of the module, set from its features when it loads (RekEventMainForm's "add review" menu): the
+		/// commission's review types (ЛН, МСЭ, quality control, complaints, ...) and the review of an occupational disease.
+		/// The module is not in the tree, so they stay off.
+		/// </summary>
+		public static bool UseExpertises;
+		public static bool UseProfDiseaseExpertise;
+
 		public static bool IsLoaded()
 		{
 			return ClientModulesProcessor.IsModuleLoaded(Key);

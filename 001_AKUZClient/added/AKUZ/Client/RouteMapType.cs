@@ -9,6 +9,9 @@ namespace AKUZ.Client
 	public enum RouteMapType
 	{
 		SportExamination = 1241,
+		// the medical-record to vaccination examinations, a range that DoctorClientModule filters by
+		MedicalRecordExamination = 2000, // ours: no file gives the value
+		VaccinationExamination = 2001, // ours: no file gives the value
 		RehabReabilitation = 60000
 	}
 }

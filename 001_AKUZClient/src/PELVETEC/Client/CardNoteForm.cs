@@ -1,6 +1,7 @@
 namespace PELVETEC.Client
 {
     using AKUZ.Client.Properties;
+    using Resources = AKUZ.Client.Properties.Resources;
     using AKUZ.Client.Signing;
     using PELVETEC.Common;
     using AKUZ.Common;

@@ -87,17 +87,17 @@ namespace AKUZ.Client {
                     case "HandleArchiveByOperator":
                         this.DiagnosticButton.Enabled = false;
                         this.AmbCardButton.Text = "Найти";
-                        // In operator mode the form is locked once the archive has reached
-                        // ProcessedByOperator or a later status. In post mode it stays locked
-                        // until the status is past FiltracionOptimized. Any other context always
-                        // makes the form read-only.
-                        if (File.Archive.ProcessingStatus.Value >= (int)AKUZ.Entities.MassScreeningDataArchive.ProcessingStatuses.ProcessedByOperator) {
+                        // In operator mode the form is locked once the operator is done: every
+                        // file has its card (status 1, see SetProcessingStatus) or later. In post
+                        // mode it stays locked while the operator is at work (status 0). Any other
+                        // context always makes the form read-only.
+                        if (File.Archive.ProcessingStatus.Value >= AKUZ.Entities.MASS_SCREENING_DATA_ARCHIVE._ProcessingStatus._1) {
                             this.Enabled = false;
                         }
                         break;
                     case "HandleArchiveByPost":
                         this.AmbCardButton.Text = "Открыть";
-                        if (File.Archive.ProcessingStatus.Value <= (int)AKUZ.Entities.MassScreeningDataArchive.ProcessingStatuses.FiltracionOptimized) {
+                        if (File.Archive.ProcessingStatus.Value <= AKUZ.Entities.MASS_SCREENING_DATA_ARCHIVE._ProcessingStatus._0) {
                             this.Enabled = false;
                         }
                         break;

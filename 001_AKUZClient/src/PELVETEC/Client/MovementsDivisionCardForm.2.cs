@@ -361,7 +361,7 @@ namespace AKUZ.Client
                 if (!newRouteToDiag.RequiredEntry.IsNull && newRouteToDiag.RequiredEntry.Value)
                 {
                     ENTRY_TO_MEDSERVICE registrationMedicalService = (ENTRY_TO_MEDSERVICE)newRouteToDiag.Apartment.GetInstance("PELVETEC.ENTRY_TO_MEDSERVICE", true);
-                    registrationMedicalService.EntryPlace.Value = (int)EntryPlace.Ambulance;
+                    registrationMedicalService.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Doctor;
                     registrationMedicalService.AmbulanceEvent = newRouteToDiag.AmbulanceEvent;
                     registrationMedicalService.AmbulanceRecord = newRouteToDiag;
                     registrationMedicalService.MedicalService = (MEDICAL_SERVICE)newRouteToDiag.Research;

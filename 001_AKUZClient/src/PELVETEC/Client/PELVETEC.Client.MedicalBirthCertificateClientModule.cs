@@ -40,6 +40,24 @@ namespace AKUZ.Client
 
         public const string Context = "MedCert";
 
+        /// <summary>
+        /// The user may undo the culling of a certificate: NewBirthCertificateForm leaves its culled button enabled,
+        /// as BirthCertificateForm does in the module's user mode (IsUserMode).
+        /// </summary>
+        public bool CanCulling
+        {
+            get { return IsUserMode; }
+        }
+
+        /// <summary>
+        /// The folder of the report templates of the certificate form (BirthCertificate2NewForm prints
+        /// HelpFileName/the print button's name): the module's ReportPrefix.
+        /// </summary>
+        public string HelpFileName
+        {
+            get { return ReportPrefix; }
+        }
+
         public override void InitializeModule(CommandCollection commands, Hashtable features)
         {
             // Clinic filtering is on by default and is turned off only when a non-null FilterByLpu

@@ -392,12 +392,12 @@ namespace PriteTra.UI
                         }
                         else
                         {
-                            // Keys that do not evaluate to a ParentFieldRef with a value are
-                            // skipped.
-                            ParentFieldRef field = item.Key.Evaluate(CurrentBaseObject, null) as ParentFieldRef;
+                            // Keys that do not evaluate to an object (the linked object of the
+                            // path) are skipped.
+                            BaseObject field = item.Key.Evaluate(CurrentBaseObject, null) as BaseObject;
                             if (field != null)
                             {
-                                baseObject = field.Value;
+                                baseObject = field;
                             }
                         }
                         if (baseObject != null)

@@ -169,11 +169,14 @@ namespace AKUZ.Common
             return process;
         }
 
-        public static Process GetContentCreateProcess(string emdrId, Guid messageId, PersonalSignatureMessaging signature)
+        /// <summary>
+        /// Asks the register for the content of the document on behalf of the organization with the OID given.
+        /// </summary>
+        public static Process GetContentCreateProcess(string emdrId, string orgOid, PersonalSignatureMessaging signature)
         {
             Process process = new Process("DemandContentProcess");
             process.SetParameterValue("EmdrID", emdrId);
-            process.SetParameterValue("MessageId", messageId);
+            process.SetParameterValue("OrgOid", orgOid);
             process.SetParameterValue("Signature", signature);
             return process;
         }

@@ -74,6 +74,13 @@ namespace PELVETEC.Processes
 			return (QuotaData[])process.Run()[process];
 		}
 
+		/// <summary>The quotas of the tickets with the channel and the pay type given as flags, as EntriesChoiceForm asks:
+		/// channel 1 when channel1 is set (0 otherwise), pay type 1 (ДМС) when paid, else 0 (ОМС).</summary>
+		public static QuotaData[] GetQuotasData(Guid[] tickets, int[] resources, bool channel1, bool paid)
+		{
+			return GetQuotasData(tickets, resources, channel1 ? 1 : 0, paid ? 1 : 0);
+		}
+
 		/// <summary>The resource group of the post in the division for the resource; null when there is none.</summary>
 		public static Guid? GetGroup(int resourceID, int postID, Guid divisionID)
 		{

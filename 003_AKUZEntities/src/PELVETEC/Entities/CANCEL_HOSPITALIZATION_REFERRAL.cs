@@ -322,6 +322,15 @@ namespace AKUZ.Entities
 			/// <remarks>URL: PELVETEC.CANCEL_HOSPITALIZATION_REFERRAL.CancellationSource:3</remarks>
 			public const int _3 = 3;
 		}	
+
+		/// <summary>
+		/// Named codes of CancellationSource as the client sets them.
+		/// </summary>
+		public enum CancellationSourceEnum
+		{
+			/// <summary>Cancelled from the referral form: 1, the code the other client forms that cancel a referral write.</summary>
+			ByDirection = _CancellationSource._1
+		}
 		
 		/// <summary>
 		/// Класс, определяющий список значений и значения констант-кодов для ChoiceList полей "Причина отмены ".

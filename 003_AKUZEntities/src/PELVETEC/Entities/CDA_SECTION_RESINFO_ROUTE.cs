@@ -186,6 +186,15 @@ namespace AKUZ.Entities
             else
                 return (CDA_SECTION_RESINFO_ROUTE)apartment.GetInstance("AKUZ.CDA_SECTION_RESINFO_ROUTE", isNew);
         }
+
+        /// <summary>
+        /// A new object; with needBindToSerializedData it is made in the apartment given (bound to its data and sent with
+        /// it), otherwise outside any apartment.
+        /// </summary>
+        public static CDA_SECTION_RESINFO_ROUTE GetInstance(Apartment Apartment, bool needBindToSerializedData)
+        {
+            return GetInstance(true, needBindToSerializedData ? Apartment : null);
+        }
         /// <summary>
         /// Получить экземпляр объекта и считать его
         /// </summary>

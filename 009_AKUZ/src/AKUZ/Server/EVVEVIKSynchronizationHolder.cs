@@ -26,7 +26,7 @@ using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Server
 {
-    public class EVVEVIKSynchronizationHolder : BaseObjectHolder<string, EVVEVIK_SYNCHRONIZATION_CONFIG>
+    public partial class EVVEVIKSynchronizationHolder : BaseObjectHolder<string, EVVEVIK_SYNCHRONIZATION_CONFIG>
     {
         #region Поля
         public static readonly ComponentKey Key = new ComponentKey("AKUZ", "EVVEVIKSynchronizationHolder");

@@ -396,7 +396,7 @@ namespace AKUZ.Server
             // write the Windows fonts folder or HKLM does not stop the server from starting.
             try
             {
-                var fontsPath = Utilities.GetFontsPath();
+                var fontsPath = VCLib.Tools.Utilities.GetFontsPath();
                 // Only .ttf files that sit next to the executing assembly are installed. Each one
                 // is moved into the system fonts folder, so the next start finds none and skips
                 // this block.

@@ -13,7 +13,7 @@ namespace PriteTra.Common.Collections
 	/// owner. Removed children that were stored are kept in DeletedItems until the owner is saved.
 	/// </summary>
 	[Serializable]
-	public class ChildList : ObjectField_, IList<BaseObject>
+	public class ChildList : ObjectField_, IList<BaseObject>, MixObjectArray<BaseObject>
 	{
 		private readonly List<BaseObject> items = new List<BaseObject>();
 		private readonly List<BaseObject> removed = new List<BaseObject>();

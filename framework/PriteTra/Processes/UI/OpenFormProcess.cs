@@ -38,6 +38,14 @@ namespace PriteTra.Processes.UI
 		/// </summary>
 		public const string Owner = "Owner";
 
+		/// <summary>
+		/// Names of process parameters that the opened form reads (Mode: the ticket form's mode, a ticket type).
+		/// </summary>
+		public static class ParameterNames
+		{
+			public const string Mode = "Mode";
+		}
+
 		public static Process Create(object obj, bool modal = false, string context = null, object owner = null, Path path = null, bool readOnly = false)
 		{
 			var process = new Process(Name, obj);
@@ -51,6 +59,27 @@ namespace PriteTra.Processes.UI
 			if (owner != null)
 				process.SetDataValue(Owner, owner);
 			return process;
+		}
+
+		/// <summary>
+		/// Create for a dialog in the context contextPrefix (the first part of the opened forms' contexts), owned by owner;
+		/// with isLoadingCircle a wait window is shown while the form opens.
+		/// </summary>
+		public static Process Create(object obj, string contextPrefix, bool readOnly = false, object owner = null, bool isLoadingCircle = false)
+		{
+			var process = Create(obj, true, contextPrefix, owner, null, readOnly);
+			if (isLoadingCircle)
+				process.SetIndicationMode(false, true, false);
+			return process;
+		}
+
+		/// <summary>
+		/// Runs Create(obj, contextPrefix, readOnly, owner, isLoadingCircle) and returns the form's data when it closed.
+		/// </summary>
+		public static object Run(object obj, string contextPrefix, bool readOnly = false, object owner = null, bool isLoadingCircle = false)
+		{
+			var process = Create(obj, contextPrefix, readOnly, owner, isLoadingCircle);
+			return process.Run()[process];
 		}
 
 		/// <summary>
@@ -145,11 +174,28 @@ namespace PriteTra.Processes.UI
 		}
 
 		/// <summary>
+		/// Opens the object's form owned by the form iParent (RehabRegistryForm names the owner so): Run(obj, modal, null, iParent).
+		/// </summary>
+		public static object Run(object obj, bool modal, object iParent)
+		{
+			return Run(obj, modal, null, iParent);
+		}
+
+		/// <summary>
 		/// Opens the object's form (modal or not), read-only or not: Run(obj, true, readOnly).
 		/// </summary>
 		public static object Run(object obj, bool modal, bool readOnly)
 		{
 			return Run(obj, modal, null, null, null, readOnly);
+		}
+
+		/// <summary>
+		/// Opens the form with the active form as its owner when useContext says so, waits for it to close when awaitRefresh
+		/// says so (modal) and returns its data: Run(form, useContext: true, awaitRefresh: true).
+		/// </summary>
+		public static object Run(object obj, bool useContext, bool awaitRefresh, string context = null)
+		{
+			return Run(obj, awaitRefresh, context, useContext ? System.Windows.Forms.Form.ActiveForm : null, null, false);
 		}
 
 		/// <summary>

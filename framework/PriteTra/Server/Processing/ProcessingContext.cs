@@ -23,6 +23,7 @@ namespace PriteTra.Server.Processing
 			Saved = new List<BaseObject>();
 			Deleted = new List<BaseObject>();
 			Ran = new List<Process>();
+			AfterWrite = new List<Process>();
 			Cancellation = new CancellationTokenSource();
 		}
 
@@ -41,6 +42,11 @@ namespace PriteTra.Server.Processing
 		public List<BaseObject> Deleted { get; private set; }
 
 		public List<Process> Ran { get; private set; }
+
+		/// <summary>
+		/// The inserts and updates whose After observers run once the collected objects are written (Commit).
+		/// </summary>
+		public List<Process> AfterWrite { get; private set; }
 
 		public CancellationTokenSource Cancellation { get; private set; }
 
@@ -80,12 +86,15 @@ namespace PriteTra.Server.Processing
 		}
 
 		/// <summary>
-		/// Writes the collected objects in one call of the data provider and commits the database transaction.
+		/// Writes the collected objects in one call of the data provider, tells the waiting inserts and updates'
+		/// observers (afterWrite) and commits the database transaction.
 		/// </summary>
-		public void Commit()
+		public void Commit(Action<Process> afterWrite)
 		{
 			if (Saved.Count > 0 || Deleted.Count > 0)
 				DataAccess.DataProvider.Current.Save(Saved, Deleted);
+			foreach (var process in AfterWrite)
+				afterWrite(process);
 			if (Transaction != null)
 				Transaction.Commit();
 			Close();

@@ -140,7 +140,7 @@ namespace PriteTra.Server.Processing
 				if (UseTransaction != null && ConnectionFactory != null)
 					scope = UseTransaction(context.GetTransaction(ConnectionFactory));
 				RunOne(head, context);
-				context.Commit();
+				context.Commit(process => Notify(NotifyStage.After, process, context));
 			}
 			catch
 			{
@@ -214,9 +214,23 @@ namespace PriteTra.Server.Processing
 			RunSubProcesses(process, context);
 			foreach (var handler in served)
 				handler.PostExecute(process, context.Output);
-			foreach (var observer in watching)
-				observer.Notify(NotifyStage.After, process, context.Output);
+			// an insert or update is written at commit: its After observers, which read its row, wait for the write
+			if (IsWrite(process) && watching.Count > 0)
+				context.AfterWrite.Add(process);
+			else
+				Notify(NotifyStage.After, process, context);
 			context.Ran.Add(process);
+		}
+
+		private static bool IsWrite(Process process)
+		{
+			return process.Name == BaseObjectProcess.KERNEL_INSERT || process.Name == BaseObjectProcess.KERNEL_UPDATE || process.Name == KernelSaveProcess.KERNEL_SAVE;
+		}
+
+		private static void Notify(NotifyStage stage, Process process, ProcessingContext context)
+		{
+			foreach (var observer in Find(observers, process))
+				observer.Notify(stage, process, context.Output);
 		}
 
 		private static void RunSubProcesses(Process parent, ProcessingContext context)

@@ -80,6 +80,11 @@ namespace VCLib.Client.UserInterface
 		public static MainForm Form { get; private set; }
 
 		/// <summary>
+		/// The panes of the loaded modules (ClientModuleBase.ContentsDict) that the window docks, a Content each.
+		/// </summary>
+		public readonly WinControls.Docking.DockingManager _DockingManager = new WinControls.Docking.DockingManager();
+
+		/// <summary>
 		/// The program's name: the caption, and the name of its settings files.
 		/// </summary>
 		public string AppName { get; set; }
@@ -230,6 +235,7 @@ namespace VCLib.Client.UserInterface
 				pane.Value.Dock = DockStyle.Fill;
 				page.Controls.Add(pane.Value);
 				side.TabPages.Add(page);
+				_DockingManager.Contents.Add(new WinControls.Docking.Content(pane.Value, pane.Key));
 			}
 			var splitter = new Splitter { Dock = DockStyle.Left };
 			SuspendLayout();

@@ -15,10 +15,10 @@ namespace AKUZ.Client.DataForms.Operation_Block.ARM.Actions
     public class CreateAndOpenPartogramAction : ActionBase
     {
         /// <summary>
-        /// Re-read from gvz.Now on every access, so two reads in one operation can differ by the
+        /// Re-read from LocalConfiguration.GetDateTime() on every access, so two reads in one operation can differ by the
         /// elapsed time.
         /// </summary>
-        private DateTime CurrentDateTime => gvz.Now;
+        private DateTime CurrentDateTime => LocalConfiguration.GetDateTime();
 
         /// <summary>
         /// Наименование.

@@ -24,19 +24,19 @@ namespace AKUZ.Client.DataForms.Operation_Block.ARM.ArmForm.Actions
         #region Переменные и свойства
 
         /// <summary>
-        /// The date part of gvz.Now, so the time of day is cut off and comparisons against it cover
+        /// The date part of LocalConfiguration.GetDateTime(), so the time of day is cut off and comparisons against it cover
         /// the whole current day.
         /// </summary>
-        DateTime CurrentDate => gvz.Now.Date;
+        DateTime CurrentDate => LocalConfiguration.GetDateTime().Date;
         /// <summary>
         /// Computed once when the action is created, so a later change of role or work area does
         /// not affect this instance.
         /// </summary>
-        bool IsTreatingDoctor { get; } = iua.IsDoctor && iua.WorkAreaType == iul.wcl.WorkAreaType.Bolnica;
+        bool IsTreatingDoctor { get; } = CurrentWorkArea.IsDoctor && CurrentWorkArea.WorkAreaType == WorkAreaType.Bolnica;
         /// <summary>
-        /// Unlike CurrentDate this keeps the time of day; re-read from gvz.Now on every access.
+        /// Unlike CurrentDate this keeps the time of day; re-read from LocalConfiguration.GetDateTime() on every access.
         /// </summary>
-        DateTime CurrentDateTime => gvz.Now;
+        DateTime CurrentDateTime => LocalConfiguration.GetDateTime();
 
         #endregion
 

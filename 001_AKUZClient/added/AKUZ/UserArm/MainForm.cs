@@ -1,3 +1,6 @@
+// Added (moved from UserArm/src/MainForm.cs): the main window of the AKUZ client lives beside its callers in 001, which
+// cast the shell's window to it (AddStatusLabel, RemoveGuiConfig) and read its icon (AKUZ.UserArm.MainForm.resources
+// in added/Resources). The program UserArm keeps the Main.
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,0 +1,14 @@
+// Added: DoctorListForm, whose context IssuedDocumentsClientModule compares to open a new card note through the
+// template picker and to keep the picker's templates from being deleted; no file declares the form. Only that
+// member is written: nothing in the tree opens the form or shows what it holds.
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// The doctor's list of patients: the context its card notes and templates are opened in.
+	/// </summary>
+	public partial class DoctorListForm : System.Windows.Forms.Form
+	{
+		/// <summary>The context of the objects opened from the list.</summary>
+		public const string Context = "DoctorListForm";
+	}
+}

@@ -1,0 +1,8 @@
+// Added: a message of the VIMIS clinical guidelines contract (the shipped Clinrec.cs).
+namespace AKUZ.Server.Services.VIMIS
+{
+    [System.ServiceModel.MessageContractAttribute(WrapperName = "clinrecInfoResponse", WrapperNamespace = "http://vimis.telritec.ru/", IsWrapped = true)]
+    public class clinrecInfoResponse : InfoResponse
+    {
+    }
+}
