@@ -142,8 +142,8 @@ namespace Server.Tests
 			starter.AddComponent(BaseEnumHolder.Key, typeof(BaseEnumHolder));
 			starter.StartComponents();
 			var a = new Apartment();
-			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.LpuCode.Value = "77");
-			var division = Saved<DIVISION>(a, "AKUZ.DIVISION", d => d.Branch = Saved<BRANCH>(a, "AKUZ.BRANCH", b => b.LpuMain = lpu));
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => { l.LpuCode.Value = "77"; l.Code.Value = "M77"; });
+			var division = Saved<DIVISION>(a, "AKUZ.DIVISION", d => d.Branch = Saved<BRANCH>(a, "AKUZ.BRANCH", b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }));
 			starter.StopComponents();
 			var post = Saved<POST>(a, POST._Entity, p => p.Division = division);
 			var product = Saved<MILK_PRODUCTS>(a, "AKUZ.MILK_PRODUCTS", p => p.Name.Value = "смесь");
@@ -239,7 +239,7 @@ namespace Server.Tests
 
 			// a user of the LPU (his post's) logs in; the dictionaries module's copy to the LPU sends the ids of the chosen services
 			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "CP1");
-			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => b.LpuMain = lpu));
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }));
 			Saved<USERS>(a, USERS._Entity, u => { u.Identity = Saved<VCLib.Entities.IDENTITY>(a, VCLib.Entities.IDENTITY._Entity, i => i.IdentityName.Value = "copier"); u.Post = Saved<POST>(a, POST._Entity, p => p.Division = division); });
 			var client = new VCLib.Client.ClientHost();
 			client.Connect("127.0.0.1", server.Port, "copier");
@@ -308,7 +308,7 @@ namespace Server.Tests
 			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { }));
 			var hospitalEvent = Saved<EMERGENCY_EVENT>(a, EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = card);
 			var discharged = new DateTime(2026, 3, 10);
-			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => b.LpuMain = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => { })));
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "X1"); b.BranchCode.Value = "1"; }));
 			var movement = Saved<MOVEMENTS_DIVISION_CARD>(a, MOVEMENTS_DIVISION_CARD._Entity, m => { m.RealDateOut.Value = discharged; m.Division = division; m.MovementTypeIn.Value = MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.FromSkorPomouch; m.DateIn.Value = discharged.AddDays(-5); m.Movement = Saved<MEDICALCARD_REGISTRATION>(a, MEDICALCARD_REGISTRATION._Entity, r => r.EmergencyEvent = hospitalEvent); });
 			var destination = Saved<HOSPITAL_DESTINATION>(a, HOSPITAL_DESTINATION._Entity, d => d.AmbulanceEvent = hospitalEvent);
 			Func<DateTime, DESTINATION_EXECUTE_ELEMENT> element = declared => Saved<DESTINATION_EXECUTE_ELEMENT>(a, DESTINATION_EXECUTE_ELEMENT._Entity, d => { d.HospitalDestination = destination; d.DeclareDateTime.Value = declared; });
@@ -366,7 +366,7 @@ namespace Server.Tests
 			{
 				var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = code);
 				Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, l => { l.LpuMain = lpu; l.LpuMainCode.Value = code; l.Preferences.Value = preferences; });
-				var branch = Saved<BRANCH>(a, BRANCH._Entity, b => b.LpuMain = lpu);
+				var branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; });
 				var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = branch);
 				return Saved<POST>(a, POST._Entity, p => p.Division = division);
 			};

@@ -4,8 +4,9 @@ using Npgsql;
 namespace Server.Tests
 {
 	/// <summary>
-	/// The server program with 009's components (Schemas=AKUZ.ServerComponents;Server.Tests) on a PostgreSQL
-	/// database of its own, made with DeploySchema=true.
+	/// The server program with 009's components, started as its configuration starts them
+	/// (Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents, and Server.Tests), on a PostgreSQL database of its own,
+	/// made with DeploySchema=true.
 	/// </summary>
 	public sealed class AkuzServerFixture : IDisposable
 	{
@@ -28,7 +29,7 @@ namespace Server.Tests
 			databaseName = "akuz_srv_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			builder.Database = databaseName;
 			ConnectionString = builder.ConnectionString;
-			server = new ServerProcessFixture("Schemas=AKUZ.ServerComponents;Server.Tests DeploySchema=true \"ConnectionString=" + ConnectionString + "\" " + settings, 300);
+			server = new ServerProcessFixture("Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents;Server.Tests DeploySchema=true \"ConnectionString=" + ConnectionString + "\" " + settings, 300);
 		}
 
 		public int Port

@@ -7,7 +7,7 @@ using Xunit;
 namespace Server.Tests
 {
 	/// <summary>
-	/// 009's GenerateNumberHandler on the server program (Schemas=AKUZ.ServerComponents): GEN_NUMBERS.GenerateNumber
+	/// 009's GenerateNumberHandler on the server program (Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents): GEN_NUMBERS.GenerateNumber
 	/// sent from a client takes numbers from AKUZ.T_GEN_NUMBERS of a PostgreSQL database of the test's own.
 	/// </summary>
 	public sealed class GenerateNumberTests : IDisposable
@@ -28,7 +28,7 @@ namespace Server.Tests
 			Execute(adminConnectionString, "CREATE DATABASE \"" + databaseName + "\"");
 			Execute(connectionString, "CREATE SCHEMA akuz; CREATE TABLE akuz.t_gen_numbers (gennumbersid uuid PRIMARY KEY, entityid integer, numbername varchar(255), nextnumber integer)");
 
-			server = new ServerProcessFixture("Schemas=AKUZ.ServerComponents \"ConnectionString=" + connectionString + "\"", 120);
+			server = new ServerProcessFixture("Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents \"ConnectionString=" + connectionString + "\"", 120);
 			RemotingClient.Connect("127.0.0.1", server.Port);
 		}
 

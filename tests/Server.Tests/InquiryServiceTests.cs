@@ -28,7 +28,7 @@ namespace Server.Tests
 			var a = new Apartment();
 			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "I77");
 			var otherLpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "I78");
-			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, "AKUZ.BRANCH", b => b.LpuMain = lpu));
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, "AKUZ.BRANCH", b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }));
 			var post = Saved<POST>(a, POST._Entity, p => p.Division = division);
 			var patient = Saved<PATIENT>(a, PATIENT._Entity, p => { p.LastName.Value = "Петров"; p.FirstName.Value = "Пётр"; p.FatherName.Value = "Петрович"; });
 			Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Patient = patient; c.CardLpu = otherLpu; });

@@ -11,7 +11,7 @@ namespace Server.Tests
 {
 	/// <summary>
 	/// The tests' schema: an echo handler and an observer of the inserts of OBSTETRIC_PARAM. The server program
-	/// runs it when started with Schemas=EHRServer;Server.Tests; with a database also 009's handlers of AkuzHandlerTests.
+	/// runs it when started with Schemas=EHRServer;Server.Tests (on a memory data provider when no database is given).
 	/// </summary>
 	internal class TestSchemaStarter : SchemaStarter
 	{
@@ -29,26 +29,17 @@ namespace Server.Tests
 		{
 			if (!DataProvider.IsSet)
 				DataProvider.Current = new MemoryDataProvider();
-			else
-			{
-				// 009's handlers of AkuzHandlerTests, while its SchemaServerStarter (which registers them) is not in the build;
-				// DeleteNotifyHandler observes every Delete (ProcessKey("Delete", null)), as the shipped starter registers it
-				// RabbitSendObjectHolder publishes the RABBIT_SEND_OBJECT rows (RabbitSendObjectHolderTests gives it a broker)
-				foreach (var name in new[] { "MedicalRecordHandler", "LaboratoryProcessHandler", "DeleteNotifyHandler", "RabbitSendObjectHolder", "CreateNorririaReestrProcessHandler", "MilkRecipeProcessHandler", "LpuSettingsHolder", "CreateAmbulanceCardHandler", "HospitalHandler", "CopyMedServiceHandler", "AppointmentsHolder", "PostSignRoleHolder", "Handlers.ExtraOperationsHandler", "TNMSValuesHolder", "PatientPreventionHandler", "KvdProcessHandler", "DataNotifyHandler", "SaveNotifyHandler" })
-				{
-					var type = System.Type.GetType("AKUZ.Server." + name + ", AKUZ.ServerComponents", true);
-					if (!starter.Provider.Components.Any(c => c.ComponentType == type))
-						starter.AddComponent(new ComponentKey("AKUZ", type.Name), type);
-				}
-				// the holders that SaveNotifyHandler looks up at its start, under their own keys; their work is not tested
-				foreach (var name in new[] { "AKUZ.Server.MilkIntegrationHolder", "AKUZ.Server.ErWebServiceManager", "AKUZ.Server.IEMKExchangeDocuments", "AKUZ.Server.Holders.GarFiasUpdateHolder", "AKUZ.Server.WorkerHolidayHolder", "AKUZ.Server.Fer3SendHolder", "AKUZ.Server.RabbitMQPublishHolder", "EHR.Server.EHR_RUS_MDN366_Holder, EHRServer" })
-				{
-					var type = System.Type.GetType(name.Contains(",") ? name : name + ", AKUZ.ServerComponents", true);
-					starter.AddComponent((ComponentKey)type.GetField("Key").GetValue(null), type, StartupType.Stopped);
-				}
-			}
 			starter.AddComponent(EchoHandler.Key, typeof(EchoHandler));
 			starter.AddComponent(SaveWatcher.Key, typeof(SaveWatcher));
+		}
+
+		public override void AfterStart()
+		{
+			// 009's starter registers RabbitSendObjectHolder stopped; the tests start it, as a stopped component can be
+			// (RabbitSendObjectHolderTests gives it a broker)
+			ComponentInfo rabbit;
+			if (starter.Provider.TryGetComponentInfo(new ComponentKey("AKUZ", "RabbitSendObjectHolder"), out rabbit) && rabbit.State != ExecutionState.Running)
+				rabbit.Start();
 		}
 	}
 

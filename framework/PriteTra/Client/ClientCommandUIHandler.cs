@@ -76,9 +76,10 @@ namespace PriteTra.Client
 					output[process] = output[opened];
 				process.SendOnServer = false;
 			}
-			else if (process.SendOnServer)
+			else if (output[process] == null && !process.StopProcessing)
 			{
-				// No module has a form for the entity: the form built from its description.
+				// No module has a form for the entity (modules that watch the open set SendOnServer false for every
+				// object, with a form or without): the form built from its description.
 				var form = new VCLib.Client.AutoDataForm { Data = process.Object, SchemaComponent = this };
 				var sub = new Process(OpenFormProcess.Name, form);
 				foreach (var name in process.ParameterNames.ToList())

@@ -378,6 +378,9 @@ namespace PriteTra.Description
 				// the MkfDiagnosis link of its base MKF_DIAGNOSIS_RECORD)
 				if (byName.Count == 0)
 					byName = candidates.Select(p => p.Owner).Distinct().SelectMany(d => set.GetDerivedDescriptions(d, true)).Distinct().Where(d => ToCamel(d.ShortName) + suffix == child.Name || ToCamel(d.ShortName) == child.Name).ToList();
+				// none: the list named after its entity less the owner's name (MEDICAL_RECORD.Relationships: MEDICAL_RECORD_RELATIONSHIP)
+				if (byName.Count == 0)
+					byName = candidates.Select(p => p.Owner).Distinct().Where(d => ToCamel(d.ShortName) + suffix == ToCamel(owner.ShortName) + child.Name).ToList();
 				var distinct = candidates.Select(p => p.Owner).Distinct().ToList();
 				if (byName.Count == 1)
 					childDescription = byName[0];

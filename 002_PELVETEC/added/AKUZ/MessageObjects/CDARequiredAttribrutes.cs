@@ -66,5 +66,45 @@ namespace AKUZ.MessageObjects
 			paths.Add(new Path(EHR_RUS_MDR308.siaNameEHR));
 			return paths;
 		}
+
+		/// <summary>The attributes of a patient (the record target of the IEMK CDA of a doctor inspection).</summary>
+		public static PathsCollection GetRequiredAttributesOfPatient()
+		{
+			var paths = new PathsCollection();
+			paths.Add(new Path(PATIENT.siaLastName));
+			paths.Add(new Path(PATIENT.siaFirstName));
+			paths.Add(new Path(PATIENT.siaFatherName));
+			paths.Add(new Path(PATIENT.siaBirthday));
+			paths.Add(new Path(PATIENT.sipSNILS, SNILS.siaSnils));
+			paths.Add(new Path(PATIENT.sipSNILS, SNILS.siaSnilsID));
+			return paths;
+		}
+
+		/// <summary>The attributes of an outpatient event (the date of the IEMK CDA's encounter).</summary>
+		public static PathsCollection GetRequiredAttributesOfAmbulanceEvent()
+		{
+			var paths = new PathsCollection();
+			paths.Add(new Path(EVENT_BASE.siaEventDate));
+			return paths;
+		}
+
+		/// <summary>The attributes of an inspection's outcome (the diagnosis section of the IEMK CDA).</summary>
+		public static PathsCollection GetRequiredAttributesOfOutcomOfInspection()
+		{
+			var paths = new PathsCollection();
+			paths.Add(new Path(OUTCOME_OF_INSPECTION.siaMKBCode));
+			paths.Add(new Path(OUTCOME_OF_INSPECTION.siaDiagnosis));
+			paths.Add(new Path(OUTCOME_OF_INSPECTION.siaDecision));
+			return paths;
+		}
+
+		/// <summary>The attributes of a medical service (the services section of the IEMK CDA).</summary>
+		public static PathsCollection GetRequiredAttributesOfMedicalService()
+		{
+			var paths = new PathsCollection();
+			paths.Add(new Path(MEDICAL_SERVICE.siaCode));
+			paths.Add(new Path(MEDICAL_SERVICE.siaName));
+			return paths;
+		}
 	}
 }

@@ -17,8 +17,8 @@ namespace AKUZ.Server
 	/// LocalDirectionHandler and SendToIemkHolder store or send it); GetLpuAddress and ValidationDataObjectToIEMK, the
 	/// clinic's part of a patient's PIX data object (IEMKExchangeDocuments fills it in before sending); SendPatientToIEMK,
 	/// a stand-in for the send to the IEMK PIX manager, which cannot be reached from here; GetFromPatient, the PIX data
-	/// object of a card's patient with the fields its readers take. The other builders of the exchange
-	/// (GetPRPA_IN201305RU01, SendDocument ...) are not written: no file gives them.
+	/// object of a card's patient with the fields its readers take. The PIX query and the document send are in
+	/// HL7v3IEMK.Exchange.cs.
 	/// </summary>
 	internal static partial class HL7v3IEMK
 	{

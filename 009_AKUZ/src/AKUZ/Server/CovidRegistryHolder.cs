@@ -2956,7 +2956,7 @@ namespace AKUZ.Server
                         covidRegistryStage.mo = EHR_RUS_MDR308.GetInstance(mo_primary_key);
                     }
 
-                    int? stage_type_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_A4SV6A2T5D._Entity, stage.main.mo);
+                    int? stage_type_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_A4SV6A2T5D._Entity, stage.main.stage_type);
 
                     if (stage_type_primary_key != null)
                     {
@@ -2965,9 +2965,9 @@ namespace AKUZ.Server
 
                     covidRegistryStage.diagnosis_main.Value = stage.main.diagnosis_main;
 
-                    if (stage.main.mo != null)
+                    if (stage.main.variant != null)
                     {
-                        int? variant_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_AKDSHS70RQ._Entity, stage.main.mo);
+                        int? variant_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_AKDSHS70RQ._Entity, stage.main.variant);
                         if (variant_primary_key != null)
                         {
                             covidRegistryStage.variant = EHR_RUS_AKDSHS70RQ.GetInstance(variant_primary_key);

@@ -397,7 +397,7 @@ namespace AKUZ.Server
             docEvent.EventTime.Value = LocalConfiguration.GetDateTime();
             // The patient is merged into the event's apartment so that the event can reference it
             // when saved.
-            docEvent.Patient = (PATIENT)docEvent.Apartment.Add(patient, PriteTra.Common.MergeOverwriteMode.Instance);
+            docEvent.Patient = (PATIENT)docEvent.Apartment.Add(patient, PriteTra.Common.MergeOverwriteMode.Overwrite);
             docEvent.SentEntityPK.Value = (Guid)obj.PrimaryKey;
             docEvent.SentEntityType = (VCLib.Entities.ENTITIES)obj.GetAttribute(BaseObject.SSObjectType);
             docEvent.IemkDocumentOID.Value = iemkCDADocumentId;

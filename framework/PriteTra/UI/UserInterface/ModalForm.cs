@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using PriteTra.UI.Common;
 using VCLib.Client;
@@ -8,7 +9,7 @@ namespace PriteTra.UI.UserInterface
 {
 	/// <summary>
 	/// The dialog a modal form opens in (MainForm.OpenUserForm with forceModal): OK (a data form checks and, unless it
-	/// only gives the object back, saves it) and Cancel, its CancelButton (a form in it relabels it: LocalRemoteDirectionNewForm).
+	/// only gives the object back, saves it; a form with the default command DefaultCommandOK closes when it agrees) and Cancel, its CancelButton (a form in it relabels it: LocalRemoteDirectionNewForm).
 	/// </summary>
 	public class ModalForm : System.Windows.Forms.Form
 	{
@@ -35,6 +36,14 @@ namespace PriteTra.UI.UserInterface
 				buttons.Controls.Add(ok);
 				AcceptButton = ok;
 			}
+			else if (form is BaseForm && ((BaseForm)form).FormCommands.Any(i => i.Command is FormCommand && ((FormCommand)i.Command).Code == "DefaultCommandOK"))
+			{
+				// a form that offers the default OK command (ArmPrepareOpenWorkspaceForm) closes with it when it agrees
+				var ok = new Button { Text = "OK", Width = 90 };
+				ok.Click += (s, e) => AcceptForm();
+				buttons.Controls.Add(ok);
+				AcceptButton = ok;
+			}
 			CancelButton = cancel;
 			Controls.Add(control);
 			Controls.Add(buttons);
@@ -44,6 +53,14 @@ namespace PriteTra.UI.UserInterface
 		{
 			var dataForm = (VCLibDataForm)form;
 			if (!dataForm.ForceReadOnly && !dataForm.DoSave())
+				return;
+			form.Closing(false);
+			DialogResult = DialogResult.OK;
+		}
+
+		private void AcceptForm()
+		{
+			if (!form.CanClose(false))
 				return;
 			form.Closing(false);
 			DialogResult = DialogResult.OK;

@@ -1,7 +1,7 @@
 using AKUZ.Common;
 using AKUZ.Entities;
-using AKUZ.Server.Common;
-using AKUZ.Server.Queue;
+// using AKUZ.Server.Common; (no file declares it and this file takes no type from it; a namespace AKUZ.Server.Common would hide the Common that files of AKUZ.Server name, as LanletiaHolder's Common.Article)
+// using AKUZ.Server.Queue; (no file declares it and this file takes no type from it; a namespace AKUZ.Server.Queue would hide System.Collections.Queue in ImportDorderelHandler)
 using EHR.Entities;
 using PriteTra.Common;
 using PriteTra.Expression;

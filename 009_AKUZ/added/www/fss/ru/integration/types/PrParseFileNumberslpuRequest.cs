@@ -1,0 +1,9 @@
+namespace www.fss.ru.integration.types
+{
+    /// <summary>The body of the ELN operation prParseFileNumberslpu (its XML element names are the callers' member names).</summary>
+    [System.Serializable]
+    [System.Xml.Serialization.XmlType(Namespace = "http://www.fss.ru/integration/types/eln/mo/v01")]
+    public partial class PrParseFileNumberslpuRequest
+    {
+    }
+}

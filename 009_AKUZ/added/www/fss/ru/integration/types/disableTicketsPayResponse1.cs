@@ -1,0 +1,10 @@
+namespace www.fss.ru.integration.types
+{
+    /// <summary>An ERS answer: its body disableTicketsPayResponse.</summary>
+    [System.ServiceModel.MessageContract(IsWrapped = false)]
+    public partial class disableTicketsPayResponse1
+    {
+        [System.ServiceModel.MessageBodyMember(Namespace = "http://gtw.ws.fss.ru/openservice/ers", Order = 0)]
+        public disableTicketsPayResponse disableTicketsPayResponse;
+    }
+}

@@ -1,0 +1,538 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AKUZ.Entities;
+using DBUtils;
+using Npgsql;
+using PriteTra.Common;
+using PriteTra.Common.UI;
+using PriteTra.DataAccess;
+using PriteTra.Deploy;
+using PriteTra.Description;
+using PriteTra.Expression;
+using PriteTra.Parsing;
+using PriteTra.Server;
+using PriteTra.Server.Processing;
+using PriteTra.UI;
+using VCLib.Common;
+using Process = VCLib.Common.Process;
+using Xunit;
+using ClientMainForm = VCLib.Client.UserInterface.MainForm;
+using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
+
+namespace Client.Tests
+{
+	/// <summary>
+	/// One AKUZ client module (001) of each area of the client's jobs, loaded alone in a main window as the AKUZ
+	/// starter registers it, for a user at a post of one institution (LPU) on a database of its own (AKUZ_TEST_PG):
+	/// the module's menu command opens its list, whose entity and hidden filter the module decides; of the objects
+	/// stored, those of the post's institution that pass the filter are listed and the others not.
+	/// </summary>
+	public sealed class AkuzModuleTests : IClassFixture<AkuzModuleTests.Database>, IDisposable
+	{
+		private readonly Database db;
+
+		public AkuzModuleTests(Database db)
+		{
+			this.db = db;
+			DataProvider.Current = db.Provider;
+			LocalConfiguration.CurrentUser = db.User;
+			LocalConfiguration.CurrentPost = db.Post;
+		}
+
+		public void Dispose()
+		{
+			LocalConfiguration.CurrentPost = null;
+			LocalConfiguration.CurrentUser = null;
+		}
+
+		/// <summary>
+		/// The AKUZ schema on a new database, with two institutions (LPU_MAIN): Own, where the user's post is
+		/// (POST -> DIVISION -> BRANCH -> LPU_MAIN), and Other.
+		/// </summary>
+		public sealed class Database : IDisposable
+		{
+			private readonly DBDialectBase dialect = DBDialectBase.Create(DBDialectBase.POSTGRE);
+			private readonly string connectionString;
+			private readonly AKUZ.Server.GenerateNumberHandler numbering = new AKUZ.Server.GenerateNumberHandler();
+
+			public Database()
+			{
+				var builder = new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("AKUZ_TEST_PG") ?? "Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres");
+				builder.Database = "akuz_modules_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+				connectionString = builder.ConnectionString;
+				ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(POST).Assembly);
+				dialect.CreateDatabase(connectionString, "C.UTF-8");
+				new SchemaDeployer(connectionString).Deploy();
+				Provider = new PostgreDataProvider(new Parser(connectionString));
+				DataProvider.Current = Provider;
+				// the numbers of new objects, as the server gives them
+				ServerProcessor.ConnectionFactory = () => new Parser(connectionString).CreateConnection();
+				ServerProcessor.UseTransaction = PostgreDataProvider.UseTransaction;
+				ServerProcessor.Register(numbering);
+
+				// a new DIVISION takes its type from the lists' holder, which the client starts
+				var starter = new Starter();
+				starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
+				starter.StartComponents();
+				try
+				{
+					Own = Saved<LPU_MAIN>(LPU_MAIN._Entity, l => { l.Name.Value = "ГКБ № 1"; l.LpuCode.Value = "101"; });
+					Other = Saved<LPU_MAIN>(LPU_MAIN._Entity, l => { l.Name.Value = "ГКБ № 2"; l.LpuCode.Value = "102"; });
+					var division = Saved<DIVISION>(DIVISION._Entity, d => d.Branch = Saved<BRANCH>(BRANCH._Entity, b => b.LpuMain = Own));
+					Post = Saved<POST>(POST._Entity, p => p.Division = division);
+					User = Saved<USERS>(USERS._Entity, u => { u.Identity = Saved<VCLib.Entities.IDENTITY>(VCLib.Entities.IDENTITY._Entity, i => i.IdentityName.Value = "registrar"); u.Post = Post; });
+				}
+				finally
+				{
+					starter.StopComponents();
+				}
+			}
+
+			public IDataProvider Provider { get; private set; }
+
+			public LPU_MAIN Own { get; private set; }
+
+			public LPU_MAIN Other { get; private set; }
+
+			public POST Post { get; private set; }
+
+			public USERS User { get; private set; }
+
+			public void Dispose()
+			{
+				ServerProcessor.Unregister(numbering);
+				ServerProcessor.ConnectionFactory = null;
+				ServerProcessor.UseTransaction = null;
+				DataProvider.Current = null;
+				NpgsqlConnection.ClearAllPools();
+				if (dialect.DatabaseExists(connectionString))
+					dialect.DropDatabase(connectionString);
+			}
+		}
+
+		/// <summary>
+		/// A new object stored as the server stores it: its numbers (GenerateNumberProcess) come from 009's handler.
+		/// </summary>
+		private static T Saved<T>(string entity, Action<T> fill) where T : BaseObject
+		{
+			var client = Process.Runner;
+			Process.Runner = new ServerProcessor();
+			try
+			{
+				var o = (T)new Apartment().GetInstance(entity, true);
+				fill(o);
+				o.Save();
+				return o;
+			}
+			finally
+			{
+				Process.Runner = client;
+			}
+		}
+
+		/// <summary>
+		/// Registers what 001's SchemaClientStarter registers for every module (the list and form opener, the
+		/// framework's modules, the AKUZ lists' holder) and one module of 001, under its Key.
+		/// </summary>
+		private sealed class ModuleStarter : SchemaStarter
+		{
+			private readonly Type module;
+
+			public ModuleStarter(Starter starter, string module)
+				: base(starter)
+			{
+				this.module = typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + module, true);
+			}
+
+			public override string Name
+			{
+				get { return "AKUZ"; }
+			}
+
+			public override void Start()
+			{
+				starter.AddComponent(new ComponentKey(Name, "AKUZClientCommandUIHandler"), typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client.AKUZClientCommandUIHandler", true));
+				starter.AddComponent(VCLib.Client.AdministratorClientModule.Key, typeof(VCLib.Client.AdministratorClientModule));
+				starter.AddComponent(VCLib.Client.DictionariesClientModule.Key, typeof(VCLib.Client.DictionariesClientModule));
+				starter.OverrideComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
+				starter.AddComponent((ComponentKey)module.GetField("Key", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy).GetValue(null), module);
+			}
+		}
+
+		/// <summary>
+		/// A client main window, logged in, with one module of 001.
+		/// </summary>
+		private sealed class TestMainForm : ClientMainForm
+		{
+			public TestMainForm(string module, params string[] features)
+				: base("Tests", new string[0])
+			{
+				foreach (var feature in features)
+					Host.Features[feature] = true;
+				Host.AddSchemaStarter(new ModuleStarter(Host.Starter, module));
+				Watch = new DialogWatch();
+			}
+
+			/// <summary>
+			/// The message boxes shown while the window was open (closed by the watch).
+			/// </summary>
+			public DialogWatch Watch { get; private set; }
+
+			protected override void Dispose(bool disposing)
+			{
+				if (disposing)
+				{
+					Watch.Dispose();
+					Assert.True(Watch.Messages.Count == 0, "message boxes: " + string.Join(" | ", Watch.Messages));
+				}
+				base.Dispose(disposing);
+			}
+
+			protected override bool LogIn()
+			{
+				return true;
+			}
+
+			protected override IEnumerable<Assembly> GetSchemaAssemblies()
+			{
+				return new Assembly[0];
+			}
+		}
+
+		/// <summary>
+		/// Watches the windows a test opens while it runs: closes a message box (which would stop the run) and keeps
+		/// its caption in Messages, and accepts (OK) a dialog that holds a form of the given type.
+		/// </summary>
+		private sealed class DialogWatch : IDisposable
+		{
+			private readonly Timer timer = new Timer { Interval = 200 };
+
+			public DialogWatch()
+			{
+				Messages = new List<string>();
+				timer.Tick += (s, e) =>
+				{
+					foreach (var window in Application.OpenForms.Cast<Form>().ToList())
+					{
+						if (window.GetType().Name == "MessageBoxForm")
+						{
+							Messages.Add(window.Text + ": " + string.Join(" ", window.Controls.Cast<Control>().Select(c => c.Text)) + MessageText(window));
+							window.Close();
+						}
+						else if (window is PriteTra.UI.UserInterface.ModalForm && Accept != null && window.Controls.Cast<Control>().Any(c => Accept.IsInstanceOfType(c)))
+							((IButtonControl)window.AcceptButton).PerformClick();
+					}
+				};
+				timer.Start();
+			}
+
+			public List<string> Messages { get; private set; }
+
+			private static string MessageText(Form box)
+			{
+				var field = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+				return field == null ? string.Empty : " " + field.GetValue(box);
+			}
+
+			public Type Accept { get; set; }
+
+			public void Dispose()
+			{
+				timer.Dispose();
+			}
+		}
+
+		private static ToolStripMenuItem Item(ToolStripItemCollection items, string text)
+		{
+			var item = items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == text);
+			Assert.True(item != null, "no menu item " + text + " among " + string.Join(", ", items.OfType<ToolStripItem>().Select(i => i.Text)));
+			return item;
+		}
+
+		/// <summary>
+		/// Clicks the main menu's command at the path of captions and gives the list it opened.
+		/// </summary>
+		private static StandardListForm OpenList(TestMainForm window, params string[] path)
+		{
+			var items = window.MainMenu.Items;
+			ToolStripMenuItem item = null;
+			foreach (var text in path)
+			{
+				item = Item(items, text);
+				items = item.DropDownItems;
+			}
+			// a list that fails to read says so in a message box, which would stop the run: read with its filters first
+			var root = item.Tag as RootCommand;
+			var parameters = (StandardListFormParameters)Assert.IsType<ProcessCommand>(root != null ? root.Action : item.Tag).Process.Object;
+			var condition = new[] { parameters.HiddenFilterLexem, parameters.PreferedFilterLexem }.OfType<ICriterion>().ToArray();
+			new Query(parameters.Entity, condition.Length == 0 ? null : new Criteria(ConditionType.And, condition)).Run();
+			item.PerformClick();
+			var list = Assert.IsType<StandardListForm>(window.OpenForms.Single());
+			Application.DoEvents();
+			return list;
+		}
+
+		private static void AssertListed(StandardListForm list, BaseObject listed, params BaseObject[] notListed)
+		{
+			Assert.Contains(list.Objects, o => o.EqualsTo(listed));
+			foreach (var o in notListed)
+				Assert.DoesNotContain(list.Objects, x => x.EqualsTo(o));
+		}
+
+		private AMBULANCE_CARD Card(LPU_MAIN lpu)
+		{
+			return Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.CardLpu = lpu);
+		}
+
+		// Registry: the ambulance calls' log of the registry desk shows the calls of the post's institution.
+		[Fact]
+		public void RegistryEmergencyCallsLogListsTheCallsOfThePostsLpu()
+		{
+			var own = Saved<EMERGENCY_AMBULANCE>(EMERGENCY_AMBULANCE._Entity, c => c.LpuMain = db.Own);
+			var other = Saved<EMERGENCY_AMBULANCE>(EMERGENCY_AMBULANCE._Entity, c => c.LpuMain = db.Other);
+			using (var window = new TestMainForm("EmergencyAmbulanceClientModule"))
+			{
+				window.Show();
+				var list = OpenList(window, "Регистратура", "Журнал вызовов СМП");
+				Assert.Equal(EMERGENCY_AMBULANCE._Entity, list.ListParams.Entity);
+				Assert.NotNull(list.ListParams.HiddenFilterLexem);
+				AssertListed(list, own, other);
+			}
+		}
+
+		// Outpatient: the immunisation room's planned vaccinations are those of the institution's cards not yet done.
+		[Fact]
+		public void TreatmentRoomPlannedVaccinationsAreThoseOfTheLpusCards()
+		{
+			var own = Saved<ROUTE_TO_VACCINATION>(ROUTE_TO_VACCINATION._Entity, r => { r.AmbulanceCard = Card(db.Own); r.RouteDate.Value = LocalConfiguration.GetDateTime().Date; });
+			var other = Saved<ROUTE_TO_VACCINATION>(ROUTE_TO_VACCINATION._Entity, r => { r.AmbulanceCard = Card(db.Other); r.RouteDate.Value = LocalConfiguration.GetDateTime().Date; });
+			using (var window = new TestMainForm("TreatmentRoomClientModule"))
+			{
+				window.Show();
+				var list = OpenList(window, "Медицинские назначения", "Кабинет иммунопрофилактики", "Назначенные");
+				Assert.Equal(ROUTE_TO_VACCINATION._Entity, list.ListParams.Entity);
+				Assert.Equal("TreatmentRoom", list.ListParams.Context);
+				AssertListed(list, own, other);
+			}
+		}
+
+		// Hospital: the unprocessed active calls are those of the institution with no overdue, broken or error flag.
+		[Fact]
+		public void HospitalUnprocessedActiveCallsLeaveOutFlaggedAndOtherLpusCalls()
+		{
+			var open = Saved<HOSPITALISATION_ACTIVE_CALL>(HOSPITALISATION_ACTIVE_CALL._Entity, c => { c.LpuMain = db.Own; c.ActiveCallStatus.Value = 0; });
+			var overdue = Saved<HOSPITALISATION_ACTIVE_CALL>(HOSPITALISATION_ACTIVE_CALL._Entity, c => { c.LpuMain = db.Own; c.ActiveCallStatus.Value = (int)HOSPITALISATION_ACTIVE_CALL.SichActiveCallStatusType.OVERDUE; });
+			var other = Saved<HOSPITALISATION_ACTIVE_CALL>(HOSPITALISATION_ACTIVE_CALL._Entity, c => { c.LpuMain = db.Other; c.ActiveCallStatus.Value = 0; });
+			using (var window = new TestMainForm("HospitalActiveCallClientModule"))
+			{
+				window.Show();
+				var list = OpenList(window, "Стационар", "Активные вызовы", "Не обработанные");
+				Assert.Equal(HOSPITALISATION_ACTIVE_CALL._Entity, list.ListParams.Entity);
+				AssertListed(list, open, overdue, other);
+			}
+		}
+
+		// Data entry: the admission department's events are those of the institution's cards.
+		[Fact]
+		public void AdmissionEventsAreThoseOfTheLpusCards()
+		{
+			var own = Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => { e.AmbulanceCard = Card(db.Own); e.EventDate.Value = LocalConfiguration.GetDateTime(); });
+			var other = Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => { e.AmbulanceCard = Card(db.Other); e.EventDate.Value = LocalConfiguration.GetDateTime(); });
+			using (var window = new TestMainForm("AdmissionClientModule"))
+			{
+				window.Show();
+				Assert.NotNull(Item(Item(window.MainMenu.Items, "Ввод данных").DropDownItems, "Ввод талонов приемного отделения"));
+				var list = OpenList(window, "Статистика", "Приемное отделение");
+				Assert.Equal(EMERGENCY_EVENT._Entity, list.ListParams.Entity);
+				AssertListed(list, own, other);
+			}
+		}
+
+		// Statistics: the fluorography examinations are those of the institution's cards.
+		[Fact]
+		public void StatisticsFluorographyListsTheLpusExaminations()
+		{
+			var own = Saved<PRG_DIAGNOSTICS>(PRG_DIAGNOSTICS._Entity, e => { e.AmbulanceCard = Card(db.Own); e.PostingDate.Value = LocalConfiguration.GetDateTime(); });
+			var other = Saved<PRG_DIAGNOSTICS>(PRG_DIAGNOSTICS._Entity, e => { e.AmbulanceCard = Card(db.Other); e.PostingDate.Value = LocalConfiguration.GetDateTime(); });
+			using (var window = new TestMainForm("PRGClientModule"))
+			{
+				window.Show();
+				var list = OpenList(window, "Статистика", "Флюорографические осмотры");
+				Assert.Equal(PRG_DIAGNOSTICS._Entity, list.ListParams.Entity);
+				// without the supervisor's module the institution's filter is hidden (fixed)
+				Assert.NotNull(list.ListParams.HiddenFilterLexem);
+				AssertListed(list, own, other);
+			}
+		}
+
+		// Dictionaries: the EGISSO message packages are the current user's.
+		[Fact]
+		public void EgissoPackagesAreTheCurrentUsers()
+		{
+			var mine = Saved<EGISSO_MESSAGES>(EGISSO_MESSAGES._Entity, m => m.Users = db.User);
+			var others = Saved<EGISSO_MESSAGES>(EGISSO_MESSAGES._Entity, m => m.Users = Saved<USERS>(USERS._Entity, u => { }));
+			using (var window = new TestMainForm("EgissoClientModule"))
+			{
+				window.Show();
+				var list = OpenList(window, "Модуль Администратора", "Администрирование", "Пакеты сообщений в ЕГИССО");
+				Assert.Equal(EGISSO_MESSAGES._Entity, list.ListParams.Entity);
+				AssertListed(list, mine, others);
+			}
+		}
+
+		// Administration: the remote users are the institution's, a fixed filter without the supervisor's module.
+		[Fact]
+		public void RemoteUsersAreTheLpusAndTheFilterIsFixed()
+		{
+			var own = Saved<REMOTE_USER>(REMOTE_USER._Entity, u => { u.LpuMain = db.Own; u.Login.Value = "own"; });
+			var other = Saved<REMOTE_USER>(REMOTE_USER._Entity, u => { u.LpuMain = db.Other; u.Login.Value = "other"; });
+			using (var window = new TestMainForm("RemoteAccountModule"))
+			{
+				window.Show();
+				var list = OpenList(window, "Модуль Администратора", "Сервис", "Удаленные пользователи");
+				Assert.Equal(REMOTE_USER._Entity, list.ListParams.Entity);
+				// the filter names the institution of the user's post
+				var lpu = Assert.IsType<BaseObjectOperand>(Assert.IsType<Criterion>(list.ListParams.HiddenFilterLexem).Right);
+				Assert.Equal(db.Own.PrimaryKey, lpu.PrimaryKey);
+				Assert.Null(list.ListParams.PreferedFilterLexem);
+				AssertListed(list, own, other);
+			}
+		}
+
+		// Mutual settlements: the 14-year-olds' examination registers are the institution's.
+		[Fact]
+		public void DispensaryRegistersAreTheLpus()
+		{
+			var own = Saved<DP_REESTR_MAIN>(DP_REESTR_MAIN._Entity, r => r.LpuMain = db.Own);
+			var other = Saved<DP_REESTR_MAIN>(DP_REESTR_MAIN._Entity, r => r.LpuMain = db.Other);
+			using (var window = new TestMainForm("DispancerReestrClientModule"))
+			{
+				window.Show();
+				var list = OpenList(window, "Взаиморасчеты", "Счета-реестры: «Диспансеризация 14-летних»");
+				Assert.Equal(DP_REESTR_MAIN._Entity, list.ListParams.Entity);
+				AssertListed(list, own, other);
+			}
+		}
+
+		// Integration: the incoming requests are the institution's received requests in status 1 or 2.
+		[Fact]
+		public void IncomingRequestsAreTheLpusInStatusOneOrTwo()
+		{
+			var received = Saved<REQUEST_RECIEVED>(REQUEST_RECIEVED._Entity, r => r.LpuMain = db.Own);
+			var incoming = Saved<REQUEST_RUN_TYPE>(REQUEST_RUN_TYPE._Entity, r => { r.RequestRecieved = received; r.Status.Value = 2; });
+			var done = Saved<REQUEST_RUN_TYPE>(REQUEST_RUN_TYPE._Entity, r => { r.RequestRecieved = received; r.Status.Value = 4; });
+			var other = Saved<REQUEST_RUN_TYPE>(REQUEST_RUN_TYPE._Entity, r => { r.RequestRecieved = Saved<REQUEST_RECIEVED>(REQUEST_RECIEVED._Entity, x => x.LpuMain = db.Other); r.Status.Value = 1; });
+			using (var window = new TestMainForm("EnquiryActionClientModule"))
+			{
+				window.Show();
+				var list = OpenList(window, "Документооборот", "Заявки", "Входящие");
+				Assert.Equal(REQUEST_RUN_TYPE._Entity, list.ListParams.Entity);
+				AssertListed(list, incoming, done, other);
+			}
+		}
+
+		// MO passport: the attachments in work are the institution's with status 1 and attachment status 1.
+		[Fact]
+		public void AttachmentsInWorkAreTheLpusUnprocessedOnes()
+		{
+			var inWork = Saved<REGISTRATION>(REGISTRATION._Entity, r => { r.LpuMain = db.Own; r.Status.Value = 1; r.AttachmentStatus.Value = 1; });
+			var accepted = Saved<REGISTRATION>(REGISTRATION._Entity, r => { r.LpuMain = db.Own; r.Status.Value = 1; r.AttachmentStatus.Value = 2; });
+			var other = Saved<REGISTRATION>(REGISTRATION._Entity, r => { r.LpuMain = db.Other; r.Status.Value = 1; r.AttachmentStatus.Value = 1; });
+			using (var window = new TestMainForm("CentralAttachmentClientModule"))
+			{
+				window.Show();
+				var list = OpenList(window, "Паспорт МО", "Прикрепления", "В обработке");
+				Assert.Equal(REGISTRATION._Entity, list.ListParams.Entity);
+				AssertListed(list, inWork, accepted, other);
+			}
+		}
+
+		// Paid services: the loyalty programme sits under the institution's name and lists its rules.
+		[Fact]
+		public void LoyaltyProgrammeIsUnderTheLpusNameAndListsItsRules()
+		{
+			var own = Saved<LOYALITY_CARD_LEXEM>(LOYALITY_CARD_LEXEM._Entity, l => { l.LpuMain = db.Own; l.LexemName.Value = "own"; });
+			var other = Saved<LOYALITY_CARD_LEXEM>(LOYALITY_CARD_LEXEM._Entity, l => { l.LpuMain = db.Other; l.LexemName.Value = "other"; });
+			using (var window = new TestMainForm("DiscountClientModule"))
+			{
+				window.Show();
+				Assert.NotNull(Item(Item(window.MainMenu.Items, "Платные услуги").DropDownItems, "Дисконтные карты"));
+				var list = OpenList(window, "Паспорт МО", "Медицинские организации", "ГКБ № 1", "Программа лояльности");
+				Assert.Equal(LOYALITY_CARD_LEXEM._Entity, list.ListParams.Entity);
+				AssertListed(list, own, other);
+			}
+		}
+			// Storage: the write-off on a patient is offered only with a write-off feature and lists the invoices of the current storage.
+		[Fact]
+		public void PatientWriteOffIsOfferedWithAWriteOffFeatureOnly()
+		{
+			using (var window = new TestMainForm("AKUZStorageClientModule"))
+			{
+				window.Show();
+				Assert.DoesNotContain(window.MainMenu.Items.OfType<ToolStripMenuItem>(), i => i.Text == "Складской учет" && i.DropDownItems.Count > 0);
+			}
+			using (var window = new TestMainForm("AKUZStorageClientModule", "WriteOffVaccination"))
+			{
+				window.Show();
+				var list = OpenList(window, "Складской учет", "Накладные", "Списание на пациента");
+				Assert.Equal(INVOICE_WRITE_OFF_ON_PATIENT._Entity, list.ListParams.Entity);
+				var storage = Assert.IsType<ParamHolderParam>(((Criterion)((Criteria)list.ListParams.HiddenFilterLexem).Single()).Right);
+				Assert.Equal("CURRENT_STORAGE", storage.Parameter.ToString());
+			}
+		}
+
+		// Hook-only modules: the migration centre's module opens a patient's extra information as the foreigners' form in their context only.
+		[Fact]
+		public void MigratoryCenterOpensTheForeignersFormInItsContext()
+		{
+			var info = Saved<PATIENT_ADD_INFO>(PATIENT_ADD_INFO._Entity, i => i.Patient = Saved<PATIENT>(PATIENT._Entity, p => { }));
+			using (var window = new TestMainForm("MigratoryCenterClientModule"))
+			{
+				window.Show();
+				PriteTra.Processes.UI.OpenFormProcess.Run(PATIENT_ADD_INFO.GetInstance(info.PrimaryKey), false, "Foreigners");
+				var form = Assert.IsType<AKUZ.Client.DataForms.Patient.PatientAddInfoForeignersForm>(window.OpenForms.Single());
+				Application.DoEvents();
+				Assert.True(((BaseObject)form.Data).EqualsTo(info));
+				Assert.True(window.CloseUserForm(form, true));
+				Application.DoEvents();
+				PriteTra.Processes.UI.OpenFormProcess.Run(PATIENT_ADD_INFO.GetInstance(info.PrimaryKey), false, "Registry");
+				Assert.DoesNotContain(window.OpenForms, f => f is AKUZ.Client.DataForms.Patient.PatientAddInfoForeignersForm);
+			}
+		}
+			// ARM workspaces: the hospital's pane offers the inquiry desk's workspace only with its feature; its button runs the workspace's process.
+		[Fact]
+		public void InquiryDeskWorkspaceIsOfferedInTheHospitalPaneByItsFeature()
+		{
+			// the module reads the visit purpose of code 2 at its start
+			Saved<VISIT_PURPOSE>(VISIT_PURPOSE._Entity, v => { v.Code.Value = 2; v.Name.Value = "Посещение"; });
+			using (var window = new TestMainForm("HospitalARMSClientModule"))
+			{
+				window.Show();
+				Application.DoEvents();
+				Assert.DoesNotContain(Pane(window).Controls.Find("TableOfInquinieButton", true), b => b.Visible);
+			}
+			using (var window = new TestMainForm("HospitalARMSClientModule", "ArmTableOfInquinieWorkSpaceEnable"))
+			{
+				window.Show();
+				Application.DoEvents();
+				var button = (Button)Pane(window).Controls.Find("TableOfInquinieButton", true).Single();
+				Assert.True(button.Visible);
+				var command = Assert.IsType<ProcessCommand>(button.Tag);
+				Assert.Equal("TableOfInquinieWorkSpace", command.Process.Name);
+				Assert.Equal("АРМ стол справок", command.Name);
+			}
+		}
+
+		/// <summary>
+		/// The hospital module's pane, docked at the side of the main window.
+		/// </summary>
+		private static AKUZ.Client.OperationBlockPane Pane(TestMainForm window)
+		{
+			var side = window.Controls.Find("contents", true).OfType<TabControl>().Single();
+			return side.TabPages.Cast<TabPage>().Single(p => p.Text == "Стационар").Controls.OfType<AKUZ.Client.OperationBlockPane>().Single();
+		}
+	}
+}
