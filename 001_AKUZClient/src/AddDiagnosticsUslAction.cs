@@ -13,6 +13,7 @@ namespace AKUZ.Client
     /// </summary>
     public class AddDiagnosticsUslAction : ActionBase
     {
+        public static string Name { get; } = GetFromType(typeof(AddDiagnosticsUslAction));
         /// <summary>
         /// Текущая дата. Только для даты.
         /// </summary>
@@ -48,8 +49,7 @@ namespace AKUZ.Client
         /// </summary>
         public static string GroupName
         {
-            // Same group string as the other event actions. Without a static Name of its own, the
-            // class is identified by its group and icon only.
+            // Same group string as the other event actions.
             get { return "AkuzEventsControl"; }
         }
 

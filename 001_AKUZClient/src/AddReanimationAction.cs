@@ -13,10 +13,11 @@ using System;
 namespace AKUZ.Client
 {
     /// <summary>
-    /// Action for adding reanimation to the current treatment event. It has no static Name here.
+    /// Action for adding reanimation to the current treatment event.
     /// </summary>
     public class AddReanimationAction : ActionBase
     {
+        public static string Name { get; } = GetFromType(typeof(AddReanimationAction));
         /// <summary>
         /// Текущая дата и время.
         /// </summary>

@@ -15,6 +15,7 @@ namespace AKUZ.Client
     /// </summary>
     public class AddRefferalConsiliumAction : ActionBase
     {
+        public static string Name { get; } = GetFromType(typeof(AddRefferalConsiliumAction));
         /// <summary>
         /// Текущая дата и время.
         /// </summary>

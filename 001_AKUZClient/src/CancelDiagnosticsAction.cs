@@ -16,6 +16,7 @@ namespace AKUZ.Client
     /// </summary>
     public class CancelDiagnosticsAction : ActionBase
     {
+        public static string Name { get; } = GetFromType(typeof(CancelDiagnosticsAction));
         /// <summary>
         /// Текущая дата. Только для даты.
         /// </summary>
@@ -49,7 +50,7 @@ namespace AKUZ.Client
         /// </summary>
         public static string GroupName
         {
-            // Shared event-actions group string. This class has no static Name.
+            // Shared event-actions group string.
             get { return "AkuzEventsControl"; }
         }
 

@@ -26,11 +26,11 @@ using VCLib.Interop;
 namespace AKUZ.Client
 {
     /// <summary>
-    /// Action for closing the current treatment event. It exposes a group and icon but no static
-    /// Name.
+    /// Action for closing the current treatment event. Its Name is that of its class.
     /// </summary>
     public class CloseEventAction : ActionBase
     {
+        public static string Name { get; } = GetFromType(typeof(CloseEventAction));
         /// <summary>
         /// Текущая дата. Только для даты.
         /// </summary>

@@ -12,6 +12,7 @@ namespace AKUZ.Client
     /// </summary>
     public class NewbornRegistrationAction : ActionBase
     {
+        public static string Name { get; } = GetFromType(typeof(NewbornRegistrationAction));
         DateTime CurrentDate
 		{
 			// NoInlining makes the JIT keep this getter as a real call, so it shows up as its own

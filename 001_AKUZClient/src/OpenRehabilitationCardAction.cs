@@ -6,10 +6,11 @@ using System.Runtime.CompilerServices;
 namespace AKUZ.Client
 {
     /// <summary>
-    /// Rehabilitation card action. It declares no Name of its own; GroupName and Icon are static.
+    /// Rehabilitation card action. Name, GroupName and Icon are static.
     /// </summary>
     public class OpenRehabilitationCardAction : ActionBase
     {
+        public static string Name { get; } = GetFromType(typeof(OpenRehabilitationCardAction));
         public static string GroupName
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]

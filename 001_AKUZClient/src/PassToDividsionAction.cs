@@ -6,10 +6,11 @@ using System.Runtime.CompilerServices;
 namespace AKUZ.Client
 {
     /// <summary>
-    /// Action for passing a patient to a division. It declares no Name of its own.
+    /// Action for passing a patient to a division.
     /// </summary>
     public class PassToDividsionAction : ActionBase
     {
+        public static string Name { get; } = GetFromType(typeof(PassToDividsionAction));
         DateTime CurrentDateTime
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]

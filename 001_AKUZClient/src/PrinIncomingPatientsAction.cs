@@ -5,10 +5,11 @@ using System.Runtime.CompilerServices;
 namespace AKUZ.Client
 {
     /// <summary>
-    /// Action that prints incoming patients. It declares no Name of its own.
+    /// Action that prints incoming patients.
     /// </summary>
     public class PrinIncomingPatientsAction : ActionBase
     {
+        public static string Name { get; } = GetFromType(typeof(PrinIncomingPatientsAction));
         public static string GroupName
         {
 	        // The fully qualified attribute name is needed because the CompilerServices using is

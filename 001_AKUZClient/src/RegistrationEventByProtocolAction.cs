@@ -23,10 +23,11 @@ namespace AKUZ.Client
     using VCLib.Reporting;
 
     /// <summary>
-    /// Defines only a group and an icon, no Name.
+    /// Defines a name, a group and an icon.
     /// </summary>
     public class RegistrationEventByProtocolAction : ActionBase
     {
+        public static string Name { get; } = GetFromType(typeof(RegistrationEventByProtocolAction));
         /// <summary>
         /// Expression-bodied: the attribute is looked up again on every read, unlike the cached {
         /// get; } = form used elsewhere.

@@ -27,13 +27,14 @@ namespace AKUZ.Client
     /// </summary>
     public class RemoveErrorEventAction : ActionBase
     {
+        public static string Name { get; } = GetFromType(typeof(RemoveErrorEventAction));
         /// <summary>
         /// SettingsDivisionAction also reads its group from this type, so changing this attribute
         /// moves both actions.
         /// </summary>
         public static string GroupName { get; } = GetFromGroupAttribute(typeof(RemoveErrorEventAction));
         /// <summary>
-        /// This action defines no Name, only group and icon.
+        /// This action defines a name, group and icon.
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.DeleteException;
     }

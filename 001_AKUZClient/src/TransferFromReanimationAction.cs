@@ -24,10 +24,11 @@ namespace AKUZ.Client
     using VCLib.Reporting;
 
     /// <summary>
-    /// Action class; defines a group and an icon but no Name.
+    /// Action class; defines a name, a group and an icon.
     /// </summary>
     public class TransferFromReanimationAction : ActionBase
     {
+        public static string Name { get; } = GetFromType(typeof(TransferFromReanimationAction));
         /// <summary>
         /// Date comes from the user context, not the machine clock.
         /// </summary>

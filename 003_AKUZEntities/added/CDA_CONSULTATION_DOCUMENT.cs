@@ -111,6 +111,24 @@ namespace AKUZ.Entities
 		}
 		#endregion
 
+		#region CDA sections
+		/// <summary>The CDA sections of the document: its section links.</summary>
+		public override PathsList CdaSectionsPaths
+		{
+			get
+			{
+				if (cdaSectionsPaths == null)
+					cdaSectionsPaths = new PathsList
+					{
+						silCdaSectionDocinfoProtocolConsultation,
+						silCdaSectionResinfoConsultation,
+						silCdaSectionVitalparam,
+					};
+				return cdaSectionsPaths;
+			}
+		}
+		#endregion
+
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaConsultationDocumentID = new StepString(aCdaConsultationDocumentID);
 		public static readonly StepString silCdaSectionDocinfoProtocolConsultation = new StepString(lCdaSectionDocinfoProtocolConsultation);

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class CDA_ELECTRMEDDOC : AKUZDataObject
+	public class CDA_ELECTRMEDDOC : CDA_DOCUMENT
 	{
 		#region Attributes names
 		public const string aCdaElectrmeddocID = "CdaElectrmeddocID";
@@ -101,6 +101,25 @@ namespace AKUZ.Entities
 		public static CDA_ELECTRMEDDOC GetInstance(object primaryKey, Apartment apartment = null)
 		{
 			return apartment == null ? (CDA_ELECTRMEDDOC)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_ELECTRMEDDOC)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region CDA sections
+		/// <summary>The CDA sections of the document: its section links.</summary>
+		public override PathsList CdaSectionsPaths
+		{
+			get
+			{
+				if (cdaSectionsPaths == null)
+					cdaSectionsPaths = new PathsList
+					{
+						silCdaSectionDocinfoMedcertificate,
+						silCdaSectionMedicalReportLinkdocs,
+						silCdaSectionSurgInterventionAftersur,
+						silCdaSectionVitalparamElectrmeddoc,
+					};
+				return cdaSectionsPaths;
+			}
 		}
 		#endregion
 

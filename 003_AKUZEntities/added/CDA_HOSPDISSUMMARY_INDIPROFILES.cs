@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class CDA_HOSPDISSUMMARY_INDIPROFILES : AKUZDataObject
+	public class CDA_HOSPDISSUMMARY_INDIPROFILES : CDA_DOCUMENT
 	{
 		#region Attributes names
 		public const string aCdaHospdissummaryIndiprofilesID = "CdaHospdissummaryIndiprofilesID";
@@ -101,6 +101,25 @@ namespace AKUZ.Entities
 		public static CDA_HOSPDISSUMMARY_INDIPROFILES GetInstance(object primaryKey, Apartment apartment = null)
 		{
 			return apartment == null ? (CDA_HOSPDISSUMMARY_INDIPROFILES)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_HOSPDISSUMMARY_INDIPROFILES)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region CDA sections
+		/// <summary>The CDA sections of the document: its section links.</summary>
+		public override PathsList CdaSectionsPaths
+		{
+			get
+			{
+				if (cdaSectionsPaths == null)
+					cdaSectionsPaths = new PathsList
+					{
+						silCdaSectionHospVimis,
+						silCdaSectionLinkdocsVimis,
+						silCdaSectionOrderVimis,
+						silCdaSectionReftreatVimis,
+					};
+				return cdaSectionsPaths;
+			}
 		}
 		#endregion
 

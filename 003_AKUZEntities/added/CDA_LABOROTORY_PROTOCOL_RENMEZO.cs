@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class CDA_LABOROTORY_PROTOCOL_RENMEZO : AKUZDataObject
+	public class CDA_LABOROTORY_PROTOCOL_RENMEZO : CDA_DOCUMENT
 	{
 		#region Attributes names
 		public const string aCdaLaborotoryProtocolRenmezoID = "CdaLaborotoryProtocolRenmezoID";
@@ -101,6 +101,25 @@ namespace AKUZ.Entities
 		public static CDA_LABOROTORY_PROTOCOL_RENMEZO GetInstance(object primaryKey, Apartment apartment = null)
 		{
 			return apartment == null ? (CDA_LABOROTORY_PROTOCOL_RENMEZO)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_LABOROTORY_PROTOCOL_RENMEZO)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region CDA sections
+		/// <summary>The CDA sections of the document: its section links.</summary>
+		public override PathsList CdaSectionsPaths
+		{
+			get
+			{
+				if (cdaSectionsPaths == null)
+					cdaSectionsPaths = new PathsList
+					{
+						silCdaSectionAnalysersRenmezo,
+						silCdaSectionReslabRenmezo,
+						silCdaSectionServices,
+						silCdaSectionSpecimensRenmezo,
+					};
+				return cdaSectionsPaths;
+			}
 		}
 		#endregion
 

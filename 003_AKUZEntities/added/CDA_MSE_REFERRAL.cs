@@ -254,6 +254,34 @@ namespace AKUZ.Entities
 		}
 		#endregion
 
+		#region CDA sections
+		/// <summary>The CDA sections of the document: its section links.</summary>
+		public override PathsList CdaSectionsPaths
+		{
+			get
+			{
+				if (cdaSectionsPaths == null)
+					cdaSectionsPaths = new PathsList
+					{
+						silCdaMseReferralSectionConsent,
+						silCdaMseReferralSectionDgn,
+						silCdaMseReferralSectionEdu,
+						silCdaMseReferralSectionLinkdocs,
+						silCdaMseReferralSectionOutspecmedcare,
+						silCdaMseReferralSectionProc,
+						silCdaMseReferralSectionRegime,
+						silCdaMseReferralSectionScoporg,
+						silCdaMseReferralSectionScores,
+						silCdaMseReferralSectionSocanam,
+						silCdaMseReferralSectionStatecur,
+						silCdaMseReferralSectionVitalparam,
+						silCdaMseReferralSectionWork,
+					};
+				return cdaSectionsPaths;
+			}
+		}
+		#endregion
+
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaMseReferralID = new StepString(aCdaMseReferralID);
 		public static readonly StepString sipLegalAddress = new StepString(pLegalAddress);

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class CDA_QUESTIONNAIRE_PROTOCOL : AKUZDataObject
+	public class CDA_QUESTIONNAIRE_PROTOCOL : CDA_DOCUMENT
 	{
 		#region Attributes names
 		public const string aCdaQuestionnaireProtocolID = "CdaQuestionnaireProtocolID";
@@ -87,6 +87,23 @@ namespace AKUZ.Entities
 		public static CDA_QUESTIONNAIRE_PROTOCOL GetInstance(object primaryKey, Apartment apartment = null)
 		{
 			return apartment == null ? (CDA_QUESTIONNAIRE_PROTOCOL)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_QUESTIONNAIRE_PROTOCOL)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region CDA sections
+		/// <summary>The CDA sections of the document: its section links.</summary>
+		public override PathsList CdaSectionsPaths
+		{
+			get
+			{
+				if (cdaSectionsPaths == null)
+					cdaSectionsPaths = new PathsList
+					{
+						silCdaSectionForm,
+						silCdaSectionLinkdocsMedprescriptions,
+					};
+				return cdaSectionsPaths;
+			}
 		}
 		#endregion
 

@@ -14,6 +14,7 @@ namespace AKUZ.Entities
 	public class CN_CDA_DOCUMENT_SANATORY_CARD : CARD_NOTE
 	{
 		#region Attributes names
+		public const string lCdaDocument = "CdaDocument";
 		#endregion
 
 		#region Object description
@@ -49,6 +50,15 @@ namespace AKUZ.Entities
 		}
 		#endregion
 
+		#region Fields
+		/// <summary>The CDA document of the note (the back-link of CDA_DOCUMENT_SANATORY_CARD.CardNote).</summary>
+		public new CDA_DOCUMENT_SANATORY_CARD CdaDocument
+		{
+			get { return (CDA_DOCUMENT_SANATORY_CARD)Fields[lCdaDocument].Value; }
+			set { Fields[lCdaDocument].Value = value; }
+		}
+		#endregion
+
 		#region Static object instances retrieving methods
 		public new static CN_CDA_DOCUMENT_SANATORY_CARD GetInstance(bool isNew = true, Apartment apartment = null)
 		{
@@ -62,6 +72,7 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Static step indentify declarations
+		public new static readonly StepString silCdaDocument = new StepString(lCdaDocument);
 		#endregion
 	}
 }

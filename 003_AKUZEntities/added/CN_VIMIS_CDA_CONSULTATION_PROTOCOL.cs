@@ -14,6 +14,7 @@ namespace AKUZ.Entities
 	public class CN_VIMIS_CDA_CONSULTATION_PROTOCOL : CARD_NOTE
 	{
 		#region Attributes names
+		public const string lCdaDocument = "CdaDocument";
 		#endregion
 
 		#region Object description
@@ -49,6 +50,15 @@ namespace AKUZ.Entities
 		}
 		#endregion
 
+		#region Fields
+		/// <summary>The CDA document of the note (the back-link of VIMIS_CDA_CONSULTATION_PROTOCOL.CardNote).</summary>
+		public new VIMIS_CDA_CONSULTATION_PROTOCOL CdaDocument
+		{
+			get { return (VIMIS_CDA_CONSULTATION_PROTOCOL)Fields[lCdaDocument].Value; }
+			set { Fields[lCdaDocument].Value = value; }
+		}
+		#endregion
+
 		#region Static object instances retrieving methods
 		public new static CN_VIMIS_CDA_CONSULTATION_PROTOCOL GetInstance(bool isNew = true, Apartment apartment = null)
 		{
@@ -62,6 +72,7 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Static step indentify declarations
+		public new static readonly StepString silCdaDocument = new StepString(lCdaDocument);
 		#endregion
 	}
 }

@@ -76,6 +76,21 @@ namespace AKUZ.Entities
 		}
 		#endregion
 
+		#region CDA sections
+		/// <summary>The CDA sections of the document: none is declared (the tree gives none).</summary>
+		public override PathsList CdaSectionsPaths
+		{
+			get
+			{
+				if (cdaSectionsPaths == null)
+					cdaSectionsPaths = new PathsList
+					{
+					};
+				return cdaSectionsPaths;
+			}
+		}
+		#endregion
+
 		#region Static step indentify declarations
 		public static readonly StepString siaVimisCdaConsultationDocumentID = new StepString(aVimisCdaConsultationDocumentID);
 		public static readonly StepString sipMedicalExamination = new StepString(pMedicalExamination);

@@ -101,22 +101,35 @@ namespace PriteTra.Client
 				return;
 			if (form.SchemaComponent == null)
 				form.SchemaComponent = this;
-			var context = process.GetParameterValue(OpenFormProcess.Context) as string;
+			var context = OpenParameter(process, OpenFormProcess.Context, false) as string;
 			if (context != null && form.Context == null)
 				form.Context = context;
-			if (process.GetParameterValue(OpenFormProcess.ReadOnly) as bool? == true)
+			if (OpenParameter(process, OpenFormProcess.ReadOnly, false) as bool? == true)
 				form.ForceReadOnly = true;
-			var owner = OwnerForm(process.GetDataValue(OpenFormProcess.Owner));
+			var owner = OwnerForm(OpenParameter(process, OpenFormProcess.Owner, true));
 			var baseForm = form as BaseForm;
 			if (baseForm != null && owner != null && baseForm.Owner == null)
 				baseForm.Owner = owner;
-			var modal = process.GetParameterValue(OpenFormProcess.ForceModal) as bool? == true;
+			var modal = OpenParameter(process, OpenFormProcess.ForceModal, false) as bool? == true;
 			// A form opened without waiting tells the "delegate" data value (an MdiFormResult) when it closes.
-			var onClosed = modal ? null : process.GetDataValue("delegate") as PriteTra.UI.UserInterface.MdiFormResult;
+			var onClosed = modal ? null : OpenParameter(process, "delegate", true) as PriteTra.UI.UserInterface.MdiFormResult;
 			var result = MainForm.Form.OpenUserForm(form, null, owner, modal, null, null, process, output, onClosed);
 			output[process] = result != null ? result.Data : null;
 			output[UIProcessParameters.DefaultResult] = output[process];
 			process.SendOnServer = false;
+		}
+
+		/// <summary>
+		/// A parameter (or data value) of the open; a form that a module added as a sub-process of an object's open
+		/// takes the ones it lacks from that open (its modal, context, read-only, owner and delegate).
+		/// </summary>
+		private static object OpenParameter(Process process, string name, bool data)
+		{
+			var value = data ? process.GetDataValue(name) : process.GetParameterValue(name);
+			var open = process.ParentProcess;
+			if (value != null || open == null || open.Name != OpenFormProcess.Name)
+				return value;
+			return data ? open.GetDataValue(name) : open.GetParameterValue(name);
 		}
 
 		/// <summary>

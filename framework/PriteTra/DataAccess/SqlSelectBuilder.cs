@@ -13,8 +13,9 @@ namespace PriteTra.DataAccess
 	/// Turns the expression tree of a query into the parts of one SELECT: the tables of an entity joined by the
 	/// shared key (a Node), a link in a path as LEFT JOINs of the related entity's tables, a cast (StepAs) as a
 	/// type_ filter with the derived tables, a step into a child list as EXISTS over the children; CriterionExists
-	/// and CriterionChildExists as EXISTS sub-queries, in which a path of OwnerQueryLevel n starts at the object of
-	/// the n-th enclosing query. Every value is a parameter of the command.
+	/// and CriterionChildExists as EXISTS sub-queries, a compared ChildCount as a sub-query of its aggregate, in which
+	/// a path of OwnerQueryLevel n starts at the object of the n-th enclosing query. Every value is a parameter of the
+	/// command.
 	/// </summary>
 	internal class SqlSelectBuilder
 	{
@@ -272,10 +273,11 @@ namespace PriteTra.DataAccess
 			var criterion = condition as Criterion;
 			if (criterion == null)
 				throw new NotSupportedException("A condition of type " + condition.GetType().Name + " cannot be turned into SQL.");
-			if (criterion.LeftFunction != null)
+			if (criterion.LeftFunction != null || criterion.LeftAggregate != null)
 			{
-				var value = FunctionSql(node, criterion.LeftFunction);
-				var compared = Compare(node, value, null, criterion);
+				IAttributeDescription valueAttribute = null;
+				var value = criterion.LeftFunction != null ? FunctionSql(node, criterion.LeftFunction) : ChildAggregate(node, criterion.LeftAggregate, out valueAttribute);
+				var compared = Compare(node, value, valueAttribute, criterion);
 				return criterion.Not ? "NOT COALESCE(" + compared + ", FALSE)" : compared;
 			}
 			var start = criterion.Left.OwnerQueryLevel > 0 ? Level(criterion.Left.OwnerQueryLevel) : node;
@@ -438,6 +440,62 @@ namespace PriteTra.DataAccess
 			var path = childExists.ChildPath;
 			if (path == null || path.Count == 0)
 				throw new NotSupportedException("A CriterionChildExists names no child list.");
+			var child = ChildList(ref node, path);
+			var description = string.IsNullOrEmpty(childExists.EntityName) ? child.RelatedObjectDescription : Description(childExists.EntityName);
+			if (!SqlNames.IsSameOrDerived(description, child.RelatedObjectDescription))
+				description = child.RelatedObjectDescription;
+			return SubQuery(description, childExists.Condition, childExists.Not, node, child);
+		}
+
+		/// <summary>
+		/// A ChildCount as a sub-query over the children in the child list at the end of its path that meet its
+		/// condition (a query level of its own, the condition on the child): COUNT, MAX or MIN of the aggregate's
+		/// lexem, or its value on the first child in the ChildCount's order; attribute is that lexem's, if a path.
+		/// </summary>
+		private string ChildAggregate(Node node, ChildCount childCount, out IAttributeDescription attribute)
+		{
+			var child = ChildList(ref node, childCount.Path as Path ?? new Path(childCount.Path));
+			var scope = new Scope();
+			var inner = CreateRoot(child.RelatedObjectDescription, scope);
+			var where = Column(inner, child.RelatedAttributeDescription) + " = " + KeyColumn(node);
+			levels.Add(inner);
+			try
+			{
+				if (childCount.Condition != null)
+					where += " AND " + ConditionOn(inner, childCount.Condition);
+				IAttributeDescription valueAttribute = null;
+				Func<ILexem, string> operand = lexem => lexem is Path || lexem is Step ? ColumnOf(inner, lexem as Path ?? new Path(lexem), out valueAttribute) : Operand(lexem, null);
+				var count = childCount.Aggregate as Count;
+				var extreme = childCount.Aggregate as ExtremeAggregate;
+				var first = childCount.Aggregate as First;
+				string value;
+				var order = string.Empty;
+				if (count != null)
+					value = count.Lexem == null ? "COUNT(*)" : "COUNT(" + operand(count.Lexem) + ")";
+				else if (extreme != null)
+					value = (extreme is Maximum ? "MAX(" : "MIN(") + operand(extreme.Lexem) + ")";
+				else if (first != null)
+				{
+					value = operand(first.Lexem);
+					var keys = childCount.OrderBy.Select(k => Operand(k.Key, null) + (k.Value ? " DESC" : string.Empty)).ToList();
+					order = (keys.Count > 0 ? " ORDER BY " + string.Join(", ", keys) : string.Empty) + " LIMIT 1";
+				}
+				else
+					throw new NotSupportedException("ChildCount does not compute the aggregate " + childCount.Aggregate.GetType().Name + ".");
+				attribute = count != null ? null : valueAttribute;
+				return "(SELECT " + value + " FROM " + scope.From + " WHERE " + where + order + ")";
+			}
+			finally
+			{
+				levels.RemoveAt(levels.Count - 1);
+			}
+		}
+
+		/// <summary>
+		/// The child list at the end of the path (through links and casts, which move node to the list's owner).
+		/// </summary>
+		private IChildAttributeDescription ChildList(ref Node node, Path path)
+		{
 			if (path.OwnerQueryLevel > 0)
 				node = Level(path.OwnerQueryLevel);
 			for (var i = 0; i < path.Count - 1; i++)
@@ -459,10 +517,7 @@ namespace PriteTra.DataAccess
 			var child = (IChildAttributeDescription)attribute;
 			if (child.RelatedObjectDescription == null || child.RelatedAttributeDescription == null)
 				throw new InvalidOperationException("The child list " + child + " has no resolved child entity.");
-			var description = string.IsNullOrEmpty(childExists.EntityName) ? child.RelatedObjectDescription : Description(childExists.EntityName);
-			if (!SqlNames.IsSameOrDerived(description, child.RelatedObjectDescription))
-				description = child.RelatedObjectDescription;
-			return SubQuery(description, childExists.Condition, childExists.Not, node, child);
+			return child;
 		}
 
 		private string PathCondition(Node node, Path path, int index, Criterion criterion)

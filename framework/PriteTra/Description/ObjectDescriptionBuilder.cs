@@ -170,10 +170,11 @@ namespace PriteTra.Description
 			switch (kind)
 			{
 				case AttributeKind.Parent:
-					return new LinkAttributeDescription(owner, name, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
+					return new ReflectedParentAttributeDescription(owner, name, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
 				case AttributeKind.Child:
 				case AttributeKind.Link:
-					var child = new ReflectedChildAttributeDescription(owner, name, kind, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
+					var relatedType = propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null;
+					var child = kind == AttributeKind.Link ? new LinkAttributeDescription(owner, name, relatedType) : new ReflectedChildAttributeDescription(owner, name, kind, relatedType);
 					// a child list named cX of an entity that calculates attributes is calculated, not stored
 					child.IsCalculating = kind == AttributeKind.Child && calculates && name.Length > 1 && name[0] == 'c' && char.IsUpper(name[1]);
 					return child;
@@ -300,7 +301,7 @@ namespace PriteTra.Description
 			var all = set.Descriptions.OfType<ReflectedObjectDescription>().ToList();
 			foreach (var description in all)
 			{
-				foreach (var parent in description.Attributes.OfType<LinkAttributeDescription>())
+				foreach (var parent in description.Attributes.OfType<ReflectedParentAttributeDescription>())
 				{
 					if (parent.RelatedObjectDescription == null && parent.RelatedType != null)
 						parent.RelatedObjectDescription = FindByType(set, parent.RelatedType);
@@ -310,16 +311,16 @@ namespace PriteTra.Description
 				}
 			}
 			// Parent links by the description they point to: the candidates for child lists and back-links.
-			var pointing = new Dictionary<IObjectDescription, List<LinkAttributeDescription>>();
+			var pointing = new Dictionary<IObjectDescription, List<ReflectedParentAttributeDescription>>();
 			foreach (var description in all)
 			{
-				foreach (var parent in description.Attributes.OfType<LinkAttributeDescription>())
+				foreach (var parent in description.Attributes.OfType<ReflectedParentAttributeDescription>())
 				{
 					if (parent.Owner != description || parent.RelatedObjectDescription == null)
 						continue;
-					List<LinkAttributeDescription> list;
+					List<ReflectedParentAttributeDescription> list;
 					if (!pointing.TryGetValue(parent.RelatedObjectDescription, out list))
-						pointing.Add(parent.RelatedObjectDescription, list = new List<LinkAttributeDescription>());
+						pointing.Add(parent.RelatedObjectDescription, list = new List<ReflectedParentAttributeDescription>());
 					list.Add(parent);
 				}
 			}
@@ -334,7 +335,7 @@ namespace PriteTra.Description
 			}
 		}
 
-		private static void ResolveChild(ObjectDescriptionSet set, ReflectedObjectDescription owner, ReflectedChildAttributeDescription child, Dictionary<IObjectDescription, List<LinkAttributeDescription>> pointing)
+		private static void ResolveChild(ObjectDescriptionSet set, ReflectedObjectDescription owner, ReflectedChildAttributeDescription child, Dictionary<IObjectDescription, List<ReflectedParentAttributeDescription>> pointing)
 		{
 			string target;
 			if (RelationOverrides.TryGetValue(owner.Name + "." + child.Name, out target))
@@ -348,10 +349,10 @@ namespace PriteTra.Description
 				}
 				return;
 			}
-			var candidates = new List<LinkAttributeDescription>();
+			var candidates = new List<ReflectedParentAttributeDescription>();
 			for (IObjectDescription o = owner; o != null; o = o.BaseDescription)
 			{
-				List<LinkAttributeDescription> list;
+				List<ReflectedParentAttributeDescription> list;
 				if (pointing.TryGetValue(o, out list))
 					candidates.AddRange(list);
 			}

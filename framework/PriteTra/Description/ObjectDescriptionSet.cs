@@ -128,6 +128,13 @@ namespace PriteTra.Description
 			{
 				if (name != null && byName.TryGetValue(name, out var d))
 					return d;
+				// a name without its schema (the workspaces' patterns list them so): the one entity of that name
+				if (name != null && name.IndexOf('.') < 0)
+				{
+					var same = byName.Values.Where(x => x.Name.EndsWith("." + name, StringComparison.Ordinal)).Take(2).ToList();
+					if (same.Count == 1)
+						return same[0];
+				}
 			}
 			return Parent != null ? Parent.GetObjectDescription(name) : null;
 		}

@@ -11,7 +11,8 @@ namespace PriteTra.Expression
 	/// An aggregate over a child list of the object: the children at the end of Path (a child list, or a path
 	/// through links to one) that meet Condition (paths of the condition start at the child), in the order of
 	/// OrderBy, given to the aggregate: Count (how many), Maximum (the greatest value), First (the value on the
-	/// first child). Computed in memory on a loaded object (Str.Evaluate, Evaluate).
+	/// first child). Computed in memory on a loaded object (Str.Evaluate, Evaluate); compared in a Criterion, it is a
+	/// sub-query in SQL (SqlSelectBuilder).
 	/// </summary>
 	[Serializable]
 	public class ChildCount : Lexem
@@ -41,6 +42,14 @@ namespace PriteTra.Expression
 		public Lexem Aggregate { get; private set; }
 
 		public ICriterion Condition { get; private set; }
+
+		/// <summary>
+		/// The order keys (lexem on the child, descending), in the order added.
+		/// </summary>
+		public IList<KeyValuePair<ILexem, bool>> OrderBy
+		{
+			get { return orderBy; }
+		}
 
 		/// <summary>
 		/// Orders the children by the lexem (on the child), descending when asked; keys apply in the order added.

@@ -26,6 +26,8 @@ namespace PriteTra.Expression
 		{
 			if (left is Function)
 				LeftFunction = (Function)left;
+			else if (left is ChildCount)
+				LeftAggregate = (ChildCount)left;
 			else
 				Left = left is Step ? new Path(left) : (Path)left;
 			Right = right;
@@ -46,6 +48,7 @@ namespace PriteTra.Expression
 				throw new ArgumentNullException("criterion");
 			Left = criterion.Left;
 			LeftFunction = criterion.LeftFunction;
+			LeftAggregate = criterion.LeftAggregate;
 			Right = criterion.Right;
 			Operator = criterion.Operator;
 			Not = criterion.Not;
@@ -133,7 +136,7 @@ namespace PriteTra.Expression
 		public bool IgnoreEmpty { get; set; }
 
 		/// <summary>
-		/// The path compared; null when a function is compared (LeftFunction).
+		/// The path compared; null when a function (LeftFunction) or an aggregate (LeftAggregate) is compared.
 		/// </summary>
 		public Path Left { get; private set; }
 
@@ -144,17 +147,23 @@ namespace PriteTra.Expression
 		public Function LeftFunction { get; private set; }
 
 		/// <summary>
-		/// The left side: the path or the function.
+		/// The aggregate over a child list compared instead of a path (new Criterion(new ChildCount(path, new Count(),
+		/// condition), new ConstOperand(0), CriterionOperator.Greater)); null when a path or a function is.
+		/// </summary>
+		public ChildCount LeftAggregate { get; private set; }
+
+		/// <summary>
+		/// The left side: the path, the function or the aggregate.
 		/// </summary>
 		public ILexem LeftLexem
 		{
-			get { return (ILexem)Left ?? LeftFunction; }
+			get { return (ILexem)Left ?? (ILexem)LeftFunction ?? LeftAggregate; }
 		}
 
 		public ILexem Right { get; private set; }
 
 		/// <summary>
-		/// The left side (LeftLexem); set, it replaces the path or the function compared.
+		/// The left side (LeftLexem); set, it replaces the path, the function or the aggregate compared.
 		/// </summary>
 		public ILexem Exp1
 		{
@@ -162,7 +171,8 @@ namespace PriteTra.Expression
 			set
 			{
 				LeftFunction = value as Function;
-				Left = LeftFunction != null ? null : value is Step ? new Path(value) : (Path)value;
+				LeftAggregate = value as ChildCount;
+				Left = LeftFunction != null || LeftAggregate != null ? null : value is Step ? new Path(value) : (Path)value;
 			}
 		}
 

@@ -28,9 +28,9 @@ namespace PriteTra.Server
 		}
 
 		/// <summary>
-		/// The starter of this program: the one that started its components last (the host's); null before.
+		/// The starter of this program: the one that started its components last (the host's, or the client's modules processor's); null before.
 		/// </summary>
-		public static Starter CurrentStarter { get; private set; }
+		public static Starter CurrentStarter { get; internal set; }
 
 		/// <summary>
 		/// The registered component of the key; null when it is not registered.

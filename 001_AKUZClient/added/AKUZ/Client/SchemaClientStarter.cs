@@ -109,6 +109,7 @@ namespace AKUZ.Client
 			starter.AddComponent(AKUZ.Client.KvdPostDividedClientModule.Key, typeof(AKUZ.Client.KvdPostDividedClientModule));
 			starter.AddComponent(AKUZ.Client.LaboratoryClientModule.Key, typeof(AKUZ.Client.LaboratoryClientModule));
 			starter.AddComponent(AKUZ.Client.LocalAdminClientModule.Key, typeof(AKUZ.Client.LocalAdminClientModule));
+			starter.AddComponent(AKUZ.Entities.LpuSettingsHolder.Key, typeof(AKUZ.Client.LpuSettingsHolder));
 			starter.AddComponent(AKUZ.Client.MassScreeningClientModule.Key, typeof(AKUZ.Client.MassScreeningClientModule));
 			starter.AddComponent(AKUZ.Client.MedCertFssIntegrationClientModule.Key, typeof(AKUZ.Client.MedCertFssIntegrationClientModule));
 			starter.AddComponent(AKUZ.Client.MedCertPrintClientModule.Key, typeof(AKUZ.Client.MedCertPrintClientModule));

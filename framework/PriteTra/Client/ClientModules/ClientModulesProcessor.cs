@@ -73,6 +73,7 @@ namespace PriteTra.Client.ClientModules
 			var visiting = new HashSet<ComponentKey>();
 			foreach (var info in infos)
 				Order(starter.Provider, info, visiting, order);
+			Starter.CurrentStarter = starter;
 			Current = this;
 			Process.Runner = this;
 			foreach (var info in order)

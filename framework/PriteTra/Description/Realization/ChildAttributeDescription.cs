@@ -4,7 +4,7 @@ namespace PriteTra.Description.Realization
 {
 	/// <summary>
 	/// A child list (c) or one-to-one back-link (l) of an entity class: the related entity and its parent link that
-	/// points back. ReflectedChildAttributeDescription is the one the builder makes.
+	/// points back. ReflectedChildAttributeDescription (for back-links LinkAttributeDescription) is the one the builder makes.
 	/// </summary>
 	public abstract class ChildAttributeDescription : ReflectedAttributeDescription
 	{

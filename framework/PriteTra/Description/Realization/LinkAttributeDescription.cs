@@ -1,34 +1,16 @@
 using System;
-using PriteTra.Common.Fields;
-using PriteTra.Description;
 
 namespace PriteTra.Description.Realization
 {
 	/// <summary>
-	/// A parent link (p attribute): a column holding the key of the related entity, named after the attribute.
+	/// A one-to-one back-link (l attribute): the one object of the related entity whose parent link points to the
+	/// owner (a card note's CdaDocument); not a column.
 	/// </summary>
-	public class LinkAttributeDescription : ParentAttributeDescription, IParentAttributeDescription
+	public class LinkAttributeDescription : ReflectedChildAttributeDescription
 	{
 		public LinkAttributeDescription(ReflectedObjectDescription owner, string name, Type relatedType)
-			: base(owner, name)
+			: base(owner, name, AttributeKind.Link, relatedType)
 		{
-			RelatedType = relatedType;
-		}
-
-		/// <summary>
-		/// The class of the property of the same name, null when the class has no such property.
-		/// </summary>
-		public Type RelatedType { get; private set; }
-
-		public IObjectDescription RelatedObjectDescription { get; internal set; }
-
-		/// <summary>
-		/// A link whose related entity is not among the descriptions (no class of the build) has no key type to
-		/// store: it is kept in the object only.
-		/// </summary>
-		public override bool IsMappedToDB
-		{
-			get { return base.IsMappedToDB && RelatedObjectDescription != null; }
 		}
 	}
 }

@@ -4,7 +4,7 @@ namespace PriteTra.Description.Realization
 {
 	/// <summary>
 	/// A parent link of an entity class (p attribute): held in an ObjectField, stored as the key of the related
-	/// object. LinkAttributeDescription is the one the builder makes.
+	/// object. ReflectedParentAttributeDescription is the one the builder makes.
 	/// </summary>
 	public abstract class ParentAttributeDescription : ReflectedAttributeDescription
 	{
