@@ -19,6 +19,8 @@ namespace AKUZ.Client
                 return DateTime.Now.Date;
             }
         }
+        public static string Name { get; } = GetFromType(typeof(CloseEventDataFormAction));
+
         public static string GroupName
         {
             get

@@ -43,6 +43,8 @@ namespace AKUZ.Client
                 return VCLib.Client.Common.Manager.GetCurrentDateTime();
             }
         }
+        public static string Name { get; } = GetFromType(typeof(CnResendAction));
+
         public static string GroupName
         {
             get

@@ -34,6 +34,8 @@ namespace AKUZ.Client
                 return VCLib.Client.Common.Manager.GetCurrentDateTime();
             }
         }
+        public static string Name { get; } = GetFromType(typeof(EditMedicalExaminationDataDataFormAction));
+
         /// <summary>
         /// This group text is shared with the other СК actions.
         /// </summary>

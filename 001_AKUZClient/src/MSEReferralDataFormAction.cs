@@ -15,7 +15,7 @@ using chg = VCLib.Client;
 namespace AKUZ.Client
 {
     /// <summary>
-    /// Referral action with no static Name; it declares only GroupName and Icon.
+    /// Referral action: its name (that of its class), GroupName and Icon.
     /// </summary>
     public class MSEReferralDataFormAction : DataFormActionBase
     {
@@ -41,6 +41,8 @@ namespace AKUZ.Client
             get => Client.Kernel.Get<chg.ec>().iin();
         }
 
+
+        public static string Name { get; } = GetFromType(typeof(MSEReferralDataFormAction));
 
         /// <summary>
         /// Exact string; any change moves the action out of the "MainEFtd" group.

@@ -6,11 +6,12 @@ using System.Runtime.CompilerServices;
 namespace AKUZ.Client
 {
    /// <summary>
-   /// Rehab card action. It declares only CurrentDate and Icon, with no Name or GroupName of its
-   /// own.
+   /// Rehab card action: its name (that of its class), CurrentDate and Icon, with no GroupName of its own.
    /// </summary>
    public class OpenRehabCardAction : ActionBase
    {
+        public static string Name { get; } = GetFromType(typeof(OpenRehabCardAction));
+
         DateTime CurrentDate
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]

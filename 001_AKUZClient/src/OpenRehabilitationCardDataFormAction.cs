@@ -15,10 +15,12 @@ using EHR.Entities;
 namespace AKUZ.Client
 {
     /// <summary>
-    /// Rehabilitation card action with no Name; it uses date-time only.
+    /// Rehabilitation card action: its name (that of its class); it uses date-time only.
     /// </summary>
     public class OpenRehabilitationCardDataFormAction : DataFormActionBase
     {
+        public static string Name { get; } = GetFromType(typeof(OpenRehabilitationCardDataFormAction));
+
         public static string GroupName
         {
             // Shares the exact "MainEFtd" string with the entry actions.

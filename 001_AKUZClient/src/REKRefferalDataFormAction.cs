@@ -15,6 +15,8 @@ namespace AKUZ.Client
 		/// </summary>
 		private DateTime CurrentDate { get => DateTime.Now; }
         
+		public static string Name { get; } = GetFromType(typeof(REKRefferalDataFormAction));
+
 		/// <summary>
 		/// Группа
 		/// </summary>

@@ -30,7 +30,7 @@ namespace AKUZ.Client
     #region Класс SignRecordsAction
 
     /// <summary>
-    /// Action class; defines a group and an icon but no Name.
+    /// Action class: its name, group and icon.
     /// </summary>
     public class SignRecordsAction : ActionBase
     {
@@ -40,6 +40,11 @@ namespace AKUZ.Client
         private DateTime CurrentDateTime => this.User.GetCurrentDateTime();
 
         #region Имена действий
+
+        /// <summary>
+        /// Имя действия
+        /// </summary>
+        public static string Name { get; } = GetFromType(typeof(SignRecordsAction));
 
         /// <summary>
         /// Имя действия

@@ -227,6 +227,15 @@ namespace AKUZ.Entities
 		}
 		#endregion
 
+		/// <summary>
+		/// A new card is a card of the user's institution (the registry's new patient reads its code at once).
+		/// </summary>
+		protected override void Initialize()
+		{
+			base.Initialize();
+			CardLpu = LocalConfiguration.LpuMain;
+		}
+
 		#region Static object instances retrieving methods
 		public static AMBULANCE_CARD GetInstance(bool isNew = true, Apartment apartment = null)
 		{

@@ -67,6 +67,7 @@ namespace AKUZ.Entities
 		public const string cPlanOfEventss = "PlanOfEventss";
 		public const string cPulmoRegistries = "PulmoRegistries";
 		public const string cRegistrations = "Registrations";
+		public const string pcRegistration = "cRegistration";
 		public const string cSpravkaGibdds = "SpravkaGibdds";
 		public const string chCellanoGroup = "CellanoGroup";
 		public const string chDegreeOfTerm = "DegreeOfTerm";
@@ -410,6 +411,14 @@ namespace AKUZ.Entities
 			get { return (ChildList)Fields[cRegistrations]; }
 		}
 
+		/// <summary>
+		/// The registration (attachment) of the patient in force today, of any profile: calculated (GetRegistration).
+		/// </summary>
+		public REGISTRATION cRegistration
+		{
+			get { return (REGISTRATION)Fields[pcRegistration].Value; }
+		}
+
 		public ChildList SpravkaGibdds
 		{
 			get { return (ChildList)Fields[cSpravkaGibdds]; }
@@ -586,12 +595,48 @@ namespace AKUZ.Entities
 				case aAge:
 					of.Value = GetAgeString(LocalConfiguration.GetDateTime());
 					break;
+				case pcRegistration:
+					of.Value = GetRegistration(step);
+					break;
 				default:
 					base.CalculateAttribute(of, step);
 					break;
 			}
 		}
 		#endregion
+
+		/// <summary>
+		/// The registration of the patient in force on the date that the step's first parameter gives (today without
+		/// one) with the profile that its second gives (any when it is null or missing): registered on or before the
+		/// date and not cancelled by then; of several, the one registered last. Null when there is none. The
+		/// registrations of a stored patient are read here when they were not.
+		/// </summary>
+		private REGISTRATION GetRegistration(StepString step)
+		{
+			object date = step.ParametersCount > 0 ? step.GetParameter(0).Evaluate(this, null) : null;
+			DateTime day = date is DateTime ? ((DateTime)date).Date : LocalConfiguration.GetDateTime().Date;
+			object profile = step.ParametersCount > 1 ? step.GetParameter(1).Evaluate(this, null) : null;
+			if (!IsNew && !Registrations.WasReaded && global::PriteTra.DataAccess.DataProvider.IsSet)
+				global::PriteTra.DataAccess.DataProvider.Current.Fetch(this, PathsCollection.Expand(Description, new PathsCollection
+				{
+					new Path(sicRegistrations, Step.All),
+					new Path(sicRegistrations, REGISTRATION.silRegistrationCancel, REGISTRATION_CANCEL.siaDocDate)
+				}), false);
+			REGISTRATION result = null;
+			foreach (REGISTRATION registration in Registrations)
+			{
+				if (registration.RegistrationDate.IsNull || registration.RegistrationDate.Value.Date > day)
+					continue;
+				if (profile != null && (registration.Profile.IsNull || registration.Profile.Value != Convert.ToInt32(profile)))
+					continue;
+				REGISTRATION_CANCEL cancel = registration.RegistrationCancel;
+				if (cancel != null && (cancel.DocDate.IsNull || cancel.DocDate.Value.Date <= day))
+					continue;
+				if (result == null || registration.RegistrationDate.Value > result.RegistrationDate.Value)
+					result = registration;
+			}
+			return result;
+		}
 
 		#region Checks
 		/// <summary>
@@ -777,7 +822,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaLegalRegistrationDate = new StepString(aLegalRegistrationDate);
 		public static readonly StepString siaRealRegistrationDate = new StepString(aRealRegistrationDate);
 		public static readonly StepString siaDocIssueOrgNumber = new StepString(aDocIssueOrgNumber);
-		public static readonly StepString sipcRegistration = new StepString("cRegistration");
+		public static readonly StepString sipcRegistration = new StepString(pcRegistration);
 		public static readonly StepString sicPatientReferences = new StepString(cPatientReferences);
 		public static readonly StepString sipRegistration = new StepString(pRegistration);
 		public static readonly StepString sicAmbulanceCards = new StepString(cAmbulanceCards);

@@ -17,6 +17,7 @@ namespace AKUZ.Entities
 		public const string aWarrantyProgramGroupRateID = "WarrantyProgramGroupRateID";
 		public const string aEffectiveDate = "EffectiveDate";
 		public const string aRatio2 = "Ratio2";
+		public const string pWarrantyProgramGroup = "WarrantyProgramGroup";
 		#endregion
 
 		#region Object description
@@ -67,6 +68,12 @@ namespace AKUZ.Entities
 		{
 			get { return (DecimalField)Fields[aRatio2]; }
 		}
+
+		public WARRANTY_PROGRAM_GROUP WarrantyProgramGroup
+		{
+			get { return (WARRANTY_PROGRAM_GROUP)Fields[pWarrantyProgramGroup].Value; }
+			set { Fields[pWarrantyProgramGroup].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -85,6 +92,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaWarrantyProgramGroupRateID = new StepString(aWarrantyProgramGroupRateID);
 		public static readonly StepString siaEffectiveDate = new StepString(aEffectiveDate);
 		public static readonly StepString siaRatio2 = new StepString(aRatio2);
+		public static readonly StepString sipWarrantyProgramGroup = new StepString(pWarrantyProgramGroup);
 		#endregion
 	}
 }

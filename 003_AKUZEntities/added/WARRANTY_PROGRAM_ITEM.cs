@@ -24,6 +24,7 @@ namespace AKUZ.Entities
 		public const string aPriority = "Priority";
 		public const string aServiceCode = "ServiceCode";
 		public const string aCode2 = "Code2";
+		public const string pCurrentProgramRate = "CurrentProgramRate";
 		#endregion
 
 		#region Object description
@@ -115,6 +116,27 @@ namespace AKUZ.Entities
 			get { return Criteria.IsEmpty ? null : XmlHRSerializer.ReadString(Criteria.Value); }
 		}
 		#endregion
+
+		/// <summary>
+		/// CurrentProgramRate: the rate in effect on the date of the step's parameter (today without one), the one with
+		/// the latest EffectiveDate not after it; null when none is.
+		/// </summary>
+		protected override void CalculateAttribute(IObjectField of, StepString step)
+		{
+			if (of.Description.Name == pCurrentProgramRate)
+			{
+				DateTime date = step.ParametersCount > 0 ? (DateTime)step.GetParameter(0).Evaluate(this, null) : LocalConfiguration.GetDateTime();
+				WARRANTY_PROGRAM_ITEM_RATE rate = null;
+				foreach (WARRANTY_PROGRAM_ITEM_RATE item in WarrantyProgramItemRates)
+				{
+					if (item.EffectiveDate.Value <= date && (rate == null || rate.EffectiveDate.Value < item.EffectiveDate.Value))
+						rate = item;
+				}
+				of.Value = rate;
+				return;
+			}
+			base.CalculateAttribute(of, step);
+		}
 
 		#region Static object instances retrieving methods
 		public static WARRANTY_PROGRAM_ITEM GetInstance(bool isNew = true, Apartment apartment = null)

@@ -62,12 +62,34 @@ namespace AKUZ.Server.Host
 				if (string.IsNullOrEmpty(connectionString))
 					throw new InvalidOperationException("DeploySchema needs a ConnectionString.");
 				new SchemaDeployer(connectionString) { CreateDatabase = true, Collation = settings["Collation"] ?? "C.UTF-8" }.Deploy();
+				// then the stored procedures that the server assemblies ship as embedded .sql files (009's Procedures.sql)
+				foreach (var name in settings.Schemas)
+					RunSqlResources(Assembly.Load(name));
 				TraceWrapper.WriteLine("Schema deployed.", "Server");
 			}
 
 			host.Starter.ParametersOf = settings.ComponentParameters;
 			host.Start(settings.ListenAddress, settings.Port);
 			return host;
+		}
+
+		private static void RunSqlResources(Assembly assembly)
+		{
+			foreach (var resource in assembly.GetManifestResourceNames())
+			{
+				if (!resource.EndsWith(".sql", StringComparison.OrdinalIgnoreCase))
+					continue;
+				using (var reader = new System.IO.StreamReader(assembly.GetManifestResourceStream(resource)))
+				using (var connection = Parser.Current.CreateConnection())
+				{
+					connection.Open();
+					using (var command = connection.CreateCommand())
+					{
+						command.CommandText = reader.ReadToEnd();
+						command.ExecuteNonQuery();
+					}
+				}
+			}
 		}
 
 		private static void Wait(ServerSettings settings)

@@ -351,6 +351,20 @@ namespace Client.Tests
 			}
 		}
 
+		// Data entry: the routes of the controlled movement of objects are listed as the routes' base entity (AKUZ, not PELVETEC).
+		[Fact]
+		public void ControlledRoutesListIsOfTheRoutesBaseEntity()
+		{
+			var route = Saved<BASE_CONTROLED_ROUTE>(BASE_CONTROLED_ROUTE._Entity, r => r.InitializeDate.Value = LocalConfiguration.GetDateTime());
+			using (var window = new TestMainForm("ControlledRouteClientModule"))
+			{
+				window.Show();
+				var list = OpenList(window, "Контролируемое движение обьектов", "Маршруты");
+				Assert.Equal(BASE_CONTROLED_ROUTE._Entity, list.ListParams.Entity);
+				AssertListed(list, route);
+			}
+		}
+
 		// Statistics: the fluorography examinations are those of the institution's cards.
 		[Fact]
 		public void StatisticsFluorographyListsTheLpusExaminations()
@@ -523,6 +537,23 @@ namespace Client.Tests
 				var command = Assert.IsType<ProcessCommand>(button.Tag);
 				Assert.Equal("TableOfInquinieWorkSpace", command.Process.Name);
 				Assert.Equal("АРМ стол справок", command.Name);
+			}
+		}
+
+		// ARM workspaces: the polyclinic's pane is docked before the module starts, which fills it with the workspaces of its features.
+		[Fact]
+		public void PolyclinicPaneOffersTheWorkspacesOfItsFeatures()
+		{
+			// the module reads the visit purpose of code 3 at its start
+			Saved<VISIT_PURPOSE>(VISIT_PURPOSE._Entity, v => { v.Code.Value = 3; v.Name.Value = "Консультация"; });
+			using (var window = new TestMainForm("PolyclinicARMsClientModule", "DistrictDoctorPolyclinicWorkspaceEnable"))
+			{
+				window.Show();
+				Application.DoEvents();
+				var side = window.Controls.Find("contents", true).OfType<TabControl>().Single();
+				var pane = side.TabPages.Cast<TabPage>().Single(p => p.Text == "Поликлиника").Controls.OfType<AKUZ.Client.PolyclinicArmSelectorPanel>().Single();
+				var button = pane.Controls.Find("ArmCollectionTableLayoutPanel", true).Single().Controls.OfType<Button>().Single(b => b.Text == "АРМ \"Участковый врач\"");
+				Assert.Equal("DistrictDoctorPolyclinicWorkspace", Assert.IsType<ProcessCommand>(button.Tag).Process.Name);
 			}
 		}
 

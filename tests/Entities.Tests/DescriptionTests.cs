@@ -57,6 +57,33 @@ namespace Entities.Tests
 		}
 
 		[Fact]
+		public void ChildListsSpelledOtherwiseAreResolvedAndAListOfNoDescribedEntityIsNotStored()
+		{
+			var set = EntityAssemblies.Load();
+			ObjectDescriptionBuilder.AddAssembly(set, typeof(AKUZ.Entities.EVENT_SERVICE).Assembly);
+			IChildAttributeDescription List(string entity, string name) => (IChildAttributeDescription)set.GetObjectDescription(entity).Attributes[name];
+
+			// "Akeneo" spells RENMEZO, "NorviNex" KAS_RENMEZO; names in any case; {Prefix}{Child}s by the link {Prefix}{Owner}
+			var executors = List(AKUZ.Entities.CDA_OPERATION_RENMEZO._Entity, AKUZ.Entities.CDA_OPERATION_RENMEZO.cCdaExecutorAkeneos);
+			Assert.Equal(AKUZ.Entities.CDA_EXECUTOR_RENMEZO._Entity, executors.RelatedObjectDescription.Name);
+			Assert.Equal(AKUZ.Entities.CDA_EXECUTOR_RENMEZO.pCdaOperationRenmezo, executors.RelatedAttributeDescription.Name);
+			var diagnoses = List(AKUZ.Entities.CDA_OPERATION_KAS_RENMEZO._Entity, AKUZ.Entities.CDA_OPERATION_KAS_RENMEZO.cCdaOperationDgnNorviNexs);
+			Assert.Equal(AKUZ.Entities.CDA_OPERATION_DGN_KAS_RENMEZO._Entity, diagnoses.RelatedObjectDescription.Name);
+			Assert.Equal(AKUZ.Entities.CDA_OPERATION_DGN_KAS_RENMEZO.pCdaOperationNorviNex, diagnoses.RelatedAttributeDescription.Name);
+			var buildings = List(AKUZ.Entities.FRMO_mo_depart._Entity, AKUZ.Entities.FRMO_mo_depart.cFrmoDepartBuildingss);
+			Assert.Equal(AKUZ.Entities.FRMO_departBuildings._Entity, buildings.RelatedObjectDescription.Name);
+			Assert.Equal(AKUZ.Entities.FRMO_departBuildings.pFrmoMoDepart, buildings.RelatedAttributeDescription.Name);
+			var lab = List(AKUZ.Entities.CDA_CONSILIUM_OBSPLAN._Entity, AKUZ.Entities.CDA_CONSILIUM_OBSPLAN.cLabObsplan5p7qt9v2nbLinks);
+			Assert.Equal(AKUZ.Entities.OBSPLAN_5P7QT9V2NB_LINK._Entity, lab.RelatedObjectDescription.Name);
+			Assert.Equal(AKUZ.Entities.OBSPLAN_5P7QT9V2NB_LINK.pLabCdaConsiliumObsplan, lab.RelatedAttributeDescription.Name);
+
+			// no class describes CDA_DGN_CARDIOLOGY_NEKR: the list is kept in the object only
+			var nekrs = List(AKUZ.Entities.CDA_DGN_CARDIOLOGY._Entity, AKUZ.Entities.CDA_DGN_CARDIOLOGY.cCdaDgnCardiologyNekrs);
+			Assert.Null(nekrs.RelatedObjectDescription);
+			Assert.True(nekrs.IsCalculating);
+		}
+
+		[Fact]
 		public void AnInvoiceItemIsAStorageElementAndTheRegistryLinksToAViewOfSchemas()
 		{
 			var set = EntityAssemblies.Load();

@@ -84,6 +84,19 @@ namespace Entities.Tests
 		}
 
 		[Fact]
+		public void ADataFormReadsTheDisplayNameOfALinkItShows()
+		{
+			var saved = SaveProtocol("Form " + Guid.NewGuid(), NewParam(new Apartment(), "Пульс", "Pulse"));
+			var key = saved.ObstetricProtParamLinks.Cast<OBSTETRIC_PROT_PARAM_LINK>().Single().PrimaryKey;
+			var link = (OBSTETRIC_PROT_PARAM_LINK)new Apartment().GetInstance(OBSTETRIC_PROT_PARAM_LINK._Entity, key);
+			var form = new VCLib.Client.VCLibDataForm { Data = link, DisplayAttributes = new PathsCollection { new Path(OBSTETRIC_PROT_PARAM_LINK.sipObstetricProtocol, BaseObject.SSDisplayName) } };
+
+			form.DoRefresh();
+
+			Assert.True(link.ObstetricProtocol.Name.WasReaded);
+		}
+
+		[Fact]
 		public void AStoredObjectMadeFromItsKeyReadsAValueOrALinkWhenItIsFirstAskedFor()
 		{
 			var apartment = new Apartment();
@@ -159,6 +172,34 @@ namespace Entities.Tests
 			Assert.Equal("23503", Assert.Throws<PostgresException>(() => protocol.Save()).SqlState);
 			Assert.True(protocol.IsNew);
 			Assert.Equal(0L, db.Scalar("select count(*) from obsc.t_obstetric_protocol where obstetricprotocolid = @p0", protocol.PrimaryKey));
+		}
+
+		[Fact]
+		public void APatientsRegistrationOnADateIsTheLastOneInForceThen()
+		{
+			var apartment = new Apartment();
+			var patient = AKUZ.Entities.PATIENT.GetInstance(true, apartment);
+			patient.LastName.Value = "Прикреплённый";
+			var first = (AKUZ.Entities.REGISTRATION)patient.Registrations.AddNewChild();
+			first.RegistrationDate.Value = new DateTime(2024, 1, 10);
+			first.Profile.Value = 1;
+			var second = (AKUZ.Entities.REGISTRATION)patient.Registrations.AddNewChild();
+			second.RegistrationDate.Value = new DateTime(2025, 3, 1);
+			second.Profile.Value = 1;
+			var cancel = AKUZ.Entities.REGISTRATION_CANCEL.GetInstance(true, apartment);
+			cancel.Registration = second;
+			cancel.DocDate.Value = new DateTime(2025, 6, 1);
+			patient.Save();
+			cancel.Save();
+
+			// read from storage, as the patient search reads the patient it found
+			var stored = AKUZ.Entities.PATIENT.GetInstance(patient.PrimaryKey, new Apartment());
+			Func<DateTime, object, AKUZ.Entities.REGISTRATION> on = (date, profile) => (AKUZ.Entities.REGISTRATION)stored.GetAttribute(
+				new StepString("cRegistration", new LexemList(new ConstOperand(date), new ConstOperand(profile))));
+			Assert.Equal(second.PrimaryKey, on(new DateTime(2025, 4, 1), 1).PrimaryKey);
+			Assert.Equal(first.PrimaryKey, on(new DateTime(2025, 7, 1), null).PrimaryKey);
+			Assert.Null(on(new DateTime(2023, 12, 31), null));
+			Assert.Null(on(new DateTime(2025, 4, 1), 2));
 		}
 	}
 }

@@ -45,7 +45,7 @@ namespace Entities.Tests
 			// The catalog is read once (a query per link takes minutes over thousands of tables).
 			var tables = new HashSet<string>(Rows("select table_schema || '.' || table_name from information_schema.tables"));
 			var keys = new HashSet<string>(Rows(ForeignKeys));
-			var registry = new HashSet<string>(Rows("select entname || '=' || entityid from vclib.t_entities"));
+			var registry = new HashSet<string>(Rows("select schema || '.' || entname || '=' || entityid from vclib.t_entities"));
 			var missing = new List<string>();
 			foreach (var d in db.Set.Descriptions)
 			{

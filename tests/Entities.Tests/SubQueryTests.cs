@@ -124,6 +124,26 @@ namespace Entities.Tests
 		}
 
 		[Fact]
+		public void TheObjectTypeStepIsTheRowOfTheEntityInTheRegistry()
+		{
+			SaveProtocol("Typed");
+			var index = BaseObject.GetObjectDescription(OBSTETRIC_PROTOCOL._Entity).Index;
+			Assert.Equal(new[] { "Typed" }, Names(new Criterion(new Path(BaseObject.SSObjectType), new BaseObjectOperand(ENTITIES._Entity, index))));
+			// the registry's name is the entity's without its schema (CreateDirectEVVEVIKHolder compares it with "DISPANSERISATION_INIT")
+			Assert.Equal(new[] { "Typed" }, Names(new Criterion(new Path(BaseObject.SSObjectType, ENTITIES.siaEntName), new ConstOperand("OBSTETRIC_PROTOCOL"))));
+			Assert.Empty(Names(new Criterion(new Path(BaseObject.SSObjectType, ENTITIES.siaEntName), new ConstOperand("OBSTETRIC_PARAM"))));
+		}
+
+		[Fact]
+		public void EqualWithAListOfValuesIsMetByAnyOfThem()
+		{
+			SaveProtocol("One");
+			SaveProtocol("Two");
+			SaveProtocol("Three");
+			Assert.Equal(new[] { "One", "Two" }, Names(new Criterion(OBSTETRIC_PROTOCOL.siaName, new ConstOperand(new System.Collections.Generic.List<string> { "One" + tag, "Two" + tag }), CriterionOperator.Equal)));
+		}
+
+		[Fact]
 		public void EnumHolderGivesValuesByTypeAndCode()
 		{
 			var apartment = new Apartment();

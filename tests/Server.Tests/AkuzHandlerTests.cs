@@ -135,6 +135,26 @@ namespace Server.Tests
 		}
 
 		[Fact]
+		public void CreateDPReestrHandlerRefusesAProgramWithoutAVisitRate()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "101");
+			var program = Saved<WARRANTY_PROGRAM>(a, WARRANTY_PROGRAM._Entity, w => w.Name.Value = "OMS");
+			var contract = Saved<CONTRACT>(a, CONTRACT._Entity, c => { c.Organization = Saved<INSURANCE_COMPANY>(a, INSURANCE_COMPANY._Entity, o => o.Code.Value = "77"); c.WarrantyProgram = program; c.LpuMain = lpu; c.ContractType.Value = 0; });
+			var reestr = (DP_REESTR_MAIN)a.GetInstance(DP_REESTR_MAIN._Entity, true);
+			reestr.Contract = contract;
+			reestr.LpuMain = lpu;
+			reestr.DateBegin.Value = new DateTime(2026, 12, 1);
+			reestr.DateEnd.Value = new DateTime(2026, 12, 15);
+
+			// DpReestrMainForm sends it for a new register; the contract's programme has no rate for visits
+			var refused = Assert.ThrowsAny<Exception>(() => new Process("CreateDPReestrProcess", reestr).Run());
+
+			Assert.Contains("Не найден индивидуальный коэффициент для посещений.", refused.ToString());
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_dp_reestr_main"));
+		}
+
+		[Fact]
 		public void MilkRecipeHandlerNumbersTheDryMilkDirectionsOfAnLpuAndYear()
 		{
 			// a new DIVISION takes its type from the enum holder, which the client starts
@@ -435,6 +455,24 @@ namespace Server.Tests
 
 			var refused = Assert.ThrowsAny<Exception>(() => report(null));
 			Assert.Contains("Не задана дата отчета!", refused.ToString());
+		}
+
+		[Fact]
+		public void BrowserHtmlVisualizerHandlerRendersAnEventWithItsExamination()
+		{
+			var a = new Apartment();
+			var post = Saved<POST>(a, POST._Entity, p => p.Division = Saved<DIVISION>(a, DIVISION._Entity, d => { }));
+			var ambulanceEvent = Saved<AMBULANCE_EVENT>(a, AMBULANCE_EVENT._Entity, e => { e.AmbulanceCard = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { })); e.EventDate.Value = new DateTime(2026, 3, 10); });
+			Saved<MEDICAL_EXAMINATION>(a, MEDICAL_EXAMINATION._Entity, m => { m.AmbulanceEvent = ambulanceEvent; m.Post = post; m.ExaminationDate.Value = new DateTime(2026, 3, 10); m.Examination.Value = "Жалоб нет, состояние удовлетворительное"; });
+
+			// the client's GetEventHtml sends this process for the event
+			var process = new Process("BrowserHtmlVisualizer", AMBULANCE_EVENT.GetInstance(ambulanceEvent.PrimaryKey, new Apartment()));
+			process.SetParameterValue("View", "GetAmbulanceEventHtml");
+			process.SetParameterValue("Post", POST.GetInstance(post.PrimaryKey, new Apartment()));
+			var output = process.Run();
+
+			Assert.Contains("Жалоб нет, состояние удовлетворительное", (string)output[process]);
+			Assert.Equal(ambulanceEvent.PrimaryKey, ((AMBULANCE_EVENT)output["Object"]).PrimaryKey);
 		}
 
 		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject

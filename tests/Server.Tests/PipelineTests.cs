@@ -103,6 +103,32 @@ namespace Server.Tests
 			}
 		}
 
+		[Fact]
+		public void ServerTellsTheStateOfAComponentNamedByItsKey()
+		{
+			var host = new ServerHost();
+			var key = new ComponentKey("ServerTests", "Order");
+			host.Starter.AddComponent(key, typeof(OrderHandler));
+			host.Start(null, 0);
+			try
+			{
+				var info = new Process("GetServerHolderInfo");
+				info.SetParameterValue("HolderName", key);
+				var state = new Process("GetServerHolderState");
+				state.SetParameterValue("HolderName", new ComponentKey("ServerTests", "Missing"));
+
+				var output = info.Run();
+
+				Assert.Equal(PriteTra.ExecutionState.Running, output["State"]);
+				Assert.IsType<SortedList<string, string>>(output["Parameters"]);
+				Assert.Equal(PriteTra.ExecutionState.NotStarted, state.Run()[state]);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
 		internal class AbortingHandler : BaseHandler
 		{
 			public override List<ProcessKey> GetProcessKeys()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using AKUZ.Common.Messaging;
 using PriteTra.Common;
 using Recipe.Common.Messages;
@@ -18,6 +19,16 @@ namespace Server.Tests
 			Assert.Equal(header.Type, copy.Type);
 			Assert.Equal(header.Side, copy.Side);
 			Assert.Equal(header.Id, copy.Id);
+		}
+
+		[Fact]
+		public void EmdrTemplatesOf003AreReadAsTheListOfTemplates()
+		{
+			var template = AKUZ.Entities.EMDR_TEMPLATE.GetInstance(true, new Apartment());
+
+			var copy = BinarySerializer.Unpack(BinarySerializer.Pack(new AKUZ.Entities.EmdrTemplates(new List<AKUZ.Entities.EMDR_TEMPLATE> { template }))) as List<AKUZ.Entities.EMDR_TEMPLATE>;
+
+			Assert.Equal(template.PrimaryKey, Assert.Single(copy).PrimaryKey);
 		}
 
 		[Fact]

@@ -11,7 +11,7 @@ namespace PriteTra.Common
 	{
 		private static readonly Dictionary<string, BooleanSwitch> switches = new Dictionary<string, BooleanSwitch>();
 
-		/// <param name="defaultValue">"1" (on) or "0" (off) when the .config does not set it.</param>
+		/// <param name="defaultValue">"1" (on) or "0" (off) when the .config does not set it; null is off.</param>
 		/// <param name="category">A group name for showing the switches; not used yet.</param>
 		public static BooleanSwitch Create(string name, string description, string defaultValue = "0", string category = null)
 		{
@@ -20,7 +20,7 @@ namespace PriteTra.Common
 				BooleanSwitch value;
 				if (!switches.TryGetValue(name, out value))
 				{
-					value = new BooleanSwitch(name, description, defaultValue);
+					value = new BooleanSwitch(name, description, defaultValue ?? "0");
 					switches.Add(name, value);
 				}
 				return value;

@@ -7,7 +7,8 @@ namespace PriteTra.DataAccess
 {
 	/// <summary>
 	/// The entity registry VCLib.T_ENTITIES (EntityID, EntName, EntDesc, Schema, BaseEntity, BaseEntityName): the
-	/// ids that type_ columns hold. The deployment adds a row for each description that has none; the data
+	/// ids that type_ columns hold. EntName is the name without the schema (ENTITIES.FullName is Schema.EntName, as the
+	/// shipped callers read it; EHR's ScriptCreatorHandler looks an id up by EntName = ShortName and Schema). The deployment adds a row for each description that has none; the data
 	/// provider reads the rows into IObjectDescription.Index.
 	/// </summary>
 	public static class EntityRegistry
@@ -21,12 +22,12 @@ namespace PriteTra.DataAccess
 		}
 
 		/// <summary>
-		/// The rows: entity name to EntityID.
+		/// The rows: entity name (Schema.EntName) to EntityID.
 		/// </summary>
 		public static Dictionary<string, int> Read(IDbConnection connection, IDbTransaction transaction)
 		{
 			var ids = new Dictionary<string, int>();
-			using (var command = CreateCommand(connection, transaction, "SELECT \"entityid\", \"entname\" FROM " + Table))
+			using (var command = CreateCommand(connection, transaction, "SELECT \"entityid\", \"schema\" || '.' || \"entname\" FROM " + Table))
 			using (var reader = command.ExecuteReader())
 			{
 				while (reader.Read())
@@ -59,7 +60,7 @@ namespace PriteTra.DataAccess
 						" (\"entityid\", \"entname\", \"entdesc\", \"schema\", \"baseentity\", \"baseentityname\") VALUES (@id, @name, @caption, @schema, @base, @baseName)"))
 					{
 						AddParameter(command, "id", next);
-						AddParameter(command, "name", description.Name);
+						AddParameter(command, "name", description.ShortName);
 						AddParameter(command, "caption", description.Description);
 						AddParameter(command, "schema", description.MappingInfo.DefaultTable.Dbo);
 						AddParameter(command, "base", baseDescription == null ? null : (object)ids[baseDescription.Name]);

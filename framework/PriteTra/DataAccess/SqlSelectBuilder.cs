@@ -11,7 +11,8 @@ namespace PriteTra.DataAccess
 {
 	/// <summary>
 	/// Turns the expression tree of a query into the parts of one SELECT: the tables of an entity joined by the
-	/// shared key (a Node), a link in a path as LEFT JOINs of the related entity's tables, a cast (StepAs) as a
+	/// shared key (a Node), a link in a path as LEFT JOINs of the related entity's tables (the ObjectType step as
+	/// those of the entity registry), a cast (StepAs) as a
 	/// type_ filter with the derived tables, a step into a child list as EXISTS over the children; CriterionExists
 	/// and CriterionChildExists as EXISTS sub-queries, a compared ChildCount as a sub-query of its aggregate, in which
 	/// a path of OwnerQueryLevel n starts at the object of the n-th enclosing query. Every value is a parameter of the
@@ -117,9 +118,28 @@ namespace PriteTra.DataAccess
 			var related = ((IParentAttributeDescription)attribute).RelatedObjectDescription;
 			if (related == null)
 				throw new InvalidOperationException("The link " + attribute + " has no resolved target entity.");
-			linked = new Node { Description = related, Scope = node.Scope };
+			return Join(node, attribute.Name, related, Column(node, attribute));
+		}
+
+		/// <summary>
+		/// The row of the node's entity in the entity registry (BaseObject.SSObjectType), LEFT JOINed once per node
+		/// by the type_ column, or by the entity's own id when the hierarchy has none.
+		/// </summary>
+		private Node JoinObjectType(Node node)
+		{
+			Node linked;
+			if (node.Reached.TryGetValue("sys:" + SystemStepString.ObjectTypeName, out linked))
+				return linked;
+			return Join(node, "sys:" + SystemStepString.ObjectTypeName, Description(VCLib.Entities.ENTITIES._Entity), TypeColumn(node) ?? AddParameter(node.Description.Index));
+		}
+
+		/// <summary>
+		/// The tables of the related entity LEFT JOINed by its key on the value on, reached from the node as name.
+		/// </summary>
+		private Node Join(Node node, string name, IObjectDescription related, string on)
+		{
+			var linked = new Node { Description = related, Scope = node.Scope };
 			var key = SqlNames.Column(related.PrimaryKey);
-			var on = Column(node, attribute);
 			foreach (var d in SqlNames.GetChain(related))
 			{
 				var alias = NewAlias();
@@ -131,7 +151,7 @@ namespace PriteTra.DataAccess
 				}
 				linked.Aliases[d.MappingInfo.DefaultTable.Name] = alias;
 			}
-			node.Reached.Add(attribute.Name, linked);
+			node.Reached.Add(name, linked);
 			return linked;
 		}
 
@@ -545,8 +565,10 @@ namespace PriteTra.DataAccess
 			{
 				if (step.Name == SystemStepString.CurrentObjectName)
 					return last ? Compare(node, KeyColumn(node), node.Description.PrimaryKey, criterion) : PathCondition(node, path, index + 1, criterion);
-				if (step.Name == SystemStepString.ObjectTypeIDName && last)
+				if ((step.Name == SystemStepString.ObjectTypeIDName || step.Name == SystemStepString.ObjectTypeName) && last)
 					return CompareType(node, criterion);
+				if (step.Name == SystemStepString.ObjectTypeName)
+					return PathCondition(JoinObjectType(node), path, index + 1, criterion);
 				throw new NotSupportedException("The system step " + step.Name + " cannot stand in a condition.");
 			}
 			var attribute = Resolve(node, step);
@@ -611,6 +633,9 @@ namespace PriteTra.DataAccess
 				case CriterionOperator.Equal:
 					if (other != null)
 						return column + " = " + other;
+					// a list of values: one of them
+					if (value is IEnumerable && !(value is string) && !(value is byte[]))
+						goto case CriterionOperator.In;
 					return value == null ? column + " IS NULL" : column + " = " + AddParameter(SqlNames.Coerce(attribute, value));
 				case CriterionOperator.NotEqual:
 					if (other != null)
@@ -632,7 +657,7 @@ namespace PriteTra.DataAccess
 				case CriterionOperator.In:
 				case CriterionOperator.NotIn:
 					var values = value is IEnumerable && !(value is string) ? ((IEnumerable)value).Cast<object>().Where(v => v != null).ToList() : new List<object> { value };
-					var isIn = criterion.Operator == CriterionOperator.In;
+					var isIn = criterion.Operator != CriterionOperator.NotIn;
 					if (values.Count == 0)
 						return isIn ? "FALSE" : "TRUE";
 					var list = string.Join(", ", values.Select(v => AddParameter(SqlNames.Coerce(attribute, v))));
@@ -751,8 +776,8 @@ namespace PriteTra.DataAccess
 		}
 
 		/// <summary>
-		/// The entity id (BaseObject.SSObjectTypeID) of the node's object against the index, entity name or
-		/// description of the operand: the type_ column, or the entity's own index when the hierarchy has none.
+		/// The entity id (BaseObject.SSObjectTypeID, or the key of its registry row BaseObject.SSObjectType) of the
+		/// node's object against the index, entity name or description of the operand: the type_ column, or the entity's own index when the hierarchy has none.
 		/// </summary>
 		private string CompareType(Node node, Criterion criterion)
 		{

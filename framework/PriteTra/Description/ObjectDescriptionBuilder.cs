@@ -17,10 +17,12 @@ namespace PriteTra.Description
 	/// after its attribute, or as the constant's [ObjectDescription(entity, attribute, column, nullable)] names it. The key of a
 	/// root is the attribute {Short}ID (ObstetricParamID for OBSTETRIC_PARAM), else the first declared *ID value
 	/// attribute, else a Guid attribute {Short}ID is added. A child list is resolved to the entity whose parent link
-	/// points to the owner: by the name {Child}s (also of an entity derived from the link's owner), else the only
-	/// candidate; RelationOverrides settles the rest. A parent
+	/// points to the owner: by the name {Child}s (also of an entity derived from the link's owner; in any case, "Akeneo"
+	/// spelling RENMEZO and "NorviNex" KAS_RENMEZO; or the last words of the entity), else the only candidate, else
+	/// {Prefix}{Child}s by the link {Prefix}{Owner}; RelationOverrides settles the rest. A parent
 	/// link whose property names no entity class points to the entity named like it (HearingAidRegisterRecord to
-	/// HEARING_AID_REGISTER_RECORD); without one it is not stored.
+	/// HEARING_AID_REGISTER_RECORD); without one it is not stored. Likewise a child list or back-link that none of
+	/// this resolves (no class describes its entity, or none links back) is not stored: it is kept in the object only (IsCalculating).
 	/// </summary>
 	public static class ObjectDescriptionBuilder
 	{
@@ -31,7 +33,63 @@ namespace PriteTra.Description
 		/// attribute) to "Child.ParentAttribute", e.g. "OBSC.OBSTETRIC_PARAM.ObstetricParamCodes" to
 		/// "OBSC.OBSTETRIC_PARAM_CODE.ObstetricParam". Set it before the descriptions are built.
 		/// </summary>
-		public static readonly Dictionary<string, string> RelationOverrides = new Dictionary<string, string>();
+		public static readonly Dictionary<string, string> RelationOverrides = new Dictionary<string, string>
+		{
+			{ "AKUZ.CDA_DIC_LABORATORY_SAMPLE.UpperSamples", "AKUZ.CDA_DIC_LABORATORY_SAMPLE_LINK.InnerSample" },
+			{ "AKUZ.CDA_ONKO_DGN.CdaOnkDgnNk0444Links", "AKUZ.CDA_ONKO_DGN_NK0444_LINK.CdaOnkoDgn" },
+			{ "AKUZ.CDA_OPERATION_KAS_RENMEZO.Authors", "AKUZ.CDA_OPERATION_KAS_RENMEZO_POST_LINK.CdaOperationNorviNex" },
+			{ "AKUZ.CDA_OPERATION_KAS_RENMEZO.Surgeons", "AKUZ.CDA_OPERATION_KAS_RENMEZO_POST_LINK.CdaOperationNorviNex" },
+			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaExecutorsAuthor", "AKUZ.CDA_EXECUTOR.CdaSurgeryPregnancy" },
+			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaFeaturesOperationsAbdomenStraight", "AKUZ.CDA_FEATURES_OPERATION.CdaSurgeryPregnancy" },
+			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaFeaturesOperationsFlat", "AKUZ.CDA_FEATURES_OPERATION.CdaSurgeryPregnancy" },
+			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaFeaturesOperationsPeritonization", "AKUZ.CDA_FEATURES_OPERATION.CdaSurgeryPregnancy" },
+			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaFeaturesOperationsSewing", "AKUZ.CDA_FEATURES_OPERATION.CdaSurgeryPregnancy" },
+			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaFeaturesOperationsSkin", "AKUZ.CDA_FEATURES_OPERATION.CdaSurgeryPregnancy" },
+			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaFeaturesStitching", "AKUZ.CDA_FEATURES_OPERATION.CdaSurgeryPregnancy" },
+			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaFeaturesSurgicalAccess", "AKUZ.CDA_FEATURES_OPERATION.CdaSurgeryPregnancy" },
+			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaFeaturesSurgicalFruit", "AKUZ.CDA_FEATURES_OPERATION.CdaSurgeryPregnancy" },
+			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaFeaturesSurgicalIncision", "AKUZ.CDA_FEATURES_OPERATION.CdaSurgeryPregnancy" },
+			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaTypeSutureAponeurosis", "AKUZ.CDA_TYPE_SUTURE_UTERUS.CdaSurgeryPregnancy" },
+			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaTypeSutureSkin", "AKUZ.CDA_TYPE_SUTURE_UTERUS.CdaSurgeryPregnancy" },
+			{ "AKUZ.CLINREC.Thesies", "AKUZ.CLINREC_THESIS.Clinrec" },
+			{ "AKUZ.COVID_REGISTRY_FINAL_CLINICAL_DIAG.Accompanies", "AKUZ.COVID_REGISTRY_FCD_ACCOMPANY.CovidRegistryFinalClinicalDiag" },
+			{ "AKUZ.COVID_REGISTRY_PERSON.Addresses", "AKUZ.COVID_REGISTRY_ADDRESS.CovidRegistryPerson" },
+			{ "AKUZ.COVID_REGISTRY_REG.Pathologies", "AKUZ.COVID_REGISTRY_PATHOLOGY.CovidRegistryReg" },
+			{ "AKUZ.COVID_REGISTRY_STAGE.Dailies", "AKUZ.COVID_REGISTRY_STAGE_DAILY.CovidRegistryStage" },
+			{ "AKUZ.COVID_REGISTRY_STAGE_FPD.Accompanies", "AKUZ.COVID_REGISTRY_FPD_ACCOMPANY.CovidRegistryStageFpd" },
+			{ "AKUZ.COVID_REGISTRY_STAGE_PPD.Accompanies", "AKUZ.COVID_REGISTRY_PPD_ACCOMPANY.CovidRegistryStagePpd" },
+			{ "AKUZ.DIAGNOSTICS_RESULTS.Parameters", "AKUZ.DIAGNOSTIC_PARAMS.DiagnosticsResult" },
+			{ "AKUZ.DIVISION.Posts", "AKUZ.POST.Division" },
+			{ "AKUZ.EMERGENCY_EVENT.DivisionEpicriss", "AKUZ.HOSPITAL_SUMMARY_EPICRIS.AmbulanceEvent" },
+			{ "AKUZ.EMERGENCY_EVENT.EpicrissCollection", "AKUZ.HOSPITAL_SUMMARY_EPICRIS.AmbulanceEvent" },
+			{ "AKUZ.EVENT_SERVICE.IncludedEventServices", "AKUZ.EVENT_SERVICE.BaseEventService" },
+			{ "AKUZ.FRBT_CARD_POST_MORTEM_DETECTION.TubBactExcretionMethods", "AKUZ.FRBT_BACT_EXCRETION_METHOD.FrbtCardPostMortemDetection" },
+			{ "AKUZ.FRBT_CARD_POST_MORTEM_DETECTION.TubLocations", "AKUZ.FRBT_TUBERCULOSIS_LOCALIZATION.FrbtCardPostMortemDetection" },
+			{ "AKUZ.GUARANTEE_PAY_LETTER.GuaranteeLinkMedservices", "AKUZ.PAYMENT_GUARANTEE.GuaranteePayLetter" },
+			{ "AKUZ.HOSPITAL_STANDART_APPLICATION_HISTORY.StandartCollectionApplicationHistorys", "AKUZ.HOSPITAL_STANDART_APPLICATION_HISTORY.HospitalStandartApplicationHistory" },
+			{ "AKUZ.IPRA_MAIN.RequiredHelp", "AKUZ.IPRA_REQUIRED_HELP.IpraMain" },
+			{ "AKUZ.IPRA_PERSON.Phones", "AKUZ.IPRA_PHONES.IpraPerson" },
+			{ "AKUZ.MOVEMENT_RESULT.LsMovementResults", "AKUZ.LS_92_MOVEMENT_RESULT.MovementResult" },
+			{ "AKUZ.ONK_REGISTRY.ValidOnkMovementCards", "AKUZ.ONK_MOVEMENT_CARD.OnkRegistry" },
+			{ "AKUZ.ONK_REGISTRY_CARD.OnkPatientConditionDatas", "AKUZ.ONK_REGISTRY_CARD_TALON.OnkRegistryCard" },
+			{ "AKUZ.OUTCOME_OF_CONSCRIPT_CONSULTATION.ReasonsForDiscrDiagnosis", "AKUZ.REASON_FOR_DISCR_DIAGNOSIS.OutcomeOfConscriptConsultation" },
+			{ "AKUZ.PAID_SERVICE_CONTRACT.ContractMedicalServices", "AKUZ.CONTRACT_SERVICE.Contract" },
+			{ "AKUZ.PATIENT.PulmoRegistries", "AKUZ.PULMO_REGISTRY.Patient" },
+			{ "AKUZ.PATIENT_ATTACHMENT.DocumentList", "AKUZ.DOCUMENT.PatientAttachment" },
+			{ "AKUZ.PATIENT_ATTACHMENT.PrDocumentList", "AKUZ.DOCUMENT.PatientAttachmentPr" },
+			{ "AKUZ.PATIENT_MONITORING_PROGRAM.MonitoringDiaries", "AKUZ.MONITORING_DIARY.PatientMonitoringProgram" },
+			{ "AKUZ.PATIENT_RRP_REGISTRATION.AddressFIAS", "AKUZ.PATIENT_RRP_ADDRESSFIAS.PatientRrpRegistration" },
+			{ "AKUZ.PATIENT_RRP_REGISTRATION.CheckResult", "AKUZ.PATIENT_RRP_CHECKRESULT.PatientRrpRegistration" },
+			{ "AKUZ.PATIENT_RRP_REGISTRATION.PatientIdentity", "AKUZ.PATIENT_RRP_PATIENTIDENTITY.PatientRrpRegistration" },
+			{ "AKUZ.PATIENT_RRP_REGISTRATION.SocialStatus", "AKUZ.PATIENT_RRP_SOCIALSTATUS.PatientRrpRegistration" },
+			{ "AKUZ.RESEARCH.Parameters", "AKUZ.RESEARCH_PARAMS.Research" },
+			{ "AKUZ.SAMPLE_DIAGNOSTICS.MedicalServiceSampleLinkMedicaments", "AKUZ.MEDICAL_SERVICE_LINK_MEDICAMENT.SampleDiagnostics" },
+			{ "AKUZ.VACCINATED_REGISTRY_RECORD.VaccineRegistryDrugInfos", "AKUZ.VACCINATED_REGISTRY_DRUG_INFO.VaccinatedRegistryRecord" },
+			{ "AKUZ.VACCINATION_EVENT.Documents", "AKUZ.RVC19_DOCUMENT.VaccinationEvent" },
+			{ "AKUZ.VACCINATION_EVENT.VaccineRegistryChronicDiseases", "AKUZ.VACCINATED_REGISTRY_CHRONIC_DISEASE.VaccinationEvent" },
+			{ "AKUZ.VACCINATION_EVENT.VaccineRegistryReactions", "AKUZ.VACCINATED_REGISTRY_REACTION.VaccinationEvent" },
+			{ "AKUZ.VACCINE_DRUG.VaccineDrugLinkMedicaments", "AKUZ.MEDICAL_SERVICE_LINK_MEDICAMENT.VaccineDrug" },
+		};
 
 		public static ObjectDescriptionSet Build(params Assembly[] assemblies)
 		{
@@ -146,6 +204,9 @@ namespace PriteTra.Description
 			// cc: a calculated child list ("cX", filled by the entity's CalculateAttribute)
 			if (constantName.StartsWith("cc", StringComparison.Ordinal) && constantName.Length > 2 && char.IsUpper(constantName[2]))
 				return AttributeKind.Child;
+			// pc: a calculated parent link ("cX", filled by the entity's CalculateAttribute: PATIENT.cRegistration)
+			if (constantName.StartsWith("pc", StringComparison.Ordinal) && constantName.Length > 2 && char.IsUpper(constantName[2]))
+				return AttributeKind.Parent;
 			var first = constantName[0];
 			var second = constantName[1];
 			if (first == 'a' && char.IsLetter(second))
@@ -170,7 +231,10 @@ namespace PriteTra.Description
 			switch (kind)
 			{
 				case AttributeKind.Parent:
-					return new ReflectedParentAttributeDescription(owner, name, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
+					var parent = new ReflectedParentAttributeDescription(owner, name, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
+					// a link named cX is calculated, not stored
+					parent.IsCalculating = name.Length > 1 && name[0] == 'c' && char.IsUpper(name[1]);
+					return parent;
 				case AttributeKind.Child:
 				case AttributeKind.Link:
 					var relatedType = propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null;
@@ -316,7 +380,7 @@ namespace PriteTra.Description
 			{
 				foreach (var parent in description.Attributes.OfType<ReflectedParentAttributeDescription>())
 				{
-					if (parent.Owner != description || parent.RelatedObjectDescription == null)
+					if (parent.Owner != description || parent.RelatedObjectDescription == null || parent.IsCalculating)
 						continue;
 					List<ReflectedParentAttributeDescription> list;
 					if (!pointing.TryGetValue(parent.RelatedObjectDescription, out list))
@@ -328,9 +392,13 @@ namespace PriteTra.Description
 			{
 				foreach (var child in description.Attributes.OfType<ReflectedChildAttributeDescription>())
 				{
-					// a calculated list (IsCalculating) holds what CalculateAttribute gives: no link points back
-					if (child.Owner == description && child.RelatedAttributeDescription == null && !child.IsCalculating)
-						ResolveChild(set, description, child, pointing);
+					// a calculated list (cX of an entity that calculates) holds what CalculateAttribute gives: no link points back
+					if (child.Owner != description || child.RelatedAttributeDescription != null
+						|| child.IsChild && child.Name.Length > 1 && child.Name[0] == 'c' && char.IsUpper(child.Name[1]) && HasCalculateAttribute(description.EntityType))
+						continue;
+					ResolveChild(set, description, child, pointing);
+					// none resolves it (no class describes its entity, or none links back): it is not stored, it is kept in the object only
+					child.IsCalculating = child.RelatedObjectDescription == null;
 				}
 			}
 		}
@@ -374,14 +442,17 @@ namespace PriteTra.Description
 				var suffix = child.Kind == AttributeKind.Child ? "s" : string.Empty;
 				// the list named after its entity, with the plural "s" or, for an entity named in the plural
 				// (SERVICE_RELATION_SHIPS: EVENT_SERVICE.ServiceRelationShips), without it
-				var byName = candidates.Select(p => p.Owner).Distinct().Where(d => ToCamel(d.ShortName) + suffix == child.Name || ToCamel(d.ShortName) == child.Name).ToList();
+				var byName = candidates.Select(p => p.Owner).Distinct().Where(d => Named(ToCamel(d.ShortName) + suffix, child.Name) || Named(ToCamel(d.ShortName), child.Name)).ToList();
 				// none: the list named after an entity derived from the link's owner (MKF_DIAGNOSIS.MdkPosts: MDK_POST by
 				// the MkfDiagnosis link of its base MKF_DIAGNOSIS_RECORD)
 				if (byName.Count == 0)
-					byName = candidates.Select(p => p.Owner).Distinct().SelectMany(d => set.GetDerivedDescriptions(d, true)).Distinct().Where(d => ToCamel(d.ShortName) + suffix == child.Name || ToCamel(d.ShortName) == child.Name).ToList();
+					byName = candidates.Select(p => p.Owner).Distinct().SelectMany(d => set.GetDerivedDescriptions(d, true)).Distinct().Where(d => Named(ToCamel(d.ShortName) + suffix, child.Name) || Named(ToCamel(d.ShortName), child.Name)).ToList();
 				// none: the list named after its entity less the owner's name (MEDICAL_RECORD.Relationships: MEDICAL_RECORD_RELATIONSHIP)
 				if (byName.Count == 0)
-					byName = candidates.Select(p => p.Owner).Distinct().Where(d => ToCamel(d.ShortName) + suffix == ToCamel(owner.ShortName) + child.Name).ToList();
+					byName = candidates.Select(p => p.Owner).Distinct().Where(d => Named(ToCamel(d.ShortName) + suffix, ToCamel(owner.ShortName) + child.Name)).ToList();
+				// none: the list named after the last words of its entity (COVID_REGISTRY_PERSON.Persdocs: COVID_REGISTRY_PERSDOC)
+				if (byName.Count == 0)
+					byName = candidates.Select(p => p.Owner).Distinct().Where(d => (ToCamel(d.ShortName) + suffix).EndsWith(Spelled(child.Name), StringComparison.Ordinal)).ToList();
 				var distinct = candidates.Select(p => p.Owner).Distinct().ToList();
 				if (byName.Count == 1)
 					childDescription = byName[0];
@@ -393,6 +464,11 @@ namespace PriteTra.Description
 				// No entity named like the list: {Link}s lists the objects whose link {Link} points to the owner
 				// (KVD_PATIENT.UnitedKvdPatients by KVD_PATIENT.UnitedKvdPatient).
 				var named = candidates.Where(p => p.Name + (child.Kind == AttributeKind.Child ? "s" : string.Empty) == child.Name).ToList();
+				// none: {Prefix}{Child}s lists the objects whose link {Prefix}{Owner} points to the owner
+				// (CDA_CONSILIUM_OBSPLAN.LabObsplan5p7qt9v2nbLinks by OBSPLAN_5P7QT9V2NB_LINK.LabCdaConsiliumObsplan)
+				if (named.Count == 0)
+					named = candidates.Where(p => Spelled(p.Name).EndsWith(ToCamel(owner.ShortName), StringComparison.OrdinalIgnoreCase)
+						&& Named(Spelled(p.Name).Substring(0, Spelled(p.Name).Length - ToCamel(owner.ShortName).Length) + ToCamel(p.Owner.ShortName) + (child.Kind == AttributeKind.Child ? "s" : string.Empty), child.Name)).ToList();
 				if (named.Count == 1)
 				{
 					child.RelatedObjectDescription = named[0].Owner;
@@ -407,7 +483,23 @@ namespace PriteTra.Description
 				back = pointing.Where(kv => IsDerivedFrom(kv.Key, owner)).SelectMany(kv => kv.Value)
 					.Where(p => p.Owner == childDescription || IsDerivedFrom(childDescription, p.Owner)).ToList();
 			child.RelatedObjectDescription = childDescription;
-			child.RelatedAttributeDescription = back.FirstOrDefault(p => p.Name == ToCamel(owner.ShortName)) ?? back.FirstOrDefault();
+			child.RelatedAttributeDescription = back.FirstOrDefault(p => Named(ToCamel(owner.ShortName), p.Name)) ?? back.FirstOrDefault();
+		}
+
+		/// <summary>
+		/// Whether an attribute name spells the camel name of an entity: in any case (FRMO_departBuildings for
+		/// FrmoDepartBuildings), and with the words that attribute names spell otherwise than entity names: "Akeneo"
+		/// for RENMEZO (CDA_OPERATION_RENMEZO.CdaExecutorAkeneos lists CDA_EXECUTOR_RENMEZO) and "NorviNex" for
+		/// KAS_RENMEZO (CDA_OPERATION_KAS_RENMEZO.CdaOperationDgnNorviNexs lists CDA_OPERATION_DGN_KAS_RENMEZO).
+		/// </summary>
+		private static bool Named(string camel, string name)
+		{
+			return string.Equals(camel, Spelled(name), StringComparison.OrdinalIgnoreCase);
+		}
+
+		private static string Spelled(string name)
+		{
+			return name.Replace("NorviNex", "KasRenmezo").Replace("Akeneo", "Renmezo");
 		}
 
 		private static bool IsDerivedFrom(IObjectDescription description, IObjectDescription ancestor)

@@ -72,6 +72,7 @@ namespace PriteTra.Server
 			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(PriteTra.Entities.BaseEnumHolder));
 			starter.AddComponent(PriteTra.Authentication.AuthenticationHolder.Key, typeof(PriteTra.Authentication.AuthenticationHolder));
 			starter.AddComponent(LoginHandler.Key, typeof(LoginHandler));
+			starter.AddComponent(ServerHolderInfoHandler.Key, typeof(ServerHolderInfoHandler));
 			starter.AddComponent(ReportHandler.Key, typeof(ReportHandler));
 			starter.AddComponent(VCLib.Processes.ValidateObjectHandler.Key, typeof(VCLib.Processes.ValidateObjectHandler));
 			starter.AddComponent(VCLib.Common.TimeStampHolder.Key, typeof(VCLib.Common.TimeStampHolder));

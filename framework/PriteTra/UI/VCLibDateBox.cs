@@ -365,7 +365,7 @@ namespace PriteTra.UI
 			calendar.DateSelected += (s, args) =>
 			{
 				var date = args.Start.Date + (Value.HasValue ? Value.Value.TimeOfDay : TimeSpan.Zero);
-				dropDown.Close();
+				BeginInvoke(new Action(dropDown.Close));
 				if (Value != date)
 					dc.SetValue(date);
 				ShowValue();

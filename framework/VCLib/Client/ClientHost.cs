@@ -90,9 +90,10 @@ namespace VCLib.Client
 		}
 
 		/// <summary>
-		/// Runs the schema starters and loads the modules; processes then run through them (and the server).
+		/// Runs the schema starters and loads the modules (modulesStarted runs before their InitializeModule); processes
+		/// then run through them (and the server).
 		/// </summary>
-		public void Start()
+		public void Start(Action modulesStarted = null)
 		{
 			foreach (var schema in schemaStarters)
 				schema.BeforeStart();
@@ -110,7 +111,7 @@ namespace VCLib.Client
 				schema.Start();
 			}
 			Processor = new ClientModulesProcessor(Connection);
-			Processor.Load(starter, Commands, Features);
+			Processor.Load(starter, Commands, Features, modulesStarted);
 			foreach (var schema in schemaStarters)
 			{
 				try

@@ -50,7 +50,7 @@ namespace VCLib.Client
 			if (listParameters == null || string.IsNullOrEmpty(listParameters.Entity))
 				return;
 			var query = new Query(USER_SEARCHES._Entity);
-			query.Condition = new Criteria(new Criterion(new Path(USER_SEARCHES.sipEntityID, ENTITIES.siaEntName), new ConstOperand(listParameters.Entity)));
+			query.Condition = new Criteria(new Criterion(new Path(USER_SEARCHES.sipEntityID, ENTITIES.siaEntName), new ConstOperand(BaseObject.GetObjectDescription(listParameters.Entity).ShortName)));
 			query.ReturnAttributes.Add(new Path(USER_SEARCHES.siaSearchName));
 			query.ReturnAttributes.Add(new Path(USER_SEARCHES.siaFilterValue));
 			query.ReturnAttributes.Add(new Path(USER_SEARCHES.siaFilterDescription));

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 // call: the page frame (style and scripts as the event pages of EventHtmlReportGenerator write them: print classes,
 // changeLocStyle and deleteElement), putting a page into a WebBrowser, print preview, opening the page in Word, and
 // the IsLock flag callers raise while they build record HTML. The renderers of single records (GetEventHtml,
-// GetRouteResultHtml, GetMedicalExaminationHtml, ...) are not here yet: see the report of helper C1.
+// GetRouteResultHtml, GetMedicalExaminationHtml, ...) ask the server for them (BrowserHtmlVisualizerExtension.Records.cs).
 namespace AKUZ.Client
 {
 	/// <summary>HTML page helpers of the client's browser views.</summary>

@@ -35,6 +35,10 @@ namespace AKUZ.UserArm
 		protected override void OnStart()
 		{
 			base.OnStart();
+			// the streets of the patients' addresses, which the address controls of the patient search and the parents
+			// form wait for (no file starts their reading)
+			AKUZ.Client.SickAddressControl.FillPatientStreets();
+			AKUZ.Client.SickAddressControlStretchable.FillPatientStreets();
 			Text = "АКУЗ | " + Settings.User;
 			Activate();
 		}

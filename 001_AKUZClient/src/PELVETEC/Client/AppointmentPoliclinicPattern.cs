@@ -213,7 +213,7 @@ namespace AKUZ.Client
         {
             if (needRefresh)
             {
-                Query QueryENTRY_AMBULANCE = new Query("PELVETEC.ENTRY_AMBULANCE");
+                Query QueryENTRY_AMBULANCE = new Query("AKUZ.ENTRY_AMBULANCE");
                 Criteria criteria = new Criteria();
                 criteria.Add(GetPostTypeCriteria(ENTRY_BASE.sipResource));
                 criteria.Add(new Criterion(new Path(ENTRY_BASE.sipResource), new BaseObjectOperand(this.CurrentPost)));
@@ -225,12 +225,12 @@ namespace AKUZ.Client
                 Criteria crInFilter = new Criteria(ConditionType.Or);
                 // The entry must be either a doctor inspection entry or a medical service entry
                 // whose service is a dentist service; the two branches are joined by OR.
-                crInFilter.Add(new Criterion(new Path(BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("PELVETEC.ENTRY_TO_DOCTOR_INSPECTION").Index)));
+                crInFilter.Add(new Criterion(new Path(BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("AKUZ.ENTRY_TO_DOCTOR_INSPECTION").Index)));
 
                 //стоматолог - только запись в стоматологический кабинет
                 Criteria stCriteria = new Criteria();
-                stCriteria.Add(new Criterion(new Path(BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("PELVETEC.ENTRY_TO_MEDSERVICE").Index)));
-                stCriteria.Add(new Criterion(new Path(new StepAs("PELVETEC.ENTRY_TO_MEDSERVICE"), ENTRY_TO_MEDSERVICE.sipMedicalService, BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("PELVETEC.DENTIST_SERVICE").Index)));
+                stCriteria.Add(new Criterion(new Path(BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("AKUZ.ENTRY_TO_MEDSERVICE").Index)));
+                stCriteria.Add(new Criterion(new Path(new StepAs("AKUZ.ENTRY_TO_MEDSERVICE"), ENTRY_TO_MEDSERVICE.sipMedicalService, BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("AKUZ.DENTIST_SERVICE").Index)));
                 crInFilter.Add(stCriteria);
 
                 criteria.Add(crInFilter);
@@ -246,9 +246,9 @@ namespace AKUZ.Client
                 crEventType.Not = true;
                 crEventType.Operator = CriterionOperator.In;
                 LexemList eventTypes = new LexemList();
-                eventTypes.Add(new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("PELVETEC.EMERGENCY_EVENT").Index));
-                eventTypes.Add(new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("PELVETEC.PRG_EVENT").Index));
-                eventTypes.Add(new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("PELVETEC.MMG_EVENT").Index));
+                eventTypes.Add(new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("AKUZ.EMERGENCY_EVENT").Index));
+                eventTypes.Add(new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("AKUZ.PRG_EVENT").Index));
+                eventTypes.Add(new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("AKUZ.MMG_EVENT").Index));
                 crEventType.Exp2 = eventTypes;
                 crEF.Add(crEventType);
                 criteria.Add(crEF);
@@ -275,7 +275,7 @@ namespace AKUZ.Client
                 }
 
                 QueryENTRY_AMBULANCE.Condition = criteria;
-                QueryENTRY_AMBULANCE.ReturnAttributes.Add(new Path(new StepAs("PELVETEC.ENTRY_TO_DOCTOR_INSPECTION"), ENTRY_TO_DOCTOR_INSPECTION.sipEntryType, VCLib.Entities.ENUMS.siaCode));
+                QueryENTRY_AMBULANCE.ReturnAttributes.Add(new Path(new StepAs("AKUZ.ENTRY_TO_DOCTOR_INSPECTION"), ENTRY_TO_DOCTOR_INSPECTION.sipEntryType, VCLib.Entities.ENUMS.siaCode));
                 QueryENTRY_AMBULANCE.ReturnAttributes.Add(new Path(ENTRY_AMBULANCE.siaTimeOrTurn));
                 QueryENTRY_AMBULANCE.ReturnAttributes.Add(new Path(ENTRY_BASE.siaCreationDateTime));
                 QueryENTRY_AMBULANCE.ReturnAttributes.Add(new Path(ENTRY_AMBULANCE.sipMedicalExamination, AMBULANCE_CARD_RECORD.sipMovement));
@@ -379,7 +379,7 @@ namespace AKUZ.Client
         {
             if (needRefresh)
             {
-                Query QueryPRECORD = new Query("PELVETEC.REPEATED_PRESCRIPTION_RECORD");
+                Query QueryPRECORD = new Query("AKUZ.REPEATED_PRESCRIPTION_RECORD");
                 Criteria criteria = new Criteria();
                 criteria.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_RECORD.sipPost), new BaseObjectOperand(this.CurrentPost)));
 
@@ -425,9 +425,9 @@ namespace AKUZ.Client
                 QueryPRECORD.ReturnAttributes.Add(new Path(PRESCRIPTION_RECORD.siaTicketDateTime));
                 QueryPRECORD.ReturnAttributes.Add(new Path(MEDICAL_RECORD.siaRecordDate));
                 QueryPRECORD.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard));
-                QueryPRECORD.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.MEDICAL_EXAMINATION"), MEDICAL_EXAMINATION.siaDiagnosis));
-                QueryPRECORD.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.MEDICAL_EXAMINATION"), MEDICAL_RECORD.siaRecordDate));
-                QueryPRECORD.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.MEDICAL_EXAMINATION"), MEDICAL_EXAMINATION.siaExaminationDate));
+                QueryPRECORD.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.MEDICAL_EXAMINATION"), MEDICAL_EXAMINATION.siaDiagnosis));
+                QueryPRECORD.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.MEDICAL_EXAMINATION"), MEDICAL_RECORD.siaRecordDate));
+                QueryPRECORD.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.MEDICAL_EXAMINATION"), MEDICAL_EXAMINATION.siaExaminationDate));
                 QueryPRECORD.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType));
                 QueryPRECORD.ReturnAttributes.Add(new Path(PRESCRIPTION_RECORD.sipEntryAmbulance, ENTRY_BASE.siaEntryDate));
                 QueryPRECORD.ReturnAttributes.Add(new Path(PRESCRIPTION_RECORD.sipEntryAmbulance, ENTRY_AMBULANCE.sipMedicalExamination, AMBULANCE_CARD_RECORD.sipMovement));
@@ -582,14 +582,14 @@ namespace AKUZ.Client
         /// </summary>
         private void InteriorConsultationPatientView(ScallableListView listView, bool executeNoNeed = false)
         {
-            Query QueryROUTE = new Query("PELVETEC.ROUTE_TO_DOCTOR_INSPECTION");
+            Query QueryROUTE = new Query("AKUZ.ROUTE_TO_DOCTOR_INSPECTION");
             Criteria criteria = new Criteria();
             // Referrals are matched by the current post's speciality, not by the post itself. They
             // are limited to cards of the local LPU_MAIN and to events not of EMERGENCY_EVENT
             // type. Which post did the visit is checked later for each row.
             criteria.Add(new Criterion(new Path(ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality,SPECIALITY.siaSpecialityID), new ConstOperand(this.CurrentPost.Speciality.SpecialityID.Value)));
             criteria.Add(new Criterion(new Path(AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));
-            criteria.Add(new Criterion(new Path(AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, BaseObject.SSObjectTypeID), new ConstOperand("PELVETEC.EMERGENCY_EVENT"), CriterionOperator.NotEqual, true));
+            criteria.Add(new Criterion(new Path(AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.EMERGENCY_EVENT"), CriterionOperator.NotEqual, true));
 
             if (!executeNoNeed)
             {
@@ -625,7 +625,7 @@ namespace AKUZ.Client
 
                 CriterionChildExists ccNOvisit = new CriterionChildExists()
                 {
-                    EntityName = "PELVETEC.MEDICAL_RECORD_RELATIONSHIP",
+                    EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP",
                     Path = new Path(MEDICAL_RECORD.sicRelationships),
                     Condition = new Criteria(ConditionType.Or){
                         new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType), new ConstOperand(MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2)),
@@ -638,7 +638,7 @@ namespace AKUZ.Client
 
                 CriterionChildExists ccVisit = new CriterionChildExists()
                 {
-                    EntityName = "PELVETEC.MEDICAL_RECORD_RELATIONSHIP",
+                    EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP",
                     Path = new Path(MEDICAL_RECORD.sicRelationships),
                     Condition = new Criteria(ConditionType.And){
                         new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, MEDICAL_RECORD.siaRecordDate), new ConstOperand(this.CurrentDate.AddDays(1)), CriterionOperator.LessOrEqual),
@@ -678,9 +678,9 @@ namespace AKUZ.Client
             QueryROUTE.ReturnAttributes.Add(new Path(PRESCRIPTION_RECORD.sipEntryAmbulance, ENTRY_AMBULANCE.sipMedicalExamination, MEDICAL_EXAMINATION.sipDoctorVisit, VISIT.sipOutcomeRecord));
             QueryROUTE.ReturnAttributes.Add(new Path(PRESCRIPTION_RECORD.sipEntryAmbulance, ENTRY_BASE.siaEntryDate));
             QueryROUTE.ReturnAttributes.Add(new Path(PRESCRIPTION_RECORD.sipEntryAmbulance, ENTRY_AMBULANCE.siaTimeOrTurn));
-            QueryROUTE.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs("PELVETEC.MEDICAL_RECORD_RELATIONSHIP"), MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType));
-            QueryROUTE.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs("PELVETEC.MEDICAL_RECORD_RELATIONSHIP"), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,
-                new StepAs("PELVETEC.AMBULANCE_RECORD"), MEDICAL_RECORD.sipPost));
+            QueryROUTE.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs("AKUZ.MEDICAL_RECORD_RELATIONSHIP"), MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType));
+            QueryROUTE.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs("AKUZ.MEDICAL_RECORD_RELATIONSHIP"), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,
+                new StepAs("AKUZ.AMBULANCE_RECORD"), MEDICAL_RECORD.sipPost));
             QueryROUTE.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.siaNumber));
             QueryROUTE.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceEvents));
             QueryROUTE.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siacFIO));
@@ -901,7 +901,7 @@ namespace AKUZ.Client
                     }
                     // Repeat records are looked up in dataEvent by entity name and
                     // MedicalRecordID.
-                    form.SetArmAttribute("HelperObject", dataEvent.Apartment["PELVETEC.REPEATED_PRESCRIPTION_RECORD", pr.MedicalRecordID.Value]);
+                    form.SetArmAttribute("HelperObject", dataEvent.Apartment["AKUZ.REPEATED_PRESCRIPTION_RECORD", pr.MedicalRecordID.Value]);
                 }
                 else
                 {
@@ -917,7 +917,7 @@ namespace AKUZ.Client
                         }
                         // Referrals are looked up the same way, by entity name and
                         // MedicalRecordID.
-                        form.SetArmAttribute("HelperObject", dataEvent.Apartment["PELVETEC.ROUTE_TO_DOCTOR_INSPECTION", rt.MedicalRecordID.Value]);
+                        form.SetArmAttribute("HelperObject", dataEvent.Apartment["AKUZ.ROUTE_TO_DOCTOR_INSPECTION", rt.MedicalRecordID.Value]);
                     }
                     else
                         return;

@@ -100,7 +100,7 @@ namespace AKUZ.Client
 
         private QueryResult GetResultsQuery()
         {
-            Query query = new Query("PELVETEC.DIAGNOSTICS_RESULTS");
+            Query query = new Query("AKUZ.DIAGNOSTICS_RESULTS");
             QueryResult queryResult;
             Criteria conditionCriteria = new Criteria();
             conditionCriteria.Add(new Criterion(new Path(MEDICAL_RECORD.sipPost), 
@@ -133,11 +133,11 @@ namespace AKUZ.Client
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard,
                 AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday));
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, 
-                new StepAs("PELVETEC.EMERGENCY_EVENT"), EMERGENCY_EVENT.siaCalcNumberIB));
+                new StepAs("AKUZ.EMERGENCY_EVENT"), EMERGENCY_EVENT.siaCalcNumberIB));
             // Returned so the relationship loop in SetCompletedDiagnosticsListView can read the
             // route date for each record.
             query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,
-                new StepAs("PELVETEC.ROUTE_TO_DIAGNOSTICS"), PRESCRIPTION_RECORD.siaRouteDate));
+                new StepAs("AKUZ.ROUTE_TO_DIAGNOSTICS"), PRESCRIPTION_RECORD.siaRouteDate));
             queryResult = query.Run();
             // Rows are displayed in this client-side order, by execution time and then posting
             // date, not by the query's ORDER BY.

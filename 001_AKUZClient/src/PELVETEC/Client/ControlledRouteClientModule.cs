@@ -50,7 +50,7 @@ namespace AKUZ.Client
             {
                 StandardListFormParameters parameters = new StandardListFormParameters();
                 parameters.Caption = "Дизайнер маршрутов";
-                parameters.Entity = "PELVETEC.ROUTE_DICTIONARY";
+                parameters.Entity = "AKUZ.ROUTE_DICTIONARY";
                 parameters.Context = Context;
                 parameters.StyleType = "COLOR_TYPE";
                 Criteria crit = new Criteria();
@@ -64,7 +64,7 @@ namespace AKUZ.Client
 
             StandardListFormParameters parameters1 = new StandardListFormParameters();
             parameters1.Caption = "Маршруты";
-            parameters1.Entity = "PELVETEC.BASE_CONTROLED_ROUTE";
+            parameters1.Entity = "AKUZ.BASE_CONTROLED_ROUTE";
             parameters1.Context = Context;
             parameters1.StyleType = "COLOR_TYPE";
             Criteria crit1 = new Criteria();
@@ -88,14 +88,14 @@ namespace AKUZ.Client
 
             // COMMAND_OPEN_FORM is claimed per entity; an entity not listed here never reaches the
             // COMMAND_OPEN_FORM case in Prepare.
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.ROUTE_DICTIONARY"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.ROUTE_TEMPLATE_LINK"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.ROUTE_POINT_DICTIONARY"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.BASE_CONTROLED_ROUTE"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.BASE_ROUTE_POINT"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.ROUTE_POINTS_LINK"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.POINT_LINK_ATTRIBUTE"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.POINT_ADDED_DOCUMENT"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ROUTE_DICTIONARY"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ROUTE_TEMPLATE_LINK"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ROUTE_POINT_DICTIONARY"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.BASE_CONTROLED_ROUTE"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.BASE_ROUTE_POINT"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ROUTE_POINTS_LINK"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.POINT_LINK_ATTRIBUTE"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.POINT_ADDED_DOCUMENT"));
             return keys;
         }
         public static bool IsLoaded()
@@ -184,12 +184,12 @@ namespace AKUZ.Client
                         // whose point dictionary is linked to a role of the current user.
                         if(data is BASE_CONTROLED_ROUTE)
                         {
-                            Query q = new Query("PELVETEC.BASE_ROUTE_POINT");
+                            Query q = new Query("AKUZ.BASE_ROUTE_POINT");
                             CriterionChildExists ci = new CriterionChildExists();
                             // Matches points whose dictionary has a role link whose role is in the
                             // current user's role ids, resolved on the server from CURRENT_USER.
                             ci.Path = new Path(BASE_ROUTE_POINT.sipRoutePointDictionary, ROUTE_POINT_DICTIONARY.sicRoleRoutePointLinks);
-                            ci.EntityName = "PELVETEC.ROLE_ROUTE_POINT_LINK";
+                            ci.EntityName = "AKUZ.ROLE_ROUTE_POINT_LINK";
                             QueryValue qv = new QueryValue();
                             qv.EntityName = "VCLib.USERS_ROLES";
                             qv.Value = new Path(USERS_ROLES.sipRoleID);
@@ -284,7 +284,7 @@ namespace AKUZ.Client
         {
             // Checks the exact entity name, so derived route entities do not get the start
             // commands.
-            if(bo.Description.Name == "PELVETEC.BASE_CONTROLED_ROUTE")
+            if(bo.Description.Name == "AKUZ.BASE_CONTROLED_ROUTE")
             {
                 GetAllowRoutes(collection);
             }
@@ -302,18 +302,18 @@ namespace AKUZ.Client
         /// </summary>
         private void GetAllowRoutes(CommandCollection collection)
         {
-            Query q = new Query("PELVETEC.ROUTE_DICTIONARY");
+            Query q = new Query("AKUZ.ROUTE_DICTIONARY");
             Criteria crit = new Criteria();
             Criteria lpuc = new Criteria(ConditionType.Or);
             // Keeps dictionaries with no LPU_MAIN set or set to the current LpuMain; the two
             // criteria are joined by Or.
-            lpuc.Add(new Criterion(new Path(ROUTE_DICTIONARY.sipLpuMain), new BaseObjectOperand("PELVETEC.LPU_MAIN", null, null)));
+            lpuc.Add(new Criterion(new Path(ROUTE_DICTIONARY.sipLpuMain), new BaseObjectOperand("AKUZ.LPU_MAIN", null, null)));
             lpuc.Add(new Criterion(new Path(ROUTE_DICTIONARY.sipLpuMain), new BaseObjectOperand((BaseObject)LocalConfiguration.LpuMain, null)));
             crit.Add(lpuc);
 
             CriterionChildExists c = new CriterionChildExists();
             c.Path = new Path(ROUTE_DICTIONARY.sicRoleRoutePointLinks);
-            c.EntityName = "PELVETEC.ROLE_ROUTE_POINT_LINK";
+            c.EntityName = "AKUZ.ROLE_ROUTE_POINT_LINK";
             QueryValue qv = new QueryValue();
             qv.EntityName = "VCLib.USERS_ROLES";
             qv.Value = new Path(USERS_ROLES.sipRoleID);

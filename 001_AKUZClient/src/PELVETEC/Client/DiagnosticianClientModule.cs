@@ -257,26 +257,26 @@ namespace AKUZ.Client
 
             // Each entity opened with COMMAND_OPEN_FORM has to be listed here and in
             // GetNotifyKeys, and handled in the switch in Notify, or no form is opened for it.
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PATIENT_MONITORING_PROGRAM"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PERSONAL_MEDICAL_DEVICE"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MONITORING_PROGRAM_DIAGNOSTICIAN_CONCLUSION"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MONITORING_PROGRAM_DOCTOR_CONCLUSION"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MEDICAL_DEVICE_MANUFACTURER"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PERSONAL_MEDICAL_DEVICE_MODEL"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PERSONAL_GLUCOMETR_MEASURING"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PERSONAL_TONOMETR_MEASURING"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PATIENT_MONITORING_PROGRAM"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PERSONAL_MEDICAL_DEVICE"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MONITORING_PROGRAM_DIAGNOSTICIAN_CONCLUSION"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MONITORING_PROGRAM_DOCTOR_CONCLUSION"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MEDICAL_DEVICE_MANUFACTURER"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PERSONAL_MEDICAL_DEVICE_MODEL"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PERSONAL_GLUCOMETR_MEASURING"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PERSONAL_TONOMETR_MEASURING"));
             // The search process has no entity, so its key carries null for the object name.
             keys.Add(new ProcessKey("MonitoringProgramFindCardFormOpenProcess", null));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PERSONAL_GLUCOMETR"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PERSONAL_TONOMETR"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PATIENT_MONITORING_PROGRAM_TEMPLATE"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MONITORING_PROGRAM_TEMPLATE_DEVICE_LINK"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MONITORING_PROGRAM_TEMPLATE_MEASURING_SCHEDULE"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.CANCEL_MONITORING_PROGRAM"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MONITORING_DIARY"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PERSONAL_GLUCOMETR"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PERSONAL_TONOMETR"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PATIENT_MONITORING_PROGRAM_TEMPLATE"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MONITORING_PROGRAM_TEMPLATE_DEVICE_LINK"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MONITORING_PROGRAM_TEMPLATE_MEASURING_SCHEDULE"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.CANCEL_MONITORING_PROGRAM"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MONITORING_DIARY"));
 
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MONITORING_PROGRAM_NOTIFICATIONS_LIST"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MONITORING_PROGRAM_NOTIFICATIONS_LIST"));
             
             return keys;
         }
@@ -326,23 +326,23 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
 
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PATIENT_MONITORING_PROGRAM"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PERSONAL_MEDICAL_DEVICE"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MONITORING_PROGRAM_DIAGNOSTICIAN_CONCLUSION"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MONITORING_PROGRAM_DOCTOR_CONCLUSION"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MEDICAL_DEVICE_MANUFACTURER"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PERSONAL_MEDICAL_DEVICE_MODEL"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PERSONAL_GLUCOMETR_MEASURING"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PERSONAL_TONOMETR_MEASURING"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PERSONAL_GLUCOMETR"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PERSONAL_TONOMETR"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PATIENT_MONITORING_PROGRAM_TEMPLATE"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MONITORING_PROGRAM_TEMPLATE_DEVICE_LINK"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MONITORING_PROGRAM_TEMPLATE_MEASURING_SCHEDULE"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.CANCEL_MONITORING_PROGRAM"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MONITORING_DIARY"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MONITORING_PROGRAM_NOTIFICATIONS_LIST"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PATIENT_MONITORING_PROGRAM"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PERSONAL_MEDICAL_DEVICE"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MONITORING_PROGRAM_DIAGNOSTICIAN_CONCLUSION"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MONITORING_PROGRAM_DOCTOR_CONCLUSION"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MEDICAL_DEVICE_MANUFACTURER"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PERSONAL_MEDICAL_DEVICE_MODEL"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PERSONAL_GLUCOMETR_MEASURING"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PERSONAL_TONOMETR_MEASURING"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PERSONAL_GLUCOMETR"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PERSONAL_TONOMETR"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PATIENT_MONITORING_PROGRAM_TEMPLATE"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MONITORING_PROGRAM_TEMPLATE_DEVICE_LINK"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MONITORING_PROGRAM_TEMPLATE_MEASURING_SCHEDULE"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.CANCEL_MONITORING_PROGRAM"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MONITORING_DIARY"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MONITORING_PROGRAM_NOTIFICATIONS_LIST"));
 
             return keys;
         }
@@ -373,7 +373,7 @@ namespace AKUZ.Client
                             {
                                 #region Расположение форм
                                 
-                                case "PELVETEC.PATIENT_MONITORING_PROGRAM":
+                                case "AKUZ.PATIENT_MONITORING_PROGRAM":
                                     form = new PatientMonitoringProgramForm();
 
                                     if (bo.IsNew)
@@ -406,59 +406,59 @@ namespace AKUZ.Client
                                         }
                                     }
                                     break;
-                                case "PELVETEC.MONITORING_PROGRAM_DIAGNOSTICIAN_CONCLUSION":
+                                case "AKUZ.MONITORING_PROGRAM_DIAGNOSTICIAN_CONCLUSION":
                                     form = new MonitoringProgramDiagnosticianConclusionForm();
                                     break;
-                                case "PELVETEC.CANCEL_MONITORING_PROGRAM":
+                                case "AKUZ.CANCEL_MONITORING_PROGRAM":
                                     form = new CancelMonitoringProgramForm();
                                     break;
-                                case "PELVETEC.MONITORING_PROGRAM_DOCTOR_CONCLUSION":
+                                case "AKUZ.MONITORING_PROGRAM_DOCTOR_CONCLUSION":
                                     form = new MonitoringProgramDoctorConclusionForm();
                                     break;
-                                case "PELVETEC.MEDICAL_DEVICE_MANUFACTURER":
+                                case "AKUZ.MEDICAL_DEVICE_MANUFACTURER":
                                     form = new MedicalDeviceManufacturerForm2();
                                     break;
-                                case "PELVETEC.PERSONAL_MEDICAL_DEVICE_MODEL":
+                                case "AKUZ.PERSONAL_MEDICAL_DEVICE_MODEL":
                                     form = new PersonalMedicalDeviceModelForm();
                                     break;
-                                case "PELVETEC.PERSONAL_MEDICAL_DEVICE":
+                                case "AKUZ.PERSONAL_MEDICAL_DEVICE":
                                     form = new PersonalMedicalDeviceForm();
                                     break;
-                                case "PELVETEC.PERSONAL_GLUCOMETR_MEASURING":
+                                case "AKUZ.PERSONAL_GLUCOMETR_MEASURING":
                                     form = new PersonalGlucometrMeasuringForm();
                                     break;
-                                case "PELVETEC.PERSONAL_TONOMETR_MEASURING":
+                                case "AKUZ.PERSONAL_TONOMETR_MEASURING":
                                     form = new PersonalTonometrMeasuringForm();
                                     break;
-                                case "PELVETEC.PERSONAL_GLUCOMETR":
+                                case "AKUZ.PERSONAL_GLUCOMETR":
                                     if (context == "TestMeasurementCtx")
                                         form = new TestPersonalDeviceMeasurementForm();                                    
                                     else
                                         form = new PersonalGlucometrForm();
                                     break;
-                                case "PELVETEC.PERSONAL_TONOMETR":
+                                case "AKUZ.PERSONAL_TONOMETR":
                                     if (context == "TestMeasurementCtx")
                                         form = new TestPersonalDeviceMeasurementForm();
                                     else
                                         form = new PersonalTonometrForm();
                                     break;
-                                case "PELVETEC.MONITORING_DIARY":
+                                case "AKUZ.MONITORING_DIARY":
                                     form = new MonitoringDiaryForm();
                                     break;
-                                case "PELVETEC.MONITORING_PROGRAM_NOTIFICATIONS_LIST":
+                                case "AKUZ.MONITORING_PROGRAM_NOTIFICATIONS_LIST":
                                     form = new MonitoringProgramNotificationsListForm();
                                     break;
-                                case "PELVETEC.PATIENT_MONITORING_PROGRAM_TEMPLATE":
+                                case "AKUZ.PATIENT_MONITORING_PROGRAM_TEMPLATE":
                                     form = new PatientMonitoringProgramTemplateForm();
                                     break;
                                 #endregion
 
                                 // These two template types appear in this switch but not among the
                                 // registered keys in GetProcessKeys or GetNotifyKeys.
-                                case "PELVETEC.PERSONAL_GLUCOMETR_TEMPLATE":
+                                case "AKUZ.PERSONAL_GLUCOMETR_TEMPLATE":
                                     form = new PersonalGlucometrTemplateForm();
                                     break;
-                                case  "PELVETEC.PERSONAL_TONOMETR_TEMPLATE":
+                                case  "AKUZ.PERSONAL_TONOMETR_TEMPLATE":
                                     form = new PersonalTonometrTemplateForm();
                                     break;
                             }

@@ -778,8 +778,8 @@ namespace AKUZ.Client
 		{
 			var keys = base.GetNotifyKeys();
 			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", null));
-			keys.Add(new ProcessKey("DeleteEntryProcess", "PELVETEC.ENTRY_AMBULANCE"));
-			keys.Add(new ProcessKey("DeleteEntryProcess", "PELVETEC.CLINIC_EXAMINATION_ENTRY"));
+			keys.Add(new ProcessKey("DeleteEntryProcess", "AKUZ.ENTRY_AMBULANCE"));
+			keys.Add(new ProcessKey("DeleteEntryProcess", "AKUZ.CLINIC_EXAMINATION_ENTRY"));
 			keys.Add(new ProcessKey("viewCDADocument", null));
 			return keys;
 		}

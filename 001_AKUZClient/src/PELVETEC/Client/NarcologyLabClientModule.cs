@@ -40,7 +40,7 @@ namespace AKUZ.Client
             statisticsCC.AddToMenu(ProcessCommand.CreateOpenListCommand(new StandardListFormParameters()
             {
                 Caption = "Список направлений",
-                Entity = "PELVETEC.ROUTE_TO_DIAGNOSTICS",
+                Entity = "AKUZ.ROUTE_TO_DIAGNOSTICS",
                 MultiSelect = false,
                 Context = Context,
                 StyleType = "COLOR_TYPE",
@@ -49,18 +49,18 @@ namespace AKUZ.Client
                     new CriterionChildExists
                     {
                         Path = new Path(MEDICAL_RECORD.sicRelationships),
-                        EntityName = "PELVETEC.MEDICAL_RECORD_RELATIONSHIP",
+                        EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP",
                         Not = true,
                         Condition = new Criteria
                         {
                             new Criterion(
                                 new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID),
-                                new ConstOperand("PELVETEC.CANCEL_DIAGNOSTICS"),
+                                new ConstOperand("AKUZ.CANCEL_DIAGNOSTICS"),
                                 CriterionOperator.Like)
                         }
                     },
                     new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand((ConstOperand)null)),
-                    new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, BaseObject.SSObjectTypeID), new ConstOperand("PELVETEC.INTOXICATION_EVENT"), CriterionOperator.Like)
+                    new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.INTOXICATION_EVENT"), CriterionOperator.Like)
                 },
                 HiddenFilterLexem = new Criterion
                 (
@@ -73,14 +73,14 @@ namespace AKUZ.Client
             statisticsCC.AddToMenu(ProcessCommand.CreateOpenListCommand(new StandardListFormParameters()
             {
                 Caption = "Список исследований",
-                Entity = "PELVETEC.DIAGNOSTICS_RESULTS",
+                Entity = "AKUZ.DIAGNOSTICS_RESULTS",
                 MultiSelect = false,
                 Context = Context,
                 StyleType = "COLOR_TYPE",
                 PreferedFilterLexem = new Criteria
                 {
                     new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand((ConstOperand)null)),
-                    new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, BaseObject.SSObjectTypeID), new ConstOperand("PELVETEC.INTOXICATION_EVENT"), CriterionOperator.Like)
+                    new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.INTOXICATION_EVENT"), CriterionOperator.Like)
                 },
                 HiddenFilterLexem = new Criterion
                 (
@@ -97,11 +97,11 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.ROUTE_TO_INTOXICATION_RESEARCH"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.INTOXICATION_ADD_INFO"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.INTOXICATION_SAMPLES"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.INTOXICATION_RESEARCH_RESULT"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.CANCEL_DIAGNOSTICS"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ROUTE_TO_INTOXICATION_RESEARCH"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.INTOXICATION_ADD_INFO"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.INTOXICATION_SAMPLES"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.INTOXICATION_RESEARCH_RESULT"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.CANCEL_DIAGNOSTICS"));
 
             return keys;
         }
@@ -113,13 +113,13 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetProcessKeys();
 
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.ROUTE_TO_INTOXICATION_RESEARCH"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.INTOXICATION_ADD_INFO"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.CANCEL_DIAGNOSTICS"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.INTOXICATION_SAMPLES"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.INTOXICATION_RESEARCH_RESULT"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.RESEARCH_METHODS"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.RESEARCH_METHODS_LINK"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ROUTE_TO_INTOXICATION_RESEARCH"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.INTOXICATION_ADD_INFO"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.CANCEL_DIAGNOSTICS"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.INTOXICATION_SAMPLES"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.INTOXICATION_RESEARCH_RESULT"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.RESEARCH_METHODS"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.RESEARCH_METHODS_LINK"));
 
             return keys;
         }
@@ -156,10 +156,10 @@ namespace AKUZ.Client
                 process.GetParameter("Context");
                 switch (bo.Description.Name)
                 {
-                    case "PELVETEC.RESEARCH_METHODS_LINK":
+                    case "AKUZ.RESEARCH_METHODS_LINK":
                         form = new ResearchMethodsLinkForm();
                         break;
-                    case "PELVETEC.RESEARCH_METHODS":
+                    case "AKUZ.RESEARCH_METHODS":
                         form = new ResearchMethodsForm();
                         break;
                 }
@@ -198,7 +198,7 @@ namespace AKUZ.Client
                     {
                         switch (bo.Description.Name)
                         {
-                            case "PELVETEC.ROUTE_TO_INTOXICATION_RESEARCH":
+                            case "AKUZ.ROUTE_TO_INTOXICATION_RESEARCH":
                                 form = new RouteToDiagnosticsForm();
                                 ((RouteToDiagnosticsForm)form).DisableSave = (bool?)process.GetParameterValue("DisableSave");
                                 // Any non-empty value switches the selector mode on; the value
@@ -206,16 +206,16 @@ namespace AKUZ.Client
                                 if (!string.IsNullOrEmpty((string)process.GetParameterValue("CommonSelectorUsage")))
                                     ((RouteToDiagnosticsForm)form).CommonSelectorUsage = true;
                                 break;
-                            case "PELVETEC.INTOXICATION_ADD_INFO":
+                            case "AKUZ.INTOXICATION_ADD_INFO":
                                 form = new IntoxicationAddInfoForm();
                                 break;
-                            case "PELVETEC.CANCEL_DIAGNOSTICS":
+                            case "AKUZ.CANCEL_DIAGNOSTICS":
                                 form = new CancelDiagnosticsForm();
                                 break;
-                            case "PELVETEC.INTOXICATION_SAMPLES":
+                            case "AKUZ.INTOXICATION_SAMPLES":
                                 form = new IntoxicationSamplesForm();
                                 break;
-                            case "PELVETEC.INTOXICATION_RESEARCH_RESULT":
+                            case "AKUZ.INTOXICATION_RESEARCH_RESULT":
                                 INTOXICATION_RESEARCH_RESULT ir_result = (INTOXICATION_RESEARCH_RESULT)bo;
                                 // A new result whose research has no loaded parameters gets one
                                 // child parameter row per research parameter; an existing result,
@@ -246,7 +246,7 @@ namespace AKUZ.Client
                     {
                         switch (bo.Description.Name)
                         {
-                            case "PELVETEC.ROUTE_TO_INTOXICATION_RESEARCH":
+                            case "AKUZ.ROUTE_TO_INTOXICATION_RESEARCH":
                                 form = new RouteToDiagnosticsForm();
                                 ((RouteToDiagnosticsForm)form).DisableSave = (bool?)process.GetParameterValue("DisableSave");
                                 if (!string.IsNullOrEmpty((string)process.GetParameterValue("CommonSelectorUsage")))
@@ -254,7 +254,7 @@ namespace AKUZ.Client
                                     ((RouteToDiagnosticsForm)form).CommonSelectorUsage = true;
                                 }
                                 break;
-                            case "PELVETEC.INTOXICATION_ADD_INFO":
+                            case "AKUZ.INTOXICATION_ADD_INFO":
                                 form = new IntoxicationAddInfoForm();
                                 break;
                         }

@@ -117,14 +117,14 @@ namespace AKUZ.Client
                     StandardListFormParameters p = null;
                     p = new StandardListFormParameters();
                     p.Caption = "Ненапечатанные";
-                    p.Entity = "PELVETEC.MEDICAL_CERTIFICATE";
+                    p.Entity = "AKUZ.MEDICAL_CERTIFICATE";
                     p.Context = MedCertPrintClientModule.MedCertPrintCtx;
                     p.MultiSelect = false;
                     p.StyleType = "COLOR_TYPE";
                     // Unprinted certificates are those with no FORMS_CORRUPTION child of form type
                     // 0, limited to the current user's main clinic.
                     Criteria command_crit = new Criteria();
-                    CriterionChildExists c = new CriterionChildExists("PELVETEC.MEDICAL_CERTIFICATE_FORMS_CORRUPTION", (AKUZ.Entities.MEDICAL_CERTIFICATE.sicMedicalCertificateFormsCorruptions),
+                    CriterionChildExists c = new CriterionChildExists("AKUZ.MEDICAL_CERTIFICATE_FORMS_CORRUPTION", (AKUZ.Entities.MEDICAL_CERTIFICATE.sicMedicalCertificateFormsCorruptions),
                                                                   new Criterion(AKUZ.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION.sichFormType, new ConstOperand(0)));
                     // Not makes this a "no such child exists" test, the opposite of the "Printed"
                     // list below, which selects form type 0 records.
@@ -139,7 +139,7 @@ namespace AKUZ.Client
                     cmd.AddToMenu(ProcessCommand.CreateOpenListCommand(p));
                     p = new StandardListFormParameters();
                     p.Caption = "Испорченные";
-                    p.Entity = "PELVETEC.MEDICAL_CERTIFICATE_FORMS_CORRUPTION";
+                    p.Entity = "AKUZ.MEDICAL_CERTIFICATE_FORMS_CORRUPTION";
                     p.Context = MedCertPrintClientModule.MedCertPrintCtx;
                     p.MultiSelect = false;
                     p.StyleType = "COLOR_TYPE";
@@ -155,7 +155,7 @@ namespace AKUZ.Client
                     p.HiddenFilterLexem = command_crit;
                     cmd.AddToMenu(ProcessCommand.CreateOpenListCommand(p));
                     p = new StandardListFormParameters();
-                    p.Entity = "PELVETEC.MEDICAL_CERTIFICATE_FORMS_CORRUPTION";
+                    p.Entity = "AKUZ.MEDICAL_CERTIFICATE_FORMS_CORRUPTION";
                     p.Caption = "Напечатанные";
                     p.Context = MedCertPrintClientModule.MedCertPrintCtx;
                     p.SaveListState = false;
@@ -183,14 +183,14 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetProcessKeys();
             keys.Add(new ProcessKey("InputMedicalCertificateForm", null));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.AMBULANCE_EVENT"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MEDICAL_CERTIFICATE"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MEDICAL_CERTIFICATE_MSE_INFO"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MEDICAL_CERTIFICATE_PROLONGATION"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.MEDICAL_CERTIFICATE_FORMS_CORRUPTION"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.AMBULANCE_CARD"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.AMBULANCE_EVENT"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.HOSPITALISATION"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.AMBULANCE_EVENT"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MEDICAL_CERTIFICATE"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MEDICAL_CERTIFICATE_MSE_INFO"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MEDICAL_CERTIFICATE_PROLONGATION"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MEDICAL_CERTIFICATE_FORMS_CORRUPTION"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.AMBULANCE_CARD"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.AMBULANCE_EVENT"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.HOSPITALISATION"));
             return keys;
         }
 
@@ -218,22 +218,22 @@ namespace AKUZ.Client
                     IForm form = null;
                     switch (form_object.DataName)
                     {
-                        case "PELVETEC.MEDICAL_CERTIFICATE":
+                        case "AKUZ.MEDICAL_CERTIFICATE":
                             if (context == MedCertPrintClientModule.CardLpuFormCtx)
                                 form = new MedicalCertificateCardLpuForm();
                             else
                                 form = new MedicalCertificateForm();
                             break;
-                        case "PELVETEC.MEDICAL_CERTIFICATE_MSE_INFO":
+                        case "AKUZ.MEDICAL_CERTIFICATE_MSE_INFO":
                             form = new MedicalCertificateMseInfoForm();
                             break;
-                        case "PELVETEC.MEDICAL_CERTIFICATE_PROLONGATION":
+                        case "AKUZ.MEDICAL_CERTIFICATE_PROLONGATION":
                             // Doctor details are filled in on a new prolongation before its form
                             // is bound.
                             MedCertPrintClientModule.PrepareMedicalCertificateProlongation((AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION)form_object);
                             form = new MedicalCertificateProlongationForm();
                             break;
-                        case "PELVETEC.MEDICAL_CERTIFICATE_FORMS_CORRUPTION":
+                        case "AKUZ.MEDICAL_CERTIFICATE_FORMS_CORRUPTION":
                             // In the print context a forms-corruption record opens its
                             // certificate's form instead of its own. In any other context no form
                             // is set and the process is left unchanged.
@@ -246,7 +246,7 @@ namespace AKUZ.Client
                                 form_object = corr.MedicalCertificate;
                             }
                             break;
-                        case "PELVETEC.HOSPITALISATION":
+                        case "AKUZ.HOSPITALISATION":
                             form = new HospitalizationFormUZ();
                             break;
                     }
@@ -269,9 +269,9 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.AMBULANCE_CARD"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.AMBULANCE_EVENT"));
-            keys.Add(new ProcessKey("INTERACTIVE_SAVE", "PELVETEC.MEDICAL_CERTIFICATE"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.AMBULANCE_CARD"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.AMBULANCE_EVENT"));
+            keys.Add(new ProcessKey("INTERACTIVE_SAVE", "AKUZ.MEDICAL_CERTIFICATE"));
             return keys;
         }
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
@@ -307,11 +307,11 @@ namespace AKUZ.Client
                                 AKUZ.Entities.AMBULANCE_CARD card = (AKUZ.Entities.AMBULANCE_CARD)obj;
                                 if (card.Number.IsNull)
                                     // инициализация номера
-                                    card.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateFormatNumber("PELVETEC.AMBULANCE_CARD", AKUZ.Entities.LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
+                                    card.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateFormatNumber("AKUZ.AMBULANCE_CARD", AKUZ.Entities.LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                                                     AKUZ.Entities.LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, AKUZ.Entities.LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
                                 if (card.Patient == null)
                                 {
-                                    card.Patient = (AKUZ.Entities.PATIENT)card.Apartment.GetInstance("PELVETEC.PATIENT", true);
+                                    card.Patient = (AKUZ.Entities.PATIENT)card.Apartment.GetInstance("AKUZ.PATIENT", true);
                                     card.Patient.AmbulanceCards.Add(card);
                                 }
                             }

@@ -164,10 +164,10 @@ namespace AKUZ.Client
             {
                 PregnantDispanserisationCards = new List<BaseObject>();
 
-                var query = new Query("PELVETEC.PREGNANT_DISPANSERISATION");
+                var query = new Query("AKUZ.PREGNANT_DISPANSERISATION");
                 Criteria condition = new Criteria();
                 //Необходимо наличие постановки
-                condition.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd), new BaseObjectOperand("PELVETEC.DISPANSERISATION_END", null, null)));
+                condition.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd), new BaseObjectOperand("AKUZ.DISPANSERISATION_END", null, null)));
                 //Фильтрация по КАС
                 if (PatientsWithCAS.Checked)
                 {
@@ -182,7 +182,7 @@ namespace AKUZ.Client
                             true
                         },
                         Top = 1,
-                        EntityName = "PELVETEC.OBSTETRICS_RISKS_ANKETA",
+                        EntityName = "AKUZ.OBSTETRICS_RISKS_ANKETA",
                         Condition = new Criteria
                         {
                             new Criterion(new Path(OBSTETRICS_RISKS_ANKETA.sipPatient, PATIENT.siaPatientID), new Path(AMBULANCE_CARD_RECORD.sipPatientBase, PATIENT.siaPatientID) { OwnerQueryLevel = 1 }),
@@ -301,7 +301,7 @@ namespace AKUZ.Client
             {
                 PregnantPatients = new List<BaseObject>();
 
-                var query = new Query("PELVETEC.DOCTOR_VISIT");
+                var query = new Query("AKUZ.DOCTOR_VISIT");
                 Criteria condition = new Criteria();
 
                 Criteria mkbCriteria = new Criteria(ConditionType.Or);
@@ -316,7 +316,7 @@ namespace AKUZ.Client
                 condition.Add(mkbCriteria);
 
                 // Only visits whose ambulance event is a TREATMENT_EVENT are taken.
-                condition.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("PELVETEC.TREATMENT_EVENT").Index, null)));
+                condition.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("AKUZ.TREATMENT_EVENT").Index, null)));
                 // Keeps visits strictly after CurrentDate minus nine months. AddMonths clamps the
                 // day, so the 31st becomes the 30th when the target month has 30 days.
                 condition.Add(new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(CurrentDate.AddMonths(-9)), CriterionOperator.Greater));

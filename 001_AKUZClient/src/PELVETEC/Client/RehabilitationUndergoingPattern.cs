@@ -106,9 +106,9 @@ namespace AKUZ.Client
             // MCResult choice 0.
             CriterionChildExists mesCondition = new CriterionChildExists();
             {
-                mesCondition.Path = new Path(EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.sipRehabCourse, REHAB_COURSE.sipReferral, new StepAs("PELVETEC.REK_REFFERAL"), REK_REFFERAL.sipRekEvent, REK_EVENT.sicRekExpertises);
+                mesCondition.Path = new Path(EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.sipRehabCourse, REHAB_COURSE.sipReferral, new StepAs("AKUZ.REK_REFFERAL"), REK_REFFERAL.sipRekEvent, REK_EVENT.sicRekExpertises);
                 mesCondition.EntityName = REK_EXPERTISE._Entity;
-                mesCondition.Condition = new Criterion(new Path(new StepAs("PELVETEC.REK_EXPERTISE_REHAB"), REK_EXPERTISE_REHAB.sichMCResult), new ChoiceOperand(0, "PELVETEC.REK_EXPERTISE_REHAB", "MCResult"));
+                mesCondition.Condition = new Criterion(new Path(new StepAs("AKUZ.REK_EXPERTISE_REHAB"), REK_EXPERTISE_REHAB.sichMCResult), new ChoiceOperand(0, "AKUZ.REK_EXPERTISE_REHAB", "MCResult"));
 
                 MainCriteria.Add(mesCondition);
             }
@@ -150,9 +150,9 @@ namespace AKUZ.Client
             pc.Add(new Path(EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.sipRehabCourse, REHAB_COURSE.siaCourseOpeningDate));
             pc.Add(new Path(EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.sipRehabCourse, REHAB_COURSE.sichRehabilitationPhase));
             pc.Add(new Path(EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.sipRehabCourse, REHAB_COURSE.siaCourseStatus));
-            pc.Add(new Path(EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.sipRehabCourse, REHAB_COURSE.sipReferral, new StepAs("PELVETEC.REK_REFFERAL"), AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaLastName));
-            pc.Add(new Path(EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.sipRehabCourse, REHAB_COURSE.sipReferral, new StepAs("PELVETEC.REK_REFFERAL"), AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFirstName));
-            pc.Add(new Path(EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.sipRehabCourse, REHAB_COURSE.sipReferral, new StepAs("PELVETEC.REK_REFFERAL"), AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFatherName));
+            pc.Add(new Path(EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.sipRehabCourse, REHAB_COURSE.sipReferral, new StepAs("AKUZ.REK_REFFERAL"), AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaLastName));
+            pc.Add(new Path(EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.sipRehabCourse, REHAB_COURSE.sipReferral, new StepAs("AKUZ.REK_REFFERAL"), AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFirstName));
+            pc.Add(new Path(EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.sipRehabCourse, REHAB_COURSE.sipReferral, new StepAs("AKUZ.REK_REFFERAL"), AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFatherName));
 
             query.ReturnAttributes = pc;
 

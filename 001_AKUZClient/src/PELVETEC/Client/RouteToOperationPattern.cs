@@ -121,7 +121,7 @@ namespace AKUZ.Client
         #region Private Methods
         private QueryResult GetRouteToOperation()
         {
-            Query query = new Query("PELVETEC.ROUTE_TO_OPERATION");
+            Query query = new Query("AKUZ.ROUTE_TO_OPERATION");
 
             Criteria crMain = new Criteria();
 
@@ -133,7 +133,7 @@ namespace AKUZ.Client
                 // entered on or before that moment, and its real exit must be empty or later. The
                 // card's division must also be linked to the current operation room.
                 CriterionChildExists crCardChild = new CriterionChildExists();
-                crCardChild.EntityName = "PELVETEC.MOVEMENTS_DIVISION_CARD";
+                crCardChild.EntityName = "AKUZ.MOVEMENTS_DIVISION_CARD";
                 crCardChild.Path = new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards);
                 
                 Criteria crCard = new Criteria(ConditionType.And);
@@ -144,7 +144,7 @@ namespace AKUZ.Client
                 crOr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(CurrentDateTime), CriterionOperator.Greater));//G
                 crCard.Add(crOr);
                 CriterionExists crComplexOr = new CriterionExists();
-                crComplexOr.EntityName = "PELVETEC.OPERATION_ROOM_LINK_DIVISION";
+                crComplexOr.EntityName = "AKUZ.OPERATION_ROOM_LINK_DIVISION";
                 Criteria crExists = new Criteria();
                 // OwnerQueryLevel = 1 makes this path refer to the division card of the enclosing
                 // child query. The link row therefore has to join that card's division to the
@@ -159,10 +159,10 @@ namespace AKUZ.Client
                 // view.
                 CriterionChildExists crReliplike1 = new CriterionChildExists();
                 crReliplike1.Not = true;
-                crReliplike1.EntityName = "PELVETEC.MEDICAL_RECORD_RELATIONSHIP";
+                crReliplike1.EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP";
                 crReliplike1.Path = new Path(MEDICAL_RECORD.sicRelationships);
                 Criteria crReliplikeCriteria1 = new Criteria();
-                crReliplikeCriteria1.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("PELVETEC.CANCEL_OPERATION"), CriterionOperator.Equal));
+                crReliplikeCriteria1.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.CANCEL_OPERATION"), CriterionOperator.Equal));
                 crReliplike1.Condition = crReliplikeCriteria1;
                 crMain.Add(crReliplike1);
                 // Routes with a HOLD_OPERATION relationship are hidden as well. Which hold links
@@ -170,11 +170,11 @@ namespace AKUZ.Client
                 // the current post is compared.
                 CriterionChildExists crReliplike2 = new CriterionChildExists();
                 crReliplike2.Not = true;
-                crReliplike2.EntityName = "PELVETEC.MEDICAL_RECORD_RELATIONSHIP";
+                crReliplike2.EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP";
                 crReliplike2.Path = new Path(MEDICAL_RECORD.sicRelationships);
                 Criteria crReliplikeCriteria2 = new Criteria();
-                crReliplikeCriteria2.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("PELVETEC.HOLD_OPERATION"), CriterionOperator.Equal));
-                crReliplikeCriteria2.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.HOLD_OPERATION"), MEDICAL_RECORD.sipPost), new BaseObjectOperand(CurrentPost), true));
+                crReliplikeCriteria2.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.HOLD_OPERATION"), CriterionOperator.Equal));
+                crReliplikeCriteria2.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.HOLD_OPERATION"), MEDICAL_RECORD.sipPost), new BaseObjectOperand(CurrentPost), true));
                 crReliplike2.Condition = crReliplikeCriteria2;
                 crMain.Add(crReliplike2);
             }
@@ -184,14 +184,14 @@ namespace AKUZ.Client
                 // and are shown through GetOperationState.
                 CriterionChildExists crReliplike1 = new CriterionChildExists();
                 crReliplike1.Not = true;
-                crReliplike1.EntityName = "PELVETEC.MEDICAL_RECORD_RELATIONSHIP";
+                crReliplike1.EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP";
                 crReliplike1.Path = new Path(MEDICAL_RECORD.sicRelationships);
                 Criteria crReliplikeCriteria1 = new Criteria();
-                crReliplikeCriteria1.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("PELVETEC.CANCEL_OPERATION"), CriterionOperator.Equal));
+                crReliplikeCriteria1.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.CANCEL_OPERATION"), CriterionOperator.Equal));
                 crReliplike1.Condition = crReliplikeCriteria1;
                 crMain.Add(crReliplike1);
                 CriterionChildExists crCardChild = new CriterionChildExists();                
-                crCardChild.EntityName = "PELVETEC.MOVEMENTS_DIVISION_CARD";
+                crCardChild.EntityName = "AKUZ.MOVEMENTS_DIVISION_CARD";
                 crCardChild.Path = new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards);
                 Criteria crCard = new Criteria(ConditionType.And);
                 crCard.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sipDivision), new BaseObjectOperand(CurrentDivision)));
@@ -222,7 +222,7 @@ namespace AKUZ.Client
                 {
                     CriterionChildExists crPostTreats = new CriterionChildExists();
                     crPostTreats.Path = new Path(MEDICAL_EPISODE.sicPostTreats);
-                    crPostTreats.EntityName = "PELVETEC.POST_TREAT";
+                    crPostTreats.EntityName = "AKUZ.POST_TREAT";
                     Criteria crPostTreatsCr = new Criteria();
                     crPostTreatsCr.Add(new Criterion(new Path(POST_TREAT.sipPost), new BaseObjectOperand(CurrentPost)));//EQ
                     crPostTreatsCr.Add(new Criterion(new Path(POST_TREAT.siaBeginCareDate), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));//LE
@@ -250,10 +250,10 @@ namespace AKUZ.Client
             query.ReturnAttributes.Add(new Path(ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.sicOperationProtocolStages, OPERATION_PROTOCOL_STAGE.sichStageType));
             query.ReturnAttributes.Add(new Path(ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.sicOperationProtocolStages, OPERATION_PROTOCOL_STAGE.sipCreatePost,BaseObject.SSDisplayName));          
             query.ReturnAttributes.Add(new Path(ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.sicOperationProtocolStages, OPERATION_PROTOCOL_STAGE.sipLastEvent, OPERATION_STAGE_EVENT.siaStageEventName));
-            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,new StepAs("PELVETEC.HOLD_OPERATION"), HOLD_OPERATION.sichReasonType));
-            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.HOLD_OPERATION"), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));            
-            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,new StepAs("PELVETEC.CANCEL_OPERATION"), CANCEL_OPERATION.sichReasonType));
-            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,new StepAs("PELVETEC.CANCEL_OPERATION"), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
+            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,new StepAs("AKUZ.HOLD_OPERATION"), HOLD_OPERATION.sichReasonType));
+            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.HOLD_OPERATION"), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));            
+            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,new StepAs("AKUZ.CANCEL_OPERATION"), CANCEL_OPERATION.sichReasonType));
+            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,new StepAs("AKUZ.CANCEL_OPERATION"), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.silPermissionMovenments));
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementResults, MOVEMENT_RESULT.siaDatIn));
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementResults, MOVEMENT_RESULT.siaDatOut));
@@ -273,11 +273,11 @@ namespace AKUZ.Client
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.sicOperationProtocolStages, OPERATION_PROTOCOL_STAGE.sichStageType));
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.sicOperationProtocolStages, OPERATION_PROTOCOL_STAGE.sipCreatePost, POST.sipWorker, WORKER.siaFIO));
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord)); 
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,new StepAs("PELVETEC.SURGICAL_OPERATION"), AMBULANCE_CARD_RECORD.siaPostingDate));
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.HOLD_OPERATION"), HOLD_OPERATION.sichReasonType));
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.HOLD_OPERATION"), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.CANCEL_OPERATION"), CANCEL_OPERATION.sichReasonType));
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.CANCEL_OPERATION"), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,new StepAs("AKUZ.SURGICAL_OPERATION"), AMBULANCE_CARD_RECORD.siaPostingDate));
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.HOLD_OPERATION"), HOLD_OPERATION.sichReasonType));
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.HOLD_OPERATION"), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.CANCEL_OPERATION"), CANCEL_OPERATION.sichReasonType));
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.CANCEL_OPERATION"), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MEDICAL_EPISODE.siaDateIn));          
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MEDICAL_EPISODE.siaDateOut));
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.siaChamber));
@@ -307,11 +307,11 @@ namespace AKUZ.Client
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.sicOperationProtocolStages, OPERATION_PROTOCOL_STAGE.sicHoldOperations, HOLD_OPERATION.sichReasonType));
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.sicOperationProtocolStages, OPERATION_PROTOCOL_STAGE.sicHoldOperations, MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord));
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.SURGICAL_OPERATION"), AMBULANCE_CARD_RECORD.siaPostingDate));
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.HOLD_OPERATION"), HOLD_OPERATION.sichReasonType));
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.HOLD_OPERATION"), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.CANCEL_OPERATION"), CANCEL_OPERATION.sichReasonType));
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.CANCEL_OPERATION"), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.SURGICAL_OPERATION"), AMBULANCE_CARD_RECORD.siaPostingDate));
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.HOLD_OPERATION"), HOLD_OPERATION.sichReasonType));
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.HOLD_OPERATION"), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.CANCEL_OPERATION"), CANCEL_OPERATION.sichReasonType));
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.CANCEL_OPERATION"), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
 
             QueryResult res = query.Run();
             return res;
@@ -465,7 +465,7 @@ namespace AKUZ.Client
                             }
                             else
                             {
-                                OPERATION_PROTOCOL Form = (OPERATION_PROTOCOL)BaseObject.GetInstance("PELVETEC.OPERATION_PROTOCOL", true);
+                                OPERATION_PROTOCOL Form = (OPERATION_PROTOCOL)BaseObject.GetInstance("AKUZ.OPERATION_PROTOCOL", true);
                                 Form.RouteToOperation = objInst;
                                 Form.CreateDateTime.Value = CurrentDateTime;
                                 // A new protocol starts with two stages. BEGIN is opened and

@@ -204,7 +204,7 @@ namespace AKUZ.Server
                     }
                 }
                 else if (mr.MedicalRecordLink is ROUTE_TO_DOCTOR_INSPECTION &&
-                         mr.RelationshipType.Value == (int)MedicalRecordRelationshipType.INCLUDE)
+                         mr.RelationshipType.Value == (int)MedicalRecordRelationshipTypes.Routing)
                 {
                     ROUTE_TO_DOCTOR_INSPECTION consult = (ROUTE_TO_DOCTOR_INSPECTION)mr.MedicalRecordLink;
 
@@ -238,7 +238,7 @@ namespace AKUZ.Server
                         string strTeleconsultation = String.Empty;
                         // A teleconsultation names the performing organisation only when it
                         // differs from the main organisation of the current post's branch.
-                        if (consult.RouteType.Value == (int)RouteType.Teleconsultation)
+                        if (consult.RouteType.Value == (int)DirectionTypes.Teleconsultation)
                         {
                             if (consult.PerformerLpu != null && BaseObject.Equals(consult.PerformerLpu, currentPost.Division.Branch.LpuMain) == false)
                             {
@@ -286,7 +286,7 @@ namespace AKUZ.Server
 
                         // Repeated entries share the consultation numbering, so they continue the
                         // sequence started by plain consultations.
-                        if (repPrescRec.PrescriptionType.Value == (int)RouteType.Teleconsultation)
+                        if (repPrescRec.PrescriptionType.Value == (int)PrescriptionOutTypes.Teleconsultation)
                         {
                             sbConsult.AppendLine(string.Format("{0}{1}.{2}{3} <strong>(Повторная телеконсультация)</strong>;<br>", tabulation, consultationCount, System.Net.WebUtility.HtmlEncode(consultationName), str_TeleconsultationDate));
                         }

@@ -97,16 +97,16 @@ namespace AKUZ.Server
 
 
                 // Выполнения лекарственных назначений
-                res.Add(new Path(MEDICAL_EXAMINATION.sicHospitalDestination, DESTINATION.sicHospitalDestinationLekComponents, HOSPITAL_DESTINATION_LEK_COMPONENT.sipProcedure));
+                res.Add(new Path(MEDICAL_EXAMINATION.sicHospitalDestination, HOSPITAL_DESTINATION.sicHospitalDestinationLekComponents, HOSPITAL_DESTINATION_LEK_COMPONENT.sipProcedure));
                 // Loads the drug barcodes scanned for each drug execution, next to the procedure
                 // on the line above.
-                res.Add(new Path(MEDICAL_EXAMINATION.sicHospitalDestination, DESTINATION.sicHospitalDestinationLekComponents, HOSPITAL_DESTINATION_LEK_COMPONENT.sicDestExecuteDrugBarcodes));
+                res.Add(new Path(MEDICAL_EXAMINATION.sicHospitalDestination, HOSPITAL_DESTINATION.sicHospitalDestinationLekComponents, HOSPITAL_DESTINATION_LEK_COMPONENT.sicDestExecuteDrugBarcodes));
 
                 // Выполнения назначений
-                res.Add(new Path(MEDICAL_EXAMINATION.sicHospitalDestination, DESTINATION.sicDestinationExecuteElements, DESTINATION_EXECUTE_ELEMENT.silDestExecuteElementStatus, DEST_EXECUTE_ELEMENT_STATUS.sichStatus));
+                res.Add(new Path(MEDICAL_EXAMINATION.sicHospitalDestination, HOSPITAL_DESTINATION.sicDestinationExecuteElements, DESTINATION_EXECUTE_ELEMENT.silDestExecuteElementStatus, DEST_EXECUTE_ELEMENT_STATUS.sichStatus));
                 // Loads the additional info of each execution status, next to the status value on
                 // the line above.
-                res.Add(new Path(MEDICAL_EXAMINATION.sicHospitalDestination, DESTINATION.sicDestinationExecuteElements, DESTINATION_EXECUTE_ELEMENT.silDestExecuteElementStatus, DEST_EXECUTE_ELEMENT_STATUS.siaAdditionalInfo));
+                res.Add(new Path(MEDICAL_EXAMINATION.sicHospitalDestination, HOSPITAL_DESTINATION.sicDestinationExecuteElements, DESTINATION_EXECUTE_ELEMENT.silDestExecuteElementStatus, DEST_EXECUTE_ELEMENT_STATUS.siaAdditionalInfo));
 
                 // Appends the paths from MedicalExaminationAmbulancePathsCollection, so anything
                 // that property returns is loaded with every examination as well.

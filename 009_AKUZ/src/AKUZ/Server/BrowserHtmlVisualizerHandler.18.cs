@@ -56,9 +56,9 @@ namespace AKUZ.Server
                 {
                     if (!route.RecordTime.IsNull)
                     {
-                        // In result mode only routes with status Performed are kept; otherwise
+                        // In result mode only performed routes (status _1) are kept; otherwise
                         // every route with a record time is listed.
-                        if (!isResult || route.Status == (int)eNormalDiagnosticsRouteStatus.Performed)
+                        if (!isResult || route.Status == ROUTE_RECORD._Status._1)
                         {
                             // Reset for each route; without it a route with no linked result would
                             // inherit the previous route's result date.
@@ -95,7 +95,7 @@ namespace AKUZ.Server
             foreach (DIAGNOSTICS_RESULTS diagnostics_results in ambulanceEvent.DiagnosticsResultss)
             {
                 // FSRPROJ-544 Если результат обследования привязан к перенаправлению, то выводим его в блоке с переенаправлениями
-                if(diagnostics_results.GetRelationMedicalRecord<ROUTE_TO_DIAGNOSTICS>(RELATIONSHIP_TYPE.УстановлениеПервоначальнойСвязи) == null
+                if(diagnostics_results.GetRelationMedicalRecord<ROUTE_TO_DIAGNOSTICS>((int)MedicalRecordRelationshipTypes.Execute) == null
                     && !diagnostics_results.RecordTime.IsNull)
                 {
                     // Several records can share one timestamp, so each key holds a list. The

@@ -876,7 +876,7 @@ namespace AKUZ.Server
                                     else
                                         repSpeciality = "???";
 
-                                    if (repCons.PrescriptionType.Value == Prescription_Types.teleconsult)
+                                    if (repCons.PrescriptionType.Value == (int)PrescriptionOutTypes.Teleconsultation)
                                     {
                                         sbCons.AppendLine(string.Format("{0}{1}. {2}{3} <strong>(Повторная телеконсультация)</strong>;<br>", tab, i3, repSpeciality, repDate));
                                     }

@@ -20,9 +20,9 @@ namespace AKUZ.Server
 		{
 			StringBuilder output = new StringBuilder();
 			
-			MEDICAL_EXAMINATION examination = route.GetRelationMedicalRecord<MEDICAL_EXAMINATION>(AMBULANCE_CARD_TYPE_RELATION.siRouteToDiagnosticsMedicalExamination);
-			DIAGNOSTICS_RESULTS diagnosticsResults = route.GetRelationMedicalRecord<DIAGNOSTICS_RESULTS>(AMBULANCE_CARD_TYPE_RELATION.siRouteToDiagnosticMedicalDiagnosticsResults);
-			CANCEL_DIAGNOSTICS cancelDiagnostics = route.GetRelationMedicalRecord<CANCEL_DIAGNOSTICS>(AMBULANCE_CARD_TYPE_RELATION.siMedicalDiagnosticToMedicalCancelDiagnostic);
+			MEDICAL_EXAMINATION examination = route.GetRelationMedicalRecord<MEDICAL_EXAMINATION>((int)MedicalRecordRelationshipTypes.Routing);
+			DIAGNOSTICS_RESULTS diagnosticsResults = route.GetRelationMedicalRecord<DIAGNOSTICS_RESULTS>((int)MedicalRecordRelationshipTypes.Execute);
+			CANCEL_DIAGNOSTICS cancelDiagnostics = route.GetRelationMedicalRecord<CANCEL_DIAGNOSTICS>((int)MedicalRecordRelationshipTypes.Cancel);
 			
 			output.AppendLine(string.Format("<div class=\"nonprintstyle\" id=\"route-{0}\">", route.MedicalRecordID.Value));
 			output.AppendLine("<table class=\"tableObject\" border=\"1\">");

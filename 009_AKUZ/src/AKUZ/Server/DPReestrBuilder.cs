@@ -46,7 +46,7 @@ namespace AKUZ.Server
 		{
 			get
 			{
-				return typeof(EXAMINATION_BASE).FullName;
+				return EXAMINATION_BASE._Entity;
 			}
 		}
 
@@ -189,7 +189,7 @@ namespace AKUZ.Server
 			pc.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sipEntity));
 			pc.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sicWarrantyProgramGroupRates, WARRANTY_PROGRAM_GROUP_RATE.siaEffectiveDate));
 			pc.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sicWarrantyProgramGroupRates, WARRANTY_PROGRAM_GROUP_RATE.siaRatio2));
-			Query q = new Query(typeof(WARRANTY_PROGRAM).FullName);
+			Query q = new Query(WARRANTY_PROGRAM._Entity);
 			q.Condition = new Criterion(WARRANTY_PROGRAM.siaWarrantyProgramID, new ConstOperand(Main.Contract.WarrantyProgram.WarrantyProgramID.Value));
 			q.ReturnAttributes = pc;
 			QueryResult qr = q.Run();
@@ -205,7 +205,7 @@ namespace AKUZ.Server
                     // Within a group, the rate with the latest EffectiveDate not after DateBegin
                     // wins. For example, with rates effective on the first of January and the
                     // first of July and a period starting in March, the January rate is used.
-                    if (BaseObject.IsInheritedFrom(typeof(DOCTOR_INSPECTION).FullName, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(wpg.Entity.EntityID.Value).Name, false))
+                    if (BaseObject.IsInheritedFrom(DOCTOR_INSPECTION._Entity, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(wpg.Entity.EntityID.Value).Name, false))
                     if (wpgr.EffectiveDate.Value > maxDt && Main.DateBegin.Value >= wpgr.EffectiveDate.Value)
 					{
 						res = wpgr.Ratio2.Value;
@@ -217,7 +217,7 @@ namespace AKUZ.Server
 			// zero cannot be used.
 			if (res.Equals(decimal.Zero)) throw new Exception("Не найден индивидуальный коэффициент для посещений.");
 			IndCoef = res;
-			process.SetProcesStatus(25, "Выполняется поиск необходимых (" + BaseObject.GetObjectDescription(typeof(DP_REESTR_ITEM).FullName).Description + ")..");
+			process.SetProcesStatus(25, "Выполняется поиск необходимых (" + BaseObject.GetObjectDescription(DP_REESTR_ITEM._Entity).Description + ")..");
 			var results = ReeQuery;
 			var ic = (INSURANCE_COMPANY)Main.Contract.Organization;
 			if (results.Count == 0)
@@ -234,7 +234,7 @@ namespace AKUZ.Server
 				// company, are skipped without any error note.
 				if (policy != null && Main.Contract.Organization.EqualsTo(policy.InsuranceCompany))
 				{
-					DP_REESTR_ITEM item = (DP_REESTR_ITEM)BaseObject.GetInstance(typeof(DP_REESTR_ITEM).FullName, true);
+					DP_REESTR_ITEM item = (DP_REESTR_ITEM)BaseObject.GetInstance(DP_REESTR_ITEM._Entity, true);
 					item.ExaminationBase = eb;
 					diList.Add(item);
 					// The item is added to the list before it is filled, so an item with error

@@ -57,9 +57,9 @@ namespace PriteTra.Client.ClientModules
 
 		/// <summary>
 		/// Loads the registered components, adds the modules' commands to commands, and makes this processor the
-		/// program's process runner.
+		/// program's process runner; started runs once the components are started, before the modules' InitializeModule.
 		/// </summary>
-		public void Load(Starter starter, CommandCollection commands, Hashtable features)
+		public void Load(Starter starter, CommandCollection commands, Hashtable features, Action started = null)
 		{
 			var infos = starter.Provider.Components;
 			foreach (var info in infos)
@@ -97,6 +97,8 @@ namespace PriteTra.Client.ClientModules
 					loaded.Add(info.Key);
 				}
 			}
+			if (started != null)
+				started();
 			foreach (var module in components.OfType<ClientModuleBase>())
 			{
 				try

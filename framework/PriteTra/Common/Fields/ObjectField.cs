@@ -47,9 +47,23 @@ namespace PriteTra.Common.Fields
 				var related = ((IParentAttributeDescription)Description).RelatedObjectDescription;
 				if (related == null)
 					throw new InvalidOperationException("The link " + Owner.DataName + "." + Name + " has no resolved target entity.");
-				RestoreState(Owner.Apartment.GetInstance(related.Name, key), WasEdited, WasReaded);
+				RestoreState(StoredOfDerivedEntity(related) ?? Owner.Apartment.GetInstance(related.Name, key), WasEdited, WasReaded);
 			}
 			return RawValue;
+		}
+
+		/// <summary>
+		/// The linked object as the entity its row names, when other entities derive from the link's (a link to RESOURCE
+		/// reads the stored POST, so the callers' `as POST` finds it); null for a link to an entity without derived ones.
+		/// </summary>
+		private BaseObject StoredOfDerivedEntity(IObjectDescription related)
+		{
+			if (DataAccess.DataProvider.Current == null || related.OwnerSet.GetDerivedDescriptions(related, false).Count == 0)
+				return null;
+			var query = new Expression.Query(related.Name, new Expression.Criterion(new Expression.StepString(related.PrimaryKey.Name), key)) { Apartment = Owner.Apartment };
+			query.ReturnAttributes.Add(new Expression.StepString(related.PrimaryKey.Name));
+			var found = query.Run();
+			return found.Count > 0 ? found[0] : null;
 		}
 
 		protected override void SetValue(object newValue)

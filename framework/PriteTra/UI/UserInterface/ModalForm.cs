@@ -36,7 +36,7 @@ namespace PriteTra.UI.UserInterface
 				buttons.Controls.Add(ok);
 				AcceptButton = ok;
 			}
-			else if (form is BaseForm && ((BaseForm)form).FormCommands.Any(i => i.Command is FormCommand && ((FormCommand)i.Command).Code == "DefaultCommandOK"))
+			else if (form is BaseForm && ((BaseForm)form).FormCommands?.Any(i => i.Command is FormCommand && ((FormCommand)i.Command).Code == "DefaultCommandOK") == true)
 			{
 				// a form that offers the default OK command (ArmPrepareOpenWorkspaceForm) closes with it when it agrees
 				var ok = new Button { Text = "OK", Width = 90 };

@@ -122,6 +122,8 @@ namespace VCLib.Client.UserInterface
 			if (!form.CanClose(discardData))
 				return false;
 			form.Closing(discardData);
+			// Mono cannot paint the tabs after the page that holds the focus is removed: the focus leaves it first.
+			tabs.Focus();
 			tabs.TabPages.Remove(page);
 			Action callback;
 			if (closeCallbacks.TryGetValue(form, out callback))

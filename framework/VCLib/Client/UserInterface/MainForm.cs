@@ -141,7 +141,6 @@ namespace VCLib.Client.UserInterface
 			}
 			StartModules();
 			BuildMenus(Host.Commands);
-			ShowModuleContents();
 			OnStart();
 		}
 
@@ -198,11 +197,12 @@ namespace VCLib.Client.UserInterface
 		{
 			foreach (var assembly in GetSchemaAssemblies())
 				Host.AddSchemaStarters(assembly);
-			Host.Start();
+			Host.Start(ShowModuleContents);
 		}
 
 		/// <summary>
-		/// Docks the panes of the loaded modules (ClientModuleBase.ContentsDict) at the left side, a tab each.
+		/// Docks the panes of the loaded modules (ClientModuleBase.ContentsDict) at the left side, a tab each, before
+		/// the modules' InitializeModule, which fills them.
 		/// </summary>
 		private void ShowModuleContents()
 		{

@@ -1,6 +1,7 @@
 // Added (no file declares it): the kind of a referral to a doctor (ROUTE_TO_DOCTOR_INSPECTION.RouteType) that
-// DoctorInspectCardFormNew.8 tells apart when it makes the entry of a referral.
-namespace AKUZ.Client
+// DoctorInspectCardFormNew.8 tells apart when it makes the entry of a referral, and the server's visit HTML
+// (BrowserHtmlVisualizerHandler.11, which named it RouteType: pointed here, one name) marks as a teleconsultation.
+namespace AKUZ.Entities
 {
 	/// <summary>Codes of ROUTE_TO_DOCTOR_INSPECTION.RouteType.</summary>
 	public enum DirectionTypes

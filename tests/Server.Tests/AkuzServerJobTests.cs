@@ -1,0 +1,339 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using AKUZ.Entities;
+using PriteTra.Common;
+using PriteTra.Processes;
+using VCLib.Common;
+using Process = VCLib.Common.Process;
+using Xunit;
+
+namespace Server.Tests
+{
+	/// <summary>
+	/// More of 009's server jobs on the server program, each reached by the process that a client module sends; the
+	/// results are read from PostgreSQL or from the process output.
+	/// </summary>
+	public class AkuzServerJobTests : IClassFixture<AkuzServerFixture>
+	{
+		private readonly AkuzServerFixture server;
+
+		public AkuzServerJobTests(AkuzServerFixture server)
+		{
+			this.server = server;
+			var client = new VCLib.Client.ClientHost();
+			client.Connect("127.0.0.1", server.Port, "tester");
+			client.Start();
+		}
+
+		[Fact]
+		public void ServicesProcessHandlerMovesStreetsToAnotherCityButNoStreetIntoItself()
+		{
+			var a = new Apartment();
+			var city = Saved<CITY>(a, CITY._Entity, c => c.Name.Value = "Энск");
+			var otherCity = Saved<CITY>(a, CITY._Entity, c => c.Name.Value = "Новоэнск");
+			var street = Saved<STREET>(a, STREET._Entity, s => { s.City = city; s.Name.Value = "Садовая"; });
+			var address = Saved<PATIENT_ADDRESS>(a, PATIENT_ADDRESS._Entity, d => { d.City = city; d.Street = street; d.House.Value = "7"; });
+			Saved<PATIENT>(a, PATIENT._Entity, p => { p.LastName.Value = "Street"; p.AddressReal = address; });
+
+			// the street list's command "Сменить город" of SupervisorClientModule sends the chosen streets and city
+			var move = new Process("ChangePatientAddressStreet");
+			move.SetParameterValue("ProcessName", "ChangeStreetCity");
+			move.SetParameterValue("Objects", new List<Guid> { (Guid)street.PrimaryKey });
+			move.SetParameterValue("CityID", (Guid)otherCity.PrimaryKey);
+			move.Run();
+			Assert.Equal(otherCity.PrimaryKey, server.Scalar("SELECT city FROM akuz.t_street WHERE streetid = @p0", street.PrimaryKey));
+
+			// its dialog "Изменение улиц в адресах пациентов" sends the keys of two streets
+			var merge = new Process("ChangePatientAddressStreet");
+			merge.SetParameterValue("ProcessName", "ChangePatientAddressStreet");
+			merge.SetParameterValue("sp_ChangePatientAddressStreet", new object[] { street.PrimaryKey, street.PrimaryKey });
+			Assert.Contains("Улицы идентичны.", Assert.ThrowsAny<Exception>(() => merge.Run()).ToString());
+		}
+
+		[Fact]
+		public void ServicesProcessHandlerListsTheCodedStreetsOfTheUsersRegion()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "SR1");
+			Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, s => { s.LpuMain = lpu; s.LpuMainCode.Value = "SR1"; s.RegionCode.Value = "4400000000000"; });
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }));
+			Saved<USERS>(a, USERS._Entity, u => { u.Identity = Saved<VCLib.Entities.IDENTITY>(a, VCLib.Entities.IDENTITY._Entity, i => i.IdentityName.Value = "registrar"); u.Post = Saved<POST>(a, POST._Entity, p => p.Division = division); });
+			new Process("RefreshLpuSettingsHolder").Run();
+			Func<string, CITY> city = region => Saved<CITY>(a, CITY._Entity, c => { c.Name.Value = "Город " + region; c.Region = Saved<REGION>(a, REGION._Entity, r => r.Code.Value = region); });
+			var own = city("4400000000000");
+			var other = city("4500000000000");
+			Func<CITY, string, string, STREET> street = (c, name, code) => Saved<STREET>(a, STREET._Entity, s => { s.City = c; s.Name.Value = name; s.Code.Value = code; s.StreetType.Value = "ул"; });
+			street(own, "Кодовая", "44001");
+			street(own, "Безкодовая", null);
+			street(other, "Чужая", "45001");
+			var client = new VCLib.Client.ClientHost();
+			client.Connect("127.0.0.1", server.Port, "registrar");
+			client.Start();
+
+			// the sick-call address control loads the streets it offers
+			var process = new Process("GetPatientAddressStreets");
+			var names = ((QueryResult)process.Run()[process]).Cast<STREET>().Select(s => s.Name.Value).ToList();
+
+			Assert.Equal(new[] { "Кодовая" }, names);
+		}
+
+		[Fact]
+		public void ServicesProcessHandlerGivesTheStatesOfAnLpuByBranchWithItsSettings()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => { l.Code.Value = "ST1"; l.Name.Value = "Поликлиника"; });
+			Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, s => { s.LpuMain = lpu; s.LpuMainCode.Value = "ST1"; });
+			var branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; b.Name.Value = "Филиал 1"; });
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = branch);
+			foreach (var state in new[] { new[] { 2, 1 }, new[] { 1, 1 }, new[] { 3, 99 } })
+				Saved<STATE>(a, STATE._Entity, s => { s.LpuMain = lpu; s.Division = division; s.StateNumber.Value = state[0]; s.StateProfile.Value = state[1]; });
+
+			// SupervisorClientModule builds its menu of an LPU's areas from it
+			var process = new Process("GetStatesAndLpuSettingsInfo");
+			process.SetParameterValue("LpuMain", LPU_MAIN.GetInstance(lpu.PrimaryKey, new Apartment()));
+			var output = process.Run();
+
+			var states = ((Dictionary<Guid, List<StateStruct>>)output["BranchStates"])[branch.LpuID.Value];
+			Assert.Equal(new[] { 1, 2 }, states.Select(s => s.StateNumber));
+			Assert.Equal("Филиал 1", states[0].BranchName);
+			Assert.Equal("ST1", ((QueryResult)output["LpuSettings"]).Cast<LPU_SETTINGS>().Single().LpuMainCode.Value);
+		}
+
+		[Fact]
+		public void RegistrationEntryHolderOpensANewInspectionForAnEntryOrTheOneOfItsDay()
+		{
+			var a = new Apartment();
+			var post = Saved<POST>(a, POST._Entity, p => { });
+			var ambulanceEvent = Saved<AMBULANCE_EVENT>(a, AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { })));
+			var day = new DateTime(2026, 5, 4);
+			var entry = Saved<ENTRY_TO_DOCTOR_INSPECTION>(a, ENTRY_TO_DOCTOR_INSPECTION._Entity, e => { e.Resource = post; e.AmbulanceEvent = ambulanceEvent; e.EntryDate.Value = day; });
+			// OperatorClientModule sends it when a booked entry is opened, and opens the form of the process it gets back
+			Func<BaseObject> open = () =>
+			{
+				var process = new Process("OpenEntryAmbulanceProcess", ENTRY_TO_DOCTOR_INSPECTION.GetInstance(entry.PrimaryKey, new Apartment()));
+				process.SetParameterValue("context", "registry");
+				var output = process.Run();
+				Assert.Null(output["error"]);
+				return (BaseObject)Assert.Single((Process[])output["proc"]).Object;
+			};
+
+			var opened = Assert.IsType<AMBULANCE_DOCTOR_INSPECTION>(open());
+			Assert.True(opened.IsNew);
+			Assert.Equal(post.PrimaryKey, opened.Post?.PrimaryKey);
+			Assert.Equal(day, opened.VisitDate.Value);
+
+			var inspection = (AMBULANCE_DOCTOR_INSPECTION)a.GetInstance(AMBULANCE_DOCTOR_INSPECTION._Entity, true);
+			inspection.Post = post;
+			inspection.AmbulanceEvent = ambulanceEvent;
+			inspection.VisitDate.Value = day;
+			inspection.Save();
+			Assert.Equal(inspection.PrimaryKey, open().PrimaryKey);
+		}
+
+		[Fact]
+		public void RegistrationEntryHolderDeletesAnEntryAndItsLogRows()
+		{
+			var a = new Apartment();
+			var entry = Saved<ENTRY_TO_DOCTOR_INSPECTION>(a, ENTRY_TO_DOCTOR_INSPECTION._Entity, e => { e.Resource = Saved<POST>(a, POST._Entity, p => { }); e.EntryDate.Value = new DateTime(2026, 5, 5); });
+			server.Scalar("INSERT INTO akuz.t_entry_log (entrylogid, workdate) VALUES (@p0, @p1)", entry.PrimaryKey, new DateTime(2026, 5, 5));
+
+			// the registry's command "Удалить запись" sends it
+			var output = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(ENTRY_TO_DOCTOR_INSPECTION.GetInstance(entry.PrimaryKey, new Apartment()), 2).Run();
+
+			Assert.Null(output["ProcessParam1"]);
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_entry_base WHERE entrybaseid = @p0", entry.PrimaryKey));
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_entry_log WHERE entrylogid = @p0", entry.PrimaryKey));
+		}
+
+		[Fact]
+		public void CreateProsthesisReestrHandlerBillsTheHearingDiagnosticsOfThePeriodAtTheProgramsRate()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "PR1");
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }));
+			Saved<USERS>(a, USERS._Entity, u => { u.Identity = Saved<VCLib.Entities.IDENTITY>(a, VCLib.Entities.IDENTITY._Entity, i => i.IdentityName.Value = "prosthetist"); u.Post = Saved<POST>(a, POST._Entity, p => p.Division = division); });
+			var program = Saved<WARRANTY_PROGRAM>(a, WARRANTY_PROGRAM._Entity, w => w.Name.Value = "protezy");
+			var group = Saved<WARRANTY_PROGRAM_GROUP>(a, WARRANTY_PROGRAM_GROUP._Entity, g =>
+			{
+				g.WarrantyProgram = program;
+				g.Name.Value = "hearing";
+				g.Entity = (VCLib.Entities.ENTITIES)a.GetInstance(VCLib.Entities.ENTITIES._Entity, BaseObject.GetObjectDescription(HEARING_DIAGNOSTICS._Entity).Index);
+				g.DatePath.Value = "PostingDate";
+			});
+			var item = Saved<WARRANTY_PROGRAM_ITEM>(a, WARRANTY_PROGRAM_ITEM._Entity, i => { i.WarrantyProgramGroup = group; i.Code.Value = "HA1"; i.ServiceCode.Value = 2; });
+			Saved<WARRANTY_PROGRAM_ITEM_RATE>(a, WARRANTY_PROGRAM_ITEM_RATE._Entity, r => { r.WarrantyProgramItem = item; r.EffectiveDate.Value = new DateTime(2020, 1, 1); r.Rate.Value = 150m; });
+			var contract = Saved<CONTRACT>(a, CONTRACT._Entity, c => { c.WarrantyProgram = program; c.LpuMain = lpu; c.Number.Value = "P-1"; });
+			const string snils = "123-456-789 01";
+			var patient = Saved<PATIENT>(a, PATIENT._Entity, p =>
+			{
+				p.LastName.Value = "Prosthesis";
+				p.SNILS = Saved<SNILS>(a, SNILS._Entity, s => { s.SnilsID.Value = "12345678901"; s.Snils.Value = snils; });
+				p.SocialStatus = Saved<SOCIAL_STATUS>(a, SOCIAL_STATUS._Entity, s => s.Code.Value = "3");
+			});
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Patient = patient; c.CardLpu = lpu; c.Number.Value = "HC-9"; });
+			var doctor = Saved<POST>(a, POST._Entity, p => { p.Code.Value = "12"; p.Worker = Saved<WORKER>(a, WORKER._Entity, w => { }); });
+			var diagnostics = (HEARING_DIAGNOSTICS)a.GetInstance(HEARING_DIAGNOSTICS._Entity, true);
+			diagnostics.AmbulanceCard = card;
+			diagnostics.Post = doctor;
+			diagnostics.PostingDate.Value = new DateTime(2026, 3, 10);
+			diagnostics.Quantity.Value = 2;
+			diagnostics.Save();
+			Saved<HEARING_AID_REGISTER_RECORD>(a, HEARING_AID_REGISTER_RECORD._Entity, r =>
+			{
+				r.snils.Value = snils;
+				r.kodsz.Value = "555";
+				var document = (HEARING_AID_DOCUMENT)r.HearingAidDocuments.AddNewChild();
+				document.datkateg.Value = new DateTime(2025, 1, 1);
+				document.kateg.Value = "21";
+			});
+			var reestr = Saved<PROSTHESIS_REESTR>(a, PROSTHESIS_REESTR._Entity, r => { r.Contract = contract; r.LpuMain = lpu; r.Number.Value = 1; r.CreationDate.Value = new DateTime(2026, 4, 1); r.DateBegin.Value = new DateTime(2026, 3, 1); r.DateEnd.Value = new DateTime(2026, 3, 31); });
+			// a user of the LPU builds the register in ProsthesisReestrForm
+			var client = new VCLib.Client.ClientHost();
+			client.Connect("127.0.0.1", server.Port, "prosthetist");
+			client.Start();
+
+			var output = new Process("CreateProsthesisReestrProcess", PROSTHESIS_REESTR.GetInstance(reestr.PrimaryKey, new Apartment())).Run();
+
+			Assert.Null(output["error"]);
+			const string items = "SELECT {0} FROM akuz.t_prosthesis_reestr_item WHERE prosthesisreestr = @p0";
+			Assert.Equal(diagnostics.PrimaryKey, server.Scalar(string.Format(items, "hearingdiagnostics"), reestr.PrimaryKey));
+			Assert.Equal("HA1|2|555|21|12|1", server.Scalar(string.Format(items, "kod_pgg || '|' || vid || '|' || kodsz || '|' || kateg || '|' || kod_v || '|' || p_nom"), reestr.PrimaryKey));
+			Assert.Equal(300m, server.Scalar(string.Format(items, "sto"), reestr.PrimaryKey));
+		}
+
+		[Fact]
+		public void CreateSchetReestrHandlerStoresARegisterRowForTheInvoicesAmbulanceCall()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "SR1");
+			var program = Saved<WARRANTY_PROGRAM>(a, WARRANTY_PROGRAM._Entity, w => w.Name.Value = "oms");
+			var group = Saved<WARRANTY_PROGRAM_GROUP>(a, WARRANTY_PROGRAM_GROUP._Entity, g =>
+			{
+				g.WarrantyProgram = program;
+				g.Name.Value = "smp";
+				g.Entity = (VCLib.Entities.ENTITIES)a.GetInstance(VCLib.Entities.ENTITIES._Entity, BaseObject.GetObjectDescription(EMERGENCY_AMBULANCE._Entity).Index);
+				g.DatePath.Value = "CallDate";
+			});
+			Saved<WARRANTY_PROGRAM_ITEM>(a, WARRANTY_PROGRAM_ITEM._Entity, i => { i.WarrantyProgramGroup = group; i.Code.Value = "SMP1"; });
+			var patient = Saved<PATIENT>(a, PATIENT._Entity, p =>
+			{
+				p.LastName.Value = "Schet";
+				p.Birthday.Value = new DateTime(1980, 5, 1);
+				p.Sex = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 91001; e.Code.Value = 1; });
+				p.DocType = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 91002; e.Alias.Value = "99"; });
+				p.AddressReal = Saved<PATIENT_ADDRESS>(a, PATIENT_ADDRESS._Entity, d => { });
+			});
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Patient = patient; c.CardLpu = lpu; c.Number.Value = "SC-1"; });
+			var call = Saved<EMERGENCY_CALL_EVENT>(a, EMERGENCY_CALL_EVENT._Entity, e => e.AmbulanceCard = card);
+			var ambulance = Saved<EMERGENCY_AMBULANCE>(a, EMERGENCY_AMBULANCE._Entity, e => { e.EmergencyCallEvent = call; e.LpuMain = lpu; e.CallDate.Value = new DateTime(2026, 3, 10); e.Mkb.Value = "J06.9"; });
+			// Schet03Form sends a new invoice of region 03 with one builder of the program's group
+			var schet = (SCHET_03)new Apartment().GetInstance(SCHET_03._Entity, true);
+			schet.LpuMain = (LPU_MAIN)schet.Apartment.GetInstance(LPU_MAIN._Entity, lpu.PrimaryKey);
+			schet.WarrantyProgram = (WARRANTY_PROGRAM)schet.Apartment.GetInstance(WARRANTY_PROGRAM._Entity, program.PrimaryKey);
+			schet.CODE.Value = 1;
+			schet.NSCHET.Value = "1";
+			schet.YEAR.Value = 2026;
+			schet.MONTH.Value = 3;
+			schet.DSCHET.Value = new DateTime(2026, 4, 1);
+			schet.DateBegin.Value = new DateTime(2026, 3, 1);
+			schet.DateEnd.Value = new DateTime(2026, 3, 31);
+			((SCHET_BUILDER)schet.SchetBuilders.AddNewChild()).WarrantyProgramGroupId.Value = group.WarrantyProgramGroupID.Value;
+
+			var output = new Process("CreateSchetReestrProcessHandler", schet) { NeedReturn = false }.Run();
+
+			Assert.Equal(true, output[string.Empty]);
+			Assert.Equal("SMP1", server.Scalar("SELECT s.kodpgg FROM akuz.t_schet_zap z JOIN akuz.t_schet_sluch s ON s.schetzap = z.schetzapid WHERE z.schet = @p0 AND s.event = @p1", schet.PrimaryKey, ambulance.PrimaryKey));
+		}
+
+		[Fact]
+		public void EmdrDocumentTemplatesHolderServesTheTemplatesAsTheyAreSavedAndDeleted()
+		{
+			// the client's template holder reloads its dictionary from the server's
+			Func<IDictionary<Guid, EMDR_TEMPLATE>> templates = () =>
+			{
+				var process = new Process("GetAllTemplatesForClientHolder");
+				return (IDictionary<Guid, EMDR_TEMPLATE>)process.Run()[process];
+			};
+			var a = new Apartment();
+			var template = Saved<EMDR_TEMPLATE>(a, EMDR_TEMPLATE._Entity, t => { t.Name.Value = "epicrisis.frx"; t.EmdrDocType = Saved<EMDR_DOC_TYPE>(a, EMDR_DOC_TYPE._Entity, d => d.Name.Value = "Эпикриз"); });
+
+			Assert.Equal("Эпикриз", templates()[template.FileID.Value].EmdrDocType.Name.Value);
+
+			DeleteProcess.Run(EMDR_TEMPLATE.GetInstance(template.PrimaryKey, new Apartment()));
+			Assert.False(templates().ContainsKey(template.FileID.Value));
+		}
+
+		[Fact]
+		public void DeleteObjectsFromClientDeletesARouteToDiagnosticsThatTheClientsDeleteMayNot()
+		{
+			var a = new Apartment();
+			var research = Saved<RESEARCH>(a, RESEARCH._Entity, r => { r.Code.Value = "DR-1"; r.Name.Value = "ОАК"; });
+			var route = Saved<ROUTE_TO_DIAGNOSTICS>(a, ROUTE_TO_DIAGNOSTICS._Entity, r =>
+			{
+				r.AmbulanceEvent = Saved<AMBULANCE_EVENT>(a, AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { })));
+				r.Research = research;
+				((DIAGNOSTIC_RESEARCHS)r.DiagnosticResearchs.AddNewChild()).Research = research;
+			});
+			const string routes = "SELECT count(*) FROM akuz.t_medical_record WHERE medicalrecordid = @p0";
+			const string researches = "SELECT count(*) FROM akuz.t_diagnostic_researchs WHERE routerecord = @p0";
+			Assert.Equal(1L, server.Scalar(researches, route.PrimaryKey));
+
+			// DeleteNotifyHandler refuses a route's delete that a client sends
+			Assert.Contains("Удаление направлений не предусмотрено", Assert.ThrowsAny<Exception>(() => DeleteProcess.Run(ROUTE_TO_DIAGNOSTICS.GetInstance(route.PrimaryKey, new Apartment()))).ToString());
+			Assert.Equal(1L, server.Scalar(routes, route.PrimaryKey));
+
+			// LocalAdminClientModule's delete of a route: the server deletes it, with its researches
+			new Process("DeleteObjectsFromClient", ROUTE_TO_DIAGNOSTICS.GetInstance(route.PrimaryKey, new Apartment())).Run();
+			Assert.Equal(0L, server.Scalar(routes, route.PrimaryKey));
+			Assert.Equal(0L, server.Scalar(researches, route.PrimaryKey));
+		}
+
+		[Fact]
+		public void KvdProcessHandlerTakesAWebNoticesDictionariesAndStreetFromItsTexts()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => { l.Code.Value = "KV1"; l.Name.Value = "КВД № 1"; });
+			var kvdLpu = Saved<KVD_LPU>(a, KVD_LPU._Entity, k => { k.Lpu = lpu; k.Code.Value = "7"; k.Name.Value = "КВД № 1"; });
+			// a new REMOTE_USER takes the LPU of the user who makes it
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }));
+			Saved<USERS>(a, USERS._Entity, u => { u.Identity = Saved<VCLib.Entities.IDENTITY>(a, VCLib.Entities.IDENTITY._Entity, i => i.IdentityName.Value = "dermatologist"); u.Post = Saved<POST>(a, POST._Entity, p => p.Division = division); });
+			var client = new VCLib.Client.ClientHost();
+			client.Connect("127.0.0.1", server.Port, "dermatologist");
+			client.Start();
+			var detection = Saved<KVD_DETECTION_CASE>(a, KVD_DETECTION_CASE._Entity, d => { d.Code.Value = "3"; d.Name.Value = "при обращении"; });
+			var notice = Saved<KVD_WEB_NOTICE>(a, KVD_WEB_NOTICE._Entity, n =>
+			{
+				n.RemoteUser = Saved<REMOTE_USER>(a, REMOTE_USER._Entity, u => u.LpuUser = lpu);
+				n.DetectionCase.Value = "3";
+				n.SocialGroup.Value = "99";
+				n.ChildInstitution.Value = "Детский сад № 5";
+			});
+			var street = Saved<STREET>(a, STREET._Entity, s => { s.Name.Value = "Липовая"; s.City = Saved<CITY>(a, CITY._Entity, c => c.Name.Value = "Квдск"); });
+
+			// KvdWebNoticeForm fills a notice that came from the web when it first opens it
+			var initialize = new Process("InitializeKVDWebNotice", KVD_WEB_NOTICE.GetInstance(notice.PrimaryKey, new Apartment()));
+			var output = initialize.Run();
+			var filled = (KVD_WEB_NOTICE)output[initialize];
+			Assert.Equal(kvdLpu.PrimaryKey, filled.AppGuideWire.PrimaryKey);
+			Assert.Equal(detection.PrimaryKey, filled.AppKvdDetectionCase.PrimaryKey);
+			Assert.True(filled.AppChildInstitution.IsNew);
+			Assert.Equal("Детский сад № 5", filled.AppChildInstitution.Name.Value);
+			Assert.Contains("Не найден SocialGroup с кодом 99.", (string)output["Errors"]);
+
+			// and the patient's address from the notice's city and street
+			var address = new Process("GetKVDWebNoticeCityStreet");
+			address.SetParameterValue("City", "Квдск");
+			address.SetParameterValue("Street", "Липовая");
+			Assert.Equal(street.PrimaryKey, ((STREET)address.Run()["Street"]).PrimaryKey);
+		}
+
+		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject
+		{
+			var o = (T)apartment.GetInstance(entity, true);
+			fill(o);
+			o.Save();
+			return o;
+		}
+	}
+}
