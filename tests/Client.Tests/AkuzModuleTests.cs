@@ -557,6 +557,23 @@ namespace Client.Tests
 			}
 		}
 
+		// Administration: a module that picks an object's form once the open has run (its After notice) gets that form
+		// opened, not the form built from the description.
+		[Fact]
+		public void LocalAdminModuleOpensItsOwnFormOfAFrequency()
+		{
+			using (var window = new TestMainForm("LocalAdminClientModule"))
+			{
+				window.Show();
+				Application.DoEvents();
+				var open = new Process("COMMAND_OPEN_FORM", new Apartment().GetInstance(APPOINTMENTS_FREQUENCY_DICTIONARY._Entity, true));
+				open.SetParameterValue("Context", "AdminFrequencyDictionaryContext");
+				open.Run();
+				Application.DoEvents();
+				Assert.IsType<AKUZ.Client.AppointmentsFrequencyDictionaryForm>(window.OpenForms.Single());
+			}
+		}
+
 		/// <summary>
 		/// The hospital module's pane, docked at the side of the main window.
 		/// </summary>

@@ -256,7 +256,7 @@ namespace AKUZ.Client
         private void DoctorsListView_OnAdd(object sender, DbcListViewCancelEventArgs e)
         {
             StandardListFormParameters listParameters = new StandardListFormParameters();
-            listParameters.Entity = "PELVETEC.POST";
+            listParameters.Entity = "AKUZ.POST";
             PathsCollection hiddenFilterAttributes = new PathsCollection();
             hiddenFilterAttributes.Add(
                 new Path(

@@ -128,13 +128,13 @@ namespace AKUZ.Client
                         switch (a)
                         {
                             case PHYSICAL_CONTRACT._WhoIsPayer._1:
-                                PAYMENT_PHYSICAL pBase = (PAYMENT_PHYSICAL)ev.Apartment.GetInstance("PELVETEC.PAYMENT_PHYSICAL", true);
+                                PAYMENT_PHYSICAL pBase = (PAYMENT_PHYSICAL)ev.Apartment.GetInstance("AKUZ.PAYMENT_PHYSICAL", true);
                                 paidService.PaymentBases.Add(pBase);
                                 pBase.Cost.Value = 0;
                                 pBase.Count.Value = paidService.ServiceCount.Value;
                                 break;
                             case PHYSICAL_CONTRACT._WhoIsPayer._2:
-                                PAYMENT_LIMIT ml = (PAYMENT_LIMIT)ev.Apartment.GetInstance("PELVETEC.PAYMENT_LIMIT", true);
+                                PAYMENT_LIMIT ml = (PAYMENT_LIMIT)ev.Apartment.GetInstance("AKUZ.PAYMENT_LIMIT", true);
                                 // A DMS limit is attached both to the policy and to the service.
                                 policy.PaymentLimits.Add(ml);
                                 paidService.PaymentBases.Add(ml);
@@ -142,7 +142,7 @@ namespace AKUZ.Client
                                 ml.Count.Value = paidService.ServiceCount.Value;
                                 break;
                             case PHYSICAL_CONTRACT._WhoIsPayer._3:
-                                PAYMENT_COMPANY pb = (PAYMENT_COMPANY)ev.Apartment.GetInstance("PELVETEC.PAYMENT_COMPANY", true);
+                                PAYMENT_COMPANY pb = (PAYMENT_COMPANY)ev.Apartment.GetInstance("AKUZ.PAYMENT_COMPANY", true);
                                 paidService.PaymentBases.Add(pb);
                                 pb.Cost.Value = 0;
                                 pb.Count.Value = paidService.ServiceCount.Value;
@@ -406,7 +406,7 @@ namespace AKUZ.Client
             // directions.
             if (currentOnkCard == null)
             {
-                currentOnkCard = (ONK_REGISTRY)clone.Apartment.GetInstance("PELVETEC.ONK_REGISTRY", true);
+                currentOnkCard = (ONK_REGISTRY)clone.Apartment.GetInstance("AKUZ.ONK_REGISTRY", true);
                 clone.AmbulanceEvent.AmbulanceCard.Patient.OnkRegistry = currentOnkCard;
                 currentOnkCard.Patient = clone.AmbulanceEvent.AmbulanceCard.Patient;
             }
@@ -543,8 +543,8 @@ namespace AKUZ.Client
             List<int> indexes = new List<int>();
             // Only the examination's own description index is passed as the list of indexes for
             // the new note.
-            indexes.Add(ObjectDescriptionHelper.CurrentSet.GetObjectDescription("PELVETEC.MEDICAL_EXAMINATION").Index);
-            int index = ObjectDescriptionHelper.CurrentSet.GetObjectDescription("PELVETEC.VIMIS_CONSULTATION_PROTOCOL_CUSTOM").Index;
+            indexes.Add(ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.MEDICAL_EXAMINATION").Index);
+            int index = ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.VIMIS_CONSULTATION_PROTOCOL_CUSTOM").Index;
             EMDR_DOC_TYPE emdr = EMDRIntegrationProcess.GetEmdrDocType(index, false);
             CARD_NOTE current = null;
             // An existing note of the same EMDR document type is opened instead of a new one being

@@ -143,7 +143,7 @@ namespace AKUZ.Client
 								throw new Exception(ms ?? "");
 							}
 
-							fillDocument.CardNote.CardNoteFile = fillDocument.Apartment.GetInstance("PELVETEC.CARD_NOTE_FILE", true) as CARD_NOTE_FILE;
+							fillDocument.CardNote.CardNoteFile = fillDocument.Apartment.GetInstance("AKUZ.CARD_NOTE_FILE", true) as CARD_NOTE_FILE;
 							fillDocument.CardNote.CardNoteFile.CardNote = fillDocument.CardNote;
 							fillDocument.CardNote.CardNoteFile.Name.Value = fillDocument.CardNote.EmdrTemplate.Name.Value;
 							fillDocument.CardNote.CardNoteFile.FileDescription.Value = fillDocument.CardNote.EmdrTemplate.FileDescription.Value;

@@ -211,7 +211,7 @@ namespace PELVETEC.Client
             this.TargetCardNoteAssociationsDbcListView2.SetDataPath(CARD_NOTE.sicTargetCardNoteAssociations);
             // Only targets that have at least one message in the Recieved state are listed.
             CriterionChildExists ccAss = new CriterionChildExists();
-            ccAss.EntityName = "PELVETEC.EMDR_MESSAGE";
+            ccAss.EntityName = "AKUZ.EMDR_MESSAGE";
             ccAss.Path = new Path(CARD_NOTE_ASSOCIATION.sipCardNote, CARD_NOTE.sicEmdrMessages);
             ccAss.Condition = new Criterion(EMDR_MESSAGE.sichRegistrationState, new ConstOperand((int)EMDR_MESSAGE.MessageRegistrationState.Registered));
             this.TargetCardNoteAssociationsDbcListView2.Filter = ccAss;
@@ -267,7 +267,7 @@ namespace PELVETEC.Client
             this.TriggerPointVCLibLinkBox.SetDataPath(new Path(CARD_NOTE.sipEhrRusBm5l74bot3));
 
             //Ограничение выборки значений справочника точками выявления, соответствующими справочнику.
-            var vimisTriggerPointRefBookID = EHR.Entities.GetEhrRusRefBookIDProcess.Run("PELVETEC.VIMIS_TRIGGER_POINT_LINK", "EhrRusBm5l74bot3");
+            var vimisTriggerPointRefBookID = EHR.Entities.GetEhrRusRefBookIDProcess.Run("AKUZ.VIMIS_TRIGGER_POINT_LINK", "EhrRusBm5l74bot3");
             var vimisTriggerPointCond = new Criteria(ConditionType.And);
             vimisTriggerPointCond.Add(new Criterion(
                 new Path(EHR_RUS_BM5L74BOT3.sipEhrRusRefBooks),
@@ -557,7 +557,7 @@ namespace PELVETEC.Client
 
                     //Для подсчета значений профили ВИМИС для документа
                     QueryValue qv = new QueryValue();
-                    qv.EntityName = "PELVETEC.EMDR_DOC_TYPE";
+                    qv.EntityName = "AKUZ.EMDR_DOC_TYPE";
                     qv.Condition = new Criterion(EMDR_DOC_TYPE.siaEmdrDocTypeID, new ConstOperand(CardNote.EmdrDocType.EmdrDocTypeID.Value));
                     qv.Value = new LexemList(EMDR_DOC_TYPE.sichWhereToSend, EMDR_DOC_TYPE.sichVimisProfiles);
 
@@ -1518,7 +1518,7 @@ namespace PELVETEC.Client
                 RegistrationResultListForm.Initialize(
                     new StandardListFormParameters()
                     {
-                        Entity = "PELVETEC.EMDR_MESSAGE",
+                        Entity = "AKUZ.EMDR_MESSAGE",
                         CheckBoxes = false,
                         MultiSelect = false,
                         Context = this.InModalState ? "emdr_card_note_modal" : "emdr_card_note",
@@ -1612,7 +1612,7 @@ namespace PELVETEC.Client
                     attrsEHR.Add(EHR_RUS_S2DLJAP3QT.siaTYPE);
 
                     List<BaseObject> ehrs = EHR.Entities.GetEhrProcess.GetEhrs(
-                        "PELVETEC.CARD_NOTE_ASSOCIATION",
+                        "AKUZ.CARD_NOTE_ASSOCIATION",
                         "EhrRusS2DLJAP3QT",
                         srchEHR, attrsEHR, -1);
 
@@ -1854,7 +1854,7 @@ namespace PELVETEC.Client
             CARD_NOTE_SIGNATURE sipSignRolePath = sndr.Tag as CARD_NOTE_SIGNATURE;
             CriterionChildExists cce = new CriterionChildExists();
             cce.Path = new Path(POST.sicPostSignRoles);
-            cce.EntityName = "PELVETEC.POST_SIGN_ROLE";
+            cce.EntityName = "AKUZ.POST_SIGN_ROLE";
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(POST_SIGN_ROLE.sipSignRole, SIGN_ROLE.sipEmdrDocType, EMDR_DOC_TYPE.siaEmdrDocTypeID),
                         new ConstOperand(sipSignRolePath.CardNoteFile.CardNote.EmdrDocType.EmdrDocTypeID.Value)));
@@ -2106,7 +2106,7 @@ namespace PELVETEC.Client
                     if (fieldAttrDesc.Name != cdaDocument.CardNoteField.Description.Name
                         && !fieldAttrDesc.IsPrimaryKey)
                     {
-                        if (fieldAttrDesc.Owner.Name != "PELVETEC.CDA_BIRTH_SERTIFICATE"
+                        if (fieldAttrDesc.Owner.Name != "AKUZ.CDA_BIRTH_SERTIFICATE"
                             || !fieldNamesForReset.Contains(fieldAttrDesc.Name))
                         {
                             if (fieldAttrDesc.IsChild)
@@ -2189,7 +2189,7 @@ namespace PELVETEC.Client
                             (cdaDocument as CDA_REF_HOSP_REAHAB_EXAM_CONS).HospitalizationReferral = clonedCardNote.AmbulanceCardRecord as HOSPITALIZATION_REFERRAL;
                         }
                     }
-                    else if (clonedCardNote.EmdrTemplate.ConvertionFromEntity.EntityID.Value == ObjectDescriptionHelper.CurrentSet.GetObjectDescription("PELVETEC.AMBULANCE_CARD").Index)
+                    else if (clonedCardNote.EmdrTemplate.ConvertionFromEntity.EntityID.Value == ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.AMBULANCE_CARD").Index)
                     {
                         medicalDoc = clonedCardNote.AmbulanceCard.Clone();
                     }
@@ -2198,9 +2198,9 @@ namespace PELVETEC.Client
                         if (cdaDocument is CDA_DEATH_SERTIFICATE)
                         {
                             //FK_PRINT_DEATH_CERTIFICATE_FORM_1_I_ (PrintDeathCertificateForm)
-                            Query deathCertificateQuery = new Query("PELVETEC.PRINT_DEATH_CERTIFICATE_FORM");
+                            Query deathCertificateQuery = new Query("AKUZ.PRINT_DEATH_CERTIFICATE_FORM");
                             CriterionChildExists pickDeathCertificateCrt = new CriterionChildExists();
-                            pickDeathCertificateCrt.EntityName = "PELVETEC.CDA_DEATH_SERTIFICATE";
+                            pickDeathCertificateCrt.EntityName = "AKUZ.CDA_DEATH_SERTIFICATE";
                             pickDeathCertificateCrt.Path = new Path(PRINT_DEATH_CERTIFICATE_FORM.sicCdaDeathSertificates);
                             pickDeathCertificateCrt.Condition = new Criterion(CDA_DEATH_SERTIFICATE.siaCdaDeathSertificateID, new ConstOperand((cdaDocument as CDA_DEATH_SERTIFICATE).CdaDeathSertificateID.Value));
                             deathCertificateQuery.Condition = pickDeathCertificateCrt;
@@ -2224,9 +2224,9 @@ namespace PELVETEC.Client
                         else if (cdaDocument is CDA_DEATH_CERTIFICATE_V5)
                         {
                             //FK_PRINT_DEATH_CERTIFICATE_FORM_1_I_ (PrintDeathCertificateForm)
-                            Query deathCertificateQuery = new Query("PELVETEC.PRINT_DEATH_CERTIFICATE_FORM");
+                            Query deathCertificateQuery = new Query("AKUZ.PRINT_DEATH_CERTIFICATE_FORM");
                             CriterionChildExists pickDeathCertificateCrt = new CriterionChildExists();
-                            pickDeathCertificateCrt.EntityName = "PELVETEC.CDA_DEATH_CERTIFICATE_V5";
+                            pickDeathCertificateCrt.EntityName = "AKUZ.CDA_DEATH_CERTIFICATE_V5";
                             pickDeathCertificateCrt.Path = new Path(PRINT_DEATH_CERTIFICATE_FORM.sicCdaDeathCertificateV5s);
                             pickDeathCertificateCrt.Condition = new Criterion(CDA_DEATH_CERTIFICATE_V5.siaCdaDeathCertificateV5ID, new ConstOperand((cdaDocument as CDA_DEATH_CERTIFICATE_V5).CdaDeathCertificateV5ID.Value));
                             deathCertificateQuery.Condition = pickDeathCertificateCrt;
@@ -2248,7 +2248,7 @@ namespace PELVETEC.Client
                         else if (cdaDocument is CDA_HOSPITAL_EPICRIS)
                         {
                             //FK_EMERGENCY_EVENT_21_I_ (EmergencyEvent)
-                            Query medEventQuery = new Query("PELVETEC.EMERGENCY_EVENT");
+                            Query medEventQuery = new Query("AKUZ.EMERGENCY_EVENT");
                             Criterion pickMedEventCrit = new Criterion(EMERGENCY_EVENT.silCdaHospitalEpicris, new BaseObjectOperand(cdaDocument));
                             medEventQuery.Condition = pickMedEventCrit;
 
@@ -2264,7 +2264,7 @@ namespace PELVETEC.Client
                         else if (cdaDocument is VIMIS_HOSPITAL_EPICRISIS)
                         {
                             //FK_EMERGENCY_EVENT_6_I_ (EmergencyEvent)
-                            Query medEventQuery = new Query("PELVETEC.EMERGENCY_EVENT");
+                            Query medEventQuery = new Query("AKUZ.EMERGENCY_EVENT");
                             Criterion pickMedEventCrit = new Criterion(EMERGENCY_EVENT.silVimisHospitalEpicrisis, new BaseObjectOperand(cdaDocument));
                             medEventQuery.Condition = pickMedEventCrit;
                             QueryResult qresult = medEventQuery.Run();
@@ -2279,7 +2279,7 @@ namespace PELVETEC.Client
                         else if (cdaDocument is CDA_PROTOCOL_PATHOLOG_ANATOMIC_EXAMIN)
                         {
                             //FK_ONK_ANATOMICAL_EXAMINATION_PROTOCOL_3_I_
-                            Query onkAnatomQuery = new Query("PELVETEC.ONK_ANATOMICAL_EXAMINATION_PROTOCOL");
+                            Query onkAnatomQuery = new Query("AKUZ.ONK_ANATOMICAL_EXAMINATION_PROTOCOL");
                             Criterion pickMedEventCrit = new Criterion(ONK_ANATOMICAL_EXAMINATION_PROTOCOL.silCdaProtocolPathologAnatomicExamin, new BaseObjectOperand(cdaDocument));
                             onkAnatomQuery.Condition = pickMedEventCrit;
 
@@ -2295,7 +2295,7 @@ namespace PELVETEC.Client
                         else if (cdaDocument is CDA_BIRTH_SERTIFICATE)
                         {
                             //FK_BIRTH_SERTIFICATE_BIRTH_CERTIFICATE_1_I_
-                            Query birthCertificateQuery = new Query("PELVETEC.BIRTH_CERTIFICATE");
+                            Query birthCertificateQuery = new Query("AKUZ.BIRTH_CERTIFICATE");
                             Criterion pickBirthCertificateCrit = new Criterion(BIRTH_CERTIFICATE.sipCdaBirthSertificate, new BaseObjectOperand(cdaDocument));
                             birthCertificateQuery.Condition = pickBirthCertificateCrit;
 
@@ -2517,7 +2517,7 @@ namespace PELVETEC.Client
             //создаем документ
             CARD_NOTE cn = EMDRClientModule.CallCreateCardNoteAsyncProcess
                 (this.CardNote,
-                ObjectDescriptionHelper.CurrentSet.GetObjectDescription("PELVETEC.CDA_DOCUMENT_NEONATAL_SCREENING").Index,
+                ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.CDA_DOCUMENT_NEONATAL_SCREENING").Index,
                 this,
                 new List<int>()
                 {

@@ -108,7 +108,7 @@ namespace AKUZ.Client
 			// The reference book ID is looked up from the owning entity name and the link property
 			// name. The hidden filter below limits the picker to entries of that one book, and the
 			// user cannot remove this filter.
-			object refIDRefBooks = GetEhrRusRefBookIDProcess.Run("PELVETEC.CDA_CLARIFICATION_ONKO_OPERATION", "EhrRusUb1vf1jiui");
+			object refIDRefBooks = GetEhrRusRefBookIDProcess.Run("AKUZ.CDA_CLARIFICATION_ONKO_OPERATION", "EhrRusUb1vf1jiui");
 			StandardListFormParameters parameters = new StandardListFormParameters();
 			parameters.Entity = "EHR.EHR_RUS_UB1VF1JIUI";
 			parameters.AutoSelectNewObject = true;
@@ -170,7 +170,7 @@ namespace AKUZ.Client
 		{
 			// The medical service picker is filtered by the book registered for
 			// CDA_MED_SERVICE_OPERATION.EhrRus5p7qt9v2nb.
-			object refIDRefBooks = GetEhrRusRefBookIDProcess.Run("PELVETEC.CDA_MED_SERVICE_OPERATION", "EhrRus5p7qt9v2nb");
+			object refIDRefBooks = GetEhrRusRefBookIDProcess.Run("AKUZ.CDA_MED_SERVICE_OPERATION", "EhrRus5p7qt9v2nb");
 			StandardListFormParameters parameters = new StandardListFormParameters();
 			parameters.Entity = "EHR.EHR_RUS_5P7QT9V2NB";
 			parameters.AutoSelectNewObject = true;
@@ -221,7 +221,7 @@ namespace AKUZ.Client
 			// The FHSO picker is filtered by the book registered for
 			// CDA_OPERATION_CODING_FHSO.EhrRusE9KQBO3QN3. The property name must keep this exact
 			// casing to match the lookup key.
-			object refIDRefBooks = GetEhrRusRefBookIDProcess.Run("PELVETEC.CDA_OPERATION_CODING_FHSO", "EhrRusE9KQBO3QN3");
+			object refIDRefBooks = GetEhrRusRefBookIDProcess.Run("AKUZ.CDA_OPERATION_CODING_FHSO", "EhrRusE9KQBO3QN3");
 			StandardListFormParameters parameters = new StandardListFormParameters();
 			parameters.Entity = "EHR.EHR_RUS_E9KQBO3QN3";
 			parameters.AutoSelectNewObject = true;
@@ -271,7 +271,7 @@ namespace AKUZ.Client
 		{
 			// The hospital operations picker is filtered by the book registered for
 			// CDA_OPERATION_CODING_HOSPITAL.EhrRusC32006.
-			object refIDRefBooks = GetEhrRusRefBookIDProcess.Run("PELVETEC.CDA_OPERATION_CODING_HOSPITAL", "EhrRusC32006");
+			object refIDRefBooks = GetEhrRusRefBookIDProcess.Run("AKUZ.CDA_OPERATION_CODING_HOSPITAL", "EhrRusC32006");
 			StandardListFormParameters parameters = new StandardListFormParameters();
 			parameters.Entity = "EHR.EHR_RUS_C32006";
 			parameters.AutoSelectNewObject = true;

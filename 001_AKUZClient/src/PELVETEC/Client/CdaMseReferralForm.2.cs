@@ -272,7 +272,7 @@ namespace AKUZ.Client
 
                 EMDRClientModule.CreateDocumentFromTemplate(CdaMseReferral.CardNote, CdaMseReferral.CardNote.EmdrTemplate, true, null, true, false);
 
-                CARD_NOTE_FILE file = (CARD_NOTE_FILE)CdaMseReferral.CardNote.Apartment.GetInstance("PELVETEC.CARD_NOTE_FILE", true);
+                CARD_NOTE_FILE file = (CARD_NOTE_FILE)CdaMseReferral.CardNote.Apartment.GetInstance("AKUZ.CARD_NOTE_FILE", true);
                 file.Name.Value = CdaMseReferral.CardNote.Name.Value;
                 file.FileDescription.Value = CdaMseReferral.CardNote.Descr.Value;
                 // The completed document is stored as UTF-8 bytes; the preview reads it back with
@@ -321,7 +321,7 @@ namespace AKUZ.Client
             }
 
             StandardListFormParameters parameters = new StandardListFormParameters();
-            parameters.Entity = "PELVETEC.POST";
+            parameters.Entity = "AKUZ.POST";
             parameters.SaveListState = false;
             parameters.MultiSelect = true;
             parameters.ShowFilterBar = true;
@@ -519,7 +519,7 @@ namespace AKUZ.Client
                 return;
             }
 
-            referral.EventBase = (AMBULANCE_EVENT)referral.Apartment.GetInstance("PELVETEC.AMBULANCE_EVENT", true);
+            referral.EventBase = (AMBULANCE_EVENT)referral.Apartment.GetInstance("AKUZ.AMBULANCE_EVENT", true);
             // The new event is tied to the same ambulance card as the card note, matching the
             // filter used when selecting an existing event.
             referral.EventBase.AmbulanceCard = referral.CardNote.AmbulanceCard;
@@ -542,7 +542,7 @@ namespace AKUZ.Client
             }
 
             StandardListFormParameters dialogFormParameters = new StandardListFormParameters();
-            dialogFormParameters.Entity = "PELVETEC.AMBULANCE_EVENT";
+            dialogFormParameters.Entity = "AKUZ.AMBULANCE_EVENT";
             dialogFormParameters.SaveListState = false;
             // Only events belonging to this card note's ambulance card are offered.
             dialogFormParameters.HiddenFilterLexem = new Criterion(new Path(EVENT_BASE.sipAmbulanceCard), new ConstOperand(CdaMseReferral.CardNote.AmbulanceCard.AmbulanceCardID.Value));

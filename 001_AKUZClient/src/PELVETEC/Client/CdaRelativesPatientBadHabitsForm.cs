@@ -52,7 +52,7 @@ namespace AKUZ.Client
     {
       // Looks up the reference book for the EhrRusHbt180 attribute of CDA_RELATIVE_BAD_HABITS; its
       // result becomes the filter constant below.
-      object refBooks = EHR.Entities.GetEhrRusRefBookIDProcess.Run("PELVETEC.CDA_RELATIVE_BAD_HABITS", "EhrRusHbt180");
+      object refBooks = EHR.Entities.GetEhrRusRefBookIDProcess.Run("AKUZ.CDA_RELATIVE_BAD_HABITS", "EhrRusHbt180");
       
       PriteTra.Common.UI.StandardListFormParameters p = new PriteTra.Common.UI.StandardListFormParameters();
       p.Entity = "EHR.EHR_RUS_HBT180";

@@ -69,7 +69,7 @@ namespace AKUZ.Client
       // The picker lists only the display name of PELVETEC.WORKPLACE rows. Its list state is not
       // saved, so column and filter changes made here do not carry over to other lists.
       StandardListFormParameters standardListFormParameters = new StandardListFormParameters();
-      standardListFormParameters.Entity = "PELVETEC.WORKPLACE";
+      standardListFormParameters.Entity = "AKUZ.WORKPLACE";
       standardListFormParameters.FetchAttributes = new PriteTra.Expression.PathsCollection();
       standardListFormParameters.FetchAttributes.Add(BaseObject.SSDisplayName);
       standardListFormParameters.SaveListState = false;

@@ -133,39 +133,39 @@ namespace AKUZ.Client
 					switch (btn.Name.Substring(3))
 					{
 						case "ANAM":
-						cloneObject = cloneHospVimis.GetInnerSection("PELVETEC.CDA_HOSP_ANAM", true);
+						cloneObject = cloneHospVimis.GetInnerSection("AKUZ.CDA_HOSP_ANAM", true);
 						cloneObject =OpenFormProcess.Run(cloneObject, true, null, this) as CDA_HOSP_ANAM;
 						break;
 			
 					case "LANAM":
-						cloneObject = cloneHospVimis.GetInnerSection("PELVETEC.CDA_HOSP_LANAM", true);
+						cloneObject = cloneHospVimis.GetInnerSection("AKUZ.CDA_HOSP_LANAM", true);
 					    cloneObject = OpenFormProcess.Run(cloneObject, true, null, this) as CDA_HOSP_LANAM;
 						break;
 					
 					case "STATEADM":
-						cloneObject = cloneHospVimis.GetInnerSection("PELVETEC.CDA_HOSP_STATEADM", true);
+						cloneObject = cloneHospVimis.GetInnerSection("AKUZ.CDA_HOSP_STATEADM", true);
 					    cloneObject = OpenFormProcess.Run(cloneObject, true, null, this) as CDA_HOSP_STATEADM;
 						break;
 
 						case "VITALPARAM":
-						cloneObject = cloneHospVimis.GetInnerSection("PELVETEC.CDA_HOSP_VITALPARAM", true);
+						cloneObject = cloneHospVimis.GetInnerSection("AKUZ.CDA_HOSP_VITALPARAM", true);
 						cloneObject = OpenFormProcess.Run(cloneObject, true, null, this) as CDA_HOSP_VITALPARAM;
 						break;
 					
 					case "PATIENTROUTE":
-						cloneObject = cloneHospVimis.GetInnerSection("PELVETEC.CDA_HOSP_PATIENTROUTE", true);
+						cloneObject = cloneHospVimis.GetInnerSection("AKUZ.CDA_HOSP_PATIENTROUTE", true);
 
 						cloneObject = OpenFormProcess.Run(cloneObject, true, null, this) as CDA_HOSP_PATIENTROUTE;
 						break;
 
 						case "LABODELI":
-						cloneObject = cloneHospVimis.GetInnerSection("PELVETEC.CDA_HOSP_LABODELI", true);
+						cloneObject = cloneHospVimis.GetInnerSection("AKUZ.CDA_HOSP_LABODELI", true);
 						
 						cloneObject = OpenFormProcess.Run(cloneObject, true, null, this) as CDA_HOSP_LABODELI;
 						break;
 					
 					case "STATEDIS":
-						cloneObject = cloneHospVimis.GetInnerSection("PELVETEC.CDA_HOSP_STATEDIS", true);
+						cloneObject = cloneHospVimis.GetInnerSection("AKUZ.CDA_HOSP_STATEDIS", true);
 						
 						CDA_HOSP_STATEDIS currentSP = cloneObject as CDA_HOSP_STATEDIS;
 						if(currentSP != null)
@@ -204,27 +204,27 @@ namespace AKUZ.Client
 						case "ANAM":
 							// Passing false only looks up an existing section, so Delete on a
 							// section that was never added finds null and shows no prompt.
-							cloneObject = cloneHospVimis.GetInnerSection("PELVETEC.CDA_HOSP_ANAM", false);
+							cloneObject = cloneHospVimis.GetInnerSection("AKUZ.CDA_HOSP_ANAM", false);
 							break;			
 						case "LANAM":
-							cloneObject = cloneHospVimis.GetInnerSection("PELVETEC.CDA_HOSP_LANAM", false);
+							cloneObject = cloneHospVimis.GetInnerSection("AKUZ.CDA_HOSP_LANAM", false);
 							break;						
 						case "STATEADM":
-							cloneObject = cloneHospVimis.GetInnerSection("PELVETEC.CDA_HOSP_STATEADM", false);
+							cloneObject = cloneHospVimis.GetInnerSection("AKUZ.CDA_HOSP_STATEADM", false);
 							break;
 
 						case "VITALPARAM":
-							cloneObject = cloneHospVimis.GetInnerSection("PELVETEC.CDA_HOSP_VITALPARAM", false);
+							cloneObject = cloneHospVimis.GetInnerSection("AKUZ.CDA_HOSP_VITALPARAM", false);
 							break;					
 						case "PATIENTROUTE":
-							cloneObject = cloneHospVimis.GetInnerSection("PELVETEC.CDA_HOSP_PATIENTROUTE", false);
+							cloneObject = cloneHospVimis.GetInnerSection("AKUZ.CDA_HOSP_PATIENTROUTE", false);
 							break;
 
 						case "LABODELI":
-							cloneObject = cloneHospVimis.GetInnerSection("PELVETEC.CDA_HOSP_LABODELI", false);
+							cloneObject = cloneHospVimis.GetInnerSection("AKUZ.CDA_HOSP_LABODELI", false);
 							break;					
 						case "STATEDIS":
-							cloneObject = cloneHospVimis.GetInnerSection("PELVETEC.CDA_HOSP_STATEDIS", false);
+							cloneObject = cloneHospVimis.GetInnerSection("AKUZ.CDA_HOSP_STATEDIS", false);
 							break;
 					}
 					if (cloneObject != null && 
@@ -269,13 +269,13 @@ namespace AKUZ.Client
 		private void ConnectAddControls()
 		{
 			connectedControls = new Dictionary<string, PriteTra.UI.GlassButton>();
-			connectedControls["PELVETEC.CDA_HOSP_ANAM"] = this.AddANAM;
-			connectedControls["PELVETEC.CDA_HOSP_LANAM"] = this.AddLANAM;
-			connectedControls["PELVETEC.CDA_HOSP_STATEADM"] = this.AddSTATEADM;
-			connectedControls["PELVETEC.CDA_HOSP_VITALPARAM"] = this.AddVITALPARAM;
-			connectedControls["PELVETEC.CDA_HOSP_PATIENTROUTE"] = this.AddPATIENTROUTE;
-			connectedControls["PELVETEC.CDA_HOSP_LABODELI"] = this.AddLABODELI;
-			connectedControls["PELVETEC.CDA_HOSP_STATEDIS"] = this.AddSTATEDIS;
+			connectedControls["AKUZ.CDA_HOSP_ANAM"] = this.AddANAM;
+			connectedControls["AKUZ.CDA_HOSP_LANAM"] = this.AddLANAM;
+			connectedControls["AKUZ.CDA_HOSP_STATEADM"] = this.AddSTATEADM;
+			connectedControls["AKUZ.CDA_HOSP_VITALPARAM"] = this.AddVITALPARAM;
+			connectedControls["AKUZ.CDA_HOSP_PATIENTROUTE"] = this.AddPATIENTROUTE;
+			connectedControls["AKUZ.CDA_HOSP_LABODELI"] = this.AddLABODELI;
+			connectedControls["AKUZ.CDA_HOSP_STATEDIS"] = this.AddSTATEDIS;
 		}
 
 		/// <summary>

@@ -509,7 +509,7 @@ namespace AKUZ.Client {
     {
       // Resolves which reference book feeds this coding field, so the list below offers only
       // entries from that book.
-      var iEhrRusRefBookID = EHR.Entities.GetEhrRusRefBookIDProcess.Run("PELVETEC.CDA_REACTION_VAC_CODING", "EhrRus3nf34s40ji");
+      var iEhrRusRefBookID = EHR.Entities.GetEhrRusRefBookIDProcess.Run("AKUZ.CDA_REACTION_VAC_CODING", "EhrRus3nf34s40ji");
       var iParameters = new StandardListFormParameters();
       iParameters.Entity = "EHR.EHR_RUS_3NF34S40JI";
       iParameters.AutoSelectNewObject = true;
@@ -554,7 +554,7 @@ namespace AKUZ.Client {
     {
       // Resolves the reference book behind the contraindication field, so the picker lists only
       // its entries.
-      var iEhrRusRefBookID = EHR.Entities.GetEhrRusRefBookIDProcess.Run("PELVETEC.CDA_CONTRAINDICATION_CODING", "EhrRus5r7i6khnqs");
+      var iEhrRusRefBookID = EHR.Entities.GetEhrRusRefBookIDProcess.Run("AKUZ.CDA_CONTRAINDICATION_CODING", "EhrRus5r7i6khnqs");
       var iParameters = new StandardListFormParameters();
       iParameters.Entity = "EHR.EHR_RUS_5R7I6KHNQS";
       iParameters.AutoSelectNewObject = true;

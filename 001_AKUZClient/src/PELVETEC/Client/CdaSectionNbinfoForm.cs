@@ -121,7 +121,7 @@ namespace AKUZ.Client
 			{
 				// With no address yet, a new one is created on the clone. This makes the dialog
 				// work as "create" instead of "edit".
-				addr.KLADRAddr = (PATIENT_ADDRESS)addr.Apartment.GetInstance("PELVETEC.PATIENT_ADDRESS", true);
+				addr.KLADRAddr = (PATIENT_ADDRESS)addr.Apartment.GetInstance("AKUZ.PATIENT_ADDRESS", true);
 			}
 			PATIENT_ADDRESS res = OpenFormProcess.Run(addr.KLADRAddr, true, null, this, null) as PATIENT_ADDRESS;
 			if (res != null)

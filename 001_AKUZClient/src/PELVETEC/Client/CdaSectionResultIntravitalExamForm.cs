@@ -88,7 +88,7 @@ namespace AKUZ.Client
 
 			// The coding is created in the clone's apartment, so it belongs to the same object
 			// graph as the new link and is carried over with it by the merge.
-			CDA_MEDICAL_SERVICE_CODING newCdaMedicalServiceCoding = (CDA_MEDICAL_SERVICE_CODING)objCopy.Apartment.GetInstance("PELVETEC.CDA_MEDICAL_SERVICE_CODING", true);
+			CDA_MEDICAL_SERVICE_CODING newCdaMedicalServiceCoding = (CDA_MEDICAL_SERVICE_CODING)objCopy.Apartment.GetInstance("AKUZ.CDA_MEDICAL_SERVICE_CODING", true);
 			newCdaLink2.CdaMedicalServiceCoding = newCdaMedicalServiceCoding; // так как иначе не получится зашить значение в copy
 
 			// A null result, for example when the editor is closed without accepting, drops the

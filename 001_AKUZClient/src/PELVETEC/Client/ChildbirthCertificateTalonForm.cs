@@ -524,7 +524,7 @@ namespace AKUZ.Client
 			{
 				ChildbirthCertificateTalon.ChildbirthCertificateClose =
 					(CHILDBIRTH_CERTIFICATE_CLOSE) ChildbirthCertificateTalon.Apartment.GetInstance(
-					                               	"PELVETEC.CHILDBIRTH_CERTIFICATE_CLOSE", true);
+					                               	"AKUZ.CHILDBIRTH_CERTIFICATE_CLOSE", true);
 			}
 			else
 			{

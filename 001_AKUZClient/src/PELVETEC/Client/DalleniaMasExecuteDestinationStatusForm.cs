@@ -106,7 +106,7 @@ namespace AKUZ.Client
             this.worker = worker;
 
             destGridAdapter.QueryResult = qr;
-            destGridAdapter.entityName = "PELVETEC.DESTINATION_EXECUTE_ELEMENT";
+            destGridAdapter.entityName = "AKUZ.DESTINATION_EXECUTE_ELEMENT";
 
             destGridAdapter.NetGrid = DestsIGrid;
             destGridAdapter.Mode = QueryResultGridAdapter.AdapterMode.QueryResultMode;
@@ -343,7 +343,7 @@ namespace AKUZ.Client
             {
                 // An empty result has no objects to take the entity from, so the entity is set
                 // explicitly and the grid still knows its columns.
-                remainsGridAdapter.SetEntity("PELVETEC.PATIENT_APPOINTMENT_EXECUTION_WITHOUT_STORAGE");
+                remainsGridAdapter.SetEntity("AKUZ.PATIENT_APPOINTMENT_EXECUTION_WITHOUT_STORAGE");
             }
             remainsGridAdapter.RefreshData();
         }
@@ -358,7 +358,7 @@ namespace AKUZ.Client
             {
                 // The status object is created through the order's own apartment and filled with
                 // the worker and time given to the form.
-                dee.DestExecuteElementStatus = (DEST_EXECUTE_ELEMENT_STATUS)dee.Apartment.GetInstance("PELVETEC.DEST_EXECUTE_ELEMENT_STATUS", true);
+                dee.DestExecuteElementStatus = (DEST_EXECUTE_ELEMENT_STATUS)dee.Apartment.GetInstance("AKUZ.DEST_EXECUTE_ELEMENT_STATUS", true);
                 dee.DestExecuteElementStatus.Status.Value = (int)DEST_EXECUTE_ELEMENT_STATUS.DEExecuteElementStatus.Execute;
                 dee.DestExecuteElementStatus.Post = worker;
                 dee.DestExecuteElementStatus.PostingDate.Value = currentDateTime;

@@ -154,29 +154,29 @@ namespace AKUZ.Client
             attributes.Add(new Str(EVENT_BASE.siaEventDate, "dd.MM.yy", null));
             attributes.Add(new Str(
                 new Path(
-                    new StepAs("PELVETEC.EMERGENCY_EVENT"),
+                    new StepAs("AKUZ.EMERGENCY_EVENT"),
                     EMERGENCY_EVENT.sipMedicalcardRegistration,
                     MOVEMENT.siaMovementDate),
                 "dd.MM.yy",
                 null));
             attributes.Add(new Path(
-                new StepAs("PELVETEC.EMERGENCY_EVENT"),
+                new StepAs("AKUZ.EMERGENCY_EVENT"),
                 EMERGENCY_EVENT.sipMedicalcardRegistration,
                 MOVEMENT.siaMedCardNumber));
             attributes.Add(new Path(
-                new StepAs("PELVETEC.EMERGENCY_EVENT"),
+                new StepAs("AKUZ.EMERGENCY_EVENT"),
                 EMERGENCY_EVENT.sipMedicalcardRegistration,
                 MOVEMENT.sipDivision,
                 DIVISION.siaName));
             attributes.Add(new Path(
-                new StepAs("PELVETEC.EMERGENCY_EVENT"),
+                new StepAs("AKUZ.EMERGENCY_EVENT"),
                 EMERGENCY_EVENT.sipMedicalcardRegistration,
                 MOVEMENT.sipDivision,
                 DIVISION.sipDivisionType,
                 ENUMS.siaName));
             attributes.Add(new Str(EVENT_BASE.siaCloseDate, "dd.MM.yy", null));
             attributes.Add(new Path(
-                new StepAs("PELVETEC.EMERGENCY_EVENT"),
+                new StepAs("AKUZ.EMERGENCY_EVENT"),
                 EMERGENCY_EVENT.silNotificationAboutHospital));
             EventsListView.Attributes = attributes;
 
@@ -379,7 +379,7 @@ namespace AKUZ.Client
                     referral.FetchAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sicHospitalisationRefferalLinkResearchs, HOSPITALISATION_REFFERAL_LINK_RESEARCH.siaBaseOperation));
                     referral.FetchAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sicHospitalisationRefferalLinkResearchs, HOSPITALISATION_REFFERAL_LINK_RESEARCH.sipMedicalService));
 
-                    DIRECTION direction = (DIRECTION)amb.Apartment.GetInstance("PELVETEC.DIRECTION", true);
+                    DIRECTION direction = (DIRECTION)amb.Apartment.GetInstance("AKUZ.DIRECTION", true);
                     direction.Perpose = amb.EventPerpose;
                     DIRECTION.FillFromHOSPITALIZATION_REFERRAL(amb, direction, referral);
 
@@ -392,7 +392,7 @@ namespace AKUZ.Client
                     // "<patient FIO> <referral number>" in the patient name. The text must match
                     // exactly, so a different spacing or format finds nothing. Only the first
                     // match is used.
-                    Query query = new Query("PELVETEC.ENTRY_PRE");
+                    Query query = new Query("AKUZ.ENTRY_PRE");
                     Criteria criteria = new Criteria();
                     criteria.Add(new Criterion(ENTRY_PRE.siaEntryDate, new ConstOperand(amb.EventDate.Value.Date)));
                     criteria.Add(new Criterion(ENTRY_PRE.siaPatientName, new ConstOperand(referral.AmbulanceCard.Patient.cFIO + " " + referral.ReferralNumber.Value)));
@@ -415,7 +415,7 @@ namespace AKUZ.Client
                         TICKET ticket = (TICKET)ep.Ticket;
                         amb.Room = ep.Resource as ROOM;
 
-                        ENTRY_TO_DOCTOR_INSPECTION ed = (ENTRY_TO_DOCTOR_INSPECTION)amb.Apartment.GetInstance("PELVETEC.ENTRY_TO_DOCTOR_INSPECTION", true);
+                        ENTRY_TO_DOCTOR_INSPECTION ed = (ENTRY_TO_DOCTOR_INSPECTION)amb.Apartment.GetInstance("AKUZ.ENTRY_TO_DOCTOR_INSPECTION", true);
                         ed.EntryPlace.Value = 1;
                         ed.Place.Value = ep.Resource.DisplayName;
                         ed.EntryType = holder["EntryType", 1, null].GetTheSame<ENUMS>(ed.Apartment);
@@ -469,7 +469,7 @@ namespace AKUZ.Client
                         {
                             Query q =
                                 new Query(
-                                    "PELVETEC.CHANNELS_HOSPITALISATION");
+                                    "AKUZ.CHANNELS_HOSPITALISATION");
 
                             q.Condition =
                                 new Criterion(
@@ -494,7 +494,7 @@ namespace AKUZ.Client
                         // child in the collection. Both links are set before the form opens, so
                         // the form sees a complete structure.
                         MEDICALCARD_REGISTRATION mr = (MEDICALCARD_REGISTRATION)card.Apartment.GetInstance(
-                            "PELVETEC.MEDICALCARD_REGISTRATION",
+                            "AKUZ.MEDICALCARD_REGISTRATION",
                             true);
 
                         mr.EmergencyEvent = amb;
@@ -664,7 +664,7 @@ namespace AKUZ.Client
         /// </summary>
         private NOTIFICATION_ABOUT_HOSPITAL CheckSSMP()
         {
-            Query query = new Query("PELVETEC.NOTIFICATION_ABOUT_HOSPITAL");
+            Query query = new Query("AKUZ.NOTIFICATION_ABOUT_HOSPITAL");
 
             Criteria cr = new Criteria();
 
@@ -805,7 +805,7 @@ namespace AKUZ.Client
                                     "Обработка оповещений ССМП", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     var ccmp = (NOTIFICATION_ABOUT_HOSPITAL)evEmerg.Apartment.GetInstance(
-                        "PELVETEC.NOTIFICATION_ABOUT_HOSPITAL",
+                        "AKUZ.NOTIFICATION_ABOUT_HOSPITAL",
                         _ccmpIncoming.NotificationAboutHospitalID.Value);
 
                     _ccmpIncoming = ccmp;
@@ -909,7 +909,7 @@ namespace AKUZ.Client
              critical = false;
              StringBuilder point = new StringBuilder();
 
-            Query query = new Query("PELVETEC.EMERGENCY_EVENT");
+            Query query = new Query("AKUZ.EMERGENCY_EVENT");
 
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(
@@ -1234,8 +1234,8 @@ namespace AKUZ.Client
 
                 try
                 {
-                    AMBULANCE_CARD card = (AMBULANCE_CARD)BaseObject.GetInstance("PELVETEC.AMBULANCE_CARD", true);
-                    PATIENT patient = (PATIENT)card.Apartment.GetInstance("PELVETEC.PATIENT", true);
+                    AMBULANCE_CARD card = (AMBULANCE_CARD)BaseObject.GetInstance("AKUZ.AMBULANCE_CARD", true);
+                    PATIENT patient = (PATIENT)card.Apartment.GetInstance("AKUZ.PATIENT", true);
                     EnumHolder holder = this.GetComponent<EnumHolder>(BaseEnumHolder.Key);
                     patient.DocType = holder["DocType", 2, patient.Apartment];
                     patient.LastName.Value = referral.AmbulanceCard.Patient.LastName.Value;
@@ -1256,7 +1256,7 @@ namespace AKUZ.Client
                         as OMS_POLICY;
                     if (omspol != null)
                     {
-                        OMS_POLICY pol = (OMS_POLICY)patient.Apartment.GetInstance("PELVETEC.OMS_POLICY", true);
+                        OMS_POLICY pol = (OMS_POLICY)patient.Apartment.GetInstance("AKUZ.OMS_POLICY", true);
                         omspol.FetchAttributes.Add(POLICY.siaNumber);
                         omspol.FetchAttributes.Add(new Path(POLICY.sipInsuranceCompany, INSURANCE_COMPANY.sipInsurer));
                         omspol.FetchAttributes.Add(new Path(OMS_POLICY.sichPolicyForm));

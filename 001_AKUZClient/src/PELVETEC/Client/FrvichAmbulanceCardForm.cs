@@ -605,7 +605,7 @@ namespace AKUZ.Client
         private void AddRecordToolStripButton_Click(object sender, EventArgs e)
         {
             FRVICH_PATIENT fRVICH_PATIENT = (FRVICH_PATIENT)this.FrvichPatient.Clone();
-            FRVICH_REGISTRATION_RECORD fRVICH_REGISTRATION_RECORD = (FRVICH_REGISTRATION_RECORD)this.FrvichPatient.Apartment.GetInstance("PELVETEC.FRVICH_REGISTRATION_RECORD", true);
+            FRVICH_REGISTRATION_RECORD fRVICH_REGISTRATION_RECORD = (FRVICH_REGISTRATION_RECORD)this.FrvichPatient.Apartment.GetInstance("AKUZ.FRVICH_REGISTRATION_RECORD", true);
             fRVICH_REGISTRATION_RECORD.FrvichPatient = fRVICH_PATIENT;
             fRVICH_REGISTRATION_RECORD.MoId = LocalConfiguration.LpuMain.EhrRusMdr308;
             fRVICH_REGISTRATION_RECORD = (OpenFormProcess.Run(fRVICH_REGISTRATION_RECORD, true) as FRVICH_REGISTRATION_RECORD);
@@ -1041,7 +1041,7 @@ namespace AKUZ.Client
         private void SelectBeginPersonIdToolStripButton_Click(object sender, EventArgs e)
         {
             StandardListFormParameters standardListFormParameters = new StandardListFormParameters();
-            standardListFormParameters.Entity = "PELVETEC.WORKER";
+            standardListFormParameters.Entity = "AKUZ.WORKER";
             standardListFormParameters.SaveListState = false;
             standardListFormParameters.MultiSelect = false;
             standardListFormParameters.ShowFilterBar = true;
@@ -1209,7 +1209,7 @@ namespace AKUZ.Client
         private void AddEpidToolStripButton_Click(object sender, EventArgs e)
         {
             FRVICH_PATIENT fRVICH_PATIENT = (FRVICH_PATIENT)this.FrvichPatient.Clone();
-            FRVICH_HIV_EPID fRVICH_HIV_EPID = (FRVICH_HIV_EPID)this.FrvichPatient.Apartment.GetInstance("PELVETEC.FRVICH_HIV_EPID", true);
+            FRVICH_HIV_EPID fRVICH_HIV_EPID = (FRVICH_HIV_EPID)this.FrvichPatient.Apartment.GetInstance("AKUZ.FRVICH_HIV_EPID", true);
             // FrvichRegistrationRecord on the clone is not null-checked here.
             fRVICH_PATIENT.FrvichRegistrationRecord.FrvichHivEpid = fRVICH_HIV_EPID;
             Process process = OpenFormProcess.Create(fRVICH_PATIENT.FrvichRegistrationRecord.FrvichHivEpid, true);

@@ -55,7 +55,7 @@ namespace AKUZ.Client {
 					EntityName = Entities.MEDICALCARD_ARCHIVE_MOVEMENT_LINK._Entity,
 					Path = new Path(Entities.MEDICALCARD_ARCHIVE_PREPARE.sicMedicalcardArchiveMovementLinks),
 					Condition = new Criterion(new Path(Entities.MEDICALCARD_ARCHIVE_MOVEMENT_LINK.silMedicalcardArchive),
-					new BaseObjectOperand("PELVETEC.MEDICALCARD_ARCHIVE")),
+					new BaseObjectOperand("AKUZ.MEDICALCARD_ARCHIVE")),
 				},
 				Context = Context,
 				MultiSelect = true,

@@ -53,31 +53,31 @@ namespace AKUZ.Client
 		public override List<ProcessKey> GetProcessKeys()
 		{
 			List<ProcessKey> result = base.GetProcessKeys();
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.AMBULANCE_CARD"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.SURGICAL_OPERATION"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.SURGICAL_OPERATION_EXTENSION_LINK"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.PARTICIPATED_OPERATION"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.AFTERREFFECT_OPERATION"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.ABORT_OPERATION"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.FARMACY_DOCUMENT"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.RECORD_MOVENMENT"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.IEMK_EPICRISIS"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.IEMK_DISEASE_RELATIVE"));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.IEMK_EPICRIS_SERVICES"));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.ANAMNES_TALRAFEN_DISEASE_RELATIVES"));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.ANAMNES_TALRAFEN_RISKFACTOR"));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.NEWBORN_DEVELOPMENT_HISTORY"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.APGAR_ASSESSMENT_OF_NEWBORN"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.DELIVERY_AND_POSTPARTUM_PERIOD"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.TABLE_OF_FEED"));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.ADD_HOSPITAL_SERVICE"));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.SERVICE_WAIVERS_INFORMATION"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.ONKO_SERVICE"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.LEK_PR"));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.ANGIO_DIAGNOSTICS"));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.TEMPERATURE_LIST_NEW"));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.THROMBOLYSIS"));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.IVL_SUMMARY_INFORMATION"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.AMBULANCE_CARD"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.SURGICAL_OPERATION"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.SURGICAL_OPERATION_EXTENSION_LINK"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.PARTICIPATED_OPERATION"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.AFTERREFFECT_OPERATION"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ABORT_OPERATION"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.FARMACY_DOCUMENT"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.RECORD_MOVENMENT"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.IEMK_EPICRISIS"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.IEMK_DISEASE_RELATIVE"));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.IEMK_EPICRIS_SERVICES"));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ANAMNES_TALRAFEN_DISEASE_RELATIVES"));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ANAMNES_TALRAFEN_RISKFACTOR"));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.NEWBORN_DEVELOPMENT_HISTORY"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.APGAR_ASSESSMENT_OF_NEWBORN"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.DELIVERY_AND_POSTPARTUM_PERIOD"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.TABLE_OF_FEED"));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ADD_HOSPITAL_SERVICE"));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.SERVICE_WAIVERS_INFORMATION"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ONKO_SERVICE"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.LEK_PR"));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ANGIO_DIAGNOSTICS"));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.TEMPERATURE_LIST_NEW"));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.THROMBOLYSIS"));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.IVL_SUMMARY_INFORMATION"));
             return result;
 		}
 		
@@ -96,74 +96,74 @@ namespace AKUZ.Client
 				BaseObject bo = process.Object as BaseObject;
 				switch (bo.Description.Name)
 				{
-					case "PELVETEC.RECORD_MOVENMENT":
+					case "AKUZ.RECORD_MOVENMENT":
                         {
                             form = new RecordMovenmentIsertForm();
                             break;
                         }
 					
-					case "PELVETEC.IVL_SUMMARY_INFORMATION":
+					case "AKUZ.IVL_SUMMARY_INFORMATION":
                         {
                             form = new IvlSummaryInformationForm();
                             break;
                         }
 					
-					case "PELVETEC.DELIVERY_AND_POSTPARTUM_PERIOD":
+					case "AKUZ.DELIVERY_AND_POSTPARTUM_PERIOD":
                         {
                             form = new DeliveryAndPostpartumPeriodForm();
                             break;
                         }
-					case "PELVETEC.NEWBORN_DEVELOPMENT_HISTORY":
+					case "AKUZ.NEWBORN_DEVELOPMENT_HISTORY":
 						{
 							form = new NewbornDevelopmentHistoryForm();
 							break;
 						}
-					case "PELVETEC.APGAR_ASSESSMENT_OF_NEWBORN":
+					case "AKUZ.APGAR_ASSESSMENT_OF_NEWBORN":
 						{
 							form = new ApgarAssessmentOfNewbornForm();
 							break;
 						}
-					case "PELVETEC.AFTERREFFECT_OPERATION":
+					case "AKUZ.AFTERREFFECT_OPERATION":
 						{
 							form = new AffterOperationEffectForm();
 							break;
 						}
-					case "PELVETEC.PARTICIPATED_OPERATION":
+					case "AKUZ.PARTICIPATED_OPERATION":
 						{
 							form = new ParticipatedOperationForm();
 							break;
 						}
-					case "PELVETEC.TABLE_OF_FEED":
+					case "AKUZ.TABLE_OF_FEED":
 						{
 							form = new TableOfFeedForm();
 							break;
 						}
-					case "PELVETEC.IEMK_EPICRISIS":
+					case "AKUZ.IEMK_EPICRISIS":
 						{
 							form = new IemkEpicrisisForm();
 							break;
 						}
-					case "PELVETEC.IEMK_DISEASE_RELATIVE":
+					case "AKUZ.IEMK_DISEASE_RELATIVE":
 						{
 							form = new IemkDiseaseRelativeForm();
 							break;
 						}
-					case "PELVETEC.ANAMNES_TALRAFEN_DISEASE_RELATIVES":
+					case "AKUZ.ANAMNES_TALRAFEN_DISEASE_RELATIVES":
                         {
                             form = new AnamnesTalrafenDiseaseRelativesForm();
                             break;
                         }
-                    case "PELVETEC.ANAMNES_TALRAFEN_RISKFACTOR":
+                    case "AKUZ.ANAMNES_TALRAFEN_RISKFACTOR":
                         {
                             form = new AnamnesTalrafenRiskfactorForm();
                             break;
                         }
-                    case "PELVETEC.IEMK_EPICRIS_SERVICES":
+                    case "AKUZ.IEMK_EPICRIS_SERVICES":
 						{
 							form = new IemkEpicrisServicesForm();
 							break;
 						}
-					case "PELVETEC.FARMACY_DOCUMENT":
+					case "AKUZ.FARMACY_DOCUMENT":
 						{
 							if (context == "OpenForm")
 							{
@@ -178,27 +178,27 @@ namespace AKUZ.Client
 							}
 							break;
 						}
-					case "PELVETEC.ABORT_OPERATION":
+					case "AKUZ.ABORT_OPERATION":
 						{
 							form = new AbortMovenmentForm();
 							break;
 						}
-					case "PELVETEC.SERVICE_WAIVERS_INFORMATION":
+					case "AKUZ.SERVICE_WAIVERS_INFORMATION":
 						{
 							form = new ServiceWaiversInformationForm();
 							break;
 						}
-					case "PELVETEC.ONKO_SERVICE":
+					case "AKUZ.ONKO_SERVICE":
 						{
 							form = new OnkoServiceForm();
 							break;
 						}
-					case "PELVETEC.LEK_PR":
+					case "AKUZ.LEK_PR":
 						{
 							form = new LekPrForm();
 							break;
 						}
-			            case "PELVETEC.TEMPERATURE_LIST_NEW":
+			            case "AKUZ.TEMPERATURE_LIST_NEW":
 			                {
 				                form = new TemperatureListForm();
 				                break;
@@ -227,11 +227,11 @@ namespace AKUZ.Client
 		public override List<ProcessKey> GetNotifyKeys()
 		{
 			List<ProcessKey> result = base.GetNotifyKeys();
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.ADD_HOSPITAL_SERVICE"));
-			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.SURGICAL_OPERATION"));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.SURGICAL_OPERATION_EXTENSION_LINK"));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.ANGIO_DIAGNOSTICS"));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.THROMBOLYSIS"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ADD_HOSPITAL_SERVICE"));
+			result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.SURGICAL_OPERATION"));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.SURGICAL_OPERATION_EXTENSION_LINK"));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ANGIO_DIAGNOSTICS"));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.THROMBOLYSIS"));
             return result;
         }
 
@@ -254,12 +254,12 @@ namespace AKUZ.Client
 				{
 					switch (bo.Description.Name)
 					{
-                        case "PELVETEC.ADD_HOSPITAL_SERVICE":
+                        case "AKUZ.ADD_HOSPITAL_SERVICE":
                             {
                                 form = new AdditionalHospitalServicesForm();
                                 break;
                             }
-						case "PELVETEC.SURGICAL_OPERATION":
+						case "AKUZ.SURGICAL_OPERATION":
 							{
 								// All three values must be present to use the constructor that
 								// binds the form to a card, post and date. If any one is missing,
@@ -286,12 +286,12 @@ namespace AKUZ.Client
                                         form = new SurgicalOperationForm();
                                 break;
                             }
-						case "PELVETEC.SURGICAL_OPERATION_EXTENSION_LINK":
+						case "AKUZ.SURGICAL_OPERATION_EXTENSION_LINK":
 							{
                                 form = new SurgicalOperationExtensionLinkForm();
                                 break;
                             }
-                        case "PELVETEC.ANGIO_DIAGNOSTICS":
+                        case "AKUZ.ANGIO_DIAGNOSTICS":
                             {
                                 // The research type name must be fetched before the check below,
                                 // which decides between the diagnostics result form and the X-ray
@@ -304,7 +304,7 @@ namespace AKUZ.Client
                                 // full name equals this record type's own name. Every other case,
                                 // including a missing research or type, falls back to the X-ray
                                 // form with the "services" list.
-                                if (item.Research != null && item.Research.ResearchType != null && item.Research.ResearchType.FullName == "PELVETEC.ANGIO_DIAGNOSTICS")
+                                if (item.Research != null && item.Research.ResearchType != null && item.Research.ResearchType.FullName == "AKUZ.ANGIO_DIAGNOSTICS")
                                 {
                                     ENTRY_AMBULANCE entry = process.GetParameterValue("entry") as ENTRY_AMBULANCE;
 
@@ -320,7 +320,7 @@ namespace AKUZ.Client
                                     form = new XRayDiagnosticsForm(process.GetDataValue("services") as List<RESEARCH>);
                                 break;
                             }
-                        case "PELVETEC.THROMBOLYSIS":
+                        case "AKUZ.THROMBOLYSIS":
                             {
                                 var item = bo as THROMBOLYSIS;
 

@@ -103,7 +103,7 @@ namespace AKUZ.Client
             // Loads the movement's ChildRegistration list, read as a MEDICALCARD_REGISTRATION,
             // with the form. The lookup handler reads its Count to build the second argument of
             // GetRegistration.
-            requiredAttributes.GetCollection(DataPath).Add(new Path(HOSPITALISATION_ACTIVE_CALL.sipMovement, new StepAs("PELVETEC.MEDICALCARD_REGISTRATION"), MEDICALCARD_REGISTRATION.sicChildRegistration));
+            requiredAttributes.GetCollection(DataPath).Add(new Path(HOSPITALISATION_ACTIVE_CALL.sipMovement, new StepAs("AKUZ.MEDICALCARD_REGISTRATION"), MEDICALCARD_REGISTRATION.sicChildRegistration));
 			return requiredAttributes;
 		}
 

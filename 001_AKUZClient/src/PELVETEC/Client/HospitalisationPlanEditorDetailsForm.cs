@@ -54,7 +54,7 @@ namespace AKUZ.Client
                 AdminMenuItem.Enabled = true;
             }
             #endregion
-            DivisionLinkBox.Entity = "PELVETEC.DIVISION";
+            DivisionLinkBox.Entity = "AKUZ.DIVISION";
             CurrentDatebutton.Text = "Текущая дата:" + date.ToShortDateString();
             // The division picker only offers divisions of the local branch. It is read-only, so
             // the division passed in fixes what every query selects.

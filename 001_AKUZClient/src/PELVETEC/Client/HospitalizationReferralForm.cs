@@ -175,7 +175,7 @@ namespace AKUZ.Client
                 // The new cancellation is built on a clone of the whole referral. The bound object
                 // changes only through MergeFrom after the dialog returns a cancellation.
                 EVVEVIK_HOSPITALIZATION_REFERRAL hospref = (EVVEVIK_HOSPITALIZATION_REFERRAL)HospitalizationReferral.Clone();
-                CANCEL_HOSPITALIZATION_REFERRAL cancel = (CANCEL_HOSPITALIZATION_REFERRAL)hospref.Apartment.GetInstance("PELVETEC.CANCEL_HOSPITALIZATION_REFERRAL", true);
+                CANCEL_HOSPITALIZATION_REFERRAL cancel = (CANCEL_HOSPITALIZATION_REFERRAL)hospref.Apartment.GetInstance("AKUZ.CANCEL_HOSPITALIZATION_REFERRAL", true);
                 // Links run both ways: cancellation to both referrals, and both referrals to the
                 // cancellation.
                 cancel.EvvevikHospitalizationReferral = hospref;

@@ -128,7 +128,7 @@ namespace AKUZ.Client
                     clinicalDocument.recordTarget[0].patientRole != null &&
                     clinicalDocument.recordTarget[0].patientRole.id[0] != null)
                 {
-                    Query query = new Query("PELVETEC.PATIENT");
+                    Query query = new Query("AKUZ.PATIENT");
                     // The patient is matched by exact PatientID against the extension of the first
                     // id, and only the first hit is taken.
                     query.Top = 1;
@@ -153,7 +153,7 @@ namespace AKUZ.Client
                 {
                     PriteTra.Common.UI.StandardListFormParameters par = new PriteTra.Common.UI.StandardListFormParameters();
 
-                    par.Entity = "PELVETEC.PATIENT";
+                    par.Entity = "AKUZ.PATIENT";
                     par.MultiSelect = false;
                     par.ShowFilterBar = true;
                     par.SaveListState = false;

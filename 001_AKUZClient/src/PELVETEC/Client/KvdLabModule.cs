@@ -244,7 +244,7 @@ namespace AKUZ.Client
 
                     switch (bo.DataName)
                     {
-                        case "PELVETEC.KVD_PATIENT":
+                        case "AKUZ.KVD_PATIENT":
                             {
                                 // "UniteObjects" opens the same patient form as the lab list, so
                                 // merging records shows the usual editor.
@@ -301,7 +301,7 @@ namespace AKUZ.Client
                                 isModal = bo.IsNew;
                             }
                             break;
-                        case "PELVETEC.PATIENT_ADDRESS":
+                        case "AKUZ.PATIENT_ADDRESS":
                             if (ctx == "KvdLabAddressEditContext")
                             {
                                 // Any non-null "skip_street" parameter is passed to the address

@@ -199,13 +199,13 @@ namespace AKUZ.Client
                     new Path(EVENT_BASE.sicHospitalStandartApplicationHistorys, HOSPITAL_STANDART_APPLICATION_HISTORY.sicHospitalStandartRouteLinks, HOSPITAL_STANDART_ROUTE_LINK.sipStandartLinkRoute, STANDART_LINK_ROUTE.siaSigna),
                     new Path(EVENT_BASE.sicHospitalStandartApplicationHistorys, HOSPITAL_STANDART_APPLICATION_HISTORY.sicHospitalStandartRouteLinks, HOSPITAL_STANDART_ROUTE_LINK.sipStandartLinkRoute, STANDART_LINK_ROUTE.siaDayAfterDiagnosisIdentification),
                     new Path(EVENT_BASE.sicHospitalStandartApplicationHistorys, HOSPITAL_STANDART_APPLICATION_HISTORY.sicHospitalStandartRouteLinks, HOSPITAL_STANDART_ROUTE_LINK.sipAmbulanceCardRecord, AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords),
-                    new Path(EVENT_BASE.sicHospitalStandartApplicationHistorys, HOSPITAL_STANDART_APPLICATION_HISTORY.sicHospitalStandartRouteLinks, HOSPITAL_STANDART_ROUTE_LINK.sipAmbulanceCardRecord, new StepAs("PELVETEC.PRESCRIPTION_RECORD"), PRESCRIPTION_RECORD.siaTicketDateTime),
-                    new Path(EVENT_BASE.sicHospitalStandartApplicationHistorys, HOSPITAL_STANDART_APPLICATION_HISTORY.sicHospitalStandartRouteLinks, HOSPITAL_STANDART_ROUTE_LINK.sipAmbulanceCardRecord, new StepAs("PELVETEC.PRESCRIPTION_RECORD"), PRESCRIPTION_RECORD.sipEntryAmbulance),
+                    new Path(EVENT_BASE.sicHospitalStandartApplicationHistorys, HOSPITAL_STANDART_APPLICATION_HISTORY.sicHospitalStandartRouteLinks, HOSPITAL_STANDART_ROUTE_LINK.sipAmbulanceCardRecord, new StepAs("AKUZ.PRESCRIPTION_RECORD"), PRESCRIPTION_RECORD.siaTicketDateTime),
+                    new Path(EVENT_BASE.sicHospitalStandartApplicationHistorys, HOSPITAL_STANDART_APPLICATION_HISTORY.sicHospitalStandartRouteLinks, HOSPITAL_STANDART_ROUTE_LINK.sipAmbulanceCardRecord, new StepAs("AKUZ.PRESCRIPTION_RECORD"), PRESCRIPTION_RECORD.sipEntryAmbulance),
 
-                    new Path(EVENT_BASE.sicHospitalStandartApplicationHistorys, HOSPITAL_STANDART_APPLICATION_HISTORY.sicHospitalStandartRouteLinks, HOSPITAL_STANDART_ROUTE_LINK.sipAmbulanceCardRecord, new StepAs("PELVETEC.ROUTE_RECORD"), ROUTE_RECORD.sipPointExchangeClinicaldocument),
+                    new Path(EVENT_BASE.sicHospitalStandartApplicationHistorys, HOSPITAL_STANDART_APPLICATION_HISTORY.sicHospitalStandartRouteLinks, HOSPITAL_STANDART_ROUTE_LINK.sipAmbulanceCardRecord, new StepAs("AKUZ.ROUTE_RECORD"), ROUTE_RECORD.sipPointExchangeClinicaldocument),
 
-                    new Path(EVENT_BASE.sicHospitalStandartApplicationHistorys, HOSPITAL_STANDART_APPLICATION_HISTORY.sicHospitalStandartRouteLinks, HOSPITAL_STANDART_ROUTE_LINK.sipAmbulanceCardRecord, new StepAs("PELVETEC.HOSPITAL_DESTINATION"), HOSPITAL_DESTINATION.sicDestinationExecuteElements, DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime),
-                    new Path(EVENT_BASE.sicHospitalStandartApplicationHistorys, HOSPITAL_STANDART_APPLICATION_HISTORY.sicHospitalStandartRouteLinks, HOSPITAL_STANDART_ROUTE_LINK.sipAmbulanceCardRecord, new StepAs("PELVETEC.HOSPITAL_DESTINATION"), HOSPITAL_DESTINATION.sicDestinationExecuteElements, DESTINATION_EXECUTE_ELEMENT.silDestExecuteElementStatus)
+                    new Path(EVENT_BASE.sicHospitalStandartApplicationHistorys, HOSPITAL_STANDART_APPLICATION_HISTORY.sicHospitalStandartRouteLinks, HOSPITAL_STANDART_ROUTE_LINK.sipAmbulanceCardRecord, new StepAs("AKUZ.HOSPITAL_DESTINATION"), HOSPITAL_DESTINATION.sicDestinationExecuteElements, DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime),
+                    new Path(EVENT_BASE.sicHospitalStandartApplicationHistorys, HOSPITAL_STANDART_APPLICATION_HISTORY.sicHospitalStandartRouteLinks, HOSPITAL_STANDART_ROUTE_LINK.sipAmbulanceCardRecord, new StepAs("AKUZ.HOSPITAL_DESTINATION"), HOSPITAL_DESTINATION.sicDestinationExecuteElements, DESTINATION_EXECUTE_ELEMENT.silDestExecuteElementStatus)
                 };
 
             // With fetch false the attributes already present are used; with true they are
@@ -453,7 +453,7 @@ namespace AKUZ.Client
                             // Creates the cancel record in the same apartment as the referral, so
                             // it is merged and saved together with the clone. The record is dated
                             // today and carries the chosen reason.
-                            CANCEL_ROUTE cancelRoute = (CANCEL_ROUTE)routeToDoctorInspection.Apartment.GetInstance("PELVETEC.CANCEL_ROUTE", true);
+                            CANCEL_ROUTE cancelRoute = (CANCEL_ROUTE)routeToDoctorInspection.Apartment.GetInstance("AKUZ.CANCEL_ROUTE", true);
                             cancelRoute.DateCancel.Value = this.CurrentDate;
                             cancelRoute.PostingDate.Value = this.CurrentDate;
                             cancelRoute.AmbulanceEvent = routeToDoctorInspection.AmbulanceEvent;
@@ -495,7 +495,7 @@ namespace AKUZ.Client
                         else
                         {
                             info.Info = "Будет отменен";
-                            CANCEL_DIAGNOSTICS cancelDiagnostic = (CANCEL_DIAGNOSTICS)routeToDiagnostic.Apartment.GetInstance("PELVETEC.CANCEL_DIAGNOSTICS", true);
+                            CANCEL_DIAGNOSTICS cancelDiagnostic = (CANCEL_DIAGNOSTICS)routeToDiagnostic.Apartment.GetInstance("AKUZ.CANCEL_DIAGNOSTICS", true);
                             cancelDiagnostic.AmbulanceEvent = routeToDiagnostic.AmbulanceEvent;
                             cancelDiagnostic.DateCancel.Value = this.CurrentDate;
                             cancelDiagnostic.PostingDate.Value = this.CurrentDate.Date;
@@ -535,7 +535,7 @@ namespace AKUZ.Client
 
                             //Действия по отмене выбранной госпитализации
 
-                            DEST_EXECUTE_ELEMENT_STATUS deestatus = (DEST_EXECUTE_ELEMENT_STATUS)element.Apartment.GetInstance("PELVETEC.DEST_EXECUTE_ELEMENT_STATUS", true);
+                            DEST_EXECUTE_ELEMENT_STATUS deestatus = (DEST_EXECUTE_ELEMENT_STATUS)element.Apartment.GetInstance("AKUZ.DEST_EXECUTE_ELEMENT_STATUS", true);
                             deestatus.Post = this.CurrentPost;
                             deestatus.DestinationExecuteElement = element;
                             deestatus.PostingDate.Value = this.CurrentDate;

@@ -311,7 +311,7 @@ namespace AKUZ.Client
             attributes.Add(DataPath.Add(true,
                                     new Path(MKF_DIAGNOSIS.sipEventRehabilitationCard,
                                     EVENT_REHABILITATION_CARD.sipEventBase,
-                                    new StepAs("PELVETEC.EMERGENCY_EVENT"),
+                                    new StepAs("AKUZ.EMERGENCY_EVENT"),
                                     EMERGENCY_EVENT.sipMedicalcardRegistration)));
             
 
@@ -577,7 +577,7 @@ namespace AKUZ.Client
             // The new target is built inside the clone's apartment so it belongs to the same
             // object graph that OpenObjectForm merges back.
             MKF_DIAGNOSIS mdiagnisisClone = (MKF_DIAGNOSIS)MkfDiagnosis.Clone();
-            REHABILITATION_TARGET newTarget = (REHABILITATION_TARGET)mdiagnisisClone.Apartment.GetInstance("PELVETEC.REHABILITATION_TARGET", true);
+            REHABILITATION_TARGET newTarget = (REHABILITATION_TARGET)mdiagnisisClone.Apartment.GetInstance("AKUZ.REHABILITATION_TARGET", true);
             mdiagnisisClone.RehabilitationTargets.AddChild(newTarget);
 
             newTarget.MkfDiagnosis = mdiagnisisClone;
@@ -645,7 +645,7 @@ namespace AKUZ.Client
             }
 
             MKF_DIAGNOSIS mdiagnisisClone = (MKF_DIAGNOSIS)MkfDiagnosis.Clone();
-            MKF_DIAGNOSIS_ELEMENT newDomen = (MKF_DIAGNOSIS_ELEMENT)mdiagnisisClone.Apartment.GetInstance("PELVETEC.MKF_DIAGNOSIS_ELEMENT", true);
+            MKF_DIAGNOSIS_ELEMENT newDomen = (MKF_DIAGNOSIS_ELEMENT)mdiagnisisClone.Apartment.GetInstance("AKUZ.MKF_DIAGNOSIS_ELEMENT", true);
             mdiagnisisClone.MkfDiagnosisElements.AddChild(newDomen);
 
             newDomen.MkfDiagnosis = mdiagnisisClone;
@@ -735,7 +735,7 @@ namespace AKUZ.Client
                 return;
             }
             MKF_DIAGNOSIS mdiagnisisClone = (MKF_DIAGNOSIS)MkfDiagnosis.Clone();
-            REHABILITATION_TASK newTask = (REHABILITATION_TASK)mdiagnisisClone.Apartment.GetInstance("PELVETEC.REHABILITATION_TASK", true);
+            REHABILITATION_TASK newTask = (REHABILITATION_TASK)mdiagnisisClone.Apartment.GetInstance("AKUZ.REHABILITATION_TASK", true);
             mdiagnisisClone.RehabilitationTasks.AddChild(newTask);
 
             newTask.MkfDiagnosis = mdiagnisisClone;

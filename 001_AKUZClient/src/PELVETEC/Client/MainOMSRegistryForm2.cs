@@ -45,9 +45,9 @@ namespace AKUZ.Client {
 
 			querySpecs.Condition = critSpecs;
 			querySpecs.ReturnAttributes.Add(new Path(RESOURCE.sipSpeciality, SPECIALITY.siaName));
-			querySpecs.ReturnAttributes.Add(new Path(new StepAs("PELVETEC.POST"), POST.sipWorker, WORKER.siaFIO));
-			querySpecs.ReturnAttributes.Add(new Path(new StepAs("PELVETEC.POST"), POST.siaCode));
-			querySpecs.ReturnAttributes.Add(new Path(new StepAs("PELVETEC.ROOM"), ROOM.siaCode));
+			querySpecs.ReturnAttributes.Add(new Path(new StepAs("AKUZ.POST"), POST.sipWorker, WORKER.siaFIO));
+			querySpecs.ReturnAttributes.Add(new Path(new StepAs("AKUZ.POST"), POST.siaCode));
+			querySpecs.ReturnAttributes.Add(new Path(new StepAs("AKUZ.ROOM"), ROOM.siaCode));
 			QueryResult resSpec = querySpecs.Run();
 			resSpec.Sort(new LexemList(new Path(RESOURCE.sipSpeciality, SPECIALITY.siaName)));
 			foreach (RESOURCE Speciality in resSpec) {
@@ -90,7 +90,7 @@ namespace AKUZ.Client {
 			// With an entry present, its ambulance card is fetched and handed to the waiting list
 			// form, which assumes the entry is an ENTRY_AMBULANCE.
 			if (Entry != null) {
-				Entry.FetchAttributes.Add(new Path(new StepAs("PELVETEC.ENTRY_AMBULANCE"), ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard));
+				Entry.FetchAttributes.Add(new Path(new StepAs("AKUZ.ENTRY_AMBULANCE"), ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard));
 				Entry.Fetch(false);
 				waitingListForm.DataObject = (Entry as ENTRY_AMBULANCE).AmbulanceEvent.AmbulanceCard;
 				waitingListForm.SchemaComponent = UIHelper.GetSchemaComponent(this);

@@ -161,7 +161,7 @@ namespace AKUZ.Client {
                 // The search address is created in the file's own apartment. The raw address text
                 // goes into the free-form string with an undefined location, because the file
                 // holds no structured address.
-                search.Address = (AKUZ.Entities.PATIENT_ADDRESS)File.Apartment.GetInstance("PELVETEC.PATIENT_ADDRESS", true);
+                search.Address = (AKUZ.Entities.PATIENT_ADDRESS)File.Apartment.GetInstance("AKUZ.PATIENT_ADDRESS", true);
                 search.Address.FreeAddressString.Value = File.Address.Value;
                 search.Address.Location.Value = (int)AKUZ.Entities.AddressLocations.Undefined;
             }

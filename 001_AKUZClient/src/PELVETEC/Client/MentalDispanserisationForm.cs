@@ -285,7 +285,7 @@ namespace AKUZ.Client
         {
             if ((null != MentalDispanserisationInit.AmbulanceCard) && !(MentalDispanserisationInit.PostingDate.IsNull))
             {
-                var q = new Query("PELVETEC.OUTCOME_OF_MENTAL_INSPECTION")
+                var q = new Query("AKUZ.OUTCOME_OF_MENTAL_INSPECTION")
                             {
                                 Condition = new Criteria
                                 {
@@ -490,7 +490,7 @@ namespace AKUZ.Client
                 }
                 else
                 {
-                    MentalDispanserisationInit.MentalDispanserisationEnd = (MENTAL_DISPANSERISATION_END)MentalDispanserisationInit.Apartment.GetInstance("PELVETEC.MENTAL_DISPANSERISATION_END", true);
+                    MentalDispanserisationInit.MentalDispanserisationEnd = (MENTAL_DISPANSERISATION_END)MentalDispanserisationInit.Apartment.GetInstance("AKUZ.MENTAL_DISPANSERISATION_END", true);
                     MentalDispanserisationInit.MentalDispanserisationEnd.AmbulanceCard = MentalDispanserisationInit.AmbulanceCard;
                     MentalDispanserisationInit.MentalDispanserisationEnd.Mkb.Value = MentalDispanserisationInit.GetAttributeAsString(MENTAL_DISPANSERISATION_INIT.siaCurrentMkb);
                     MentalDispanserisationInit.MentalDispanserisationEnd.Diagnosis.Value = MentalDispanserisationInit.GetAttributeAsString(MENTAL_DISPANSERISATION_INIT.siaCurrentDiagnosis);

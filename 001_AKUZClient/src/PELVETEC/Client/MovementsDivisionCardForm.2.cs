@@ -103,7 +103,7 @@ namespace AKUZ.Client
 
             // The record is created in the clone's apartment so it can link to the clone's
             // movement, division and event.
-            NEWBORN_CARE record = (NEWBORN_CARE)card.Apartment.GetInstance("PELVETEC.NEWBORN_CARE", true);
+            NEWBORN_CARE record = (NEWBORN_CARE)card.Apartment.GetInstance("AKUZ.NEWBORN_CARE", true);
 
             card.Movement.HospitalRecords.Add(record);
             
@@ -182,7 +182,7 @@ namespace AKUZ.Client
             //Вытаскиваем все записи ENTRY_AMBULANCE для которых задано это направление
             //Данное направление должно быть единственным, но запросы мы все делаем только к одиночным объектам
 
-            Query q = new Query("PELVETEC.ENTRY_AMBULANCE", new Criterion(ENTRY_AMBULANCE.sipAmbulanceRecord,
+            Query q = new Query("AKUZ.ENTRY_AMBULANCE", new Criterion(ENTRY_AMBULANCE.sipAmbulanceRecord,
                                                                 new BaseObjectOperand(routeToDiagnostics)));
             // Two rows are enough to tell a single entry from several; more than one entry falls
             // through to the unsaved branch.
@@ -244,7 +244,7 @@ namespace AKUZ.Client
             MovementsDivisionCard.FetchAttributes.Add(new Path(MEDICAL_EPISODE.sipPost));
             MovementsDivisionCard.Fetch();
             ROUTE_TO_DIAGNOSTICS newRouteToDiag =
-                (ROUTE_TO_DIAGNOSTICS)PriteTra.Common.BaseObject.GetInstance("PELVETEC.ROUTE_TO_DIAGNOSTICS", true);
+                (ROUTE_TO_DIAGNOSTICS)PriteTra.Common.BaseObject.GetInstance("AKUZ.ROUTE_TO_DIAGNOSTICS", true);
             // The event and movement are taken into the referral's own apartment, because objects
             // from different apartments are not linked directly.
             newRouteToDiag.AmbulanceEvent = MovementsDivisionCard.Movement.EmergencyEvent.GetTheSame<EMERGENCY_EVENT>(newRouteToDiag.Apartment);
@@ -261,11 +261,11 @@ namespace AKUZ.Client
             if (HospitalARMSClientModule.IsLoaded())
             {
                 EMERGENCY_EVENT _event = MovementsDivisionCard.Movement.EmergencyEvent;
-                _event.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicMedicalExaminations, new StepAs("PELVETEC.MEDICAL_EXAMINATION"), MEDICAL_EXAMINATION.siaMkb));
-                _event.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicMedicalExaminations, new StepAs("PELVETEC.MEDICAL_EXAMINATION"), MEDICAL_EXAMINATION.siaDiagnosis));
-                _event.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicMedicalExaminations, new StepAs("PELVETEC.MEDICAL_EXAMINATION"), MEDICAL_EXAMINATION.siaExaminationTime));
-                                    _event.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicMedicalExaminations, new StepAs("PELVETEC.MEDICAL_EXAMINATION"), MEDICAL_EXAMINATION.siaExaminationDate));
-                _event.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicMedicalExaminations, new StepAs("PELVETEC.MEDICAL_EXAMINATION"), MEDICAL_RECORD.sipPost, BaseObject.SSDisplayName));
+                _event.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicMedicalExaminations, new StepAs("AKUZ.MEDICAL_EXAMINATION"), MEDICAL_EXAMINATION.siaMkb));
+                _event.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicMedicalExaminations, new StepAs("AKUZ.MEDICAL_EXAMINATION"), MEDICAL_EXAMINATION.siaDiagnosis));
+                _event.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicMedicalExaminations, new StepAs("AKUZ.MEDICAL_EXAMINATION"), MEDICAL_EXAMINATION.siaExaminationTime));
+                                    _event.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicMedicalExaminations, new StepAs("AKUZ.MEDICAL_EXAMINATION"), MEDICAL_EXAMINATION.siaExaminationDate));
+                _event.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicMedicalExaminations, new StepAs("AKUZ.MEDICAL_EXAMINATION"), MEDICAL_RECORD.sipPost, BaseObject.SSDisplayName));
                 _event.Fetch();
                 MEDICAL_EXAMINATION lastExam = null;
                 // The start date lies before any expected examination, so any examination with a
@@ -360,7 +360,7 @@ namespace AKUZ.Client
                 // registration succeeds.
                 if (!newRouteToDiag.RequiredEntry.IsNull && newRouteToDiag.RequiredEntry.Value)
                 {
-                    ENTRY_TO_MEDSERVICE registrationMedicalService = (ENTRY_TO_MEDSERVICE)newRouteToDiag.Apartment.GetInstance("PELVETEC.ENTRY_TO_MEDSERVICE", true);
+                    ENTRY_TO_MEDSERVICE registrationMedicalService = (ENTRY_TO_MEDSERVICE)newRouteToDiag.Apartment.GetInstance("AKUZ.ENTRY_TO_MEDSERVICE", true);
                     registrationMedicalService.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Doctor;
                     registrationMedicalService.AmbulanceEvent = newRouteToDiag.AmbulanceEvent;
                     registrationMedicalService.AmbulanceRecord = newRouteToDiag;

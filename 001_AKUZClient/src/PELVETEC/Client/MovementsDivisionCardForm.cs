@@ -33,7 +33,7 @@ namespace AKUZ.Client
             {
                 if (MovementsDivisionCard.IsNew)
                 {
-                    var q = new PriteTra.Expression.Query("PELVETEC.MOVEMENTS_DIVISION_CARD");
+                    var q = new PriteTra.Expression.Query("AKUZ.MOVEMENTS_DIVISION_CARD");
                     var condition = new Criteria();
                     // Looks for an open department card of the same movement; the query runs only
                     // for a new card, so a second workstation that saved first makes this close
@@ -118,14 +118,14 @@ namespace AKUZ.Client
                 {
                     // The extra record hangs on the medical card registration; for a child
                     // registration it goes to the registration the child belongs to.
-                    mcr.HospitalisationAddTemp = (HOSPITALISATION_ADD_TEMP)MovementsDivisionCard.Apartment.GetInstance("PELVETEC.HOSPITALISATION_ADD_TEMP", true);
+                    mcr.HospitalisationAddTemp = (HOSPITALISATION_ADD_TEMP)MovementsDivisionCard.Apartment.GetInstance("AKUZ.HOSPITALISATION_ADD_TEMP", true);
 
                 }
                 else
                 {
                     CHILD_REGISTRATION ch = MovementsDivisionCard.Movement as CHILD_REGISTRATION;
                     if (ch != null)
-                        ch.MedicalcardRegistration.HospitalisationAddTemp = (HOSPITALISATION_ADD_TEMP)MovementsDivisionCard.Apartment.GetInstance("PELVETEC.HOSPITALISATION_ADD_TEMP", true);
+                        ch.MedicalcardRegistration.HospitalisationAddTemp = (HOSPITALISATION_ADD_TEMP)MovementsDivisionCard.Apartment.GetInstance("AKUZ.HOSPITALISATION_ADD_TEMP", true);
 
                 }
             }
@@ -396,7 +396,7 @@ namespace AKUZ.Client
         private void PostTreatListView_OnAdd(object sender, DbcListViewCancelEventArgs e)
         {
             StandardListFormParameters par = new StandardListFormParameters();
-            par.Entity = "PELVETEC.POST";
+            par.Entity = "AKUZ.POST";
             par.Caption = "Выберите врача";
             par.SaveListState = false;
             par.FetchAttributes = PostTreatListView.GetRequiredAttributes().GetCollection(new Path(MEDICAL_EPISODE.sicPostTreats, POST_TREAT.sipPost));
@@ -543,11 +543,11 @@ namespace AKUZ.Client
             // whose period covers the in date: begin on or before it, and end empty or on or after
             // it.
             var crit = new CriterionExists();
-            crit.EntityName = "PELVETEC.DIVISION_LINK_STRUCTURE_BED";
+            crit.EntityName = "AKUZ.DIVISION_LINK_STRUCTURE_BED";
             var critExists = new Criteria();
             critExists.Add(new Criterion(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.sipDivision, new BaseObjectOperand(this.MovementsDivisionCard.Division)));
             var critExistsExists = new CriterionChildExists();
-            critExistsExists.EntityName ="PELVETEC.AMOUNT_BED";
+            critExistsExists.EntityName ="AKUZ.AMOUNT_BED";
             critExistsExists.Path = new Path(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.sicAmountBeds);
             var critExistsExistsOur = new Criteria();
             critExistsExistsOur.Add(new Criterion(AKUZ.Entities.AMOUNT_BED.siaDateBegin, new ConstOperand(MovementsDivisionCard.GetAttribute(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn)), CriterionOperator.LessOrEqual));
@@ -571,7 +571,7 @@ namespace AKUZ.Client
             // The reading is created on a clone and merged back only on confirmation; cancelling
             // discards it.
             var mdcClone = (MOVEMENTS_DIVISION_CARD)MovementsDivisionCard.Clone();
-            var temp = (TEMPERATURE_LIST_NEW)mdcClone.Apartment.GetInstance("PELVETEC.TEMPERATURE_LIST_NEW", true);
+            var temp = (TEMPERATURE_LIST_NEW)mdcClone.Apartment.GetInstance("AKUZ.TEMPERATURE_LIST_NEW", true);
             mdcClone.Movement.TemperatureListNews.Add(temp);
             temp.Movement = mdcClone.Movement;
             temp.PostingDate.Value = LocalConfiguration.GetDateTime().Date;

@@ -219,7 +219,7 @@ namespace AKUZ.Client {
 					RefreshData();
 				}
 			} else {
-				ONK_CYTOLOGY_RESULT onkProtocol = OnkCytologyRoute.Apartment.GetInstance("PELVETEC.ONK_CYTOLOGY_RESULT", true) as ONK_CYTOLOGY_RESULT;
+				ONK_CYTOLOGY_RESULT onkProtocol = OnkCytologyRoute.Apartment.GetInstance("AKUZ.ONK_CYTOLOGY_RESULT", true) as ONK_CYTOLOGY_RESULT;
 				// The posting date is set to today's date with no time part.
 				onkProtocol.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
 				onkProtocol.OnkCytologyRoute = OnkCytologyRoute;
@@ -344,7 +344,7 @@ namespace AKUZ.Client {
 			// Построить условие выборки по госпитализации, медицинской карте, посещению
 			Criteria stdAddFilter = new Criteria();
 			StandardListFormParameters parameters = new StandardListFormParameters();
-			parameters.Entity = "PELVETEC.MEDICAL_EXAMINATION";
+			parameters.Entity = "AKUZ.MEDICAL_EXAMINATION";
 			parameters.MultiSelect = true;
 			parameters.Context = "view_more";
 		   	parameters.FetchAttributes = new PathsCollection();
@@ -360,9 +360,9 @@ namespace AKUZ.Client {
                     AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
                     AMBULANCE_EVENT.sicAmbulanceEventMovementCardLinks
                 });
-                ccLinkMovLpuPol.EntityName = "PELVETEC.AMBULANCE_EVENT_MOVEMENT_CARD_LINK";
+                ccLinkMovLpuPol.EntityName = "AKUZ.AMBULANCE_EVENT_MOVEMENT_CARD_LINK";
                 ccLinkMovLpuPol.Condition = new Criterion(new Path(new ILexem[] { 
-                    new StepAs("PELVETEC.ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK"),
+                    new StepAs("AKUZ.ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK"),
                     ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK.sipOnkMovementCard
                 }), new BaseObjectOperand(OnkCytologyRoute.OnkMovementCard, null));
 				stdAddFilter.Add(ccLinkMovLpuPol); // добавляем условие выборки посещений по текущей госпитализации

@@ -253,11 +253,11 @@ namespace AKUZ.Client
             // whose patient's registry holds this notice's movement card and whose LPU is the
             // candidate LPU of the outer query (OwnerQueryLevel = 1).
             CriterionExists exists = new CriterionExists();
-            exists.EntityName = "PELVETEC.AMBULANCE_CARD";
+            exists.EntityName = "AKUZ.AMBULANCE_CARD";
             Criteria crt = new Criteria();
             CriterionChildExists childExists = new CriterionChildExists();
             childExists.Path = new Path(AMBULANCE_CARD.sipPatient, PATIENT.silOnkRegistry, ONK_REGISTRY.sicOnkMovementCards);
-            childExists.EntityName = "PELVETEC.ONK_MOVEMENT_CARD";
+            childExists.EntityName = "AKUZ.ONK_MOVEMENT_CARD";
             // This compares against the movement card's primary key, so the notice needs a
             // movement card here.
             childExists.Condition = new Criterion(new Path(ONK_MOVEMENT_CARD.siaOnkMovementCardID), new ConstOperand(OnkFirstPatientDiagNotification.OnkMovementCard.PrimaryKey));
@@ -289,7 +289,7 @@ namespace AKUZ.Client
             {
 	            // A new registry card is created in the movement card's apartment, owned by the
 	            // current user and linked to the same registry.
-	            var newOnkRegCard = (ONK_REGISTRY_CARD)(OnkFirstPatientDiagNotification.OnkMovementCard.Apartment.GetInstance("PELVETEC.ONK_REGISTRY_CARD", true));
+	            var newOnkRegCard = (ONK_REGISTRY_CARD)(OnkFirstPatientDiagNotification.OnkMovementCard.Apartment.GetInstance("AKUZ.ONK_REGISTRY_CARD", true));
 	            newOnkRegCard.Users = LocalConfiguration.CurrentUser;
 	            newOnkRegCard.OnkRegistry = OnkFirstPatientDiagNotification.OnkMovementCard.OnkRegistry;
 
@@ -410,7 +410,7 @@ namespace AKUZ.Client
             ONK_REGISTRY_CARD oldCard;
             if ((OnkFirstPatientDiagNotification.OnkMovementCard.OnkRegistryCard == null))
             {
-                var newOnkRegCard = (ONK_REGISTRY_CARD)(OnkFirstPatientDiagNotification.OnkMovementCard.Apartment.GetInstance("PELVETEC.ONK_REGISTRY_CARD", true));
+                var newOnkRegCard = (ONK_REGISTRY_CARD)(OnkFirstPatientDiagNotification.OnkMovementCard.Apartment.GetInstance("AKUZ.ONK_REGISTRY_CARD", true));
                 newOnkRegCard.Users = LocalConfiguration.CurrentUser;
                 newOnkRegCard.OnkRegistry = OnkFirstPatientDiagNotification.OnkMovementCard.OnkRegistry;
 

@@ -84,8 +84,8 @@ namespace AKUZ.Client
             // These paths are fetched with the plan because the form reads each component's drug
             // and builds the tree from them.
             p.Add(new Path(OPERATION_ANAESTHESIA_PLAN.sicAnaesthesiaPlanComponents, ANAESTHESIA_PLAN_COMPONENT.sipDictionaryAnaesthesiaDrug));
-            p.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("PELVETEC.EMERGENCY_EVENT"), EMERGENCY_EVENT.sipDoctorWardExamination, MEDICAL_EXAMINATION.siaDrugAllergy));
-            p.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("PELVETEC.EMERGENCY_EVENT"), EMERGENCY_EVENT.sipDoctorWardExamination, MEDICAL_EXAMINATION.siaFoodAllergy));
+            p.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("AKUZ.EMERGENCY_EVENT"), EMERGENCY_EVENT.sipDoctorWardExamination, MEDICAL_EXAMINATION.siaDrugAllergy));
+            p.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("AKUZ.EMERGENCY_EVENT"), EMERGENCY_EVENT.sipDoctorWardExamination, MEDICAL_EXAMINATION.siaFoodAllergy));
             return p;
         }
 
@@ -119,7 +119,7 @@ namespace AKUZ.Client
         /// </summary>
         private void CreateTreeView()
         {
-            Query query = new Query("PELVETEC.DICTIONARY_ANAESTHESIA_DRUG");
+            Query query = new Query("AKUZ.DICTIONARY_ANAESTHESIA_DRUG");
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(DICTIONARY_ANAESTHESIA_DRUG.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
             query.ReturnAttributes.Add(new Path(DICTIONARY_ANAESTHESIA_DRUG.sichDrugsGroup));

@@ -171,7 +171,7 @@ namespace AKUZ.Client
             calendar2.Items.Clear();
 
             // класс запроса к БД
-            Query query = new Query("PELVETEC.PLANNED_OPERATION");
+            Query query = new Query("AKUZ.PLANNED_OPERATION");
             Criteria criteria = new Criteria();
 
             // добавляем стандартный критерий по текущей дате и 
@@ -626,7 +626,7 @@ namespace AKUZ.Client
                     if (MessageBox.Show("Создать протокол оперативного вмешательста?", "Пользовательские действия", MessageBoxButtons.OKCancel) == DialogResult.OK)
                     {
                         //создание протокола
-                        opProtocol = plannedOperationItem.Apartment.GetInstance("PELVETEC.OPERATION_PROTOCOL", true) as OPERATION_PROTOCOL;
+                        opProtocol = plannedOperationItem.Apartment.GetInstance("AKUZ.OPERATION_PROTOCOL", true) as OPERATION_PROTOCOL;
                         plannedOperationItem.RouteToOperation.OperationProtocol = opProtocol;
                         opProtocol.RouteToOperation = plannedOperationItem.RouteToOperation;
                         opProtocol.CreateDateTime.Value = LocalConfiguration.GetDateTime();

@@ -33,7 +33,7 @@ namespace AKUZ.Client
 		{
             // fk selects which reference book the picker is filtered to; the picker shows only
             // entries linked to it.
-            object fk = EHR.Entities.GetEhrRusRefBookIDProcess.Run("PELVETEC.CDA_PREVIOUSLY_OCCURING_COMLICATIONS", "EhrRusT223619B9Q");
+            object fk = EHR.Entities.GetEhrRusRefBookIDProcess.Run("AKUZ.CDA_PREVIOUSLY_OCCURING_COMLICATIONS", "EhrRusT223619B9Q");
             StandardListFormParameters eP = new StandardListFormParameters();
             eP.Entity = "EHR.EHR_RUS_T223619B9Q";
             eP.AutoSelectNewObject = true;

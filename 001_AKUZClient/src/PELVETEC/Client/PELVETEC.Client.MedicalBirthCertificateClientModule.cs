@@ -71,14 +71,14 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.AMBULANCE_CARD"));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.AMBULANCE_CARD"));
             return keys;
         }
         public override List<PriteTra.Common.ProcessKey> GetProcessKeys()
         {
             List<PriteTra.Common.ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.BIRTH_CERTIFICATE"));
-            keys.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", "PELVETEC.AMBULANCE_CARD"));
+            keys.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", "AKUZ.BIRTH_CERTIFICATE"));
+            keys.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", "AKUZ.AMBULANCE_CARD"));
             return keys;
         }
         protected override Lexem GetFilterLexem(bool culled)
@@ -93,9 +93,9 @@ namespace AKUZ.Client
         }
         public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
         {
-            if (bo.Description.Name == "PELVETEC.BIRTH_CERTIFICATE")
+            if (bo.Description.Name == "AKUZ.BIRTH_CERTIFICATE")
             {
-                collection.AddToAll(ProcessCommand.CreateForEntity(BaseObject.NewObjectCommandName, ListCreateProcess.Create("PELVETEC.BIRTH_CERTIFICATE", false, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
+                collection.AddToAll(ProcessCommand.CreateForEntity(BaseObject.NewObjectCommandName, ListCreateProcess.Create("AKUZ.BIRTH_CERTIFICATE", false, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
             }
             base.DefineCommands(collection, bo, context, requestType);
         }
@@ -116,11 +116,11 @@ namespace AKUZ.Client
                             AKUZ.Entities.AMBULANCE_CARD card = (AKUZ.Entities.AMBULANCE_CARD)obj;
                             if (card.Number.IsNull)
                                 // инициализация номера
-                                card.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateFormatNumber("PELVETEC.AMBULANCE_CARD", AKUZ.Entities.LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
+                                card.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateFormatNumber("AKUZ.AMBULANCE_CARD", AKUZ.Entities.LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                                                 AKUZ.Entities.LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, AKUZ.Entities.LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
                             if (card.Patient == null)
                             {
-                                card.Patient = (PATIENT)card.Apartment.GetInstance("PELVETEC.PATIENT", true);
+                                card.Patient = (PATIENT)card.Apartment.GetInstance("AKUZ.PATIENT", true);
                                 card.Patient.AmbulanceCards.Add(card);
                             }
                         }
@@ -146,7 +146,7 @@ namespace AKUZ.Client
                 IForm form = null;
                 // Only BIRTH_CERTIFICATE gets this form. Every other entity goes to the base
                 // Prepare, and SendOnServer is cleared in both cases.
-                if (obj.Description.Name == "PELVETEC.BIRTH_CERTIFICATE")
+                if (obj.Description.Name == "AKUZ.BIRTH_CERTIFICATE")
                 {
                     form = new AKUZ.Client.BirthCertificateForm();
                 }
@@ -196,7 +196,7 @@ namespace AKUZ.Client
         {
             get
             {
-                return "PELVETEC.BIRTH_CERTIFICATE";
+                return "AKUZ.BIRTH_CERTIFICATE";
             }
         }
 

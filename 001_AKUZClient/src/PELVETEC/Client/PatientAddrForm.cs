@@ -115,18 +115,18 @@ namespace AKUZ.Client
 
             // Country, region and district are not bound to the address. They only narrow the
             // lists, and they are refilled from the settlement on each refresh.
-            rajonLinkBox.Entity = "PELVETEC.RAJON";
+            rajonLinkBox.Entity = "AKUZ.RAJON";
             rajonLinkBox.FetchAttributes = new PathsCollection
             {
                 new Path(RAJON.sipRegion, BaseObject.SSDisplayName),
                 new Path(RAJON.sipRegion, REGION.sipCountry, BaseObject.SSDisplayName)
             };
-            regionLinkBox.Entity = "PELVETEC.REGION";
+            regionLinkBox.Entity = "AKUZ.REGION";
             regionLinkBox.FetchAttributes = new PathsCollection
             {
                 new Path(REGION.sipCountry, BaseObject.SSDisplayName)
             };
-            countryLinkBox.Entity = "PELVETEC.COUNTRY";
+            countryLinkBox.Entity = "AKUZ.COUNTRY";
         }
 
         protected override void OnLoad(EventArgs e)

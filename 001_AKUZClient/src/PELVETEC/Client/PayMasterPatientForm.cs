@@ -41,7 +41,7 @@ namespace AKUZ.Client
                     cashCode = value;
                     Criteria conditionCashMachine = new Criteria();
                     conditionCashMachine.Add(new Criterion(new Path(CASH_MACHINE.siaCashMachineID), new ConstOperand((int)value)));
-                    QueryValueResult resultCashMachine = new QueryValue("PELVETEC.CASH_MACHINE", conditionCashMachine) { Value = CASH_MACHINE.siaName }.Run();
+                    QueryValueResult resultCashMachine = new QueryValue("AKUZ.CASH_MACHINE", conditionCashMachine) { Value = CASH_MACHINE.siaName }.Run();
                     return string.Format("Кассовый аппарат № {0} | {1}", (int)value, resultCashMachine[0, 0]);
                 }
                 else

@@ -199,7 +199,7 @@ namespace AKUZ.Client
             result.Add(PULMO_REGISTRY.sicPulmoRecords.Append(PULMO_RECORD.sipCreatedPost));
             // StepAs narrows records to PULMO_COMPUTER_TOMOGRAPHY so their hospital card link is
             // loaded with the form; deleting a card or a record walks that link.
-            result.Add(PULMO_REGISTRY.sicPulmoRecords.Append(new StepAs("PELVETEC.PULMO_COMPUTER_TOMOGRAPHY")).Append(PULMO_COMPUTER_TOMOGRAPHY.sipPulmoHospitalMovementCard));
+            result.Add(PULMO_REGISTRY.sicPulmoRecords.Append(new StepAs("AKUZ.PULMO_COMPUTER_TOMOGRAPHY")).Append(PULMO_COMPUTER_TOMOGRAPHY.sipPulmoHospitalMovementCard));
 
             result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipAmbulanceCard));
             result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipRegistration).Append(REGISTRATION.sipLpuMain));
@@ -286,7 +286,7 @@ namespace AKUZ.Client
                     PULMO_AMBULANCE_MOVEMENT_CARD pulmoAmbulanceMovementCard =
                         (PULMO_AMBULANCE_MOVEMENT_CARD)
                         this.PulmoRegistry.Apartment.GetInstance(
-                            "PELVETEC.PULMO_AMBULANCE_MOVEMENT_CARD", true);
+                            "AKUZ.PULMO_AMBULANCE_MOVEMENT_CARD", true);
                     // The back reference is needed because fillThrombolysis reads the registry
                     // through the card's PulmoRegistry.
                     pulmoAmbulanceMovementCard.PulmoRegistry = this.PulmoRegistry;
@@ -346,7 +346,7 @@ namespace AKUZ.Client
                 THROMBOLYSIS thrombolysis =
                     (THROMBOLYSIS)
                     this.PulmoRegistry.PulmoAmbulanceMovementCard.Apartment.GetInstance(
-                        "PELVETEC.THROMBOLYSIS", true);
+                        "AKUZ.THROMBOLYSIS", true);
                 thrombolysis.PulmoAmbulanceMovementCard = this.PulmoRegistry.PulmoAmbulanceMovementCard;
                 fillThrombolysis(thrombolysis);
 
@@ -785,7 +785,7 @@ namespace AKUZ.Client
                 // the dialog returns it; RefreshData then updates the delete button and the ok
                 // icon.
                 PULMO_OUTCOME pulmoOutcome =
-                    (PULMO_OUTCOME) this.PulmoRegistry.Apartment.GetInstance("PELVETEC.PULMO_OUTCOME", true);
+                    (PULMO_OUTCOME) this.PulmoRegistry.Apartment.GetInstance("AKUZ.PULMO_OUTCOME", true);
                 pulmoOutcome.PulmoRegistry = this.PulmoRegistry;
                 pulmoOutcome = PriteTra.Processes.UI.OpenFormProcess.Run(pulmoOutcome, true, "Pulmology", this,
                                                                  PULMO_REGISTRY.silPulmoOutcome) as
@@ -903,7 +903,7 @@ namespace AKUZ.Client
                         if (mcode.Length > 6)
                         {
                             Criterion criterion = new Criterion(LPU_MAIN.siaLpuCode, new ConstOperand(mcode.Substring(0, 6)));
-                            Query query = new Query("PELVETEC.LPU_MAIN", criterion);
+                            Query query = new Query("AKUZ.LPU_MAIN", criterion);
                             query.ReturnAttributes.Add(LPU_MAIN.siaName);
                             QueryResult res = query.Run();
                             if (res.Count > 0)
@@ -1068,7 +1068,7 @@ namespace AKUZ.Client
             PULMO_REGISTRY Pulmo = (PULMO_REGISTRY)this.PulmoRegistry.Clone();
             PULMO_COMPUTER_TOMOGRAPHY currPulmoComputerTomography =
                 (PULMO_COMPUTER_TOMOGRAPHY)
-                Pulmo.Apartment.GetInstance("PELVETEC.PULMO_COMPUTER_TOMOGRAPHY", true);
+                Pulmo.Apartment.GetInstance("AKUZ.PULMO_COMPUTER_TOMOGRAPHY", true);
             Pulmo.PulmoRecords.Add(currPulmoComputerTomography);
 
             //Добавляем исследование КТ
@@ -1092,7 +1092,7 @@ namespace AKUZ.Client
             PULMO_REGISTRY Pulmo = (PULMO_REGISTRY)this.PulmoRegistry.Clone();
             PULMO_COAGULOGRAM currPulmoCoagulogram =
                 (PULMO_COAGULOGRAM)
-                Pulmo.Apartment.GetInstance("PELVETEC.PULMO_COAGULOGRAM", true);
+                Pulmo.Apartment.GetInstance("AKUZ.PULMO_COAGULOGRAM", true);
             Pulmo.PulmoRecords.Add(currPulmoCoagulogram);
 
             currPulmoCoagulogram =
@@ -1114,7 +1114,7 @@ namespace AKUZ.Client
             PULMO_REGISTRY Pulmo = (PULMO_REGISTRY)this.PulmoRegistry.Clone();
             PULMO_BACTERIAL_INFECTION_SIGNS currPulmoBacterialInfectionSigns =
                 (PULMO_BACTERIAL_INFECTION_SIGNS)
-                Pulmo.Apartment.GetInstance("PELVETEC.PULMO_BACTERIAL_INFECTION_SIGNS", true);
+                Pulmo.Apartment.GetInstance("AKUZ.PULMO_BACTERIAL_INFECTION_SIGNS", true);
             Pulmo.PulmoRecords.Add(currPulmoBacterialInfectionSigns);
 
             currPulmoBacterialInfectionSigns = OpenFormProcess.Run(currPulmoBacterialInfectionSigns, true, null, this, PulmoRecordsDbcListView2.DataPath)
@@ -1135,7 +1135,7 @@ namespace AKUZ.Client
             PULMO_REGISTRY Pulmo = (PULMO_REGISTRY)this.PulmoRegistry.Clone();
             PULMO_INSTRUMENTAL_RESEARCH currPulmoInstrumentalResearch =
                 (PULMO_INSTRUMENTAL_RESEARCH)
-                Pulmo.Apartment.GetInstance("PELVETEC.PULMO_INSTRUMENTAL_RESEARCH", true);
+                Pulmo.Apartment.GetInstance("AKUZ.PULMO_INSTRUMENTAL_RESEARCH", true);
             Pulmo.PulmoRecords.Add(currPulmoInstrumentalResearch);
 
             currPulmoInstrumentalResearch = OpenFormProcess.Run(currPulmoInstrumentalResearch, true, null, this, PulmoRecordsDbcListView2.DataPath)
@@ -1188,7 +1188,7 @@ namespace AKUZ.Client
                 PREGNANT_RISK_ASSESSMENT pregnantRiskAssessment =
                     (PREGNANT_RISK_ASSESSMENT)
                     this.PulmoRegistry.PulmoAmbulanceMovementCard.Apartment.GetInstance(
-                        "PELVETEC.PREGNANT_RISK_ASSESSMENT", true);
+                        "AKUZ.PREGNANT_RISK_ASSESSMENT", true);
                 pregnantRiskAssessment.PulmoAmbulanceMovementCard = this.PulmoRegistry.PulmoAmbulanceMovementCard;
                 fillRiskAssessment(pregnantRiskAssessment);
 

@@ -162,15 +162,15 @@ namespace AKUZ.Client
 				CriterionExists criterionExists =
 					new CriterionExists
 					{
-						EntityName = "PELVETEC.RESOURCE_SERVICE",
+						EntityName = "AKUZ.RESOURCE_SERVICE",
 						Condition = new Criteria 
 						{ 
 							new Criterion( new Path( BRANCH.siaLpuID ) { OwnerQueryLevel = 1 }, new Path( RESOURCE_SERVICE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaLpuID ) ),
 							new Criterion( new Path( RESOURCE_SERVICE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaLpuID ), new ConstOperand( routeToDiagnostics.PerformerLpu.LpuID.Value ) ),
-							new Criterion( new MathOperator {  Sign = "&", Operand1 = new Path( RESOURCE_SERVICE.sipResource, RESOURCE.sichPermission ), Operand2 = new ChoiceOperand( 1 << 4, "PELVETEC.RESOURCE", "Permission" ) }, new ChoiceOperand( 1 << 4, "PELVETEC.RESOURCE", "Permission" ) ),
-							new Criterion( new MathOperator {  Sign = "&", Operand1 = new Path( RESOURCE_SERVICE.sipResource, RESOURCE.sichPermission ), Operand2 = new ChoiceOperand( 1 << 7, "PELVETEC.RESOURCE", "Permission" ) }, new ChoiceOperand( 1 << 7, "PELVETEC.RESOURCE", "Permission" ) ),
+							new Criterion( new MathOperator {  Sign = "&", Operand1 = new Path( RESOURCE_SERVICE.sipResource, RESOURCE.sichPermission ), Operand2 = new ChoiceOperand( 1 << 4, "AKUZ.RESOURCE", "Permission" ) }, new ChoiceOperand( 1 << 4, "AKUZ.RESOURCE", "Permission" ) ),
+							new Criterion( new MathOperator {  Sign = "&", Operand1 = new Path( RESOURCE_SERVICE.sipResource, RESOURCE.sichPermission ), Operand2 = new ChoiceOperand( 1 << 7, "AKUZ.RESOURCE", "Permission" ) }, new ChoiceOperand( 1 << 7, "AKUZ.RESOURCE", "Permission" ) ),
 							new Criterion( new Path( RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.sipEhrRus5p7qt9v2nb, EHR.Entities.EHR_RUS_5P7QT9V2NB.siaCodeEHR ), new ConstOperand( routeToDiagnostics.Research.EhrRus5p7qt9v2nb.CodeEHR.Value )),
-							new Criterion( new Path( RESOURCE_SERVICE.sipResource, RESOURCE.sichDatamartPermission ), new ChoiceOperand( 3, "PELVETEC.RESOURCE", "DatamartPermission" ), true ),
+							new Criterion( new Path( RESOURCE_SERVICE.sipResource, RESOURCE.sichDatamartPermission ), new ChoiceOperand( 3, "AKUZ.RESOURCE", "DatamartPermission" ), true ),
 						}
 					};
 
@@ -186,15 +186,15 @@ namespace AKUZ.Client
 					CriterionExists criterionExists =
 						new CriterionExists
 						{
-							EntityName = "PELVETEC.RESOURCE",
+							EntityName = "AKUZ.RESOURCE",
 							Condition = new Criteria 
 							{ 
 								new Criterion( new Path( BRANCH.siaLpuID ) { OwnerQueryLevel = 1 }, new Path( RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaLpuID ) ),
 								new Criterion( new Path( RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaLpuID ), new ConstOperand( routeToDoctorInspection.PerformerLpu.LpuID.Value ) ),
-								new Criterion( new MathOperator {  Sign = "&", Operand1 = new Path( RESOURCE.sichPermission ), Operand2 = new ChoiceOperand( 1 << 4, "PELVETEC.RESOURCE", "Permission" ) }, new ChoiceOperand( 1 << 4, "PELVETEC.RESOURCE", "Permission" ) ),
-								new Criterion( new MathOperator {  Sign = "&", Operand1 = new Path( RESOURCE.sichPermission ), Operand2 = new ChoiceOperand( 1 << 7, "PELVETEC.RESOURCE", "Permission" ) }, new ChoiceOperand( 1 << 7, "PELVETEC.RESOURCE", "Permission" ) ),
+								new Criterion( new MathOperator {  Sign = "&", Operand1 = new Path( RESOURCE.sichPermission ), Operand2 = new ChoiceOperand( 1 << 4, "AKUZ.RESOURCE", "Permission" ) }, new ChoiceOperand( 1 << 4, "AKUZ.RESOURCE", "Permission" ) ),
+								new Criterion( new MathOperator {  Sign = "&", Operand1 = new Path( RESOURCE.sichPermission ), Operand2 = new ChoiceOperand( 1 << 7, "AKUZ.RESOURCE", "Permission" ) }, new ChoiceOperand( 1 << 7, "AKUZ.RESOURCE", "Permission" ) ),
 								new Criterion( new Path( RESOURCE.sipSpeciality, SPECIALITY.sipEhrRusUk23amlfl7, EHR.Entities.EHR_RUS_UK23AMLFL7.siaIdEHR ), new ConstOperand( routeToDoctorInspection.Speciality.EhrRusUk23amlfl7.IdEHR.Value ) ),
-								new Criterion( new Path( RESOURCE.sichDatamartPermission ), new ChoiceOperand( 3, "PELVETEC.RESOURCE", "DatamartPermission" ), true ),
+								new Criterion( new Path( RESOURCE.sichDatamartPermission ), new ChoiceOperand( 3, "AKUZ.RESOURCE", "DatamartPermission" ), true ),
 							}
 						};
 

@@ -105,25 +105,25 @@ namespace AKUZ.Client
                 {
                     // X-ray studies are matched by the entity type's full name, not by EntityID,
                     // because they may need extra parameters copied from the referral's add-info.
-                    if (this.RouteToDiagnostics.Research.ResearchType.FullName == "PELVETEC.X_RAY_DIAGNOSTICS")
+                    if (this.RouteToDiagnostics.Research.ResearchType.FullName == "AKUZ.X_RAY_DIAGNOSTICS")
                     {
                         if ((this.RouteToDiagnostics.RouteToDiagnosticsAddInfo != null) && (((X_RAY_ADD_INFO)this.RouteToDiagnostics.RouteToDiagnosticsAddInfo).XRayAddParamss.Count > 0))
                         {
-                            X_RAY_DIAGNOSTICS diag = copy.Apartment.GetInstance("PELVETEC.X_RAY_DIAGNOSTICS", true) as X_RAY_DIAGNOSTICS;
+                            X_RAY_DIAGNOSTICS diag = copy.Apartment.GetInstance("AKUZ.X_RAY_DIAGNOSTICS", true) as X_RAY_DIAGNOSTICS;
 
                             DiagnosticsClientModule.UpdateXRayResearchess(this.RouteToDiagnostics, diag);
                             results = diag;
                         }
                         else
                         {
-                            results = copy.Apartment.GetInstance("PELVETEC.X_RAY_DIAGNOSTICS", true) as X_RAY_DIAGNOSTICS;
+                            results = copy.Apartment.GetInstance("AKUZ.X_RAY_DIAGNOSTICS", true) as X_RAY_DIAGNOSTICS;
                         }
                     }
                     else
                         results = copy.Apartment.GetInstance(this.RouteToDiagnostics.Research.ResearchType.EntityID.Value, true) as DIAGNOSTICS_RESULTS;
                 }
                 else
-                    results = copy.Apartment.GetInstance("PELVETEC.DIAGNOSTICS_RESULTS", true) as DIAGNOSTICS_RESULTS;
+                    results = copy.Apartment.GetInstance("AKUZ.DIAGNOSTICS_RESULTS", true) as DIAGNOSTICS_RESULTS;
                 // copy_results refers to the same object as results. Later it is replaced by
                 // whatever the result form returns.
                 DIAGNOSTICS_RESULTS copy_results = results;
@@ -174,7 +174,7 @@ namespace AKUZ.Client
                 }
                 if (this.RouteToDiagnostics.Research.AnalysisMedicalServiceLink != null)
                 {
-                    ANALYSIS_DIAGNOSTIC_RESULT_LINK analResLink = copy.Apartment.GetInstance("PELVETEC.ANALYSIS_DIAGNOSTIC_RESULT_LINK", true) as ANALYSIS_DIAGNOSTIC_RESULT_LINK;
+                    ANALYSIS_DIAGNOSTIC_RESULT_LINK analResLink = copy.Apartment.GetInstance("AKUZ.ANALYSIS_DIAGNOSTIC_RESULT_LINK", true) as ANALYSIS_DIAGNOSTIC_RESULT_LINK;
                     if (!this.RouteToDiagnostics.TemplateContext.IsNull)
                         analResLink.TemplateSelection.Value = this.RouteToDiagnostics.TemplateContext.Value;
                     copy_results.AnalysisDiagnosticResultLink = analResLink;
@@ -328,7 +328,7 @@ namespace AKUZ.Client
                 }
                 ROUTE_TO_DIAGNOSTICS copy = this.RouteToDiagnostics.Clone() as ROUTE_TO_DIAGNOSTICS;
 
-                CANCEL_DIAGNOSTICS copy_results = BaseObject.GetInstance("PELVETEC.CANCEL_DIAGNOSTICS", true) as CANCEL_DIAGNOSTICS;
+                CANCEL_DIAGNOSTICS copy_results = BaseObject.GetInstance("AKUZ.CANCEL_DIAGNOSTICS", true) as CANCEL_DIAGNOSTICS;
                 // The ambulance event is taken from the new document's own apartment through
                 // GetTheSame. The cancellation is created in a fresh apartment rather than the
                 // clone's.
@@ -506,10 +506,10 @@ namespace AKUZ.Client
             if ((this.RouteToDiagnostics.Research != null) && (this.RouteToDiagnostics.IsNew))
             {
                 QueryValue query = new QueryValue();
-                query.EntityName = "PELVETEC.RESOURCE_SCHEDULE";
+                query.EntityName = "AKUZ.RESOURCE_SCHEDULE";
                 query.Value = new Path(AKUZ.Entities.RESOURCE_SCHEDULE.siaResourceScheduleID);
                 Criteria single_criteria = new PriteTra.Expression.Criteria(
-                    new CriterionChildExists(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sipResource, AKUZ.Entities.RESOURCE.sicResourceServices), "PELVETEC.RESOURCE_SERVICE",
+                    new CriterionChildExists(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sipResource, AKUZ.Entities.RESOURCE.sicResourceServices), "AKUZ.RESOURCE_SERVICE",
                                                 new Criterion(new Path(AKUZ.Entities.RESOURCE_SERVICE.sipMedicalService),
                                                             new PriteTra.Expression.BaseObjectOperand(this.RouteToDiagnostics.Research)
                                                             )));
@@ -559,7 +559,7 @@ namespace AKUZ.Client
                 }
                 if (this.RouteToDiagnostics.Research.AnalysisInfoServiceLink != null)
                 {
-                    RouteToDiagnostics.AnalysisInfoRouteLink = this.RouteToDiagnostics.Apartment.GetInstance("PELVETEC.ANALYSIS_INFO_ROUTE_LINK", true) as ANALYSIS_INFO_ROUTE_LINK;
+                    RouteToDiagnostics.AnalysisInfoRouteLink = this.RouteToDiagnostics.Apartment.GetInstance("AKUZ.ANALYSIS_INFO_ROUTE_LINK", true) as ANALYSIS_INFO_ROUTE_LINK;
                     this.RouteToDiagnostics.Research.AnalysisInfoServiceLink.AnalysisTemplate.FetchAttributes = ANALYSIS_TEMPLATE.PrepareRequiredAttrs(ANALYSIS_TEMPLATE.ContextPaths);
                     this.RouteToDiagnostics.Research.AnalysisInfoServiceLink.AnalysisTemplate.Fetch(false);
                     RouteToDiagnostics.AnalysisInfoRouteLink.TemplateSelection.Value = ANALYSIS_TEMPLATE.CreateCleanContext(this.RouteToDiagnostics.Research.AnalysisInfoServiceLink.AnalysisTemplate);

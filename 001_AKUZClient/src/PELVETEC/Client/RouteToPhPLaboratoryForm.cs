@@ -48,7 +48,7 @@ namespace AKUZ.Client
 
         protected override void CustomInitControls()
         {
-            ResearchLinkBox.Entity = "PELVETEC.RESEARCH";
+            ResearchLinkBox.Entity = "AKUZ.RESEARCH";
             ResearchLinkBox.DisplayLexem = new Path(global::AKUZ.Entities.MEDICAL_SERVICE.siaName);
             ResearchLinkBox.SetSearchPath(new Path(global::AKUZ.Entities.MEDICAL_SERVICE.siaName), new Path(global::AKUZ.Entities.MEDICAL_SERVICE.siaCode));
             ResearchLinkBox.HiddenFilter = new Criterion(global::AKUZ.Entities.MEDICAL_SERVICE.sipPerformerLpu, new ConstOperand((ConstOperand)null));
@@ -71,7 +71,7 @@ namespace AKUZ.Client
 
         private void RouteAddButton_Click(object sender, EventArgs e)
         {
-            global::AKUZ.Entities.ROUTE_TO_DIAGNOSTICS newrow = (global::AKUZ.Entities.ROUTE_TO_DIAGNOSTICS)BaseObject.GetInstance("PELVETEC.ROUTE_TO_DIAGNOSTICS", true);
+            global::AKUZ.Entities.ROUTE_TO_DIAGNOSTICS newrow = (global::AKUZ.Entities.ROUTE_TO_DIAGNOSTICS)BaseObject.GetInstance("AKUZ.ROUTE_TO_DIAGNOSTICS", true);
             newrow.AmbulanceEvent = ambulance_Event;
             newrow.Post = post_;
             newrow.Priority.Value = 2;

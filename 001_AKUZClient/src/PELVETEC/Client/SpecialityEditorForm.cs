@@ -95,7 +95,7 @@ namespace AKUZ.Client
 			Criteria crit = new Criteria();
 			// Keeps only organizations that have at least one branch.
 			CriterionChildExists critbrnchExist = new CriterionChildExists();
-			critbrnchExist.EntityName = "PELVETEC.BRANCH";
+			critbrnchExist.EntityName = "AKUZ.BRANCH";
 			critbrnchExist.Path = new Path(new ILexem[] { Entities.LPU_SETTINGS.sipLpuMain, Entities.LPU_MAIN.sicBranchs });
 			crit.Add(critbrnchExist);
 
@@ -118,7 +118,7 @@ namespace AKUZ.Client
 			}
 
 
-			Query q = new Query("PELVETEC.LPU_SETTINGS", crit);
+			Query q = new Query("AKUZ.LPU_SETTINGS", crit);
 			q.ReturnAttributes.Add(new Path(new ILexem[] { LPU_SETTINGS.sipLpuMain, LPU_MAIN.siaName }));
 			q.ReturnAttributes.Add(new Path(new ILexem[] { LPU_SETTINGS.sipLpuMain, LPU_MAIN.siaCode }));
 			q.ReturnAttributes.Add(new Path(new ILexem[] { Entities.LPU_SETTINGS.sipLpuMain, Entities.LPU_MAIN.sicBranchs, Entities.BRANCH.siaName }));

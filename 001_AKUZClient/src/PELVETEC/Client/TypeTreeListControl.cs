@@ -33,7 +33,7 @@ namespace AKUZ.Client
                 base.AddLexemToOrderBy(MEDICAL_SERVICE_TYPE.siaName, false);
             }
             
-            else if (descr.Name == "PELVETEC.ICM_SERVICE")
+            else if (descr.Name == "AKUZ.ICM_SERVICE")
             {
                 // Only this branch sets Context, so the ICM service tree is the only one shown
                 // with the "TreeListView" layout.

@@ -91,7 +91,7 @@ namespace PriteTra.UI
 		public override void InitControls(IObjectDescription od)
 		{
 			// File list form not changed by control description (dependendable from entity name)
-			base.InitControls(BaseObject.GetObjectDescription("PELVETEC.MKB"));
+			base.InitControls(BaseObject.GetObjectDescription("AKUZ.MKB"));
         }
 
 

@@ -343,7 +343,7 @@ namespace PELVETEC.Processes
         {
             VCLib.Common.Process process = new VCLib.Common.Process(SaveAcceptProcessName, accept);
             // The link goes under the full entity name and may be null.
-            process.SetParameterValue("PELVETEC.SICK_CALL_ACCEPT_LINK_ADD", link);
+            process.SetParameterValue("AKUZ.SICK_CALL_ACCEPT_LINK_ADD", link);
             // The output is neither stored nor read, so the GetLast readers keep the previous
             // run's values.
             process.Run();

@@ -130,7 +130,7 @@ namespace PELVETEC.Processes
             var ambCardFilter = new CriterionChildExists
             {
                 Path = new Path(PATIENT.sicAmbulanceCards),
-                EntityName = "PELVETEC.AMBULANCE_CARD",
+                EntityName = "AKUZ.AMBULANCE_CARD",
                 Condition = new Criterion(AMBULANCE_CARD.siaAmbulanceCardID, new ConstOperand(ambulanceCardID))
             };
 

@@ -79,7 +79,7 @@ namespace AKUZ.Entities {
 
 
         /// <summary>
-        /// Создать бизнес - объект типа <see cref="PELVETEC.CDA_APGAR_SCALE_NEWBORN_RENMEZO"/> представленного информационной базой <see cref="od"/>, значением первичного ключа  <see cref="pkValue"/>,  и контекста данных <see cref="apartment"/>.
+        /// Создать бизнес - объект типа <see cref="AKUZ.CDA_APGAR_SCALE_NEWBORN_RENMEZO"/> представленного информационной базой <see cref="od"/>, значением первичного ключа  <see cref="pkValue"/>,  и контекста данных <see cref="apartment"/>.
         /// Создаваемый объект синхронизирован с бизнес - объектом исходного контекста данных.
         /// </summary>
         /// <param name="od">
@@ -97,13 +97,13 @@ namespace AKUZ.Entities {
         protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue) { return new CDA_APGAR_SCALE_NEWBORN_RENMEZO(od, apartment, pkValue); } // KernelGetObject
 
         /// <summary>
-        /// Solution name of type <see cref="PELVETEC.CDA_APGAR_SCALE_NEWBORN_RENMEZO"/>.
+        /// Solution name of type <see cref="AKUZ.CDA_APGAR_SCALE_NEWBORN_RENMEZO"/>.
         /// </summary>
         /// <param name="dataName">
         /// data source
         /// </param>
         /// <returns>
-        /// Новый экземпляр типа <see cref="PELVETEC.CDA_APGAR_SCALE_NEWBORN_RENMEZO"/>.
+        /// Новый экземпляр типа <see cref="AKUZ.CDA_APGAR_SCALE_NEWBORN_RENMEZO"/>.
         /// </returns>
         protected override BaseObject KernelGetObject() { return new CDA_APGAR_SCALE_NEWBORN_RENMEZO(this.DataName); }
 

@@ -20,7 +20,7 @@ using VMP.Entities;
 namespace AKUZ.Entities
 {
 	/// <summary>
-	/// Класс для сущности "PELVETEC.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC"
+	/// Класс для сущности "AKUZ.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC"
 	/// <br>Документ, удостоверяющий личность пациента, серия, номер, кем выдан.</br>
 	/// </summary>
 	[Serializable]
@@ -63,7 +63,7 @@ namespace AKUZ.Entities
 		/// </summary>
 		public const string ObjectDescription = "Документ, удостоверяющий личность пациента, серия, номер, кем выдан.";
 		/// <summary>
-		/// Строковый идентификатор сущности "PELVETEC.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC".
+		/// Строковый идентификатор сущности "AKUZ.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC".
 		/// </summary>
 		public const string _Entity = "AKUZ.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC";
 		/// <summary>

@@ -20,7 +20,7 @@ using VMP.Entities;
 namespace AKUZ.Entities
 {
 	/// <summary>
-	/// Класс для сущности "PELVETEC.CDA_MSE_REFERRAL_PROC_RESCONS"
+	/// Класс для сущности "AKUZ.CDA_MSE_REFERRAL_PROC_RESCONS"
 	/// <br>Направление на МСЭ (CDA). Консультации врачей специалистов (устаревшая сущность)</br>
 	/// </summary>
 	[Serializable]
@@ -59,7 +59,7 @@ namespace AKUZ.Entities
 		/// </summary>
 		public const string ObjectDescription = "Направление на МСЭ (CDA). Консультации врачей специалистов (устаревшая сущность)";
 		/// <summary>
-		/// Строковый идентификатор сущности "PELVETEC.CDA_MSE_REFERRAL_PROC_RESCONS".
+		/// Строковый идентификатор сущности "AKUZ.CDA_MSE_REFERRAL_PROC_RESCONS".
 		/// </summary>
 		public const string _Entity = "AKUZ.CDA_MSE_REFERRAL_PROC_RESCONS";
 		/// <summary>

@@ -20,7 +20,7 @@ using VMP.Entities;
 namespace AKUZ.Entities
 {
 	/// <summary>
-	/// Класс для сущности "PELVETEC.CDA_MSE_REFERRAL_PROC_RESINSTR"
+	/// Класс для сущности "AKUZ.CDA_MSE_REFERRAL_PROC_RESINSTR"
 	/// <br>Направление на МСЭ (CDA). Обследование</br>
 	/// </summary>
 	[Serializable]
@@ -79,7 +79,7 @@ namespace AKUZ.Entities
 		/// </summary>
 		public const string ObjectDescription = "Направление на МСЭ (CDA). Обследование";
 		/// <summary>
-		/// Строковый идентификатор сущности "PELVETEC.CDA_MSE_REFERRAL_PROC_RESINSTR".
+		/// Строковый идентификатор сущности "AKUZ.CDA_MSE_REFERRAL_PROC_RESINSTR".
 		/// </summary>
 		public const string _Entity = "AKUZ.CDA_MSE_REFERRAL_PROC_RESINSTR";
 		/// <summary>

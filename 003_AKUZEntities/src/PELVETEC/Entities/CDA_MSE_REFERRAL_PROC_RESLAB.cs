@@ -20,7 +20,7 @@ using VMP.Entities;
 namespace AKUZ.Entities
 {
 	/// <summary>
-	/// Класс для сущности "PELVETEC.CDA_MSE_REFERRAL_PROC_RESLAB"
+	/// Класс для сущности "AKUZ.CDA_MSE_REFERRAL_PROC_RESLAB"
 	/// <br>Направление на МСЭ (CDA). Результаты лабораторных исследований (устаревшая сущность)</br>
 	/// </summary>
 	[Serializable]
@@ -51,7 +51,7 @@ namespace AKUZ.Entities
 		/// </summary>
 		public const string ObjectDescription = "Направление на МСЭ (CDA). Результаты лабораторных исследований (устаревшая сущность)";
 		/// <summary>
-		/// Строковый идентификатор сущности "PELVETEC.CDA_MSE_REFERRAL_PROC_RESLAB".
+		/// Строковый идентификатор сущности "AKUZ.CDA_MSE_REFERRAL_PROC_RESLAB".
 		/// </summary>
 		public const string _Entity = "AKUZ.CDA_MSE_REFERRAL_PROC_RESLAB";
 		/// <summary>

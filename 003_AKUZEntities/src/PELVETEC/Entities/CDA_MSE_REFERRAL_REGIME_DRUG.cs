@@ -20,7 +20,7 @@ using VMP.Entities;
 namespace AKUZ.Entities
 {
 	/// <summary>
-	/// Класс для сущности "PELVETEC.CDA_MSE_REFERRAL_REGIME_DRUG"
+	/// Класс для сущности "AKUZ.CDA_MSE_REFERRAL_REGIME_DRUG"
 	/// <br>Направление на МСЭ (CDA). Перечень лекарственных препаратов для медицинского применения в рекомендациях</br>
 	/// </summary>
 	[Serializable]
@@ -55,7 +55,7 @@ namespace AKUZ.Entities
 		/// </summary>
 		public const string ObjectDescription = "Направление на МСЭ (CDA). Перечень лекарственных препаратов для медицинского применения в рекомендациях";
 		/// <summary>
-		/// Строковый идентификатор сущности "PELVETEC.CDA_MSE_REFERRAL_REGIME_DRUG".
+		/// Строковый идентификатор сущности "AKUZ.CDA_MSE_REFERRAL_REGIME_DRUG".
 		/// </summary>
 		public const string _Entity = "AKUZ.CDA_MSE_REFERRAL_REGIME_DRUG";
 		/// <summary>

@@ -104,7 +104,7 @@ namespace AKUZ.Entities {
 
 
         /// <summary>
-        /// Создать бизнес - объект типа <see cref="PELVETEC.CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES"/> представленного информационной базой <see cref="od"/>, значением первичного ключа  <see cref="pkValue"/>,  и контекста данных <see cref="apartment"/>.
+        /// Создать бизнес - объект типа <see cref="AKUZ.CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES"/> представленного информационной базой <see cref="od"/>, значением первичного ключа  <see cref="pkValue"/>,  и контекста данных <see cref="apartment"/>.
         /// Создаваемый объект синхронизирован с бизнес - объектом исходного контекста данных.
         /// </summary>
         /// <param name="od">
@@ -122,13 +122,13 @@ namespace AKUZ.Entities {
         protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue) { return new CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES(od, apartment, pkValue); } // KernelGetObject
 
         /// <summary>
-        /// Solution name of type <see cref="PELVETEC.CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES"/>.
+        /// Solution name of type <see cref="AKUZ.CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES"/>.
         /// </summary>
         /// <param name="dataName">
         /// data source
         /// </param>
         /// <returns>
-        /// Новый экземпляр типа <see cref="PELVETEC.CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES"/>.
+        /// Новый экземпляр типа <see cref="AKUZ.CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES"/>.
         /// </returns>
         protected override BaseObject KernelGetObject() { return new CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES(this.DataName); }
 

@@ -32,7 +32,7 @@ namespace AKUZ.Entities {
 		public const string ObjectDescription = "Заключение";
 
 		/// <summary>
-		/// Идентификатор объекта - "PELVETEC.CDA_SECTION_RESINFO_CHILD_SAN_CARD"
+		/// Идентификатор объекта - "AKUZ.CDA_SECTION_RESINFO_CHILD_SAN_CARD"
 		/// </summary>
 		public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_CHILD_SAN_CARD";
 

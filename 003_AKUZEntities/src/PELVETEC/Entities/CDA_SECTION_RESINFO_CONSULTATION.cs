@@ -43,7 +43,7 @@ namespace AKUZ.Entities {
 		public const string ObjectDescription = "Заключение врача-специалиста";
 
 		/// <summary>
-		/// Идентификатор объекта - "PELVETEC.CDA_SECTION_RESINFO_CONSULTATION"
+		/// Идентификатор объекта - "AKUZ.CDA_SECTION_RESINFO_CONSULTATION"
 		/// </summary>
 		public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_CONSULTATION";
 

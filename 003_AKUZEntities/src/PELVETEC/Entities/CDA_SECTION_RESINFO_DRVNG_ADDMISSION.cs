@@ -55,7 +55,7 @@ namespace AKUZ.Entities {
 		public const string ObjectDescription = "Заключение врача-терапевта";
 
 		/// <summary>
-		/// Идентификатор объекта - "PELVETEC.CDA_SECTION_RESINFO_DRVNG_ADDMISSION"
+		/// Идентификатор объекта - "AKUZ.CDA_SECTION_RESINFO_DRVNG_ADDMISSION"
 		/// </summary>
 		public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_DRVNG_ADDMISSION";
 

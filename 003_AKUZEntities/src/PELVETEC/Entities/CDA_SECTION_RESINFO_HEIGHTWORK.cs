@@ -29,7 +29,7 @@ namespace AKUZ.Entities {
 		public const string ObjectDescription = "Результаты обследования";
 
 		/// <summary>
-		/// Идентификатор объекта - "PELVETEC.CDA_SECTION_RESINFO_HEIGHTWORK"
+		/// Идентификатор объекта - "AKUZ.CDA_SECTION_RESINFO_HEIGHTWORK"
 		/// </summary>
 		public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_HEIGHTWORK";
 

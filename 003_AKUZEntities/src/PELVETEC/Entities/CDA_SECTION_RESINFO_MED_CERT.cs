@@ -30,7 +30,7 @@ namespace AKUZ.Entities {
 		public const string ObjectDescription = "Заключение";
 
 		/// <summary>
-		/// Идентификатор объекта - "PELVETEC.CDA_SECTION_RESINFO_MED_CERT"
+		/// Идентификатор объекта - "AKUZ.CDA_SECTION_RESINFO_MED_CERT"
 		/// </summary>
 		public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_MED_CERT";
 

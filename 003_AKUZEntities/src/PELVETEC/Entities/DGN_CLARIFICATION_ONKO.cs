@@ -152,7 +152,7 @@ namespace AKUZ.Entities
         
 		/// <summary>
 		/// Entity name used by the constructors and GetInstance. The child entity names in
-		/// GetRequiredAttributes follow the same "PELVETEC." prefix and must match their own classes
+		/// GetRequiredAttributes follow the same "AKUZ." prefix and must match their own classes
 		/// in the same way.
 		/// </summary>
 		public const string _Entity = "AKUZ.DGN_CLARIFICATION_ONKO";

@@ -18,7 +18,7 @@ namespace AKUZ.Entities
         #region Поля
 
         /// <summary>
-        /// Keys into Fields. Each must match a field of the "PELVETEC.FRBT_TUB_DISP_BACT"
+        /// Keys into Fields. Each must match a field of the "AKUZ.FRBT_TUB_DISP_BACT"
         /// description, because the getters below look fields up by these strings.
         /// </summary>
         public const string aFrbtTubDispBactID = "FrbtTubDispBactID";

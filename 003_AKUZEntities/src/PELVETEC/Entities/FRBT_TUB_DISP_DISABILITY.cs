@@ -18,7 +18,7 @@ namespace AKUZ.Entities
         #region Поля
 
         /// <summary>
-        /// Keys into Fields. Each must match a field of the "PELVETEC.FRBT_TUB_DISP_DISABILITY"
+        /// Keys into Fields. Each must match a field of the "AKUZ.FRBT_TUB_DISP_DISABILITY"
         /// description, since the getters below index by these strings.
         /// </summary>
         public const string aFrbtTubDispDisabilityID = "FrbtTubDispDisabilityID";

@@ -18,7 +18,7 @@ namespace AKUZ.Entities
         #region Поля
 
         /// <summary>
-        /// Each key must match a field of the "PELVETEC.FRBT_TUB_DISP_HIV" description, because the
+        /// Each key must match a field of the "AKUZ.FRBT_TUB_DISP_HIV" description, because the
         /// getters below index Fields by these strings.
         /// </summary>
         public const string aFrbtTubDispHivID = "FrbtTubDispHivID";

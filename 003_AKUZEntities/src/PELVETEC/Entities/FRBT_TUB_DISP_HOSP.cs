@@ -18,7 +18,7 @@ namespace AKUZ.Entities
         #region Поля
 
         /// <summary>
-        /// Keys into Fields. Each must match a field of the "PELVETEC.FRBT_TUB_DISP_HOSP"
+        /// Keys into Fields. Each must match a field of the "AKUZ.FRBT_TUB_DISP_HOSP"
         /// description.
         /// </summary>
         public const string aFrbtTubDispHospID = "FrbtTubDispHospID";

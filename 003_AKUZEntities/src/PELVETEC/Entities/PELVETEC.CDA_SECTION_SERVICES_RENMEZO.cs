@@ -203,7 +203,7 @@ namespace AKUZ.Entities
 
 		#region Methods
 		/// <summary>
-		/// Фабрика получения объекта "PELVETEC.CDA_SECTION_SERVICES_RENMEZO"
+		/// Фабрика получения объекта "AKUZ.CDA_SECTION_SERVICES_RENMEZO"
 		/// </summary>
 		/// <param name="isNew">Если <c>false</c> дообавить в выборку все поля.</param>
 		/// <param name="apartment">Apartment (для залитых в объектно-реляционную базу классов)</param>

@@ -147,7 +147,7 @@ namespace AKUZ.Entities
 
 		#region Methods
 		/// <summary>
-		/// Фабрика получения объекта "PELVETEC.CDA_SECTION_STATEDIS_RENMEZO"
+		/// Фабрика получения объекта "AKUZ.CDA_SECTION_STATEDIS_RENMEZO"
 		/// </summary>
 		/// <param name="isNew">Если <c>false</c> дообавить в выборку все поля.</param>
 		/// <param name="apartment">Apartment (для залитых в объектно-реляционную базу классов)</param>

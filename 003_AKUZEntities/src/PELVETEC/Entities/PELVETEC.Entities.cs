@@ -768,7 +768,7 @@ namespace AKUZ.Entities
                 paths.Add(siaRefIntervalLow);
                 paths.Add(sipRefIntervalEhrRus2glkfs0nqj);
                 paths.Add(sipEhrRusS0JLHGTLBJ);
-                // Executor paths come from the description named "PELVETEC.CDA_EXECUTOR_CHEM_TOX"
+                // Executor paths come from the description named "AKUZ.CDA_EXECUTOR_CHEM_TOX"
                 // and are nested under the CdaExecutorChemToxs path. That string must match the
                 // child entity's registered name, or the child paths will not be found.
                 paths.GetCollection(sicCdaExecutorChemToxs).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CDA_EXECUTOR_CHEM_TOX", context));

@@ -11,7 +11,7 @@ namespace AKUZ.Entities
 	/// <summary>
 	/// Outpatient control card for a pneumonia patient. Every field is looked up by name in
 	/// base.Fields, so each name constant must match a field in the entity description for
-	/// "PELVETEC.PULMO_AMBULANCE_MOVEMENT_CARD".
+	/// "AKUZ.PULMO_AMBULANCE_MOVEMENT_CARD".
 	/// </summary>
 	[Serializable]
 	public class PULMO_AMBULANCE_MOVEMENT_CARD : AKUZDataObject

@@ -386,7 +386,7 @@ namespace AKUZ.Entities
 			RecipeFormXmlContext fc = context as RecipeFormXmlContext;
 			if (fc != null)
 			{
-				// Paths rooted at StepAs of "PELVETEC.RECIPE_GENERAL" or "PELVETEC.RECIPE" reach
+				// Paths rooted at StepAs of "AKUZ.RECIPE_GENERAL" or "AKUZ.RECIPE" reach
 				// attributes declared on those types from this base class.
 				RequiredAttributes.Add(new Path(new StepAs(_Entity), siaSerial));
 				RequiredAttributes.Add(new Path(new StepAs(_Entity), siaNumber));

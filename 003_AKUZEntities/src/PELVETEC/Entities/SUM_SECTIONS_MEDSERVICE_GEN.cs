@@ -19,7 +19,7 @@ namespace AKUZ.Entities
 		new public const string ObjectDescription = "Связка секции Информация о лечении - Медицинские услуги";
 	
 		/// <summary>
-		/// Атрибут _Entity = "PELVETEC.SUM_SECTIONS_MEDSERVICE"
+		/// Атрибут _Entity = "AKUZ.SUM_SECTIONS_MEDSERVICE"
 		/// </summary>	
 		new public const string _Entity = "AKUZ.SUM_SECTIONS_MEDSERVICE";
 
@@ -63,7 +63,7 @@ namespace AKUZ.Entities
 		public const string pDepartinfoSumRadiotherapyentry = "DepartinfoSumRadiotherapyentry";
 
 		/// <summary>
-		/// The parameterless constructor binds the object to the "PELVETEC.SUM_SECTIONS_MEDSERVICE"
+		/// The parameterless constructor binds the object to the "AKUZ.SUM_SECTIONS_MEDSERVICE"
 		/// description. This literal must stay equal to _Entity, because GetInstance looks the
 		/// entity up by _Entity and casts the result to this class.
 		/// </summary>

@@ -19,7 +19,7 @@ namespace AKUZ.Entities
 		new public const string ObjectDescription = "Особое указание";
 	
 		/// <summary>
-		/// Атрибут _Entity = "PELVETEC.SUM_SECTIONS_SPECINSTRUCTION"
+		/// Атрибут _Entity = "AKUZ.SUM_SECTIONS_SPECINSTRUCTION"
 		/// </summary>	
 		new public const string _Entity = "AKUZ.SUM_SECTIONS_SPECINSTRUCTION";
 
@@ -63,7 +63,7 @@ namespace AKUZ.Entities
 		public const string pDepartinfoSumRadiotherapyentry = "DepartinfoSumRadiotherapyentry";
 
 		/// <summary>
-		/// The parameterless constructor binds to "PELVETEC.SUM_SECTIONS_SPECINSTRUCTION". This
+		/// The parameterless constructor binds to "AKUZ.SUM_SECTIONS_SPECINSTRUCTION". This
 		/// literal must stay equal to _Entity, which GetInstance uses for lookup before casting to
 		/// this class.
 		/// </summary>

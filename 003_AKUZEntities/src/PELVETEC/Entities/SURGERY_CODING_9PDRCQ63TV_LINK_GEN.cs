@@ -19,7 +19,7 @@ namespace AKUZ.Entities
 		new public const string ObjectDescription = "Связка опреации - использование устройств и имплантов";
 	
 		/// <summary>
-		/// Атрибут _Entity = "PELVETEC.SURGERY_CODING_9PDRCQ63TV_LINK"
+		/// Атрибут _Entity = "AKUZ.SURGERY_CODING_9PDRCQ63TV_LINK"
 		/// </summary>	
 		new public const string _Entity = "AKUZ.SURGERY_CODING_9PDRCQ63TV_LINK";
 
@@ -43,7 +43,7 @@ namespace AKUZ.Entities
 		public const string pEhrRus9pdrcq63tv = "EhrRus9pdrcq63tv";
 
 		/// <summary>
-		/// Binds to "PELVETEC.SURGERY_CODING_9PDRCQ63TV_LINK". This literal must equal _Entity,
+		/// Binds to "AKUZ.SURGERY_CODING_9PDRCQ63TV_LINK". This literal must equal _Entity,
 		/// which GetInstance uses before casting.
 		/// </summary>
 		public SURGERY_CODING_9PDRCQ63TV_LINK() : base("AKUZ.SURGERY_CODING_9PDRCQ63TV_LINK")

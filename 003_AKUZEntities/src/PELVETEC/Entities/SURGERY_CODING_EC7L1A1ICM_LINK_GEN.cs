@@ -19,7 +19,7 @@ namespace AKUZ.Entities
 		new public const string ObjectDescription = "Связка операции - виды анестезии";
 	
 		/// <summary>
-		/// Атрибут _Entity = "PELVETEC.SURGERY_CODING_EC7L1A1ICM_LINK"
+		/// Атрибут _Entity = "AKUZ.SURGERY_CODING_EC7L1A1ICM_LINK"
 		/// </summary>	
 		new public const string _Entity = "AKUZ.SURGERY_CODING_EC7L1A1ICM_LINK";
 
@@ -43,7 +43,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusEc7l1a1icm = "EhrRusEc7l1a1icm";
 
 		/// <summary>
-		/// Binds to "PELVETEC.SURGERY_CODING_EC7L1A1ICM_LINK". This literal must equal _Entity,
+		/// Binds to "AKUZ.SURGERY_CODING_EC7L1A1ICM_LINK". This literal must equal _Entity,
 		/// which GetInstance uses before casting.
 		/// </summary>
 		public SURGERY_CODING_EC7L1A1ICM_LINK() : base("AKUZ.SURGERY_CODING_EC7L1A1ICM_LINK")

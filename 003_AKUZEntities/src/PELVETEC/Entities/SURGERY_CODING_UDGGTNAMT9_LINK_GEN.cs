@@ -19,7 +19,7 @@ namespace AKUZ.Entities
 		new public const string ObjectDescription = "Связка операции - использование аппаратуры";
 	
 		/// <summary>
-		/// Атрибут _Entity = "PELVETEC.SURGERY_CODING_UDGGTNAMT9_LINK"
+		/// Атрибут _Entity = "AKUZ.SURGERY_CODING_UDGGTNAMT9_LINK"
 		/// </summary>	
 		new public const string _Entity = "AKUZ.SURGERY_CODING_UDGGTNAMT9_LINK";
 
@@ -43,7 +43,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusUdggtnamt9 = "EhrRusUdggtnamt9";
 
 		/// <summary>
-		/// Binds to "PELVETEC.SURGERY_CODING_UDGGTNAMT9_LINK". This literal must equal _Entity,
+		/// Binds to "AKUZ.SURGERY_CODING_UDGGTNAMT9_LINK". This literal must equal _Entity,
 		/// which GetInstance uses before casting.
 		/// </summary>
 		public SURGERY_CODING_UDGGTNAMT9_LINK() : base("AKUZ.SURGERY_CODING_UDGGTNAMT9_LINK")

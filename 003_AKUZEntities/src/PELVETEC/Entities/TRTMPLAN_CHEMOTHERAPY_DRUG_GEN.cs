@@ -19,7 +19,7 @@ namespace AKUZ.Entities
 		new public const string ObjectDescription = "Назначенный препарат";
 	
 		/// <summary>
-		/// Атрибут _Entity = "PELVETEC.TRTMPLAN_CHEMOTHERAPY_DRUG"
+		/// Атрибут _Entity = "AKUZ.TRTMPLAN_CHEMOTHERAPY_DRUG"
 		/// </summary>	
 		new public const string _Entity = "AKUZ.TRTMPLAN_CHEMOTHERAPY_DRUG";
 
@@ -62,7 +62,7 @@ namespace AKUZ.Entities
 		public const string cTrtmplanDrugInstrs = "TrtmplanDrugInstrs";
 
 		/// <summary>
-		/// Binds to "PELVETEC.TRTMPLAN_CHEMOTHERAPY_DRUG". This literal must equal _Entity, which
+		/// Binds to "AKUZ.TRTMPLAN_CHEMOTHERAPY_DRUG". This literal must equal _Entity, which
 		/// GetInstance uses before casting.
 		/// </summary>
 		public TRTMPLAN_CHEMOTHERAPY_DRUG() : base("AKUZ.TRTMPLAN_CHEMOTHERAPY_DRUG")
@@ -267,7 +267,7 @@ namespace AKUZ.Entities
 			// nothing outside validation.
 			if (context is PriteTra.ValidationContext)
 			{			   
-				// Places the required attributes of "PELVETEC.TRTMPLAN_DRUG_INSTR" under the
+				// Places the required attributes of "AKUZ.TRTMPLAN_DRUG_INSTR" under the
 				// TrtmplanDrugInstrs path. The entity name must stay equal to the child type named
 				// in the description.
 				retValue.GetCollection(sicTrtmplanDrugInstrs).Add(BaseObject.GetRequiredAttributes("AKUZ.TRTMPLAN_DRUG_INSTR", context));

@@ -648,7 +648,7 @@ namespace AKUZ.Entities
 
 		/// <summary>
 		/// Lets a derived entity supply its own data name. The public constructor fixes the name to
-		/// "PELVETEC.VIMIS_CONSULTATION_PROTOCOL_CUSTOM", the same text as _Entity; the two must
+		/// "AKUZ.VIMIS_CONSULTATION_PROTOCOL_CUSTOM", the same text as _Entity; the two must
 		/// stay identical.
 		/// </summary>
 		protected VIMIS_CONSULTATION_PROTOCOL_CUSTOM(string DataName) : base (DataName)

@@ -156,7 +156,7 @@ namespace PELVETEC.Server
                     {
                         var id = (Guid)process.GetParameter("Id"); //Получение параметра
                         Dictionary<string, string> meAttributes = new Dictionary<string, string>();
-                        MEDICAL_EXAMINATION me = (MEDICAL_EXAMINATION)BaseObject.GetInstance("PELVETEC.MEDICAL_EXAMINATION", id);
+                        MEDICAL_EXAMINATION me = (MEDICAL_EXAMINATION)BaseObject.GetInstance("AKUZ.MEDICAL_EXAMINATION", id);
                         // Only the Examination attribute is requested, so Fetch loads just that
                         // field for this instance.
                         me.FetchAttributes.Add(AKUZ.Entities.MEDICAL_EXAMINATION.siaExamination);

@@ -224,7 +224,7 @@ namespace AKUZ.Server
                 {
                     if (WorkSwitch.Enabled)
                     {
-                        Query query = new Query("PELVETEC.IEMK_IHE_PIX_EVENT");
+                        Query query = new Query("AKUZ.IEMK_IHE_PIX_EVENT");
                         query.Top = 1000;
                         Criteria criteria = new Criteria();
                         criteria.Add(new Criterion(IEMK_IHE_PIX_EVENT.sichStatus, new ConstOperand(0)));

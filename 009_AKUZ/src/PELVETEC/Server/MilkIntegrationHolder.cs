@@ -299,7 +299,7 @@ namespace AKUZ.Server
 
                             productReception.ProductsReceptionProducts = new MSSD.ProductsReceptionProduct[]{prp};
                             break;
-                        case "PELVETEC.MILK_RECIPE":
+                        case "AKUZ.MILK_RECIPE":
                             DataObjectList recipeProducrs = null;
                             List<MSSD.RecipeDateOfReceipt> rdor = null;
                             MSSD.RecipeQuantityOfReceipt[] rqor = null;
@@ -637,9 +637,9 @@ namespace AKUZ.Server
 		                        DataObject dObject = DataObject.Deserialize(iie.DataObject.Value, DataObject.XmlVersion.V1);
                                 switch (dObject.Name)
                                 {
-                                    case "PELVETEC.MILK_RECIPE":
+                                    case "AKUZ.MILK_RECIPE":
                                         QueryResult qr;
-                                        Query query = new Query("PELVETEC.MILK_RECIPE",
+                                        Query query = new Query("AKUZ.MILK_RECIPE",
                                             new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(iie.OwnerID.Value)));
                                         qr = query.Run();
                                         if (qr.Count == 1) 
@@ -680,7 +680,7 @@ namespace AKUZ.Server
                                         }
                                         break;
                                     case "MilkProductsReceptionDocument":
-                                        Query queryPRD = new Query("PELVETEC.MILK_COUPON",
+                                        Query queryPRD = new Query("AKUZ.MILK_COUPON",
                                                 new Criterion(MILK_COUPON.siaMilkCouponID, new ConstOperand(iie.OwnerID.Value)));
                                         queryPRD.ReturnAttributes = new PathsCollection();
                                         queryPRD.ReturnAttributes.Add(new Path(MILK_COUPON.sicMilkCouponSaless, MILK_COUPON_SALES.siaSaleDate));
@@ -884,7 +884,7 @@ namespace AKUZ.Server
                         }
 
                         // Обрабатываем список документов
-                        Query query = new Query("PELVETEC.IEMK_IHE_PIX_EVENT");
+                        Query query = new Query("AKUZ.IEMK_IHE_PIX_EVENT");
                         query.Condition = new Criteria(
                             new Criterion(IEMK_IHE_PIX_EVENT.sichStatus, new ConstOperand((int)EvnStatus.Undefined)),
                             new Criterion(IEMK_IHE_PIX_EVENT.siaMessageType, new ConstOperand("MILK")));

@@ -57,10 +57,10 @@ namespace PELVETEC.Server
 		public override List<ProcessKey> GetProcessKeys()
 		{
 			List<ProcessKey> list = base.GetProcessKeys();
-			list.Add(new ProcessKey("RequestRLISProcessName", "PELVETEC.ROUTE_TO_DIAGNOSTICS"));
+			list.Add(new ProcessKey("RequestRLISProcessName", "AKUZ.ROUTE_TO_DIAGNOSTICS"));
 			list.Add(new ProcessKey("ProcessingCancellationFromRLISProcess"));
-			list.Add(new ProcessKey("ResponseRLISProcessName", "PELVETEC.ROUTE_TO_DIAGNOSTICS"));
-			list.Add(new ProcessKey("CreateRouteToDiagnosticsFromIncomingProcess", "PELVETEC.INCOMING_ROUTE_TO_DIAGNOSTICS"));
+			list.Add(new ProcessKey("ResponseRLISProcessName", "AKUZ.ROUTE_TO_DIAGNOSTICS"));
+			list.Add(new ProcessKey("CreateRouteToDiagnosticsFromIncomingProcess", "AKUZ.INCOMING_ROUTE_TO_DIAGNOSTICS"));
 			return list;
 		}
 
@@ -143,7 +143,7 @@ namespace PELVETEC.Server
 							((BaseObject)routeToDiagnostics).FetchAttributes.Add(new Path(ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.silAnalysisMedicalServiceLink, ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate));
 							((BaseObject)routeToDiagnostics).FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard));
 							((BaseObject)routeToDiagnostics).FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords));
-							((BaseObject)routeToDiagnostics).FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.DIAGNOSTICS_RESULTS"), DIAGNOSTICS_RESULTS.sipResearch));
+							((BaseObject)routeToDiagnostics).FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.DIAGNOSTICS_RESULTS"), DIAGNOSTICS_RESULTS.sipResearch));
 							((BaseObject)routeToDiagnostics).FetchAttributes.Add(new Path(ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.silAnalysisInfoServiceLink, ANALYSIS_INFO_SERVICE_LINK.sipAnalysisTemplate, ANALYSIS_TEMPLATE.sicAnalysisCodess, ANALYSIS_CODES.siaCode));
 							((BaseObject)routeToDiagnostics).FetchAttributes.Add(new Path(ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.silAnalysisInfoServiceLink, ANALYSIS_INFO_SERVICE_LINK.sipAnalysisTemplate, ANALYSIS_TEMPLATE.sicAnalysisCodess, ANALYSIS_CODES.siaCodeSystem));
 							((BaseObject)routeToDiagnostics).FetchAttributes.Add(new Path(ROUTE_RECORD.sicDiagnosticResearchs, DIAGNOSTIC_RESEARCHS.siaTemplateContext));
@@ -633,10 +633,10 @@ namespace PELVETEC.Server
 					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipPatientBase, PATIENT.sipSNILS, SNILS.siaSnilsID));
 					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipPatientBase, PATIENT.sipSocialStatus, SOCIAL_STATUS.siaName));
 					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipPatientBase, PATIENT.sicPolicys, POLICY.siaValidThrough));
-					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipPatientBase, PATIENT.sicPolicys, new StepAs("PELVETEC.OMS_POLICY"), POLICY.siaIssueDate));
-					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipPatientBase, PATIENT.sicPolicys, new StepAs("PELVETEC.OMS_POLICY"), OMS_POLICY.sichPolicyForm));
-					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipPatientBase, PATIENT.sicPolicys, new StepAs("PELVETEC.OMS_POLICY"), POLICY.siaSerial));
-					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipPatientBase, PATIENT.sicPolicys, new StepAs("PELVETEC.OMS_POLICY"), POLICY.siaNumber));
+					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipPatientBase, PATIENT.sicPolicys, new StepAs("AKUZ.OMS_POLICY"), POLICY.siaIssueDate));
+					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipPatientBase, PATIENT.sicPolicys, new StepAs("AKUZ.OMS_POLICY"), OMS_POLICY.sichPolicyForm));
+					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipPatientBase, PATIENT.sicPolicys, new StepAs("AKUZ.OMS_POLICY"), POLICY.siaSerial));
+					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipPatientBase, PATIENT.sicPolicys, new StepAs("AKUZ.OMS_POLICY"), POLICY.siaNumber));
 
 					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipSex, ENUMS.siaCode));
 					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaUniqueId));
@@ -644,29 +644,29 @@ namespace PELVETEC.Server
 					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipSNILS, SNILS.siaSnilsID));
 					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipSocialStatus, SOCIAL_STATUS.siaName));
 					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, POLICY.siaValidThrough));
-					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs("PELVETEC.OMS_POLICY"), POLICY.siaIssueDate));
-					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs("PELVETEC.OMS_POLICY"), OMS_POLICY.sichPolicyForm));
-					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs("PELVETEC.OMS_POLICY"), POLICY.siaSerial));
-					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs("PELVETEC.OMS_POLICY"), POLICY.siaNumber));
+					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs("AKUZ.OMS_POLICY"), POLICY.siaIssueDate));
+					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs("AKUZ.OMS_POLICY"), OMS_POLICY.sichPolicyForm));
+					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs("AKUZ.OMS_POLICY"), POLICY.siaSerial));
+					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs("AKUZ.OMS_POLICY"), POLICY.siaNumber));
 
 					routeToDiagnostics.FetchAttributes.Add(new Path(ROUTE_RECORD.sicDiagnosticResearchs, DIAGNOSTIC_RESEARCHS.siaTemplateContext));
 					routeToDiagnostics.FetchAttributes.Add(new Path(ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.sipResearchType));
 					routeToDiagnostics.FetchAttributes.Add(new Path(ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.silAnalysisMedicalServiceLink));
 					routeToDiagnostics.FetchAttributes.Add(new Path(ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.silAnalysisMedicalServiceLink, ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate, ANALYSIS_TEMPLATE.sicAnalysisCodess, ANALYSIS_CODES.siaCodeSystem));
 					routeToDiagnostics.FetchAttributes.Add(new Path(ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.silAnalysisMedicalServiceLink, ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate, ANALYSIS_TEMPLATE.sicAnalysisCodess, ANALYSIS_CODES.siaCode));
-					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("PELVETEC.EMERGENCY_EVENT"), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber));
+					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("AKUZ.EMERGENCY_EVENT"), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber));
 					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.siaNumber));
-					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("PELVETEC.EMERGENCY_EVENT"), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementID));
+					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("AKUZ.EMERGENCY_EVENT"), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementID));
 					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.siaAmbulanceCardID));
-					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("PELVETEC.EMERGENCY_EVENT"), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaCreationDateTime));
+					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("AKUZ.EMERGENCY_EVENT"), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaCreationDateTime));
 					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.siaCreationDateTime));
 					routeToDiagnostics.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaEventDate));
 
 					routeToDiagnostics.FetchAttributes.Add(new Path(MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipEhrRusBr9ap1s2qb, EHR_RUS_BR9AP1S2QB.siaCodeEHR));
 					routeToDiagnostics.FetchAttributes.Add(new Path(MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipEhrRusBr9ap1s2qb, EHR_RUS_BR9AP1S2QB.siaCodeEHR));
 					routeToDiagnostics.FetchAttributes.Add(new Path(MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipEhrRusEp3fvd4dul, EHR_RUS_EP3FVD4DUL.siaCodeEHR));
-					routeToDiagnostics.FetchAttributes.Add(new Path(PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaCode));
-					routeToDiagnostics.FetchAttributes.Add(new Path(PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.sipClarifyingQuestionAnswer, CLARIFYING_QUESTION_ANSWER.siaCode));
+					routeToDiagnostics.FetchAttributes.Add(new Path(PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaCode));
+					routeToDiagnostics.FetchAttributes.Add(new Path(PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.sipClarifyingQuestionAnswer, CLARIFYING_QUESTION_ANSWER.siaCode));
 					routeToDiagnostics.FetchAttributes.Add(new Path(ROUTE_TO_DIAGNOSTICS.sipEhrRusBm5l74bot3, EHR_RUS_BM5L74BOT3.siaIdEHR));
 					#endregion
 					routeToDiagnostics.Fetch(false);
@@ -784,27 +784,27 @@ namespace PELVETEC.Server
 			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, ROUTE_RECORD.siaExternalNumber));
 			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, ROUTE_TO_DIAGNOSTICS.siaNumberDirection));
 			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, AMBULANCE_CARD_RECORD.sipAmbulanceEvent));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaCode));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaQuestion));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaDescription));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.sichValueType));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaMinValue));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaMaxValue));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaParts));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaAllowNulls));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaParamValue));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaDecimalValue));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaDateValue));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaSortIndex));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.HISTOLOGICAL_DIAGNOSTICS_ADD_INFO"), HISTOLOGICAL_DIAGNOSTICS_ADD_INFO.siaClinicalData));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.HISTOLOGICAL_DIAGNOSTICS_ADD_INFO"), HISTOLOGICAL_DIAGNOSTICS_ADD_INFO.siaDateInitialBiopsy));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.HISTOLOGICAL_DIAGNOSTICS_ADD_INFO"), HISTOLOGICAL_DIAGNOSTICS_ADD_INFO.siaNumberInitialBiopsy));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.HISTOLOGICAL_DIAGNOSTICS_ADD_INFO"), HISTOLOGICAL_DIAGNOSTICS_ADD_INFO.siaDescriptionSample));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.HISTOLOGICAL_DIAGNOSTICS_ADD_INFO"), HISTOLOGICAL_DIAGNOSTICS_ADD_INFO.sichSampleType));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.X_RAY_ADD_INFO"), X_RAY_ADD_INFO.sichXRayType));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.X_RAY_ADD_INFO"), X_RAY_ADD_INFO.sicXRayAddParamss, X_RAY_ADD_PARAMS.sipDiagnosticsDictionary));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.X_RAY_ADD_INFO"), X_RAY_ADD_INFO.sicXRayAddParamss, X_RAY_ADD_PARAMS.sichExaminationArea));
-			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("PELVETEC.INTOXICATION_ADD_INFO"), INTOXICATION_ADD_INFO.siaSendingDateTime));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaCode));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaQuestion));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaDescription));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.sichValueType));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaMinValue));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaMaxValue));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaParts));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaAllowNulls));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaParamValue));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaDecimalValue));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaDateValue));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.ADD_CLARIFY_QUESTIONS"), ADD_CLARIFY_QUESTIONS.sicAddClarifyQuestions, ADD_CLARIFY_QUESTION.siaSortIndex));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.HISTOLOGICAL_DIAGNOSTICS_ADD_INFO"), HISTOLOGICAL_DIAGNOSTICS_ADD_INFO.siaClinicalData));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.HISTOLOGICAL_DIAGNOSTICS_ADD_INFO"), HISTOLOGICAL_DIAGNOSTICS_ADD_INFO.siaDateInitialBiopsy));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.HISTOLOGICAL_DIAGNOSTICS_ADD_INFO"), HISTOLOGICAL_DIAGNOSTICS_ADD_INFO.siaNumberInitialBiopsy));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.HISTOLOGICAL_DIAGNOSTICS_ADD_INFO"), HISTOLOGICAL_DIAGNOSTICS_ADD_INFO.siaDescriptionSample));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.HISTOLOGICAL_DIAGNOSTICS_ADD_INFO"), HISTOLOGICAL_DIAGNOSTICS_ADD_INFO.sichSampleType));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.X_RAY_ADD_INFO"), X_RAY_ADD_INFO.sichXRayType));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.X_RAY_ADD_INFO"), X_RAY_ADD_INFO.sicXRayAddParamss, X_RAY_ADD_PARAMS.sipDiagnosticsDictionary));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.X_RAY_ADD_INFO"), X_RAY_ADD_INFO.sicXRayAddParamss, X_RAY_ADD_PARAMS.sichExaminationArea));
+			incomingRouteToDiagnostics.FetchAttributes.Add(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics, PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo, new StepAs("AKUZ.INTOXICATION_ADD_INFO"), INTOXICATION_ADD_INFO.siaSendingDateTime));
 			#endregion
 			incomingRouteToDiagnostics.Fetch(false);
 
@@ -1629,7 +1629,7 @@ namespace PELVETEC.Server
 			#region fetch
 			diagnosticsResult.FetchAttributes = new PathsCollection();
 			diagnosticsResult.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu));
-			diagnosticsResult.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("PELVETEC.EXAMINATION_BASE"), EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sichExaminationType));
+			diagnosticsResult.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("AKUZ.EXAMINATION_BASE"), EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sichExaminationType));
 			diagnosticsResult.FetchAttributes.Add(MEDICAL_RECORD.sipPost);
 			diagnosticsResult.FetchAttributes.Add(MEDICAL_RECORD.sipUsers);
 			diagnosticsResult.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient));

@@ -37,11 +37,11 @@ namespace PELVETEC.Server
             // The schedule cache goes stale on any change to these five entities.
             AddCache("schedule", new List<string>
             {
-                "PELVETEC.WORKER",
-                "PELVETEC.SPECIALITY",
-                "PELVETEC.POST",
-                "PELVETEC.SCHEDULE_ITEM",
-                "PELVETEC.RESOURCE_SCHEDULE"
+                "AKUZ.WORKER",
+                "AKUZ.SPECIALITY",
+                "AKUZ.POST",
+                "AKUZ.SCHEDULE_ITEM",
+                "AKUZ.RESOURCE_SCHEDULE"
             });
         }
 

@@ -13,7 +13,7 @@ namespace PriteTra.Client.ClientModules
 	/// Loads the components that the client's schema starters registered and runs the client's processes. Load
 	/// makes the components, initializes them, starts them after the ones they reference (a module whose CanLoad
 	/// says no stays out) and lets the modules add their commands. A process runs first through the loaded
-	/// components that registered its key (Notify Before, Prepare, its sub-processes, PostExecute, Notify After);
+	/// components that registered its key (Notify Before, Prepare, its sub-processes, Notify After and the sub-processes its observers added, PostExecute);
 	/// a head process that is still SendOnServer then goes to the server (Server).
 	/// </summary>
 	public class ClientModulesProcessor : IProcessRunner
@@ -191,6 +191,17 @@ namespace PriteTra.Client.ClientModules
 			foreach (var handler in served)
 				handler.Prepare(process, output);
 			var done = new HashSet<Process>();
+			RunSubProcesses(process, output, done);
+			foreach (var observer in watching)
+				observer.Notify(NotifyStage.After, process, output);
+			// the sub-processes that the After observers added (a module's own form for the object opened)
+			RunSubProcesses(process, output, done);
+			foreach (var handler in served)
+				handler.PostExecute(process, output);
+		}
+
+		private void RunSubProcesses(Process process, ProcessOutput output, HashSet<Process> done)
+		{
 			bool more = true;
 			while (more)
 			{
@@ -206,10 +217,6 @@ namespace PriteTra.Client.ClientModules
 						output.Merge(Server.Run(sub));
 				}
 			}
-			foreach (var handler in served)
-				handler.PostExecute(process, output);
-			foreach (var observer in watching)
-				observer.Notify(NotifyStage.After, process, output);
 		}
 
 		private List<BaseHandler> Find(Process process, Dictionary<BaseHandler, List<ProcessKey>> cache, Func<BaseHandler, List<ProcessKey>> keysOf)

@@ -236,8 +236,8 @@ namespace AKUZ.Server.Holders
                     Criteria criteria = new Criteria();
                     // Bitwise AND against the 2048 flag: a row passes only when that bit is set in
                     // Permission, whatever its other bits are.
-                    criteria.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE.sichPermission), Operand2 = new ChoiceOperand(2048, "PELVETEC.RESOURCE", "Permission") },
-                        new ChoiceOperand(2048, "PELVETEC.RESOURCE", "Permission")));
+                    criteria.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE.sichPermission), Operand2 = new ChoiceOperand(2048, "AKUZ.RESOURCE", "Permission") },
+                        new ChoiceOperand(2048, "AKUZ.RESOURCE", "Permission")));
                     criteria.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(lpuMain, null)));
                     // The three "true" criteria are assumed to be negations. Together they keep
                     // only posts that have both reference links and whose branch has the code that
@@ -248,7 +248,7 @@ namespace AKUZ.Server.Holders
 
                     // Pages are 100 rows. The same number is checked at line 309 to detect the
                     // last page, so the two must stay equal.
-                    Query query = new Query() { Top = 100, EntityName = "PELVETEC.POST", Condition = criteria };
+                    Query query = new Query() { Top = 100, EntityName = "AKUZ.POST", Condition = criteria };
                     PathsCollection paths = new PathsCollection();
                     paths.Add(RESOURCE.siaDateBegin);
                     paths.Add(RESOURCE.siaDateEnd);
@@ -521,7 +521,7 @@ namespace AKUZ.Server.Holders
                     return;
                 }
 
-                Query query = new Query("PELVETEC.X_RAY_RESEARCH_SAMPLES")
+                Query query = new Query("AKUZ.X_RAY_RESEARCH_SAMPLES")
                 {
                     Condition = new Criterion(ROUTE_TO_DIAGNOSTICS_SAMPLES.siaRouteToDiagnosticsSamplesID, new ConstOperand(id)),
                     ReturnAttributes = new PathsCollection { X_RAY_RESEARCH_SAMPLES.sichDiagnosticsReportStatus },

@@ -53,7 +53,7 @@ namespace AKUZ.Server.Holders
             result.Add(new ProcessKey("ClearMovenmentsLpuSteps")); //Удаление отработанных шагов пользователя
             result.Add(new ProcessKey("CalcAllMovementsLpu"));
             // This key is also bound to the movements table.
-            result.Add(new ProcessKey("MCfromDivision", "PELVETEC.MOVEMENTS_LPU")); //переносит данные c подразделения медкарты, если она вообще есть
+            result.Add(new ProcessKey("MCfromDivision", "AKUZ.MOVEMENTS_LPU")); //переносит данные c подразделения медкарты, если она вообще есть
             result.Add(new ProcessKey("SaveEatTables")); //сохранение таблиц питания 
             result.Add(new ProcessKey("UpdateDestinationUntilCancellation")); //Обновляет исходы и походы в тчебование до отмены.
 

@@ -100,17 +100,17 @@ namespace AKUZ.Server.Holders
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> keysList = base.GetProcessKeys();
-            keysList.Add(new ProcessKey("DeviceTestRequest", "PELVETEC.PERSONAL_MEDICAL_DEVICE"));
-            keysList.Add(new ProcessKey("TestMeasurementRequest", "PELVETEC.PATIENT_MONITORING_PROGRAM_DEVICE_LINK"));
-            keysList.Add(new ProcessKey("DeviceRegisterRequest", "PELVETEC.PERSONAL_MEDICAL_DEVICE"));
-            keysList.Add(new ProcessKey("DeviceUnregisterRequest", "PELVETEC.PERSONAL_MEDICAL_DEVICE"));
-            keysList.Add(new ProcessKey("DeviceSearchRequest", "PELVETEC.PERSONAL_MEDICAL_DEVICE"));
-            keysList.Add(new ProcessKey("MonitoringRequest", "PELVETEC.PATIENT_MONITORING_PROGRAM"));
-            keysList.Add(new ProcessKey("ObservationRequest", "PELVETEC.PATIENT_MONITORING_PROGRAM"));
-            keysList.Add(new ProcessKey("SendDoctorConclusion", "PELVETEC.PATIENT_MONITORING_PROGRAM"));
-            keysList.Add(new ProcessKey("SendDiagnostConclusion", "PELVETEC.PATIENT_MONITORING_PROGRAM"));
-            keysList.Add(new ProcessKey("SendCancelMonitoringProgram", "PELVETEC.PATIENT_MONITORING_PROGRAM"));
-            keysList.Add(new ProcessKey("SendMonitoringChanges", "PELVETEC.PATIENT_MONITORING_PROGRAM"));
+            keysList.Add(new ProcessKey("DeviceTestRequest", "AKUZ.PERSONAL_MEDICAL_DEVICE"));
+            keysList.Add(new ProcessKey("TestMeasurementRequest", "AKUZ.PATIENT_MONITORING_PROGRAM_DEVICE_LINK"));
+            keysList.Add(new ProcessKey("DeviceRegisterRequest", "AKUZ.PERSONAL_MEDICAL_DEVICE"));
+            keysList.Add(new ProcessKey("DeviceUnregisterRequest", "AKUZ.PERSONAL_MEDICAL_DEVICE"));
+            keysList.Add(new ProcessKey("DeviceSearchRequest", "AKUZ.PERSONAL_MEDICAL_DEVICE"));
+            keysList.Add(new ProcessKey("MonitoringRequest", "AKUZ.PATIENT_MONITORING_PROGRAM"));
+            keysList.Add(new ProcessKey("ObservationRequest", "AKUZ.PATIENT_MONITORING_PROGRAM"));
+            keysList.Add(new ProcessKey("SendDoctorConclusion", "AKUZ.PATIENT_MONITORING_PROGRAM"));
+            keysList.Add(new ProcessKey("SendDiagnostConclusion", "AKUZ.PATIENT_MONITORING_PROGRAM"));
+            keysList.Add(new ProcessKey("SendCancelMonitoringProgram", "AKUZ.PATIENT_MONITORING_PROGRAM"));
+            keysList.Add(new ProcessKey("SendMonitoringChanges", "AKUZ.PATIENT_MONITORING_PROGRAM"));
             keysList.Add(new ProcessKey("CloseExpiredProgramms"));
             keysList.Add(new ProcessKey("MonitoringSubscribe"));
 
@@ -471,7 +471,7 @@ namespace AKUZ.Server.Holders
                                 if (MLineIntegration)
                                 {
                                     var m_line_data = M_LINE_DATA.GetInstance();
-                                    m_line_data.ObjectEntity.Value = "PELVETEC.PERSONAL_MEDICAL_DEVICE";
+                                    m_line_data.ObjectEntity.Value = "AKUZ.PERSONAL_MEDICAL_DEVICE";
                                     m_line_data.GettingDate.Value = DateTime.Now;
                                     m_line_data.Integration.Value = 0;
                                     m_line_data.ObjectId.Value = medDevice.PersonalMedicalDeviceID.Value;
@@ -726,7 +726,7 @@ namespace AKUZ.Server.Holders
                             {//по идее нет необходимости делать проверки
                                 var m_line_data = M_LINE_DATA.GetInstance();
                                 m_line_data.ObjectId.Value = program.MedicalRecordID.Value;
-                                m_line_data.ObjectEntity.Value = "PELVETEC.PATIENT_MONITORING_PROGRAM";
+                                m_line_data.ObjectEntity.Value = "AKUZ.PATIENT_MONITORING_PROGRAM";
 
                                 if (MLineIntegration && pmpIntegration)
                                 {
@@ -951,7 +951,7 @@ namespace AKUZ.Server.Holders
                                 if (!program.Integration.IsNull && program.Integration.Value == PROGRAM_INTEGRATION_TYPE.SYSDN)
                                 {
                                     var m_line_data = M_LINE_DATA.GetInstance();
-                                    m_line_data.ObjectEntity.Value = "PELVETEC.CANCEL_MONITORING_PROGRAM";
+                                    m_line_data.ObjectEntity.Value = "AKUZ.CANCEL_MONITORING_PROGRAM";
                                     m_line_data.ObjectId.Value = program.CancelMonitoringProgram.CancelMonitoringProgramID.Value;
                                     m_line_data.Integration.Value = 1;
                                     m_line_data.Save();
@@ -1457,7 +1457,7 @@ namespace AKUZ.Server.Holders
                         return;
                     case "5":
                         // Code 5 is a text diary that needs no numeric component.
-                        var monitoringDiary5 = updateObject as MONITORING_DIARY ?? (MONITORING_DIARY)link.Apartment.GetInstance("PELVETEC.MONITORING_DIARY");
+                        var monitoringDiary5 = updateObject as MONITORING_DIARY ?? (MONITORING_DIARY)link.Apartment.GetInstance("AKUZ.MONITORING_DIARY");
                         if (monitoringDiary5 != null)
                         {
                             monitoringDiary5.ResourceID.Value = obs.Id;
@@ -1930,7 +1930,7 @@ namespace AKUZ.Server.Holders
                                     //9 – незапланированное измерение: сахар.
 
                                     case "5":
-                                        monitoringDiary = updateObject as MONITORING_DIARY ?? (MONITORING_DIARY)link.Apartment.GetInstance("PELVETEC.MONITORING_DIARY");
+                                        monitoringDiary = updateObject as MONITORING_DIARY ?? (MONITORING_DIARY)link.Apartment.GetInstance("AKUZ.MONITORING_DIARY");
 
 
                                         monitoringDiary.ResourceID.Value = obs.Id;
@@ -1954,7 +1954,7 @@ namespace AKUZ.Server.Holders
                                         break;
                                     case "8":
                                     case "9":
-                                        monitoringDiary = updateObject as MONITORING_DIARY ?? (MONITORING_DIARY)link.Apartment.GetInstance("PELVETEC.MONITORING_DIARY");
+                                        monitoringDiary = updateObject as MONITORING_DIARY ?? (MONITORING_DIARY)link.Apartment.GetInstance("AKUZ.MONITORING_DIARY");
                                         monitoringDiary.ResourceID.Value = obs.Id;
                                         monitoringDiary.DerivedFrom.Value = GetDerivedFrom(obs);
                                         monitoringDiary.DiaryDateTime.Value = effectiveDateTime;

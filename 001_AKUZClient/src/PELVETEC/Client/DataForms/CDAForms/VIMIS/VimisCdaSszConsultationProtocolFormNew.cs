@@ -376,7 +376,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 		{
 			// Looks up the reference-book ID for this collection; the list is filtered to that
 			// book so only entries of it can be chosen.
-			var EhrRusNsi496 = EHR.Entities.GetEhrRusRefBookIDProcess.Run("PELVETEC.CDA_VIMIS_POTENTIAL_DANG_FACT", "EhrRusDng358");
+			var EhrRusNsi496 = EHR.Entities.GetEhrRusRefBookIDProcess.Run("AKUZ.CDA_VIMIS_POTENTIAL_DANG_FACT", "EhrRusDng358");
 			var selectedObj = OpenListProcess.Run(
 			new StandardListFormParameters()
 			{
@@ -432,7 +432,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 		/// </summary>
 		private void CdaOccupationalHazardsDbcListView_OnAdd(object sender, PriteTra.UI.DbcListViewCancelEventArgs e)
 		{
-			var EhrRusNsi496 = EHR.Entities.GetEhrRusRefBookIDProcess.Run("PELVETEC.CDA_VIMIS_HARMFUL_PROD_FACTORS", "EhrRusPrf26");
+			var EhrRusNsi496 = EHR.Entities.GetEhrRusRefBookIDProcess.Run("AKUZ.CDA_VIMIS_HARMFUL_PROD_FACTORS", "EhrRusPrf26");
 			var selectedObj = OpenListProcess.Run(
 			new StandardListFormParameters()
 			{
@@ -479,7 +479,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 		/// </summary>
 		private void CdaBadHabbitsDbcListView_OnAdd(object sender, PriteTra.UI.DbcListViewCancelEventArgs e)
 		{
-			var EhrRusHbt180 = EHR.Entities.GetEhrRusRefBookIDProcess.Run("PELVETEC.CDA_VIMIS_BAD_HABITS_ADD", "EhrRusHbt180");
+			var EhrRusHbt180 = EHR.Entities.GetEhrRusRefBookIDProcess.Run("AKUZ.CDA_VIMIS_BAD_HABITS_ADD", "EhrRusHbt180");
 			var selectedObj = OpenListProcess.Run(
 			new StandardListFormParameters()
 			{
@@ -527,7 +527,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 		/// </summary>
 		private void BreathAssessListView21_OnAdd_1(object sender, PriteTra.UI.DbcListViewCancelEventArgs e)
 		{
-			var EhrRusRefBookID = EHR.Entities.GetEhrRusRefBookIDProcess.Run("PELVETEC.CDA_VIMIS_BREATH_ASSESSMENT", "EhrRusPq4nbgfejo");
+			var EhrRusRefBookID = EHR.Entities.GetEhrRusRefBookIDProcess.Run("AKUZ.CDA_VIMIS_BREATH_ASSESSMENT", "EhrRusPq4nbgfejo");
 			
 			var selectedObj = OpenListProcess.Run(
 			new StandardListFormParameters()
@@ -575,7 +575,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 		/// </summary>
 		private void EdemaTypesListView21_OnAdd_1(object sender, PriteTra.UI.DbcListViewCancelEventArgs e)
 		{
-			var EhrRusNsi496 = EHR.Entities.GetEhrRusRefBookIDProcess.Run("PELVETEC.CDA_VIMIS_TYPES_EDEMAS", "EhrRusK474KQSJEB");
+			var EhrRusNsi496 = EHR.Entities.GetEhrRusRefBookIDProcess.Run("AKUZ.CDA_VIMIS_TYPES_EDEMAS", "EhrRusK474KQSJEB");
 			
 			var selectedObj = OpenListProcess.Run(
 			new StandardListFormParameters()
@@ -623,7 +623,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 		/// </summary>
 		private void EdemaLocListView21_OnAdd(object sender, PriteTra.UI.DbcListViewCancelEventArgs e)    
 		{
-			var EhrRusK474KQSJEB = EHR.Entities.GetEhrRusRefBookIDProcess.Run("PELVETEC.CDA_VIMIS_LOCALIZATION_EDEMAS", "EhrRusDgu0h3gbk1");
+			var EhrRusK474KQSJEB = EHR.Entities.GetEhrRusRefBookIDProcess.Run("AKUZ.CDA_VIMIS_LOCALIZATION_EDEMAS", "EhrRusDgu0h3gbk1");
 			
 			var selectedObj = OpenListProcess.Run(
 			new StandardListFormParameters()
