@@ -1,11 +1,8 @@
 // Added (issue 7): FindDivisionOnStructureBedForm, which HospitalizationReferalFormUZ opens modal to pick the division of a
 // referral's bed profile, and reads back as a DIVISION; no file declares it. Written
-// in its plainest working form from its caller. The dispatch's answer (EVVEVIKResultList) is kept, not shown: no
-// file shows its rows' fields.
+// in its plainest working form from its caller.
 using System;
-using System.Windows.Forms;
 using AKUZ.Entities;
-using PriteTra.Common;
 using PriteTra.Expression;
 using VCLib.SDProcessing;
 
@@ -15,47 +12,13 @@ namespace AKUZ.Client
 	/// The divisions that have the bed profile given (DIVISION_LINK_STRUCTURE_BED); "ОК" returns the division
 	/// chosen.
 	/// </summary>
-	public class FindDivisionOnStructureBedForm : PlainDialogForm
+	public class FindDivisionOnStructureBedForm : DivisionLinkDialogForm
 	{
-		private readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false, HideSelection = false };
-
 		public FindDivisionOnStructureBedForm(DateTime referralDate, STRUCTURE_BED structureBed, DataObjectList evvevikResultList, int workType)
-			: base("Выбор отделения")
+			: base("Выбор отделения", referralDate, evvevikResultList, workType)
 		{
-			ReferralDate = referralDate;
-			EVVEVIKResultList = evvevikResultList;
-			WorkType = workType;
-			Size = new System.Drawing.Size(620, 420);
-			list.Columns.Add("Отделение", 300);
-			list.Columns.Add("Профиль койки", 280);
-			list.DoubleClick += (s, e) => Accept();
-			Body.Controls.Add(list);
-			if (structureBed == null)
-				return;
-			var query = new Query(DIVISION_LINK_STRUCTURE_BED._Entity,
-				new Criterion(new Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed), new BaseObjectOperand(structureBed)));
-			query.ReturnAttributes.Add(new Path(DIVISION_LINK_STRUCTURE_BED.sipDivision, BaseObject.SSDisplayName));
-			query.ReturnAttributes.Add(new Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, BaseObject.SSDisplayName));
-			foreach (DIVISION_LINK_STRUCTURE_BED link in query.Run())
-				list.Items.Add(new ListViewItem(new[] { link.Division != null ? link.Division.DisplayName : string.Empty, link.StructureBed != null ? link.StructureBed.DisplayName : string.Empty }) { Tag = link.Division });
-		}
-
-		/// <summary>The date of the referral.</summary>
-		public DateTime ReferralDate { get; private set; }
-
-		/// <summary>The dispatch service's answer the search was made with.</summary>
-		public DataObjectList EVVEVIKResultList { get; private set; }
-
-		/// <summary>The referral form's mode of work with the dispatch service.</summary>
-		public int WorkType { get; private set; }
-
-		protected override bool TryAccept(out object result)
-		{
-			result = list.SelectedItems.Count == 1 ? list.SelectedItems[0].Tag : null;
-			if (result != null)
-				return true;
-			MessageBox.Show("Выберите отделение.", Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
-			return false;
+			if (structureBed != null)
+				Fill(new Criterion(new Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed), new BaseObjectOperand(structureBed)), link => link.Division);
 		}
 	}
 }
