@@ -20,6 +20,7 @@ namespace AKUZ.Entities
 		public const string chPriorityOfConsultation = "PriorityOfConsultation";
 		public const string pCdaSectionProc = "CdaSectionProc";
 		public const string pResearch = "Research";
+		public const string pCdaSectionProcNewborn = "CdaSectionProcNewborn";
 		#endregion
 
 		#region Object description
@@ -88,6 +89,14 @@ namespace AKUZ.Entities
 			get { return (RESEARCH)Fields[pResearch].Value; }
 			set { Fields[pResearch].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_PROC_NEWBORN.CdaConsultations, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_PROC_NEWBORN CdaSectionProcNewborn
+		{
+			get { return (CDA_SECTION_PROC_NEWBORN)Fields[pCdaSectionProcNewborn].Value; }
+			set { Fields[pCdaSectionProcNewborn].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -109,6 +118,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sichPriorityOfConsultation = new StepString(chPriorityOfConsultation);
 		public static readonly StepString sipCdaSectionProc = new StepString(pCdaSectionProc);
 		public static readonly StepString sipResearch = new StepString(pResearch);
+		public static readonly StepString sipCdaSectionProcNewborn = new StepString(pCdaSectionProcNewborn);
 		#endregion
 	}
 }

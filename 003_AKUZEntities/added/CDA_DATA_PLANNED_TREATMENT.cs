@@ -19,6 +19,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusBfn9quhpdg = "EhrRusBfn9quhpdg";
 		public const string pEhrRusC42001 = "EhrRusC42001";
 		public const string pEhrRusC43013 = "EhrRusC43013";
+		public const string pCdaTreatmentPlan = "CdaTreatmentPlan";
 		#endregion
 
 		#region Object description
@@ -82,6 +83,14 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_C43013)Fields[pEhrRusC43013].Value; }
 			set { Fields[pEhrRusC43013].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_TREATMENT_PLAN.CdaDataPlannedTreatments, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_TREATMENT_PLAN CdaTreatmentPlan
+		{
+			get { return (CDA_TREATMENT_PLAN)Fields[pCdaTreatmentPlan].Value; }
+			set { Fields[pCdaTreatmentPlan].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -102,6 +111,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusBfn9quhpdg = new StepString(pEhrRusBfn9quhpdg);
 		public static readonly StepString sipEhrRusC42001 = new StepString(pEhrRusC42001);
 		public static readonly StepString sipEhrRusC43013 = new StepString(pEhrRusC43013);
+		public static readonly StepString sipCdaTreatmentPlan = new StepString(pCdaTreatmentPlan);
 		#endregion
 
 		#region Attributes the client forms use

@@ -22,6 +22,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusJd79mnas45 = "EhrRusJd79mnas45";
 		public const string pEhrRusMrd365 = "EhrRusMrd365";
 		public const string pEhrRusTrd365 = "EhrRusTrd365";
+		public const string pCdaTreatmentPlan = "CdaTreatmentPlan";
 		#endregion
 
 		#region Object description
@@ -103,6 +104,14 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_TRD365)Fields[pEhrRusTrd365].Value; }
 			set { Fields[pEhrRusTrd365].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_TREATMENT_PLAN.CdaDataPlannedTreatment2s, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_TREATMENT_PLAN CdaTreatmentPlan
+		{
+			get { return (CDA_TREATMENT_PLAN)Fields[pCdaTreatmentPlan].Value; }
+			set { Fields[pCdaTreatmentPlan].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -126,6 +135,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusJd79mnas45 = new StepString(pEhrRusJd79mnas45);
 		public static readonly StepString sipEhrRusMrd365 = new StepString(pEhrRusMrd365);
 		public static readonly StepString sipEhrRusTrd365 = new StepString(pEhrRusTrd365);
+		public static readonly StepString sipCdaTreatmentPlan = new StepString(pCdaTreatmentPlan);
 		#endregion
 
 		#region Attributes the client forms use

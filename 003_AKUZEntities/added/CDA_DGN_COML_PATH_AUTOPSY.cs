@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaDgnComlPathAutopsyID = "CdaDgnComlPathAutopsyID";
 		public const string pEhrRusMk291qg5ln = "EhrRusMk291qg5ln";
+		public const string pCdaSectionDgnPathAutopsy = "CdaSectionDgnPathAutopsy";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,14 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_MK291QG5LN)Fields[pEhrRusMk291qg5ln].Value; }
 			set { Fields[pEhrRusMk291qg5ln].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_DGN_PATH_AUTOPSY.CdaDgnComlPathAutopsys, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_DGN_PATH_AUTOPSY CdaSectionDgnPathAutopsy
+		{
+			get { return (CDA_SECTION_DGN_PATH_AUTOPSY)Fields[pCdaSectionDgnPathAutopsy].Value; }
+			set { Fields[pCdaSectionDgnPathAutopsy].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +88,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaDgnComlPathAutopsyID = new StepString(aCdaDgnComlPathAutopsyID);
 		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
+		public static readonly StepString sipCdaSectionDgnPathAutopsy = new StepString(pCdaSectionDgnPathAutopsy);
 		#endregion
 
 		#region Attributes the client forms use

@@ -21,6 +21,7 @@ namespace AKUZ.Entities
 		public const string cConsiliumDgnDgu0h3gbk1Links = "ConsiliumDgnDgu0h3gbk1Links";
 		public const string cConsiliumDgnNk0444Links = "ConsiliumDgnNk0444Links";
 		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
+		public const string pCdaSectionDgnPathAutopsy = "CdaSectionDgnPathAutopsy";
 		#endregion
 
 		#region Object description
@@ -93,6 +94,14 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7n].Value; }
 			set { Fields[pEhrRusBo2nf8pt7n].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_DGN_PATH_AUTOPSY.CdaDgnConcomPathAutopsys, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_DGN_PATH_AUTOPSY CdaSectionDgnPathAutopsy
+		{
+			get { return (CDA_SECTION_DGN_PATH_AUTOPSY)Fields[pCdaSectionDgnPathAutopsy].Value; }
+			set { Fields[pCdaSectionDgnPathAutopsy].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -115,6 +124,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sicConsiliumDgnDgu0h3gbk1Links = new StepString(cConsiliumDgnDgu0h3gbk1Links);
 		public static readonly StepString sicConsiliumDgnNk0444Links = new StepString(cConsiliumDgnNk0444Links);
 		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
+		public static readonly StepString sipCdaSectionDgnPathAutopsy = new StepString(pCdaSectionDgnPathAutopsy);
 		#endregion
 
 		#region Attributes the client forms use

@@ -20,6 +20,7 @@ namespace AKUZ.Entities
 		public const string cCdaDgnMetasLocPathAutopsys = "CdaDgnMetasLocPathAutopsys";
 		public const string cCdaDgnDisMetasPathAutopsys = "CdaDgnDisMetasPathAutopsys";
 		public const string pEhrRusMk291qg5ln = "EhrRusMk291qg5ln";
+		public const string pCdaSectionDgnPathAutopsy = "CdaSectionDgnPathAutopsy";
 		#endregion
 
 		#region Object description
@@ -86,6 +87,14 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_MK291QG5LN)Fields[pEhrRusMk291qg5ln].Value; }
 			set { Fields[pEhrRusMk291qg5ln].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_DGN_PATH_AUTOPSY.CdaDgnMainPathAutopsys, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_DGN_PATH_AUTOPSY CdaSectionDgnPathAutopsy
+		{
+			get { return (CDA_SECTION_DGN_PATH_AUTOPSY)Fields[pCdaSectionDgnPathAutopsy].Value; }
+			set { Fields[pCdaSectionDgnPathAutopsy].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -107,6 +116,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sicCdaDgnMetasLocPathAutopsys = new StepString(cCdaDgnMetasLocPathAutopsys);
 		public static readonly StepString sicCdaDgnDisMetasPathAutopsys = new StepString(cCdaDgnDisMetasPathAutopsys);
 		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
+		public static readonly StepString sipCdaSectionDgnPathAutopsy = new StepString(pCdaSectionDgnPathAutopsy);
 		#endregion
 
 		#region Attributes the client forms use

@@ -32,6 +32,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusOmgv473n1g = "EhrRusOmgv473n1g";
 		public const string pEhrRusPrk237 = "EhrRusPrk237";
 		public const string pEhrRusVaerkaoh7m = "EhrRusVaerkaoh7m";
+		public const string pCdaSectionDgnOnko = "CdaSectionDgnOnko";
 		#endregion
 
 		#region Object description
@@ -168,6 +169,14 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_VAERKAOH7M)Fields[pEhrRusVaerkaoh7m].Value; }
 			set { Fields[pEhrRusVaerkaoh7m].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_DGN_ONKO.CdaDgnNosologicalOnkos, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_DGN_ONKO CdaSectionDgnOnko
+		{
+			get { return (CDA_SECTION_DGN_ONKO)Fields[pCdaSectionDgnOnko].Value; }
+			set { Fields[pCdaSectionDgnOnko].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -201,6 +210,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusOmgv473n1g = new StepString(pEhrRusOmgv473n1g);
 		public static readonly StepString sipEhrRusPrk237 = new StepString(pEhrRusPrk237);
 		public static readonly StepString sipEhrRusVaerkaoh7m = new StepString(pEhrRusVaerkaoh7m);
+		public static readonly StepString sipCdaSectionDgnOnko = new StepString(pCdaSectionDgnOnko);
 		#endregion
 
 		#region Attributes the client forms use

@@ -26,6 +26,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusKkcvc7gl7o = "EhrRusKkcvc7gl7o";
 		public const string pEhrRusMk291qg5ln = "EhrRusMk291qg5ln";
 		public const string pEhrRusPrk237 = "EhrRusPrk237";
+		public const string pCdaConsiliumDgn = "CdaConsiliumDgn";
 		#endregion
 
 		#region Object description
@@ -130,6 +131,14 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_PRK237)Fields[pEhrRusPrk237].Value; }
 			set { Fields[pEhrRusPrk237].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_CONSILIUM_DGN.CdaDgnNosologicalUnits, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_CONSILIUM_DGN CdaConsiliumDgn
+		{
+			get { return (CDA_CONSILIUM_DGN)Fields[pCdaConsiliumDgn].Value; }
+			set { Fields[pCdaConsiliumDgn].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -157,6 +166,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusKkcvc7gl7o = new StepString(pEhrRusKkcvc7gl7o);
 		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
 		public static readonly StepString sipEhrRusPrk237 = new StepString(pEhrRusPrk237);
+		public static readonly StepString sipCdaConsiliumDgn = new StepString(pCdaConsiliumDgn);
 		#endregion
 
 		#region Attributes the client forms use

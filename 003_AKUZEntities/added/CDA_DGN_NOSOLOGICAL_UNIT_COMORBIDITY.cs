@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaDgnNosologicalUnitComorbidityID = "CdaDgnNosologicalUnitComorbidityID";
 		public const string pEhrRusMk291qg5ln = "EhrRusMk291qg5ln";
+		public const string pCdaCodingDocumentMedicalHelp = "CdaCodingDocumentMedicalHelp";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,14 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_MK291QG5LN)Fields[pEhrRusMk291qg5ln].Value; }
 			set { Fields[pEhrRusMk291qg5ln].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_CODING_DOCUMENT_MEDICAL_HELP.CdaDgnNosologicalUnitComorbiditys, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_CODING_DOCUMENT_MEDICAL_HELP CdaCodingDocumentMedicalHelp
+		{
+			get { return (CDA_CODING_DOCUMENT_MEDICAL_HELP)Fields[pCdaCodingDocumentMedicalHelp].Value; }
+			set { Fields[pCdaCodingDocumentMedicalHelp].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +88,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaDgnNosologicalUnitComorbidityID = new StepString(aCdaDgnNosologicalUnitComorbidityID);
 		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
+		public static readonly StepString sipCdaCodingDocumentMedicalHelp = new StepString(pCdaCodingDocumentMedicalHelp);
 		#endregion
 
 		#region Attributes the client forms use

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaEducationPatientRecID = "CdaEducationPatientRecID";
+		public const string pCdaSectionEducationRec = "CdaSectionEducationRec";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,14 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaEducationPatientRecID]; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_EDUCATION_REC.CdaEducationPatientRecs, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_EDUCATION_REC CdaSectionEducationRec
+		{
+			get { return (CDA_SECTION_EDUCATION_REC)Fields[pCdaSectionEducationRec].Value; }
+			set { Fields[pCdaSectionEducationRec].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +80,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaEducationPatientRecID = new StepString(aCdaEducationPatientRecID);
+		public static readonly StepString sipCdaSectionEducationRec = new StepString(pCdaSectionEducationRec);
 		#endregion
 
 		#region Attributes the client forms use

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaEmbryosTransferDataID = "CdaEmbryosTransferDataID";
+		public const string pCdaSectionEmbryosTransferData = "CdaSectionEmbryosTransferData";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,14 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaEmbryosTransferDataID]; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_EMBRYOS_TRANSFER_DATA.CdaEmbryosTransferDatas, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_EMBRYOS_TRANSFER_DATA CdaSectionEmbryosTransferData
+		{
+			get { return (CDA_SECTION_EMBRYOS_TRANSFER_DATA)Fields[pCdaSectionEmbryosTransferData].Value; }
+			set { Fields[pCdaSectionEmbryosTransferData].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +80,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaEmbryosTransferDataID = new StepString(aCdaEmbryosTransferDataID);
+		public static readonly StepString sipCdaSectionEmbryosTransferData = new StepString(pCdaSectionEmbryosTransferData);
 		#endregion
 	}
 }

@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaHistMaterialPathAutopsyID = "CdaHistMaterialPathAutopsyID";
 		public const string pEhrRusNbpeonsbp4 = "EhrRusNbpeonsbp4";
+		public const string pCdaSectionAutopsyPathAutopsy = "CdaSectionAutopsyPathAutopsy";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,14 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_NBPEONSBP4)Fields[pEhrRusNbpeonsbp4].Value; }
 			set { Fields[pEhrRusNbpeonsbp4].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_AUTOPSY_PATH_AUTOPSY.CdaHistMaterialPathAutopsys, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_AUTOPSY_PATH_AUTOPSY CdaSectionAutopsyPathAutopsy
+		{
+			get { return (CDA_SECTION_AUTOPSY_PATH_AUTOPSY)Fields[pCdaSectionAutopsyPathAutopsy].Value; }
+			set { Fields[pCdaSectionAutopsyPathAutopsy].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +88,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaHistMaterialPathAutopsyID = new StepString(aCdaHistMaterialPathAutopsyID);
 		public static readonly StepString sipEhrRusNbpeonsbp4 = new StepString(pEhrRusNbpeonsbp4);
+		public static readonly StepString sipCdaSectionAutopsyPathAutopsy = new StepString(pCdaSectionAutopsyPathAutopsy);
 		#endregion
 	}
 }

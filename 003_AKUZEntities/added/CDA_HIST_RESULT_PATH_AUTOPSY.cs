@@ -20,6 +20,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaHistResultPathAutopsyID = "CdaHistResultPathAutopsyID";
 		public const string aReseachResult = "ReseachResult";
+		public const string pCdaSectionAutopsyPathAutopsy = "CdaSectionAutopsyPathAutopsy";
 		#endregion
 
 		#region Object description
@@ -65,6 +66,14 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aReseachResult]; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_AUTOPSY_PATH_AUTOPSY.CdaHistResultPathAutopsys, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_AUTOPSY_PATH_AUTOPSY CdaSectionAutopsyPathAutopsy
+		{
+			get { return (CDA_SECTION_AUTOPSY_PATH_AUTOPSY)Fields[pCdaSectionAutopsyPathAutopsy].Value; }
+			set { Fields[pCdaSectionAutopsyPathAutopsy].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -82,6 +91,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaHistResultPathAutopsyID = new StepString(aCdaHistResultPathAutopsyID);
 		public static readonly StepString siaReseachResult = new StepString(aReseachResult);
+		public static readonly StepString sipCdaSectionAutopsyPathAutopsy = new StepString(pCdaSectionAutopsyPathAutopsy);
 		#endregion
 	}
 }

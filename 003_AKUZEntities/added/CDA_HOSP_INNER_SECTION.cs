@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaHospInnerSectionID = "CdaHospInnerSectionID";
+		public const string pCdaSectionHospVimis = "CdaSectionHospVimis";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,14 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaHospInnerSectionID]; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_HOSP_VIMIS.CdaHospInnerSections, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_HOSP_VIMIS CdaSectionHospVimis
+		{
+			get { return (CDA_SECTION_HOSP_VIMIS)Fields[pCdaSectionHospVimis].Value; }
+			set { Fields[pCdaSectionHospVimis].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +80,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaHospInnerSectionID = new StepString(aCdaHospInnerSectionID);
+		public static readonly StepString sipCdaSectionHospVimis = new StepString(pCdaSectionHospVimis);
 		#endregion
 	}
 }

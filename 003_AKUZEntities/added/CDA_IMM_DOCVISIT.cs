@@ -17,6 +17,7 @@ namespace AKUZ.Entities
 		public const string aCdaImmDocvisitID = "CdaImmDocvisitID";
 		public const string pEhrRusUijcgbk4md = "EhrRusUijcgbk4md";
 		public const string pEhrRusUijcgbk4mdResult = "EhrRusUijcgbk4mdResult";
+		public const string pCdaSectionImmDocvisit = "CdaSectionImmDocvisit";
 		#endregion
 
 		#region Object description
@@ -69,6 +70,14 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_UIJCGBK4MD)Fields[pEhrRusUijcgbk4mdResult].Value; }
 			set { Fields[pEhrRusUijcgbk4mdResult].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_IMM_DOCVISIT.CdaImmDocvisits, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_IMM_DOCVISIT CdaSectionImmDocvisit
+		{
+			get { return (CDA_SECTION_IMM_DOCVISIT)Fields[pCdaSectionImmDocvisit].Value; }
+			set { Fields[pCdaSectionImmDocvisit].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -87,6 +96,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaImmDocvisitID = new StepString(aCdaImmDocvisitID);
 		public static readonly StepString sipEhrRusUijcgbk4md = new StepString(pEhrRusUijcgbk4md);
 		public static readonly StepString sipEhrRusUijcgbk4mdResult = new StepString(pEhrRusUijcgbk4mdResult);
+		public static readonly StepString sipCdaSectionImmDocvisit = new StepString(pCdaSectionImmDocvisit);
 		#endregion
 	}
 }

@@ -18,6 +18,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusMdr308 = "EhrRusMdr308";
 		public const string pEhrRusUk23amlfl7 = "EhrRusUk23amlfl7";
 		public const string pPost = "Post";
+		public const string pCdaSectionSpecimensRenmezo = "CdaSectionSpecimensRenmezo";
 		#endregion
 
 		#region Object description
@@ -76,6 +77,14 @@ namespace AKUZ.Entities
 			get { return (POST)Fields[pPost].Value; }
 			set { Fields[pPost].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_SPECIMENS_RENMEZO.CdaLaborotoryEmployeeAkeneos, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_SPECIMENS_RENMEZO CdaSectionSpecimensRenmezo
+		{
+			get { return (CDA_SECTION_SPECIMENS_RENMEZO)Fields[pCdaSectionSpecimensRenmezo].Value; }
+			set { Fields[pCdaSectionSpecimensRenmezo].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -95,6 +104,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusMdr308 = new StepString(pEhrRusMdr308);
 		public static readonly StepString sipEhrRusUk23amlfl7 = new StepString(pEhrRusUk23amlfl7);
 		public static readonly StepString sipPost = new StepString(pPost);
+		public static readonly StepString sipCdaSectionSpecimensRenmezo = new StepString(pCdaSectionSpecimensRenmezo);
 		#endregion
 
 		#region Attributes the client forms use

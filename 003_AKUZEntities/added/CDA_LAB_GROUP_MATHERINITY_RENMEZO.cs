@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaLabGroupMatherinityRenmezoID = "CdaLabGroupMatherinityRenmezoID";
 		public const string lCdaLabIndicatorBloodRenmezo = "CdaLabIndicatorBloodRenmezo";
+		public const string pCdaLabResearchMatherinityRenmezo = "CdaLabResearchMatherinityRenmezo";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,14 @@ namespace AKUZ.Entities
 			get { return (CDA_LAB_INDICATOR_BLOOD_RENMEZO)Fields[lCdaLabIndicatorBloodRenmezo].Value; }
 			set { Fields[lCdaLabIndicatorBloodRenmezo].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.CdaLabGroupMatherinityAkeneos, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_LAB_RESEARCH_MATHERINITY_RENMEZO CdaLabResearchMatherinityRenmezo
+		{
+			get { return (CDA_LAB_RESEARCH_MATHERINITY_RENMEZO)Fields[pCdaLabResearchMatherinityRenmezo].Value; }
+			set { Fields[pCdaLabResearchMatherinityRenmezo].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +88,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaLabGroupMatherinityRenmezoID = new StepString(aCdaLabGroupMatherinityRenmezoID);
 		public static readonly StepString silCdaLabIndicatorBloodRenmezo = new StepString(lCdaLabIndicatorBloodRenmezo);
+		public static readonly StepString sipCdaLabResearchMatherinityRenmezo = new StepString(pCdaLabResearchMatherinityRenmezo);
 		#endregion
 
 		#region Attributes the client forms use

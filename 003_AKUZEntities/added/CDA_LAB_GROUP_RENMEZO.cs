@@ -17,6 +17,7 @@ namespace AKUZ.Entities
 		public const string aCdaLabGroupRenmezoID = "CdaLabGroupRenmezoID";
 		public const string cCdaLabIndicatorAkeneos = "CdaLabIndicatorAkeneos";
 		public const string pCdaExecutorRenmezo = "CdaExecutorRenmezo";
+		public const string pCdaLabResearchEpicrisisRenmezo = "CdaLabResearchEpicrisisRenmezo";
 		#endregion
 
 		#region Object description
@@ -68,6 +69,14 @@ namespace AKUZ.Entities
 			get { return (CDA_EXECUTOR_RENMEZO)Fields[pCdaExecutorRenmezo].Value; }
 			set { Fields[pCdaExecutorRenmezo].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_LAB_RESEARCH_EPICRISIS_RENMEZO.CdaLabGroupAkeneos, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_LAB_RESEARCH_EPICRISIS_RENMEZO CdaLabResearchEpicrisisRenmezo
+		{
+			get { return (CDA_LAB_RESEARCH_EPICRISIS_RENMEZO)Fields[pCdaLabResearchEpicrisisRenmezo].Value; }
+			set { Fields[pCdaLabResearchEpicrisisRenmezo].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -86,6 +95,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaLabGroupRenmezoID = new StepString(aCdaLabGroupRenmezoID);
 		public static readonly StepString sicCdaLabIndicatorAkeneos = new StepString(cCdaLabIndicatorAkeneos);
 		public static readonly StepString sipCdaExecutorRenmezo = new StepString(pCdaExecutorRenmezo);
+		public static readonly StepString sipCdaLabResearchEpicrisisRenmezo = new StepString(pCdaLabResearchEpicrisisRenmezo);
 		#endregion
 
 		#region Attributes the client forms use

@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaLinkdocsMedprescriptionsID = "CdaLinkdocsMedprescriptionsID";
 		public const string pEhrRusSlm365 = "EhrRusSlm365";
+		public const string pCdaSectionLinkdocsMedprescriptions = "CdaSectionLinkdocsMedprescriptions";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,14 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_SLM365)Fields[pEhrRusSlm365].Value; }
 			set { Fields[pEhrRusSlm365].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_LINKDOCS_MEDPRESCRIPTIONS.CdaLinkdocsMedprescriptionss, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_LINKDOCS_MEDPRESCRIPTIONS CdaSectionLinkdocsMedprescriptions
+		{
+			get { return (CDA_SECTION_LINKDOCS_MEDPRESCRIPTIONS)Fields[pCdaSectionLinkdocsMedprescriptions].Value; }
+			set { Fields[pCdaSectionLinkdocsMedprescriptions].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +88,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaLinkdocsMedprescriptionsID = new StepString(aCdaLinkdocsMedprescriptionsID);
 		public static readonly StepString sipEhrRusSlm365 = new StepString(pEhrRusSlm365);
+		public static readonly StepString sipCdaSectionLinkdocsMedprescriptions = new StepString(pCdaSectionLinkdocsMedprescriptions);
 		#endregion
 
 		#region Attributes the client forms use

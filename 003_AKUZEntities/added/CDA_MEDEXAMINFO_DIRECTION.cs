@@ -19,6 +19,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusC44006 = "EhrRusC44006";
 		public const string pEhrRusCncm76clke = "EhrRusCncm76clke";
 		public const string pEhrRusUfv619e3su = "EhrRusUfv619e3su";
+		public const string pCdaMedexaminfoDsipandpmo = "CdaMedexaminfoDsipandpmo";
 		#endregion
 
 		#region Object description
@@ -83,6 +84,14 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_UFV619E3SU)Fields[pEhrRusUfv619e3su].Value; }
 			set { Fields[pEhrRusUfv619e3su].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_MEDEXAMINFO_DSIPANDPMO.CdaMedexaminfoDirections, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_MEDEXAMINFO_DSIPANDPMO CdaMedexaminfoDsipandpmo
+		{
+			get { return (CDA_MEDEXAMINFO_DSIPANDPMO)Fields[pCdaMedexaminfoDsipandpmo].Value; }
+			set { Fields[pCdaMedexaminfoDsipandpmo].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -103,6 +112,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusC44006 = new StepString(pEhrRusC44006);
 		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);
 		public static readonly StepString sipEhrRusUfv619e3su = new StepString(pEhrRusUfv619e3su);
+		public static readonly StepString sipCdaMedexaminfoDsipandpmo = new StepString(pCdaMedexaminfoDsipandpmo);
 		#endregion
 
 		#region Attributes the client forms use

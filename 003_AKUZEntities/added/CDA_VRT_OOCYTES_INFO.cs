@@ -20,6 +20,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusRl682 = "EhrRusRl682";
 		public const string pLpuMain = "LpuMain";
 		public const string pPost = "Post";
+		public const string pCdaSectionVrtOocytesInfo = "CdaSectionVrtOocytesInfo";
 		#endregion
 
 		#region Object description
@@ -88,6 +89,14 @@ namespace AKUZ.Entities
 			get { return (POST)Fields[pPost].Value; }
 			set { Fields[pPost].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_VRT_OOCYTES_INFO.CdaVrtOocytesInfos, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_VRT_OOCYTES_INFO CdaSectionVrtOocytesInfo
+		{
+			get { return (CDA_SECTION_VRT_OOCYTES_INFO)Fields[pCdaSectionVrtOocytesInfo].Value; }
+			set { Fields[pCdaSectionVrtOocytesInfo].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -109,6 +118,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusRl682 = new StepString(pEhrRusRl682);
 		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
 		public static readonly StepString sipPost = new StepString(pPost);
+		public static readonly StepString sipCdaSectionVrtOocytesInfo = new StepString(pCdaSectionVrtOocytesInfo);
 		#endregion
 
 		#region Attributes the client forms use

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaVrtOvarialFolliclesPunctionID = "CdaVrtOvarialFolliclesPunctionID";
+		public const string pCdaSectionVrtProc = "CdaSectionVrtProc";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,14 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaVrtOvarialFolliclesPunctionID]; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_VRT_PROC.CdaVrtOvarialFolliclesPunctions, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_VRT_PROC CdaSectionVrtProc
+		{
+			get { return (CDA_SECTION_VRT_PROC)Fields[pCdaSectionVrtProc].Value; }
+			set { Fields[pCdaSectionVrtProc].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +80,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaVrtOvarialFolliclesPunctionID = new StepString(aCdaVrtOvarialFolliclesPunctionID);
+		public static readonly StepString sipCdaSectionVrtProc = new StepString(pCdaSectionVrtProc);
 		#endregion
 	}
 }

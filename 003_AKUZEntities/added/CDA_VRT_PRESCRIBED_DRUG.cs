@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaVrtPrescribedDrugID = "CdaVrtPrescribedDrugID";
+		public const string pCdaSectionVrtRegime = "CdaSectionVrtRegime";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,14 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaVrtPrescribedDrugID]; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_VRT_REGIME.CdaVrtPrescribedDrugs, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_VRT_REGIME CdaSectionVrtRegime
+		{
+			get { return (CDA_SECTION_VRT_REGIME)Fields[pCdaSectionVrtRegime].Value; }
+			set { Fields[pCdaSectionVrtRegime].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +80,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaVrtPrescribedDrugID = new StepString(aCdaVrtPrescribedDrugID);
+		public static readonly StepString sipCdaSectionVrtRegime = new StepString(pCdaSectionVrtRegime);
 		#endregion
 	}
 }

@@ -19,6 +19,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusRl682 = "EhrRusRl682";
 		public const string pLpuMain = "LpuMain";
 		public const string pPost = "Post";
+		public const string pCdaSectionVrtAssistreptech = "CdaSectionVrtAssistreptech";
 		#endregion
 
 		#region Object description
@@ -82,6 +83,14 @@ namespace AKUZ.Entities
 			get { return (POST)Fields[pPost].Value; }
 			set { Fields[pPost].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_VRT_ASSISTREPTECH.CdaVrtProtocolVariants, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_VRT_ASSISTREPTECH CdaSectionVrtAssistreptech
+		{
+			get { return (CDA_SECTION_VRT_ASSISTREPTECH)Fields[pCdaSectionVrtAssistreptech].Value; }
+			set { Fields[pCdaSectionVrtAssistreptech].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -102,6 +111,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusRl682 = new StepString(pEhrRusRl682);
 		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
 		public static readonly StepString sipPost = new StepString(pPost);
+		public static readonly StepString sipCdaSectionVrtAssistreptech = new StepString(pCdaSectionVrtAssistreptech);
 		#endregion
 
 		#region Attributes the client forms use

@@ -22,6 +22,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusRl682 = "EhrRusRl682";
 		public const string pLpuMain = "LpuMain";
 		public const string pPost = "Post";
+		public const string pCdaSectionVrtProc = "CdaSectionVrtProc";
 		#endregion
 
 		#region Object description
@@ -102,6 +103,14 @@ namespace AKUZ.Entities
 			get { return (POST)Fields[pPost].Value; }
 			set { Fields[pPost].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_SECTION_VRT_PROC.CdaVrtResinfos, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_VRT_PROC CdaSectionVrtProc
+		{
+			get { return (CDA_SECTION_VRT_PROC)Fields[pCdaSectionVrtProc].Value; }
+			set { Fields[pCdaSectionVrtProc].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -125,6 +134,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusRl682 = new StepString(pEhrRusRl682);
 		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
 		public static readonly StepString sipPost = new StepString(pPost);
+		public static readonly StepString sipCdaSectionVrtProc = new StepString(pCdaSectionVrtProc);
 		#endregion
 
 		#region Attributes the client forms use

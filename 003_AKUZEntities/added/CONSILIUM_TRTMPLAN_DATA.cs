@@ -21,6 +21,8 @@ namespace AKUZ.Entities
 		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
 		public const string pEhrRusC42001 = "EhrRusC42001";
 		public const string pEhrRusC43013 = "EhrRusC43013";
+		public const string pCdaConsiliumTrtmplan = "CdaConsiliumTrtmplan";
+		public const string pCdaSectionResinfoDocvisit = "CdaSectionResinfoDocvisit";
 		#endregion
 
 		#region Object description
@@ -97,6 +99,22 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_C43013)Fields[pEhrRusC43013].Value; }
 			set { Fields[pEhrRusC43013].Value = value; }
 		}
+		/// <summary>
+		/// The owner of CDA_CONSILIUM_TRTMPLAN.ConsiliumTrtmplanDatas, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_CONSILIUM_TRTMPLAN CdaConsiliumTrtmplan
+		{
+			get { return (CDA_CONSILIUM_TRTMPLAN)Fields[pCdaConsiliumTrtmplan].Value; }
+			set { Fields[pCdaConsiliumTrtmplan].Value = value; }
+		}
+		/// <summary>
+		/// The owner of CDA_SECTION_RESINFO_DOCVISIT.ConsiliumTrtmplanDatas, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public CDA_SECTION_RESINFO_DOCVISIT CdaSectionResinfoDocvisit
+		{
+			get { return (CDA_SECTION_RESINFO_DOCVISIT)Fields[pCdaSectionResinfoDocvisit].Value; }
+			set { Fields[pCdaSectionResinfoDocvisit].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -119,6 +137,8 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
 		public static readonly StepString sipEhrRusC42001 = new StepString(pEhrRusC42001);
 		public static readonly StepString sipEhrRusC43013 = new StepString(pEhrRusC43013);
+		public static readonly StepString sipCdaConsiliumTrtmplan = new StepString(pCdaConsiliumTrtmplan);
+		public static readonly StepString sipCdaSectionResinfoDocvisit = new StepString(pCdaSectionResinfoDocvisit);
 		#endregion
 
 		#region Attributes the client forms use

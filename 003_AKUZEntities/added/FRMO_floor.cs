@@ -18,6 +18,9 @@ namespace AKUZ.Entities
 		public const string afloorId = "floorId";
 		public const string afloorName = "floorName";
 		public const string cFrmoRoomss = "FrmoRoomss";
+		public const string pFrmoBuilding = "FrmoBuilding";
+		public const string pFrmoDepartBuildings = "FrmoDepartBuildings";
+		public const string pFrmoEquipmentBuilding = "FrmoEquipmentBuilding";
 		#endregion
 
 		#region Object description
@@ -73,6 +76,30 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cFrmoRoomss]; }
 		}
+		/// <summary>
+		/// The owner of FRMO_building.FrmoFloors, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public FRMO_building FrmoBuilding
+		{
+			get { return (FRMO_building)Fields[pFrmoBuilding].Value; }
+			set { Fields[pFrmoBuilding].Value = value; }
+		}
+		/// <summary>
+		/// The owner of FRMO_departBuildings.FrmoFloors, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public FRMO_departBuildings FrmoDepartBuildings
+		{
+			get { return (FRMO_departBuildings)Fields[pFrmoDepartBuildings].Value; }
+			set { Fields[pFrmoDepartBuildings].Value = value; }
+		}
+		/// <summary>
+		/// The owner of FRMO_equipment_building.FrmoFloors, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public FRMO_equipment_building FrmoEquipmentBuilding
+		{
+			get { return (FRMO_equipment_building)Fields[pFrmoEquipmentBuilding].Value; }
+			set { Fields[pFrmoEquipmentBuilding].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -92,6 +119,9 @@ namespace AKUZ.Entities
 		public static readonly StepString siafloorId = new StepString(afloorId);
 		public static readonly StepString siafloorName = new StepString(afloorName);
 		public static readonly StepString sicFrmoRoomss = new StepString(cFrmoRoomss);
+		public static readonly StepString sipFrmoBuilding = new StepString(pFrmoBuilding);
+		public static readonly StepString sipFrmoDepartBuildings = new StepString(pFrmoDepartBuildings);
+		public static readonly StepString sipFrmoEquipmentBuilding = new StepString(pFrmoEquipmentBuilding);
 		#endregion
 	}
 }

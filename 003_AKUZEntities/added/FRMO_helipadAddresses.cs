@@ -19,6 +19,7 @@ namespace AKUZ.Entities
 		public const string alongitude = "longitude";
 		public const string chtype = "type";
 		public const string lFrmoAddress = "FrmoAddress";
+		public const string pFrmoAirAmbulance = "FrmoAirAmbulance";
 		#endregion
 
 		#region Object description
@@ -80,6 +81,14 @@ namespace AKUZ.Entities
 			get { return (FRMO_address)Fields[lFrmoAddress].Value; }
 			set { Fields[lFrmoAddress].Value = value; }
 		}
+		/// <summary>
+		/// The owner of FRMO_airAmbulance.FrmoHelipadAddressess, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public FRMO_airAmbulance FrmoAirAmbulance
+		{
+			get { return (FRMO_airAmbulance)Fields[pFrmoAirAmbulance].Value; }
+			set { Fields[pFrmoAirAmbulance].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -100,6 +109,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sialongitude = new StepString(alongitude);
 		public static readonly StepString sichtype = new StepString(chtype);
 		public static readonly StepString silFrmoAddress = new StepString(lFrmoAddress);
+		public static readonly StepString sipFrmoAirAmbulance = new StepString(pFrmoAirAmbulance);
 		#endregion
 	}
 }

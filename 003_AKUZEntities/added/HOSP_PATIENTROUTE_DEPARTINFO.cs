@@ -19,6 +19,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusFnjc2avcap = "EhrRusFnjc2avcap";
 		public const string pEhrRusRl682 = "EhrRusRl682";
 		public const string pPost = "Post";
+		public const string pHospPatientroute = "HospPatientroute";
 		#endregion
 
 		#region Object description
@@ -83,6 +84,14 @@ namespace AKUZ.Entities
 			get { return (POST)Fields[pPost].Value; }
 			set { Fields[pPost].Value = value; }
 		}
+		/// <summary>
+		/// The owner of HOSP_PATIENTROUTE.HospPatientrouteDepartinfos, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public HOSP_PATIENTROUTE HospPatientroute
+		{
+			get { return (HOSP_PATIENTROUTE)Fields[pHospPatientroute].Value; }
+			set { Fields[pHospPatientroute].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -103,6 +112,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusFnjc2avcap = new StepString(pEhrRusFnjc2avcap);
 		public static readonly StepString sipEhrRusRl682 = new StepString(pEhrRusRl682);
 		public static readonly StepString sipPost = new StepString(pPost);
+		public static readonly StepString sipHospPatientroute = new StepString(pHospPatientroute);
 		#endregion
 
 		#region Attributes the client forms use

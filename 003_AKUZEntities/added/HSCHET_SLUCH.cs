@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aHschetSluchID = "HschetSluchID";
+		public const string pSchetZap = "SchetZap";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,14 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aHschetSluchID]; }
 		}
+		/// <summary>
+		/// The owner of HSCHET_ZAP.SchetSluchs, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public HSCHET_ZAP SchetZap
+		{
+			get { return (HSCHET_ZAP)Fields[pSchetZap].Value; }
+			set { Fields[pSchetZap].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +80,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaHschetSluchID = new StepString(aHschetSluchID);
+		public static readonly StepString sipSchetZap = new StepString(pSchetZap);
 		#endregion
 	}
 }

@@ -103,10 +103,35 @@ namespace AKUZ.Entities
 			}
 		}
 
+		private static STOR.Entities.STORAGE storage;
+		private static Tuple<object, STOR.Entities.STORAGE> userStorage;
+
 		/// <summary>
-		/// The storage (pharmacy warehouse) the user issues and receives goods at.
+		/// The storage (pharmacy warehouse) the user issues and receives goods at: set explicitly, else the storage
+		/// linked to CurrentUser (USER_STORAGE_LINK; the first of several), read once per user.
 		/// </summary>
-		public static STOR.Entities.STORAGE Storage { get; set; }
+		public static STOR.Entities.STORAGE Storage
+		{
+			get
+			{
+				if (storage != null)
+					return storage;
+				var user = CurrentUser;
+				if (user == null)
+					return null;
+				var read = userStorage;
+				if (read == null || !Equals(read.Item1, user.PrimaryKey))
+				{
+					var query = new PriteTra.Expression.Query(STOR.Entities.USER_STORAGE_LINK._Entity,
+						new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(STOR.Entities.USER_STORAGE_LINK.sipUsers), new PriteTra.Expression.BaseObjectOperand(user)));
+					query.ReturnAttributes.Add(STOR.Entities.USER_STORAGE_LINK.sipStorage);
+					var links = query.Run();
+					userStorage = read = Tuple.Create(user.PrimaryKey, links.Count > 0 ? ((STOR.Entities.USER_STORAGE_LINK)links[0]).Storage : null);
+				}
+				return read.Item2;
+			}
+			set { storage = value; }
+		}
 
 		/// <summary>
 		/// The city new addresses get by default.

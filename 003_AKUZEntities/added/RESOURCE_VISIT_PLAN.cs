@@ -32,6 +32,7 @@ namespace AKUZ.Entities
 		public const string aDateCalcutaleFact = "DateCalcutaleFact";
 		public const string aLexemCalcFact = "LexemCalcFact";
 		public const string aFactV = "FactV";
+		public const string pResource = "Resource";
 		#endregion
 
 		#region Object description
@@ -170,6 +171,14 @@ namespace AKUZ.Entities
 		{
 			get { return (IntField)Fields[aFactV]; }
 		}
+		/// <summary>
+		/// The owner of RESOURCE.ResourceVisitPlans, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public RESOURCE Resource
+		{
+			get { return (RESOURCE)Fields[pResource].Value; }
+			set { Fields[pResource].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -203,6 +212,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaDateCalcutaleFact = new StepString(aDateCalcutaleFact);
 		public static readonly StepString siaLexemCalcFact = new StepString(aLexemCalcFact);
 		public static readonly StepString siaFactV = new StepString(aFactV);
+		public static readonly StepString sipResource = new StepString(pResource);
 		#endregion
 
 		#region Attributes the client forms use

@@ -19,6 +19,8 @@ namespace AKUZ.Entities
 		public const string aBeginTime = "BeginTime";
 		public const string aEndTime = "EndTime";
 		public const string chReason = "Reason";
+		public const string pScheduleItem = "ScheduleItem";
+		public const string pWorkScheduleItem = "WorkScheduleItem";
 		#endregion
 
 		#region Object description
@@ -86,6 +88,22 @@ namespace AKUZ.Entities
 		{
 			get { return (ChoiceField)Fields[chReason]; }
 		}
+		/// <summary>
+		/// The owner of SCHEDULE_ITEM.ScheduleFreetimes, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public SCHEDULE_ITEM ScheduleItem
+		{
+			get { return (SCHEDULE_ITEM)Fields[pScheduleItem].Value; }
+			set { Fields[pScheduleItem].Value = value; }
+		}
+		/// <summary>
+		/// The owner of WORK_SCHEDULE_ITEM.ScheduleFreetimes, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public WORK_SCHEDULE_ITEM WorkScheduleItem
+		{
+			get { return (WORK_SCHEDULE_ITEM)Fields[pWorkScheduleItem].Value; }
+			set { Fields[pWorkScheduleItem].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -106,6 +124,8 @@ namespace AKUZ.Entities
 		public static readonly StepString siaBeginTime = new StepString(aBeginTime);
 		public static readonly StepString siaEndTime = new StepString(aEndTime);
 		public static readonly StepString sichReason = new StepString(chReason);
+		public static readonly StepString sipScheduleItem = new StepString(pScheduleItem);
+		public static readonly StepString sipWorkScheduleItem = new StepString(pWorkScheduleItem);
 		#endregion
 	}
 }

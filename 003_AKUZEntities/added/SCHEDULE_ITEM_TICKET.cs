@@ -21,6 +21,7 @@ namespace AKUZ.Entities
 		public const string chEPGUAge = "EPGUAge";
 		public const string chEPGUType = "EPGUType";
 		public const string chTicketType = "TicketType";
+		public const string pScheduleItem = "ScheduleItem";
 		#endregion
 
 		#region Object description
@@ -91,6 +92,14 @@ namespace AKUZ.Entities
 		{
 			get { return (ChoiceField)Fields[chTicketType]; }
 		}
+		/// <summary>
+		/// The owner of SCHEDULE_ITEM.ScheduleItemTickets, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public SCHEDULE_ITEM ScheduleItem
+		{
+			get { return (SCHEDULE_ITEM)Fields[pScheduleItem].Value; }
+			set { Fields[pScheduleItem].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -113,6 +122,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sichEPGUAge = new StepString(chEPGUAge);
 		public static readonly StepString sichEPGUType = new StepString(chEPGUType);
 		public static readonly StepString sichTicketType = new StepString(chTicketType);
+		public static readonly StepString sipScheduleItem = new StepString(pScheduleItem);
 		#endregion
 
 		#region Attributes the client forms use

@@ -19,6 +19,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusMk291qg5ln = "EhrRusMk291qg5ln";
 		public const string pEhrRusMkb308 = "EhrRusMkb308";
 		public const string pEhrRusPrk237 = "EhrRusPrk237";
+		public const string pVimisDiagnosis = "VimisDiagnosis";
 		#endregion
 
 		#region Object description
@@ -83,6 +84,14 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_PRK237)Fields[pEhrRusPrk237].Value; }
 			set { Fields[pEhrRusPrk237].Value = value; }
 		}
+		/// <summary>
+		/// The owner of VIMIS_DIAGNOSIS.VimisInnerDiagnosiss, which links its items back by this attribute (the name is ours: no file gives it).
+		/// </summary>
+		public VIMIS_DIAGNOSIS VimisDiagnosis
+		{
+			get { return (VIMIS_DIAGNOSIS)Fields[pVimisDiagnosis].Value; }
+			set { Fields[pVimisDiagnosis].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -103,6 +112,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
 		public static readonly StepString sipEhrRusMkb308 = new StepString(pEhrRusMkb308);
 		public static readonly StepString sipEhrRusPrk237 = new StepString(pEhrRusPrk237);
+		public static readonly StepString sipVimisDiagnosis = new StepString(pVimisDiagnosis);
 		#endregion
 
 		#region Attributes the client forms use

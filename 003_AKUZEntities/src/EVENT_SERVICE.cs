@@ -467,6 +467,10 @@ namespace AKUZ.Entities
 			get { return (DecimalField)Fields[EVENT_SERVICE.aCost]; }
 		}
 		/// <summary>
+		/// The calculated cost of the line (a decimal: the Norriria register bills it)
+		/// </summary>
+		public decimal ServiceTotalCost => (decimal)GetAttribute(siaServiceTotalCost);
+		/// <summary>
 		/// Доступ к полю "Стоимость"
 		/// </summary>
 		public DecimalField CostD
@@ -550,6 +554,14 @@ namespace AKUZ.Entities
 			set { Fields[pBaseEventService].Value = value; }
 		}
 
+		/// <summary>
+		/// Доступ к ассоциации "Источник для услуги"
+		/// </summary>
+		public PAYMENT_BASE ServicePayment
+		{
+			get { return (PAYMENT_BASE)Fields[pServicePayment].Value; }
+			set { Fields[pServicePayment].Value = value; }
+		}
 		/// <summary>
 		/// Доступ к ассоциации "Результат обращения за медуслугами "
 		/// </summary>

@@ -128,6 +128,15 @@ namespace STOR.Entities
 		}
 		#endregion
 
+		/// <summary>
+		/// A new invoice is an invoice of the user's storage.
+		/// </summary>
+		protected override void Initialize()
+		{
+			base.Initialize();
+			Storage = LocalConfiguration.Storage;
+		}
+
 		#region Static object instances retrieving methods
 		public static STORAGE_INVOICE GetInstance(bool isNew = true, Apartment apartment = null)
 		{

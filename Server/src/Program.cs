@@ -62,7 +62,7 @@ namespace AKUZ.Server.Host
 				if (string.IsNullOrEmpty(connectionString))
 					throw new InvalidOperationException("DeploySchema needs a ConnectionString.");
 				new SchemaDeployer(connectionString) { CreateDatabase = true, Collation = settings["Collation"] ?? "C.UTF-8" }.Deploy();
-				// then the stored procedures that the server assemblies ship as embedded .sql files (009's Procedures.sql)
+				// then the stored procedures that the server assemblies ship as embedded .sql files (009's added/*.sql)
 				foreach (var name in settings.Schemas)
 					RunSqlResources(Assembly.Load(name));
 				TraceWrapper.WriteLine("Schema deployed.", "Server");

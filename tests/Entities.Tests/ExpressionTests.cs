@@ -45,6 +45,10 @@ namespace Entities.Tests
 			Assert.Equal(new[] { "Вес", "Рост" }, rows.Select(r => (string)r[0]).OrderBy(n => n).ToArray());
 			var count = new QueryValue(OBSTETRIC_PARAM._Entity, new Criterion(OBSTETRIC_PARAM.siaNameRu, new ConstOperand("%" + tag), CriterionOperator.Like)) { Value = new Count() }.Run();
 			Assert.Equal(2, (int)count[0, 0]);
+			// "+" of texts joins them, as RegistrationEntryHolder packs "<id>|<name>" into one value
+			var joined = new MathOperator { Operand1 = new MathOperator { Operand1 = new Cast(new LexemList { OBSTETRIC_PARAM.siaNameEn, new ConstOperand("String") }), Operand2 = new ConstOperand("|") }, Operand2 = OBSTETRIC_PARAM.siaNameRu };
+			var packed = new QueryValue(OBSTETRIC_PARAM._Entity, new Criterion(OBSTETRIC_PARAM.siaNameRu, new ConstOperand("Вес" + tag))) { Value = joined }.Run();
+			Assert.Equal("Вес|Вес" + tag, (string)packed[0, 0]);
 		}
 
 		[Fact]

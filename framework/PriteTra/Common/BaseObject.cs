@@ -90,6 +90,8 @@ namespace PriteTra.Common
 				return;
 			RestoreFields(deserializedFields);
 			deserializedFields = null;
+			// the objects then fetched into its apartment link back to this instance
+			apartment.Register(this);
 		}
 
 		public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
@@ -811,7 +813,7 @@ namespace PriteTra.Common
 
 		/// <summary>
 		/// A copy outside the apartment's identity map: same entity, key and state; links are shared, child lists
-		/// hold the same children.
+		/// read or edited hold the same children.
 		/// </summary>
 		public virtual BaseObject Clone()
 		{
@@ -822,7 +824,11 @@ namespace PriteTra.Common
 				var target = (Field)copy.Fields[field.Name];
 				var children = field as ChildList;
 				if (children != null)
-					((ChildList)target).Load(children.GetRealList());
+				{
+					// a list not read is left unread, so that a fetch of the copy reads it
+					if (children.WasReaded || children.WasEdited)
+						((ChildList)target).Load(children.GetRealList());
+				}
 				else if (field is ObjectField)
 					target.RestoreState(((ObjectField)field).Value, field.WasEdited, field.WasReaded);
 				else if (!field.Description.IsLink)
@@ -849,7 +855,7 @@ namespace PriteTra.Common
 			{
 				if (paths != null && !paths.Contains(new StepString(field.Name)))
 					continue;
-				if (!field.WasReaded && !field.WasEdited || field.Description.IsChild || field.Description.IsLink || field.Description.IsCalculating || !Fields.Contains(field.Name))
+				if (!field.WasReaded && !field.WasEdited || field.Description.IsChild || field.Description.IsLink && !field.WasEdited || field.Description.IsCalculating || !Fields.Contains(field.Name))
 					continue;
 				var target = Fields[field.Name];
 				if (mode == MergeOverwriteMode.KeepExisting && !target.IsNull)
@@ -953,12 +959,22 @@ namespace PriteTra.Common
 
 		/// <summary>
 		/// Loads FetchAttributes (all value attributes when it is empty) from storage; with refetch the fields
-		/// already read are loaded again. A new object is not fetched.
+		/// already read are loaded again. A new object is not fetched, but the stored objects it links to get the
+		/// paths below their links (a new register's contract with its programme's groups).
 		/// </summary>
 		public void Fetch(bool refetch = false)
 		{
 			if (isNew)
+			{
+				for (var i = 0; i < FetchAttributes.Count; i++)
+				{
+					var below = FetchAttributes[i];
+					var linked = below.Step is StepString && below.Count > 0 && Fields.Contains(below.Step.Name) ? Fields[below.Step.Name].Value as BaseObject : null;
+					if (linked != null && !linked.IsNew)
+						DataProvider.Current.Fetch(linked, PathsCollection.Expand(linked.Description, new PathsCollection(below)), refetch);
+				}
 				return;
+			}
 			var paths = FetchAttributes;
 			if (paths.Count == 0)
 			{

@@ -130,7 +130,12 @@ namespace PriteTra.DataAccess
 				}
 				if (child.RelatedObjectDescription == null || child.RelatedAttributeDescription == null)
 					throw new InvalidOperationException("The child list " + attribute + " has no resolved child entity.");
-				var query = new Query(child.RelatedObjectDescription.Name, new Criterion(new StepString(child.RelatedAttributeDescription.Name), new BaseObjectOperand(obj)))
+				ICriterion condition = new Criterion(new StepString(child.RelatedAttributeDescription.Name), new BaseObjectOperand(obj));
+				// a list that shares its back-link with another list of the owner holds only the objects of its condition
+				var own = (child as PriteTra.Description.Realization.ChildAttributeDescription)?.Condition;
+				if (own != null)
+					condition = new Criteria(ConditionType.And, condition, own);
+				var query = new Query(child.RelatedObjectDescription.Name, condition)
 				{
 					ReturnAttributes = pair.Value,
 					Apartment = obj.Apartment,

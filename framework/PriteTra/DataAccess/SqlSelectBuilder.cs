@@ -340,7 +340,7 @@ namespace PriteTra.DataAccess
 			if (math != null && math.Sign == "\\")
 				return "DIV(" + FunctionOperand(node, math.Operand1) + ", " + FunctionOperand(node, math.Operand2) + ")";
 			if (math != null)
-				return "(" + FunctionOperand(node, math.Operand1) + " " + math.Sign + " " + FunctionOperand(node, math.Operand2) + ")";
+				return "(" + FunctionOperand(node, math.Operand1) + " " + (math.Sign == "+" && (IsText(math.Operand1) || IsText(math.Operand2)) ? "||" : math.Sign) + " " + FunctionOperand(node, math.Operand2) + ")";
 			var dateAdd = function as DateAdd;
 			if (dateAdd != null)
 				return "(" + FunctionOperand(node, dateAdd.Date) + " + (" + FunctionOperand(node, dateAdd.Number) + ") * INTERVAL '" + DateAdd.IntervalOf(dateAdd.DatePart) + "')";
@@ -348,6 +348,17 @@ namespace PriteTra.DataAccess
 			if (datePart != null)
 				return "CAST(FLOOR(EXTRACT(" + DatePart.FieldOf(datePart.Part) + " FROM " + FunctionOperand(node, datePart.Date) + ")) AS integer)";
 			throw new NotSupportedException("The function " + function.GetType().Name + " cannot be turned into SQL.");
+		}
+
+		/// <summary>
+		/// Whether an operand is a text (a string constant, a cast to a string or a join of texts): "+" then joins with ||.
+		/// </summary>
+		private static bool IsText(ILexem operand)
+		{
+			var cast = operand as Cast;
+			var math = operand as MathOperator;
+			return (operand as ConstOperand)?.Obj is string || (cast != null && Cast.ClrType(cast.TypeName) == typeof(string))
+				|| (math != null && math.Sign == "+" && (IsText(math.Operand1) || IsText(math.Operand2)));
 		}
 
 		/// <summary>
@@ -797,10 +808,13 @@ namespace PriteTra.DataAccess
 			{
 				case CriterionOperator.Equal:
 				case CriterionOperator.In:
+				// Like with an entity name (the МОСО lists, FindMentalDiseasesPatientForm): the callers give a whole name
+				case CriterionOperator.Like:
 					return indexes.Count == 0 ? "FALSE" : column + " IN (" + string.Join(", ", indexes.Select(i => AddParameter(i))) + ")";
 				case CriterionOperator.NotEqual:
 				case CriterionOperator.IsNotNull:
 				case CriterionOperator.NotIn:
+				case CriterionOperator.NotLike:
 					return indexes.Count == 0 ? "TRUE" : column + " NOT IN (" + string.Join(", ", indexes.Select(i => AddParameter(i))) + ")";
 			}
 			throw new NotSupportedException("The entity id is compared only for equality.");

@@ -18,8 +18,9 @@ namespace PriteTra.Description
 	/// root is the attribute {Short}ID (ObstetricParamID for OBSTETRIC_PARAM), else the first declared *ID value
 	/// attribute, else a Guid attribute {Short}ID is added. A child list is resolved to the entity whose parent link
 	/// points to the owner: by the name {Child}s (also of an entity derived from the link's owner; in any case, "Akeneo"
-	/// spelling RENMEZO and "NorviNex" KAS_RENMEZO; or the last words of the entity), else the only candidate, else
-	/// {Prefix}{Child}s by the link {Prefix}{Owner}; RelationOverrides settles the rest. A parent
+	/// spelling RENMEZO and "NorviNex" KAS_RENMEZO; or the last words of the entity; for an HSCHET archive entity, the entity
+	/// archived with an H), else the only candidate unless the list names another entity, else {Prefix}{Child}s by the link
+	/// {Prefix}{Owner}; RelationOverrides settles the rest, and ChildListConditions the lists that share a back-link. A parent
 	/// link whose property names no entity class points to the entity named like it (HearingAidRegisterRecord to
 	/// HEARING_AID_REGISTER_RECORD); without one it is not stored. Likewise a child list or back-link that none of
 	/// this resolves (no class describes its entity, or none links back) is not stored: it is kept in the object only (IsCalculating).
@@ -35,10 +36,14 @@ namespace PriteTra.Description
 		/// </summary>
 		public static readonly Dictionary<string, string> RelationOverrides = new Dictionary<string, string>
 		{
+			{ "AKUZ.AMBULANCE_EVENT.AmbulanceRecords", "AKUZ.AMBULANCE_CARD_RECORD.AmbulanceEvent" },
+			{ "AKUZ.BASE_DRUG_REQUEST.DrugRequests", "AKUZ.DRUG_REQUEST.DrugRequestMain" },
 			{ "AKUZ.CDA_DIC_LABORATORY_SAMPLE.UpperSamples", "AKUZ.CDA_DIC_LABORATORY_SAMPLE_LINK.InnerSample" },
 			{ "AKUZ.CDA_ONKO_DGN.CdaOnkDgnNk0444Links", "AKUZ.CDA_ONKO_DGN_NK0444_LINK.CdaOnkoDgn" },
 			{ "AKUZ.CDA_OPERATION_KAS_RENMEZO.Authors", "AKUZ.CDA_OPERATION_KAS_RENMEZO_POST_LINK.CdaOperationNorviNex" },
 			{ "AKUZ.CDA_OPERATION_KAS_RENMEZO.Surgeons", "AKUZ.CDA_OPERATION_KAS_RENMEZO_POST_LINK.CdaOperationNorviNex" },
+			{ "AKUZ.CDA_SECTION_KID_SANATORY_CARD_DGN.AdmissionDiagnosisDetails", "AKUZ.CDA_KID_SANATORY_CARD_DGN_DETAIL.AdmissionDiagnoses" },
+			{ "AKUZ.CDA_SECTION_KID_SANATORY_CARD_DGN.DischargeDiagnosisDetails", "AKUZ.CDA_KID_SANATORY_CARD_DGN_DETAIL.DischargeDiagnoses" },
 			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaExecutorsAuthor", "AKUZ.CDA_EXECUTOR.CdaSurgeryPregnancy" },
 			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaFeaturesOperationsAbdomenStraight", "AKUZ.CDA_FEATURES_OPERATION.CdaSurgeryPregnancy" },
 			{ "AKUZ.CDA_SURGERY_PREGNANCY.CdaFeaturesOperationsFlat", "AKUZ.CDA_FEATURES_OPERATION.CdaSurgeryPregnancy" },
@@ -60,15 +65,19 @@ namespace PriteTra.Description
 			{ "AKUZ.COVID_REGISTRY_STAGE_PPD.Accompanies", "AKUZ.COVID_REGISTRY_PPD_ACCOMPANY.CovidRegistryStagePpd" },
 			{ "AKUZ.DIAGNOSTICS_RESULTS.Parameters", "AKUZ.DIAGNOSTIC_PARAMS.DiagnosticsResult" },
 			{ "AKUZ.DIVISION.Posts", "AKUZ.POST.Division" },
+			{ "AKUZ.DV_HSCHET_SLUCH_16.SchetLss", "AKUZ.HSCHET_LS.DvSchetSluch16" },
 			{ "AKUZ.EMERGENCY_EVENT.DivisionEpicriss", "AKUZ.HOSPITAL_SUMMARY_EPICRIS.AmbulanceEvent" },
 			{ "AKUZ.EMERGENCY_EVENT.EpicrissCollection", "AKUZ.HOSPITAL_SUMMARY_EPICRIS.AmbulanceEvent" },
+			{ "AKUZ.EVENT_BASE.AmbulanceEvents", "AKUZ.EVENT_BASE.AmbulanceEvent" },
 			{ "AKUZ.EVENT_SERVICE.IncludedEventServices", "AKUZ.EVENT_SERVICE.BaseEventService" },
 			{ "AKUZ.FRBT_CARD_POST_MORTEM_DETECTION.TubBactExcretionMethods", "AKUZ.FRBT_BACT_EXCRETION_METHOD.FrbtCardPostMortemDetection" },
 			{ "AKUZ.FRBT_CARD_POST_MORTEM_DETECTION.TubLocations", "AKUZ.FRBT_TUBERCULOSIS_LOCALIZATION.FrbtCardPostMortemDetection" },
+			{ "AKUZ.FRMO_airAmbulance.FrmoReanimobileAddressess", "AKUZ.FRMO_helipadAddresses.FrmoAirAmbulance" },
 			{ "AKUZ.GUARANTEE_PAY_LETTER.GuaranteeLinkMedservices", "AKUZ.PAYMENT_GUARANTEE.GuaranteePayLetter" },
 			{ "AKUZ.HOSPITAL_STANDART_APPLICATION_HISTORY.StandartCollectionApplicationHistorys", "AKUZ.HOSPITAL_STANDART_APPLICATION_HISTORY.HospitalStandartApplicationHistory" },
 			{ "AKUZ.IPRA_MAIN.RequiredHelp", "AKUZ.IPRA_REQUIRED_HELP.IpraMain" },
 			{ "AKUZ.IPRA_PERSON.Phones", "AKUZ.IPRA_PHONES.IpraPerson" },
+			{ "AKUZ.MEDICAL_EPISODE.DivisionSignificantEventss", "AKUZ.DIVISION_SIGNIFICANT_EVENTS.MedicalEpisode" },
 			{ "AKUZ.MOVEMENT_RESULT.LsMovementResults", "AKUZ.LS_92_MOVEMENT_RESULT.MovementResult" },
 			{ "AKUZ.ONK_REGISTRY.ValidOnkMovementCards", "AKUZ.ONK_MOVEMENT_CARD.OnkRegistry" },
 			{ "AKUZ.ONK_REGISTRY_CARD.OnkPatientConditionDatas", "AKUZ.ONK_REGISTRY_CARD_TALON.OnkRegistryCard" },
@@ -89,6 +98,19 @@ namespace PriteTra.Description
 			{ "AKUZ.VACCINATION_EVENT.VaccineRegistryChronicDiseases", "AKUZ.VACCINATED_REGISTRY_CHRONIC_DISEASE.VaccinationEvent" },
 			{ "AKUZ.VACCINATION_EVENT.VaccineRegistryReactions", "AKUZ.VACCINATED_REGISTRY_REACTION.VaccinationEvent" },
 			{ "AKUZ.VACCINE_DRUG.VaccineDrugLinkMedicaments", "AKUZ.MEDICAL_SERVICE_LINK_MEDICAMENT.VaccineDrug" },
+		};
+
+		/// <summary>
+		/// Child lists of one owner that share a back-link and hold the related objects of one value of an attribute:
+		/// "Owner.Attribute" to the related entity's attribute and its value (CdaOperationNorviNexForm adds surgeons with
+		/// Role K216 = 1 and authors with N41 = 0; FrmoairambulanceForm shows the reanimobile addresses of the helipad
+		/// addresses as those of type 1). Set it before the descriptions are built.
+		/// </summary>
+		public static readonly Dictionary<string, KeyValuePair<string, object>> ChildListConditions = new Dictionary<string, KeyValuePair<string, object>>
+		{
+			{ "AKUZ.CDA_OPERATION_KAS_RENMEZO.Authors", new KeyValuePair<string, object>("Role", 0) },
+			{ "AKUZ.CDA_OPERATION_KAS_RENMEZO.Surgeons", new KeyValuePair<string, object>("Role", 1) },
+			{ "AKUZ.FRMO_airAmbulance.FrmoReanimobileAddressess", new KeyValuePair<string, object>("type", 1) },
 		};
 
 		public static ObjectDescriptionSet Build(params Assembly[] assemblies)
@@ -414,6 +436,9 @@ namespace PriteTra.Description
 				{
 					child.RelatedObjectDescription = related;
 					child.RelatedAttributeDescription = related.Attributes[target.Substring(dot + 1)];
+					KeyValuePair<string, object> condition;
+					if (ChildListConditions.TryGetValue(owner.Name + "." + child.Name, out condition))
+						child.Condition = new Criterion(new StepString(condition.Key), new ConstOperand(condition.Value));
 				}
 				return;
 			}
@@ -453,10 +478,15 @@ namespace PriteTra.Description
 				// none: the list named after the last words of its entity (COVID_REGISTRY_PERSON.Persdocs: COVID_REGISTRY_PERSDOC)
 				if (byName.Count == 0)
 					byName = candidates.Select(p => p.Owner).Distinct().Where(d => (ToCamel(d.ShortName) + suffix).EndsWith(Spelled(child.Name), StringComparison.Ordinal)).ToList();
+				// none: a list of an archive entity named after the entity archived (HSCHET.SchetBuilders: HSCHET_BUILDER)
+				if (byName.Count == 0 && owner.ShortName.StartsWith("HSCHET", StringComparison.Ordinal))
+					byName = candidates.Select(p => p.Owner).Distinct().Where(d => Named(ToCamel(d.ShortName) + suffix, "H" + child.Name)).ToList();
 				var distinct = candidates.Select(p => p.Owner).Distinct().ToList();
 				if (byName.Count == 1)
 					childDescription = byName[0];
-				else if (distinct.Count == 1)
+				// the only entity that links back, unless the list names another entity (CDA_SECTION_DGN_SUR.CdaSurDgns
+				// lists CDA_SUR_DGN, not CDA_SUR_COMP)
+				else if (distinct.Count == 1 && !set.Descriptions.Any(d => d != distinct[0] && Named(ToCamel(d.ShortName) + suffix, child.Name)))
 					childDescription = distinct[0];
 			}
 			if (childDescription == null)

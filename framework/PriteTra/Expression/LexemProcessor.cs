@@ -159,6 +159,17 @@ namespace PriteTra.Expression
 				Collect(function.Parameters, paths, level);
 				return;
 			}
+			var choice = lexem as Case;
+			if (choice != null)
+			{
+				foreach (var branch in choice.Branches)
+				{
+					Collect(branch.Key, paths, level);
+					Collect(branch.Value, paths, level);
+				}
+				Collect(choice.ElseValue, paths, level);
+				return;
+			}
 			var lexems = lexem as LexemList;
 			if (lexems != null)
 			{

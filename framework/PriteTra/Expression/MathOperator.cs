@@ -5,7 +5,8 @@ namespace PriteTra.Expression
 {
 	/// <summary>
 	/// An arithmetic or bitwise operation of two operands: Sign "+", "-", "*", "/", "%", "&amp;" or "|"
-	/// (new MathOperator { Sign = "&amp;", Operand1 = path, Operand2 = new ConstOperand(1) }). "+" joins texts.
+	/// (new MathOperator { Sign = "&amp;", Operand1 = path, Operand2 = new ConstOperand(1) }). "+" joins texts; it is
+	/// the sign when none is set (the list columns that join a date, " " and a time set none).
 	/// </summary>
 	[Serializable]
 	public class MathOperator : Function
@@ -13,6 +14,7 @@ namespace PriteTra.Expression
 		public MathOperator()
 			: base(new LexemList())
 		{
+			Sign = "+";
 		}
 
 		/// <summary>

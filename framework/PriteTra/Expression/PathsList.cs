@@ -14,12 +14,12 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
-		/// The paths given; a step is a path of one step.
+		/// The paths given; a step is a path of one step, any other lexem a column computed on each object (PathOf).
 		/// </summary>
 		public PathsList(params ILexem[] paths)
 		{
 			foreach (var path in paths)
-				Add(path as Path ?? new Path(path));
+				Add(path as Path ?? PathOf(path));
 		}
 
 		/// <summary>
@@ -50,12 +50,22 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
-		/// Adds the path of the steps given (pl.Add(VISIT.sipOutcomeRecord, OUTCOME.siaMKBCode)).
+		/// Adds the path of the steps given (pl.Add(VISIT.sipOutcomeRecord, OUTCOME.siaMKBCode)); one lexem that is no
+		/// step is a column computed on each object (PathOf).
 		/// </summary>
 		public PathsList Add(params ILexem[] steps)
 		{
-			base.Add(new Path(steps));
+			base.Add(steps.Length == 1 ? PathOf(steps[0]) : new Path(steps));
 			return this;
+		}
+
+		/// <summary>
+		/// The path of a step or of the steps of a path; an expression (Case, MathOperator ..., as list views' columns
+		/// take them) is a path of one StepLexem, whose value is the expression's value on the object.
+		/// </summary>
+		private static Path PathOf(ILexem lexem)
+		{
+			return lexem is Lexem && !(lexem is Step) && !(lexem is Path) ? new Path(new StepLexem(lexem.GetType().Name, lexem)) : new Path(lexem);
 		}
 
 		/// <summary>

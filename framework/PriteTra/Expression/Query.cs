@@ -111,8 +111,10 @@ namespace PriteTra.Expression
 		public System.Data.IsolationLevel IsolationLevel { get; set; } = System.Data.IsolationLevel.Unspecified;
 
 		/// <summary>
-		/// The apartment the objects are put in; a new one when null.
+		/// The apartment the objects are put in; a new one when null. It stays where the query is made: a query sent to
+		/// the server (a link read while its owner is serialized) does not carry the apartment that holds that owner.
 		/// </summary>
+		[field: NonSerialized]
 		public Apartment Apartment { get; set; }
 
 		/// <summary>

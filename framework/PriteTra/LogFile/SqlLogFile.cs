@@ -17,7 +17,7 @@ namespace PriteTra.LogFile
 
 		/// <summary>
 		/// Runs the command as the type says and returns what it gives: the reader (IDataReader) of Reader, the value
-		/// of Scalar, the XmlReader of Xml, the count of rows otherwise. The result is dynamic, as the callers take it
+		/// of Scalar, the XmlReader of Xml (on PostgreSQL read from the text of the first column), the count of rows otherwise. The result is dynamic, as the callers take it
 		/// as the type they asked for (IDataReader rd = ..., using (var reader = ...), (int)...).
 		/// </summary>
 		public static dynamic ExecuteAndLog(this IDbCommand command, SqlCommandType type, CancellationToken token)
@@ -39,9 +39,10 @@ namespace PriteTra.LogFile
 							break;
 						case SqlCommandType.Xml:
 							System.Data.SqlClient.SqlCommand sqlCommand = command as System.Data.SqlClient.SqlCommand;
-							if (sqlCommand == null)
-								throw new NotSupportedException("XML-результат запроса поддерживает только MS SQL.");
-							result = sqlCommand.ExecuteXmlReader();
+							if (sqlCommand != null)
+								result = sqlCommand.ExecuteXmlReader();
+							else // PostgreSQL gives the XML as the text of the first column (a procedure's INOUT parameter)
+								result = System.Xml.XmlReader.Create(new System.IO.StringReader((string)command.ExecuteScalar()), new System.Xml.XmlReaderSettings { ConformanceLevel = System.Xml.ConformanceLevel.Fragment });
 							break;
 						default:
 							result = command.ExecuteNonQuery();

@@ -275,7 +275,7 @@ namespace PriteTra.UI
 			return GetRequiredAttributes(new RequiredAttributeContext());
 		}
 
-		/// <summary>The child list with the paths of the columns below it.</summary>
+		/// <summary>The child list with the paths of the columns below it (of a computed column, the paths its expression reads).</summary>
 		public PathsCollection GetRequiredAttributes(RequiredAttributeContext context)
 		{
 			var paths = new PathsCollection();
@@ -284,7 +284,13 @@ namespace PriteTra.UI
 			{
 				var below = paths.GetCollection(DataPath);
 				foreach (var path in ColumnPaths())
-					below.Add(path);
+				{
+					var computed = path.Count == 1 ? path[0] as StepLexem : null;
+					if (computed != null)
+						below.Add(LexemProcessor.GetRequiredAttributes(computed.Lexem));
+					else
+						below.Add(path);
+				}
 				if (ToolTipLexem != null)
 					below.Add(LexemProcessor.GetRequiredAttributes(ToolTipLexem));
 			}

@@ -30,6 +30,8 @@ namespace PriteTra.UI
 		private readonly CommonDCProcessing dc;
 		private readonly TextBox textBox;
 		private readonly Button button;
+		private ToolStripDropDown dropDown;
+		private MonthCalendar calendar;
 		private string dateTimeFormat;
 		private InputFormat inputDateFormat = InputFormat.Date;
 		private bool refreshing;
@@ -356,22 +358,33 @@ namespace PriteTra.UI
 		{
 			if (textBox.ReadOnly || DatePartReadOnly)
 				return;
-			var calendar = new MonthCalendar { MaxSelectionCount = 1 };
+			// one drop-down per box, kept while the box lives: Mono's message loop still reaches a closed drop-down (its
+			// keyboard capture), so it is not disposed before the box
+			if (dropDown == null)
+			{
+				calendar = new MonthCalendar { MaxSelectionCount = 1 };
+				var host = new ToolStripControlHost(calendar) { Margin = Padding.Empty, Padding = Padding.Empty };
+				dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+				dropDown.Items.Add(host);
+				calendar.DateSelected += (s, args) =>
+				{
+					var date = args.Start.Date + (Value.HasValue ? Value.Value.TimeOfDay : TimeSpan.Zero);
+					BeginInvoke(new Action(dropDown.Close));
+					if (Value != date)
+						dc.SetValue(date);
+					ShowValue();
+				};
+			}
 			if (Value.HasValue)
 				calendar.SetDate(Value.Value);
-			var host = new ToolStripControlHost(calendar) { Margin = Padding.Empty, Padding = Padding.Empty };
-			var dropDown = new ToolStripDropDown { Padding = Padding.Empty };
-			dropDown.Items.Add(host);
-			calendar.DateSelected += (s, args) =>
-			{
-				var date = args.Start.Date + (Value.HasValue ? Value.Value.TimeOfDay : TimeSpan.Zero);
-				BeginInvoke(new Action(dropDown.Close));
-				if (Value != date)
-					dc.SetValue(date);
-				ShowValue();
-			};
-			dropDown.Closed += (s, args) => dropDown.Dispose();
 			dropDown.Show(this, new Point(0, Height));
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && dropDown != null)
+				dropDown.Dispose();
+			base.Dispose(disposing);
 		}
 
 		private void UpdateAccess()

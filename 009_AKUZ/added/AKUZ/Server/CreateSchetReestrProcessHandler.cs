@@ -11,9 +11,10 @@ namespace AKUZ.Server
 	/// <summary>
 	/// Answers the process CreateSchetReestrProcessHandler (an invoice SCHET as its object, sent by Schet03Form,
 	/// OperatorClientModule and RequestsHolder): SchetReestrBuilder makes the register rows (SCHET_ZAP with their
-	/// packs) by the invoice's SCHET_BUILDERs, and they are saved with the invoice and its doctors (SCHET_DOKT); the
-	/// answer under the empty key is true. With the parameter Bill (and BillObject, the one record billed) the rows
-	/// of that record are made and nothing is saved; no file of the tree writes a bill's files, so none are answered.
+	/// packs) by the invoice's SCHET_BUILDERs, and they are saved with the invoice, formed (Status 1), and its doctors
+	/// (SCHET_DOKT); the answer under the empty key is true. With the parameter Bill (and BillObject, the one record
+	/// billed) the rows of that record are made and nothing is saved; no file of the tree writes a bill's files, so
+	/// none are answered.
 	/// </summary>
 	public class CreateSchetReestrProcessHandler : BaseHandler
 	{
@@ -74,6 +75,8 @@ namespace AKUZ.Server
 			}
 			foreach (SCHET_DOKT doctor in doctors.Values)
 				schet.SchetDokts.Add(doctor);
+			// formed: Schet03Form then shows it as «Сформирован» and saves an edit of it as it is
+			schet.Status.Value = SCHET._Status._1;
 			schet.Save();
 			processOutput[string.Empty] = true;
 		}

@@ -95,10 +95,14 @@ using VCLib.Diagnostics.Configuration;
 				{
 					return AKUZ.Entities.LocalConfiguration.Organization?.PrimaryKey;
 				}
+				else if (StepCurrentStorage.Equals(step))
+				{
+					return AKUZ.Entities.LocalConfiguration.Storage?.PrimaryKey;
+				}
 			}
 	 
-            // Steps with no fallback here, such as storage and storage mark, stay null when the
-            // base holder has nothing.
+            // The storage mark step has no fallback here and stays null when the base holder has
+            // nothing.
             return res;
 		}
 		

@@ -43,9 +43,13 @@ namespace PriteTra.Common.Collections
 			get { return items[index]; }
 		}
 
+		/// <summary>
+		/// False: the list is there, empty or not (Count), as Schet03Form rebuilds its builders into a list it has just
+		/// cleared; SetNull empties it.
+		/// </summary>
 		public override bool IsNull
 		{
-			get { return items.Count == 0; }
+			get { return false; }
 		}
 
 		/// <summary>

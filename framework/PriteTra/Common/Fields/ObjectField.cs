@@ -41,6 +41,9 @@ namespace PriteTra.Common.Fields
 
 		protected override object GetValue()
 		{
+			// a calculated link (cX) is filled by the owner's CalculateAttribute when it is read
+			if (Description.IsCalculating)
+				return base.GetValue();
 			FetchUnread();
 			if (RawValue == null && key != null)
 			{

@@ -1,4 +1,5 @@
 using System;
+using PriteTra.Expression;
 
 namespace PriteTra.Description.Realization
 {
@@ -16,5 +17,11 @@ namespace PriteTra.Description.Realization
 		public IObjectDescription RelatedObjectDescription { get; internal set; }
 
 		public IAttributeDescription RelatedAttributeDescription { get; internal set; }
+
+		/// <summary>
+		/// What the related objects of this list also satisfy when another list of the owner has the same back-link
+		/// (CDA_OPERATION_KAS_RENMEZO.Surgeons: the links of Role 1, Authors those of Role 0); null for none.
+		/// </summary>
+		public Criterion Condition { get; internal set; }
 	}
 }

@@ -41,6 +41,8 @@ namespace PriteTra.Server.Processing
 
 		public List<BaseObject> Deleted { get; private set; }
 
+		private int written;
+
 		public List<Process> Ran { get; private set; }
 
 		/// <summary>
@@ -86,13 +88,24 @@ namespace PriteTra.Server.Processing
 		}
 
 		/// <summary>
-		/// Writes the collected objects in one call of the data provider, tells the waiting inserts and updates'
-		/// observers (afterWrite) and commits the database transaction.
+		/// Writes the inserts and updates collected so far, as a stored procedure that runs next reads their rows;
+		/// Commit writes those collected later.
+		/// </summary>
+		public void WriteSaved()
+		{
+			if (Saved.Count > written)
+				DataAccess.DataProvider.Current.Save(Saved.GetRange(written, Saved.Count - written), new List<BaseObject>());
+			written = Saved.Count;
+		}
+
+		/// <summary>
+		/// Writes the collected objects (those not written yet) in one call of the data provider, tells the waiting
+		/// inserts and updates' observers (afterWrite) and commits the database transaction.
 		/// </summary>
 		public void Commit(Action<Process> afterWrite)
 		{
-			if (Saved.Count > 0 || Deleted.Count > 0)
-				DataAccess.DataProvider.Current.Save(Saved, Deleted);
+			if (Saved.Count > written || Deleted.Count > 0)
+				DataAccess.DataProvider.Current.Save(Saved.GetRange(written, Saved.Count - written), Deleted);
 			foreach (var process in AfterWrite)
 				afterWrite(process);
 			if (Transaction != null)

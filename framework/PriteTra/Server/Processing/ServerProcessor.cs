@@ -214,7 +214,8 @@ namespace PriteTra.Server.Processing
 			RunSubProcesses(process, context);
 			foreach (var handler in served)
 				handler.PostExecute(process, context.Output);
-			// an insert or update is written at commit: its After observers, which read its row, wait for the write
+			// an insert or update is written at commit (or before a stored procedure): its After observers, which read
+			// its row, wait for the write
 			if (IsWrite(process) && watching.Count > 0)
 				context.AfterWrite.Add(process);
 			else
@@ -347,6 +348,7 @@ namespace PriteTra.Server.Processing
 		private static int ExecStoredProcedure(Process process, ProcessingContext context)
 		{
 			var transaction = context.GetTransaction(ConnectionFactory);
+			context.WriteSaved();
 			using (var command = transaction.Connection.CreateCommand())
 			{
 				command.Transaction = transaction;
