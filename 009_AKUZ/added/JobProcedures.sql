@@ -275,3 +275,27 @@ BEGIN
 	DELETE FROM fias.t_del_normdoc;
 END
 $$;
+
+-- An OMS policy of a patient was saved (PolicyOmsProcessHandler, on KERNEL_INSERT/UPDATE/DELETE of AKUZ.OMS_POLICY,
+-- once per patient in the operation, "PatientID"): the patient's OMS policy links (PolicyOMS, OmsPolicy), which the
+-- exports and searches read and no caller writes, and the policy number kept on the patient (PolicyOmsNumber) are
+-- completed from the patient's OMS policy in force today, chosen as PATIENT.GetPolicyOMS chooses (issued by today,
+-- valid through today or open, the latest issued); with none in force the links are cleared and the number kept.
+CREATE OR REPLACE PROCEDURE sp_CompletePatient("PatientID" uuid = NULL)
+LANGUAGE plpgsql AS $$
+DECLARE
+	pol uuid;
+	num varchar;
+BEGIN
+	SELECT p.policyid, p.number INTO pol, num
+	FROM akuz.t_policy p JOIN akuz.t_oms_policy o ON o.policyid = p.policyid
+	WHERE p.patient = "PatientID"
+		AND (p.issuedate IS NULL OR p.issuedate::date <= current_date)
+		AND (p.validthrough IS NULL OR p.validthrough::date >= current_date)
+	ORDER BY p.issuedate DESC NULLS LAST
+	LIMIT 1;
+	UPDATE akuz.t_patient
+	SET policyoms = pol, omspolicy = pol, policyomsnumber = coalesce(num, policyomsnumber)
+	WHERE patientid = "PatientID";
+END
+$$;

@@ -252,3 +252,63 @@ BEGIN
 	DROP TABLE schet_rows;
 END
 $$;
+
+-- A hospital register is deleted (DeleteNotifyHandler, HOSPITAL_REESTR, "Register"; an accepted one is refused before):
+-- its items go, and a main register's also those of its corrective registers, with their foreign-citizen rows, added
+-- services, intensive-care and high-tech rows; the movement results and corrective items lose their links to them.
+CREATE OR REPLACE PROCEDURE sp_DeleteHospReestrMainItems("Register" uuid = NULL)
+LANGUAGE plpgsql AS $$
+DECLARE
+	items uuid[];
+BEGIN
+	SELECT array_agg(hospitalreestritemid) INTO items FROM akuz.t_hospital_reestr_item
+	WHERE hospitalreestr = "Register" OR hospitalreestrmain = "Register";
+	UPDATE akuz.t_movement_result SET hospitalreestritem = NULL WHERE hospitalreestritem = ANY(items);
+	UPDATE akuz.t_hospital_reestr_item SET hospitalreestriteminmain = NULL WHERE hospitalreestriteminmain = ANY(items);
+	DELETE FROM akuz.t_hospital_reestr_item_ino WHERE hospitalreestritem = ANY(items);
+	DELETE FROM akuz.t_hospital_reestr_dopusl WHERE hospitalreestritem = ANY(items);
+	DELETE FROM akuz.t_hospital_reestr_reanim WHERE hospitalreestritem = ANY(items);
+	DELETE FROM akuz.t_hospital_reestr_r_vmp WHERE hospitalreestritem = ANY(items);
+	DELETE FROM akuz.t_hospital_reestr_item WHERE hospitalreestritemid = ANY(items);
+END
+$$;
+
+-- A hospital register item is deleted (DeleteNotifyHandler, HOSPITAL_REESTR_ITEM, "HospRegisterItemID"): it is no
+-- longer the item of a movement result or the main-register item of a corrective item.
+CREATE OR REPLACE PROCEDURE sp_DeleteHospReestrMainItemRef("HospRegisterItemID" uuid = NULL)
+LANGUAGE plpgsql AS $$
+BEGIN
+	UPDATE akuz.t_movement_result SET hospitalreestritem = NULL WHERE hospitalreestritem = "HospRegisterItemID";
+	UPDATE akuz.t_hospital_reestr_item SET hospitalreestriteminmain = NULL
+	WHERE hospitalreestriteminmain = "HospRegisterItemID";
+END
+$$;
+
+-- An outpatient register set that is not a reported one is deleted (DeleteNotifyHandler, AMBMAIN, "AmbMainId"): its
+-- records go with their services, diagnoses and policy rows, in bulk.
+CREATE OR REPLACE PROCEDURE sp_DeleteAmbMainItems("AmbMainId" uuid = NULL)
+LANGUAGE plpgsql AS $$
+BEGIN
+	DELETE FROM akuz.t_ambser WHERE ambree IN (SELECT ambreeid FROM akuz.t_ambree WHERE ambmain = "AmbMainId");
+	DELETE FROM akuz.t_ambsop WHERE ambree IN (SELECT ambreeid FROM akuz.t_ambree WHERE ambmain = "AmbMainId");
+	DELETE FROM akuz.t_ambtf WHERE ambree IN (SELECT ambreeid FROM akuz.t_ambree WHERE ambmain = "AmbMainId");
+	DELETE FROM akuz.t_ambree WHERE ambmain = "AmbMainId";
+END
+$$;
+
+-- A hospital register set that is not a reported one is deleted (DeleteNotifyHandler, HOSPITAL_BMAIN, "bMainId"):
+-- its cases (HOSPITAL_BREE.bMain) go with their operations, intensive-care rows, drugs, methods, intensive-care
+-- operations, medical services and policy rows (each by its bRee), in bulk.
+CREATE OR REPLACE PROCEDURE sp_DeleteBMainItems("bMainId" uuid = NULL)
+LANGUAGE plpgsql AS $$
+BEGIN
+	DELETE FROM akuz.t_hospital_bsop WHERE bree IN (SELECT hospitalbreeid FROM akuz.t_hospital_bree WHERE bmain = "bMainId");
+	DELETE FROM akuz.t_hospital_bint WHERE bree IN (SELECT hospitalbreeid FROM akuz.t_hospital_bree WHERE bmain = "bMainId");
+	DELETE FROM akuz.t_hospital_intlc WHERE bree IN (SELECT hospitalbreeid FROM akuz.t_hospital_bree WHERE bmain = "bMainId");
+	DELETE FROM akuz.t_hospital_intmet WHERE bree IN (SELECT hospitalbreeid FROM akuz.t_hospital_bree WHERE bmain = "bMainId");
+	DELETE FROM akuz.t_hospital_intsop WHERE bree IN (SELECT hospitalbreeid FROM akuz.t_hospital_bree WHERE bmain = "bMainId");
+	DELETE FROM akuz.t_hospital_medser WHERE bree IN (SELECT hospitalbreeid FROM akuz.t_hospital_bree WHERE bmain = "bMainId");
+	DELETE FROM akuz.t_hospital_btf WHERE bree IN (SELECT hospitalbreeid FROM akuz.t_hospital_bree WHERE bmain = "bMainId");
+	DELETE FROM akuz.t_hospital_bree WHERE bmain = "bMainId";
+END
+$$;

@@ -45,7 +45,7 @@ namespace Server.Tests
 				p.Sex = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 92001; e.ShortName.Value = "М"; });
 				p.AddressLegal = Saved<PATIENT_ADDRESS>(a, PATIENT_ADDRESS._Entity, d => d.House.Value = "12а");
 			});
-			// stored directly: the server's save of an OMS policy calls sp_CompletePatient, which no file holds
+			// the patient's OMS policy, stored directly
 			var policy = Guid.NewGuid();
 			server.Scalar("INSERT INTO akuz.t_policy (policyid, type_, patient, insurancecompany, serial, number) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", policy, BaseObject.GetObjectDescription(OMS_POLICY._Entity).Index, patient.PrimaryKey, company.PrimaryKey, "ЕП", "7755");
 			server.Scalar("INSERT INTO akuz.t_oms_policy (policyid, policyform) VALUES (@p0, @p1)", policy, 2);

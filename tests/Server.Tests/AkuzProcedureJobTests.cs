@@ -154,7 +154,7 @@ namespace Server.Tests
 			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Patient = patient; c.CardLpu = lpu; c.Number.Value = "AT-1"; });
 			// died after the month of the list, so still listed in it
 			Saved<DEATH_INFO>(a, DEATH_INFO._Entity, d => { d.AmbulanceCard = card; d.DeathDate.Value = new DateTime(2026, 5, 10); });
-			// stored directly: the server's save of an OMS policy calls sp_CompletePatient, which no file holds
+			// the patient's OMS policy, stored directly
 			var policy = Guid.NewGuid();
 			server.Scalar("INSERT INTO akuz.t_policy (policyid, type_, patient, insurancecompany, number, issuedate) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", policy, BaseObject.GetObjectDescription(OMS_POLICY._Entity).Index, patient.PrimaryKey, company.PrimaryKey, "4400112233", new DateTime(2020, 1, 1));
 			server.Scalar("INSERT INTO akuz.t_oms_policy (policyid, policyform) VALUES (@p0, @p1)", policy, 1);

@@ -70,7 +70,7 @@ namespace Server.Tests
 				p.Birthday.Value = new DateTime(2015, 6, 1);
 				p.SNILS = Saved<SNILS>(a, SNILS._Entity, n => { n.SnilsID.Value = "12345678902"; n.Snils.Value = "123-456-789 02"; });
 			});
-			// the patient's OMS policy of the company, written in SQL: a saved OMS policy runs sp_CompletePatient, which no file holds
+			// the patient's OMS policy of the company, written in SQL
 			var patient = visit.AmbulanceEvent.AmbulanceCard.Patient;
 			var policy = Guid.NewGuid();
 			server.Scalar("INSERT INTO akuz.t_policy (policyid, number, patient, insurancecompany, sex, type_) SELECT @p0, '7300112233', @p1, @p2, @p3, entityid FROM vclib.t_entities WHERE schema = 'AKUZ' AND entname = 'OMS_POLICY'", policy, patient.PrimaryKey, company.PrimaryKey, patient.Sex.PrimaryKey);
@@ -157,6 +157,56 @@ namespace Server.Tests
 			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_schet_sluch WHERE schetsluchid = @p0", sluch.PrimaryKey));
 			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_schet_usl"));
 			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_schet WHERE schetid = @p0", schet.PrimaryKey));
+		}
+
+		[Fact]
+		public void DeletingAHospitalMainRegisterDeletesItsItemsWithTheirServicesAndFreesTheMovementResult()
+		{
+			var a = new Apartment();
+			var main = Saved<HOSPITAL_REESTR_MAIN>(a, HOSPITAL_REESTR_MAIN._Entity, r => { r.Number.Value = 7; r.DateBegin.Value = new DateTime(2026, 3, 1); r.DateEnd.Value = new DateTime(2026, 3, 31); });
+			var movement = Saved<MOVEMENT_RESULT>(a, MOVEMENT_RESULT._Entity, m => { });
+			var item = Saved<HOSPITAL_REESTR_ITEM>(a, HOSPITAL_REESTR_ITEM._Entity, i => { i.HospitalReestrMain = main; i.HospitalReestr = main; i.MovementResult = movement; i.P_NOM.Value = 1; });
+			Saved<HOSPITAL_REESTR_DOPUSL>(a, HOSPITAL_REESTR_DOPUSL._Entity, d => d.HospitalReestrItem = item);
+			server.Scalar("UPDATE akuz.t_movement_result SET hospitalreestritem = @p0 WHERE medicalrecordid = @p1", item.PrimaryKey, movement.PrimaryKey);
+
+			// the hospital register list deletes it
+			DeleteProcess.Run(HOSPITAL_REESTR_MAIN.GetInstance(main.PrimaryKey, new Apartment()));
+
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_hospital_reestr_item WHERE hospitalreestritemid = @p0", item.PrimaryKey));
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_hospital_reestr_dopusl WHERE hospitalreestritem = @p0", item.PrimaryKey));
+			Assert.Equal(DBNull.Value, server.Scalar("SELECT hospitalreestritem FROM akuz.t_movement_result WHERE medicalrecordid = @p0", movement.PrimaryKey));
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_hospital_reestr WHERE hospitalreestrid = @p0", main.PrimaryKey));
+		}
+
+		[Fact]
+		public void DeletingAnOutpatientRegisterSetDeletesItsRecordsWithTheirServices()
+		{
+			var a = new Apartment();
+			var main = Saved<AMBMAIN>(a, AMBMAIN._Entity, m => { m.DateBegin.Value = new DateTime(2026, 3, 1); m.DateEnd.Value = new DateTime(2026, 3, 31); });
+			var ree = Saved<AMBREE>(a, AMBREE._Entity, r => { r.AmbMain = main; r.Err.Value = 0; });
+			var ser = Saved<AMBSER>(a, AMBSER._Entity, s => s.AmbRee = ree);
+			var sop = Saved<AMBSOP>(a, AMBSOP._Entity, s => s.AmbRee = ree);
+
+			// the register set list deletes it
+			DeleteProcess.Run(AMBMAIN.GetInstance(main.PrimaryKey, new Apartment()));
+
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_ambser WHERE ambserid = @p0", ser.PrimaryKey));
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_ambsop WHERE ambsopid = @p0", sop.PrimaryKey));
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_ambree WHERE ambreeid = @p0", ree.PrimaryKey));
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_ambmain WHERE ambmainid = @p0", main.PrimaryKey));
+		}
+
+		[Fact]
+		public void SavingAnOmsPolicyMakesItThePatientsPolicy()
+		{
+			var a = new Apartment();
+			var patient = Saved<PATIENT>(a, PATIENT._Entity, p => p.LastName.Value = "Полисов");
+			var company = Saved<INSURANCE_COMPANY>(a, INSURANCE_COMPANY._Entity, o => o.Code.Value = "74");
+
+			// the patient's form saves a new OMS policy
+			var policy = Saved<OMS_POLICY>(a, OMS_POLICY._Entity, o => { o.Patient = patient; o.InsuranceCompany = company; o.Number.Value = "7400556677"; o.IssueDate.Value = new DateTime(2025, 1, 1); });
+
+			Assert.Equal(policy.PrimaryKey + "|" + policy.PrimaryKey + "|7400556677", server.Scalar("SELECT policyoms || '|' || omspolicy || '|' || policyomsnumber FROM akuz.t_patient WHERE patientid = @p0", patient.PrimaryKey));
 		}
 
 		private static int enumId = 95000;

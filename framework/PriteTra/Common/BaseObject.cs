@@ -761,7 +761,8 @@ namespace PriteTra.Common
 					foreach (BaseObject child in (IEnumerable<BaseObject>)children)
 						CheckRequired(child, below, errors);
 				}
-				else if (field.Value is BaseObject)
+				// the paths below a parent link name what is loaded of the linked object (AMBSER's AmbRee.Err), not what it must hold
+				else if (field.Value is BaseObject && !field.Description.IsParent)
 					CheckRequired((BaseObject)field.Value, below, errors);
 			}
 		}

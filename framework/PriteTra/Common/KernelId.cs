@@ -17,10 +17,10 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
-		/// The key of an object whose entity is not named (Entity null): a node's tag of a patient-log entry.
+		/// The key of the object that owns the key field: a node's tag of a patient-log entry.
 		/// </summary>
-		public KernelId(Guid primaryKey)
-			: this(null, primaryKey)
+		public KernelId(Fields.Field primaryKeyField)
+			: this(primaryKeyField.Owner.DataName, primaryKeyField.Value)
 		{
 		}
 

@@ -293,10 +293,10 @@ namespace PriteTra.DataAccess
 			var criterion = condition as Criterion;
 			if (criterion == null)
 				throw new NotSupportedException("A condition of type " + condition.GetType().Name + " cannot be turned into SQL.");
-			if (criterion.LeftFunction != null || criterion.LeftAggregate != null)
+			if (criterion.LeftFunction != null || criterion.LeftAggregate != null || criterion.LeftQuery != null)
 			{
 				IAttributeDescription valueAttribute = null;
-				var value = criterion.LeftFunction != null ? FunctionSql(node, criterion.LeftFunction) : ChildAggregate(node, criterion.LeftAggregate, out valueAttribute);
+				var value = criterion.LeftQuery != null ? "(" + SubSelect(criterion.LeftQuery) + ")" : criterion.LeftFunction != null ? FunctionSql(node, criterion.LeftFunction) : ChildAggregate(node, criterion.LeftAggregate, out valueAttribute);
 				var compared = Compare(node, value, valueAttribute, criterion);
 				return criterion.Not ? "NOT COALESCE(" + compared + ", FALSE)" : compared;
 			}
@@ -413,6 +413,8 @@ namespace PriteTra.DataAccess
 			{
 				if (condition != null)
 					where.Add(ConditionOn(inner, condition));
+				if (ListCondition(child) != null)
+					where.Add(ConditionOn(inner, ListCondition(child)));
 			}
 			finally
 			{
@@ -494,6 +496,8 @@ namespace PriteTra.DataAccess
 			{
 				if (childCount.Condition != null)
 					where += " AND " + ConditionOn(inner, childCount.Condition);
+				if (ListCondition(child) != null)
+					where += " AND " + ConditionOn(inner, ListCondition(child));
 				IAttributeDescription valueAttribute = null;
 				Func<ILexem, string> operand = lexem => lexem is Path || lexem is Step ? ColumnOf(inner, lexem as Path ?? new Path(lexem), out valueAttribute) : Operand(lexem, null);
 				var count = childCount.Aggregate as Count;
@@ -616,7 +620,17 @@ namespace PriteTra.DataAccess
 			var scope = new Scope();
 			var inner = CreateRoot(child.RelatedObjectDescription, scope);
 			var condition = PathCondition(inner, path, index, criterion);
+			if (ListCondition(child) != null)
+				condition += " AND " + ConditionOn(inner, ListCondition(child));
 			return "EXISTS (SELECT 1 FROM " + scope.From + " WHERE " + Column(inner, child.RelatedAttributeDescription) + " = " + KeyColumn(node) + " AND " + condition + ")";
+		}
+
+		/// <summary>
+		/// The condition of a child list that shares its back-link with another list of the owner (its children meet it); null for none.
+		/// </summary>
+		private static Criterion ListCondition(IChildAttributeDescription child)
+		{
+			return (child as PriteTra.Description.Realization.ChildAttributeDescription)?.Condition;
 		}
 
 		private string Compare(Node node, string column, IAttributeDescription attribute, Criterion criterion)
@@ -754,20 +768,20 @@ namespace PriteTra.DataAccess
 		}
 
 		/// <summary>
-		/// The SELECT of a QueryValue of one path: its column over the objects that meet its condition.
+		/// The SELECT of a QueryValue of one path or constant: its column (or the constant) over the objects that meet its condition.
 		/// </summary>
 		private string SubSelect(QueryValue subQuery)
 		{
 			var lexems = subQuery.Value ?? new LexemList();
-			if (lexems.Count != 1 || !(lexems[0] is Path || lexems[0] is Step))
-				throw new NotSupportedException("A sub-query in a condition gives the values of one path.");
+			if (lexems.Count != 1 || !(lexems[0] is Path || lexems[0] is Step || lexems[0] is ConstOperand))
+				throw new NotSupportedException("A sub-query in a condition gives the values of one path or a constant.");
 			var scope = new Scope();
 			var inner = CreateRoot(Description(subQuery.EntityName), scope);
 			levels.Add(inner);
 			try
 			{
 				IAttributeDescription valueAttribute;
-				var valueColumn = ColumnOf(inner, lexems[0] as Path ?? new Path(lexems[0]), out valueAttribute);
+				var valueColumn = lexems[0] is ConstOperand ? Operand(lexems[0], null) : ColumnOf(inner, lexems[0] as Path ?? new Path(lexems[0]), out valueAttribute);
 				var where = subQuery.Condition == null ? null : ConditionOn(inner, subQuery.Condition);
 				var order = new List<string>();
 				for (var i = 0; i < subQuery.OrderBy.Count; i++)

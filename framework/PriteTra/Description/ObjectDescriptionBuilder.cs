@@ -195,8 +195,8 @@ namespace PriteTra.Description
 			var calculated = calculates ? NamesInCalculateAttribute(type) : null;
 			foreach (var constant in type.GetFields(DeclaredStatic).Where(f => f.IsLiteral && f.FieldType == typeof(string)).OrderBy(f => f.MetadataToken))
 			{
-				var kind = GetKind(constant.Name);
 				var name = (string)constant.GetValue(null);
+				var kind = GetKind(constant.Name, name);
 				if (kind == null || string.IsNullOrEmpty(name) || description.Attributes.Contains(name))
 					continue;
 				var attribute = CreateAttribute(description, type, name, kind.Value, calculates, calculated);
@@ -217,7 +217,11 @@ namespace PriteTra.Description
 			return description;
 		}
 
-		private static AttributeKind? GetKind(string constantName)
+		/// <summary>
+		/// The kind of attribute a constant names: its prefix, then an upper-case letter (pPatient = "Patient"), or its
+		/// prefix and the attribute's own name when that begins in lower case (pbMain = "bMain", pregion = "region").
+		/// </summary>
+		private static AttributeKind? GetKind(string constantName, string value)
 		{
 			if (constantName.Length < 2 || constantName == "_Entity" || constantName == "ObjectDescription")
 				return null;
@@ -233,7 +237,7 @@ namespace PriteTra.Description
 			var second = constantName[1];
 			if (first == 'a' && char.IsLetter(second))
 				return AttributeKind.Value;
-			if (!char.IsUpper(second))
+			if (!char.IsUpper(second) && constantName.Substring(1) != value)
 				return null;
 			switch (first)
 			{

@@ -28,6 +28,8 @@ namespace PriteTra.Expression
 				LeftFunction = (Function)left;
 			else if (left is ChildCount)
 				LeftAggregate = (ChildCount)left;
+			else if (left is QueryValue)
+				LeftQuery = (QueryValue)left;
 			else
 				Left = left is Step ? new Path(left) : (Path)left;
 			Right = right;
@@ -49,6 +51,7 @@ namespace PriteTra.Expression
 			Left = criterion.Left;
 			LeftFunction = criterion.LeftFunction;
 			LeftAggregate = criterion.LeftAggregate;
+			LeftQuery = criterion.LeftQuery;
 			Right = criterion.Right;
 			Operator = criterion.Operator;
 			Not = criterion.Not;
@@ -153,17 +156,23 @@ namespace PriteTra.Expression
 		public ChildCount LeftAggregate { get; private set; }
 
 		/// <summary>
-		/// The left side: the path, the function or the aggregate.
+		/// The scalar sub-query compared instead of a path (its first value on the first row; paths of OwnerQueryLevel 1
+		/// read the object tested); null when a path, a function or an aggregate is.
+		/// </summary>
+		public QueryValue LeftQuery { get; private set; }
+
+		/// <summary>
+		/// The left side: the path, the function, the aggregate or the sub-query.
 		/// </summary>
 		public ILexem LeftLexem
 		{
-			get { return (ILexem)Left ?? (ILexem)LeftFunction ?? LeftAggregate; }
+			get { return (ILexem)Left ?? (ILexem)LeftFunction ?? (ILexem)LeftAggregate ?? LeftQuery; }
 		}
 
 		public ILexem Right { get; private set; }
 
 		/// <summary>
-		/// The left side (LeftLexem); set, it replaces the path, the function or the aggregate compared.
+		/// The left side (LeftLexem); set, it replaces the path, the function, the aggregate or the sub-query compared.
 		/// </summary>
 		public ILexem Exp1
 		{
@@ -172,7 +181,8 @@ namespace PriteTra.Expression
 			{
 				LeftFunction = value as Function;
 				LeftAggregate = value as ChildCount;
-				Left = LeftFunction != null || LeftAggregate != null ? null : value is Step ? new Path(value) : (Path)value;
+				LeftQuery = value as QueryValue;
+				Left = LeftFunction != null || LeftAggregate != null || LeftQuery != null ? null : value is Step ? new Path(value) : (Path)value;
 			}
 		}
 
@@ -204,7 +214,7 @@ namespace PriteTra.Expression
 
 		public bool IsMetBy(object obj)
 		{
-			var left = LeftLexem.Evaluate(obj, null);
+			var left = (LeftQuery != null ? new StepLexem(null, LeftQuery) : LeftLexem).Evaluate(obj, null);
 			var right = Right.Evaluate(obj, null);
 			if (Operator == CriterionOperator.InheritedFrom)
 				return IsOfType(left, right) != Not;

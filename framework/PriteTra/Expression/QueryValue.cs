@@ -139,8 +139,9 @@ namespace PriteTra.Expression
 			var result = new QueryValueResult();
 			if (!aggregated)
 			{
+				// a QueryValue among the values is a correlated sub-query of the row, as in a StepLexem
 				foreach (var obj in objects)
-					result.Add(lexems.Select(l => l.Evaluate(obj, null)).ToArray());
+					result.Add(lexems.Select(l => (l is QueryValue ? new StepLexem(null, l) : l).Evaluate(obj, null)).ToArray());
 				return result;
 			}
 			var groups = new List<KeyValuePair<object[], List<BaseObject>>>();

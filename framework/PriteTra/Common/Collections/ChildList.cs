@@ -100,6 +100,10 @@ namespace PriteTra.Common.Collections
 			var back = ChildDescription.RelatedAttributeDescription;
 			if (back != null)
 				child.Fields[back.Name].Value = Owner;
+			// a list that shares its back-link with another holds the objects of its condition: the child takes its value
+			var condition = (ChildDescription as PriteTra.Description.Realization.ChildAttributeDescription)?.Condition;
+			if (condition != null)
+				child.Fields[condition.Left[0].Name].Value = condition.Right.Evaluate(null, null);
 			if (!items.Contains(child))
 			{
 				items.Add(child);

@@ -279,9 +279,9 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
             foreach (KeyValuePair<KeyPatientLog, List<PATIENT_LOG>> valuePair in uniqueResults)  // #6604 убираем записи журнала не из тех МО
             {
                 KeyPatientLog _key = valuePair.Key;
-                // A group is kept only when it carries a BranchID and its card is not in
-                // validCards. Groups without a BranchID are never returned.
-                if (_key.BranchID != null && !validCards.ContainsKey(_key.AmbulanceCardID))
+                // A group is kept only when it carries a BranchID and its card is in validCards
+                // (a clinic the user may see). Groups without a BranchID are never returned.
+                if (_key.BranchID != null && validCards.ContainsKey(_key.AmbulanceCardID))
                 {
                     if (!validBr.ContainsKey(_key.BranchID.Value))
                     {

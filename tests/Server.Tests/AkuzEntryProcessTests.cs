@@ -1,0 +1,237 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using AKUZ.Entities;
+using PriteTra.Common;
+using PriteTra.Expression;
+using PriteTra.Processes;
+using INVOICE_ITEM = STOR.Entities.INVOICE_ITEM;
+using STORAGE_INVOICE = STOR.Entities.STORAGE_INVOICE;
+using VCLib.Common;
+using Process = VCLib.Common.Process;
+using Xunit;
+
+namespace Server.Tests
+{
+	/// <summary>
+	/// 009's entry, attachment, storage and FMS export jobs on the server program, each reached by the process
+	/// that a client module sends; the results are read from PostgreSQL or from the process output.
+	/// </summary>
+	public class AkuzEntryProcessTests : IClassFixture<AkuzServerFixture>
+	{
+		private readonly AkuzServerFixture server;
+
+		public AkuzEntryProcessTests(AkuzServerFixture server)
+		{
+			this.server = server;
+			var client = new VCLib.Client.ClientHost();
+			client.Connect("127.0.0.1", server.Port, "tester");
+			client.Start();
+		}
+
+		[Fact]
+		public void RegistrationEntryHolderOpensANewResultOfTheResearchForAServiceEntry()
+		{
+			var a = new Apartment();
+			var post = Saved<AKUZ.Entities.POST>(a, AKUZ.Entities.POST._Entity, p => { });
+			var research = Saved<RESEARCH>(a, RESEARCH._Entity, r => r.Name.Value = "ЭКГ");
+			var ambulanceEvent = Saved<AMBULANCE_EVENT>(a, AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { })));
+			var day = new DateTime(2026, 5, 7);
+			var entry = Saved<ENTRY_TO_MEDSERVICE>(a, ENTRY_TO_MEDSERVICE._Entity, e => { e.Resource = post; e.AmbulanceEvent = ambulanceEvent; e.MedicalService = research; e.EntryDate.Value = day; });
+
+			// OperatorClientModule opens a booked service entry
+			var process = new Process("OpenMedServiceEntryProcess", ENTRY_TO_MEDSERVICE.GetInstance(entry.PrimaryKey, new Apartment()));
+			process.SetParameterValue("context", "registry");
+			process.SetParameterValue("isCrazyClinic", false);
+			var output = process.Run();
+
+			Assert.Null(output["error"]);
+			var result = Assert.IsType<DIAGNOSTICS_RESULTS>(Assert.Single((Process[])output["proc"]).Object);
+			Assert.True(result.IsNew);
+			Assert.Equal(research.PrimaryKey, result.Research.PrimaryKey);
+			Assert.Equal(post.PrimaryKey, result.Post.PrimaryKey);
+			Assert.Equal(ambulanceEvent.PrimaryKey, result.AmbulanceEvent.PrimaryKey);
+			Assert.Equal(day, result.PostingDate.Value);
+		}
+
+		[Fact]
+		public void RegistrationEntryHolderOpensASickCallOnceNoVisitOfItsDayIsRegistered()
+		{
+			var a = new Apartment();
+			var post = Saved<AKUZ.Entities.POST>(a, AKUZ.Entities.POST._Entity, p => { });
+			var patient = Saved<PATIENT>(a, PATIENT._Entity, p => p.LastName.Value = "Надомный");
+			var day = new DateTime(2026, 5, 8);
+			var link = Saved<SICK_CALL_ACCEPT_LINK>(a, SICK_CALL_ACCEPT_LINK._Entity, l => { l.Resource = post; l.EntryDate.Value = day; l.SickCallBase = Saved<SICK_CALL_BASE>(a, SICK_CALL_BASE._Entity, s => s.Patient = patient); });
+			// OperatorClientModule opens a booked home call of a patient
+			Func<ProcessOutput> open = () =>
+			{
+				var process = new Process("OpenSickCallEntryProcess", SICK_CALL_ACCEPT_LINK.GetInstance(link.PrimaryKey, new Apartment()));
+				process.SetParameterValue("context", "sickCallOperator");
+				var output = process.Run();
+				output["self"] = output[process];
+				return output;
+			};
+
+			var first = open();
+			Assert.Null(first["error"]);
+			Assert.Equal(link.PrimaryKey, Assert.IsType<SICK_CALL_ACCEPT_LINK>(first["self"]).PrimaryKey);
+
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = patient);
+			Saved<AMBULANCE_DOCTOR_INSPECTION>(a, AMBULANCE_DOCTOR_INSPECTION._Entity, v => { v.Post = post; v.VisitDate.Value = day; v.AmbulanceEvent = Saved<AMBULANCE_EVENT>(a, AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = card); });
+			var second = open();
+			Assert.Equal("Посещение для данного пациента уже зарегистрировано.", second["error"]);
+			Assert.Null(second["self"]);
+		}
+
+		[Fact]
+		public void ServicesProcessHandlerAttachesTheCardsPatientsToTheAreaWhoseCriteriaTheyMeet()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "AT1");
+			Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, s => { s.LpuMain = lpu; s.LpuMainCode.Value = "AT1"; });
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }));
+			Saved<USERS>(a, USERS._Entity, u => { u.Identity = Saved<VCLib.Entities.IDENTITY>(a, VCLib.Entities.IDENTITY._Entity, i => i.IdentityName.Value = "attacher"); u.Post = Saved<AKUZ.Entities.POST>(a, AKUZ.Entities.POST._Entity, p => p.Division = division); });
+			new Process("RefreshLpuSettingsHolder").Run();
+			var criteria = new XmlHRSerializer().WriteXml(new Criterion(new Path(PATIENT.siaLastName), new ConstOperand("Участковый")));
+			var state = Saved<STATE>(a, STATE._Entity, s => { s.LpuMain = lpu; s.Division = division; s.StateNumber.Value = 7; s.StateProfile.Value = 1; s.BeginDate.Value = new DateTime(2020, 1, 1); s.Criteria.Value = criteria; });
+			var inArea = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Number.Value = "A-1"; c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => p.LastName.Value = "Участковый"); });
+			var outside = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Number.Value = "A-2"; c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => p.LastName.Value = "Приезжий"); });
+			var client = new VCLib.Client.ClientHost();
+			client.Connect("127.0.0.1", server.Port, "attacher");
+			client.Start();
+
+			// the dialog "Смена прикрепления" of the registry sends the chosen cards
+			var process = new Process("NotInStateCriteriaGroupProcess", new List<Guid> { inArea.AmbulanceCardID.Value, outside.AmbulanceCardID.Value }) { NeedReturn = true };
+			process.SetParameterValue("RegDate", new DateTime(2026, 5, 1));
+			process.SetParameterValue("Category", 1);
+			process.SetParameterValue("Cause", 2);
+			var log = (string)process.Run()[process];
+
+			Assert.Contains("карта #A-1 => уч.7", log);
+			Assert.Contains("карта #A-2 => не найдено подходящего участка", log);
+			const string registrations = "SELECT count(*) FROM akuz.t_registration WHERE patient = @p0 AND state = @p1";
+			Assert.Equal(1L, server.Scalar(registrations, inArea.Patient.PrimaryKey, state.PrimaryKey));
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_registration WHERE patient = @p0", outside.Patient.PrimaryKey));
+		}
+
+		[Fact]
+		public void StorageProcessHolderEmptiesAWriteOffInvoiceBeforeItIsRefilled()
+		{
+			var a = new Apartment();
+			var invoice = Saved<INVOICE_WRITE_OFF_ON_PATIENT>(a, INVOICE_WRITE_OFF_ON_PATIENT._Entity, i =>
+			{
+				i.Date.Value = new DateTime(2026, 5, 9);
+				((INVOICE_ITEM)i.InvoiceItems.AddNewChild()).Amount.Value = 2;
+				((INVOICE_ITEM)i.InvoiceItems.AddNewChild()).Amount.Value = 0;
+			});
+			const string items = "SELECT count(*) FROM stor.t_invoice_item WHERE storageinvoice = @p0";
+			Assert.Equal(2L, server.Scalar(items, invoice.PrimaryKey));
+
+			// InvoiceWriteOffOnPatientForm's "fill" cleans the invoice with All set
+			var process = new Process("CleanInvoiceProcess", STORAGE_INVOICE.GetInstance(invoice.PrimaryKey, new Apartment()));
+			process.SetParameterValue("All", true);
+			process.Run();
+
+			Assert.Equal(0L, server.Scalar(items, invoice.PrimaryKey));
+		}
+
+		[Fact]
+		public void FmsIntegrationProcessHandlerWritesTheForm5XmlOfACitizensCase()
+		{
+			var a = new Apartment();
+			var russia = Saved<COUNTRY>(a, COUNTRY._Entity, c => { c.Name.Value = "Россия"; c.Alpha3.Value = "RUS"; });
+			var city = Saved<CITY>(a, CITY._Entity, c => { c.Name.Value = "Энск"; c.Country = russia; });
+			var hotel = Saved<FMS_ORGANIZATION>(a, FMS_ORGANIZATION._Entity, o => { o.Name.Value = "Санаторий"; o.Inn.Value = "4401000000"; o.Address = Saved<PATIENT_ADDRESS>(a, PATIENT_ADDRESS._Entity, d => { d.City = city; d.House.Value = "3"; }); });
+			var document = Saved<FMS_DOCUMENT>(a, FMS_DOCUMENT._Entity, d =>
+			{
+				d.Number.Value = "123456";
+				d.DocumentType = Saved<FMS_DOCUMENT_TYPE>(a, FMS_DOCUMENT_TYPE._Entity, t => t.ID.Value = 103008);
+				d.DocumentStatus = Saved<FMS_DOCUMENT_STATUS>(a, FMS_DOCUMENT_STATUS._Entity, s => s.ID.Value = 102);
+			});
+			var export = Saved<FMS_CASES_EXPORT>(a, FMS_CASES_EXPORT._Entity, e => e.CreationDate.Value = new DateTime(2026, 5, 10));
+			Saved<FMS_RF_CASE>(a, FMS_RF_CASE._Entity, c =>
+			{
+				c.CasesExport = export;
+				c.Number.Value = "F5-1";
+				c.SupplierID.Value = "SUP";
+				c.EmployeeID.Value = "EMP";
+				c.CreationDate.Value = new DateTime(2026, 5, 10, 9, 30, 0);
+				c.StayDateFrom.Value = new DateTime(2026, 5, 11);
+				c.RegistrationDate.Value = new DateTime(2026, 5, 11);
+				c.Subdivision = Saved<FMS_OFFICIAL_ORGAN>(a, FMS_OFFICIAL_ORGAN._Entity, o => o.ID.Value = 77);
+				c.PersonDataDocument = Saved<FMS_PERSON_DATA_DOCUMENT>(a, FMS_PERSON_DATA_DOCUMENT._Entity, d =>
+				{
+					d.IsPersonEntered.Value = true;
+					d.PersonDocument = document;
+					d.PersonData = Saved<FMS_PERSON_DATA>(a, FMS_PERSON_DATA._Entity, p => { p.LastName.Value = "Гостев"; p.FirstName.Value = "Иван"; p.PersonID.Value = "P-1"; });
+				});
+				c.HotelOrganization = hotel;
+			});
+
+			// FmsCasesExportForm's "Выгрузить в XML"
+			var process = new Process("GetXMLForFMSImport", FMS_CASES_EXPORT.GetInstance(export.PrimaryKey, new Apartment())) { NeedReturn = true };
+			var output = process.Run();
+
+			Assert.IsNotType<Exception>(output["result"]);
+			Assert.Equal(new[] { "Form5_F5-1.xml" }, (List<string>)output["xmlNames"]);
+			var xml = System.Xml.Linq.XDocument.Parse(Assert.Single((List<string>)output["result"]));
+			System.Xml.Linq.XNamespace core = "http://umms.fms.gov.ru/replication/core";
+			Assert.Equal("Гостев", xml.Descendants(core + "lastName").Single().Value);
+			Assert.Equal("2026-05-11", xml.Root.Element(core + "registrationDate").Value);
+			Assert.Equal("4401000000", xml.Descendants(core + "inn").Single().Value);
+			Assert.Equal("$$Энск$$$", xml.Descendants(core + "addressObjectString").Single().Value);
+		}
+
+		[Fact]
+		public void RegistrationEntryHolderBooksAServiceEntryOnAFreeTicket()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "440002");
+			Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, s => { s.LpuMain = lpu; s.LpuMainCode.Value = "440002"; });
+			new Process("RefreshLpuSettingsHolder").Run();
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }));
+			var post = Saved<AKUZ.Entities.POST>(a, AKUZ.Entities.POST._Entity, p => { p.Division = division; p.Speciality = Saved<SPECIALITY>(a, SPECIALITY._Entity, s => s.Name.Value = "функциональная диагностика"); });
+			// a day ahead: a ticket of a past day is refused
+			var monday = DateTime.Today.AddDays(7);
+			TICKET ticket = null;
+			Saved<WORK_SCHEDULE>(a, WORK_SCHEDULE._Entity, w =>
+			{
+				w.Resource = post;
+				w.DateBegin.Value = monday;
+				var day = (WORK_SCHEDULE_ITEM)w.WorkScheduleItems.AddNewChild();
+				day.WorkDate.Value = monday;
+				day.TimeBegin.Value = monday.AddHours(9);
+				day.TimeEnd.Value = monday.AddHours(10);
+				ticket = (TICKET)a.GetInstance(PRIMARY_TICKET._Entity, true);
+				ticket.Category.Value = 1;
+				ticket.Fields[TICKET.chTicketType].Value = 1;
+				ticket.Number.Value = 1;
+				ticket.TicketTime.Value = monday.AddHours(9);
+				day.Tickets.Add(ticket);
+			});
+
+			// the appointment selector of the registry books a patient's service on the ticket
+			var entry = (ENTRY_TO_MEDSERVICE)new Apartment().GetInstance(ENTRY_TO_MEDSERVICE._Entity, true);
+			entry.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Registry;
+			entry.AmbulanceEvent = (AMBULANCE_EVENT)entry.Apartment.GetInstance(AMBULANCE_EVENT._Entity, Saved<AMBULANCE_EVENT>(a, AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { }))).PrimaryKey);
+			entry.MedicalService = (RESEARCH)entry.Apartment.GetInstance(RESEARCH._Entity, Saved<RESEARCH>(a, RESEARCH._Entity, r => r.Name.Value = "ЭКГ").PrimaryKey);
+			var entries = new Dictionary<Guid, ENTRY_BASE.EntryInfo> { { ticket.TicketID.Value, new ENTRY_BASE.EntryInfo { Resource = (RESOURCE)new Apartment().GetInstance(AKUZ.Entities.POST._Entity, post.PrimaryKey), Entry = entry } } };
+			var register = new Process("RegistrationEntries", entries);
+			var output = register.Run();
+			Assert.Null(output["ProcessParam1"]);
+			var result = ((Dictionary<Guid, ENTRY_BASE.EntryInfo>)output[register])[ticket.TicketID.Value];
+
+			Assert.Null(result.Error);
+			Assert.Equal(post.PrimaryKey, server.Scalar("SELECT resource FROM akuz.t_entry_base WHERE entrybaseid = @p0", entry.PrimaryKey));
+			Assert.Equal(entry.PrimaryKey, server.Scalar("SELECT entrybase FROM akuz.t_ticket WHERE ticketid = @p0", ticket.PrimaryKey));
+		}
+
+		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject
+		{
+			var o = (T)apartment.GetInstance(entity, true);
+			fill(o);
+			o.Save();
+			return o;
+		}
+	}
+}
