@@ -413,8 +413,9 @@ namespace PriteTra.DataAccess
 			{
 				if (condition != null)
 					where.Add(ConditionOn(inner, condition));
-				if (ListCondition(child) != null)
-					where.Add(ConditionOn(inner, ListCondition(child)));
+				var listCondition = ListCondition(child);
+				if (listCondition != null)
+					where.Add(ConditionOn(inner, listCondition));
 			}
 			finally
 			{
@@ -496,8 +497,9 @@ namespace PriteTra.DataAccess
 			{
 				if (childCount.Condition != null)
 					where += " AND " + ConditionOn(inner, childCount.Condition);
-				if (ListCondition(child) != null)
-					where += " AND " + ConditionOn(inner, ListCondition(child));
+				var listCondition = ListCondition(child);
+				if (listCondition != null)
+					where += " AND " + ConditionOn(inner, listCondition);
 				IAttributeDescription valueAttribute = null;
 				Func<ILexem, string> operand = lexem => lexem is Path || lexem is Step ? ColumnOf(inner, lexem as Path ?? new Path(lexem), out valueAttribute) : Operand(lexem, null);
 				var count = childCount.Aggregate as Count;
@@ -620,8 +622,9 @@ namespace PriteTra.DataAccess
 			var scope = new Scope();
 			var inner = CreateRoot(child.RelatedObjectDescription, scope);
 			var condition = PathCondition(inner, path, index, criterion);
-			if (ListCondition(child) != null)
-				condition += " AND " + ConditionOn(inner, ListCondition(child));
+			var listCondition = ListCondition(child);
+			if (listCondition != null)
+				condition += " AND " + ConditionOn(inner, listCondition);
 			return "EXISTS (SELECT 1 FROM " + scope.From + " WHERE " + Column(inner, child.RelatedAttributeDescription) + " = " + KeyColumn(node) + " AND " + condition + ")";
 		}
 

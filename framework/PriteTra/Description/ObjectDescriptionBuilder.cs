@@ -259,14 +259,14 @@ namespace PriteTra.Description
 				case AttributeKind.Parent:
 					var parent = new ReflectedParentAttributeDescription(owner, name, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
 					// a link named cX is calculated, not stored
-					parent.IsCalculating = name.Length > 1 && name[0] == 'c' && char.IsUpper(name[1]);
+					parent.IsCalculating = IsCalculatedName(name);
 					return parent;
 				case AttributeKind.Child:
 				case AttributeKind.Link:
 					var relatedType = propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null;
 					var child = kind == AttributeKind.Link ? new LinkAttributeDescription(owner, name, relatedType) : new ReflectedChildAttributeDescription(owner, name, kind, relatedType);
 					// a child list named cX of an entity that calculates attributes is calculated, not stored
-					child.IsCalculating = kind == AttributeKind.Child && calculates && name.Length > 1 && name[0] == 'c' && char.IsUpper(name[1]);
+					child.IsCalculating = kind == AttributeKind.Child && calculates && IsCalculatedName(name);
 					return child;
 			}
 			var plainFieldType = kind == AttributeKind.Value && propertyType != null ? FieldTypeOf(propertyType) : null;
@@ -283,7 +283,7 @@ namespace PriteTra.Description
 				? new ChoiceAttributeDescription(owner, name, fieldType, type)
 				: new ReflectedValueAttributeDescription(owner, name, kind, fieldType);
 			// cX, or a name that the entity's CalculateAttribute names and that no field property stores (int Region)
-			attribute.IsCalculating = calculates && (name.Length > 1 && name[0] == 'c' && char.IsUpper(name[1])
+			attribute.IsCalculating = calculates && (IsCalculatedName(name)
 				|| calculated.Contains(name) && (propertyType == null || !typeof(Field).IsAssignableFrom(propertyType)));
 			return attribute;
 		}
@@ -420,7 +420,7 @@ namespace PriteTra.Description
 				{
 					// a calculated list (cX of an entity that calculates) holds what CalculateAttribute gives: no link points back
 					if (child.Owner != description || child.RelatedAttributeDescription != null
-						|| child.IsChild && child.Name.Length > 1 && child.Name[0] == 'c' && char.IsUpper(child.Name[1]) && HasCalculateAttribute(description.EntityType))
+						|| child.IsChild && IsCalculatedName(child.Name) && HasCalculateAttribute(description.EntityType))
 						continue;
 					ResolveChild(set, description, child, pointing);
 					// none resolves it (no class describes its entity, or none links back): it is not stored, it is kept in the object only
@@ -501,8 +501,15 @@ namespace PriteTra.Description
 				// none: {Prefix}{Child}s lists the objects whose link {Prefix}{Owner} points to the owner
 				// (CDA_CONSILIUM_OBSPLAN.LabObsplan5p7qt9v2nbLinks by OBSPLAN_5P7QT9V2NB_LINK.LabCdaConsiliumObsplan)
 				if (named.Count == 0)
-					named = candidates.Where(p => Spelled(p.Name).EndsWith(ToCamel(owner.ShortName), StringComparison.OrdinalIgnoreCase)
-						&& Named(Spelled(p.Name).Substring(0, Spelled(p.Name).Length - ToCamel(owner.ShortName).Length) + ToCamel(p.Owner.ShortName) + (child.Kind == AttributeKind.Child ? "s" : string.Empty), child.Name)).ToList();
+				{
+					var ownerCamel = ToCamel(owner.ShortName);
+					named = candidates.Where(p =>
+					{
+						var link = Spelled(p.Name);
+						return link.EndsWith(ownerCamel, StringComparison.OrdinalIgnoreCase)
+							&& Named(link.Substring(0, link.Length - ownerCamel.Length) + ToCamel(p.Owner.ShortName) + (child.Kind == AttributeKind.Child ? "s" : string.Empty), child.Name);
+					}).ToList();
+				}
 				if (named.Count == 1)
 				{
 					child.RelatedObjectDescription = named[0].Owner;
@@ -534,6 +541,14 @@ namespace PriteTra.Description
 		private static string Spelled(string name)
 		{
 			return name.Replace("NorviNex", "KasRenmezo").Replace("Akeneo", "Renmezo");
+		}
+
+		/// <summary>
+		/// Whether an attribute is named cX: a calculated one, which the entity's CalculateAttribute fills.
+		/// </summary>
+		private static bool IsCalculatedName(string name)
+		{
+			return name.Length > 1 && name[0] == 'c' && char.IsUpper(name[1]);
 		}
 
 		private static bool IsDerivedFrom(IObjectDescription description, IObjectDescription ancestor)
