@@ -476,6 +476,11 @@ namespace AKUZ.Entities
             get { return ( ( DateTimeField )(this.Fields[aDatOut]) ); }            
         }
 
+        /// <summary>
+        /// The calculated days of the stay (an int: the hospital registers bill it)
+        /// </summary>
+        public int FactDays => (int)GetAttribute(siaFactDays);
+
         public StringField PaymentDescription
         {
             get { return ( ( StringField )(this.Fields[aPaymentDescription]) ); }            

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
@@ -221,6 +222,8 @@ namespace AKUZ.Entities
       // DataName is the concrete entity, so each subclass gets its own code. For example
       // SECONDARY_TICKET gets 12, and EXAM_TICKET falls through to 9.
       EPGUType.Value = GetEPGUType(DataName);
+      // the type code is the one TicketTypeEntity gives this entity (0 for the base TICKET)
+      Fields[chTicketType].Value = Enumerable.Range(_TicketType._1, 9).FirstOrDefault(t => TicketTypeEntity(t) == DataName);
       EPGUAge.Value = _EPGUAge._0;
     }
 

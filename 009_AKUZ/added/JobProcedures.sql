@@ -299,3 +299,55 @@ BEGIN
 	WHERE patientid = "PatientID";
 END
 $$;
+
+-- The insurer's package of an attached list (AttachedListProcessHandler, process UnloadingPatientsCreateXMLProcessName,
+-- UnloadingAttachedHeaderForm's "Пакет СМО"): "GuidPackage" is the list's header (UNLOADING_ATTACHED_HEADER); its
+-- rows (UNLOADING_ATTACHED_DATA) with their contacts are given back as XML in "Xml" and the header's file name in
+-- "FileName", which the caller reads as one row (the XML, the name). Element names are ours: "ATTACHED_LIST" holds
+-- "HEADER" and one "PERS" per row, whose elements are the row's columns in upper case (a null one is left out) and
+-- one "CONTACT" (TYPE, CONTACT) per contact.
+CREATE OR REPLACE PROCEDURE sp_UnloadingPatientsCreateXML("GuidPackage" uuid = NULL, INOUT "Xml" text = NULL,
+	INOUT "FileName" text = NULL)
+LANGUAGE plpgsql AS $$
+BEGIN
+	SELECT xmlelement(name "ATTACHED_LIST",
+		xmlelement(name "HEADER", xmlforest(h.version AS "VERSION", h.data::date AS "DATA", h.filename AS "FILENAME",
+			h.year AS "YEAR", h.month AS "MONTH")),
+		(SELECT xmlagg(xmlelement(name "PERS", xmlforest(d.id AS "ID", d.fam AS "FAM", d.im AS "IM", d.ot AS "OT", d.w AS "W",
+			d.dr::date AS "DR", d.doctype AS "DOCTYPE", d.docser AS "DOCSER", d.docnum AS "DOCNUM", d.vpolis AS "VPOLIS",
+			d.spolis AS "SPOLIS", d.npolis AS "NPOLIS", d.enp AS "ENP", d.smo AS "SMO", d.snils AS "SNILS", d.region AS "REGION",
+			d.rajon AS "RAJON", d.gorod AS "GOROD", d.np AS "NP", d.ul AS "UL", d.dom AS "DOM", d.korp AS "KORP", d.kv AS "KV",
+			d.code_mo AS "CODE_MO", d.podr AS "PODR", d.type_uch AS "TYPE_UCH", d.n_uch AS "N_UCH", d.type_prikr AS "TYPE_PRIKR",
+			d.date_prikr::date AS "DATE_PRIKR", d.date_otkr::date AS "DATE_OTKR", d.fam_doct AS "FAM_DOCT",
+			d.im_doct AS "IM_DOCT", d.ot_doct AS "OT_DOCT", d.snils_doct AS "SNILS_DOCT", d.post_doct AS "POST_DOCT",
+			d.type_doct AS "TYPE_DOCT", d.date_pr_doct::date AS "DATE_PR_DOCT"),
+			(SELECT xmlagg(xmlelement(name "CONTACT", xmlforest(c.type AS "TYPE", c.contact AS "CONTACT")) ORDER BY c.type)
+			FROM akuz.t_unloading_attached_contact c WHERE c.unloadingattacheddata = d.id))
+			ORDER BY d.fam, d.im, d.ot, d.dr)
+		FROM akuz.t_unloading_attached_data d WHERE d.unloadingattachedheader = h.unloadingattachedheaderid))::text,
+		h.filename
+	INTO "Xml", "FileName"
+	FROM akuz.t_unloading_attached_header h WHERE h.unloadingattachedheaderid = "GuidPackage";
+END
+$$;
+
+-- The insurer's act on an attached list (AttachedListProcessHandler, process ProcessingActProcessName,
+-- UnloadingAttachedHeaderForm's "Акт обработки"): "GuidPackage" is the list's header key as text, "XML" the act. Each
+-- element "PERS" of the act names a row of the list by its "ID" (as the package gives it) and holds an "ERROR" (CODE,
+-- COMMENT) per error found; the row's errors (UNLOADING_ATTACHED_ERROR) become those of the act. Element names are
+-- ours, as in sp_UnloadingPatientsCreateXML.
+CREATE OR REPLACE PROCEDURE sp_UnloadingPatientsProcessingAct("GuidPackage" varchar = NULL, "XML" text = NULL)
+LANGUAGE plpgsql AS $$
+DECLARE
+	doc xml := xmlparse(document "XML");
+BEGIN
+	DELETE FROM akuz.t_unloading_attached_error WHERE unloadingattacheddata IN (SELECT d.id
+		FROM XMLTABLE('//PERS' PASSING doc COLUMNS id varchar PATH 'ID') x
+		JOIN akuz.t_unloading_attached_data d ON d.id::text = x.id AND d.unloadingattachedheader::text = "GuidPackage");
+	INSERT INTO akuz.t_unloading_attached_error (unloadingattachederrorid, unloadingattacheddata, code, comment)
+	SELECT gen_random_uuid(), d.id, x.code, x.comment
+	FROM XMLTABLE('//PERS/ERROR' PASSING doc COLUMNS id varchar PATH '../ID', code integer PATH 'CODE',
+		comment varchar PATH 'COMMENT') x
+	JOIN akuz.t_unloading_attached_data d ON d.id::text = x.id AND d.unloadingattachedheader::text = "GuidPackage";
+END
+$$;

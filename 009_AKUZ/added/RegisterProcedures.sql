@@ -119,7 +119,7 @@ LANGUAGE plpgsql AS $$
 BEGIN
 	UPDATE akuz.t_movement_result m SET hospitalreestritem = i.hospitalreestritemid
 	FROM akuz.t_hospital_reestr_item i
-	WHERE i.hospitalreestrmain = "HospitalReestrMain" AND i.movementresult = m.movementresultid;
+	WHERE i.hospitalreestrmain = "HospitalReestrMain" AND i.movementresult = m.medicalrecordid;
 END
 $$;
 

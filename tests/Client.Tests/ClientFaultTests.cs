@@ -122,5 +122,161 @@ namespace Client.Tests
 				window.Close();
 			}
 		}
+	
+
+		/// <summary>
+		/// The patient form shows the patient's SNILS (through the link to SNILS), citizenship's twin and the first
+		/// tab's boxes again on the second "Персональные данные" tab.
+		/// </summary>
+		[Fact]
+		public void ThePatientFormShowsTheSnilsAndTheSecondTabsTwinBoxes()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var patient = (PATIENT)apartment.GetInstance(PATIENT._Entity, Guid.NewGuid());
+			patient.LastName.Value = "Петров";
+			patient.LastFgDate.Value = new DateTime(2026, 3, 2);
+			patient.SNILS = (SNILS)apartment.GetInstance(SNILS._Entity, "123-456-789 64");
+			patient.SNILS.Snils.Value = "123-456-789 64";
+			var context = LicenseManager.CurrentContext;
+			LicenseManager.CurrentContext = new DesignContext();
+			PatientForm form;
+			try
+			{
+				form = new PatientForm();
+			}
+			finally
+			{
+				LicenseManager.CurrentContext = context;
+			}
+			using (var window = new Form())
+			{
+				form.Data = patient;
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				Func<string, string> text = name => form.Controls.Find(name, true).Single().Text;
+
+				Assert.Equal("123-456-789 64", text("SNILSTextBox"));
+				Assert.Equal("123-456-789 64", text("SNILSMVDTextBox"));
+				Assert.Equal("Петров", text("LastNameMVDTextBox"));
+				Assert.Equal("02.03.2026", text("LastPRGvcLibDateBox"));
+				window.Close();
+			}
+		}
+	
+
+		/// <summary>
+		/// Enter on text typed into a link box (SickCallAcceptForm's «Врач») searches in the box; the dialog's accept
+		/// button (which saved the call without a doctor) is not pressed.
+		/// </summary>
+		[Fact]
+		public void EnterOnTextTypedIntoALinkBoxSearchesAndDoesNotAcceptTheDialog()
+		{
+			var dialog = new Form { Size = new Size(300, 200) };
+			var ok = new Button { Text = "OK", Location = new Point(10, 100) };
+			var accepted = false;
+			ok.Click += (s, e) => accepted = true;
+			var box = new LinkBox { Location = new Point(10, 10) };
+			var searched = false;
+			var searchedOnEnter = false;
+			box.OnSelecting += (s, e) => searched = true;
+			dialog.Controls.Add(box);
+			dialog.Controls.Add(ok);
+			dialog.AcceptButton = ok;
+			var text = box.Controls.OfType<TextBox>().Single();
+			var winForms = typeof(Control).Assembly;
+			var msg = winForms.GetType("System.Windows.Forms.Msg");
+			var post = winForms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+			var steps = new Action[]
+			{
+				() => { text.Focus(); text.Text = "1"; },
+				// WM_KEYDOWN of Enter
+				() => post.Invoke(null, new object[] { text.Handle, Enum.ToObject(msg, 0x100), new IntPtr(0x0D), new IntPtr(1) }),
+				() => { searchedOnEnter = searched; dialog.Close(); }
+			};
+			var done = 0;
+			var timer = new Timer { Interval = 300 };
+			timer.Tick += (s, e) => { if (done < steps.Length) steps[done++](); };
+			dialog.Shown += (s, e) => timer.Start();
+			try
+			{
+				dialog.ShowDialog();
+			}
+			finally
+			{
+				timer.Dispose();
+				dialog.Dispose();
+			}
+
+			Assert.True(searchedOnEnter);
+			Assert.False(accepted);
+		}
+	
+
+		/// <summary>
+		/// After a day is chosen in a date box's calendar, a key typed (posted to the box's text, as X gives it) reaches
+		/// the box.
+		/// </summary>
+		[Fact]
+		public void KeysReachTheDateBoxAfterItsCalendarChoseADay()
+		{
+			var dialog = new Form { Size = new Size(300, 200) };
+			var box = new VCLibDateBox { Location = new Point(10, 10) };
+			dialog.Controls.Add(box);
+			var text = box.Controls.OfType<TextBox>().Single();
+			var finder = new CalendarFinder();
+			var winForms = typeof(Control).Assembly;
+			var msg = winForms.GetType("System.Windows.Forms.Msg");
+			var post = winForms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+			var day = new DateTime(2026, 12, 10);
+			var steps = new Action[]
+			{
+				() => box.Controls.OfType<Button>().Single().PerformClick(),
+				() => typeof(MonthCalendar).GetMethod("OnDateSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(finder.Calendar, new object[] { new DateRangeEventArgs(day, day) }),
+				// WM_KEYDOWN and WM_CHAR of "7"
+				() =>
+				{
+					post.Invoke(null, new object[] { text.Handle, Enum.ToObject(msg, 0x100), new IntPtr(0x37), new IntPtr(1) });
+					post.Invoke(null, new object[] { text.Handle, Enum.ToObject(msg, 0x102), new IntPtr(0x37), new IntPtr(1) });
+				},
+				() => dialog.Close()
+			};
+			var done = 0;
+			var timer = new Timer { Interval = 300 };
+			timer.Tick += (s, e) => { if (done < steps.Length) steps[done++](); };
+			dialog.Shown += (s, e) => timer.Start();
+			Application.AddMessageFilter(finder);
+			try
+			{
+				dialog.ShowDialog();
+				Assert.Contains("7", text.Text);
+			}
+			finally
+			{
+				timer.Dispose();
+				Application.RemoveMessageFilter(finder);
+				dialog.Dispose();
+			}
+		}
+	
+
+		/// <summary>
+		/// The registrars' toolbar button of SickCallModule («Передача вызовов на участок», an icon only) shows its icon.
+		/// </summary>
+		[Fact]
+		public void TheRegistrarsToolbarButtonShowsItsIcon()
+		{
+			var commands = new CommandCollection();
+			commands.GetCollection("ТулбарДляРегистраторов").AddToToolBar(new ProcessCommand("Передача вызовов на участок", "OpenList"), "AKUZ.Client", "AKUZ.Client.Resources.CallToDoctor.ico", CommandDisplayStyle.Image);
+			using (var window = new VCLib.Client.UserInterface.MainForm("Tests", new string[0]))
+			{
+				window.BuildMenus(commands);
+
+				var button = window.ToolBars.Single().Items[0];
+				Assert.Equal(ToolStripItemDisplayStyle.Image, button.DisplayStyle);
+				Assert.NotNull(button.Image);
+			}
+		}
 	}
 }

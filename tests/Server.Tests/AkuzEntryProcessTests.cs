@@ -204,7 +204,6 @@ namespace Server.Tests
 				day.TimeEnd.Value = monday.AddHours(10);
 				ticket = (TICKET)a.GetInstance(PRIMARY_TICKET._Entity, true);
 				ticket.Category.Value = 1;
-				ticket.Fields[TICKET.chTicketType].Value = 1;
 				ticket.Number.Value = 1;
 				ticket.TicketTime.Value = monday.AddHours(9);
 				day.Tickets.Add(ticket);
@@ -224,6 +223,107 @@ namespace Server.Tests
 			Assert.Null(result.Error);
 			Assert.Equal(post.PrimaryKey, server.Scalar("SELECT resource FROM akuz.t_entry_base WHERE entrybaseid = @p0", entry.PrimaryKey));
 			Assert.Equal(entry.PrimaryKey, server.Scalar("SELECT entrybase FROM akuz.t_ticket WHERE ticketid = @p0", ticket.PrimaryKey));
+		}
+
+		[Fact]
+		public void RegistrationEntryHolderGeneratesAWeeksTicketsFromTheDoctorsSchedule()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "440003");
+			Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, s => { s.LpuMain = lpu; s.LpuMainCode.Value = "440003"; });
+			new Process("RefreshLpuSettingsHolder").Run();
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }));
+			var monday = DateTime.Today.AddDays(7 - ((int)DateTime.Today.DayOfWeek + 6) % 7);
+			var post = Saved<AKUZ.Entities.POST>(a, AKUZ.Entities.POST._Entity, p => { p.Division = division; p.DateBegin.Value = monday.AddDays(-30); p.Speciality = Saved<SPECIALITY>(a, SPECIALITY._Entity, s => s.Name.Value = "терапия"); });
+			// the doctor's schedule: every week and day, on Mondays two tickets of the template
+			Saved<RESOURCE_SCHEDULE>(a, RESOURCE_SCHEDULE._Entity, r =>
+			{
+				r.Resource = post;
+				r.BeginDate.Value = monday.AddDays(-30);
+				r.WeekType.Value = 6;
+				r.DayType.Value = 6;
+				var item = (SCHEDULE_ITEM)r.ScheduleItems.AddNewChild();
+				item.DaysOfWeek.Value = 1;
+				item.Actual.Value = true;
+				item.WorkBegin.Value = monday.AddHours(9);
+				item.WorkEnd.Value = monday.AddHours(10);
+				item.Moment.Value = 30;
+				for (var n = 1; n <= 2; n++)
+				{
+					var template = (SCHEDULE_ITEM_TICKET)item.ScheduleItemTickets.AddNewChild();
+					template.TicketType.Value = TICKET._TicketType._1;
+					template.Category.Value = 1;
+					template.Number.Value = n;
+					template.TicketTime.Value = monday.AddHours(8.5 + n * 0.5);
+					template.TimeLength.Value = 30;
+				}
+			});
+
+			// LpuWorkScheduleForm's "add a week" for the chosen doctor
+			var process = new Process("GenerateTicketsProcess");
+			process.SetParameterValue("Resource", AKUZ.Entities.POST.GetInstance(post.PrimaryKey, new Apartment()));
+			process.SetParameterValue("FromDate", monday);
+			process.SetParameterValue("ToDate", monday.AddDays(6));
+			process.Run();
+
+			const string days = "FROM akuz.t_work_schedule_item i JOIN akuz.t_work_schedule w ON w.workscheduleid = i.workschedule WHERE w.resource = @p0";
+			Assert.Equal(7L, server.Scalar("SELECT count(*) " + days, post.PrimaryKey));
+			Assert.Equal(monday.ToString("yyyy-MM-dd") + " 09:00 1 1, " + monday.ToString("yyyy-MM-dd") + " 09:30 2 1",
+				server.Scalar("SELECT string_agg(to_char(t.tickettime, 'YYYY-MM-DD HH24:MI') || ' ' || t.number || ' ' || t.tickettype, ', ' ORDER BY t.number) FROM akuz.t_ticket t JOIN akuz.t_work_schedule_item i ON i.workscheduleitemid = t.workscheduleitem JOIN akuz.t_work_schedule w ON w.workscheduleid = i.workschedule WHERE w.resource = @p0", post.PrimaryKey));
+		}
+
+		[Fact]
+		public void RegistrationEntryHolderCompletesARemoteDirectionWithAnEventAndAnEntryOnItsTicket()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "440004");
+			Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, s => { s.LpuMain = lpu; s.LpuMainCode.Value = "440004"; s.DefaultEventType.Value = BaseObject.GetObjectDescription(AMBULANCE_EVENT._Entity).Index; });
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }));
+			var post = Saved<AKUZ.Entities.POST>(a, AKUZ.Entities.POST._Entity, p => p.Division = division);
+			Saved<USERS>(a, USERS._Entity, u => { u.Identity = Saved<VCLib.Entities.IDENTITY>(a, VCLib.Entities.IDENTITY._Entity, i => i.IdentityName.Value = "registrar"); u.Post = post; });
+			var direction = Saved<REMOTE_DIRECTION>(a, REMOTE_DIRECTION._Entity, d =>
+			{
+				d.DirectionType.Value = 2;
+				d.IsAccepted.Value = false;
+				d.DirectionDate.Value = new DateTime(2026, 5, 4);
+				d.Lpu = lpu;
+				d.Director = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 95001; e.Code.Value = 1; });
+			});
+			var remoteEntry = Saved<REMOTE_ENTRY>(a, REMOTE_ENTRY._Entity, e => { e.RemoteDirection = direction; e.Resource = post; e.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Registry; });
+			var day = new DateTime(2026, 5, 11);
+			TICKET ticket = null;
+			Saved<WORK_SCHEDULE>(a, WORK_SCHEDULE._Entity, w =>
+			{
+				w.Resource = post;
+				w.DateBegin.Value = day;
+				var item = (WORK_SCHEDULE_ITEM)w.WorkScheduleItems.AddNewChild();
+				item.WorkDate.Value = day;
+				item.TimeBegin.Value = day.AddHours(9);
+				item.TimeEnd.Value = day.AddHours(10);
+				ticket = (TICKET)a.GetInstance(PRIMARY_TICKET._Entity, true);
+				ticket.Category.Value = 1;
+				ticket.Number.Value = 1;
+				ticket.TicketTime.Value = day.AddHours(9);
+				ticket.EntryBase = remoteEntry;
+				item.Tickets.Add(ticket);
+			});
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => p.LastName.Value = "Направленный"));
+
+			// the server reads the lists (the referral's director) when it starts
+			using (var restarted = new ServerProcessFixture("Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents;Server.Tests \"ConnectionString=" + server.ConnectionString + "\"", 300))
+			{
+				var client = new VCLib.Client.ClientHost();
+				client.Connect("127.0.0.1", restarted.Port, "registrar");
+				client.Start();
+
+				// the registry's patient card completes the referral it was opened from
+				var process = new Process("CompleteRemoteDirection", REMOTE_DIRECTION.GetInstance(direction.PrimaryKey, new Apartment()));
+				process.SetParameterValue("ac", AMBULANCE_CARD.GetInstance(card.PrimaryKey, new Apartment()));
+				Assert.Null(process.Run()[process] as string);
+			}
+
+			Assert.Equal(card.PrimaryKey, server.Scalar("SELECT ambulancecard FROM akuz.t_event_base WHERE remotedirection = @p0", direction.PrimaryKey));
+			Assert.Equal(1L, server.Scalar("SELECT count(*) FROM akuz.t_entry_ambulance e JOIN akuz.t_event_base v ON v.eventid = e.ambulanceevent JOIN akuz.t_entry_base b ON b.entrybaseid = e.entrybaseid WHERE v.remotedirection = @p0 AND b.resource = @p1 AND b.entrydate = @p2", direction.PrimaryKey, post.PrimaryKey, day));
 		}
 
 		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject

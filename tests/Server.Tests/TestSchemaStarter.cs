@@ -40,6 +40,10 @@ namespace Server.Tests
 			ComponentInfo rabbit;
 			if (starter.Provider.TryGetComponentInfo(new ComponentKey("AKUZ", "RabbitSendObjectHolder"), out rabbit) && rabbit.State != ExecutionState.Running)
 				rabbit.Start();
+			// and HospitalServicesProcessHolder, whose processes (the day's bed movements, diet tables) the tests send
+			ComponentInfo hospital;
+			if (starter.Provider.TryGetComponentInfo(new ComponentKey("AKUZ", "HospitalServicesProcessHolder"), out hospital))
+				starter.StartComponent(hospital);
 		}
 	}
 

@@ -1,7 +1,9 @@
 // Added (issue 7): PatientForm's binding of its personal data boxes to the patient, which no piece of PatientForm
 // holds (its designer part gives the boxes no path and connects none, so the form opened for a patient showed
-// empty boxes): the paths of the PATIENT attributes the boxes are named after.
+// empty boxes): the paths of the PATIENT attributes the boxes are named after (citizenship: the link EhrRusO00015; the
+// "MVD" twins of the second tab: the same attributes as the first tab's boxes).
 using AKUZ.Entities;
+using PriteTra.Expression;
 
 namespace AKUZ.Client
 {
@@ -27,6 +29,51 @@ namespace AKUZ.Client
 			Connect(PlaceOfBirthTextBox);
 			DocumentTextBox.SetDataPath(PATIENT.siaDocument);
 			Connect(DocumentTextBox);
+			SNILSTextBox.SetDataPath(new Path(PATIENT.sipSNILS, SNILS.siaSnils));
+			Connect(SNILSTextBox);
+			SocialStatusLinkBox.SetDataPath(PATIENT.sipSocialStatus);
+			Connect(SocialStatusLinkBox);
+			CitizenShipIdVCLibLinkBox.SetDataPath(PATIENT.sipEhrRusO00015);
+			Connect(CitizenShipIdVCLibLinkBox);
+			BloodGroupComboBox.SetDataPath(PATIENT.sipBloodGroup);
+			Connect(BloodGroupComboBox);
+			RhComboBox.SetDataPath(PATIENT.sipRhesus_factor);
+			Connect(RhComboBox);
+			KellComboBox.SetDataPath(PATIENT.sichCellanoGroup);
+			Connect(KellComboBox);
+			AdvancedBloodInfoTextBox.SetDataPath(PATIENT.siaAdvancedBloodInfo);
+			Connect(AdvancedBloodInfoTextBox);
+			RealRegDateBox.SetDataPath(PATIENT.siaRealRegistrationDate);
+			Connect(RealRegDateBox);
+			LegalRegDateBox.SetDataPath(PATIENT.siaLegalRegistrationDate);
+			Connect(LegalRegDateBox);
+			ContingentLinkBox.SetDataPath(PATIENT.sipPrgContingent);
+			Connect(ContingentLinkBox);
+			LastPRGvcLibDateBox.SetDataPath(PATIENT.siaLastFgDate);
+			Connect(LastPRGvcLibDateBox);
+			NextPRGvcLibDateBox.SetDataPath(PATIENT.siaNextPrgDate);
+			Connect(NextPRGvcLibDateBox);
+			// the twins on the second tab
+			LastNameMVDTextBox.SetDataPath(PATIENT.siaLastName);
+			Connect(LastNameMVDTextBox);
+			FirstNameMVDTextBox.SetDataPath(PATIENT.siaFirstName);
+			Connect(FirstNameMVDTextBox);
+			FatherNameMVDTextBox.SetDataPath(PATIENT.siaFatherName);
+			Connect(FatherNameMVDTextBox);
+			BirthDayMVDDateBox.SetDataPath(PATIENT.siaBirthday);
+			Connect(BirthDayMVDDateBox);
+			SexMVDComboBox.SetDataPath(PATIENT.sipSex);
+			Connect(SexMVDComboBox);
+			SNILSMVDTextBox.SetDataPath(new Path(PATIENT.sipSNILS, SNILS.siaSnils));
+			Connect(SNILSMVDTextBox);
+			SocialStatusMVDLinkBox.SetDataPath(PATIENT.sipSocialStatus);
+			Connect(SocialStatusMVDLinkBox);
+			CitizenShipIdMVDVCLibLinkBox.SetDataPath(PATIENT.sipEhrRusO00015);
+			Connect(CitizenShipIdMVDVCLibLinkBox);
+			PlaceOfBirthMVDTextBox.SetDataPath(PATIENT.siaPlaceOfBirth);
+			Connect(PlaceOfBirthMVDTextBox);
+			DocumentMVDTextBox.SetDataPath(PATIENT.siaDocument);
+			Connect(DocumentMVDTextBox);
 		}
 	}
 }

@@ -758,7 +758,7 @@ namespace PriteTra.Common
 				var children = field as ChildList;
 				if (children != null)
 				{
-					foreach (BaseObject child in (IEnumerable<BaseObject>)children)
+					foreach (BaseObject child in children.ReadItems)
 						CheckRequired(child, below, errors);
 				}
 				// the paths below a parent link name what is loaded of the linked object (AMBSER's AmbRee.Err), not what it must hold
@@ -797,13 +797,13 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
-		/// Validates the objects of every child list and adds the messages to errors.
+		/// Validates the objects of every child list read (an unread one is not read for it) and adds the messages to errors.
 		/// </summary>
 		public void Validate(ValidationContext context, ValidateErrorsCollection errors)
 		{
 			foreach (var children in Fields.OfType<ChildList>())
 			{
-				foreach (BaseObject child in (IEnumerable<BaseObject>)children)
+				foreach (BaseObject child in children.ReadItems)
 					errors.Join(child.Validate(context));
 			}
 		}
@@ -1181,7 +1181,7 @@ namespace PriteTra.Common
 			foreach (var children in obj.Fields.OfType<ChildList>())
 			{
 				deleted.AddRange(children.DeletedItems);
-				foreach (BaseObject child in children)
+				foreach (BaseObject child in children.ReadItems)
 					CollectChanges(child, saved, deleted, seen);
 			}
 		}

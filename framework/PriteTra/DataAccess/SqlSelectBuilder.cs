@@ -597,6 +597,9 @@ namespace PriteTra.DataAccess
 					var right = criterion.Right as BaseObjectOperand;
 					if ((criterion.Right is ConstOperand && criterion.Right.Evaluate(null, null) == null || right != null && right.PrimaryKey == null) && (criterion.Operator == CriterionOperator.Equal || criterion.Operator == CriterionOperator.NotEqual))
 						return SubQuery(((IChildAttributeDescription)attribute).RelatedObjectDescription, null, criterion.Operator == CriterionOperator.Equal, node, (IChildAttributeDescription)attribute);
+					// a back-link compared with objects or keys: the object that points here is one of them
+					if (attribute.IsLink)
+						return Exists(node, (IChildAttributeDescription)attribute, path.Add(true, Step.CurrentObject), index + 1, criterion);
 					throw new NotSupportedException("A condition cannot compare the child list " + attribute + " itself.");
 				}
 				return Exists(node, (IChildAttributeDescription)attribute, path, index + 1, criterion);
@@ -647,7 +650,7 @@ namespace PriteTra.DataAccess
 				var rightPath = right as Path ?? new Path(right);
 				other = ColumnOf(Level(rightPath.OwnerQueryLevel), rightPath, out otherAttribute);
 			}
-			else if ((criterion.Operator == CriterionOperator.In || criterion.Operator == CriterionOperator.NotIn) && (right is QueryValue || right is LexemList && ((LexemList)right).Any(l => l is QueryValue)))
+			else if ((criterion.Operator == CriterionOperator.In || criterion.Operator == CriterionOperator.NotIn) && (right is QueryValue || right is LexemList))
 				return InSubSelects(column, attribute, right, criterion.Operator == CriterionOperator.In);
 			else if (right is Case)
 				other = CaseOperand(Level(0), (Case)right, attribute);
@@ -712,7 +715,7 @@ namespace PriteTra.DataAccess
 
 		/// <summary>
 		/// IN over the values of sub-queries (QueryValue, a query level of its own) and of the other lexems of the
-		/// list; NOT IN is also met by a null column.
+		/// list (a lexem whose value is a list gives each of its values); NOT IN is also met by a null column.
 		/// </summary>
 		private string InSubSelects(string column, IAttributeDescription attribute, ILexem right, bool isIn)
 		{

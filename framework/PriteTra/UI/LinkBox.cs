@@ -47,6 +47,8 @@ namespace PriteTra.UI
 			toolTip = new ToolTip();
 			textBox.TextChanged += TextBoxTextChanged;
 			textBox.KeyDown += TextBoxKeyDown;
+			// Enter on typed text searches in the box, not the dialog's accept button
+			textBox.PreviewKeyDown += (sender, e) => e.IsInputKey |= e.KeyCode == Keys.Enter && textEdited && !textBox.ReadOnly;
 			textBox.Leave += TextBoxLeave;
 			textBox.KeyDown += (sender, e) => OnKeyDown(e);
 			button.Click += (sender, e) => OnButtonClick(sender, e);

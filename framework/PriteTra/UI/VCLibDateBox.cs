@@ -369,7 +369,14 @@ namespace PriteTra.UI
 				calendar.DateSelected += (s, args) =>
 				{
 					var date = args.Start.Date + (Value.HasValue ? Value.Value.TimeOfDay : TimeSpan.Zero);
-					BeginInvoke(new Action(dropDown.Close));
+					// closed as Escape closes it, and the focus put back on the text: Mono gives the keyboard back to the
+					// form only then (Close keeps the drop-down's keyboard capture, and the focus, until the next click)
+					BeginInvoke(new Action(() =>
+					{
+						var escape = Message.Create(dropDown.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+						dropDown.PreProcessMessage(ref escape);
+						textBox.Focus();
+					}));
 					if (Value != date)
 						dc.SetValue(date);
 					ShowValue();

@@ -37,30 +37,38 @@ namespace VCLib.Common
 
 		/// <summary>
 		/// The value of a process (key a Process) or a named value (key a string), for callers that hold the key as
-		/// an object (output[(object)"name"]).
+		/// an object (output[(object)"name"]); a Guid key (an object's id: SaveEatTables gives each row's error under
+		/// its id) is kept as a process's Guid is.
 		/// </summary>
 		public object this[object key]
 		{
 			get
 			{
-				var process = key as Process;
-				return process != null ? this[process] : this[KeyName(key)];
+				var guid = GuidKey(key);
+				object value;
+				return guid != null ? (byProcess.TryGetValue(guid.Value, out value) ? value : null) : this[KeyName(key)];
 			}
 			set
 			{
-				var process = key as Process;
-				if (process != null)
-					this[process] = value;
+				var guid = GuidKey(key);
+				if (guid != null)
+					byProcess[guid.Value] = value;
 				else
 					this[KeyName(key)] = value;
 			}
+		}
+
+		private static Guid? GuidKey(object key)
+		{
+			var process = key as Process;
+			return process != null ? process.Guid : key as Guid?;
 		}
 
 		private static string KeyName(object key)
 		{
 			var name = key as string;
 			if (name == null)
-				throw new ArgumentException("A key of a process output is a Process or a name: " + key, "key");
+				throw new ArgumentException("A key of a process output is a Process, a Guid or a name: " + key, "key");
 			return name;
 		}
 
@@ -111,8 +119,8 @@ namespace VCLib.Common
 
 		bool IDictionary.Contains(object key)
 		{
-			var process = key as Process;
-			return process != null ? byProcess.ContainsKey(process.Guid) : byName.ContainsKey(KeyName(key));
+			var guid = GuidKey(key);
+			return guid != null ? byProcess.ContainsKey(guid.Value) : byName.ContainsKey(KeyName(key));
 		}
 
 		void IDictionary.Add(object key, object value)
@@ -128,9 +136,9 @@ namespace VCLib.Common
 
 		void IDictionary.Remove(object key)
 		{
-			var process = key as Process;
-			if (process != null)
-				byProcess.Remove(process.Guid);
+			var guid = GuidKey(key);
+			if (guid != null)
+				byProcess.Remove(guid.Value);
 			else
 				byName.Remove(KeyName(key));
 		}

@@ -190,6 +190,11 @@ namespace AKUZ.Entities
 			get { return (BoolField)Fields[aIsRequestInHospital]; }
 		}
 
+		/// <summary>
+		/// The calculated number of beds of the profiles (an int: the day of bed movements copies it)
+		/// </summary>
+		public int BedsNumberByProfile => (int)GetAttribute(siaBedsNumberByProfile);
+
 		public IntField Level
 		{
 			get { return (IntField)Fields[aLevel]; }

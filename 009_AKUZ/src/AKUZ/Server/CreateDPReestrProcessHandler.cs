@@ -126,7 +126,7 @@ namespace AKUZ.Server
                         // An item belongs to this register when its DpReestr is this object, or
                         // when its DpReestrMain is this object and its DpReestr is empty. The
                         // P_NOM list below is added next to this condition.
-                        Criteria itemCond = new Criteria(ConditionType.And);
+                        Criteria itemCond = new Criteria(ConditionType.Or);
                         itemCond.Add(new Criterion(AKUZ.Entities.DP_REESTR_ITEM.sipDpReestr, new BaseObjectOperand(obj, null)));
                         Criteria itemTwoCond = new Criteria();
                         itemTwoCond.Add(new Criterion(AKUZ.Entities.DP_REESTR_ITEM.sipDpReestrMain, new BaseObjectOperand(obj, null)));

@@ -23,6 +23,22 @@ namespace PriteTra.Common.Collections
 		{
 		}
 
+		/// <summary>The children; the list of a stored owner that was neither read nor changed is read first (FetchUnread).</summary>
+		private List<BaseObject> Items
+		{
+			get
+			{
+				FetchUnread();
+				return items;
+			}
+		}
+
+		/// <summary>The children as they are, without reading an unread list: for the walks over all lists of an object.</summary>
+		internal List<BaseObject> ReadItems
+		{
+			get { return items; }
+		}
+
 		/// <summary>The description of the list's attribute (its related entity: RelatedObjectDescription).</summary>
 		public IChildAttributeDescription ChildDescription
 		{
@@ -31,7 +47,7 @@ namespace PriteTra.Common.Collections
 
 		public int Count
 		{
-			get { return items.Count; }
+			get { return Items.Count; }
 		}
 
 		/// <summary>
@@ -40,7 +56,7 @@ namespace PriteTra.Common.Collections
 		/// </summary>
 		public dynamic this[int index]
 		{
-			get { return items[index]; }
+			get { return Items[index]; }
 		}
 
 		/// <summary>
@@ -104,7 +120,7 @@ namespace PriteTra.Common.Collections
 			var condition = (ChildDescription as PriteTra.Description.Realization.ChildAttributeDescription)?.Condition;
 			if (condition != null)
 				child.Fields[condition.Left[0].Name].Value = condition.Right.Evaluate(null, null);
-			if (!items.Contains(child))
+			if (!Items.Contains(child))
 			{
 				items.Add(child);
 				if (removed.Remove(child))
@@ -120,7 +136,7 @@ namespace PriteTra.Common.Collections
 
 		public bool Remove(BaseObject child)
 		{
-			if (!items.Remove(child))
+			if (!Items.Remove(child))
 				return false;
 			if (!child.IsNew)
 			{
@@ -133,12 +149,12 @@ namespace PriteTra.Common.Collections
 
 		public void RemoveAt(int index)
 		{
-			Remove(items[index]);
+			Remove(Items[index]);
 		}
 
 		public void RemoveAll()
 		{
-			foreach (var child in items.ToArray())
+			foreach (var child in Items.ToArray())
 				Remove(child);
 		}
 
@@ -161,7 +177,7 @@ namespace PriteTra.Common.Collections
 		/// </summary>
 		public void Sort(LexemList keys, IList<bool> descending)
 		{
-			if (keys == null || keys.Count == 0 || items.Count < 2)
+			if (keys == null || keys.Count == 0 || Items.Count < 2)
 				return;
 			var sorted = new BaseObjectComparer(keys, descending).Order(items);
 			items.Clear();
@@ -180,7 +196,7 @@ namespace PriteTra.Common.Collections
 		/// <summary>Orders the children as the comparer does (children it finds equal keep their order).</summary>
 		public void Sort(IComparer<BaseObject> comparer)
 		{
-			if (comparer == null || items.Count < 2)
+			if (comparer == null || Items.Count < 2)
 				return;
 			var sorted = items.OrderBy(c => c, comparer).ToList();
 			items.Clear();
@@ -191,12 +207,12 @@ namespace PriteTra.Common.Collections
 
 		public int IndexOf(BaseObject child)
 		{
-			return items.IndexOf(child);
+			return Items.IndexOf(child);
 		}
 
 		public bool Contains(BaseObject child)
 		{
-			return items.Contains(child);
+			return Items.Contains(child);
 		}
 
 		/// <summary>
@@ -204,7 +220,7 @@ namespace PriteTra.Common.Collections
 		/// </summary>
 		public BaseObject GetSuchObject(BaseObject obj)
 		{
-			return items.FirstOrDefault(c => c.EqualsTo(obj));
+			return Items.FirstOrDefault(c => c.EqualsTo(obj));
 		}
 
 		/// <summary>
@@ -214,7 +230,7 @@ namespace PriteTra.Common.Collections
 		/// </summary>
 		public BaseObject GetSuchObject(object value, Path path)
 		{
-			return items.FirstOrDefault(c => c != null && BaseObject.SameValue(c.GetAttribute(path), value));
+			return Items.FirstOrDefault(c => c != null && BaseObject.SameValue(c.GetAttribute(path), value));
 		}
 
 		/// <summary>
@@ -222,7 +238,7 @@ namespace PriteTra.Common.Collections
 		/// </summary>
 		public List<BaseObject> GetRealList()
 		{
-			return new List<BaseObject>(items);
+			return new List<BaseObject>(Items);
 		}
 
 		/// <summary>
@@ -279,7 +295,7 @@ namespace PriteTra.Common.Collections
 		/// </summary>
 		public IEnumerator<dynamic> GetEnumerator()
 		{
-			foreach (BaseObject item in items.ToArray())
+			foreach (BaseObject item in Items.ToArray())
 				yield return item;
 		}
 
@@ -287,10 +303,10 @@ namespace PriteTra.Common.Collections
 
 		BaseObject IList<BaseObject>.this[int index]
 		{
-			get { return items[index]; }
+			get { return Items[index]; }
 			set
 			{
-				var old = items[index];
+				var old = Items[index];
 				if (ReferenceEquals(old, value))
 					return;
 				Remove(old);
@@ -316,19 +332,19 @@ namespace PriteTra.Common.Collections
 		/// <summary>Copies the children into an array from the index on (callers copy a list into a BaseObject[]).</summary>
 		public void CopyTo(BaseObject[] array, int arrayIndex)
 		{
-			items.CopyTo(array, arrayIndex);
+			Items.CopyTo(array, arrayIndex);
 		}
 
 		#endregion
 
 		IEnumerator<BaseObject> IEnumerable<BaseObject>.GetEnumerator()
 		{
-			return items.GetEnumerator();
+			return Items.GetEnumerator();
 		}
 
 		IEnumerator IEnumerable.GetEnumerator()
 		{
-			return items.GetEnumerator();
+			return Items.GetEnumerator();
 		}
 	}
 }

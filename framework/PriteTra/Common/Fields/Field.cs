@@ -103,12 +103,12 @@ namespace PriteTra.Common.Fields
 		}
 
 		/// <summary>
-		/// A stored object made from its key is read on demand: the field of a stored attribute or of a back-link that
-		/// was neither read nor set is fetched when its value is first asked for (a stored object that is gone leaves it empty).
+		/// A stored object made from its key is read on demand: the field of a stored attribute, a back-link or a child list
+		/// that was neither read nor set is fetched when its value is first asked for (a stored object that is gone leaves it empty).
 		/// </summary>
 		protected void FetchUnread()
 		{
-			if (wasReaded || wasEdited || fetching || !(description.IsMappedToDB || description.IsLink && !description.IsCalculating) || owner.IsNew || !DataAccess.DataProvider.IsSet
+			if (wasReaded || wasEdited || fetching || !(description.IsMappedToDB || (description.IsLink || description.IsChild) && !description.IsCalculating) || owner.IsNew || !DataAccess.DataProvider.IsSet
 				|| owner.Description.PrimaryKey == null || description.Name == owner.Description.PrimaryKey.Name || owner.PrimaryKeyField.RawValue == null)
 				return;
 			fetching = true;

@@ -43,6 +43,13 @@ namespace PriteTra.Server.Processing
 
 		private int written;
 
+		private int deletesWritten;
+
+		/// <summary>
+		/// For each collected delete, the count of inserts and updates collected before it.
+		/// </summary>
+		private readonly List<int> deletedAt = new List<int>();
+
 		public List<Process> Ran { get; private set; }
 
 		/// <summary>
@@ -84,28 +91,44 @@ namespace PriteTra.Server.Processing
 		public void AddDeleted(BaseObject obj)
 		{
 			if (!Deleted.Contains(obj))
+			{
 				Deleted.Add(obj);
+				deletedAt.Add(Saved.Count);
+			}
 		}
 
 		/// <summary>
 		/// Writes the inserts and updates collected so far, as a stored procedure that runs next reads their rows;
-		/// Commit writes those collected later.
+		/// Commit writes those collected later. The deletes collected before an insert are written before it (a
+		/// record rebuilt: the old rows go before the new ones that take their place); the others wait for Commit.
 		/// </summary>
 		public void WriteSaved()
 		{
+			for (var i = written; i < Saved.Count; i++)
+			{
+				if (!Saved[i].IsNew || deletesWritten == Deleted.Count || deletedAt[deletesWritten] > i)
+					continue;
+				var upTo = deletesWritten;
+				while (upTo < Deleted.Count && deletedAt[upTo] <= i)
+					upTo++;
+				DataAccess.DataProvider.Current.Save(Saved.GetRange(written, i - written), Deleted.GetRange(deletesWritten, upTo - deletesWritten));
+				written = i;
+				deletesWritten = upTo;
+			}
 			if (Saved.Count > written)
 				DataAccess.DataProvider.Current.Save(Saved.GetRange(written, Saved.Count - written), new List<BaseObject>());
 			written = Saved.Count;
 		}
 
 		/// <summary>
-		/// Writes the collected objects (those not written yet) in one call of the data provider, tells the waiting
+		/// Writes the collected objects not written yet (as WriteSaved, then the other deletes), tells the waiting
 		/// inserts and updates' observers (afterWrite) and commits the database transaction.
 		/// </summary>
 		public void Commit(Action<Process> afterWrite)
 		{
-			if (Saved.Count > written || Deleted.Count > 0)
-				DataAccess.DataProvider.Current.Save(Saved.GetRange(written, Saved.Count - written), Deleted);
+			WriteSaved();
+			if (Deleted.Count > deletesWritten)
+				DataAccess.DataProvider.Current.Save(new List<BaseObject>(), Deleted.GetRange(deletesWritten, Deleted.Count - deletesWritten));
 			foreach (var process in AfterWrite)
 				afterWrite(process);
 			if (Transaction != null)
