@@ -310,7 +310,7 @@ namespace Server.Tests
 			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => p.LastName.Value = "Направленный"));
 
 			// the server reads the lists (the referral's director) when it starts
-			using (var restarted = new ServerProcessFixture("Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents;Server.Tests \"ConnectionString=" + server.ConnectionString + "\"", 300))
+			using (var restarted = server.Restarted())
 			{
 				var client = new VCLib.Client.ClientHost();
 				client.Connect("127.0.0.1", restarted.Port, "registrar");

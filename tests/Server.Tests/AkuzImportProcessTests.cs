@@ -71,11 +71,8 @@ namespace Server.Tests
 		[Fact]
 		public void ImportDrugsProcessLoadsTheRegisterFilesOfItsArchive()
 		{
-			// the handler unpacks with 7za.exe beside its assembly (the server ships it there); here Debian's 7za
-			// (p7zip-full), which takes the same command line, stands there
-			var archiver = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(AkuzImportProcessTests).Assembly.Location), "7za.exe");
-			if (!System.IO.File.Exists(archiver))
-				System.Diagnostics.Process.Start("ln", "-s /usr/bin/7za \"" + archiver + "\"").WaitForExit();
+			// the handler unpacks with 7za.exe beside its assembly
+			AkuzServerFixture.LinkArchiver();
 			byte[] zip;
 			using (var stream = new MemoryStream())
 			{

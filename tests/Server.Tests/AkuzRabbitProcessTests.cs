@@ -150,7 +150,7 @@ namespace Server.Tests
 			});
 
 			// a second server on the same database: the clinic's lists, user logins and remote users are read at its start
-			using (var clinic = new ServerProcessFixture("Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents \"ConnectionString=" + fixture.Server.ConnectionString + "\"", 300))
+			using (var clinic = fixture.Server.Restarted())
 			{
 				client = new VCLib.Client.ClientHost();
 				client.Connect("127.0.0.1", clinic.Port, "registrar");
@@ -220,7 +220,7 @@ namespace Server.Tests
 			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Patient = patient; c.CardLpu = lpu; });
 
 			// a second server on the same database: the clinic's lists, user logins and remote users are read at its start
-			using (var clinic = new ServerProcessFixture("Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents \"ConnectionString=" + fixture.Server.ConnectionString + "\"", 300))
+			using (var clinic = fixture.Server.Restarted())
 			{
 				client = new VCLib.Client.ClientHost();
 				client.Connect("127.0.0.1", clinic.Port, "registrar6");

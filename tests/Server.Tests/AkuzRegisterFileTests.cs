@@ -22,9 +22,7 @@ namespace Server.Tests
 		public AkuzRegisterFileTests(AkuzServerFixture server)
 		{
 			this.server = server;
-			var archiver = Path.Combine(Path.GetDirectoryName(typeof(DP_REESTR).Assembly.Location), "7za.exe");
-			if (!File.Exists(archiver))
-				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ln", "-s /usr/bin/7za \"" + archiver + "\"") { UseShellExecute = false }).WaitForExit();
+			AkuzServerFixture.LinkArchiver();
 			var client = new VCLib.Client.ClientHost();
 			client.Connect("127.0.0.1", server.Port, "tester");
 			client.Start();

@@ -37,6 +37,26 @@ namespace Server.Tests
 			get { return server.Port; }
 		}
 
+		/// <summary>
+		/// A second server program on this database, not deployed again: the holders that read at their start (the
+		/// lists of EnumHolder, the user logins) read what the test saved.
+		/// </summary>
+		public ServerProcessFixture Restarted()
+		{
+			return new ServerProcessFixture("Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents;Server.Tests \"ConnectionString=" + ConnectionString + "\"", 300);
+		}
+
+		/// <summary>
+		/// The "7za.exe" that 009's handlers start beside their assembly (the server ships it there): here a link to
+		/// Debian's 7za (p7zip-full), which takes the same command line.
+		/// </summary>
+		public static void LinkArchiver()
+		{
+			var archiver = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(AkuzServerFixture).Assembly.Location), "7za.exe");
+			if (!System.IO.File.Exists(archiver))
+				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ln", "-s /usr/bin/7za \"" + archiver + "\"") { UseShellExecute = false }).WaitForExit();
+		}
+
 		public string ConnectionString { get; private set; }
 
 		public string Log
