@@ -546,7 +546,7 @@ namespace EHR.Server
         {
             try
             {
-                while(holder.State == ExecutionState.Running) //чуть-чуть подождем, мало ли кто создал его перед нами
+                while(holder.State == ExecutionState.Starting) //чуть-чуть подождем, мало ли кто создал его перед нами
                 {
                     System.Threading.Thread.Sleep(100);
                 }

@@ -359,6 +359,7 @@ namespace DBUtils {
 
                     // команда
                     string script;
+                    StringBuilder updateScript = null;
                     if ( updateField != null ) {
                         // выражение для UPDATE
                         var updCols = new StringBuilder();
@@ -398,6 +399,7 @@ namespace DBUtils {
                             }
                         }
                         updCols.Remove(updCols.Length - 2, 2).Append(updWhere);
+                        updateScript = updCols;
                         // Format arguments are 0 table, 1 WHERE clause, 2 full UPDATE statement, 3
                         // full INSERT statement.
                         script = string.Format(_dialect.UpdateInsertRecordFormat, tableName, updWhere, updCols, cols);
@@ -416,7 +418,16 @@ namespace DBUtils {
                         parameters.Add(name.Value, bin);
                     }
                     // исполнение команды
-                    executeCommand(script, parameters);
+                    if ( updateScript != null && parameters.Count > 0 && _dialect.Name == "POSTGRE" ) {
+                        // the parameters cannot reach into the update-or-insert DO block: the update, and the
+                        // insert when it found no row
+                        if ( executeCommand(updateScript.ToString(), parameters) == 0 ) {
+                            executeCommand(cols.ToString(), parameters);
+                        }
+                    }
+                    else {
+                        executeCommand(script, parameters);
+                    }
                 }
             }
         }

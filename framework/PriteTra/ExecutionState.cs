@@ -8,6 +8,8 @@ namespace PriteTra
 		NotStarted,
 		Running,
 		Stopped,
-		InitFailed
+		InitFailed,
+		/// <summary>The component is being made (started, or started again by a refresh).</summary>
+		Starting
 	}
 }

@@ -11,7 +11,7 @@ using System.ServiceModel;
 namespace ws.telritec.nsi
 {
 	/// <summary>
-	/// The NSI service's client, reading the folder named by the setting NsiFolder (appSettings of the server): a
+	/// The NSI service's client, reading the folder named by the setting NsiFolder (command line or appSettings of the server): a
 	/// book version is the file {OID}_{version}.csv (RefbookCsv's format) with {OID}_{version}.csv.info beside it,
 	/// whose first line is "{code}|{name}" — the layout of the server's offline book folder (LoadRefBooksPath).
 	/// A version is served in parts of PartSize rows. Without the setting, or when the folder does not exist, every
@@ -33,11 +33,14 @@ namespace ws.telritec.nsi
 		}
 
 		/// <summary>
-		/// A client on the folder of the setting NsiFolder.
+		/// A client on the folder of the setting NsiFolder: the server's command line (NsiFolder=... or
+		/// --NsiFolder=..., as the server reads its settings) over its appSettings.
 		/// </summary>
 		public static SOAPServPortTypeClient Create()
 		{
-			return new SOAPServPortTypeClient(ConfigurationManager.AppSettings["NsiFolder"]);
+			var argument = Environment.GetCommandLineArgs().Skip(1).Select(a => a.TrimStart('-', '/'))
+				.LastOrDefault(a => a.StartsWith("NsiFolder=", StringComparison.OrdinalIgnoreCase));
+			return new SOAPServPortTypeClient(argument != null ? argument.Substring("NsiFolder=".Length) : ConfigurationManager.AppSettings["NsiFolder"]);
 		}
 
 		/// <summary>

@@ -4,8 +4,9 @@ using PriteTra.Common.Fields;
 namespace PriteTra.Description
 {
 	/// <summary>
-	/// A value or choice attribute. MetadataType comes from the field class; lengths are not in the classes and
-	/// stay -1 (the schema tools apply their defaults).
+	/// A value or choice attribute. MetadataType comes from the field class; lengths are not in the classes: a
+	/// string has no maximum length (0, an unlimited varchar: the code stores texts of any length in them), the
+	/// numeric sizes stay -1 (the schema tools apply their defaults).
 	/// </summary>
 	public class ReflectedValueAttributeDescription : ReflectedAttributeDescription, IValueAttributeDescription
 	{
@@ -54,7 +55,7 @@ namespace PriteTra.Description
 
 		public int CharacterMaximumLength
 		{
-			get { return -1; }
+			get { return 0; }
 		}
 
 		public int NumericPrecision

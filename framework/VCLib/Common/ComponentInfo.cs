@@ -80,21 +80,25 @@ namespace VCLib.Common
 		}
 
 		/// <summary>
-		/// Reloads the component: stops it and starts it again when it was running.
+		/// Reloads the component: stops it and starts it again when it was running; one that failed to start is
+		/// started again (and then serves its process keys).
 		/// </summary>
 		public void Refresh()
 		{
 			lock (sync)
 			{
-				if (State != ExecutionState.Running)
+				var failed = State == ExecutionState.InitFailed;
+				if (State != ExecutionState.Running && !failed)
 					return;
 				Stop();
 				Start();
+				if (failed && State == ExecutionState.Running)
+					PriteTra.Server.Processing.ServerProcessor.Register(Instance);
 			}
 		}
 
 		/// <summary>
-		/// Starts the component (its OnLoad, OnStart and threads); a failure leaves it InitFailed.
+		/// Starts the component (its OnLoad, OnStart and threads; Starting meanwhile); a failure leaves it InitFailed.
 		/// </summary>
 		public void Start()
 		{
@@ -104,6 +108,7 @@ namespace VCLib.Common
 					return;
 				try
 				{
+					State = ExecutionState.Starting;
 					Instance.StartComponent();
 					State = ExecutionState.Running;
 					Error = null;

@@ -123,7 +123,43 @@ namespace PriteTra.Server.Processing
 
 		public ProcessOutput Run(Process process)
 		{
+			var head = ProcessingContext.Current;
+			if (head != null && process is ExecStoredProcedureProcess && ConnectionFactory != null)
+				return RunInHead(process, head);
 			return RunHead(process);
+		}
+
+		/// <summary>
+		/// A stored procedure that a handler runs while its head process runs on this thread runs in the head's
+		/// transaction, so it sees the rows the head wrote; behind a savepoint, so that a procedure that fails leaves
+		/// the head's transaction usable for the handler that catches the error.
+		/// </summary>
+		private static ProcessOutput RunInHead(Process process, ProcessingContext head)
+		{
+			var transaction = head.GetTransaction(ConnectionFactory);
+			head.WriteSaved();
+			ExecuteText(transaction, "SAVEPOINT nested_procedure");
+			try
+			{
+				RunOne(process, head);
+			}
+			catch
+			{
+				ExecuteText(transaction, "ROLLBACK TO SAVEPOINT nested_procedure");
+				throw;
+			}
+			ExecuteText(transaction, "RELEASE SAVEPOINT nested_procedure");
+			return head.Output;
+		}
+
+		private static void ExecuteText(IDbTransaction transaction, string text)
+		{
+			using (var command = transaction.Connection.CreateCommand())
+			{
+				command.Transaction = transaction;
+				command.CommandText = text;
+				command.ExecuteNonQuery();
+			}
 		}
 
 		public static ProcessOutput RunHead(Process head)
