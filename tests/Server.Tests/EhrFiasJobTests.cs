@@ -90,7 +90,7 @@ namespace Server.Tests
 		public void ErrorTextOfAPortavitaMessageIsNotCutToAFixedLength()
 		{
 			// MESSAGE_TO_PORTAVITA.Error takes the text of the exception of a failed send
-			Assert.Null(fixture.Server.Scalar("SELECT character_maximum_length FROM information_schema.columns WHERE table_schema = 'akuz' AND table_name = 't_message_to_portavita' AND column_name = 'error'"));
+			Assert.Equal(DBNull.Value, fixture.Server.Scalar("SELECT character_maximum_length FROM information_schema.columns WHERE table_schema = 'akuz' AND table_name = 't_message_to_portavita' AND column_name = 'error'"));
 		}
 
 		private static void RunLoadFiasFiles(string folder)
