@@ -64,8 +64,7 @@ namespace Client.Tests
 				builder.Database = "akuz_modules_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 				connectionString = builder.ConnectionString;
 				ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(POST).Assembly);
-				dialect.CreateDatabase(connectionString, "C.UTF-8");
-				new SchemaDeployer(connectionString).Deploy();
+				SchemaTemplate.Deploy(connectionString);
 				Provider = new PostgreDataProvider(new Parser(connectionString));
 				DataProvider.Current = Provider;
 				// the numbers of new objects, as the server gives them

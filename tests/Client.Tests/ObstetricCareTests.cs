@@ -35,8 +35,7 @@ namespace Client.Tests
 			builder.Database = "akuz_obsc_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			connectionString = builder.ConnectionString;
 			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(OBSTETRIC_PARAM).Assembly);
-			dialect.CreateDatabase(connectionString, "C.UTF-8");
-			new SchemaDeployer(connectionString).Deploy();
+			SchemaTemplate.Deploy(connectionString);
 			DataProvider.Current = new PostgreDataProvider(new Parser(connectionString));
 
 			var protocol = OBSTETRIC_PROTOCOL.GetInstance();

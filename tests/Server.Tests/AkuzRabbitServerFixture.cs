@@ -13,6 +13,8 @@ namespace Server.Tests
 	{
 		public AkuzRabbitServerFixture()
 		{
+			// the deployed database that the server's is copied from, made (if not yet) by a server without these appSettings
+			SchemaTemplate.Template(AkuzServerFixture.Schemas);
 			Broker = new RabbitBroker();
 			try
 			{

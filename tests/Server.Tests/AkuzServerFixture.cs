@@ -6,13 +6,15 @@ namespace Server.Tests
 	/// <summary>
 	/// The server program with 009's components, started as its configuration starts them
 	/// (Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents, and Server.Tests), on a PostgreSQL database of its own,
-	/// made with DeploySchema=true.
+	/// a copy of the database that the program deployed once in the test run (DeploySchema=true, SchemaTemplate).
 	/// </summary>
 	public sealed class AkuzServerFixture : IDisposable
 	{
 		private readonly string adminConnectionString;
 		private readonly string databaseName;
 		private readonly ServerProcessFixture server;
+
+		internal const string Schemas = "EHRServer;FIASServer;OBSC;AKUZ.ServerComponents;Server.Tests";
 
 		public AkuzServerFixture()
 			: this("")
@@ -29,7 +31,8 @@ namespace Server.Tests
 			databaseName = "akuz_srv_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			builder.Database = databaseName;
 			ConnectionString = builder.ConnectionString;
-			server = new ServerProcessFixture("Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents;Server.Tests DeploySchema=true \"ConnectionString=" + ConnectionString + "\" " + settings, 300);
+			SchemaTemplate.CreateDatabase(ConnectionString, Schemas);
+			server = new ServerProcessFixture("Schemas=" + Schemas + " \"ConnectionString=" + ConnectionString + "\" " + settings, 300);
 		}
 
 		public int Port
@@ -43,7 +46,7 @@ namespace Server.Tests
 		/// </summary>
 		public ServerProcessFixture Restarted()
 		{
-			return new ServerProcessFixture("Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents;Server.Tests \"ConnectionString=" + ConnectionString + "\"", 300);
+			return new ServerProcessFixture("Schemas=" + Schemas + " \"ConnectionString=" + ConnectionString + "\"", 300);
 		}
 
 		/// <summary>
