@@ -73,8 +73,8 @@ namespace AKUZ.Client {
       Connect( StreetLinkBox );
 
       // When preference bit 65536 is set, street lookups are limited to streets with an empty code
-      // and actual status 0.
-      if ( (LocalConfiguration.LpuSettings.Preferences.Value & 65536) > 0 ) {
+      // and actual status 0 (a user of no institution has no settings: no limit).
+      if ( (LocalConfiguration.LpuSettings?.Preferences.Value & 65536) > 0 ) {
         Criteria streetFilter = new Criteria();
         streetFilter.Add( new Criterion( STREET.siaCode, new ConstOperand( null ), true ) );
         streetFilter.Add( new Criterion( STREET.sichActualStatus, new ChoiceOperand( 0, "AKUZ.STREET", "ActualStatus" ) ) );

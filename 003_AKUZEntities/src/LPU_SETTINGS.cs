@@ -918,27 +918,27 @@ namespace AKUZ.Entities
 
     public bool CardNumberEdit
     {
-      get { return (bool)GetAttribute(siaCardNumberEdit); }
+      get { return GetAttribute(siaCardNumberEdit) == true; }
     }
 
     public bool ApprovalDLOApplication
     {
-      get { return (bool)GetAttribute(siaApprovalDLOApplication); }
+      get { return GetAttribute(siaApprovalDLOApplication) == true; }
     }
 
     public bool AllowAddStreet
     {
-      get { return (bool)GetAttribute(siaAllowAddStreet); }
+      get { return GetAttribute(siaAllowAddStreet) == true; }
     }
 
     public bool UseRegionalRegister
     {
-      get { return (bool)GetAttribute(siaUseRegionalRegister); }
+      get { return GetAttribute(siaUseRegionalRegister) == true; }
     }
 
     public bool PastTimeRecord
     {
-      get { return (bool)GetAttribute(siaPastTimeRecord); }
+      get { return GetAttribute(siaPastTimeRecord) == true; }
     }
 
     /// <summary>
@@ -946,22 +946,22 @@ namespace AKUZ.Entities
     /// </summary>
     public bool AllowRecipeNegativeRest
     {
-      get { return (int)GetAttribute(sichNegativeRestOptions) != 0; }
+      get { return (GetAttribute(sichNegativeRestOptions) ?? 0) != 0; }
     }
 
     public bool UseEVVEVIKRegisters
     {
-      get { return (bool)GetAttribute(siaUseEVVEVIKRegisters); }
+      get { return GetAttribute(siaUseEVVEVIKRegisters) == true; }
     }
 
     public bool IncludeMedCert2DCode
     {
-      get { return (bool)GetAttribute(siaIncludeMedCert2DCode); }
+      get { return GetAttribute(siaIncludeMedCert2DCode) == true; }
     }
 
     public bool PrintFullBirthCertificate
     {
-      get { return (bool)GetAttribute(siaPrintFullBirthCertificate); }
+      get { return GetAttribute(siaPrintFullBirthCertificate) == true; }
     }
 
     /// <summary>

@@ -253,6 +253,11 @@ namespace AKUZ.Entities
             return pc;
         }
 
+        protected override IDictionary<string, LPU_SETTINGS> GetDictionary(int capacity)
+        {
+            return new Dictionary<string, LPU_SETTINGS>(capacity, StringComparer.OrdinalIgnoreCase);
+        }
+
         protected override string GetHashKey(LPU_SETTINGS ls)
         {
             // Keys are lower-cased so lookups by code do not depend on case. LpuMainCode must be

@@ -1106,7 +1106,7 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
-		/// Stores the object with its new or edited children and new linked objects in one transaction, and deletes
+		/// Stores the object with its new or edited children, back-linked objects and new linked objects in one transaction, and deletes
 		/// the children removed from its lists.
 		/// </summary>
 		public void Save()
@@ -1178,6 +1178,13 @@ namespace PriteTra.Common
 			}
 			if (obj.IsModified())
 				saved.Add(obj);
+			// the object of a one-to-one back-link (its settings, say) is stored with its owner, after it
+			foreach (var link in obj.Fields.OfType<LinkedObjectField>())
+			{
+				var linked = link.RawValue as BaseObject;
+				if (linked != null)
+					CollectChanges(linked, saved, deleted, seen);
+			}
 			foreach (var children in obj.Fields.OfType<ChildList>())
 			{
 				deleted.AddRange(children.DeletedItems);

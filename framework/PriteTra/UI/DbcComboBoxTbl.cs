@@ -13,7 +13,7 @@ namespace PriteTra.UI
 	/// <summary>
 	/// A combo box bound to an attribute. With ChoiceAttributeMode it lists the codes of the choice attribute (the
 	/// texts the designer put into Items are their captions, in the order of the codes); with
-	/// EnumAutoFillMode a link attribute gets all objects of the linked entity; otherwise the items are the ones the
+	/// EnumAutoFillMode a link attribute gets all objects of the linked entity (of a list value, those of the list named as the attribute); otherwise the items are the ones the
 	/// form adds (FillComboBoxWithBaseObjects, or texts for a text attribute). Choosing an item writes its value
 	/// back; typed text is written to a text attribute.
 	/// </summary>
@@ -270,7 +270,11 @@ namespace PriteTra.UI
 			{
 				filledFor = attribute;
 				var related = ((IParentAttributeDescription)attribute).RelatedObjectDescription;
-				FillComboBoxWithBaseObjects(new Query(related.Name).Run());
+				// a link to the lists' values offers those of the attribute's own list (the list named as the attribute)
+				var condition = related.Name == VCLib.Entities.ENUMS._Entity
+					? new Criterion(new Path(VCLib.Entities.ENUMS.sipEnumTypeID, VCLib.Entities.ENUM_TYPES.siaDescription), new ConstOperand(attribute.Name))
+					: null;
+				FillComboBoxWithBaseObjects(new Query(related.Name, condition).Run());
 			}
 		}
 

@@ -616,6 +616,14 @@ namespace PriteTra.UI
 				var obj = BaseObject.GetInstance(ListParams.Entity, true);
 				if (OpenFormProcess.Run(obj, true, create.GetParameterValue(OpenFormProcess.Context) as string, this) != null)
 				{
+					// A form that leaves the storing to its opener (SaveBehaviour.None) gives the new object back unstored.
+					var unstored = new List<BaseObject>();
+					BaseObject.CollectChanges(obj, unstored, new List<BaseObject>(), new HashSet<BaseObject>(new BaseObject.ReferenceComparer()));
+					if (unstored.Count > 0)
+					{
+						PriteTra.Processes.SaveProcess.Run(obj);
+						obj.AcceptSavedChanges();
+					}
 					LoadObjects(true);
 					if (ListParams.AutoSelectNewObject)
 					{

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using PriteTra.Common;
 using PriteTra.Common.UI;
+using PriteTra.UI.Common;
 using VCLib.Common;
 using VCLib.Entities;
 
@@ -27,6 +28,14 @@ namespace VCLib.Client
 		/// UnpackFolder is a folder of the server (not of this machine).
 		/// </summary>
 		public static bool isServer;
+
+		/// <summary>
+		/// The product's users: the entity of the list «Пользователи» (derived from BASE_USERS: a new user of the list is
+		/// one of it) and the form its users open in (one that embeds UsersForm); the product's client starter sets them.
+		/// </summary>
+		public static string UsersEntity = BASE_USERS._Entity;
+
+		public static System.Type UsersForm;
 
 		public static bool IsLoaded()
 		{
@@ -135,8 +144,30 @@ namespace VCLib.Client
 			administration.AddToMenu(ProcessCommand.CreateOpenListCommand(new StandardListFormParameters
 			{
 				Caption = "Пользователи",
-				Entity = BASE_USERS._Entity
+				Entity = UsersEntity
 			}));
+		}
+
+		public override List<ProcessKey> GetNotifyKeys()
+		{
+			var keys = base.GetNotifyKeys();
+			keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, UsersEntity));
+			return keys;
+		}
+
+		/// <summary>
+		/// A user of the product's entity opens in the product's user form.
+		/// </summary>
+		public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
+		{
+			var user = process.Object as BaseObject;
+			if (stage != NotifyStage.After || process.Name != PriteTra.Processes.UI.OpenFormProcess.Name || UsersForm == null || user == null || user.Description.Name != UsersEntity)
+				return;
+			var form = (IForm)System.Activator.CreateInstance(UsersForm);
+			form.Data = user;
+			form.SchemaComponent = this;
+			process.SendOnServer = false;
+			process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
 		}
 	}
 }

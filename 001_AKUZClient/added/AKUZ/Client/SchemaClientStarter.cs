@@ -25,6 +25,9 @@ namespace AKUZ.Client
 		{
 			starter.AddComponent(new ComponentKey(Name, "AKUZClientCommandUIHandler"), typeof(AKUZClientCommandUIHandler));
 			starter.AddComponent(AdministratorClientModule.Key, typeof(AdministratorClientModule));
+			// the users of the list «Пользователи» are AKUZ's (login identity, branch, post), edited in UserForm
+			AdministratorClientModule.UsersEntity = AKUZ.Entities.USERS._Entity;
+			AdministratorClientModule.UsersForm = typeof(UserForm);
 			starter.AddComponent(VCLib.Client.DictionariesClientModule.Key, typeof(VCLib.Client.DictionariesClientModule));
 			starter.AddComponent(VCLib.Client.Holders.FilesWatcherHolder.Key, typeof(VCLib.Client.Holders.FilesWatcherHolder));
 			// the AKUZ lists' holder, as the server's starter overrides it; the state diagrams whose events the modules raise
