@@ -50,7 +50,8 @@ namespace AKUZ.Entities
 		public static ORGANIZATION Organization { get; set; }
 
 		/// <summary>
-		/// The branch of the institution: set explicitly, else that of the division of CurrentPost.
+		/// The branch of the institution: set explicitly, else that of the division of CurrentPost, else the user's own
+		/// (USERS.Branch: an administrator of an institution who has no post yet).
 		/// </summary>
 		public static BRANCH Branch
 		{
@@ -59,7 +60,9 @@ namespace AKUZ.Entities
 				if (branch != null)
 					return branch;
 				var post = CurrentPost;
-				return post == null || post.Division == null ? null : post.Division.Branch;
+				if (post == null || post.Division == null)
+					return CurrentUser == null ? null : CurrentUser.Branch;
+				return post.Division.Branch;
 			}
 			set { branch = value; }
 		}

@@ -14,7 +14,7 @@ namespace Server.Tests
 	/// sends it (same name and parameters) through the server program; the results are read from PostgreSQL or from
 	/// the process output.
 	/// </summary>
-	public class AkuzClientProcessTests : IClassFixture<AkuzServerFixture>
+	public partial class AkuzClientProcessTests : IClassFixture<AkuzServerFixture>
 	{
 		private readonly AkuzServerFixture server;
 

@@ -1,0 +1,80 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using AKUZ.Entities;
+using PriteTra.Common;
+using PriteTra.Common.UI;
+using PriteTra.Description;
+using PriteTra.UI;
+using PriteTra.UI.Common;
+using VCLib.Client;
+using VCLib.Common;
+using Xunit;
+using Process = VCLib.Common.Process;
+
+namespace Client.Tests
+{
+	/// <summary>
+	/// The administrator's first data on a new installation (issue 26): the institution's form of a user of no institution,
+	/// the users' list and its form.
+	/// </summary>
+	public class FirstDataTests
+	{
+		public FirstDataTests()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+		}
+
+		// Паспорт МО › Лечебные учреждения › Создать as an administrator of no institution: the address part opens.
+		[Fact]
+		public void TheInstitutionsAddressOpensForAUserOfNoInstitution()
+		{
+			var address = new Apartment().GetInstance(ORG_ADDRESS._Entity, true);
+			using (var window = new Form())
+			{
+				var form = new AKUZ.Client.OrgAddressForm { Data = address };
+				window.Controls.Add(form);
+
+				var error = Record.Exception(() => { window.Show(); Application.DoEvents(); });
+
+				Assert.Null(error);
+				window.Close();
+			}
+		}
+
+		// Модуль Администратора › Администрирование › Пользователи › Создать: an AKUZ user (login name, branch, post) in UserForm.
+		[Fact]
+		public void TheUsersListMakesAnAkuzUserWithItsLoginNameInUserForm()
+		{
+			new AKUZ.Client.SchemaClientStarter(new PriteTra.Server.Starter()).Start();
+			var module = new AdministratorClientModule();
+			var commands = new CommandCollection();
+			module.InitializeModule(commands, new Hashtable());
+			var command = (ProcessCommand)commands.GetCollection(AdministratorClientModule.MenuName + Command.Delimitr + "Администрирование").GetCommand("Пользователи");
+			var list = (StandardListFormParameters)command.Process.Object;
+			Assert.Equal(USERS._Entity, list.Entity);
+
+			var user = (USERS)BaseObject.GetInstance(list.Entity, true);
+			var open = new Process(PriteTra.Processes.UI.OpenFormProcess.Name, user);
+			module.Notify(NotifyStage.After, open, new ProcessOutput());
+			var form = Assert.IsType<AKUZ.Client.UserForm>(open.SubProcesses.Single().Object);
+			using (var window = new Form())
+			{
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				var login = form.Controls.OfType<Control>().SelectMany(All).OfType<DbcTextBox>().First(b => b.DataPath != null && b.DataPath.ToString().Contains("IdentityName"));
+				login.Text = "doc1";
+
+				Assert.Equal("doc1", user.Identity.IdentityName.Value);
+				window.Close();
+			}
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> All(Control control)
+		{
+			return new[] { control }.Concat(control.Controls.OfType<Control>().SelectMany(All));
+		}
+	}
+}
