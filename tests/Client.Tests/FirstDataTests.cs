@@ -36,7 +36,17 @@ namespace Client.Tests
 				var form = new AKUZ.Client.OrgAddressForm { Data = address };
 				window.Controls.Add(form);
 
-				var error = Record.Exception(() => { window.Show(); Application.DoEvents(); });
+				Exception error = null;
+				System.Threading.ThreadExceptionEventHandler caught = (s, e) => error = e.Exception;
+				Application.ThreadException += caught;
+				try
+				{
+					error = Record.Exception(() => { window.Show(); Application.DoEvents(); }) ?? error;
+				}
+				finally
+				{
+					Application.ThreadException -= caught;
+				}
 
 				Assert.Null(error);
 				window.Close();
