@@ -20,6 +20,12 @@ namespace FIAS.Client
 	/// </summary>
 	class FIASClientCommandUIHandler : ClientCommandUIHandler
 	{
+		public FIASClientCommandUIHandler()
+		{
+			// the versions of the GAR open in the GAR loader window
+			TreeListControls[FIAS.Entities.GAR_VERSION._Entity] = typeof(LoadForm);
+		}
+
 		public override void Prepare(Process pr, ProcessOutput output)
 		{
 			if (pr.Name == "COMMAND_OPEN_LIST")

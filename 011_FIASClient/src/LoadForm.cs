@@ -30,6 +30,13 @@ namespace FIAS.Client
 			InitializeComponent();
 		}
 
+		/// <summary>
+		/// The window that the list handler opens for the versions' list (TreeListControls).
+		/// </summary>
+		public LoadForm(string entity, bool forceModal) : this()
+		{
+		}
+
 		public override string Caption
 		{
 			get { return "Загрузка ГАР ФИАС"; }
@@ -43,7 +50,7 @@ namespace FIAS.Client
 			cb.Text = "Серверная папка";
 			// The handler is attached before Checked becomes true, so the change fires it once and
 			// server-folder mode is pushed to AdministratorClientModule at load.
-			cb.CheckStateChanged += new EventHandler(FolderCheckBox_CheckedChanged);
+			cb.CheckedChanged += new EventHandler(FolderCheckBox_CheckedChanged);
 			cb.Checked = true;
 			ToolStripControlHost toolControlHost = new ToolStripControlHost(cb);
 			// The designer order is update, separator, folder button, text box. After these
@@ -100,7 +107,7 @@ namespace FIAS.Client
 			// Отключение обработчиков событий
 			toolStripUpdateButton.Paint -= ButtonPaint;
 			// Undoes the subscriptions made in OnLoad.
-			cb.CheckStateChanged -= FolderCheckBox_CheckedChanged;
+			cb.CheckedChanged -= FolderCheckBox_CheckedChanged;
 		}
 
 		/// <summary>

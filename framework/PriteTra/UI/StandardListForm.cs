@@ -73,6 +73,8 @@ namespace PriteTra.UI
 				if (e.KeyCode == Keys.Enter)
 					Choose();
 			};
+			listView.ContextMenuStrip = new ContextMenuStrip();
+			listView.ContextMenuStrip.Opening += (s, e) => e.Cancel = !FillCommands(listView.ContextMenuStrip);
 
 			statusStrip = new StatusStrip();
 			countLabel = new ToolStripStatusLabel();
@@ -586,7 +588,40 @@ namespace PriteTra.UI
 			OpenSelected();
 		}
 
-		private void OpenSelected()
+		/// <summary>
+		/// The context menu of the selected row: the commands that the loaded client components (ICommandsProvider) give
+		/// its object in the list's context; each runs for the object, and the list is read again after it.
+		/// </summary>
+		private bool FillCommands(ContextMenuStrip menu)
+		{
+			menu.Items.Clear();
+			var selected = Selected();
+			var processor = PriteTra.Client.ClientModules.ClientModulesProcessor.Current;
+			if (selected.Count == 0 || processor == null)
+				return false;
+			var commands = new CommandCollection();
+			foreach (var provider in processor.Components.OfType<ICommandsProvider>())
+				provider.DefineCommands(commands, selected[0], ListParams != null ? ListParams.Context : null, CommandsRequestType.ContextMenu);
+			foreach (var command in commands.GetCommands(CommandsRequestType.ContextMenu).OfType<ProcessCommand>())
+			{
+				var run = command;
+				menu.Items.Add(run.Name, null, (s, e) =>
+				{
+					try
+					{
+						run.Run(selected[0], null, this);
+						LoadObjects(true);
+					}
+					catch (Exception ex)
+					{
+						MessageBox.Show(this, ex.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					}
+				});
+			}
+			return menu.Items.Count > 0;
+		}
+
+				private void OpenSelected()
 		{
 			var selected = Selected();
 			if (selected.Count == 0)

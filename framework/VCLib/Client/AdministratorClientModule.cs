@@ -10,23 +10,27 @@ namespace VCLib.Client
 {
 	/// <summary>
 	/// The framework's administration module: the menu «Модуль Администратора» with the list of users, and the
-	/// settings that administrative forms share (where files are unpacked, on the server or here).
+	/// settings that administrative forms share (where files are unpacked, on the server or here); the loading of a
+	/// GAR version (LoadGARFIAS) from the list of versions that the GAR loader window shows (context gar_fias).
 	/// </summary>
-	public class AdministratorClientModule : ClientModuleBase
+	public class AdministratorClientModule : ClientModuleBase, PriteTra.ICommandsProvider
 	{
 		public static readonly ComponentKey Key = new ComponentKey("VCLib", "AdministratorClientModule");
 
 		public const string MenuName = "Модуль Администратора";
 
 		/// <summary>
-		/// The folder that loaded archives are unpacked to.
+		/// The server's folder that loaded archives are unpacked to.
 		/// </summary>
 		public static string UnpackFolder;
 
 		/// <summary>
-		/// UnpackFolder is a folder of the server (not of this machine).
+		/// The files of a version are taken from UnpackFolder on the server; otherwise the user chooses the version's
+		/// archive here and the server unpacks it into UnpackFolder.
 		/// </summary>
 		public static bool isServer;
+
+		public const string LoadGarProcessName = "LoadGARFIAS";
 
 		public static bool IsLoaded()
 		{
@@ -127,6 +131,61 @@ namespace VCLib.Client
 		{
 			if (process.Object != null)
 				PriteTra.Processes.UI.OpenListProcess.Run(process.Object, false);
+		}
+
+		/// <summary>
+		/// The list of GAR versions in the loader window offers loading the version chosen: whole or its changes.
+		/// </summary>
+		public void DefineCommands(CommandCollection collection, BaseObject obj, string context, PriteTra.CommandsRequestType requestType)
+		{
+			if (context != "gar_fias" || obj == null || !obj.IsInheritedFrom("FIAS.GAR_VERSION"))
+				return;
+			collection.AddToAll(ProcessCommand.CreateForObject("Загрузить полную версию", LoadGarProcess(true)));
+			collection.AddToAll(ProcessCommand.CreateForObject("Загрузить изменения", LoadGarProcess(false)));
+		}
+
+		private static Process LoadGarProcess(bool isFull)
+		{
+			var process = new Process(LoadGarProcessName);
+			process.SetParameterValue("IsFull", isFull);
+			return process;
+		}
+
+		public override List<ProcessKey> GetProcessKeys()
+		{
+			var keys = base.GetProcessKeys();
+			keys.Add(new ProcessKey(LoadGarProcessName));
+			return keys;
+		}
+
+		/// <summary>
+		/// LoadGARFIAS of a version (the process's object): its key, the folder and, from this machine, the archive.
+		/// </summary>
+		public override void Prepare(Process process, ProcessOutput output)
+		{
+			if (process.Name != LoadGarProcessName)
+				return;
+			var version = process.Object as BaseObject;
+			if (version != null)
+			{
+				process.SetParameterValue("VersionId", version.PrimaryKey);
+				process.Object = null;
+			}
+			process.SetParameterValue("UnpackFolder", UnpackFolder);
+			if (isServer)
+			{
+				process.SetParameterValue("ParamZip", UnpackFolder);
+				return;
+			}
+			using (var dialog = new OpenFileDialog { Title = "Архив версии ГАР ФИАС", Filter = "ZIP (*.zip)|*.zip|Все файлы (*.*)|*.*" })
+			{
+				if (dialog.ShowDialog() != DialogResult.OK)
+				{
+					process.SendOnServer = false;
+					return;
+				}
+				process.SetParameterValue("ParamZip", System.IO.File.ReadAllBytes(dialog.FileName));
+			}
 		}
 
 		public override void InitializeModule(CommandCollection commands, Hashtable features)

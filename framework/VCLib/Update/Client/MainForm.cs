@@ -104,8 +104,7 @@ namespace VCLib.Update.Client
 				{
 					var here = Path.Combine(Target, relative);
 					var there = Path.Combine(Source, relative);
-					return !File.Exists(here) || File.GetLastWriteTimeUtc(there) > File.GetLastWriteTimeUtc(here)
-						|| new FileInfo(there).Length != new FileInfo(here).Length;
+					return !File.Exists(here) || File.GetLastWriteTimeUtc(there) > File.GetLastWriteTimeUtc(here);
 				})
 				.ToList();
 		}
