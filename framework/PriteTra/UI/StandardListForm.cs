@@ -590,7 +590,8 @@ namespace PriteTra.UI
 
 		/// <summary>
 		/// The context menu of the selected row: the commands that the loaded client components (ICommandsProvider) give
-		/// its object in the list's context; each runs for the object, and the list is read again after it.
+		/// its object in the list's context; each runs for the object as a menu command does (the list, a control, is not
+		/// given to processes that go to the server), and the list is read again after it.
 		/// </summary>
 		private bool FillCommands(ContextMenuStrip menu)
 		{
@@ -609,7 +610,7 @@ namespace PriteTra.UI
 				{
 					try
 					{
-						run.Run(selected[0], null, this);
+						run.Run(selected[0], null, null);
 						LoadObjects(true);
 					}
 					catch (Exception ex)
@@ -621,7 +622,7 @@ namespace PriteTra.UI
 			return menu.Items.Count > 0;
 		}
 
-				private void OpenSelected()
+		private void OpenSelected()
 		{
 			var selected = Selected();
 			if (selected.Count == 0)
