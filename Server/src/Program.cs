@@ -13,7 +13,7 @@ namespace AKUZ.Server.Host
 {
 	/// <summary>
 	/// The AKUZ application server: mono AKUZ.Server.exe [ConnectionString=...] [ListenAddress=127.0.0.1]
-	/// [Port=8765] [DeploySchema=true] [Collation=C.UTF-8] [Schemas=EHRServer;FIASServer;OBSC] [Component.Setting=value ...]. It runs until
+	/// [Port=8765] [DeploySchema=true] [Collation=C.UTF-8] [Schemas=EHRServer;FIASServer;OBSC] [StartComponents=Schema.Component;...] [WebServicePort=8766] [WebServiceAddress=127.0.0.1] [Component.Setting=value ...]. It runs until
 	/// Ctrl+C, SIGTERM or the end of its standard input when started with StopOnInputEnd=true.
 	/// </summary>
 	public static class Program
@@ -69,6 +69,10 @@ namespace AKUZ.Server.Host
 			}
 
 			host.Starter.ParametersOf = settings.ComponentParameters;
+			foreach (var key in settings.StartComponents)
+				host.Starter.StartStopped.Add(key);
+			host.WebServiceAddress = settings.WebServiceBaseAddress;
+			host.WebServiceAddressing = settings.WebServiceAddressing;
 			host.Start(settings.ListenAddress, settings.Port);
 			return host;
 		}

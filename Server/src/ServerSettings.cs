@@ -68,6 +68,35 @@ namespace AKUZ.Server.Host
 		}
 
 		/// <summary>
+		/// The base address of the web services: http://{WebServiceAddress, 127.0.0.1}:{WebServicePort}/; null without
+		/// WebServicePort (no service is hosted).
+		/// </summary>
+		public string WebServiceBaseAddress
+		{
+			get { return this["WebServicePort"] == null ? null : "http://" + (this["WebServiceAddress"] ?? "127.0.0.1") + ":" + int.Parse(this["WebServicePort"], CultureInfo.InvariantCulture) + "/"; }
+		}
+
+		/// <summary>
+		/// The beginnings of the names of the web services that read WS-Addressing headers, ';'-separated.
+		/// </summary>
+		public IList<string> WebServiceAddressing
+		{
+			get { return (this["WebServiceAddressing"] ?? "").Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToList(); }
+		}
+
+		/// <summary>
+		/// The components to start although their schema registers them stopped: "{schema}.{component}", ';'-separated.
+		/// </summary>
+		public IList<ComponentKey> StartComponents
+		{
+			get
+			{
+				return (this["StartComponents"] ?? "").Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim())
+					.Select(s => new ComponentKey(s.Substring(0, Math.Max(s.LastIndexOf('.'), 0)), s.Substring(s.LastIndexOf('.') + 1))).ToList();
+			}
+		}
+
+		/// <summary>
 		/// The settings named "{schema}.{component}.{setting}", by setting.
 		/// </summary>
 		public IDictionary<string, string> ComponentParameters(ComponentKey key)

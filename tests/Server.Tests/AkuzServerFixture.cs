@@ -29,8 +29,14 @@ namespace Server.Tests
 			databaseName = "akuz_srv_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			builder.Database = databaseName;
 			ConnectionString = builder.ConnectionString;
-			server = new ServerProcessFixture("Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents;Server.Tests DeploySchema=true \"ConnectionString=" + ConnectionString + "\" " + settings, 300);
+			server = new ServerProcessFixture("Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents;Server.Tests " + StartComponents + " DeploySchema=true \"ConnectionString=" + ConnectionString + "\" " + settings, 300);
 		}
+
+		/// <summary>
+		/// 009's starter registers these stopped; the tests send their processes (RabbitSendObjectHolderTests gives
+		/// RabbitSendObjectHolder a broker; HospitalServicesProcessHolder: the day's bed movements, diet tables).
+		/// </summary>
+		private const string StartComponents = "StartComponents=AKUZ.RabbitSendObjectHolder;AKUZ.HospitalServicesProcessHolder";
 
 		public int Port
 		{
@@ -43,7 +49,7 @@ namespace Server.Tests
 		/// </summary>
 		public ServerProcessFixture Restarted()
 		{
-			return new ServerProcessFixture("Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents;Server.Tests \"ConnectionString=" + ConnectionString + "\"", 300);
+			return new ServerProcessFixture("Schemas=EHRServer;FIASServer;OBSC;AKUZ.ServerComponents;Server.Tests " + StartComponents + " \"ConnectionString=" + ConnectionString + "\"", 300);
 		}
 
 		/// <summary>

@@ -32,19 +32,6 @@ namespace Server.Tests
 			starter.AddComponent(EchoHandler.Key, typeof(EchoHandler));
 			starter.AddComponent(SaveWatcher.Key, typeof(SaveWatcher));
 		}
-
-		public override void AfterStart()
-		{
-			// 009's starter registers RabbitSendObjectHolder stopped; the tests start it, as a stopped component can be
-			// (RabbitSendObjectHolderTests gives it a broker)
-			ComponentInfo rabbit;
-			if (starter.Provider.TryGetComponentInfo(new ComponentKey("AKUZ", "RabbitSendObjectHolder"), out rabbit) && rabbit.State != ExecutionState.Running)
-				rabbit.Start();
-			// and HospitalServicesProcessHolder, whose processes (the day's bed movements, diet tables) the tests send
-			ComponentInfo hospital;
-			if (starter.Provider.TryGetComponentInfo(new ComponentKey("AKUZ", "HospitalServicesProcessHolder"), out hospital))
-				starter.StartComponent(hospital);
-		}
 	}
 
 	/// <summary>

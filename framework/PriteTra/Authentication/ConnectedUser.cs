@@ -44,7 +44,7 @@ namespace PriteTra.Authentication
 
 		/// <summary>
 		/// Queues a process for this session's client. The remoting channel has no call from the server to the
-		/// client, so the process waits here for the client to take it.
+		/// client, so the process waits here for the client to take it (TakeSent).
 		/// </summary>
 		public void SendProcess(Process process)
 		{
@@ -53,6 +53,19 @@ namespace PriteTra.Authentication
 			lock (sent)
 			{
 				sent.Enqueue(process);
+			}
+		}
+
+		/// <summary>
+		/// Takes the processes queued for the client, in the order they were sent.
+		/// </summary>
+		public Process[] TakeSent()
+		{
+			lock (sent)
+			{
+				var processes = sent.ToArray();
+				sent.Clear();
+				return processes;
 			}
 		}
 	}

@@ -14,8 +14,8 @@ namespace PriteTra.Server
 {
 	/// <summary>
 	/// The application server: registers the framework's components, runs the schema starters of the given
-	/// assemblies (Start), starts the components, runs the starters' AfterStart, and serves the processes of
-	/// clients over .NET Remoting. Processes run on the server go through ServerProcessor.
+	/// assemblies (Start), starts the components, runs the starters' AfterStart, hosts the web services they recorded
+	/// (WebServiceAddress), and serves the processes of clients over .NET Remoting. Processes run on the server go through ServerProcessor.
 	/// </summary>
 	public class ServerHost
 	{
@@ -37,6 +37,16 @@ namespace PriteTra.Server
 		{
 			get { return schemaStarters.AsReadOnly(); }
 		}
+
+		/// <summary>
+		/// The base address of the web services that the starters recorded (WebServiceHolder); null: none is hosted.
+		/// </summary>
+		public string WebServiceAddress { get; set; }
+
+		/// <summary>
+		/// The beginnings of the names of the web services that take WS-Addressing headers.
+		/// </summary>
+		public ICollection<string> WebServiceAddressing { get; set; }
 
 		/// <summary>
 		/// Makes the schema starters (SchemaStarter classes with a constructor taking the Starter) of an assembly.
@@ -94,6 +104,8 @@ namespace PriteTra.Server
 					TraceWrapper.WriteLine("AfterStart of " + schemaStarter.Name + ": " + ex, "ServerHost");
 				}
 			}
+			if (WebServiceAddress != null)
+				VCLib.Server.Holders.WebServiceHolder.CurrentHolder.Open(WebServiceAddress, WebServiceAddressing);
 			if (port > 0)
 			{
 				RemotingServer.Start(address, port);
@@ -107,6 +119,7 @@ namespace PriteTra.Server
 			if (!started)
 				return;
 			RemotingServer.Stop();
+			VCLib.Server.Holders.WebServiceHolder.CurrentHolder.Close();
 			starter.StopComponents();
 			started = false;
 		}

@@ -22,6 +22,12 @@ namespace PriteTra.Server
 		/// </summary>
 		public Func<ComponentKey, IDictionary<string, string>> ParametersOf { get; set; }
 
+		/// <summary>
+		/// The components that StartComponents starts although they are registered StartupType.Stopped (the server
+		/// setting StartComponents).
+		/// </summary>
+		public ICollection<ComponentKey> StartStopped { get; } = new HashSet<ComponentKey>();
+
 		public ComponentProvider Provider
 		{
 			get { return provider; }
@@ -75,7 +81,7 @@ namespace PriteTra.Server
 		}
 
 		/// <summary>
-		/// Makes and initializes every registered component and starts those of StartupType.Start.
+		/// Makes and initializes every registered component and starts those of StartupType.Start and StartStopped.
 		/// </summary>
 		public void StartComponents()
 		{
@@ -97,7 +103,7 @@ namespace PriteTra.Server
 			foreach (var key in startOrder)
 			{
 				var info = provider.GetComponentInfo(key);
-				if (info.StartupType == StartupType.Start)
+				if (info.StartupType == StartupType.Start || StartStopped.Contains(key))
 					StartComponent(info);
 			}
 		}

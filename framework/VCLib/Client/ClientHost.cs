@@ -20,6 +20,12 @@ namespace VCLib.Client
 	{
 		private readonly Starter starter = new Starter();
 		private readonly List<SchemaStarter> schemaStarters = new List<SchemaStarter>();
+		private System.Threading.Timer sentTimer;
+
+		/// <summary>
+		/// How often the started client takes the processes that the server sent it (ConnectedUser.SendProcess) and runs them.
+		/// </summary>
+		public static TimeSpan SentInterval = TimeSpan.FromSeconds(3);
 
 		public ClientHost()
 		{
@@ -123,10 +129,54 @@ namespace VCLib.Client
 					TraceWrapper.WriteLine("AfterStart of " + schema.Name + ": " + ex, "ClientHost");
 				}
 			}
+			if (Connection != null)
+			{
+				// the processes run on the thread of the windows when the client has one
+				var context = System.Threading.SynchronizationContext.Current;
+				sentTimer = new System.Threading.Timer(s => RunSent(context), null, SentInterval, System.Threading.Timeout.InfiniteTimeSpan);
+			}
+		}
+
+		private void RunSent(System.Threading.SynchronizationContext context)
+		{
+			try
+			{
+				foreach (var process in Connection.Service.TakeSent(Connection.CallContext))
+				{
+					// sent for this client's components, not back to the server
+					process.SendOnServer = false;
+					System.Threading.SendOrPostCallback run = s =>
+					{
+						try
+						{
+							Processor.Run(process);
+						}
+						catch (Exception ex)
+						{
+							TraceWrapper.WriteLine("The process " + process.Name + " that the server sent: " + ex, "ClientHost");
+						}
+					};
+					if (context != null)
+						context.Post(run, null);
+					else
+						run(null);
+				}
+			}
+			catch (Exception ex)
+			{
+				TraceWrapper.WriteLine("The processes that the server sent could not be taken: " + ex.Message, "ClientHost");
+			}
+			var timer = sentTimer;
+			if (timer != null)
+				timer.Change(SentInterval, System.Threading.Timeout.InfiniteTimeSpan);
 		}
 
 		public void Stop()
 		{
+			var timer = sentTimer;
+			sentTimer = null;
+			if (timer != null)
+				timer.Dispose();
 			foreach (var schema in schemaStarters)
 				schema.BeforeStop();
 			if (Processor != null)

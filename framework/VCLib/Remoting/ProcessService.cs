@@ -53,6 +53,15 @@ namespace VCLib.Remoting
 			});
 		}
 
+		/// <summary>
+		/// The processes that the server sent to the caller's session (ConnectedUser.SendProcess), for the client to run.
+		/// </summary>
+		public Process[] TakeSent(ClientCallContext context)
+		{
+			var session = PriteTra.Authentication.AuthenticationHolder.Find(context);
+			return session == null ? new Process[0] : session.TakeSent();
+		}
+
 		private static T Serve<T>(ClientCallContext context, Func<T> action)
 		{
 			ClientCallContext.Current = context;
@@ -71,15 +80,46 @@ namespace VCLib.Remoting
 			catch (Exception ex)
 			{
 				TraceWrapper.WriteLine(ex.ToString(), "ProcessService", VCLib.Common.Logging.LogLevel.Error);
-				if (ex.GetType().IsSerializable)
+				if (ex.GetType().IsSerializable && Deserializes(ex))
 					throw;
-				throw new ProcessException(ex.Message);
+				throw Plain(ex);
 			}
 			finally
 			{
 				System.Threading.Thread.CurrentPrincipal = principal;
 				ClientCallContext.Current = null;
 			}
+		}
+
+		/// <summary>
+		/// Whether the client can read the exception back: Mono's FaultException, among others, is serializable but
+		/// cannot be deserialized, and the client would get a NotImplementedException in place of the server's message.
+		/// </summary>
+		private static bool Deserializes(Exception ex)
+		{
+			try
+			{
+				var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+				using (var stream = new System.IO.MemoryStream())
+				{
+					formatter.Serialize(stream, ex);
+					stream.Position = 0;
+					formatter.Deserialize(stream);
+				}
+				return true;
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// The messages of the exception and its inner ones as ProcessExceptions.
+		/// </summary>
+		private static ProcessException Plain(Exception ex)
+		{
+			return ex.InnerException == null ? new ProcessException(ex.Message) : new ProcessException(ex.Message, Plain(ex.InnerException));
 		}
 	}
 }

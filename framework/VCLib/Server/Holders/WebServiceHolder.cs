@@ -1,5 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Reflection;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
 using PriteTra.Common;
 
 namespace VCLib.Server.Holders
@@ -7,14 +14,16 @@ namespace VCLib.Server.Holders
 	/// <summary>
 	/// The register of the web services that a schema's server starter publishes (AddService: the service's name,
 	/// its caption and its implementing class). The starters add to it while they register their components, before
-	/// any component runs, so the one register of the process exists from the start (CurrentHolder). The server
-	/// program hosts no SOAP or REST endpoint: a service added here is recorded and traced, not listened for.
+	/// any component runs, so the one register of the process exists from the start (CurrentHolder). Once the
+	/// components run, the server hosts (Open) each service that has a System.ServiceModel contract with operations:
+	/// SOAP at the base address with the service's name as the path; the others stay recorded only.
 	/// </summary>
 	public class WebServiceHolder
 	{
 		private static readonly WebServiceHolder current = new WebServiceHolder();
 
 		private readonly Dictionary<string, KeyValuePair<string, Type>> services = new Dictionary<string, KeyValuePair<string, Type>>();
+		private readonly List<ServiceHost> hosts = new List<ServiceHost>();
 
 		public static WebServiceHolder CurrentHolder
 		{
@@ -32,7 +41,118 @@ namespace VCLib.Server.Holders
 				throw new ArgumentNullException("serviceType");
 			lock (services)
 				services[name] = new KeyValuePair<string, Type>(caption, serviceType);
-			TraceWrapper.WriteLine("Web service " + name + " (" + caption + "): " + serviceType.FullName + ", not hosted", "WebServiceHolder");
+			TraceWrapper.WriteLine("Web service " + name + " (" + caption + "): " + serviceType.FullName, "WebServiceHolder");
+		}
+
+		/// <summary>
+		/// Hosts the recorded services at baseAddress + name: BasicHttpBinding, or SOAP 1.1 with WS-Addressing 1.0 for the
+		/// services whose name begins with one of addressing (they read the WS-Addressing headers). A service with no
+		/// System.ServiceModel contract of operations (none, or the REST ones on the CoreWCF stand-in) is not hosted.
+		/// </summary>
+		public void Open(string baseAddress, ICollection<string> addressing)
+		{
+			List<KeyValuePair<string, KeyValuePair<string, Type>>> list;
+			lock (services)
+				list = services.ToList();
+			foreach (var service in list)
+			{
+				var type = service.Value.Value;
+				var contracts = Contracts(type);
+				if (contracts.Count == 0)
+				{
+					TraceWrapper.WriteLine("Web service " + service.Key + ": " + type.FullName + " has no System.ServiceModel contract with operations, not hosted", "WebServiceHolder");
+					continue;
+				}
+				var address = new Uri(baseAddress.TrimEnd('/') + "/" + service.Key);
+				Binding binding = new BasicHttpBinding();
+				if (addressing != null && addressing.Any(a => service.Key.StartsWith(a, StringComparison.Ordinal)))
+					binding = new CustomBinding(new TextMessageEncodingBindingElement(MessageVersion.Soap11WSAddressing10, System.Text.Encoding.UTF8), new HttpTransportBindingElement());
+				var host = new ServiceHost(type, address);
+				try
+				{
+					foreach (var contract in contracts)
+						host.AddServiceEndpoint(contract, binding, "");
+					host.Description.Behaviors.Add(new FaultBehavior());
+					host.Open();
+					lock (hosts)
+						hosts.Add(host);
+					TraceWrapper.WriteLine("Web service " + service.Key + " hosted at " + address, "WebServiceHolder");
+				}
+				catch (Exception ex)
+				{
+					host.Abort();
+					TraceWrapper.WriteLine("Web service " + service.Key + " at " + address + " could not be hosted: " + ex.Message, "WebServiceHolder", VCLib.Common.Logging.LogLevel.Error);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Closes the hosts that Open opened.
+		/// </summary>
+		public void Close()
+		{
+			List<ServiceHost> open;
+			lock (hosts)
+			{
+				open = hosts.ToList();
+				hosts.Clear();
+			}
+			foreach (var host in open)
+			{
+				try
+				{
+					host.Close();
+				}
+				catch (Exception)
+				{
+					host.Abort();
+				}
+			}
+		}
+
+		/// <summary>
+		/// The System.ServiceModel contracts of the class (its interfaces or itself) that hold an operation; a contract
+		/// that another one of them derives from is served through that one.
+		/// </summary>
+		private static List<Type> Contracts(Type type)
+		{
+			var contracts = type.GetInterfaces().Concat(new[] { type })
+				.Where(t => t.IsDefined(typeof(ServiceContractAttribute), false)
+					&& t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Any(m => m.IsDefined(typeof(OperationContractAttribute), false)))
+				.ToList();
+			return contracts.Where(c => !contracts.Any(o => o != c && c.IsAssignableFrom(o))).ToList();
+		}
+
+		/// <summary>
+		/// Answers an error of a service with a SOAP fault of its message and keeps the server running.
+		/// </summary>
+		private class FaultBehavior : IServiceBehavior, IErrorHandler
+		{
+			public void AddBindingParameters(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase, Collection<ServiceEndpoint> endpoints, BindingParameterCollection bindingParameters)
+			{
+			}
+
+			public void ApplyDispatchBehavior(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
+			{
+				foreach (ChannelDispatcher dispatcher in serviceHostBase.ChannelDispatchers)
+					dispatcher.ErrorHandlers.Add(this);
+			}
+
+			public void Validate(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
+			{
+			}
+
+			public bool HandleError(Exception error)
+			{
+				TraceWrapper.WriteLine(error.ToString(), "WebServiceHolder", VCLib.Common.Logging.LogLevel.Error);
+				return true;
+			}
+
+			public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
+			{
+				var faultException = error as FaultException ?? new FaultException(error.Message);
+				fault = Message.CreateMessage(version, faultException.CreateMessageFault(), faultException.Action);
+			}
 		}
 	}
 }
