@@ -124,7 +124,7 @@ namespace VCLib.Server.Holders
 		}
 
 		/// <summary>
-		/// Answers an error of a service with a SOAP fault of its message and keeps the server running.
+		/// Answers an error of a service, or of a request it cannot read, with a SOAP fault of its message.
 		/// </summary>
 		private class FaultBehavior : IServiceBehavior, IErrorHandler
 		{
@@ -142,16 +142,18 @@ namespace VCLib.Server.Holders
 			{
 			}
 
+			// false: Mono's dispatcher sends no answer at all for an error that a handler says it handled
 			public bool HandleError(Exception error)
 			{
 				TraceWrapper.WriteLine(error.ToString(), "WebServiceHolder", VCLib.Common.Logging.LogLevel.Error);
-				return true;
+				return false;
 			}
 
+			// a SOAP 1.1 Server fault with the error's message (Mono cannot write the code of a FaultException made from a
+			// message alone, and then answers nothing)
 			public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
 			{
-				var faultException = error as FaultException ?? new FaultException(error.Message);
-				fault = Message.CreateMessage(version, faultException.CreateMessageFault(), faultException.Action);
+				fault = Message.CreateMessage(version, new FaultCode("Server", "http://schemas.xmlsoap.org/soap/envelope/"), error.Message, (string)null);
 			}
 		}
 	}
