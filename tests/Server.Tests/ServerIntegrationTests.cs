@@ -32,7 +32,7 @@ namespace Server.Tests
 			// the server reads these appSettings from its .config only: added for the start, then given back
 			var config = Path.Combine(Path.GetDirectoryName(typeof(ServerIntegrationFixture).Assembly.Location), "AKUZ.Server.exe.config");
 			var shipped = File.ReadAllText(config);
-			File.WriteAllText(config, shipped.Replace("<appSettings>", "<appSettings><add key=\"NsiFolder\" value=\"" + NsiFolder + "\" /><add key=\"EhrRusUserID\" value=\"tester\" />"));
+			File.WriteAllText(config, shipped.Replace("<add key=\"NsiFolder\" value=\"\" />", "<add key=\"NsiFolder\" value=\"" + NsiFolder + "\" />").Replace("<add key=\"EhrRusUserID\" value=\"\" />", "<add key=\"EhrRusUserID\" value=\"tester\" />"));
 			try
 			{
 				Server = new AkuzServerFixture("WebServicePort=" + WebServicePort);
@@ -106,23 +106,21 @@ namespace Server.Tests
 			client.Starter.AddComponent(LpuSettingsHolder.Key, typeof(LpuSettingsHolder));
 			client.Start();
 			var holder = (LpuSettingsHolder)client.Starter.GetComponentInfo(LpuSettingsHolder.Key).Instance;
-			Assert.Null(holder.GetLpuSettings(lpu.Code.Value));
-			// another session saves the settings of the user's LPU
+			// another connection saves the settings of the user's LPU
 			var other = new RemotingClient("127.0.0.1", fixture.Server.Port);
-			other.CallContext.UserName = "settings" + name;
-			other.Run(new Process(PriteTra.Server.LoginHandler.LoginProcessName));
 			var settings = LPU_SETTINGS.GetInstance(true, new Apartment());
 			settings.LpuMain = LPU_MAIN.GetInstance(lpu.PrimaryKey, settings.Apartment);
 			settings.LpuMainCode.Value = lpu.Code.Value;
 			settings.RegionCode.Value = "1600000000000";
 			other.Run(SaveProcess.Create(settings));
 
+			LPU_SETTINGS refreshed = null;
 			var until = DateTime.UtcNow.AddSeconds(30);
-			while (DateTime.UtcNow < until && holder.GetLpuSettings(lpu.Code.Value) == null)
+			while (DateTime.UtcNow < until && (refreshed = holder.GetLpuSettings((Guid)settings.PrimaryKey)) == null)
 				Thread.Sleep(200);
 			client.Stop();
 
-			Assert.NotNull(holder.GetLpuSettings(lpu.Code.Value));
+			Assert.NotNull(refreshed);
 		}
 
 		[Fact]
