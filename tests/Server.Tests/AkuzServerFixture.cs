@@ -32,8 +32,14 @@ namespace Server.Tests
 			builder.Database = databaseName;
 			ConnectionString = builder.ConnectionString;
 			SchemaTemplate.CreateDatabase(ConnectionString, Schemas);
-			server = new ServerProcessFixture("Schemas=" + Schemas + " \"ConnectionString=" + ConnectionString + "\" " + settings, 300);
+			server = new ServerProcessFixture("Schemas=" + Schemas + " " + StartComponents + " \"ConnectionString=" + ConnectionString + "\" " + settings, 300);
 		}
+
+		/// <summary>
+		/// 009's starter registers these stopped; the tests send their processes (RabbitSendObjectHolderTests gives
+		/// RabbitSendObjectHolder a broker; HospitalServicesProcessHolder: the day's bed movements, diet tables).
+		/// </summary>
+		private const string StartComponents = "StartComponents=AKUZ.RabbitSendObjectHolder;AKUZ.HospitalServicesProcessHolder";
 
 		public int Port
 		{
@@ -46,7 +52,7 @@ namespace Server.Tests
 		/// </summary>
 		public ServerProcessFixture Restarted()
 		{
-			return new ServerProcessFixture("Schemas=" + Schemas + " \"ConnectionString=" + ConnectionString + "\"", 300);
+			return new ServerProcessFixture("Schemas=" + Schemas + " " + StartComponents + " \"ConnectionString=" + ConnectionString + "\"", 300);
 		}
 
 		/// <summary>
