@@ -106,10 +106,11 @@ namespace AKUZ.Client
 
 		protected override void Save()
 		{
-			// A new entry without a Context only announces a KERNEL_INSERT for its primary key
-			// instead of calling the base save.
+			// A new entry without a Context (the list's «Создать») is stored, then a KERNEL_INSERT is
+			// announced for its primary key.
 			if (DataObject.IsNew && Context == null)
 			{
+				base.Save();
 				IValueAttributeDescription pk = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(DataObject.Description.Name).PrimaryKey;
 				KernelObject ko = new KernelObject(pk) { DataObject.PrimaryKey };
 				KernelObjects kos = new KernelObjects { { pk.Owner.Name, ko } };

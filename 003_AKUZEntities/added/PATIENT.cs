@@ -124,6 +124,15 @@ namespace AKUZ.Entities
 		{
 			return new PATIENT(DataName);
 		}
+
+		/// <summary>
+		/// A new patient starts with a new real address, which the card form's address part edits.
+		/// </summary>
+		protected override void Initialize()
+		{
+			base.Initialize();
+			AddressReal = (PATIENT_ADDRESS)Apartment.GetInstance(PATIENT_ADDRESS._Entity, true);
+		}
 		#endregion
 
 		#region Fields

@@ -29,6 +29,8 @@ namespace AKUZ.Client
 			Connect(PlaceOfBirthTextBox);
 			DocumentTextBox.SetDataPath(PATIENT.siaDocument);
 			Connect(DocumentTextBox);
+			AddressRealForm.SetDataPath(PATIENT.sipAddressReal);
+			Connect(AddressRealForm);
 			SNILSTextBox.SetDataPath(new Path(PATIENT.sipSNILS, SNILS.siaSnils));
 			Connect(SNILSTextBox);
 			SocialStatusLinkBox.SetDataPath(PATIENT.sipSocialStatus);

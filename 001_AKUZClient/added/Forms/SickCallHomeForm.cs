@@ -3,8 +3,10 @@
 // Written in its plainest working form from its callers; the filters as the state pickers beside it build them
 // (InputStateForm, RegistrationFilterForm: valid on the date; SickCallEmergencyForm: the states serving a house).
 using System;
+using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Expression;
+using PriteTra.UI;
 using VCLib.Client;
 
 namespace AKUZ.Client
@@ -34,6 +36,23 @@ namespace AKUZ.Client
 		protected override void CustomInitControls()
 		{
 			DescriptionControls.Build(this);
+			// The patient and the state (district) the call is served by, docked above the attribute rows (the
+			// journal shows the calls through their state).
+			var row = new TableLayoutPanel { Dock = DockStyle.Top, ColumnCount = 2, AutoSize = true, Padding = new Padding(8, 8, 8, 0) };
+			row.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 200));
+			row.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+			var patient = new VCLibLinkBox { Name = "PatientLinkBox", Dock = DockStyle.Fill };
+			patient.SetDataPath(SICK_CALL_BASE.sipPatient);
+			var state = new VCLibLinkBox { Name = "StateLinkBox", Dock = DockStyle.Fill };
+			state.SetDataPath(SICK_CALL_BASE.sipState);
+			state.HiddenFilter = GetHiddenFilter(LocalConfiguration.GetDateTime().Date, StatePath.State);
+			row.Controls.Add(new Label { Text = "Пациент", AutoSize = true, Anchor = AnchorStyles.Left });
+			row.Controls.Add(patient);
+			row.Controls.Add(new Label { Text = "Участок", AutoSize = true, Anchor = AnchorStyles.Left });
+			row.Controls.Add(state);
+			Controls.Add(row);
+			Connect(patient);
+			Connect(state);
 		}
 
 		/// <summary>

@@ -855,8 +855,10 @@ namespace PriteTra.DataAccess
 		private static int TypeIndex(object value)
 		{
 			var description = value as IObjectDescription;
+			// a text is an entity name or an entity's description (DoctorClientModule's ENTRY_DISPANSERISATION.ObjectDescription)
 			if (description == null && value is string)
-				description = Description((string)value);
+				description = ObjectDescriptionHelper.CurrentSet.GetObjectDescription((string)value)
+					?? ObjectDescriptionHelper.CurrentSet.FirstOrDefault(d => d.Description == (string)value) ?? Description((string)value);
 			return description != null ? description.Index : Convert.ToInt32(value);
 		}
 

@@ -30,6 +30,14 @@ namespace PriteTra.Expression
 				LeftAggregate = (ChildCount)left;
 			else if (left is QueryValue)
 				LeftQuery = (QueryValue)left;
+			else if (left is ConstOperand && (right is Path || right is Step))
+			{
+				// A constant compared with a path (weekBegin > BeginDate) is the path compared the other way.
+				Left = right is Step ? new Path(right) : (Path)right;
+				right = left;
+				op = op == CriterionOperator.Greater ? CriterionOperator.Less : op == CriterionOperator.Less ? CriterionOperator.Greater
+					: op == CriterionOperator.GreaterOrEqual ? CriterionOperator.LessOrEqual : op == CriterionOperator.LessOrEqual ? CriterionOperator.GreaterOrEqual : op;
+			}
 			else
 				Left = left is Step ? new Path(left) : (Path)left;
 			Right = right;

@@ -11,6 +11,11 @@ namespace PriteTra.Processes.UI
 	public static class ListCreateProcess
 	{
 		/// <summary>
+		/// The parameter that names the entity: a command's run (ProcessCommand.Run) makes a new object of it each time.
+		/// </summary>
+		public const string EntityParameter = "ListCreateEntity";
+
+		/// <summary>
 		/// The process that opens a new object of entityName (modal or not), in context, for the list owner; init
 		/// (may be null) fills the new object before the form opens.
 		/// </summary>
@@ -24,7 +29,9 @@ namespace PriteTra.Processes.UI
 			var obj = BaseObject.GetInstance(entityName, true);
 			if (init != null)
 				init(obj);
-			return OpenFormProcess.Create(obj, modal, context, owner);
+			var process = OpenFormProcess.Create(obj, modal, context, owner);
+			process.SetParameterValue(EntityParameter, entityName);
+			return process;
 		}
 	}
 }
