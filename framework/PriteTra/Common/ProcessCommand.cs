@@ -43,9 +43,6 @@ namespace PriteTra.Common
 		public ProcessOutput Run(object obj, System.Collections.Generic.IDictionary<string, object> parameters, object owner)
 		{
 			var process = Process != null ? Process.Clone() : new Process(ProcessName, obj);
-			var entity = process.GetParameterValue(PriteTra.Processes.UI.ListCreateProcess.EntityParameter) as string;
-			if (entity != null)
-				process.Object = BaseObject.GetInstance(entity, true);
 			if (process.Object == null && obj != null && !RequiresExternalObject)
 				process.Object = obj;
 			if (parameters != null)

@@ -736,7 +736,11 @@ namespace PriteTra.DataAccess
 					constants.Add(value);
 			}
 			if (constants.Count > 0)
-				parts.Add(column + " IN (" + string.Join(", ", constants.Select(v => AddParameter(SqlNames.Coerce(attribute, v)))) + ")");
+			{
+				// a link to the entity registry (EVENT_BASE.EventType) compared with entity names or descriptions
+				var entities = (attribute as IReferenceAttributeDescription)?.RelatedObjectDescription?.Name == VCLib.Entities.ENTITIES._Entity;
+				parts.Add(column + " IN (" + string.Join(", ", constants.Select(v => AddParameter(SqlNames.Coerce(attribute, entities && v is string ? TypeIndex(v) : v)))) + ")");
+			}
 			var sql = parts.Count == 0 ? "FALSE" : "(" + string.Join(" OR ", parts) + ")";
 			return isIn ? sql : "(" + column + " IS NULL OR NOT COALESCE(" + sql + ", FALSE))";
 		}

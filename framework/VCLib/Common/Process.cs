@@ -528,11 +528,12 @@ namespace VCLib.Common
 
 		/// <summary>
 		/// A new process with the name, object and parameters of this one (no sub-processes, no data values), to
-		/// run a command's process again.
+		/// run a command's process again; a list's create process (ListCreateProcess) gets a new object.
 		/// </summary>
 		public Process Clone()
 		{
-			var clone = new Process(Name, Object) { NeedTransaction = NeedTransaction, SendOnServer = SendOnServer, NeedReturnObject = NeedReturnObject };
+			var entity = GetParameterValue(PriteTra.Processes.UI.ListCreateProcess.EntityParameter) as string;
+			var clone = new Process(Name, entity != null ? PriteTra.Common.BaseObject.GetInstance(entity, true) : Object) { NeedTransaction = NeedTransaction, SendOnServer = SendOnServer, NeedReturnObject = NeedReturnObject };
 			foreach (var pair in parameters)
 				clone.parameters[pair.Key] = pair.Value;
 			return clone;

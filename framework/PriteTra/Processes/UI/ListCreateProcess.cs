@@ -11,7 +11,7 @@ namespace PriteTra.Processes.UI
 	public static class ListCreateProcess
 	{
 		/// <summary>
-		/// The parameter that names the entity: a command's run (ProcessCommand.Run) makes a new object of it each time.
+		/// The parameter that names the entity: each run of a command's copy of the process (Process.Clone) makes a new object of it.
 		/// </summary>
 		public const string EntityParameter = "ListCreateEntity";
 

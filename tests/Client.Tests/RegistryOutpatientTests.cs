@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AKUZ.Entities;
+using PriteTra.Common;
+using PriteTra.DataAccess;
+using PriteTra.Expression;
+using PriteTra.UI;
+using VCLib.Client;
+using Xunit;
+using Process = VCLib.Common.Process;
+using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
+
+namespace Client.Tests
+{
+	/// <summary>
+	/// Faults of the registry and outpatient jobs seen running the client as a user (issue 26): the patient card, the
+	/// schedule's filter, the pre-entry list, the home call and the doctor's entry list.
+	/// </summary>
+	public sealed class RegistryOutpatientTests : IClassFixture<AkuzModuleTests.Database>, IDisposable
+	{
+		private readonly AkuzModuleTests.Database db;
+
+		public RegistryOutpatientTests(AkuzModuleTests.Database db)
+		{
+			this.db = db;
+			DataProvider.Current = db.Provider;
+			LocalConfiguration.CurrentUser = db.User;
+			LocalConfiguration.CurrentPost = db.Post;
+		}
+
+		public void Dispose()
+		{
+			LocalConfiguration.CurrentPost = null;
+			LocalConfiguration.CurrentUser = null;
+		}
+
+		private class DesignContext : LicenseContext
+		{
+			public override LicenseUsageMode UsageMode
+			{
+				get { return LicenseUsageMode.Designtime; }
+			}
+		}
+
+		private static T InDesign<T>(Func<T> make)
+		{
+			var context = LicenseManager.CurrentContext;
+			LicenseManager.CurrentContext = new DesignContext();
+			try
+			{
+				return make();
+			}
+			finally
+			{
+				LicenseManager.CurrentContext = context;
+			}
+		}
+
+		/// <summary>
+		/// A new card of a new patient, as the registry's «Новый пациент» makes it, is built into a save process
+		/// (the card form reads the patient's real address, which a new patient has).
+		/// </summary>
+		[Fact]
+		public void ANewPatientsCardIsBuiltIntoItsSaveProcess()
+		{
+			var card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD._Entity, true);
+			card.Patient = (PATIENT)card.Apartment.GetInstance(PATIENT._Entity, true);
+			card.Patient.AmbulanceCards.Add(card);
+			var form = InDesign(() => new AKUZ.Client.AmbulanceCardForm());
+			form.Data = card;
+			var create = typeof(VCLibDataForm).GetMethod("CreateSaveProcess", BindingFlags.Instance | BindingFlags.NonPublic);
+			Assert.NotNull(create.Invoke(form, null));
+		}
+
+		/// <summary>
+		/// A stored card saved after its patient was edited in the card form stores the patient's change (the card's
+		/// save takes its modified patient along).
+		/// </summary>
+		[Fact]
+		public void SavingACardStoresTheEditOfItsPatient()
+		{
+			var card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD._Entity, true);
+			card.Patient = (PATIENT)card.Apartment.GetInstance(PATIENT._Entity, true);
+			card.Patient.LastName.Value = "Novikov";
+			card.Save();
+			var stored = (AMBULANCE_CARD)new Apartment().GetInstance(AMBULANCE_CARD._Entity, card.PrimaryKey);
+			stored.Patient.FatherName.Value = "Petrovich";
+			stored.Save();
+			var patient = (PATIENT)new Apartment().GetInstance(PATIENT._Entity, card.Patient.PrimaryKey);
+			Assert.Equal("Petrovich", patient.FatherName.Value);
+		}
+
+		/// <summary>
+		/// The card form's fetch asks for the patient's boxes through the card's link to the patient (PatientForm is
+		/// bound at AMBULANCE_CARD.Patient), not on the card.
+		/// </summary>
+		[Fact]
+		public void TheCardFormFetchesThePatientFormsPathsThroughThePatient()
+		{
+			var card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD._Entity, true);
+			var patient = InDesign(() => new AKUZ.Client.PatientForm());
+			var lastName = new DbcTextBox();
+			lastName.SetDataPath(PATIENT.siaLastName);
+			patient.Connect(lastName);
+			patient.SetDataPath(AMBULANCE_CARD.sipPatient);
+			var form = new VCLibDataForm();
+			form.Connect(patient);
+			var paths = form.GetRequiredAttributes().ToPathsList().Select(p => p.ToString()).ToList();
+			Assert.Contains(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaLastName).ToString(), paths);
+			Assert.DoesNotContain(new Path(PATIENT.siaLastName).ToString(), paths);
+		}
+
+		/// <summary>
+		/// The schedule form's condition "the week's first day after the schedule's begin" (a constant on the left)
+		/// is the schedule's begin before that day.
+		/// </summary>
+		[Fact]
+		public void AConstantComparedWithAPathIsThePathComparedTheOtherWay()
+		{
+			var day = new DateTime(2026, 12, 14);
+			var criterion = new Criterion(new ConstOperand(day), RESOURCE_SCHEDULE.siaBeginDate, CriterionOperator.Greater);
+			Assert.Equal(new Path(RESOURCE_SCHEDULE.siaBeginDate).ToString(), criterion.Left.ToString());
+			Assert.Equal(CriterionOperator.Less, criterion.Operator);
+			Assert.Equal(day, criterion.Right.Evaluate(null, null));
+		}
+
+		/// <summary>
+		/// A pre-entry made from the list's «Создать» (its form opened without a context) is stored.
+		/// </summary>
+		[Fact]
+		public void ANewPreEntryFromTheListIsStored()
+		{
+			var entry = (ENTRY_PRE)new Apartment().GetInstance(ENTRY_PRE._Entity, true);
+			entry.PatientName.Value = "Testov Petr";
+			var form = InDesign(() => new AKUZ.Client.EntryPreForm());
+			form.Data = entry;
+			var runner = Process.Runner;
+			Process.Runner = new StoringRunner();
+			try
+			{
+				typeof(AKUZ.Client.EntryPreForm).GetMethod("Save", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+			}
+			finally
+			{
+				Process.Runner = runner;
+			}
+			var stored = new Query(ENTRY_PRE._Entity) { Condition = new Criterion(ENTRY_PRE.siaPatientName, new ConstOperand("Testov Petr")) }.Run();
+			Assert.Single(stored);
+		}
+
+		/// <summary>
+		/// The registrar's toolbar button «Вызов на дом» opens a new call each time it is pressed.
+		/// </summary>
+		[Fact]
+		public void TheToolbarsNewCallCommandMakesANewCallEachRun()
+		{
+			var command = new ProcessCommand("Вызов на дом", PriteTra.Processes.UI.ListCreateProcess.Create(SICK_CALL_HOME._Entity, true, "registry"));
+			var opened = new List<object>();
+			var runner = Process.Runner;
+			Process.Runner = new RecordingRunner(opened);
+			try
+			{
+				command.Run(null, null, null);
+				command.Run(null, null, null);
+			}
+			finally
+			{
+				Process.Runner = runner;
+			}
+			Assert.Equal(2, opened.Count);
+			Assert.IsType<SICK_CALL_HOME>(opened[0]);
+			Assert.NotSame(opened[0], opened[1]);
+		}
+
+		/// <summary>
+		/// The home call form lets the user choose the call's patient and its state (district), through which the
+		/// calls' journal shows it.
+		/// </summary>
+		[Fact]
+		public void TheHomeCallFormBindsThePatientAndTheState()
+		{
+			var call = (SICK_CALL_HOME)new Apartment().GetInstance(SICK_CALL_HOME._Entity, true);
+			var form = new AKUZ.Client.SickCallHomeForm();
+			using (var window = new Form())
+			{
+				form.Data = call;
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				var paths = form.ConnectedControls.Where(c => c.DataPath != null).Select(c => c.DataPath.ToString()).ToList();
+				window.Close();
+				Assert.Contains(new Path(SICK_CALL_BASE.sipPatient).ToString(), paths);
+				Assert.Contains(new Path(SICK_CALL_BASE.sipState).ToString(), paths);
+			}
+		}
+
+		/// <summary>
+		/// The doctor's «Записи на прием» list reads its entries with DoctorClientModule's condition, which names the
+		/// entry kinds and the event types by their entities' captions (ENTRY_DISPANSERISATION.ObjectDescription ...).
+		/// </summary>
+		[Fact]
+		public void TheDoctorsEntryListsConditionRuns()
+		{
+			var module = typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client.DoctorClientModule", true);
+			var kind = module.GetNestedType("NeedEntryType");
+			var post = (POST)new Apartment().GetInstance(POST._Entity, true);
+			post.PostType = (POST_TYPE)post.Apartment.GetInstance(POST_TYPE._Entity, true);
+			post.PostType.Code.Value = "99";
+			LocalConfiguration.CurrentPost = post;
+			var criteria = (Criteria)module.GetMethod("GetCriteriaToEntry", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(System.Runtime.Serialization.FormatterServices.GetUninitializedObject(module), new[] { Enum.Parse(kind, "ToDoctor") });
+			var entry = (ENTRY_TO_DOCTOR_INSPECTION)new Apartment().GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, true);
+			entry.Resource = post;
+			entry.Save();
+			var found = new Query(ENTRY_AMBULANCE._Entity) { Condition = criteria }.Run();
+			Assert.Contains(found.Cast<BaseObject>(), o => Equals(o.PrimaryKey, entry.PrimaryKey));
+		}
+
+		/// <summary>
+		/// Stores as the server does (its save process) and lets the notices of changed objects go (the client's lists
+		/// are not open here).
+		/// </summary>
+		private sealed class StoringRunner : VCLib.Common.IProcessRunner
+		{
+			private readonly PriteTra.Server.Processing.ServerProcessor server = new PriteTra.Server.Processing.ServerProcessor();
+
+			public VCLib.Common.ProcessOutput Run(Process process)
+			{
+				return process.Name == "NotifyObjectsChanged" ? new VCLib.Common.ProcessOutput() : server.Run(process);
+			}
+		}
+
+		/// <summary>
+		/// Records the objects of the forms opened (the processes are not run further).
+		/// </summary>
+		private sealed class RecordingRunner : VCLib.Common.IProcessRunner
+		{
+			private readonly List<object> opened;
+
+			public RecordingRunner(List<object> opened)
+			{
+				this.opened = opened;
+			}
+
+			public VCLib.Common.ProcessOutput Run(Process process)
+			{
+				opened.Add(process.Object);
+				return new VCLib.Common.ProcessOutput();
+			}
+		}
+	}
+}
