@@ -17,7 +17,7 @@ namespace Server.Tests
 	/// 009's handlers on the server program: a client sends the processes over .NET Remoting, the results are
 	/// read from PostgreSQL.
 	/// </summary>
-	public class AkuzHandlerTests : IClassFixture<AkuzServerFixture>
+	public partial class AkuzHandlerTests : IClassFixture<AkuzServerFixture>
 	{
 		private readonly AkuzServerFixture server;
 

@@ -343,14 +343,22 @@ namespace PriteTra.DataAccess
 			{
 				// Inserts and updates first, deletes last: an update that unlinks an object from one being deleted (a
 				// delete observer detaching children instead of deleting them) must land before the delete and its
-				// cascade over the child lists.
+				// cascade over the child lists. A new object's link to a new one inserted after it is written by an update
+				// once both rows are there (two new objects may link each other).
+				var later = new HashSet<BaseObject>(saved.Where(o => o.IsNew), new BaseObject.ReferenceComparer());
+				var relinked = new List<BaseObject>();
 				foreach (var obj in saved)
 				{
 					if (obj.IsNew)
-						Insert(connection, transaction, obj);
+					{
+						later.Remove(obj);
+						Insert(connection, transaction, obj, later, relinked);
+					}
 					else
 						Update(connection, transaction, obj);
 				}
+				foreach (var obj in relinked)
+					Update(connection, transaction, obj);
 				var done = new HashSet<string>();
 				foreach (var obj in deleted)
 				{
@@ -365,7 +373,7 @@ namespace PriteTra.DataAccess
 		/// One INSERT per table of the hierarchy, root first; the root gets type_, the derived tables the key.
 		/// Null values are left to the column defaults.
 		/// </summary>
-		private static void Insert(NpgsqlConnection connection, NpgsqlTransaction transaction, BaseObject obj)
+		private static void Insert(NpgsqlConnection connection, NpgsqlTransaction transaction, BaseObject obj, HashSet<BaseObject> later, List<BaseObject> relinked)
 		{
 			var description = obj.Description;
 			var key = obj.PrimaryKey;
@@ -392,7 +400,14 @@ namespace PriteTra.DataAccess
 					}
 					foreach (var attribute in SqlNames.GetColumns(description).Where(a => a.MappingInfo.Table.Name == table))
 					{
-						var value = SqlNames.ToDbValue((Field)obj.Fields[attribute.Name]);
+						var field = (Field)obj.Fields[attribute.Name];
+						if (field is ObjectField && field.RawValue is BaseObject && later.Contains((BaseObject)field.RawValue))
+						{
+							if (!relinked.Contains(obj))
+								relinked.Add(obj);
+							continue;
+						}
+						var value = SqlNames.ToDbValue(field);
 						if (value is DBNull)
 							continue;
 						names.Add(SqlNames.Column(attribute));

@@ -425,7 +425,9 @@ namespace PriteTra.UI
 			}
 			var attribute = obj.GetAttributeDescription(column.Path, false);
 			object value;
-			var text = Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+			// the new row's cell reads empty until the row is added: the text typed is its edited value
+			var cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
+			var text = Convert.ToString(Rows[e.RowIndex].IsNewRow ? cell.EditedFormattedValue : cell.Value);
 			if (!BoundValueFormat.TryParse(text, attribute != null ? attribute.Type : DataType.String, null, out value))
 				return;
 			obj.SetAttribute(column.Path, value);

@@ -16,6 +16,8 @@ namespace VCLib.Common
 		private readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 		private readonly List<Process> children = new List<Process>();
 		private readonly List<Process> dependencies = new List<Process>();
+		// the (name, object) of sub-processes this one runs after that were not in the tree yet when asked for
+		private readonly List<KeyValuePair<string, object>> awaited = new List<KeyValuePair<string, object>>();
 		private Dictionary<string, object> dataValues;
 		// Not sent with a process: a sub-process sent alone arrives as a head; a head's children get it back
 		// (RestoreParents).
@@ -183,7 +185,19 @@ namespace VCLib.Common
 		/// </summary>
 		public IList<Process> Dependencies
 		{
-			get { return dependencies.AsReadOnly(); }
+			get
+			{
+				foreach (var wait in awaited.ToList())
+				{
+					var other = FindInHead(wait.Key, wait.Value);
+					if (other != null)
+					{
+						awaited.Remove(wait);
+						SetDependencyOn(other);
+					}
+				}
+				return dependencies.AsReadOnly();
+			}
 		}
 
 		public int StatusPercent { get; private set; }
@@ -332,13 +346,21 @@ namespace VCLib.Common
 		}
 
 		/// <summary>
-		/// This process runs after the sub-process of the same head named processName whose object is obj.
+		/// This process runs after the sub-process of the same head named processName whose object is obj, also when
+		/// that one is added later (a delete's KERNEL_DELETE is added after its Before observers ran).
 		/// </summary>
 		public void SetDependencyOn(string processName, object obj)
 		{
-			var other = GetHeadProcess().All().FirstOrDefault(p => p != this && p.Name == processName && ReferenceEquals(p.Object, obj));
+			var other = FindInHead(processName, obj);
 			if (other != null)
 				SetDependencyOn(other);
+			else
+				awaited.Add(new KeyValuePair<string, object>(processName, obj));
+		}
+
+		private Process FindInHead(string processName, object obj)
+		{
+			return GetHeadProcess().All().FirstOrDefault(p => p != this && p.Name == processName && ReferenceEquals(p.Object, obj));
 		}
 
 		public void SetDependencyOn(Process process)

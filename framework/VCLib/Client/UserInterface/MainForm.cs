@@ -61,7 +61,8 @@ namespace VCLib.Client.UserInterface
 					activated.OnActivated(tabs, EventArgs.Empty);
 			};
 			toolBarPanel = new ToolStripPanel { Dock = DockStyle.Top };
-			mainMenu = new MenuStrip { Dock = DockStyle.Top, Name = "mainMenu" };
+			// the menus wrap to more rows when the window is too narrow for them (Mono's menu strip does not overflow)
+			mainMenu = new MenuStrip { Dock = DockStyle.Top, Name = "mainMenu", LayoutStyle = ToolStripLayoutStyle.Flow };
 			statusStrip = new StatusStrip { Name = "statusStrip" };
 			userLabel = new ToolStripStatusLabel { Name = "userLabel" };
 			serverLabel = new ToolStripStatusLabel { Name = "serverLabel", Spring = true, TextAlign = ContentAlignment.MiddleLeft };
@@ -299,6 +300,7 @@ namespace VCLib.Client.UserInterface
 			var help = new ToolStripMenuItem("Справка");
 			help.DropDownItems.Add(new ToolStripMenuItem("О программе", null, (s, e) => ShowAbout()));
 			mainMenu.Items.Add(help);
+			FitDropDowns(mainMenu.Items, Screen.GetWorkingArea(this).Height * 3 / 4);
 			mainMenu.ResumeLayout();
 
 			toolBarPanel.SuspendLayout();
@@ -353,6 +355,31 @@ namespace VCLib.Client.UserInterface
 				RemoveEmpty(item.DropDownItems, child);
 			if (item.Tag == SubmenuTag && item.DropDownItems.OfType<ToolStripMenuItem>().Count() == 0)
 				owner.Remove(item);
+		}
+
+		/// <summary>
+		/// Mono's drop-downs do not scroll: the items of a drop-down taller than height go on in a submenu "Ещё" at its end.
+		/// </summary>
+		private static void FitDropDowns(ToolStripItemCollection items, int height)
+		{
+			foreach (var item in items.OfType<ToolStripMenuItem>().Where(i => i.HasDropDownItems).ToList())
+			{
+				var dropDown = item.DropDownItems;
+				item.DropDown.PerformLayout();
+				var fit = dropDown.Cast<ToolStripItem>().TakeWhile(i => i.Bounds.Bottom <= height).Count() - 1;
+				if (fit > 0 && fit < dropDown.Count - 1)
+				{
+					var more = new ToolStripMenuItem("Ещё") { Tag = SubmenuTag };
+					while (dropDown.Count > fit)
+					{
+						var moved = dropDown[fit];
+						dropDown.RemoveAt(fit);
+						more.DropDownItems.Add(moved);
+					}
+					dropDown.Add(more);
+				}
+				FitDropDowns(dropDown, height);
+			}
 		}
 
 		private ToolStripMenuItem MenuItemFor(Command command, CommandItem item)
