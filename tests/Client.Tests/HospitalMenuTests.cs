@@ -57,7 +57,7 @@ namespace Client.Tests
 
 				var top = window.MainMenu.Items.OfType<ToolStripMenuItem>().ToList();
 				Assert.Equal(("Файл," + TopMenus + ",Окна,Справка").Split(','), top.Select(i => i.Text).ToArray());
-				Assert.All(top, i => Assert.True(i.Bounds.Right <= window.MainMenu.Width && i.Bounds.Bottom <= window.MainMenu.Height, i.Text + " " + i.Bounds));
+				Assert.All(top, i => Assert.True(i.Placement == ToolStripItemPlacement.Main && i.Bounds.Right <= window.MainMenu.Width, i.Text + " " + i.Placement + " " + i.Bounds));
 				// the drop-down of the dictionaries holds all 60 in their order, none below the screen
 				var items = top[3].DropDownItems;
 				var reached = items.OfType<ToolStripMenuItem>().SelectMany(i => i.HasDropDownItems ? i.DropDownItems.Cast<ToolStripItem>() : new[] { i }).Select(i => i.Text).ToArray();
