@@ -58,12 +58,15 @@ namespace Client.Tests
 				var top = window.MainMenu.Items.OfType<ToolStripMenuItem>().ToList();
 				Assert.Equal(("Файл," + TopMenus + ",Окна,Справка").Split(','), top.Select(i => i.Text).ToArray());
 				Assert.All(top, i => Assert.True(i.Placement == ToolStripItemPlacement.Main && i.Bounds.Right <= window.MainMenu.Width, i.Text + " " + i.Placement + " " + i.Bounds));
-				// the drop-down of the dictionaries holds all 60 in their order, none below the screen
+				// the drop-down of the dictionaries, opened, holds all 60 in their order, none below the screen
+				top[3].ShowDropDown();
+				Application.DoEvents();
 				var items = top[3].DropDownItems;
 				var reached = items.OfType<ToolStripMenuItem>().SelectMany(i => i.HasDropDownItems ? i.DropDownItems.Cast<ToolStripItem>() : new[] { i }).Select(i => i.Text).ToArray();
 				Assert.Equal(new[] { "Справочники 1" }.Concat(Enumerable.Range(0, 60).Select(i => "Справочник " + i)).ToArray(), reached);
 				top[3].DropDown.PerformLayout();
 				Assert.True(top[3].DropDown.PreferredSize.Height <= Screen.PrimaryScreen.WorkingArea.Height - window.MainMenu.Bottom, top[3].DropDown.PreferredSize.ToString());
+				top[3].HideDropDown();
 			}
 		}
 

@@ -358,28 +358,37 @@ namespace VCLib.Client.UserInterface
 		}
 
 		/// <summary>
-		/// Mono's drop-downs do not scroll: the items of a drop-down taller than height go on in a submenu "Ещё" at its end.
+		/// Mono's drop-downs do not scroll: when a drop-down taller than height opens, its items past that go on in a submenu
+		/// "Ещё" at its end.
 		/// </summary>
 		private static void FitDropDowns(ToolStripItemCollection items, int height)
 		{
 			foreach (var item in items.OfType<ToolStripMenuItem>().Where(i => i.HasDropDownItems).ToList())
 			{
+				FitDropDown(item, height);
+				FitDropDowns(item.DropDownItems, height);
+			}
+		}
+
+		private static void FitDropDown(ToolStripMenuItem item, int height)
+		{
+			item.DropDownOpening += (sender, e) =>
+			{
 				var dropDown = item.DropDownItems;
 				item.DropDown.PerformLayout();
 				var fit = dropDown.Cast<ToolStripItem>().TakeWhile(i => i.Bounds.Bottom <= height).Count() - 1;
-				if (fit > 0 && fit < dropDown.Count - 1)
+				if (fit <= 0 || fit >= dropDown.Count - 1)
+					return;
+				var more = new ToolStripMenuItem("Ещё") { Tag = SubmenuTag };
+				while (dropDown.Count > fit)
 				{
-					var more = new ToolStripMenuItem("Ещё") { Tag = SubmenuTag };
-					while (dropDown.Count > fit)
-					{
-						var moved = dropDown[fit];
-						dropDown.RemoveAt(fit);
-						more.DropDownItems.Add(moved);
-					}
-					dropDown.Add(more);
+					var moved = dropDown[fit];
+					dropDown.RemoveAt(fit);
+					more.DropDownItems.Add(moved);
 				}
-				FitDropDowns(dropDown, height);
-			}
+				dropDown.Add(more);
+				FitDropDown(more, height);
+			};
 		}
 
 		private ToolStripMenuItem MenuItemFor(Command command, CommandItem item)
