@@ -253,6 +253,8 @@ namespace AKUZ.Entities
 			// An explicitly passed null args array throws here, before any number is requested.
 			object[] ar = new object[args.Length + 1];
 			args.CopyTo(ar, 1);
+			if (nameFormat == null || displayFormat == null)
+				throw new VCLib.Exceptions.ClientInformationException("Не задан шаблон " + (nameFormat == null ? "формирования" : "отображения") + " номера.");
 
 			// The counter name must be fully built before the number is drawn, which is why
 			// formatting takes two passes over the same array.

@@ -82,6 +82,44 @@ namespace Client.Tests
 			}
 		}
 
+		// A form whose designer gives it no caption (LpuMainForm, BranchForm, UserForm ...) is captioned by its object.
+		[Fact]
+		public void ADataFormWithoutCaptionIsCaptionedByItsObject()
+		{
+			var address = new Apartment().GetInstance(ORG_ADDRESS._Entity, true);
+			using (var form = new AKUZ.Client.OrgAddressForm { Data = address })
+				Assert.Equal(address.Description.Description + " (новый)", form.Caption);
+		}
+
+		// Поиск амбулаторной карты: the Адрес box (the patient's address by its display name) shows the address.
+		[Fact]
+		public void ThePatientsAddressIsShownByItsText()
+		{
+			var patient = (PATIENT)new Apartment().GetInstance(PATIENT._Entity, true);
+			patient.AddressReal = (PATIENT_ADDRESS)patient.Apartment.GetInstance(PATIENT_ADDRESS._Entity, true);
+			patient.AddressReal.Address.Value = "г. Казань, ул. Баумана, д. 1";
+
+			Assert.Equal("г. Казань, ул. Баумана, д. 1", patient.GetAttribute(new PriteTra.Expression.Path(PATIENT.sipAddressReal, BaseObject.SSDisplayName)));
+		}
+
+		// Паспорт МО › <МО> › Должности › Создать: the new post's begin date can be entered on the form as it opens.
+		[Fact]
+		public void ThePostFormShowsTheBeginDateOfANewPost()
+		{
+			var post = new Apartment().GetInstance(POST._Entity, true);
+			using (var window = new Form())
+			{
+				var form = new AKUZ.Client.SpecialistPostForm(AKUZ.Client.SpecialistPostForm.ResourceType.Post) { Data = post };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+
+				var box = form.Controls.OfType<Control>().SelectMany(All).OfType<VCLibDateBox>().Single(b => b.Name == "DateBeginDateBox");
+				Assert.True(box.Visible);
+				window.Close();
+			}
+		}
+
 		private static System.Collections.Generic.IEnumerable<Control> All(Control control)
 		{
 			return new[] { control }.Concat(control.Controls.OfType<Control>().SelectMany(All));

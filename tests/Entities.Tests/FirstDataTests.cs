@@ -129,5 +129,16 @@ namespace Entities.Tests
 				Assert.DoesNotContain(2, offered);
 			}
 		}
+
+		// A new card of an institution whose settings have no card-number format: the user is told which setting is missing.
+		[Fact]
+		public void AMissingCardNumberFormatIsNamedToTheUser()
+		{
+			var settings = (LPU_SETTINGS)new Apartment().GetInstance(LPU_SETTINGS._Entity, true);
+
+			var error = Assert.Throws<VCLib.Exceptions.ClientInformationException>(() => GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity,
+				settings.CardNumberNameFormat.Value, settings.CardNumberDisplayFormat.Value, DateTime.Now, "101"));
+			Assert.Contains("формирования номера", error.Message);
+		}
 	}
 }

@@ -260,6 +260,8 @@ namespace AKUZ.Client
             this.label3.Name = "label3";
             this.RateNumBox.Name = "RateNumBox";
             AddedFormLayout.AddRow(this.formLayoutTable, "Ставка", this.RateNumBox);
+            AddedFormLayout.AddRow(this.formLayoutTable, "Путь к атрибуту 'Дата начала работы'.", this.DateBeginDateBox);
+            AddedFormLayout.AddRow(this.formLayoutTable, "Путь к атрибуту 'Дата окончания работы'.", this.DateEndDateBox);
             this.PostTypeLinkBox.Name = "PostTypeLinkBox";
             AddedFormLayout.AddRow(this.formLayoutTable, "Путь к атрибуту 'Тип должности'.", this.PostTypeLinkBox);
             this.label4.Name = "label4";
@@ -298,10 +300,8 @@ namespace AKUZ.Client
             this.delUserLinkLabel.Text = "delUserLink";
             AddedFormLayout.AddRow(this.PostUsersTabPageLayoutTable, "", this.delUserLinkLabel);
             this.DateEndDateBox.Name = "DateEndDateBox";
-            AddedFormLayout.AddRow(this.PostUsersTabPageLayoutTable, "Путь к атрибуту 'Дата окончания работы'.", this.DateEndDateBox);
             this.label5.Name = "label5";
             this.DateBeginDateBox.Name = "DateBeginDateBox";
-            AddedFormLayout.AddRow(this.PostUsersTabPageLayoutTable, "Путь к атрибуту 'Дата начала работы'.", this.DateBeginDateBox);
             this.label8.Name = "label8";
             this.UsersListView.Columns.Add(this.columnHeader1);
             this.columnHeader1.Text = "columnHeader1";
