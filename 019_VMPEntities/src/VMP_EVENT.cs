@@ -105,6 +105,18 @@ namespace VMP.Entities
             return new VMP_EVENT(DataName);
         }
 
+        /// <summary>
+        /// A new case is created (status Created) on today's date, with its own patient's details (PATIENT_INFO) in
+        /// its apartment, which the case form shows and the module's UpdatePatient fills.
+        /// </summary>
+        protected override void Initialize()
+        {
+            base.Initialize();
+            EventDate.Value = LocalConfiguration.GetDateTime().Date;
+            CurrentStatus.Value = (int)CurrentStatusEnum.Created;
+            PatientInfo = PATIENT_INFO.GetInstance(true, Apartment);
+        }
+
         #endregion
 
         #region Properties

@@ -50,13 +50,17 @@ namespace AKUZ.Server
 			schet.FetchAttributes.Add(new Path(SCHET.sicSchetBuilders, Step.All));
 			schet.Fetch();
 			WARRANTY_PROGRAM program = schet.WarrantyProgram;
-			program.FetchAttributes = new PathsCollection();
-			program.FetchAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, Step.All));
-			program.FetchAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sicWarrantyProgramItems, Step.All));
-			program.FetchAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sicWarrantyProgramFields, Step.All));
-			program.FetchAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sicWarrantyProgramGroupFields, Step.All));
-			program.FetchAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sicWarrantyProgramGroupSorts, Step.All));
-			program.Fetch();
+			// an invoice without a program has no builders: the builder then says that it made no rows
+			if (program != null)
+			{
+				program.FetchAttributes = new PathsCollection();
+				program.FetchAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, Step.All));
+				program.FetchAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sicWarrantyProgramItems, Step.All));
+				program.FetchAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sicWarrantyProgramFields, Step.All));
+				program.FetchAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sicWarrantyProgramGroupFields, Step.All));
+				program.FetchAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sicWarrantyProgramGroupSorts, Step.All));
+				program.Fetch();
+			}
 
 			Dictionary<string, SCHET_DOKT> doctors = new Dictionary<string, SCHET_DOKT>();
 			SchetReestrBuilder builder = new SchetReestrBuilder(schet, doctors, _enumHolder.Get<HolderBase>());
