@@ -39,6 +39,12 @@ namespace STOR.Entities
 		public const string aRestOnDay = "RestOnDay";
 		public const string pDefaultPackageType = "DefaultPackageType";
 		public const string cRemainsLinkPackageTypes = "RemainsLinkPackageTypes";
+		/// <summary>Calculated: the amount left (Amount).</summary>
+		public const string acAmount = "cAmount";
+		/// <summary>Calculated: the link of the remains' own package (PackageType), the unit of its price.</summary>
+		public const string pcUnitPrice = "cUnitPrice";
+		/// <summary>Calculated: the link of the package it is written off in (DefaultPackageType, else PackageType).</summary>
+		public const string pcWriteOff = "cWriteOff";
 		#endregion
 
 		#region Object description
@@ -218,6 +224,43 @@ namespace STOR.Entities
 
 		#region Methods
 		/// <summary>
+		/// The calculated attributes that the write-off forms read with the remains (cAmount, cUnitPrice, cWriteOff).
+		/// </summary>
+		protected override void CalculateAttribute(IObjectField of, StepString step)
+		{
+			switch (of.Description.Name)
+			{
+				case acAmount:
+					of.Value = Amount.IsNull ? (object)null : Amount.Value;
+					break;
+				case pcUnitPrice:
+					of.Value = GetPackageTypeLink(PackageType);
+					break;
+				case pcWriteOff:
+					of.Value = GetPackageTypeLink(DefaultPackageType ?? PackageType);
+					break;
+				default:
+					base.CalculateAttribute(of, step);
+					break;
+			}
+		}
+
+		/// <summary>
+		/// The remains' link (REMAINS_LINK_PACKAGE_TYPE) to the package; null when it has none.
+		/// </summary>
+		private REMAINS_LINK_PACKAGE_TYPE GetPackageTypeLink(PHARM.Entities.PACKAGE_TYPE packageType)
+		{
+			if (packageType == null)
+				return null;
+			foreach (BaseObject link in RemainsLinkPackageTypes)
+			{
+				if (BaseObject.Equals(((REMAINS_LINK_PACKAGE_TYPE)link).PackageType, packageType))
+					return (REMAINS_LINK_PACKAGE_TYPE)link;
+			}
+			return null;
+		}
+
+		/// <summary>
 		/// True when the batch holds the given product (its BillOfGoods is the same object).
 		/// </summary>
 		public static bool EqualsProduct(REMAINS remains, PHARM.Entities.BILL_OF_GOODS billOfGoods)
@@ -231,9 +274,9 @@ namespace STOR.Entities
 		public static readonly StepString sipStorage = new StepString(pStorage);
 		public static readonly StepString siaAmount = new StepString(aAmount);
 		public static readonly StepString sipBillOfGoods = new StepString(pBillOfGoods);
-		public static readonly StepString sipcUnitPrice = new StepString("cUnitPrice");
+		public static readonly StepString sipcUnitPrice = new StepString(pcUnitPrice);
 		public static readonly StepString siaPackageCoefficient = new StepString(aPackageCoefficient);
-		public static readonly StepString sipcWriteOff = new StepString("cWriteOff");
+		public static readonly StepString sipcWriteOff = new StepString(pcWriteOff);
 		public static readonly StepString siaPackageCoefficientType = new StepString(aPackageCoefficientType);
 		public static readonly StepString siaComment = new StepString(aComment);
 		public static readonly StepString sichVAT = new StepString(chVAT);
@@ -251,7 +294,7 @@ namespace STOR.Entities
 		public static readonly StepString sipSupplierContract = new StepString(pSupplierContract);
 		public static readonly StepString sipSupplierContractAbr = new StepString(pSupplierContractAbr);
 		public static readonly StepString siaRestOnDay = new StepString(aRestOnDay);
-		public static readonly StepString siacAmount = new StepString("cAmount");
+		public static readonly StepString siacAmount = new StepString(acAmount);
 		public static readonly StepString sipDefaultPackageType = new StepString(pDefaultPackageType);
 		public static readonly StepString sicRemainsLinkPackageTypes = new StepString(cRemainsLinkPackageTypes);
 		#endregion

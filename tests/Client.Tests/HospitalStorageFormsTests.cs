@@ -62,12 +62,15 @@ namespace Client.Tests
 		[Fact]
 		public void OperatorEntersATransferToAnotherDivision()
 		{
-			var other = Saved<DIVISION>(DIVISION._Entity, d => { d.Branch = db.Post.Division.Branch; d.Name.Value = "Хирургическое"; });
-			var chart = Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = 41; m.Division = db.Post.Division; });
 			MOVEMENTS_DIVISION entered = null;
+			DIVISION other;
+			BaseObject chart;
 			using (var window = new TestMainForm("HospitalOperatorClientModule"))
 			{
 				window.Show();
+				// a new chart takes its defaults from the lists' holder, which the window runs
+				other = Saved<DIVISION>(DIVISION._Entity, d => { d.Branch = db.Post.Division.Branch; d.Name.Value = "Хирургическое"; });
+				chart = Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = 41; m.Division = db.Post.Division; });
 				WhenModal(dialog =>
 				{
 					var form = dialog.Controls.OfType<AKUZ.Client.MovementsDivisionOperatorForm>().Single();
@@ -95,12 +98,12 @@ namespace Client.Tests
 		[Fact]
 		public void AdmittedTodayAreListed()
 		{
-			var card = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = "Поступов"; p.FIO.Value = "Поступов Петр"; }));
-			var stay = Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = card);
-			Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = 42; m.EmergencyEvent = stay; m.Division = db.Post.Division; m.MovementDate.Value = LocalConfiguration.GetDateTime(); });
 			using (var window = new TestMainForm("HospitalWardClientModule"))
 			{
 				window.Show();
+				var card = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = "Поступов"; p.FIO.Value = "Поступов Петр"; }));
+				var stay = Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = card);
+				Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = 42; m.EmergencyEvent = stay; m.Division = db.Post.Division; m.MovementDate.Value = LocalConfiguration.GetDateTime(); });
 				new Process("PatientList").Run();
 				Application.DoEvents();
 				var form = Assert.IsType<AKUZ.Client.AdmittedToHospitalForm>(window.OpenForms.Single());
@@ -116,16 +119,19 @@ namespace Client.Tests
 		{
 			var storage = Saved<STOR.Entities.STORAGE>(STOR.Entities.STORAGE._Entity, s => { s.Mark.Value = false; s.AutomaticWritingOff.Value = false; });
 			Saved<STOR.Entities.USER_STORAGE_LINK>(STOR.Entities.USER_STORAGE_LINK._Entity, l => { l.Storage = storage; l.Users = db.User; });
-			if (STOR.Entities.MARK_SCHEMES.GetInstance(STOR.Client.StorageClientModule.MarkSchemeDefault).IsNew)
-				Saved<STOR.Entities.MARK_SCHEMES>(STOR.Entities.MARK_SCHEMES._Entity, m => { m.MarkSchemesID.Value = STOR.Client.StorageClientModule.MarkSchemeDefault; m.Code.Value = STOR.Client.StorageClientModule.MarkSchemeDefault; });
+			Saved<STOR.Entities.MARK_SCHEMES>(STOR.Entities.MARK_SCHEMES._Entity, m => { m.MarkSchemesID.Value = STOR.Client.StorageClientModule.MarkSchemeDefault; m.Code.Value = STOR.Client.StorageClientModule.MarkSchemeDefault; });
 			var goods = Saved<PHARM.Entities.BILL_OF_GOODS>(PHARM.Entities.BILL_OF_GOODS._Entity, g => g.OtherID.Value = 500);
 			Saved<STOR.Entities.REMAINS>(STOR.Entities.REMAINS._Entity, r => { r.Storage = storage; r.BillOfGoods = goods; r.Amount.Value = 10m; r.Price.Value = 2m; });
 			var day = new DateTime(2026, 12, 16);
 			var card = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Списанов"));
 			var service = Saved<HOSPITAL_SERVICE>(HOSPITAL_SERVICE._Entity, h => { h.AmbulanceCard = card; h.Post = db.Post; h.PostingDate.Value = day; });
+			// the server's storage holder, which cleans and posts invoices
+			var holder = (BaseHandler)Activator.CreateInstance(typeof(AKUZ.Server.CreateSchetReestrProcessHandler).Assembly.GetType("AKUZ.Server.Holders.AKUZStorageProcessHolder", true), true);
+			ServerProcessor.Register(holder);
 			using (var window = new TestMainForm("AKUZStorageClientModule", "WriteOffHospitalServices"))
 			{
 				window.Show();
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new ServerProcessor();
 				// AdditionalHospitalServicesForm's write-off: the rows of the storage's remains, of which the nurse gives one
 				WhenModal(dialog =>
 				{
@@ -153,7 +159,9 @@ namespace Client.Tests
 				var item = Assert.IsType<STOR.Entities.INVOICE_ITEM>(Assert.Single(stored.InvoiceItems.Cast<object>()));
 				Assert.Equal(1m, item.Amount.Value);
 				Assert.Equal(goods.PrimaryKey, item.BillOfGoods.PrimaryKey);
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
 			}
+			ServerProcessor.Unregister(holder);
 		}
 
 		/// <summary>

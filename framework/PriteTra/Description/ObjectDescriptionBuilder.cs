@@ -74,6 +74,7 @@ namespace PriteTra.Description
 			{ "AKUZ.FRBT_CARD_POST_MORTEM_DETECTION.TubLocations", "AKUZ.FRBT_TUBERCULOSIS_LOCALIZATION.FrbtCardPostMortemDetection" },
 			{ "AKUZ.FRMO_airAmbulance.FrmoReanimobileAddressess", "AKUZ.FRMO_helipadAddresses.FrmoAirAmbulance" },
 			{ "AKUZ.GUARANTEE_PAY_LETTER.GuaranteeLinkMedservices", "AKUZ.PAYMENT_GUARANTEE.GuaranteePayLetter" },
+			{ "AKUZ.HOSPITAL_SERVICE.PatientAppointmentExecutions", "AKUZ.PATIENT_APPOINTMENT_EXECUTION.HospitalService" },
 			{ "AKUZ.HOSPITAL_STANDART_APPLICATION_HISTORY.StandartCollectionApplicationHistorys", "AKUZ.HOSPITAL_STANDART_APPLICATION_HISTORY.HospitalStandartApplicationHistory" },
 			{ "AKUZ.IPRA_MAIN.RequiredHelp", "AKUZ.IPRA_REQUIRED_HELP.IpraMain" },
 			{ "AKUZ.IPRA_PERSON.Phones", "AKUZ.IPRA_PHONES.IpraPerson" },
