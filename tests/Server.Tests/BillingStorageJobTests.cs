@@ -49,7 +49,15 @@ namespace Server.Tests
 				g.DatePath.Value = "VisitDate";
 			});
 			Saved<WARRANTY_PROGRAM_ITEM>(a, WARRANTY_PROGRAM_ITEM._Entity, i => { i.WarrantyProgramGroup = group; i.Code.Value = "POS1"; });
-			var patient = Saved<PATIENT>(a, PATIENT._Entity, p => { p.LastName.Value = "Visit"; p.Birthday.Value = new DateTime(1970, 1, 1); });
+			// the register row holds the patient's sex (W), document type and address
+			var patient = Saved<PATIENT>(a, PATIENT._Entity, p =>
+			{
+				p.LastName.Value = "Visit";
+				p.Birthday.Value = new DateTime(1970, 1, 1);
+				p.Sex = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 92001; e.Code.Value = 1; });
+				p.DocType = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 92002; e.Alias.Value = "14"; });
+				p.AddressReal = Saved<PATIENT_ADDRESS>(a, PATIENT_ADDRESS._Entity, d => { });
+			});
 			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Patient = patient; c.CardLpu = lpu; c.Number.Value = "BV-1"; });
 			var ambulanceEvent = Saved<AMBULANCE_EVENT>(a, AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = card);
 			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }));
