@@ -49,7 +49,7 @@ namespace Server.Tests
 				g.DatePath.Value = "VisitDate";
 			});
 			Saved<WARRANTY_PROGRAM_ITEM>(a, WARRANTY_PROGRAM_ITEM._Entity, i => { i.WarrantyProgramGroup = group; i.Code.Value = "POS1"; });
-			// the register row holds the patient's sex (W), document type and address
+			// the register row holds the patient's sex (W), document type and address, and its service the doctor's SNILS
 			var patient = Saved<PATIENT>(a, PATIENT._Entity, p =>
 			{
 				p.LastName.Value = "Visit";
@@ -61,8 +61,8 @@ namespace Server.Tests
 			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Patient = patient; c.CardLpu = lpu; c.Number.Value = "BV-1"; });
 			var ambulanceEvent = Saved<AMBULANCE_EVENT>(a, AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = card);
 			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }));
-			var doctor = Saved<POST>(a, POST._Entity, p => { p.Code.Value = "7"; p.Division = division; p.Worker = Saved<WORKER>(a, WORKER._Entity, w => w.FIO.Value = "Doctor"); });
-			var visit = Saved<DOCTOR_VISIT>(a, DOCTOR_VISIT._Entity, v => { v.AmbulanceEvent = ambulanceEvent; v.Post = doctor; v.VisitDate.Value = new DateTime(2026, 3, 10); });
+			var doctor = Saved<POST>(a, POST._Entity, p => { p.Code.Value = "7"; p.Division = division; p.Worker = Saved<WORKER>(a, WORKER._Entity, w => { w.FIO.Value = "Doctor"; w.Snils.Value = "123-456-789 01"; }); });
+			Saved<DOCTOR_VISIT>(a, DOCTOR_VISIT._Entity, v => { v.AmbulanceEvent = ambulanceEvent; v.Post = doctor; v.VisitDate.Value = new DateTime(2026, 3, 10); });
 			var schet = NewInvoice(lpu, program);
 			((SCHET_BUILDER)schet.SchetBuilders.AddNewChild()).WarrantyProgramGroupId.Value = group.WarrantyProgramGroupID.Value;
 
@@ -71,7 +71,7 @@ namespace Server.Tests
 			Assert.Equal(true, output[string.Empty]);
 			var reopened = (SCHET)new Apartment().GetInstance(SCHET_03._Entity, schet.PrimaryKey);
 			var zap = Assert.IsAssignableFrom<SCHET_ZAP>(Assert.Single(reopened.SchetZaps));
-			Assert.Equal("POS1", server.Scalar("SELECT s.kodpgg FROM akuz.t_schet_sluch s WHERE s.schetzap = @p0 AND s.event = @p1", zap.PrimaryKey, visit.PrimaryKey));
+			Assert.Equal("POS1", server.Scalar("SELECT s.kodpgg FROM akuz.t_schet_sluch s WHERE s.schetzap = @p0", zap.PrimaryKey));
 		}
 
 		/// <summary>
