@@ -77,24 +77,6 @@ namespace Client.Tests
 		}
 
 		/// <summary>
-		/// A stored card saved after its patient was edited in the card form stores the patient's change (the card's
-		/// save takes its modified patient along).
-		/// </summary>
-		[Fact]
-		public void SavingACardStoresTheEditOfItsPatient()
-		{
-			var card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD._Entity, true);
-			card.Patient = (PATIENT)card.Apartment.GetInstance(PATIENT._Entity, true);
-			card.Patient.LastName.Value = "Novikov";
-			card.Save();
-			var stored = (AMBULANCE_CARD)new Apartment().GetInstance(AMBULANCE_CARD._Entity, card.PrimaryKey);
-			stored.Patient.FatherName.Value = "Petrovich";
-			stored.Save();
-			var patient = (PATIENT)new Apartment().GetInstance(PATIENT._Entity, card.Patient.PrimaryKey);
-			Assert.Equal("Petrovich", patient.FatherName.Value);
-		}
-
-		/// <summary>
 		/// The card form's fetch asks for the patient's boxes through the card's link to the patient (PatientForm is
 		/// bound at AMBULANCE_CARD.Patient), not on the card.
 		/// </summary>

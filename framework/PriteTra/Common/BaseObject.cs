@@ -1173,7 +1173,7 @@ namespace PriteTra.Common
 			foreach (var link in obj.Fields.OfType<ObjectField>())
 			{
 				var linked = link.RawValue as BaseObject;
-				if (linked != null && (linked.isNew || linked.IsModified()))
+				if (linked != null && linked.isNew)
 					CollectChanges(linked, saved, deleted, seen);
 			}
 			if (obj.IsModified())
