@@ -26,6 +26,8 @@ namespace PriteTra.UI
 		public PriteTra.Common.UI.StandardListFormParameters ListParams;
 
 		private readonly ToolStrip toolStrip;
+		private readonly ToolStripButton createButton;
+		private readonly ContextMenuStrip createMenu = new ContextMenuStrip();
 		private readonly TextBox filterBox;
 		private static readonly Dictionary<string, string> savedFilters = new Dictionary<string, string>();
 		private readonly ListView listView;
@@ -41,7 +43,7 @@ namespace PriteTra.UI
 		{
 			toolStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
 			toolStrip.Items.Add(new ToolStripButton("Обновить", null, (s, e) => LoadObjects(true)));
-			toolStrip.Items.Add(new ToolStripButton("Создать", null, (s, e) => CreateObject()));
+			toolStrip.Items.Add(createButton = new ToolStripButton("Создать", null, (s, e) => CreateObject()));
 			toolStrip.Items.Add(new ToolStripButton("Открыть", null, (s, e) => OpenSelected()));
 			var filterPanel = new Panel { Dock = DockStyle.Top, Height = 28 };
 			filterBox = new TextBox { Name = "filterBox", Location = new Point(64, 3), Width = 260 };
@@ -639,10 +641,51 @@ namespace PriteTra.UI
 			}
 		}
 
+		private void AddCreateCommands(CommandCollection commands, List<ProcessCommand> creates)
+		{
+			if (commands == null)
+				return;
+			foreach (var command in commands.Select(item => item.Command).OfType<ProcessCommand>())
+			{
+				var create = command.Process as ListCreateProcess;
+				if (create != null && BaseObject.IsInheritedFrom(ListParams.Entity, create.EntityName, true) && !creates.Any(c => c.Name == command.Name))
+					creates.Add(command);
+			}
+			foreach (var collection in commands.Collections)
+				AddCreateCommands(collection, creates);
+		}
+
 		private void CreateObject()
 		{
 			if (ListParams == null)
 				return;
+			// The list of a base entity offers the modules' menu and toolbar commands that create its derived entities
+			// (the home calls' journal: «Вызов на дом», «Вызов из скорой»), in their own contexts.
+			var creates = new List<ProcessCommand>();
+			if (PriteTra.Client.ClientModules.ClientModulesProcessor.Current != null)
+				AddCreateCommands(PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Commands, creates);
+			if (creates.Count > 0)
+			{
+				createMenu.Items.Clear();
+				foreach (var command in creates)
+				{
+					var run = command;
+					createMenu.Items.Add(run.Name, null, (s, e) =>
+					{
+						try
+						{
+							run.Run(null, null, this);
+							LoadObjects(true);
+						}
+						catch (Exception ex)
+						{
+							MessageBox.Show(this, ex.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						}
+					});
+				}
+				createMenu.Show(toolStrip, createButton.Bounds.Left, createButton.Bounds.Bottom);
+				return;
+			}
 			try
 			{
 				var create = new VCLib.Common.Process(VCLib.Entities.VCLibDataObject.CreateProcessName, ListParams.Entity);

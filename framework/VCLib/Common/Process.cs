@@ -550,12 +550,11 @@ namespace VCLib.Common
 
 		/// <summary>
 		/// A new process with the name, object and parameters of this one (no sub-processes, no data values), to
-		/// run a command's process again; a list's create process (ListCreateProcess) gets a new object.
+		/// run a command's process again.
 		/// </summary>
-		public Process Clone()
+		public virtual Process Clone()
 		{
-			var entity = GetParameterValue(PriteTra.Processes.UI.ListCreateProcess.EntityParameter) as string;
-			var clone = new Process(Name, entity != null ? PriteTra.Common.BaseObject.GetInstance(entity, true) : Object) { NeedTransaction = NeedTransaction, SendOnServer = SendOnServer, NeedReturnObject = NeedReturnObject };
+			var clone = new Process(Name, Object) { NeedTransaction = NeedTransaction, SendOnServer = SendOnServer, NeedReturnObject = NeedReturnObject };
 			foreach (var pair in parameters)
 				clone.parameters[pair.Key] = pair.Value;
 			return clone;

@@ -35,6 +35,11 @@ namespace PriteTra.Client.ClientModules
 		public static ClientModulesProcessor Current { get; private set; }
 
 		/// <summary>
+		/// The commands of the menus and toolbars that the loaded modules built (set by Load).
+		/// </summary>
+		public CommandCollection Commands { get; private set; }
+
+		/// <summary>
 		/// Where head processes go after the client: the server connection; none when working without a server.
 		/// </summary>
 		public IProcessRunner Server { get; set; }
@@ -75,6 +80,7 @@ namespace PriteTra.Client.ClientModules
 				Order(starter.Provider, info, visiting, order);
 			Starter.CurrentStarter = starter;
 			Current = this;
+			Commands = commands;
 			Process.Runner = this;
 			foreach (var info in order)
 			{

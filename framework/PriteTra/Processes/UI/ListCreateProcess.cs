@@ -6,14 +6,21 @@ namespace PriteTra.Processes.UI
 {
 	/// <summary>
 	/// Creates an object of an entity from a list and opens it in its form (COMMAND_OPEN_FORM) in the list's
-	/// context.
+	/// context; each copy made to run it again (a menu or toolbar command's run) makes a new object.
 	/// </summary>
-	public static class ListCreateProcess
+	[System.Serializable]
+	public class ListCreateProcess : Process
 	{
+		private ListCreateProcess(Process source, string entityName)
+			: base(source)
+		{
+			EntityName = entityName;
+		}
+
 		/// <summary>
-		/// The parameter that names the entity: each run of a command's copy of the process (Process.Clone) makes a new object of it.
+		/// The entity whose new object the process opens.
 		/// </summary>
-		public const string EntityParameter = "ListCreateEntity";
+		public string EntityName { get; private set; }
 
 		/// <summary>
 		/// The process that opens a new object of entityName (modal or not), in context, for the list owner; init
@@ -29,9 +36,14 @@ namespace PriteTra.Processes.UI
 			var obj = BaseObject.GetInstance(entityName, true);
 			if (init != null)
 				init(obj);
-			var process = OpenFormProcess.Create(obj, modal, context, owner);
-			process.SetParameterValue(EntityParameter, entityName);
-			return process;
+			return new ListCreateProcess(OpenFormProcess.Create(obj, modal, context, owner), entityName);
+		}
+
+		public override Process Clone()
+		{
+			var clone = base.Clone();
+			clone.Object = BaseObject.GetInstance(EntityName, true);
+			return clone;
 		}
 	}
 }
