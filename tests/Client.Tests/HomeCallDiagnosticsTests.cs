@@ -71,6 +71,17 @@ namespace Client.Tests
 			Assert.Equal("registry", open.GetParameterValue(PriteTra.Processes.UI.OpenFormProcess.Context));
 		}
 
+		/// <summary>
+		/// The district form (Паспорт МО › Лечебные учреждения › МО › Участки › «Создать», StateForm) builds its house
+		/// part, whose designer reads the form's resources.
+		/// </summary>
+		[Fact]
+		public void TheDistrictFormsHousePartIsBuilt()
+		{
+			using (var form = new AKUZ.Client.StateAddressHouseForm())
+				Assert.NotNull(form.Controls["InfoLabel"]);
+		}
+
 		private sealed class RecordingRunner : VCLib.Common.IProcessRunner
 		{
 			private readonly List<Process> opened;
