@@ -83,11 +83,11 @@ namespace AKUZ.Server
                 settings.Fetch(false); 
                 foreach (var connection in _authenticationHolder.Get<PriteTra.Authentication.AuthenticationHolder>().GetConnections())
                 {
-                    var user = (PriteTra.Common.BaseObject)connection.User;
+                    var user = connection.User as AKUZ.Entities.USERS;
                     // A user is notified when their branch belongs to the changed main
                     // organisation or when their branch is the changed branch itself.
-                    if ((settings.LpuMain != null && PriteTra.Common.BaseObject.Equals(user.GetAttribute(new PriteTra.Expression.Path(AKUZ.Entities.USERS.sipBranch, AKUZ.Entities.BRANCH.sipLpuMain)), settings.LpuMain)) ||
-                        (settings.Branch != null && PriteTra.Common.BaseObject.Equals(user.GetAttribute(new PriteTra.Expression.Path(AKUZ.Entities.USERS.sipBranch)), settings.Branch)))
+                    if (user != null && ((settings.LpuMain != null && PriteTra.Common.BaseObject.Equals(user.GetAttribute(new PriteTra.Expression.Path(AKUZ.Entities.USERS.sipBranch, AKUZ.Entities.BRANCH.sipLpuMain)), settings.LpuMain)) ||
+                        (settings.Branch != null && PriteTra.Common.BaseObject.Equals(user.GetAttribute(new PriteTra.Expression.Path(AKUZ.Entities.USERS.sipBranch)), settings.Branch))))
                     {
                         connection.SendProcess(new Process("RefreshLpuSettingsHolder"));
                     }

@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
+using System.Xml;
 using PriteTra.Common;
 
 namespace VCLib.Server.Holders
@@ -67,6 +69,10 @@ namespace VCLib.Server.Holders
 				Binding binding = new BasicHttpBinding();
 				if (addressing != null && addressing.Any(a => service.Key.StartsWith(a, StringComparison.Ordinal)))
 					binding = new CustomBinding(new TextMessageEncodingBindingElement(MessageVersion.Soap11WSAddressing10, System.Text.Encoding.UTF8), new HttpTransportBindingElement());
+				var elements = binding.CreateBindingElements();
+				var encoding = elements.Find<MessageEncodingBindingElement>();
+				elements[elements.IndexOf(encoding)] = new CheckedEncoding(encoding);
+				binding = new CustomBinding(elements);
 				var host = new ServiceHost(type, address);
 				try
 				{
@@ -121,6 +127,145 @@ namespace VCLib.Server.Holders
 					&& t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Any(m => m.IsDefined(typeof(OperationContractAttribute), false)))
 				.ToList();
 			return contracts.Where(c => !contracts.Any(o => o != c && c.IsAssignableFrom(o))).ToList();
+		}
+
+		/// <summary>
+		/// The binding's message encoding, which first reads the whole request as XML: Mono's HTTP channel answers nothing
+		/// to a request it cannot read as XML (and Mono's dispatcher no XML error at all), so such a request becomes a
+		/// message whose body reading fails with the XML error's message, which the service answers with a fault.
+		/// </summary>
+		private class CheckedEncoding : MessageEncodingBindingElement
+		{
+			private readonly MessageEncodingBindingElement encoding;
+
+			public CheckedEncoding(MessageEncodingBindingElement encoding)
+			{
+				this.encoding = encoding;
+			}
+
+			public override MessageVersion MessageVersion
+			{
+				get { return encoding.MessageVersion; }
+				set { encoding.MessageVersion = value; }
+			}
+
+			public override BindingElement Clone()
+			{
+				return new CheckedEncoding((MessageEncodingBindingElement)encoding.Clone());
+			}
+
+			public override MessageEncoderFactory CreateMessageEncoderFactory()
+			{
+				return new Factory(encoding.CreateMessageEncoderFactory());
+			}
+
+			public override IChannelListener<TChannel> BuildChannelListener<TChannel>(BindingContext context)
+			{
+				context.BindingParameters.Add(this);
+				return context.BuildInnerChannelListener<TChannel>();
+			}
+
+			private class Factory : MessageEncoderFactory
+			{
+				private readonly MessageEncoderFactory factory;
+
+				public Factory(MessageEncoderFactory factory)
+				{
+					this.factory = factory;
+				}
+
+				public override MessageEncoder Encoder
+				{
+					get { return new Encoder(factory.Encoder); }
+				}
+
+				public override MessageVersion MessageVersion
+				{
+					get { return factory.MessageVersion; }
+				}
+			}
+
+			private class Encoder : MessageEncoder
+			{
+				private readonly MessageEncoder encoder;
+
+				public Encoder(MessageEncoder encoder)
+				{
+					this.encoder = encoder;
+				}
+
+				public override string ContentType
+				{
+					get { return encoder.ContentType; }
+				}
+
+				public override string MediaType
+				{
+					get { return encoder.MediaType; }
+				}
+
+				public override MessageVersion MessageVersion
+				{
+					get { return encoder.MessageVersion; }
+				}
+
+				public override bool IsContentTypeSupported(string contentType)
+				{
+					return encoder.IsContentTypeSupported(contentType);
+				}
+
+				public override Message ReadMessage(ArraySegment<byte> buffer, BufferManager bufferManager, string contentType)
+				{
+					return encoder.ReadMessage(buffer, bufferManager, contentType);
+				}
+
+				public override Message ReadMessage(Stream stream, int maxSizeOfHeaders, string contentType)
+				{
+					var request = new MemoryStream();
+					stream.CopyTo(request);
+					try
+					{
+						request.Position = 0;
+						using (var reader = XmlReader.Create(request))
+							while (reader.Read())
+							{
+							}
+					}
+					catch (XmlException ex)
+					{
+						return Message.CreateMessage(MessageVersion, null, new Unreadable(ex));
+					}
+					request.Position = 0;
+					return encoder.ReadMessage(request, maxSizeOfHeaders, contentType);
+				}
+
+				public override void WriteMessage(Message message, Stream stream)
+				{
+					encoder.WriteMessage(message, stream);
+				}
+
+				public override ArraySegment<byte> WriteMessage(Message message, int maxMessageSize, BufferManager bufferManager, int messageOffset)
+				{
+					return encoder.WriteMessage(message, maxMessageSize, bufferManager, messageOffset);
+				}
+			}
+
+			// not an XmlException: Mono's dispatcher sends the fault of any other error
+			private class Unreadable : BodyWriter
+			{
+				private readonly XmlException error;
+
+				public Unreadable(XmlException error)
+					: base(false)
+				{
+					this.error = error;
+				}
+
+				protected override void OnWriteBodyContents(XmlDictionaryWriter writer)
+				{
+					throw new ProtocolException(error.Message, error);
+				}
+			}
 		}
 
 		/// <summary>
