@@ -326,7 +326,12 @@ namespace FIAS.Server
                         {
                             var directory = (process.GetParameterValue("UnpackFolder") as string) +
                                             $"\\{process.GetParameterValue("VersionId")}";
-                            archive.ExtractToDirectory(directory); //распаковали файлы в папку
+                            foreach (var entry in archive.Entries.Where(en => en.Name.Length > 0))
+                            {
+                                var file = System.IO.Path.Combine(directory, entry.FullName);
+                                Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+                                entry.ExtractToFile(file, true); //распаковали файлы в папку
+                            }
                             process.SetParameterValue("ParamZip", directory);
                             return directory;
                         }
