@@ -125,6 +125,7 @@ namespace FIAS.Client
 			toolStripFolderTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			toolStripFolderTextBox.Name = "toolStripFolderTextBox";
 			toolStripFolderTextBox.Size = new System.Drawing.Size(700, 25);
+			toolStripFolderTextBox.TextBox.MinimumSize = new System.Drawing.Size(700, 0);
 			toolStripFolderTextBox.ToolTipText = "Выбрать папку";
 			toolStripFolderTextBox.TextChanged += new System.EventHandler(toolStripFolderTextBox_TextChanged);
 			// 
