@@ -185,18 +185,23 @@ namespace VCLib.Common
 		/// </summary>
 		public IList<Process> Dependencies
 		{
-			get
+			get { return dependencies.AsReadOnly(); }
+		}
+
+		/// <summary>
+		/// Takes the awaited sub-processes (SetDependencyOn by name) that are in the head's tree now into Dependencies;
+		/// the server does it before it orders the sub-processes.
+		/// </summary>
+		internal void ResolveAwaited()
+		{
+			foreach (var wait in awaited.ToList())
 			{
-				foreach (var wait in awaited.ToList())
+				var other = FindInHead(wait.Key, wait.Value);
+				if (other != null)
 				{
-					var other = FindInHead(wait.Key, wait.Value);
-					if (other != null)
-					{
-						awaited.Remove(wait);
-						SetDependencyOn(other);
-					}
+					awaited.Remove(wait);
+					SetDependencyOn(other);
 				}
-				return dependencies.AsReadOnly();
 			}
 		}
 

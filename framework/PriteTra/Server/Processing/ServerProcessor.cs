@@ -277,6 +277,7 @@ namespace PriteTra.Server.Processing
 			while (pending.Count > 0)
 			{
 				// A sub-process waits for the pending ones it depends on (unless the parent disables sorting); a cycle runs in the order of adding.
+				pending.ForEach(p => p.ResolveAwaited());
 				var next = parent.DisableSorting ? pending[0] : pending.FirstOrDefault(p => !p.Dependencies.Any(d => pending.Contains(d) && d != p)) ?? pending[0];
 				pending.Remove(next);
 				RunOne(next, context);
