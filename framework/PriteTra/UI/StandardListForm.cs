@@ -32,7 +32,7 @@ namespace PriteTra.UI
 		private readonly StatusStrip statusStrip;
 		private readonly ToolStripStatusLabel countLabel;
 		private List<BaseObject> objects = new List<BaseObject>();
-		private List<string> columns = new List<string>();
+		private List<Path> columns = new List<Path>();
 		private string loadError;
 		private bool deferLoad;
 		private bool filterable = true;
@@ -386,7 +386,7 @@ namespace PriteTra.UI
 			var query = new Query(ListParams.Entity, Condition()) { Top = MaxRows };
 			var returned = new PathsCollection();
 			foreach (var column in columns)
-				returned.Add(new StepString(column));
+				returned.Add(column);
 			query.ReturnAttributes = returned;
 			loadError = null;
 			ToolStripProgressBar indicator = null;
@@ -419,8 +419,8 @@ namespace PriteTra.UI
 			listView.Columns.Clear();
 			foreach (var column in columns)
 			{
-				var attribute = description.Attributes[column];
-				listView.Columns.Add(attribute != null && !string.IsNullOrEmpty(attribute.Description) ? attribute.Description : column, 150);
+				var attribute = description.Attributes[column.ToString()];
+				listView.Columns.Add(attribute != null && !string.IsNullOrEmpty(attribute.Description) ? attribute.Description : column.ToString(), 150);
 			}
 			listView.EndUpdate();
 			ShowRows();
@@ -446,13 +446,13 @@ namespace PriteTra.UI
 			return new Criteria(ConditionType.And, hidden, preferred);
 		}
 
-		private List<string> ColumnsOf(IObjectDescription description)
+		private List<Path> ColumnsOf(IObjectDescription description)
 		{
 			if (ListParams.FetchAttributes != null && ListParams.FetchAttributes.Count > 0)
-				return ListParams.FetchAttributes.OfType<StepString>().Select(s => s.ToString()).ToList();
+				return ListParams.FetchAttributes.ToPathsList();
 			return description.Attributes
 				.Where(a => a.IsMappedToDB && (a.IsValue || a.IsChoice) && !a.IsPrimaryKey)
-				.Select(a => a.Name)
+				.Select(a => new Path(new StepString(a.Name)))
 				.ToList();
 		}
 
@@ -546,11 +546,11 @@ namespace PriteTra.UI
 			}
 		}
 
-		private static string Format(BaseObject obj, string attribute)
+		private static string Format(BaseObject obj, Path attribute)
 		{
 			try
 			{
-				var value = obj.GetAttribute(attribute);
+				object value = obj.GetAttribute(attribute);
 				if (value == null)
 					return string.Empty;
 				if (value is DateTime)

@@ -203,7 +203,9 @@ namespace VCLib.Client
 			administration.AddToMenu(ProcessCommand.CreateOpenListCommand(new StandardListFormParameters
 			{
 				Caption = "Пользователи",
-				Entity = UsersEntity
+				Entity = UsersEntity,
+				// a user is told by the login name (as the tree's users list of a cash machine shows them)
+				FetchAttributes = new PriteTra.Expression.PathsCollection(new PriteTra.Expression.Path(BASE_USERS.siaActive), new PriteTra.Expression.Path(BASE_USERS.sipIdentity, IDENTITY.siaIdentityName))
 			}));
 		}
 
