@@ -9,7 +9,7 @@ namespace PriteTra.Expression
 	/// <summary>
 	/// The aggregate sum of a lexem's values over a group of objects (in QueryValue.Value, like Count and Maximum;
 	/// SQL SUM): null values are left out; the sum keeps the type of the values (an int attribute sums to an int);
-	/// a group with no value gives null.
+	/// a group with no value gives null. A list of one lexem (new Sum(new LexemList { path })) is the sum of that lexem.
 	/// </summary>
 	[Serializable]
 	public class Sum : Lexem
@@ -18,7 +18,8 @@ namespace PriteTra.Expression
 		{
 			if (lexem == null)
 				throw new ArgumentNullException("lexem");
-			Lexem = lexem;
+			var list = lexem as LexemList;
+			Lexem = list != null && list.Count == 1 ? list[0] : lexem;
 		}
 
 		public ILexem Lexem { get; private set; }

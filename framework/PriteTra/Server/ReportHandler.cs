@@ -13,7 +13,7 @@ namespace PriteTra.Server
 	/// Stand-in for the framework's report engine, whose source and report templates are not in the tree. It answers the
 	/// report processes CREATE_DOCUMENT, CREATE_DOCUMENT_FROM_MEMORY and CREATE_DOCUMENT_SERVER with one plain-text
 	/// document: the template's name (Template, else TemplateName) and the object's attributes with their values, one a
-	/// line; the object is read first when NEED_FETCH is true.
+	/// line (a data bag, VCLib.SDProcessing.DataObject, as its XML); the object is read first when NEED_FETCH is true.
 	/// </summary>
 	public class ReportHandler : BaseHandler
 	{
@@ -36,6 +36,8 @@ namespace PriteTra.Server
 				foreach (var line in Lines(data))
 					text.AppendLine(line);
 			}
+			else if (process.Object is VCLib.SDProcessing.DataObject)
+				text.AppendLine(((VCLib.SDProcessing.DataObject)process.Object).Xml);
 			var fileName = string.Join("_", template.Split(System.IO.Path.GetInvalidFileNameChars())) + ".txt";
 			processOutput[process] = new ReportResults { new ReportResult { FileName = fileName, Content = Encoding.UTF8.GetBytes(text.ToString()) } };
 		}
