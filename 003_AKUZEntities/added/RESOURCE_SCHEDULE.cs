@@ -115,5 +115,20 @@ namespace AKUZ.Entities
 		public static readonly StepString sichWeekType = new StepString(chWeekType);
 		public static readonly StepString sichDayType = new StepString(chDayType);
 		#endregion
+
+		#region Choices
+		// The parity bits that RESOURCE.CurrentSchedule reads (2 even, 4 odd), as RESOURCE_QUOTA_LINK gives them.
+		public static class _WeekType
+		{
+			public const int _2 = 2;
+			public const int _4 = 4;
+		}
+
+		public static class _DayType
+		{
+			public const int _2 = 2;
+			public const int _4 = 4;
+		}
+		#endregion
 	}
 }
