@@ -35,5 +35,30 @@ namespace Client.Tests
 				}
 			}
 		}
+
+		// Паспорт МО › <МО> › Должности › Создать: the link that adds the post's week template lies within its tab page.
+		[Fact]
+		public void ThePostFormShowsTheLinkThatAddsAWeekTemplate()
+		{
+			var post = new Apartment().GetInstance(POST._Entity, true);
+			using (var window = new Form { Width = 1000, Height = 800 })
+			{
+				var form = new AKUZ.Client.SpecialistPostForm(AKUZ.Client.SpecialistPostForm.ResourceType.Post) { Data = post, Dock = DockStyle.Fill };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+
+				var link = All(form).OfType<LinkLabel>().Single(l => l.Name == "addScheduleLinkLabel");
+				var page = All(form).OfType<TabPage>().Single(p => p.Name == "ScheduleTabPage");
+				var bounds = page.RectangleToClient(link.RectangleToScreen(link.ClientRectangle));
+				Assert.True(page.ClientRectangle.Contains(bounds), bounds + " outside " + page.ClientRectangle);
+				window.Close();
+			}
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> All(Control control)
+		{
+			return new[] { control }.Concat(control.Controls.OfType<Control>().SelectMany(All));
+		}
 	}
 }

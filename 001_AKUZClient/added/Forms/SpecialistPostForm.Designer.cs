@@ -274,7 +274,7 @@ namespace AKUZ.Client
             this.schedulesListView.Columns.Add(this.columnHeader2);
             this.columnHeader2.Text = "columnHeader2";
             this.columnHeader2.Width = 150;
-            this.formLayoutTable.Controls.Add(this.ResourceTabControl);
+            AddedFormLayout.AddWideRow(this.formLayoutTable, this.ResourceTabControl, 240);
             this.ResourceTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ResourceTabControl.Name = "ResourceTabControl";
             this.ResourceTabControl.TabPages.Add(this.ScheduleTabPage);
