@@ -1,8 +1,10 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Description;
+using PriteTra.Expression;
 using PriteTra.UI;
 using Xunit;
 
@@ -53,6 +55,33 @@ namespace Client.Tests
 				var bounds = page.RectangleToClient(link.RectangleToScreen(link.ClientRectangle));
 				Assert.True(page.ClientRectangle.Contains(bounds), bounds + " outside " + page.ClientRectangle);
 				window.Close();
+			}
+		}
+
+		// The week template's form (ResourceScheduleForm) lists its days with a column of their ticket settings, an
+		// expression over the day's ticket templates ("2 / 1": ordinary / remote); the grid takes it and shows its value.
+		[Fact]
+		public void TheWeekTemplatesDaysShowTheirTicketSettings()
+		{
+			var schedule = (RESOURCE_SCHEDULE)new Apartment().GetInstance(RESOURCE_SCHEDULE._Entity, true);
+			var item = (SCHEDULE_ITEM)schedule.ScheduleItems.AddNewChild();
+			foreach (var type in new[] { 1, 1, 2 })
+				((SCHEDULE_ITEM_TICKET)item.ScheduleItemTickets.AddNewChild()).TicketType.Value = type;
+			var count = new ChildCount(new Path(SCHEDULE_ITEM.sicScheduleItemTickets), new Count());
+			Func<int, ChildCount> ofType = type => new ChildCount(new Path(SCHEDULE_ITEM.sicScheduleItemTickets), new Count(), new Criterion(new Path(SCHEDULE_ITEM_TICKET.sichTicketType), new ChoiceOperand(type, "AKUZ.SCHEDULE_ITEM_TICKET", "TicketType")));
+			var settings = new Case().If(new Criterion(count, new ConstOperand(0)), new ConstOperand("")).Else(new MathOperator
+			{
+				Sign = "+",
+				Operand1 = new MathOperator { Sign = "+", Operand1 = new Cast(new LexemList { ofType(1), new ConstOperand("String") }), Operand2 = new ConstOperand(" / ") },
+				Operand2 = new Cast(new LexemList { ofType(2), new ConstOperand("String") }),
+			});
+			using (var grid = new DbcDataGridView())
+			{
+				grid.SetDataPath(new Path(RESOURCE_SCHEDULE.sicScheduleItems));
+				grid.Columns.Add(new DbcDataGridViewColumn(settings, null as Path, null as Type, null, null));
+				grid.DataObject = schedule;
+				grid.RefreshData();
+				Assert.Equal("2 / 1", grid.Rows[0].Cells[0].Value);
 			}
 		}
 

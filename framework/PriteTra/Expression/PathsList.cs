@@ -63,7 +63,7 @@ namespace PriteTra.Expression
 		/// The path of a step or of the steps of a path; an expression (Case, MathOperator ..., as list views' columns
 		/// take them) is a path of one StepLexem, whose value is the expression's value on the object.
 		/// </summary>
-		private static Path PathOf(ILexem lexem)
+		internal static Path PathOf(ILexem lexem)
 		{
 			return lexem is Lexem && !(lexem is Step) && !(lexem is Path) ? new Path(new StepLexem(lexem.GetType().Name, lexem)) : new Path(lexem);
 		}

@@ -265,7 +265,11 @@ namespace PriteTra.UI
 				var below = paths.GetCollection(DataPath);
 				foreach (var column in BoundColumns)
 				{
-					below.Add(PathOf(column));
+					var computed = PathOf(column).Count == 1 ? PathOf(column)[0] as StepLexem : null;
+					if (computed != null)
+						below.Add(LexemProcessor.GetRequiredAttributes(computed.Lexem));
+					else
+						below.Add(PathOf(column));
 					var dbcColumn = column as DbcDataGridViewColumn;
 					if (dbcColumn != null && dbcColumn.RequiredAttributes != null)
 						below.Add(dbcColumn.RequiredAttributes);

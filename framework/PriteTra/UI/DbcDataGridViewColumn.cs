@@ -43,10 +43,10 @@ namespace PriteTra.UI
 		}
 
 		/// <summary>
-		/// A column that shows the path given as a lexem (a path or a step) and edits editPath.
+		/// A column that shows the path given as a lexem (a path, a step or an expression, as PathsList takes it) and edits editPath.
 		/// </summary>
 		public DbcDataGridViewColumn(ILexem displayPath, Path editPath, Type controlType)
-			: this(displayPath as Path ?? new Path(displayPath), editPath, controlType)
+			: this(displayPath as Path ?? PathsList.PathOf(displayPath), editPath, controlType)
 		{
 		}
 
@@ -55,7 +55,7 @@ namespace PriteTra.UI
 		/// controlType says.
 		/// </summary>
 		public DbcDataGridViewColumn(ILexem displayPath, Type controlType)
-			: this(displayPath as Path ?? new Path(displayPath), controlType)
+			: this(displayPath as Path ?? PathsList.PathOf(displayPath), controlType)
 		{
 		}
 
