@@ -22,14 +22,10 @@ namespace AKUZ.Entities
 		/// <summary>The view of the registry.</summary>
 		public enum RegMode
 		{
-			/// <summary>The resources of a speciality.</summary>
+			/// <summary>The clinic's resources by speciality (GetLpuRegistrySpec).</summary>
 			Spec = 0,
-			/// <summary>The resources of the states (positions) of a division.</summary>
+			/// <summary>The clinic's resources by state (position; GetLpuRegistryStates).</summary>
 			State = 1,
-			/// <summary>All specialities of the clinic (GetLpuRegistrySpec).</summary>
-			Specialities = 2,
-			/// <summary>All states of the clinic (GetLpuRegistryStates).</summary>
-			States = 3,
 			/// <summary>The nearest free ticket of the chosen resources.</summary>
 			NearestResource = 4,
 			/// <summary>Time-based (live queue) entry.</summary>

@@ -217,8 +217,8 @@ namespace AKUZ.Server {
         /// <param name="processOutput">Объект, содержащий все результаты выполнения процессов</param>
         private REGISTRY GetLpuRegistry(Process process, ProcessOutput processOutput, RegistryData regData) {
             switch (regData.Mode) {
-                case RegistryData.RegMode.Specialities: return GetLpuRegistrySpec(process, processOutput, regData);
-                case RegistryData.RegMode.States: return GetLpuRegistryStates(process, processOutput, regData);
+                case RegistryData.RegMode.Spec: return GetLpuRegistrySpec(process, processOutput, regData);
+                case RegistryData.RegMode.State: return GetLpuRegistryStates(process, processOutput, regData);
             }
             return null;
         }
@@ -593,7 +593,7 @@ namespace AKUZ.Server {
             registry.BranchCode.Value = regData.BranchCode;
             registry.LpuName.Value = regData.LpuName;
             registry.BranchName.Value = regData.BranchName;
-            registry.RegMode.Value = (int)RegistryData.RegMode.States;
+            registry.RegMode.Value = (int)RegistryData.RegMode.State;
             // One ID per matching position row. A resource that holds several positions appears
             // more than once, which is harmless inside the IN filter.
             int[] resourceIDs = postStatesResult.Cast<STATE_POST>().Select(sp => sp.Resource.ResourceID.Value).ToArray();

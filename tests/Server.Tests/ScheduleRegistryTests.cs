@@ -1,0 +1,48 @@
+using System;
+using AKUZ.Entities;
+using PriteTra.Common;
+using Xunit;
+
+namespace Server.Tests
+{
+	/// <summary>
+	/// The registry's booking screen (DoRegistryForm, Регистратура › Просмотр расписания) reads the clinic's generated
+	/// weeks by speciality through GetRegistryProcess (issue 26, item 9).
+	/// </summary>
+	public class ScheduleRegistryTests : IClassFixture<AkuzServerFixture>
+	{
+		public ScheduleRegistryTests(AkuzServerFixture server)
+		{
+			var client = new VCLib.Client.ClientHost();
+			client.Connect("127.0.0.1", server.Port, "tester");
+			client.Start();
+		}
+
+		[Fact]
+		public void TheBookingScreenGetsTheClinicsRegistryOfAGeneratedWeek()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "440009");
+			Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, s => { s.LpuMain = lpu; s.LpuMainCode.Value = "440009"; });
+			new VCLib.Common.Process("RefreshLpuSettingsHolder").Run();
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => { d.IsActive.Value = true; d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }); });
+			var post = Saved<AKUZ.Entities.POST>(a, AKUZ.Entities.POST._Entity, p => { p.Division = division; p.Speciality = Saved<SPECIALITY>(a, SPECIALITY._Entity, s => { s.Name.Value = "терапия"; s.Code.Value = "76"; }); });
+			var monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+			Saved<WORK_SCHEDULE>(a, WORK_SCHEDULE._Entity, w => { w.Resource = post; w.DateBegin.Value = monday; });
+
+			// the form's own request: the clinic of the user, by speciality
+			var registry = AKUZ.Processes.GetRegistryProcess.Run(new RegistryData { LpuCode = "440009", Mode = RegistryData.RegMode.Spec });
+
+			Assert.NotNull(registry);
+			Assert.Equal((int)RegistryData.RegMode.Spec, registry.RegMode.Value);
+		}
+
+		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject
+		{
+			var o = (T)apartment.GetInstance(entity, true);
+			fill(o);
+			o.Save();
+			return o;
+		}
+	}
+}
