@@ -1,0 +1,93 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using AKUZ.Entities;
+using PriteTra.Common;
+using PriteTra.Description;
+using PriteTra.Expression;
+using PriteTra.UI;
+using Xunit;
+
+namespace Client.Tests
+{
+	/// <summary>
+	/// The doctor's schedule, its tickets and the booking (issue 26, item 9).
+	/// </summary>
+	public class ScheduleTicketsTests
+	{
+		public ScheduleTicketsTests()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+		}
+
+		// Паспорт МО › Должности › <post> › the post's week template (ResourceScheduleForm binds these boxes so): its weeks and
+		// days (even, odd) can be checked, as the ticket generator takes only a template that covers the week and the day.
+		[Fact]
+		public void TheWeekTemplateOffersTheWeekAndDayParity()
+		{
+			var schedule = new Apartment().GetInstance(RESOURCE_SCHEDULE._Entity, true);
+			foreach (var step in new[] { RESOURCE_SCHEDULE.sichWeekType, RESOURCE_SCHEDULE.sichDayType })
+			{
+				using (var box = new DbcBitCheckedListBox())
+				{
+					box.SetDataPath(step);
+					box.DataObject = schedule;
+					box.RefreshData();
+					Assert.Equal(2, box.Items.Count);
+				}
+			}
+		}
+
+		// Паспорт МО › <МО> › Должности › Создать: the link that adds the post's week template lies within its tab page.
+		[Fact]
+		public void ThePostFormShowsTheLinkThatAddsAWeekTemplate()
+		{
+			var post = new Apartment().GetInstance(POST._Entity, true);
+			using (var window = new Form { Width = 1000, Height = 800 })
+			{
+				var form = new AKUZ.Client.SpecialistPostForm(AKUZ.Client.SpecialistPostForm.ResourceType.Post) { Data = post, Dock = DockStyle.Fill };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+
+				var link = All(form).OfType<LinkLabel>().Single(l => l.Name == "addScheduleLinkLabel");
+				var page = All(form).OfType<TabPage>().Single(p => p.Name == "ScheduleTabPage");
+				var bounds = page.RectangleToClient(link.RectangleToScreen(link.ClientRectangle));
+				Assert.True(page.ClientRectangle.Contains(bounds), bounds + " outside " + page.ClientRectangle);
+				window.Close();
+			}
+		}
+
+		// The week template's form (ResourceScheduleForm) lists its days with a column of their ticket settings, an
+		// expression over the day's ticket templates ("2 / 1": ordinary / remote); the grid takes it and shows its value.
+		[Fact]
+		public void TheWeekTemplatesDaysShowTheirTicketSettings()
+		{
+			var schedule = (RESOURCE_SCHEDULE)new Apartment().GetInstance(RESOURCE_SCHEDULE._Entity, true);
+			var item = (SCHEDULE_ITEM)schedule.ScheduleItems.AddNewChild();
+			foreach (var type in new[] { 1, 1, 2 })
+				((SCHEDULE_ITEM_TICKET)item.ScheduleItemTickets.AddNewChild()).TicketType.Value = type;
+			var count = new ChildCount(new Path(SCHEDULE_ITEM.sicScheduleItemTickets), new Count());
+			Func<int, ChildCount> ofType = type => new ChildCount(new Path(SCHEDULE_ITEM.sicScheduleItemTickets), new Count(), new Criterion(new Path(SCHEDULE_ITEM_TICKET.sichTicketType), new ChoiceOperand(type, "AKUZ.SCHEDULE_ITEM_TICKET", "TicketType")));
+			var settings = new Case().If(new Criterion(count, new ConstOperand(0)), new ConstOperand("")).Else(new MathOperator
+			{
+				Sign = "+",
+				Operand1 = new MathOperator { Sign = "+", Operand1 = new Cast(new LexemList { ofType(1), new ConstOperand("String") }), Operand2 = new ConstOperand(" / ") },
+				Operand2 = new Cast(new LexemList { ofType(2), new ConstOperand("String") }),
+			});
+			using (var grid = new DbcDataGridView())
+			{
+				grid.SetDataPath(new Path(RESOURCE_SCHEDULE.sicScheduleItems));
+				grid.Columns.Add(new DbcDataGridViewColumn(settings, null as Path, null as Type, null, null));
+				grid.DataObject = schedule;
+				grid.RefreshData();
+				Assert.Equal("2 / 1", grid.Rows[0].Cells[0].Value);
+			}
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> All(Control control)
+		{
+			return new[] { control }.Concat(control.Controls.OfType<Control>().SelectMany(All));
+		}
+	}
+}
