@@ -79,6 +79,7 @@ namespace PriteTra.Description
 			{ "AKUZ.IPRA_MAIN.RequiredHelp", "AKUZ.IPRA_REQUIRED_HELP.IpraMain" },
 			{ "AKUZ.IPRA_PERSON.Phones", "AKUZ.IPRA_PHONES.IpraPerson" },
 			{ "AKUZ.MEDICAL_EPISODE.DivisionSignificantEventss", "AKUZ.DIVISION_SIGNIFICANT_EVENTS.MedicalEpisode" },
+			{ "AKUZ.MOVEMENT.MovementResults", "AKUZ.MOVEMENT_RESULT.MedicalcardRegistration" },
 			{ "AKUZ.MOVEMENT_RESULT.LsMovementResults", "AKUZ.LS_92_MOVEMENT_RESULT.MovementResult" },
 			{ "AKUZ.ONK_REGISTRY.ValidOnkMovementCards", "AKUZ.ONK_MOVEMENT_CARD.OnkRegistry" },
 			{ "AKUZ.ONK_REGISTRY_CARD.OnkPatientConditionDatas", "AKUZ.ONK_REGISTRY_CARD_TALON.OnkRegistryCard" },
