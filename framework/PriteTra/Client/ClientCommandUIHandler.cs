@@ -99,6 +99,14 @@ namespace PriteTra.Client
 			var form = process.Object as IForm;
 			if (form == null)
 				return;
+			// modules that take the same object's open may each add its form: the first one added opens
+			var open = process.ParentProcess;
+			if (open != null && open.Name == OpenFormProcess.Name && open.Object is BaseObject
+				&& open.SubProcesses.FirstOrDefault(p => p.Name == OpenFormProcess.Name && p.Object is IForm) != process)
+			{
+				process.SendOnServer = false;
+				return;
+			}
 			if (form.SchemaComponent == null)
 				form.SchemaComponent = this;
 			var context = OpenParameter(process, OpenFormProcess.Context, false) as string;
