@@ -66,6 +66,17 @@ namespace PriteTra.UI.UserInterface
 			DialogResult = DialogResult.OK;
 		}
 
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			// Enter in a text box is the form's (the card search dialog searches on it), not the dialog's OK
+			var control = ActiveControl;
+			while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
+				control = ((ContainerControl)control).ActiveControl;
+			if (keyData == Keys.Enter && control is TextBoxBase)
+				return false;
+			return base.ProcessDialogKey(keyData);
+		}
+
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
 			base.OnFormClosing(e);
