@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PriteTra.DataAccess;
@@ -36,11 +37,23 @@ namespace Client.Tests
 			// the streets of the address boxes, which the main window starts to load
 			foreach (var control in new[] { typeof(AKUZ.Client.SickAddressControl), typeof(AKUZ.Client.SickAddressControlStretchable) })
 				control.GetMethod("FillPatientStreets", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+			// the card form's address box reads the streets through the server's services handler
+			ServerProcessor.Register((PriteTra.Common.BaseHandler)Activator.CreateInstance(typeof(AKUZ.Server.CreateSchetReestrProcessHandler).Assembly.GetType("AKUZ.Server.ServicesProcessHandler", true), true));
 			var runner = VCLib.Common.Process.Runner;
 			VCLib.Common.Process.Runner = new ServerProcessor();
 			var form = new AKUZ.Client.AmbulanceCardEditForm("diagnostics", "diagnostics");
+			// the messages of the form's load (no address service, no policy reader here) are closed
+			var watch = new Timer { Interval = 200 };
+			watch.Tick += (s, e) =>
+			{
+				foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+					box.Close();
+			};
+			watch.Start();
 			try
 			{
+				// the client's main window, whose machine settings the card dialog reads
+				using (new VCLib.Client.UserInterface.MainForm("Tests", new string[0]))
 				using (var dialog = new ModalForm(form, "Поиск амбулаторной карты"))
 				{
 					dialog.Show();
@@ -53,6 +66,7 @@ namespace Client.Tests
 			}
 			finally
 			{
+				watch.Dispose();
 				VCLib.Common.Process.Runner = runner;
 			}
 		}
