@@ -1106,7 +1106,7 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
-		/// Stores the object with its new or edited children, back-linked objects and new linked objects in one transaction, and deletes
+		/// Stores the object with its new or edited children, back-linked objects and new or edited linked objects in one transaction, and deletes
 		/// the children removed from its lists.
 		/// </summary>
 		public void Save()
@@ -1166,15 +1166,24 @@ namespace PriteTra.Common
 			MarkDeleted();
 		}
 
-		internal static void CollectChanges(BaseObject obj, List<BaseObject> saved, List<BaseObject> deleted, HashSet<BaseObject> seen)
+		/// <summary>
+		/// The objects a save of obj writes: obj, its new or edited linked objects, back-linked objects and read children.
+		/// With edited (a save on the server) a stored linked object that was edited is not taken but put there: it gets a
+		/// save of its own, so that the handlers of its saves see it.
+		/// </summary>
+		internal static void CollectChanges(BaseObject obj, List<BaseObject> saved, List<BaseObject> deleted, HashSet<BaseObject> seen, List<BaseObject> edited = null)
 		{
 			if (!seen.Add(obj))
 				return;
 			foreach (var link in obj.Fields.OfType<ObjectField>())
 			{
 				var linked = link.RawValue as BaseObject;
-				if (linked != null && linked.isNew)
-					CollectChanges(linked, saved, deleted, seen);
+				if (linked == null || !linked.IsModified())
+					continue;
+				if (linked.isNew || edited == null)
+					CollectChanges(linked, saved, deleted, seen, edited);
+				else if (seen.Add(linked))
+					edited.Add(linked);
 			}
 			if (obj.IsModified())
 				saved.Add(obj);
@@ -1183,13 +1192,13 @@ namespace PriteTra.Common
 			{
 				var linked = link.RawValue as BaseObject;
 				if (linked != null)
-					CollectChanges(linked, saved, deleted, seen);
+					CollectChanges(linked, saved, deleted, seen, edited);
 			}
 			foreach (var children in obj.Fields.OfType<ChildList>())
 			{
 				deleted.AddRange(children.DeletedItems);
 				foreach (BaseObject child in children.ReadItems)
-					CollectChanges(child, saved, deleted, seen);
+					CollectChanges(child, saved, deleted, seen, edited);
 			}
 		}
 

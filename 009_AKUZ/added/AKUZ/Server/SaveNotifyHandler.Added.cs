@@ -4,6 +4,7 @@ using System.Text;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
+using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Processes;
 using VCLib.Common;
@@ -83,13 +84,15 @@ namespace AKUZ.Server
 		///   (garUpdateRunning), the identifiers are cleared, so that the holder's thread, which looks for addresses
 		///   without identifiers, finds the address again; otherwise nothing would find them again and the
 		///   identifiers are kept (the client offers its own GAR search for an address without them);
-		/// - a stored address changed in this save is saved in the same transaction (the save of the object itself
-		///   writes only new linked objects).
+		/// - a stored address changed in this save is not updated (ExtraOperationsHandler forbids it, and
+		///   PATIENT_ADDRESS_Notify keeps a stored address's parts, as other records may link it): the object links
+		///   instead a new address with its values, or a stored one with the same parts (GetAddressTheSame).
 		/// </summary>
 		private void ProcessAddress(Process process, BaseObject obj, bool garUpdateRunning, params string[] addressAttributes)
 		{
 			if (obj == null || addressAttributes == null)
 				return;
+			BaseObject replaced = null, replacement = null;
 			foreach (var attributeName in addressAttributes)
 			{
 				if (string.IsNullOrEmpty(attributeName) || !obj.Fields.Contains(attributeName))
@@ -108,8 +111,27 @@ namespace AKUZ.Server
 				}
 
 				if (!address.IsNew && address.IsModified())
-					process.Add(SaveProcess.Create(address));
+				{
+					if (!ReferenceEquals(address, replaced))
+						replacement = GetAddressTheSame(NewAddressOf(replaced = address), process, false);
+					obj.Fields[attributeName].Value = replacement;
+				}
 			}
+		}
+
+		/// <summary>
+		/// A new address of the entity of a stored one, with its values and links (ProcessAddress gives one copy to the
+		/// attributes that link the same address).
+		/// </summary>
+		private static BaseObject NewAddressOf(BaseObject address)
+		{
+			var copy = address.Apartment.GetInstance(address.DataName, true);
+			foreach (Field field in address.Fields)
+			{
+				if (field != address.PrimaryKeyField && !field.Description.IsChild && !field.Description.IsCalculating && !(field is LinkedObjectField))
+					copy.Fields[field.Name].Value = field.Value;
+			}
+			return copy;
 		}
 
 		/// <summary>

@@ -80,6 +80,9 @@ namespace PriteTra.Common.Fields
 				key = null;
 				RestoreState(linked, WasEdited || changed, WasReaded);
 			}
+			// the same object given again after its edit (AmbulanceCardForm's modified address): the link counts as edited
+			else if (linked != null && linked.IsModified(true))
+				RestoreState(linked, true, WasReaded);
 		}
 
 		/// <summary>

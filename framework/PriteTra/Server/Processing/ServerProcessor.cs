@@ -328,9 +328,19 @@ namespace PriteTra.Server.Processing
 					{
 						var saved = new List<BaseObject>();
 						var deleted = new List<BaseObject>();
-						BaseObject.CollectChanges(RequireObject(process, obj), saved, deleted, new HashSet<BaseObject>(new BaseObject.ReferenceComparer()));
+						var edited = new List<BaseObject>();
+						BaseObject.CollectChanges(RequireObject(process, obj), saved, deleted, new HashSet<BaseObject>(new BaseObject.ReferenceComparer()), edited);
 						foreach (var item in saved)
 							process.Add(item.IsNew ? (Process)new KernelInsertProcess(item) : new KernelUpdateProcess(item));
+						// an edited stored linked object (a card's patient) is saved by a save of its own, unless a save above this one saves it
+						foreach (var item in edited)
+						{
+							var above = process;
+							while (above != null && !ReferenceEquals(above.Object, item))
+								above = above.ParentProcess;
+							if (above == null)
+								process.Add(SaveProcess.Create(item));
+						}
 						foreach (var item in deleted)
 							process.Add(new KernelDeleteProcess(item));
 						context.Output[process] = obj;
