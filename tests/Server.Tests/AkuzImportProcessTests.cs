@@ -209,7 +209,12 @@ namespace Server.Tests
 			var a = new Apartment();
 			var ward = HospitalWard(a, "MV4", 5);
 			var diet = Saved<TABLE_OF_FEED>(a, TABLE_OF_FEED._Entity, t => { t.Name.Value = "Стол 9"; t.Number.Value = "9"; t.StartDate.Value = new DateTime(2026, 1, 1); });
-			var movement = Saved<MOVEMENT>(a, MOVEMENT._Entity, v => v.MedCardNumber.Value = 41);
+			// a movement of an admission (its emergency event of a card of the LPU with settings): the row's save stores the
+			// diet the handler gives the movement, through the movement's own save (SaveNotifyHandler reads that chain)
+			var lpu = ward.Branch.LpuMain;
+			Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, s => s.LpuMain = lpu);
+			var admission = Saved<EMERGENCY_EVENT>(a, EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.CardLpu = lpu));
+			var movement = Saved<MOVEMENT>(a, MOVEMENT._Entity, v => { v.MedCardNumber.Value = 41; v.EmergencyEvent = admission; });
 			var date = new DateTime(2026, 5, 6);
 
 			// EatTableControlForm makes a row of the division's patient and saves the rows edited

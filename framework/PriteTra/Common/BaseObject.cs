@@ -1178,7 +1178,8 @@ namespace PriteTra.Common
 			foreach (var link in obj.Fields.OfType<ObjectField>())
 			{
 				var linked = link.RawValue as BaseObject;
-				if (linked == null || !linked.IsModified())
+				// edited: a value or link of its own (a list that got the saved child does not count)
+				if (linked == null || !linked.isNew && !linked.Fields.Any(f => f.WasEdited && !(f is ChildList)))
 					continue;
 				if (linked.isNew || edited == null)
 					CollectChanges(linked, saved, deleted, seen, edited);
