@@ -164,7 +164,7 @@ namespace AKUZ.Entities
 
 		public bool IsDispanserisation { get; set; }
 
-		public List<SpecialityMedService> SpecMedServices { get; set; } = new List<SpecialityMedService>();
+		public List<SpecialityMedService> SpecMedServices { get; set; }
 
 		/// <summary>The clinic, and the branch when one is chosen ("clinic / branch").</summary>
 		public string DisplayName
@@ -242,6 +242,8 @@ namespace AKUZ.Entities
 			};
 			DataObjectList services;
 			if (data.TryGetList("Services", out services))
+			{
+				result.SpecMedServices = new List<SpecialityMedService>();
 				foreach (DataObject d in services)
 					result.SpecMedServices.Add(new SpecialityMedService
 					{
@@ -251,6 +253,7 @@ namespace AKUZ.Entities
 						Type = d.GetInt("Type"),
 						ResourceIDs = ParseIds(d.GetString("Resources")),
 					});
+			}
 			return result;
 		}
 
