@@ -26,7 +26,7 @@ namespace Server.Tests
 			Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, s => { s.LpuMain = lpu; s.LpuMainCode.Value = "440009"; });
 			new VCLib.Common.Process("RefreshLpuSettingsHolder").Run();
 			var division = Saved<DIVISION>(a, DIVISION._Entity, d => { d.IsActive.Value = true; d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }); });
-			var post = Saved<AKUZ.Entities.POST>(a, AKUZ.Entities.POST._Entity, p => { p.Division = division; p.Speciality = Saved<SPECIALITY>(a, SPECIALITY._Entity, s => { s.Name.Value = "терапия"; s.Code.Value = "76"; }); });
+			var post = Saved<AKUZ.Entities.POST>(a, AKUZ.Entities.POST._Entity, p => { p.Division = division; p.Worker = Saved<WORKER>(a, WORKER._Entity, w => w.LastName.Value = "Doktorov"); p.Speciality = Saved<SPECIALITY>(a, SPECIALITY._Entity, s => { s.Name.Value = "терапия"; s.Code.Value = "76"; }); });
 			var monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
 			Saved<WORK_SCHEDULE>(a, WORK_SCHEDULE._Entity, w => { w.Resource = post; w.DateBegin.Value = monday; });
 
