@@ -99,10 +99,12 @@ namespace PriteTra.Client
 			var form = process.Object as IForm;
 			if (form == null)
 				return;
-			// modules that take the same object's open may each add its form: the first one added opens
+			// modules that take the same object's open may each add its form: the first one added opens; so for a
+			// process that several modules take and each gives the same form (Просмотр расписания's DoRegistryForm)
 			var open = process.ParentProcess;
-			if (open != null && open.Name == OpenFormProcess.Name && open.Object is BaseObject
-				&& open.SubProcesses.FirstOrDefault(p => p.Name == OpenFormProcess.Name && p.Object is IForm) != process)
+			var first = open == null ? null : open.SubProcesses.FirstOrDefault(p => p.Name == OpenFormProcess.Name && p.Object is IForm);
+			if (first != null && first != process && (open.Name == OpenFormProcess.Name && open.Object is BaseObject
+				|| first.Object.GetType() == form.GetType() && ((IForm)first.Object).SchemaComponent != form.SchemaComponent))
 			{
 				process.SendOnServer = false;
 				return;
