@@ -30,8 +30,9 @@ namespace AKUZ.Client
 			AdministratorClientModule.UsersForm = typeof(UserForm);
 			starter.AddComponent(VCLib.Client.DictionariesClientModule.Key, typeof(VCLib.Client.DictionariesClientModule));
 			starter.AddComponent(VCLib.Client.Holders.FilesWatcherHolder.Key, typeof(VCLib.Client.Holders.FilesWatcherHolder));
-			// the AKUZ lists' holder, as the server's starter overrides it; the state diagrams whose events the modules raise
+			// the AKUZ lists' holder and parameters' holder, as the server's starter overrides them; the state diagrams whose events the modules raise
 			starter.OverrideComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(AKUZ.Entities.EnumHolder));
+			starter.OverrideComponent(PriteTra.Common.Holders.ParametersHolder.Key, typeof(AKUZ.Client.ParametersHolder));
 			starter.AddComponent(VCLib.SDProcessing.StateDiagramHolder.Key, typeof(VCLib.SDProcessing.StateDiagramHolder));
 			// the modules and holders of 001, each under its own key; the VMP and storage modules under their bases' keys
 			starter.AddComponent(VMP.Client.VmpClientModule.Key, typeof(AkuzVmpClientModule));
