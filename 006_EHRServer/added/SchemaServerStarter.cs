@@ -32,6 +32,7 @@ namespace EHR.Server
 			starter.AddComponent(ScriptCreatorHandler.Key, typeof(ScriptCreatorHandler));
 			starter.AddComponent(LoadEHRProcessHolder.Key, typeof(LoadEHRProcessHolder));
 			starter.AddComponent(GetDocTypeEhrHandler.Key, typeof(GetDocTypeEhrHandler));
+			starter.AddComponent(GetEhrRusRefBookIDHandler.Key, typeof(GetEhrRusRefBookIDHandler));
 		}
 	}
 }

@@ -8,6 +8,7 @@ namespace EHR.Entities
 	/// record (the value the entries' EhrRusRefBooks link holds), or with returnId false the version id of the
 	/// book as the registry names it (a string).
 	/// </summary>
+	[System.Serializable]
 	public class GetEhrRusRefBookIDProcess : Process
 	{
 		public const string ProcessName = "GetEhrRusRefBookIDProcess";
