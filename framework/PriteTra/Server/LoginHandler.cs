@@ -43,6 +43,10 @@ namespace PriteTra.Server
 				process.Abort("Не указано имя пользователя.");
 			TraceWrapper.WriteLine("Login of " + userName + " from " + (caller.MachineName ?? "?"), "LoginHandler");
 			var user = StoredUser(userName);
+			// as the users' holder keeps him: read with the paths that the schema's holder names (post, division, branch)
+			ComponentInfo users;
+			if (user != null && CI != null && CI.Provider.TryGetComponentInfo(Holders.UsersHolder.Key, out users) && users.Get<Holders.UsersHolder>() != null)
+				user = users.Get<Holders.UsersHolder>().GetValue(user.PrimaryKey) as BASE_USERS ?? user;
 			if (user == null)
 			{
 				user = BASE_USERS.GetInstance(true, new Apartment());
