@@ -1,0 +1,96 @@
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using AKUZ.Entities;
+using PriteTra.Common;
+using PriteTra.Processes.UI;
+using PriteTra.Server;
+using VCLib.Client;
+using VCLib.Common;
+using Xunit;
+using Process = VCLib.Common.Process;
+
+namespace Client.Tests
+{
+	/// <summary>
+	/// The admission department's path to a patient in a division (issue 27): Стационар › Приемный покой ›
+	/// «Поступившие в приемное отделение» opens a chart (MEDICALCARD_REGISTRATION) in the admission module's
+	/// context, for which HospitalWardClientModule gives its form (MedicalcardRegistrationForm, «Поступил в реанимацию»).
+	/// </summary>
+	public sealed class HospitalAdmissionTests : IClassFixture<AkuzModuleTests.Database>
+	{
+		private readonly AkuzModuleTests.Database db;
+
+		public HospitalAdmissionTests(AkuzModuleTests.Database db)
+		{
+			this.db = db;
+		}
+
+		/// <summary>Keeps the context of the chart's open, as HospitalWardClientModule reads it.</summary>
+		private class ChartModule : ClientModuleBase
+		{
+			public static readonly List<object> Contexts = new List<object>();
+
+			public override List<ProcessKey> GetProcessKeys()
+			{
+				var keys = base.GetProcessKeys();
+				keys.Add(new ProcessKey(OpenFormProcess.Name, MEDICALCARD_REGISTRATION._Entity));
+				return keys;
+			}
+
+			public override void Prepare(Process process, ProcessOutput processOutput)
+			{
+				Contexts.Add(process.GetParameter("Context"));
+				process.SendOnServer = false;
+			}
+		}
+
+		private sealed class ChartStarter : SchemaStarter
+		{
+			public ChartStarter(Starter starter)
+				: base(starter)
+			{
+			}
+
+			public override string Name
+			{
+				get { return "TESTS"; }
+			}
+
+			public override void Start()
+			{
+				starter.AddComponent(new ComponentKey(Name, "ChartModule"), typeof(ChartModule));
+			}
+		}
+
+		[Fact]
+		public void AnAdmittedPatientsChartOpensInTheAdmissionModulesContext()
+		{
+			PriteTra.DataAccess.DataProvider.Current = db.Provider;
+			var host = new ClientHost();
+			host.AddSchemaStarter(new ChartStarter(host.Starter));
+			try
+			{
+				host.Start();
+				ChartModule.Contexts.Clear();
+				using (var window = new Form())
+				{
+					// the day's list (none on this database), and a chart in it as the list shows one
+					var form = new AKUZ.Client.AdmittedToHospitalForm { Dock = DockStyle.Fill };
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+					var list = (ListView)form.Controls.Find("PatientsListView", false)[0];
+					list.Items.Add(new ListViewItem("1") { Tag = BaseObject.GetInstance(MEDICALCARD_REGISTRATION._Entity, System.Guid.NewGuid()) });
+					list.Items[0].Selected = true;
+					typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { System.EventArgs.Empty });
+				}
+				Assert.Equal("hospital", Assert.Single(ChartModule.Contexts)); // HospitalWardClientModule.Context
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+	}
+}
