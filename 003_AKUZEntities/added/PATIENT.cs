@@ -602,7 +602,8 @@ namespace AKUZ.Entities
 					}
 					break;
 				case aAge:
-					of.Value = GetAgeString(LocalConfiguration.GetDateTime());
+					object date = step.ParametersCount > 0 ? step.GetParameter(0).Evaluate(this, null) : null;
+					of.Value = GetAgeString(date is DateTime ? (DateTime)date : LocalConfiguration.GetDateTime());
 					break;
 				case pcRegistration:
 					of.Value = GetRegistration(step);
@@ -985,12 +986,12 @@ namespace AKUZ.Entities
 		#region Attributes the client forms use (2)
 		/// <summary>
 		/// The age as the lists show it ("45 лет", "1 год 3 месяца", "5 месяцев", "12 дней"), calculated from the
-		/// birthday; the name starts with c, so that the framework calculates it and does not store it.
+		/// birthday on the date of the step's parameter (today without one); no field stores it, so it is calculated.
 		/// </summary>
-		public const string aAge = "cAge";
-		public global::PriteTra.Common.Fields.StringField Age
+		public const string aAge = "Age";
+		public string Age
 		{
-			get { return (global::PriteTra.Common.Fields.StringField)Fields[aAge]; }
+			get { return (string)Fields[aAge].Value; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaAge = new global::PriteTra.Expression.StepString(aAge);
 

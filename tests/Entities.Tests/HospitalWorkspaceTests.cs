@@ -1,0 +1,28 @@
+using System;
+using AKUZ.Entities;
+using PriteTra.Common;
+using PriteTra.Description;
+using PriteTra.Expression;
+using Xunit;
+
+namespace Entities.Tests
+{
+	/// <summary>
+	/// The hospital doctor's workspace (issue 27): a row of a division card shows the patient's age on the workspace's date.
+	/// </summary>
+	public class HospitalWorkspaceTests
+	{
+		[Fact]
+		public void ThePatientsAgeReadWithADateIsTheAgeOnThatDateAndIsNotStored()
+		{
+			var set = EntityAssemblies.Load();
+			ObjectDescriptionBuilder.AddAssembly(set, typeof(PATIENT).Assembly);
+			var patient = PATIENT.GetInstance(true, new Apartment());
+			patient.Birthday.Value = new DateTime(1970, 1, 1);
+			// as PatientsInDivisionPattern.GetPatientsWard reads it, with the workspace's date
+			var age = (string)patient.GetAttribute(new StepString("Age", new LexemList(new ConstOperand(new DateTime(2000, 6, 1)))));
+			Assert.Equal("30 лет", age);
+			Assert.True(set.GetObjectDescription(PATIENT._Entity).Attributes["Age"].IsCalculating);
+		}
+	}
+}
