@@ -256,7 +256,7 @@ namespace PriteTra.UI
 		public virtual void RefreshData()
 		{
 			ShowObjects(new[] { SelectedObject });
-			dc.RefreshData();
+			dc.RefreshData(SelectedObject);
 		}
 
 		public bool NeedMoreData()
@@ -539,7 +539,10 @@ namespace PriteTra.UI
 		{
 			base.OnSelectedIndexChanged(e);
 			if (!refreshing)
+			{
 				UpdateButtons();
+				dc.RefreshData(SelectedObject);
+			}
 		}
 
 		protected override void OnDoubleClick(EventArgs e)

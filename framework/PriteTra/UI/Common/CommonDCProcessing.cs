@@ -105,7 +105,12 @@ namespace PriteTra.UI.Common
 		/// <summary>Shows the object at DataPath (without a path: DataObject) in the connected controls.</summary>
 		public void RefreshData()
 		{
-			var value = DataPath == null || DataPath.Count == 0 ? DataObject : GetValue() as BaseObject;
+			RefreshData(DataPath == null || DataPath.Count == 0 ? DataObject : GetValue() as BaseObject);
+		}
+
+		/// <summary>Shows value in the connected controls (a list gives them its chosen row's object).</summary>
+		public void RefreshData(BaseObject value)
+		{
 			foreach (var control in connected)
 			{
 				control.DataObject = value;
