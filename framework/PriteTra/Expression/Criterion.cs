@@ -134,11 +134,15 @@ namespace PriteTra.Expression
 
 		/// <summary>
 		/// The comparison with a list of values (In, NotIn); with ignoreEmpty an empty list holds for every object.
+		/// Another comparison is negated by the flag (InheritedFrom, true: not of that entity; Like, true: not like).
 		/// </summary>
 		public Criterion(ILexem left, ILexem right, CriterionOperator op, bool ignoreEmpty)
 			: this(left, right, op)
 		{
-			IgnoreEmpty = ignoreEmpty;
+			if (op == CriterionOperator.In || op == CriterionOperator.NotIn)
+				IgnoreEmpty = ignoreEmpty;
+			else
+				Not = ignoreEmpty;
 		}
 
 		/// <summary>
