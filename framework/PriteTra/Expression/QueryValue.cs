@@ -141,7 +141,7 @@ namespace PriteTra.Expression
 			{
 				// a QueryValue among the values is a correlated sub-query of the row, as in a StepLexem
 				foreach (var obj in objects)
-					result.Add(lexems.Select(l => (l is QueryValue ? new StepLexem(null, l) : l).Evaluate(obj, null)).ToArray());
+					result.Add(lexems.Select(l => ValueOf(l is QueryValue ? new StepLexem(null, l) : l, obj)).ToArray());
 				return result;
 			}
 			var groups = new List<KeyValuePair<object[], List<BaseObject>>>();
@@ -182,6 +182,17 @@ namespace PriteTra.Expression
 					break;
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// The value of a lexem on a row's object; a path that ends on a link gives the linked object's key, as the
+		/// callers read such a column ((Guid)row[5] of TICKET.sipWorkScheduleItem).
+		/// </summary>
+		private static object ValueOf(ILexem lexem, BaseObject obj)
+		{
+			var value = lexem.Evaluate(obj, null);
+			var path = lexem as Path;
+			return value is BaseObject && path != null && !(path[path.Count - 1] is SystemStepString) ? ((BaseObject)value).PrimaryKey : value;
 		}
 
 		/// <summary>
