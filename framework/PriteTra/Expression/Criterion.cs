@@ -134,15 +134,15 @@ namespace PriteTra.Expression
 
 		/// <summary>
 		/// The comparison with a list of values (In, NotIn); with ignoreEmpty an empty list holds for every object.
-		/// Another comparison is negated by the flag (InheritedFrom, true: not of that entity; Like, true: not like).
+		/// InheritedFrom is negated by the flag (true: not of that entity, the registry's tickets without the secondary ones).
 		/// </summary>
 		public Criterion(ILexem left, ILexem right, CriterionOperator op, bool ignoreEmpty)
 			: this(left, right, op)
 		{
-			if (op == CriterionOperator.In || op == CriterionOperator.NotIn)
-				IgnoreEmpty = ignoreEmpty;
-			else
+			if (op == CriterionOperator.InheritedFrom)
 				Not = ignoreEmpty;
+			else
+				IgnoreEmpty = ignoreEmpty;
 		}
 
 		/// <summary>
