@@ -218,6 +218,11 @@ namespace AKUZ.Client  {
             PreferencesDbcBitCheckedListBox.SetDataPath(new Path(AKUZ.Entities.LPU_MAIN.silLpuSettings, AKUZ.Entities.LPU_SETTINGS.sichPreferences));
             Connect(PreferencesDbcBitCheckedListBox);
             DefaultEventTypeDbcComboBoxTbl.SetDataPath(new Path(AKUZ.Entities.LPU_MAIN.silLpuSettings, AKUZ.Entities.LPU_SETTINGS.sichDefaultEventType));
+            // the setting is an entity id (its readers take it so); its choice codes 561 and 571 are ids of another
+            // entity registry, so the box offers the two event types the readers tell apart, by their ids here
+            DefaultEventTypeDbcComboBoxTbl.ChoiceAttributeMode = false;
+            foreach (var od in new[] { BaseObject.GetObjectDescription(AKUZ.Entities.TREATMENT_EVENT._Entity), BaseObject.GetObjectDescription(AKUZ.Entities.CONSULTATION_EVENT._Entity) })
+                DefaultEventTypeDbcComboBoxTbl.Items.Add(new DbcComboBoxItem(od.Index, od.Description));
             Connect(DefaultEventTypeDbcComboBoxTbl);
             DLOAccessModeDbcComboBoxTbl.SetDataPath(new Path(AKUZ.Entities.LPU_MAIN.silLpuSettings, AKUZ.Entities.LPU_SETTINGS.sichDLOAccessMode));
             Connect(DLOAccessModeDbcComboBoxTbl);
