@@ -1,7 +1,10 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Globalization;
+using System.Linq;
+using VCLib.Common;
 
 namespace VCLib.Client
 {
@@ -9,7 +12,8 @@ namespace VCLib.Client
 	/// The settings of a client program, from its .config (appSettings) and then its command line (Name=Value):
 	/// Server (the server's address, 127.0.0.1 by default), Port (8765), User (the name the login starts with),
 	/// Login=auto (log in as User without asking), Schemas (more assemblies with client starters, separated by
-	/// ';'), Features (the installation's feature flags, separated by ';'), DebugMode (errors show their details).
+	/// ';'), Features (the installation's feature flags, separated by ';'), StartComponents (the components to start
+	/// that their schema registers stopped, as the server's setting), DebugMode (errors show their details).
 	/// </summary>
 	public class ClientSettings
 	{
@@ -34,6 +38,8 @@ namespace VCLib.Client
 		public string Schemas { get; set; }
 
 		public string Features { get; set; }
+
+		public string StartComponents { get; set; }
 
 		/// <summary>
 		/// Errors show their details.
@@ -86,6 +92,9 @@ namespace VCLib.Client
 				case "features":
 					Features = value;
 					break;
+				case "startcomponents":
+					StartComponents = value;
+					break;
 				case "debugmode":
 					DebugMode = string.Equals(value, "true", StringComparison.OrdinalIgnoreCase) || value == "1";
 					break;
@@ -101,6 +110,15 @@ namespace VCLib.Client
 			foreach (var name in (Features ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries))
 				features[name.Trim()] = true;
 			return features;
+		}
+
+		/// <summary>
+		/// The components to start although their schema registers them stopped: "{schema}.{component}", ';'-separated.
+		/// </summary>
+		public IList<ComponentKey> GetStartComponents()
+		{
+			return (StartComponents ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim())
+				.Select(s => new ComponentKey(s.Substring(0, Math.Max(s.LastIndexOf('.'), 0)), s.Substring(s.LastIndexOf('.') + 1))).ToList();
 		}
 	}
 }

@@ -134,7 +134,8 @@ namespace AKUZ.Client
 			starter.AddComponent(AKUZ.Client.OncologyClientModule.Key, typeof(AKUZ.Client.OncologyClientModule));
 			starter.AddComponent(AKUZ.Client.OperationBlockClientModule.Key, typeof(AKUZ.Client.OperationBlockClientModule));
 			starter.AddComponent(AKUZ.Client.OperatorClientModule.Key, typeof(AKUZ.Client.OperatorClientModule));
-			starter.AddComponent(AKUZ.Client.PaidServicesClientModule.Key, typeof(AKUZ.Client.PaidServicesClientModule));
+			// stopped, as the server's starter registers its optional components: the card dialog opens no case while it is loaded (the client setting StartComponents starts it)
+			starter.AddComponent(AKUZ.Client.PaidServicesClientModule.Key, typeof(AKUZ.Client.PaidServicesClientModule), StartupType.Stopped);
 			starter.AddComponent(AKUZ.Client.PalliativeClientModule.Key, typeof(AKUZ.Client.PalliativeClientModule));
 			starter.AddComponent(AKUZ.Client.PatientAttachmentClientModule.Key, typeof(AKUZ.Client.PatientAttachmentClientModule));
 			starter.AddComponent(AKUZ.Client.PatientClientModule.Key, typeof(AKUZ.Client.PatientClientModule));

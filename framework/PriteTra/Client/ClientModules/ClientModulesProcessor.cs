@@ -11,7 +11,7 @@ namespace PriteTra.Client.ClientModules
 {
 	/// <summary>
 	/// Loads the components that the client's schema starters registered and runs the client's processes. Load
-	/// makes the components, initializes them, starts them after the ones they reference (a module whose CanLoad
+	/// makes the components, initializes them, starts those of StartupType.Start and the starter's StartStopped after the ones they reference (a module whose CanLoad
 	/// says no stays out) and lets the modules add their commands. A process runs first through the loaded
 	/// components that registered its key (Notify Before, Prepare, its sub-processes, Notify After and the sub-processes its observers added, PostExecute);
 	/// a head process that is still SendOnServer then goes to the server (Server).
@@ -84,7 +84,7 @@ namespace PriteTra.Client.ClientModules
 			Process.Runner = this;
 			foreach (var info in order)
 			{
-				if (info.StartupType != StartupType.Start)
+				if (info.StartupType != StartupType.Start && !starter.StartStopped.Contains(info.Key))
 					continue;
 				var loadable = info.Instance as ILoadableClientModule;
 				if (loadable != null && !CanLoad(loadable, info))

@@ -45,6 +45,8 @@ namespace VCLib.Client.UserInterface
 			AppName = appName ?? "VCLib";
 			Settings = ClientSettings.Read(args ?? Environment.GetCommandLineArgs().Skip(1).ToArray());
 			Host = new ClientHost { Features = Settings.GetFeatures() };
+			foreach (var key in Settings.GetStartComponents())
+				Host.Starter.StartStopped.Add(key);
 			DebugMode = Settings.DebugMode;
 
 			Text = AppName;
