@@ -7,7 +7,8 @@ namespace AKUZ.Client
 {
 	/// <summary>
 	/// The data form of the object of AKUZ.WARRANTY_PROGRAM_GROUP that SupervisorClientModule opens: it shows the
-	/// stored attributes of its object (Data) in captioned boxes, as AutoDataForm does (DescriptionControls).
+	/// stored attributes of its object (Data) in captioned boxes, as AutoDataForm does (DescriptionControls), and
+	/// its entity in a link box.
 	/// </summary>
 	public class WarrantyProgramGroupForm : AKUZDataForm
 	{
@@ -19,6 +20,13 @@ namespace AKUZ.Client
 		protected override void CustomInitControls()
 		{
 			DescriptionControls.Build(this);
+			// the entity of the group's records, by which the register's builder takes them (SchetReestrBuilder)
+			var entityBox = new PriteTra.UI.VCLibLinkBox { Name = "EntityLinkBox", Dock = System.Windows.Forms.DockStyle.Top };
+			entityBox.SetDataPath(AKUZ.Entities.WARRANTY_PROGRAM_GROUP.sipEntity);
+			entityBox.SetSearchAndDisplayPath(new PriteTra.Expression.Path(VCLib.Entities.ENTITIES.siaEntName));
+			Connect(entityBox);
+			Controls.Add(entityBox);
+			Controls.Add(new System.Windows.Forms.Label { Text = "Сущность", Dock = System.Windows.Forms.DockStyle.Top });
 		}
 	}
 }

@@ -116,6 +116,9 @@ namespace PriteTra.Client.ClientModules
 					TraceWrapper.WriteLine("InitializeModule of " + module.CI.Key + ": " + ex, "ClientModulesProcessor");
 				}
 			}
+			// a module's keys may follow the features that its InitializeModule reads: asked again after it
+			processKeys.Clear();
+			notifyKeys.Clear();
 		}
 
 		private static bool CanLoad(ILoadableClientModule module, ComponentInfo info)
@@ -234,7 +237,7 @@ namespace PriteTra.Client.ClientModules
 				List<ProcessKey> keys;
 				lock (cache)
 				{
-					// A component's keys are asked once.
+					// A component's keys are asked once, and once more after the modules' InitializeModule.
 					if (!cache.TryGetValue(component, out keys))
 						cache[component] = keys = keysOf(component) ?? new List<ProcessKey>();
 				}
