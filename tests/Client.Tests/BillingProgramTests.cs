@@ -97,5 +97,24 @@ namespace Client.Tests
 				window.Close();
 			}
 		}
+
+		// A program's form lists its groups: a group without a rate (CurrentRatio2, calculated, throws «Не задан
+		// индивидуальный коэффициент») is listed by its stored values.
+		[Fact]
+		public void TheProgramsFormListsAGroupWithoutRate()
+		{
+			var program = (WARRANTY_PROGRAM)new Apartment().GetInstance(WARRANTY_PROGRAM._Entity, true);
+			((WARRANTY_PROGRAM_GROUP)program.WarrantyProgramGroups.AddNewChild()).Name.Value = "visits";
+			using (var window = new Form())
+			{
+				var form = new AKUZ.Client.WarrantyProgramForm { Data = program };
+				window.Controls.Add(form);
+				window.Show();
+				var list = (ListView)form.Controls.Find("WarrantyGroupListView", true).Single();
+
+				Assert.Contains("visits", list.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+				window.Close();
+			}
+		}
 	}
 }

@@ -442,7 +442,7 @@ namespace PriteTra.UI
 			}
 		}
 
-		/// <summary>The paths shown as columns: the child entity's value attributes by default.</summary>
+		/// <summary>The paths shown as columns: the child entity's stored value attributes by default.</summary>
 		protected virtual IList<Path> ColumnPaths()
 		{
 			if (columnPaths.Count == 0)
@@ -452,7 +452,7 @@ namespace PriteTra.UI
 				{
 					foreach (var attribute in od.Attributes)
 					{
-						if ((attribute.IsValue || attribute.IsChoice) && !attribute.IsPrimaryKey && attribute.Type != DataType.Guid && attribute.Type != DataType.Binary)
+						if ((attribute.IsValue || attribute.IsChoice) && !attribute.IsPrimaryKey && !attribute.IsCalculating && attribute.Type != DataType.Guid && attribute.Type != DataType.Binary)
 							columnPaths.Add(new Path(new StepString(attribute.Name)));
 						else if (attribute.IsParent)
 							columnPaths.Add(new Path(new StepString(attribute.Name)));
