@@ -62,6 +62,13 @@ namespace AKUZ.Client
 			Connect(DogovorListView);
 		}
 
+		/// <summary>Shows the card of the card form (as RegistryAmbulanceCardForm.Connect).</summary>
+		public void Connect(VCLib.Client.VCLibDataForm form)
+		{
+			SetDataPath(PriteTra.Expression.Step.CurrentObject);
+			form.Connect(this);
+		}
+
 		/// <summary>The tab may always be chosen: it only lists the contracts.</summary>
 		public void Selecting(TabControlCancelEventArgs e)
 		{

@@ -12,9 +12,9 @@ namespace AKUZ.Client.Controls.Interfaces
 		void Selecting(TabControlCancelEventArgs e);
 
 		/// <summary>
-		/// Connects the card form to the tab's form, as a data form connects its controls (the card form does it when it
-		/// connects its own patient form); the tab's data form has it from the framework form (BaseForm.Connect).
+		/// Connects the tab's form to the card form (the card form calls it when it connects its own patient form): the tab's
+		/// form shows the card form's object (RegistryAmbulanceCardForm.Connect).
 		/// </summary>
-		void Connect(PriteTra.UI.Common.IDataControl control);
+		void Connect(VCLib.Client.VCLibDataForm form);
 	}
 }
