@@ -693,9 +693,12 @@ namespace PriteTra.UI
 				if (!RaiseRunProcesses(create))
 					return;
 				var obj = BaseObject.GetInstance(ListParams.Entity, true);
-				if (OpenFormProcess.Run(obj, true, create.GetParameterValue(OpenFormProcess.Context) as string, this) != null)
+				var shown = OpenFormProcess.Run(obj, true, create.GetParameterValue(OpenFormProcess.Context) as string, this);
+				if (shown != null)
 				{
-					// A form that leaves the storing to its opener (SaveBehaviour.None) gives the new object back unstored.
+					// A form that leaves the storing to its opener (SaveBehaviour.None) gives the new object back unstored;
+					// a form that took the stored copy of its object (Schet03Form after Сформировать) gives that copy.
+					obj = shown as BaseObject ?? obj;
 					var unstored = new List<BaseObject>();
 					BaseObject.CollectChanges(obj, unstored, new List<BaseObject>(), new HashSet<BaseObject>(new BaseObject.ReferenceComparer()));
 					if (unstored.Count > 0)
