@@ -91,8 +91,7 @@ namespace AKUZ.Server.Host
 		{
 			get
 			{
-				return (this["StartComponents"] ?? "").Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim())
-					.Select(s => new ComponentKey(s.Substring(0, Math.Max(s.LastIndexOf('.'), 0)), s.Substring(s.LastIndexOf('.') + 1))).ToList();
+				return ComponentKey.ParseList(this["StartComponents"]);
 			}
 		}
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Globalization;
-using System.Linq;
 using VCLib.Common;
 
 namespace VCLib.Client
@@ -117,8 +116,7 @@ namespace VCLib.Client
 		/// </summary>
 		public IList<ComponentKey> GetStartComponents()
 		{
-			return (StartComponents ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim())
-				.Select(s => new ComponentKey(s.Substring(0, Math.Max(s.LastIndexOf('.'), 0)), s.Substring(s.LastIndexOf('.') + 1))).ToList();
+			return ComponentKey.ParseList(StartComponents);
 		}
 	}
 }

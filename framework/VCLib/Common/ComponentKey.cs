@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace VCLib.Common
 {
@@ -15,6 +17,15 @@ namespace VCLib.Common
 		{
 			this.schema = schema ?? string.Empty;
 			this.name = name ?? string.Empty;
+		}
+
+		/// <summary>
+		/// The keys of a setting that names components as "{schema}.{component}", separated by ';' or ','.
+		/// </summary>
+		public static IList<ComponentKey> ParseList(string value)
+		{
+			return (value ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim())
+				.Select(s => new ComponentKey(s.Substring(0, Math.Max(s.LastIndexOf('.'), 0)), s.Substring(s.LastIndexOf('.') + 1))).ToList();
 		}
 
 		public string Schema
