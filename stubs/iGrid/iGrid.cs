@@ -283,17 +283,10 @@ namespace VCLib.WinForms.Controls.NetGrid
 		{
 			if (Datatable == null)
 				Datatable = new GridDataTable();
+			// the item's cells stand one per column; the indicator column's cell (an empty text) takes the indicator
 			var values = new object[Datatable.Columns.Count];
-			for (int i = 0, s = 0; i < values.Length; i++)
-			{
-				if (i == IndicatorColumnIndex)
-				{
-					values[i] = indicator;
-					continue;
-				}
-				values[i] = s < item.SubItems.Count ? item.SubItems[s].Text : null;
-				s++;
-			}
+			for (int i = 0; i < values.Length; i++)
+				values[i] = i == IndicatorColumnIndex ? indicator : i < item.SubItems.Count ? item.SubItems[i].Text : null;
 			Datatable.Rows.Add(values);
 			tableTags.Add(item.Tag);
 			tableColors.Add(new[] { foreColor, backColor });

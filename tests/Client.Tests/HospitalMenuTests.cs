@@ -97,6 +97,29 @@ namespace Client.Tests
 		}
 
 		[Fact]
+		public void AWorkspaceRowsCellsStandUnderTheirHeaders()
+		{
+			// the hospital doctor's workspace grid as PatientsInDivisionPattern fills it: the indicator column first
+			var listView = new VCLib.WinForms.Controls.ScallableListView();
+			foreach (var header in new[] { "Индикаторы", "Дата поступления", "ИБ" })
+				listView.Columns.Add(header);
+			var grid = new VCLib.WinForms.Controls.NetGrid.iGrid { IndicatorColumnIndex = 0 };
+			using (var window = new Form())
+			{
+				window.Controls.Add(listView);
+				AKUZ.Client.ArmExtension.SetPreferenceNetGrid(null, listView, grid);
+				var item = new ListViewItem("");
+				item.SubItems.Add("01.12.2026 10:00");
+				item.SubItems.Add("17");
+				grid.AddRowNetGrid(item, null);
+				grid.FillWithDataTable();
+
+				Assert.Equal("01.12.2026 10:00", grid.Cells[0, 1].Value);
+				Assert.Equal("17", grid.Cells[0, 2].Value);
+			}
+		}
+
+		[Fact]
 		public void TheCellsTypedIntoTheGridsNewRowAreKept()
 		{
 			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(OBSTETRIC_PARAM).Assembly);
