@@ -36,6 +36,12 @@ namespace AKUZ.Entities
 				}
 				return;
 			}
+			// the history number as the forms and lists show it (ИБ): the number the server gave (GetNumberIB)
+			if (((IAttribute)of.Description).Name == aCalcNumberIB)
+			{
+				of.Value = NumberIB.IsNull ? "" : NumberIB.Value.ToString();
+				return;
+			}
 			base.CalculateAttribute(of, step);
 		}
 	}

@@ -245,9 +245,10 @@ namespace AKUZ.Entities
 
 		#region Attributes the client forms use
 		public const string aCalcNumberIB = "CalcNumberIB";
-		public global::PriteTra.Common.Fields.StringField CalcNumberIB
+		/// <summary>The history number (NumberIB) as text, calculated (CalculateAttribute).</summary>
+		public string CalcNumberIB
 		{
-			get { return (global::PriteTra.Common.Fields.StringField)Fields[aCalcNumberIB]; }
+			get { return GetAttribute(siaCalcNumberIB) as string; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaCalcNumberIB = new global::PriteTra.Expression.StepString(aCalcNumberIB);
 

@@ -8,7 +8,8 @@ using Xunit;
 namespace Entities.Tests
 {
 	/// <summary>
-	/// The hospital doctor's workspace (issue 27): a row of a division card shows the patient's age on the workspace's date.
+	/// The hospital doctor's workspace (issue 27): a row of a division card shows the patient's age on the workspace's date
+	/// and the case's history number (ИБ).
 	/// </summary>
 	public class HospitalWorkspaceTests
 	{
@@ -23,6 +24,18 @@ namespace Entities.Tests
 			var age = (string)patient.GetAttribute(new StepString("Age", new LexemList(new ConstOperand(new DateTime(2000, 6, 1)))));
 			Assert.Equal("30 лет", age);
 			Assert.True(set.GetObjectDescription(PATIENT._Entity).Attributes["Age"].IsCalculating);
+		}
+
+		[Fact]
+		public void TheHistoryNumberCellIsTheNumberTheServerGaveTheCase()
+		{
+			var set = EntityAssemblies.Load();
+			ObjectDescriptionBuilder.AddAssembly(set, typeof(EMERGENCY_EVENT).Assembly);
+			var emergencyEvent = EMERGENCY_EVENT.GetInstance(true, new Apartment());
+			emergencyEvent.NumberIB.Value = 17;
+			// as PatientsInDivisionPattern.GetPatientsWard fills the ИБ cell
+			Assert.Equal("17", emergencyEvent.GetAttributeAsString(EMERGENCY_EVENT.siaCalcNumberIB));
+			Assert.True(set.GetObjectDescription(EMERGENCY_EVENT._Entity).Attributes["CalcNumberIB"].IsCalculating);
 		}
 	}
 }
