@@ -116,5 +116,28 @@ namespace Client.Tests
 				window.Close();
 			}
 		}
+
+		// A program's service (Услуги и тарифы › Добавить) takes its rates in its form, and its group the individual
+		// ratios that a rate's form shows: both forms list them, with Добавить.
+		[Fact]
+		public void AnItemsFormListsItsRatesAndAGroupsFormItsRatios()
+		{
+			var group = (WARRANTY_PROGRAM_GROUP)new Apartment().GetInstance(WARRANTY_PROGRAM_GROUP._Entity, true);
+			((WARRANTY_PROGRAM_GROUP_RATE)group.WarrantyProgramGroupRates.AddNewChild()).Ratio2.Value = 1.5m;
+			var item = (WARRANTY_PROGRAM_ITEM)group.WarrantyProgramItems.AddNewChild();
+			((WARRANTY_PROGRAM_ITEM_RATE)item.WarrantyProgramItemRates.AddNewChild()).Rate.Value = 250.5m;
+			foreach (var form in new AKUZ.Client.AKUZDataForm[] { new AKUZ.Client.WarrantyProgramItemForm { Data = item }, new AKUZ.Client.WarrantyProgramGroupForm { Data = group } })
+			{
+				using (var window = new Form())
+				{
+					window.Controls.Add(form);
+					window.Show();
+					var list = form.Controls.OfType<PriteTra.UI.DbcListView2>().Single();
+
+					Assert.Single(list.Items);
+					window.Close();
+				}
+			}
+		}
 	}
 }

@@ -8,10 +8,17 @@ namespace AKUZ.Client
 	/// <summary>
 	/// The data form of the object of AKUZ.WARRANTY_PROGRAM_GROUP that SupervisorClientModule opens: it shows the
 	/// stored attributes of its object (Data) in captioned boxes, as AutoDataForm does (DescriptionControls), and
-	/// its entity in a link box.
+	/// its entity in a link box, and its individual ratios by date (the module's WarrantyProgramGroupRateForm; an item's
+	/// rate form shows the one in effect, CurrentRatio2).
 	/// </summary>
 	public class WarrantyProgramGroupForm : AKUZDataForm
 	{
+		public WarrantyProgramGroupForm()
+		{
+			// room for the attributes above the list
+			Size = new System.Drawing.Size(400, 360);
+		}
+
 		public override string Caption
 		{
 			get { return DescriptionControls.Caption(DataObjectAtPath); }
@@ -27,6 +34,7 @@ namespace AKUZ.Client
 			Connect(entityBox);
 			Controls.Add(entityBox);
 			Controls.Add(new System.Windows.Forms.Label { Text = "Сущность", Dock = System.Windows.Forms.DockStyle.Top });
+			DescriptionControls.AddChildList(this, AKUZ.Entities.WARRANTY_PROGRAM_GROUP.sicWarrantyProgramGroupRates, "Коэффициенты:");
 		}
 	}
 }

@@ -48,6 +48,28 @@ namespace VCLib.Client
 		}
 
 		/// <summary>
+		/// Adds at the bottom of the form a list of its object's children at the child list path (each opened and added
+		/// in the child's form), captioned, with the links Добавить and Удалить.
+		/// </summary>
+		public static DbcListView2 AddChildList(VCLibDataForm form, Step children, string caption)
+		{
+			var list = new DbcListView2 { Name = children + "ListView", Dock = DockStyle.Bottom, Height = 120 };
+			list.SetDataPath(children);
+			var add = new LinkLabel { Text = "Добавить", AutoSize = true };
+			var delete = new LinkLabel { Text = "Удалить", AutoSize = true };
+			list.SetAddButton(add);
+			list.SetDelButton(delete);
+			form.Connect(list);
+			var bar = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 20 };
+			bar.Controls.Add(new Label { Text = caption, AutoSize = true });
+			bar.Controls.Add(add);
+			bar.Controls.Add(delete);
+			form.Controls.Add(bar);
+			form.Controls.Add(list);
+			return list;
+		}
+
+		/// <summary>
 		/// The caption of a form of the object: the entity's description, "(новый)" for an object not saved yet.
 		/// </summary>
 		public static string Caption(BaseObject obj)
