@@ -83,6 +83,21 @@ namespace Entities.Tests
 			Assert.True(nekrs.IsCalculating);
 		}
 
+		// An attribute that the entity calculates and no property types holds the calculated value: an insurance group's
+		// individual ratio in effect (CurrentRatio2), which the item rate's form reads as a decimal (it was text).
+		[Fact]
+		public void ACalculatedAttributeWithoutPropertyHoldsTheCalculatedValue()
+		{
+			var set = EntityAssemblies.Load();
+			ObjectDescriptionBuilder.AddAssembly(set, typeof(AKUZ.Entities.WARRANTY_PROGRAM_GROUP).Assembly);
+			var group = (AKUZ.Entities.WARRANTY_PROGRAM_GROUP)new PriteTra.Common.Apartment().GetInstance(AKUZ.Entities.WARRANTY_PROGRAM_GROUP._Entity, true);
+			var rate = (AKUZ.Entities.WARRANTY_PROGRAM_GROUP_RATE)group.WarrantyProgramGroupRates.AddNewChild();
+			rate.EffectiveDate.Value = System.DateTime.Today.AddDays(-1);
+			rate.Ratio2.Value = 1.5m;
+
+			Assert.Equal(1.5m, (decimal?)group.GetAttribute(AKUZ.Entities.WARRANTY_PROGRAM_GROUP.siaCurrentRatio2));
+		}
+
 		[Fact]
 		public void AnInvoiceItemIsAStorageElementAndTheRegistryLinksToAViewOfSchemas()
 		{

@@ -279,6 +279,8 @@ namespace PriteTra.Description
 				fieldType = plainFieldType;
 			else if (kind == AttributeKind.Choice)
 				fieldType = typeof(ChoiceField);
+			else if (calculates && propertyType == null && calculated.Contains(name))
+				fieldType = typeof(CalculatedField);
 			else
 				fieldType = name.EndsWith("ID", StringComparison.Ordinal) ? typeof(GuidField) : typeof(StringField);
 			var attribute = kind == AttributeKind.Choice
