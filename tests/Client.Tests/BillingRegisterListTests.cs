@@ -89,6 +89,41 @@ namespace Client.Tests
 			}
 		}
 
+		// Enter in the dialog's open month list (a drop-down list) chooses the month; it does not press the dialog's OK,
+		// which formed the register.
+		[Fact]
+		public void EnterInTheOpenMonthListDoesNotPressOK()
+		{
+			using (var window = new TestMainForm())
+			{
+				window.Show();
+				var modules = (PriteTra.Client.ClientModules.ClientModulesProcessor)Process.Runner;
+				modules.Server = new RemoteServer();
+				var result = (DialogResult?)null;
+				var user = new Timer { Interval = 300 };
+				user.Tick += (s, e) =>
+				{
+					var dialog = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().FirstOrDefault();
+					if (dialog == null)
+						return;
+					user.Stop();
+					var month = (ComboBox)dialog.Controls.Find("MonthComboBox", true).Single();
+					month.Select();
+					month.DroppedDown = true;
+					var enter = Message.Create(month.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+					month.PreProcessMessage(ref enter);
+					result = dialog.DialogResult;
+					month.DroppedDown = false;
+					dialog.DialogResult = DialogResult.Cancel;
+				};
+				user.Start();
+				var list = new StandardListForm { ListParams = new StandardListFormParameters("AKUZ.SCHET_116") };
+				typeof(StandardListForm).GetMethod("CreateObject", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
+				user.Dispose();
+				Assert.Equal(DialogResult.None, result);
+			}
+		}
+
 		/// <summary>
 		/// The server as the client reaches it: the process goes there as a copy (so the client's objects stay as they
 		/// were); the register's forming is the server's CreateSchetReestrProcessHandler, whose store of the register

@@ -68,11 +68,12 @@ namespace PriteTra.UI.UserInterface
 
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
-			// Enter in a text box is the form's (the card search dialog searches on it), not the dialog's OK
+			// Enter in a text box is the form's (the card search dialog searches on it), not the dialog's OK; so is Enter
+			// in an open drop-down list, which chooses its item (the register dialog's month box)
 			var control = ActiveControl;
 			while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
 				control = ((ContainerControl)control).ActiveControl;
-			if (keyData == Keys.Enter && control is TextBoxBase)
+			if (keyData == Keys.Enter && (control is TextBoxBase || control is ComboBox && ((ComboBox)control).DroppedDown))
 				return false;
 			return base.ProcessDialogKey(keyData);
 		}
