@@ -199,10 +199,19 @@ namespace AKUZ.Entities
 			set { Fields[pAddressReal].Value = value; }
 		}
 
+		/// <summary>
+		/// The patient's SNILS record. A new record is keyed by its number (SnilsID, as the card search keys a found
+		/// SNILS); the card form gives the link again after each edit of the number (SNILSTextBox_OnEdited).
+		/// </summary>
 		public SNILS SNILS
 		{
 			get { return (SNILS)Fields[pSNILS].Value; }
-			set { Fields[pSNILS].Value = value; }
+			set
+			{
+				if (value != null && value.IsNew)
+					value.SnilsID.Value = value.Snils.Value;
+				Fields[pSNILS].Value = value;
+			}
 		}
 
 		public PALLIATIVE_REGISTRY PalliativeRegistry

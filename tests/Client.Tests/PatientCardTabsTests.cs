@@ -1,8 +1,13 @@
 using System;
 using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+using AKUZ.Entities;
+using PriteTra.Common;
 using AKUZ.Client;
 using AKUZ.Client.Controls.Interfaces;
 using Xunit;
+using PatientForm = AKUZ.Client.PatientForm;
 
 namespace Client.Tests
 {
@@ -43,6 +48,35 @@ namespace Client.Tests
 			IPatientFormTabForm tab = new RegistryAmbulanceCardForm("registry", null, null);
 			tab.Connect(card);
 			Assert.Same(card, ((RegistryAmbulanceCardForm)tab).ParentControl);
+		}
+
+		private static PatientForm BoundPatientForm(PATIENT patient)
+		{
+			var form = InDesign(() => new PatientForm());
+			typeof(PatientForm).GetMethod("CustomInitControls", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+			form.DataObject = patient;
+			return form;
+		}
+
+		private static T Box<T>(PatientForm form, string name) where T : Control
+		{
+			return (T)form.Controls.Find(name, true)[0];
+		}
+
+		// Issue 26: a SNILS typed into the card of a new patient (who has no SNILS record yet) is stored with the
+		// patient.
+		[Fact]
+		public void ASnilsTypedForANewPatientGoesIntoThePatient()
+		{
+			var patient = (PATIENT)BaseObject.GetInstance(PATIENT._Entity, true);
+			var form = BoundPatientForm(patient);
+			var box = Box<PriteTra.UI.AKUZMaskedTextBox>(form, "SNILSTextBox");
+			box.DataObject = patient;
+			box.Text = "123-456-789 01";
+			Assert.NotNull(patient.SNILS);
+			Assert.Equal("123-456-789 01", patient.SNILS.Snils.Value);
+			// the new SNILS record is keyed by its number, so that the card's save can store it
+			Assert.Equal("123-456-789 01", patient.SNILS.SnilsID.Value);
 		}
 	}
 }

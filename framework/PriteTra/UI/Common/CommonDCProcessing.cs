@@ -214,6 +214,8 @@ namespace PriteTra.UI.Common
 				return false;
 			if (!BeforeEditDepended())
 				return false;
+			if (value != null)
+				NewEmptyLinks();
 			try
 			{
 				DataObject.SetAttribute(DataPath, value);
@@ -225,6 +227,28 @@ namespace PriteTra.UI.Common
 			SetDirty();
 			RefreshDepended();
 			return true;
+		}
+
+		/// <summary>
+		/// An empty link on the way of DataPath gets a new object of its entity, so that a value typed below it (a new
+		/// patient's SNILS at SNILS.Snils) has an object to go into.
+		/// </summary>
+		private void NewEmptyLinks()
+		{
+			var target = DataObject;
+			for (var i = 0; i < DataPath.Count - 1 && target != null; i++)
+			{
+				var next = DataPath[i].Evaluate(target, null) as BaseObject;
+				if (next == null)
+				{
+					var link = target.GetAttributeDescription(new Path(DataPath[i]), false) as IParentAttributeDescription;
+					if (link == null)
+						return;
+					next = target.Apartment.GetInstance(link.RelatedObjectDescription, true);
+					target.SetAttribute(new Path(DataPath[i]), next);
+				}
+				target = next;
+			}
 		}
 	}
 }
