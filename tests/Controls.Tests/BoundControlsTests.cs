@@ -34,6 +34,13 @@ namespace Controls.Tests
 				box.Text = string.Empty;
 				Assert.True(param.NameRu.IsNull);
 
+				// a box refreshed on its own edit (the patient card's address part refreshes itself so) keeps the space
+				// being typed between two words
+				box.OnEdited += (s, e) => box.RefreshData();
+				box.Text = "Lenina ";
+				Assert.Equal("Lenina ", box.Text);
+				box.Text = string.Empty;
+
 				box.ForceReadOnly = true;
 				Assert.True(box.ReadOnly);
 				box.ForceEditable = true;

@@ -145,7 +145,10 @@ namespace PriteTra.UI
 			refreshing = true;
 			try
 			{
-				Text = BoundValueFormat.ToText(dc.GetValue(), null);
+				var text = BoundValueFormat.ToText(dc.GetValue(), null);
+				// the text being typed stays while it gives the value (a space typed between two words)
+				if (Text.Trim() != text)
+					Text = text;
 			}
 			finally
 			{
