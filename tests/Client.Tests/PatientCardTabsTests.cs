@@ -78,5 +78,24 @@ namespace Client.Tests
 			// the new SNILS record is keyed by its number, so that the card's save can store it
 			Assert.Equal("123-456-789 01", patient.SNILS.SnilsID.Value);
 		}
+
+		// Issue 26: the phones and policies given in a patient's card are listed in it (when added and on reopening)
+		[Fact]
+		public void TheCardListsThePatientsPhonesAndPolicies()
+		{
+			var patient = (PATIENT)BaseObject.GetInstance(PATIENT._Entity, true);
+			((PHONE_NUMBER)patient.PhoneNumbers.AddNewChild()).Number.Value = "+7 900 000 00 01";
+			var policy = (POLICY)patient.Apartment.GetInstance(OMS_POLICY._Entity, true);
+			policy.Number.Value = "7700000000000001";
+			patient.Policys.Add(policy);
+			var form = BoundPatientForm(patient);
+			foreach (var name in new[] { "phonesListView", "PolicysListView" })
+			{
+				var list = Box<PriteTra.UI.VCLibListView>(form, name);
+				list.DataObject = patient;
+				list.RefreshData();
+				Assert.Equal(1, list.Items.Count);
+			}
+		}
 	}
 }

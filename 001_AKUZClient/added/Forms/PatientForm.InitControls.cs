@@ -55,6 +55,13 @@ namespace AKUZ.Client
 			Connect(LastPRGvcLibDateBox);
 			NextPRGvcLibDateBox.SetDataPath(PATIENT.siaNextPrgDate);
 			Connect(NextPRGvcLibDateBox);
+			// the phones and the policies (their form adds a policy to Policys and refreshes these)
+			phonesListView.SetDataPath(PATIENT.sicPhoneNumbers);
+			Connect(phonesListView);
+			PolicysListView.SetDataPath(PATIENT.sicPolicys);
+			Connect(PolicysListView);
+			PolisyOMSTextBox.SetDataPath(PATIENT.sipPolicyOMS);
+			Connect(PolisyOMSTextBox);
 			// the twins on the second tab
 			LastNameMVDTextBox.SetDataPath(PATIENT.siaLastName);
 			Connect(LastNameMVDTextBox);
