@@ -96,6 +96,25 @@ namespace Entities.Tests
 			Assert.True(link.ObstetricProtocol.Name.WasReaded);
 		}
 
+		// The card's tab saves a new case in an apartment of its own and refreshes: the case is in the card's list.
+		[Fact]
+		public void ADataFormsRefreshReadsAChildSavedElsewhere()
+		{
+			var saved = SaveProtocol("Refresh " + Guid.NewGuid(), NewParam(new Apartment(), "Пульс", "Pulse"));
+			var protocol = OBSTETRIC_PROTOCOL.GetInstance(saved.PrimaryKey, new Apartment());
+			var form = new VCLib.Client.VCLibDataForm { Data = protocol, DisplayAttributes = new PathsCollection { new Path(OBSTETRIC_PROTOCOL.sicObstetricProtParamLinks) } };
+			form.DoRefresh();
+			Assert.Equal(1, protocol.ObstetricProtParamLinks.Count);
+
+			var link = (OBSTETRIC_PROT_PARAM_LINK)new Apartment().GetInstance(OBSTETRIC_PROT_PARAM_LINK._Entity, true);
+			link.ObstetricProtocol = OBSTETRIC_PROTOCOL.GetInstance(saved.PrimaryKey, link.Apartment);
+			link.ObstetricParam = OBSTETRIC_PARAM.GetInstance(saved.ObstetricProtParamLinks.Cast<OBSTETRIC_PROT_PARAM_LINK>().Single().ObstetricParam.PrimaryKey, link.Apartment);
+			link.Save();
+			form.DoRefresh();
+
+			Assert.Equal(2, protocol.ObstetricProtParamLinks.Count);
+		}
+
 		[Fact]
 		public void AStoredObjectMadeFromItsKeyReadsAValueOrALinkWhenItIsFirstAskedFor()
 		{
