@@ -1,11 +1,19 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
+using PriteTra.Processes.UI;
+using PriteTra.Server;
 using PriteTra.UI;
+using VCLib.Client;
+using VCLib.Common;
 using Xunit;
+using ClientMainForm = VCLib.Client.UserInterface.MainForm;
+using Process = VCLib.Common.Process;
 
 namespace Client.Tests
 {
@@ -48,6 +56,81 @@ namespace Client.Tests
 
 				Assert.Equal("Doktorov", Assert.Single(specialists.Items.Cast<ListViewItem>()).Text);
 				window.Close();
+			}
+		}
+
+		/// <summary>A booking form that the user closes with OK at once.</summary>
+		private class BookingForm : VCLibDataForm
+		{
+			protected override void CustomInitControls()
+			{
+			}
+
+			protected override void OnLoad(EventArgs e)
+			{
+				base.OnLoad(e);
+				BeginInvoke((Action)(() => FindForm().DialogResult = DialogResult.OK));
+			}
+		}
+
+		/// <summary>Takes its process as RegistryClientModule.DoRegistryForm takes OpenDoRegistryForm.</summary>
+		private class BookingModule : ClientModuleBase
+		{
+			public override List<ProcessKey> GetProcessKeys()
+			{
+				var keys = base.GetProcessKeys();
+				keys.Add(new ProcessKey("TestOpenBookingForm", null));
+				return keys;
+			}
+
+			public override void Prepare(Process process, ProcessOutput processOutput)
+			{
+				process.SetParameterValue("ForceModal", true);
+				process.Add(new Process(OpenFormProcess.Name, new BookingForm { Data = (BaseObject)process.Object, SchemaComponent = this }));
+				process.SendOnServer = false;
+			}
+		}
+
+		private sealed class BookingStarter : SchemaStarter
+		{
+			public BookingStarter(Starter starter)
+				: base(starter)
+			{
+			}
+
+			public override string Name
+			{
+				get { return "TESTS"; }
+			}
+
+			public override void Start()
+			{
+				starter.AddComponent(new ComponentKey(Name, "BookingModule"), typeof(BookingModule));
+			}
+		}
+
+		// The card's tab books its entry (EntryAmbulanceForm.DoRegistry): the booking form opens in a dialog and its
+		// process gives the booked entry back (output[process] != null: «Запись произведена»).
+		[Fact]
+		public void AModulesBookingFormOpensInADialogAndItsProcessGivesTheEntry()
+		{
+			var host = new ClientHost();
+			host.AddSchemaStarters(typeof(FIAS.Client.SchemaClientStarter).Assembly);
+			host.AddSchemaStarter(new BookingStarter(host.Starter));
+			try
+			{
+				host.Start();
+				using (new ClientMainForm("Tests", new string[0]))
+				{
+					var entry = (ENTRY_TO_DOCTOR_INSPECTION)new Apartment().GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, true);
+					var process = new Process("TestOpenBookingForm", entry);
+
+					Assert.Same(entry, process.Run()[process]);
+				}
+			}
+			finally
+			{
+				host.Stop();
 			}
 		}
 	}

@@ -126,18 +126,22 @@ namespace PriteTra.Client
 			var result = MainForm.Form.OpenUserForm(form, null, owner, modal, null, null, process, output, onClosed);
 			output[process] = result != null ? result.Data : null;
 			output[UIProcessParameters.DefaultResult] = output[process];
+			// the form's data is the result of the process that added it too (OpenDoRegistryForm: the booking made)
+			if (open != null && output[open] == null)
+				output[open] = output[process];
 			process.SendOnServer = false;
 		}
 
 		/// <summary>
-		/// A parameter (or data value) of the open; a form that a module added as a sub-process of an object's open
-		/// takes the ones it lacks from that open (its modal, context, read-only, owner and delegate).
+		/// A parameter (or data value) of the open; a form that a module added as a sub-process of a process (an
+		/// object's open, OpenDoRegistryForm) takes the ones it lacks from that process (its modal, context,
+		/// read-only, owner and delegate).
 		/// </summary>
 		private static object OpenParameter(Process process, string name, bool data)
 		{
 			var value = data ? process.GetDataValue(name) : process.GetParameterValue(name);
 			var open = process.ParentProcess;
-			if (value != null || open == null || open.Name != OpenFormProcess.Name)
+			if (value != null || open == null)
 				return value;
 			return data ? open.GetDataValue(name) : open.GetParameterValue(name);
 		}
