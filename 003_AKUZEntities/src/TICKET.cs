@@ -229,6 +229,8 @@ namespace AKUZ.Entities
 
     public const string aDisplayNumber = "DisplayNumber";
     public static readonly StepString siaDisplayNumber = new StepString(aDisplayNumber);
+    /// <summary>The number the forms show, a number as its readers cast it (GetDisplayNumber); calculated.</summary>
+    public int DisplayNumber => (int)GetAttribute(siaDisplayNumber);
     /// <summary>
     /// DisplayNumber is calculated on request rather than stored. All other attributes go to the
     /// base implementation.

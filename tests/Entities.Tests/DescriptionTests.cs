@@ -96,5 +96,17 @@ namespace Entities.Tests
 			Assert.Equal(SCHEMA.aSchemaName, schema.RelatedObjectDescription.PrimaryKey.Name);
 			Assert.True(schema.RelatedObjectDescription.MappingInfo.DefaultTable.IsView);
 		}
+
+		// The doctor opens a booked visit: the server's OpenEntryProcess passes (int)Ticket.GetAttribute(DisplayNumber).
+		[Fact]
+		public void ATicketsDisplayNumberIsANumber()
+		{
+			var set = EntityAssemblies.Load();
+			PriteTra.Description.ObjectDescriptionBuilder.AddAssembly(set, typeof(AKUZ.Entities.TICKET).Assembly);
+			var ticket = (AKUZ.Entities.TICKET)new PriteTra.Common.Apartment().GetInstance(AKUZ.Entities.PRIMARY_TICKET._Entity, true);
+			ticket.Category.Value = AKUZ.Entities.TICKET._Category._2;
+			ticket.Number.Value = 7;
+			Assert.Equal(507, (int)ticket.GetAttribute(AKUZ.Entities.TICKET.siaDisplayNumber));
+		}
 	}
 }
