@@ -10,8 +10,10 @@ namespace AKUZ.Entities
 	public partial class ENTRY_AMBULANCE
 	{
 		/// <summary>
-		/// Links the visit to the entry and fills its post (the entry's resource), date and time (the entry's date, the
-		/// ticket's time) and, for an ambulance inspection, the entry type 1 (as DOCTOR_VISIT.FillVisit does).
+		/// Links the visit to the entry and puts it among the visits of the entry's event (the registration holder reads
+		/// the new inspection's event right after, for its examination, and the examination finds its visit there:
+		/// MEDICAL_EXAMINATION.DoctorVisit), and fills its post (the entry's resource), date and time (the
+		/// entry's date, the ticket's time) and, for an ambulance inspection, the entry type 1 (as DOCTOR_VISIT.FillVisit does).
 		/// </summary>
 		public static void FillVisit(DOCTOR_VISIT dv, ENTRY_BASE entry)
 		{
@@ -19,6 +21,8 @@ namespace AKUZ.Entities
 				return;
 			if (dv.EntryAmbulance == null && entry is ENTRY_AMBULANCE)
 				dv.EntryAmbulance = (ENTRY_AMBULANCE)entry;
+			if (dv.AmbulanceEvent == null && entry is ENTRY_AMBULANCE && ((ENTRY_AMBULANCE)entry).AmbulanceEvent != null)
+				((ENTRY_AMBULANCE)entry).AmbulanceEvent.DoctorVisits.Add(dv);
 			if (dv.Post == null)
 				dv.Post = entry.Resource as POST;
 			if (dv.VisitDate.IsNull && !entry.EntryDate.IsNull)

@@ -234,5 +234,32 @@ namespace Client.Tests
 				return new VCLib.Common.ProcessOutput();
 			}
 		}
+
+		// The doctor opens a booked visit: the server makes the visit's inspection with FillVisit and then its
+		// examination of that inspection's event (the form's caption is the event's card).
+		[Fact]
+		public void AVisitMadeForAnEntryBelongsToTheEntrysEvent()
+		{
+			var runner = Process.Runner;
+			Process.Runner = new PriteTra.Server.Processing.ServerProcessor();
+			try
+			{
+				var a = new Apartment();
+				var entry = (ENTRY_TO_DOCTOR_INSPECTION)a.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, true);
+				entry.AmbulanceEvent = (AMBULANCE_EVENT)a.GetInstance("AKUZ.DISEASE_EVENT", true);
+				var inspection = (DOCTOR_VISIT)a.GetInstance("AKUZ.DOCTOR_VISIT", true);
+				var examination = (MEDICAL_EXAMINATION_MAIN)a.GetInstance("AKUZ.MEDICAL_EXAMINATION_MAIN", true);
+
+				ENTRY_AMBULANCE.FillVisit(inspection, entry);
+				ENTRY_AMBULANCE.FillExamination(examination, entry, inspection.AmbulanceEvent);
+
+				Assert.Same(entry.AmbulanceEvent, examination.AmbulanceEvent);
+				Assert.Contains(inspection, entry.AmbulanceEvent.DoctorVisits.Cast<DOCTOR_VISIT>());
+			}
+			finally
+			{
+				Process.Runner = runner;
+			}
+		}
 	}
 }
