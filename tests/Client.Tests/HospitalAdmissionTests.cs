@@ -92,5 +92,23 @@ namespace Client.Tests
 				host.Stop();
 			}
 		}
+
+		// The case form's «Направление» opens the direction in HospitalWardClientModule's form, in a dialog fixed at
+		// the form's size: its boxes are wide enough to type the diagnosis in.
+		[Fact]
+		public void ADirectionsFormShowsItsBoxes()
+		{
+			PriteTra.DataAccess.DataProvider.Current = db.Provider;
+			var form = new AKUZ.Client.DirectionToHospitalisationForm(null) { Data = BaseObject.GetInstance(DIRECTION._Entity, true) };
+			using (var window = new Form { ClientSize = form.Size })
+			{
+				form.Dock = DockStyle.Fill;
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+
+				Assert.True(form.Controls.Find("Mkb", true)[0].Width > 200);
+			}
+		}
 	}
 }

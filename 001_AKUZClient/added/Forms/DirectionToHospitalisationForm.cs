@@ -19,6 +19,8 @@ namespace AKUZ.Client
 		public DirectionToHospitalisationForm(DateTime? currentDateTime)
 		{
 			CurrentDateTime = currentDateTime;
+			// HospitalWardClientModule fixes the dialog at the form's size: room for the captions and their boxes
+			Size = new System.Drawing.Size(600, 640);
 		}
 
 		public override string Caption
