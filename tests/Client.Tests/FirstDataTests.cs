@@ -102,6 +102,17 @@ namespace Client.Tests
 			Assert.Equal("г. Казань, ул. Баумана, д. 1", patient.GetAttribute(new PriteTra.Expression.Path(PATIENT.sipAddressReal, BaseObject.SSDisplayName)));
 		}
 
+		// The same box for an address typed in the card as free text only («В св. форме»): its Address stays empty.
+		[Fact]
+		public void AnAddressTypedAsFreeTextIsShownByThatText()
+		{
+			var patient = (PATIENT)new Apartment().GetInstance(PATIENT._Entity, true);
+			patient.AddressReal = (PATIENT_ADDRESS)patient.Apartment.GetInstance(PATIENT_ADDRESS._Entity, true);
+			patient.AddressReal.FreeAddressString.Value = "Lenina 17";
+
+			Assert.Equal("Lenina 17", patient.GetAttribute(new PriteTra.Expression.Path(PATIENT.sipAddressReal, BaseObject.SSDisplayName)));
+		}
+
 		// Паспорт МО › <МО> › Должности › Создать: the new post's begin date can be entered on the form as it opens.
 		[Fact]
 		public void ThePostFormShowsTheBeginDateOfANewPost()
