@@ -261,5 +261,47 @@ namespace Client.Tests
 				Process.Runner = runner;
 			}
 		}
+
+		// The doctor types the diagnosis "J06.9" into the outcome form's MKB box: each key's KeyUp reads the text back
+		// from the Russian layout and puts the dot after the third character; the typed dot stays a dot.
+		[Fact]
+		public void ACodeTypedIntoTheMkbBoxKeepsItsDot()
+		{
+			var box = new MKBLinkBox();
+			var text = (TextBox)typeof(LinkBox).GetField("textBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+			var keyUp = typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance);
+			foreach (var c in "J06.9")
+			{
+				text.Text += c;
+				keyUp.Invoke(text, new object[] { new KeyEventArgs(Keys.None) });
+			}
+			Assert.Equal("J06.9", box.EnteredText);
+		}
+
+		// The MKB box's «…» opens the MKB tree list to choose from: the code activated (double click) in its list is chosen.
+		[Fact]
+		public void ACodeActivatedInTheMkbTreeListIsChosen()
+		{
+			var list = new AKUZ.Client.MKBTreeListControl(MKB._Entity, true)
+			{
+				ListParams = new PriteTra.Common.UI.StandardListFormParameters { Entity = MKB._Entity, CloseOnSelect = true }
+			};
+			var mkb = new Apartment().GetInstance(MKB._Entity, true);
+			list.ObjectList.RunProcesses += (s, e) => e.Cancel = true;
+			list.ObjectList.SetObjects(new[] { mkb });
+			var handle = list.ObjectList.Handle;
+			list.ObjectList.Items[0].Selected = true;
+			var runner = Process.Runner;
+			Process.Runner = new RecordingRunner(new List<object>());
+			try
+			{
+				typeof(ListView).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list.ObjectList, new object[] { EventArgs.Empty });
+			}
+			finally
+			{
+				Process.Runner = runner;
+			}
+			Assert.Same(mkb, list.Data);
+		}
 	}
 }

@@ -71,6 +71,15 @@ namespace PriteTra.UI
 				if (initialized)
 					LoadObjects();
 			};
+			// a list opened to choose (CloseOnSelect) closes with the activated object as its data, as StandardListForm does
+			objectList.RunProcesses += (s, e) =>
+			{
+				if (ListParams == null || !ListParams.CloseOnSelect || objectList.SelectedObject == null)
+					return;
+				e.Cancel = true;
+				Data = objectList.SelectedObject;
+				PriteTra.Processes.UI.CloseFormProcess.Run(this, true);
+			};
 			treeView.BeforeExpand += TreeView_BeforeExpand;
 			treeView.AfterSelect += (s, e) =>
 			{

@@ -12,8 +12,8 @@ namespace VCLib.SDProcessing
 		private const string RussianKeys = "ФИСВУАПРШОЛДЬТЩЗЙКЫЕГМЦЧНЯфисвуапршолдьтщзйкыегмцчня";
 		private const string LatinKeys = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz";
 		// the other keys that give letters or signs in the Russian layout, with the signs of the same keys in the Latin one
-		private const string RussianSigns = "ХхЪъЖжЭэБбЮюЁё.";
-		private const string LatinSigns = "[[]];;'',,..``/";
+		private const string RussianSigns = "ХхЪъЖжЭэБбЮюЁё";
+		private const string LatinSigns = "[[]];;'',,..``";
 
 		/// <summary>
 		/// Null for an empty text, else the text (a message's empty value stored as no value).
@@ -43,7 +43,7 @@ namespace VCLib.SDProcessing
 		/// The text as it would have come with the Latin keyboard layout: each Russian letter becomes the Latin letter
 		/// of the same key (Д is L, А is F); other characters stay. With changeLetterRegistry the case of the
 		/// converted letters is turned over (the text was typed with Caps Lock on); with convertSigns the keys that
-		/// give letters only in the Russian layout (Х Ъ Ж Э Б Ю Ё) and the dot become their Latin signs.
+		/// give letters only in the Russian layout (Х Ъ Ж Э Б Ю Ё) become their Latin signs; a dot stays a dot (codes such as J06.9).
 		/// </summary>
 		public static string RusToLat(this string text, bool changeLetterRegistry = false, bool convertSigns = true)
 		{
