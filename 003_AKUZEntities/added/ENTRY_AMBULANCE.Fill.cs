@@ -19,10 +19,11 @@ namespace AKUZ.Entities
 		{
 			if (dv == null || entry == null)
 				return;
-			if (dv.EntryAmbulance == null && entry is ENTRY_AMBULANCE)
-				dv.EntryAmbulance = (ENTRY_AMBULANCE)entry;
-			if (dv.AmbulanceEvent == null && entry is ENTRY_AMBULANCE && ((ENTRY_AMBULANCE)entry).AmbulanceEvent != null)
-				((ENTRY_AMBULANCE)entry).AmbulanceEvent.DoctorVisits.Add(dv);
+			var ambulance = entry as ENTRY_AMBULANCE;
+			if (dv.EntryAmbulance == null && ambulance != null)
+				dv.EntryAmbulance = ambulance;
+			if (dv.AmbulanceEvent == null && ambulance != null && ambulance.AmbulanceEvent != null)
+				ambulance.AmbulanceEvent.DoctorVisits.Add(dv);
 			if (dv.Post == null)
 				dv.Post = entry.Resource as POST;
 			if (dv.VisitDate.IsNull && !entry.EntryDate.IsNull)
