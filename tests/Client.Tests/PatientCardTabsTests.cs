@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
@@ -96,6 +97,21 @@ namespace Client.Tests
 				list.RefreshData();
 				Assert.Equal(1, list.Items.Count);
 			}
+		}
+
+		// The cells stand under the designer's headers: the policy's «Дата выдачи» shows its issue date.
+		[Fact]
+		public void ThePolicysIssueDateIsUnderItsHeader()
+		{
+			var patient = (PATIENT)BaseObject.GetInstance(PATIENT._Entity, true);
+			var policy = (POLICY)patient.Apartment.GetInstance(OMS_POLICY._Entity, true);
+			policy.IssueDate.Value = new DateTime(2020, 1, 15);
+			patient.Policys.Add(policy);
+			var list = Box<PriteTra.UI.VCLibListView>(BoundPatientForm(patient), "PolicysListView");
+			list.DataObject = patient;
+			list.RefreshData();
+			var column = list.Columns.Cast<ColumnHeader>().First(c => c.Text == "Дата выдачи").Index;
+			Assert.Equal("15.01.2020", list.Items[0].SubItems[column].Text);
 		}
 	}
 }

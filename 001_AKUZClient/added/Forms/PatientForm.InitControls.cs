@@ -60,6 +60,10 @@ namespace AKUZ.Client
 			Connect(phonesListView);
 			PolicysListView.SetDataPath(PATIENT.sicPolicys);
 			Connect(PolicysListView);
+			// the cells under the designer's headers (Телефон/email, Тип; Серия, Номер, Код СМО, Страховая организация, Дата выдачи, Действ.до, Тип полиса)
+			phonesListView.Attributes = new PathsList(new Path(PHONE_NUMBER.siaNumber), new Path(PHONE_NUMBER.sichPhoneType));
+			PolicysListView.Attributes = new PathsList(new Path(POLICY.siaSerial), new Path(POLICY.siaNumber), new Path(POLICY.sipInsuranceCompany, ORGANIZATION.siaCode),
+				new Path(POLICY.sipInsuranceCompany), new Path(POLICY.siaIssueDate), new Path(POLICY.siaValidThrough), new Path(POLICY.sipPolicyType));
 			PolisyOMSTextBox.SetDataPath(PATIENT.sipPolicyOMS);
 			Connect(PolisyOMSTextBox);
 			// the twins on the second tab
