@@ -123,5 +123,17 @@ namespace Entities.Tests
 			ticket.Number.Value = 7;
 			Assert.Equal(507, (int)ticket.GetAttribute(AKUZ.Entities.TICKET.siaDisplayNumber));
 		}
+
+		// The doctor's visit form reads the examination's visit (Исход: «Нет осмотра!»): the entity calculates it from
+		// the event's visits; a stored column that nothing writes held null.
+		[Fact]
+		public void AnExaminationsVisitIsCalculatedNotStored()
+		{
+			var set = EntityAssemblies.Load();
+			ObjectDescriptionBuilder.AddAssembly(set, typeof(AKUZ.Entities.MEDICAL_EXAMINATION).Assembly);
+			var visit = set.GetObjectDescription(AKUZ.Entities.MEDICAL_EXAMINATION._Entity).Attributes[AKUZ.Entities.MEDICAL_EXAMINATION.pDoctorVisit];
+			Assert.True(visit.IsCalculating);
+			Assert.False(visit.IsMappedToDB);
+		}
 	}
 }

@@ -260,8 +260,8 @@ namespace PriteTra.Description
 			{
 				case AttributeKind.Parent:
 					var parent = new ReflectedParentAttributeDescription(owner, name, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
-					// a link named cX is calculated, not stored
-					parent.IsCalculating = IsCalculatedName(name);
+					// a link named cX, or one that the entity's CalculateAttribute names and no setter stores, is calculated, not stored
+					parent.IsCalculating = IsCalculatedName(name) || calculates && calculated.Contains(name) && !HasSetter(type, name);
 					return parent;
 				case AttributeKind.Child:
 				case AttributeKind.Link:
@@ -329,6 +329,17 @@ namespace PriteTra.Description
 					return property.PropertyType;
 			}
 			return null;
+		}
+
+		private static bool HasSetter(Type type, string name)
+		{
+			for (var t = type; t != null && t != typeof(BaseObject); t = t.BaseType)
+			{
+				var property = t.GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).FirstOrDefault(p => p.Name == name);
+				if (property != null)
+					return property.CanWrite;
+			}
+			return false;
 		}
 
 		private static bool HasCalculateAttribute(Type type)
