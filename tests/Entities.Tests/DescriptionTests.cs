@@ -135,5 +135,15 @@ namespace Entities.Tests
 			Assert.True(visit.IsCalculating);
 			Assert.False(visit.IsMappedToDB);
 		}
+
+		// A copy of an institution with no licence yet: its calculated current licence (the first of none) is not read.
+		[Fact]
+		public void ACloneCopiesACalculatedLinkAsHeld()
+		{
+			var set = EntityAssemblies.Load();
+			ObjectDescriptionBuilder.AddAssembly(set, typeof(AKUZ.Entities.LPU_MAIN).Assembly);
+			var lpu = new PriteTra.Common.Apartment().GetInstance(AKUZ.Entities.LPU_MAIN._Entity, true);
+			Assert.Null(((PriteTra.Common.Fields.Field)lpu.Clone().Fields[AKUZ.Entities.LPU_MAIN.pCurrentLpuLicense]).RawValue);
+		}
 	}
 }

@@ -814,7 +814,7 @@ namespace PriteTra.Common
 
 		/// <summary>
 		/// A copy outside the apartment's identity map: same entity, key and state; links are shared, child lists
-		/// read or edited hold the same children.
+		/// read or edited hold the same children; calculated values and links are copied as held, not calculated.
 		/// </summary>
 		public virtual BaseObject Clone()
 		{
@@ -830,7 +830,7 @@ namespace PriteTra.Common
 					if (children.WasReaded || children.WasEdited)
 						((ChildList)target).Load(children.GetRealList());
 				}
-				else if (field is ObjectField)
+				else if (field is ObjectField && !field.Description.IsCalculating)
 					target.RestoreState(((ObjectField)field).Value, field.WasEdited, field.WasReaded);
 				else if (!field.Description.IsLink)
 					target.RestoreState(field.RawValue, field.WasEdited, field.WasReaded);
