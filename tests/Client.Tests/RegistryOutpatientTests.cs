@@ -303,5 +303,23 @@ namespace Client.Tests
 			}
 			Assert.Same(mkb, list.Data);
 		}
+
+		// Записи на прием › Открыть: the entry's open gets the server's open of its visit as a sub-process (OperatorClientModule.
+		// EndOpenEntryProc), which opens the visit form; the entry's open opens no form of its own beside it.
+		[Fact]
+		public void AnEntrysOpenThatOpensItsVisitOpensNoOtherForm()
+		{
+			var a = new Apartment();
+			var entry = (ENTRY_TO_DOCTOR_INSPECTION)a.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, true);
+			var open = new Process(PriteTra.Processes.UI.OpenFormProcess.Name, entry);
+			var visit = new Process(PriteTra.Processes.UI.OpenFormProcess.Name, a.GetInstance("AKUZ.MEDICAL_EXAMINATION_MAIN", true));
+			open.Add(visit);
+			var output = new VCLib.Common.ProcessOutput();
+			output[visit] = visit.Object;
+
+			new PriteTra.Client.ClientCommandUIHandler().PostExecute(open, output);
+
+			Assert.Same(visit, Assert.Single(open.SubProcesses));
+		}
 	}
 }

@@ -63,13 +63,14 @@ namespace PriteTra.Client
 
 		/// <summary>
 		/// An object's form is opened by the module that took the object's key and added the form as a
-		/// sub-process; its data is the result of the object's process too.
+		/// sub-process, or the open of another object that opens its own form (OperatorClientModule.OpenEntry: the
+		/// entry's visit form); its data is the result of the object's process too.
 		/// </summary>
 		public override void PostExecute(Process process, ProcessOutput output)
 		{
 			if (process.Name != OpenFormProcess.Name || !(process.Object is BaseObject))
 				return;
-			var opened = process.SubProcesses.FirstOrDefault(p => p.Name == OpenFormProcess.Name && p.Object is IForm);
+			var opened = process.SubProcesses.FirstOrDefault(p => p.Name == OpenFormProcess.Name && (p.Object is IForm || p.Object is BaseObject));
 			if (opened != null)
 			{
 				if (output[process] == null)
