@@ -75,7 +75,7 @@ namespace AKUZ.Common.Messaging
 			else
 				info.residenceAddress = new ResidenceAddressOpt
 				{
-					residenceAddress = patient == null || patient.AddressLegal == null ? null : patient.AddressLegal.Address.Value
+					residenceAddress = patient == null || patient.AddressLegal == null ? null : patient.AddressLegal.GetAttributeAsString(AKUZ.Entities.PATIENT_ADDRESS.siaAddress)
 				};
 			return info;
 		}

@@ -1218,8 +1218,8 @@ namespace AKUZ.Entities
 			info.DocIssueOrgNumber.Value = patient.DocIssueOrgNumber.Value;
 			info.DocIssueDate.Value = patient.DocIssueDate.Value;
 			info.PlaceOfBirth.Value = patient.PlaceOfBirth.Value;
-			info.AddressReal.Value = patient.AddressReal != null ? patient.AddressReal.Address.Value : null;
-			info.AddressLegal.Value = patient.AddressLegal != null ? patient.AddressLegal.Address.Value : null;
+			info.AddressReal.Value = patient.AddressReal != null ? patient.AddressReal.GetAttributeAsString(PATIENT_ADDRESS.siaAddress) : null;
+			info.AddressLegal.Value = patient.AddressLegal != null ? patient.AddressLegal.GetAttributeAsString(PATIENT_ADDRESS.siaAddress) : null;
 			info.Enp.Value = patient.ENP.Value;
 			info.Phone.Value = patient.PhoneNumbersString.Value;
 		}

@@ -91,15 +91,22 @@ namespace Client.Tests
 				Assert.Equal(address.Description.Description + " (новый)", form.Caption);
 		}
 
-		// Поиск амбулаторной карты: the Адрес box (the patient's address by its display name) shows the address.
+		// Поиск амбулаторной карты: the Адрес box (the patient's address by its display name) shows the address made of
+		// its parts (town, street, house), as ADDRESS writes its Address.
 		[Fact]
 		public void ThePatientsAddressIsShownByItsText()
 		{
 			var patient = (PATIENT)new Apartment().GetInstance(PATIENT._Entity, true);
-			patient.AddressReal = (PATIENT_ADDRESS)patient.Apartment.GetInstance(PATIENT_ADDRESS._Entity, true);
-			patient.AddressReal.Address.Value = "г. Казань, ул. Баумана, д. 1";
+			var address = patient.AddressReal = (PATIENT_ADDRESS)patient.Apartment.GetInstance(PATIENT_ADDRESS._Entity, true);
+			address.City = (CITY)patient.Apartment.GetInstance(CITY._Entity, true);
+			address.City.CityType.Value = "г";
+			address.City.Name.Value = "Казань";
+			address.Street = (STREET)patient.Apartment.GetInstance(STREET._Entity, true);
+			address.Street.StreetType.Value = "ул";
+			address.Street.Name.Value = "Баумана";
+			address.House.Value = "1";
 
-			Assert.Equal("г. Казань, ул. Баумана, д. 1", patient.GetAttribute(new PriteTra.Expression.Path(PATIENT.sipAddressReal, BaseObject.SSDisplayName)));
+			Assert.Equal("г.Казань, ул.Баумана, д.1 ", patient.GetAttribute(new PriteTra.Expression.Path(PATIENT.sipAddressReal, BaseObject.SSDisplayName)));
 		}
 
 		// The same box for an address typed in the card as free text only («В св. форме»): its Address stays empty.
