@@ -321,5 +321,14 @@ namespace Client.Tests
 
 			Assert.Same(visit, Assert.Single(open.SubProcesses));
 		}
+
+		// The visit form's caption (DoctorInspectCardFormNew.Caption) is the card's display name: its number.
+		[Fact]
+		public void ACardIsShownByItsNumber()
+		{
+			var card = (AMBULANCE_CARD)new Apartment().GetInstance(AMBULANCE_CARD._Entity, true);
+			card.Number.Value = "H3-0001";
+			Assert.Equal("H3-0001", card.DisplayName);
+		}
 	}
 }
