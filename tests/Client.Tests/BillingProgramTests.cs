@@ -117,6 +117,27 @@ namespace Client.Tests
 			}
 		}
 
+		// A ratio removed with Удалить in a group's form is deleted by the save, which the server runs on a copy of the
+		// group (as the client's process reaches it over remoting).
+		[Fact]
+		public void ARatioRemovedInAGroupsFormIsDeletedByTheServersSave()
+		{
+			var group = (WARRANTY_PROGRAM_GROUP)new Apartment().GetInstance(WARRANTY_PROGRAM_GROUP._Entity, true);
+			group.WarrantyProgramGroupRates.AddNewChild();
+			group.Save();
+			var stored = (WARRANTY_PROGRAM_GROUP)new Apartment().GetInstance(WARRANTY_PROGRAM_GROUP._Entity, group.PrimaryKey);
+			stored.WarrantyProgramGroupRates.RemoveAt(0);
+			var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+			using (var stream = new System.IO.MemoryStream())
+			{
+				formatter.Serialize(stream, PriteTra.Processes.SaveProcess.Create(stored));
+				stream.Position = 0;
+				new PriteTra.Server.Processing.ServerProcessor().Run((Process)formatter.Deserialize(stream));
+			}
+
+			Assert.Empty(((WARRANTY_PROGRAM_GROUP)new Apartment().GetInstance(WARRANTY_PROGRAM_GROUP._Entity, group.PrimaryKey)).WarrantyProgramGroupRates);
+		}
+
 		// A program's service (Услуги и тарифы › Добавить) takes its rates in its form, and its group the individual
 		// ratios that a rate's form shows: both forms list them, with Добавить.
 		[Fact]

@@ -69,6 +69,7 @@ namespace PriteTra.Common
 			var names = (string[])info.GetValue("Names", typeof(string[]));
 			var values = (object[])info.GetValue("Values", typeof(object[]));
 			var edited = (bool[])info.GetValue("Edited", typeof(bool[]));
+			var deleted = (object[])info.GetValue("Deleted", typeof(object[]));
 			for (var i = 0; i < names.Length; i++)
 			{
 				var field = (Field)fields[names[i]];
@@ -77,7 +78,7 @@ namespace PriteTra.Common
 				{
 					// an array not yet completed by the formatter (null here) comes in OnDeserialization
 					if (values[i] != null)
-						children.LoadItems((BaseObject[])values[i]);
+						children.LoadItems((BaseObject[])values[i], (BaseObject[])deleted[i]);
 				}
 				else
 					field.RestoreState(values[i], edited[i], true);
@@ -99,6 +100,8 @@ namespace PriteTra.Common
 			var names = new List<string>();
 			var values = new List<object>();
 			var edited = new List<bool>();
+			// the stored children removed from a list, which the save deletes (a server's save gets them too)
+			var deleted = new List<object>();
 			foreach (Field field in Fields)
 			{
 				if (!field.WasReaded && !field.WasEdited || field.Description.IsCalculating)
@@ -108,12 +111,14 @@ namespace PriteTra.Common
 				names.Add(field.Name);
 				values.Add(children != null ? children.ToArray() : link != null ? link.Value : field.RawValue);
 				edited.Add(field.WasEdited);
+				deleted.Add(children != null ? children.DeletedItems.ToArray() : null);
 			}
 			info.AddValue("DataName", dataName);
 			info.AddValue("IsNew", isNew);
 			info.AddValue("Names", names.ToArray());
 			info.AddValue("Values", values.ToArray());
 			info.AddValue("Edited", edited.ToArray());
+			info.AddValue("Deleted", deleted.ToArray());
 		}
 
 		#endregion

@@ -260,15 +260,18 @@ namespace PriteTra.Common.Collections
 		}
 
 		/// <summary>
-		/// Sets the children without touching them (deserialization: they may not be complete yet).
+		/// Sets the children and the removed ones without touching them (deserialization: they may not be complete yet).
 		/// </summary>
-		internal void LoadItems(IEnumerable<BaseObject> loaded)
+		internal void LoadItems(IEnumerable<BaseObject> loaded, IEnumerable<BaseObject> deleted = null)
 		{
 			items.Clear();
 			foreach (var child in removed)
 				child.ForDelete = false;
 			removed.Clear();
 			items.AddRange(loaded);
+			// (an object of the array may not be made yet: the second pass gives it)
+			if (deleted != null)
+				removed.AddRange(deleted.Where(child => child != null));
 			RestoreState(null, false, true);
 		}
 
