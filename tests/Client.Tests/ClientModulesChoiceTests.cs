@@ -8,7 +8,8 @@ namespace Client.Tests
 {
 	/// <summary>
 	/// The client program's setting StartComponents starts the components that the AKUZ starter registers stopped
-	/// (the paid-services module, under which the card dialog opens no case); without it they stay out.
+	/// (the paid-services module, under which the card dialog opens no case; the mental-diseases module, under which
+	/// the admission chart hides «Поступил в реанимацию»); without it they stay out.
 	/// </summary>
 	public class ClientModulesChoiceTests
 	{
@@ -19,9 +20,11 @@ namespace Client.Tests
 		}
 
 		[Theory]
-		[InlineData("StartComponents=", false)]
-		[InlineData("StartComponents=AKUZ.PaidServicesClientModule", true)]
-		public void ThePaidServicesModuleLoadsOnlyWhenTheSettingStartsIt(string setting, bool loaded)
+		[InlineData("StartComponents=", "PaidServicesClientModule", false)]
+		[InlineData("StartComponents=AKUZ.PaidServicesClientModule", "PaidServicesClientModule", true)]
+		[InlineData("StartComponents=", "MentalDiseasesClientModule", false)]
+		[InlineData("StartComponents=AKUZ.MentalDiseasesClientModule", "MentalDiseasesClientModule", true)]
+		public void AStoppedModuleLoadsOnlyWhenTheSettingStartsIt(string setting, string module, bool loaded)
 		{
 			System.Reflection.Assembly.Load("AKUZ.Entities");
 			using (var window = new ClientMainForm("Tests", new[] { setting }))
@@ -31,8 +34,8 @@ namespace Client.Tests
 				{
 					window.Host.Start();
 
-					// what PaidServicesClientModule.IsLoaded() answers (the module is internal to 001)
-					Assert.Equal(loaded, ClientModulesProcessor.IsModuleLoaded(new ComponentKey("AKUZ", "PaidServicesClientModule")));
+					// what the module's IsLoaded answers (the modules are internal to 001)
+					Assert.Equal(loaded, ClientModulesProcessor.IsModuleLoaded(new ComponentKey("AKUZ", module)));
 				}
 				finally
 				{

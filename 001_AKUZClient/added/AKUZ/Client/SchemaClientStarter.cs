@@ -119,7 +119,9 @@ namespace AKUZ.Client
 			starter.AddComponent(AKUZ.Client.MedCertPrintClientModule.Key, typeof(AKUZ.Client.MedCertPrintClientModule));
 			starter.AddComponent(AKUZ.Client.MedicalBirthCertificateClientModule.Key, typeof(AKUZ.Client.MedicalBirthCertificateClientModule));
 			starter.AddComponent(AKUZ.Client.MedicalCertificateOfDeathClientModule.Key, typeof(AKUZ.Client.MedicalCertificateOfDeathClientModule));
-			starter.AddComponent(AKUZ.Client.MentalDiseasesClientModule.Key, typeof(AKUZ.Client.MentalDiseasesClientModule));
+			// stopped, as the paid-services module: the psychiatric hospital's module; while it is loaded the admission chart
+			// (MedicalcardRegistrationForm) shows its mental-admission page instead of «Поступил в реанимацию»
+			starter.AddComponent(AKUZ.Client.MentalDiseasesClientModule.Key, typeof(AKUZ.Client.MentalDiseasesClientModule), StartupType.Stopped);
 			starter.AddComponent(AKUZ.Client.MigratoryCenterClientModule.Key, typeof(AKUZ.Client.MigratoryCenterClientModule));
 			starter.AddComponent(AKUZ.Client.MilkByCouponsClientModule.Key, typeof(AKUZ.Client.MilkByCouponsClientModule));
 			starter.AddComponent(AKUZ.Client.MilkRecipeClientModule.Key, typeof(AKUZ.Client.MilkRecipeClientModule));
