@@ -355,6 +355,49 @@ namespace Server.Tests
 			Assert.Equal(DBNull.Value, server.Scalar("SELECT cancelleddestinations FROM akuz.t_movements_division_card WHERE medicalepisodeid = @p0", movement.PrimaryKey));
 		}
 
+		// The admission chart's «Поступил в реанимацию» (MedicalcardRegistrationForm): the chart saved with the
+		// reanimation division and bed and the event's reception diagnosis gets its first division card from the server.
+		// The chart's LPU settings have a code: the LPU settings holder keys them by it.
+		[Fact]
+		public void AChartSavedWithReanimationGetsItsFirstDivisionCard()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "X5");
+			Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, s => { s.LpuMain = lpu; s.LpuMainCode.Value = "X5"; });
+			var branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "5"; });
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = branch);
+			var reanimation = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = branch);
+			var bed = Saved<STRUCTURE_BED>(a, STRUCTURE_BED._Entity, b => { });
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.CardLpu = lpu; c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { }); });
+			var hospitalEvent = Saved<EMERGENCY_EVENT>(a, EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = card);
+			var stored = Saved<MEDICALCARD_REGISTRATION>(a, MEDICALCARD_REGISTRATION._Entity, r =>
+			{
+				r.EmergencyEvent = hospitalEvent;
+				r.MedCardNumber.Value = 1;
+				r.Division = division;
+				r.MovementDate.Value = new DateTime(2026, 3, 10);
+				r.MovementTime.Value = new DateTime(2026, 3, 10, 10, 30, 0);
+			});
+
+			// the chart as the form edits it: the reanimation box's record and the reception diagnosis
+			var b2 = new Apartment();
+			var chart = (MEDICALCARD_REGISTRATION)b2.GetInstance(MEDICALCARD_REGISTRATION._Entity, stored.PrimaryKey);
+			chart.FetchAttributes = new PathsCollection { new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard) };
+			chart.Fetch();
+			var temp = (HOSPITALISATION_ADD_TEMP)b2.GetInstance(HOSPITALISATION_ADD_TEMP._Entity, true);
+			temp.Division = (DIVISION)b2.GetInstance(DIVISION._Entity, reanimation.PrimaryKey);
+			temp.StructureBed = (STRUCTURE_BED)b2.GetInstance(STRUCTURE_BED._Entity, bed.PrimaryKey);
+			chart.HospitalisationAddTemp = temp;
+			var diagnosis = (RECEPTION_DIAGNOSIS)b2.GetInstance(RECEPTION_DIAGNOSIS._Entity, true);
+			diagnosis.AmbulanceEvent = chart.EmergencyEvent;
+			diagnosis.Mkb.Value = "J18.9";
+			chart.EmergencyEvent.ReceptionDiagnosis = diagnosis;
+			// the reanimation dialog («Автоматические сценарии МИС») saves its record, and with it the chart and the case
+			SaveProcess.Run(temp);
+
+			Assert.Equal(1L, server.Scalar("SELECT count(*) FROM akuz.t_movements_division_card WHERE movement = @p0 AND division = @p1", stored.PrimaryKey, division.PrimaryKey));
+		}
+
 		[Fact]
 		public void TNMSValuesHolderPicksTheStagesOfTheDiagnosisItsHeadingOrNone()
 		{

@@ -27,6 +27,10 @@ namespace PriteTra.Common
 		private PathsCollection fetchAttributes;
 		private bool isNew;
 		private SerializationInfo deserializedFields;
+		// read from a message without an apartment (a process over .NET Remoting): in an apartment of its own until
+		// the objects it links share one (ShareApartment)
+		[NonSerialized]
+		private bool ownApartment;
 
 		#region Constructors
 
@@ -56,7 +60,10 @@ namespace PriteTra.Common
 			dataName = info.GetString("DataName");
 			isNew = info.GetBoolean("IsNew");
 			description = GetObjectDescription(dataName);
-			apartment = context.Context as Apartment ?? new Apartment();
+			apartment = context.Context as Apartment;
+			ownApartment = apartment == null;
+			if (ownApartment)
+				apartment = new Apartment();
 			fields = new FieldCollection(this);
 			RestoreFields(info);
 			// in a graph with cycles the formatter completes the arrays of values (boxed structs, children) after
@@ -92,6 +99,57 @@ namespace PriteTra.Common
 			deserializedFields = null;
 			// the objects then fetched into its apartment link back to this instance
 			apartment.Register(this);
+			if (ownApartment)
+				ShareApartment();
+		}
+
+		/// <summary>
+		/// The objects of one message that link each other (a chart, its case, their new records) share one apartment,
+		/// as they did where they were sent from: a handler's fetch through a link then finds the sent instance. Groups
+		/// of the message that were formed before (with their children) are joined into the largest apartment.
+		/// </summary>
+		private void ShareApartment()
+		{
+			var group = new List<BaseObject>();
+			var apartments = new List<Apartment> { apartment };
+			var stack = new Stack<BaseObject>();
+			stack.Push(this);
+			ownApartment = false;
+			while (stack.Count > 0)
+			{
+				var obj = stack.Pop();
+				group.Add(obj);
+				// the links (a child list's items are restored by their owner's callback, later)
+				foreach (Field field in obj.Fields)
+				{
+					var item = field is ChildList ? null : field.RawValue as BaseObject;
+					if (item == null)
+						continue;
+					if (!apartments.Any(a => ReferenceEquals(a, item.apartment)))
+						apartments.Add(item.apartment);
+					if (!item.ownApartment)
+						continue;
+					// one not yet restored comes along now and shares its own links by its callback
+					if (item.deserializedFields != null)
+						group.Add(item);
+					else
+					{
+						item.ownApartment = false;
+						stack.Push(item);
+					}
+				}
+			}
+			var target = apartments.OrderByDescending(a => a.Count).First();
+			foreach (var other in apartments)
+			{
+				if (!ReferenceEquals(other, target))
+					group.AddRange(other.Objects.ToList());
+			}
+			foreach (var obj in group)
+			{
+				obj.apartment = target;
+				target.Register(obj);
+			}
 		}
 
 		public virtual void GetObjectData(SerializationInfo info, StreamingContext context)

@@ -126,6 +126,23 @@ namespace PriteTra.Server.Processing
 		/// </summary>
 		public void Commit(Action<Process> afterWrite)
 		{
+			// a new child that a handler's notice gave an object being saved after its save was collected (the first
+			// division card the server makes for a chart) is written with it
+			foreach (var obj in Saved.ToArray())
+			{
+				foreach (var children in System.Linq.Enumerable.OfType<PriteTra.Common.Collections.ChildList>(obj.Fields))
+				{
+					foreach (var child in children.ReadItems)
+					{
+						if (!child.IsNew || Saved.Contains(child))
+							continue;
+						var added = new List<BaseObject>();
+						BaseObject.CollectChanges(child, added, new List<BaseObject>(), new HashSet<BaseObject>(new BaseObject.ReferenceComparer()));
+						foreach (var item in added)
+							AddSaved(item);
+					}
+				}
+			}
 			WriteSaved();
 			if (Deleted.Count > deletesWritten)
 				DataAccess.DataProvider.Current.Save(new List<BaseObject>(), Deleted.GetRange(deletesWritten, Deleted.Count - deletesWritten));
