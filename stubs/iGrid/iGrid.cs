@@ -521,6 +521,9 @@ namespace VCLib.WinForms.Controls.NetGrid
 					if (row.BackColor != Color.Empty)
 						viewRow.DefaultCellStyle.BackColor = row.BackColor;
 				}
+				// a filled iGrid has no current row until one is chosen (the view would take its first row)
+				view.CurrentCell = null;
+				view.ClearSelection();
 			}
 			finally
 			{

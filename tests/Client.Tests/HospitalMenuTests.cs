@@ -120,6 +120,27 @@ namespace Client.Tests
 		}
 
 		[Fact]
+		public void AWorkspaceGridsOnlyRowIsChosenByTheUsersClick()
+		{
+			// the nurse's workspace lists one patient: the click on its row must reach the pattern (its SelectedObject)
+			var grid = new VCLib.WinForms.Controls.NetGrid.iGrid();
+			using (var window = new Form())
+			{
+				window.Controls.Add(grid);
+				window.Show();
+				grid.Cols.Add("ФИО");
+				grid.Rows.Add().Cells[0].Value = "Ivanov";
+				Application.DoEvents();
+				int changes = 0;
+				grid.SelectionChanged += (s, e) => changes++;
+				var view = (DataGridView)grid.Controls[0];
+				view.Rows[0].Selected = true;
+
+				Assert.Equal(1, changes);
+			}
+		}
+
+		[Fact]
 		public void TheCellsTypedIntoTheGridsNewRowAreKept()
 		{
 			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(OBSTETRIC_PARAM).Assembly);
