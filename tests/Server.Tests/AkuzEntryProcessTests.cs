@@ -83,6 +83,26 @@ namespace Server.Tests
 			Assert.Null(second["self"]);
 		}
 
+		// Записи на прием › Открыть: the server makes the visit in the entry's stored case and its examination; the
+		// visit form's «Сохранить» saves the examination, and the case's new visit with it.
+		[Fact]
+		public void AnExaminationsSaveStoresTheVisitMadeInItsStoredCase()
+		{
+			var a = new Apartment();
+			var post = Saved<AKUZ.Entities.POST>(a, AKUZ.Entities.POST._Entity, p => { });
+			var ambulanceEvent = Saved<AMBULANCE_EVENT>(a, AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { })));
+			var stored = Saved<ENTRY_TO_DOCTOR_INSPECTION>(a, ENTRY_TO_DOCTOR_INSPECTION._Entity, e => { e.Resource = post; e.AmbulanceEvent = ambulanceEvent; e.EntryDate.Value = new DateTime(2026, 5, 9); });
+			var entry = (ENTRY_AMBULANCE)new Apartment().GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, stored.PrimaryKey);
+			var visit = (AMBULANCE_DOCTOR_INSPECTION)entry.AmbulanceEvent.Apartment.GetInstance(AMBULANCE_DOCTOR_INSPECTION._Entity, true);
+			ENTRY_AMBULANCE.FillVisit(visit, entry);
+			visit.MedicalExamination = (MEDICAL_EXAMINATION_MAIN)visit.Apartment.GetInstance(MEDICAL_EXAMINATION_MAIN._Entity, true);
+			ENTRY_AMBULANCE.FillExamination(visit.MedicalExamination, entry, visit.AmbulanceEvent);
+
+			PriteTra.Processes.SaveProcess.Run(visit.MedicalExamination);
+
+			Assert.Equal(visit.MedicalExamination.PrimaryKey, server.Scalar("SELECT medicalexamination FROM akuz.t_doctor_visit WHERE visitid = @p0", visit.PrimaryKey));
+		}
+
 		[Fact]
 		public void ServicesProcessHandlerAttachesTheCardsPatientsToTheAreaWhoseCriteriaTheyMeet()
 		{

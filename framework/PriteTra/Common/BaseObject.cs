@@ -1230,7 +1230,8 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
-		/// The objects a save of obj writes: obj, its new or edited linked objects, back-linked objects and read children.
+		/// The objects a save of obj writes: obj, its new or edited linked objects, back-linked objects and read children, and
+		/// the new children of its stored linked objects that link obj.
 		/// With edited (a save on the server) a stored linked object that was edited is not taken but put there: it gets a
 		/// save of its own, so that the handlers of its saves see it.
 		/// </summary>
@@ -1238,12 +1239,17 @@ namespace PriteTra.Common
 		{
 			if (!seen.Add(obj))
 				return;
+			var stored = new List<BaseObject>();
 			foreach (var link in obj.Fields.OfType<ObjectField>())
 			{
 				var linked = link.RawValue as BaseObject;
 				// edited: a value or link of its own (a list that got the saved child does not count)
 				if (linked == null || !linked.isNew && !linked.Fields.Any(f => f.WasEdited && !(f is ChildList)))
+				{
+					if (linked != null)
+						stored.Add(linked);
 					continue;
+				}
 				if (linked.isNew || edited == null)
 					CollectChanges(linked, saved, deleted, seen, edited);
 				else if (seen.Add(linked))
@@ -1262,6 +1268,13 @@ namespace PriteTra.Common
 			{
 				deleted.AddRange(children.DeletedItems);
 				foreach (BaseObject child in children.ReadItems)
+					CollectChanges(child, saved, deleted, seen, edited);
+			}
+			// a new child of a stored linked object that links obj (the visit the server made in an examination's case)
+			// is stored after obj
+			foreach (var children in stored.SelectMany(linked => linked.Fields.OfType<ChildList>()))
+			{
+				foreach (var child in children.ReadItems.Where(c => c.isNew && c.Fields.OfType<ObjectField>().Any(f => ReferenceEquals(f.RawValue, obj))).ToList())
 					CollectChanges(child, saved, deleted, seen, edited);
 			}
 		}
