@@ -239,36 +239,7 @@ namespace AKUZ.Entities
 					of.Value = builder.ToString();
 					break;
 				case aAddress:
-					// The address's text as ADDRESS makes its Address: the postal code (its own, else the street's, else the
-					// town's), the town, the street, "д.", "корп.", "кв." (no name or code: an object is shown by it).
-					var text = new System.Text.StringBuilder();
-					if (!String.IsNullOrEmpty(ZIPCode.Value))
-						text.Append(ZIPCode.Value).Append(", ");
-					else if (Street != null && !String.IsNullOrEmpty(Street.ZIPCode.Value))
-						text.Append(Street.ZIPCode.Value).Append(", ");
-					else if (City != null && !String.IsNullOrEmpty(City.ZIPCode.Value))
-						text.Append(City.ZIPCode.Value).Append(", ");
-					if (City != null)
-					{
-						if (!String.IsNullOrEmpty(City.CityType.Value))
-							text.Append(City.CityType.Value).Append(".");
-						text.Append(City.Name.Value).Append(", ");
-					}
-					if (Street != null && !String.IsNullOrEmpty(Street.Name.Value))
-					{
-						if (!String.IsNullOrEmpty(Street.StreetType.Value))
-							text.Append(Street.StreetType.Value).Append(".");
-						text.Append(Street.Name.Value).Append(", ");
-					}
-					if (!String.IsNullOrEmpty(House.Value))
-						text.Append("д.").Append(House.Value).Append(", ");
-					if (!String.IsNullOrEmpty(Block.Value))
-						text.Append("корп.").Append(Block.Value).Append(", ");
-					if (!String.IsNullOrEmpty(Flat.Value))
-						text.Append("кв.").Append(Flat.Value);
-					if (text.ToString().EndsWith(", "))
-						text.Remove(text.ToString().LastIndexOf(','), 1);
-					of.Value = text.ToString();
+					of.Value = ADDRESS.BuildAddress(ZIPCode.Value, City, Street, House.Value, Block.Value, Flat.Value);
 					break;
 				default:
 					base.CalculateAttribute(of, step);

@@ -197,6 +197,74 @@ namespace AKUZ.Entities
         private const string SEPARATOR = ", ";
 
         /// <summary>
+        /// The text of Address from the parts of an address (PATIENT_ADDRESS makes its Address with it too).
+        /// </summary>
+        internal static string BuildAddress(string zipCode, CITY city, STREET street, string house, string block, string flat)
+        {
+            StringBuilder sbAddressString = new StringBuilder();
+            // Postal code priority is the address's own, then the street's, then the town's.
+            // Only the first non-empty one is written.
+            if (!String.IsNullOrEmpty(zipCode))
+            {
+                sbAddressString.Append(zipCode).Append(SEPARATOR);
+            }
+            else if (street != null && !String.IsNullOrEmpty(street.ZIPCode.Value))
+            {
+                sbAddressString.Append(street.ZIPCode.Value).Append(SEPARATOR);
+            }
+            else if (city != null && !String.IsNullOrEmpty(city.ZIPCode.Value))
+            {
+                sbAddressString.Append(city.ZIPCode.Value).Append(SEPARATOR);
+            }
+
+            // The town name is written whenever a town is linked, even if the name is empty.
+            // Its type is prefixed only when set, with no space after the dot.
+            if (city != null)
+            {
+                if (!String.IsNullOrEmpty(city.CityType.Value))
+                {
+                    sbAddressString.Append(city.CityType.Value).Append(".");
+                }
+                sbAddressString.Append(city.Name.Value).Append(SEPARATOR);
+            }
+
+            // A street is written only when it has a name.
+            if (street != null && !String.IsNullOrEmpty(street.Name.Value))
+            {
+                if (!String.IsNullOrEmpty(street.StreetType.Value))
+                {
+                    sbAddressString.Append(street.StreetType.Value).Append(".");
+                }
+                sbAddressString.Append(street.Name.Value).Append(SEPARATOR);
+            }
+
+            if (!String.IsNullOrEmpty(house))
+            {
+                sbAddressString.Append("д.").Append(house).Append(SEPARATOR);
+            }
+
+            if (!String.IsNullOrEmpty(block))
+            {
+                sbAddressString.Append("корп.").Append(block).Append(SEPARATOR);
+            }
+
+            if (!String.IsNullOrEmpty(flat))
+            {
+                // The flat is the last part, so no separator follows it.
+                sbAddressString.Append("кв.").Append(flat);
+            }
+            // When there is no flat, the text ends with a separator, and the comma of that
+            // last separator is removed.
+            if (sbAddressString.ToString().EndsWith(SEPARATOR))
+            {
+                sbAddressString.Remove(sbAddressString.ToString().LastIndexOf(','), 1);
+            }
+            // Example: ZIP 123456, town "г" "Town", street "ул" "Main", house 5, flat 12 gives
+            // "123456, г.Town, ул.Main, д.5, кв.12".
+            return sbAddressString.ToString();
+        }
+
+        /// <summary>
         /// Builds the three address strings by field name. Every other field goes to the base
         /// implementation.
         /// </summary>
@@ -204,67 +272,7 @@ namespace AKUZ.Entities
         {
             if (of.Description.Name == aAddress)
             {
-                StringBuilder sbAddressString = new StringBuilder();
-                // Postal code priority is the address's own, then the street's, then the town's.
-                // Only the first non-empty one is written.
-                if (ZIPCode.HasValue && !String.IsNullOrEmpty(ZIPCode.Value))
-                {
-                    sbAddressString.Append(ZIPCode.Value).Append(SEPARATOR);
-                }
-                else if (Street != null && !String.IsNullOrEmpty(Street.ZIPCode.Value))
-                {
-                    sbAddressString.Append(Street.ZIPCode.Value).Append(SEPARATOR);
-                }
-                else if (City != null && !String.IsNullOrEmpty(City.ZIPCode.Value))
-                {
-                    sbAddressString.Append(City.ZIPCode.Value).Append(SEPARATOR);
-                }
-
-                // The town name is written whenever a town is linked, even if the name is empty.
-                // Its type is prefixed only when set, with no space after the dot.
-                if (City != null)
-                {
-                    if (!String.IsNullOrEmpty(City.CityType.Value))
-                    {
-                        sbAddressString.Append(City.CityType.Value).Append(".");
-                    }
-                    sbAddressString.Append(City.Name.Value).Append(SEPARATOR);
-                }
-
-                // A street is written only when it has a name.
-                if (Street != null && !String.IsNullOrEmpty(Street.Name.Value))
-                {
-                    if (!String.IsNullOrEmpty(Street.StreetType.Value))
-                    {
-                        sbAddressString.Append(Street.StreetType.Value).Append(".");
-                    }
-                    sbAddressString.Append(Street.Name.Value).Append(SEPARATOR);
-                }
-
-                if (!String.IsNullOrEmpty(House.Value))
-                {
-                    sbAddressString.Append("д.").Append(House.Value).Append(SEPARATOR);
-                }
-
-                if (!String.IsNullOrEmpty(Block.Value))
-                {
-                    sbAddressString.Append("корп.").Append(Block.Value).Append(SEPARATOR);
-                }
-
-                if (!String.IsNullOrEmpty(Flat.Value))
-                {
-                    // The flat is the last part, so no separator follows it.
-                    sbAddressString.Append("кв.").Append(Flat.Value);
-                }
-                // When there is no flat, the text ends with a separator, and the comma of that
-                // last separator is removed.
-                if (sbAddressString.ToString().EndsWith(SEPARATOR))
-                {
-                    sbAddressString.Remove(sbAddressString.ToString().LastIndexOf(','), 1);
-                }
-                // Example: ZIP 123456, town "г" "Town", street "ул" "Main", house 5, flat 12 gives
-                // "123456, г.Town, ул.Main, д.5, кв.12".
-                of.Value = sbAddressString.ToString();
+                of.Value = BuildAddress(ZIPCode.Value, City, Street, House.Value, Block.Value, Flat.Value);
             }
             else if (of.Description.Name == aAddressFederalService)
             {
