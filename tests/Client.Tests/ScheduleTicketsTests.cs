@@ -85,6 +85,27 @@ namespace Client.Tests
 			}
 		}
 
+		// Регистратура › Расписание (LpuWorkScheduleForm): the posts list gives the chosen post to the hidden list of its
+		// weeks, whose chosen week fills the days and whose SelectedIndexChanged sets «Добавить»/«Удалить» (with a week
+		// and none chosen it threw); a list's first row is chosen when none is.
+		[Fact]
+		public void TheScheduleFormsWeekListChoosesThePostsWeek()
+		{
+			var post = (POST)new Apartment().GetInstance(POST._Entity, true);
+			var week = post.WorkSchedules.AddNewChild();
+			using (var weeks = new VCLibListView { Visible = false })
+			{
+				var changed = 0;
+				weeks.SelectedIndexChanged += (s, e) => changed++;
+				weeks.SetDataPath(new Path(RESOURCE.sicWorkSchedules));
+				weeks.Attributes = new PathsList(new Path(WORK_SCHEDULE.siaDateBegin));
+				weeks.DataObject = post;
+				weeks.RefreshData();
+				Assert.Same(week, weeks.SelectedObject);
+				Assert.True(changed > 0);
+			}
+		}
+
 		private static System.Collections.Generic.IEnumerable<Control> All(Control control)
 		{
 			return new[] { control }.Concat(control.Controls.OfType<Control>().SelectMany(All));

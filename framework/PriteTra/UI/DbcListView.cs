@@ -64,7 +64,7 @@ namespace PriteTra.UI
 		/// </summary>
 		public event DbcListViewParamsEventHandler OnSelecting;
 
-		/// <summary>The last row is chosen when none is.</summary>
+		/// <summary>The last row, not the first, is chosen when none is.</summary>
 		[DefaultValue(false)]
 		public bool SelectLast { get; set; }
 
@@ -114,8 +114,13 @@ namespace PriteTra.UI
 		public override void RefreshData()
 		{
 			base.RefreshData();
-			if (SelectLast && SelectedItems.Count == 0 && Items.Count > 0)
-				Items[Items.Count - 1].Selected = true;
+			if (SelectedItems.Count == 0 && Items.Count > 0)
+			{
+				// A hidden list (the schedule's weeks) keeps and tells its chosen row only once it has its window.
+				if (!IsHandleCreated)
+					CreateHandle();
+				Items[SelectLast ? Items.Count - 1 : 0].Selected = true;
+			}
 		}
 
 		/// <summary>What a zero shows as (none: 0).</summary>
