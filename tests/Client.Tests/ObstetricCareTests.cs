@@ -28,6 +28,7 @@ namespace Client.Tests
 		private readonly DBDialectBase dialect = DBDialectBase.Create(DBDialectBase.POSTGRE);
 		private readonly string connectionString;
 		private readonly Guid paramId;
+		private readonly Guid protocolId;
 
 		public ObstetricCareTests()
 		{
@@ -41,6 +42,7 @@ namespace Client.Tests
 			var protocol = OBSTETRIC_PROTOCOL.GetInstance();
 			protocol.Name.Value = "Ведение беременности";
 			protocol.Save();
+			protocolId = protocol.ObstetricProtocolID.Value;
 			var param = OBSTETRIC_PARAM.GetInstance();
 			param.NameRu.Value = "Срок беременности";
 			param.NameEn.Value = "GestationalAge";
@@ -130,6 +132,36 @@ namespace Client.Tests
 					command.Parameters.AddWithValue("p0", paramId);
 					Assert.Equal("Срок беременности, недель", command.ExecuteScalar());
 				}
+			}
+		}
+
+		// План мероприятий › a protocol › Параметры, Insert: the parameter chosen in the list (Выбрать) is linked to the protocol.
+		[Fact]
+		public void AParameterChosenInTheListIsLinkedToTheProtocol()
+		{
+			using (var window = new TestMainForm())
+			{
+				window.Show();
+				Application.DoEvents();
+				var protocol = OBSTETRIC_PROTOCOL.GetInstance(protocolId);
+				OpenFormProcess.Run(protocol);
+				var form = Assert.IsType<ObstetricProtocolForm>(window.OpenForms.Single());
+				Application.DoEvents();
+				var timer = new Timer { Interval = 300 };
+				timer.Tick += (s, e) =>
+				{
+					var list = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().SelectMany(d => d.Controls.OfType<StandardListForm>()).FirstOrDefault();
+					if (list == null || list.Controls.OfType<ListView>().Single().Items.Count == 0)
+						return;
+					timer.Stop();
+					list.Controls.OfType<ListView>().Single().Items[0].Selected = true;
+					list.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == "Выбрать").PerformClick();
+				};
+				timer.Start();
+				((DbcListView2)form.Controls.Find("ParamsDbcListView", true).Single()).AddObject();
+				timer.Dispose();
+				var link = Assert.IsType<OBSTETRIC_PROT_PARAM_LINK>(Assert.Single(((OBSTETRIC_PROTOCOL)form.DataObjectAtPath).ObstetricProtParamLinks.Cast<object>()));
+				Assert.Equal(paramId, link.ObstetricParam.ObstetricParamID.Value);
 			}
 		}
 

@@ -577,7 +577,7 @@ namespace PriteTra.UI
 				return;
 			if (ListParams != null && ListParams.CloseOnSelect)
 			{
-				Data = ListParams.MultiSelect ? (object)selected : selected[0];
+				Data = ListParams.MultiSelect ? (object)new QueryResult(selected) : selected[0];
 				CloseFormProcess.Run(this, true);
 				return;
 			}
