@@ -145,5 +145,15 @@ namespace Entities.Tests
 			var lpu = new PriteTra.Common.Apartment().GetInstance(AKUZ.Entities.LPU_MAIN._Entity, true);
 			Assert.Null(((PriteTra.Common.Fields.Field)lpu.Clone().Fields[AKUZ.Entities.LPU_MAIN.pCurrentLpuLicense]).RawValue);
 		}
+
+		// A new institution (Лечебные учреждения › Создать): its form reads the current licence, the first of none.
+		[Fact]
+		public void ANewInstitutionHasNoCurrentLicence()
+		{
+			var set = EntityAssemblies.Load();
+			ObjectDescriptionBuilder.AddAssembly(set, typeof(AKUZ.Entities.LPU_MAIN).Assembly);
+			var lpu = new PriteTra.Common.Apartment().GetInstance(AKUZ.Entities.LPU_MAIN._Entity, true);
+			Assert.Null(lpu.GetAttribute(AKUZ.Entities.LPU_MAIN.sipCurrentLpuLicense));
+		}
 	}
 }

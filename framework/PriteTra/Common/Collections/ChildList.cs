@@ -52,11 +52,12 @@ namespace PriteTra.Common.Collections
 
 		/// <summary>
 		/// The child at the index, as its own entity class (dynamic, as the enumerator gives it): list[0].PostingDate reads
-		/// the member of that class without a cast.
+		/// the member of that class without a cast. Past the end it is null: LPU_MAIN's current licence is the first of its
+		/// sorted licences, none for an institution without one (a new one in its form).
 		/// </summary>
 		public dynamic this[int index]
 		{
-			get { return Items[index]; }
+			get { return index < Items.Count ? Items[index] : null; }
 		}
 
 		/// <summary>
