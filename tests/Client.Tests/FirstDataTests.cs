@@ -120,6 +120,16 @@ namespace Client.Tests
 			Assert.Equal("Lenina 17", patient.GetAttribute(new PriteTra.Expression.Path(PATIENT.sipAddressReal, BaseObject.SSDisplayName)));
 		}
 
+		// The post form's «Сотрудник» (its worker box fetches the worker's DisplayName) shows the worker's FIO.
+		[Fact]
+		public void APostsWorkerIsShownByItsFio()
+		{
+			var post = (POST)new Apartment().GetInstance(POST._Entity, true);
+			post.Worker = (WORKER)post.Apartment.GetInstance(WORKER._Entity, false);
+			post.Worker.FIO.Value = "Ivanov Ivan Ivanovich";
+			Assert.Equal("Ivanov Ivan Ivanovich", post.GetAttribute(new PriteTra.Expression.Path(POST.sipWorker, BaseObject.SSDisplayName)));
+		}
+
 		// Паспорт МО › <МО> › Должности › Создать: the new post's begin date can be entered on the form as it opens.
 		[Fact]
 		public void ThePostFormShowsTheBeginDateOfANewPost()

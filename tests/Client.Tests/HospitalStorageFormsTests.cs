@@ -112,6 +112,15 @@ namespace Client.Tests
 			}
 		}
 
+		// Складской учет › Накладные: an invoice item's goods are shown by the name the goods' lists show (CDisplayName).
+		[Fact]
+		public void TheGoodsAreShownByTheirDisplayName()
+		{
+			var goods = (PHARM.Entities.BILL_OF_GOODS)new Apartment().GetInstance(PHARM.Entities.BILL_OF_GOODS._Entity, true);
+			goods.CDisplayName.Value = "Paracetamol 500 mg";
+			Assert.Equal("Paracetamol 500 mg", goods.DisplayName);
+		}
+
 		// Storage: the drugs given for a hospital service out of the user's storage become the items of a write-off on
 		// the patient when the invoice's Заполнить collects the day's.
 		[Fact]
