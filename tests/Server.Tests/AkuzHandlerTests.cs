@@ -396,6 +396,27 @@ namespace Server.Tests
 			SaveProcess.Run(temp);
 
 			Assert.Equal(1L, server.Scalar("SELECT count(*) FROM akuz.t_movements_division_card WHERE movement = @p0 AND division = @p1", stored.PrimaryKey, division.PrimaryKey));
+			// the handler cleared the chart's pending record: it is deleted
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_hospitalisation_add_temp WHERE movement = @p0", stored.PrimaryKey));
+		}
+
+		[Fact]
+		public void AChartsReceptionDiagnosisTakenAgainReplacesTheStoredOne()
+		{
+			var a = new Apartment();
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { }));
+			var stored = Saved<EMERGENCY_EVENT>(a, EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = card);
+			Saved<RECEPTION_DIAGNOSIS>(a, RECEPTION_DIAGNOSIS._Entity, d => { d.AmbulanceEvent = stored; stored.ReceptionDiagnosis = d; d.Mkb.Value = "J18.9"; });
+
+			// «Диагноз поступления» again: a new record takes the place of the case's one (MedicalcardRegistrationForm.3)
+			var hospitalEvent = (EMERGENCY_EVENT)new Apartment().GetInstance(EMERGENCY_EVENT._Entity, stored.PrimaryKey);
+			var diagnosis = (RECEPTION_DIAGNOSIS)hospitalEvent.Apartment.GetInstance(RECEPTION_DIAGNOSIS._Entity, true);
+			diagnosis.AmbulanceEvent = hospitalEvent;
+			diagnosis.Mkb.Value = "I10";
+			hospitalEvent.ReceptionDiagnosis = diagnosis;
+			SaveProcess.Run(hospitalEvent);
+
+			Assert.Equal("I10", server.Scalar("SELECT d.mkb FROM akuz.t_reception_diagnosis r JOIN akuz.t_diagnosis d ON d.medicalrecordid = r.medicalrecordid WHERE r.emergencyevent = @p0", stored.PrimaryKey));
 		}
 
 		[Fact]

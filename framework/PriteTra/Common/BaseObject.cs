@@ -88,7 +88,11 @@ namespace PriteTra.Common
 						children.LoadItems((BaseObject[])values[i], (BaseObject[])deleted[i]);
 				}
 				else
+				{
 					field.RestoreState(values[i], edited[i], true);
+					if (field is LinkedObjectField)
+						((LinkedObjectField)field).Dropped = deleted[i] as BaseObject;
+				}
 			}
 		}
 
@@ -158,7 +162,8 @@ namespace PriteTra.Common
 			var names = new List<string>();
 			var values = new List<object>();
 			var edited = new List<bool>();
-			// the stored children removed from a list, which the save deletes (a server's save gets them too)
+			// the stored children removed from a list and the record a one-to-one link dropped, which the save deletes (a
+			// server's save gets them too)
 			var deleted = new List<object>();
 			foreach (Field field in Fields)
 			{
@@ -169,7 +174,7 @@ namespace PriteTra.Common
 				names.Add(field.Name);
 				values.Add(children != null ? children.ToArray() : link != null ? link.Value : field.RawValue);
 				edited.Add(field.WasEdited);
-				deleted.Add(children != null ? children.DeletedItems.ToArray() : null);
+				deleted.Add(children != null ? children.DeletedItems.ToArray() : (object)(field as LinkedObjectField)?.Dropped);
 			}
 			info.AddValue("DataName", dataName);
 			info.AddValue("IsNew", isNew);
@@ -1257,9 +1262,12 @@ namespace PriteTra.Common
 			}
 			if (obj.IsModified())
 				saved.Add(obj);
-			// the object of a one-to-one back-link (its settings, say) is stored with its owner, after it
+			// the object of a one-to-one back-link (its settings, say) is stored with its owner, after it; the stored one it
+			// held before is deleted
 			foreach (var link in obj.Fields.OfType<LinkedObjectField>())
 			{
+				if (link.Dropped != null && !link.Dropped.IsNew)
+					deleted.Add(link.Dropped);
 				var linked = link.RawValue as BaseObject;
 				if (linked != null)
 					CollectChanges(linked, saved, deleted, seen, edited);

@@ -360,9 +360,10 @@ namespace PriteTra.DataAccess
 				foreach (var obj in relinked)
 					Update(connection, transaction, obj);
 				var done = new HashSet<string>();
+				// a new object may have been written in this transaction (a record a notice then dropped): its key is looked up
 				foreach (var obj in deleted)
 				{
-					if (!obj.IsNew)
+					if (obj.PrimaryKey != null)
 						DeleteObject(connection, transaction, obj.Description, obj.PrimaryKey, done);
 				}
 				return 0;

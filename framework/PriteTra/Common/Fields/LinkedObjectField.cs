@@ -15,6 +15,11 @@ namespace PriteTra.Common.Fields
 		{
 		}
 
+		/// <summary>
+		/// The record the link held before it was replaced or cleared: the owner's save deletes it (once stored).
+		/// </summary>
+		public BaseObject Dropped { get; internal set; }
+
 		protected override void SetValue(object newValue)
 		{
 			var linked = newValue as BaseObject;
@@ -23,8 +28,18 @@ namespace PriteTra.Common.Fields
 			var back = ((IChildAttributeDescription)Description).RelatedAttributeDescription;
 			if (linked != null && back != null)
 				linked.Fields[back.Name].Value = Owner;
-			if (!ReferenceEquals(RawValue, linked))
+			var old = GetValue() as BaseObject;
+			if (!ReferenceEquals(old, linked))
+			{
+				Dropped = Dropped ?? old;
 				RestoreState(linked, true, WasReaded);
+			}
+		}
+
+		public override void AcceptChanges()
+		{
+			Dropped = null;
+			base.AcceptChanges();
 		}
 	}
 }

@@ -130,6 +130,13 @@ namespace PriteTra.Server.Processing
 			// division card the server makes for a chart) is written with it
 			foreach (var obj in Saved.ToArray())
 			{
+				// and a one-to-one record, stored or written here, that a notice then dropped from it (the chart's
+				// HOSPITALISATION_ADD_TEMP) is deleted
+				foreach (var link in System.Linq.Enumerable.OfType<PriteTra.Common.Fields.LinkedObjectField>(obj.Fields))
+				{
+					if (link.Dropped != null && (!link.Dropped.IsNew || Saved.Contains(link.Dropped)))
+						AddDeleted(link.Dropped);
+				}
 				foreach (var children in System.Linq.Enumerable.OfType<PriteTra.Common.Collections.ChildList>(obj.Fields))
 				{
 					foreach (var child in children.ReadItems)

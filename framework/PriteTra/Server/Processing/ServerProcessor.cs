@@ -331,6 +331,9 @@ namespace PriteTra.Server.Processing
 						var deleted = new List<BaseObject>();
 						var edited = new List<BaseObject>();
 						BaseObject.CollectChanges(RequireObject(process, obj), saved, deleted, new HashSet<BaseObject>(new BaseObject.ReferenceComparer()), edited);
+						// the old rows first: a one-to-one record replaced goes before the new one that takes its place
+						foreach (var item in deleted)
+							process.Add(new KernelDeleteProcess(item));
 						foreach (var item in saved)
 							process.Add(item.IsNew ? (Process)new KernelInsertProcess(item) : new KernelUpdateProcess(item));
 						// an edited stored linked object (a card's patient) is saved by a save of its own, unless a save above this one saves it
@@ -342,8 +345,6 @@ namespace PriteTra.Server.Processing
 							if (above == null)
 								process.Add(SaveProcess.Create(item));
 						}
-						foreach (var item in deleted)
-							process.Add(new KernelDeleteProcess(item));
 						context.Output[process] = obj;
 						if (process.NeedReturnObject)
 							context.Output[process.Guid + Process.ProcessObjectKeySuffix] = obj;
