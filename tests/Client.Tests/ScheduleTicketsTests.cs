@@ -106,6 +106,25 @@ namespace Client.Tests
 			}
 		}
 
+		// Регистратура › Расписание: the chosen week's days list (WorkScheduleViewForm) is refreshed by the schedule form,
+		// which passes its own refresh command (LpuWorkScheduleForm: workScheduleViewForm.ExecCommand(this.refreshCommand)).
+		[Fact]
+		public void TheScheduleFormsWeekShowsItsDays()
+		{
+			var week = (WORK_SCHEDULE)new Apartment().GetInstance(WORK_SCHEDULE._Entity, true);
+			using (var window = new Form())
+			{
+				var form = new AKUZ.Client.WorkScheduleViewForm { Dock = DockStyle.Fill };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				form.DataObject = week;
+				form.ExecCommand(new PriteTra.UI.Common.FormCommand("Обновить", "Refresh"));
+				Assert.Same(week, form.workScheduleItemsListView.DataObject);
+				window.Close();
+			}
+		}
+
 		private static System.Collections.Generic.IEnumerable<Control> All(Control control)
 		{
 			return new[] { control }.Concat(control.Controls.OfType<Control>().SelectMany(All));

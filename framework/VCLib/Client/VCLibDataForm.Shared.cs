@@ -10,7 +10,10 @@ namespace VCLib.Client
 	/// </summary>
 	public partial class VCLibDataForm
 	{
-		/// <summary>The form's refresh command: ExecCommand(refreshCommand) reads the object again and shows it.</summary>
+		/// <summary>
+		/// The form's refresh command: ExecCommand(refreshCommand) reads the object again and shows it; so does a refresh
+		/// command of another form (its code), as a form passes its own to the form it holds.
+		/// </summary>
 		protected FormCommand refreshCommand = new FormCommand("Обновить", "Refresh");
 
 		/// <summary>The form's save command: ExecCommand(saveCommand) checks and saves the object (DoSave).</summary>
@@ -30,7 +33,7 @@ namespace VCLib.Client
 
 		public override object ExecCommand(Command command)
 		{
-			if (command != null && command == refreshCommand)
+			if (command != null && (command == refreshCommand || command is FormCommand && ((FormCommand)command).Code == refreshCommand.Code))
 			{
 				DoRefresh();
 				return null;
