@@ -45,5 +45,26 @@ namespace Entities.Tests
 			var reloaded = Assert.IsType<MOVEMENT_RESULT>(Assert.Single(stored.MovementResults.Cast<BaseObject>()));
 			Assert.Equal(registration.PrimaryKey, reloaded.MedicalcardRegistration.PrimaryKey);
 		}
+
+		[Fact]
+		public void ADivisionCardAddedToAClonesListIsMergedBack()
+		{
+			// as FastMedicalcardRegistrationForm adds one: to a clone's list, merged back after the dialog's OK
+			var starter = new Starter();
+			starter.AddComponent(BaseEnumHolder.Key, typeof(BaseEnumHolder));
+			starter.StartComponents();
+			try
+			{
+				var registration = MOVEMENT.GetInstance(true, new Apartment());
+				var clone = (MOVEMENT)registration.Clone();
+				var card = clone.MovementResults.AddNewChild();
+				registration.MergeFrom(clone, MergeOverwriteMode.Overwrite);
+				Assert.Same(card, Assert.Single(registration.MovementResults.Cast<BaseObject>()));
+			}
+			finally
+			{
+				starter.StopComponents();
+			}
+		}
 	}
 }

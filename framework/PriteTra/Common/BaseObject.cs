@@ -902,7 +902,8 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
-		/// Copies the read or edited values, links included, of another object of the entity; child lists are left.
+		/// Copies the read or edited values, links included, of another object of the entity; a child list changed in it
+		/// (a clone edited in a dialog) is taken: its children added to this object's list, the ones it lacks removed.
 		/// With paths only the attributes of its first steps are copied (null: all).
 		/// </summary>
 		/// <summary>
@@ -919,6 +920,15 @@ namespace PriteTra.Common
 			{
 				if (paths != null && !paths.Contains(new StepString(field.Name)))
 					continue;
+				var list = field as ChildList;
+				if (list != null && list.WasEdited && !field.Description.IsCalculating && Fields.Contains(field.Name))
+				{
+					var targetList = (ChildList)Fields[field.Name];
+					foreach (var child in targetList.GetRealList().Except(list.GetRealList()))
+						targetList.Remove(child);
+					foreach (var child in list.GetRealList())
+						targetList.Add(child);
+				}
 				if (!field.WasReaded && !field.WasEdited || field.Description.IsChild || field.Description.IsLink && !field.WasEdited || field.Description.IsCalculating || !Fields.Contains(field.Name))
 					continue;
 				var target = Fields[field.Name];
