@@ -96,13 +96,16 @@ namespace Entities.Tests
 			Assert.True(link.ObstetricProtocol.Name.WasReaded);
 		}
 
-		// The card's tab saves a new case in an apartment of its own and refreshes: the case is in the card's list.
-		[Fact]
-		public void ADataFormsRefreshReadsAChildSavedElsewhere()
+		// The card's tab saves a new case in an apartment of its own and refreshes: the case is in the card's list. So does
+		// the hospital case search (FastFirstStepForm), a form that reads nothing when shown (FetchMode None).
+		[Theory]
+		[InlineData(PriteTra.UI.FetchMode.Default)]
+		[InlineData(PriteTra.UI.FetchMode.None)]
+		public void ADataFormsRefreshReadsAChildSavedElsewhere(PriteTra.UI.FetchMode mode)
 		{
 			var saved = SaveProtocol("Refresh " + Guid.NewGuid(), NewParam(new Apartment(), "Пульс", "Pulse"));
 			var protocol = OBSTETRIC_PROTOCOL.GetInstance(saved.PrimaryKey, new Apartment());
-			var form = new VCLib.Client.VCLibDataForm { Data = protocol, DisplayAttributes = new PathsCollection { new Path(OBSTETRIC_PROTOCOL.sicObstetricProtParamLinks) } };
+			var form = new VCLib.Client.VCLibDataForm { Data = protocol, FetchMode = mode, DisplayAttributes = new PathsCollection { new Path(OBSTETRIC_PROTOCOL.sicObstetricProtParamLinks) } };
 			form.DoRefresh();
 			Assert.Equal(1, protocol.ObstetricProtParamLinks.Count);
 
