@@ -47,6 +47,12 @@ namespace Client.Tests
 			public readonly FakeControl Name = new FakeControl();
 			public int Initialized;
 			public bool Closed;
+			public string Title;
+
+			public override string Caption
+			{
+				get { return Title ?? base.Caption; }
+			}
 
 			protected override void CustomInitControls()
 			{
@@ -122,6 +128,33 @@ namespace Client.Tests
 			finally
 			{
 				host.Stop();
+			}
+		}
+
+		/// <summary>
+		/// The dialog of a modal form shows the form's caption anew when the form's state changes (the new card of
+		/// Регистратура › Поиск карты kept «(новый)» after Сохранить).
+		/// </summary>
+		[Fact]
+		public void AModalFormsDialogTakesTheFormsCaptionAnewWhenItsStateChanges()
+		{
+			using (var window = new ClientMainForm("Tests", new string[0]))
+			{
+				var form = new TestDataForm { Data = NewObject(), Title = "new" };
+				string shown = null;
+				var user = new Timer { Interval = 200 };
+				user.Tick += (s, e) =>
+				{
+					user.Stop();
+					form.Title = "saved";
+					form.SendFormStateChanged();
+					shown = form.FindForm().Text;
+					form.FindForm().Close();
+				};
+				user.Start();
+				window.OpenUserForm(form, null, null, true, null, null, null, null, null);
+				user.Dispose();
+				Assert.Equal("saved", shown);
 			}
 		}
 	}

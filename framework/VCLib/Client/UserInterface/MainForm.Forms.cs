@@ -57,7 +57,13 @@ namespace VCLib.Client.UserInterface
 				{
 					var ownerControl = owner as Control;
 					var ownerWindow = ownerControl != null && ownerControl.FindForm() != null ? ownerControl.FindForm() : this;
+					// the form's own caption is read anew on each change of its state (a saved new object loses "(новый)")
+					EventHandler retitle = (s, e) => dialog.Text = form.Caption;
+					if (caption == null && baseForm != null)
+						baseForm.FormStateChanged += retitle;
 					var result = dialog.ShowDialog(ownerWindow);
+					if (baseForm != null)
+						baseForm.FormStateChanged -= retitle;
 					dialog.Controls.Remove(control);
 					return new OpenUserFormReturn(result == DialogResult.OK ? form.Data : null, result);
 				}
@@ -69,6 +75,8 @@ namespace VCLib.Client.UserInterface
 				return new OpenUserFormReturn(null, DialogResult.None);
 			}
 			var page = new TabPage(caption ?? form.Caption) { Tag = form };
+			if (caption == null && form is BaseForm)
+				((BaseForm)form).FormStateChanged += (s, e) => page.Text = form.Caption;
 			control.Dock = DockStyle.Fill;
 			page.Controls.Add(control);
 			var dataForm = form as VCLibDataForm;
