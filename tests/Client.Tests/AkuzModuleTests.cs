@@ -205,7 +205,7 @@ namespace Client.Tests
 		/// Watches the windows a test opens while it runs: closes a message box (which would stop the run) and keeps
 		/// its caption in Messages, and accepts (OK) a dialog that holds a form of the given type.
 		/// </summary>
-		private sealed class DialogWatch : IDisposable
+		internal sealed class DialogWatch : IDisposable
 		{
 			private readonly Timer timer = new Timer { Interval = 200 };
 

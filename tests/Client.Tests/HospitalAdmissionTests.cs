@@ -110,5 +110,33 @@ namespace Client.Tests
 				Assert.True(form.Controls.Find("Mkb", true)[0].Width > 200);
 			}
 		}
+
+		// The chart's «Направительный» box: a key typed into the shown diagnosis replaces it with the search, and a
+		// search that finds nothing says so once, not again on each focus change.
+		[Fact]
+		public void ALinkBoxsTypedTextReplacesTheShownOneAndNothingFoundIsSaidOnce()
+		{
+			PriteTra.DataAccess.DataProvider.Current = db.Provider;
+			var shown = (MKB)BaseObject.GetInstance(MKB._Entity, true);
+			shown.Name.Value = "Pneumonia";
+			using (var watch = new AkuzModuleTests.DialogWatch())
+			using (var window = new Form())
+			{
+				var box = new PriteTra.UI.VCLibLinkBox { Entity = MKB._Entity };
+				window.Controls.Add(box);
+				window.Show();
+				box.SelectedObject = shown;
+				var text = (TextBox)box.Controls[0];
+				var raise = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+				raise.Invoke(text, new object[] { new KeyPressEventArgs('I') });
+				Assert.Equal("Pneumonia", text.SelectedText);
+
+				box.EnteredText = "ZZ9";
+				raise = typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic);
+				raise.Invoke(text, new object[] { System.EventArgs.Empty });
+				raise.Invoke(text, new object[] { System.EventArgs.Empty });
+				Assert.Single(watch.Messages);
+			}
+		}
 	}
 }

@@ -47,6 +47,8 @@ namespace PriteTra.UI
 			toolTip = new ToolTip();
 			textBox.TextChanged += TextBoxTextChanged;
 			textBox.KeyDown += TextBoxKeyDown;
+			// typing into the shown object's text replaces it with the search
+			textBox.KeyPress += (sender, e) => { if (!textEdited && !char.IsControl(e.KeyChar)) textBox.SelectAll(); };
 			// Enter on typed text searches in the box, not the dialog's accept button
 			textBox.PreviewKeyDown += (sender, e) => e.IsInputKey |= e.KeyCode == Keys.Enter && textEdited && !textBox.ReadOnly;
 			textBox.Leave += TextBoxLeave;
@@ -410,7 +412,7 @@ namespace PriteTra.UI
 		}
 
 		/// <summary>
-		/// Searches the objects whose search paths start with the typed text: none leaves the text (and says so), one
+		/// Searches the objects whose search paths start with the typed text: none leaves the text (and says so once), one
 		/// is chosen, several open the list with them. Empty text clears the choice.
 		/// </summary>
 		protected virtual void SearchObject()
@@ -438,6 +440,7 @@ namespace PriteTra.UI
 			}
 			if (found.Count == 0)
 			{
+				textEdited = false;
 				MessageBox.Show(this, "Ничего не найдено: " + textBox.Text, Entity, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
