@@ -157,6 +157,45 @@ namespace Controls.Tests
 			}
 		}
 
+		// An add's handler that clears Handled (the worker's «Должности» › Добавить) has the list open a new child in its form.
+		[Fact]
+		public void ListViewAddsItsOwnChildWhenTheAddHandlerClearsHandled()
+		{
+			var param = OBSTETRIC_PARAM.GetInstance();
+			var runner = VCLib.Common.Process.Runner;
+			VCLib.Common.Process.Runner = new FormRunner();
+			try
+			{
+				using (var form = new System.Windows.Forms.Form())
+				using (var list = new DbcListView2())
+				{
+					form.Controls.Add(list);
+					form.Show();
+					list.SetDataPath(new PriteTra.Expression.Path(OBSTETRIC_PARAM.sicObstetricParamCodes));
+					list.OnAdd += (s, e) => e.Handled = false;
+					list.DataObject = param;
+					list.RefreshData();
+					list.AddObject();
+					Assert.Equal(1, param.ObstetricParamCodes.Count);
+				}
+			}
+			finally
+			{
+				VCLib.Common.Process.Runner = runner;
+			}
+		}
+
+		// The form a new child opens in, left with OK.
+		private sealed class FormRunner : VCLib.Common.IProcessRunner
+		{
+			public VCLib.Common.ProcessOutput Run(VCLib.Common.Process process)
+			{
+				var output = new VCLib.Common.ProcessOutput();
+				output[process] = process.Object;
+				return output;
+			}
+		}
+
 		[Fact]
 		public void CheckBoxAndNumBoxWriteBack()
 		{

@@ -308,25 +308,22 @@ namespace PriteTra.UI
 			get { return new PathsCollection(ColumnPaths()); }
 		}
 
-		/// <summary>Adds an object: OnAdd's handler, else a new child opened in its form.</summary>
+		/// <summary>Adds an object: OnAdd's handler, else (or when the handler clears Handled) a new child opened in its form.</summary>
 		public void AddObject()
 		{
 			if (!CanAddObjects || dc.EffectiveReadOnly)
 				return;
-			var args = new DbcListViewCancelEventArgs(null);
+			// a handler leaves Handled set when it has added (its DataObjects) or refused; cleared, the list adds its own new child
+			var args = new DbcListViewCancelEventArgs(null) { Handled = OnAdd != null };
 			if (OnAdd != null)
-			{
 				OnAdd(this, args);
-				if (args.Cancel || args.Handled)
-					return;
-			}
-			else if (AddDefault(args.DataObjects))
-			{
-				dc.SetDirty();
-			}
-			else
-			{
+			if (args.Cancel || args.Handled && args.DataObjects.Count == 0)
 				return;
+			if (!args.Handled)
+			{
+				if (!AddDefault(args.DataObjects))
+					return;
+				dc.SetDirty();
 			}
 			Done(OnAdded, args.DataObjects);
 		}

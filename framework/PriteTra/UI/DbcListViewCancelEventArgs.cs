@@ -30,7 +30,8 @@ namespace PriteTra.UI
 
 		/// <summary>
 		/// The handler has dealt with the action itself: the list goes no further (it raises no OnAdded, OnOpened or
-		/// OnDeleted).
+		/// OnDeleted). An add's handler gets it set: cleared, the list adds its own new child; left set, the list shows
+		/// and raises OnAdded for the handler's DataObjects, if any.
 		/// </summary>
 		public bool Handled { get; set; }
 
