@@ -89,7 +89,9 @@ namespace Server.Tests
 		public void AnExaminationsSaveStoresTheVisitMadeInItsStoredCase()
 		{
 			var a = new Apartment();
-			var post = Saved<AKUZ.Entities.POST>(a, AKUZ.Entities.POST._Entity, p => { });
+			// the new visit's save handler reads its post's institution (the closed months)
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.BranchCode.Value = "1"; b.LpuMain = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "EX1"); }));
+			var post = Saved<AKUZ.Entities.POST>(a, AKUZ.Entities.POST._Entity, p => p.Division = division);
 			var ambulanceEvent = Saved<AMBULANCE_EVENT>(a, AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { })));
 			var stored = Saved<ENTRY_TO_DOCTOR_INSPECTION>(a, ENTRY_TO_DOCTOR_INSPECTION._Entity, e => { e.Resource = post; e.AmbulanceEvent = ambulanceEvent; e.EntryDate.Value = new DateTime(2026, 5, 9); });
 			var entry = (ENTRY_AMBULANCE)new Apartment().GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, stored.PrimaryKey);
@@ -243,6 +245,9 @@ namespace Server.Tests
 			Assert.Null(result.Error);
 			Assert.Equal(post.PrimaryKey, server.Scalar("SELECT resource FROM akuz.t_entry_base WHERE entrybaseid = @p0", entry.PrimaryKey));
 			Assert.Equal(entry.PrimaryKey, server.Scalar("SELECT entrybase FROM akuz.t_ticket WHERE ticketid = @p0", ticket.PrimaryKey));
+			// the entry booked in the ticket's save is told to the save's observers: its Extra fields (the card's list of
+			// entries shows them) are those of the booking
+			Assert.Equal(post.PrimaryKey, server.Scalar("SELECT extraresource FROM akuz.t_entry_ambulance WHERE entrybaseid = @p0", entry.PrimaryKey));
 		}
 
 		[Fact]

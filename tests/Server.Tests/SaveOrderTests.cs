@@ -20,6 +20,8 @@ namespace Server.Tests
 			var patient = Saved<PATIENT>(apartment, PATIENT._Entity, p => { });
 			var emergencyEvent = (EMERGENCY_EVENT)apartment.GetInstance(EMERGENCY_EVENT._Entity, true);
 			emergencyEvent.AmbulanceCard = Saved<AMBULANCE_CARD>(apartment, AMBULANCE_CARD._Entity, c => { c.CardLpu = lpu; c.Patient = patient; });
+			emergencyEvent.EventDate.Value = new System.DateTime(2026, 5, 9);
+			emergencyEvent.AdmissionDivision = Saved<DIVISION>(apartment, DIVISION._Entity, d => { d.Name.Value = "Priemnoe"; d.IDNumberCard.Value = 1; });
 			var reg = (MEDICALCARD_REGISTRATION)apartment.GetInstance(MEDICALCARD_REGISTRATION._Entity, true);
 			reg.EmergencyEvent = emergencyEvent;
 			emergencyEvent.MedicalcardRegistration = reg;

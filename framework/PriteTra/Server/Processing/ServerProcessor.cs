@@ -335,7 +335,17 @@ namespace PriteTra.Server.Processing
 						foreach (var item in deleted)
 							process.Add(new KernelDeleteProcess(item));
 						foreach (var item in saved)
+						{
+							// a new object stored with the saved one (the entry that a ticket's save books) is told to the
+							// observers of a save as its own save would be
+							if (item.IsNew && !ReferenceEquals(item, obj))
+							{
+								var own = SaveProcess.Create(item);
+								own.Merge(process, false);
+								Notify(NotifyStage.Before, own, context);
+							}
 							process.Add(item.IsNew ? (Process)new KernelInsertProcess(item) : new KernelUpdateProcess(item));
+						}
 						// an edited stored linked object (a card's patient) is saved by a save of its own, unless a save above this one saves it
 						foreach (var item in edited)
 						{
