@@ -68,6 +68,18 @@ namespace AKUZ.Entities
 		{
 			return new SICK_CALL_BASE(DataName);
 		}
+
+		/// <summary>
+		/// A new call is taken now: its date and time (SickCallEmergencyForm shows the time read-only and looks for
+		/// the district's doctor on the call's date; the journal and SickCallAcceptForm find calls by it).
+		/// </summary>
+		protected override void Initialize()
+		{
+			base.Initialize();
+			var now = LocalConfiguration.GetDateTime();
+			CallDate.Value = now.Date;
+			CallTime.Value = now;
+		}
 		#endregion
 
 		#region Fields

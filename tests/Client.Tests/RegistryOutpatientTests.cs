@@ -181,6 +181,42 @@ namespace Client.Tests
 		}
 
 		/// <summary>
+		/// Регистратура › Журнал вызовов на дом lists the calls by their own fields: a new home call is dated when
+		/// taken, its form offers the fields and fills the patient's names and birthday from the patient chosen.
+		/// </summary>
+		[Fact]
+		public void TheHomeCallFormFillsTheCallsFieldsFromThePatient()
+		{
+			var call = (SICK_CALL_HOME)new Apartment().GetInstance(SICK_CALL_HOME._Entity, true);
+			var patient = (PATIENT)call.Apartment.GetInstance(PATIENT._Entity, true);
+			patient.LastName.Value = "Petrov";
+			patient.FirstName.Value = "Sergey";
+			patient.FatherName.Value = "Ivanovich";
+			patient.Birthday.Value = new DateTime(1980, 3, 15);
+			var form = new AKUZ.Client.SickCallHomeForm();
+			using (var window = new Form())
+			{
+				form.Data = call;
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				AllControls(form).OfType<VCLibLinkBox>().Single(b => b.Name == "PatientLinkBox").SelectedObject = patient;
+				var boxes = AllControls(form).OfType<DbcTextBox>().ToDictionary(b => b.Name, b => b.Text);
+				window.Close();
+				Assert.Equal("Petrov", boxes["LastName"]);
+				Assert.True(boxes.ContainsKey("Reason") && boxes.ContainsKey("Phone"));
+			}
+			Assert.Equal(new[] { "Petrov", "Sergey", "Ivanovich" }, new[] { call.LastName.Value, call.FirstName.Value, call.FatherName.Value });
+			Assert.Equal(new DateTime(1980, 3, 15), call.Birthday.Value);
+			Assert.Equal(LocalConfiguration.GetDateTime().Date, call.CallDate.Value);
+		}
+
+		private static IEnumerable<Control> AllControls(Control control)
+		{
+			return new[] { control }.Concat(control.Controls.OfType<Control>().SelectMany(AllControls));
+		}
+
+		/// <summary>
 		/// The doctor's «Записи на прием» list reads its entries with DoctorClientModule's condition, which names the
 		/// entry kinds and the event types by their entities' captions (ENTRY_DISPANSERISATION.ObjectDescription ...).
 		/// </summary>

@@ -7,13 +7,14 @@ using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Expression;
 using PriteTra.UI;
+using PriteTra.UI.Common;
 using VCLib.Client;
 
 namespace AKUZ.Client
 {
 	/// <summary>
-	/// The data form of a home sick call (AKUZ.SICK_CALL_HOME): it shows the stored attributes of its object in
-	/// captioned boxes (DescriptionControls). Its static members give the filters of the state (district) that a
+	/// The data form of a home sick call (AKUZ.SICK_CALL_HOME): the patient, the district and the call's own fields,
+	/// filled from the chosen patient. Its static members give the filters of the state (district) that a
 	/// sick call is served by.
 	/// </summary>
 	public class SickCallHomeForm : AKUZDataForm
@@ -35,24 +36,67 @@ namespace AKUZ.Client
 
 		protected override void CustomInitControls()
 		{
-			DescriptionControls.Build(this);
-			// The patient and the state (district) the call is served by, docked above the attribute rows (the
-			// journal shows the calls through their state).
-			var row = new TableLayoutPanel { Dock = DockStyle.Top, ColumnCount = 2, AutoSize = true, Padding = new Padding(8, 8, 8, 0) };
+			// The patient and the state (district) the call is served by, then the call's own fields as
+			// SickCallEmergencyForm lays them out for its call (the journal lists the calls by these fields).
+			var row = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Padding = new Padding(8) };
 			row.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 200));
 			row.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
 			var patient = new VCLibLinkBox { Name = "PatientLinkBox", Dock = DockStyle.Fill };
 			patient.SetDataPath(SICK_CALL_BASE.sipPatient);
+			patient.OnEdited += Patient_OnEdited;
 			var state = new VCLibLinkBox { Name = "StateLinkBox", Dock = DockStyle.Fill };
 			state.SetDataPath(SICK_CALL_BASE.sipState);
 			state.HiddenFilter = GetHiddenFilter(LocalConfiguration.GetDateTime().Date, StatePath.State);
-			row.Controls.Add(new Label { Text = "Пациент", AutoSize = true, Anchor = AnchorStyles.Left });
-			row.Controls.Add(patient);
-			row.Controls.Add(new Label { Text = "Участок", AutoSize = true, Anchor = AnchorStyles.Left });
-			row.Controls.Add(state);
+			AddRow(row, "Пациент", patient);
+			AddRow(row, "Участок", state);
+			AddRow(row, "Время вызова", new DbcTextBox { Name = "CallTime", ForceReadOnly = true }, SICK_CALL_BASE.siaCallTime);
+			AddRow(row, "Фамилия", new DbcTextBox { Name = "LastName" }, SICK_CALL_BASE.siaLastName);
+			AddRow(row, "Имя", new DbcTextBox { Name = "FirstName" }, SICK_CALL_BASE.siaFirstName);
+			AddRow(row, "Отчество", new DbcTextBox { Name = "FatherName" }, SICK_CALL_BASE.siaFatherName);
+			AddRow(row, "Дата рождения", new VCLibDateBox { Name = "Birthday" }, SICK_CALL_BASE.siaBirthday);
+			AddRow(row, "Пол", new DbcComboBoxTbl { Name = "Sex" }, SICK_CALL_BASE.sichSex);
+			AddRow(row, "Возраст", new DbcTextBox { Name = "AgeText" }, SICK_CALL_BASE.siaAgeText);
+			AddRow(row, "Единица возраста", new DbcComboBoxTbl { Name = "Age" }, SICK_CALL_BASE.sichAge);
+			AddRow(row, "Телефон", new DbcTextBox { Name = "Phone" }, SICK_CALL_BASE.siaPhone);
+			AddRow(row, "Повод к вызову", new DbcTextBox { Name = "Reason" }, SICK_CALL_BASE.siaReason);
+			AddRow(row, "Дополнительно", new DbcTextBox { Name = "AdditionalText" }, SICK_CALL_BASE.siaAdditionalText);
+			AddRow(row, "Признак вызова", new DbcComboBoxTbl { Name = "CallSign" }, SICK_CALL_BASE.sichCallSign);
+			AddRow(row, "Место вызова", new DbcComboBoxTbl { Name = "CallLocation" }, SICK_CALL_BASE.sichCallLocation);
+			row.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
 			Controls.Add(row);
-			Connect(patient);
-			Connect(state);
+		}
+
+		private void AddRow(TableLayoutPanel row, string caption, Control box, StepString path = null)
+		{
+			box.Dock = DockStyle.Fill;
+			if (path != null)
+				((IDataControl)box).SetDataPath(path);
+			row.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+			row.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left });
+			row.Controls.Add(box);
+			Connect((IDataControl)box);
+		}
+
+		/// <summary>
+		/// The chosen patient's names, birthday, sex and age go into the call, as SickCallEmergencyForm's
+		/// InitializePatient fills its call from the patient found.
+		/// </summary>
+		private void Patient_OnEdited(object sender, EventArgs e)
+		{
+			var call = (SICK_CALL_BASE)DataObjectAtPath;
+			var patient = call.Patient;
+			if (patient == null)
+				return;
+			call.Birthday.Value = patient.Birthday.Value;
+			call.LastName.Value = patient.LastName.Value;
+			call.FirstName.Value = patient.FirstName.Value;
+			call.FatherName.Value = patient.FatherName.Value;
+			// Any patient sex other than enum code 1 is female.
+			if (patient.Sex != null)
+				call.Sex.Value = patient.Sex.Code.Value == 1 ? 1 : 2;
+			if (!patient.Birthday.IsNull)
+				call.SetAge(patient.Birthday.Value);
+			RefreshData();
 		}
 
 		/// <summary>
