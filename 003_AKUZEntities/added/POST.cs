@@ -227,6 +227,20 @@ namespace AKUZ.Entities
 		#endregion
 
 		/// <summary>
+		/// A post is shown by its worker's name, as the shipped code names the doctor by it («Врач: » + the post's
+		/// DisplayName, the lists' columns «Врач» and «Специалист», GetRegistryHandler's resource name Worker.FIO);
+		/// a post without a worker's name as any other object.
+		/// </summary>
+		public override string DisplayName
+		{
+			get
+			{
+				var fio = Worker == null ? null : Worker.FIO.Value;
+				return string.IsNullOrEmpty(fio) ? base.DisplayName : fio;
+			}
+		}
+
+		/// <summary>
 		/// The attributes of a post that a medical document (SEMD) signed by it takes: the position and speciality
 		/// codes and the worker's name and SNILS.
 		/// </summary>

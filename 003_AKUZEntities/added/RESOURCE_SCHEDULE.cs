@@ -24,7 +24,7 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Object description
-		public const string ObjectDescription = "RESOURCE_SCHEDULE";
+		public const string ObjectDescription = "Расписание ресурса";
 		public const string _Entity = "AKUZ.RESOURCE_SCHEDULE";
 		#endregion
 

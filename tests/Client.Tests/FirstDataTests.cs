@@ -130,6 +130,28 @@ namespace Client.Tests
 			Assert.Equal("Ivanov Ivan Ivanovich", post.GetAttribute(new PriteTra.Expression.Path(POST.sipWorker, BaseObject.SSDisplayName)));
 		}
 
+		// Names as the code gives them (issue 35): a post by its worker's name (the card's «Специалист», «Врач: » + the
+		// post), a district by its number (StateForm's name box) and the post's schedule form captioned «Расписание
+		// ресурса» (SCHEDULE_ITEM's message), not «Должность 1», «Участок <key>», «RESOURCE_SCHEDULE».
+		[Fact]
+		public void APostADistrictAndAScheduleAreShownByTheirNames()
+		{
+			var visit = (VISIT)new Apartment().GetInstance(VISIT._Entity, true);
+			visit.Post = (POST)visit.Apartment.GetInstance(POST._Entity, true);
+			visit.Post.Worker = (WORKER)visit.Apartment.GetInstance(WORKER._Entity, false);
+			visit.Post.Worker.FIO.Value = "Ivanov Ivan Ivanovich";
+			Assert.Equal("Ivanov Ivan Ivanovich", visit.GetAttribute(new PriteTra.Expression.Path(VISIT.sipPost, BaseObject.SSDisplayName)));
+
+			var call = (SICK_CALL_BASE)new Apartment().GetInstance(SICK_CALL_HOME._Entity, true);
+			call.State = (STATE)call.Apartment.GetInstance(STATE._Entity, true);
+			call.State.StateNumber.Value = 7;
+			Assert.Equal("7", call.GetAttribute(new PriteTra.Expression.Path(SICK_CALL_BASE.sipState, BaseObject.SSDisplayName)));
+
+			var schedule = new Apartment().GetInstance(RESOURCE_SCHEDULE._Entity, true);
+			using (var form = new AKUZ.Client.ResourceScheduleForm { Data = schedule })
+				Assert.Equal("Расписание ресурса (новый)", form.Caption);
+		}
+
 		// Паспорт МО › <МО> › Должности › Создать: the new post's begin date can be entered on the form as it opens.
 		[Fact]
 		public void ThePostFormShowsTheBeginDateOfANewPost()

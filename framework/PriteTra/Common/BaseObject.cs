@@ -220,7 +220,7 @@ namespace PriteTra.Common
 		/// <summary>
 		/// The attributes a display name is made of, the first one with a value wins.
 		/// </summary>
-		public static readonly string[] DisplayNameAttributes = { "Name", "ShortName", "FullName", "Caption", "Code", "Address", "FreeAddressString", "Number", "FIO", "CDisplayName" };
+		public static readonly string[] DisplayNameAttributes = { "Name", "ShortName", "FullName", "Caption", "Code", "Address", "FreeAddressString", "Number", "FIO", "CDisplayName", "StateNumber" };
 
 		#endregion
 
