@@ -1,4 +1,4 @@
-// Added (no file of 001 declares it): the treatment event an ARM action works on (ActionBase.EventInstance).
+// Added (no file of 001 declares it): the treatment event an ARM action works on (MainAction.EventInstance).
 using AKUZ.Entities.AppCtx;
 
 namespace AKUZ.Client

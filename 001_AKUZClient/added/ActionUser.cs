@@ -1,4 +1,4 @@
-// Added (no file of 001 declares it): the user an action runs for (ActionBase.User).
+// Added (no file of 001 declares it): the user an action runs for (MainAction.User).
 using System;
 using AKUZ.Entities;
 

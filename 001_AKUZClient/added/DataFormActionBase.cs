@@ -2,7 +2,7 @@
 namespace AKUZ.Client
 {
 	/// <summary>An action on a data form of the AKUZ client.</summary>
-	public abstract class DataFormActionBase : ActionBase
+	public abstract class DataFormActionBase : MainAction
 	{
 	}
 }

@@ -3,7 +3,7 @@
 namespace AKUZ.Client
 {
 	/// <summary>An action offered on a form of the AKUZ client.</summary>
-	public abstract class FormAction : ActionBase
+	public abstract class FormAction : MainAction
 	{
 	}
 }

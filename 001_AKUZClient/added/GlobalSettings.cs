@@ -1,4 +1,4 @@
-// Added (no file of 001 declares it): the installation's settings that the actions read (ActionBase.GetGlobalSettings).
+// Added (no file of 001 declares it): the installation's settings that the actions read (MainAction.GetGlobalSettings).
 using System.Configuration;
 
 namespace AKUZ.Client

@@ -5,7 +5,7 @@ using System.Drawing;
 namespace AKUZ.Client
 {
 	/// <summary>An action plugged into the client under its own name and icon (static Name and Icon of the class).</summary>
-	public abstract class GreyLabelPlugin : ActionBase
+	public abstract class GreyLabelPlugin : MainAction
 	{
 		/// <summary>The icons of the actions, by the name of the image in the client's resources.</summary>
 		protected static class Entity

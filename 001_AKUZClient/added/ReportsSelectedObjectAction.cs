@@ -9,7 +9,7 @@ namespace AKUZ.Client
 	/// <summary>Reports of the object selected in the ARM.</summary>
 	[DisplayName("Отчёты")]
 	[Category("Отчёты")]
-	public class ReportsSelectedObjectAction : ActionBase
+	public class ReportsSelectedObjectAction : MainAction
 	{
 		/// <summary>The action's name (the class's DisplayName).</summary>
 		public static string Name { get; } = GetFromType(typeof(ReportsSelectedObjectAction));

@@ -11,7 +11,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for the AO movement division card on the current treatment event.
     /// </summary>
-    public class AOMovementDivisionCardAction : ActionBase
+    public class AOMovementDivisionCardAction : MainAction
     {
         /// <summary>
         /// Название действия.

@@ -14,7 +14,7 @@ namespace AKUZ.Client
     /// Action on a treatment event for a birth certificate. It exposes its name, menu group and
     /// icon as static members, so they can be read without creating an instance.
     /// </summary>
-    public class AddBirthCertificateAction : ActionBase
+    public class AddBirthCertificateAction : MainAction
     {
         /// <summary>
         /// Название действия.

@@ -15,7 +15,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for adding a correction route to the current treatment event.
     /// </summary>
-    public class AddCorrectionRouteAction : ActionBase
+    public class AddCorrectionRouteAction : MainAction
     {
         /// <summary>
         /// Название действия.

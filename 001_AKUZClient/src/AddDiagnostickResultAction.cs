@@ -13,7 +13,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for adding a diagnostic result to the current treatment event.
     /// </summary>
-    public class AddDiagnostickResultAction : ActionBase
+    public class AddDiagnostickResultAction : MainAction
     {
         /// <summary>
         /// Название действия.

@@ -11,7 +11,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действие, добавляющее в событие услугу из диагностики
     /// </summary>
-    public class AddDiagnosticsUslAction : ActionBase
+    public class AddDiagnosticsUslAction : MainAction
     {
         public static string Name { get; } = GetFromType(typeof(AddDiagnosticsUslAction));
         /// <summary>

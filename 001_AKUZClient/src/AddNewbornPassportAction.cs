@@ -15,7 +15,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for a newborn passport on the current treatment event.
     /// </summary>
-    public partial class AddNewbornPassportAction : ActionBase
+    public partial class AddNewbornPassportAction : MainAction
     {
         /// <summary>
         /// Название действия.

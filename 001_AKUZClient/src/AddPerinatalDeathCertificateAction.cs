@@ -12,7 +12,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for a perinatal death certificate on the current treatment event.
     /// </summary>
-    public class AddPerinatalDeathCertificateAction : ActionBase
+    public class AddPerinatalDeathCertificateAction : MainAction
     {
         /// <summary>
         /// Название действия.

@@ -15,7 +15,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for adding reanimation to the current treatment event.
     /// </summary>
-    public class AddReanimationAction : ActionBase
+    public class AddReanimationAction : MainAction
     {
         public static string Name { get; } = GetFromType(typeof(AddReanimationAction));
         /// <summary>

@@ -13,7 +13,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действие добавления в регистл онкобольных
     /// </summary>
-    public class AddRecordInOnkRegisterAction : ActionBase
+    public class AddRecordInOnkRegisterAction : MainAction
     {
         /// <summary>
         /// Название действия.

@@ -13,7 +13,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for adding a consilium referral to the current treatment event.
     /// </summary>
-    public class AddRefferalConsiliumAction : ActionBase
+    public class AddRefferalConsiliumAction : MainAction
     {
         public static string Name { get; } = GetFromType(typeof(AddRefferalConsiliumAction));
         /// <summary>

@@ -15,7 +15,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действие, добавляющее в событие услугу из диагностики
     /// </summary>
-    public class AddServiceAction : ActionBase
+    public class AddServiceAction : MainAction
     {
         /// <summary>
         /// Название действия.

@@ -13,7 +13,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действие, агрегирующее в одном событии данные аллегического анамнеза
     /// </summary>
-    public class AllergicAnamesisAction : ActionBase
+    public class AllergicAnamesisAction : MainAction
     {
         /// <summary>
         /// Текущая дата и время.

@@ -15,7 +15,7 @@ using VCLib.Interop;
 
 namespace AKUZ.Client
 {
-    public class AmbCardRecSignAction : ActionBase
+    public class AmbCardRecSignAction : MainAction
     {
         /// <summary>
         /// Date part only, taken from the local clock.

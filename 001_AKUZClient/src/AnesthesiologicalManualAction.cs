@@ -15,7 +15,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for the anesthesiological manual on the current treatment event.
     /// </summary>
-    public class AnesthesiologicalManualAction : ActionBase
+    public class AnesthesiologicalManualAction : MainAction
     {
         /// <summary>
         /// Название действия.

@@ -16,7 +16,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for the appointment list of the current treatment event.
     /// </summary>
-    public class AppointmentListAction : ActionBase
+    public class AppointmentListAction : MainAction
     {
         /// <summary>
         /// Название действия.

@@ -11,7 +11,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for archiving the current treatment event.
     /// </summary>
-    public class ArchiveAction : ActionBase
+    public class ArchiveAction : MainAction
     {
         /// <summary>
         /// Название действия.

@@ -13,7 +13,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for calling the patient of the current treatment event.
     /// </summary>
-    public class CallPatientAction : ActionBase
+    public class CallPatientAction : MainAction
     {
         /// <summary>
         /// Название действия.

@@ -12,7 +12,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for a patient who has already been called. It is distinct from CallPatientAction.
     /// </summary>
-    public class CalledPatientAction : ActionBase
+    public class CalledPatientAction : MainAction
     {
         /// <summary>
         /// Название действия.

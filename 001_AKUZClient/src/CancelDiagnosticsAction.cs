@@ -14,7 +14,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действие, удаляющее из событие услугу, заказанную в диагностике
     /// </summary>
-    public class CancelDiagnosticsAction : ActionBase
+    public class CancelDiagnosticsAction : MainAction
     {
         public static string Name { get; } = GetFromType(typeof(CancelDiagnosticsAction));
         /// <summary>

@@ -16,7 +16,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for cancelling on the current treatment event.
     /// </summary>
-    public class CancelEvvevikAction : ActionBase
+    public class CancelEvvevikAction : MainAction
     {
         /// <summary>
         /// Название действия.

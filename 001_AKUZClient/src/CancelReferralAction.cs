@@ -16,7 +16,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for cancelling a referral. It exposes a name and icon but no GroupName of its own.
     /// </summary>
-    public class CancelReferralAction : ActionBase
+    public class CancelReferralAction : MainAction
     {
         /// <summary>
         /// Название действия.

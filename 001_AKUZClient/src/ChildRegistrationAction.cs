@@ -16,7 +16,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for registering a child on the current treatment event.
     /// </summary>
-    public class ChildRegistrationAction : ActionBase
+    public class ChildRegistrationAction : MainAction
     {
         /// <summary>
         /// Название действия.

@@ -13,7 +13,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for removing a child from the current treatment event.
     /// </summary>
-    public class ChildRemoveAction : ActionBase
+    public class ChildRemoveAction : MainAction
     {
         /// <summary>
         /// Название действия.

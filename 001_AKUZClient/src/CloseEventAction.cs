@@ -28,7 +28,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for closing the current treatment event. Its Name is that of its class.
     /// </summary>
-    public class CloseEventAction : ActionBase
+    public class CloseEventAction : MainAction
     {
         public static string Name { get; } = GetFromType(typeof(CloseEventAction));
         /// <summary>

@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class CnCreateFromObjectAction : ActionBase
+    public class CnCreateFromObjectAction : MainAction
     {
         private DateTime CurrentDate
         {

@@ -15,7 +15,7 @@ using VCLib.Interop;
 
 namespace AKUZ.Client
 {
-    public class CnDegenerateAction : ActionBase
+    public class CnDegenerateAction : MainAction
     {
         private DateTime CurrentDate
         {

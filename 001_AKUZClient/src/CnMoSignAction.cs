@@ -15,7 +15,7 @@ using VCLib.Interop;
 
 namespace AKUZ.Client
 {
-    public class CnMoSignAction : ActionBase
+    public class CnMoSignAction : MainAction
     {
         private DateTime CurrentDate
         {

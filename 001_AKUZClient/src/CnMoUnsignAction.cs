@@ -15,7 +15,7 @@ using VCLib.Interop;
 
 namespace AKUZ.Client
 {
-    public class CnMoUnsignAction : ActionBase
+    public class CnMoUnsignAction : MainAction
     {
         private DateTime CurrentDate
         {

@@ -15,7 +15,7 @@ using VCLib.Interop;
 
 namespace AKUZ.Client
 {
-    public class CnPersSignAction : ActionBase
+    public class CnPersSignAction : MainAction
     {
         /// <summary>
         /// Date part only, from the local clock.

@@ -15,7 +15,7 @@ using VCLib.Interop;
 
 namespace AKUZ.Client
 {
-    public class CnPersUnsignAction : ActionBase
+    public class CnPersUnsignAction : MainAction
     {
         private DateTime CurrentDate
         {

@@ -15,7 +15,7 @@ using VCLib.Interop;
 
 namespace AKUZ.Client
 {
-    public class CnRecreateAction : ActionBase
+    public class CnRecreateAction : MainAction
     {
         private DateTime CurrentDate
         {

@@ -15,7 +15,7 @@ using VCLib.Interop;
 
 namespace AKUZ.Client
 {
-    public class CnResendAction : ActionBase
+    public class CnResendAction : MainAction
     {
         private DateTime CurrentDate
         {

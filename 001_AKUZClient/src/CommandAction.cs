@@ -22,7 +22,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action class; only name, group and icon are defined here.
     /// </summary>
-    public class CommandAction : ActionBase
+    public class CommandAction : MainAction
     {
         #region Имена действий
 

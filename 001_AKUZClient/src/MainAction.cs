@@ -6,7 +6,7 @@ namespace AKUZ.Client
     /// Base for screen actions. Every member forwards to Pattern, so calling them after Dispose
     /// throws NullReferenceException.
     /// </summary>
-    public abstract class MainAction : IDisposable
+    public abstract partial class MainAction : IDisposable
     {
         public MainPattern Pattern { get; set; }
 

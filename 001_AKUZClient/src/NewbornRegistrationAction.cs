@@ -10,7 +10,7 @@ namespace AKUZ.Client
     /// Action for registering a newborn. Every property here is get-only, so it can be set only in
     /// an initializer or a constructor.
     /// </summary>
-    public class NewbornRegistrationAction : ActionBase
+    public class NewbornRegistrationAction : MainAction
     {
         public static string Name { get; } = GetFromType(typeof(NewbornRegistrationAction));
         DateTime CurrentDate

@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Action for an obstetric examination. Name, GroupName and Icon are static, so every instance
     /// shares them.
     /// </summary>
-    public class ObstetricExaminationAction : ActionBase
+    public class ObstetricExaminationAction : MainAction
     {
         public static string Name
 		{

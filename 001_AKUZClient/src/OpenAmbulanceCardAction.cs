@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// Action that opens the ambulance card. Its static Name, GroupName and Icon are shared by all
     /// instances.
     /// </summary>
-    public class OpenAmbulanceCardAction : ActionBase
+    public class OpenAmbulanceCardAction : MainAction
     {
         public static string Name
         {

@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action that opens the anesthesiologic care card. It has no GroupName member of its own.
     /// </summary>
-    public class OpenAnesthesiologicCareCardAction : ActionBase
+    public class OpenAnesthesiologicCareCardAction : MainAction
     {
         DateTime CurrentDateTime
 		{

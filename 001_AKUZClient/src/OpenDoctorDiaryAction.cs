@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Action that opens the doctor diary. The date, time and doctor-flag properties are private
     /// and get-only.
     /// </summary>
-    public class OpenDoctorDiaryAction : ActionBase
+    public class OpenDoctorDiaryAction : MainAction
     {
         private DateTime CurrentDate
 		{

@@ -7,7 +7,7 @@ namespace AKUZ.Client
 {
     /// <summary>
     /// Epidemiological investigation card action. Unlike its siblings, it derives from
-    /// DataFormActionBase rather than ActionBase.
+    /// DataFormActionBase rather than MainAction.
     /// </summary>
     public class OpenEpidemiologicalInvestigationCardAction : DataFormActionBase
 

@@ -10,7 +10,7 @@ namespace AKUZ.Client
     /// Action that opens the hospital stage. Its static Name, GroupName and Icon are shared by
     /// every instance.
     /// </summary>
-    public class OpenHospitalStageAction : ActionBase
+    public class OpenHospitalStageAction : MainAction
     {
         DateTime CurrentDate
 		{

@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Action that opens a medical document appointment. It keeps CurrentDate and CurrentDateTime
     /// as separate properties.
     /// </summary>
-    public class OpenMedDocAppointmentAction : ActionBase
+    public class OpenMedDocAppointmentAction : MainAction
     {
         DateTime CurrentDate
 		{

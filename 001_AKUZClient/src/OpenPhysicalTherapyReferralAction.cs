@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Physical therapy referral action. Name, GroupName and Icon are static; CurrentDate is per
     /// instance.
     /// </summary>
-    public class OpenPhysicalTherapyReferralAction : ActionBase
+    public class OpenPhysicalTherapyReferralAction : MainAction
     {
         public static string Name
 		{

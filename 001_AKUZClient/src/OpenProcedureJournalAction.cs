@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Procedure journal action. It holds the current time and a PolyclinicPostRecord for each
     /// instance.
     /// </summary>
-    public class OpenProcedureJournalAction : ActionBase
+    public class OpenProcedureJournalAction : MainAction
     {
         DateTime CurrentDateTime
 		{

@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action that opens a protocol. All three members are static and shared by every instance.
     /// </summary>
-    public class OpenProtocolAction : ActionBase
+    public class OpenProtocolAction : MainAction
     {
         public static string Name
         {

@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action that adds an event to a protocol. Its static members are shared across instances.
     /// </summary>
-    public class OpenProtocolAddEventAction : ActionBase
+    public class OpenProtocolAddEventAction : MainAction
     {
         public static string Name
 		{

@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action that changes a protocol step. Its static members are shared across instances.
     /// </summary>
-    public class OpenProtocolChangeStepAction : ActionBase
+    public class OpenProtocolChangeStepAction : MainAction
     {
         public static string Name
 		{

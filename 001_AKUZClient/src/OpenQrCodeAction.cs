@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// <summary>
     /// QR code action. Image is aliased to System.Drawing.Image to avoid an ambiguous name.
     /// </summary>
-    public class OpenQrCodeAction : ActionBase
+    public class OpenQrCodeAction : MainAction
     {
         public static string Name
 		{

@@ -8,7 +8,7 @@ namespace AKUZ.Client
    /// <summary>
    /// Rehab card action: its name (that of its class), CurrentDate and Icon, with no GroupName of its own.
    /// </summary>
-   public class OpenRehabCardAction : ActionBase
+   public class OpenRehabCardAction : MainAction
    {
         public static string Name { get; } = GetFromType(typeof(OpenRehabCardAction));
 

@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Rehab doctor diary action. It declares no GroupName of its own.
     /// </summary>
-    public class OpenRehabDoctorDiaryAction : ActionBase
+    public class OpenRehabDoctorDiaryAction : MainAction
     {
         DateTime CurrentDate
 		{

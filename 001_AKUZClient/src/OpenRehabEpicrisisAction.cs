@@ -8,7 +8,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Rehab epicrisis action. It declares no GroupName of its own.
     /// </summary>
-    public class OpenRehabEpicrisisAction : ActionBase
+    public class OpenRehabEpicrisisAction : MainAction
     {
         DateTime CurrentDate
 		{

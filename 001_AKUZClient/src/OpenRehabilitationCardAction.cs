@@ -8,7 +8,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Rehabilitation card action. Name, GroupName and Icon are static.
     /// </summary>
-    public class OpenRehabilitationCardAction : ActionBase
+    public class OpenRehabilitationCardAction : MainAction
     {
         public static string Name { get; } = GetFromType(typeof(OpenRehabilitationCardAction));
         public static string GroupName

@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// Action for the SSMP notification. Its static Name, GroupName and Icon are shared by every
     /// instance.
     /// </summary>
-    public class OpenSSMPNotificationAction : ActionBase
+    public class OpenSSMPNotificationAction : MainAction
     {
         public static string Name
         {

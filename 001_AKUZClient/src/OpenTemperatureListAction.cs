@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Temperature list action. All three of its members are static.
     /// </summary>
-    public class OpenTemperatureListAction : ActionBase
+    public class OpenTemperatureListAction : MainAction
     {
         public static string Name
 		{

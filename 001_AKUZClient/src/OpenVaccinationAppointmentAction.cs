@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Vaccination appointment action. It has per-instance date, time and doctor-flag properties
     /// alongside its static display members.
     /// </summary>
-    public class OpenVaccinationAppointmentAction : ActionBase
+    public class OpenVaccinationAppointmentAction : MainAction
     {
         DateTime CurrentDate
 		{

@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Action for the operation questionnaire. Its static display members sit alongside
     /// per-instance date and time properties.
     /// </summary>
-    public class OperationAnketaAction : ActionBase
+    public class OperationAnketaAction : MainAction
     {
         public static string Name
 		{

@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Action for holding an operation. Its static display members sit alongside per-instance date
     /// and time properties.
     /// </summary>
-    public class OperationHoldAction : ActionBase
+    public class OperationHoldAction : MainAction
     {
         public static string Name
 		{

@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Operation protocol action. It combines per-instance date, time and doctor flag with static
     /// display members.
     /// </summary>
-    public class OperationProtocolAction : ActionBase
+    public class OperationProtocolAction : MainAction
     {
         DateTime CurrentDate
 		{

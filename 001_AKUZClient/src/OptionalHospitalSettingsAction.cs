@@ -8,7 +8,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Optional hospital settings action. Only CurrentDateTime is per instance.
     /// </summary>
-    public class OptionalHospitalSettingsAction : ActionBase
+    public class OptionalHospitalSettingsAction : MainAction
     {
         DateTime CurrentDateTime
 		{

@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Action for a patient outcome or transfer. It combines per-instance date, time and doctor
     /// flag with static display members.
     /// </summary>
-    public class OutcomeOrTransferPatientAction : ActionBase
+    public class OutcomeOrTransferPatientAction : MainAction
     {
         DateTime CurrentDate
 		{

@@ -8,7 +8,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for passing a patient to a division.
     /// </summary>
-    public class PassToDividsionAction : ActionBase
+    public class PassToDividsionAction : MainAction
     {
         public static string Name { get; } = GetFromType(typeof(PassToDividsionAction));
         DateTime CurrentDateTime

@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action for a patient without an appointment. All of its members are static.
     /// </summary>
-    public class PatientNotAppointmentAction : ActionBase
+    public class PatientNotAppointmentAction : MainAction
     {
         public static string Name
 		{

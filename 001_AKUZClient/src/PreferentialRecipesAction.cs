@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Preferential prescriptions action. It combines per-instance date, time and doctor flag with
     /// static display members.
     /// </summary>
-    public class PreferentialRecipesAction : ActionBase
+    public class PreferentialRecipesAction : MainAction
     {
         DateTime CurrentDate
 		{

@@ -6,7 +6,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Pregnancy card action. It declares no Icon of its own.
     /// </summary>
-    public class PregnancyCardAction : ActionBase
+    public class PregnancyCardAction : MainAction
     {
         DateTime CurrentDateTime
 		{

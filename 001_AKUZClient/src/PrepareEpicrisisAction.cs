@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Action that prepares an epicrisis. It keeps CurrentDate and CurrentDateTime as separate
     /// properties.
     /// </summary>
-    public class PrepareEpicrisisAction : ActionBase
+    public class PrepareEpicrisisAction : MainAction
     {
 
         DateTime CurrentDate

@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action that prints incoming patients.
     /// </summary>
-    public class PrinIncomingPatientsAction : ActionBase
+    public class PrinIncomingPatientsAction : MainAction
     {
         public static string Name { get; } = GetFromType(typeof(PrinIncomingPatientsAction));
         public static string GroupName

@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Action that prints the day plan. It keeps CurrentDate and CurrentDateTime as separate
     /// properties.
     /// </summary>
-    public class PrintDayPlanDeviceAction : ActionBase
+    public class PrintDayPlanDeviceAction : MainAction
     {
         DateTime CurrentDate
 		{

@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action that prints the hospital wristband. Image is aliased to System.Drawing.Image.
     /// </summary>
-    public class PrintHospitalBandAction : ActionBase
+    public class PrintHospitalBandAction : MainAction
     {
         public static string Name
 		{

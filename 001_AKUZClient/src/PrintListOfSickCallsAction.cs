@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Action that prints the list of sick calls. It combines per-instance date, time and doctor
     /// flag with static display members.
     /// </summary>
-    public class PrintListOfSickCallsAction : ActionBase
+    public class PrintListOfSickCallsAction : MainAction
     {
         DateTime CurrentDate
 		{

@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action that prints the medical passport. All of its members are static.
     /// </summary>
-    public class PrintMedPassAction : ActionBase
+    public class PrintMedPassAction : MainAction
     {
         public static string Name
 		{

@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action that prints the operation plan. All of its members are static.
     /// </summary>
-    public class PrintOperationPlanAction : ActionBase
+    public class PrintOperationPlanAction : MainAction
     {
         public static string Name
 		{

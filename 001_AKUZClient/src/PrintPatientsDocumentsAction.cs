@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action that prints patient documents. It declares no Icon of its own.
     /// </summary>
-    public class PrintPatientsDocumentsAction : ActionBase
+    public class PrintPatientsDocumentsAction : MainAction
     {
         DateTime CurrentDateTime
 		{

@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action that prints form seven. Process is aliased to System.Diagnostics.Process.
     /// </summary>
-    public class PrintSevenFormAction : ActionBase
+    public class PrintSevenFormAction : MainAction
     {
         DateTime CurrentDate
 		{

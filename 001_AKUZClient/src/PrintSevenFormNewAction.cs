@@ -26,7 +26,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action class for this menu entry; only its name, group and icon are defined here.
     /// </summary>
-    public class PrintSevenFormNewAction : ActionBase
+    public class PrintSevenFormNewAction : MainAction
     {
         /// <summary>
         /// Date is taken from the user context, not the local clock, so it follows whatever date

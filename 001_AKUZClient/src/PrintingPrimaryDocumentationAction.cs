@@ -7,7 +7,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action that prints primary documentation. All of its members are static.
     /// </summary>
-    public class PrintingPrimaryDocumentationAction : ActionBase
+    public class PrintingPrimaryDocumentationAction : MainAction
     {
         public static string Name
 		{

@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Протокол обращения"
     /// </summary>
-    public class ProtocolActivityAction : ActionBase
+    public class ProtocolActivityAction : MainAction
     {
         #region Имена действий
 

@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Протокол обращения"
     /// </summary>
-    public class ProtocolCloseAction : ActionBase
+    public class ProtocolCloseAction : MainAction
     {
         #region Имена действий
 

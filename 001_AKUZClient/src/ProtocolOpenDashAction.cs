@@ -23,7 +23,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Протокол обращения"
     /// </summary>
-    public class ProtocolOpenDashAction : ActionBase
+    public class ProtocolOpenDashAction : MainAction
     {
         #region Имена действий
 

@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Случай обращения за медицинской помощью"
     /// </summary>
-    public class PutOnDispensaryRegistryAction : ActionBase
+    public class PutOnDispensaryRegistryAction : MainAction
     {
         #region Имена действий
 

@@ -23,7 +23,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Протокол обращения"
     /// </summary>
-    public class RefferalCallInfoAction : ActionBase
+    public class RefferalCallInfoAction : MainAction
     {
         #region Имена действий
 

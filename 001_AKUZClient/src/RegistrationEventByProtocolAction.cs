@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Defines a name, a group and an icon.
     /// </summary>
-    public class RegistrationEventByProtocolAction : ActionBase
+    public class RegistrationEventByProtocolAction : MainAction
     {
         public static string Name { get; } = GetFromType(typeof(RegistrationEventByProtocolAction));
         /// <summary>

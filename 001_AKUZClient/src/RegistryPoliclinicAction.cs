@@ -26,7 +26,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action class; its Icon is left unset.
     /// </summary>
-    public class RegistryPoliclinicAction : ActionBase
+    public class RegistryPoliclinicAction : MainAction
     {
         /// <summary>
         /// Date comes from the user context, not the machine clock.

@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action class; only name, group and icon are defined here.
     /// </summary>
-    public class RehabilitationAddTaskDictionaryAction : ActionBase
+    public class RehabilitationAddTaskDictionaryAction : MainAction
     {
         #region Имена действий
 

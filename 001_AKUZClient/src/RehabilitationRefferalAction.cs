@@ -26,7 +26,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action class; only name, group, icon and date helpers are defined here.
     /// </summary>
-    public class RehabilitationRefferalAction : ActionBase
+    public class RehabilitationRefferalAction : MainAction
     {
         /// <summary>
         /// Date comes from the user context, not the machine clock.

@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Протокол обращения"
     /// </summary>
-    public class RemoveErrorEventAction : ActionBase
+    public class RemoveErrorEventAction : MainAction
     {
         public static string Name { get; } = GetFromType(typeof(RemoveErrorEventAction));
         /// <summary>

@@ -23,7 +23,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Открытие окна выбора отчетов
     /// </summary>
-    public class ReportsAction : ActionBase
+    public class ReportsAction : MainAction
     {
         #region Имена действий
         /// <summary>

@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Протокол обращения"
     /// </summary>
-    public class RouteToAnotherPdoAction : ActionBase
+    public class RouteToAnotherPdoAction : MainAction
     {
         #region Имена действий
 

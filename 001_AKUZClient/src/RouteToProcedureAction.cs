@@ -26,7 +26,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Направление на процедуры"
     /// </summary>
-    public class RouteToProcedureAction : ActionBase
+    public class RouteToProcedureAction : MainAction
     {
         #region Имена действий
 

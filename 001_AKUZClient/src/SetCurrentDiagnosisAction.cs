@@ -27,7 +27,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action class; only name, group, icon and a date helper are defined here.
     /// </summary>
-    public class SetCurrentDiagnosisAction : ActionBase
+    public class SetCurrentDiagnosisAction : MainAction
     {
         /// <summary>
         /// Reread from the user context on every access.

@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Протокол обращения"
     /// </summary>
-    public class SetDistrictDoctorInfoAction: ActionBase
+    public class SetDistrictDoctorInfoAction: MainAction
     {
         #region Имена действий
 

@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Вызова скорой медицинской помощи (аннулирование)"
     /// </summary>
-    public class SickCallCancelAction : ActionBase
+    public class SickCallCancelAction : MainAction
     {
         #region Имена действий
 

@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Вызова скорой медицинской помощи (подтверждение)"
     /// </summary>
-    public class SickCallConfirmAction : ActionBase
+    public class SickCallConfirmAction : MainAction
     {
         #region Имена действий
 

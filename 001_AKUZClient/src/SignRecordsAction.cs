@@ -32,7 +32,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action class: its name, group and icon.
     /// </summary>
-    public class SignRecordsAction : ActionBase
+    public class SignRecordsAction : MainAction
     {
         /// <summary>
         /// Reread from the user context on every access.

@@ -24,7 +24,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Оповещение по CMC
     /// </summary>
-    public class SmsAlertAction : ActionBase
+    public class SmsAlertAction : MainAction
     {
         #region Имена действий
         /// <summary>

@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Принять нового пациента"
     /// </summary>
-    public class TakeNewPatientAction : ActionBase
+    public class TakeNewPatientAction : MainAction
     {
         #region Имена действий
 

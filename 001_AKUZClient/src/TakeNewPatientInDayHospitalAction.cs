@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action class; only name, group and icon are defined here.
     /// </summary>
-    public class TakeNewPatientInDayHospitalAction : ActionBase
+    public class TakeNewPatientInDayHospitalAction : MainAction
     {
         #region Имена действий
 

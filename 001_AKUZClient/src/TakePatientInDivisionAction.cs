@@ -26,7 +26,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action class; here the date helpers follow the name region instead of preceding it.
     /// </summary>
-    public class TakePatientInDivisionAction: ActionBase
+    public class TakePatientInDivisionAction: MainAction
     {
         #region Имена действий
 

@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Протокол обращения"
     /// </summary>
-    public class TakePregnantFromMonitoringAction : ActionBase
+    public class TakePregnantFromMonitoringAction : MainAction
     {
         #region Имена действий
 

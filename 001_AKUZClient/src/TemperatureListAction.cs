@@ -26,7 +26,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Протокол обращения"
     /// </summary>
-    public class TemperatureListAction : ActionBase
+    public class TemperatureListAction : MainAction
     {
         /// <summary>
         /// Reread from the user context on every access.

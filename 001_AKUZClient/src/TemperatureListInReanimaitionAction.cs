@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Протокол обращения"
     /// </summary>
-    public class TemperatureListInReanimaitionAction : ActionBase
+    public class TemperatureListInReanimaitionAction : MainAction
     {
         #region Имена действий
 

@@ -26,7 +26,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action class; defines a name, a group and an icon.
     /// </summary>
-    public class TransferFromReanimationAction : ActionBase
+    public class TransferFromReanimationAction : MainAction
     {
         public static string Name { get; } = GetFromType(typeof(TransferFromReanimationAction));
         /// <summary>

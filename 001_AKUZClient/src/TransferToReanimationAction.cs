@@ -26,7 +26,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действия для формы "Протокол обращения"
     /// </summary>
-    public class TransferToReanimationAction : ActionBase
+    public class TransferToReanimationAction : MainAction
     {
         /// <summary>
         /// Date comes from the user context, not the machine clock.

@@ -26,7 +26,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action class; only name, group, icon and a date helper are defined here.
     /// </summary>
-    public class TransportationAction : ActionBase
+    public class TransportationAction : MainAction
     {
         /// <summary>
         /// Reread from the user context on every access.

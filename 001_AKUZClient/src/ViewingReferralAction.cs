@@ -9,7 +9,7 @@ namespace AKUZ.Client
     /// Only supplies the menu name, group and icon. All three are static, so they can be read
     /// without creating the action.
     /// </summary>
-    public class ViewingReferralAction : ActionBase
+    public class ViewingReferralAction : MainAction
     {
         public static string Name
         {

@@ -18,7 +18,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Menu action for X-ray imaging. It is filed under the events group.
     /// </summary>
-    public class XRayMakeAction : ActionBase
+    public class XRayMakeAction : MainAction
     {
         private DateTime CurrentDate
         {

@@ -196,6 +196,11 @@ namespace AKUZ.Entities
 			get { return (TABLE_OF_FEED)Fields[pTableOfFeed].Value; }
 			set { Fields[pTableOfFeed].Value = value; }
 		}
+		public MOVEMENTS_DIVISION_CARD LastMovementsDivisionCard
+		{
+			get { return (MOVEMENTS_DIVISION_CARD)Fields[pLastMovementsDivisionCard].Value; }
+			set { Fields[pLastMovementsDivisionCard].Value = value; }
+		}
 		public PERMISSION_MOVEMENT PermissionMovenments
 		{
 			get { return (PERMISSION_MOVEMENT)Fields[lPermissionMovenments].Value; }

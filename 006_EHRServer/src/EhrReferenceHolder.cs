@@ -17,7 +17,7 @@ namespace EHR.Server
     /// <summary>
     /// Серверный холдер справочника зависимостей
     /// </summary>
-    public class EhrReferenceHolder : PriteTra.Common.Holders.BaseObjectHolder<string, EHR_REFERENCE>
+    public partial class EhrReferenceHolder : PriteTra.Common.Holders.BaseObjectHolder<string, EHR_REFERENCE>
     {
         public static readonly ComponentKey Key = new ComponentKey("EHR", "EhrReferenceHolder");
 

@@ -112,6 +112,22 @@ namespace Client.Tests
 			}
 		}
 
+		// АРМ врача отделения: an action button of the workspace runs its action (ARMMainForm.Action_Click).
+		[Fact]
+		public void AWorkspaceActionButtonRunsItsAction()
+		{
+			using (var window = new TestMainForm("HospitalWardClientModule"))
+			{
+				window.Show();
+				using (var arm = new AKUZ.Client.ARMMainForm("АРМ врача отделения", new List<AKUZ.Client.PatternARM>(), null, "HospitalArm"))
+				{
+					var action = new AKUZ.Client.UpperMenuActions.ActionItem { Type = typeof(AKUZ.Client.StatisticalCardAction) };
+					action.Item.Tag = action;
+					arm.Action_Click(action.Item, EventArgs.Empty);
+				}
+			}
+		}
+
 		// Складской учет › Накладные: an invoice item's goods are shown by the name the goods' lists show (CDisplayName).
 		[Fact]
 		public void TheGoodsAreShownByTheirDisplayName()

@@ -400,6 +400,27 @@ namespace Server.Tests
 			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_hospitalisation_add_temp WHERE movement = @p0", stored.PrimaryKey));
 		}
 
+		// АРМ постовой сестры › Поступающие пациенты: a transfer card is listed while it is its chart's last division card,
+		// the one latest in (IncomingPatientInDivisionPattern's condition through MOVEMENT.LastMovementsDivisionCard).
+		[Fact]
+		public void AChartsLastDivisionCardIsTheOneLatestIn()
+		{
+			var a = new Apartment();
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { }));
+			var hospitalEvent = Saved<EMERGENCY_EVENT>(a, EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = card);
+			var chart = Saved<MEDICALCARD_REGISTRATION>(a, MEDICALCARD_REGISTRATION._Entity, r => { r.EmergencyEvent = hospitalEvent; r.MedCardNumber.Value = 7; });
+			Saved<MOVEMENTS_DIVISION_CARD>(a, MOVEMENTS_DIVISION_CARD._Entity, m => { m.Movement = chart; m.RealDateIn.Value = new DateTime(2026, 3, 10, 9, 0, 0); });
+			var last = Saved<MOVEMENTS_DIVISION_CARD>(a, MOVEMENTS_DIVISION_CARD._Entity, m => { m.Movement = chart; m.RealDateIn.Value = new DateTime(2026, 3, 11, 9, 0, 0); });
+
+			var query = new Query(MOVEMENTS_DIVISION_CARD._Entity);
+			query.Condition = new Criteria
+			{
+				new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sipMovement), new BaseObjectOperand(chart)),
+				new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipLastMovementsDivisionCard, MEDICAL_EPISODE.siaMedicalEpisodeID), new Path(MEDICAL_EPISODE.siaMedicalEpisodeID))
+			};
+			Assert.Equal(last.PrimaryKey, Assert.Single(query.Run()).PrimaryKey);
+		}
+
 		[Fact]
 		public void AChartsReceptionDiagnosisTakenAgainReplacesTheStoredOne()
 		{

@@ -54,6 +54,18 @@ namespace Server.Tests
 			Assert.Null(EHR.Entities.GetEhrRusRefBookIDProcess.Run("AKUZ.VIMIS_TRIGGER_POINT_LINK", "EhrRusBm5l74bot3"));
 		}
 
+		/// <summary>
+		/// АРМ постовой сестры: the division card form (MovementsDivisionCardForm.ChamberPrepare) asks the server for the
+		/// entries of the bed genders' book (GetEhrProcess), MKFCodeLinkBox for a book's newest version
+		/// (GetLatestEhrRefBookProcess): both reach the server and are answered (no book on a new database: none).
+		/// </summary>
+		[Fact]
+		public void TheDivisionCardFormsBookOfBedGendersIsAskedOfTheServer()
+		{
+			Assert.Empty(EHR.Entities.GetEhrProcess.GetEhrs("AKUZ.BED_IN_PROFILE", "GenderType", null, null, -1));
+			Assert.Null(EHR.Processes.GetLatestEhrRefBookProcess.Run("EHR.EHR_RUS_LBGV6F9S92"));
+		}
+
 		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject
 		{
 			var o = (T)apartment.GetInstance(entity, true);

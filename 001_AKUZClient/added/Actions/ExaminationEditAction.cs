@@ -4,7 +4,7 @@
 namespace AKUZ.Client
 {
 	/// <summary>The ARM action ExaminationEditAction.</summary>
-	public class ExaminationEditAction : ActionBase
+	public class ExaminationEditAction : MainAction
 	{
 		/// <summary>The name of the action (its class's DisplayName, else the class's name).</summary>
 		public static string Name { get; } = GetFromType(typeof(ExaminationEditAction));

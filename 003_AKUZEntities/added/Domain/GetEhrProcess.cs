@@ -10,6 +10,7 @@ namespace EHR.Entities
 	/// int code) or CodeEHR (a string code) it is; without one the entries of the book, all or those of a
 	/// condition. Given return attributes (pc) make the server read them instead of using its cache.
 	/// </summary>
+	[System.Serializable]
 	public class GetEhrProcess : Process
 	{
 		public const string ProcessName = "GetEhrProcess";

@@ -7,6 +7,7 @@ namespace EHR.Processes
 	/// of the newest version of the reference book with the given EHR code (e.g. "EHR.EHR_RUS_MKB308"), null when
 	/// no version of it is known.
 	/// </summary>
+	[System.Serializable]
 	public class GetLatestEhrRefBookProcess : Process
 	{
 		public const string ProcessName = "GetLatestEhrRefBookProcess";

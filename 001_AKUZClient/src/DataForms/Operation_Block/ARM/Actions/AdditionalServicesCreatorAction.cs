@@ -21,7 +21,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.ARM.Actions
     /// <summary>
     /// Создатель карт дополнительных услуг.
     /// </summary>
-    public class AdditionalServicesCreatorAction : ActionBase
+    public class AdditionalServicesCreatorAction : MainAction
     {
         /// <summary>
         /// Наименование.

@@ -12,7 +12,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.ARM.Actions
     /// <summary>
     /// Действие для создания и открытия партограммы.
     /// </summary>
-    public class CreateAndOpenPartogramAction : ActionBase
+    public class CreateAndOpenPartogramAction : MainAction
     {
         /// <summary>
         /// Re-read from LocalConfiguration.GetDateTime() on every access, so two reads in one operation can differ by the

@@ -1,5 +1,6 @@
-// Added (no file of 001 declares it): the base of the client's action classes (Open...Action, ...). Each action
-// gives its Name, GroupName and Icon as static properties of its own.
+// Added: the members of the client's actions (Open...Action, ...) that src/MainAction.cs does not hold; the actions
+// were shipped deriving from ActionBase, another spelling of MainAction. Each action gives its Name, GroupName and Icon
+// as static properties of its own.
 using System;
 using System.ComponentModel;
 using System.Reflection;
@@ -7,7 +8,7 @@ using System.Reflection;
 namespace AKUZ.Client
 {
 	/// <summary>An action of the AKUZ client; the class's static Name, GroupName and Icon describe it.</summary>
-	public abstract class ActionBase
+	public abstract partial class MainAction
 	{
 		private readonly ActionUser user = new ActionUser();
 
