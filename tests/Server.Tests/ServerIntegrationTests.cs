@@ -139,6 +139,23 @@ namespace Server.Tests
 			Assert.Contains("The book 1.2.643.5.1.13.13.99.2.999 has no version 9.9.", error.ToString());
 		}
 
+		[Fact]
+		public void DispensaryServiceHandsARequestInItsNamespaceToItsManager()
+		{
+			var url = "http://127.0.0.1:" + fixture.WebServicePort + "/ws.telritec.fer3.dispensary.DispensaryServiceImpl";
+
+			Post(url, "IdentifyPatient", "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:a=\"http://www.w3.org/2005/08/addressing\"><s:Header>"
+				+ "<a:Action s:mustUnderstand=\"1\">IdentifyPatient</a:Action><a:MessageID>urn:uuid:" + Guid.NewGuid() + "</a:MessageID>"
+				+ "<a:ReplyTo><a:Address>http://www.w3.org/2005/08/addressing/anonymous</a:Address></a:ReplyTo><a:To s:mustUnderstand=\"1\">" + url + "</a:To></s:Header>"
+				+ "<s:Body><d:IdentifyPatientRequest xmlns:d=\"http://telritec.ru/fer/concentrator/dispensary\"><requestId>DISP1</requestId></d:IdentifyPatientRequest></s:Body></s:Envelope>");
+
+			// the manager reads the request and answers the portal through its callback client, whose endpoint is not configured here
+			var until = DateTime.UtcNow.AddSeconds(30);
+			while (DateTime.UtcNow < until && !fixture.Server.Log.Contains("'DispensaryCallbackPortType'"))
+				Thread.Sleep(200);
+			Assert.Contains("Client endpoint configuration 'DispensaryCallbackPortType' was not found", fixture.Server.Log);
+		}
+
 		private static string Post(string url, string action, string body)
 		{
 			var request = (HttpWebRequest)WebRequest.Create(url);

@@ -78,6 +78,11 @@ namespace VCLib.Server.Holders
 				{
 					foreach (var contract in contracts)
 						host.AddServiceEndpoint(contract, binding, "");
+					// Mono's XmlSerializer format reads the parts of an unwrapped message contract in the body's namespace,
+					// not in their MessageBodyMember's: the body takes the namespace of its parts
+					foreach (var message in host.Description.Endpoints.SelectMany(e => e.Contract.Operations).SelectMany(o => o.Messages))
+						if (message.Body.WrapperName == null && message.Body.Parts.Count > 0)
+							message.Body.WrapperNamespace = message.Body.Parts[0].Namespace;
 					host.Description.Behaviors.Add(new FaultBehavior());
 					host.Open();
 					lock (hosts)
