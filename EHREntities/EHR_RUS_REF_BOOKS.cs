@@ -112,6 +112,15 @@ namespace EHR.Entities
 		}
 		#endregion
 
+		/// <summary>
+		/// A new book is not deleted (the loader and the holders look for the books with Deleted = false).
+		/// </summary>
+		protected override void Initialize()
+		{
+			base.Initialize();
+			Deleted.Value = false;
+		}
+
 		#region Static object instances retrieving methods
 		public static EHR_RUS_REF_BOOKS GetInstance(bool isNew = true, Apartment apartment = null)
 		{

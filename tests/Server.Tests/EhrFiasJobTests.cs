@@ -65,6 +65,18 @@ namespace Server.Tests
 		}
 
 		[Fact]
+		public void EhrBookVersionAlreadyLoadedIsNotLoadedAgain()
+		{
+			File.WriteAllText(Path.Combine(fixture.BookFolder, "1.2.643.5.1.13.13.99.2.901_1.2.csv"), "NameEHR\nГамма\n");
+			File.WriteAllText(Path.Combine(fixture.BookFolder, "1.2.643.5.1.13.13.99.2.901_1.2.csv.info"), "VC35BL|Тип разреза матки");
+			LoadBook("1.2").Run();
+
+			var error = Assert.ThrowsAny<Exception>(() => LoadBook("1.2").Run());
+
+			Assert.Contains("Данная версия справочника уже загружена", error.ToString());
+		}
+
+		[Fact]
 		public void OldFiasDeleteFileRemovesItsHouseInTheSameLoad()
 		{
 			var folder = Path.Combine(fixture.BookFolder, "fias-" + Guid.NewGuid().ToString("N").Substring(0, 8));
@@ -91,6 +103,17 @@ namespace Server.Tests
 		{
 			// MESSAGE_TO_PORTAVITA.Error takes the text of the exception of a failed send
 			Assert.Equal(DBNull.Value, fixture.Server.Scalar("SELECT character_maximum_length FROM information_schema.columns WHERE table_schema = 'akuz' AND table_name = 't_message_to_portavita' AND column_name = 'error'"));
+		}
+
+		private static Process LoadBook(string version)
+		{
+			var process = new Process("GetRefbook") { Object = "VC35BL" };
+			process.SetParameterValue("version", version);
+			process.SetParameterValue("gettingMethod", "file");
+			process.SetParameterValue("name", "Тип разреза матки");
+			process.SetParameterValue("OID", "1.2.643.5.1.13.13.99.2.901");
+			process.SetParameterValue("entity", BaseObject.GetInstance(ENTITIES._Entity, BaseObject.GetObjectDescription("EHR.EHR_RUS_35BL2I0MU3").Index));
+			return process;
 		}
 
 		private static void RunLoadFiasFiles(string folder)
