@@ -32,7 +32,8 @@ namespace Server.Tests
 			// the server reads these appSettings from its .config only: added for the start, then given back
 			var config = Path.Combine(Path.GetDirectoryName(typeof(ServerIntegrationFixture).Assembly.Location), "AKUZ.Server.exe.config");
 			var shipped = File.ReadAllText(config);
-			File.WriteAllText(config, shipped.Replace("<add key=\"NsiFolder\" value=\"\" />", "<add key=\"NsiFolder\" value=\"" + NsiFolder + "\" />").Replace("<add key=\"EhrRusUserID\" value=\"\" />", "<add key=\"EhrRusUserID\" value=\"tester\" />"));
+			File.WriteAllText(config, shipped.Replace("<add key=\"NsiFolder\" value=\"\" />", "<add key=\"NsiFolder\" value=\"" + NsiFolder + "\" />").Replace("<add key=\"EhrRusUserID\" value=\"\" />", "<add key=\"EhrRusUserID\" value=\"tester\" />")
+				.Replace("<add key=\"LocalHospital\" value=\"\" />", "<add key=\"LocalHospital\" value=\"true\" />"));
 			try
 			{
 				Server = new AkuzServerFixture("WebServicePort=" + WebServicePort);
@@ -154,6 +155,16 @@ namespace Server.Tests
 			while (DateTime.UtcNow < until && !fixture.Server.Log.Contains("'DispensaryCallbackPortType'"))
 				Thread.Sleep(200);
 			Assert.Contains("Client endpoint configuration 'DispensaryCallbackPortType' was not found", fixture.Server.Log);
+		}
+
+		[Fact]
+		public void LocalHospitalConnectsTheCallReception()
+		{
+			RemotingClient.Connect("127.0.0.1", fixture.Server.Port);
+
+			new Process("RecipientConnect").Run();
+
+			Assert.Contains("Событие E140", fixture.Server.Log);
 		}
 
 		private static string Post(string url, string action, string body)
