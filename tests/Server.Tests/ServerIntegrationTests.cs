@@ -32,7 +32,8 @@ namespace Server.Tests
 			// the server reads these appSettings from its .config only: added for the start, then given back
 			var config = Path.Combine(Path.GetDirectoryName(typeof(ServerIntegrationFixture).Assembly.Location), "AKUZ.Server.exe.config");
 			var shipped = File.ReadAllText(config);
-			File.WriteAllText(config, shipped.Replace("<add key=\"NsiFolder\" value=\"\" />", "<add key=\"NsiFolder\" value=\"" + NsiFolder + "\" />").Replace("<add key=\"EhrRusUserID\" value=\"\" />", "<add key=\"EhrRusUserID\" value=\"tester\" />"));
+			File.WriteAllText(config, shipped.Replace("<add key=\"NsiFolder\" value=\"\" />", "<add key=\"NsiFolder\" value=\"" + NsiFolder + "\" />").Replace("<add key=\"EhrRusUserID\" value=\"\" />", "<add key=\"EhrRusUserID\" value=\"tester\" />")
+				.Replace("<add key=\"LocalHospital\" value=\"\" />", "<add key=\"LocalHospital\" value=\"true\" />"));
 			try
 			{
 				Server = new AkuzServerFixture("WebServicePort=" + WebServicePort);
@@ -137,6 +138,33 @@ namespace Server.Tests
 			var error = Assert.ThrowsAny<Exception>(() => load.Run());
 
 			Assert.Contains("The book 1.2.643.5.1.13.13.99.2.999 has no version 9.9.", error.ToString());
+		}
+
+		[Fact]
+		public void DispensaryServiceHandsARequestInItsNamespaceToItsManager()
+		{
+			var url = "http://127.0.0.1:" + fixture.WebServicePort + "/ws.telritec.fer3.dispensary.DispensaryServiceImpl";
+
+			Post(url, "IdentifyPatient", "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:a=\"http://www.w3.org/2005/08/addressing\"><s:Header>"
+				+ "<a:Action s:mustUnderstand=\"1\">IdentifyPatient</a:Action><a:MessageID>urn:uuid:" + Guid.NewGuid() + "</a:MessageID>"
+				+ "<a:ReplyTo><a:Address>http://www.w3.org/2005/08/addressing/anonymous</a:Address></a:ReplyTo><a:To s:mustUnderstand=\"1\">" + url + "</a:To></s:Header>"
+				+ "<s:Body><d:IdentifyPatientRequest xmlns:d=\"http://telritec.ru/fer/concentrator/dispensary\"><requestId>DISP1</requestId></d:IdentifyPatientRequest></s:Body></s:Envelope>");
+
+			// the manager reads the request and answers the portal through its callback client, whose endpoint is not configured here
+			var until = DateTime.UtcNow.AddSeconds(30);
+			while (DateTime.UtcNow < until && !fixture.Server.Log.Contains("'DispensaryCallbackPortType'"))
+				Thread.Sleep(200);
+			Assert.Contains("Client endpoint configuration 'DispensaryCallbackPortType' was not found", fixture.Server.Log);
+		}
+
+		[Fact]
+		public void LocalHospitalConnectsTheCallReception()
+		{
+			RemotingClient.Connect("127.0.0.1", fixture.Server.Port);
+
+			new Process("RecipientConnect").Run();
+
+			Assert.Contains("Событие E140", fixture.Server.Log);
 		}
 
 		private static string Post(string url, string action, string body)
