@@ -93,6 +93,37 @@ namespace Client.Tests
 			}
 		}
 
+		// The chart of a case with no direction: «Диагноз поступления», which copies the direction's diagnosis, stays off
+		// (the form turns it on only when the direction has a diagnosis; without one it threw on the empty code).
+		[Fact]
+		public void AChartWithoutADirectionOffersNoAdmissionDiagnosis()
+		{
+			PriteTra.DataAccess.DataProvider.Current = db.Provider;
+			// a new chart takes its defaults from the lists' holder, which the client runs
+			var starter = new Starter();
+			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
+			starter.StartComponents();
+			try
+			{
+				var chart = (MEDICALCARD_REGISTRATION)BaseObject.GetInstance(MEDICALCARD_REGISTRATION._Entity, true);
+				chart.EmergencyEvent = (EMERGENCY_EVENT)chart.Apartment.GetInstance(EMERGENCY_EVENT._Entity, true);
+				var form = new AKUZ.Client.MedicalcardRegistrationForm { Data = chart };
+				using (var window = new Form { ClientSize = form.Size })
+				{
+					form.Dock = DockStyle.Fill;
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+
+					Assert.False(form.Controls.Find("IncomingDiagnosButton", true)[0].Enabled);
+				}
+			}
+			finally
+			{
+				starter.StopComponents();
+			}
+		}
+
 		// The case form's «Направление» opens the direction in HospitalWardClientModule's form, in a dialog fixed at
 		// the form's size: its boxes are wide enough to type the diagnosis in.
 		[Fact]

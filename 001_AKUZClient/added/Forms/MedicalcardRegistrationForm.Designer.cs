@@ -1015,6 +1015,7 @@ namespace AKUZ.Client
 			// 
 			// IncomingDiagnosButton
 			// 
+			this.IncomingDiagnosButton.Enabled = false;
 			this.IncomingDiagnosButton.Location = new System.Drawing.Point(130, 90);
 			this.IncomingDiagnosButton.Name = "IncomingDiagnosButton";
 			this.IncomingDiagnosButton.Size = new System.Drawing.Size(170, 23);
@@ -1025,6 +1026,7 @@ namespace AKUZ.Client
 			// 
 			// IncomingDiagnosButton2
 			// 
+			this.IncomingDiagnosButton2.Enabled = false;
 			this.IncomingDiagnosButton2.Location = new System.Drawing.Point(305, 90);
 			this.IncomingDiagnosButton2.Name = "IncomingDiagnosButton2";
 			this.IncomingDiagnosButton2.Size = new System.Drawing.Size(90, 23);
