@@ -95,6 +95,74 @@ namespace Client.Tests
 			}
 		}
 
+		// Групповая печать: each card shows the patient's sex by its short name, from the list Sex that the server's
+		// DeploySchema loads (009's Lists.sql).
+		[Fact]
+		public void GroupPrintCardsShowThePatientsSex()
+		{
+			var lists = typeof(AKUZ.Server.GenerateNumberHandler).Assembly;
+			using (var reader = new System.IO.StreamReader(lists.GetManifestResourceStream("AKUZ.Server.Lists.sql")))
+			using (var connection = ServerProcessor.ConnectionFactory())
+			{
+				connection.Open();
+				using (var command = connection.CreateCommand())
+				{
+					command.CommandText = reader.ReadToEnd();
+					command.ExecuteNonQuery();
+				}
+			}
+			var report = new PriteTra.Server.ReportHandler();
+			ServerProcessor.Register(report);
+			var starter = new PriteTra.Server.Starter();
+			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
+			starter.StartComponents();
+			try
+			{
+				var card = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => { c.CardLpu = db.Own; c.Patient = Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = "Polov"; p.Sex = PriteTra.Entities.BaseEnumHolder.CurrentHolder["Sex", 1, p.Apartment]; }); });
+				Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e =>
+				{
+					e.AmbulanceCard = (AMBULANCE_CARD)e.Apartment.GetInstance(AMBULANCE_CARD._Entity, card.PrimaryKey);
+					var registration = (MEDICALCARD_REGISTRATION)e.Apartment.GetInstance(MEDICALCARD_REGISTRATION._Entity, true);
+					registration.EmergencyEvent = e;
+					registration.MedCardNumber.Value = 78;
+					registration.MovementDate.Value = LocalConfiguration.GetDateTime().Date;
+					e.Fields[EMERGENCY_EVENT.pMedicalcardRegistration].Value = registration;
+				});
+				var document = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "AKUZ", "Documents", "CardRegistration1.txt");
+				System.IO.File.Delete(document);
+
+				var client = Process.Runner;
+				Process.Runner = new ServerProcessor();
+				try
+				{
+					using (var form = new AKUZ.Client.FormPrintDocument())
+					{
+						form.Show();
+						((Button)form.Controls.Find("button1", true).Single()).PerformClick();
+						try
+						{
+							((Button)form.Controls.Find("Printbutton", true).Single()).PerformClick();
+						}
+						catch (System.ComponentModel.Win32Exception)
+						{
+							// no program here opens the document (xdg-open); it is written before it is opened
+						}
+					}
+				}
+				finally
+				{
+					Process.Runner = client;
+				}
+
+				Assert.Contains("<Value Name=\"Sex\" Type=\"String\">М</Value>", System.IO.File.ReadAllText(document));
+			}
+			finally
+			{
+				starter.StopComponents();
+				ServerProcessor.Unregister(report);
+			}
+		}
+
 		// Взаиморасчеты › Реестры счетов: the stored register reopened in its form counts its records and cases, as the form
 		// does after Сформировать.
 		[Fact]
