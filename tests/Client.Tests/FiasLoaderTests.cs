@@ -36,9 +36,15 @@ namespace Client.Tests
 			tcp.Start();
 			Port = ((IPEndPoint)tcp.LocalEndpoint).Port;
 			tcp.Stop();
+			// the versions service (URLService) at a port where nothing listens: «Обновить» cannot reach it
+			tcp = new TcpListener(IPAddress.Loopback, 0);
+			tcp.Start();
+			var versionsPort = ((IPEndPoint)tcp.LocalEndpoint).Port;
+			tcp.Stop();
 			var dir = Path.GetDirectoryName(typeof(FiasLoaderServerFixture).Assembly.Location);
 			var exe = Path.Combine(dir, "AKUZ.Server.exe");
 			var arguments = "ListenAddress=127.0.0.1 Port=" + Port + " Schemas=FIASServer StopOnInputEnd=true DeploySchema=true" +
+				" FIAS.LoadFIASProcessHandler.URLService=http://127.0.0.1:" + versionsPort + "/fias/versions" +
 				" \"ConnectionString=" + ConnectionString + "\"";
 			var onMono = Type.GetType("Mono.Runtime") != null;
 			var start = new ProcessStartInfo(onMono ? "mono" : exe, onMono ? "\"" + exe + "\" " + arguments : arguments)
@@ -165,6 +171,41 @@ namespace Client.Tests
 			var item = items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == text);
 			Assert.True(item != null, "no menu item " + text + " among " + string.Join(", ", items.OfType<ToolStripItem>().Select(i => i.Text)));
 			return item;
+		}
+
+		// «Обновить» with the versions service down: the server's message box is shown to the user.
+		[Fact]
+		public void UpdateShowsTheServersMessage()
+		{
+			var messages = new List<string>();
+			using (var window = new TestMainForm(server.Port))
+			using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+			{
+				// answers «Да» to the question and keeps the text of each message box
+				timer.Tick += (s, e) =>
+				{
+					foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+					{
+						messages.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box)));
+						var yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text.Replace("&", "") == "Yes");
+						if (yes != null)
+							yes.PerformClick();
+						else
+							box.Close();
+					}
+				};
+				timer.Start();
+				window.Show();
+				Application.DoEvents();
+				Item(Item(window.MainMenu.Items, "Справочники").DropDownItems, "Версия ГАР ФИАС").PerformClick();
+				var form = Assert.IsType<FIAS.Client.LoadForm>(window.OpenForms.Single());
+				var toolStrip = (ToolStrip)form.Controls.Find("toolStrip1", true).Single();
+
+				toolStrip.Items["toolStripUpdateButton"].PerformClick();
+			}
+
+			Assert.Equal("Будут загружены недостающие версии ГАР ФИАС", messages.First());
+			Assert.Contains(messages, m => m.StartsWith("Не удалось обновить данные (", StringComparison.Ordinal));
 		}
 
 		[Fact]

@@ -181,6 +181,14 @@ namespace PriteTra.Client.ClientModules
 		public ProcessOutput Run(Process process)
 		{
 			var output = new ProcessOutput();
+			// a message box for the user (a "GenerateMessageBoxOnClient" process: a client holder runs one, handlers put
+			// theirs into the output) is shown here, on the client
+			if (process.Name == MessageBoxProcessName)
+			{
+				var info = (ClientMessageBoxInfo)process.Object;
+				output[process] = ClientMessageBoxInfo.Show(info.Text, info.Caption, info.Buttons, info.Icon);
+				return output;
+			}
 			RunLocal(process, output);
 			if (process.SendOnServer && process.ParentProcess == null)
 			{
@@ -188,8 +196,12 @@ namespace PriteTra.Client.ClientModules
 					throw new ProcessException("No component of the client serves the process " + process.Name + ", and there is no server connection.");
 				output.Merge(Server.Run(process));
 			}
+			foreach (var box in ((Hashtable)output).Values.OfType<Process>().Where(p => p.Name == MessageBoxProcessName).ToList())
+				Run(box);
 			return output;
 		}
+
+		private const string MessageBoxProcessName = "GenerateMessageBoxOnClient";
 
 		private void RunLocal(Process process, ProcessOutput output)
 		{
