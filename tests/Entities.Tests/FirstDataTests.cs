@@ -130,6 +130,28 @@ namespace Entities.Tests
 			}
 		}
 
+		// «Цель обращения» of a new case offers the values of the list DirectionPerpose, from which the entities set it.
+		[Fact]
+		public void ACasesPurposeBoxOffersTheValuesOfTheListItsEntitiesTakeItFrom()
+		{
+			var apartment = new Apartment();
+			var type = (ENUM_TYPES)apartment.GetInstance(ENUM_TYPES._Entity, true);
+			type.Description.Value = ENUMS.DirectionPerpose.Class;
+			var value = (ENUMS)apartment.GetInstance(ENUMS._Entity, true);
+			value.EnumTypeID = type;
+			value.Code.Value = 41;
+			value.Name.Value = "Заболевание";
+			value.Save();
+			using (var box = new DbcComboBoxTbl { EnumAutoFillMode = true })
+			{
+				box.SetDataPath(EVENT_BASE.sipEventPerpose);
+				box.DataObject = new Apartment().GetInstance(TREATMENT_EVENT._Entity, Guid.NewGuid());
+				box.RefreshData();
+
+				Assert.Contains(41, box.Items.Cast<object>().Select(i => ((DbcComboBoxItem)i).Object as ENUMS).Where(e => e != null).Select(e => e.Code.Value));
+			}
+		}
+
 		// A new card of an institution whose settings have no card-number format: the user is told which setting is missing.
 		[Fact]
 		public void AMissingCardNumberFormatIsNamedToTheUser()

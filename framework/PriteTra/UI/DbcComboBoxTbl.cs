@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PriteTra.Common;
 using PriteTra.DataAccess;
@@ -13,7 +15,7 @@ namespace PriteTra.UI
 	/// <summary>
 	/// A combo box bound to an attribute. With ChoiceAttributeMode it lists the codes of the choice attribute (the
 	/// texts the designer put into Items are their captions, in the order of the codes); with
-	/// EnumAutoFillMode a link attribute gets all objects of the linked entity (of a list value, those of the list named as the attribute); otherwise the items are the ones the
+	/// EnumAutoFillMode a link attribute gets all objects of the linked entity (of a list value, those of its list: ListName); otherwise the items are the ones the
 	/// form adds (FillComboBoxWithBaseObjects, or texts for a text attribute). Choosing an item writes its value
 	/// back; typed text is written to a text attribute.
 	/// </summary>
@@ -270,11 +272,68 @@ namespace PriteTra.UI
 			{
 				filledFor = attribute;
 				var related = ((IParentAttributeDescription)attribute).RelatedObjectDescription;
-				// a link to the lists' values offers those of the attribute's own list (the list named as the attribute)
+				// a link to the lists' values offers those of the attribute's own list
 				var condition = related.Name == VCLib.Entities.ENUMS._Entity
-					? new Criterion(new Path(VCLib.Entities.ENUMS.sipEnumTypeID, VCLib.Entities.ENUM_TYPES.siaDescription), new ConstOperand(attribute.Name))
+					? new Criterion(new Path(VCLib.Entities.ENUMS.sipEnumTypeID, VCLib.Entities.ENUM_TYPES.siaDescription), new ConstOperand(ListName(attribute)))
 					: null;
 				FillComboBoxWithBaseObjects(new Query(related.Name, condition).Run());
+			}
+		}
+
+		private static readonly System.Collections.Generic.Dictionary<IAttributeDescription, string> listNames = new System.Collections.Generic.Dictionary<IAttributeDescription, string>();
+
+		/// <summary>
+		/// The list of a list-value attribute: the list whose value the code of its entity (or of an entity derived from
+		/// it) sets it to, the string that the method loads last before it asks the enum holder for the value it sets
+		/// (EXAMINATION_BASE.Initialize: EVENT_BASE.EventPerpose = holder["DirectionPerpose", 5, null]), read from the
+		/// methods' IL; else the list named as the attribute (WORKER.Sex: "Sex").
+		/// </summary>
+		private static string ListName(IAttributeDescription attribute)
+		{
+			lock (listNames)
+			{
+				string name;
+				if (listNames.TryGetValue(attribute, out name))
+					return name;
+				var owner = attribute.Owner;
+				var setter = "set_" + attribute.Name;
+				var entities = new[] { owner }.Concat(owner.OwnerSet == null ? new IObjectDescription[0] : owner.OwnerSet.GetDerivedDescriptions(owner, true))
+					.OfType<ReflectedObjectDescription>().Where(d => d.EntityType != null);
+				foreach (var method in entities.SelectMany(d => d.EntityType.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)))
+				{
+					var body = method.GetMethodBody();
+					var il = body == null ? new byte[0] : body.GetILAsByteArray();
+					string loaded = null, asked = null;
+					for (var i = 0; name == null && i + 4 < il.Length; i++)
+					{
+						try
+						{
+							// ldstr (0x72) with a user-string token (table 0x70)
+							if (il[i] == 0x72 && il[i + 4] == 0x70)
+								loaded = method.Module.ResolveString(BitConverter.ToInt32(il, i + 1));
+							// call (0x28) or callvirt (0x6F) of a method (tables 0x06, 0x0A)
+							else if ((il[i] == 0x28 || il[i] == 0x6F) && (il[i + 4] == 0x06 || il[i + 4] == 0x0A))
+							{
+								var called = method.Module.ResolveMethod(BitConverter.ToInt32(il, i + 1));
+								if (called.Name == "get_Item" && typeof(PriteTra.Entities.BaseEnumHolder).IsAssignableFrom(called.DeclaringType))
+									asked = loaded;
+								else if (called.Name.StartsWith("set_", StringComparison.Ordinal))
+								{
+									if (called.Name == setter)
+										name = asked;
+									asked = null;
+								}
+							}
+						}
+						catch (Exception)
+						{
+							// the bytes were an operand, not an instruction, or the method's assembly is not here
+						}
+					}
+					if (name != null)
+						break;
+				}
+				return listNames[attribute] = name ?? attribute.Name;
 			}
 		}
 
