@@ -48,11 +48,11 @@ namespace Server.Tests
 
 		/// <summary>
 		/// A second server program on this database, not deployed again: the holders that read at their start (the
-		/// lists of EnumHolder, the user logins) read what the test saved.
+		/// lists of EnumHolder, the user logins) read what the test saved; with more settings (a later one replaces one above).
 		/// </summary>
-		public ServerProcessFixture Restarted()
+		public ServerProcessFixture Restarted(string settings = "")
 		{
-			return new ServerProcessFixture("Schemas=" + Schemas + " " + StartComponents + " \"ConnectionString=" + ConnectionString + "\"", 300);
+			return new ServerProcessFixture("Schemas=" + Schemas + " " + StartComponents + " \"ConnectionString=" + ConnectionString + "\" " + settings, 300);
 		}
 
 		/// <summary>

@@ -328,6 +328,141 @@ namespace Server.Tests
 			Assert.Equal(street.PrimaryKey, ((STREET)address.Run()["Street"]).PrimaryKey);
 		}
 
+		[Fact]
+		public void PortavitaHolderSendsAMalePatientAsMAndAFemaleAsF()
+		{
+			using (var receiver = new MllpReceiver())
+			{
+				var male = PortavitaMessage("Мужчинов", 1);
+				var female = PortavitaMessage("Женщинова", 2);
+				// PortavitaHolder runs when StartComponents names it, and connects to the receiver at its start
+				using (var portavita = server.Restarted(PortavitaSettings(receiver.Port)))
+				{
+					Connect(portavita.Port);
+					// MessageToPortavitaForm's «Отправить»
+					new Process("SendDataToPortavitaProcess", MESSAGE_TO_PORTAVITA.GetInstance(male.PrimaryKey, new Apartment())).Run();
+					new Process("SendDataToPortavitaProcess", MESSAGE_TO_PORTAVITA.GetInstance(female.PrimaryKey, new Apartment())).Run();
+				}
+				Connect(server.Port);
+				// PID-8, the administrative sex
+				Assert.Equal(new[] { "M", "F" }, receiver.Messages.Select(m => m.Split('\r').First(s => s.StartsWith("PID|")).Split('|')[8]).ToArray());
+			}
+		}
+
+		[Fact]
+		public void AFailedPortavitaSendKeepsItsStatusAndError()
+		{
+			var message = PortavitaMessage("Неотправлев", 1);
+			using (var receiver = new MllpReceiver())
+			using (var portavita = server.Restarted(PortavitaSettings(receiver.Port)))
+			{
+				Connect(portavita.Port);
+				// the receiver goes down after the holder connected: the send fails and the client is told why
+				receiver.Dispose();
+				Assert.IsType<VCLib.Exceptions.ClientInformationException>(Assert.ThrowsAny<Exception>(() => new Process("SendDataToPortavitaProcess", MESSAGE_TO_PORTAVITA.GetInstance(message.PrimaryKey, new Apartment())).Run()));
+				Connect(server.Port);
+			}
+			// status 2: the send failed (it may be sent again), with the exception's text
+			Assert.Equal(2, server.Scalar("SELECT status FROM akuz.t_message_to_portavita WHERE messagetoportavitaid = @p0", message.PrimaryKey));
+			Assert.Contains("Exception", (string)server.Scalar("SELECT error FROM akuz.t_message_to_portavita WHERE messagetoportavitaid = @p0", message.PrimaryKey));
+		}
+
+		private static string PortavitaSettings(int port)
+		{
+			return "StartComponents=AKUZ.RabbitSendObjectHolder;AKUZ.HospitalServicesProcessHolder;AKUZ.PortavitaHolder AKUZ.PortavitaHolder.PortavitaClientAddress=127.0.0.1 AKUZ.PortavitaHolder.PortavitaClientPort=" + port;
+		}
+
+		private static void Connect(int port)
+		{
+			var client = new VCLib.Client.ClientHost();
+			client.Connect("127.0.0.1", port, "tester");
+			client.Start();
+		}
+
+		/// <summary>
+		/// A check-up of a patient with the sex of this code (the list Sex of the first data) and its message to Portavita
+		/// with one parameter, as MessageToPortavitaForm stores it.
+		/// </summary>
+		private MESSAGE_TO_PORTAVITA PortavitaMessage(string lastName, int sex)
+		{
+			var a = new Apartment();
+			var patient = Saved<PATIENT>(a, PATIENT._Entity, p =>
+			{
+				p.LastName.Value = lastName;
+				p.FirstName.Value = "Пётр";
+				p.Birthday.Value = new DateTime(1960, 5, 17);
+				p.Sex = (VCLib.Entities.ENUMS)a.GetInstance(VCLib.Entities.ENUMS._Entity, server.Scalar("SELECT e.enumid FROM vclib.t_enums e JOIN vclib.t_enum_types t ON t.enumtypeid = e.enumtypeid WHERE t.description = 'Sex' AND e.code = @p0", sex));
+				var number = Guid.NewGuid().ToString("N").Substring(0, 11);
+				p.SNILS = Saved<SNILS>(a, SNILS._Entity, s => { s.SnilsID.Value = number; s.Snils.Value = number; });
+			});
+			var checkUp = Saved<DISPANSERISATION_INIT>(a, DISPANSERISATION_INIT._Entity, d => d.AmbulanceCard = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = patient));
+			return Saved<MESSAGE_TO_PORTAVITA>(a, MESSAGE_TO_PORTAVITA._Entity, m =>
+			{
+				m.DispanserisationInit = checkUp;
+				m.Date.Value = new DateTime(2026, 12, 15, 9, 30, 0);
+				m.Status.Value = 0;
+				var parameter = (MESSAGE_TO_PORTAVITA_PARAMETR)m.MessageToPortavitaParametrs.AddNewChild();
+				parameter.Name.Value = "HbA1c";
+				parameter.Code.Value = "4548-4";
+				parameter.Value.Value = "7.1";
+				parameter.Date.Value = new DateTime(2026, 12, 15);
+			});
+		}
+
+		/// <summary>
+		/// An HL7 receiver over MLLP on a free port of 127.0.0.1: keeps each message and acknowledges it.
+		/// </summary>
+		private sealed class MllpReceiver : IDisposable
+		{
+			private readonly System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			private System.Net.Sockets.TcpClient connection;
+
+			public MllpReceiver()
+			{
+				listener.Start();
+				Port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+				System.Threading.Tasks.Task.Run(() =>
+				{
+					try
+					{
+						connection = listener.AcceptTcpClient();
+						var stream = connection.GetStream();
+						var frame = new List<byte>();
+						int b;
+						while ((b = stream.ReadByte()) >= 0)
+						{
+							if (b == 0x0B)
+								frame.Clear();
+							else if (b == 0x1C)
+							{
+								stream.ReadByte();
+								lock (Messages)
+									Messages.Add(System.Text.Encoding.UTF8.GetString(frame.ToArray()));
+								var ack = System.Text.Encoding.UTF8.GetBytes("\x0BMSH|^~\\&|PortavitaHMP|PV\rMSA|AA\r\x1C\r");
+								stream.Write(ack, 0, ack.Length);
+							}
+							else
+								frame.Add((byte)b);
+						}
+					}
+					catch (Exception)
+					{
+						// closed by Dispose
+					}
+				});
+			}
+
+			public int Port { get; private set; }
+
+			public List<string> Messages { get; } = new List<string>();
+
+			public void Dispose()
+			{
+				listener.Stop();
+				connection?.Close();
+			}
+		}
+
 		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject
 		{
 			var o = (T)apartment.GetInstance(entity, true);

@@ -989,6 +989,24 @@ namespace PriteTra.Common
 			return Description.RootDescription == other.Description.RootDescription && PrimaryKey.Equals(other.PrimaryKey);
 		}
 
+		/// <summary>
+		/// The same stored object (EqualsTo), as the callers compare two copies of one row: object.Equals(patient.Sex,
+		/// enums["Sex", 1]), resource.Equals(schedule.Resource), a list's Contains, a dictionary keyed by objects.
+		/// </summary>
+		public override bool Equals(object obj)
+		{
+			return EqualsTo(obj as BaseObject);
+		}
+
+		/// <summary>
+		/// By the key (EqualsTo), an object without a key by its instance.
+		/// </summary>
+		public override int GetHashCode()
+		{
+			var key = PrimaryKey;
+			return key == null ? System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this) : key.GetHashCode();
+		}
+
 		#endregion
 
 		#region Criteria on a link
@@ -1193,6 +1211,11 @@ namespace PriteTra.Common
 			var deleted = new List<BaseObject>();
 			CollectChanges(this, saved, deleted, new HashSet<BaseObject>(new ReferenceComparer()));
 			DataProvider.Current.Save(saved, deleted);
+			// a handler's save, written in the transaction of the head process that runs it, stays when the head then
+			// fails (PortavitaHolder stores a failed send's status and error, then throws): the head's rollback writes it again
+			var head = PriteTra.Server.Processing.ProcessingContext.Current;
+			if (head != null)
+				head.OwnSaves.Add(new KeyValuePair<List<BaseObject>, List<BaseObject>>(saved.Select(o => o.Clone()).ToList(), deleted));
 			foreach (var obj in saved)
 				obj.AcceptChanges();
 			foreach (var obj in deleted)

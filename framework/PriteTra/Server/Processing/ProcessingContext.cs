@@ -24,6 +24,7 @@ namespace PriteTra.Server.Processing
 			Deleted = new List<BaseObject>();
 			Ran = new List<Process>();
 			AfterWrite = new List<Process>();
+			OwnSaves = new List<KeyValuePair<List<BaseObject>, List<BaseObject>>>();
 			Cancellation = new CancellationTokenSource();
 		}
 
@@ -40,6 +41,12 @@ namespace PriteTra.Server.Processing
 		public List<BaseObject> Saved { get; private set; }
 
 		public List<BaseObject> Deleted { get; private set; }
+
+		/// <summary>
+		/// The saves that handlers made themselves (BaseObject.Save) while the head ran, as they were written (copies of
+		/// the objects saved, and the objects deleted): a rollback writes them again.
+		/// </summary>
+		public List<KeyValuePair<List<BaseObject>, List<BaseObject>>> OwnSaves { get; private set; }
 
 		private int written;
 
@@ -82,15 +89,16 @@ namespace PriteTra.Server.Processing
 			return Transaction;
 		}
 
+		// each instance once: two copies of one row (equal objects) are two writes
 		public void AddSaved(BaseObject obj)
 		{
-			if (!Saved.Contains(obj))
+			if (!Saved.Exists(o => ReferenceEquals(o, obj)))
 				Saved.Add(obj);
 		}
 
 		public void AddDeleted(BaseObject obj)
 		{
-			if (!Deleted.Contains(obj))
+			if (!Deleted.Exists(o => ReferenceEquals(o, obj)))
 			{
 				Deleted.Add(obj);
 				deletedAt.Add(Saved.Count);
@@ -174,6 +182,21 @@ namespace PriteTra.Server.Processing
 				TraceWrapper.WriteLine("Rollback failed: " + ex.Message, "ServerProcessor");
 			}
 			Close();
+			// a handler's own save stays when its head fails after it: written again, each in a transaction of its own
+			using (DataAccess.PostgreDataProvider.SuppressTransaction())
+			{
+				foreach (var save in OwnSaves)
+				{
+					try
+					{
+						DataAccess.DataProvider.Current.Save(save.Key, save.Value);
+					}
+					catch (Exception ex)
+					{
+						TraceWrapper.WriteLine("A handler's save after the rollback failed: " + ex.Message, "ServerProcessor");
+					}
+				}
+			}
 		}
 
 		private void Close()
