@@ -173,6 +173,83 @@ namespace Client.Tests
 			ServerProcessor.Unregister(holder);
 		}
 
+		// Списание на пациента: Заполнить stores a copy of the invoice with the day's item through the server, and the
+		// form's OK then stores the invoice again with that item (the item was inserted twice: pk_t_element).
+		[Fact]
+		public void PatientWriteOffFilledIsStoredByItsOK()
+		{
+			// the user's storage (the other write-off's, when it ran first)
+			var link = new PriteTra.Expression.Query(STOR.Entities.USER_STORAGE_LINK._Entity).Run().Cast<STOR.Entities.USER_STORAGE_LINK>().FirstOrDefault();
+			var storage = link != null ? link.Storage : Saved<STOR.Entities.STORAGE>(STOR.Entities.STORAGE._Entity, s => { s.Mark.Value = false; s.AutomaticWritingOff.Value = false; });
+			if (link == null)
+				Saved<STOR.Entities.USER_STORAGE_LINK>(STOR.Entities.USER_STORAGE_LINK._Entity, l => { l.Storage = storage; l.Users = db.User; });
+			if (new PriteTra.Expression.Query(STOR.Entities.MARK_SCHEMES._Entity).Run().Count == 0)
+				Saved<STOR.Entities.MARK_SCHEMES>(STOR.Entities.MARK_SCHEMES._Entity, m => { m.MarkSchemesID.Value = STOR.Client.StorageClientModule.MarkSchemeDefault; m.Code.Value = STOR.Client.StorageClientModule.MarkSchemeDefault; });
+			var goods = Saved<PHARM.Entities.BILL_OF_GOODS>(PHARM.Entities.BILL_OF_GOODS._Entity, g => g.OtherID.Value = 501);
+			var remains = Saved<STOR.Entities.REMAINS>(STOR.Entities.REMAINS._Entity, r => { r.Storage = storage; r.BillOfGoods = goods; r.Amount.Value = 10m; r.Price.Value = 2m; });
+			var day = new DateTime(2026, 12, 17);
+			var card = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Списанова"));
+			var service = Saved<HOSPITAL_SERVICE>(HOSPITAL_SERVICE._Entity, h => { h.AmbulanceCard = card; h.Post = db.Post; h.PostingDate.Value = day; });
+			Saved<PATIENT_APPOINTMENT_EXECUTION>(PATIENT_APPOINTMENT_EXECUTION._Entity, x => { x.HospitalService = service; x.Remains = remains; x.Amount.Value = 2m; });
+			var holder = (BaseHandler)Activator.CreateInstance(typeof(AKUZ.Server.CreateSchetReestrProcessHandler).Assembly.GetType("AKUZ.Server.Holders.AKUZStorageProcessHolder", true), true);
+			ServerProcessor.Register(holder);
+			try
+			{
+				using (var window = new TestMainForm("AKUZStorageClientModule", "WriteOffHospitalServices"))
+				{
+					window.Show();
+					PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new RemoteServer();
+					var invoice = INVOICE_WRITE_OFF_ON_PATIENT.GetInstance(true);
+					PriteTra.Processes.UI.OpenFormProcess.Run(invoice);
+					var form = Assert.IsType<AKUZ.Client.InvoiceWriteOffOnPatientForm>(window.OpenForms.Single());
+					Application.DoEvents();
+					invoice.Date.Value = day;
+					((Button)form.Controls.Find("FindDrugsButton", true).Single()).PerformClick();
+					Application.DoEvents();
+					Assert.True(form.DoSave());
+					PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+				}
+			}
+			finally
+			{
+				ServerProcessor.Unregister(holder);
+			}
+			var stored = INVOICE_WRITE_OFF_ON_PATIENT.GetInstance(new PriteTra.Expression.Query(INVOICE_WRITE_OFF_ON_PATIENT._Entity, new PriteTra.Expression.Criterion(STOR.Entities.STORAGE_INVOICE.siaDate, new PriteTra.Expression.ConstOperand(day))).Run().Cast<BaseObject>().Single().PrimaryKey, new Apartment());
+			var item = Assert.IsType<STOR.Entities.INVOICE_ITEM>(Assert.Single(stored.InvoiceItems.Cast<object>()));
+			Assert.Equal(2m, item.Amount.Value);
+		}
+
+		/// <summary>
+		/// The server as the client reaches it over .NET Remoting: the process and its output go as copies.
+		/// </summary>
+		private sealed class RemoteServer : IProcessRunner
+		{
+			public ProcessOutput Run(Process process)
+			{
+				var client = Process.Runner;
+				Process.Runner = new ServerProcessor();
+				try
+				{
+					return Copy(Process.Runner.Run(Copy(process)));
+				}
+				finally
+				{
+					Process.Runner = client;
+				}
+			}
+
+			private static T Copy<T>(T value)
+			{
+				var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+				using (var stream = new System.IO.MemoryStream())
+				{
+					formatter.Serialize(stream, value);
+					stream.Position = 0;
+					return (T)formatter.Deserialize(stream);
+				}
+			}
+		}
+
 		/// <summary>
 		/// Runs what the user does in the next modal window once it shows.
 		/// </summary>

@@ -187,6 +187,10 @@ namespace PriteTra.Client.ClientModules
 				if (Server == null)
 					throw new ProcessException("No component of the client serves the process " + process.Name + ", and there is no server connection.");
 				output.Merge(Server.Run(process));
+				// the objects that the server's saves stored count as stored here too, as after a data form's save (the
+				// copy of an invoice that Заполнить saves with its new item, which the form's invoice then reads)
+				foreach (var save in process.All().Where(p => p.Name == PriteTra.Processes.SaveProcess.SAVE))
+					(save.Object as BaseObject)?.AcceptSavedChanges();
 			}
 			return output;
 		}
