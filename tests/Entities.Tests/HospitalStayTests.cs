@@ -3,6 +3,7 @@ using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Entities;
 using PriteTra.Server;
+using PriteTra.Server.Processing;
 using Xunit;
 
 namespace Entities.Tests
@@ -44,6 +45,52 @@ namespace Entities.Tests
 			stored.Fetch();
 			var reloaded = Assert.IsType<MOVEMENT_RESULT>(Assert.Single(stored.MovementResults.Cast<BaseObject>()));
 			Assert.Equal(registration.PrimaryKey, reloaded.MedicalcardRegistration.PrimaryKey);
+		}
+
+		[Fact]
+		public void ACardAddedToANewCaseBeforeItsFirstSaveIsStoredWithIt()
+		{
+			// as FastFirstStepForm makes a new case and FastMedicalcardRegistrationForm adds a card to its clone, whose dialog's
+			// OK sends the card to the server before the case's OK (the case was inserted twice: pk_t_movement)
+			var starter = new Starter();
+			starter.AddComponent(BaseEnumHolder.Key, typeof(BaseEnumHolder));
+			starter.StartComponents();
+			MEDICALCARD_REGISTRATION chart;
+			try
+			{
+				var stay = (EMERGENCY_EVENT)new Apartment().GetInstance(EMERGENCY_EVENT._Entity, true);
+				chart = (MEDICALCARD_REGISTRATION)stay.Apartment.GetInstance(MEDICALCARD_REGISTRATION._Entity, true);
+				chart.EmergencyEvent = stay;
+				stay.MedicalcardRegistration = chart;
+				var clone = (MEDICALCARD_REGISTRATION)chart.Clone();
+				var card = (MOVEMENT_RESULT)clone.MovementResults.AddNewChild();
+				card.AmbulanceEvent = (AMBULANCE_EVENT)clone.EmergencyEvent;
+				card.Movement = clone;
+				new ServerProcessor().Run(Sent(PriteTra.Processes.SaveProcess.Create(card)));
+				card.AcceptSavedChanges();
+				chart.MergeFrom(card.MedicalcardRegistration, MergeOverwriteMode.Overwrite);
+				new ServerProcessor().Run(Sent(PriteTra.Processes.SaveProcess.Create(chart)));
+			}
+			finally
+			{
+				starter.StopComponents();
+			}
+			var stored = MOVEMENT.GetInstance(chart.PrimaryKey, new Apartment());
+			Assert.IsType<MOVEMENT_RESULT>(Assert.Single(stored.MovementResults.Cast<BaseObject>()));
+		}
+
+		/// <summary>
+		/// The process as the server gets it from a client: a copy.
+		/// </summary>
+		private static VCLib.Common.Process Sent(VCLib.Common.Process process)
+		{
+			var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+			using (var stream = new System.IO.MemoryStream())
+			{
+				formatter.Serialize(stream, process);
+				stream.Position = 0;
+				return (VCLib.Common.Process)formatter.Deserialize(stream);
+			}
 		}
 
 		[Fact]
