@@ -30,14 +30,14 @@ namespace AKUZ.Client
 		}
 
 		/// <summary>The name of the action: the DisplayName of its class, else the class's name.</summary>
-		protected static string GetFromType(Type type)
+		protected internal static string GetFromType(Type type)
 		{
 			var attribute = type.GetCustomAttribute<DisplayNameAttribute>();
 			return attribute != null ? attribute.DisplayName : type.Name;
 		}
 
 		/// <summary>The group of the action: the Category of its class, null when it has none.</summary>
-		protected static string GetFromGroupAttribute(Type type)
+		protected internal static string GetFromGroupAttribute(Type type)
 		{
 			var attribute = type.GetCustomAttribute<CategoryAttribute>();
 			return attribute != null ? attribute.Category : null;

@@ -9,7 +9,7 @@ namespace AKUZ.Client
 	/// <summary>Reports of the object of the data form.</summary>
 	[DisplayName("Отчёты")]
 	[Category("Отчёты")]
-	public class ReportsSelectedObjectDataFormAction : DataFormActionBase
+	public class ReportsSelectedObjectDataFormAction : DataFormAction
 	{
 		/// <summary>The action's name (the class's DisplayName).</summary>
 		public static string Name { get; } = GetFromType(typeof(ReportsSelectedObjectDataFormAction));

@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class AddConsiliumDataFormAction : DataFormActionBase
+    public class AddConsiliumDataFormAction : DataFormAction
     {
         /// <summary>
         /// Date part only, taken from the local clock.

@@ -17,7 +17,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Diagnostics action that reads only the current date, fetched fresh on each access.
     /// </summary>
-    public class AddDiagnosticsDataFormAction : DataFormActionBase
+    public class AddDiagnosticsDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

@@ -18,7 +18,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Medical services action; it uses the current date only.
     /// </summary>
-    public class AddMedicalServicesDataFormAction : DataFormActionBase
+    public class AddMedicalServicesDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class AddMemoRecordDataFormAction : DataFormActionBase
+    public class AddMemoRecordDataFormAction : DataFormAction
     {
         /// <summary>
         /// Date part only, taken from the local clock.

@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class AddRouteToRelativePatientDataFormAction : DataFormActionBase
+    public class AddRouteToRelativePatientDataFormAction : DataFormAction
     {
         /// <summary>
         /// Date part only, taken from the local clock.

@@ -18,7 +18,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Service-adding action with the same date source as the other actions in this folder.
     /// </summary>
-    public class AddServiceExBaseDataFormAction : DataFormActionBase
+    public class AddServiceExBaseDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class AppoinmentsInPolyclinicDataFormAction : DataFormActionBase
+    public class AppoinmentsInPolyclinicDataFormAction : DataFormAction
     {
         /// <summary>
         /// Midnight of today on the local machine clock. It does not go through

@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class AppointmentListDataFormAction : DataFormActionBase
+    public class AppointmentListDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class AttachDocumentsDataFormAction : DataFormActionBase
+    public class AttachDocumentsDataFormAction : DataFormAction
     {
         /// <summary>
         /// Date part only, taken from the local clock.

@@ -7,7 +7,7 @@ using AKUZ.Entities;
 
 namespace AKUZ.Client
 {
-    public class BurnCardAction : DataFormActionBase
+    public class BurnCardAction : DataFormAction
     {
         /// <summary>
         /// Date part only, taken from the local clock.

@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class CancelStandardDataFormAction : DataFormActionBase
+    public class CancelStandardDataFormAction : DataFormAction
     {
         /// <summary>
         /// Date part only, from the local clock.

@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class CloseEventDataFormAction : DataFormActionBase
+    public class CloseEventDataFormAction : DataFormAction
     {
         /// <summary>
         /// Midnight of today on the local machine clock. It is not read through

@@ -6,7 +6,7 @@ namespace AKUZ.Client
 	/// <summary>
 	/// Действие с формой предложений, замечаний и жалоб
 	/// </summary>
-	public class CommnadDataFormAction : DataFormActionBase
+	public class CommnadDataFormAction : DataFormAction
 	{
 		#region Свойства
 

@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class CreateDirectionToAnotherLPUDataFormAction : DataFormActionBase
+    public class CreateDirectionToAnotherLPUDataFormAction : DataFormAction
     {
         /// <summary>
         /// Comes from Manager.GetCurrentDateTime rather than DateTime.Now, and it keeps the time of

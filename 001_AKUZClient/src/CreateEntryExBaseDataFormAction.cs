@@ -20,7 +20,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Entry-creating action; it reads only the current date.
     /// </summary>
-    public class CreateEntryExBaseDataFormAction : DataFormActionBase
+    public class CreateEntryExBaseDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

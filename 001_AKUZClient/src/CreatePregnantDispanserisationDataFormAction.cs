@@ -5,7 +5,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class CreatePregnantDispanserisationDataFormAction : DataFormActionBase
+    public class CreatePregnantDispanserisationDataFormAction : DataFormAction
     {
         /// <summary>
         /// Keeps the time of day, because this is DateTime.Now without .Date, unlike the other

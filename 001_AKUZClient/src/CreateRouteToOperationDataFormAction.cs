@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class CreateRouteToOperationDataFormAction : DataFormActionBase
+    public class CreateRouteToOperationDataFormAction : DataFormAction
     {
         /// <summary>
         /// Midnight of today on the local machine clock. It does not go through

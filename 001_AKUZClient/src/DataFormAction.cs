@@ -6,7 +6,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Действие над шаблоном рабочего места
     /// </summary>
-    public class DataFormAction : IDisposable
+    public partial class DataFormAction : IDisposable
     {
         /// <summary>
         /// Шаблон, к которому относится действие

@@ -17,7 +17,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Examination-delete action; it reads the date but has no role property.
     /// </summary>
-    public class DeleteExaminationBaseDataFormAction : DataFormActionBase
+    public class DeleteExaminationBaseDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

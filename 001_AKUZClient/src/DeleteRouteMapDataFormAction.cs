@@ -16,7 +16,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Route map delete action, counterpart of RouteMapDataFormAction, which declares no Name.
     /// </summary>
-    public class DeleteRouteMapDataFormAction : DataFormActionBase
+    public class DeleteRouteMapDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

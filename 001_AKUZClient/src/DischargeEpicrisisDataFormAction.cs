@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class DischargeEpicrisisDataFormAction : DataFormActionBase
+    public class DischargeEpicrisisDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class DoAppointmentPolyclinicDataFormAction : DataFormActionBase
+    public class DoAppointmentPolyclinicDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

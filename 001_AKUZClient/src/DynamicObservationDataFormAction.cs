@@ -8,7 +8,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Menu metadata only. This action reads no clock and makes no permission check.
     /// </summary>
-    public class DynamicObservationDataFormAction : DataFormActionBase
+    public class DynamicObservationDataFormAction : DataFormAction
     {
         public static string Name
         {

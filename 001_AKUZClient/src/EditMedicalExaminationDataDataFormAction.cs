@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class EditMedicalExaminationDataDataFormAction : DataFormActionBase
+    public class EditMedicalExaminationDataDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

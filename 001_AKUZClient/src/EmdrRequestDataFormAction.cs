@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class EmdrRequestDataFormAction : DataFormActionBase
+    public class EmdrRequestDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

@@ -18,7 +18,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Preparation action for examination records; it uses only the current date.
     /// </summary>
-    public class ExaminationBasePrepareDataFormAction : DataFormActionBase
+    public class ExaminationBasePrepareDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

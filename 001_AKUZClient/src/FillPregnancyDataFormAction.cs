@@ -17,7 +17,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Pregnancy-fill action with no GroupName, unlike most actions here.
     /// </summary>
-    public class FillPregnancyDataFormAction : DataFormActionBase
+    public class FillPregnancyDataFormAction : DataFormAction
     {
         /// <summary>
         /// Re-reads the date from the kernel on every access.

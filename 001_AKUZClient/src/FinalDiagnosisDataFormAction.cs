@@ -8,7 +8,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Menu metadata only. No clock is read and no permission is checked here.
     /// </summary>
-    public class FinalDiagnosisDataFormAction : DataFormActionBase
+    public class FinalDiagnosisDataFormAction : DataFormAction
     {
         public static string GroupName
         {

@@ -6,7 +6,7 @@ using VCLib.Expressions;
 
 namespace AKUZ.Client
 {
-    public class IncludePalliativeRegistryDataFormAction : DataFormActionBase
+    public class IncludePalliativeRegistryDataFormAction : DataFormAction
     {
         /// <summary>
         /// Midnight of today on the local machine clock. It is read directly rather than through

@@ -17,7 +17,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Diagnosis selector action; it reads only the current date and declares no role check.
     /// </summary>
-    public class MKBSelectorDataFormAction : DataFormActionBase
+    public class MKBSelectorDataFormAction : DataFormAction
     {
         /// <summary>
         /// The service is fetched from Client.Kernel on every access, so the value follows the

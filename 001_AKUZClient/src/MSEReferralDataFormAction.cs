@@ -17,7 +17,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Referral action: its name (that of its class), GroupName and Icon.
     /// </summary>
-    public class MSEReferralDataFormAction : DataFormActionBase
+    public class MSEReferralDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

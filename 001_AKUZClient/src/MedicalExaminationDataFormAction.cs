@@ -22,7 +22,7 @@ namespace AKUZ.Client
     /// without an instance; the date, time and role values are re-read from the client kernel on
     /// each access.
     /// </summary>
-    public class MedicalExaminationDataFormAction : DataFormActionBase
+    public class MedicalExaminationDataFormAction : DataFormAction
     {
         /// <summary>
         /// Resolves the chg.ec service on every read, so two reads in one operation can differ if

@@ -20,7 +20,7 @@ namespace AKUZ.Client
     /// Examination action with its own Name but no role check; it uses only the current date and
     /// date-time.
     /// </summary>
-    public class MedicalExaminationInPdoDataFormAction : DataFormActionBase
+    public class MedicalExaminationInPdoDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

@@ -20,7 +20,7 @@ namespace AKUZ.Client
     /// Polyclinic examination action; it shares the "MainEvan" group with
     /// MedicalExaminationDataFormAction.
     /// </summary>
-    public class MedicalExaminationInPolyclinicDataFormAction : DataFormActionBase
+    public class MedicalExaminationInPolyclinicDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

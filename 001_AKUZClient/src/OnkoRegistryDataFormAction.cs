@@ -16,7 +16,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Oncology registry action; it is the only one grouped under "MainOnko".
     /// </summary>
-    public class OnkoRegistryDataFormAction : DataFormActionBase
+    public class OnkoRegistryDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

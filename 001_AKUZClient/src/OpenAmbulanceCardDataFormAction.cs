@@ -17,7 +17,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Ambulance card action; it has no date, time or role properties.
     /// </summary>
-    public class OpenAmbulanceCardDataFormAction : DataFormActionBase
+    public class OpenAmbulanceCardDataFormAction : DataFormAction
     {
         /// <summary>
         /// Identifier string that must match the class name.

@@ -18,7 +18,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Appointment selector action using date, date-time and the role check.
     /// </summary>
-    public class OpenAppointmentSelectorDataFormAction : DataFormActionBase
+    public class OpenAppointmentSelectorDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

@@ -7,9 +7,9 @@ namespace AKUZ.Client
 {
     /// <summary>
     /// Epidemiological investigation card action. Unlike its siblings, it derives from
-    /// DataFormActionBase rather than MainAction.
+    /// DataFormAction rather than MainAction.
     /// </summary>
-    public class OpenEpidemiologicalInvestigationCardAction : DataFormActionBase
+    public class OpenEpidemiologicalInvestigationCardAction : DataFormAction
 
     {
         DateTime CurrentDate

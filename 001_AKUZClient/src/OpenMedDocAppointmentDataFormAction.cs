@@ -19,7 +19,7 @@ namespace AKUZ.Client
     /// Medical-document appointment action; its group comes from a shared constant rather than a
     /// literal.
     /// </summary>
-    public class OpenMedDocAppointmentDataFormAction : DataFormActionBase
+    public class OpenMedDocAppointmentDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

@@ -15,7 +15,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Recipe action that reads only the current date.
     /// </summary>
-    public class OpenMilkRecipeDataFormAction : DataFormActionBase
+    public class OpenMilkRecipeDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

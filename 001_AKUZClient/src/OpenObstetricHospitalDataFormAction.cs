@@ -17,7 +17,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Obstetric hospital action with no GroupName declared.
     /// </summary>
-    public class OpenObstetricHospitalDataFormAction : DataFormActionBase
+    public class OpenObstetricHospitalDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

@@ -16,7 +16,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Prenatal screening action with no GroupName.
     /// </summary>
-    public class OpenPrenatalScreeningDataFormAction : DataFormActionBase
+    public class OpenPrenatalScreeningDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

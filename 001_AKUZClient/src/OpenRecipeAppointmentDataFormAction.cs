@@ -22,7 +22,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Recipe appointment action grouped through the shared VPCategory constant.
     /// </summary>
-    public class OpenRecipeAppointmentDataFormAction : DataFormActionBase
+    public class OpenRecipeAppointmentDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

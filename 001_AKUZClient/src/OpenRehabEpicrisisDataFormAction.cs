@@ -18,7 +18,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Rehabilitation epicrisis action, placed in the "MainEHosp" group.
     /// </summary>
-    public class OpenRehabEpicrisisDataFormAction : DataFormActionBase
+    public class OpenRehabEpicrisisDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

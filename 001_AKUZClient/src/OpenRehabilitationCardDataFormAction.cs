@@ -17,7 +17,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Rehabilitation card action: its name (that of its class); it uses date-time only.
     /// </summary>
-    public class OpenRehabilitationCardDataFormAction : DataFormActionBase
+    public class OpenRehabilitationCardDataFormAction : DataFormAction
     {
         public static string Name { get; } = GetFromType(typeof(OpenRehabilitationCardDataFormAction));
 

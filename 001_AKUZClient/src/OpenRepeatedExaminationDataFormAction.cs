@@ -18,7 +18,7 @@ namespace AKUZ.Client
     /// Repeated examination action whose role check uses a different constant from the other
     /// actions.
     /// </summary>
-    public class OpenRepeatedExaminationDataFormAction : DataFormActionBase
+    public class OpenRepeatedExaminationDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

@@ -18,7 +18,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Treatment appointment action grouped through VPCategory.
     /// </summary>
-    public class OpenTreatmentAppointmentDataFormAction : DataFormActionBase
+    public class OpenTreatmentAppointmentDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

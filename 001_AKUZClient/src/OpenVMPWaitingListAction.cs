@@ -21,7 +21,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Waiting list action; unlike the others, its Name does not end in "DataFormAction".
     /// </summary>
-    public class OpenVMPWaitingListAction : DataFormActionBase
+    public class OpenVMPWaitingListAction : DataFormAction
     {
         private DateTime CurrentDate
         {

@@ -18,7 +18,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Vaccination appointment action, in the same VPCategory group.
     /// </summary>
-    public class OpenVaccinationAppointmentDataFormAction : DataFormActionBase
+    public class OpenVaccinationAppointmentDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

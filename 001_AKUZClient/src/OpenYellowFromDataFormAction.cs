@@ -18,7 +18,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Yellow-form action with date, date-time and the role check.
     /// </summary>
-    public class OpenYellowFromDataFormAction : DataFormActionBase
+    public class OpenYellowFromDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

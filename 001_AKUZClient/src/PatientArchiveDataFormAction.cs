@@ -15,7 +15,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Archive action with no date or role properties, placed in "MainFIAS".
     /// </summary>
-    public class PatientArchiveDataFormAction : DataFormActionBase
+    public class PatientArchiveDataFormAction : DataFormAction
     {
         /// <summary>
         /// Must stay equal to the class name.

@@ -18,7 +18,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Epicrisis preparation action without a GroupName.
     /// </summary>
-    public class PrepareEpicrisisDataFormAction : DataFormActionBase
+    public class PrepareEpicrisisDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

@@ -7,7 +7,7 @@ namespace AKUZ.Client
 	/// <summary>
 	/// Действие с формой направления в МБУ "РЭК"
 	/// </summary>
-	public class REKRefferalDataFormAction : DataFormActionBase
+	public class REKRefferalDataFormAction : DataFormAction
 	{
 		#region Свойства
 		/// <summary>

@@ -7,7 +7,7 @@ namespace AKUZ.Client
 	/// <summary>
 	/// Действие с формой направления на консультацию в реанимации из стационара
 	/// </summary>
-	public class ReanimationExaminationHospitalDataFormAction : DataFormActionBase
+	public class ReanimationExaminationHospitalDataFormAction : DataFormAction
     {
 	    #region Свойства
 

@@ -16,7 +16,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Referral to another LPU; it reads only the current date.
     /// </summary>
-    public class ReferralToAnotherLPUDataFormAction : DataFormActionBase
+    public class ReferralToAnotherLPUDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

@@ -7,7 +7,7 @@ namespace AKUZ.Client
 	/// <summary>
 	/// Действие с формой повторного осмотра
 	/// </summary>
-	public class RepeatedMedicalExaminationDataFormAction : DataFormActionBase
+	public class RepeatedMedicalExaminationDataFormAction : DataFormAction
 	{
 		#region Свойства
 		/// <summary>

@@ -6,7 +6,7 @@ namespace AKUZ.Client
 	/// <summary>
 	/// Действие с формой отчетов
 	/// </summary>
-	public class ReportsDataFormAction : DataFormActionBase
+	public class ReportsDataFormAction : DataFormAction
 	{
 		#region Свойства
         

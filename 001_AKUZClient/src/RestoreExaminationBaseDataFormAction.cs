@@ -17,7 +17,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Restore counterpart of DeleteExaminationBaseDataFormAction, sharing its group.
     /// </summary>
-    public class RestoreExaminationBaseDataFormAction : DataFormActionBase
+    public class RestoreExaminationBaseDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

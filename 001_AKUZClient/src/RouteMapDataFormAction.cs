@@ -17,7 +17,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Route map action with no Name property; only GroupName and Icon are static.
     /// </summary>
-    public class RouteMapDataFormAction : DataFormActionBase
+    public class RouteMapDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

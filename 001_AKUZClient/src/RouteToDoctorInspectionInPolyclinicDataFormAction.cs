@@ -7,7 +7,7 @@ namespace AKUZ.Client
 	/// <summary>
 	/// Действие с формой "Маршрутный лист к врачу"
 	/// </summary>
-	public class RouteToDoctorInspectionInPolyclinicDataFormAction : DataFormActionBase
+	public class RouteToDoctorInspectionInPolyclinicDataFormAction : DataFormAction
 	{
 		#region Свойства
 		/// <summary>

@@ -17,7 +17,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Procedure routing action that uses only date-time, never the date-only value.
     /// </summary>
-    public class RouteToProcedureDataFormAction : DataFormActionBase
+    public class RouteToProcedureDataFormAction : DataFormAction
     {
         /// <summary>
         /// Comes from iin(), so it carries the time as well as the date.

@@ -7,7 +7,7 @@ namespace AKUZ.Client
 	/// <summary>
 	/// Действие с формой "Установка текущего диагноза"
 	/// </summary>
-	public class SetCurrentDiagnosisDataFormAction : DataFormActionBase
+	public class SetCurrentDiagnosisDataFormAction : DataFormAction
 	{
 		#region Свойства
 		/// <summary>

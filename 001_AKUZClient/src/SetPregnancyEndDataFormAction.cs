@@ -17,7 +17,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Pregnancy-end action without a GroupName.
     /// </summary>
-    public class SetPregnancyEndDataFormAction : DataFormActionBase
+    public class SetPregnancyEndDataFormAction : DataFormAction
     {
         /// <summary>
         /// The date is looked up from the kernel on each access.

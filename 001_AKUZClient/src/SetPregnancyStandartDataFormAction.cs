@@ -17,7 +17,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Pregnancy standard action; it declares no GroupName.
     /// </summary>
-    public class SetPregnancyStandartDataFormAction : DataFormActionBase
+    public class SetPregnancyStandartDataFormAction : DataFormAction
     {
         /// <summary>
         /// Re-read on every access; no field caches it.

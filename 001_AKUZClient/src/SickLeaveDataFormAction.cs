@@ -7,7 +7,7 @@ namespace AKUZ.Client
 	/// <summary>
 	/// Действие с формой листка нетрудоспособности
 	/// </summary>
-	public class SickLeaveDataFormAction : DataFormActionBase
+	public class SickLeaveDataFormAction : DataFormAction
 	{
 		#region Свойства
 		/// <summary>

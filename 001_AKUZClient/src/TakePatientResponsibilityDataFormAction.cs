@@ -17,7 +17,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Responsibility-taking action; it reads the date only and has no role check of its own.
     /// </summary>
-    public class TakePatientResponsibilityDataFormAction : DataFormActionBase
+    public class TakePatientResponsibilityDataFormAction : DataFormAction
     {
         private DateTime CurrentDate
         {

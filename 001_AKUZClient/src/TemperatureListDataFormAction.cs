@@ -6,7 +6,7 @@ namespace AKUZ.Client
 	/// <summary>
 	/// Действие с формой температурного листа
 	/// </summary>
-	public class TemperatureListDataFormAction : DataFormActionBase
+	public class TemperatureListDataFormAction : DataFormAction
 	{
 		#region Свойства
 		/// <summary>

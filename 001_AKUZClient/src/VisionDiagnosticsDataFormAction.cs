@@ -7,7 +7,7 @@ namespace AKUZ.Client
 	/// <summary>
 	/// Действие с формой диагностики зрения
 	/// </summary>
-	public class VisionDiagnosticsDataFormAction : DataFormActionBase
+	public class VisionDiagnosticsDataFormAction : DataFormAction
 	{
 		#region Свойства
 		/// <summary>

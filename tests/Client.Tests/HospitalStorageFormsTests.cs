@@ -128,6 +128,23 @@ namespace Client.Tests
 			}
 		}
 
+		// АРМ врача отделения › a patient › the doctor's diary (CreateArmDataForm.DoctorDiaryForm): an action button of the
+		// data-form workspace runs its action (ArmDataForm.Action_Click).
+		[Fact]
+		public void ADataFormWorkspaceActionButtonRunsItsAction()
+		{
+			using (var window = new TestMainForm("HospitalWardClientModule"))
+			{
+				window.Show();
+				using (var arm = new AKUZ.Client.ArmDataForm("Дневник врача", new List<AKUZ.Client.PatternARM>(), null))
+				{
+					var action = new AKUZ.Client.UpperMenuActions.ActionItem { Type = typeof(AKUZ.Client.TakePatientResponsibilityDataFormAction) };
+					action.Item.Tag = action;
+					arm.Action_Click(action.Item, EventArgs.Empty);
+				}
+			}
+		}
+
 		// Складской учет › Накладные: an invoice item's goods are shown by the name the goods' lists show (CDisplayName).
 		[Fact]
 		public void TheGoodsAreShownByTheirDisplayName()

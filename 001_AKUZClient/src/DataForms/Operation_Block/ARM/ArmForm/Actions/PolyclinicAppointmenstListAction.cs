@@ -19,7 +19,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.ARM.ArmForm.Actions
     /// <summary>
     /// Список записей выбранного или выбранных пользователем приемных дней (поликлиника).
     /// </summary>
-    public class PolyclinicAppointmenstListAction : DataFormActionBase
+    public class PolyclinicAppointmenstListAction : DataFormAction
     {
         #region Переменные и свойства
 
