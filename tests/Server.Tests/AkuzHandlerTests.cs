@@ -514,7 +514,22 @@ namespace Server.Tests
 			var process = new Process("KvdUnitePatient");
 			process.SetParameterValue("mainObject", KVD_PATIENT.GetInstance(main.PrimaryKey, new Apartment()));
 			process.SetParameterValue("patientIds", new[] { single.KvdPatientID.Value, holding.KvdPatientID.Value, main.KvdPatientID.Value });
-			process.Run();
+			// the handler tells of the patient that has its own in a message box, which the client shows: closed and kept here
+			var shown = new System.Collections.Generic.List<string>();
+			using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+			{
+				timer.Tick += (s, e) =>
+				{
+					foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+					{
+						shown.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
+						box.Close();
+					}
+				};
+				timer.Start();
+				process.Run();
+			}
+			Assert.Contains(shown, m => m.Contains("уже имеет прикреплённых пациентов"));
 
 			const string united = "SELECT unitedkvdpatient FROM akuz.t_kvd_patient WHERE kvdpatientid = @p0";
 			Assert.Equal(main.PrimaryKey, server.Scalar(united, single.PrimaryKey));
