@@ -26,7 +26,7 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Object description
-		public const string ObjectDescription = "REGISTRY";
+		public const string ObjectDescription = "Запись на прием";
 		public const string _Entity = "AKUZ.REGISTRY";
 		#endregion
 

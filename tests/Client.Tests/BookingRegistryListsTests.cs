@@ -59,6 +59,16 @@ namespace Client.Tests
 			}
 		}
 
+		// The booking screen (DoRegistryForm, a data form with no caption of its own, captioned by its object) is
+		// captioned by its REGISTRY as the shipped MainOMSRegistryForm2 captions that screen, «Запись на прием»
+		// (issue 35: the dialog showed «REGISTRY»).
+		[Fact]
+		public void TheBookingScreensRegistryIsCaptionedAsTheShippedScreen()
+		{
+			using (var form = new AutoDataForm { Data = new Apartment().GetInstance(REGISTRY._Entity, false) })
+				Assert.Equal("Запись на прием", form.Caption);
+		}
+
 		/// <summary>A booking form that the user closes with OK at once.</summary>
 		private class BookingForm : VCLibDataForm
 		{
