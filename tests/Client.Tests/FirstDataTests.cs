@@ -53,6 +53,33 @@ namespace Client.Tests
 			}
 		}
 
+		// Паспорт МО › Лечебные учреждения › Создать, OK with the form empty (an Enter as the dialog opens): the dialog stays
+		// open with the rule's message at the codes LPU_MAIN requires (ОГРН), and gives no institution back to be stored.
+		[Fact]
+		public void TheNewInstitutionsDialogRefusesOkWithTheRequiredCodesEmpty()
+		{
+			var lpu = (LPU_MAIN)new Apartment().GetInstance(LPU_MAIN._Entity, true);
+			lpu.LpuSettings = (LPU_SETTINGS)lpu.Apartment.GetInstance(LPU_SETTINGS._Entity, true);
+			var form = new AKUZ.Client.LpuMainForm { Data = lpu, InModalState = true };
+			using (var dialog = new PriteTra.UI.UserInterface.ModalForm(form, form.Caption))
+			{
+				dialog.Show();
+				Application.DoEvents();
+				// the messages that no box shows (the address the institution has none of) come in a message box: closed
+				var timer = new Timer { Interval = 300 };
+				timer.Tick += (s, e) => Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList().ForEach(f => f.Close());
+				timer.Start();
+				((Button)dialog.AcceptButton).PerformClick();
+				timer.Dispose();
+				Application.DoEvents();
+
+				Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+				var errors = (ErrorProvider)typeof(VCLibDataForm).GetField("errorProvider", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+				Assert.Equal("Обязательное поле", errors.GetError(form.Controls.OfType<Control>().SelectMany(All).Single(c => c.Name == "OgrnCodeTextBox")));
+				dialog.Close();
+			}
+		}
+
 		// Модуль Администратора › Администрирование › Пользователи › Создать: an AKUZ user (login name, branch, post) in UserForm.
 		[Fact]
 		public void TheUsersListMakesAnAkuzUserWithItsLoginNameInUserForm()

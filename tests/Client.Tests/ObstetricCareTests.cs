@@ -135,6 +135,40 @@ namespace Client.Tests
 			}
 		}
 
+		// Параметры родовспоможения › Создать: a parameter without its English name (OBSTETRIC_PARAM's rules require it) is
+		// refused with the rule's message at that box, and stored once it is filled.
+		[Fact]
+		public void ANewParamWithoutItsEnglishNameIsRefusedAtThatBoxAndSavedOnceFilled()
+		{
+			using (var window = new TestMainForm())
+			{
+				window.Show();
+				Application.DoEvents();
+				var param = OBSTETRIC_PARAM.GetInstance();
+				OpenFormProcess.Run(param);
+				var form = Assert.IsType<ObstetricParamForm>(window.OpenForms.Single());
+				Application.DoEvents();
+				((DbcTextBox)form.Controls.Find("NameRuDbcTextBox", true).Single()).Text = "Вес плода";
+				var nameEn = (DbcTextBox)form.Controls.Find("NameEnDbcTextBox", true).Single();
+				var errors = (ErrorProvider)typeof(VCLib.Client.VCLibDataForm).GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+				Assert.False(form.DoSave());
+				Assert.Equal("Обязательное поле", errors.GetError(nameEn));
+				Assert.True(param.IsNew);
+
+				nameEn.Text = "FetalWeight";
+				Assert.True(form.DoSave());
+				Assert.Equal(string.Empty, errors.GetError(nameEn));
+				window.Close();
+			}
+			using (var connection = new NpgsqlConnection(connectionString))
+			{
+				connection.Open();
+				using (var command = new NpgsqlCommand("select nameru from obsc.t_obstetric_param where nameen = 'FetalWeight'", connection))
+					Assert.Equal("Вес плода", command.ExecuteScalar());
+			}
+		}
+
 		// План мероприятий › a protocol › Параметры, Insert: the parameter chosen in the list (Выбрать) is linked to the protocol.
 		[Fact]
 		public void AParameterChosenInTheListIsLinkedToTheProtocol()
