@@ -222,7 +222,15 @@ namespace Client.Tests
 							window.Close();
 						}
 						else if (window is PriteTra.UI.UserInterface.ModalForm && Accept != null && window.Controls.Cast<Control>().Any(c => Accept.IsInstanceOfType(c)))
+						{
 							((IButtonControl)window.AcceptButton).PerformClick();
+							// a dialog that refuses its OK is closed, so the test fails, not hangs
+							if (window.Visible)
+							{
+								Messages.Add(window.Text + ": OK refused");
+								window.Close();
+							}
+						}
 					}
 				};
 				timer.Start();

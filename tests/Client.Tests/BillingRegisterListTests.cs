@@ -75,9 +75,11 @@ namespace Client.Tests
 					formed.YEAR.Value = 2026;
 					formed.MONTH.Value = 12;
 					formed.DSCHET.Value = new DateTime(2026, 12, 31);
-					// Сформировать, then OK
-					Assert.True(form.DoSave());
-					typeof(PriteTra.UI.UserInterface.ModalForm).GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
+					// Сформировать, then OK (a dialog that refuses it is closed, so the test fails, not hangs)
+					if (form.DoSave())
+						typeof(PriteTra.UI.UserInterface.ModalForm).GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
+					if (dialog.Visible)
+						dialog.Close();
 				};
 				user.Start();
 				var list = new StandardListForm { ListParams = new StandardListFormParameters("AKUZ.SCHET_116") };

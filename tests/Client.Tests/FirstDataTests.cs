@@ -53,13 +53,14 @@ namespace Client.Tests
 			}
 		}
 
-		// Паспорт МО › Лечебные учреждения › Создать, OK with the form empty (an Enter as the dialog opens): the dialog stays
-		// open with the rule's message at the codes LPU_MAIN requires (ОГРН), and gives no institution back to be stored.
+		// Паспорт МО › Лечебные учреждения › Создать, OK with an ОГРН of a wrong check digit: the dialog stays open with
+		// LPU_MAIN's message at that box, and gives no institution back to be stored.
 		[Fact]
-		public void TheNewInstitutionsDialogRefusesOkWithTheRequiredCodesEmpty()
+		public void TheNewInstitutionsDialogRefusesOkWithAWrongOgrnAtItsBox()
 		{
 			var lpu = (LPU_MAIN)new Apartment().GetInstance(LPU_MAIN._Entity, true);
 			lpu.LpuSettings = (LPU_SETTINGS)lpu.Apartment.GetInstance(LPU_SETTINGS._Entity, true);
+			lpu.OGRNCode.Value = "1234567890120";
 			var form = new AKUZ.Client.LpuMainForm { Data = lpu, InModalState = true };
 			using (var dialog = new PriteTra.UI.UserInterface.ModalForm(form, form.Caption))
 			{
@@ -75,7 +76,7 @@ namespace Client.Tests
 
 				Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
 				var errors = (ErrorProvider)typeof(VCLibDataForm).GetField("errorProvider", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
-				Assert.Equal("Обязательное поле", errors.GetError(form.Controls.OfType<Control>().SelectMany(All).Single(c => c.Name == "OgrnCodeTextBox")));
+				Assert.Equal("Неверное контрольное число ОГРН.", errors.GetError(form.Controls.OfType<Control>().SelectMany(All).Single(c => c.Name == "OgrnCodeTextBox")));
 				dialog.Close();
 			}
 		}

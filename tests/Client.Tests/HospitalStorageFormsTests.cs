@@ -77,6 +77,7 @@ namespace Client.Tests
 					entered = (MOVEMENTS_DIVISION)form.DataObjectAtPath;
 					var card = (MOVEMENTS_CARD)entered.MovementsCards.AddNewChild();
 					card.MovementType.Value = MOVEMENTS_CARD._MovementType._2;
+					card.StepsNumber.Value = 1;
 					card.MedicalcardRegistration = (MEDICALCARD_REGISTRATION)card.Apartment.GetInstance(MEDICALCARD_REGISTRATION._Entity, chart.PrimaryKey);
 					card.Division = (DIVISION)card.Apartment.GetInstance(DIVISION._Entity, other.PrimaryKey);
 					form.SetDirty();
@@ -133,7 +134,8 @@ namespace Client.Tests
 			Saved<STOR.Entities.REMAINS>(STOR.Entities.REMAINS._Entity, r => { r.Storage = storage; r.BillOfGoods = goods; r.Amount.Value = 10m; r.Price.Value = 2m; });
 			var day = new DateTime(2026, 12, 16);
 			var card = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Списанов"));
-			var service = Saved<HOSPITAL_SERVICE>(HOSPITAL_SERVICE._Entity, h => { h.AmbulanceCard = card; h.Post = db.Post; h.PostingDate.Value = day; });
+			// the service of the patient's case (AMBULANCE_RECORD's rule: a record has its event)
+			var service = Saved<HOSPITAL_SERVICE>(HOSPITAL_SERVICE._Entity, h => { h.AmbulanceCard = card; h.AmbulanceEvent = Saved<AMBULANCE_EVENT>(AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = card); h.Post = db.Post; h.PostingDate.Value = day; });
 			// the server's storage holder, which cleans and posts invoices
 			var holder = (BaseHandler)Activator.CreateInstance(typeof(AKUZ.Server.CreateSchetReestrProcessHandler).Assembly.GetType("AKUZ.Server.Holders.AKUZStorageProcessHolder", true), true);
 			ServerProcessor.Register(holder);
@@ -186,7 +188,20 @@ namespace Client.Tests
 					return;
 				timer.Stop();
 				timer.Dispose();
-				user(dialog);
+				// a message box the dialog shows (its object refused) is closed, and so is a dialog that stays open, so the test fails, not hangs
+				var boxes = new Timer { Interval = 300 };
+				boxes.Tick += (s2, e2) => Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
+				boxes.Start();
+				try
+				{
+					user(dialog);
+				}
+				finally
+				{
+					boxes.Dispose();
+					if (dialog.Visible)
+						dialog.Close();
+				}
 			};
 			timer.Start();
 		}

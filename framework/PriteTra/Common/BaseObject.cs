@@ -794,12 +794,14 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
-		/// The checks of the object; the base checks the required attributes (message "Обязательное поле").
+		/// The checks of the object; the base checks the required attributes (message "Обязательное поле"): those the
+		/// entity lists in any context. What it adds for a ValidationContext only is what its checks read, loaded
+		/// first (AMBULANCE_RECORD's AmbulanceEvent, HOSPITAL_SERVICE's DateOut, LPU_MAIN's Address and codes).
 		/// </summary>
 		protected virtual ValidateErrorsCollection InternalValidate(ValidationContext context)
 		{
 			var errors = new ValidateErrorsCollection();
-			CheckRequired(this, GetRequiredAttributes(context), errors);
+			CheckRequired(this, GetRequiredAttributes(new RequiredAttributeContext()), errors);
 			return errors;
 		}
 
