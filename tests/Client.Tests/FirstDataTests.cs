@@ -53,6 +53,34 @@ namespace Client.Tests
 			}
 		}
 
+		// Паспорт МО › Лечебные учреждения › Создать, OK with an ОГРН of a wrong check digit: the dialog stays open with
+		// LPU_MAIN's message at that box, and gives no institution back to be stored.
+		[Fact]
+		public void TheNewInstitutionsDialogRefusesOkWithAWrongOgrnAtItsBox()
+		{
+			var lpu = (LPU_MAIN)new Apartment().GetInstance(LPU_MAIN._Entity, true);
+			lpu.LpuSettings = (LPU_SETTINGS)lpu.Apartment.GetInstance(LPU_SETTINGS._Entity, true);
+			lpu.OGRNCode.Value = "1234567890120";
+			var form = new AKUZ.Client.LpuMainForm { Data = lpu, InModalState = true };
+			using (var dialog = new PriteTra.UI.UserInterface.ModalForm(form, form.Caption))
+			{
+				dialog.Show();
+				Application.DoEvents();
+				// the messages that no box shows (the address the institution has none of) come in a message box: closed
+				var timer = new Timer { Interval = 300 };
+				timer.Tick += (s, e) => Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList().ForEach(f => f.Close());
+				timer.Start();
+				((Button)dialog.AcceptButton).PerformClick();
+				timer.Dispose();
+				Application.DoEvents();
+
+				Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+				var errors = (ErrorProvider)typeof(VCLibDataForm).GetField("errorProvider", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+				Assert.Equal("Неверное контрольное число ОГРН.", errors.GetError(form.Controls.OfType<Control>().SelectMany(All).Single(c => c.Name == "OgrnCodeTextBox")));
+				dialog.Close();
+			}
+		}
+
 		// Модуль Администратора › Администрирование › Пользователи › Создать: an AKUZ user (login name, branch, post) in UserForm.
 		[Fact]
 		public void TheUsersListMakesAnAkuzUserWithItsLoginNameInUserForm()
