@@ -10,6 +10,9 @@ namespace PriteTra.Common
 	[Serializable]
 	public class ClientMessageBoxInfo
 	{
+		/// <summary>The name of the process that carries a message box.</summary>
+		public const string ProcessName = "GenerateMessageBoxOnClient";
+
 		public string Caption { get; set; }
 
 		public string Text { get; set; }
@@ -42,7 +45,7 @@ namespace PriteTra.Common
 		/// </summary>
 		public static VCLib.Common.Process Create(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 		{
-			return new VCLib.Common.Process("GenerateMessageBoxOnClient", new ClientMessageBoxInfo
+			return new VCLib.Common.Process(ProcessName, new ClientMessageBoxInfo
 			{
 				Text = text,
 				Caption = caption,

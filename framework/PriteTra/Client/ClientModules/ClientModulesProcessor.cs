@@ -183,7 +183,7 @@ namespace PriteTra.Client.ClientModules
 			var output = new ProcessOutput();
 			// a message box for the user (a "GenerateMessageBoxOnClient" process: a client holder runs one, handlers put
 			// theirs into the output) is shown here, on the client
-			if (process.Name == MessageBoxProcessName)
+			if (process.Name == ClientMessageBoxInfo.ProcessName)
 			{
 				var info = (ClientMessageBoxInfo)process.Object;
 				output[process] = ClientMessageBoxInfo.Show(info.Text, info.Caption, info.Buttons, info.Icon);
@@ -200,12 +200,10 @@ namespace PriteTra.Client.ClientModules
 				foreach (var save in process.All().Where(p => p.Name == PriteTra.Processes.SaveProcess.SAVE))
 					(save.Object as BaseObject)?.AcceptSavedChanges();
 			}
-			foreach (var box in ((Hashtable)output).Values.OfType<Process>().Where(p => p.Name == MessageBoxProcessName).ToList())
+			foreach (var box in ((Hashtable)output).Values.OfType<Process>().Where(p => p.Name == ClientMessageBoxInfo.ProcessName).ToList())
 				Run(box);
 			return output;
 		}
-
-		private const string MessageBoxProcessName = "GenerateMessageBoxOnClient";
 
 		private void RunLocal(Process process, ProcessOutput output)
 		{

@@ -334,11 +334,11 @@ namespace PriteTra.Server.Processing
 						// the old rows first: a one-to-one record replaced goes before the new one that takes its place
 						foreach (var item in deleted)
 							process.Add(new KernelDeleteProcess(item));
-						var inserted = new HashSet<string>();
+						var inserted = new HashSet<BaseObject>();
 						foreach (var item in saved)
 						{
 							// a new object that the message holds twice (a new case and the clone whose card is saved) is inserted once
-							if (item.IsNew && !inserted.Add(item.Description.RootDescription.Name + "|" + item.PrimaryKey))
+							if (item.IsNew && !inserted.Add(item))
 								continue;
 							// a new object stored with the saved one (the entry that a ticket's save books) is told to the
 							// observers of a save as its own save would be
