@@ -41,5 +41,15 @@ namespace AKUZ.Client
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
 
+        /// <summary>
+        /// Opens the archive of the patient of the ARM's event for the ARM's post, without that event, as the
+        /// examination's archive button does (BottomExaminationForm).
+        /// </summary>
+        public override void Action()
+        {
+            AKUZ.Entities.AMBULANCE_EVENT aevent = (AKUZ.Entities.AMBULANCE_EVENT)DataObject;
+            ArmExtension.OpenPatientArchive(aevent.AmbulanceCard.Patient, (AKUZ.Entities.POST)GetArmAttribute("CurrentPost"),
+                PriteTra.UI.Common.UIHelper.GetSchemaComponent(Pattern), aevent.EventID.Value);
+        }
     }
 }

@@ -43,5 +43,21 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.CommentAdd;
         #endregion
+
+        /// <summary>
+        /// Opens the list of the dictionary in the context in which DoctorClientModule gives it its "new" command
+        /// (the process AddNew...Dictionary), for the ARM's division (the list's CustomObject).
+        /// </summary>
+        public override void Action()
+        {
+            PriteTra.Processes.UI.OpenListProcess.Run(new PriteTra.Common.UI.StandardListFormParameters
+            {
+                Caption = "Справочник задач реабилитации",
+                Entity = AKUZ.Entities.REHABILITATION_TASK_DICTIONARY._Entity,
+                Context = "AddTaskDictionary",
+                MultiSelect = false,
+                CustomObject = GetArmAttribute("CurrentDivision")
+            });
+        }
     }
 }
