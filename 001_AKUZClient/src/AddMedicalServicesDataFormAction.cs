@@ -52,5 +52,25 @@ namespace AKUZ.Client
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
 
+        /// <summary>
+        /// Opens today's examination of the ARM's post in the ARM's examination data (ArmExtension.GetLastTodayExamination)
+        /// in the context in which PolyclinicARMsClientModule gives it AddMedicalServicesForm, stores what the form gives
+        /// back and reads the diary again.
+        /// </summary>
+        public override void Action()
+        {
+            AKUZ.Entities.MEDICAL_EXAMINATION_DATA data = GetArmAttribute("CurrentMEData") as AKUZ.Entities.MEDICAL_EXAMINATION_DATA
+                ?? ArmExtension.GetLastMEData((AKUZ.Entities.AMBULANCE_EVENT)DataObject);
+            if (data == null)
+                return;
+            AKUZ.Entities.MEDICAL_EXAMINATION examination = ArmExtension.GetLastTodayExamination(data, (AKUZ.Entities.POST)GetArmAttribute("CurrentPost"), CurrentDate);
+            if (examination == null)
+                return;
+            examination = PriteTra.Processes.UI.OpenFormProcess.Run(examination, true, PolyclinicARMsClientModule.AddMedicalServices, Pattern) as AKUZ.Entities.MEDICAL_EXAMINATION;
+            if (examination == null)
+                return;
+            ArmExtension.ArmSave(examination, ArmExtension.ArmSaveMode.Merge);
+            RefreshData();
+        }
     }
 }

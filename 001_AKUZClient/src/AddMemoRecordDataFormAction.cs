@@ -59,5 +59,25 @@ namespace AKUZ.Client
                 return AKUZ.Client.Properties.Resources.AddPatientDataForm_16x16;
             }
         }
+
+        /// <summary>
+        /// Writes a new note of the ARM's event by the ARM's post at the ARM's time and opens it in the ARM's context
+        /// (HospitalARMSClientModule gives it EventMemoRecordForm); the note the form gives back is stored and the diary,
+        /// which lists the event's notes (DoctorDiaryHtmlViewAdapter), read again.
+        /// </summary>
+        public override void Action()
+        {
+            AKUZ.Entities.AMBULANCE_EVENT aevent = (AKUZ.Entities.AMBULANCE_EVENT)DataObject;
+            var memo = (AKUZ.Entities.EVENT_MEMO_RECORD)aevent.Apartment.GetInstance(AKUZ.Entities.EVENT_MEMO_RECORD._Entity, true);
+            memo.EventBase = aevent;
+            memo.Author = (AKUZ.Entities.POST)GetArmAttribute("CurrentPost");
+            memo.CreateDateTime.Value = CurrentDateTime;
+            VCLib.Common.Process process = PriteTra.Processes.UI.OpenFormProcess.Create(memo, true, Context, Pattern);
+            memo = process.Run()[process] as AKUZ.Entities.EVENT_MEMO_RECORD;
+            if (memo == null)
+                return;
+            ArmExtension.ArmSave(memo, ArmExtension.ArmSaveMode.Merge);
+            RefreshData();
+        }
     }
 }

@@ -53,5 +53,26 @@ namespace AKUZ.Client
                 return AKUZ.Client.Properties.Resources.EditItemDataForm_16x16;
             }
         }
+
+        /// <summary>
+        /// Opens the examination data of the ARM (its "CurrentMEData", else the event's last) in the ARM's context with
+        /// the ARM's post and date, as the polyclinic opens it (CardLinkDiagnosisPolyclinicForm), stores what the form
+        /// gives back and reads the diary again.
+        /// </summary>
+        public override void Action()
+        {
+            AKUZ.Entities.MEDICAL_EXAMINATION_DATA data = GetArmAttribute("CurrentMEData") as AKUZ.Entities.MEDICAL_EXAMINATION_DATA
+                ?? ArmExtension.GetLastMEData((AKUZ.Entities.AMBULANCE_EVENT)DataObject);
+            if (data == null)
+                return;
+            VCLib.Common.Process process = PriteTra.Processes.UI.OpenFormProcess.Create(data, true, Context, Pattern);
+            process.SetParameterValue("CurrentPost", GetArmAttribute("CurrentPost"));
+            process.SetParameterValue("CurrentDate", GetArmAttribute("CurrentDate"));
+            data = process.Run()[process] as AKUZ.Entities.MEDICAL_EXAMINATION_DATA;
+            if (data == null)
+                return;
+            ArmExtension.ArmSave(data, ArmExtension.ArmSaveMode.Merge);
+            RefreshData();
+        }
     }
 }

@@ -23,5 +23,16 @@ namespace AKUZ.Client
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
+
+		/// <summary>
+		/// Opens the rehabilitation card of the selected examination event (the rows of the pattern
+		/// "Прохождение реабилитации" are examinations with their cards).
+		/// </summary>
+		public override void Action()
+		{
+			var examination = SelectedObject as AKUZ.Entities.EXAMINATION_BASE;
+			if (examination != null)
+				OpenRehabilitationCard(examination);
+		}
     }
 }

@@ -28,5 +28,16 @@ namespace AKUZ.Client
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
+
+		/// <summary>
+		/// Opens the rehabilitation card of the case of the selected patient's division card (a new one when the case
+		/// has none).
+		/// </summary>
+		public override void Action()
+		{
+			var card = SelectedObject as AKUZ.Entities.MOVEMENTS_DIVISION_CARD;
+			if (card != null)
+				OpenRehabilitationCard(card.Movement.EmergencyEvent);
+		}
     }
 }

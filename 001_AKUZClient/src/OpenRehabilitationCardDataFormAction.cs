@@ -42,5 +42,14 @@ namespace AKUZ.Client
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => Client.Kernel.Get<chg.ec>().iin();
         }
+
+        /// <summary>
+        /// Opens the rehabilitation card of the ARM's event (a new one when it has none) and reads the diary again.
+        /// </summary>
+        public override void Action()
+        {
+            if (MainAction.OpenRehabilitationCard((AKUZ.Entities.EVENT_BASE)DataObject) != null)
+                RefreshData();
+        }
     }
 }

@@ -63,5 +63,30 @@ namespace AKUZ.Client
 			}
 		}
         #endregion
+
+		/// <summary>
+		/// Writes a new route of the ARM's event to a doctor's examination by the ARM's post from the ARM's division on
+		/// the ARM's date, as ArmExtension.GenerateRouteToDoctorInspection fills one, and opens it in the ARM's context
+		/// (HospitalARMSClientModule gives it RouteToDoctorInspectionForm); the route the form gives back is stored and
+		/// the diary read again.
+		/// </summary>
+		public override void Action()
+		{
+			AKUZ.Entities.AMBULANCE_EVENT aevent = (AKUZ.Entities.AMBULANCE_EVENT)DataObject;
+			DateTime currentDate = Convert.ToDateTime(GetArmAttribute("CurrentDate"));
+			var route = (AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION)aevent.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION._Entity, true);
+			route.AmbulanceEvent = aevent;
+			aevent.AmbulanceRecords.Add(route);
+			route.AmbulanceCard = aevent.AmbulanceCard;
+			route.RoutingDivision = (AKUZ.Entities.DIVISION)GetArmAttribute("CurrentDivision");
+			route.Post = (AKUZ.Entities.POST)GetArmAttribute("CurrentPost");
+			route.RouteDate.Value = currentDate;
+			route.PostingDate.Value = currentDate;
+			route = PriteTra.Processes.UI.OpenFormProcess.Run(route, true, Context, Pattern) as AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION;
+			if (route == null)
+				return;
+			ArmExtension.ArmSave(route, ArmExtension.ArmSaveMode.Merge);
+			RefreshData();
+		}
     }
 }
