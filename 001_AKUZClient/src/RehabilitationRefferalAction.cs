@@ -58,5 +58,46 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.BreastFeed;
         #endregion
+
+        /// <summary>
+        /// Refers the patient of the selected division card to rehabilitation as the examination card does when the
+        /// rehabilitation register is loaded (DoctorInspectCardFormNew: «Направить на реабилитацию»): the patient's
+        /// active entry of the register (a new one by the ARM's post on the current date, when the user agrees to
+        /// include the patient) opens in RehabRegistryForm in the context "rehab"; what the form keeps is stored.
+        /// </summary>
+        public override void Action()
+        {
+            var card = SelectedObject as AKUZ.Entities.MOVEMENTS_DIVISION_CARD;
+            if (card == null)
+                return;
+            AKUZ.Entities.PATIENT patient = card.Movement.EmergencyEvent.AmbulanceCard.Patient;
+            var query = new PriteTra.Expression.Query(AKUZ.Entities.REHAB_REGISTRY._Entity);
+            var criteria = new PriteTra.Expression.Criteria();
+            criteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.REHAB_REGISTRY.sipPatient), new PriteTra.Expression.BaseObjectOperand(patient)));
+            criteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.REHAB_REGISTRY.siaDeregisterDate), new PriteTra.Expression.ConstOperand(null)));
+            query.Condition = criteria;
+            var found = query.Run();
+
+            AKUZ.Entities.REHAB_REGISTRY rehabRegistry = null;
+            if (found.Count > 0)
+            {
+                rehabRegistry = (AKUZ.Entities.REHAB_REGISTRY)found[0];
+            }
+            else if (System.Windows.Forms.MessageBox.Show("Данный пациент не включен в регистр реабилитации. Включить?",
+                "Регистр реабилитации", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.Yes)
+            {
+                rehabRegistry = (AKUZ.Entities.REHAB_REGISTRY)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.REHAB_REGISTRY._Entity, true);
+                rehabRegistry.Patient = patient.GetTheSame<AKUZ.Entities.PATIENT>(rehabRegistry.Apartment);
+                rehabRegistry.RegisterDate.Value = CurrentDate;
+                rehabRegistry.RegisterPost = (AKUZ.Entities.POST)GetArmAttribute("CurrentPost");
+            }
+            if (rehabRegistry == null)
+                return;
+
+            var rehabRegistryForm = new RehabRegistryForm { DataObject = rehabRegistry, SchemaComponent = PriteTra.UI.Common.UIHelper.GetSchemaComponent(Pattern) };
+            PriteTra.Processes.UI.OpenFormProcess.Run(rehabRegistryForm, true, "rehab");
+            if (!rehabRegistryForm.DiscardData)
+                ArmExtension.ArmSave(rehabRegistry, ArmExtension.ArmSaveMode.Merge);
+        }
     }
 }
