@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace VCLib.WinForms.Controls.NetGrid
 {
-	public class iGrid : UserControl
+	public class iGrid : UserControl, System.ComponentModel.ISupportInitialize
 	{
 		/// <summary>
 		/// The table the framework fills from list-view items before FillWithDataTable.
@@ -244,6 +244,20 @@ namespace VCLib.WinForms.Controls.NetGrid
 				updating--;
 			if (updating == 0)
 				Show();
+		}
+
+		/// <summary>
+		/// The designers' BeginInit/EndInit (the grid is an ISupportInitialize, which InitializeComponent casts it to):
+		/// the grid is filled while it is being initialised, as between BeginUpdate and EndUpdate.
+		/// </summary>
+		public void BeginInit()
+		{
+			BeginUpdate();
+		}
+
+		public void EndInit()
+		{
+			EndUpdate();
 		}
 
 		public void SetCurRow(int rowIndex)
