@@ -51,5 +51,23 @@ namespace AKUZ.Client
             // Icon shown for this action in the events menu.
             get { return Properties.Resources.AddEpicrisis; }
         }
+
+        /// <summary>
+        /// Сведения об аллергических реакциях пациента выбранного случая (PatientAllergicAnamnesisForm on the case's
+        /// card), new records made by the workspace's post now and tied to the case.
+        /// </summary>
+        public override void Action()
+        {
+            AMBULANCE_EVENT ambulanceEvent = SelectedObject as EMERGENCY_EVENT;
+            if (SelectedObject is MOVEMENTS_DIVISION_CARD)
+                ambulanceEvent = ((MOVEMENTS_DIVISION_CARD)SelectedObject).Movement.EmergencyEvent;
+            if (ambulanceEvent == null)
+                return;
+            // The workspace has no treatment event, so the time is the user's (CurrentDateTime reads the event's).
+            var form = new PatientAllergicAnamnesisForm((AKUZ.Entities.POST)GetArmAttribute("CurrentPost"), User.GetCurrentDateTime(), ambulanceEvent);
+            form.SchemaComponent = Pattern.ARMMainForm.SchemaComponent;
+            form.Data = ambulanceEvent.AmbulanceCard;
+            PriteTra.Processes.UI.OpenFormProcess.Run(form, true);
+        }
     }
 }

@@ -18,5 +18,29 @@ namespace AKUZ.Client
         /// </summary>
         public static string Name => "Отмена направления в стационар";
         public static Drawing.Image Icon => Entity.GetIcon("refuse2");
+
+        /// <summary>
+        /// Cancels the selected referral as its form's «Отмена» does (HospitalizationReferalFormUZ.CancelButton_Click): a
+        /// new cancellation in its form (CancelHospitalizationReferralForm); once that is stored the referral is flagged
+        /// cancelled.
+        /// </summary>
+        public override void Action()
+        {
+            var referral = SelectedObject as HOSPITALIZATION_REFERRAL;
+            if (referral == null || referral.CancelHospitalizationReferral != null)
+                return;
+            var hospRef = (HOSPITALIZATION_REFERRAL)referral.Clone();
+            var cancelRef = (CANCEL_HOSPITALIZATION_REFERRAL)hospRef.Apartment.GetInstance(CANCEL_HOSPITALIZATION_REFERRAL._Entity, true);
+            hospRef.CancelHospitalizationReferral = cancelRef;
+            cancelRef.HospitalizationReferral = hospRef;
+            cancelRef.CancellationSource.Value = (int)CANCEL_HOSPITALIZATION_REFERRAL.CancellationSourceEnum.ByDirection;
+            cancelRef.DateCancel.Value = CurrentDateTime;
+            cancelRef.Users = LocalConfiguration.CurrentUser;
+            if (PriteTra.Processes.UI.OpenFormProcess.Run(cancelRef, true) is CANCEL_HOSPITALIZATION_REFERRAL)
+            {
+                referral.CancelFlag.Value = (int)HOSPITALIZATION_REFERRAL.CancelFlagType.Canceled;
+                referral.Save();
+            }
+        }
     }
 }

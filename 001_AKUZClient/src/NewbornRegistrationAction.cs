@@ -44,5 +44,23 @@ namespace AKUZ.Client
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
+
+        /// <summary>
+        /// A newborn of the mother's stay (the selected division card's registration, or the selected newborn's
+        /// mother's) registered in its form, as the registration form's «Дети» list adds one where the workspaces do
+        /// not (MedicalcardRegistrationForm.ChildListView_OnAdd).
+        /// </summary>
+        public override void Action()
+        {
+            var registration = (SelectedObject as AKUZ.Entities.CHILD_REGISTRATION)?.MedicalcardRegistration
+                ?? (SelectedObject as AKUZ.Entities.MOVEMENTS_DIVISION_CARD)?.Movement as AKUZ.Entities.MEDICALCARD_REGISTRATION;
+            if (registration == null)
+                return;
+            var childRegistration = (AKUZ.Entities.CHILD_REGISTRATION)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.CHILD_REGISTRATION._Entity, true);
+            childRegistration.MedicalcardRegistration = registration;
+            childRegistration.EmergencyEvent = registration.EmergencyEvent;
+            childRegistration.MedCardNumber.Value = registration.MedCardNumber.Value;
+            PriteTra.Processes.UI.OpenFormProcess.Run(childRegistration, true, Context);
+        }
     }
 }

@@ -27,5 +27,16 @@ namespace AKUZ.Client
 			get;
 		}
 
+        /// <summary>
+        /// Prints the band of the registration of the selected case (or of the selected division card's stay): the
+        /// client's PrintBandProcess (PatientClientModule, ArmExtension.BarCode_PrintBand).
+        /// </summary>
+        public override void Action()
+        {
+            var registration = (SelectedObject as AKUZ.Entities.EMERGENCY_EVENT)?.MedicalcardRegistration
+                ?? (SelectedObject as AKUZ.Entities.MOVEMENTS_DIVISION_CARD)?.Movement as AKUZ.Entities.MEDICALCARD_REGISTRATION;
+            if (registration != null)
+                new VCLib.Common.Process("PrintBandProcess", registration).Run();
+        }
     }
 }

@@ -42,5 +42,23 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.ArrowHarness;
         #endregion
+
+        /// <summary>
+        /// Направляет обратившегося в другое приемное отделение: the admission divisions' choice that a new case takes
+        /// its admission division from (FastSetFirstDivisionForm, ArmExtension.GetAdmissionDivision), stored as the
+        /// selected case's AdmissionDivision.
+        /// </summary>
+        public override void Action()
+        {
+            var emergencyEvent = this.SelectedObject as AKUZ.Entities.EMERGENCY_EVENT;
+            if (emergencyEvent == null)
+                return;
+            var form = new FastSetFirstDivisionForm { SchemaComponent = this.Pattern.ARMMainForm.SchemaComponent };
+            PriteTra.Processes.UI.OpenFormProcess.Run(form, true);
+            if (form.DiscardData || form.Division == null)
+                return;
+            emergencyEvent.AdmissionDivision = form.Division;
+            emergencyEvent.Save();
+        }
     }
 }

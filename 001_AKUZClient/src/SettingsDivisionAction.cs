@@ -48,5 +48,15 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.ProcessesSettings;
         #endregion
+
+        /// <summary>
+        /// The workspace's division in its form (DivisionForm, AdministrationClientModule), where its settings are.
+        /// </summary>
+        public override void Action()
+        {
+            var division = this.GetArmAttribute("CurrentDivision") as AKUZ.Entities.DIVISION;
+            if (division != null)
+                PriteTra.Processes.UI.OpenFormProcess.Run(division, true);
+        }
     }
 }

@@ -45,5 +45,17 @@ namespace AKUZ.Client
         public static Image Icon { get; } = Properties.Resources.PersonIn;
 
         #endregion
+
+        /// <summary>
+        /// Поиск карты пациента и новый случай госпитализации в отделении и на должности АРМ: the process of
+        /// «Приемный покой › Госпитализация» (HospitalFindCard, HospitalWardClientModule).
+        /// </summary>
+        public override void Action()
+        {
+            var findCard = new VCLib.Common.Process("HospitalFindCard");
+            findCard.SetParameterValue("CurrentDivision", this.GetArmAttribute("CurrentDivision"));
+            findCard.SetParameterValue("POST", this.GetArmAttribute("CurrentPost"));
+            findCard.Run();
+        }
     }
 }

@@ -43,5 +43,17 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.PersonIn;
         #endregion
+
+        /// <summary>
+        /// Поиск карты пациента и новый случай в дневном стационаре АРМ (its division and post): the process of
+        /// «Приемный покой › Госпитализация» (HospitalFindCard, HospitalWardClientModule).
+        /// </summary>
+        public override void Action()
+        {
+            var findCard = new VCLib.Common.Process("HospitalFindCard");
+            findCard.SetParameterValue("CurrentDivision", this.GetArmAttribute("CurrentDivision"));
+            findCard.SetParameterValue("POST", this.GetArmAttribute("CurrentPost"));
+            findCard.Run();
+        }
     }
 }

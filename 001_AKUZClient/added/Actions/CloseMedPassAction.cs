@@ -11,5 +11,18 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(CloseMedPassAction));
+
+		/// <summary>
+		/// The selected pass (ActiveMedPassedPattern's row) not handed back yet is handed back now: its return time
+		/// (ReturnPermissionDateTime, «сдан» in the list) is stored.
+		/// </summary>
+		public override void Action()
+		{
+			var permission = SelectedObject as AKUZ.Entities.PERMISSION_HISTORY;
+			if (permission == null || !permission.ReturnPermissionDateTime.IsNull)
+				return;
+			permission.ReturnPermissionDateTime.Value = User.GetCurrentDateTime();
+			permission.Save();
+		}
 	}
 }

@@ -11,5 +11,14 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(FastEmergencyHospitalizationAction));
+
+		/// <summary>
+		/// The fast hospital case: the card's search whose new case gets its registration and case number at once
+		/// (HospitalFindCardFast, FastHospitalOperatorClientModule; FastFirstStepForm).
+		/// </summary>
+		public override void Action()
+		{
+			new VCLib.Common.Process("HospitalFindCardFast").Run();
+		}
 	}
 }

@@ -11,5 +11,16 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(HospitalizationChannelEditingAction));
+
+		/// <summary>
+		/// The selected case in the workspace's form of it, which edits its hospitalisation channel
+		/// (OpenNewEmergencyEventForm's «Канал госпитализации», given by HospitalARMSClientModule in the workspace's context).
+		/// </summary>
+		public override void Action()
+		{
+			var emergencyEvent = SelectedObject as AKUZ.Entities.EMERGENCY_EVENT;
+			if (emergencyEvent != null)
+				PriteTra.Processes.UI.OpenFormProcess.Run(emergencyEvent, true, Context);
+		}
 	}
 }

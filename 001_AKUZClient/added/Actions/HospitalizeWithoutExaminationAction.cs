@@ -11,5 +11,17 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(HospitalizeWithoutExaminationAction));
+
+		/// <summary>
+		/// The selected referral's case made at once, without the patient's search and examination that the list's
+		/// double click opens (FirstStepFormNew): the referral's «Госпитализация» (CreateHospitalisation,
+		/// HospitalWardClientModule).
+		/// </summary>
+		public override void Action()
+		{
+			var referral = SelectedObject as AKUZ.Entities.HOSPITALIZATION_REFERRAL;
+			if (referral != null)
+				new VCLib.Common.Process("CreateHospitalisation", referral).Run();
+		}
 	}
 }

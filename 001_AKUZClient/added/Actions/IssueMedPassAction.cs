@@ -11,5 +11,16 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(IssueMedPassAction));
+
+		/// <summary>
+		/// A new pass, issued now, in its form (MakePermissionForm, which TableOfInquiriesClientModule gives a
+		/// PERMISSION_HISTORY; the list's double click opens a stored pass there).
+		/// </summary>
+		public override void Action()
+		{
+			var permission = AKUZ.Entities.PERMISSION_HISTORY.GetInstance(true);
+			permission.PostingDate.Value = User.GetCurrentDateTime();
+			PriteTra.Processes.UI.OpenFormProcess.Run(permission, true);
+		}
 	}
 }
