@@ -22,7 +22,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Cancels the selected referral as its form's «Отмена» does (HospitalizationReferalFormUZ.CancelButton_Click): a
         /// new cancellation in its form (CancelHospitalizationReferralForm); once that is stored the referral is flagged
-        /// cancelled.
+        /// cancelled and the list read again.
         /// </summary>
         public override void Action()
         {
@@ -40,6 +40,7 @@ namespace AKUZ.Client
             {
                 referral.CancelFlag.Value = (int)HOSPITALIZATION_REFERRAL.CancelFlagType.Canceled;
                 referral.Save();
+                Pattern.RefreshPattern();
             }
         }
     }

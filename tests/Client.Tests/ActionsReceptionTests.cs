@@ -46,7 +46,7 @@ namespace Client.Tests
 		{
 			AKUZ.Client.FirstStepForm search = null;
 			using (var window = new TestMainForm("HospitalWardClientModule"))
-			using (var arm = Workspace("АРМ \"ПДО\"", "ReceptionWorkSpace", new AKUZ.Client.IncomingPatientPattern()))
+			using (var arm = Workspace("АРМ \"ПДО\"", "ReceptionWorkSpace", "Обратившиеся", typeof(AKUZ.Client.IncomingPatientPattern)))
 			{
 				window.Show();
 				WhenModal(dialog =>
@@ -67,9 +67,13 @@ namespace Client.Tests
 		[Fact]
 		public void ClosingAPassStoresItsReturn()
 		{
-			var pass = Saved<PERMISSION_HISTORY>(PERMISSION_HISTORY._Entity, p => { p.PostingDate.Value = LocalConfiguration.GetDateTime(); p.Fio.Value = "Посетителев"; });
+			// a visitor's pass of today to a patient admitted to the user's division
+			var card = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = "Лежащева"; p.FIO.Value = "Лежащева Анна"; }));
+			var stay = Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = card);
+			var chart = Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = 43; m.EmergencyEvent = stay; m.Division = db.Post.Division; });
+			var pass = Saved<PERMISSION_HISTORY>(PERMISSION_HISTORY._Entity, p => { p.PostingDate.Value = LocalConfiguration.GetDateTime(); p.Fio.Value = "Лежащев Иван"; p.MedicalcardRegistration = chart; p.Division = db.Post.Division; });
 			using (var window = new TestMainForm("TableOfInquiriesClientModule"))
-			using (var arm = Workspace("АРМ \"Стол справок\"", "TableOfInquinieWorkSpace", new AKUZ.Client.ActiveMedPassedPattern()))
+			using (var arm = Workspace("АРМ \"Стол справок\"", "TableOfInquinieWorkSpace", "Активные пропуска", typeof(AKUZ.Client.ActiveMedPassedPattern)))
 			{
 				window.Show();
 				arm.SelectedObject = new Apartment().GetInstance(PERMISSION_HISTORY._Entity, pass.PrimaryKey);
@@ -79,18 +83,21 @@ namespace Client.Tests
 			Assert.False(stored.ReturnPermissionDateTime.IsNull);
 		}
 
-		/// <summary>The workspace's form on the user's division, post and today, showing the pattern.</summary>
-		private AKUZ.Client.ARMMainForm Workspace(string name, string context, AKUZ.Client.MainPattern pattern)
+		/// <summary>
+		/// The workspace's form on the user's division, post and today, opened as its process's form
+		/// (HospitalArmCreator.OpenArm: in the context of its process's name), with its tab chosen (Pattern_Click).
+		/// </summary>
+		private AKUZ.Client.ARMMainForm Workspace(string name, string context, string tab, Type pattern)
 		{
-			var arm = new AKUZ.Client.ARMMainForm(name, new List<AKUZ.Client.PatternARM>(), null, context);
+			var arm = new AKUZ.Client.ARMMainForm(name, new List<AKUZ.Client.PatternARM> { new AKUZ.Client.PatternARM(tab, pattern) }, pattern.Name, context) { Context = context };
 			arm.ArmData = new Dictionary<string, object>
 			{
 				{ "CurrentDate", LocalConfiguration.GetDateTime().Date },
 				{ "CurrentDivision", db.Post.Division },
 				{ "CurrentPost", db.Post }
 			};
-			pattern.ARMMainForm = arm;
-			arm.SelectPattern = pattern;
+			var button = arm.Controls.Find(pattern.Name, true).OfType<Button>().Single();
+			typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
 			return arm;
 		}
 

@@ -14,7 +14,7 @@ namespace AKUZ.Client
 
 		/// <summary>
 		/// The selected pass (ActiveMedPassedPattern's row) not handed back yet is handed back now: its return time
-		/// (ReturnPermissionDateTime, «сдан» in the list) is stored.
+		/// (ReturnPermissionDateTime, «сдан» in the list) is stored, and the list read again.
 		/// </summary>
 		public override void Action()
 		{
@@ -23,6 +23,7 @@ namespace AKUZ.Client
 				return;
 			permission.ReturnPermissionDateTime.Value = User.GetCurrentDateTime();
 			permission.Save();
+			Pattern.RefreshPattern();
 		}
 	}
 }
