@@ -9,7 +9,8 @@ using PriteTra.Processes.UI;
 // Added (no file of 001 declares it): the tab "Обратившиеся" of the admission department's ARM "ПДО"
 // (HospitalArmCreator.ReceptionWorkSpace). It lists the admission cases (EMERGENCY_EVENT) of the ARM's date in the
 // institution of the ARM's post that have no card number yet: the other side of HospitalisationPatientPattern
-// ("Поступившие"), which lists those that have one, with its condition. A double click opens the case.
+// ("Поступившие"), which lists those that have one, with its condition. A double click opens the case; «Принять нового
+// пациента» is enabled with no row chosen.
 namespace AKUZ.Client
 {
 	/// <summary>The day's admission cases not admitted yet.</summary>
@@ -72,6 +73,19 @@ namespace AKUZ.Client
 			IncomingStandardList.Initialize(param, true);
 			IncomingStandardList.RefreshList(true, true);
 			IncomingStandardList.InModalState = false;
+		}
+
+		/// <summary>
+		/// «Принять нового пациента» needs no chosen row, as in the division's incoming patients
+		/// (IncomingPatientInDivisionPattern.SetActionEnable).
+		/// </summary>
+		public override void SetActionEnable()
+		{
+			base.SetActionEnable();
+			foreach (var group in UpperMenu.Groups)
+				foreach (var item in group.Value.Items)
+					if (item.Type == typeof(TakeNewPatientAction))
+						item.Enabled = true;
 		}
 
 		private void ListView_SelectedIndexChanged(object sender, EventArgs e)
