@@ -54,5 +54,22 @@ namespace AKUZ.Client
             // InvalidCastException.
             get { return ((AkuzAppCtx)EventInstance.ApplicationContext).GetCurrentDateTime(); }
         }
+
+        /// <summary>
+        /// A child of the selected division card's mother (her stay's registration, as DispFromStatTalonPattern enables
+        /// the action) registered in its form, as the registration form's «Дети» list adds one
+        /// (MedicalcardRegistrationForm.ChildListView_OnAdd).
+        /// </summary>
+        public override void Action()
+        {
+            var registration = (SelectedObject as MOVEMENTS_DIVISION_CARD)?.Movement as MEDICALCARD_REGISTRATION;
+            if (registration == null)
+                return;
+            var childRegistration = (CHILD_REGISTRATION)PriteTra.Common.BaseObject.GetInstance(CHILD_REGISTRATION._Entity, true);
+            childRegistration.MedicalcardRegistration = registration;
+            childRegistration.EmergencyEvent = registration.EmergencyEvent;
+            childRegistration.MedCardNumber.Value = registration.MedCardNumber.Value;
+            PriteTra.Processes.UI.OpenFormProcess.Run(childRegistration, true, Context);
+        }
     }
 }
