@@ -73,5 +73,23 @@ namespace AKUZ.Client
             // the current employee's ID.
             get { return EventInstance == null ? false : EventInstance.DoctorID == EventInstance.ApplicationContext.CurrentEmployee.ID; }
         }
+
+        /// <summary>
+        /// Opens the appointment list (LIST_OF_DESTINATION) of the selected patient's case in the workspace's context:
+        /// the nurse's workspaces execute it, the doctors' correct it (HospitalARMSClientModule). A case without a list
+        /// gets a new one, as the list forms make it.
+        /// </summary>
+        public override void Action()
+        {
+            var card = SelectedObject as MOVEMENTS_DIVISION_CARD;
+            AMBULANCE_EVENT ambulanceEvent = card != null ? card.Movement.EmergencyEvent : ((AMBULANCE_CARD_RECORD)SelectedObject).AmbulanceEvent;
+            LIST_OF_DESTINATION list = ambulanceEvent.ListOfDestination;
+            if (list == null)
+            {
+                list = (LIST_OF_DESTINATION)ambulanceEvent.Apartment.GetInstance(LIST_OF_DESTINATION._Entity, true);
+                list.AmbulanceEvent = ambulanceEvent;
+            }
+            PriteTra.Processes.UI.OpenFormProcess.Run(list, true, Context, Pattern.ARMMainForm);
+        }
     }
 }

@@ -26,5 +26,14 @@ namespace AKUZ.Client
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
+
+		/// <summary>
+		/// Opens the temperature list of the selected patient's movement (the division card's case).
+		/// </summary>
+		public override void Action()
+		{
+			var card = (AKUZ.Entities.MOVEMENTS_DIVISION_CARD)SelectedObject;
+			OpenTemperatureList(card.Movement, card, Pattern.ARMMainForm);
+		}
     }
 }

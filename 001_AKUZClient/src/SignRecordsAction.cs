@@ -56,6 +56,18 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.DigiSign;
         #endregion
+
+        /// <summary>
+        /// Opens the unsigned records (UnsignedRecordsForm) of the selected case for the workspace's post
+        /// (PolyclinicARMsClientModule, context SignRecordsContext).
+        /// </summary>
+        public override void Action()
+        {
+            var process = PriteTra.Processes.UI.OpenFormProcess.Create(((AKUZ.Entities.MEDICAL_EXAMINATION_DATA)SelectedObject).AmbulanceEvent, true,
+                PolyclinicARMsClientModule.SignRecordsContext, Pattern.ARMMainForm);
+            process.SetParameterValue("CurrentPost", GetArmAttribute("CurrentPost"));
+            process.Run();
+        }
     }
     #endregion
 }

@@ -47,5 +47,15 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.MultyGraphes;
         #endregion
+
+        /// <summary>
+        /// Opens the temperature list of the movement of the selected route to operation (or of the planned operation's
+        /// route), with the movement's division card of the moment.
+        /// </summary>
+        public override void Action()
+        {
+            var route = SelectedObject as AKUZ.Entities.ROUTE_TO_OPERATION ?? ((AKUZ.Entities.PLANNED_OPERATION)SelectedObject).RouteToOperation;
+            OpenTemperatureList(route.Movement, ArmExtension.GetActualCard(route.Movement, CurrentDateTime), Pattern.ARMMainForm);
+        }
     }
 }

@@ -40,5 +40,15 @@ namespace AKUZ.Client
 		    }
 	    }
 		#endregion
+
+		/// <summary>
+		/// Opens the temperature list of the diary's case for the movement of its current division card.
+		/// </summary>
+		public override void Action()
+		{
+			base.Action();
+			var card = (AKUZ.Entities.MOVEMENTS_DIVISION_CARD)GetArmAttribute("CurrentCard");
+			MainAction.OpenTemperatureList(card.Movement, card, Pattern.ArmDataForm);
+		}
 	}
 }

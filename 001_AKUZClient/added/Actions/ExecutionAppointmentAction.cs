@@ -11,5 +11,13 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(ExecutionAppointmentAction));
+
+		/// <summary>Opens the execution of the day's appointments (ExecuteDestinationsCommonForm) of the workspace's division
+		/// for its post on its date; the patterns keep the action on without a selected patient.</summary>
+		public override void Action()
+		{
+			PriteTra.Processes.UI.OpenFormProcess.Run(new ExecuteDestinationsCommonForm((AKUZ.Entities.DIVISION)GetArmAttribute("CurrentDivision"),
+				(AKUZ.Entities.POST)GetArmAttribute("CurrentPost"), (System.DateTime)GetArmAttribute("CurrentDateTime")) { SchemaComponent = Pattern.ARMMainForm.SchemaComponent }, true);
+		}
 	}
 }
