@@ -49,5 +49,23 @@ namespace AKUZ.Client
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
+
+		/// <summary>
+		/// Adds a medical document to the post's examination of the selected patient's movement through the templates
+		/// (MedDocumentTemplatesForm), as the doctor's card form does: on a copy, kept and stored when the form asks.
+		/// </summary>
+		public override void Action()
+		{
+			var card = (AKUZ.Entities.MOVEMENTS_DIVISION_CARD)SelectedObject;
+			var examination = ArmExtension.GetExamination(card.Movement, (AKUZ.Entities.POST)GetArmAttribute("CurrentPost"));
+			var copy = (AKUZ.Entities.MEDICAL_EXAMINATION)examination?.Clone();
+			var form = new MedDocumentTemplatesForm(copy, null) { SchemaComponent = Pattern.ARMMainForm.SchemaComponent };
+			PriteTra.Processes.UI.OpenFormProcess.Run(form, true, owner: Pattern.ARMMainForm);
+			if (form.MergeClone)
+			{
+				examination.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.Overwrite);
+				ArmExtension.ArmSave(examination);
+			}
+		}
     }
 }

@@ -49,5 +49,18 @@ namespace AKUZ.Client
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
+
+		/// <summary>
+		/// Opens the vaccinations of the selected patient's card (VaccinationClientModule, context "Vaccination") for his case
+		/// and the post's examination in it, as the doctor's card form's «Назначение вакцинаций» does.
+		/// </summary>
+		public override void Action()
+		{
+			var card = (AKUZ.Entities.MOVEMENTS_DIVISION_CARD)SelectedObject;
+			var process = PriteTra.Processes.UI.OpenFormProcess.Create(card.Movement.EmergencyEvent.AmbulanceCard, true, "Vaccination", Pattern.ARMMainForm);
+			process.SetParameterValue("medical_examination", ArmExtension.GetExamination(card.Movement, (AKUZ.Entities.POST)GetArmAttribute("CurrentPost")));
+			process.SetParameterValue("ambulance_event", card.Movement.EmergencyEvent);
+			process.Run();
+		}
     }
 }

@@ -50,5 +50,13 @@ namespace AKUZ.Client
 			get;
 		}
 
+		/// <summary>
+		/// Opens the preferential recipes archive (PreferentialRecipesForm) of the selected patient.
+		/// </summary>
+		public override void Action()
+		{
+			var card = (AKUZ.Entities.MOVEMENTS_DIVISION_CARD)SelectedObject;
+			PriteTra.Processes.UI.OpenFormProcess.Run(new PreferentialRecipesForm { Patient = card.Movement.EmergencyEvent.AmbulanceCard.Patient, SchemaComponent = Pattern.ARMMainForm.SchemaComponent }, true);
+		}
     }
 }
