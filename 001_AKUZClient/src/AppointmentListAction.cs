@@ -83,13 +83,12 @@ namespace AKUZ.Client
         {
             var card = SelectedObject as MOVEMENTS_DIVISION_CARD;
             AMBULANCE_EVENT ambulanceEvent = card != null ? card.Movement.EmergencyEvent : ((AMBULANCE_CARD_RECORD)SelectedObject).AmbulanceEvent;
-            LIST_OF_DESTINATION list = ambulanceEvent.ListOfDestination;
-            if (list == null)
+            if (ambulanceEvent.ListOfDestination == null)
             {
-                list = (LIST_OF_DESTINATION)ambulanceEvent.Apartment.GetInstance(LIST_OF_DESTINATION._Entity, true);
-                list.AmbulanceEvent = ambulanceEvent;
+                ambulanceEvent.ListOfDestination = (LIST_OF_DESTINATION)ambulanceEvent.Apartment.GetInstance(LIST_OF_DESTINATION._Entity, true);
+                ambulanceEvent.ListOfDestination.AmbulanceEvent = ambulanceEvent;
             }
-            PriteTra.Processes.UI.OpenFormProcess.Run(list, true, Context, Pattern.ARMMainForm);
+            PriteTra.Processes.UI.OpenFormProcess.Run(ambulanceEvent.ListOfDestination, true, Context, Pattern.ARMMainForm);
         }
     }
 }
