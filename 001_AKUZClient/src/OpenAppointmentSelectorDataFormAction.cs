@@ -65,5 +65,19 @@ namespace AKUZ.Client
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
+
+        /// <summary>
+        /// Makes appointments (AppointmentSelectorForm, context "NewAppointment") for the post's examination of today in the
+        /// diary's episode, as the examination form's «Назначения» does; the diary keeps them (SetDirty).
+        /// </summary>
+        public override void Action()
+        {
+            base.Action();
+            var examination = ArmExtension.GetLastTodayExamination((MEDICAL_EXAMINATION_DATA)GetArmAttribute("CurrentMEData"), (POST)GetArmAttribute("CurrentPost"), CurrentDate);
+            var form = new AppointmentSelectorForm(examination.MedicalRecordID.Value, examination.AmbulanceEvent, ((RESOURCE)examination.Post).Division,
+                examination.Post, examination.ExaminationDate.Value, null, null, null, null, null) { SchemaComponent = Pattern.ArmDataForm.SchemaComponent };
+            PriteTra.Processes.UI.OpenFormProcess.Create(form, true, "NewAppointment", Pattern).Run();
+            SetDirty();
+        }
     }
 }

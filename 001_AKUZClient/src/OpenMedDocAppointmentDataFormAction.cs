@@ -67,5 +67,23 @@ namespace AKUZ.Client
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
+
+        /// <summary>
+        /// Adds a medical document to the post's examination of today in the diary's episode through the templates
+        /// (MedDocumentTemplatesForm), as the doctor's card form does: on a copy, kept when the form asks (SetDirty).
+        /// </summary>
+        public override void Action()
+        {
+            base.Action();
+            var examination = ArmExtension.GetLastTodayExamination((MEDICAL_EXAMINATION_DATA)GetArmAttribute("CurrentMEData"), (POST)GetArmAttribute("CurrentPost"), CurrentDate);
+            var copy = (MEDICAL_EXAMINATION)examination?.Clone();
+            var form = new MedDocumentTemplatesForm(copy, Pattern) { SchemaComponent = Pattern.ArmDataForm.SchemaComponent };
+            PriteTra.Processes.UI.OpenFormProcess.Run(form, true, owner: Pattern);
+            if (form.MergeClone)
+            {
+                examination.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.Overwrite);
+                SetDirty();
+            }
+        }
     }
 }

@@ -51,5 +51,25 @@ namespace AKUZ.Client
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
 
+        /// <summary>
+        /// Opens the vaccinations of the patient's card (VaccinationClientModule, context "Vaccination") for the post's
+        /// examination of today in the diary's episode, as the doctor's card form's «Назначение вакцинаций» does: on a
+        /// copy, kept when the vaccinations give a result (SetDirty).
+        /// </summary>
+        public override void Action()
+        {
+            base.Action();
+            var examination = ArmExtension.GetLastTodayExamination((MEDICAL_EXAMINATION_DATA)GetArmAttribute("CurrentMEData"), (POST)GetArmAttribute("CurrentPost"), CurrentDate);
+            var copy = (MEDICAL_EXAMINATION)examination.Clone();
+            var process = PriteTra.Processes.UI.OpenFormProcess.Create(copy.AmbulanceEvent.AmbulanceCard, true, "Vaccination", Pattern);
+            process.SetParameterValue("medical_examination", copy);
+            process.SetParameterValue("ambulance_event", copy.AmbulanceEvent);
+            if (process.Run()[process] != null)
+            {
+                examination.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.Overwrite);
+                SetDirty();
+            }
+        }
+
     }
 }
