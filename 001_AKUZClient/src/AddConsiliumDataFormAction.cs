@@ -59,5 +59,23 @@ namespace AKUZ.Client
                 return AKUZ.Client.Properties.Resources.AddPatientDataForm_16x16;
             }
         }
+
+        /// <summary>
+        /// Adds a consilium (CONSILIUM) to the case of the workspace by its post at the current time, filled in its form
+        /// (ConsiliumForm); the form stores it, and the diary shows it.
+        /// </summary>
+        public override void Action()
+        {
+            var ambulanceEvent = DataObject as AKUZ.Entities.AMBULANCE_EVENT;
+            if (ambulanceEvent == null)
+                return;
+            var consilium = (AKUZ.Entities.CONSILIUM)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.CONSILIUM._Entity, true);
+            consilium.AmbulanceEvent = ambulanceEvent.GetTheSame<AKUZ.Entities.AMBULANCE_EVENT>(consilium.Apartment);
+            consilium.Post = GetArmAttribute("CurrentPost") as AKUZ.Entities.POST;
+            consilium.PostingDate.Value = CurrentDate;
+            consilium.ConsiliumTime.Value = CurrentDateTime;
+            if (PriteTra.Processes.UI.OpenFormProcess.Run(consilium, true, Context, Pattern) != null)
+                RefreshData();
+        }
     }
 }

@@ -52,5 +52,23 @@ namespace AKUZ.Client
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
 
+        /// <summary>
+        /// Adds a result of diagnostics (DIAGNOSTICS_RESULTS) to the case of the workspace by its post, filled in the
+        /// result's form (DiagnosticsClientModule opens it without a context of its own); the form stores it.
+        /// </summary>
+        public override void Action()
+        {
+            var ambulanceEvent = DataObject as AMBULANCE_EVENT;
+            if (ambulanceEvent == null)
+                return;
+            var result = (DIAGNOSTICS_RESULTS)PriteTra.Common.BaseObject.GetInstance(DIAGNOSTICS_RESULTS._Entity, true);
+            result.AmbulanceEvent = ambulanceEvent.GetTheSame<AMBULANCE_EVENT>(result.Apartment);
+            result.AmbulanceCard = result.AmbulanceEvent.AmbulanceCard;
+            result.Post = GetArmAttribute("CurrentPost") as POST;
+            result.Division = result.Post?.Division;
+            result.PostingDate.Value = CurrentDate.Date;
+            if (PriteTra.Processes.UI.OpenFormProcess.Run(result, true, null, Pattern) != null)
+                RefreshData();
+        }
     }
 }

@@ -62,5 +62,36 @@ namespace AKUZ.Client
             // Icon shown for this action in the events menu.
             get { return Properties.Resources.SelectedUsersFactsAnamnesis; }
         }
+
+        /// <summary>
+        /// Cancels the selected route to diagnostics: a cancellation (CANCEL_DIAGNOSTICS) joined to the route both ways as
+        /// "cancelled by" (the link the cancelled studies' tab lists), filled in its form, as the intoxication case's form
+        /// cancels a route (IntoxicationEventForm); the route is stored with it when the form gives it back.
+        /// </summary>
+        public override void Action()
+        {
+            ROUTE_TO_DIAGNOSTICS route = SelectedObject as ROUTE_TO_DIAGNOSTICS;
+            if (route == null)
+                return;
+            var routeClone = (ROUTE_TO_DIAGNOSTICS)route.Clone();
+            var cancel = (CANCEL_DIAGNOSTICS)PriteTra.Common.BaseObject.GetInstance(CANCEL_DIAGNOSTICS._Entity, true);
+            cancel.AmbulanceEvent = routeClone.AmbulanceEvent.GetTheSame<AMBULANCE_EVENT>(cancel.Apartment);
+            cancel.PostingDate.Value = ArmDateTime.Date;
+            var relation = (MEDICAL_RECORD_RELATIONSHIP)routeClone.Relationships.AddNewChild();
+            relation.MedicalRecordLink = cancel;
+            relation.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType._3;
+            var cancelRelation = (MEDICAL_RECORD_RELATIONSHIP)cancel.Relationships.AddNewChild();
+            cancelRelation.MedicalRecordLink = routeClone;
+            cancelRelation.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType._3;
+            cancel = PriteTra.Processes.UI.OpenFormProcess.Run(cancel, true, Context, Pattern,
+                new PriteTra.Expression.Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords)) as CANCEL_DIAGNOSTICS;
+            if (cancel != null)
+            {
+                route.MergeFrom(routeClone, PriteTra.Common.MergeOverwriteMode.Overwrite);
+                route.AmbulanceEvent.AmbulanceRecords.Add(cancel);
+                ArmExtension.ArmSave(route, ArmExtension.ArmSaveMode.Merge);
+                Pattern.RefreshPattern();
+            }
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using AKUZ.Entities;
 
 namespace AKUZ.Client
 {
@@ -27,6 +28,18 @@ namespace AKUZ.Client
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
+		}
+
+		/// <summary>
+		/// Opens the anesthesiological care cards of the selected patient's movement (AnesthesiologicalCardListForm),
+		/// where a card is added (Insert), opened or deleted.
+		/// </summary>
+		public override void Action()
+		{
+			MOVEMENT movement = (SelectedObject as AMBULANCE_CARD_RECORD)?.Movement ?? (SelectedObject as MOVEMENTS_DIVISION_CARD)?.Movement
+				?? SelectedRouteToOperation?.Movement;
+			if (movement != null)
+				PriteTra.Processes.UI.OpenFormProcess.Run(new AnesthesiologicalCardListForm { movement = movement }, true, Context, Pattern);
 		}
     }
 }

@@ -2,6 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.CompilerServices;
+using AKUZ.Entities;
+using PriteTra.Common;
+using PriteTra.Processes.UI;
+using VCLib.Common;
 
 namespace AKUZ.Client
 {
@@ -20,7 +24,7 @@ namespace AKUZ.Client
 		private DateTime CurrentDateTime
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get;
+			get { return (DateTime)GetArmAttribute("CurrentDateTime"); }
 		}
 
 		/// <summary>
@@ -52,6 +56,31 @@ namespace AKUZ.Client
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
+		}
+
+		/// <summary>
+		/// Opens the doctor's diary of the case of the selected operation at the patient's actual division card, as a
+		/// double click on the row does in the anesthetist's workspace; the card is stored when the diary gives back
+		/// the case.
+		/// </summary>
+		public override void Action()
+		{
+			MOVEMENTS_DIVISION_CARD card = ArmExtension.GetActualCard(SelectedRouteToOperation, CurrentDateTime);
+			if (card == null)
+				return;
+			MOVEMENTS_DIVISION_CARD cardClone = (MOVEMENTS_DIVISION_CARD)card.Clone();
+			ArmDataForm form = CreateArmDataForm.DoctorDiaryForm(cardClone.Movement.EmergencyEvent, Pattern.ARMMainForm.SchemaComponent, Context, null);
+			form.KeyOfUnique = cardClone.MedicalEpisodeID.Value.ToString();
+			foreach (var item in Pattern.ARMMainForm.ArmData)
+				form.DataFormAttribute.Add(item.Key, item.Value);
+			form.SetArmAttribute("CurrentCard", cardClone);
+			Process process = OpenFormProcess.Create(form, true, Context, Pattern.ARMMainForm);
+			if (process.Run()[process] is EMERGENCY_EVENT)
+			{
+				card.MergeFrom(cardClone, MergeOverwriteMode.Overwrite);
+				ArmExtension.ArmSave(card, ArmExtension.ArmSaveMode.Merge);
+				Pattern.RefreshPattern();
+			}
 		}
     }
 }

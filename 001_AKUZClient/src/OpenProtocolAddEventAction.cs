@@ -1,6 +1,10 @@
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
+using AKUZ.Entities;
+using PriteTra.Common;
+using PriteTra.Expression;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Client
 {
@@ -26,5 +30,37 @@ namespace AKUZ.Client
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
+
+        /// <summary>
+        /// Adds an event (OPERATION_STAGE_EVENT) to the actual stage of the protocol of the selected operation: chosen
+        /// from the stage's events, then filled in its form, as the operating room's workplace adds one
+        /// (OperationRoomWorkPlaceForm, Insert); the protocol is stored when the form gives the event back.
+        /// </summary>
+        public override void Action()
+        {
+            OPERATION_PROTOCOL protocol = SelectedRouteToOperation?.OperationProtocol;
+            if (protocol == null)
+                return;
+            var protocolClone = (OPERATION_PROTOCOL)protocol.Clone();
+            OPERATION_PROTOCOL_STAGE stage = protocolClone.GetActualStage();
+            if (stage == null)
+                return;
+            using (var form = new SelectOperationStageEventForm(stage))
+            {
+                if (form.ShowDialog() != DialogResult.OK)
+                    return;
+                var stageEvent = (OPERATION_STAGE_EVENT)stage.OperationStageEvents.AddNewChild();
+                stageEvent.StageEventName.Value = form.selectOSE.EventName.Value;
+                stageEvent.BarCode.Value = form.selectOSE.BarCode.Value;
+                stageEvent.PostingTime.Value = ArmDateTime;
+                stageEvent.Post = ArmPost;
+                if (OpenFormProcess.Run(stageEvent, true, (string)null, Pattern, (Path)null) is OPERATION_STAGE_EVENT)
+                {
+                    protocol.MergeFrom(protocolClone, MergeOverwriteMode.Overwrite);
+                    ArmExtension.ArmSave(protocol, ArmExtension.ArmSaveMode.Merge);
+                    Pattern.RefreshPattern();
+                }
+            }
+        }
     }
 }

@@ -1,6 +1,9 @@
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.CompilerServices;
+using AKUZ.Entities;
+using PriteTra.Common;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Client
 {
@@ -26,5 +29,24 @@ namespace AKUZ.Client
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
+
+        /// <summary>
+        /// Opens the change of the stages of the protocol of the selected operation on a copy, as the dashboard of the
+        /// protocol is opened (RouteToOperationFormNew); the protocol is stored when the form gives it back.
+        /// </summary>
+        public override void Action()
+        {
+            OPERATION_PROTOCOL protocol = SelectedRouteToOperation?.OperationProtocol;
+            if (protocol == null)
+                return;
+            var protocolClone = (OPERATION_PROTOCOL)protocol.Clone();
+            var form = new OperationProtocolChangeStepForm { DataObject = protocolClone, SchemaComponent = Pattern.ARMMainForm.SchemaComponent };
+            if (OpenFormProcess.Run(form, true, Context, Pattern) is OPERATION_PROTOCOL)
+            {
+                protocol.MergeFrom(protocolClone, MergeOverwriteMode.Overwrite);
+                ArmExtension.ArmSave(protocol, ArmExtension.ArmSaveMode.Merge);
+                Pattern.RefreshPattern();
+            }
+        }
     }
 }

@@ -21,6 +21,9 @@ namespace AKUZ.Client
 
     using VCLib.WinForms.Extensions;
     using VCLib.Reporting;
+    using AKUZ.Entities;
+    using PriteTra.Common;
+    using PriteTra.Processes.UI;
 
     /// <summary>
     /// Действия для формы "Протокол обращения"
@@ -43,5 +46,32 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.notesCorrection;
         #endregion
+
+        /// <summary>
+        /// Closes the protocol of the selected operation: the close form on a copy with the post, the time and reason 1
+        /// preset, then the actual stage ends with it, as the protocol's form closes it (OperationProtocolForm).
+        /// </summary>
+        public override void Action()
+        {
+            OPERATION_PROTOCOL protocol = SelectedRouteToOperation?.OperationProtocol;
+            if (protocol == null)
+                return;
+            var protocolClone = (OPERATION_PROTOCOL)protocol.Clone();
+            protocolClone.ClosePost = ArmPost;
+            protocolClone.CloseDateTime.Value = ArmDateTime;
+            protocolClone.CloseReason.Value = 1;
+            protocolClone = OpenFormProcess.Run(protocolClone, true, "CloseProtocol") as OPERATION_PROTOCOL;
+            if (protocolClone == null)
+                return;
+            OPERATION_PROTOCOL_STAGE stage = protocolClone.GetActualStage(false, false);
+            if (stage != null)
+            {
+                stage.ClosePost = protocolClone.ClosePost;
+                stage.EndTime.Value = protocolClone.CloseDateTime.Value;
+            }
+            protocol.MergeFrom(protocolClone, MergeOverwriteMode.Overwrite);
+            ArmExtension.ArmSave(protocol, ArmExtension.ArmSaveMode.Merge);
+            Pattern.RefreshPattern();
+        }
     }
 }

@@ -19,6 +19,7 @@ namespace AKUZ.Client
 
     using VCLib.WinForms.Extensions;
     using VCLib.Reporting;
+    using AKUZ.Entities;
 
     /// <summary>
     /// Действия для формы "Протокол обращения"
@@ -36,5 +37,24 @@ namespace AKUZ.Client
         /// </summary>
         public static string GroupName { get; } = GetFromGroupAttribute(typeof(ProtocolOpenDashAction));
         #endregion
+
+        /// <summary>
+        /// Opens the dashboard of the protocol of the selected operation on a copy, as the route's form does
+        /// (RouteToOperationFormNew's RoadMapbutton_Click); the protocol is stored when the dashboard gives it back.
+        /// </summary>
+        public override void Action()
+        {
+            OPERATION_PROTOCOL protocol = SelectedRouteToOperation?.OperationProtocol;
+            if (protocol == null)
+                return;
+            var protocolClone = (OPERATION_PROTOCOL)protocol.Clone();
+            var form = new OperationProtocolDashForm { DataObject = protocolClone, SchemaComponent = Pattern.ARMMainForm.SchemaComponent };
+            if (PriteTra.Processes.UI.OpenFormProcess.Run(form, true, Context, Pattern) is OPERATION_PROTOCOL)
+            {
+                protocol.MergeFrom(protocolClone, PriteTra.Common.MergeOverwriteMode.Overwrite);
+                ArmExtension.ArmSave(protocol, ArmExtension.ArmSaveMode.Merge);
+                Pattern.RefreshPattern();
+            }
+        }
     }
 }

@@ -57,5 +57,30 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.BreastFeed;
         #endregion
+
+        /// <summary>
+        /// Refers the selected patient's case to the medical commission (REK_REFFERAL) by the workspace's post, with the
+        /// diagnosis of the selected division card, filled in the referral's form (RekRefferalForm), as the examination
+        /// card refers one (DoctorInspectCardFormNew's REKRefferal_onclick); the form stores it.
+        /// </summary>
+        public override void Action()
+        {
+            AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedEvent;
+            if (ambulanceEvent == null)
+                return;
+            var rekRefferal = (AKUZ.Entities.REK_REFFERAL)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.REK_REFFERAL._Entity, true);
+            rekRefferal.AmbulanceEvent = ambulanceEvent.GetTheSame<AKUZ.Entities.AMBULANCE_EVENT>(rekRefferal.Apartment);
+            rekRefferal.Post = ArmPost;
+            rekRefferal.ReferralDate.Value = CurrentDate;
+            rekRefferal.PostingDate.Value = CurrentDate;
+            var card = SelectedObject as AKUZ.Entities.MOVEMENTS_DIVISION_CARD;
+            if (card != null)
+            {
+                rekRefferal.MkbCode.Value = card.Mkb.Value;
+                rekRefferal.Diagnosis.Value = card.Diagnosis.Value;
+            }
+            if (PriteTra.Processes.UI.OpenFormProcess.Run(rekRefferal, true, "REKAuditLogClientModule", Pattern) != null)
+                Pattern.RefreshPattern();
+        }
     }
 }

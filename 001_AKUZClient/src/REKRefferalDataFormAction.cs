@@ -43,5 +43,24 @@ namespace AKUZ.Client
 			}
 		}
 		#endregion
+
+		/// <summary>
+		/// Refers the case of the workspace to the medical commission (REK_REFFERAL) by the workspace's post, filled in the
+		/// referral's form (RekRefferalForm), as the examination card refers one (DoctorInspectCardFormNew's
+		/// REKRefferal_onclick); the form stores it.
+		/// </summary>
+		public override void Action()
+		{
+			var ambulanceEvent = DataObject as AKUZ.Entities.AMBULANCE_EVENT;
+			if (ambulanceEvent == null)
+				return;
+			var rekRefferal = (AKUZ.Entities.REK_REFFERAL)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.REK_REFFERAL._Entity, true);
+			rekRefferal.AmbulanceEvent = ambulanceEvent.GetTheSame<AKUZ.Entities.AMBULANCE_EVENT>(rekRefferal.Apartment);
+			rekRefferal.Post = GetArmAttribute("CurrentPost") as AKUZ.Entities.POST;
+			rekRefferal.ReferralDate.Value = CurrentDate.Date;
+			rekRefferal.PostingDate.Value = CurrentDate.Date;
+			if (PriteTra.Processes.UI.OpenFormProcess.Run(rekRefferal, true, "REKAuditLogClientModule", Pattern) != null)
+				RefreshData();
+		}
 	}
 }

@@ -37,5 +37,29 @@ namespace AKUZ.Client
         /// Initialized once when the type is first used.
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.notesWhistle;
+
+        /// <summary>
+        /// Registers the events of the actual stage of the protocol of the selected operation in the nurse's stage form
+        /// (NurseStageExecuteForm, which OperationBlockClientModule opens for a stage in the nurses' context) on a copy;
+        /// the protocol is stored when the form gives the stage back.
+        /// </summary>
+        public override void Action()
+        {
+            AKUZ.Entities.OPERATION_PROTOCOL protocol = SelectedRouteToOperation?.OperationProtocol;
+            if (protocol == null)
+                return;
+            var protocolClone = (AKUZ.Entities.OPERATION_PROTOCOL)protocol.Clone();
+            AKUZ.Entities.OPERATION_PROTOCOL_STAGE stage = protocolClone.GetActualStage();
+            if (stage == null)
+                return;
+            VCLib.Common.Process process = PriteTra.Processes.UI.OpenFormProcess.Create(stage, true, "NurseWorkSpace", Pattern);
+            process.SetParameterValue("CurrentPost", ArmPost);
+            if (process.Run()[process] != null)
+            {
+                protocol.MergeFrom(protocolClone, PriteTra.Common.MergeOverwriteMode.Overwrite);
+                ArmExtension.ArmSave(protocol, ArmExtension.ArmSaveMode.Merge);
+                Pattern.RefreshPattern();
+            }
+        }
     }
 }

@@ -22,6 +22,7 @@ namespace AKUZ.Client
 
     using VCLib.WinForms.Extensions;
     using VCLib.Reporting;
+    using AKUZ.Entities;
 
     /// <summary>
     /// Действия для формы "Протокол обращения"
@@ -56,5 +57,27 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.icoiconsweets308;
         #endregion
+
+        /// <summary>
+        /// Opens the selected route to diagnostics (or the route of the selected result) in its form, on a copy that is
+        /// taken into the list when the form gives it back.
+        /// </summary>
+        public override void Action()
+        {
+            var route = SelectedObject as ROUTE_TO_DIAGNOSTICS;
+            if (route == null && SelectedObject is DIAGNOSTICS_RESULTS result)
+            {
+                var routes = DoctorInspectCardFormNew.GetTypedRelationshipLinkList<ROUTE_TO_DIAGNOSTICS>(result.Relationships);
+                route = routes.Count > 0 ? (ROUTE_TO_DIAGNOSTICS)routes[0].MedicalRecordLink : null;
+            }
+            if (route == null)
+                return;
+            var routeClone = (ROUTE_TO_DIAGNOSTICS)route.Clone();
+            if (PriteTra.Processes.UI.OpenFormProcess.Run(routeClone, true, Context, Pattern) != null)
+            {
+                route.MergeFrom(routeClone, PriteTra.Common.MergeOverwriteMode.Overwrite);
+                Pattern.RefreshPattern();
+            }
+        }
     }
 }

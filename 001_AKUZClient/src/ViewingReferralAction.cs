@@ -34,5 +34,16 @@ namespace AKUZ.Client
                 return AKUZ.Client.Properties.Resources.PolyclinicList_16x16;
             }
         }
+
+        /// <summary>
+        /// Shows the selected referral to hospitalisation in its form (the referral's form of DoctorClientModule, as the
+        /// commission's workspace opens it), read only.
+        /// </summary>
+        public override void Action()
+        {
+            var referral = SelectedObject as AKUZ.Entities.HOSPITALIZATION_REFERRAL;
+            if (referral != null)
+                PriteTra.Processes.UI.OpenFormProcess.Run(referral, true, "HospitalRefferalNew", Pattern, null, true);
+        }
     }
 }

@@ -57,5 +57,23 @@ namespace AKUZ.Client
 			}
 		}
         #endregion
+
+		/// <summary>
+		/// Creates a record of the diagnostics of vision (VISION_DIAGNOSTICS) in the case of the workspace by its post,
+		/// filled in its form (VisionDiagnosticsForm, which VisionDiagnosticsClientModule opens); the form stores it.
+		/// </summary>
+		public override void Action()
+		{
+			var ambulanceEvent = DataObject as AKUZ.Entities.AMBULANCE_EVENT;
+			if (ambulanceEvent == null)
+				return;
+			var record = (AKUZ.Entities.VISION_DIAGNOSTICS)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.VISION_DIAGNOSTICS._Entity, true);
+			record.AmbulanceEvent = ambulanceEvent.GetTheSame<AKUZ.Entities.AMBULANCE_EVENT>(record.Apartment);
+			record.AmbulanceCard = record.AmbulanceEvent.AmbulanceCard;
+			record.Post = GetArmAttribute("CurrentPost") as AKUZ.Entities.POST;
+			record.PostingDate.Value = CurrentDateTime;
+			if (PriteTra.Processes.UI.OpenFormProcess.Run(record, true, Context, Pattern) != null)
+				RefreshData();
+		}
     }
 }
