@@ -61,5 +61,28 @@ namespace AKUZ.Client
             // Icon shown for this action in the events menu.
             get { return Properties.Resources.ViewAnamnesis; }
         }
+
+        /// <summary>
+        /// Adds services to the case of the selected result of diagnostics: the case, on a copy, in the paid services'
+        /// form of the case (context "paid_service"), as the result's form adds them (DiagnosticsResultForm's
+        /// ServiceAddlinkLabel_LinkClicked); a closed case takes none.
+        /// </summary>
+        public override void Action()
+        {
+            var result = SelectedObject as DIAGNOSTICS_RESULTS;
+            if (result?.AmbulanceEvent == null)
+                return;
+            if (!result.AmbulanceEvent.CloseDate.IsNull)
+            {
+                MessageBox.Show("Добавление услуги запрещено.Случай закрыт", "Информация", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            var editEvent = (AMBULANCE_EVENT)result.AmbulanceEvent.Clone();
+            if (PriteTra.Processes.UI.OpenFormProcess.Run(editEvent, true, "paid_service", Pattern) is AMBULANCE_EVENT)
+            {
+                result.AmbulanceEvent.MergeFrom(editEvent, PriteTra.Common.MergeOverwriteMode.Overwrite);
+                Pattern.RefreshPattern();
+            }
+        }
     }
 }

@@ -59,8 +59,9 @@ namespace AKUZ.Client
         #endregion
 
         /// <summary>
-        /// Opens the selected route to diagnostics (or the route of the selected result) in its form, on a copy that is
-        /// taken into the list when the form gives it back.
+        /// Opens the selected route to diagnostics (or the route of the selected result) in its form (RouteToDiagnosticsForm,
+        /// which DiagnosticsClientModule opens for a route without a context), on a copy that is taken into the list when
+        /// the form gives it back.
         /// </summary>
         public override void Action()
         {
@@ -73,7 +74,7 @@ namespace AKUZ.Client
             if (route == null)
                 return;
             var routeClone = (ROUTE_TO_DIAGNOSTICS)route.Clone();
-            if (PriteTra.Processes.UI.OpenFormProcess.Run(routeClone, true, Context, Pattern) != null)
+            if (PriteTra.Processes.UI.OpenFormProcess.Run(routeClone, true, (string)null, Pattern) != null)
             {
                 route.MergeFrom(routeClone, PriteTra.Common.MergeOverwriteMode.Overwrite);
                 Pattern.RefreshPattern();
