@@ -28,5 +28,16 @@ namespace AKUZ.Client
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	        get;
         }
+
+        /// <summary>
+        /// Opens the ambulance card of the chosen row's patient, as the card search opens it (a copy, modal); the
+        /// workspace's module gives the card its form (AmbulanceCardForm).
+        /// </summary>
+        public override void Action()
+        {
+            AKUZ.Entities.AMBULANCE_CARD card = SelectedAmbulanceCard;
+            if (card != null)
+                PriteTra.Processes.UI.OpenFormProcess.Run(card.Clone(), true, Context);
+        }
     }
 }

@@ -46,5 +46,15 @@ namespace AKUZ.Client
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
 
+
+        /// <summary>
+        /// Opens the ambulance card of the diary's case (a copy, modal), as OpenAmbulanceCardAction does.
+        /// </summary>
+        public override void Action()
+        {
+            AMBULANCE_CARD card = (DataObject as EVENT_BASE)?.AmbulanceCard;
+            if (card != null)
+                PriteTra.Processes.UI.OpenFormProcess.Run(card.Clone(), true, Context);
+        }
     }
 }

@@ -45,6 +45,25 @@ namespace AKUZ.Client
         public static Image Icon { get; } = Properties.Resources.PersonIn;
 
         #endregion
+
+        /// <summary>
+        /// Puts the chosen row's patient on the dispensary registry: the dispensary form (DISPANSERISATION_INIT) of
+        /// the case's last examination data, made from it when it has none (ArmExtension.CreateDispanserisationInit),
+        /// opens on a copy, as the diagnosis form does it (CardLinkDiagnosisPolyclinicForm).
+        /// </summary>
+        public override void Action()
+        {
+            var currentDate = (System.DateTime)GetArmAttribute("CurrentDate");
+            AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedAmbulanceEvent;
+            if (ambulanceEvent == null && SelectedAmbulanceCard != null)
+                ambulanceEvent = ArmExtension.FindOpenEvent(SelectedAmbulanceCard, currentDate);
+            var meData = (ambulanceEvent == null ? null : ArmExtension.GetLastMEData(ambulanceEvent))?.Clone() as AKUZ.Entities.MEDICAL_EXAMINATION_DATA;
+            if (meData == null)
+                return;
+            AKUZ.Entities.DISPANSERISATION_INIT dispanserisationInit = meData.CurrentDispanserisationInit ?? ArmExtension.CreateDispanserisationInit(meData, currentDate);
+            if (dispanserisationInit != null)
+                PriteTra.Processes.UI.OpenFormProcess.Run(dispanserisationInit, true, Context);
+        }
     }
 
 }

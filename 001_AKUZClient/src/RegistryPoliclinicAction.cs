@@ -56,5 +56,14 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; }
         #endregion
+
+        /// <summary>
+        /// Opens the registry's card search (OpenRegistryFormProcess, Регистратура › Поиск карты) with the chosen
+        /// entry, as the booking screens open it.
+        /// </summary>
+        public override void Action()
+        {
+            new VCLib.Common.Process("OpenRegistryFormProcess", SelectedObject as AKUZ.Entities.ENTRY_BASE).Run();
+        }
     }
 }

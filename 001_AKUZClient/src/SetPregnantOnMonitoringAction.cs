@@ -47,5 +47,22 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.PlusGreen;
         #endregion
+
+        /// <summary>
+        /// Puts the chosen pregnancy on monitoring: a new monitoring record (MONITORED_PREGNANT_RECORDS) of the
+        /// workspace's date and post opens in the module's reason form (context SetActiveMonitoring), whose OK
+        /// stores it.
+        /// </summary>
+        public override void Action()
+        {
+            var dispanserisation = SelectedObject as AKUZ.Entities.PREGNANT_DISPANSERISATION;
+            if (dispanserisation == null)
+                return;
+            var record = (AKUZ.Entities.MONITORED_PREGNANT_RECORDS)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.MONITORED_PREGNANT_RECORDS._Entity, true);
+            record.PregnantDispanserisation = dispanserisation.GetTheSame<AKUZ.Entities.PREGNANT_DISPANSERISATION>(record.Apartment);
+            record.RecordDate.Value = CurrentDate;
+            record.Post = ((AKUZ.Entities.POST)GetArmAttribute("CurrentPost"))?.GetTheSame<AKUZ.Entities.POST>(record.Apartment);
+            PriteTra.Processes.UI.OpenFormProcess.Run(record, true, PolyclinicARMsClientModule.SetActiveMonitoring);
+        }
     }
 }

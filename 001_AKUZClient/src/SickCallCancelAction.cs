@@ -45,5 +45,16 @@ namespace AKUZ.Client
         public static Image Icon { get; } = Properties.Resources.CancelError;
 
         #endregion
+
+        /// <summary>
+        /// Cancels the chosen home call: the home-call module's process (CancelSickCall) opens a new cancellation
+        /// of the call.
+        /// </summary>
+        public override void Action()
+        {
+            var accept = SelectedObject as AKUZ.Entities.SICK_CALL_ACCEPT_LINK;
+            if (accept?.SickCallBase != null)
+                new VCLib.Common.Process("CancelSickCall", accept.SickCallBase).Run();
+        }
     }
 }

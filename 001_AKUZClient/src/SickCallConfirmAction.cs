@@ -44,5 +44,16 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.CaseAccept;
         #endregion
+
+        /// <summary>
+        /// Confirms the visit of the chosen home call: the home-call module's process (SickCallConfirm) opens a
+        /// new confirmation of the call, or says when and by whom it was confirmed.
+        /// </summary>
+        public override void Action()
+        {
+            var accept = SelectedObject as AKUZ.Entities.SICK_CALL_ACCEPT_LINK;
+            if (accept?.SickCallBase != null)
+                new VCLib.Common.Process(SickCallModule.SickCallConfirmProcessName, accept.SickCallBase).Run();
+        }
     }
 }

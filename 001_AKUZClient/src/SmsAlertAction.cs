@@ -40,6 +40,19 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.SendMail;
         #endregion
+
+        /// <summary>
+        /// Opens a new SMS to the chosen row's patient in the workspace's SMS form (SMSForm), which stores it.
+        /// </summary>
+        public override void Action()
+        {
+            AKUZ.Entities.AMBULANCE_CARD card = SelectedAmbulanceCard;
+            if (card == null)
+                return;
+            var sms = (AKUZ.Entities.SMS)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.SMS._Entity, true);
+            sms.Patient = card.Patient.GetTheSame<AKUZ.Entities.PATIENT>(sms.Apartment);
+            PriteTra.Processes.UI.OpenFormProcess.Run(sms, true, Context);
+        }
     }
     #endregion
 }

@@ -11,5 +11,22 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(CreatePregnantDispanserisationAction));
+
+		/// <summary>
+		/// Opens the pregnancy card (PREGNANT_DISPANSERISATION) of the chosen row's case, made from its last
+		/// examination data when it has none (ArmExtension.CreateAndOpenPregnantDispanserisation); a patient's row
+		/// takes the patient's open case.
+		/// </summary>
+		public override void Action()
+		{
+			var currentDate = (System.DateTime)GetArmAttribute("CurrentDate");
+			AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedAmbulanceEvent;
+			if (ambulanceEvent == null && SelectedAmbulanceCard != null)
+				ambulanceEvent = ArmExtension.FindOpenEvent(SelectedAmbulanceCard, currentDate);
+			AKUZ.Entities.MEDICAL_EXAMINATION_DATA meData = ambulanceEvent == null ? null : ArmExtension.GetLastMEData(ambulanceEvent);
+			if (meData == null)
+				return;
+			ArmExtension.CreateAndOpenPregnantDispanserisation(ambulanceEvent, meData, currentDate, (AKUZ.Entities.POST)GetArmAttribute("CurrentPost"), Context, string.Empty, Pattern);
+		}
 	}
 }

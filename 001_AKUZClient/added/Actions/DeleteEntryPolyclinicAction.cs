@@ -11,5 +11,19 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(DeleteEntryPolyclinicAction));
+
+		/// <summary>
+		/// Takes the chosen entry out of the queue: asks the reason and deletes the entry through the server's
+		/// delete process, as a case's entry is deleted (IncludeEventForm.DeleteEntry).
+		/// </summary>
+		public override void Action()
+		{
+			var entry = SelectedObject as AKUZ.Entities.ENTRY_BASE;
+			if (entry == null)
+				return;
+			var deleteForm = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry);
+			if (deleteForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+				PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(entry.GetTheSame<AKUZ.Entities.ENTRY_BASE>(null), true, 1, null, deleteForm.ReasonTextBox.Text, deleteForm.TypeDeleteReason).Run();
+		}
 	}
 }

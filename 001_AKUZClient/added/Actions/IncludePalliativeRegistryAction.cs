@@ -11,5 +11,16 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(IncludePalliativeRegistryAction));
+
+		/// <summary>
+		/// Makes a referral to the palliative registry (PALLIATIVE_REGISTRY_MANIPULATION.TryGetInstance, which says
+		/// why not) for the chosen row's patient and opens it, as the visit form's referral does.
+		/// </summary>
+		public override void Action()
+		{
+			AKUZ.Entities.PATIENT patient = SelectedAmbulanceCard?.Patient;
+			if (patient != null)
+				IncludePalliativeRegistryDataFormAction.OpenReferral(patient, Context);
+		}
 	}
 }
