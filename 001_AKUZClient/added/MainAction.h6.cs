@@ -1,5 +1,5 @@
 // Added (issue 36): what the polyclinic workspaces' actions read of the row chosen in their pattern. A row is an
-// entry, an examination or another record of a case, a case, a patient or a card; each leads to its case and card.
+// entry, an examination or another record of a case, a hospital stay's division card, a case, a patient or a card; each leads to its case and card.
 using AKUZ.Entities;
 using PriteTra.Common;
 
@@ -19,6 +19,8 @@ namespace AKUZ.Client
 					return entry.AmbulanceEvent;
 				if (selected is AMBULANCE_CARD_RECORD record)
 					return record.AmbulanceEvent;
+				if (selected is MOVEMENTS_DIVISION_CARD movementCard)
+					return movementCard.AmbulanceEvent ?? movementCard.Movement?.EmergencyEvent;
 				if (selected is MEDICAL_EPISODE episode)
 					return episode.AmbulanceEvent;
 				return null;

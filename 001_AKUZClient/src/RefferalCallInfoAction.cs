@@ -46,5 +46,21 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.notesOk;
         #endregion
+
+        /// <summary>
+        /// Records a call informing the patient of the chosen hospitalization referral (REFFERAL_CALL_INFO, made
+        /// now by the user) and opens it; its form's OK stores it.
+        /// </summary>
+        public override void Action()
+        {
+            var referral = SelectedObject as AKUZ.Entities.HOSPITALIZATION_REFERRAL;
+            if (referral == null)
+                return;
+            var callInfo = (AKUZ.Entities.REFFERAL_CALL_INFO)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.REFFERAL_CALL_INFO._Entity, true);
+            callInfo.HospitalizationReferral = referral.GetTheSame<AKUZ.Entities.HOSPITALIZATION_REFERRAL>(callInfo.Apartment);
+            callInfo.DateTimeCall.Value = CurrentDateTime;
+            callInfo.Users = ((AKUZ.Entities.USERS)AKUZ.Entities.LocalConfiguration.CurrentUser)?.GetTheSame<AKUZ.Entities.USERS>(callInfo.Apartment);
+            PriteTra.Processes.UI.OpenFormProcess.Run(callInfo, true, Context);
+        }
     }
 }

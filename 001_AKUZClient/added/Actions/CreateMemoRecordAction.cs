@@ -11,5 +11,19 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(CreateMemoRecordAction));
+
+		/// <summary>
+		/// Writes a doctor's memo (EVENT_MEMO_RECORD, whose author and time its Initialize sets) on the chosen
+		/// patient's case and opens it in the workspace's memo form (EventMemoRecordForm), which stores it.
+		/// </summary>
+		public override void Action()
+		{
+			AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedAmbulanceEvent;
+			if (ambulanceEvent == null)
+				return;
+			var memo = (AKUZ.Entities.EVENT_MEMO_RECORD)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.EVENT_MEMO_RECORD._Entity, true);
+			memo.EventBase = ambulanceEvent.GetTheSame<AKUZ.Entities.EVENT_BASE>(memo.Apartment);
+			PriteTra.Processes.UI.OpenFormProcess.Run(memo, true, Context);
+		}
 	}
 }

@@ -11,5 +11,15 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(DoctorsScheduleAction));
+
+		/// <summary>
+		/// Opens the doctors' schedule (OpenDoRegistryForm, the doctor module's «Расписание врачей» with the context).
+		/// </summary>
+		public override void Action()
+		{
+			var process = new VCLib.Common.Process("OpenDoRegistryForm");
+			process.SetParameterValue("Context", Context);
+			process.Run();
+		}
 	}
 }
