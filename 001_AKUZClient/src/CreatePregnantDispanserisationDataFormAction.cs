@@ -32,5 +32,17 @@ namespace AKUZ.Client
                 return "Беременные";
             }
         }
+
+        /// <summary>
+        /// Opens the pregnancy card (PREGNANT_DISPANSERISATION) of the diary's case, made from its last examination
+        /// data when it has none (ArmExtension.CreateAndOpenPregnantDispanserisation, which refreshes the diary).
+        /// </summary>
+        public override void Action()
+        {
+            var ambulanceEvent = DataObject as AKUZ.Entities.AMBULANCE_EVENT;
+            AKUZ.Entities.MEDICAL_EXAMINATION_DATA meData = ambulanceEvent == null ? null : AKUZ.Client.ArmExtension.GetLastMEData(ambulanceEvent);
+            if (meData != null)
+                AKUZ.Client.ArmExtension.CreateAndOpenPregnantDispanserisation(ambulanceEvent, meData, CurrentDate, (AKUZ.Entities.POST)GetArmAttribute("CurrentPost"), Context, string.Empty, Pattern);
+        }
     }
 }
