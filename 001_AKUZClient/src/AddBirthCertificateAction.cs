@@ -44,5 +44,20 @@ namespace AKUZ.Client
             // The same icon is used by the perinatal death certificate action.
             get { return Properties.Resources.AddFunnel; }
         }
+
+        /// <summary>
+        /// Opens a new medical birth certificate (BIRTH_CERTIFICATE_NEW, a record of the mother's card) of the
+        /// selected newborn, filled from the child and the mother (CHILD_REGISTRATION.FillBirthCertificate).
+        /// </summary>
+        public override void Action()
+        {
+            CHILD_REGISTRATION child = SelectedChild;
+            var certificate = (BIRTH_CERTIFICATE_NEW)child.Apartment.GetInstance(BIRTH_CERTIFICATE_NEW._Entity, true);
+            certificate.AmbulanceEvent = (AMBULANCE_EVENT)child.EmergencyEvent;
+            certificate.AmbulanceCard = child.EmergencyEvent.AmbulanceCard;
+            CHILD_REGISTRATION.FillBirthCertificate(child, certificate);
+            if (PriteTra.Processes.UI.OpenFormProcess.Run(certificate, true, Pattern.Context) != null)
+                Pattern.RefreshPattern();
+        }
     }
 }

@@ -40,5 +40,16 @@ namespace AKUZ.Client
             // The same icon is used by the birth certificate action.
             get { return Properties.Resources.AddFunnel; }
         }
+
+        /// <summary>
+        /// Opens the perinatal death certificate of the selected newborn, made and filled from the child and the
+        /// mother when the child has none (MedicalCertificateOfDeathClientModule.CreateOrOpenPerinatalDc, as the
+        /// search form of the certificates opens it).
+        /// </summary>
+        public override void Action()
+        {
+            if (MedicalCertificateOfDeathClientModule.CreateOrOpenPerinatalDc(SelectedChild) != null)
+                Pattern.RefreshPattern();
+        }
     }
 }

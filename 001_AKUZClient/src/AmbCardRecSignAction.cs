@@ -60,5 +60,22 @@ namespace AKUZ.Client
                 return AKUZ.Client.Properties.Resources.BloodTest_16x16;
             }
         }
+        /// <summary>
+        /// Signs the record selected in the medical documentation pattern (one without a signature): its signature
+        /// (RECORD_SIGN) is made as the forms sign their records (HospitalSummaryEpicrisHtmlForm, BloodGroupRecordForm),
+        /// stored with the record, and the record's row is shown again.
+        /// </summary>
+        public override void Action()
+        {
+            var record = (AMBULANCE_CARD_RECORD)SelectedObject;
+            var recordSign = (RECORD_SIGN)record.Apartment.GetInstance("AKUZ.RECORD_SIGN", true);
+            recordSign.MedicalRecord = record;
+            recordSign.SignDateTime.Value = AKUZ.Entities.LocalConfiguration.GetDateTime();
+            recordSign.Users = AKUZ.Entities.LocalConfiguration.CurrentUser;
+            recordSign.UserInfo.Value = AKUZ.Entities.LocalConfiguration.CurrentPost.DisplayName;
+            record.RecordSign = recordSign;
+            ArmExtension.ArmSave(record);
+            ((MedicalDocumentationPattern)Pattern).ChangeAmbCardRecLvi(record);
+        }
     }
 }

@@ -67,5 +67,13 @@ namespace AKUZ.Client
                 return AKUZ.Client.Properties.Resources.CNPresent_16x16;
             }
         }
+        /// <summary>
+        /// Runs as the button of the medical documentation pattern does (MedicalDocumentationPattern.SignMoButton_Click),
+        /// on the card notes selected there.
+        /// </summary>
+        public override void Action()
+        {
+            ((MedicalDocumentationPattern)Pattern).SignMoButton_Click(this, EventArgs.Empty);
+        }
     }
 }

@@ -71,5 +71,13 @@ namespace AKUZ.Client
                 return AKUZ.Client.Properties.Resources.CreateOperationRoute_16x16;
             }
         }
+        /// <summary>
+        /// Runs as the button of the medical documentation pattern does (MedicalDocumentationPattern.SignPersButton_Click),
+        /// on the card notes selected there.
+        /// </summary>
+        public override void Action()
+        {
+            ((MedicalDocumentationPattern)Pattern).SignPersButton_Click(this, EventArgs.Empty);
+        }
     }
 }

@@ -59,5 +59,13 @@ namespace AKUZ.Client
                 return AKUZ.Client.Properties.Resources.PolyclinicList_16x16;
             }
         }
+        /// <summary>
+        /// Runs as the button of the medical documentation pattern does (MedicalDocumentationPattern.ResendButton_Click),
+        /// on the card notes selected there.
+        /// </summary>
+        public override void Action()
+        {
+            ((MedicalDocumentationPattern)Pattern).ResendButton_Click(this, EventArgs.Empty);
+        }
     }
 }

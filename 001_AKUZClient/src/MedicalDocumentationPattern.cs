@@ -788,7 +788,7 @@ namespace AKUZ.Client
         }
 
         #region button handling
-        private void SignPersButton_Click(object sender, EventArgs e)
+        internal void SignPersButton_Click(object sender, EventArgs e)
         {
             // The background process gets a copy of the selection, because SelectedCns is cleared
             // and refilled on every selection change while the process may still be running.
@@ -835,7 +835,7 @@ namespace AKUZ.Client
             }
         }
 
-        private void UnsignPersButton_Click(object sender, EventArgs e)
+        internal void UnsignPersButton_Click(object sender, EventArgs e)
         {
             var cardnotes = new List<Guid>(SelectedCns);
             if (cardnotes.Count > 0)
@@ -869,7 +869,7 @@ namespace AKUZ.Client
             }
         }
 
-        private void SignMoButton_Click(object sender, EventArgs e)
+        internal void SignMoButton_Click(object sender, EventArgs e)
         {
             var cardnotes = new List<Guid>(SelectedCns);
             if (cardnotes.Count > 0)
@@ -903,7 +903,7 @@ namespace AKUZ.Client
             }
         }
 
-        private void UnsignMoButton_Click(object sender, EventArgs e)
+        internal void UnsignMoButton_Click(object sender, EventArgs e)
         {
             var cardnotes = new List<Guid>(SelectedCns);
             if (cardnotes.Count > 0)
@@ -937,7 +937,7 @@ namespace AKUZ.Client
             }
         }
 
-        private void DegenerateButton_Click(object sender, EventArgs e)
+        internal void DegenerateButton_Click(object sender, EventArgs e)
         {
             var cardnotes = new List<Guid>(SelectedCns);
             if (cardnotes.Count > 0)
@@ -969,7 +969,7 @@ namespace AKUZ.Client
             }
         }
 
-        private void RecreateButton_Click(object sender, EventArgs e)
+        internal void RecreateButton_Click(object sender, EventArgs e)
         {
             // Recreation works on exactly one card note and runs synchronously on the client. The
             // list is rebuilt with a fresh fetch only when a card note comes back.
@@ -987,7 +987,7 @@ namespace AKUZ.Client
             }
         }
 
-        private void ResendButton_Click(object sender, EventArgs e)
+        internal void ResendButton_Click(object sender, EventArgs e)
         {
             var cardnotes = new List<Guid>(SelectedCns);
             if (cardnotes.Count > 0)

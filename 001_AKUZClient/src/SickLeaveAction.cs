@@ -47,5 +47,16 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.PrinterDocument16;
         #endregion
+
+        /// <summary>
+        /// Opens the sick-leave certificates of the selected patient's chart, as MedicalCertificatesAction does in the
+        /// hospital's workspaces (AddHospitalMedicalCertificateForm: the chart's certificates, Insert makes a new one).
+        /// </summary>
+        public override void Action()
+        {
+            var form = new AddHospitalMedicalCertificateForm(Context, Context) { SchemaComponent = PriteTra.UI.Common.UIHelper.GetSchemaComponent(Pattern) };
+            form.Data = ((AKUZ.Entities.MOVEMENTS_DIVISION_CARD)SelectedObject).Movement;
+            PriteTra.Processes.UI.OpenFormProcess.Run(form, true);
+        }
     }
 }

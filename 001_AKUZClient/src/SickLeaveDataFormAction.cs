@@ -51,5 +51,19 @@ namespace AKUZ.Client
 			}
 		}
         #endregion
+
+		/// <summary>
+		/// Makes a new sick-leave certificate of the form's case and opens it, as the hospital's certificate form
+		/// makes one with Insert (AddHospitalMedicalCertificateForm): in the apartment of a copy of the case, dated today.
+		/// </summary>
+		public override void Action()
+		{
+			var ambulanceEvent = DataObject as AKUZ.Entities.AMBULANCE_EVENT ?? ((AKUZ.Entities.AMBULANCE_CARD_RECORD)DataObject).AmbulanceEvent;
+			var eventCopy = (AKUZ.Entities.AMBULANCE_EVENT)ambulanceEvent.Clone();
+			var certificate = (AKUZ.Entities.MEDICAL_CERTIFICATE)eventCopy.Apartment.GetInstance("AKUZ.MEDICAL_CERTIFICATE", true);
+			certificate.PostingDate.Value = CurrentDate.Date;
+			certificate.AmbulanceEvent = eventCopy.GetTheSame<AKUZ.Entities.AMBULANCE_EVENT>(certificate.Apartment);
+			PriteTra.Processes.UI.OpenFormProcess.Run(certificate, true, Context);
+		}
     }
 }

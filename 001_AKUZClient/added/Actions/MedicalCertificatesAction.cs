@@ -11,5 +11,17 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(MedicalCertificatesAction));
+
+		/// <summary>
+		/// Opens the sick-leave certificates of the selected patient's chart in the form in which the hospital
+		/// enters them (AddHospitalMedicalCertificateForm, HospitalOperatorClientModule's MedicalCertificateInputProcess):
+		/// it lists the chart's certificates and makes a new one with Insert.
+		/// </summary>
+		public override void Action()
+		{
+			var form = new AddHospitalMedicalCertificateForm(Context, Context) { SchemaComponent = PriteTra.UI.Common.UIHelper.GetSchemaComponent(Pattern) };
+			form.Data = ((AKUZ.Entities.MOVEMENTS_DIVISION_CARD)SelectedObject).Movement;
+			PriteTra.Processes.UI.OpenFormProcess.Run(form, true);
+		}
 	}
 }
