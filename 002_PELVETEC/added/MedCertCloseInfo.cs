@@ -39,9 +39,12 @@ namespace AKUZ.Common.Messaging
 		}
 
 		/// <summary>The doctor's signature of the closing (signature object 2, type 0 among the signatures of its
-		/// certificate, as the certificate's check before sending reads it); null when it is not signed.</summary>
+		/// certificate, as the certificate's check before sending reads it); null when it is not signed or there is no
+		/// closing (a new certificate's form asks it so).</summary>
 		public static AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE GetSignature(AKUZ.Entities.MEDICAL_CERTIFICATE_CLOSE close)
 		{
+			if (close == null)
+				return null;
 			return MedCertInfo.FindSignature(close.MedicalCertificate, AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureObject._2,
 				AKUZ.Entities.MEDICAL_CERTIFICATE_SIGNATURE._SignatureType._0);
 		}

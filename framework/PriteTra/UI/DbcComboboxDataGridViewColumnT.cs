@@ -17,12 +17,15 @@ namespace PriteTra.UI
 		}
 
 		/// <summary>
-		/// A column that shows displayPath (read with the rows) and keeps the item picked at editPath; editable: the user
-		/// may pick another item.
+		/// A column that shows displayPath (read with the rows; a function of a path, such as a choice as its text
+		/// (Str), is read at that path) and keeps the item picked at editPath; editable: the user may pick another item.
 		/// </summary>
 		public DbcComboboxDataGridViewColumn(ILexem displayPath, ILexem editPath, bool editable)
 			: this()
 		{
+			var function = displayPath as Function;
+			if (function != null)
+				displayPath = function.Parameters[0];
 			Path = displayPath as Path ?? new Path(displayPath);
 			EditPath = editPath as Path ?? new Path(editPath);
 			Name = Path.ToString();
