@@ -39,5 +39,15 @@ namespace AKUZ.Client
             // Icon shown for this action in the events menu.
             get { return Properties.Resources.GroupReports; }
         }
+
+        /// <summary>
+        /// Открывает архив пациента выбранного объекта, как двойной щелчок по пациенту участка.
+        /// </summary>
+        public override void Action()
+        {
+            PATIENT patient = SelectedPatient;
+            if (patient != null)
+                ArmExtension.OpenPatientArchive(patient, GetArmAttribute("CurrentPost") as POST, Pattern.ARMMainForm.SchemaComponent);
+        }
     }
 }

@@ -58,5 +58,18 @@ namespace AKUZ.Client
             // Icon shown for this action in the events menu.
             get { return Properties.Resources.CloseProtocol; }
         }
+
+        /// <summary>
+        /// Закрывает случай выбранного объекта текущей датой и сохраняет его.
+        /// </summary>
+        public override void Action()
+        {
+            AMBULANCE_EVENT ambulanceEvent = SelectedEvent;
+            if (ambulanceEvent != null)
+            {
+                ambulanceEvent.CloseDate.Value = User.GetCurrentDate();
+                ArmExtension.ArmSave(ambulanceEvent, ArmExtension.ArmSaveMode.Merge);
+            }
+        }
     }
 }

@@ -35,5 +35,18 @@ namespace AKUZ.Client
                 return AKUZ.Client.Properties.Resources.EditPatientDataForm_16x16;
             }
         }
+
+        /// <summary>
+        /// Closes the workspace's case on the current date; the workspace's OK or Save stores it.
+        /// </summary>
+        public override void Action()
+        {
+            AKUZ.Entities.EVENT_BASE eventBase = DataObject as AKUZ.Entities.EVENT_BASE;
+            if (eventBase != null)
+            {
+                eventBase.CloseDate.Value = CurrentDate;
+                SetDirty();
+            }
+        }
     }
 }

@@ -28,5 +28,15 @@ namespace AKUZ.Client
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	        get;
         }
+
+        /// <summary>
+        /// Opens the selected SSMP notification in its form (the notifications module's context).
+        /// </summary>
+        public override void Action()
+        {
+            AKUZ.Entities.NOTIFICATION_ABOUT_HOSPITAL notification = SelectedObject as AKUZ.Entities.NOTIFICATION_ABOUT_HOSPITAL;
+            if (notification != null)
+                PriteTra.Processes.UI.OpenFormProcess.Run(notification, true, SSMPNotificationsClientModule.Context);
+        }
     }
 }

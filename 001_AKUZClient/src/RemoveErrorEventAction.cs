@@ -37,5 +37,15 @@ namespace AKUZ.Client
         /// This action defines a name, group and icon.
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.DeleteException;
+
+        /// <summary>
+        /// Удаляет ошибочно заведенный случай выбранного объекта.
+        /// </summary>
+        public override void Action()
+        {
+            AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedEvent;
+            if (ambulanceEvent != null)
+                PriteTra.Processes.DeleteProcess.Run(ambulanceEvent.GetTheSame<AKUZ.Entities.AMBULANCE_EVENT>());
+        }
     }
 }

@@ -11,5 +11,14 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(CreateDirectionToAnotherLPUAction));
+
+		/// <summary>Adds a referral to another MO to the case of the selected object and stores the case (as the
+		/// data-form workspaces' CreateDirectionToAnotherLPUDataFormAction does).</summary>
+		public override void Action()
+		{
+			AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedEvent;
+			if (ambulanceEvent != null && CreateDirectionToAnotherLPUDataFormAction.AddReferral(ambulanceEvent, GetArmAttribute("CurrentPost") as AKUZ.Entities.POST, User.GetCurrentDateTime(), Pattern))
+				ArmExtension.ArmSave(ambulanceEvent, ArmExtension.ArmSaveMode.Merge);
+		}
 	}
 }

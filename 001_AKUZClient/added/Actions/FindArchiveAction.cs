@@ -11,5 +11,12 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(FindArchiveAction));
+
+		/// <summary>Opens the search of a medical card in the hospital's archive (FindHospitalArchiveForm); the pattern keeps
+		/// the action enabled with no row selected.</summary>
+		public override void Action()
+		{
+			PriteTra.Processes.UI.OpenFormProcess.Run(new FindHospitalArchiveForm(Context), true);
+		}
 	}
 }

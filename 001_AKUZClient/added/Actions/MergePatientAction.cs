@@ -11,5 +11,18 @@ namespace AKUZ.Client
 
 		/// <summary>The group of the action (its class's Category).</summary>
 		public static string GroupName { get; } = GetFromGroupAttribute(typeof(MergePatientAction));
+
+		/// <summary>Opens the patients' list of the merge (the context UniteObjects, several rows chosen), as the local
+		/// administrator's menu command does.</summary>
+		public override void Action()
+		{
+			PriteTra.Processes.UI.OpenListProcess.Run(new PriteTra.Common.UI.StandardListFormParameters
+			{
+				Caption = "Объединение пациентов",
+				Entity = AKUZ.Entities.PATIENT._Entity,
+				Context = "UniteObjects",
+				MultiSelect = true
+			});
+		}
 	}
 }
