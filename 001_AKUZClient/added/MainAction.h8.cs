@@ -39,3 +39,32 @@ namespace AKUZ.Client
 		}
 	}
 }
+
+namespace AKUZ.Client
+{
+	public partial class DataFormAction
+	{
+		/// <summary>The pregnant's dispensary observation of the workspace's case, as the pregnancy card's patterns read it.</summary>
+		protected PREGNANT_DISPANSERISATION PregnantDispanserisation
+		{
+			get { return DataObject == null ? null : DataObject.GetAttribute(PREGNANCY_EVENT.sipcPregnantDispanserisation) as PREGNANT_DISPANSERISATION; }
+		}
+
+		/// <summary>
+		/// Opens a record of the pregnant's dispensary observation as the pregnancy card's patterns do: on a clone of the
+		/// observation (record gives the clone's record), merged back and the workspace made dirty when its form returns it.
+		/// </summary>
+		protected void OpenPregnancyRecord(System.Func<PREGNANT_DISPANSERISATION, BaseObject> record)
+		{
+			PREGNANT_DISPANSERISATION dispanserisation = PregnantDispanserisation;
+			if (dispanserisation == null)
+				return;
+			PREGNANT_DISPANSERISATION clone = (PREGNANT_DISPANSERISATION)dispanserisation.Clone();
+			if (PriteTra.Processes.UI.OpenFormProcess.Run(record(clone), true, Context, Pattern, null) != null)
+			{
+				dispanserisation.MergeFrom(clone, MergeOverwriteMode.Overwrite);
+				SetDirty();
+			}
+		}
+	}
+}

@@ -64,5 +64,24 @@ namespace AKUZ.Client
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
+
+        /// <summary>
+        /// Opens the oncology module's list "Онко регистр" (its context) with the entry of the patient of the workspace's
+        /// case.
+        /// </summary>
+        public override void Action()
+        {
+            AKUZ.Entities.EVENT_BASE eventBase = DataObject as AKUZ.Entities.EVENT_BASE;
+            if (eventBase == null || eventBase.AmbulanceCard == null)
+                return;
+            PriteTra.Processes.UI.OpenListProcess.Run(new PriteTra.Common.UI.StandardListFormParameters
+            {
+                Caption = "Онко регистр",
+                Entity = "AKUZ.ONK_REGISTRY",
+                Context = OncologyClientModule.Context,
+                MultiSelect = false,
+                HiddenFilterLexem = new PriteTra.Expression.Criterion(AKUZ.Entities.ONK_REGISTRY.sipPatient, new PriteTra.Expression.BaseObjectOperand(eventBase.AmbulanceCard.Patient))
+            });
+        }
     }
 }

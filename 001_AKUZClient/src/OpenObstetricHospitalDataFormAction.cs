@@ -43,5 +43,21 @@ namespace AKUZ.Client
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => "OpenObstetricHospitalDataFormAction";
         }
+
+        /// <summary>
+        /// The stage of delivery in hospital of the pregnant's observation (a new one of her when it has none).
+        /// </summary>
+        public override void Action()
+        {
+            OpenPregnancyRecord(dispanserisation =>
+            {
+                if (dispanserisation.ObstetricHospitalStage == null)
+                {
+                    dispanserisation.ObstetricHospitalStage = OBSTETRIC_HOSPITAL_STAGE.GetInstance(true, dispanserisation.Apartment);
+                    dispanserisation.ObstetricHospitalStage.Patient = dispanserisation.AmbulanceCard.Patient;
+                }
+                return dispanserisation.ObstetricHospitalStage;
+            });
+        }
     }
 }

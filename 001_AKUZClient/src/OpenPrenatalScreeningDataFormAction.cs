@@ -42,5 +42,22 @@ namespace AKUZ.Client
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => "OpenPrenatalScreeningDataFormAction";
         }
+
+        /// <summary>
+        /// The prenatal screening of the pregnant's observation (a new one when it has none).
+        /// </summary>
+        public override void Action()
+        {
+            OpenPregnancyRecord(dispanserisation =>
+            {
+                if (dispanserisation.PrenatalScreening == null)
+                {
+                    PRENATAL_SCREENING screening = (PRENATAL_SCREENING)dispanserisation.Apartment.GetInstance(PRENATAL_SCREENING._Entity, true);
+                    screening.PregnantDispanserisation = dispanserisation;
+                    dispanserisation.PrenatalScreening = screening;
+                }
+                return dispanserisation.PrenatalScreening;
+            });
+        }
     }
 }

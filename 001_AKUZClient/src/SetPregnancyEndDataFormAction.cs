@@ -45,5 +45,22 @@ namespace AKUZ.Client
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => "SetPregnancyEndDataFormAction";
         }
+
+        /// <summary>
+        /// The end of the pregnant's observation (a new one of her card when it has none), as the dispensary observation's
+        /// form ends one.
+        /// </summary>
+        public override void Action()
+        {
+            OpenPregnancyRecord(dispanserisation =>
+            {
+                if (dispanserisation.DispanserisationEnd == null)
+                {
+                    dispanserisation.DispanserisationEnd = (DISPANSERISATION_END)dispanserisation.Apartment.GetInstance(PREGNANT_DISPANSERISATION_END._Entity, true);
+                    dispanserisation.DispanserisationEnd.AmbulanceCard = dispanserisation.AmbulanceCard;
+                }
+                return dispanserisation.DispanserisationEnd;
+            });
+        }
     }
 }
