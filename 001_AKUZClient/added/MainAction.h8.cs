@@ -44,10 +44,15 @@ namespace AKUZ.Client
 {
 	public partial class DataFormAction
 	{
-		/// <summary>The pregnant's dispensary observation of the workspace's case, as the pregnancy card's patterns read it.</summary>
+		/// <summary>The pregnant's dispensary observation of the workspace's case: its record that is one, the last of
+		/// them (as PREGNANCY_EVENT's cPregnantDispanserisation, which the pregnancy card's patterns read).</summary>
 		protected PREGNANT_DISPANSERISATION PregnantDispanserisation
 		{
-			get { return DataObject == null ? null : DataObject.GetAttribute(PREGNANCY_EVENT.sipcPregnantDispanserisation) as PREGNANT_DISPANSERISATION; }
+			get
+			{
+				AMBULANCE_EVENT ambulanceEvent = DataObject as AMBULANCE_EVENT;
+				return ambulanceEvent == null ? null : ambulanceEvent.AmbulanceRecords.Cast<object>().OfType<PREGNANT_DISPANSERISATION>().LastOrDefault();
+			}
 		}
 
 		/// <summary>
