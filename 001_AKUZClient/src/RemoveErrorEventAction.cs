@@ -39,13 +39,18 @@ namespace AKUZ.Client
         public static Image Icon { get; } = Properties.Resources.DeleteException;
 
         /// <summary>
-        /// Удаляет ошибочно заведенный случай выбранного объекта.
+        /// Удаляет ошибочно заведенный случай выбранного объекта. The server lets the statistics (administrator's)
+        /// workspace, which the delete names, remove a case that has a chart number.
         /// </summary>
         public override void Action()
         {
             AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedEvent;
             if (ambulanceEvent != null)
-                PriteTra.Processes.DeleteProcess.Run(ambulanceEvent.GetTheSame<AKUZ.Entities.AMBULANCE_EVENT>());
+            {
+                var process = PriteTra.Processes.DeleteProcess.Create(ambulanceEvent.GetTheSame<AKUZ.Entities.AMBULANCE_EVENT>());
+                process.SetParameterValue(HospitalARMSClientModule.StatisticsWorkSpace, Context == HospitalARMSClientModule.StatisticsWorkSpace);
+                process.Run();
+            }
         }
     }
 }

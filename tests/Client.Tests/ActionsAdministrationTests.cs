@@ -57,8 +57,8 @@ namespace Client.Tests
 			Assert.Equal(LocalConfiguration.GetDateTime().Date, stored.CloseDate.Value);
 		}
 
-		// АРМ «Администратор МИС» › Найти пациента, a patient's division card › Управление › RemoveErrorEventAction: the case
-		// entered in error is deleted.
+		// АРМ «Администратор МИС» (the statistics workspace) › Найти пациента, a patient's division card › Управление ›
+		// RemoveErrorEventAction: the case entered in error is deleted, though its chart has a number.
 		[Fact]
 		public void TheAdministratorRemovesTheCaseEnteredInError()
 		{
@@ -72,9 +72,9 @@ namespace Client.Tests
 				using (var window = new TestMainForm("HospitalWardClientModule"))
 				{
 					window.Show();
-					// the chart of the stay, with no number yet (a new chart takes its defaults from the lists' holder, which
-					// the window runs), and its division card
-					var chart = Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.EmergencyEvent = stay; m.Division = db.Post.Division; });
+					// the chart of the stay, with its number (a new chart takes its defaults from the lists' holder, which the
+					// window runs; the server lets only the statistics workspace remove a numbered case), and its division card
+					var chart = Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = 43; m.EmergencyEvent = stay; m.Division = db.Post.Division; });
 					var divisionCard = Saved<MOVEMENTS_DIVISION_CARD>(MOVEMENTS_DIVISION_CARD._Entity, d => { d.Movement = chart; d.Division = db.Post.Division; });
 					Click(typeof(AKUZ.Client.RemoveErrorEventAction), new AKUZ.Client.PatientsInMoPattern(),
 						new Apartment().GetInstance(MOVEMENTS_DIVISION_CARD._Entity, divisionCard.PrimaryKey));
@@ -98,7 +98,7 @@ namespace Client.Tests
 			PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new ServerProcessor();
 			try
 			{
-				using (var arm = new AKUZ.Client.ARMMainForm("АРМ", new List<AKUZ.Client.PatternARM>(), null, "AdministratorWorkSpace"))
+				using (var arm = new AKUZ.Client.ARMMainForm("АРМ", new List<AKUZ.Client.PatternARM>(), null, "StatisticsWorkSpace"))
 				using (pattern)
 				{
 					arm.ArmData = new Dictionary<string, object> { { "CurrentPost", db.Post }, { "CurrentDate", LocalConfiguration.GetDateTime().Date } };
