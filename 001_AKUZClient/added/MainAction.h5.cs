@@ -1,5 +1,5 @@
-// Added (issue 36): what the operation, protocol and diagnostics actions share: the route to an operation and the
-// case of the selected row, and the post and time of the workspace (its ARM attributes).
+// Added (issue 36): what the operation, protocol and diagnostics actions share: the route to an operation of the
+// selected row, and the post and time of the workspace (its ARM attributes).
 using System;
 using AKUZ.Entities;
 
@@ -11,16 +11,6 @@ namespace AKUZ.Client
 		protected ROUTE_TO_OPERATION SelectedRouteToOperation
 		{
 			get { return SelectedObject as ROUTE_TO_OPERATION ?? (SelectedObject as PLANNED_OPERATION)?.RouteToOperation; }
-		}
-
-		/// <summary>The case of the selected row: the case itself, the case of its record or of its division card.</summary>
-		protected AMBULANCE_EVENT SelectedEvent
-		{
-			get
-			{
-				return SelectedObject as AMBULANCE_EVENT ?? (SelectedObject as AMBULANCE_CARD_RECORD)?.AmbulanceEvent
-					?? (SelectedObject as MOVEMENTS_DIVISION_CARD)?.Movement?.EmergencyEvent;
-			}
 		}
 
 		/// <summary>The post the workspace works for.</summary>

@@ -18,7 +18,7 @@ namespace AKUZ.Client
 		/// </summary>
 		public override void Action()
 		{
-			AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedAmbulanceEvent;
+			AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedEvent;
 			if (ambulanceEvent == null)
 				return;
 			var memo = (AKUZ.Entities.EVENT_MEMO_RECORD)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.EVENT_MEMO_RECORD._Entity, true);

@@ -20,7 +20,7 @@ namespace AKUZ.Client
 		public override void Action()
 		{
 			var currentDate = (System.DateTime)GetArmAttribute("CurrentDate");
-			AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedAmbulanceEvent;
+			AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedEvent;
 			if (ambulanceEvent == null && SelectedAmbulanceCard != null)
 				ambulanceEvent = ArmExtension.FindOpenEvent(SelectedAmbulanceCard, currentDate);
 			AKUZ.Entities.MEDICAL_EXAMINATION_DATA meData = ambulanceEvent == null ? null : ArmExtension.GetLastMEData(ambulanceEvent);
