@@ -39,5 +39,26 @@ namespace AKUZ.Client
             // Also used by the anesthesiological manual and child remove actions.
             get { return Properties.Resources.EpicrisisWizard; }
         }
+
+        /// <summary>
+        /// The division cards of the selected patient's case, for the administrator: the case (a clone) in the module's
+        /// form of the context "MISAdmin" (EditMovementDivisionCardForm, which restores from the original); OK merges
+        /// the edited case into the original and stores it.
+        /// </summary>
+        public override void Action()
+        {
+            var card = Pattern?.SelectedObject as MOVEMENTS_DIVISION_CARD;
+            if (card == null)
+                return;
+            EMERGENCY_EVENT emergencyEvent = card.Movement.EmergencyEvent;
+            var process = PriteTra.Processes.UI.OpenFormProcess.Create(emergencyEvent.Clone(), true, "MISAdmin", Pattern.ARMMainForm);
+            process.SetParameterValue("originalEvent", emergencyEvent);
+            var edited = process.Run()[process] as EMERGENCY_EVENT;
+            if (edited == null)
+                return;
+            emergencyEvent.MergeFrom(edited, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
+            ArmExtension.ArmSave(emergencyEvent, ArmExtension.ArmSaveMode.Merge);
+            Pattern.RefreshPattern();
+        }
     }
 }

@@ -43,5 +43,19 @@ namespace AKUZ.Client
             // Icon shown for this action in the events menu.
             get { return Properties.Resources.DeletePatientEvent; }
         }
+
+        /// <summary>
+        /// Adds a reanimation stay to the selected patient's division card: a new reanimation card opens in the
+        /// workspace's reanimation card form (ReanimationMovenmentForm), where its dates are entered; OK stores it with
+        /// the division card.
+        /// </summary>
+        public override void Action()
+        {
+            var card = Pattern?.SelectedObject as MOVEMENTS_DIVISION_CARD;
+            if (card == null)
+                return;
+            var clone = (MOVEMENTS_DIVISION_CARD)card.Clone();
+            RunOnClone(card, clone, PriteTra.Processes.UI.OpenFormProcess.Create(AddReanimationCard(clone), true, Context, Pattern.ARMMainForm));
+        }
     }
 }

@@ -51,5 +51,10 @@ namespace AKUZ.Client
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
 
+        /// <summary>The classifier of diagnoses (AKUZ.MKB), as the dictionaries' menu opens it.</summary>
+        public override void Action()
+        {
+            PriteTra.Processes.UI.OpenListProcess.Run(new PriteTra.Common.UI.StandardListFormParameters { Entity = "AKUZ.MKB" }, true);
+        }
     }
 }

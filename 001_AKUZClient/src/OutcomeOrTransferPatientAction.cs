@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
+using AKUZ.Entities;
+using PriteTra.Processes.UI;
 using System.Drawing;
 
 namespace AKUZ.Client
@@ -20,7 +22,7 @@ namespace AKUZ.Client
 		DateTime CurrentDateTime
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get;
+			get { return (DateTime)GetArmAttribute("CurrentDateTime"); }
 		}
 
 		/// <summary>
@@ -49,5 +51,21 @@ namespace AKUZ.Client
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
+
+        /// <summary>
+        /// The discharge or transfer of the selected patient: the division card in the module's form of the context
+        /// "PatientMovenment" (DivisionMovenmentForm) for the workspace's time and post; OK stores the card.
+        /// </summary>
+        public override void Action()
+        {
+            var card = Pattern?.SelectedObject as MOVEMENTS_DIVISION_CARD;
+            if (card == null)
+                return;
+            var clone = (MOVEMENTS_DIVISION_CARD)card.Clone();
+            var process = OpenFormProcess.Create(clone, true, "PatientMovenment", Pattern.ARMMainForm);
+            process.SetParameterValue("CurrentDate", CurrentDateTime);
+            process.SetParameterValue("CurrentPost", GetArmAttribute("CurrentPost"));
+            RunOnClone(card, clone, process);
+        }
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.CompilerServices;
+using AKUZ.Entities;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Client
 {
@@ -21,7 +23,7 @@ namespace AKUZ.Client
 		DateTime CurrentDateTime
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get;
+			get { return (DateTime)GetArmAttribute("CurrentDateTime"); }
 		}
 
 		public static string Name
@@ -42,5 +44,21 @@ namespace AKUZ.Client
 			get;
 		}
 
+        /// <summary>
+        /// The epicrises of the selected patient: the division card in the epicrisis selector (context
+        /// "EpicrisSelector", EpicrisisSelectorForm) for the workspace's post and time; OK stores the card.
+        /// </summary>
+        public override void Action()
+        {
+            var card = Pattern?.SelectedObject as MOVEMENTS_DIVISION_CARD;
+            if (card == null)
+                return;
+            var clone = (MOVEMENTS_DIVISION_CARD)card.Clone();
+            var process = OpenFormProcess.Create(clone, true, "EpicrisSelector", Pattern.ARMMainForm);
+            process.SetDataValue("CurrentPost", GetArmAttribute("CurrentPost"));
+            process.SetDataValue("CurrentDateTime", CurrentDateTime);
+            process.SetDataValue("BlockMainControls", true);
+            RunOnClone(card, clone, process);
+        }
     }
 }

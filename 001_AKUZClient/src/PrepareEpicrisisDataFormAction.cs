@@ -51,5 +51,26 @@ namespace AKUZ.Client
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
+
+        /// <summary>
+        /// The epicrises of the diary's patient: the workspace's division card (CurrentCard) in the epicrisis selector
+        /// (context "EpicrisSelector", EpicrisisSelectorForm); OK takes it into the diary's case.
+        /// </summary>
+        public override void Action()
+        {
+            var card = Pattern?.GetArmAttribute("CurrentCard") as MOVEMENTS_DIVISION_CARD;
+            if (card == null)
+                return;
+            var clone = (MOVEMENTS_DIVISION_CARD)card.Clone();
+            var process = PriteTra.Processes.UI.OpenFormProcess.Create(clone, true, "EpicrisSelector", Pattern.ArmDataForm);
+            process.SetDataValue("CurrentPost", GetArmAttribute("CurrentPost"));
+            process.SetDataValue("CurrentDateTime", CurrentDateTime);
+            process.SetDataValue("BlockMainControls", true);
+            if (process.Run()[process] == null)
+                return;
+            card.MergeFrom(clone, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
+            SetDirty();
+            RefreshData();
+        }
     }
 }

@@ -2,6 +2,8 @@ namespace AKUZ.Client
 {
     using System;
     using System.Drawing;
+    using AKUZ.Entities;
+    using PriteTra.Processes.UI;
 
     using ff;
     using ff.interfaces;
@@ -48,5 +50,23 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.ArrowRefreshSmall;
         #endregion
+
+        /// <summary>
+        /// The current diagnosis of the selected patient: the division card in the diagnosis editor (context
+        /// "DiagnosisEditor", CardLinkDiagnosisForm) for the workspace's post, as the examination forms open it; OK
+        /// stores it.
+        /// </summary>
+        public override void Action()
+        {
+            var card = Pattern?.SelectedObject as MOVEMENTS_DIVISION_CARD;
+            if (card == null)
+                return;
+            var clone = (MOVEMENTS_DIVISION_CARD)card.Clone();
+            var process = OpenFormProcess.Create(clone, true, "DiagnosisEditor", Pattern.ARMMainForm);
+            process.SetDataValue("CurrentContext", Context);
+            process.SetDataValue("CurrentPost", GetArmAttribute("CurrentPost"));
+            process.SetDataValue("CurrentDate", CurrentDateTime);
+            RunOnClone(card, clone, process);
+        }
     }
 }

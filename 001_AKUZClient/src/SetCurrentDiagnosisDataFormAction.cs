@@ -1,6 +1,9 @@
 using System;
 using System.Drawing;
 using System.IO;
+using AKUZ.Entities;
+using PriteTra.Common;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Client
 {
@@ -63,5 +66,26 @@ namespace AKUZ.Client
 			}
 		}
         #endregion
+
+		/// <summary>
+		/// The current diagnosis of the diary's patient: the workspace's division card (CurrentCard) in the diagnosis
+		/// editor (context "DiagnosisEditor", CardLinkDiagnosisForm); OK takes it into the diary's case.
+		/// </summary>
+		public override void Action()
+		{
+			var card = Pattern?.GetArmAttribute("CurrentCard") as MOVEMENTS_DIVISION_CARD;
+			if (card == null)
+				return;
+			var clone = (MOVEMENTS_DIVISION_CARD)card.Clone();
+			var process = OpenFormProcess.Create(clone, true, "DiagnosisEditor", Pattern.ArmDataForm);
+			process.SetDataValue("CurrentContext", Context);
+			process.SetDataValue("CurrentPost", GetArmAttribute("CurrentPost"));
+			process.SetDataValue("CurrentDate", CurrentDate);
+			if (process.Run()[process] == null)
+				return;
+			card.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
+			SetDirty();
+			RefreshData();
+		}
     }
 }

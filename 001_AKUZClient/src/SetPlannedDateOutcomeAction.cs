@@ -2,6 +2,8 @@ namespace AKUZ.Client
 {
     using System;
     using System.Drawing;
+    using AKUZ.Entities;
+    using PriteTra.Processes.UI;
 
     using ff;
     using ff.interfaces;
@@ -48,5 +50,18 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.eraser16;
         #endregion
+
+        /// <summary>
+        /// The planned discharge date of the selected patient: the division card in the module's form of the context
+        /// "SetPlannedDateOutcome" (SetOutcomeDateForm); OK stores it.
+        /// </summary>
+        public override void Action()
+        {
+            var card = Pattern?.SelectedObject as MOVEMENTS_DIVISION_CARD;
+            if (card == null)
+                return;
+            var clone = (MOVEMENTS_DIVISION_CARD)card.Clone();
+            RunOnClone(card, clone, OpenFormProcess.Create(clone, true, "SetPlannedDateOutcome", Pattern.ARMMainForm));
+        }
     }
 }

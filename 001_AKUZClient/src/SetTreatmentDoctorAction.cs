@@ -2,6 +2,8 @@ namespace AKUZ.Client
 {
     using System;
     using System.Drawing;
+    using AKUZ.Entities;
+    using PriteTra.Processes.UI;
 
     using ff;
     using ff.interfaces;
@@ -51,5 +53,18 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.ProcessesSettings;
         #endregion
+
+        /// <summary>
+        /// The treating doctors of the selected patient: the division card in SetPostThreatsForm, which adds (Insert)
+        /// and removes (Delete) them and stores the card.
+        /// </summary>
+        public override void Action()
+        {
+            var card = Pattern?.SelectedObject as MOVEMENTS_DIVISION_CARD;
+            if (card == null)
+                return;
+            OpenFormProcess.Run(new SetPostThreatsForm(card, CurrentDate) { SchemaComponent = Pattern.ARMMainForm.SchemaComponent }, true);
+            Pattern.RefreshPattern();
+        }
     }
 }

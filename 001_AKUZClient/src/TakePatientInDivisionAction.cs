@@ -2,6 +2,8 @@ namespace AKUZ.Client
 {
     using System;
     using System.Drawing;
+    using AKUZ.Entities;
+    using PriteTra.Processes.UI;
 
     using ff;
     using ff.interfaces;
@@ -57,5 +59,47 @@ namespace AKUZ.Client
         /// Reread on every access.
         /// </summary>
         private DateTime CurrentDateTime => this.User.GetCurrentDateTime();
+
+        /// <summary>
+        /// Takes the selected incoming patient into the workspace's division: a new division card of the case, from
+        /// now (admitted from the reception, or transferred from the selected card of another division, whose
+        /// diagnosis it carries on), opens in the workspace's division card form (MovementsDivisionCardForm), as a
+        /// double click on a card sent to the division does (PatientsInReanimationOfDivisionPattern); OK stores it.
+        /// </summary>
+        public override void Action()
+        {
+            var previous = Pattern?.SelectedObject as MOVEMENTS_DIVISION_CARD;
+            var movement = previous != null ? previous.Movement : Pattern?.SelectedObject as MOVEMENT;
+            if (movement == null)
+                return;
+            var card = (MOVEMENTS_DIVISION_CARD)movement.Apartment.GetInstance(MOVEMENTS_DIVISION_CARD._Entity, true);
+            card.AmbulanceEvent = movement.EmergencyEvent;
+            card.AmbulanceCard = movement.EmergencyEvent.AmbulanceCard;
+            card.Movement = movement;
+            card.Division = (DIVISION)GetArmAttribute("CurrentDivision");
+            card.DateIn.Value = CurrentDate;
+            card.RealDateIn.Value = CurrentDateTime;
+            if (previous != null)
+            {
+                card.MovementTypeIn.Value = 2;
+                card.DivisionFrom = previous.Division;
+                card.PreviusMovementDivisionCard = previous;
+                if (!previous.Mkb.IsEmpty)
+                {
+                    card.Mkb.Value = previous.Mkb.Value;
+                    if (!previous.Diagnosis.IsEmpty) card.Diagnosis.Value = previous.Diagnosis.Value;
+                }
+            }
+            else
+            {
+                card.MovementTypeIn.Value = 0;
+                card.StructureBed = movement.StructureBed;
+            }
+            var process = OpenFormProcess.Create(card, true, Context, Pattern.ARMMainForm);
+            process.SetParameterValue("ActualDate", CurrentDate);
+            process.SetParameterValue("CurrentPost", GetArmAttribute("CurrentPost"));
+            process.Run();
+            Pattern.RefreshPattern();
+        }
     }
 }

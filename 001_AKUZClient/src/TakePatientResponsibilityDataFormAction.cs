@@ -43,5 +43,29 @@ namespace AKUZ.Client
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => "TakePatientResponsibilityDataFormAction";
         }
+
+        /// <summary>
+        /// The workspace's post takes the pregnant patient of the card: it becomes the attending post of her
+        /// dispensary observation from today, the previous responsible post's entry ends today and a new one begins
+        /// (as ArmExtension starts the history), and the observation is stored.
+        /// </summary>
+        public override void Action()
+        {
+            var dispanserisation = Pattern?.GetArmAttribute("PregnantDispanserisation") as PREGNANT_DISPANSERISATION;
+            var post = Pattern?.GetArmAttribute("CurrentPost") as POST;
+            if (dispanserisation == null || post == null || PriteTra.Common.BaseObject.Equals(dispanserisation.AttendingPost, post))
+                return;
+            foreach (RESPONSIBLE_POST_HISTORY history in dispanserisation.ResponsiblePostHistorys)
+            {
+                if (history.DateEnd.IsNull)
+                    history.DateEnd.Value = CurrentDate;
+            }
+            var responsible = (RESPONSIBLE_POST_HISTORY)dispanserisation.ResponsiblePostHistorys.AddNewChild();
+            responsible.DateBegin.Value = CurrentDate;
+            responsible.Post = post;
+            dispanserisation.AttendingPost = post;
+            ArmExtension.ArmSave(dispanserisation, ArmExtension.ArmSaveMode.Merge);
+            RefreshData();
+        }
     }
 }

@@ -2,6 +2,8 @@ namespace AKUZ.Client
 {
     using System;
     using System.Drawing;
+    using AKUZ.Entities;
+    using PriteTra.Processes.UI;
 
     using ff;
     using ff.interfaces;
@@ -48,5 +50,27 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.RefreshBlue;
         #endregion
+
+        /// <summary>
+        /// Moves the selected patient out of reanimation: the open reanimation card of the division card, ended now,
+        /// opens in the workspace's reanimation card form (ReanimationMovenmentForm); OK stores it with the division card.
+        /// </summary>
+        public override void Action()
+        {
+            var card = Pattern?.SelectedObject as MOVEMENTS_DIVISION_CARD;
+            if (card == null)
+                return;
+            var clone = (MOVEMENTS_DIVISION_CARD)card.Clone();
+            foreach (MOVEMENTS_DIVISION_REANIMATION_CARD reanimationCard in clone.MovementsDivisionReanimationCards)
+            {
+                if (reanimationCard.DateOut.IsNull)
+                {
+                    reanimationCard.DateOut.Value = CurrentDate;
+                    reanimationCard.RealDateOut.Value = CurrentDateTime;
+                    RunOnClone(card, clone, OpenFormProcess.Create(reanimationCard, true, Context, Pattern.ARMMainForm));
+                    return;
+                }
+            }
+        }
     }
 }

@@ -2,6 +2,8 @@ namespace AKUZ.Client
 {
     using System;
     using System.Drawing;
+    using AKUZ.Entities;
+    using PriteTra.Processes.UI;
 
     using ff;
     using ff.interfaces;
@@ -51,5 +53,29 @@ namespace AKUZ.Client
         /// </summary>
         public static Image Icon { get; } = Properties.Resources.RefreshRed;
         #endregion
+
+        /// <summary>
+        /// Moves the selected patient to reanimation: a new reanimation card of the division card, dated now, opens in
+        /// the workspace's reanimation card form (ReanimationMovenmentForm); OK stores it with the division card.
+        /// </summary>
+        public override void Action()
+        {
+            var card = Pattern?.SelectedObject as MOVEMENTS_DIVISION_CARD;
+            if (card == null)
+                return;
+            foreach (MOVEMENTS_DIVISION_REANIMATION_CARD movement in card.MovementsDivisionReanimationCards)
+            {
+                if (movement.DateOut.IsNull)
+                {
+                    System.Windows.Forms.MessageBox.Show("Пациент уже находится в реанимации");
+                    return;
+                }
+            }
+            var clone = (MOVEMENTS_DIVISION_CARD)card.Clone();
+            var reanimationCard = AddReanimationCard(clone);
+            reanimationCard.DateIn.Value = CurrentDate;
+            reanimationCard.RealDateIn.Value = CurrentDateTime;
+            RunOnClone(card, clone, OpenFormProcess.Create(reanimationCard, true, Context, Pattern.ARMMainForm));
+        }
     }
 }
