@@ -13,15 +13,6 @@ namespace VCLib.WinForms.Controls.NetGrid
 {
 	public class iGrid : UserControl, System.ComponentModel.ISupportInitialize
 	{
-		/// <summary>The designer code of the forms brackets the grid's setup (EpicrisisSelectorForm); nothing waits for it.</summary>
-		public void BeginInit()
-		{
-		}
-
-		public void EndInit()
-		{
-		}
-
 		/// <summary>
 		/// The table the framework fills from list-view items before FillWithDataTable.
 		/// </summary>
