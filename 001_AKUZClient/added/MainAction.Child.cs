@@ -1,4 +1,4 @@
-// Added (helper h7, issue 36): the newborn whose documents the newborn actions make (AddNewbornPassportAction,
+// Added (issue 36): the newborn whose documents the newborn actions make (AddNewbornPassportAction,
 // AddBirthCertificateAction, AddPerinatalDeathCertificateAction).
 using AKUZ.Entities;
 
