@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 namespace AKUZ.Client
 {
     /// <summary>
-    /// Temperature list action. All three of its members are static.
+    /// Temperature list action: its static name, group and icon, and its Action.
     /// </summary>
     public class OpenTemperatureListAction : MainAction
     {

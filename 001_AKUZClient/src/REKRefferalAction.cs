@@ -24,7 +24,7 @@ namespace AKUZ.Client
     using VCLib.Reporting;
 
     /// <summary>
-    /// Action class; only name, group, icon and date helpers are defined here.
+    /// Action class: its name, group, icon, date helpers and Action.
     /// </summary>
     public class REKRefferalAction : MainAction
     {

@@ -23,7 +23,7 @@ namespace AKUZ.Client
     using VCLib.Reporting;
 
     /// <summary>
-    /// Action class; only name, group and icon are defined here.
+    /// Action class: its name, group and icon, and its Action.
     /// </summary>
     public class RehabilitationTechnologyDictionaryAction : MainAction
     {

@@ -27,7 +27,7 @@ namespace AKUZ.Client
     using LIMP.Client;
 
     /// <summary>
-    /// Action class; only name, group, icon and a date helper are defined here.
+    /// Action class: its name, group, icon, a date helper and Action.
     /// </summary>
     public class SetCurrentDiagnosisAction : MainAction
     {
