@@ -351,6 +351,23 @@ namespace Server.Tests
 			Assert.Equal(1L, server.Scalar("SELECT count(*) FROM akuz.t_entry_ambulance e JOIN akuz.t_event_base v ON v.eventid = e.ambulanceevent JOIN akuz.t_entry_base b ON b.entrybaseid = e.entrybaseid WHERE v.remotedirection = @p0 AND b.resource = @p1 AND b.entrydate = @p2", direction.PrimaryKey, post.PrimaryKey, day));
 		}
 
+		// «Врач специалист» › DeleteEntryPolyclinicAction (IncludeEventForm.DeleteEntry): the entry's delete removes its
+		// case (a DISEASE_EVENT), which is left without records, from its derived table to the base one
+		[Fact]
+		public void DeletingTheEntryOfACaseRemovesTheCase()
+		{
+			var a = new Apartment();
+			var post = Saved<AKUZ.Entities.POST>(a, AKUZ.Entities.POST._Entity, p => { });
+			var ambulanceEvent = Saved<DISEASE_EVENT>(a, DISEASE_EVENT._Entity, e => e.AmbulanceCard = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { })));
+			var entry = Saved<ENTRY_TO_DOCTOR_INSPECTION>(a, ENTRY_TO_DOCTOR_INSPECTION._Entity, e => { e.Resource = post; e.AmbulanceEvent = ambulanceEvent; e.EntryDate.Value = new DateTime(2026, 5, 12); });
+
+			var output = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(ENTRY_TO_DOCTOR_INSPECTION.GetInstance(entry.PrimaryKey, new Apartment()), true, 1, null, "ошибочная запись", 1).Run();
+
+			Assert.Equal(true, output["DeleteEvent"]);
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_entry_base WHERE entrybaseid = @p0", entry.PrimaryKey));
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_event_base WHERE eventid = @p0", ambulanceEvent.PrimaryKey));
+		}
+
 		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject
 		{
 			var o = (T)apartment.GetInstance(entity, true);

@@ -575,6 +575,27 @@ namespace Server.Tests
 			Assert.Equal(ambulanceEvent.PrimaryKey, ((AMBULANCE_EVENT)output["Object"]).PrimaryKey);
 		}
 
+		// АРМ Администратор МИС › RemoveErrorEventAction: the statistics workspace deletes a hospital case that links its
+		// chart (T_EMERGENCY_EVENT.mcr) while the chart, one of the case's child list, links the case
+		[Fact]
+		public void AHospitalCaseIsDeletedWithTheChartItLinks()
+		{
+			var a = new Apartment();
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { }));
+			var hospitalEvent = Saved<EMERGENCY_EVENT>(a, EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = card);
+			var chart = Saved<MEDICALCARD_REGISTRATION>(a, MEDICALCARD_REGISTRATION._Entity, r => { r.EmergencyEvent = hospitalEvent; r.MedCardNumber.Value = 8; });
+			hospitalEvent.MedicalcardRegistration = chart;
+			hospitalEvent.Save();
+			Assert.Equal(chart.PrimaryKey, server.Scalar("SELECT mcr FROM akuz.t_emergency_event WHERE eventid = @p0", hospitalEvent.PrimaryKey));
+
+			var delete = DeleteProcess.Create((EMERGENCY_EVENT)new Apartment().GetInstance(EMERGENCY_EVENT._Entity, hospitalEvent.PrimaryKey));
+			delete.SetParameterValue("StatisticsWorkSpace", true);
+			delete.Run();
+
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_event_base WHERE eventid = @p0", hospitalEvent.PrimaryKey));
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_movement WHERE movementid = @p0", chart.PrimaryKey));
+		}
+
 		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject
 		{
 			var o = (T)apartment.GetInstance(entity, true);

@@ -445,8 +445,8 @@ namespace PriteTra.DataAccess
 		}
 
 		/// <summary>
-		/// Deletes the stored object with its children (child lists and back-links, recursively, children first),
-		/// then its rows from the most derived table to the root.
+		/// Deletes the stored object with its children (child lists and back-links, recursively, children first; the
+		/// object's links to them cleared before them), then its rows from the most derived table to the root.
 		/// </summary>
 		private static void DeleteObject(NpgsqlConnection connection, NpgsqlTransaction transaction, IObjectDescription description, object key, HashSet<string> done)
 		{
@@ -487,8 +487,22 @@ namespace PriteTra.DataAccess
 							keys.Add(reader.GetValue(0));
 					}
 				}
+				// the object's own link to a child deleted before it (a hospital case's link to its chart) is cleared first
+				var links = SqlNames.GetColumns(actual).OfType<IParentAttributeDescription>().Where(l => l.RelatedObjectDescription != null && l.RelatedObjectDescription.RootDescription == child.RelatedObjectDescription.RootDescription).ToList();
 				foreach (var childKey in keys)
+				{
+					foreach (var link in links)
+					{
+						using (var command = new NpgsqlCommand(null, connection, transaction))
+						{
+							var builder = new SqlSelectBuilder(command);
+							command.CommandText = "UPDATE " + SqlNames.Table(link.MappingInfo.Table) + " SET " + SqlNames.Column(link) + " = NULL WHERE " + SqlNames.Column(actual.PrimaryKey) + " = " +
+								builder.AddParameter(SqlNames.Coerce(actual.PrimaryKey, key)) + " AND " + SqlNames.Column(link) + " = " + builder.AddParameter(childKey);
+							command.ExecuteNonQuery();
+						}
+					}
 					DeleteObject(connection, transaction, child.RelatedObjectDescription, childKey, done);
+				}
 			}
 			var chain = SqlNames.GetChain(actual);
 			for (var i = chain.Count - 1; i >= 0; i--)
