@@ -10,8 +10,8 @@ namespace Client.Tests
 	/// <summary>
 	/// The forms that the workspace actions and menus open read their designer's values from the resources
 	/// (added/Resources/AKUZ.Client.&lt;form&gt;.resx): the partogram (Беременность › Создать и открыть), the new case's
-	/// hospitalization channel (АРМ ПДО) and the division's day operation plan are built, each control with its empty
-	/// list.
+	/// hospitalization channel (АРМ ПДО), the division's day operation plan and the LPU's OMS contract are built, each
+	/// control with its empty list.
 	/// </summary>
 	public sealed class ActionsFormResourcesTests
 	{
@@ -34,6 +34,8 @@ namespace Client.Tests
 				object calendar = Field(plan, "calendar2");
 				Assert.Empty((IEnumerable)calendar.GetType().GetProperty("HeadersText").GetValue(calendar, null));
 			}
+			using (var contract = new OMSContractForm())
+				Assert.NotNull(Field(contract, "contractForm"));
 		}
 
 		private static object Field(Control form, string name)
