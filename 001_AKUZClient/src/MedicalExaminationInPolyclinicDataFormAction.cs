@@ -62,5 +62,43 @@ namespace AKUZ.Client
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
 
-    }
+    
+
+        /// <summary>
+        /// Writes a new primary (main) outpatient examination of the diary's event by the ARM's post on the ARM's date,
+        /// filled from the diary's episode when it has one (MEDICAL_EXAMINATION.FillMedicalExaminationFromData), and opens
+        /// it in the ARM's context with the parameters with which the diary opens an examination outside a division card
+        /// (DoctorDiaryHtmlViewAdapter); the examination the form gives back is stored and the diary read again, as
+        /// MedicalExaminationDataFormAction does in the hospital.
+        /// </summary>
+        public override void Action()
+        {
+            AKUZ.Entities.AMBULANCE_EVENT aevent = (AKUZ.Entities.AMBULANCE_EVENT)DataObject;
+            AKUZ.Entities.POST currentPost = (AKUZ.Entities.POST)GetArmAttribute("CurrentPost");
+            AKUZ.Entities.MEDICAL_EXAMINATION_DATA data = GetArmAttribute("CurrentMEData") as AKUZ.Entities.MEDICAL_EXAMINATION_DATA;
+
+            var examination = (AKUZ.Entities.MEDICAL_EXAMINATION_MAIN)aevent.Apartment.GetInstance(AKUZ.Entities.MEDICAL_EXAMINATION_MAIN._Entity, true);
+            examination.AmbulanceEvent = aevent;
+            examination.AmbulanceCard = aevent.AmbulanceCard;
+            aevent.AmbulanceRecords.Add(examination);
+            examination.Post = currentPost;
+            examination.ExaminationDate.Value = CurrentDate;
+            examination.PostingDate.Value = CurrentDate;
+            examination.ExaminationTime.Value = CurrentDateTime;
+            examination.MedicalExaminationType.Value = 0;
+            if (data != null)
+                AKUZ.Entities.MEDICAL_EXAMINATION.FillMedicalExaminationFromData(examination, data);
+
+            VCLib.Common.Process process = PriteTra.Processes.UI.OpenFormProcess.Create(examination, true, Context, Pattern);
+            process.SetParameterValue("externalExamination", true);
+            process.SetParameterValue("Division", (GetArmAttribute("CurrentDivision") as AKUZ.Entities.DIVISION)?.DivisionID.Value);
+            process.SetParameterValue("CurrentPost", currentPost);
+            process.SetParameterValue("CurrentDate", CurrentDateTime);
+            var result = process.Run()[process] as AKUZ.Entities.MEDICAL_EXAMINATION;
+            if (result == null)
+                return;
+            AKUZ.Client.ArmExtension.ArmSave(result, AKUZ.Client.ArmExtension.ArmSaveMode.Merge);
+            RefreshData();
+        }
+}
 }

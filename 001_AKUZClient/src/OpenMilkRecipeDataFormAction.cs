@@ -50,5 +50,25 @@ namespace AKUZ.Client
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
 
-    }
+    
+
+        /// <summary>
+        /// Writes a milk-kitchen recipe (MILK_RECIPE) of the diary's event in a copy of its ambulance card and opens it
+        /// with the post's examination of today, as the examination form's milk recipe button does; the diary is read
+        /// again when the form gives the recipe back.
+        /// </summary>
+        public override void Action()
+        {
+            base.Action();
+            var examination = ArmExtension.GetLastTodayExamination((MEDICAL_EXAMINATION_DATA)GetArmAttribute("CurrentMEData"), (POST)GetArmAttribute("CurrentPost"), CurrentDate);
+            var ambCard = (AMBULANCE_CARD)examination.AmbulanceEvent.AmbulanceCard.Clone();
+            var recipe = (MILK_RECIPE)ambCard.Apartment.GetInstance("AKUZ.MILK_RECIPE", true);
+            recipe.AmbulanceEvent = examination.AmbulanceEvent;
+            ambCard.AmbulanceRecords.Add(recipe);
+            VCLib.Common.Process process = PriteTra.Processes.UI.OpenFormProcess.Create(recipe, true);
+            process.SetParameterValue("MedicalExamination", examination);
+            if (process.Run()[process] is MILK_RECIPE)
+                RefreshData();
+        }
+}
 }

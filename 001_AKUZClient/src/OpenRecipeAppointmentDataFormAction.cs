@@ -56,5 +56,33 @@ namespace AKUZ.Client
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
 
-    }
+    
+
+        /// <summary>
+        /// Writes a recipe for the post's examination of today in the diary's episode, as the examination form's
+        /// «Выписка рецепта» does: with the MassRecipeForm feature in CommercialRecipeFormMass on a copy of the
+        /// examination, else a new RECIPE_FORM of a copy of the event (post, dates and MKB of the examination); the
+        /// diary is read again when something was stored.
+        /// </summary>
+        public override void Action()
+        {
+            base.Action();
+            var examination = ArmExtension.GetLastTodayExamination((MEDICAL_EXAMINATION_DATA)GetArmAttribute("CurrentMEData"), (POST)GetArmAttribute("CurrentPost"), CurrentDate);
+            if (CommercialRecipeClientModule.MassRecipeForm)
+            {
+                var form = new CommercialRecipeFormMass((MEDICAL_EXAMINATION)examination.Clone(), null) { SchemaComponent = Pattern.ArmDataForm.SchemaComponent };
+                PriteTra.Processes.UI.OpenFormProcess.Run(form, true, "NewAppointment", Pattern);
+                if (form.NeedRefreshAfetClose)
+                    RefreshData();
+                return;
+            }
+            var recipeForm = (RECIPE_FORM)((AMBULANCE_EVENT)examination.AmbulanceEvent.Clone()).RecipeForms.AddNewChild();
+            recipeForm.Post = examination.Post.GetTheSame<POST>(recipeForm.Apartment);
+            recipeForm.RecipeDate.Value = examination.ExaminationDate.Value;
+            recipeForm.PostingDate.Value = examination.ExaminationDate.Value;
+            recipeForm.MKBCode.Value = examination.Mkb.Value;
+            if (PriteTra.Processes.UI.OpenFormProcess.Run(recipeForm, true, null, null, new PriteTra.Expression.Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicRecipeForms)) is RECIPE_FORM)
+                RefreshData();
+        }
+}
 }

@@ -52,5 +52,21 @@ namespace AKUZ.Client
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
 
-    }
+    
+
+        /// <summary>
+        /// Makes treatment appointments (CommercialRecipeFormMass, context "NewAppointment") on a copy of the post's
+        /// examination of today in the diary's episode, as the examination form's «Назначение лечения» does for an
+        /// outpatient event; the diary is read again when the form says it stored something.
+        /// </summary>
+        public override void Action()
+        {
+            base.Action();
+            var examination = ArmExtension.GetLastTodayExamination((MEDICAL_EXAMINATION_DATA)GetArmAttribute("CurrentMEData"), (POST)GetArmAttribute("CurrentPost"), CurrentDate);
+            var form = new CommercialRecipeFormMass((MEDICAL_EXAMINATION)examination.Clone(), null) { SchemaComponent = Pattern.ArmDataForm.SchemaComponent };
+            PriteTra.Processes.UI.OpenFormProcess.Run(form, true, "NewAppointment", Pattern);
+            if (form.NeedRefreshAfetClose)
+                RefreshData();
+        }
+}
 }
