@@ -62,8 +62,6 @@ namespace AKUZ.Client
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
 
-    
-
         /// <summary>
         /// Writes a new primary (main) outpatient examination of the diary's event by the ARM's post on the ARM's date,
         /// filled from the diary's episode when it has one (MEDICAL_EXAMINATION.FillMedicalExaminationFromData), and opens
@@ -100,5 +98,5 @@ namespace AKUZ.Client
             AKUZ.Client.ArmExtension.ArmSave(result, AKUZ.Client.ArmExtension.ArmSaveMode.Merge);
             RefreshData();
         }
-}
+    }
 }

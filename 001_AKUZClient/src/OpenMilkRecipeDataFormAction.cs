@@ -50,8 +50,6 @@ namespace AKUZ.Client
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
 
-    
-
         /// <summary>
         /// Writes a milk-kitchen recipe (MILK_RECIPE) of the diary's event in a copy of its ambulance card and opens it
         /// with the post's examination of today, as the examination form's milk recipe button does; the diary is read
@@ -70,5 +68,5 @@ namespace AKUZ.Client
             if (process.Run()[process] is MILK_RECIPE)
                 RefreshData();
         }
-}
+    }
 }

@@ -56,8 +56,6 @@ namespace AKUZ.Client
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
 
-    
-
         /// <summary>
         /// Writes a recipe for the post's examination of today in the diary's episode, as the examination form's
         /// «Выписка рецепта» does: with the MassRecipeForm feature in CommercialRecipeFormMass on a copy of the
@@ -84,5 +82,5 @@ namespace AKUZ.Client
             if (PriteTra.Processes.UI.OpenFormProcess.Run(recipeForm, true, null, null, new PriteTra.Expression.Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicRecipeForms)) is RECIPE_FORM)
                 RefreshData();
         }
-}
+    }
 }

@@ -52,8 +52,6 @@ namespace AKUZ.Client
             get => chg.Properties.Resources.НеизвестныйОбъект32;
         }
 
-    
-
         /// <summary>
         /// Makes treatment appointments (CommercialRecipeFormMass, context "NewAppointment") on a copy of the post's
         /// examination of today in the diary's episode, as the examination form's «Назначение лечения» does for an
@@ -68,5 +66,5 @@ namespace AKUZ.Client
             if (form.NeedRefreshAfetClose)
                 RefreshData();
         }
-}
+    }
 }

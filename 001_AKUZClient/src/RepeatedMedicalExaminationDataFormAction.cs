@@ -62,7 +62,6 @@ namespace AKUZ.Client
 			}
 		}
         #endregion
-    
 
 		/// <summary>
 		/// Writes a repeated examination (MEDICAL_EXAMINATION_RE) under the main examination of the diary's episode, on a
@@ -91,5 +90,5 @@ namespace AKUZ.Client
 			AKUZ.Client.ArmExtension.ArmSave(result, AKUZ.Client.ArmExtension.ArmSaveMode.Merge);
 			RefreshData();
 		}
-}
+    }
 }

@@ -54,5 +54,27 @@ namespace AKUZ.Client.DataForms.Operation_Block.ARM.ArmForm.Actions
         /// Иконка.
         /// </summary>
         public static Image Icon { get; protected set; } = OBSC.Entities.Resources.Menu.Grid;
+
+        /// <summary>
+        /// Opens the polyclinic appointments list (PolyclinicAppointmentsListForm) of the diary's event for the ARM's
+        /// post and division, with the post's examination of today in the diary's episode (the one its repeated routes
+        /// take their diagnosis from) and the current date-time; the diary is read again after it closes.
+        /// </summary>
+        public override void Action()
+        {
+            var post = (AKUZ.Entities.POST)GetArmAttribute("CurrentPost");
+            var data = GetArmAttribute("CurrentMEData") as AKUZ.Entities.MEDICAL_EXAMINATION_DATA;
+            var form = new AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments.PolyclinicAppointmentsListForm
+            {
+                CurrentPost = post,
+                AmbulanceEvent = (AKUZ.Entities.AMBULANCE_EVENT)DataObject,
+                CurrentDivision = GetArmAttribute("CurrentDivision") as AKUZ.Entities.DIVISION,
+                MedicalExamination = data == null ? null : ArmExtension.GetLastTodayExamination(data, post, CurrentDate),
+                CurrentDateTime = CurrentDateTime,
+                SchemaComponent = Pattern.ArmDataForm.SchemaComponent
+            };
+            PriteTra.Processes.UI.OpenFormProcess.Run(form, true, Context, Pattern);
+            RefreshData();
+        }
     }
 }
