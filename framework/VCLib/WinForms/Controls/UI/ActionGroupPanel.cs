@@ -8,11 +8,11 @@ namespace VCLib.WinForms.Controls.UI
 	/// One group of a workspace's action row: its buttons side by side over the group's caption, with a separator
 	/// line on the right. The style is how many of the buttons show their text beside the icon (0: icons only, a large
 	/// number: all); a button past that count shows its icon, with the text as a tool tip, unless it has no icon.
-	/// The panel is as wide as its buttons.
+	/// The panel is as wide as its buttons; the buttons keep their height and the caption takes what is left (the
+	/// row's scroll bar, when the groups are wider than the row, then cuts the caption, not the buttons).
 	/// </summary>
 	public class ActionGroupPanel : Panel
 	{
-		private const int CaptionHeight = 18;
 		private readonly FlowLayoutPanel buttonsPanel;
 		private readonly Label captionLabel;
 		private readonly ToolTip toolTip = new ToolTip();
@@ -26,15 +26,14 @@ namespace VCLib.WinForms.Controls.UI
 			captionLabel = new Label
 			{
 				Text = name ?? string.Empty,
-				Dock = DockStyle.Bottom,
-				Height = CaptionHeight,
-				TextAlign = ContentAlignment.MiddleCenter,
+				Dock = DockStyle.Fill,
+				TextAlign = ContentAlignment.TopCenter,
 				ForeColor = SystemColors.GrayText,
 				AutoEllipsis = true
 			};
 			buttonsPanel = new FlowLayoutPanel
 			{
-				Dock = DockStyle.Fill,
+				Dock = DockStyle.Top,
 				FlowDirection = FlowDirection.LeftToRight,
 				WrapContents = false,
 				AutoSize = true,
@@ -55,13 +54,17 @@ namespace VCLib.WinForms.Controls.UI
 					button.Text = string.Empty;
 					button.ImageAlign = ContentAlignment.MiddleCenter;
 				}
+				// a picture taller than the row holds beside the caption is drawn at 16 pixels
+				if (button.Image != null && button.Image.Height > 16)
+					button.Image = new Bitmap(button.Image, 16, 16);
 				button.Margin = new Padding(2);
 				buttonsPanel.Controls.Add(button);
 				shown++;
 			}
 
-			Controls.Add(buttonsPanel);
+			buttonsPanel.Height = buttonsPanel.PreferredSize.Height;
 			Controls.Add(captionLabel);
+			Controls.Add(buttonsPanel);
 			Width = buttonsPanel.PreferredSize.Width + Padding.Horizontal;
 		}
 
