@@ -1,9 +1,7 @@
 // Added: what the division doctor's actions share (issue 36): a division card edited on a clone in a form of the
-// workspace, and a case's history as MainExaminationForm's «История болезни» shows it.
-using System.Collections.Generic;
+// workspace.
 using AKUZ.Entities;
 using PriteTra.Common;
-using PriteTra.Processes.UI;
 
 namespace AKUZ.Client
 {
@@ -36,19 +34,6 @@ namespace AKUZ.Client
 			reanimationCard.DivisionFrom = clone.Division;
 			reanimationCard.MovementTypeIn.Value = 2;
 			return reanimationCard;
-		}
-
-		/// <summary>The examinations and the research results of a case, as MainExaminationForm's «История болезни».</summary>
-		protected void ShowEventHistory(AMBULANCE_EVENT ambulanceEvent)
-		{
-			string html = "<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.0 Transitional//EN\">" + "<html>" + "<head>" + "<title></title>" + BrowserHtmlVisualizerExtension.GetStyle() + "</head>" + "<body>";
-			string htmlEnd = "</body>" + "</html>";
-			Dictionary<string, string> dictionary = new Dictionary<string, string>();
-			AMBULANCE_EVENT clone;
-			dictionary.Add("Осмотры", html + BrowserHtmlVisualizerExtension.GetEventHtml(ambulanceEvent, LocalConfiguration.CurrentPost, Context, false, null, null, out clone) + htmlEnd);
-			AMBULANCE_EVENT clone2;
-			dictionary.Add("Исследования", html + BrowserHtmlVisualizerExtension.GetRouteResultHtml(ambulanceEvent, LocalConfiguration.CurrentPost, out clone2) + htmlEnd);
-			OpenFormProcess.Run(new BrowserViewerForm(dictionary) { SchemaComponent = Pattern.ARMMainForm.SchemaComponent }, true);
 		}
 	}
 }

@@ -29,13 +29,8 @@ namespace AKUZ.Client
             var referral = SelectedObject as HOSPITALIZATION_REFERRAL;
             if (referral == null || referral.CancelHospitalizationReferral != null)
                 return;
-            var hospRef = (HOSPITALIZATION_REFERRAL)referral.Clone();
-            var cancelRef = (CANCEL_HOSPITALIZATION_REFERRAL)hospRef.Apartment.GetInstance(CANCEL_HOSPITALIZATION_REFERRAL._Entity, true);
-            hospRef.CancelHospitalizationReferral = cancelRef;
-            cancelRef.HospitalizationReferral = hospRef;
-            cancelRef.CancellationSource.Value = (int)CANCEL_HOSPITALIZATION_REFERRAL.CancellationSourceEnum.ByDirection;
+            CANCEL_HOSPITALIZATION_REFERRAL cancelRef = HospitalizationReferalFormUZ.NewCancellation(referral);
             cancelRef.DateCancel.Value = CurrentDateTime;
-            cancelRef.Users = LocalConfiguration.CurrentUser;
             if (PriteTra.Processes.UI.OpenFormProcess.Run(cancelRef, true) is CANCEL_HOSPITALIZATION_REFERRAL)
             {
                 referral.CancelFlag.Value = (int)HOSPITALIZATION_REFERRAL.CancelFlagType.Canceled;

@@ -619,14 +619,7 @@ namespace AKUZ.Client
                 }
                 else
                 {
-                    // The cancellation is built on a clone, so dismissing its form leaves Referral
-                    // untouched. Both links are set so each side sees the other.
-                    HOSPITALIZATION_REFERRAL hospRef = (HOSPITALIZATION_REFERRAL)Referral.Clone();
-                    CANCEL_HOSPITALIZATION_REFERRAL cancelRef = (CANCEL_HOSPITALIZATION_REFERRAL)hospRef.Apartment.GetInstance("AKUZ.CANCEL_HOSPITALIZATION_REFERRAL", true);
-                    hospRef.CancelHospitalizationReferral = cancelRef;
-                    cancelRef.HospitalizationReferral = hospRef;
-                    cancelRef.CancellationSource.Value = (int)CANCEL_HOSPITALIZATION_REFERRAL.CancellationSourceEnum.ByDirection;
-                    cancelRef.Users = LocalConfiguration.CurrentUser;
+                    CANCEL_HOSPITALIZATION_REFERRAL cancelRef = NewCancellation(Referral);
 
                     Process editCancelRefferal = OpenFormProcess.Create(cancelRef, true, null, null, null);
 
@@ -640,6 +633,21 @@ namespace AKUZ.Client
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// A new cancellation (by the referral) of referral. It is built on a clone, so dismissing its form leaves
+        /// referral untouched. Both links are set so each side sees the other.
+        /// </summary>
+        internal static CANCEL_HOSPITALIZATION_REFERRAL NewCancellation(HOSPITALIZATION_REFERRAL referral)
+        {
+            HOSPITALIZATION_REFERRAL hospRef = (HOSPITALIZATION_REFERRAL)referral.Clone();
+            CANCEL_HOSPITALIZATION_REFERRAL cancelRef = (CANCEL_HOSPITALIZATION_REFERRAL)hospRef.Apartment.GetInstance("AKUZ.CANCEL_HOSPITALIZATION_REFERRAL", true);
+            hospRef.CancelHospitalizationReferral = cancelRef;
+            cancelRef.HospitalizationReferral = hospRef;
+            cancelRef.CancellationSource.Value = (int)CANCEL_HOSPITALIZATION_REFERRAL.CancellationSourceEnum.ByDirection;
+            cancelRef.Users = LocalConfiguration.CurrentUser;
+            return cancelRef;
         }
 
         private void StructureBedLinkBox_OnSelecting(object sender, EventArgs e)

@@ -1650,16 +1650,21 @@ namespace AKUZ.Client
         /// </summary>
         private void OpenIBToCopyLabel_LinkClicked(object sender, EventArgs e)
         {
-            AMBULANCE_EVENT ambulanceEvent = MedicalExamination.AmbulanceEvent.GetTheSame();
+            ShowEventHistory(MedicalExamination.AmbulanceEvent.GetTheSame(), Context, this.GetSchemaComponent());
+        }
+
+        /// <summary>The viewer of OpenIBToCopyLabel_LinkClicked for ambulanceEvent (also the workspaces' history actions).</summary>
+        internal static void ShowEventHistory(AMBULANCE_EVENT ambulanceEvent, string context, VCLib.ISchemaComponent schemaComponent)
+        {
             string html = "<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.0 Transitional//EN\">" + "<html>" + "<head>" + "<title></title>" + BrowserHtmlVisualizerExtension.GetStyle() + "</head>" + "<body>";
 
             string htmlEnd = "</body>" + "</html>";
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             AMBULANCE_EVENT clone;
-            dictionary.Add("Осмотры", html + BrowserHtmlVisualizerExtension.GetEventHtml(ambulanceEvent, LocalConfiguration.CurrentPost, Context, false, null, null, out clone) + htmlEnd);
+            dictionary.Add("Осмотры", html + BrowserHtmlVisualizerExtension.GetEventHtml(ambulanceEvent, LocalConfiguration.CurrentPost, context, false, null, null, out clone) + htmlEnd);
             AMBULANCE_EVENT clone2;
             dictionary.Add("Исследования", html + BrowserHtmlVisualizerExtension.GetRouteResultHtml(ambulanceEvent, LocalConfiguration.CurrentPost, out clone2) + htmlEnd);
-            OpenFormProcess.Run(new BrowserViewerForm(dictionary) { SchemaComponent = this.GetSchemaComponent() }, true);
+            OpenFormProcess.Run(new BrowserViewerForm(dictionary) { SchemaComponent = schemaComponent }, true);
         }
 
         /// <summary>

@@ -1021,27 +1021,8 @@ namespace AKUZ.Client
             var relations = DoctorInspectCardFormNew.GetTypedRelationshipLinkList< HOLD_OPERATION>(handleOperation.Relationships);
              if (relations.Count == 0 && IsValid())
             {
-                var cancelOperation = (ROUTE_TO_OPERATION)handleOperation.Clone();
-                // Unlike cancellation, the hold record gets its own apartment. The event is
-                // therefore re-fetched into that apartment, and the record is added to the event
-                // only after the form succeeds.
-                var newhold = (HOLD_OPERATION)BaseObject.GetInstance(HOLD_OPERATION._Entity, true);
-                newhold.AmbulanceEvent = cancelOperation.AmbulanceEvent.GetTheSame<AMBULANCE_EVENT>(newhold.Apartment);
-
-                var newrelationResult = (MEDICAL_RECORD_RELATIONSHIP)cancelOperation.Relationships.AddNewChild();
-                newrelationResult.MedicalRecordLink = newhold;
-                newrelationResult.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType.ROUTE_TO_OPERATION_CANCEL_OPERATION;
-
-                var canceledRel = (MEDICAL_RECORD_RELATIONSHIP)newhold.Relationships.AddNewChild();
-                canceledRel.MedicalRecordLink = cancelOperation;
-                canceledRel.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType.ROUTE_TO_OPERATION_CANCEL_OPERATION;
-
-                newhold = OpenFormProcess.Run(newhold, true, "HoldOperation",this,
-                    new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords)) as HOLD_OPERATION;
-                if (newhold != null)
+                if (AddHold(handleOperation, this))
                 {
-                    handleOperation.MergeFrom(cancelOperation, MergeOverwriteMode.Overwrite);
-                    handleOperation.AmbulanceEvent.AmbulanceRecords.Add(newhold);
                     SetDirty();
                     RefreshData();
                 }
@@ -1075,6 +1056,36 @@ namespace AKUZ.Client
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// A hold (HOLD_OPERATION) of handleOperation in its form, owned by owner; true when the form gave it back and
+        /// handleOperation took it.
+        /// </summary>
+        internal static bool AddHold(ROUTE_TO_OPERATION handleOperation, object owner)
+        {
+            var cancelOperation = (ROUTE_TO_OPERATION)handleOperation.Clone();
+            // Unlike cancellation, the hold record gets its own apartment. The event is
+            // therefore re-fetched into that apartment, and the record is added to the event
+            // only after the form succeeds.
+            var newhold = (HOLD_OPERATION)BaseObject.GetInstance(HOLD_OPERATION._Entity, true);
+            newhold.AmbulanceEvent = cancelOperation.AmbulanceEvent.GetTheSame<AMBULANCE_EVENT>(newhold.Apartment);
+
+            var newrelationResult = (MEDICAL_RECORD_RELATIONSHIP)cancelOperation.Relationships.AddNewChild();
+            newrelationResult.MedicalRecordLink = newhold;
+            newrelationResult.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType.ROUTE_TO_OPERATION_CANCEL_OPERATION;
+
+            var canceledRel = (MEDICAL_RECORD_RELATIONSHIP)newhold.Relationships.AddNewChild();
+            canceledRel.MedicalRecordLink = cancelOperation;
+            canceledRel.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType.ROUTE_TO_OPERATION_CANCEL_OPERATION;
+
+            newhold = OpenFormProcess.Run(newhold, true, "HoldOperation",owner,
+                new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords)) as HOLD_OPERATION;
+            if (newhold == null)
+                return false;
+            handleOperation.MergeFrom(cancelOperation, MergeOverwriteMode.Overwrite);
+            handleOperation.AmbulanceEvent.AmbulanceRecords.Add(newhold);
+            return true;
         }
 
         /// <summary>

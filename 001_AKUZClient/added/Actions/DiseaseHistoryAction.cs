@@ -19,7 +19,7 @@ namespace AKUZ.Client
 		{
 			var record = Pattern?.SelectedObject as AMBULANCE_CARD_RECORD;
 			if (record != null)
-				ShowEventHistory(record.AmbulanceEvent);
+				MainExaminationForm.ShowEventHistory(record.AmbulanceEvent, Context, Pattern.ARMMainForm.SchemaComponent);
 		}
 	}
 }

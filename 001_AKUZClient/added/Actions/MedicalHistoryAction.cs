@@ -19,7 +19,7 @@ namespace AKUZ.Client
 		{
 			var card = Pattern?.SelectedObject as MOVEMENTS_DIVISION_CARD;
 			if (card != null)
-				ShowEventHistory(card.Movement.EmergencyEvent);
+				MainExaminationForm.ShowEventHistory(card.Movement.EmergencyEvent, Context, Pattern.ARMMainForm.SchemaComponent);
 		}
 	}
 }
