@@ -1,7 +1,6 @@
 // Added: what the division doctor's actions share (issue 36): a division card edited on a clone in a form of the
 // workspace.
 using AKUZ.Entities;
-using PriteTra.Common;
 
 namespace AKUZ.Client
 {
@@ -16,9 +15,7 @@ namespace AKUZ.Client
 		{
 			if (process.Run()[process] == null)
 				return false;
-			card.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
-			ArmExtension.ArmSave(card, ArmExtension.ArmSaveMode.Merge);
-			Pattern.RefreshPattern();
+			MergeSaveRefresh(card, clone);
 			return true;
 		}
 

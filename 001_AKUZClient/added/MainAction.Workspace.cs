@@ -1,7 +1,8 @@
 // Added (issue 36): what the operation, protocol and diagnostics actions share: the route to an operation of the
-// selected row, and the post and time of the workspace (its ARM attributes).
+// selected row, the post and time of the workspace (its ARM attributes), and a copy edited in a form taken back.
 using System;
 using AKUZ.Entities;
+using PriteTra.Common;
 
 namespace AKUZ.Client
 {
@@ -23,6 +24,14 @@ namespace AKUZ.Client
 		protected DateTime ArmDateTime
 		{
 			get { return Convert.ToDateTime(GetArmAttribute("CurrentDateTime") ?? LocalConfiguration.GetDateTime()); }
+		}
+
+		/// <summary>Takes clone (edited in a form) into original, stores original and reads the pattern's list again.</summary>
+		protected void MergeSaveRefresh(BaseObject original, BaseObject clone)
+		{
+			original.MergeFrom(clone, MergeOverwriteMode.Overwrite);
+			ArmExtension.ArmSave(original, ArmExtension.ArmSaveMode.Merge);
+			Pattern.RefreshPattern();
 		}
 	}
 }

@@ -56,9 +56,7 @@ namespace AKUZ.Client
             var edited = process.Run()[process] as EMERGENCY_EVENT;
             if (edited == null)
                 return;
-            emergencyEvent.MergeFrom(edited, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
-            ArmExtension.ArmSave(emergencyEvent, ArmExtension.ArmSaveMode.Merge);
-            Pattern.RefreshPattern();
+            MergeSaveRefresh(emergencyEvent, edited);
         }
     }
 }

@@ -847,11 +847,19 @@ namespace AKUZ.Client
         /// </summary>
         private void Call()
         {
+            Call(SelectedObject);
+        }
+
+        /// <summary>
+        /// Вызов пациента of the row selected (also the workspaces' CallPatientAction).
+        /// </summary>
+        internal static void Call(object selected)
+        {
             if (IndicatorPanelClientModule.IsLoaded())
             {
                 // Only booking rows (ENTRY_BASE) with a ticket number can be called. Visit and
                 // nurse rows do nothing here.
-                if (SelectedObject is ENTRY_BASE entry)
+                if (selected is ENTRY_BASE entry)
                 {
                     if (entry?.Ticket?.Number!=null && !entry.Ticket.Number.IsNull)
                     {

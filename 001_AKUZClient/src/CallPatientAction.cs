@@ -44,25 +44,11 @@ namespace AKUZ.Client
 
         /// <summary>
         /// Calls the patient of the chosen entry to the indicator panel by the entry's ticket number, as the
-        /// reception list's call column does.
+        /// reception list's call column does (AppointmentDispensaryPattern.Call).
         /// </summary>
         public override void Action()
         {
-            if (IndicatorPanelClientModule.IsLoaded())
-            {
-                ENTRY_BASE entry = SelectedObject as ENTRY_BASE;
-                if (entry?.Ticket?.Number != null && !entry.Ticket.Number.IsNull)
-                {
-                    if (IndicatorPanelClientModule.VisitPlace.CurrentVisitPlace == null)
-                        new VCLib.Common.Process("SwitchVisitPlace").Run();
-                    if (IndicatorPanelClientModule.VisitPlace.CurrentVisitPlace != null)
-                        IndicatorPanelClientModule.SendValue(entry.Ticket.Number.Value.ToString(), entry.EntryBaseID.Value);
-                }
-            }
-            else
-            {
-                MessageBox.Show("Функционал вызова пациента, работает только\r\n при наличии внешней панели оповещения", "Ошибка", MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
-            }
+            AppointmentDispensaryPattern.Call(SelectedObject);
         }
     }
 }

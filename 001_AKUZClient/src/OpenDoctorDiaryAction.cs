@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using AKUZ.Entities;
-using PriteTra.Common;
 using PriteTra.Processes.UI;
 using VCLib.Common;
 
@@ -76,11 +75,7 @@ namespace AKUZ.Client
 			form.SetArmAttribute("CurrentCard", cardClone);
 			Process process = OpenFormProcess.Create(form, true, Context, Pattern.ARMMainForm);
 			if (process.Run()[process] is EMERGENCY_EVENT)
-			{
-				card.MergeFrom(cardClone, MergeOverwriteMode.Overwrite);
-				ArmExtension.ArmSave(card, ArmExtension.ArmSaveMode.Merge);
-				Pattern.RefreshPattern();
-			}
+				MergeSaveRefresh(card, cardClone);
 		}
     }
 }

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using AKUZ.Entities;
-using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
 
@@ -55,11 +54,7 @@ namespace AKUZ.Client
                 stageEvent.PostingTime.Value = ArmDateTime;
                 stageEvent.Post = ArmPost;
                 if (OpenFormProcess.Run(stageEvent, true, (string)null, Pattern, (Path)null) is OPERATION_STAGE_EVENT)
-                {
-                    protocol.MergeFrom(protocolClone, MergeOverwriteMode.Overwrite);
-                    ArmExtension.ArmSave(protocol, ArmExtension.ArmSaveMode.Merge);
-                    Pattern.RefreshPattern();
-                }
+                    MergeSaveRefresh(protocol, protocolClone);
             }
         }
     }

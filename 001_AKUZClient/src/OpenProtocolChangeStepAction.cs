@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using AKUZ.Entities;
-using PriteTra.Common;
 using PriteTra.Processes.UI;
 
 namespace AKUZ.Client
@@ -42,11 +41,7 @@ namespace AKUZ.Client
             var protocolClone = (OPERATION_PROTOCOL)protocol.Clone();
             var form = new OperationProtocolChangeStepForm { DataObject = protocolClone, SchemaComponent = Pattern.ARMMainForm.SchemaComponent };
             if (OpenFormProcess.Run(form, true, Context, Pattern) is OPERATION_PROTOCOL)
-            {
-                protocol.MergeFrom(protocolClone, MergeOverwriteMode.Overwrite);
-                ArmExtension.ArmSave(protocol, ArmExtension.ArmSaveMode.Merge);
-                Pattern.RefreshPattern();
-            }
+                MergeSaveRefresh(protocol, protocolClone);
         }
     }
 }

@@ -22,8 +22,7 @@ namespace AKUZ.Client
     using VCLib.WinForms.Extensions;
     using VCLib.Reporting;
     using AKUZ.Entities;
-    using PriteTra.Common;
-    using PriteTra.Processes.UI;
+        using PriteTra.Processes.UI;
 
     /// <summary>
     /// Действия для формы "Протокол обращения"
@@ -69,9 +68,7 @@ namespace AKUZ.Client
                 stage.ClosePost = protocolClone.ClosePost;
                 stage.EndTime.Value = protocolClone.CloseDateTime.Value;
             }
-            protocol.MergeFrom(protocolClone, MergeOverwriteMode.Overwrite);
-            ArmExtension.ArmSave(protocol, ArmExtension.ArmSaveMode.Merge);
-            Pattern.RefreshPattern();
+            MergeSaveRefresh(protocol, protocolClone);
         }
     }
 }

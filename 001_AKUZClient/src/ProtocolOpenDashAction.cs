@@ -50,11 +50,7 @@ namespace AKUZ.Client
             var protocolClone = (OPERATION_PROTOCOL)protocol.Clone();
             var form = new OperationProtocolDashForm { DataObject = protocolClone, SchemaComponent = Pattern.ARMMainForm.SchemaComponent };
             if (PriteTra.Processes.UI.OpenFormProcess.Run(form, true, Context, Pattern) is OPERATION_PROTOCOL)
-            {
-                protocol.MergeFrom(protocolClone, PriteTra.Common.MergeOverwriteMode.Overwrite);
-                ArmExtension.ArmSave(protocol, ArmExtension.ArmSaveMode.Merge);
-                Pattern.RefreshPattern();
-            }
+                MergeSaveRefresh(protocol, protocolClone);
         }
     }
 }

@@ -55,11 +55,7 @@ namespace AKUZ.Client
             VCLib.Common.Process process = PriteTra.Processes.UI.OpenFormProcess.Create(stage, true, "NurseWorkSpace", Pattern);
             process.SetParameterValue("CurrentPost", ArmPost);
             if (process.Run()[process] != null)
-            {
-                protocol.MergeFrom(protocolClone, PriteTra.Common.MergeOverwriteMode.Overwrite);
-                ArmExtension.ArmSave(protocol, ArmExtension.ArmSaveMode.Merge);
-                Pattern.RefreshPattern();
-            }
+                MergeSaveRefresh(protocol, protocolClone);
         }
     }
 }

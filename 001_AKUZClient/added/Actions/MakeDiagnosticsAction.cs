@@ -2,7 +2,6 @@
 // typeof(MakeDiagnosticsAction) only; the ARM forms read its static Name (and Icon, which no file gives) by reflection and the
 // pattern that shows it runs it.
 using AKUZ.Entities;
-using PriteTra.Common;
 using PriteTra.Processes.UI;
 
 namespace AKUZ.Client
@@ -44,11 +43,7 @@ namespace AKUZ.Client
 			resultRelation.MedicalRecordLink = routeClone;
 			resultRelation.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
 			if (OpenFormProcess.Run(result, true, Context, Pattern) != null)
-			{
-				route.MergeFrom(routeClone, MergeOverwriteMode.Overwrite);
-				ArmExtension.ArmSave(route, ArmExtension.ArmSaveMode.Merge);
-				Pattern.RefreshPattern();
-			}
+				MergeSaveRefresh(route, routeClone);
 		}
 	}
 }
