@@ -18,19 +18,5 @@ namespace AKUZ.Client
 			MergeSaveRefresh(card, clone);
 			return true;
 		}
-
-		/// <summary>
-		/// A new reanimation card of clone (a clone of a division card): from the card's division, incoming type 2 (a
-		/// transfer from this division), as the card form's reanimation list adds one (MovementsDivisionCardForm).
-		/// </summary>
-		protected MOVEMENTS_DIVISION_REANIMATION_CARD AddReanimationCard(MOVEMENTS_DIVISION_CARD clone)
-		{
-			var reanimationCard = (MOVEMENTS_DIVISION_REANIMATION_CARD)clone.MovementsDivisionReanimationCards.AddNewChild();
-			reanimationCard.Movement = clone.Movement;
-			reanimationCard.MovementsDivisionCard = clone;
-			reanimationCard.DivisionFrom = clone.Division;
-			reanimationCard.MovementTypeIn.Value = 2;
-			return reanimationCard;
-		}
 	}
 }

@@ -1,5 +1,6 @@
 // Added: what the rehabilitation card's actions (OpenRehabilitationCardAction, OpenRehabCardAction,
-// OpenRehabilitationCardDataFormAction) share: the event's card opened as the doctor's diary opens it.
+// OpenRehabilitationCardDataFormAction) share: the event's card opened as the doctor's diary opens it; and the
+// rehabilitation dictionaries' actions: a dictionary's list.
 using PriteTra.Expression;
 using AKUZ.Entities;
 
@@ -28,6 +29,22 @@ namespace AKUZ.Client
 			if (card != null)
 				ArmExtension.ArmSave(card, ArmExtension.ArmSaveMode.Merge);
 			return card;
+		}
+
+		/// <summary>
+		/// Opens the list of a rehabilitation dictionary (entity) in the context in which DoctorClientModule gives it its
+		/// "new" command (the process AddNew...Dictionary), for the ARM's division (the list's CustomObject).
+		/// </summary>
+		protected void OpenRehabilitationDictionary(string caption, string entity, string context)
+		{
+			PriteTra.Processes.UI.OpenListProcess.Run(new PriteTra.Common.UI.StandardListFormParameters
+			{
+				Caption = caption,
+				Entity = entity,
+				Context = context,
+				MultiSelect = false,
+				CustomObject = GetArmAttribute("CurrentDivision")
+			});
 		}
 	}
 }

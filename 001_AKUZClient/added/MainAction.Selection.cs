@@ -1,5 +1,6 @@
 // Added: the patient and the case of the object selected in a workspace, for the actions that work on them (the
-// workspace lists show cards of a division, movements, records, notifications, cases or patients).
+// workspace lists show cards of a division, movements, records, notifications, cases or patients); and what the
+// data-form workspaces' actions do with their case: its pregnancy records, a new ward examination.
 using System.Linq;
 using AKUZ.Entities;
 using PriteTra.Common;
@@ -70,6 +71,51 @@ namespace AKUZ.Client
 				dispanserisation.MergeFrom(clone, MergeOverwriteMode.Overwrite);
 				SetDirty();
 			}
+		}
+
+		/// <summary>
+		/// A new ward examination of the workspace's event by its post on date, of the type the post's role gives it
+		/// (ArmExtension.GetMedicalExaminationType), at the movement of card (none: an examination from outside the
+		/// division, of the workspace's division), opened in the workspace's context as the diary opens one
+		/// (DoctorDiaryHtmlViewAdapter); the examination the form gives back is stored and the diary read again.
+		/// </summary>
+		protected void AddWardExamination(AKUZ.Entities.MOVEMENTS_DIVISION_CARD card, bool isTreatingDoctor, System.DateTime date, System.DateTime dateTime)
+		{
+			AKUZ.Entities.AMBULANCE_EVENT aevent = (AKUZ.Entities.AMBULANCE_EVENT)DataObject;
+			AKUZ.Entities.POST currentPost = (AKUZ.Entities.POST)GetArmAttribute("CurrentPost");
+
+			var examination = (AKUZ.Entities.DOCTOR_WARD_EXAMINATION)aevent.Apartment.GetInstance(AKUZ.Entities.DOCTOR_WARD_EXAMINATION._Entity, true);
+			examination.AmbulanceEvent = aevent;
+			if (aevent is AKUZ.Entities.EMERGENCY_EVENT)
+				examination.EmergencyEvent = (AKUZ.Entities.EMERGENCY_EVENT)aevent;
+			if (card != null)
+				examination.Movement = card.Movement;
+			aevent.AmbulanceRecords.Add(examination);
+			examination.Post = currentPost;
+			examination.ExaminationDate.Value = date;
+			examination.PostingDate.Value = date;
+			examination.MedicalExaminationType.Value = ArmExtension.GetMedicalExaminationType(examination, Context, isTreatingDoctor);
+			examination.ExaminationTime.Value = dateTime;
+			examination.IsNewHospital.Value = true;
+
+			VCLib.Common.Process process = PriteTra.Processes.UI.OpenFormProcess.Create(examination, true, Context, Pattern);
+			if (card != null)
+			{
+				process.SetParameterValue("MovementCard", card.MedicalEpisodeID.Value);
+				process.SetParameterValue("Division", card.Division.DivisionID.Value);
+			}
+			else
+			{
+				process.SetParameterValue("externalExamination", true);
+				process.SetParameterValue("Division", ((AKUZ.Entities.DIVISION)GetArmAttribute("CurrentDivision")).DivisionID.Value);
+			}
+			process.SetParameterValue("CurrentPost", currentPost);
+			process.SetParameterValue("CurrentDate", dateTime);
+			var result = process.Run()[process] as AKUZ.Entities.MEDICAL_EXAMINATION;
+			if (result == null)
+				return;
+			ArmExtension.ArmSave(result, ArmExtension.ArmSaveMode.Merge);
+			RefreshData();
 		}
 	}
 }

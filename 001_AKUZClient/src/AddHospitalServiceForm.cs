@@ -257,23 +257,7 @@ namespace AKUZ.Client
                                 break;
                             }
                         if (nh == null)
-                        {
-                            movement.FetchAttributes = new PathsCollection();
-                            movement.FetchAttributes.Add(new Path((Step)MOVEMENT.sipDivision));
-                            movement.Fetch(false);
-
-
-                            nh = (NEWBORN_DEVELOPMENT_HISTORY)movement.Apartment.GetInstance("AKUZ.NEWBORN_DEVELOPMENT_HISTORY", true);
-                            nh.AmbulanceEvent = (AMBULANCE_EVENT)movement.EmergencyEvent;
-                            // The new history is added to the movement's records before its
-                            // division and contents are filled.
-                            movement.HospitalRecords.Add(nh);
-
-                            nh.Division = movement.Division.GetTheSame(nh.Apartment);
-                            // Default contents are filled in by the client module before the form
-                            // opens.
-                            HospitalOperatorClientModule.FillingNewbornDevelopmentHistory(nh);
-                        }
+                            nh = NewNewbornHistory(movement);
                         if (nh != null)
                         {
                             nh = OpenFormProcess.Run(nh, true) as NEWBORN_DEVELOPMENT_HISTORY;
@@ -313,6 +297,29 @@ namespace AKUZ.Client
             }
             // Every key, handled or not, is still passed to the base form.
             return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <summary>
+        /// A new newborn passport (NEWBORN_DEVELOPMENT_HISTORY) among the records of the child's movement, filled in
+        /// (F4 here; also the workspaces' AddNewbornPassportAction).
+        /// </summary>
+        internal static NEWBORN_DEVELOPMENT_HISTORY NewNewbornHistory(MOVEMENT movement)
+        {
+            movement.FetchAttributes = new PathsCollection();
+            movement.FetchAttributes.Add(new Path((Step)MOVEMENT.sipDivision));
+            movement.Fetch(false);
+
+            var nh = (NEWBORN_DEVELOPMENT_HISTORY)movement.Apartment.GetInstance("AKUZ.NEWBORN_DEVELOPMENT_HISTORY", true);
+            nh.AmbulanceEvent = (AMBULANCE_EVENT)movement.EmergencyEvent;
+            // The new history is added to the movement's records before its
+            // division and contents are filled.
+            movement.HospitalRecords.Add(nh);
+
+            nh.Division = movement.Division.GetTheSame(nh.Apartment);
+            // Default contents are filled in by the client module before the form
+            // opens.
+            HospitalOperatorClientModule.FillingNewbornDevelopmentHistory(nh);
+            return nh;
         }
 
         private void button1_Click(object sender, EventArgs e)

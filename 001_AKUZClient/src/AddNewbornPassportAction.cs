@@ -54,7 +54,8 @@ namespace AKUZ.Client
 
         /// <summary>
         /// Opens the newborn passport (the newborn development history among the child's hospital records) of the
-        /// selected newborn; a child without one gets a new one, made as the hospital services form makes it (F4).
+        /// selected newborn; a child without one gets a new one, made as the hospital services form makes it (F4,
+        /// AddHospitalServiceForm.NewNewbornHistory).
         /// </summary>
         public override void Action()
         {
@@ -64,19 +65,7 @@ namespace AKUZ.Client
                 MessageBox.Show("Паспорт новорожденного можно добавить только новорожденному!", "Добавление паспорта новорожденного", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            NEWBORN_DEVELOPMENT_HISTORY history = GetHistory(child);
-            if (history == null)
-            {
-                child.FetchAttributes = new PriteTra.Expression.PathsCollection();
-                child.FetchAttributes.Add(new PriteTra.Expression.Path((PriteTra.Expression.Step)MOVEMENT.sipDivision));
-                child.Fetch(false);
-
-                history = (NEWBORN_DEVELOPMENT_HISTORY)child.Apartment.GetInstance(NEWBORN_DEVELOPMENT_HISTORY._Entity, true);
-                history.AmbulanceEvent = (AMBULANCE_EVENT)child.EmergencyEvent;
-                child.HospitalRecords.Add(history);
-                history.Division = child.Division.GetTheSame<DIVISION>(history.Apartment);
-                HospitalOperatorClientModule.FillingNewbornDevelopmentHistory(history);
-            }
+            NEWBORN_DEVELOPMENT_HISTORY history = GetHistory(child) ?? AddHospitalServiceForm.NewNewbornHistory(child);
             PriteTra.Processes.UI.OpenFormProcess.Run(history, true, Pattern.Context);
             Pattern.RefreshPattern();
         }

@@ -55,7 +55,7 @@ namespace AKUZ.Client
             if (card == null)
                 return;
             var clone = (MOVEMENTS_DIVISION_CARD)card.Clone();
-            RunOnClone(card, clone, PriteTra.Processes.UI.OpenFormProcess.Create(AddReanimationCard(clone), true, Context, Pattern.ARMMainForm));
+            RunOnClone(card, clone, PriteTra.Processes.UI.OpenFormProcess.Create(MovementsDivisionCardForm.NewReanimationCard(clone), true, Context, Pattern.ARMMainForm));
         }
     }
 }

@@ -385,21 +385,9 @@ namespace AKUZ.Client
 
             MEDICAL_EXAMINATION meClone = (MEDICAL_EXAMINATION)med.Clone();
             PATIENT patient = meClone.AmbulanceEvent.AmbulanceCard.Patient;
-            Query query = new Query("AKUZ.REHAB_REGISTRY");
-            var rehabRegistry = default(REHAB_REGISTRY);
-            Criteria criteria = new Criteria();
-            criteria.Add(new Criterion(new Path(REHAB_REGISTRY.sipPatient), new BaseObjectOperand(patient)));
-            // Only an active entry counts, meaning one with no deregister date. If several are
-            // active, the first result is used.
-            criteria.Add(new Criterion(new Path(REHAB_REGISTRY.siaDeregisterDate), new ConstOperand(null)));
-            query.Condition = criteria;
-            var QueryResult = query.Run();
+            var rehabRegistry = ActiveRehabRegistry(patient);
 
-            if (QueryResult.Count > 0)
-            {
-                rehabRegistry = (REHAB_REGISTRY)QueryResult[0];
-            }
-            else if (MessageBox.Show(this, "Данный пациент не включен в регистр реабилитации. Включить?",
+            if (rehabRegistry == null && MessageBox.Show(this, "Данный пациент не включен в регистр реабилитации. Включить?",
                 "Регистр реабилитации", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 // A new register entry is created only after the user confirms. If the user
@@ -426,6 +414,23 @@ namespace AKUZ.Client
                     RefreshVisitsTab(Medical_Examination);
                 }
             }
+        }
+
+        /// <summary>
+        /// The patient's active entry of the rehabilitation register, null when none (also the
+        /// workspaces' RehabilitationRefferalAction).
+        /// </summary>
+        internal static REHAB_REGISTRY ActiveRehabRegistry(PATIENT patient)
+        {
+            Query query = new Query("AKUZ.REHAB_REGISTRY");
+            Criteria criteria = new Criteria();
+            criteria.Add(new Criterion(new Path(REHAB_REGISTRY.sipPatient), new BaseObjectOperand(patient)));
+            // Only an active entry counts, meaning one with no deregister date. If several are
+            // active, the first result is used.
+            criteria.Add(new Criterion(new Path(REHAB_REGISTRY.siaDeregisterDate), new ConstOperand(null)));
+            query.Condition = criteria;
+            var QueryResult = query.Run();
+            return QueryResult.Count > 0 ? (REHAB_REGISTRY)QueryResult[0] : null;
         }
     }
 }

@@ -982,20 +982,28 @@ namespace AKUZ.Client
 
         private void CdaMseReferralsVCLibListView_OnAdd(object sender, DbcListViewCancelEventArgs e)
         {
+            if (AddMseReferral(Card))
+                this.DoRefresh();
+        }
+
+        /// <summary>
+        /// A new MSE referral of card in its form; true when card took it (also the workspaces' MSEReferralDataFormAction).
+        /// </summary>
+        internal static bool AddMseReferral(AMBULANCE_CARD card)
+        {
             // The referral is built against a clone of the card, so abandoning the dialog leaves
-            // Card untouched. On success the clone, with its new note, overwrites Card.
-            AMBULANCE_CARD card_copy = (AMBULANCE_CARD)Card.Clone();
+            // card untouched. On success the clone, with its new note, overwrites card.
+            AMBULANCE_CARD card_copy = (AMBULANCE_CARD)card.Clone();
             CDA_MSE_REFERRAL newCda = (CDA_MSE_REFERRAL)card_copy.Apartment.GetInstance("AKUZ.CDA_MSE_REFERRAL", true);
 
             Process process = OpenFormProcess.Create(newCda, true);
             process.SetParameterValue("AmbulanceCard", card_copy);
             newCda = process.Run()[process] as CDA_MSE_REFERRAL;
-            if (newCda != null)
-            {
-                card_copy.CardNotes.Add(newCda.CardNote);
-                Card.MergeFrom(card_copy, MergeOverwriteMode.Overwrite);
-                this.DoRefresh();
-            }
+            if (newCda == null)
+                return false;
+            card_copy.CardNotes.Add(newCda.CardNote);
+            card.MergeFrom(card_copy, MergeOverwriteMode.Overwrite);
+            return true;
         }
 
         private void FixPatientDataButton_Click(object sender, EventArgs e)

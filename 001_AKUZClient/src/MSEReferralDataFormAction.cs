@@ -61,24 +61,16 @@ namespace AKUZ.Client
 
         /// <summary>
         /// A new MSE referral of the patient's card of the workspace's case, made as the MSE referrals' card form adds
-        /// one: on a clone of the card, which takes the referral's card note when the form returns it; the card is stored.
+        /// one (FindMseReferralCardForm.AddMseReferral): on a clone of the card, which takes the referral's card note
+        /// when the form returns it; the card is stored.
         /// </summary>
         public override void Action()
         {
             AKUZ.Entities.EVENT_BASE eventBase = DataObject as AKUZ.Entities.EVENT_BASE;
             if (eventBase == null || eventBase.AmbulanceCard == null)
                 return;
-            AKUZ.Entities.AMBULANCE_CARD card = (AKUZ.Entities.AMBULANCE_CARD)eventBase.AmbulanceCard.Clone();
-            AKUZ.Entities.CDA_MSE_REFERRAL referral = (AKUZ.Entities.CDA_MSE_REFERRAL)card.Apartment.GetInstance(AKUZ.Entities.CDA_MSE_REFERRAL._Entity, true);
-            VCLib.Common.Process process = PriteTra.Processes.UI.OpenFormProcess.Create(referral, true);
-            process.SetParameterValue("AmbulanceCard", card);
-            referral = process.Run()[process] as AKUZ.Entities.CDA_MSE_REFERRAL;
-            if (referral != null)
-            {
-                card.CardNotes.Add(referral.CardNote);
-                eventBase.AmbulanceCard.MergeFrom(card, PriteTra.Common.MergeOverwriteMode.Overwrite);
+            if (FindMseReferralCardForm.AddMseReferral(eventBase.AmbulanceCard))
                 ArmExtension.ArmSave(eventBase.AmbulanceCard, ArmExtension.ArmSaveMode.Merge);
-            }
         }
 
     }

@@ -84,42 +84,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void Action()
         {
-            AKUZ.Entities.AMBULANCE_EVENT aevent = (AKUZ.Entities.AMBULANCE_EVENT)DataObject;
-            AKUZ.Entities.POST currentPost = (AKUZ.Entities.POST)GetArmAttribute("CurrentPost");
-            AKUZ.Entities.MOVEMENTS_DIVISION_CARD card = GetArmAttribute("CurrentCard") as AKUZ.Entities.MOVEMENTS_DIVISION_CARD;
-
-            var examination = (AKUZ.Entities.DOCTOR_WARD_EXAMINATION)aevent.Apartment.GetInstance(AKUZ.Entities.DOCTOR_WARD_EXAMINATION._Entity, true);
-            examination.AmbulanceEvent = aevent;
-            if (aevent is AKUZ.Entities.EMERGENCY_EVENT)
-                examination.EmergencyEvent = (AKUZ.Entities.EMERGENCY_EVENT)aevent;
-            if (card != null)
-                examination.Movement = card.Movement;
-            aevent.AmbulanceRecords.Add(examination);
-            examination.Post = currentPost;
-            examination.ExaminationDate.Value = CurrentDate;
-            examination.PostingDate.Value = CurrentDate;
-            examination.MedicalExaminationType.Value = ArmExtension.GetMedicalExaminationType(examination, Context, IsTreatingDoctor);
-            examination.ExaminationTime.Value = CurrentDateTime;
-            examination.IsNewHospital.Value = true;
-
-            VCLib.Common.Process process = PriteTra.Processes.UI.OpenFormProcess.Create(examination, true, Context, Pattern);
-            if (card != null)
-            {
-                process.SetParameterValue("MovementCard", card.MedicalEpisodeID.Value);
-                process.SetParameterValue("Division", card.Division.DivisionID.Value);
-            }
-            else
-            {
-                process.SetParameterValue("externalExamination", true);
-                process.SetParameterValue("Division", ((AKUZ.Entities.DIVISION)GetArmAttribute("CurrentDivision")).DivisionID.Value);
-            }
-            process.SetParameterValue("CurrentPost", currentPost);
-            process.SetParameterValue("CurrentDate", CurrentDateTime);
-            var result = process.Run()[process] as AKUZ.Entities.MEDICAL_EXAMINATION;
-            if (result == null)
-                return;
-            ArmExtension.ArmSave(result, ArmExtension.ArmSaveMode.Merge);
-            RefreshData();
+            AddWardExamination(GetArmAttribute("CurrentCard") as AKUZ.Entities.MOVEMENTS_DIVISION_CARD, IsTreatingDoctor, CurrentDate, CurrentDateTime);
         }
     }
 }

@@ -71,31 +71,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void Action()
         {
-            AKUZ.Entities.AMBULANCE_EVENT aevent = (AKUZ.Entities.AMBULANCE_EVENT)DataObject;
-            AKUZ.Entities.POST currentPost = (AKUZ.Entities.POST)GetArmAttribute("CurrentPost");
-
-            var examination = (AKUZ.Entities.DOCTOR_WARD_EXAMINATION)aevent.Apartment.GetInstance(AKUZ.Entities.DOCTOR_WARD_EXAMINATION._Entity, true);
-            examination.AmbulanceEvent = aevent;
-            if (aevent is AKUZ.Entities.EMERGENCY_EVENT)
-                examination.EmergencyEvent = (AKUZ.Entities.EMERGENCY_EVENT)aevent;
-            aevent.AmbulanceRecords.Add(examination);
-            examination.Post = currentPost;
-            examination.ExaminationDate.Value = CurrentDate;
-            examination.PostingDate.Value = CurrentDate;
-            examination.MedicalExaminationType.Value = AKUZ.Client.ArmExtension.GetMedicalExaminationType(examination, Context);
-            examination.ExaminationTime.Value = CurrentDateTime;
-            examination.IsNewHospital.Value = true;
-
-            VCLib.Common.Process process = PriteTra.Processes.UI.OpenFormProcess.Create(examination, true, Context, Pattern);
-            process.SetParameterValue("externalExamination", true);
-            process.SetParameterValue("Division", ((AKUZ.Entities.DIVISION)GetArmAttribute("CurrentDivision")).DivisionID.Value);
-            process.SetParameterValue("CurrentPost", currentPost);
-            process.SetParameterValue("CurrentDate", CurrentDateTime);
-            var result = process.Run()[process] as AKUZ.Entities.MEDICAL_EXAMINATION;
-            if (result == null)
-                return;
-            AKUZ.Client.ArmExtension.ArmSave(result, AKUZ.Client.ArmExtension.ArmSaveMode.Merge);
-            RefreshData();
+            AddWardExamination(null, false, CurrentDate, CurrentDateTime);
         }
     }
 }

@@ -45,19 +45,11 @@ namespace AKUZ.Client
         #endregion
 
         /// <summary>
-        /// Opens the list of the dictionary in the context in which DoctorClientModule gives it its "new" command
-        /// (the process AddNew...Dictionary), for the ARM's division (the list's CustomObject).
+        /// Opens the list of the dictionary for the ARM's division (OpenRehabilitationDictionary).
         /// </summary>
         public override void Action()
         {
-            PriteTra.Processes.UI.OpenListProcess.Run(new PriteTra.Common.UI.StandardListFormParameters
-            {
-                Caption = "Справочник задач реабилитации",
-                Entity = AKUZ.Entities.REHABILITATION_TASK_DICTIONARY._Entity,
-                Context = "AddTaskDictionary",
-                MultiSelect = false,
-                CustomObject = GetArmAttribute("CurrentDivision")
-            });
+            OpenRehabilitationDictionary("Справочник задач реабилитации", AKUZ.Entities.REHABILITATION_TASK_DICTIONARY._Entity, "AddTaskDictionary");
         }
     }
 }

@@ -71,19 +71,8 @@ namespace AKUZ.Client
             if (card == null)
                 return;
             AKUZ.Entities.PATIENT patient = card.Movement.EmergencyEvent.AmbulanceCard.Patient;
-            var query = new PriteTra.Expression.Query(AKUZ.Entities.REHAB_REGISTRY._Entity);
-            var criteria = new PriteTra.Expression.Criteria();
-            criteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.REHAB_REGISTRY.sipPatient), new PriteTra.Expression.BaseObjectOperand(patient)));
-            criteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.REHAB_REGISTRY.siaDeregisterDate), new PriteTra.Expression.ConstOperand(null)));
-            query.Condition = criteria;
-            var found = query.Run();
-
-            AKUZ.Entities.REHAB_REGISTRY rehabRegistry = null;
-            if (found.Count > 0)
-            {
-                rehabRegistry = (AKUZ.Entities.REHAB_REGISTRY)found[0];
-            }
-            else if (System.Windows.Forms.MessageBox.Show("Данный пациент не включен в регистр реабилитации. Включить?",
+            AKUZ.Entities.REHAB_REGISTRY rehabRegistry = DoctorInspectCardFormNew.ActiveRehabRegistry(patient);
+            if (rehabRegistry == null && System.Windows.Forms.MessageBox.Show("Данный пациент не включен в регистр реабилитации. Включить?",
                 "Регистр реабилитации", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.Yes)
             {
                 rehabRegistry = (AKUZ.Entities.REHAB_REGISTRY)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.REHAB_REGISTRY._Entity, true);

@@ -46,19 +46,11 @@ namespace AKUZ.Client
         #endregion
 
         /// <summary>
-        /// Opens the list of the dictionary in the context in which DoctorClientModule gives it its "new" command
-        /// (the process AddNew...Dictionary), for the ARM's division (the list's CustomObject).
+        /// Opens the list of the dictionary for the ARM's division (OpenRehabilitationDictionary).
         /// </summary>
         public override void Action()
         {
-            PriteTra.Processes.UI.OpenListProcess.Run(new PriteTra.Common.UI.StandardListFormParameters
-            {
-                Caption = "Справочник реабилитационных технологий",
-                Entity = AKUZ.Entities.REHABILITATION_TECHNOLOGY_DICTIONARY._Entity,
-                Context = "AddTechnologyDictionary",
-                MultiSelect = false,
-                CustomObject = GetArmAttribute("CurrentDivision")
-            });
+            OpenRehabilitationDictionary("Справочник реабилитационных технологий", AKUZ.Entities.REHABILITATION_TECHNOLOGY_DICTIONARY._Entity, "AddTechnologyDictionary");
         }
     }
 }

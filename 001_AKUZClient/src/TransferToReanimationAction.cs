@@ -72,7 +72,7 @@ namespace AKUZ.Client
                 }
             }
             var clone = (MOVEMENTS_DIVISION_CARD)card.Clone();
-            var reanimationCard = AddReanimationCard(clone);
+            var reanimationCard = MovementsDivisionCardForm.NewReanimationCard(clone);
             reanimationCard.DateIn.Value = CurrentDate;
             reanimationCard.RealDateIn.Value = CurrentDateTime;
             RunOnClone(card, clone, OpenFormProcess.Create(reanimationCard, true, Context, Pattern.ARMMainForm));

@@ -333,18 +333,28 @@ namespace AKUZ.Client
             // The stay is built on a clone and only added to the list if the edit form returns a
             // card, so cancelling leaves the department card unchanged.
             var dmcClone = (MOVEMENTS_DIVISION_CARD)MovementsDivisionCard.Clone();
-            var reanimationCard = (MOVEMENTS_DIVISION_REANIMATION_CARD)dmcClone.MovementsDivisionReanimationCards.AddNewChild();
-            reanimationCard.Movement = dmcClone.Movement;
-            reanimationCard.MovementsDivisionCard = dmcClone;
-            reanimationCard.DivisionFrom = dmcClone.Division;
+            var reanimationCard = NewReanimationCard(dmcClone);
             reanimationCard.DateIn.Value = CurrentDate;
             reanimationCard.RealDateIn.Value = CurrentDateTime;
-            // Incoming type 2 marks the intensive care card as a transfer from this department.
-            reanimationCard.MovementTypeIn.Value = 2;
             reanimationCard = OpenFormProcess.Run(reanimationCard, true, null, this, ReanimationListView.DataPath) as MOVEMENTS_DIVISION_REANIMATION_CARD;
 
             if (reanimationCard != null)
                 e.DataObjects.Add(reanimationCard);
+        }
+
+        /// <summary>
+        /// A new intensive care stay of dmcClone (a clone of a department card), from its department (also the
+        /// workspaces' reanimation actions).
+        /// </summary>
+        internal static MOVEMENTS_DIVISION_REANIMATION_CARD NewReanimationCard(MOVEMENTS_DIVISION_CARD dmcClone)
+        {
+            var reanimationCard = (MOVEMENTS_DIVISION_REANIMATION_CARD)dmcClone.MovementsDivisionReanimationCards.AddNewChild();
+            reanimationCard.Movement = dmcClone.Movement;
+            reanimationCard.MovementsDivisionCard = dmcClone;
+            reanimationCard.DivisionFrom = dmcClone.Division;
+            // Incoming type 2 marks the intensive care card as a transfer from this department.
+            reanimationCard.MovementTypeIn.Value = 2;
+            return reanimationCard;
         }
 
 
