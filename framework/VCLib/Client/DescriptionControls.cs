@@ -11,7 +11,8 @@ namespace VCLib.Client
 	/// The controls of a data form built from the description of its object: a captioned text box for each stored
 	/// value or choice attribute (the key, calculated attributes and the names given as hidden left out), each bound
 	/// to its attribute and connected to the form. AutoDataForm and the client's plain forms (the forms that no
-	/// designer file lays out) build their controls with it.
+	/// designer file lays out) build their controls with it. A link the entity requires for a validation (the ones its
+	/// OK checks, e.g. DIRECTION's ChannelsHospitalisation and DirectorLpu) gets a combo box of the linked objects.
 	/// </summary>
 	public static class DescriptionControls
 	{
@@ -23,8 +24,9 @@ namespace VCLib.Client
 			var obj = form.DataObjectAtPath;
 			if (obj == null)
 				return;
+			var links = obj.GetRequiredAttributes(new PriteTra.ValidationContext()).Select(s => s.Name).ToList();
 			var attributes = obj.Description.Attributes
-				.Where(a => a.IsMappedToDB && (a.IsValue || a.IsChoice) && !a.IsPrimaryKey && !a.IsCalculating
+				.Where(a => a.IsMappedToDB && (a.IsValue || a.IsChoice || a.IsParent && links.Contains(a.Name)) && !a.IsPrimaryKey && !a.IsCalculating
 					&& (hidden == null || !hidden.Contains(a.Name)))
 				.ToList();
 			var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Padding = new Padding(8) };
@@ -36,10 +38,11 @@ namespace VCLib.Client
 				table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
 				var caption = string.IsNullOrEmpty(attribute.Description) ? attribute.Name : attribute.Description;
 				var label = new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left };
-				var box = new DbcTextBox { Name = attribute.Name, Dock = DockStyle.Fill };
+				var box = attribute.IsParent ? (PriteTra.UI.Common.IDataControl)new DbcComboBoxTbl { Name = attribute.Name, Dock = DockStyle.Fill, EnumAutoFillMode = true, DropDownStyle = ComboBoxStyle.DropDownList }
+					: new DbcTextBox { Name = attribute.Name, Dock = DockStyle.Fill };
 				box.SetDataPath(new StepString(attribute.Name));
 				table.Controls.Add(label);
-				table.Controls.Add(box);
+				table.Controls.Add((Control)box);
 				form.Connect(box);
 			}
 			// The rest of the height stays below the last row.
