@@ -47,7 +47,7 @@ namespace AKUZ.Client
         {
             PATIENT patient = SelectedPatient;
             if (patient != null)
-                ArmExtension.OpenPatientArchive(patient, GetArmAttribute("CurrentPost") as POST, Pattern.ARMMainForm.SchemaComponent);
+                ArmExtension.OpenPatientArchive(patient, ArmPost, Pattern.ARMMainForm.SchemaComponent);
         }
     }
 }
