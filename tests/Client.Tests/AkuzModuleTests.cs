@@ -115,7 +115,7 @@ namespace Client.Tests
 		/// <summary>
 		/// A new object stored as the server stores it: its numbers (GenerateNumberProcess) come from 009's handler.
 		/// </summary>
-		private static T Saved<T>(string entity, Action<T> fill) where T : BaseObject
+		internal static T Saved<T>(string entity, Action<T> fill) where T : BaseObject
 		{
 			var client = Process.Runner;
 			Process.Runner = new ServerProcessor();

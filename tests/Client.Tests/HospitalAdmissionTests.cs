@@ -124,6 +124,48 @@ namespace Client.Tests
 			}
 		}
 
+		// The chart's «Приемного отд.» code goes through the ward examination, which a new chart has not: the error of
+		// the Tab that leaves it is told, and the chart's dialog stays (Mono runs the dialog keys outside the window
+		// procedure, and the error ended the dialog and left the main window disabled).
+		[Fact]
+		public void AnErrorOnTabOutOfAChartsBoxIsToldAndTheChartStays()
+		{
+			PriteTra.DataAccess.DataProvider.Current = db.Provider;
+			AkuzModuleTests.Saved<MKB>(MKB._Entity, m => { m.MCBCode.Value = "J18.9"; m.Name.Value = "Пневмония"; });
+			var starter = new Starter();
+			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
+			starter.StartComponents();
+			var told = new List<System.Exception>();
+			System.Threading.ThreadExceptionEventHandler tell = (s, e) => told.Add(e.Exception);
+			Application.ThreadException += tell;
+			try
+			{
+				var chart = (MEDICALCARD_REGISTRATION)BaseObject.GetInstance(MEDICALCARD_REGISTRATION._Entity, true);
+				chart.EmergencyEvent = (EMERGENCY_EVENT)chart.Apartment.GetInstance(EMERGENCY_EVENT._Entity, true);
+				var form = new AKUZ.Client.MedicalcardRegistrationForm { Data = chart };
+				using (var window = new Form { ClientSize = form.Size })
+				{
+					form.Dock = DockStyle.Fill;
+					window.Controls.Add(form);
+					window.Show();
+					var box = (PriteTra.UI.DbcLinkBox2)form.Controls.Find("mkbCodeLinkBox2", true)[0];
+					((TabControl)box.Parent.Parent).SelectedTab = (TabPage)box.Parent;
+					Application.DoEvents();
+					var text = (TextBox)box.Controls[0];
+					text.Focus();
+					box.EnteredText = "J18.9";
+
+					typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(text, new object[] { Keys.Tab });
+					Assert.Single(told);
+				}
+			}
+			finally
+			{
+				Application.ThreadException -= tell;
+				starter.StopComponents();
+			}
+		}
+
 		// The case form's «Направление» opens the direction in HospitalWardClientModule's form, in a dialog fixed at
 		// the form's size: its boxes are wide enough to type the diagnosis in.
 		[Fact]

@@ -246,6 +246,22 @@ namespace PriteTra.UI
 			}
 		}
 
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			// Mono's message loop runs the dialog keys outside the window procedure: an error in a box's Leave on Tab (the
+			// chart's «Приемного отд.» code) ended the dialog's ShowDialog and left its owner disabled; it is told as the
+			// form's other errors are
+			try
+			{
+				return base.ProcessDialogKey(keyData);
+			}
+			catch (Exception e)
+			{
+				Application.OnThreadException(e);
+				return true;
+			}
+		}
+
 		#region IDataControl
 
 		[Browsable(false)]
