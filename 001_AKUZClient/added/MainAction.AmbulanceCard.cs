@@ -26,5 +26,13 @@ namespace AKUZ.Client
 				return SelectedEvent?.AmbulanceCard;
 			}
 		}
+
+		/// <summary>The case of the chosen row, else the open case on date of the row's ambulance card.</summary>
+		protected AMBULANCE_EVENT SelectedOrOpenEvent(System.DateTime date)
+		{
+			var ambulanceEvent = SelectedEvent;
+			var card = ambulanceEvent == null ? SelectedAmbulanceCard : null;
+			return card != null ? ArmExtension.FindOpenEvent(card, date) : ambulanceEvent;
+		}
 	}
 }

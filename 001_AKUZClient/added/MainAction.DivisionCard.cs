@@ -1,5 +1,5 @@
 // Added: what the division doctor's actions share (issue 36): a division card edited on a clone in a form of the
-// workspace.
+// workspace; the chart's sick-leave certificates.
 using AKUZ.Entities;
 
 namespace AKUZ.Client
@@ -17,6 +17,14 @@ namespace AKUZ.Client
 				return false;
 			MergeSaveRefresh(card, clone);
 			return true;
+		}
+
+		/// <summary>Opens the sick-leave certificates of the selected division card's chart (AddHospitalMedicalCertificateForm).</summary>
+		protected void OpenMedicalCertificates()
+		{
+			var form = new AddHospitalMedicalCertificateForm(Context, Context) { SchemaComponent = PriteTra.UI.Common.UIHelper.GetSchemaComponent(Pattern) };
+			form.Data = ((MOVEMENTS_DIVISION_CARD)SelectedObject).Movement;
+			PriteTra.Processes.UI.OpenFormProcess.Run(form, true);
 		}
 	}
 }

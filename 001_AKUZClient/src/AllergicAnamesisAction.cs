@@ -64,7 +64,7 @@ namespace AKUZ.Client
             if (ambulanceEvent == null)
                 return;
             // The workspace has no treatment event, so the time is the user's (CurrentDateTime reads the event's).
-            var form = new PatientAllergicAnamnesisForm((AKUZ.Entities.POST)GetArmAttribute("CurrentPost"), User.GetCurrentDateTime(), ambulanceEvent);
+            var form = new PatientAllergicAnamnesisForm(ArmPost, User.GetCurrentDateTime(), ambulanceEvent);
             form.SchemaComponent = Pattern.ARMMainForm.SchemaComponent;
             form.Data = ambulanceEvent.AmbulanceCard;
             PriteTra.Processes.UI.OpenFormProcess.Run(form, true);

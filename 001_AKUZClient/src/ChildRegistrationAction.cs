@@ -65,11 +65,7 @@ namespace AKUZ.Client
             var registration = (SelectedObject as MOVEMENTS_DIVISION_CARD)?.Movement as MEDICALCARD_REGISTRATION;
             if (registration == null)
                 return;
-            var childRegistration = (CHILD_REGISTRATION)PriteTra.Common.BaseObject.GetInstance(CHILD_REGISTRATION._Entity, true);
-            childRegistration.MedicalcardRegistration = registration;
-            childRegistration.EmergencyEvent = registration.EmergencyEvent;
-            childRegistration.MedCardNumber.Value = registration.MedCardNumber.Value;
-            PriteTra.Processes.UI.OpenFormProcess.Run(childRegistration, true, Context);
+            RegisterChild(registration);
         }
     }
 }

@@ -56,11 +56,7 @@ namespace AKUZ.Client
                 ?? (SelectedObject as AKUZ.Entities.MOVEMENTS_DIVISION_CARD)?.Movement as AKUZ.Entities.MEDICALCARD_REGISTRATION;
             if (registration == null)
                 return;
-            var childRegistration = (AKUZ.Entities.CHILD_REGISTRATION)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.CHILD_REGISTRATION._Entity, true);
-            childRegistration.MedicalcardRegistration = registration;
-            childRegistration.EmergencyEvent = registration.EmergencyEvent;
-            childRegistration.MedCardNumber.Value = registration.MedCardNumber.Value;
-            PriteTra.Processes.UI.OpenFormProcess.Run(childRegistration, true, Context);
+            RegisterChild(registration);
         }
     }
 }

@@ -57,7 +57,7 @@ namespace AKUZ.Client
 		public override void Action()
 		{
 			var card = (AKUZ.Entities.MOVEMENTS_DIVISION_CARD)SelectedObject;
-			var examination = ArmExtension.GetExamination(card.Movement, (AKUZ.Entities.POST)GetArmAttribute("CurrentPost"));
+			var examination = ArmExtension.GetExamination(card.Movement, ArmPost);
 			var copy = (AKUZ.Entities.MEDICAL_EXAMINATION)examination?.Clone();
 			var form = new MedDocumentTemplatesForm(copy, null) { SchemaComponent = Pattern.ARMMainForm.SchemaComponent };
 			PriteTra.Processes.UI.OpenFormProcess.Run(form, true, owner: Pattern.ARMMainForm);

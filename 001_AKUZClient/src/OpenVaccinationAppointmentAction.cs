@@ -58,7 +58,7 @@ namespace AKUZ.Client
 		{
 			var card = (AKUZ.Entities.MOVEMENTS_DIVISION_CARD)SelectedObject;
 			var process = PriteTra.Processes.UI.OpenFormProcess.Create(card.Movement.EmergencyEvent.AmbulanceCard, true, "Vaccination", Pattern.ARMMainForm);
-			process.SetParameterValue("medical_examination", ArmExtension.GetExamination(card.Movement, (AKUZ.Entities.POST)GetArmAttribute("CurrentPost")));
+			process.SetParameterValue("medical_examination", ArmExtension.GetExamination(card.Movement, ArmPost));
 			process.SetParameterValue("ambulance_event", card.Movement.EmergencyEvent);
 			process.Run();
 		}

@@ -64,7 +64,7 @@ namespace AKUZ.Client
             var clone = (MOVEMENTS_DIVISION_CARD)card.Clone();
             var process = OpenFormProcess.Create(clone, true, "PatientMovenment", Pattern.ARMMainForm);
             process.SetParameterValue("CurrentDate", CurrentDateTime);
-            process.SetParameterValue("CurrentPost", GetArmAttribute("CurrentPost"));
+            process.SetParameterValue("CurrentPost", ArmPost);
             RunOnClone(card, clone, process);
         }
     }

@@ -47,7 +47,7 @@ namespace AKUZ.Client
 					dispanserisation = (AKUZ.Entities.PREGNANT_DISPANSERISATION)result[0];
 			}
 			if (dispanserisation != null)
-				ArmExtension.OpenPregnantDispanserisation(dispanserisation, CurrentDateTime, (AKUZ.Entities.POST)GetArmAttribute("CurrentPost"), Context, string.Empty, Pattern);
+				ArmExtension.OpenPregnantDispanserisation(dispanserisation, CurrentDateTime, ArmPost, Context, string.Empty, Pattern);
 		}
     }
 }

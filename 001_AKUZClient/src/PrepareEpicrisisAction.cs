@@ -55,7 +55,7 @@ namespace AKUZ.Client
                 return;
             var clone = (MOVEMENTS_DIVISION_CARD)card.Clone();
             var process = OpenFormProcess.Create(clone, true, "EpicrisSelector", Pattern.ARMMainForm);
-            process.SetDataValue("CurrentPost", GetArmAttribute("CurrentPost"));
+            process.SetDataValue("CurrentPost", ArmPost);
             process.SetDataValue("CurrentDateTime", CurrentDateTime);
             process.SetDataValue("BlockMainControls", true);
             RunOnClone(card, clone, process);

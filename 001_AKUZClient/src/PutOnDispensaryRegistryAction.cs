@@ -54,9 +54,7 @@ namespace AKUZ.Client
         public override void Action()
         {
             var currentDate = (System.DateTime)GetArmAttribute("CurrentDate");
-            AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedEvent;
-            if (ambulanceEvent == null && SelectedAmbulanceCard != null)
-                ambulanceEvent = ArmExtension.FindOpenEvent(SelectedAmbulanceCard, currentDate);
+            AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedOrOpenEvent(currentDate);
             var meData = (ambulanceEvent == null ? null : ArmExtension.GetLastMEData(ambulanceEvent))?.Clone() as AKUZ.Entities.MEDICAL_EXAMINATION_DATA;
             if (meData == null)
                 return;

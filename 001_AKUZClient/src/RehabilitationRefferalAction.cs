@@ -78,7 +78,7 @@ namespace AKUZ.Client
                 rehabRegistry = (AKUZ.Entities.REHAB_REGISTRY)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.REHAB_REGISTRY._Entity, true);
                 rehabRegistry.Patient = patient.GetTheSame<AKUZ.Entities.PATIENT>(rehabRegistry.Apartment);
                 rehabRegistry.RegisterDate.Value = CurrentDate;
-                rehabRegistry.RegisterPost = (AKUZ.Entities.POST)GetArmAttribute("CurrentPost");
+                rehabRegistry.RegisterPost = ArmPost;
             }
             if (rehabRegistry == null)
                 return;

@@ -64,7 +64,7 @@ namespace AKUZ.Client
             var clone = (MOVEMENTS_DIVISION_CARD)card.Clone();
             var process = OpenFormProcess.Create(clone, true, "DiagnosisEditor", Pattern.ARMMainForm);
             process.SetDataValue("CurrentContext", Context);
-            process.SetDataValue("CurrentPost", GetArmAttribute("CurrentPost"));
+            process.SetDataValue("CurrentPost", ArmPost);
             process.SetDataValue("CurrentDate", CurrentDateTime);
             RunOnClone(card, clone, process);
         }

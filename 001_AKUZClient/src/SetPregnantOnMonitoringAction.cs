@@ -61,7 +61,7 @@ namespace AKUZ.Client
             var record = (AKUZ.Entities.MONITORED_PREGNANT_RECORDS)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.MONITORED_PREGNANT_RECORDS._Entity, true);
             record.PregnantDispanserisation = dispanserisation.GetTheSame<AKUZ.Entities.PREGNANT_DISPANSERISATION>(record.Apartment);
             record.RecordDate.Value = CurrentDate;
-            record.Post = ((AKUZ.Entities.POST)GetArmAttribute("CurrentPost"))?.GetTheSame<AKUZ.Entities.POST>(record.Apartment);
+            record.Post = ArmPost?.GetTheSame<AKUZ.Entities.POST>(record.Apartment);
             PriteTra.Processes.UI.OpenFormProcess.Run(record, true, PolyclinicARMsClientModule.SetActiveMonitoring);
         }
     }

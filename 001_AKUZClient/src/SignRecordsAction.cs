@@ -65,7 +65,7 @@ namespace AKUZ.Client
         {
             var process = PriteTra.Processes.UI.OpenFormProcess.Create(((AKUZ.Entities.MEDICAL_EXAMINATION_DATA)SelectedObject).AmbulanceEvent, true,
                 PolyclinicARMsClientModule.SignRecordsContext, Pattern.ARMMainForm);
-            process.SetParameterValue("CurrentPost", GetArmAttribute("CurrentPost"));
+            process.SetParameterValue("CurrentPost", ArmPost);
             process.Run();
         }
     }

@@ -52,7 +52,7 @@ namespace AKUZ.Client
         {
             var findCard = new VCLib.Common.Process("HospitalFindCard");
             findCard.SetParameterValue("CurrentDivision", this.GetArmAttribute("CurrentDivision"));
-            findCard.SetParameterValue("POST", this.GetArmAttribute("CurrentPost"));
+            findCard.SetParameterValue("POST", ArmPost);
             findCard.Run();
         }
     }

@@ -97,7 +97,7 @@ namespace AKUZ.Client
             }
             var process = OpenFormProcess.Create(card, true, Context, Pattern.ARMMainForm);
             process.SetParameterValue("ActualDate", CurrentDate);
-            process.SetParameterValue("CurrentPost", GetArmAttribute("CurrentPost"));
+            process.SetParameterValue("CurrentPost", ArmPost);
             process.Run();
             Pattern.RefreshPattern();
         }

@@ -54,7 +54,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void Action()
         {
-            var route = SelectedObject as AKUZ.Entities.ROUTE_TO_OPERATION ?? ((AKUZ.Entities.PLANNED_OPERATION)SelectedObject).RouteToOperation;
+            var route = SelectedRouteToOperation;
             OpenTemperatureList(route.Movement, ArmExtension.GetActualCard(route.Movement, CurrentDateTime), Pattern.ARMMainForm);
         }
     }

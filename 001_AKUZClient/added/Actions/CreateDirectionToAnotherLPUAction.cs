@@ -17,7 +17,7 @@ namespace AKUZ.Client
 		public override void Action()
 		{
 			AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedEvent;
-			if (ambulanceEvent != null && CreateDirectionToAnotherLPUDataFormAction.AddReferral(ambulanceEvent, GetArmAttribute("CurrentPost") as AKUZ.Entities.POST, User.GetCurrentDateTime(), Pattern))
+			if (ambulanceEvent != null && CreateDirectionToAnotherLPUDataFormAction.AddReferral(ambulanceEvent, ArmPost, User.GetCurrentDateTime(), Pattern))
 				ArmExtension.ArmSave(ambulanceEvent, ArmExtension.ArmSaveMode.Merge);
 		}
 	}

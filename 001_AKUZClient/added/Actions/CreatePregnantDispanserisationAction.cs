@@ -20,13 +20,11 @@ namespace AKUZ.Client
 		public override void Action()
 		{
 			var currentDate = (System.DateTime)GetArmAttribute("CurrentDate");
-			AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedEvent;
-			if (ambulanceEvent == null && SelectedAmbulanceCard != null)
-				ambulanceEvent = ArmExtension.FindOpenEvent(SelectedAmbulanceCard, currentDate);
+			AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = SelectedOrOpenEvent(currentDate);
 			AKUZ.Entities.MEDICAL_EXAMINATION_DATA meData = ambulanceEvent == null ? null : ArmExtension.GetLastMEData(ambulanceEvent);
 			if (meData == null)
 				return;
-			ArmExtension.CreateAndOpenPregnantDispanserisation(ambulanceEvent, meData, currentDate, (AKUZ.Entities.POST)GetArmAttribute("CurrentPost"), Context, string.Empty, Pattern);
+			ArmExtension.CreateAndOpenPregnantDispanserisation(ambulanceEvent, meData, currentDate, ArmPost, Context, string.Empty, Pattern);
 		}
 	}
 }

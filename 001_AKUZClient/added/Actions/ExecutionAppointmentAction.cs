@@ -17,7 +17,7 @@ namespace AKUZ.Client
 		public override void Action()
 		{
 			PriteTra.Processes.UI.OpenFormProcess.Run(new ExecuteDestinationsCommonForm((AKUZ.Entities.DIVISION)GetArmAttribute("CurrentDivision"),
-				(AKUZ.Entities.POST)GetArmAttribute("CurrentPost"), (System.DateTime)GetArmAttribute("CurrentDateTime")) { SchemaComponent = Pattern.ARMMainForm.SchemaComponent }, true);
+				ArmPost, (System.DateTime)GetArmAttribute("CurrentDateTime")) { SchemaComponent = Pattern.ARMMainForm.SchemaComponent }, true);
 		}
 	}
 }

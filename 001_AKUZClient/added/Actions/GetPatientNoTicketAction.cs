@@ -20,7 +20,7 @@ namespace AKUZ.Client
 		public override void Action()
 		{
 			var currentDate = (System.DateTime)GetArmAttribute("CurrentDate");
-			var currentPost = (AKUZ.Entities.POST)GetArmAttribute("CurrentPost");
+			var currentPost = ArmPost;
 			var findForm = new FindPolyclinicPatientForm(Context, string.Empty) { CurrentPost = currentPost, CurrentDate = currentDate };
 			findForm.SchemaComponent = Pattern.ARMMainForm.SchemaComponent;
 			PriteTra.Processes.UI.OpenFormProcess.Run(findForm, true);

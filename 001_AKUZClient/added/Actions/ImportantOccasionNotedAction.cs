@@ -21,7 +21,7 @@ namespace AKUZ.Client
 		public override void Action()
 		{
 			var occasion = Pattern?.SelectedObject as IMPORTANT_OCCASIONS;
-			var post = (POST)GetArmAttribute("CurrentPost");
+			var post = ArmPost;
 			if (occasion == null || occasion.WasReadedByPost(post, true))
 				return;
 			var link = (IMPORTANT_OCCASIONS_LINK_POST)occasion.ImportantOccasionsLinkPosts.AddNewChild();

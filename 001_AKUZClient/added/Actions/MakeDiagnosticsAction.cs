@@ -36,12 +36,7 @@ namespace AKUZ.Client
 			result.Post = ArmPost;
 			result.Division = ArmPost?.Division;
 			result.PostingDate.Value = ArmDateTime.Date;
-			var relation = (MEDICAL_RECORD_RELATIONSHIP)routeClone.Relationships.AddNewChild();
-			relation.MedicalRecordLink = result;
-			relation.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
-			var resultRelation = (MEDICAL_RECORD_RELATIONSHIP)result.Relationships.AddNewChild();
-			resultRelation.MedicalRecordLink = routeClone;
-			resultRelation.RelationshipType.Value = MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2;
+			MEDICAL_RECORD.LinkEntryWithMedicalRecord(null, result, routeClone);
 			if (OpenFormProcess.Run(result, true, Context, Pattern) != null)
 				MergeSaveRefresh(route, routeClone);
 		}

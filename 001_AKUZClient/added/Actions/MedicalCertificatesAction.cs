@@ -19,9 +19,7 @@ namespace AKUZ.Client
 		/// </summary>
 		public override void Action()
 		{
-			var form = new AddHospitalMedicalCertificateForm(Context, Context) { SchemaComponent = PriteTra.UI.Common.UIHelper.GetSchemaComponent(Pattern) };
-			form.Data = ((AKUZ.Entities.MOVEMENTS_DIVISION_CARD)SelectedObject).Movement;
-			PriteTra.Processes.UI.OpenFormProcess.Run(form, true);
+			OpenMedicalCertificates();
 		}
 	}
 }
