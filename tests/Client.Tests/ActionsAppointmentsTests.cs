@@ -4,15 +4,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AKUZ.Entities;
-using PriteTra.Common;
 using PriteTra.DataAccess;
-using PriteTra.Server;
-using PriteTra.Server.Processing;
-using VCLib.Common;
 using Xunit;
-using ClientMainForm = VCLib.Client.UserInterface.MainForm;
 using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
-using Process = VCLib.Common.Process;
 
 namespace Client.Tests
 {
@@ -44,14 +38,14 @@ namespace Client.Tests
 		[Fact]
 		public void TheDiarysAppointmentsListButtonListsTheCasesAppointments()
 		{
-			var card = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Назначенов"));
-			var visit = Saved<AMBULANCE_EVENT>(AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = card);
-			using (var window = new TestMainForm("DoctorClientModule"))
+			var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Назначенов"));
+			var visit = AkuzModuleTests.Saved<AMBULANCE_EVENT>(AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = card);
+			using (var window = new AkuzModuleTests.TestMainForm("DoctorClientModule"))
 			{
 				window.Show();
 				AMBULANCE_EVENT listed = null;
 				POST forPost = null;
-				WhenModal(dialog =>
+				AkuzModuleTests.WhenModal(dialog =>
 				{
 					var form = dialog.Controls.OfType<AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments.PolyclinicAppointmentsListForm>().Single();
 					listed = form.AmbulanceEvent;
@@ -70,124 +64,6 @@ namespace Client.Tests
 				Assert.NotNull(listed);
 				Assert.Equal(visit.PrimaryKey, listed.PrimaryKey);
 				Assert.Same(db.Post, forPost);
-			}
-		}
-
-		/// <summary>
-		/// Runs what the user does in the next modal window once it shows.
-		/// </summary>
-		private static void WhenModal(Action<PriteTra.UI.UserInterface.ModalForm> user)
-		{
-			var timer = new Timer { Interval = 300 };
-			timer.Tick += (s, e) =>
-			{
-				var dialog = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().FirstOrDefault();
-				if (dialog == null)
-					return;
-				timer.Stop();
-				timer.Dispose();
-				try
-				{
-					user(dialog);
-				}
-				finally
-				{
-					if (dialog.Visible)
-						dialog.Close();
-				}
-			};
-			timer.Start();
-		}
-
-		/// <summary>
-		/// A new object stored as the server stores it.
-		/// </summary>
-		private static T Saved<T>(string entity, Action<T> fill) where T : BaseObject
-		{
-			var client = Process.Runner;
-			Process.Runner = new ServerProcessor();
-			try
-			{
-				var o = (T)new Apartment().GetInstance(entity, true);
-				fill(o);
-				o.Save();
-				return o;
-			}
-			finally
-			{
-				Process.Runner = client;
-			}
-		}
-
-		/// <summary>
-		/// Registers what 001's SchemaClientStarter registers for every module and one module of 001, under its Key.
-		/// </summary>
-		private sealed class ModuleStarter : SchemaStarter
-		{
-			private readonly Type module;
-
-			public ModuleStarter(Starter starter, string module)
-				: base(starter)
-			{
-				this.module = typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + module, true);
-			}
-
-			public override string Name
-			{
-				get { return "AKUZ"; }
-			}
-
-			public override void Start()
-			{
-				starter.AddComponent(new ComponentKey(Name, "AKUZClientCommandUIHandler"), typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client.AKUZClientCommandUIHandler", true));
-				starter.OverrideComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
-				starter.AddComponent((ComponentKey)module.GetField("Key", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy).GetValue(null), module);
-			}
-		}
-
-		/// <summary>
-		/// A client main window, logged in, with one module of 001; a message box shown fails the test.
-		/// </summary>
-		private sealed class TestMainForm : ClientMainForm
-		{
-			private readonly Timer watch = new Timer { Interval = 200 };
-			private readonly List<string> messages = new List<string>();
-
-			public TestMainForm(string module, params string[] features)
-				: base("Tests", new string[0])
-			{
-				foreach (var feature in features)
-					Host.Features[feature] = true;
-				Host.AddSchemaStarter(new ModuleStarter(Host.Starter, module));
-				watch.Tick += (s, e) =>
-				{
-					foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-					{
-						messages.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box));
-						box.Close();
-					}
-				};
-				watch.Start();
-			}
-
-			protected override void Dispose(bool disposing)
-			{
-				if (disposing)
-				{
-					watch.Dispose();
-					Assert.True(messages.Count == 0, "message boxes: " + string.Join(" | ", messages));
-				}
-				base.Dispose(disposing);
-			}
-
-			protected override bool LogIn()
-			{
-				return true;
-			}
-
-			protected override IEnumerable<Assembly> GetSchemaAssemblies()
-			{
-				return new Assembly[0];
 			}
 		}
 	}

@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.DataAccess;
-using PriteTra.Server;
 using PriteTra.Server.Processing;
-using VCLib.Common;
 using Xunit;
-using ClientMainForm = VCLib.Client.UserInterface.MainForm;
 using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
-using Process = VCLib.Common.Process;
 
 namespace Client.Tests
 {
@@ -82,10 +78,10 @@ namespace Client.Tests
 		/// </summary>
 		private MEDICALCARD_REGISTRATION Chart(string lastName)
 		{
-			var patient = Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = lastName; p.FIO.Value = lastName + " Петр"; });
-			var ambulanceCard = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = patient);
-			var stay = Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = ambulanceCard);
-			return Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = 51; m.EmergencyEvent = stay; m.Division = db.Post.Division; m.MovementDate.Value = DateTime.Today; });
+			var patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = lastName; p.FIO.Value = lastName + " Петр"; });
+			var ambulanceCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = patient);
+			var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = ambulanceCard);
+			return AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = 51; m.EmergencyEvent = stay; m.Division = db.Post.Division; m.MovementDate.Value = DateTime.Today; });
 		}
 
 		/// <summary>
@@ -93,7 +89,7 @@ namespace Client.Tests
 		/// </summary>
 		private MOVEMENTS_DIVISION_CARD DivisionCard(MEDICALCARD_REGISTRATION chart)
 		{
-			return Saved<MOVEMENTS_DIVISION_CARD>(MOVEMENTS_DIVISION_CARD._Entity, c =>
+			return AkuzModuleTests.Saved<MOVEMENTS_DIVISION_CARD>(MOVEMENTS_DIVISION_CARD._Entity, c =>
 			{
 				c.Movement = chart;
 				c.AmbulanceEvent = chart.EmergencyEvent;
@@ -114,9 +110,9 @@ namespace Client.Tests
 		{
 			// the module reads the visit purpose of code 2 at its start
 			if (new PriteTra.Expression.Query(VISIT_PURPOSE._Entity, new PriteTra.Expression.Criterion(VISIT_PURPOSE.siaCode, new PriteTra.Expression.ConstOperand(2))).Run().Count == 0)
-				Saved<VISIT_PURPOSE>(VISIT_PURPOSE._Entity, v => { v.Code.Value = 2; v.Name.Value = "Посещение"; });
+				AkuzModuleTests.Saved<VISIT_PURPOSE>(VISIT_PURPOSE._Entity, v => { v.Code.Value = 2; v.Name.Value = "Посещение"; });
 			MOVEMENTS_DIVISION_CARD edited = null;
-			using (var window = new TestMainForm("HospitalARMSClientModule"))
+			using (var window = new AkuzModuleTests.TestMainForm("HospitalARMSClientModule"))
 			{
 				window.Show();
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new ServerProcessor();
@@ -133,14 +129,12 @@ namespace Client.Tests
 						var pattern = new SelectedPatientPattern { ARMMainForm = arm };
 						arm.SelectPattern = pattern;
 						pattern.SelectedObject = selected();
-						WhenModal(dialog =>
+						AkuzModuleTests.WhenModal(dialog =>
 						{
 							edited = (MOVEMENTS_DIVISION_CARD)((PriteTra.UI.Common.IForm)dialog.Controls.OfType<Control>().Single(c => c is PriteTra.UI.Common.IForm)).Data;
 							user(dialog);
 						});
-						var action = new AKUZ.Client.UpperMenuActions.ActionItem { Type = actionType };
-						action.Item.Tag = action;
-						arm.Action_Click(action.Item, EventArgs.Empty);
+						AkuzModuleTests.Click(arm, actionType);
 						Assert.Equal(1, pattern.Refreshed);
 					}
 				}
@@ -170,129 +164,6 @@ namespace Client.Tests
 			public override void RefreshPattern(bool needGetData = true, bool needLoadingCircle = true)
 			{
 				Refreshed++;
-			}
-		}
-
-		/// <summary>
-		/// Runs what the user does in the next modal window once it shows.
-		/// </summary>
-		private static void WhenModal(Action<PriteTra.UI.UserInterface.ModalForm> user)
-		{
-			var timer = new Timer { Interval = 300 };
-			timer.Tick += (s, e) =>
-			{
-				var dialog = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().FirstOrDefault();
-				if (dialog == null)
-					return;
-				timer.Stop();
-				timer.Dispose();
-				// a message box the dialog shows (its object refused) is closed, and so is a dialog that stays open, so the test fails, not hangs
-				var boxes = new Timer { Interval = 300 };
-				boxes.Tick += (s2, e2) => Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
-				boxes.Start();
-				try
-				{
-					user(dialog);
-				}
-				finally
-				{
-					boxes.Dispose();
-					if (dialog.Visible)
-						dialog.Close();
-				}
-			};
-			timer.Start();
-		}
-
-		/// <summary>
-		/// A new object stored as the server stores it.
-		/// </summary>
-		private static T Saved<T>(string entity, Action<T> fill) where T : BaseObject
-		{
-			var client = Process.Runner;
-			Process.Runner = new ServerProcessor();
-			try
-			{
-				var o = (T)new Apartment().GetInstance(entity, true);
-				fill(o);
-				o.Save();
-				return o;
-			}
-			finally
-			{
-				Process.Runner = client;
-			}
-		}
-
-		/// <summary>
-		/// Registers what 001's SchemaClientStarter registers for every module and one module of 001, under its Key.
-		/// </summary>
-		private sealed class ModuleStarter : SchemaStarter
-		{
-			private readonly Type module;
-
-			public ModuleStarter(Starter starter, string module)
-				: base(starter)
-			{
-				this.module = typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + module, true);
-			}
-
-			public override string Name
-			{
-				get { return "AKUZ"; }
-			}
-
-			public override void Start()
-			{
-				starter.AddComponent(new ComponentKey(Name, "AKUZClientCommandUIHandler"), typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client.AKUZClientCommandUIHandler", true));
-				starter.OverrideComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
-				starter.AddComponent((ComponentKey)module.GetField("Key", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy).GetValue(null), module);
-			}
-		}
-
-		/// <summary>
-		/// A client main window, logged in, with one module of 001; a message box shown fails the test.
-		/// </summary>
-		private sealed class TestMainForm : ClientMainForm
-		{
-			private readonly Timer watch = new Timer { Interval = 200 };
-			private readonly List<string> messages = new List<string>();
-
-			public TestMainForm(string module, params string[] features)
-				: base("Tests", new string[0])
-			{
-				foreach (var feature in features)
-					Host.Features[feature] = true;
-				Host.AddSchemaStarter(new ModuleStarter(Host.Starter, module));
-				watch.Tick += (s, e) =>
-				{
-					foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-					{
-						messages.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box));
-						box.Close();
-					}
-				};
-				watch.Start();
-			}
-
-			protected override void Dispose(bool disposing)
-			{
-				if (disposing)
-				{
-					watch.Dispose();
-					Assert.True(messages.Count == 0, "message boxes: " + string.Join(" | ", messages));
-				}
-				base.Dispose(disposing);
-			}
-
-			protected override bool LogIn()
-			{
-				return true;
-			}
-
-			protected override IEnumerable<Assembly> GetSchemaAssemblies()
-			{
-				return new Assembly[0];
 			}
 		}
 	}

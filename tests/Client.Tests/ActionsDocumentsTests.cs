@@ -1,18 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.DataAccess;
-using PriteTra.Server;
-using PriteTra.Server.Processing;
-using VCLib.Common;
 using Xunit;
-using ClientMainForm = VCLib.Client.UserInterface.MainForm;
 using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
-using Process = VCLib.Common.Process;
 
 namespace Client.Tests
 {
@@ -44,14 +38,14 @@ namespace Client.Tests
 		[Fact]
 		public void SickLeaveCertificatesOpenWithThePatientsChart()
 		{
-			using (var window = new TestMainForm("HospitalOperatorClientModule"))
+			using (var window = new AkuzModuleTests.TestMainForm("HospitalOperatorClientModule"))
 			{
 				window.Show();
 				// a new chart takes its defaults from the lists' holder, which the window runs
 				var chart = Chart(44, "Листков Лев");
-				var card = Saved<MOVEMENTS_DIVISION_CARD>(MOVEMENTS_DIVISION_CARD._Entity, c => { c.Movement = chart; c.Division = db.Post.Division; c.DateIn.Value = LocalConfiguration.GetDateTime(); });
+				var card = AkuzModuleTests.Saved<MOVEMENTS_DIVISION_CARD>(MOVEMENTS_DIVISION_CARD._Entity, c => { c.Movement = chart; c.Division = db.Post.Division; c.DateIn.Value = LocalConfiguration.GetDateTime(); });
 				MOVEMENT shown = null;
-				WhenModal(dialog =>
+				AkuzModuleTests.WhenModal(dialog =>
 				{
 					var form = dialog.Controls.OfType<AKUZ.Client.AddHospitalMedicalCertificateForm>().Single();
 					shown = form.Event;
@@ -68,11 +62,11 @@ namespace Client.Tests
 		[Fact]
 		public void NewbornPassportOpensForTheSelectedChild()
 		{
-			using (var window = new TestMainForm("HospitalOperatorClientModule"))
+			using (var window = new AkuzModuleTests.TestMainForm("HospitalOperatorClientModule"))
 			{
 				window.Show();
 				var chart = Chart(45, "Роженцева Анна");
-				var child = Saved<CHILD_REGISTRATION>(CHILD_REGISTRATION._Entity, c =>
+				var child = AkuzModuleTests.Saved<CHILD_REGISTRATION>(CHILD_REGISTRATION._Entity, c =>
 				{
 					c.EmergencyEvent = chart.EmergencyEvent;
 					c.MedicalcardRegistration = chart;
@@ -82,7 +76,7 @@ namespace Client.Tests
 					c.TimeBurn.Value = new DateTime(2000, 1, 1, 9, 30, 0);
 				});
 				NEWBORN_DEVELOPMENT_HISTORY shown = null;
-				WhenModal(dialog =>
+				AkuzModuleTests.WhenModal(dialog =>
 				{
 					var form = dialog.Controls.OfType<AKUZ.Client.NewbornDevelopmentHistoryForm>().Single();
 					shown = (NEWBORN_DEVELOPMENT_HISTORY)form.DataObjectAtPath;
@@ -101,9 +95,9 @@ namespace Client.Tests
 		/// </summary>
 		private MEDICALCARD_REGISTRATION Chart(int number, string name)
 		{
-			var patientCard = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = name.Split(' ')[0]; p.FIO.Value = name; }));
-			var stay = Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = patientCard);
-			return Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = number; m.EmergencyEvent = stay; m.Division = db.Post.Division; });
+			var patientCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = name.Split(' ')[0]; p.FIO.Value = name; }));
+			var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = patientCard);
+			return AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = number; m.EmergencyEvent = stay; m.Division = db.Post.Division; });
 		}
 
 		/// <summary>
@@ -117,127 +111,7 @@ namespace Client.Tests
 				pattern.UpperMenu = arm.CreateUpperMenu(new AKUZ.Client.PatternARM("Лежащие в отделении", typeof(AKUZ.Client.MainPattern)));
 				arm.SelectPattern = pattern;
 				arm.SelectedObject = selected;
-				var action = new AKUZ.Client.UpperMenuActions.ActionItem { Type = actionType };
-				action.Item.Tag = action;
-				arm.Action_Click(action.Item, EventArgs.Empty);
-			}
-		}
-
-		/// <summary>
-		/// Runs what the user does in the next modal window once it shows.
-		/// </summary>
-		private static void WhenModal(Action<PriteTra.UI.UserInterface.ModalForm> user)
-		{
-			var timer = new Timer { Interval = 300 };
-			timer.Tick += (s, e) =>
-			{
-				var dialog = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().FirstOrDefault();
-				if (dialog == null)
-					return;
-				timer.Stop();
-				timer.Dispose();
-				try
-				{
-					user(dialog);
-				}
-				finally
-				{
-					if (dialog.Visible)
-						dialog.Close();
-				}
-			};
-			timer.Start();
-		}
-
-		/// <summary>
-		/// A new object stored as the server stores it.
-		/// </summary>
-		private static T Saved<T>(string entity, Action<T> fill) where T : BaseObject
-		{
-			var client = Process.Runner;
-			Process.Runner = new ServerProcessor();
-			try
-			{
-				var o = (T)new Apartment().GetInstance(entity, true);
-				fill(o);
-				o.Save();
-				return o;
-			}
-			finally
-			{
-				Process.Runner = client;
-			}
-		}
-
-		/// <summary>
-		/// Registers what 001's SchemaClientStarter registers for every module and one module of 001, under its Key.
-		/// </summary>
-		private sealed class ModuleStarter : SchemaStarter
-		{
-			private readonly Type module;
-
-			public ModuleStarter(Starter starter, string module)
-				: base(starter)
-			{
-				this.module = typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + module, true);
-			}
-
-			public override string Name
-			{
-				get { return "AKUZ"; }
-			}
-
-			public override void Start()
-			{
-				starter.AddComponent(new ComponentKey(Name, "AKUZClientCommandUIHandler"), typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client.AKUZClientCommandUIHandler", true));
-				starter.OverrideComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
-				starter.AddComponent((ComponentKey)module.GetField("Key", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy).GetValue(null), module);
-			}
-		}
-
-		/// <summary>
-		/// A client main window, logged in, with one module of 001; a message box shown fails the test.
-		/// </summary>
-		private sealed class TestMainForm : ClientMainForm
-		{
-			private readonly Timer watch = new Timer { Interval = 200 };
-			private readonly List<string> messages = new List<string>();
-
-			public TestMainForm(string module, params string[] features)
-				: base("Tests", new string[0])
-			{
-				foreach (var feature in features)
-					Host.Features[feature] = true;
-				Host.AddSchemaStarter(new ModuleStarter(Host.Starter, module));
-				watch.Tick += (s, e) =>
-				{
-					foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-					{
-						messages.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box));
-						box.Close();
-					}
-				};
-				watch.Start();
-			}
-
-			protected override void Dispose(bool disposing)
-			{
-				if (disposing)
-				{
-					watch.Dispose();
-					Assert.True(messages.Count == 0, "message boxes: " + string.Join(" | ", messages));
-				}
-				base.Dispose(disposing);
-			}
-
-			protected override bool LogIn()
-			{
-				return true;
-			}
-
-			protected override IEnumerable<Assembly> GetSchemaAssemblies()
-			{
-				return new Assembly[0];
+				AkuzModuleTests.Click(arm, actionType);
 			}
 		}
 	}

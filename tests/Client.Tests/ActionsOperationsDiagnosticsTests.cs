@@ -7,13 +7,9 @@ using AKUZ.Client;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.DataAccess;
-using PriteTra.Server;
 using PriteTra.Server.Processing;
-using VCLib.Common;
 using Xunit;
-using ClientMainForm = VCLib.Client.UserInterface.MainForm;
 using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
-using Process = VCLib.Common.Process;
 
 namespace Client.Tests
 {
@@ -44,24 +40,24 @@ namespace Client.Tests
 		[Fact]
 		public void TheAnesthesiologicalCareCardsOfTheSelectedPatientOpen()
 		{
-			var patientCard = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Наркозов"));
-			var stay = Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = patientCard);
-			var movement = Saved<MOVEMENT>(MOVEMENT._Entity, m => m.EmergencyEvent = stay);
-			var divisionCard = Saved<MOVEMENTS_DIVISION_CARD>(MOVEMENTS_DIVISION_CARD._Entity, c => { c.Movement = movement; c.Division = db.Post.Division; });
+			var patientCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Наркозов"));
+			var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = patientCard);
+			var movement = AkuzModuleTests.Saved<MOVEMENT>(MOVEMENT._Entity, m => m.EmergencyEvent = stay);
+			var divisionCard = AkuzModuleTests.Saved<MOVEMENTS_DIVISION_CARD>(MOVEMENTS_DIVISION_CARD._Entity, c => { c.Movement = movement; c.Division = db.Post.Division; });
 			AnesthesiologicalCardListForm opened = null;
-			using (var window = new TestMainForm("HospitalWardClientModule"))
+			using (var window = new AkuzModuleTests.TestMainForm("HospitalWardClientModule"))
 			{
 				window.Show();
 				using (var arm = new ARMMainForm("АРМ лечащего врача", new List<PatternARM>(), null, "DivisionDoctorWorkSpace") { ArmData = new Dictionary<string, object>() })
 				{
 					arm.SelectPattern = new MainPattern { ARMMainForm = arm, UpperMenu = new UpperMenuActions() };
 					arm.SelectedObject = new Apartment().GetInstance(MOVEMENTS_DIVISION_CARD._Entity, divisionCard.PrimaryKey);
-					WhenModal(dialog =>
+					AkuzModuleTests.WhenModal(dialog =>
 					{
 						opened = dialog.Controls.OfType<AnesthesiologicalCardListForm>().Single();
 						dialog.DialogResult = DialogResult.Cancel;
 					});
-					Click(arm, typeof(OpenAnesthesiologicCareCardAction));
+					AkuzModuleTests.Click(arm, typeof(OpenAnesthesiologicCareCardAction));
 				}
 			}
 			Assert.NotNull(opened);
@@ -73,10 +69,10 @@ namespace Client.Tests
 		[Fact]
 		public void TheSelectedRouteToDiagnosticsIsCancelled()
 		{
-			var patientCard = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Отменов"));
-			var stay = Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = patientCard);
-			var route = Saved<ROUTE_TO_DIAGNOSTICS>(ROUTE_TO_DIAGNOSTICS._Entity, r => { r.AmbulanceEvent = stay; r.AmbulanceCard = patientCard; r.Post = db.Post; r.PostingDate.Value = new DateTime(2026, 12, 17); });
-			using (var window = new TestMainForm("DiagnosticsClientModule"))
+			var patientCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Отменов"));
+			var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = patientCard);
+			var route = AkuzModuleTests.Saved<ROUTE_TO_DIAGNOSTICS>(ROUTE_TO_DIAGNOSTICS._Entity, r => { r.AmbulanceEvent = stay; r.AmbulanceCard = patientCard; r.Post = db.Post; r.PostingDate.Value = new DateTime(2026, 12, 17); });
+			using (var window = new AkuzModuleTests.TestMainForm("DiagnosticsClientModule"))
 			{
 				window.Show();
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new ServerProcessor();
@@ -84,7 +80,7 @@ namespace Client.Tests
 				{
 					arm.SelectPattern = new MainPattern { ARMMainForm = arm, UpperMenu = new UpperMenuActions() };
 					arm.SelectedObject = new Apartment().GetInstance(ROUTE_TO_DIAGNOSTICS._Entity, route.PrimaryKey);
-					WhenModal(dialog =>
+					AkuzModuleTests.WhenModal(dialog =>
 					{
 						var form = dialog.Controls.OfType<CancelDiagnosticsForm>().Single();
 						var cancel = (CANCEL_DIAGNOSTICS)form.DataObjectAtPath;
@@ -94,139 +90,13 @@ namespace Client.Tests
 						// OK
 						dialog.GetType().GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
 					});
-					Click(arm, typeof(CancelDiagnosticsAction));
+					AkuzModuleTests.Click(arm, typeof(CancelDiagnosticsAction));
 				}
 			}
 			var stored = (ROUTE_TO_DIAGNOSTICS)new Apartment().GetInstance(ROUTE_TO_DIAGNOSTICS._Entity, route.PrimaryKey);
 			var link = (MEDICAL_RECORD_RELATIONSHIP)Assert.Single(stored.Relationships.Cast<object>());
 			Assert.Equal(MEDICAL_RECORD_RELATIONSHIP._RelationshipType._3, link.RelationshipType.Value);
 			Assert.IsType<CANCEL_DIAGNOSTICS>(link.MedicalRecordLink);
-		}
-
-		/// <summary>
-		/// Clicks the workspace's button of the action, as the button's Click does.
-		/// </summary>
-		private static void Click(ARMMainForm arm, Type action)
-		{
-			var item = new UpperMenuActions.ActionItem { Type = action };
-			item.Item.Tag = item;
-			arm.Action_Click(item.Item, EventArgs.Empty);
-		}
-
-		/// <summary>
-		/// Runs the user's part in the next modal dialog; a dialog still open afterwards is closed.
-		/// </summary>
-		private static void WhenModal(Action<PriteTra.UI.UserInterface.ModalForm> user)
-		{
-			var timer = new Timer { Interval = 300 };
-			timer.Tick += (s, e) =>
-			{
-				var dialog = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().FirstOrDefault();
-				if (dialog == null)
-					return;
-				timer.Stop();
-				timer.Dispose();
-				try
-				{
-					user(dialog);
-				}
-				finally
-				{
-					if (dialog.Visible)
-						dialog.Close();
-				}
-			};
-			timer.Start();
-		}
-
-		/// <summary>
-		/// A new object stored as the server stores it.
-		/// </summary>
-		private static T Saved<T>(string entity, Action<T> fill) where T : BaseObject
-		{
-			var client = Process.Runner;
-			Process.Runner = new ServerProcessor();
-			try
-			{
-				var o = (T)new Apartment().GetInstance(entity, true);
-				fill(o);
-				o.Save();
-				return o;
-			}
-			finally
-			{
-				Process.Runner = client;
-			}
-		}
-
-		/// <summary>
-		/// Registers what 001's SchemaClientStarter registers for every module and one module of 001, under its Key.
-		/// </summary>
-		private sealed class ModuleStarter : SchemaStarter
-		{
-			private readonly Type module;
-
-			public ModuleStarter(Starter starter, string module)
-				: base(starter)
-			{
-				this.module = typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + module, true);
-			}
-
-			public override string Name
-			{
-				get { return "AKUZ"; }
-			}
-
-			public override void Start()
-			{
-				starter.AddComponent(new ComponentKey(Name, "AKUZClientCommandUIHandler"), typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client.AKUZClientCommandUIHandler", true));
-				starter.OverrideComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
-				starter.AddComponent((ComponentKey)module.GetField("Key", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy).GetValue(null), module);
-			}
-		}
-
-		/// <summary>
-		/// A client main window, logged in, with one module of 001; a message box shown fails the test.
-		/// </summary>
-		private sealed class TestMainForm : ClientMainForm
-		{
-			private readonly Timer watch = new Timer { Interval = 200 };
-			private readonly List<string> messages = new List<string>();
-
-			public TestMainForm(string module)
-				: base("Tests", new string[0])
-			{
-				Host.AddSchemaStarter(new ModuleStarter(Host.Starter, module));
-				watch.Tick += (s, e) =>
-				{
-					foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-					{
-						messages.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box));
-						box.Close();
-					}
-				};
-				watch.Start();
-			}
-
-			protected override void Dispose(bool disposing)
-			{
-				if (disposing)
-				{
-					watch.Dispose();
-					Assert.True(messages.Count == 0, "message boxes: " + string.Join(" | ", messages));
-				}
-				base.Dispose(disposing);
-			}
-
-			protected override bool LogIn()
-			{
-				return true;
-			}
-
-			protected override IEnumerable<Assembly> GetSchemaAssemblies()
-			{
-				return new Assembly[0];
-			}
 		}
 	}
 }

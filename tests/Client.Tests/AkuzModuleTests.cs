@@ -133,17 +133,57 @@ namespace Client.Tests
 		}
 
 		/// <summary>
-		/// Registers what 001's SchemaClientStarter registers for every module (the list and form opener, the
-		/// framework's modules, the AKUZ lists' holder) and one module of 001, under its Key.
+		/// Runs what the user does in the next modal dialog once it shows; a dialog still open afterwards is closed, so
+		/// the test fails, not hangs.
 		/// </summary>
-		private sealed class ModuleStarter : SchemaStarter
+		internal static void WhenModal(Action<PriteTra.UI.UserInterface.ModalForm> user)
+		{
+			var timer = new Timer { Interval = 300 };
+			timer.Tick += (s, e) =>
+			{
+				var dialog = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().FirstOrDefault();
+				if (dialog == null)
+					return;
+				timer.Stop();
+				timer.Dispose();
+				try
+				{
+					user(dialog);
+				}
+				finally
+				{
+					if (dialog.Visible)
+						dialog.Close();
+				}
+			};
+			timer.Start();
+		}
+
+		/// <summary>
+		/// Clicks the workspace's button of the action, as the button's Click does.
+		/// </summary>
+		internal static void Click(AKUZ.Client.ARMMainForm arm, Type action)
+		{
+			var item = new AKUZ.Client.UpperMenuActions.ActionItem { Type = action };
+			item.Item.Tag = item;
+			arm.Action_Click(item.Item, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Registers what 001's SchemaClientStarter registers for every module (the list and form opener, the
+		/// framework's modules, the AKUZ lists' holder), the components a test needs besides (as the institutions'
+		/// settings holder) and one module of 001, each under its Key.
+		/// </summary>
+		internal sealed class ModuleStarter : SchemaStarter
 		{
 			private readonly Type module;
+			private readonly Type[] components;
 
-			public ModuleStarter(Starter starter, string module)
+			public ModuleStarter(Starter starter, string module, params Type[] components)
 				: base(starter)
 			{
 				this.module = typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + module, true);
+				this.components = components;
 			}
 
 			public override string Name
@@ -157,21 +197,36 @@ namespace Client.Tests
 				starter.AddComponent(VCLib.Client.AdministratorClientModule.Key, typeof(VCLib.Client.AdministratorClientModule));
 				starter.AddComponent(VCLib.Client.DictionariesClientModule.Key, typeof(VCLib.Client.DictionariesClientModule));
 				starter.OverrideComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
-				starter.AddComponent((ComponentKey)module.GetField("Key", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy).GetValue(null), module);
+				foreach (var component in components)
+					starter.AddComponent(Key(component), component);
+				starter.AddComponent(Key(module), module);
+			}
+
+			private static ComponentKey Key(Type component)
+			{
+				return (ComponentKey)component.GetField("Key", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy).GetValue(null);
 			}
 		}
 
 		/// <summary>
-		/// A client main window, logged in, with one module of 001.
+		/// A client main window, logged in, with one module of 001; a message box shown fails the test.
 		/// </summary>
-		private sealed class TestMainForm : ClientMainForm
+		internal sealed class TestMainForm : ClientMainForm
 		{
 			public TestMainForm(string module, params string[] features)
+				: this(module, new Type[0], features)
+			{
+			}
+
+			/// <summary>
+			/// The window with the components that ModuleStarter registers besides the module.
+			/// </summary>
+			public TestMainForm(string module, Type[] components, params string[] features)
 				: base("Tests", new string[0])
 			{
 				foreach (var feature in features)
 					Host.Features[feature] = true;
-				Host.AddSchemaStarter(new ModuleStarter(Host.Starter, module));
+				Host.AddSchemaStarter(new ModuleStarter(Host.Starter, module, components));
 				Watch = new DialogWatch();
 			}
 

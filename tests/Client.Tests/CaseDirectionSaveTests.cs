@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Server;
-using PriteTra.Server.Processing;
 using VCLib.Client;
 using VCLib.Common;
 using Xunit;
-using Process = VCLib.Common.Process;
 
 namespace Client.Tests
 {
@@ -35,26 +33,18 @@ namespace Client.Tests
 		public void ARefusedOkWithTheMessageOnAHiddenTabTellsIt()
 		{
 			PriteTra.DataAccess.DataProvider.Current = db.Provider;
-			var runner = Process.Runner;
-			Process.Runner = new ServerProcessor();
-			try
+			var types = AkuzModuleTests.Saved<VCLib.Entities.ENUM_TYPES>(VCLib.Entities.ENUM_TYPES._Entity, t =>
 			{
-				var a = new Apartment();
-				var types = (VCLib.Entities.ENUM_TYPES)a.GetInstance(VCLib.Entities.ENUM_TYPES._Entity, true);
-				types.EnumTypeID.Value = 96130;
-				types.Description.Value = MEDICALCARD_REGISTRATION.pHospitalizationType;
-				types.Save();
-				var type = (VCLib.Entities.ENUMS)a.GetInstance(VCLib.Entities.ENUMS._Entity, true);
+				t.EnumTypeID.Value = 96130;
+				t.Description.Value = MEDICALCARD_REGISTRATION.pHospitalizationType;
+			});
+			AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, type =>
+			{
 				type.EnumID.Value = 96131;
 				type.EnumTypeID = types;
 				type.Code.Value = PriteTra.Entities.BaseEnumHolder._HospitalizationType._1;
 				type.Name.Value = "Плановая";
-				type.Save();
-			}
-			finally
-			{
-				Process.Runner = runner;
-			}
+			});
 
 			var starter = new Starter();
 			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
