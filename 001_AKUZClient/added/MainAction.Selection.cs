@@ -1,6 +1,7 @@
 // Added: the patient and the case of the object selected in a workspace, for the actions that work on them (the
 // workspace lists show cards of a division, movements, records, notifications, cases or patients); and what the
-// data-form workspaces' actions do with their case: its pregnancy records, a new ward examination.
+// data-form workspaces' actions do with their case: today's examination, its treatment appointments, its pregnancy
+// records, a new ward examination.
 using System.Linq;
 using AKUZ.Entities;
 using PriteTra.Common;
@@ -45,6 +46,24 @@ namespace AKUZ.Client
 {
 	public partial class DataFormAction
 	{
+		/// <summary>The workspace post's last examination on date in the workspace's examination data.</summary>
+		protected MEDICAL_EXAMINATION TodayExamination(System.DateTime date)
+		{
+			return ArmExtension.GetLastTodayExamination((MEDICAL_EXAMINATION_DATA)GetArmAttribute("CurrentMEData"), (POST)GetArmAttribute("CurrentPost"), date);
+		}
+
+		/// <summary>
+		/// Opens the treatment appointments (CommercialRecipeFormMass) on a clone of examination, in the appointments'
+		/// context; the workspace is read again when the form asks it.
+		/// </summary>
+		protected void OpenTreatmentAppointments(MEDICAL_EXAMINATION examination)
+		{
+			var form = new CommercialRecipeFormMass((MEDICAL_EXAMINATION)examination.Clone(), null) { SchemaComponent = Pattern.ArmDataForm.SchemaComponent };
+			PriteTra.Processes.UI.OpenFormProcess.Run(form, true, "NewAppointment", Pattern);
+			if (form.NeedRefreshAfetClose)
+				RefreshData();
+		}
+
 		/// <summary>The pregnant's dispensary observation of the workspace's case: its record that is one, the last of
 		/// them (as PREGNANCY_EVENT's cPregnantDispanserisation, which the pregnancy card's patterns read).</summary>
 		protected PREGNANT_DISPANSERISATION PregnantDispanserisation

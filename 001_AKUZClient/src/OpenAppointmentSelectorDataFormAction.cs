@@ -73,7 +73,7 @@ namespace AKUZ.Client
         public override void Action()
         {
             base.Action();
-            var examination = ArmExtension.GetLastTodayExamination((MEDICAL_EXAMINATION_DATA)GetArmAttribute("CurrentMEData"), (POST)GetArmAttribute("CurrentPost"), CurrentDate);
+            var examination = TodayExamination(CurrentDate);
             var form = new AppointmentSelectorForm(examination.MedicalRecordID.Value, examination.AmbulanceEvent, ((RESOURCE)examination.Post).Division,
                 examination.Post, examination.ExaminationDate.Value, null, null, null, null, null) { SchemaComponent = Pattern.ArmDataForm.SchemaComponent };
             PriteTra.Processes.UI.OpenFormProcess.Create(form, true, "NewAppointment", Pattern).Run();

@@ -75,7 +75,7 @@ namespace AKUZ.Client
         public override void Action()
         {
             base.Action();
-            var examination = ArmExtension.GetLastTodayExamination((MEDICAL_EXAMINATION_DATA)GetArmAttribute("CurrentMEData"), (POST)GetArmAttribute("CurrentPost"), CurrentDate);
+            var examination = TodayExamination(CurrentDate);
             var copy = (MEDICAL_EXAMINATION)examination?.Clone();
             var form = new MedDocumentTemplatesForm(copy, Pattern) { SchemaComponent = Pattern.ArmDataForm.SchemaComponent };
             PriteTra.Processes.UI.OpenFormProcess.Run(form, true, owner: Pattern);

@@ -58,7 +58,7 @@ namespace AKUZ.Client
         public override void Action()
         {
             base.Action();
-            var examination = ArmExtension.GetLastTodayExamination((MEDICAL_EXAMINATION_DATA)GetArmAttribute("CurrentMEData"), (POST)GetArmAttribute("CurrentPost"), CurrentDate);
+            var examination = TodayExamination(CurrentDate);
             var ambCard = (AMBULANCE_CARD)examination.AmbulanceEvent.AmbulanceCard.Clone();
             var recipe = (MILK_RECIPE)ambCard.Apartment.GetInstance("AKUZ.MILK_RECIPE", true);
             recipe.AmbulanceEvent = examination.AmbulanceEvent;

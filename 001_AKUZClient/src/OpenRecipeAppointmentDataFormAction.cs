@@ -65,13 +65,10 @@ namespace AKUZ.Client
         public override void Action()
         {
             base.Action();
-            var examination = ArmExtension.GetLastTodayExamination((MEDICAL_EXAMINATION_DATA)GetArmAttribute("CurrentMEData"), (POST)GetArmAttribute("CurrentPost"), CurrentDate);
+            var examination = TodayExamination(CurrentDate);
             if (CommercialRecipeClientModule.MassRecipeForm)
             {
-                var form = new CommercialRecipeFormMass((MEDICAL_EXAMINATION)examination.Clone(), null) { SchemaComponent = Pattern.ArmDataForm.SchemaComponent };
-                PriteTra.Processes.UI.OpenFormProcess.Run(form, true, "NewAppointment", Pattern);
-                if (form.NeedRefreshAfetClose)
-                    RefreshData();
+                OpenTreatmentAppointments(examination);
                 return;
             }
             var recipeForm = (RECIPE_FORM)((AMBULANCE_EVENT)examination.AmbulanceEvent.Clone()).RecipeForms.AddNewChild();

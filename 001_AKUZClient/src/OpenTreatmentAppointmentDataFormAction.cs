@@ -60,11 +60,8 @@ namespace AKUZ.Client
         public override void Action()
         {
             base.Action();
-            var examination = ArmExtension.GetLastTodayExamination((MEDICAL_EXAMINATION_DATA)GetArmAttribute("CurrentMEData"), (POST)GetArmAttribute("CurrentPost"), CurrentDate);
-            var form = new CommercialRecipeFormMass((MEDICAL_EXAMINATION)examination.Clone(), null) { SchemaComponent = Pattern.ArmDataForm.SchemaComponent };
-            PriteTra.Processes.UI.OpenFormProcess.Run(form, true, "NewAppointment", Pattern);
-            if (form.NeedRefreshAfetClose)
-                RefreshData();
+            var examination = TodayExamination(CurrentDate);
+            OpenTreatmentAppointments(examination);
         }
     }
 }

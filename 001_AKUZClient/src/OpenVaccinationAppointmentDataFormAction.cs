@@ -59,7 +59,7 @@ namespace AKUZ.Client
         public override void Action()
         {
             base.Action();
-            var examination = ArmExtension.GetLastTodayExamination((MEDICAL_EXAMINATION_DATA)GetArmAttribute("CurrentMEData"), (POST)GetArmAttribute("CurrentPost"), CurrentDate);
+            var examination = TodayExamination(CurrentDate);
             var copy = (MEDICAL_EXAMINATION)examination.Clone();
             var process = PriteTra.Processes.UI.OpenFormProcess.Create(copy.AmbulanceEvent.AmbulanceCard, true, "Vaccination", Pattern);
             process.SetParameterValue("medical_examination", copy);
