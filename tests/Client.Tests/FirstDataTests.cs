@@ -64,12 +64,13 @@ namespace Client.Tests
 			var form = new AKUZ.Client.LpuMainForm { Data = lpu, InModalState = true };
 			using (var dialog = new PriteTra.UI.UserInterface.ModalForm(form, form.Caption))
 			{
-				dialog.Show();
-				Application.DoEvents();
-				// the messages that no box shows (the address the institution has none of) come in a message box: closed
+				// the messages that no box shows (the address the institution has none of) come in a message box: closed;
+				// so is the one of the form's list, which has no data provider here
 				var timer = new Timer { Interval = 300 };
 				timer.Tick += (s, e) => Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList().ForEach(f => f.Close());
 				timer.Start();
+				dialog.Show();
+				Application.DoEvents();
 				((Button)dialog.AcceptButton).PerformClick();
 				timer.Dispose();
 				Application.DoEvents();
