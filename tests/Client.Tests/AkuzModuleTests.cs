@@ -293,7 +293,7 @@ namespace Client.Tests
 
 			public List<string> Messages { get; private set; }
 
-			private static string MessageText(Form box)
+			internal static string MessageText(Form box)
 			{
 				var field = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 				return field == null ? string.Empty : " " + field.GetValue(box);

@@ -45,8 +45,7 @@ namespace Client.Tests
 				told = true;
 				foreach (var window in windows)
 				{
-					var text = window.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-					Console.WriteLine("  " + window.GetType().FullName + " «" + window.Text + "» " + (text == null ? string.Empty : text.GetValue(window) + " ") + string.Join(" ", window.Controls.Cast<Control>().Select(c => c.GetType().Name + ":" + c.Text)));
+					Console.WriteLine("  " + window.GetType().FullName + " «" + window.Text + "»" + AkuzModuleTests.DialogWatch.MessageText(window) + " " + string.Join(" ", window.Controls.Cast<Control>().Select(c => c.GetType().Name + ":" + c.Text)));
 					window.BeginInvoke(new Action(window.Close));
 				}
 			}
