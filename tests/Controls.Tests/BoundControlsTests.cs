@@ -73,6 +73,32 @@ namespace Controls.Tests
 			}
 		}
 
+		// A date box and a time box bound to one attribute, as the division card sets its «Фактическая дата» pair
+		// (MovementsDivisionCardForm): a past day at a time is entered with the date and the time typed in either order.
+		[Fact]
+		public void DateAndTimeBoxesOfOneAttributeAreTypedInEitherOrder()
+		{
+			var certificate = BIRTH_CERTIFICATE.GetInstance();
+			using (var dateBox = new VCLibDateBox { EditTextInShortDateFromat = true })
+			using (var timeBox = new VCLibDateBox { DateTimeFormat = "HH:mm", InputDateFormat = VCLibDateBox.InputFormat.Date })
+			{
+				timeBox.EditTextInShortDateFromat = false;
+				timeBox.DefaultDateTime = DateTime.Today;
+				foreach (var box in new[] { dateBox, timeBox })
+				{
+					box.SetDataPath(BIRTH_CERTIFICATE.siaIssueDate);
+					box.DataObject = certificate;
+				}
+
+				timeBox.Text = "12:00";
+				dateBox.Text = "15.12.2026";
+				Assert.Equal(new DateTime(2026, 12, 15, 12, 0, 0), certificate.IssueDate.Value);
+
+				timeBox.Text = "09:30";
+				Assert.Equal(new DateTime(2026, 12, 15, 9, 30, 0), certificate.IssueDate.Value);
+			}
+		}
+
 		[Fact]
 		public void ChoiceComboListsTheCodesAndWritesTheChosenOneBack()
 		{

@@ -13,7 +13,8 @@ namespace PriteTra.UI
 	/// A date (or time, or date and time) box bound to a date attribute: a text box with a button that drops down a
 	/// calendar. It shows the value in DateTimeFormat; a typed date is written back when it is complete (and on
 	/// leaving, in any usual form), empty text writes null. A time alone is put on the date of the value, else on
-	/// DefaultDateTime, else on today.
+	/// DefaultDateTime, else on today; a date alone keeps the time of the value (a date box and a time box bound to one
+	/// attribute, as the division card's «Фактическая дата» pair, are typed in either order).
 	/// </summary>
 	public class VCLibDateBox : UserControl, IDataControl, IRequiredAttributes, IDataControlProperties
 	{
@@ -305,14 +306,17 @@ namespace PriteTra.UI
 				return;
 			}
 			DateTime parsed;
-			if (!TryParse(text, lenient, out parsed))
+			string pattern;
+			if (!TryParse(text, lenient, out parsed, out pattern))
 				return;
-			if (inputDateFormat == InputFormat.Time)
+			if (inputDateFormat == InputFormat.Time || pattern.IndexOfAny(new[] { 'd', 'M', 'y' }) < 0)
 			{
 				var day = Value.HasValue ? Value.Value.Date
 					: DefaultDateTime != DateTime.MinValue ? DefaultDateTime.Date : DateTime.Today;
 				parsed = day + parsed.TimeOfDay;
 			}
+			else if (Value.HasValue && pattern.IndexOfAny(new[] { 'H', 'h', 'm', 's' }) < 0)
+				parsed = parsed.Date + Value.Value.TimeOfDay;
 			if (DatePartReadOnly && Value.HasValue)
 				parsed = Value.Value.Date + parsed.TimeOfDay;
 			Editing = false;
@@ -320,12 +324,16 @@ namespace PriteTra.UI
 				dc.SetValue(parsed);
 		}
 
-		private bool TryParse(string text, bool lenient, out DateTime value)
+		/// <summary>Parses the text; pattern is the format it was read in (a pattern without a date part reads a time alone,
+		/// one without a time part a date alone; a lenient read counts as the box's input).</summary>
+		private bool TryParse(string text, bool lenient, out DateTime value, out string pattern)
 		{
-			if (System.DateTime.TryParseExact(text, ShownPattern, System.Globalization.CultureInfo.InvariantCulture,
+			pattern = ShownPattern;
+			if (System.DateTime.TryParseExact(text, pattern, System.Globalization.CultureInfo.InvariantCulture,
 				System.Globalization.DateTimeStyles.None, out value))
 				return true;
-			if (System.DateTime.TryParseExact(text, InputPattern, System.Globalization.CultureInfo.InvariantCulture,
+			pattern = InputPattern;
+			if (System.DateTime.TryParseExact(text, pattern, System.Globalization.CultureInfo.InvariantCulture,
 				System.Globalization.DateTimeStyles.None, out value))
 				return true;
 			return lenient && BoundValueFormat.TryParseDate(text, null, out value);
