@@ -1,7 +1,8 @@
 // Stand-in for TenTec iGrid.NET as the framework wraps it (VCLib.WinForms.Controls.NetGrid.iGrid), a commercial grid
 // that cannot be had. The grid keeps its columns, rows and cells (Cols, Rows, Cells) and shows them in a read-only
 // DataGridView; the framework's additions fill it from list-view items through a DataTable (AddRowNetGrid,
-// FillWithDataTable), give the object of the current row (GetSelectedObject) and filter by typed text (SearchAsType).
+// FillWithDataTable), give the object of the current or selected row (GetSelectedObject) and filter by typed text
+// (SearchAsType).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -341,11 +342,12 @@ namespace VCLib.WinForms.Controls.NetGrid
 		}
 
 		/// <summary>
-		/// The object of the current row (the Tag of its item), null when no row is current.
+		/// The object of the current row (the Tag of its item), else of the selected row (one that the program selected
+		/// with row.Selected, as the workspaces do with the row of before when they read their list again); null when none.
 		/// </summary>
 		public object GetSelectedObject()
 		{
-			var row = CurRow;
+			var row = CurRow ?? SelectedRows.FirstOrDefault();
 			return row == null ? null : row.Tag;
 		}
 

@@ -73,19 +73,70 @@ namespace Client.Tests
 			Assert.Equal(DateTime.Today.AddDays(3), stored.PlannedOutDate.Value);
 		}
 
+		// АРМ врача отделения › «Лежащие в отделении» › the user's click on a patient › «SetPlannedDateOutcomeAction», OK: the
+		// list is read again and the patient's row, selected again, is the workspace's selected object with its actions on.
+		[Fact]
+		public void ThePatientsRowKeepsItsActionsAfterTheListIsReadAgain()
+		{
+			VisitPurpose();
+			// the list counts its patients by the list Sex (read when the window starts), as the server's lists give it
+			if (new PriteTra.Expression.Query(VCLib.Entities.ENUM_TYPES._Entity, new PriteTra.Expression.Criterion(VCLib.Entities.ENUM_TYPES.siaDescription, new PriteTra.Expression.ConstOperand("Sex"))).Run().Count == 0)
+			{
+				var sex = AkuzModuleTests.Saved<VCLib.Entities.ENUM_TYPES>(VCLib.Entities.ENUM_TYPES._Entity, t => { t.EnumTypeID.Value = 96140; t.Description.Value = "Sex"; });
+				AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 96141; e.EnumTypeID = sex; e.Code.Value = 1; e.Name.Value = "Мужчина"; });
+			}
+			using (var window = new AkuzModuleTests.TestMainForm("HospitalARMSClientModule"))
+			{
+				window.Show();
+				var card = DivisionCard(Chart("Выбранный"));
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new ServerProcessor();
+				try
+				{
+					var tab = new AKUZ.Client.PatternARM("Лежащие в отделении", typeof(AKUZ.Client.PatientsInDivisionPattern));
+					tab.Add(new AKUZ.Client.ActionGroupARM("Действия") { new AKUZ.Client.ActionARM(typeof(AKUZ.Client.SetPlannedDateOutcomeAction)) });
+					using (var arm = new AKUZ.Client.ARMMainForm("АРМ", new List<AKUZ.Client.PatternARM> { tab }, tab.Type.Name, "DivisionDoctorWorkSpace") { Context = "DivisionDoctorWorkSpace" })
+					{
+						arm.ArmData = new Dictionary<string, object> { { "CurrentDate", DateTime.Today }, { "CurrentPost", db.Post }, { "CurrentDivision", db.Post.Division } };
+						arm.SchemaComponent = PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Components.Single(c => c.GetType().Name == "HospitalARMSClientModule");
+						var tabButton = arm.Controls.Find(tab.Name, true).OfType<Button>().Single();
+						typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tabButton, new object[] { EventArgs.Empty });
+						var view = (DataGridView)arm.SelectPattern.NetGrid.Controls[0];
+						view.CurrentCell = view.Rows.Cast<DataGridViewRow>().Single(r => Equals(((VCLib.WinForms.Controls.NetGrid.iGRow)r.Tag).Tag, card)).Cells[1];
+						var action = arm.SelectPattern.UpperMenu.Groups.SelectMany(g => g.Value.Items).Single(i => i.Type == typeof(AKUZ.Client.SetPlannedDateOutcomeAction));
+						Assert.True(action.Enabled);
+						AkuzModuleTests.WhenModal(dialog =>
+						{
+							var form = dialog.Controls.OfType<AKUZ.Client.SetOutcomeDateForm>().Single();
+							((MOVEMENTS_DIVISION_CARD)form.DataObject).PlannedOutDate.Value = DateTime.Today.AddDays(2);
+							form.SetDirty();
+							Accept(dialog);
+						});
+						arm.Action_Click(action.Item, EventArgs.Empty);
+
+						Assert.Equal(card, arm.SelectedObject);
+						Assert.True(action.Enabled);
+					}
+				}
+				finally
+				{
+					PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+				}
+			}
+		}
+
 		/// <summary>
-		/// A stored patient's case and its chart, admitted to the user's division today.
+		/// A stored patient's (a man's) case and its chart, admitted to the user's division today.
 		/// </summary>
 		private MEDICALCARD_REGISTRATION Chart(string lastName)
 		{
-			var patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = lastName; p.FIO.Value = lastName + " Петр"; });
+			var patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = lastName; p.FIO.Value = lastName + " Петр"; p.Sex = PriteTra.Entities.BaseEnumHolder.CurrentHolder["Sex", 1, p.Apartment]; });
 			var ambulanceCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = patient);
 			var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = ambulanceCard);
 			return AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = 51; m.EmergencyEvent = stay; m.Division = db.Post.Division; m.MovementDate.Value = DateTime.Today; });
 		}
 
 		/// <summary>
-		/// The stored division card of the chart in the user's division, from yesterday.
+		/// The stored division card of the chart in the user's division, on a bed profile, from yesterday.
 		/// </summary>
 		private MOVEMENTS_DIVISION_CARD DivisionCard(MEDICALCARD_REGISTRATION chart)
 		{
@@ -95,6 +146,7 @@ namespace Client.Tests
 				c.AmbulanceEvent = chart.EmergencyEvent;
 				c.AmbulanceCard = chart.EmergencyEvent.AmbulanceCard;
 				c.Division = db.Post.Division;
+				c.StructureBed = AkuzModuleTests.Saved<STRUCTURE_BED>(STRUCTURE_BED._Entity, b => b.Name.Value = "Терапевтические");
 				c.DateIn.Value = DateTime.Today.AddDays(-1);
 				c.RealDateIn.Value = DateTime.Today.AddDays(-1).AddHours(10);
 				c.MovementTypeIn.Value = 0;
@@ -108,9 +160,7 @@ namespace Client.Tests
 		/// </summary>
 		private MOVEMENTS_DIVISION_CARD RunInWorkspace(Type actionType, Func<BaseObject> selected, string context, Action<PriteTra.UI.UserInterface.ModalForm> user)
 		{
-			// the module reads the visit purpose of code 2 at its start
-			if (new PriteTra.Expression.Query(VISIT_PURPOSE._Entity, new PriteTra.Expression.Criterion(VISIT_PURPOSE.siaCode, new PriteTra.Expression.ConstOperand(2))).Run().Count == 0)
-				AkuzModuleTests.Saved<VISIT_PURPOSE>(VISIT_PURPOSE._Entity, v => { v.Code.Value = 2; v.Name.Value = "Посещение"; });
+			VisitPurpose();
 			MOVEMENTS_DIVISION_CARD edited = null;
 			using (var window = new AkuzModuleTests.TestMainForm("HospitalARMSClientModule"))
 			{
@@ -145,6 +195,13 @@ namespace Client.Tests
 			}
 			Assert.NotNull(edited);
 			return (MOVEMENTS_DIVISION_CARD)new Apartment().GetInstance(MOVEMENTS_DIVISION_CARD._Entity, edited.PrimaryKey);
+		}
+
+		/// <summary>The visit purpose of code 2, which the module reads at its start.</summary>
+		private static void VisitPurpose()
+		{
+			if (new PriteTra.Expression.Query(VISIT_PURPOSE._Entity, new PriteTra.Expression.Criterion(VISIT_PURPOSE.siaCode, new PriteTra.Expression.ConstOperand(2))).Run().Count == 0)
+				AkuzModuleTests.Saved<VISIT_PURPOSE>(VISIT_PURPOSE._Entity, v => { v.Code.Value = 2; v.Name.Value = "Посещение"; });
 		}
 
 		/// <summary>The dialog's OK.</summary>
