@@ -78,6 +78,34 @@ namespace Client.Tests
 			Assert.False(stored.ReturnPermissionDateTime.IsNull);
 		}
 
+		// АРМ «Стол справок» › «Выдать пропуск»: the pass's form (MakePermissionForm) takes the patient's stay, and the pass is
+		// stored with the stay and its division, so «Активные пропуска» lists it.
+		[Fact]
+		public void IssuedPassIsStoredWithThePatientsStayAndListed()
+		{
+			using (var window = new AkuzModuleTests.TestMainForm("TableOfInquiriesClientModule"))
+			using (var arm = Workspace("АРМ \"Стол справок\"", "TableOfInquinieWorkSpace", "Активные пропуска", typeof(AKUZ.Client.ActiveMedPassedPattern)))
+			{
+				window.Show();
+				// a patient admitted to the user's division (the stay's lists come with the module's holder)
+				var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Пропускова"));
+				var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = card);
+				var chart = AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = 44; m.EmergencyEvent = stay; m.Division = db.Post.Division; });
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					var form = dialog.Controls.OfType<AKUZ.Client.MakePermissionForm>().Single();
+					((PERMISSION_HISTORY)form.Data).Fio.Value = "Пропусков Иван";
+					((PriteTra.UI.LinkBox)form.Controls.Find("MedicalcardRegistrationLinkBox", true).Single()).SelectedObject = chart;
+					((IButtonControl)dialog.AcceptButton).PerformClick();
+				});
+				AkuzModuleTests.Click(arm, typeof(AKUZ.Client.IssueMedPassAction));
+				arm.SelectPattern.RefreshPattern();
+				var listed = arm.SelectPattern.NetGrid.Rows.Cast<VCLib.WinForms.Controls.NetGrid.iGRow>().Select(r => r.Tag).OfType<PERMISSION_HISTORY>().Single(p => p.Fio.Value == "Пропусков Иван");
+				Assert.Equal(chart.PrimaryKey, listed.MedicalcardRegistration.PrimaryKey);
+				Assert.Equal(db.Post.Division.PrimaryKey, listed.Division.PrimaryKey);
+			}
+		}
+
 		/// <summary>
 		/// The workspace's form on the user's division, post and today, opened as its process's form
 		/// (HospitalArmCreator.OpenArm: in the context of its process's name), with its tab chosen (Pattern_Click).
