@@ -1,8 +1,11 @@
+using System.Linq;
 using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Description;
+using PriteTra.Processes.UI;
 using PriteTra.UI;
+using VCLib.Client;
 using Xunit;
 
 namespace Client.Tests
@@ -47,6 +50,46 @@ namespace Client.Tests
 				Assert.Null(errors[direction, DIRECTION.sipChannelsHospitalisation]);
 				Assert.Null(errors[direction, DIRECTION_BASE.sipDirectorLpu]);
 				window.Close();
+			}
+		}
+
+		/// <summary>
+		/// A refused OK of a generic form (AutoDataForm, the client's form of an object no module has a form for) shows
+		/// its marks, and every label stays beside its box with the last box within the scroll range (the marks took cells
+		/// of the table: the rows after them went out of line, the last one below the range).
+		/// </summary>
+		[Fact]
+		public void AGenericFormKeepsItsRowsInLineAndInReachAfterARefusedOK()
+		{
+			var host = new ClientHost();
+			host.AddSchemaStarters(typeof(FIAS.Client.SchemaClientStarter).Assembly);
+			try
+			{
+				host.Start();
+				using (new VCLib.Client.UserInterface.MainForm("Tests", new string[0]))
+				{
+					TableLayoutPanel table = null;
+					var shown = false;
+					AkuzModuleTests.WhenModal(dialog =>
+					{
+						((Button)dialog.AcceptButton).PerformClick();
+						Application.DoEvents();
+						shown = dialog.Visible;
+						table = dialog.Controls.OfType<AutoDataForm>().Single().Controls.OfType<TableLayoutPanel>().Single();
+					});
+					OpenFormProcess.Run(DIRECTION.GetInstance(true, new Apartment()), true);
+
+					Assert.True(shown);
+					var rows = table.Controls.OfType<Label>().ToList();
+					Assert.All(rows, l => Assert.Equal(0, table.GetPositionFromControl(l).Column));
+					var last = table.Controls.Cast<Control>().Last(c => !(c is Label));
+					Assert.Equal(new TableLayoutPanelCellPosition(1, table.GetPositionFromControl(rows.Last()).Row), table.GetPositionFromControl(last));
+					Assert.True(last.Bottom <= table.DisplayRectangle.Bottom, last.Bounds + " beyond " + table.DisplayRectangle);
+				}
+			}
+			finally
+			{
+				host.Stop();
 			}
 		}
 	}

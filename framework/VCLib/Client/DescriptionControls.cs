@@ -41,8 +41,12 @@ namespace VCLib.Client
 				var box = attribute.IsParent ? (PriteTra.UI.Common.IDataControl)new DbcComboBoxTbl { Name = attribute.Name, Dock = DockStyle.Fill, EnumAutoFillMode = true, DropDownStyle = ComboBoxStyle.DropDownList }
 					: new DbcTextBox { Name = attribute.Name, Dock = DockStyle.Fill };
 				box.SetDataPath(new StepString(attribute.Name));
+				// the box in a cell of its own, whose right padding holds its error mark: the mark (a control in the box's
+				// parent) would take a cell of the table and push the rows after it out of line and out of the scroll range
+				var cell = new Panel { Dock = DockStyle.Fill, Height = ((Control)box).Height, Padding = new Padding(0, 0, 20, 0) };
+				cell.Controls.Add((Control)box);
 				table.Controls.Add(label);
-				table.Controls.Add((Control)box);
+				table.Controls.Add(cell);
 				form.Connect(box);
 			}
 			// The rest of the height stays below the last row.
