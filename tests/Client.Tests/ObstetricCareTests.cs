@@ -169,6 +169,30 @@ namespace Client.Tests
 			}
 		}
 
+		// Параметры родовспоможения › Создать, OK without the English name: the mark of «Английское наименование» (the box
+		// reaches to the form's right edge) lies inside the dialog's form, so its message can be read.
+		[Fact]
+		public void TheMarkOfARefusedEnglishNameLiesInsideTheParamsDialog()
+		{
+			using (var window = new TestMainForm())
+			{
+				window.Show();
+				Application.DoEvents();
+				Control form = null, nameEn = null;
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					form = dialog.Controls.OfType<ObstetricParamForm>().Single();
+					((DbcTextBox)form.Controls.Find("NameRuDbcTextBox", true).Single()).Text = "Вес плода";
+					nameEn = form.Controls.Find("NameEnDbcTextBox", true).Single();
+					((Button)dialog.AcceptButton).PerformClick();
+					Application.DoEvents();
+					nameEn = form.Controls.Cast<Control>().Single(c => c.GetType().Name == "ErrorWindow" && c.Visible && c.Top >= nameEn.Top && c.Bottom <= nameEn.Bottom);
+				});
+				Assert.Null(OpenFormProcess.Run(OBSTETRIC_PARAM.GetInstance(), true));
+				Assert.True(form.ClientRectangle.Contains(nameEn.Bounds), nameEn.Bounds + " outside " + form.ClientRectangle);
+			}
+		}
+
 		// План мероприятий › a protocol › Параметры, Insert: the parameter chosen in the list (Выбрать) is linked to the protocol.
 		[Fact]
 		public void AParameterChosenInTheListIsLinkedToTheProtocol()

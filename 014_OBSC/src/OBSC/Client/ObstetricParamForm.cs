@@ -26,6 +26,7 @@ namespace OBSC.Client
 
 		    NameEnDbcTextBox.SetDataPath(OBSTETRIC_PARAM.siaNameEn);
             Connect(NameEnDbcTextBox);
+            errorProvider.SetIconPadding(NameEnDbcTextBox, -20);
 
             MultipleDbcCheckBox.SetDataPath(OBSTETRIC_PARAM.siaMultiple);
             Connect(MultipleDbcCheckBox);
