@@ -472,7 +472,7 @@ namespace  AKUZ.Client
                                         bool isFast = process.GetDataValue("isFast") != null ? (bool)process.GetDataValue("isFast") : false;
                                         form = new HospitalizationRefferalNewForm(isFast);
                                     }
-                                else if (string.IsNullOrEmpty(context))
+                                else if (string.IsNullOrEmpty(context) || context == HospRefContext)
                                     {
                                         form = new HospitalizationReferalFormUZ();
                                         if (obj.IsNew)

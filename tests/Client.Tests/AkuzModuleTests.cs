@@ -397,6 +397,43 @@ namespace Client.Tests
 			}
 		}
 
+		// Hospital: a referrals' list (Направление на госпитализацию › «Не обработанные направления») › Создать opens the new referral in the module's referral form (with
+		// its channel and, in the list's context, its «Госпитализация»), not in the form built from the description.
+		[Fact]
+		public void UnprocessedReferralsCreateOpensTheReferralForm()
+		{
+			using (var window = new TestMainForm("HospitalWardClientModule"))
+			{
+				window.Show();
+				// the list in the context the module's menu gives it (the menu itself asks the server which referral
+				// exchange the clinic works with)
+				new Process(PriteTra.Processes.UI.OpenListProcess.Name, new StandardListFormParameters { Entity = HOSPITALIZATION_REFERRAL._Entity, Context = "HospRefContext" }).Run();
+				var list = Assert.IsType<StandardListForm>(window.OpenForms.Single());
+				Application.DoEvents();
+				object form = null;
+				WhenModal(dialog =>
+				{
+					form = dialog.Controls.OfType<PriteTra.UI.Common.IForm>().Single();
+					((PriteTra.UI.Common.IForm)form).Closing(true);
+					dialog.DialogResult = DialogResult.Cancel;
+				});
+				// the form asks the server which referral exchange the clinic works with (none)
+				var holders = new ServerHolderInfoHandler();
+				ServerProcessor.Register(holders);
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new ServerProcessor();
+				try
+				{
+					list.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == "Создать").PerformClick();
+				}
+				finally
+				{
+					PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+					ServerProcessor.Unregister(holders);
+				}
+				Assert.NotEmpty(Assert.IsType<AKUZ.Client.HospitalizationReferalFormUZ>(form).Controls.Find("ChannelsHosptalisationLinkBox", true));
+			}
+		}
+
 		// Data entry: the admission department's events are those of the institution's cards.
 		[Fact]
 		public void AdmissionEventsAreThoseOfTheLpusCards()
