@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.DataAccess;
+using PriteTra.Expression;
+using PriteTra.Server.Processing;
 using Xunit;
 using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
@@ -76,6 +78,57 @@ namespace Client.Tests
 			}
 			var stored = (PERMISSION_HISTORY)new Apartment().GetInstance(PERMISSION_HISTORY._Entity, pass.PrimaryKey);
 			Assert.False(stored.ReturnPermissionDateTime.IsNull);
+		}
+
+		// АРМ «ПДО» › Направления на госпитализацию › a referral › «Госпитализация без осмотра»: the new case opens in the
+		// module's case form, whose OK stores it with its chart (ИБ) in the admission division; the referral is then
+		// offered the chart's date (CreateHospitalisation).
+		[Fact]
+		public void HospitalizingAReferralStoresTheCaseWithItsChart()
+		{
+			AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => { c.CardLpu = db.Own; c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Направленов"); });
+			var doctor = AkuzModuleTests.Saved<POST>(POST._Entity, p => { p.Division = db.Post.Division; p.Worker = AkuzModuleTests.Saved<WORKER>(WORKER._Entity, w => w.FIO.Value = "Врачев"); });
+			var perpose = AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e => e.Name.Value = "Лечение");
+			// the case's check compares its direction's Director with the list «Director»'s code 15 (psql data, README)
+			AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e =>
+			{
+				e.EnumID.Value = 96141;
+				e.EnumTypeID = AkuzModuleTests.Saved<VCLib.Entities.ENUM_TYPES>(VCLib.Entities.ENUM_TYPES._Entity, t => { t.EnumTypeID.Value = 96140; t.Description.Value = "Director"; });
+				e.Code.Value = 15;
+			});
+			var channel = AkuzModuleTests.Saved<CHANNELS_HOSPITALISATION>(CHANNELS_HOSPITALISATION._Entity, c => c.HospitalisationType.Value = 1);
+			// the holder of the open workspaces, which the case's admission division is asked of
+			var workspaces = typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client.Holders.ArmUpdateDateTimeHolder", true);
+			using (var window = new AkuzModuleTests.TestMainForm("HospitalWardClientModule", new[] { typeof(LpuSettingsHolder), workspaces }))
+			using (var arm = Workspace("АРМ \"ПДО\"", "ReceptionWorkSpace", "Направления на госпитализацию", typeof(AKUZ.Client.ReferralPatientsPattern)))
+			{
+				window.Show();
+				// a new referral takes its defaults from the lists' holder, which the window runs
+				var referral = AkuzModuleTests.Saved<HOSPITALIZATION_REFERRAL>(HOSPITALIZATION_REFERRAL._Entity, r =>
+				{
+					r.AmbulanceEvent = AkuzModuleTests.Saved<AMBULANCE_EVENT>(AMBULANCE_EVENT._Entity, a => a.AmbulanceCard = card);
+					r.Post = doctor;
+					r.Lpu = db.Own;
+					r.ReferralDate.Value = LocalConfiguration.GetDateTime().Date;
+					r.ChannelsHospitalisation = channel;
+				});
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					var form = dialog.Controls.OfType<AKUZ.Client.MedicalCardForm>().Single();
+					var ev = (EMERGENCY_EVENT)((PriteTra.UI.Common.IForm)form).Data;
+					ev.EventPerpose = perpose.GetTheSame<VCLib.Entities.ENUMS>(ev.Apartment);
+					((IButtonControl)dialog.AcceptButton).PerformClick();
+				});
+				arm.SelectedObject = new Apartment().GetInstance(HOSPITALIZATION_REFERRAL._Entity, referral.PrimaryKey);
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new ServerProcessor();
+				AkuzModuleTests.Click(arm, typeof(AKUZ.Client.HospitalizeWithoutExaminationAction));
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+				Assert.Contains(window.Watch.Messages, m => m.Contains("Установить дату госпитализации"));
+				window.Watch.Messages.Clear();
+			}
+			var stored = (EMERGENCY_EVENT)new Query(EMERGENCY_EVENT._Entity, new Criterion(EVENT_BASE.sipAmbulanceCard, new BaseObjectOperand(card))).Run()[0];
+			Assert.Equal(db.Post.Division.PrimaryKey, stored.MedicalcardRegistration.Division.PrimaryKey);
 		}
 
 		/// <summary>

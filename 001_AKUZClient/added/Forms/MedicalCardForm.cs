@@ -35,5 +35,28 @@ namespace AKUZ.Client
 		{
 			DescriptionControls.Build(this);
 		}
+
+		/// <summary>
+		/// A new case gets its chart (ИБ) on OK, the admission movement in its admission division, as the case searches
+		/// make it (FastFirstStepForm, FirstStepForm): the callers that open a new case here (CreateHospitalisation, the
+		/// admission's express hospitalisation) make none, and CreateHospitalisation reads its date for the referral.
+		/// </summary>
+		protected override bool BeforeValidate()
+		{
+			var ev = DataObject as AKUZ.Entities.EMERGENCY_EVENT;
+			if (ev != null && ev.IsNew && ev.MedicalcardRegistration == null)
+			{
+				var reg = (AKUZ.Entities.MEDICALCARD_REGISTRATION)ev.Apartment.GetInstance(AKUZ.Entities.MEDICALCARD_REGISTRATION._Entity, true);
+				reg.EmergencyEvent = ev;
+				reg.Division = ev.AdmissionDivision;
+				reg.HospitalizationType = ev.HospitalizationType;
+				if (!ev.NumberIB.IsNull)
+					reg.MedCardNumber.Value = ev.NumberIB.Value;
+				if (!ev.DeliveryDate.IsNull)
+					reg.MovementDate.Value = reg.MovementTimeDate.Value = reg.MovementTime.Value = ev.DeliveryDate.Value;
+				ev.MedicalcardRegistration = reg;
+			}
+			return base.BeforeValidate();
+		}
 	}
 }
