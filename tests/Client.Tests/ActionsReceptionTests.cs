@@ -101,7 +101,6 @@ namespace Client.Tests
 					((IButtonControl)dialog.AcceptButton).PerformClick();
 				});
 				AkuzModuleTests.Click(arm, typeof(AKUZ.Client.IssueMedPassAction));
-				arm.SelectPattern.RefreshPattern();
 				var listed = arm.SelectPattern.NetGrid.Rows.Cast<VCLib.WinForms.Controls.NetGrid.iGRow>().Select(r => r.Tag).OfType<PERMISSION_HISTORY>().Single(p => p.Fio.Value == "Пропусков Иван");
 				Assert.Equal(chart.PrimaryKey, listed.MedicalcardRegistration.PrimaryKey);
 				Assert.Equal(db.Post.Division.PrimaryKey, listed.Division.PrimaryKey);

@@ -96,6 +96,11 @@ namespace Controls.Tests
 
 				timeBox.Text = "09:30";
 				Assert.Equal(new DateTime(2026, 12, 15, 9, 30, 0), certificate.IssueDate.Value);
+
+				// the time cleared to be typed anew leaves the date
+				timeBox.Text = string.Empty;
+				timeBox.Text = "18:45";
+				Assert.Equal(new DateTime(2026, 12, 15, 18, 45, 0), certificate.IssueDate.Value);
 			}
 		}
 

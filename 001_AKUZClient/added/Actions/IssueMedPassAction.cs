@@ -14,13 +14,14 @@ namespace AKUZ.Client
 
 		/// <summary>
 		/// A new pass, issued now, in its form (MakePermissionForm, which TableOfInquiriesClientModule gives a
-		/// PERMISSION_HISTORY; the list's double click opens a stored pass there).
+		/// PERMISSION_HISTORY; the list's double click opens a stored pass there); the list is read again after its OK.
 		/// </summary>
 		public override void Action()
 		{
 			var permission = AKUZ.Entities.PERMISSION_HISTORY.GetInstance(true);
 			permission.PostingDate.Value = User.GetCurrentDateTime();
-			PriteTra.Processes.UI.OpenFormProcess.Run(permission, true);
+			if (PriteTra.Processes.UI.OpenFormProcess.Run(permission, true) != null)
+				Pattern.RefreshPattern();
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace PriteTra.UI
 	/// <summary>
 	/// A date (or time, or date and time) box bound to a date attribute: a text box with a button that drops down a
 	/// calendar. It shows the value in DateTimeFormat; a typed date is written back when it is complete (and on
-	/// leaving, in any usual form), empty text writes null. A time alone is put on the date of the value, else on
+	/// leaving, in any usual form), empty text writes null (a time box's empty text leaves the date). A time alone is put on the date of the value, else on
 	/// DefaultDateTime, else on today; a date alone keeps the time of the value (a date box and a time box bound to one
 	/// attribute, as the division card's «Фактическая дата» pair, are typed in either order).
 	/// </summary>
@@ -300,8 +300,10 @@ namespace PriteTra.UI
 			var text = textBox.Text.Trim();
 			if (text.Length == 0)
 			{
-				if (Value.HasValue)
-					dc.SetValue(null);
+				// a time box emptied leaves the value's date (the date box of the same attribute shows it)
+				var date = TimeAlone(ShownPattern) && Value.HasValue ? Value.Value.Date : (DateTime?)null;
+				if (Value != date)
+					dc.SetValue(date);
 				Editing = false;
 				return;
 			}
@@ -309,7 +311,7 @@ namespace PriteTra.UI
 			string pattern;
 			if (!TryParse(text, lenient, out parsed, out pattern))
 				return;
-			if (inputDateFormat == InputFormat.Time || pattern.IndexOfAny(new[] { 'd', 'M', 'y' }) < 0)
+			if (TimeAlone(pattern))
 			{
 				var day = Value.HasValue ? Value.Value.Date
 					: DefaultDateTime != DateTime.MinValue ? DefaultDateTime.Date : DateTime.Today;
@@ -322,6 +324,12 @@ namespace PriteTra.UI
 			Editing = false;
 			if (Value != parsed)
 				dc.SetValue(parsed);
+		}
+
+		/// <summary>The box reads a time alone: its input is a time, or the pattern has no date part.</summary>
+		private bool TimeAlone(string pattern)
+		{
+			return inputDateFormat == InputFormat.Time || pattern.IndexOfAny(new[] { 'd', 'M', 'y' }) < 0;
 		}
 
 		/// <summary>Parses the text; pattern is the format it was read in (a pattern without a date part reads a time alone,
