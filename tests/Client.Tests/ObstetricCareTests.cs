@@ -170,7 +170,8 @@ namespace Client.Tests
 		}
 
 		// Параметры родовспоможения › Создать, OK without the English name: the mark of «Английское наименование» (the box
-		// reaches to the form's right edge) lies inside the dialog's form, so its message can be read.
+		// reaches to the form's right edge) lies inside the dialog's form, above the box (Mono put it under), so it is
+		// seen and its message can be read.
 		[Fact]
 		public void TheMarkOfARefusedEnglishNameLiesInsideTheParamsDialog()
 		{
@@ -178,7 +179,7 @@ namespace Client.Tests
 			{
 				window.Show();
 				Application.DoEvents();
-				Control form = null, nameEn = null;
+				Control form = null, nameEn = null, mark = null;
 				AkuzModuleTests.WhenModal(dialog =>
 				{
 					form = dialog.Controls.OfType<ObstetricParamForm>().Single();
@@ -186,10 +187,11 @@ namespace Client.Tests
 					nameEn = form.Controls.Find("NameEnDbcTextBox", true).Single();
 					((Button)dialog.AcceptButton).PerformClick();
 					Application.DoEvents();
-					nameEn = form.Controls.Cast<Control>().Single(c => c.GetType().Name == "ErrorWindow" && c.Visible && c.Top >= nameEn.Top && c.Bottom <= nameEn.Bottom);
+					mark = form.Controls.Cast<Control>().Single(c => c.GetType().Name == "ErrorWindow" && c.Visible && c.Top >= nameEn.Top && c.Bottom <= nameEn.Bottom);
 				});
 				Assert.Null(OpenFormProcess.Run(OBSTETRIC_PARAM.GetInstance(), true));
-				Assert.True(form.ClientRectangle.Contains(nameEn.Bounds), nameEn.Bounds + " outside " + form.ClientRectangle);
+				Assert.True(form.ClientRectangle.Contains(mark.Bounds), mark.Bounds + " outside " + form.ClientRectangle);
+				Assert.Empty(form.Controls.Cast<Control>().TakeWhile(c => c != mark).Where(c => c.Visible && c.Bounds.IntersectsWith(mark.Bounds)));
 			}
 		}
 
