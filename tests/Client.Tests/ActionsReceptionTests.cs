@@ -127,6 +127,12 @@ namespace Client.Tests
 			var channel = AkuzModuleTests.Saved<CHANNELS_HOSPITALISATION>(CHANNELS_HOSPITALISATION._Entity, c => c.HospitalisationType.Value = 1);
 			// the holder of the open workspaces, which the case's admission division is asked of
 			var workspaces = typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client.Holders.ArmUpdateDateTimeHolder", true);
+			// the server's handler that gives the ИБ number (GetNumberIB), per the admission division's numbering id
+			var numbers = (BaseHandler)Activator.CreateInstance(typeof(AKUZ.Server.CreateSchetReestrProcessHandler).Assembly.GetType("AKUZ.Server.HospitalHandler", true), true);
+			var division = new Apartment().GetInstance(DIVISION._Entity, db.Post.Division.PrimaryKey) as DIVISION;
+			division.IDNumberCard.Value = 7;
+			division.Save();
+			ServerProcessor.Register(numbers);
 			using (var window = new AkuzModuleTests.TestMainForm("HospitalWardClientModule", new[] { typeof(LpuSettingsHolder), workspaces }))
 			using (var arm = Workspace("АРМ \"ПДО\"", "ReceptionWorkSpace", "Направления на госпитализацию", typeof(AKUZ.Client.ReferralPatientsPattern)))
 			{
@@ -144,7 +150,11 @@ namespace Client.Tests
 				{
 					var form = dialog.Controls.OfType<AKUZ.Client.MedicalCardForm>().Single();
 					var ev = (EMERGENCY_EVENT)((PriteTra.UI.Common.IForm)form).Data;
+					// an OK refused (no purpose) before the admission time is typed
+					((IButtonControl)dialog.AcceptButton).PerformClick();
 					ev.EventPerpose = perpose.GetTheSame<VCLib.Entities.ENUMS>(ev.Apartment);
+					ev.DeliveryDate.Value = new DateTime(2026, 3, 5, 14, 37, 0);
+					form.RefreshData();
 					((IButtonControl)dialog.AcceptButton).PerformClick();
 				});
 				arm.SelectedObject = new Apartment().GetInstance(HOSPITALIZATION_REFERRAL._Entity, referral.PrimaryKey);
@@ -154,8 +164,12 @@ namespace Client.Tests
 				Assert.Contains(window.Watch.Messages, m => m.Contains("Установить дату госпитализации"));
 				window.Watch.Messages.Clear();
 			}
+			ServerProcessor.Unregister(numbers);
 			var stored = (EMERGENCY_EVENT)new Query(EMERGENCY_EVENT._Entity, new Criterion(EVENT_BASE.sipAmbulanceCard, new BaseObjectOperand(card))).Run()[0];
 			Assert.Equal(db.Post.Division.PrimaryKey, stored.MedicalcardRegistration.Division.PrimaryKey);
+			Assert.Equal(new DateTime(2026, 3, 5, 14, 37, 0), stored.MedicalcardRegistration.MovementTimeDate.Value);
+			Assert.False(stored.NumberIB.IsNull);
+			Assert.Equal(stored.NumberIB.Value, stored.MedicalcardRegistration.MedCardNumber.Value);
 		}
 
 		/// <summary>

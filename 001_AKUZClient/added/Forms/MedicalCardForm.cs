@@ -37,21 +37,29 @@ namespace AKUZ.Client
 		}
 
 		/// <summary>
-		/// A new case gets its chart (ИБ) on OK, the admission movement in its admission division, as the case searches
-		/// make it (FastFirstStepForm, FirstStepForm): the callers that open a new case here (CreateHospitalisation, the
-		/// admission's express hospitalisation) make none, and CreateHospitalisation reads its date for the referral.
+		/// A new case gets its ИБ number and its chart (ИБ) on OK, the admission movement in its admission division, as
+		/// the case searches make it (FastFirstStepForm, FirstStepForm): the callers that open a new case here
+		/// (CreateHospitalisation, the admission's express hospitalisation) make none, and CreateHospitalisation reads its
+		/// date for the referral. The chart takes the case's values at each OK, so an OK that was refused leaves none behind.
 		/// </summary>
 		protected override bool BeforeValidate()
 		{
 			var ev = DataObject as AKUZ.Entities.EMERGENCY_EVENT;
-			if (ev != null && ev.IsNew && ev.MedicalcardRegistration == null)
+			if (ev != null && ev.IsNew)
 			{
-				var reg = (AKUZ.Entities.MEDICALCARD_REGISTRATION)ev.Apartment.GetInstance(AKUZ.Entities.MEDICALCARD_REGISTRATION._Entity, true);
+				if (ev.NumberIB.IsNull)
+				{
+					ev.FetchAttributes = new PriteTra.Expression.PathsCollection(new PriteTra.Expression.Path(AKUZ.Entities.EMERGENCY_EVENT.sipAdmissionDivision, AKUZ.Entities.DIVISION.siaIDNumberCard),
+						new PriteTra.Expression.Path(AKUZ.Entities.EVENT_BASE.sipAmbulanceCard, AKUZ.Entities.AMBULANCE_CARD.sipCardLpu, AKUZ.Entities.LPU_MAIN.siaCode));
+					ev.Fetch(false);
+					ev.NumberIB.Value = AKUZ.Processes.GetNumberIBProcess.Run(ev.EventID.Value, ev.AmbulanceCard.CardLpu.Code.Value,
+						AKUZ.Entities.LocalConfiguration.GetDateTime(), ev.AdmissionDivision.IDNumberCard.Value);
+				}
+				var reg = ev.MedicalcardRegistration ?? (AKUZ.Entities.MEDICALCARD_REGISTRATION)ev.Apartment.GetInstance(AKUZ.Entities.MEDICALCARD_REGISTRATION._Entity, true);
 				reg.EmergencyEvent = ev;
 				reg.Division = ev.AdmissionDivision;
 				reg.HospitalizationType = ev.HospitalizationType;
-				if (!ev.NumberIB.IsNull)
-					reg.MedCardNumber.Value = ev.NumberIB.Value;
+				reg.MedCardNumber.Value = ev.NumberIB.Value;
 				if (!ev.DeliveryDate.IsNull)
 					reg.MovementDate.Value = reg.MovementTimeDate.Value = reg.MovementTime.Value = ev.DeliveryDate.Value;
 				ev.MedicalcardRegistration = reg;
