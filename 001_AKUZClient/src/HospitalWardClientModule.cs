@@ -363,6 +363,9 @@ namespace  AKUZ.Client
                         ev.FetchAttributes.Add(new Path(AKUZ.Entities.EMERGENCY_EVENT.sipMedicalcardRegistration, AKUZ.Entities.MOVEMENT.siaMovementDate));
 
                         ev.Fetch();
+                        // the referral is linked to the case made from it, as the check above and the workspace's referral list read it
+                        referral.EmergencyEvent = ev.GetTheSame(referral.Apartment);
+                        referral.Save();
 
                         // The date is only copied back when the case got a registration, the
                         // referral has no date yet and the user agrees. An existing date is never

@@ -133,12 +133,13 @@ namespace Client.Tests
 			division.IDNumberCard.Value = 7;
 			division.Save();
 			ServerProcessor.Register(numbers);
+			HOSPITALIZATION_REFERRAL referral;
 			using (var window = new AkuzModuleTests.TestMainForm("HospitalWardClientModule", new[] { typeof(LpuSettingsHolder), workspaces }))
 			using (var arm = Workspace("АРМ \"ПДО\"", "ReceptionWorkSpace", "Направления на госпитализацию", typeof(AKUZ.Client.ReferralPatientsPattern)))
 			{
 				window.Show();
 				// a new referral takes its defaults from the lists' holder, which the window runs
-				var referral = AkuzModuleTests.Saved<HOSPITALIZATION_REFERRAL>(HOSPITALIZATION_REFERRAL._Entity, r =>
+				referral = AkuzModuleTests.Saved<HOSPITALIZATION_REFERRAL>(HOSPITALIZATION_REFERRAL._Entity, r =>
 				{
 					r.AmbulanceEvent = AkuzModuleTests.Saved<AMBULANCE_EVENT>(AMBULANCE_EVENT._Entity, a => a.AmbulanceCard = card);
 					r.Post = doctor;
@@ -170,6 +171,8 @@ namespace Client.Tests
 			Assert.Equal(new DateTime(2026, 3, 5, 14, 37, 0), stored.MedicalcardRegistration.MovementTimeDate.Value);
 			Assert.False(stored.NumberIB.IsNull);
 			Assert.Equal(stored.NumberIB.Value, stored.MedicalcardRegistration.MedCardNumber.Value);
+			// the referral is linked to its case (ПДО's referral list leaves it out, a second «Госпитализация» opens the case)
+			Assert.Equal(stored.PrimaryKey, ((HOSPITALIZATION_REFERRAL)new Apartment().GetInstance(HOSPITALIZATION_REFERRAL._Entity, referral.PrimaryKey)).EmergencyEvent.PrimaryKey);
 		}
 
 		/// <summary>
