@@ -69,14 +69,16 @@ namespace Client.Tests
 		[Fact]
 		public void TheSelectedRouteToDiagnosticsIsCancelled()
 		{
+			// today: the cancellation may be neither later than today nor earlier than the route's date (made today)
+			var today = LocalConfiguration.GetDateTime().Date;
 			var patientCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Отменов"));
 			var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = patientCard);
-			var route = AkuzModuleTests.Saved<ROUTE_TO_DIAGNOSTICS>(ROUTE_TO_DIAGNOSTICS._Entity, r => { r.AmbulanceEvent = stay; r.AmbulanceCard = patientCard; r.Post = db.Post; r.PostingDate.Value = new DateTime(2026, 12, 17); });
+			var route = AkuzModuleTests.Saved<ROUTE_TO_DIAGNOSTICS>(ROUTE_TO_DIAGNOSTICS._Entity, r => { r.AmbulanceEvent = stay; r.AmbulanceCard = patientCard; r.Post = db.Post; r.PostingDate.Value = today; });
 			using (var window = new AkuzModuleTests.TestMainForm("DiagnosticsClientModule"))
 			{
 				window.Show();
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new ServerProcessor();
-				using (var arm = new ARMMainForm("АРМ врача диагноста", new List<PatternARM>(), null, "DiagnostiskWorkSpace") { ArmData = new Dictionary<string, object> { { "CurrentPost", db.Post }, { "CurrentDate", new DateTime(2026, 12, 17) } } })
+				using (var arm = new ARMMainForm("АРМ врача диагноста", new List<PatternARM>(), null, "DiagnostiskWorkSpace") { ArmData = new Dictionary<string, object> { { "CurrentPost", db.Post }, { "CurrentDate", today } } })
 				{
 					arm.SelectPattern = new MainPattern { ARMMainForm = arm, UpperMenu = new UpperMenuActions() };
 					arm.SelectedObject = new Apartment().GetInstance(ROUTE_TO_DIAGNOSTICS._Entity, route.PrimaryKey);
@@ -84,7 +86,7 @@ namespace Client.Tests
 					{
 						var form = dialog.Controls.OfType<CancelDiagnosticsForm>().Single();
 						var cancel = (CANCEL_DIAGNOSTICS)form.DataObjectAtPath;
-						cancel.DateCancel.Value = new DateTime(2026, 12, 17);
+						cancel.DateCancel.Value = today;
 						cancel.CancelReason.Value = "Отказ пациента";
 						form.SetDirty();
 						// OK
