@@ -12,9 +12,10 @@ namespace PriteTra.UI
 	/// <summary>
 	/// A date (or time, or date and time) box bound to a date attribute: a text box with a button that drops down a
 	/// calendar. It shows the value in DateTimeFormat; a typed date is written back when it is complete (and on
-	/// leaving, in any usual form), empty text writes null (a time box's empty text leaves the date). A time alone is put on the date of the value, else on
-	/// DefaultDateTime, else on today; a date alone keeps the time of the value (a date box and a time box bound to one
-	/// attribute, as the division card's «Фактическая дата» pair, are typed in either order).
+	/// leaving, in any usual form), empty text writes null (a time box's empty text leaves the date). A time alone is
+	/// put on the date of the value, else on DefaultDateTime, else on today; a date alone keeps the time of the value (a
+	/// date box and a time box bound to one attribute, as the division card's «Фактическая дата» pair, are typed in
+	/// either order).
 	/// </summary>
 	public class VCLibDateBox : UserControl, IDataControl, IRequiredAttributes, IDataControlProperties
 	{
