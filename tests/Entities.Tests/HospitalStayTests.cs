@@ -79,6 +79,34 @@ namespace Entities.Tests
 			Assert.IsType<MOVEMENT_RESULT>(Assert.Single(stored.MovementResults.Cast<BaseObject>()));
 		}
 
+		[Fact]
+		public void ADischargeFormedFromTheChartsCardsIsStoredAsTheirOutcome()
+		{
+			// as ArmExtension.CreateMovementResult links the chart's cards with the discharge it forms (the chart's «Движение»):
+			// OUTCOME_OF_INSPECTION.MedicalEpisodes lists the cards whose OutcomeRecord is it
+			var starter = new Starter();
+			starter.AddComponent(BaseEnumHolder.Key, typeof(BaseEnumHolder));
+			starter.StartComponents();
+			var registration = MOVEMENT.GetInstance(true, new Apartment());
+			MOVEMENTS_DIVISION_CARD card;
+			MOVEMENT_RESULT result;
+			try
+			{
+				card = (MOVEMENTS_DIVISION_CARD)registration.MovementsDivisionCards.AddNewChild();
+				result = (MOVEMENT_RESULT)registration.MovementResults.AddNewChild();
+				result.MedicalEpisodes.Add(card);
+				card.OutcomeRecord = result;
+				registration.Save();
+			}
+			finally
+			{
+				starter.StopComponents();
+			}
+
+			var stored = (MOVEMENTS_DIVISION_CARD)new Apartment().GetInstance(MOVEMENTS_DIVISION_CARD._Entity, card.PrimaryKey);
+			Assert.Equal(result.PrimaryKey, stored.OutcomeRecord.PrimaryKey);
+		}
+
 		/// <summary>
 		/// The process as the server gets it from a client: a copy.
 		/// </summary>

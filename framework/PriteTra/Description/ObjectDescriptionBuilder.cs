@@ -126,7 +126,9 @@ namespace PriteTra.Description
 
 		/// <summary>
 		/// Adds the entities of an assembly that references the framework (once per assembly), then resolves the
-		/// links and child lists that are still open.
+		/// links and child lists that are still open. An assembly added while another one's entities are described
+		/// (loaded for a property's type) leaves them to it: a list resolved before all candidates are described took
+		/// another back-link (OUTCOME_OF_INSPECTION.MedicalEpisodes that of ACCOMPANYING_DISEASES, not MEDICAL_EPISODE.OutcomeRecord).
 		/// </summary>
 		public static void AddAssembly(ObjectDescriptionSet set, Assembly assembly)
 		{
@@ -148,12 +150,21 @@ namespace PriteTra.Description
 				{
 					types = e.Types.Where(t => t != null).ToArray();
 				}
-				foreach (var type in types.OrderBy(t => t.FullName, StringComparer.Ordinal))
+				set.Scanning++;
+				try
 				{
-					if (GetEntityName(type) != null)
-						Describe(set, type);
+					foreach (var type in types.OrderBy(t => t.FullName, StringComparer.Ordinal))
+					{
+						if (GetEntityName(type) != null)
+							Describe(set, type);
+					}
 				}
-				ResolveRelations(set);
+				finally
+				{
+					set.Scanning--;
+				}
+				if (set.Scanning == 0)
+					ResolveRelations(set);
 			}
 		}
 

@@ -15,6 +15,8 @@ namespace PriteTra.Description
 		private readonly List<IObjectDescription> items = new List<IObjectDescription>();
 		internal readonly Dictionary<Type, ReflectedObjectDescription> ByType = new Dictionary<Type, ReflectedObjectDescription>();
 		internal readonly HashSet<Assembly> ScannedAssemblies = new HashSet<Assembly>();
+		// assemblies whose entities are being described (more than one when an assembly is loaded for a property's type)
+		internal int Scanning;
 
 		public Dictionary<IObjectDescription, List<IObjectDescription>> DerivedDescriptions { get; } = new Dictionary<IObjectDescription, List<IObjectDescription>>();
 
