@@ -220,6 +220,19 @@ namespace AKUZ.Entities
 			return pc;
 		}
 
+		/// <summary>
+		/// An address is shown by its text (Address, else the free text), as the card searches' «Адрес» show it; one with
+		/// neither (the card stores an empty one when none is typed) is shown empty, not by the entity's caption and key.
+		/// </summary>
+		public override string DisplayName
+		{
+			get
+			{
+				var address = Fields[aAddress].Value as string;
+				return string.IsNullOrEmpty(address) ? FreeAddressString.Value ?? string.Empty : address;
+			}
+		}
+
 		#region Calculated attributes
 		protected override void CalculateAttribute(IObjectField of, StepString step)
 		{

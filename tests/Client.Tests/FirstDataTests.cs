@@ -149,6 +149,17 @@ namespace Client.Tests
 			Assert.Equal("Lenina 17", patient.GetAttribute(new PriteTra.Expression.Path(PATIENT.sipAddressReal, BaseObject.SSDisplayName)));
 		}
 
+		// The same box for a card stored with no address typed (the card form stores an empty one): empty, not the
+		// entity's caption and key.
+		[Fact]
+		public void AnEmptyAddressIsShownEmpty()
+		{
+			var patient = (PATIENT)new Apartment().GetInstance(PATIENT._Entity, true);
+			patient.AddressReal = (PATIENT_ADDRESS)patient.Apartment.GetInstance(PATIENT_ADDRESS._Entity, true);
+
+			Assert.Equal("", patient.GetAttribute(new PriteTra.Expression.Path(PATIENT.sipAddressReal, BaseObject.SSDisplayName)));
+		}
+
 		// The post form's «Сотрудник» (its worker box fetches the worker's DisplayName) shows the worker's FIO.
 		[Fact]
 		public void APostsWorkerIsShownByItsFio()
