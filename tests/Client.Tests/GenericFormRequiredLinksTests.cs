@@ -92,5 +92,48 @@ namespace Client.Tests
 				host.Stop();
 			}
 		}
+
+		/// <summary>
+		/// Исход-диагнозы at a normal size, OK with a code that needs SicknessMode and none chosen: SicknessMode's box is
+		/// below the panel's scroll, so its message comes in a warning box, as a box's on a hidden tab does (nothing was
+		/// seen to happen).
+		/// </summary>
+		[Fact]
+		public void ARefusedOKWhoseBoxIsScrolledOutOfViewIsToldInABox()
+		{
+			var host = new ClientHost();
+			host.AddSchemaStarters(typeof(FIAS.Client.SchemaClientStarter).Assembly);
+			try
+			{
+				host.Start();
+				using (new VCLib.Client.UserInterface.MainForm("Tests", new string[0]))
+				using (var watch = new AkuzModuleTests.DialogWatch())
+				{
+					Control box = null;
+					var shown = false;
+					AkuzModuleTests.WhenModal(dialog =>
+					{
+						dialog.Height = 300;
+						Application.DoEvents();
+						box = dialog.Controls.Find(OUTCOME_OF_INSPECTION.sipSicknessMode.Name, true).Single();
+						((Button)dialog.AcceptButton).PerformClick();
+						Application.DoEvents();
+						shown = dialog.Visible;
+					});
+					var outcome = OUTCOM_OF_INSPECTION.GetInstance(true, new Apartment());
+					outcome.MKBCode.Value = "I10";
+					outcome.PostingDate.Value = System.DateTime.Today;
+					OpenFormProcess.Run(outcome, true);
+
+					Assert.True(shown);
+					Assert.True(box.Parent.Top >= box.Parent.Parent.ClientSize.Height, box.Parent.Bounds + " in view");
+					Assert.Contains(watch.Messages, m => m.Contains("SicknessMode: Обязательное поле"));
+				}
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
 	}
 }
