@@ -164,6 +164,39 @@ namespace Client.Tests
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
 				Assert.Contains(window.Watch.Messages, m => m.Contains("Установить дату госпитализации"));
 				window.Watch.Messages.Clear();
+
+				// a referral of today, which the list shows, hospitalised with no admission time typed: the list is read
+				// again at the OK and leaves it out, and its chart is admitted at the OK
+				var urgent = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => { c.CardLpu = db.Own; c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Срочнов"); });
+				var second = AkuzModuleTests.Saved<HOSPITALIZATION_REFERRAL>(HOSPITALIZATION_REFERRAL._Entity, r =>
+				{
+					r.AmbulanceEvent = AkuzModuleTests.Saved<AMBULANCE_EVENT>(AMBULANCE_EVENT._Entity, a => a.AmbulanceCard = urgent);
+					r.AmbulanceCard = urgent;
+					r.Post = doctor;
+					r.Lpu = db.Own;
+					r.Division = db.Post.Division;
+					r.ReferralDate.Value = r.HospitalisationDate.Value = LocalConfiguration.GetDateTime().Date;
+					r.NeedConsiliumSign.Value = false;
+					r.ChannelsHospitalisation = channel;
+				});
+				Func<bool> listed = () => arm.SelectPattern.NetGrid.Rows.Cast<VCLib.WinForms.Controls.NetGrid.iGRow>().Select(r => r.Tag).OfType<HOSPITALIZATION_REFERRAL>().Any(r => r.PrimaryKey.Equals(second.PrimaryKey));
+				arm.SelectPattern.RefreshPattern();
+				Assert.True(listed());
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					var form = dialog.Controls.OfType<AKUZ.Client.MedicalCardForm>().Single();
+					var ev = (EMERGENCY_EVENT)((PriteTra.UI.Common.IForm)form).Data;
+					ev.EventPerpose = perpose.GetTheSame<VCLib.Entities.ENUMS>(ev.Apartment);
+					((IButtonControl)dialog.AcceptButton).PerformClick();
+				});
+				arm.SelectedObject = new Apartment().GetInstance(HOSPITALIZATION_REFERRAL._Entity, second.PrimaryKey);
+				var at = LocalConfiguration.GetDateTime();
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new ServerProcessor();
+				AkuzModuleTests.Click(arm, typeof(AKUZ.Client.HospitalizeWithoutExaminationAction));
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+				Assert.False(listed());
+				var admitted = ((EMERGENCY_EVENT)second.GetTheSame(new Apartment()).GetAttribute(HOSPITALIZATION_REFERRAL.sipEmergencyEvent)).MedicalcardRegistration.MovementTimeDate.Value;
+				Assert.InRange(admitted, at.AddMinutes(-1), LocalConfiguration.GetDateTime());
 			}
 			ServerProcessor.Unregister(numbers);
 			var stored = (EMERGENCY_EVENT)new Query(EMERGENCY_EVENT._Entity, new Criterion(EVENT_BASE.sipAmbulanceCard, new BaseObjectOperand(card))).Run()[0];

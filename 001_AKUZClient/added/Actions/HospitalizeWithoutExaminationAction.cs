@@ -15,13 +15,15 @@ namespace AKUZ.Client
 		/// <summary>
 		/// The selected referral's case made at once, without the patient's search and examination that the list's
 		/// double click opens (FirstStepFormNew): the referral's «Госпитализация» (CreateHospitalisation,
-		/// HospitalWardClientModule).
+		/// HospitalWardClientModule); the list is read again after it, so the referral hospitalised leaves it.
 		/// </summary>
 		public override void Action()
 		{
 			var referral = SelectedObject as AKUZ.Entities.HOSPITALIZATION_REFERRAL;
-			if (referral != null)
-				new VCLib.Common.Process("CreateHospitalisation", referral).Run();
+			if (referral == null)
+				return;
+			new VCLib.Common.Process("CreateHospitalisation", referral).Run();
+			Pattern.RefreshPattern();
 		}
 	}
 }

@@ -38,7 +38,8 @@ namespace AKUZ.Client
 
 		/// <summary>
 		/// A new case gets its ИБ number and its chart (ИБ) on OK, the admission movement in its admission division, as
-		/// the case searches make it (FastFirstStepForm, FirstStepForm): the callers that open a new case here
+		/// the case searches make it (FastFirstStepForm, FirstStepForm), admitted at DeliveryDate or, left empty, at the
+		/// minute of the OK (as FirstStepForm gives the case and its movement): the callers that open a new case here
 		/// (CreateHospitalisation, the admission's express hospitalisation) make none, and CreateHospitalisation reads its
 		/// date for the referral. The chart takes the case's values at each OK, so an OK that was refused leaves none behind.
 		/// </summary>
@@ -60,8 +61,12 @@ namespace AKUZ.Client
 				reg.Division = ev.AdmissionDivision;
 				reg.HospitalizationType = ev.HospitalizationType;
 				reg.MedCardNumber.Value = ev.NumberIB.Value;
-				if (!ev.DeliveryDate.IsNull)
-					reg.MovementDate.Value = reg.MovementTimeDate.Value = reg.MovementTime.Value = ev.DeliveryDate.Value;
+				if (ev.DeliveryDate.IsNull)
+				{
+					var now = AKUZ.Entities.LocalConfiguration.GetDateTime();
+					ev.DeliveryDate.Value = now.Date.AddHours(now.Hour).AddMinutes(now.Minute);
+				}
+				reg.MovementDate.Value = reg.MovementTimeDate.Value = reg.MovementTime.Value = ev.DeliveryDate.Value;
 				ev.MedicalcardRegistration = reg;
 			}
 			return base.BeforeValidate();
