@@ -93,9 +93,11 @@ namespace Client.Tests
 				var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Пропускова"));
 				var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = card);
 				var chart = AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = 44; m.EmergencyEvent = stay; m.Division = db.Post.Division; });
+				var width = 0;
 				AkuzModuleTests.WhenModal(dialog =>
 				{
 					var form = dialog.Controls.OfType<AKUZ.Client.MakePermissionForm>().Single();
+					width = form.Controls.Find("Fio", true).Single().Width;
 					((PERMISSION_HISTORY)form.Data).Fio.Value = "Пропусков Иван";
 					((PriteTra.UI.LinkBox)form.Controls.Find("MedicalcardRegistrationLinkBox", true).Single()).SelectedObject = chart;
 					((IButtonControl)dialog.AcceptButton).PerformClick();
@@ -104,6 +106,8 @@ namespace Client.Tests
 				var listed = arm.SelectPattern.NetGrid.Rows.Cast<VCLib.WinForms.Controls.NetGrid.iGRow>().Select(r => r.Tag).OfType<PERMISSION_HISTORY>().Single(p => p.Fio.Value == "Пропусков Иван");
 				Assert.Equal(chart.PrimaryKey, listed.MedicalcardRegistration.PrimaryKey);
 				Assert.Equal(db.Post.Division.PrimaryKey, listed.Division.PrimaryKey);
+				// the form, which gives no size of its own, opens wide enough to read its boxes
+				Assert.True(width >= 300, "the box Fio is " + width + " px wide");
 			}
 		}
 

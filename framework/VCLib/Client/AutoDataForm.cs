@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PriteTra.Expression;
@@ -15,11 +14,6 @@ namespace VCLib.Client
 	public class AutoDataForm : VCLibDataForm
 	{
 		private readonly HashSet<string> hidden = new HashSet<string>();
-
-		public AutoDataForm()
-		{
-			Size = new Size(560, 380);
-		}
 
 		public override string Caption
 		{
