@@ -8,6 +8,7 @@ using PriteTra.Server;
 using VCLib.Client;
 using VCLib.Common;
 using Xunit;
+using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 using Process = VCLib.Common.Process;
 
 namespace Client.Tests
@@ -61,6 +62,12 @@ namespace Client.Tests
 			{
 				starter.AddComponent(new ComponentKey(Name, "ChartModule"), typeof(ChartModule));
 			}
+		}
+
+		/// <summary>A chart form's module, as far as the doctor's chart reads it: the lists' holder.</summary>
+		private sealed class Schema : VCLib.ISchemaComponent
+		{
+			public ComponentInfo CI { get; set; }
 		}
 
 		[Fact]
@@ -163,6 +170,71 @@ namespace Client.Tests
 			{
 				Application.ThreadException -= tell;
 				starter.StopComponents();
+			}
+		}
+
+		// The chart's «Движение по отделениям» lists each division card's division, bed profile, date and type in, date
+		// and type out, each under its own header.
+		[Fact]
+		public void TheChartsMovementsAreListedUnderTheirOwnHeaders()
+		{
+			Shown(new AKUZ.Client.MainHospitalForm(), chart =>
+			{
+				var card = (MOVEMENTS_DIVISION_CARD)chart.Apartment.GetInstance(MOVEMENTS_DIVISION_CARD._Entity, true);
+				card.Division = (DIVISION)chart.Apartment.GetInstance(DIVISION._Entity, true);
+				card.Division.Name.Value = "Терапевтическое отделение";
+				card.StructureBed = (STRUCTURE_BED)chart.Apartment.GetInstance(STRUCTURE_BED._Entity, true);
+				card.StructureBed.Name.Value = "Терапевтические";
+				card.DateIn.Value = new System.DateTime(2026, 12, 16);
+				card.MovementTypeIn.Value = 0;
+				card.DateOut.Value = new System.DateTime(2026, 12, 17);
+				card.MovementTypeOut.Value = 3;
+				chart.MovementsDivisionCards.Add(card);
+			}, (form, chart) =>
+			{
+				var list = (ListView)form.Controls.Find("MovementsListView", true)[0];
+				var shown = new List<string>();
+				for (var i = 0; i < list.Columns.Count; i++)
+					shown.Add(list.Columns[i].Text + ": " + (i < list.Items[0].SubItems.Count ? list.Items[0].SubItems[i].Text : ""));
+				Assert.Equal(new[] { "Отделение: Терапевтическое отделение", "Профиль койки: Терапевтические", "Поступил: 16.12.2026",
+					"Тип поступления: 0", "Выбыл: 17.12.2026", "Исход: 3" }, shown);
+			});
+		}
+
+		/// <summary>
+		/// A new chart, filled by fill, shown in the form as a module opens it for the user at AkuzModuleTests' post, with
+		/// the lists' and the institution settings' holders running; check looks at the form and the chart.
+		/// </summary>
+		private void Shown(AKUZ.Client.AKUZDataForm form, System.Action<MEDICALCARD_REGISTRATION> fill, System.Action<Control, MEDICALCARD_REGISTRATION> check)
+		{
+			PriteTra.DataAccess.DataProvider.Current = db.Provider;
+			if (new PriteTra.Expression.Query(LPU_SETTINGS._Entity, new PriteTra.Expression.Criterion(LPU_SETTINGS.sipLpuMain, new PriteTra.Expression.BaseObjectOperand(db.Own))).Run().Count == 0)
+				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			var starter = new Starter();
+			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
+			starter.AddComponent(LpuSettingsHolder.Key, typeof(LpuSettingsHolder));
+			starter.StartComponents();
+			try
+			{
+				var chart = (MEDICALCARD_REGISTRATION)BaseObject.GetInstance(MEDICALCARD_REGISTRATION._Entity, true);
+				chart.EmergencyEvent = (EMERGENCY_EVENT)chart.Apartment.GetInstance(EMERGENCY_EVENT._Entity, true);
+				fill(chart);
+				LocalConfiguration.CurrentPost = db.Post;
+				form.Data = chart;
+				form.SchemaComponent = new Schema { CI = starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) };
+				using (var window = new Form { ClientSize = form.Size })
+				{
+					form.Dock = DockStyle.Fill;
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+					check(form, chart);
+				}
+			}
+			finally
+			{
+				starter.StopComponents();
+				LocalConfiguration.CurrentPost = null;
 			}
 		}
 

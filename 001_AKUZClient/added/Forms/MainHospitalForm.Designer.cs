@@ -170,8 +170,6 @@ namespace AKUZ.Client
 			this.columnHeader52 = new System.Windows.Forms.ColumnHeader();
 			this.columnHeader51 = new System.Windows.Forms.ColumnHeader();
 			this.columnHeader53 = new System.Windows.Forms.ColumnHeader();
-			this.columnHeader54 = new System.Windows.Forms.ColumnHeader();
-			this.columnHeader55 = new System.Windows.Forms.ColumnHeader();
 			this.MovementsListView = new PriteTra.UI.VCLibListView();
 			this.groupBox10 = new System.Windows.Forms.GroupBox();
 			this.CreateEpicrisMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1600,7 +1598,7 @@ namespace AKUZ.Client
 			// 
 			// columnHeader46
 			// 
-			this.columnHeader46.Text = "Исход";
+			this.columnHeader46.Text = "Профиль койки";
 			this.columnHeader46.Width = 110;
 			// 
 			// columnHeader47
@@ -1610,28 +1608,18 @@ namespace AKUZ.Client
 			// 
 			// columnHeader52
 			// 
-			this.columnHeader52.Text = "Выбыл";
+			this.columnHeader52.Text = "Тип поступления";
 			this.columnHeader52.Width = 110;
 			// 
 			// columnHeader51
 			// 
-			this.columnHeader51.Text = "Койка";
+			this.columnHeader51.Text = "Выбыл";
 			this.columnHeader51.Width = 110;
 			// 
 			// columnHeader53
 			// 
-			this.columnHeader53.Text = "Палата";
+			this.columnHeader53.Text = "Исход";
 			this.columnHeader53.Width = 110;
-			// 
-			// columnHeader54
-			// 
-			this.columnHeader54.Text = "Врач";
-			this.columnHeader54.Width = 110;
-			// 
-			// columnHeader55
-			// 
-			this.columnHeader55.Text = "Дни";
-			this.columnHeader55.Width = 110;
 			// 
 			// MovementsListView
 			// 
@@ -1650,9 +1638,7 @@ namespace AKUZ.Client
 				this.columnHeader47,
 				this.columnHeader52,
 				this.columnHeader51,
-				this.columnHeader53,
-				this.columnHeader54,
-				this.columnHeader55});
+				this.columnHeader53});
 			this.MovementsListView.OnOpen += new PriteTra.UI.DbcListViewCancelEventHandler(this.MovementsListView_ItemActivate);
 			// 
 			// groupBox10
