@@ -201,6 +201,24 @@ namespace Client.Tests
 			});
 		}
 
+		// The chart's «Время» beside «Дата поступления», in both of its forms (the doctor's chart and the admission's),
+		// shows the admission's time and takes a time typed, on the admission's day.
+		[Fact]
+		public void TheChartsTimeBoxShowsAndTakesTheAdmissionTime()
+		{
+			foreach (var name in new[] { "HospTimeBox", "MovementTimeDateBox" })
+			{
+				Shown(name == "HospTimeBox" ? new AKUZ.Client.MainHospitalForm() : (AKUZ.Client.AKUZDataForm)new AKUZ.Client.MedicalcardRegistrationForm(),
+					chart => chart.MovementTime.Value = new System.DateTime(2026, 12, 16, 9, 30, 0), (form, chart) =>
+				{
+					var box = (PriteTra.UI.VCLibDateBox)form.Controls.Find(name, true)[0];
+					Assert.Equal("09:30", box.Text);
+					box.Text = "10:15";
+					Assert.Equal(new System.DateTime(2026, 12, 16, 10, 15, 0), chart.MovementTime.Value);
+				});
+			}
+		}
+
 		/// <summary>
 		/// A new chart, filled by fill, shown in the form as a module opens it for the user at AkuzModuleTests' post, with
 		/// the lists' and the institution settings' holders running; check looks at the form and the chart.

@@ -378,6 +378,9 @@ namespace AKUZ.Client
 			// 
 			// HospTimeBox
 			// 
+			this.HospTimeBox.ButtonVisible = false;
+			this.HospTimeBox.DateTimeFormat = "HH:mm";
+			this.HospTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			this.HospTimeBox.Location = new System.Drawing.Point(260, 45);
 			this.HospTimeBox.Name = "HospTimeBox";
 			this.HospTimeBox.Size = new System.Drawing.Size(80, 20);

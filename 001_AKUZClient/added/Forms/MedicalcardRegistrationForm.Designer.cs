@@ -374,6 +374,9 @@ namespace AKUZ.Client
 			// 
 			// MovementTimeDateBox
 			// 
+			this.MovementTimeDateBox.ButtonVisible = false;
+			this.MovementTimeDateBox.DateTimeFormat = "HH:mm";
+			this.MovementTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			this.MovementTimeDateBox.Location = new System.Drawing.Point(610, 19);
 			this.MovementTimeDateBox.Name = "MovementTimeDateBox";
 			this.MovementTimeDateBox.Size = new System.Drawing.Size(80, 20);
