@@ -91,6 +91,45 @@ namespace Client.Tests
 			}
 		}
 
+		// Region 2's register (SCHET_66, Schet66Form) is formed in its dialog by «Сформировать», as region 8's is (its form
+		// had the attribute boxes only, with nothing that formed the register or reached its records).
+		[Fact]
+		public void ARegion66RegisterIsFormedInItsDialog()
+		{
+			var program = Saved<WARRANTY_PROGRAM>(WARRANTY_PROGRAM._Entity, w => { w.Name.Value = "oms 66"; w.ValidThrough.Value = DateTime.Today.AddYears(1); });
+			using (var window = new TestMainForm())
+			{
+				window.Show();
+				var modules = (PriteTra.Client.ClientModules.ClientModulesProcessor)Process.Runner;
+				modules.Server = new RemoteServer();
+				SCHET formed = null;
+				var user = new Timer { Interval = 300 };
+				user.Tick += (s, e) =>
+				{
+					var dialog = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().FirstOrDefault();
+					if (dialog == null)
+						return;
+					user.Stop();
+					formed = (SCHET)dialog.Controls.OfType<AKUZ.Client.AKUZDataForm>().Single().Data;
+					formed.WarrantyProgram = (WARRANTY_PROGRAM)formed.Apartment.GetInstance(WARRANTY_PROGRAM._Entity, program.PrimaryKey);
+					formed.CODE.Value = 2;
+					formed.NSCHET.Value = "2";
+					formed.YEAR.Value = 2026;
+					formed.MONTH.Value = 12;
+					foreach (var make in dialog.Controls.Find("makeButton", true).OfType<Button>())
+						make.PerformClick();
+					dialog.Close();
+				};
+				user.Start();
+				var list = new StandardListForm { ListParams = new StandardListFormParameters("AKUZ.SCHET_66") };
+				typeof(StandardListForm).GetMethod("CreateObject", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
+				user.Dispose();
+				Assert.NotNull(formed);
+				var stored = new Apartment().GetInstance("AKUZ.SCHET_66", formed.PrimaryKey);
+				Assert.Equal(SCHET._Status._1, stored.Fields[SCHET.sichStatus].Value);
+			}
+		}
+
 		// Enter in the dialog's open month list (a drop-down list) chooses the month; it does not press the dialog's OK,
 		// which formed the register.
 		[Fact]
