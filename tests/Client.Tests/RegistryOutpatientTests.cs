@@ -298,6 +298,45 @@ namespace Client.Tests
 			}
 		}
 
+		// Посещение › Добавить посещение opens the examination form; its tab «Посещение» gives the visit of a case of illness
+		// its place (VISIT.VisitLocation, a choice of codes 1..5), which the examination's save requires.
+		[Fact]
+		public void TheExaminationFormGivesTheVisitItsPlace()
+		{
+			// the form reads the settings of the post's institution
+			AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			AMBULANCE_DOCTOR_INSPECTION visit;
+			using (var window = new AkuzModuleTests.TestMainForm("DoctorClientModule", new[] { typeof(LpuSettingsHolder) }))
+			{
+				window.Show();
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new PriteTra.Server.Processing.ServerProcessor();
+				var a = new Apartment();
+				var card = (AMBULANCE_CARD)a.GetInstance(AMBULANCE_CARD._Entity, true);
+				card.Patient = (PATIENT)a.GetInstance(PATIENT._Entity, true);
+				card.Patient.Sex = (VCLib.Entities.ENUMS)a.GetInstance(VCLib.Entities.ENUMS._Entity, true);
+				visit = (AMBULANCE_DOCTOR_INSPECTION)a.GetInstance(AMBULANCE_DOCTOR_INSPECTION._Entity, true);
+				visit.AmbulanceEvent = (AMBULANCE_EVENT)a.GetInstance("AKUZ.TREATMENT_EVENT", true);
+				visit.AmbulanceEvent.AmbulanceCard = card;
+				visit.AmbulanceEvent.DoctorVisits.Add(visit);
+				visit.MedicalExamination = (MEDICAL_EXAMINATION)a.GetInstance("AKUZ.MEDICAL_EXAMINATION_MAIN", true);
+				visit.MedicalExamination.AmbulanceEvent = visit.AmbulanceEvent;
+				visit.MedicalExamination.Post = (POST)a.GetInstance(POST._Entity, true);
+				visit.MedicalExamination.Post.Speciality = (SPECIALITY)a.GetInstance(SPECIALITY._Entity, true);
+				visit.MedicalExamination.Post.Speciality.Name.Value = "Невролог";
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					var form = dialog.Controls.OfType<AKUZ.Client.AmbulanceMedicalExaminationForm>().Single();
+					var box = (DbcComboBoxTbl)form.GetType().GetField("VisitLocationComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+					box.SelectedIndex = 1;
+					((PriteTra.UI.Common.IForm)form).Closing(false);
+					dialog.DialogResult = DialogResult.Cancel;
+				});
+				PriteTra.Processes.UI.OpenFormProcess.Run(visit.MedicalExamination, true, "doctor_examination", null);
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+			}
+			Assert.Equal(2, visit.VisitLocation.Value);
+		}
+
 		// The doctor types the diagnosis "J06.9" into the outcome form's MKB box: each key's KeyUp reads the text back
 		// from the Russian layout and puts the dot after the third character; the typed dot stays a dot.
 		[Fact]

@@ -258,6 +258,8 @@ namespace AKUZ.Client
 			this.tabPage1.Text = "Посещение";
 			var table3 = AddedFormLayout.NewTable();
 			AddedFormLayout.AddRow(table3, "Цель посещения", this.VisitPurposeLinkBox);
+			this.VisitLocationComboBox.ChoiceAttributeMode = true;
+			this.VisitLocationComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			AddedFormLayout.AddRow(table3, "Место", this.VisitLocationComboBox);
 			AddedFormLayout.AddRow(table3, "Признак", this.VisitMarkComboBox);
 			AddedFormLayout.AddRow(table3, "Услуга", this.MedicalServiceLinkBox);
@@ -344,7 +346,14 @@ namespace AKUZ.Client
 			this.FoundedClinrecs.Text = "Клинические рекомендации";
 			this.FoundedClinrecs.AutoSize = true;
 			var buttons = new FlowLayoutPanel { Height = 32, Dock = DockStyle.Top };
-			buttons.Controls.AddRange(new Control[] { this.Arxivbutton, this.OnkRegistryButton, this.SSZButton, this.SelectDiagSberButton, this.SelectDiagLanletiaButton, this.FillFromLastLinkLabel, this.FoundedClinrecs });
+			// the diagnosis helpers in the columns that CustomInitControls collapses when they are off (0: Сбер, 1: Lanletia)
+			this.HelpTableLayoutPanel.ColumnCount = 2;
+			this.HelpTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 170));
+			this.HelpTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 130));
+			this.HelpTableLayoutPanel.Height = 30;
+			this.HelpTableLayoutPanel.Controls.Add(this.SelectDiagSberButton, 0, 0);
+			this.HelpTableLayoutPanel.Controls.Add(this.SelectDiagLanletiaButton, 1, 0);
+			buttons.Controls.AddRange(new Control[] { this.Arxivbutton, this.OnkRegistryButton, this.SSZButton, this.HelpTableLayoutPanel, this.FillFromLastLinkLabel, this.FoundedClinrecs });
 
 			this.MkbLinkBox.OnEdited += new EventHandler(this.MkbLinkBox_OnEdited);
 			this.RouteDateDateBox.OnEdited += new EventHandler(this.RouteDateDateBox_OnEdited);
