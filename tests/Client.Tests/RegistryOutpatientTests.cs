@@ -337,6 +337,56 @@ namespace Client.Tests
 			Assert.Equal(2, visit.VisitLocation.Value);
 		}
 
+		/// <summary>
+		/// The server as the client reaches it: the process goes there as a copy (its calculated values stay behind).
+		/// </summary>
+		private sealed class RemoteServer : VCLib.Common.IProcessRunner
+		{
+			public VCLib.Common.ProcessOutput Run(Process process)
+			{
+				var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+				using (var stream = new System.IO.MemoryStream())
+				{
+					formatter.Serialize(stream, process);
+					stream.Position = 0;
+					process = (Process)formatter.Deserialize(stream);
+				}
+				return new PriteTra.Server.Processing.ServerProcessor().Run(process);
+			}
+		}
+
+		// Посещение › Добавить посещение in a case whose visit and examination the server made for an entry (both new) opens the
+		// examination form on a copy of the examination; the form's OK stores the copy (VCLibDataForm.Save) with the visit,
+		// its place given, and the client then counts both as stored.
+		[Fact]
+		public void TheExaminationFormsSaveOfACopyStoresTheVisit()
+		{
+			var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Посещенов"));
+			var stored = AkuzModuleTests.Saved<AMBULANCE_EVENT>("AKUZ.DISEASE_EVENT", e => e.AmbulanceCard = card);
+			var booked = AkuzModuleTests.Saved<ENTRY_TO_DOCTOR_INSPECTION>(ENTRY_TO_DOCTOR_INSPECTION._Entity, e => { e.AmbulanceEvent = stored; e.Resource = db.Post; });
+			using (var window = new AkuzModuleTests.TestMainForm("DoctorClientModule"))
+			{
+				window.Show();
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new RemoteServer();
+				var a = new Apartment();
+				var entry = (ENTRY_TO_DOCTOR_INSPECTION)a.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, booked.PrimaryKey);
+				var visit = (AMBULANCE_DOCTOR_INSPECTION)a.GetInstance(AMBULANCE_DOCTOR_INSPECTION._Entity, true);
+				var examination = (MEDICAL_EXAMINATION_MAIN)a.GetInstance("AKUZ.MEDICAL_EXAMINATION_MAIN", true);
+				ENTRY_AMBULANCE.FillVisit(visit, entry);
+				visit.MedicalExamination = examination;
+				ENTRY_AMBULANCE.FillExamination(examination, entry, visit.AmbulanceEvent);
+				// AddNewVisit: the examination is new and the entry's, so the form gets a copy of it; «Место» sets the place
+				var copy = (MEDICAL_EXAMINATION)examination.Clone();
+				copy.DoctorVisit.VisitLocation.Value = 2;
+				PriteTra.Processes.SaveProcess.Create(copy).Run();
+				copy.AcceptSavedChanges();
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+				Assert.False(visit.IsNew);
+			}
+			var visits = new Query(VISIT._Entity, new Criterion(VISIT.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run();
+			Assert.Equal(2, Assert.Single(visits.Cast<VISIT>()).VisitLocation.Value);
+		}
+
 		// The doctor types the diagnosis "J06.9" into the outcome form's MKB box: each key's KeyUp reads the text back
 		// from the Russian layout and puts the dot after the third character; the typed dot stays a dot.
 		[Fact]

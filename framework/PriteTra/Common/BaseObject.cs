@@ -1314,11 +1314,15 @@ namespace PriteTra.Common
 					CollectChanges(child, saved, deleted, seen, edited);
 			}
 			// a new child of a stored linked object that links obj (the visit the server made in an examination's case)
-			// is stored after obj
+			// is stored after obj; when obj is a copy (a form's clone of a new examination) the instance it links is obj, not
+			// stored again
 			foreach (var children in stored.SelectMany(linked => linked.Fields.OfType<ChildList>()))
 			{
-				foreach (var child in children.ReadItems.Where(c => c.isNew && c.Fields.OfType<ObjectField>().Any(f => ReferenceEquals(f.RawValue, obj))).ToList())
+				foreach (var child in children.ReadItems.Where(c => c.isNew && c.Fields.OfType<ObjectField>().Any(f => obj.EqualsTo(f.RawValue as BaseObject))).ToList())
+				{
+					seen.UnionWith(child.Fields.OfType<ObjectField>().Select(f => f.RawValue as BaseObject).Where(obj.EqualsTo));
 					CollectChanges(child, saved, deleted, seen, edited);
+				}
 			}
 		}
 
