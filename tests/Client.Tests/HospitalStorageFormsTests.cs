@@ -257,7 +257,7 @@ namespace Client.Tests
 		/// <summary>
 		/// The server as the client reaches it over .NET Remoting: the process and its output go as copies.
 		/// </summary>
-		private sealed class RemoteServer : IProcessRunner
+		internal sealed class RemoteServer : IProcessRunner
 		{
 			public ProcessOutput Run(Process process)
 			{

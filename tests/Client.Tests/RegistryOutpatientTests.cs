@@ -337,24 +337,6 @@ namespace Client.Tests
 			Assert.Equal(2, visit.VisitLocation.Value);
 		}
 
-		/// <summary>
-		/// The server as the client reaches it: the process goes there as a copy (its calculated values stay behind).
-		/// </summary>
-		private sealed class RemoteServer : VCLib.Common.IProcessRunner
-		{
-			public VCLib.Common.ProcessOutput Run(Process process)
-			{
-				var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-				using (var stream = new System.IO.MemoryStream())
-				{
-					formatter.Serialize(stream, process);
-					stream.Position = 0;
-					process = (Process)formatter.Deserialize(stream);
-				}
-				return new PriteTra.Server.Processing.ServerProcessor().Run(process);
-			}
-		}
-
 		// Посещение › Добавить посещение in a case whose visit and examination the server made for an entry (both new) opens the
 		// examination form on a copy of the examination; the form's OK stores the copy (VCLibDataForm.Save) with the visit,
 		// its place given, and the client then counts both as stored.
@@ -367,7 +349,7 @@ namespace Client.Tests
 			using (var window = new AkuzModuleTests.TestMainForm("DoctorClientModule"))
 			{
 				window.Show();
-				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new RemoteServer();
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
 				var a = new Apartment();
 				var entry = (ENTRY_TO_DOCTOR_INSPECTION)a.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, booked.PrimaryKey);
 				var visit = (AMBULANCE_DOCTOR_INSPECTION)a.GetInstance(AMBULANCE_DOCTOR_INSPECTION._Entity, true);
