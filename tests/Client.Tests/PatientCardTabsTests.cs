@@ -113,5 +113,25 @@ namespace Client.Tests
 			var column = list.Columns.Cast<ColumnHeader>().First(c => c.Text == "Дата выдачи").Index;
 			Assert.Equal("15.01.2020", list.Items[0].SubItems[column].Text);
 		}
+
+		// Issue 48: with Регион 2 OMS_POLICY requires EXT and the territory it selects (Spterr for EXT 1, else Sptf); the
+		// region's policy form has their boxes, bound as PatientAddInfoForm binds them.
+		[Fact]
+		public void TheRegion2PolicyFormTakesTheResidenceAndItsTerritory()
+		{
+			var policy = (OMS_POLICY)BaseObject.GetInstance(OMS_POLICY._Entity, true);
+			var form = InDesign(() => new OMSPolicyFormZalnovex());
+			typeof(OMSPolicyFormZalnovex).GetMethod("CustomInitControls", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+			var bound = form.Controls.OfType<Control>().Where(c => c is PriteTra.UI.Common.IDataControl && ((PriteTra.UI.Common.IDataControl)c).DataPath != null)
+				.ToDictionary(c => ((PriteTra.UI.Common.IDataControl)c).DataPath.ToString(), c => c);
+			form.DataObject = policy;
+			var ext = (PriteTra.UI.DbcComboBoxTbl)bound[OMS_POLICY.chEXT];
+			ext.DataObject = policy;
+			ext.RefreshData();
+			ext.SelectedIndex = 1;
+			Assert.Equal(OMS_POLICY._EXT._2, policy.EXT.Value);
+			Assert.Contains(OMS_POLICY.pSpterr, bound.Keys);
+			Assert.Contains(OMS_POLICY.pSptf, bound.Keys);
+		}
 	}
 }
