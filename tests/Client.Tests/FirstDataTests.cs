@@ -210,6 +210,26 @@ namespace Client.Tests
 			}
 		}
 
+		// Issue 48: the post form and the other forms of a written designer half (ResearchForm, SurgicalOperationFormNew)
+		// caption their tabs, links, columns and boxes in words, not by control names or «Путь к атрибуту …»; the post's
+		// booking group, which a post with a schedule requires, is on the post's main page under «Группа записи».
+		[Fact]
+		public void ThePostFormsPartsAreCaptionedInWordsAndItsBookingGroupIsOnItsMainPage()
+		{
+			var post = new Apartment().GetInstance(POST._Entity, true);
+			var postForm = new AKUZ.Client.SpecialistPostForm(AKUZ.Client.SpecialistPostForm.ResourceType.Post) { Data = post };
+			foreach (var form in new Control[] { postForm, new AKUZ.Client.ResearchForm(), new AKUZ.Client.SurgicalOperationFormNew() })
+			{
+				var captions = All(form).Where(c => c is Label || c is TabPage || c is ButtonBase).Select(c => c.Text)
+					.Concat(All(form).OfType<ListView>().SelectMany(l => l.Columns.Cast<ColumnHeader>()).Select(h => h.Text));
+				Assert.Empty(captions.Where(t => System.Text.RegularExpressions.Regex.IsMatch(t, "^[A-Za-z_][A-Za-z0-9_]*$") || t.StartsWith("Путь к атрибуту")));
+			}
+			var box = All(postForm).Single(c => c.Name == "ResourceGroupRecordVcLibLinkBox");
+			var table = (TableLayoutPanel)box.Parent;
+			Assert.Equal("Группа записи", table.GetControlFromPosition(0, table.GetRow(box)).Text);
+			Assert.Same(postForm, table.Parent);
+		}
+
 		private static System.Collections.Generic.IEnumerable<Control> All(Control control)
 		{
 			return new[] { control }.Concat(control.Controls.OfType<Control>().SelectMany(All));
