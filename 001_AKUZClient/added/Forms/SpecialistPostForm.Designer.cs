@@ -644,6 +644,11 @@ namespace AKUZ.Client
             this.schedulesListView.OnAdded += this.schedulesListView_OnAdded;
             this.ServicesAkuzListView.OnAdd += this.ServicesAkuzListView_OnAdd;
             this.DivisionLinkBox.OnSelecting += this.DivisionLinkBox_OnSelecting;
+            // the booking group is chosen once the division and the speciality are given (resourceGroupRecordSetEnabled)
+            this.DivisionLinkBox.OnEdited += this.LinkBox_OnEdited;
+            this.SpecialityLinkBox.OnEdited += this.LinkBox_OnEdited;
+            this.DivisionLinkBox2.OnEdited += this.LinkBox_OnEdited;
+            this.SpecialityVCLibLinkBox.OnEdited += this.LinkBox_OnEdited;
             this.workerHolidayPlanLink.LinkClicked += this.workerHolidayPlanLink_Click;
             this.schedulesListView.OnOpen += this.schedulesListView_OnOpen;
             this.PostRoomAkuzListView.OnAdd += this.PostRoomAkuzListView_OnAdd;
