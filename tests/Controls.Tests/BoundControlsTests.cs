@@ -104,6 +104,23 @@ namespace Controls.Tests
 			}
 		}
 
+		// The policy form's «Номер» (16 optional digits): a number typed shorter than the mask is written without the
+		// mask's unfilled places, which the box shows as prompts while the keys are typed.
+		[Fact]
+		public void MaskBoxWritesATypedNumberWithoutTheMasksPrompts()
+		{
+			var param = OBSTETRIC_PARAM.GetInstance();
+			using (var box = new DbcMaskBox2 { Mask = "9999999999999999" })
+			{
+				box.SetDataPath(OBSTETRIC_PARAM.siaNameRu);
+				box.DataObject = param;
+				var press = typeof(System.Windows.Forms.Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+				foreach (var c in "731234567")
+					press.Invoke(box, new object[] { new System.Windows.Forms.KeyPressEventArgs(c) });
+				Assert.Equal("731234567", param.NameRu.Value);
+			}
+		}
+
 		[Fact]
 		public void ChoiceComboListsTheCodesAndWritesTheChosenOneBack()
 		{

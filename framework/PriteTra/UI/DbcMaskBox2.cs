@@ -164,7 +164,9 @@ namespace PriteTra.UI
 				return;
 			object value;
 			var attribute = dc.AttributeDescription;
-			if (BoundValueFormat.TryParse(empty ? string.Empty : Text, attribute != null ? attribute.Type : DataType.String, null, out value))
+			// the typed characters (with the mask's literals as TextMaskFormat says), not the prompts that Text shows while a key is typed
+			var text = empty ? string.Empty : MaskedTextProvider == null ? Text : MaskedTextProvider.ToString(false, (TextMaskFormat & MaskFormat.IncludeLiterals) != 0);
+			if (BoundValueFormat.TryParse(text, attribute != null ? attribute.Type : DataType.String, null, out value))
 				dc.SetValue(value);
 		}
 
