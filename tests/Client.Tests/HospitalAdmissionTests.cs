@@ -301,5 +301,27 @@ namespace Client.Tests
 				Assert.Single(watch.Messages);
 			}
 		}
+
+		// «Выписка отделения»'s МКБ box (MovementResultFormV2's MKBCodeLinkBox) shows the diagnosis's code, and Ctrl+A
+		// in it selects the code for Delete (the key's KeyUp, which reads typed text back as a code, put the caret at the end).
+		[Fact]
+		public void TheDischargesMkbBoxShowsTheCodeAndCtrlASelectsIt()
+		{
+			var mkb = (MKB)BaseObject.GetInstance(MKB._Entity, true);
+			mkb.MCBCode.Value = "I20.0";
+			mkb.Name.Value = "Нестабильная стенокардия";
+			using (var window = new Form())
+			{
+				var box = new PriteTra.UI.MKBCodeLinkBox();
+				window.Controls.Add(box);
+				window.Show();
+				box.SelectedObject = mkb;
+				Assert.Equal("I20.0", box.EnteredText);
+				var text = (TextBox)box.Controls[0];
+				text.SelectAll();
+				typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(text, new object[] { new KeyEventArgs(Keys.A | Keys.Control) });
+				Assert.Equal("I20.0", text.SelectedText);
+			}
+		}
 	}
 }

@@ -25,7 +25,8 @@ namespace PriteTra.UI
             if (System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Runtime)
             {
                 HiddenFilter = SetBaseHiddenFilter();
-                SetSearchPath(new Path[] { new Path(MKB.siaMCBCode), new Path(MKB.siaName) });
+                // the box shows the code (the first path), which is what is typed into it
+                SetSearchAndDisplayPath(new Path[] { new Path(MKB.siaMCBCode), new Path(MKB.siaName) });
                 OnCustomSearch += new CustomSearchEventHandler(this_OnCustomSearch);
 
 
@@ -42,16 +43,20 @@ namespace PriteTra.UI
                 // Text starting with "*" is a name search and must keep its case and layout.
                 if (EnteredText.Length > 0 && !EnteredText.StartsWith("*"))
                 {
-                    EnteredText = U.RusToLat(EnteredText.ToUpper());
-                    len = EnteredText.Length;
+                    string code = U.RusToLat(EnteredText.ToUpper());
+                    len = code.Length;
                     // Auto-insert the dot once three characters plus one more are typed, e.g.
                     // "A01B" becomes "A01.B"; a fourth character that is already "." is left
                     // alone.
-                    if ((len == 4) && (!EnteredText.EndsWith(".")))
-                        EnteredText = EnteredText.Insert(3, ".");
+                    if ((len == 4) && (!code.EndsWith(".")))
+                        code = code.Insert(3, ".");
                     // Rewriting EnteredText moves the caret, so it is put back at the end to keep
-                    // typing in place.
-                    textBox.SelectionStart = EnteredText.Length;
+                    // typing in place; a key that changes nothing (Ctrl+A, arrows) keeps the selection.
+                    if (code != EnteredText)
+                    {
+                        EnteredText = code;
+                        textBox.SelectionStart = EnteredText.Length;
+                    }
                 }
             }
             catch (Exception ex)
