@@ -59,7 +59,23 @@ namespace Client.Tests
 				FetchAttributes = new PathsCollection(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaName))
 			};
 
-			Assert.Contains("ГКБ № 1", Rows(parameters));
+			Assert.Contains(Rows(parameters), r => r.Contains("ГКБ № 1"));
+		}
+
+		// Поиск карты with several matches: the patients are listed by their names, the card paths the search fetches
+		// through the child list of cards are only read with them.
+		[Fact]
+		public void AListFetchingThroughAChildListShowsTheEntitysColumns()
+		{
+			AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Однофамильцев"));
+			var parameters = new StandardListFormParameters
+			{
+				Entity = PATIENT._Entity,
+				FetchAttributes = new PathsCollection(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sipCardLpu))
+			};
+			parameters.FetchAttributes.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.silDeathInfo, DEATH_INFO.siaDeathDate));
+
+			Assert.Contains(Rows(parameters), r => r.Contains("Однофамильцев"));
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace PriteTra.UI
 {
 	/// <summary>
 	/// The list of the objects of an entity (ListParams): the objects meeting the hidden filter and the preferred
-	/// one, in columns of the fetch attributes (the entity's value attributes when none are given), with a filter
+	/// one, in columns of the entity's value attributes and of the fetch attributes below links, with a filter
 	/// box that narrows the rows shown to those containing its text. Enter or double-click opens an object's form;
 	/// a list opened to choose (CloseOnSelect) closes with the objects chosen as its data.
 	/// </summary>
@@ -389,6 +389,8 @@ namespace PriteTra.UI
 			var returned = new PathsCollection();
 			foreach (var column in columns)
 				returned.Add(column);
+			if (ListParams.FetchAttributes != null)
+				returned.Add(ListParams.FetchAttributes);
 			query.ReturnAttributes = returned;
 			loadError = null;
 			ToolStripProgressBar indicator = null;
@@ -448,14 +450,20 @@ namespace PriteTra.UI
 			return new Criteria(ConditionType.And, hidden, preferred);
 		}
 
+		/// <summary>
+		/// The entity's value attributes, then the fetch attributes that give a row one value (below links, not
+		/// through a child list); the fetch attributes are read with the rows in any case.
+		/// </summary>
 		private List<Path> ColumnsOf(IObjectDescription description)
 		{
-			if (ListParams.FetchAttributes != null && ListParams.FetchAttributes.Count > 0)
-				return ListParams.FetchAttributes.ToPathsList();
-			return description.Attributes
+			var shown = description.Attributes
 				.Where(a => a.IsMappedToDB && (a.IsValue || a.IsChoice) && !a.IsPrimaryKey)
 				.Select(a => new Path(new StepString(a.Name)))
 				.ToList();
+			if (ListParams.FetchAttributes != null)
+				shown.AddRange(ListParams.FetchAttributes.ToPathsList().Where(p => shown.All(c => c.ToString() != p.ToString())
+					&& !Enumerable.Range(1, p.Count).Select(i => description.GetAttributeDescription(p.SubPath(0, i), false)).Any(a => a != null && a.IsChild)));
+			return shown;
 		}
 
 		private IEnumerable<BaseObject> ShownObjects()

@@ -73,7 +73,8 @@ namespace PriteTra.Common.UI
 		public Lexem HiddenTreeFilterLexem { get; set; }
 
 		/// <summary>
-		/// The paths shown as columns; the entity's value attributes when empty.
+		/// The paths read with the rows; those below links (through no child list) are shown as columns after the
+		/// entity's value attributes.
 		/// </summary>
 		public PathsCollection FetchAttributes { get; set; }
 
