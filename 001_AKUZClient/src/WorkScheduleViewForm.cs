@@ -100,6 +100,12 @@ namespace AKUZ.Client
                 AKUZ.Entities.WORK_SCHEDULE.sicWorkScheduleItems,
                 AKUZ.Entities.WORK_SCHEDULE_ITEM.siaMoment
             }));
+            // The calculated columns (hours, tickets, given out) read these of each day and ticket; read with the
+            // week, not one at a time through the server
+            paths.Add(new PriteTra.Expression.Path(AKUZ.Entities.WORK_SCHEDULE.sicWorkScheduleItems, AKUZ.Entities.WORK_SCHEDULE_ITEM.siaTimeBegin));
+            paths.Add(new PriteTra.Expression.Path(AKUZ.Entities.WORK_SCHEDULE.sicWorkScheduleItems, AKUZ.Entities.WORK_SCHEDULE_ITEM.siaTimeEnd));
+            paths.Add(new PriteTra.Expression.Path(AKUZ.Entities.WORK_SCHEDULE.sicWorkScheduleItems, AKUZ.Entities.WORK_SCHEDULE_ITEM.sicTickets, AKUZ.Entities.TICKET.sichCategory));
+            paths.Add(new PriteTra.Expression.Path(AKUZ.Entities.WORK_SCHEDULE.sicWorkScheduleItems, AKUZ.Entities.WORK_SCHEDULE_ITEM.sicTickets, AKUZ.Entities.TICKET.sipEntryBase));
             return paths;
         }
 

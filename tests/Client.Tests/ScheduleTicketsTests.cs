@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Common;
+using PriteTra.DataAccess;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.UI;
@@ -13,10 +15,13 @@ namespace Client.Tests
 	/// <summary>
 	/// The doctor's schedule, its tickets and the booking (issue 26, item 9).
 	/// </summary>
-	public class ScheduleTicketsTests
+	public class ScheduleTicketsTests : IClassFixture<AkuzModuleTests.Database>
 	{
-		public ScheduleTicketsTests()
+		private readonly AkuzModuleTests.Database db;
+
+		public ScheduleTicketsTests(AkuzModuleTests.Database db)
 		{
+			this.db = db;
 			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
 		}
 
@@ -122,6 +127,85 @@ namespace Client.Tests
 				form.ExecCommand(new PriteTra.UI.Common.FormCommand("Обновить", "Refresh"));
 				Assert.Same(week, form.workScheduleItemsListView.DataObject);
 				window.Close();
+			}
+		}
+
+		// Регистратура › Расписание › «Добавить»: the week's days list counts each day's tickets and those given out
+		// (cTalonTotal, cTalonIssue: each ticket's category and entry) from what it reads with the week; read a ticket
+		// at a time through the server, a week of 196 tickets took minutes, the window showing the empty list meanwhile.
+		[Fact]
+		public void TheWeeksDaysListReadsItsTicketsWithTheWeek()
+		{
+			var day = new DateTime(2026, 12, 14);
+			var stored = AkuzModuleTests.Saved<WORK_SCHEDULE>(WORK_SCHEDULE._Entity, w =>
+			{
+				w.Resource = (RESOURCE)w.Apartment.GetInstance(POST._Entity, db.Post.PrimaryKey);
+				w.DateBegin.Value = day;
+				var item = (WORK_SCHEDULE_ITEM)w.WorkScheduleItems.AddNewChild();
+				item.WorkDate.Value = day;
+				item.TimeBegin.Value = day.AddHours(9);
+				item.TimeEnd.Value = day.AddHours(12);
+				for (var n = 1; n <= 3; n++)
+				{
+					var ticket = (TICKET)w.Apartment.GetInstance(PRIMARY_TICKET._Entity, true);
+					ticket.Category.Value = 1;
+					ticket.Number.Value = n;
+					ticket.TicketTime.Value = day.AddHours(8 + n);
+					item.Tickets.Add(ticket);
+				}
+			});
+			var reads = new CountingProvider { Inner = db.Provider };
+			DataProvider.Current = reads;
+			// the day's «День» is read from the lists' holder
+			var starter = new PriteTra.Server.Starter();
+			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
+			starter.StartComponents();
+			try
+			{
+				using (var window = new Form())
+				{
+					var form = new AKUZ.Client.WorkScheduleViewForm { Dock = DockStyle.Fill };
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+					form.DataObject = new Apartment().GetInstance(WORK_SCHEDULE._Entity, stored.PrimaryKey);
+					form.ExecCommand(new PriteTra.UI.Common.FormCommand("Обновить", "Refresh"));
+					Assert.Equal("3/0", Assert.Single(form.workScheduleItemsListView.Items.Cast<ListViewItem>()).SubItems[3].Text);
+					Assert.Equal(1, reads.Fetches);
+					window.Close();
+				}
+			}
+			finally
+			{
+				starter.StopComponents();
+				DataProvider.Current = db.Provider;
+			}
+		}
+
+		private sealed class CountingProvider : IDataProvider
+		{
+			public IDataProvider Inner;
+			public int Fetches;
+
+			public void Fetch(BaseObject obj, PathsCollection paths, bool refetch)
+			{
+				Fetches++;
+				Inner.Fetch(obj, paths, refetch);
+			}
+
+			public void Save(IList<BaseObject> saved, IList<BaseObject> deleted)
+			{
+				Inner.Save(saved, deleted);
+			}
+
+			public QueryResult Run(Query query)
+			{
+				return Inner.Run(query);
+			}
+
+			public object NewKey(IObjectDescription description)
+			{
+				return Inner.NewKey(description);
 			}
 		}
 
