@@ -1271,7 +1271,7 @@ namespace PriteTra.Common
 
 		/// <summary>
 		/// The objects a save of obj writes: obj, its new or edited linked objects, back-linked objects and read children, and
-		/// the new children of its stored linked objects that link obj.
+		/// the new or edited children of its stored linked objects that link obj.
 		/// With edited (a save on the server) a stored linked object that was edited is not taken but put there: it gets a
 		/// save of its own, so that the handlers of its saves see it.
 		/// </summary>
@@ -1313,12 +1313,12 @@ namespace PriteTra.Common
 				foreach (BaseObject child in children.ReadItems)
 					CollectChanges(child, saved, deleted, seen, edited);
 			}
-			// a new child of a stored linked object that links obj (the visit the server made in an examination's case)
-			// is stored after obj; when obj is a copy (a form's clone of a new examination) the instance it links is obj, not
-			// stored again
+			// a new or edited child of a stored linked object that links obj (the visit the server made in an examination's
+			// case; the stored visit that Исход gives its outcome) is stored after obj; when obj is a copy (a form's clone of
+			// a new examination) the instance it links is obj, not stored again
 			foreach (var children in stored.SelectMany(linked => linked.Fields.OfType<ChildList>()))
 			{
-				foreach (var child in children.ReadItems.Where(c => c.isNew && c.Fields.OfType<ObjectField>().Any(f => obj.EqualsTo(f.RawValue as BaseObject))).ToList())
+				foreach (var child in children.ReadItems.Where(c => (c.isNew || c.Fields.Any(f => f.WasEdited && !(f is ChildList))) && c.Fields.OfType<ObjectField>().Any(f => obj.EqualsTo(f.RawValue as BaseObject))).ToList())
 				{
 					seen.UnionWith(child.Fields.OfType<ObjectField>().Select(f => f.RawValue as BaseObject).Where(obj.EqualsTo));
 					CollectChanges(child, saved, deleted, seen, edited);
