@@ -303,8 +303,34 @@ namespace Client.Tests
 		[Fact]
 		public void TheExaminationFormGivesTheVisitItsPlace()
 		{
+			var visit = InExaminationForm(examination => { }, form => ((DbcComboBoxTbl)form.GetType().GetField("VisitLocationComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).SelectedIndex = 1);
+			Assert.Equal(2, visit.VisitLocation.Value);
+		}
+
+		// The examination form's «Время» shows the examination's time and takes a time typed, on the examination's day.
+		[Fact]
+		public void TheExaminationFormsTimeBoxShowsAndTakesTheTime()
+		{
+			string shown = null;
+			var visit = InExaminationForm(examination => examination.ExaminationTime.Value = new DateTime(2026, 12, 18, 7, 0, 0), form =>
+			{
+				var box = (VCLibDateBox)form.GetType().GetField("TimeDateBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+				shown = box.Text;
+				box.Text = "10:15";
+			});
+			Assert.Equal("07:00", shown);
+			Assert.Equal(new DateTime(2026, 12, 18, 10, 15, 0), visit.MedicalExamination.ExaminationTime.Value);
+		}
+
+		/// <summary>
+		/// The examination form of a new visit in a case of illness, its examination filled by fill, as Посещение › Добавить
+		/// посещение opens it; user works in it, then the form is closed with Отмена; the visit.
+		/// </summary>
+		private AMBULANCE_DOCTOR_INSPECTION InExaminationForm(Action<MEDICAL_EXAMINATION> fill, Action<AKUZ.Client.AmbulanceMedicalExaminationForm> user)
+		{
 			// the form reads the settings of the post's institution
-			AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			if (new Query(LPU_SETTINGS._Entity, new Criterion(LPU_SETTINGS.sipLpuMain, new BaseObjectOperand(db.Own))).Run().Count == 0)
+				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
 			AMBULANCE_DOCTOR_INSPECTION visit;
 			using (var window = new AkuzModuleTests.TestMainForm("DoctorClientModule", new[] { typeof(LpuSettingsHolder) }))
 			{
@@ -323,18 +349,18 @@ namespace Client.Tests
 				visit.MedicalExamination.Post = (POST)a.GetInstance(POST._Entity, true);
 				visit.MedicalExamination.Post.Speciality = (SPECIALITY)a.GetInstance(SPECIALITY._Entity, true);
 				visit.MedicalExamination.Post.Speciality.Name.Value = "Невролог";
+				fill(visit.MedicalExamination);
 				AkuzModuleTests.WhenModal(dialog =>
 				{
 					var form = dialog.Controls.OfType<AKUZ.Client.AmbulanceMedicalExaminationForm>().Single();
-					var box = (DbcComboBoxTbl)form.GetType().GetField("VisitLocationComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-					box.SelectedIndex = 1;
+					user(form);
 					((PriteTra.UI.Common.IForm)form).Closing(false);
 					dialog.DialogResult = DialogResult.Cancel;
 				});
 				PriteTra.Processes.UI.OpenFormProcess.Run(visit.MedicalExamination, true, "doctor_examination", null);
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
 			}
-			Assert.Equal(2, visit.VisitLocation.Value);
+			return visit;
 		}
 
 		// Посещение › Добавить посещение in a case whose visit and examination the server made for an entry (both new) opens the
@@ -343,7 +369,38 @@ namespace Client.Tests
 		[Fact]
 		public void TheExaminationFormsSaveOfACopyStoresTheVisit()
 		{
-			var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Посещенов"));
+			var stored = AddedVisit("Посещенов", (visit, examination) => Assert.False(visit.IsNew));
+			var visits = new Query(VISIT._Entity, new Criterion(VISIT.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run();
+			Assert.Equal(2, Assert.Single(visits.Cast<VISIT>()).VisitLocation.Value);
+		}
+
+		// Посещение › Исход after Добавить посещение: the outcome is made on a copy of the form's examination and given to its
+		// visit (AddOutcome); the outcome's OK stores it, Сохранить the examination: the visit is linked to its outcome.
+		[Fact]
+		public void TheOutcomeAfterAnAddedVisitIsLinkedToTheVisit()
+		{
+			var stored = AddedVisit("Исходов", (visit, examination) =>
+			{
+				var operationRes = (MEDICAL_EXAMINATION)examination.Clone();
+				var outcome = (OUTCOME_OF_INSPECTION)operationRes.Apartment.GetInstance(OUTCOM_OF_INSPECTION._Entity, true);
+				outcome.AmbulanceEvent = operationRes.AmbulanceEvent;
+				operationRes.AmbulanceEvent.AmbulanceRecords.Add(outcome);
+				operationRes.DoctorVisit.OutcomeRecord = outcome;
+				PriteTra.Processes.SaveProcess.Create(outcome).Run();
+				PriteTra.Processes.SaveProcess.Create(examination).Run();
+			});
+			var visits = new Query(VISIT._Entity, new Criterion(VISIT.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run();
+			Assert.NotNull(Assert.Single(visits.Cast<VISIT>()).OutcomeRecord);
+		}
+
+		/// <summary>
+		/// The stored case of a new patient's entry, whose visit and examination the server made for the entry (both new),
+		/// after the examination form of Посещение › Добавить посещение stored its copy of the examination, the visit's
+		/// place given; then the doctor's further steps (the client reaches the server through copies).
+		/// </summary>
+		private AMBULANCE_EVENT AddedVisit(string lastName, Action<AMBULANCE_DOCTOR_INSPECTION, MEDICAL_EXAMINATION_MAIN> then)
+		{
+			var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = lastName));
 			var stored = AkuzModuleTests.Saved<AMBULANCE_EVENT>("AKUZ.DISEASE_EVENT", e => e.AmbulanceCard = card);
 			var booked = AkuzModuleTests.Saved<ENTRY_TO_DOCTOR_INSPECTION>(ENTRY_TO_DOCTOR_INSPECTION._Entity, e => { e.AmbulanceEvent = stored; e.Resource = db.Post; });
 			using (var window = new AkuzModuleTests.TestMainForm("DoctorClientModule"))
@@ -362,11 +419,10 @@ namespace Client.Tests
 				copy.DoctorVisit.VisitLocation.Value = 2;
 				PriteTra.Processes.SaveProcess.Create(copy).Run();
 				copy.AcceptSavedChanges();
+				then(visit, examination);
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
-				Assert.False(visit.IsNew);
 			}
-			var visits = new Query(VISIT._Entity, new Criterion(VISIT.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run();
-			Assert.Equal(2, Assert.Single(visits.Cast<VISIT>()).VisitLocation.Value);
+			return stored;
 		}
 
 		// The doctor types the diagnosis "J06.9" into the outcome form's MKB box: each key's KeyUp reads the text back

@@ -327,6 +327,9 @@ namespace AKUZ.Client
 			header.Dock = DockStyle.Top;
 			header.Height = 170;
 			AddedFormLayout.AddRow(header, "Дата осмотра", this.RouteDateDateBox);
+			this.TimeDateBox.ButtonVisible = false;
+			this.TimeDateBox.DateTimeFormat = "HH:mm";
+			this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			AddedFormLayout.AddRow(header, "Время", this.TimeDateBox);
 			AddedFormLayout.AddRow(header, "Врач", this.PostLinkBox);
 			AddedFormLayout.AddRow(header, "Вид осмотра", this.ExaminationTypeComboBox);
