@@ -588,6 +588,7 @@ namespace AKUZ.Client
 			if (LocalConfiguration.LpuSettings.Region == (int)RegionCode.RostovRegion)
 			{
 				MovResListView.Attributes.Add(new Path(new StepAs(MOVEMENT_RESULT._Entity), OUTCOME_OF_INSPECTION.sipMes, MES.siaCode));
+				MovResListView.Columns.Add("МЭС", 110);
 			}
 			MovResListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(
 				new Path(new StepAs(MOVEMENT_RESULT._Entity), MOVEMENT_RESULT.siaDatIn), false).Add(

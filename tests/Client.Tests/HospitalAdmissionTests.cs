@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AKUZ.Entities;
@@ -198,6 +199,40 @@ namespace Client.Tests
 					shown.Add(list.Columns[i].Text + ": " + (i < list.Items[0].SubItems.Count ? list.Items[0].SubItems[i].Text : ""));
 				Assert.Equal(new[] { "Отделение: Терапевтическое отделение", "Профиль койки: Терапевтические", "Поступил: 16.12.2026",
 					"Тип поступления: 0", "Выбыл: 17.12.2026", "Исход: 3" }, shown);
+			});
+		}
+
+		// The chart's other lists show each value under its own header: «Результаты движения» a discharge's dates in and
+		// out, division and МКБ; the examinations', services' and referrals' lists as many headers as values.
+		[Fact]
+		public void TheChartsListsShowEachValueUnderItsOwnHeader()
+		{
+			Shown(new AKUZ.Client.MainHospitalForm(), chart =>
+			{
+				var result = (MOVEMENT_RESULT)chart.Apartment.GetInstance(MOVEMENT_RESULT._Entity, true);
+				result.DatIn.Value = new System.DateTime(2026, 12, 15);
+				result.DatOut.Value = new System.DateTime(2026, 12, 17);
+				result.Division = (DIVISION)chart.Apartment.GetInstance(DIVISION._Entity, true);
+				result.Division.Name.Value = "Кардиологическое отделение";
+				result.MKBCode.Value = "I20.0";
+				chart.MovementResults.Add(result);
+			}, (form, chart) =>
+			{
+				var results = (ListView)form.Controls.Find("MovResListView", true)[0];
+				var shown = new List<string>();
+				for (var i = 0; i < results.Columns.Count; i++)
+					shown.Add(results.Columns[i].Text + ": " + (i < results.Items[0].SubItems.Count ? results.Items[0].SubItems[i].Text : ""));
+				Assert.Equal(new[] { "Поступил: 15.12.2026", "Выбыл: 17.12.2026", "Отделение: Кардиологическое отделение", "МКБ: I20.0" }, shown);
+
+				var headers = new List<string>();
+				foreach (var name in new[] { "VisitListView", "HospitalRecordsView", "RouteToSpecListView", "RouteToResVcLibListView" })
+				{
+					var list = (PriteTra.UI.DbcListView)form.Controls.Find(name, true)[0];
+					Assert.Equal(list.Attributes.Count, list.Columns.Count);
+					headers.Add(string.Join(" | ", list.Columns.Cast<ColumnHeader>().Select(c => c.Text)));
+				}
+				Assert.Equal(new[] { "Врач | Дата | МКБ | Диагноз", "Дата | Тип данных | Отделение | Врач | Вид оплаты",
+					"Дата | Дата записи | Специальность", "Дата | Дата записи | Исследование | Результат" }, headers);
 			});
 		}
 

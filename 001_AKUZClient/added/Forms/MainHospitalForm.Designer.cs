@@ -158,7 +158,6 @@ namespace AKUZ.Client
 			this.columnHeader56 = new System.Windows.Forms.ColumnHeader();
 			this.columnHeader45 = new System.Windows.Forms.ColumnHeader();
 			this.columnHeader57 = new System.Windows.Forms.ColumnHeader();
-			this.columnHeader58 = new System.Windows.Forms.ColumnHeader();
 			this.RouteToResVcLibListView = new PriteTra.UI.VCLibListView();
 			this.routeToResTabPage = new System.Windows.Forms.TabPage();
 			this.tabControl5 = new System.Windows.Forms.TabControl();
@@ -176,6 +175,8 @@ namespace AKUZ.Client
 			this.MovResContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.columnHeader48 = new System.Windows.Forms.ColumnHeader();
 			this.columnHeader49 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader54 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader55 = new System.Windows.Forms.ColumnHeader();
 			this.MovResListView = new PriteTra.UI.VCLibListView();
 			this.groupBox11 = new System.Windows.Forms.GroupBox();
 			this.columnHeader39 = new System.Windows.Forms.ColumnHeader();
@@ -1290,16 +1291,6 @@ namespace AKUZ.Client
 			this.columnHeader11.Text = "Диагноз";
 			this.columnHeader11.Width = 110;
 			// 
-			// columnHeader73
-			// 
-			this.columnHeader73.Text = "Вид";
-			this.columnHeader73.Width = 110;
-			// 
-			// columnHeader74
-			// 
-			this.columnHeader74.Text = "Отделение";
-			this.columnHeader74.Width = 110;
-			// 
 			// VisitListView
 			// 
 			this.VisitListView.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
@@ -1317,9 +1308,7 @@ namespace AKUZ.Client
 				this.columnHeader7,
 				this.columnHeader8,
 				this.columnHeader10,
-				this.columnHeader11,
-				this.columnHeader73,
-				this.columnHeader74});
+				this.columnHeader11});
 			this.VisitListView.OnEdited += new System.EventHandler(this.VisitListView_OnEdited);
 			this.VisitListView.OnAdd += new PriteTra.UI.DbcListViewCancelEventHandler(this.VisitListView_OnAdd);
 			this.VisitListView.OnOpen += new PriteTra.UI.DbcListViewCancelEventHandler(this.VisitListView_OnOpen);
@@ -1351,18 +1340,23 @@ namespace AKUZ.Client
 			// 
 			// columnHeader31
 			// 
-			this.columnHeader31.Text = "Описание";
+			this.columnHeader31.Text = "Тип данных";
 			this.columnHeader31.Width = 110;
 			// 
 			// columnHeader32
 			// 
-			this.columnHeader32.Text = "Услуга";
+			this.columnHeader32.Text = "Отделение";
 			this.columnHeader32.Width = 110;
 			// 
 			// columnHeader33
 			// 
 			this.columnHeader33.Text = "Врач";
 			this.columnHeader33.Width = 110;
+			// 
+			// columnHeader73
+			// 
+			this.columnHeader73.Text = "Вид оплаты";
+			this.columnHeader73.Width = 110;
 			// 
 			// HospitalRecordsView
 			// 
@@ -1379,7 +1373,8 @@ namespace AKUZ.Client
 				this.columnHeader30,
 				this.columnHeader31,
 				this.columnHeader32,
-				this.columnHeader33});
+				this.columnHeader33,
+				this.columnHeader73});
 			this.HospitalRecordsView.OnDel += new PriteTra.UI.DbcListViewCancelEventHandler(this.HospitalRecordsView_OnDel);
 			// 
 			// groupBox1
@@ -1474,6 +1469,11 @@ namespace AKUZ.Client
 			this.columnHeader43.Text = "Дата";
 			this.columnHeader43.Width = 110;
 			// 
+			// columnHeader74
+			// 
+			this.columnHeader74.Text = "Дата записи";
+			this.columnHeader74.Width = 110;
+			// 
 			// columnHeader44
 			// 
 			this.columnHeader44.Text = "Специальность";
@@ -1492,6 +1492,7 @@ namespace AKUZ.Client
 			this.RouteToSpecListView.View = System.Windows.Forms.View.Details;
 			this.RouteToSpecListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
 				this.columnHeader43,
+				this.columnHeader74,
 				this.columnHeader44});
 			this.RouteToSpecListView.OnDel += new PriteTra.UI.DbcListViewCancelEventHandler(this.RouteListView_OnDel);
 			// 
@@ -1525,11 +1526,6 @@ namespace AKUZ.Client
 			this.columnHeader57.Text = "Результат";
 			this.columnHeader57.Width = 110;
 			// 
-			// columnHeader58
-			// 
-			this.columnHeader58.Text = "Врач";
-			this.columnHeader58.Width = 110;
-			// 
 			// RouteToResVcLibListView
 			// 
 			this.RouteToResVcLibListView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1545,8 +1541,7 @@ namespace AKUZ.Client
 				this.columnHeader50,
 				this.columnHeader56,
 				this.columnHeader45,
-				this.columnHeader57,
-				this.columnHeader58});
+				this.columnHeader57});
 			this.RouteToResVcLibListView.OnDel += new PriteTra.UI.DbcListViewCancelEventHandler(this.RouteToResVcLibListView_OnDel);
 			// 
 			// routeToResTabPage
@@ -1671,13 +1666,23 @@ namespace AKUZ.Client
 			// 
 			// columnHeader48
 			// 
-			this.columnHeader48.Text = "Период";
+			this.columnHeader48.Text = "Поступил";
 			this.columnHeader48.Width = 110;
 			// 
 			// columnHeader49
 			// 
-			this.columnHeader49.Text = "Исход";
+			this.columnHeader49.Text = "Выбыл";
 			this.columnHeader49.Width = 110;
+			// 
+			// columnHeader54
+			// 
+			this.columnHeader54.Text = "Отделение";
+			this.columnHeader54.Width = 110;
+			// 
+			// columnHeader55
+			// 
+			this.columnHeader55.Text = "МКБ";
+			this.columnHeader55.Width = 110;
 			// 
 			// MovResListView
 			// 
@@ -1692,7 +1697,9 @@ namespace AKUZ.Client
 			this.MovResListView.View = System.Windows.Forms.View.Details;
 			this.MovResListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
 				this.columnHeader48,
-				this.columnHeader49});
+				this.columnHeader49,
+				this.columnHeader54,
+				this.columnHeader55});
 			this.MovResListView.ContextMenuStrip = this.MovResContextMenuStrip;
 			this.MovResListView.OnAdd += new PriteTra.UI.DbcListViewCancelEventHandler(this.MovResListView_OnAdd);
 			// 
