@@ -596,6 +596,24 @@ namespace Server.Tests
 			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_movement WHERE movementid = @p0", chart.PrimaryKey));
 		}
 
+		// A division card read on the client gives as its chart the chart of its own apartment (a link to an entity others
+		// derive from is read by a query through the server): the discharge that the chart's «Движение» forms from the card
+		// goes to the chart the form shows, and «Результаты движения» lists it at the discharge's OK.
+		[Fact]
+		public void ADivisionCardsChartIsTheChartOfItsApartment()
+		{
+			var a = new Apartment();
+			var stored = Saved<MOVEMENTS_DIVISION_CARD>(a, MOVEMENTS_DIVISION_CARD._Entity,
+				c => c.Movement = Saved<MEDICALCARD_REGISTRATION>(a, MEDICALCARD_REGISTRATION._Entity,
+					m => m.EmergencyEvent = Saved<EMERGENCY_EVENT>(a, EMERGENCY_EVENT._Entity, e => e.NumberIB.Value = 3)));
+
+			var apartment = new Apartment();
+			var chart = apartment.GetInstance(MEDICALCARD_REGISTRATION._Entity, stored.Movement.PrimaryKey);
+			var card = (MOVEMENTS_DIVISION_CARD)apartment.GetInstance(MOVEMENTS_DIVISION_CARD._Entity, stored.PrimaryKey);
+
+			Assert.Same(chart, card.Movement);
+		}
+
 		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject
 		{
 			var o = (T)apartment.GetInstance(entity, true);

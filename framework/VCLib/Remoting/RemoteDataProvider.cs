@@ -119,11 +119,19 @@ namespace VCLib.Remoting
 			return client.Run(process)[process];
 		}
 
+		/// <summary>
+		/// Runs the query on the server; with the query's Apartment its objects come back as the instances of that
+		/// apartment (a link read through a query, to an entity others derive from, is the apartment's object), filled
+		/// as the local provider fills them (a field changed here keeps its value).
+		/// </summary>
 		public QueryResult Run(Query query)
 		{
 			var apartment = query.Apartment;
 			var result = client.Service.Query(query, client.CallContext);
-			return new QueryResult(result);
+			if (apartment == null)
+				return new QueryResult(result);
+			var merged = new Dictionary<BaseObject, BaseObject>(new BaseObject.ReferenceComparer());
+			return new QueryResult(result.Select(o => Take(o, apartment, true, merged)).ToList());
 		}
 	}
 }
