@@ -378,6 +378,17 @@ namespace AKUZ.Entities
 		}
 		#endregion
 
+		#region Choices
+		// The pay type's bits that the registers (PayType & 1: ОМС) and ServiceCostAdministrationForm read.
+		public static class _PayType
+		{
+			public const int _1 = 1; // ОМС
+			public const int _2 = 2; // средства граждан
+			public const int _4 = 4; // по договору с организацией
+			public const int _8 = 8; // ДМС
+		}
+		#endregion
+
 		#region Static object instances retrieving methods
 		public static MEDICAL_SERVICE GetInstance(bool isNew = true, Apartment apartment = null)
 		{

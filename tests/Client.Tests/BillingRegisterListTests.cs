@@ -165,6 +165,21 @@ namespace Client.Tests
 			}
 		}
 
+		// Справочники › «Медицинские услуги МО» › the service's form (ResearchForm binds this box so) offers the pay type ОМС
+		// (bit 1), by which register 73 bills a visit's service records; the box listed no code.
+		[Fact]
+		public void TheServicesFormOffersThePayTypeOMS()
+		{
+			var service = new Apartment().GetInstance("AKUZ.PROCEDURE", true);
+			using (var box = new DbcBitCheckedListBox())
+			{
+				box.SetDataPath(MEDICAL_SERVICE.sichPayType);
+				box.DataObject = service;
+				box.RefreshData();
+				Assert.Contains(1, box.Items.Cast<DbcComboBoxItem>().Select(i => Convert.ToInt32(i.Object)));
+			}
+		}
+
 		/// <summary>
 		/// The server as the client reaches it: the process goes there as a copy (so the client's objects stay as they
 		/// were); the register's forming is the server's CreateSchetReestrProcessHandler, whose store of the register
