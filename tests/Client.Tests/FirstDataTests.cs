@@ -230,6 +230,19 @@ namespace Client.Tests
 			Assert.Same(postForm, table.Parent);
 		}
 
+		// Issue 48: the time boxes of the forms of a written designer half («Время с/по», «Время начала/окончания»,
+		// «Время получения травмы», «Время регистрации») show and take the time as HH:mm, as the shipped designers' do.
+		[Fact]
+		public void TheWrittenDesignersTimeBoxesShowAndTakeTheTime()
+		{
+			var boxes = new[] { "TimeDateBox", "TimeToDateBox", "BeginTimeDateBox", "EndTimeDateBox", "TravmaTimeBox", "RegistrationTimeBox" };
+			var found = new Control[] { new AKUZ.Client.DiagnosticsResultForm(), new AKUZ.Client.PersonalGlucometrForm(), new AKUZ.Client.PrepareDataHospitalisationForm(), new AKUZ.Client.SurgicalOperationFormNew(), new AKUZ.Client.MedicalcardRegistrationForm() }
+				.SelectMany(form => boxes.Select(name => form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)).Where(f => f != null)
+					.Select(f => new { Name = form.GetType().Name + "." + f.Name, Box = (VCLibDateBox)f.GetValue(form) })).ToList();
+			Assert.Equal(8, found.Count);
+			Assert.Empty(found.Where(f => f.Box.DateTimeFormat != "HH:mm" || f.Box.InputDateFormat != VCLibDateBox.InputFormat.DateTime).Select(f => f.Name));
+		}
+
 		private static System.Collections.Generic.IEnumerable<Control> All(Control control)
 		{
 			return new[] { control }.Concat(control.Controls.OfType<Control>().SelectMany(All));

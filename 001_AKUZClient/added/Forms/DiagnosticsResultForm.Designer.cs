@@ -159,7 +159,13 @@ namespace AKUZ.Client
 			this.SuspendLayout();
 
 			AddedFormLayout.AddRow(this.LayoutTable, "Дата исполнения", this.ExecuteDateDateBox);
+			this.TimeDateBox.ButtonVisible = false;
+			this.TimeDateBox.DateTimeFormat = "HH:mm";
+			this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			AddedFormLayout.AddRow(this.LayoutTable, "Время с", this.TimeDateBox);
+			this.TimeToDateBox.ButtonVisible = false;
+			this.TimeToDateBox.DateTimeFormat = "HH:mm";
+			this.TimeToDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			AddedFormLayout.AddRow(this.LayoutTable, "Время по", this.TimeToDateBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "Исследование", this.ResearchLinkBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "Исполнитель", this.ResearcherLinkBox);

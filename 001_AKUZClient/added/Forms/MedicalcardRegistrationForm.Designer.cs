@@ -409,6 +409,9 @@ namespace AKUZ.Client
 			// 
 			// RegistrationTimeBox
 			// 
+			this.RegistrationTimeBox.ButtonVisible = false;
+			this.RegistrationTimeBox.DateTimeFormat = "HH:mm";
+			this.RegistrationTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			this.RegistrationTimeBox.Location = new System.Drawing.Point(460, 45);
 			this.RegistrationTimeBox.Name = "RegistrationTimeBox";
 			this.RegistrationTimeBox.Size = new System.Drawing.Size(150, 20);

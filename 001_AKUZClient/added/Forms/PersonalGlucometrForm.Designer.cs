@@ -73,8 +73,14 @@ namespace AKUZ.Client
 			AddedFormLayout.AddRow(this.tabPage1LayoutTable, "Серийный номер", this.deviceSerialDbcTextBox);
 			AddedFormLayout.AddRow(this.tabPage1LayoutTable, "Тип устройства", this.DeviceTypeDbcComboBox);
 			AddedFormLayout.AddRow(this.tabPage1LayoutTable, "Дата начала", this.DateBeginVCLibDateBox);
+			this.BeginTimeDateBox.ButtonVisible = false;
+			this.BeginTimeDateBox.DateTimeFormat = "HH:mm";
+			this.BeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			AddedFormLayout.AddRow(this.tabPage1LayoutTable, "Время начала", this.BeginTimeDateBox);
 			AddedFormLayout.AddRow(this.tabPage1LayoutTable, "Дата окончания", this.DateEndVCLibDateBox);
+			this.EndTimeDateBox.ButtonVisible = false;
+			this.EndTimeDateBox.DateTimeFormat = "HH:mm";
+			this.EndTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			AddedFormLayout.AddRow(this.tabPage1LayoutTable, "Время окончания", this.EndTimeDateBox);
 			AddedFormLayout.AddRow(this.tabPage1LayoutTable, "Количество измерений", this.MetricsCountAKUZNumBox);
 			AddedFormLayout.AddRow(this.tabPage1LayoutTable, "Измерений в сутки", this.MeasurementsCountNumBox);

@@ -575,6 +575,9 @@ namespace AKUZ.Client
 			AddedFormLayout.AddRow(this.tabPage2LayoutTable, "Образование", this.EducationComboBox);
 			AddedFormLayout.AddRow(this.tabPage2LayoutTable, "Семейное положение", this.MaritalstatusComboBox);
 			AddedFormLayout.AddRow(this.tabPage4LayoutTable, "Дата получения травмы", this.TravmaDateBox);
+			this.TravmaTimeBox.ButtonVisible = false;
+			this.TravmaTimeBox.DateTimeFormat = "HH:mm";
+			this.TravmaTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			AddedFormLayout.AddRow(this.tabPage4LayoutTable, "Время получения травмы", this.TravmaTimeBox);
 			AddedFormLayout.AddRow(this.tabPage4LayoutTable, "Вид травмы", this.TraumaTypeComboBox);
 			AddedFormLayout.AddRow(this.tabPage4LayoutTable, "Дополнительно о несчастном случае", this.MoreAccidentsTextBox);

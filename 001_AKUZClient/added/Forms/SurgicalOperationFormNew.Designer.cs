@@ -228,8 +228,14 @@ namespace AKUZ.Client
             AddedFormLayout.AddRow(this.formLayoutTable, "Тип операции", this.TypeOperationDbcComboBoxTbl);
             this.label6.Name = "label6";
             this.EndTimeDateBox.Name = "EndTimeDateBox";
+            this.EndTimeDateBox.ButtonVisible = false;
+            this.EndTimeDateBox.DateTimeFormat = "HH:mm";
+            this.EndTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             AddedFormLayout.AddRow(this.formLayoutTable, "Время окончания", this.EndTimeDateBox);
             this.BeginTimeDateBox.Name = "BeginTimeDateBox";
+            this.BeginTimeDateBox.ButtonVisible = false;
+            this.BeginTimeDateBox.DateTimeFormat = "HH:mm";
+            this.BeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             AddedFormLayout.AddRow(this.formLayoutTable, "Время начала", this.BeginTimeDateBox);
             this.DiagnosisTextBox.Name = "DiagnosisTextBox";
             AddedFormLayout.AddRow(this.formLayoutTable, "Диагноз", this.DiagnosisTextBox);
