@@ -170,7 +170,8 @@ namespace Client.Tests
 				window.Watch.Messages.Clear();
 
 				// a referral of today, which the list shows, hospitalised with no admission time typed: the list is read
-				// again at the OK and leaves it out, and its chart is admitted at the OK
+				// again at the OK and leaves it out, and its chart is admitted at the OK that stores it, not at an OK
+				// refused minutes before
 				var urgent = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => { c.CardLpu = db.Own; c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Срочнов"); });
 				var second = AkuzModuleTests.Saved<HOSPITALIZATION_REFERRAL>(HOSPITALIZATION_REFERRAL._Entity, r =>
 				{
@@ -190,6 +191,8 @@ namespace Client.Tests
 				{
 					var form = dialog.Controls.OfType<AKUZ.Client.MedicalCardForm>().Single();
 					var ev = (EMERGENCY_EVENT)((PriteTra.UI.Common.IForm)form).Data;
+					((IButtonControl)dialog.AcceptButton).PerformClick();
+					PriteTra.Common.LocalConfiguration.ServerTimeOffset = TimeSpan.FromMinutes(5);
 					ev.EventPerpose = perpose.GetTheSame<VCLib.Entities.ENUMS>(ev.Apartment);
 					((IButtonControl)dialog.AcceptButton).PerformClick();
 				});
@@ -198,9 +201,10 @@ namespace Client.Tests
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new ServerProcessor();
 				AkuzModuleTests.Click(arm, typeof(AKUZ.Client.HospitalizeWithoutExaminationAction));
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+				PriteTra.Common.LocalConfiguration.ServerTimeOffset = TimeSpan.Zero;
 				Assert.False(listed());
 				var admitted = ((EMERGENCY_EVENT)second.GetTheSame(new Apartment()).GetAttribute(HOSPITALIZATION_REFERRAL.sipEmergencyEvent)).MedicalcardRegistration.MovementTimeDate.Value;
-				Assert.InRange(admitted, at.AddMinutes(-1), LocalConfiguration.GetDateTime());
+				Assert.InRange(admitted, at.AddMinutes(4), LocalConfiguration.GetDateTime().AddMinutes(5));
 			}
 			ServerProcessor.Unregister(numbers);
 			var stored = (EMERGENCY_EVENT)new Query(EMERGENCY_EVENT._Entity, new Criterion(EVENT_BASE.sipAmbulanceCard, new BaseObjectOperand(card))).Run()[0];

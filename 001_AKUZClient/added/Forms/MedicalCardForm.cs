@@ -41,7 +41,8 @@ namespace AKUZ.Client
 		/// the case searches make it (FastFirstStepForm, FirstStepForm), admitted at DeliveryDate or, left empty, at the
 		/// minute of the OK (as FirstStepForm gives the case and its movement): the callers that open a new case here
 		/// (CreateHospitalisation, the admission's express hospitalisation) make none, and CreateHospitalisation reads its
-		/// date for the referral. The chart takes the case's values at each OK, so an OK that was refused leaves none behind.
+		/// date for the referral. The chart takes the case's values at each OK, and a refused OK takes back the minute it
+		/// gave (DoSave), so an OK that was refused leaves none behind.
 		/// </summary>
 		protected override bool BeforeValidate()
 		{
@@ -70,6 +71,17 @@ namespace AKUZ.Client
 				ev.MedicalcardRegistration = reg;
 			}
 			return base.BeforeValidate();
+		}
+
+		public override bool DoSave()
+		{
+			var ev = DataObject as AKUZ.Entities.EMERGENCY_EVENT;
+			var unset = ev != null && ev.IsNew && ev.DeliveryDate.IsNull;
+			if (base.DoSave())
+				return true;
+			if (unset)
+				ev.DeliveryDate.SetNull();
+			return false;
 		}
 	}
 }
