@@ -63,8 +63,9 @@ namespace AKUZ.Client
         /// <summary>
         /// Takes the selected incoming patient into the workspace's division: a new division card of the case, from
         /// now (admitted from the reception, or transferred from the selected card of another division, whose
-        /// diagnosis it carries on), opens in the workspace's division card form (MovementsDivisionCardForm), as a
-        /// double click on a card sent to the division does (PatientsInReanimationOfDivisionPattern); OK stores it.
+        /// bed profile sent to (StructureBedTo) and diagnosis it carries on), opens in the workspace's division card
+        /// form (MovementsDivisionCardForm), as a double click on a card sent to the division does
+        /// (PatientsInReanimationOfDivisionPattern); OK stores it.
         /// </summary>
         public override void Action()
         {
@@ -84,6 +85,7 @@ namespace AKUZ.Client
                 card.MovementTypeIn.Value = 2;
                 card.DivisionFrom = previous.Division;
                 card.PreviusMovementDivisionCard = previous;
+                card.StructureBed = previous.StructureBedTo;
                 if (!previous.Mkb.IsEmpty)
                 {
                     card.Mkb.Value = previous.Mkb.Value;

@@ -84,6 +84,87 @@ namespace Client.Tests
 			Assert.Equal(stored.PrimaryKey, stored.ListOfDestination.AmbulanceEvent.PrimaryKey);
 		}
 
+		// «Поступающие пациенты» lists the patients admitted into the division today and yesterday (a chart with no
+		// division card yet).
+		[Fact]
+		public void PatientsAdmittedTodayAndYesterdayAreIncoming()
+		{
+			using (var window = new AkuzModuleTests.TestMainForm("HospitalARMSClientModule"))
+			{
+				window.Show();
+				// a new chart takes its defaults from the lists' holder, which the window runs
+				var today = Admitted(46, LocalConfiguration.GetDateTime().Date);
+				var yesterday = Admitted(47, LocalConfiguration.GetDateTime().Date.AddDays(-1));
+				var pattern = Incoming();
+				var listed = pattern.NetGrid.Rows.Cast<VCLib.WinForms.Controls.NetGrid.iGRow>().Select(r => r.Tag).OfType<MOVEMENT>().Select(m => m.PrimaryKey).ToList();
+				Assert.Contains(today.PrimaryKey, listed);
+				Assert.Contains(yesterday.PrimaryKey, listed);
+				pattern.ARMMainForm.Dispose();
+			}
+		}
+
+		// «Поступающие пациенты» › a transfer row (a card of the case sent to this division today) › double click
+		// (TakePatientInDivisionAction), OK: the new card is on the bed profile the transfer sends the patient to.
+		[Fact]
+		public void APatientTakenFromATransferIsOnItsBedProfile()
+		{
+			// the card's form reads the settings of the post's institution
+			AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; });
+			MOVEMENTS_DIVISION_CARD transfer, taken = null;
+			using (var window = new AkuzModuleTests.TestMainForm("HospitalARMSClientModule", new[] { typeof(LpuSettingsHolder) }))
+			{
+				window.Show();
+				var chart = Admitted(48, LocalConfiguration.GetDateTime().Date.AddDays(-3));
+				transfer = AkuzModuleTests.Saved<MOVEMENTS_DIVISION_CARD>(MOVEMENTS_DIVISION_CARD._Entity, d =>
+				{
+					d.Movement = chart;
+					d.AmbulanceEvent = chart.EmergencyEvent;
+					d.Division = db.Post.Division;
+					d.DateIn.Value = d.RealDateIn.Value = chart.MovementDate.Value;
+					d.DateOut.Value = LocalConfiguration.GetDateTime().Date;
+					d.MovementTypeOut.Value = MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.OtdelenieReanimationGV;
+					d.DivisionTo = db.Post.Division;
+					d.StructureBedTo = AkuzModuleTests.Saved<STRUCTURE_BED>(STRUCTURE_BED._Entity, b => b.Name.Value = "Кардиологические");
+				});
+				var pattern = (AKUZ.Client.IncomingPatientInDivisionPattern)Incoming();
+				// the transfer's row chosen (the list's row of the card)
+				pattern.SelectedObject = new Apartment().GetInstance(MOVEMENTS_DIVISION_CARD._Entity, transfer.PrimaryKey);
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					taken = (MOVEMENTS_DIVISION_CARD)((PriteTra.UI.Common.IForm)dialog.Controls.OfType<Control>().Single(c => c is PriteTra.UI.Common.IForm)).Data;
+					dialog.GetType().GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
+				});
+				pattern.ListView1_DoubleClick(pattern.NetGrid, EventArgs.Empty);
+				pattern.ARMMainForm.Dispose();
+			}
+			Assert.Equal(transfer.StructureBedTo.PrimaryKey, ((MOVEMENTS_DIVISION_CARD)new Apartment().GetInstance(MOVEMENTS_DIVISION_CARD._Entity, taken.PrimaryKey)).StructureBed?.PrimaryKey);
+		}
+
+		/// <summary>
+		/// A patient's case and its chart, admitted into the user's division on the day, as the server stores them.
+		/// </summary>
+		private MEDICALCARD_REGISTRATION Admitted(int chartNumber, DateTime day)
+		{
+			var ambulanceCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.FIO.Value = "Поступающев Иван"; p.Birthday.Value = new DateTime(1960, 1, 1); }));
+			var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => { e.AmbulanceCard = ambulanceCard; e.EventDate.Value = day; });
+			return AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = chartNumber; m.EmergencyEvent = stay; m.Division = db.Post.Division; m.MovementDate.Value = day; });
+		}
+
+		/// <summary>
+		/// The nurse's workspace on its tab «Поступающие пациенты» (with its action «Принять пациента», which a row's double
+		/// click runs), at the user's post and division, today: the tab's list.
+		/// </summary>
+		private AKUZ.Client.MainPattern Incoming()
+		{
+			var tab = new AKUZ.Client.PatternARM("Поступающие пациенты", typeof(AKUZ.Client.IncomingPatientInDivisionPattern));
+			tab.Add(new AKUZ.Client.ActionGroupARM("Действия") { new AKUZ.Client.ActionARM(typeof(AKUZ.Client.TakePatientInDivisionAction)) });
+			var arm = new AKUZ.Client.ARMMainForm("АРМ \"Сестринский пост\"", new List<AKUZ.Client.PatternARM> { tab }, tab.Type.Name, "DivisionNurseWorkSpace") { Context = "DivisionNurseWorkSpace" };
+			arm.ArmData = new Dictionary<string, object> { { "CurrentDate", LocalConfiguration.GetDateTime().Date }, { "CurrentPost", db.Post }, { "CurrentDivision", db.Post.Division } };
+			var button = arm.Controls.Find(tab.Type.Name, true).OfType<Button>().Single();
+			typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+			return arm.SelectPattern;
+		}
+
 		/// <summary>
 		/// A patient lying in the user's division: the case, its chart and the chart's division card, as the server stores them.
 		/// </summary>

@@ -132,7 +132,7 @@ namespace AKUZ.Client
             Criteria root = new Criteria();
             root.Add(new Criterion(new Path(MOVEMENT.sipDivision), new BaseObjectOperand((DIVISION)GetArmAttribute("CurrentDivision"))));
             root.Add(new Criterion(new Path(MOVEMENT.siaMedCardNumber), new ConstOperand(), true));
-            Criteria dateCriterias = new Criteria(ConditionType.And);
+            Criteria dateCriterias = new Criteria(ConditionType.Or);
             dateCriterias.Add(new Criterion(new Path(MOVEMENT.siaMovementDate), new ConstOperand(((DateTime)GetArmAttribute("CurrentDate")).Date.AddDays(-1)), CriterionOperator.Equal));
             dateCriterias.Add(new Criterion(new Path(MOVEMENT.siaMovementDate), new ConstOperand(((DateTime)GetArmAttribute("CurrentDate")).Date), CriterionOperator.GreaterOrEqual));
             root.Add(dateCriterias);
