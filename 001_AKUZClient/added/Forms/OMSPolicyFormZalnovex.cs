@@ -49,10 +49,13 @@ namespace AKUZ.Client
 			// EXT 1 shows the Spterr box, any other EXT the Sptf box (the one InternalValidate requires).
 			OMS_POLICY policy = (OMS_POLICY)DataObjectAtPath;
 			if (!policy.EXT.IsNull)
-			{
-				TerrLinkBox.Visible = policy.EXT.Value == OMS_POLICY._EXT._1;
-				TfLinkBox.Visible = !TerrLinkBox.Visible;
-			}
+				ShowTerritoryBox(policy);
+		}
+
+		private void ShowTerritoryBox(OMS_POLICY policy)
+		{
+			TerrLinkBox.Visible = !policy.EXT.IsNull && policy.EXT.Value == OMS_POLICY._EXT._1;
+			TfLinkBox.Visible = !TerrLinkBox.Visible;
 		}
 
 		/// <summary>
@@ -66,8 +69,7 @@ namespace AKUZ.Client
 			policy.Sptf = null;
 			TerrLinkBox.RefreshData();
 			TfLinkBox.RefreshData();
-			TerrLinkBox.Visible = !policy.EXT.IsNull && policy.EXT.Value == OMS_POLICY._EXT._1;
-			TfLinkBox.Visible = !TerrLinkBox.Visible;
+			ShowTerritoryBox(policy);
 		}
 
 		private void InitializeComponent()
