@@ -191,7 +191,7 @@ namespace AKUZ.Client
         [Browsable(false)]
         public Path DataPath
         {
-            get { return this._dc.DataPath; }
+            get { return this.dataPath; }
         }
 
         [DefaultValue(false)]

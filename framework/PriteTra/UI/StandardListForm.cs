@@ -694,13 +694,49 @@ namespace PriteTra.UI
 				createMenu.Show(toolStrip, createButton.Bounds.Left, createButton.Bounds.Bottom);
 				return;
 			}
+			// Otherwise the entity or those of its derived entities that the components give «Новый» in the list's context
+			// («Медицинские услуги МО»: the kinds of service, not the base one), a choice when there are several.
+			var entities = CreatableEntities();
+			if (entities.Count > 1)
+			{
+				createMenu.Items.Clear();
+				foreach (var description in entities)
+				{
+					var name = description.Name;
+					createMenu.Items.Add(description.Description ?? name, null, (s, e) => CreateObject(name));
+				}
+				createMenu.Show(toolStrip, createButton.Bounds.Left, createButton.Bounds.Bottom);
+				return;
+			}
+			CreateObject(entities.Count == 1 ? entities[0].Name : ListParams.Entity);
+		}
+
+		/// <summary>The list's entity and its derived entities whose object the loaded components give «Новый» in the list's context.</summary>
+		private List<IObjectDescription> CreatableEntities()
+		{
+			var processor = PriteTra.Client.ClientModules.ClientModulesProcessor.Current;
+			var own = BaseObject.GetObjectDescription(ListParams.Entity);
+			if (processor == null || own == null)
+				return new List<IObjectDescription>();
+			return new[] { own }.Concat(own.OwnerSet.GetDerivedDescriptions(own, true)).Where(description =>
+			{
+				var commands = new CommandCollection();
+				var sample = BaseObject.GetInstance(description.Name, true);
+				foreach (var provider in processor.Components.OfType<ICommandsProvider>())
+					provider.DefineCommands(commands, sample, ListParams.Context, CommandsRequestType.ContextMenu);
+				return commands.ContainsName(BaseObject.NewObjectCommandName);
+			}).ToList();
+		}
+
+		private void CreateObject(string entity)
+		{
 			try
 			{
-				var create = new VCLib.Common.Process(VCLib.Entities.VCLibDataObject.CreateProcessName, ListParams.Entity);
+				var create = new VCLib.Common.Process(VCLib.Entities.VCLibDataObject.CreateProcessName, entity);
 				create.SetParameterValue(OpenFormProcess.Context, ListParams.Context);
 				if (!RaiseRunProcesses(create))
 					return;
-				var obj = BaseObject.GetInstance(ListParams.Entity, true);
+				var obj = BaseObject.GetInstance(entity, true);
 				var shown = OpenFormProcess.Run(obj, true, create.GetParameterValue(OpenFormProcess.Context) as string, this);
 				if (shown != null)
 				{
