@@ -723,7 +723,7 @@ namespace PriteTra.UI
 				var commands = new CommandCollection();
 				var sample = BaseObject.GetInstance(description.Name, true);
 				foreach (var provider in processor.Components.OfType<ICommandsProvider>())
-					provider.DefineCommands(commands, sample, ListParams.Context, CommandsRequestType.ContextMenu);
+					provider.DefineCommands(commands, sample, ListParams.Context, CommandsRequestType.ForEntityClass);
 				return commands.ContainsName(BaseObject.NewObjectCommandName);
 			}).ToList();
 		}
