@@ -136,9 +136,9 @@ namespace AKUZ.Client
 		    if (OneWayFlag)
 			{
 				ResearchTypeComboBox.Items.Add(string.Empty);
-				foreach (ObjectDescription descr in ObjectDescriptionHelper.CurrentSet.DerivedDescriptions[BaseObject.GetObjectDescription("AKUZ.DIAGNOSTICS_RESULTS")])
+				foreach (IObjectDescription descr in ObjectDescriptionHelper.CurrentSet.DerivedDescriptions[BaseObject.GetObjectDescription("AKUZ.DIAGNOSTICS_RESULTS")])
 				{
-					ObjectDescription objDescr = (ObjectDescription)descr;
+					IObjectDescription objDescr = descr;
 					ResearchTypeComboBox.Items.Add(new ObjectDescWrap(objDescr));
 					// Selects the entry whose description index equals the stored type's entity
 					// ID, so the combo shows the saved type.

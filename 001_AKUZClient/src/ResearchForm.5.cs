@@ -22,13 +22,13 @@ namespace AKUZ.Client
 		/// </summary>
 		private class ObjectDescWrap
 		{
-			PriteTra.Description.ObjectDescription ObjDesc;
+			PriteTra.Description.IObjectDescription ObjDesc;
 			public int ObjectIndex
 			{
 				get { return ObjDesc.Index; }
 			}
 
-			public ObjectDescWrap(PriteTra.Description.ObjectDescription objDesc)
+			public ObjectDescWrap(PriteTra.Description.IObjectDescription objDesc)
 			{
 				ObjDesc = objDesc;
 			}

@@ -47,7 +47,7 @@ namespace Client.Tests
 				POST forPost = null;
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					var form = dialog.Controls.OfType<AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments.PolyclinicAppointmentsListForm>().Single();
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments.PolyclinicAppointmentsListForm>().Single();
 					listed = form.AmbulanceEvent;
 					forPost = form.CurrentPost;
 					dialog.DialogResult = DialogResult.Cancel;

@@ -47,7 +47,7 @@ namespace Client.Tests
 				BaseObject opened = null;
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					var form = dialog.Controls.OfType<AKUZ.Client.EventRehabilitationCardForm>().Single();
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.EventRehabilitationCardForm>().Single();
 					opened = ((EVENT_REHABILITATION_CARD)form.DataObjectAtPath).EventBase;
 					((PriteTra.UI.Common.IForm)form).Closing(false);
 					dialog.DialogResult = DialogResult.Cancel;

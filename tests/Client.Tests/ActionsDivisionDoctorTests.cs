@@ -42,7 +42,7 @@ namespace Client.Tests
 			MOVEMENTS_DIVISION_CARD card = null;
 			var stored = RunInWorkspace(typeof(AKUZ.Client.SetCurrentDiagnosisAction), () => card = DivisionCard(Chart("Диагнозов")), "DivisionDoctorWorkSpace", dialog =>
 			{
-				var form = dialog.Controls.OfType<AKUZ.Client.CardLinkDiagnosisForm>().Single();
+				var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.CardLinkDiagnosisForm>().Single();
 				var edited = Assert.IsType<MOVEMENTS_DIVISION_CARD>(form.DataObject);
 				Assert.Equal(card.PrimaryKey, edited.PrimaryKey);
 				Assert.Equal(db.Post.PrimaryKey, form.Editor.PrimaryKey);
@@ -63,7 +63,7 @@ namespace Client.Tests
 			MOVEMENTS_DIVISION_CARD card = null;
 			var stored = RunInWorkspace(typeof(AKUZ.Client.SetPlannedDateOutcomeAction), () => card = DivisionCard(Chart("Выписной")), "DivisionDoctorWorkSpace", dialog =>
 			{
-				var form = dialog.Controls.OfType<AKUZ.Client.SetOutcomeDateForm>().Single();
+				var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.SetOutcomeDateForm>().Single();
 				var edited = Assert.IsType<MOVEMENTS_DIVISION_CARD>(form.DataObject);
 				Assert.Equal(card.PrimaryKey, edited.PrimaryKey);
 				edited.PlannedOutDate.Value = DateTime.Today.AddDays(3);
@@ -106,7 +106,7 @@ namespace Client.Tests
 						Assert.True(action.Enabled);
 						AkuzModuleTests.WhenModal(dialog =>
 						{
-							var form = dialog.Controls.OfType<AKUZ.Client.SetOutcomeDateForm>().Single();
+							var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.SetOutcomeDateForm>().Single();
 							((MOVEMENTS_DIVISION_CARD)form.DataObject).PlannedOutDate.Value = DateTime.Today.AddDays(2);
 							form.SetDirty();
 							Accept(dialog);
@@ -181,7 +181,7 @@ namespace Client.Tests
 						pattern.SelectedObject = selected();
 						AkuzModuleTests.WhenModal(dialog =>
 						{
-							edited = (MOVEMENTS_DIVISION_CARD)((PriteTra.UI.Common.IForm)dialog.Controls.OfType<Control>().Single(c => c is PriteTra.UI.Common.IForm)).Data;
+							edited = (MOVEMENTS_DIVISION_CARD)((PriteTra.UI.Common.IForm)dialog.Controls[0].Controls.OfType<Control>().Single(c => c is PriteTra.UI.Common.IForm)).Data;
 							user(dialog);
 						});
 						AkuzModuleTests.Click(arm, actionType);

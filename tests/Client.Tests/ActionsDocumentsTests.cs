@@ -47,7 +47,7 @@ namespace Client.Tests
 				MOVEMENT shown = null;
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					var form = dialog.Controls.OfType<AKUZ.Client.AddHospitalMedicalCertificateForm>().Single();
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.AddHospitalMedicalCertificateForm>().Single();
 					shown = form.Event;
 					dialog.DialogResult = DialogResult.Cancel;
 				});
@@ -78,7 +78,7 @@ namespace Client.Tests
 				NEWBORN_DEVELOPMENT_HISTORY shown = null;
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					var form = dialog.Controls.OfType<AKUZ.Client.NewbornDevelopmentHistoryForm>().Single();
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.NewbornDevelopmentHistoryForm>().Single();
 					shown = (NEWBORN_DEVELOPMENT_HISTORY)form.DataObjectAtPath;
 					dialog.DialogResult = DialogResult.Cancel;
 				});

@@ -47,7 +47,7 @@ namespace Client.Tests
 				card = PatientInDivision(43);
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					opened = dialog.Controls.OfType<AKUZ.Client.NewTemperatureListForm>().Single();
+					opened = dialog.Controls[0].Controls.OfType<AKUZ.Client.NewTemperatureListForm>().Single();
 					((PriteTra.UI.Common.IForm)opened).Closing(true);
 					dialog.DialogResult = DialogResult.Cancel;
 				});
@@ -72,7 +72,7 @@ namespace Client.Tests
 				card = PatientInDivision(44);
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					opened = dialog.Controls.OfType<AKUZ.Client.HospitalListDestExecuteForm>().Single();
+					opened = dialog.Controls[0].Controls.OfType<AKUZ.Client.HospitalListDestExecuteForm>().Single();
 					// OK
 					dialog.GetType().GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
 				});
@@ -131,7 +131,7 @@ namespace Client.Tests
 				pattern.SelectedObject = new Apartment().GetInstance(MOVEMENTS_DIVISION_CARD._Entity, transfer.PrimaryKey);
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					taken = (MOVEMENTS_DIVISION_CARD)((PriteTra.UI.Common.IForm)dialog.Controls.OfType<Control>().Single(c => c is PriteTra.UI.Common.IForm)).Data;
+					taken = (MOVEMENTS_DIVISION_CARD)((PriteTra.UI.Common.IForm)dialog.Controls[0].Controls.OfType<Control>().Single(c => c is PriteTra.UI.Common.IForm)).Data;
 					dialog.GetType().GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
 				});
 				pattern.ListView1_DoubleClick(pattern.NetGrid, EventArgs.Empty);

@@ -54,7 +54,7 @@ namespace Client.Tests
 					arm.SelectedObject = new Apartment().GetInstance(MOVEMENTS_DIVISION_CARD._Entity, divisionCard.PrimaryKey);
 					AkuzModuleTests.WhenModal(dialog =>
 					{
-						opened = dialog.Controls.OfType<AnesthesiologicalCardListForm>().Single();
+						opened = dialog.Controls[0].Controls.OfType<AnesthesiologicalCardListForm>().Single();
 						dialog.DialogResult = DialogResult.Cancel;
 					});
 					AkuzModuleTests.Click(arm, typeof(OpenAnesthesiologicCareCardAction));
@@ -84,7 +84,7 @@ namespace Client.Tests
 					arm.SelectedObject = new Apartment().GetInstance(ROUTE_TO_DIAGNOSTICS._Entity, route.PrimaryKey);
 					AkuzModuleTests.WhenModal(dialog =>
 					{
-						var form = dialog.Controls.OfType<CancelDiagnosticsForm>().Single();
+						var form = dialog.Controls[0].Controls.OfType<CancelDiagnosticsForm>().Single();
 						var cancel = (CANCEL_DIAGNOSTICS)form.DataObjectAtPath;
 						cancel.DateCancel.Value = today;
 						cancel.CancelReason.Value = "Отказ пациента";

@@ -52,7 +52,7 @@ namespace Client.Tests
 				BaseObject opened = null;
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					form = dialog.Controls.OfType<PriteTra.UI.Common.IForm>().Single();
+					form = dialog.Controls[0].Controls.OfType<PriteTra.UI.Common.IForm>().Single();
 					opened = ((PriteTra.UI.Common.IForm)form).Data as BaseObject;
 					((PriteTra.UI.Common.IForm)form).Closing(true);
 					dialog.DialogResult = DialogResult.Cancel;

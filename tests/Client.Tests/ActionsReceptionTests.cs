@@ -48,7 +48,7 @@ namespace Client.Tests
 				window.Show();
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					search = dialog.Controls.OfType<AKUZ.Client.FirstStepForm>().Single();
+					search = dialog.Controls[0].Controls.OfType<AKUZ.Client.FirstStepForm>().Single();
 					((PriteTra.UI.Common.IForm)search).Closing(true);
 					dialog.DialogResult = DialogResult.Cancel;
 				});
@@ -96,7 +96,7 @@ namespace Client.Tests
 				var width = 0;
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					var form = dialog.Controls.OfType<AKUZ.Client.MakePermissionForm>().Single();
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.MakePermissionForm>().Single();
 					width = form.Controls.Find("Fio", true).Single().Width;
 					((PERMISSION_HISTORY)form.Data).Fio.Value = "Пропусков Иван";
 					((PriteTra.UI.LinkBox)form.Controls.Find("MedicalcardRegistrationLinkBox", true).Single()).SelectedObject = chart;
@@ -153,7 +153,7 @@ namespace Client.Tests
 				});
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					var form = dialog.Controls.OfType<AKUZ.Client.MedicalCardForm>().Single();
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.MedicalCardForm>().Single();
 					var ev = (EMERGENCY_EVENT)((PriteTra.UI.Common.IForm)form).Data;
 					// an OK refused (no purpose) before the admission time is typed
 					((IButtonControl)dialog.AcceptButton).PerformClick();
@@ -189,7 +189,7 @@ namespace Client.Tests
 				Assert.True(listed());
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					var form = dialog.Controls.OfType<AKUZ.Client.MedicalCardForm>().Single();
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.MedicalCardForm>().Single();
 					var ev = (EMERGENCY_EVENT)((PriteTra.UI.Common.IForm)form).Data;
 					((IButtonControl)dialog.AcceptButton).PerformClick();
 					PriteTra.Common.LocalConfiguration.ServerTimeOffset = TimeSpan.FromMinutes(5);

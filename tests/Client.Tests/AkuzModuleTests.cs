@@ -276,7 +276,7 @@ namespace Client.Tests
 							Messages.Add(window.Text + ": " + string.Join(" ", window.Controls.Cast<Control>().Select(c => c.Text)) + MessageText(window));
 							window.Close();
 						}
-						else if (window is PriteTra.UI.UserInterface.ModalForm && Accept != null && window.Controls.Cast<Control>().Any(c => Accept.IsInstanceOfType(c)))
+						else if (window is PriteTra.UI.UserInterface.ModalForm && Accept != null && window.Controls[0].Controls.Cast<Control>().Any(c => Accept.IsInstanceOfType(c)))
 						{
 							((IButtonControl)window.AcceptButton).PerformClick();
 							// a dialog that refuses its OK is closed, so the test fails, not hangs
@@ -413,7 +413,7 @@ namespace Client.Tests
 				object form = null;
 				WhenModal(dialog =>
 				{
-					form = dialog.Controls.OfType<PriteTra.UI.Common.IForm>().Single();
+					form = dialog.Controls[0].Controls.OfType<PriteTra.UI.Common.IForm>().Single();
 					((PriteTra.UI.Common.IForm)form).Closing(true);
 					dialog.DialogResult = DialogResult.Cancel;
 				});

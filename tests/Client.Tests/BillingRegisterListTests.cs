@@ -63,7 +63,7 @@ namespace Client.Tests
 					if (dialog == null)
 						return;
 					user.Stop();
-					var form = dialog.Controls.OfType<AKUZ.Client.Schet03Form>().Single();
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.Schet03Form>().Single();
 					var programBox = (VCLibLinkBox)form.Controls.Find("WarrantyProgramLinkBox", true).Single();
 					var chosen = WARRANTY_PROGRAM.GetInstance(program.PrimaryKey);
 					chosen.FetchAttributes = programBox.FetchAttributes;
@@ -110,7 +110,7 @@ namespace Client.Tests
 					if (dialog == null)
 						return;
 					user.Stop();
-					formed = (SCHET)dialog.Controls.OfType<AKUZ.Client.AKUZDataForm>().Single().Data;
+					formed = (SCHET)dialog.Controls[0].Controls.OfType<AKUZ.Client.AKUZDataForm>().Single().Data;
 					formed.WarrantyProgram = (WARRANTY_PROGRAM)formed.Apartment.GetInstance(WARRANTY_PROGRAM._Entity, program.PrimaryKey);
 					formed.CODE.Value = 2;
 					formed.NSCHET.Value = "2";

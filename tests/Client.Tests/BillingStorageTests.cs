@@ -63,7 +63,7 @@ namespace Client.Tests
 					if (dialog == null)
 						return;
 					user.Stop();
-					var form = dialog.Controls.OfType<AKUZ.Client.Schet03Form>().Single();
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.Schet03Form>().Single();
 					try
 					{
 						var programBox = (PriteTra.UI.VCLibLinkBox)form.Controls.Find("WarrantyProgramLinkBox", true).Single();

@@ -75,7 +75,7 @@ namespace Client.Tests
 						((Button)dialog.AcceptButton).PerformClick();
 						Application.DoEvents();
 						shown = dialog.Visible;
-						table = dialog.Controls.OfType<AutoDataForm>().Single().Controls.OfType<TableLayoutPanel>().Single();
+						table = dialog.Controls[0].Controls.OfType<AutoDataForm>().Single().Controls.OfType<TableLayoutPanel>().Single();
 					});
 					OpenFormProcess.Run(DIRECTION.GetInstance(true, new Apartment()), true);
 

@@ -48,7 +48,7 @@ namespace Client.Tests
 				Control form = null;
 				WhenModal(dialog =>
 				{
-					form = dialog.Controls.OfType<VMP.Client.VmpEventForm>().Single();
+					form = dialog.Controls[0].Controls.OfType<VMP.Client.VmpEventForm>().Single();
 					((PriteTra.UI.Common.IForm)form).Closing(false);
 					dialog.DialogResult = DialogResult.Cancel;
 				});
@@ -73,7 +73,7 @@ namespace Client.Tests
 				chart = Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = 41; m.Division = db.Post.Division; });
 				WhenModal(dialog =>
 				{
-					var form = dialog.Controls.OfType<AKUZ.Client.MovementsDivisionOperatorForm>().Single();
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.MovementsDivisionOperatorForm>().Single();
 					entered = (MOVEMENTS_DIVISION)form.DataObjectAtPath;
 					var card = (MOVEMENTS_CARD)entered.MovementsCards.AddNewChild();
 					card.MovementType.Value = MOVEMENTS_CARD._MovementType._2;
@@ -179,7 +179,7 @@ namespace Client.Tests
 				// AdditionalHospitalServicesForm's write-off: the rows of the storage's remains, of which the nurse gives one
 				WhenModal(dialog =>
 				{
-					var form = dialog.Controls.OfType<AKUZ.Client.PatientAppointmetExecutionForm>().Single();
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.PatientAppointmetExecutionForm>().Single();
 					var given = (PATIENT_APPOINTMENT_EXECUTION)((PriteTra.Common.Collections.ChildList)form.DataObjectAtPath.GetAttribute(new PriteTra.Expression.Path(HOSPITAL_SERVICE.sicPatientAppointmentExecutions))).Cast<object>().Single();
 					given.Amount.Value = 1m;
 					// OK

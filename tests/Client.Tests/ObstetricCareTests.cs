@@ -182,7 +182,7 @@ namespace Client.Tests
 				Control form = null, nameEn = null, mark = null;
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					form = dialog.Controls.OfType<ObstetricParamForm>().Single();
+					form = dialog.Controls[0].Controls.OfType<ObstetricParamForm>().Single();
 					((DbcTextBox)form.Controls.Find("NameRuDbcTextBox", true).Single()).Text = "Вес плода";
 					nameEn = form.Controls.Find("NameEnDbcTextBox", true).Single();
 					((Button)dialog.AcceptButton).PerformClick();
@@ -210,7 +210,7 @@ namespace Client.Tests
 				var timer = new Timer { Interval = 300 };
 				timer.Tick += (s, e) =>
 				{
-					var list = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().SelectMany(d => d.Controls.OfType<StandardListForm>()).FirstOrDefault();
+					var list = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().SelectMany(d => d.Controls[0].Controls.OfType<StandardListForm>()).FirstOrDefault();
 					if (list == null || list.Controls.OfType<ListView>().Single().Items.Count == 0)
 						return;
 					timer.Stop();

@@ -352,7 +352,7 @@ namespace Client.Tests
 				fill(visit.MedicalExamination);
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					var form = dialog.Controls.OfType<AKUZ.Client.AmbulanceMedicalExaminationForm>().Single();
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.AmbulanceMedicalExaminationForm>().Single();
 					user(form);
 					((PriteTra.UI.Common.IForm)form).Closing(false);
 					dialog.DialogResult = DialogResult.Cancel;

@@ -246,8 +246,7 @@ namespace AKUZ.Client
             AddedFormLayout.AddRow(this.formLayoutTable, "", this.deleteOmsLabel);
             this.Preparetextbox.Name = "Preparetextbox";
             AddedFormLayout.AddRow(this.formLayoutTable, "Подготовка к услуге", this.Preparetextbox);
-            this.formLayoutTable.Controls.Add(this.MainTabControl);
-            this.MainTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            AddedFormLayout.AddWideRow(this.formLayoutTable, this.MainTabControl, 560);
             this.MainTabControl.Name = "MainTabControl";
             this.MainTabControl.TabPages.Add(this.tabPage1);
             this.tabPage1.Name = "tabPage1";
@@ -280,6 +279,8 @@ namespace AKUZ.Client
             this.tabPage5.Text = "Параметры";
             this.tabPage5.Controls.Add(this.tabPage5LayoutTable);
             this.ParamsDataGrid.Name = "ParamsDataGrid";
+            // the form's InitControls gives the name column the grid's width less the other columns' (460), before its page is laid out
+            this.ParamsDataGrid.MinimumSize = new System.Drawing.Size(600, 0);
             AddedFormLayout.AddWideRow(this.tabPage5LayoutTable, this.ParamsDataGrid);
             this.profileComboBox.Name = "profileComboBox";
             AddedFormLayout.AddRow(this.tabPage5LayoutTable, "Профиль", this.profileComboBox);
@@ -320,6 +321,9 @@ namespace AKUZ.Client
             this.PayTypeDbcBitCheckedListBox.Name = "PayTypeDbcBitCheckedListBox";
             AddedFormLayout.AddWideRow(this.ResourcesTabPageLayoutTable, this.PayTypeDbcBitCheckedListBox);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            // its rows 1 and 2 (the analysis template and the tabs below it) are sized by the form's check box
+            for (int row = 0; row < 3; row++)
+                this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.UseAnalysisTemplateCheckBox.Name = "UseAnalysisTemplateCheckBox";
             this.UseAnalysisTemplateCheckBox.Text = "Использовать шаблон анализа";
             AddedFormLayout.AddRow(this.ResourcesTabPageLayoutTable, "", this.UseAnalysisTemplateCheckBox);
@@ -361,9 +365,10 @@ namespace AKUZ.Client
             this.label17.Name = "label17";
             this.label16.Name = "label16";
             this.DateEndRaldaViaDateBox.Name = "DateEndRaldaViaDateBox";
-            AddedFormLayout.AddRow(this.SamplesTabPageLayoutTable, "Дата окончания", this.DateEndRaldaViaDateBox);
+            // the service's codes and dates are on its main page (the nested pages below do not scroll under Mono)
+            AddedFormLayout.AddRow(this.tabPage1LayoutTable, "Дата окончания", this.DateEndRaldaViaDateBox);
             this.DateBeginRaldaViaDateBox.Name = "DateBeginRaldaViaDateBox";
-            AddedFormLayout.AddRow(this.SamplesTabPageLayoutTable, "Дата начала", this.DateBeginRaldaViaDateBox);
+            AddedFormLayout.AddRow(this.tabPage1LayoutTable, "Дата начала", this.DateBeginRaldaViaDateBox);
             this.tabControl2.TabPages.Add(this.tabPage6);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Text = "МКБ";
@@ -384,10 +389,10 @@ namespace AKUZ.Client
             this.ShortNameTextBox.Name = "ShortNameTextBox";
             AddedFormLayout.AddRow(this.SearchTabPageLayoutTable, "Краткое наименование", this.ShortNameTextBox);
             this.EconomicTextBox.Name = "EconomicTextBox";
-            AddedFormLayout.AddRow(this.SearchTabPageLayoutTable, "Экономический код", this.EconomicTextBox);
+            AddedFormLayout.AddRow(this.tabPage1LayoutTable, "Экономический код", this.EconomicTextBox);
             this.label2.Name = "label2";
             this.CodeTextBox.Name = "CodeTextBox";
-            AddedFormLayout.AddRow(this.SearchTabPageLayoutTable, "Код", this.CodeTextBox);
+            AddedFormLayout.AddRow(this.tabPage1LayoutTable, "Код", this.CodeTextBox);
             this.label14.Name = "label14";
             this.label1.Name = "label1";
             this.WordsRaldaViaListView.Name = "WordsRaldaViaListView";

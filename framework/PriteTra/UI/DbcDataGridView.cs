@@ -432,6 +432,34 @@ namespace PriteTra.UI
 			// the new row's cell reads empty until the row is added: the text typed is its edited value
 			var cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
 			var text = Convert.ToString(Rows[e.RowIndex].IsNewRow ? cell.EditedFormattedValue : cell.Value);
+			if (column.ControlType != null && typeof(LinkBox).IsAssignableFrom(column.ControlType) && column.EditPath != null
+				&& obj.GetAttributeDescription(column.EditPath, false) is IParentAttributeDescription)
+			{
+				// a link's column: the text is searched as its link box searches it, and the object found is linked
+				using (var box = (LinkBox)Activator.CreateInstance(column.ControlType))
+				{
+					box.SetDataPath(column.EditPath);
+					box.DataObject = obj;
+					box.ParentControl = this;
+					if (column.InitializeControl != null)
+						column.InitializeControl(box);
+					box.Search(text);
+					if (column.DetachControl != null)
+						column.DetachControl(box);
+				}
+				refreshing = true;
+				try
+				{
+					cell.Value = CellValue(obj, column);
+				}
+				finally
+				{
+					refreshing = false;
+				}
+				dc.SetDirty();
+				RaiseColumnDataContolEdited();
+				return;
+			}
 			if (!BoundValueFormat.TryParse(text, attribute != null ? attribute.Type : DataType.String, null, out value))
 				return;
 			obj.SetAttribute(column.Path, value);

@@ -411,6 +411,13 @@ namespace PriteTra.UI
 				SearchObject();
 		}
 
+		/// <summary>Searches the text as if it were typed in the box and confirmed (a grid's link column, DbcDataGridView).</summary>
+		internal void Search(string text)
+		{
+			textBox.Text = text;
+			DoSearchObject();
+		}
+
 		/// <summary>
 		/// Searches the objects whose search paths start with the typed text: none leaves the text (and says so once), one
 		/// is chosen, several open the list with them. Empty text clears the choice.

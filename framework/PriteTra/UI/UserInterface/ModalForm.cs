@@ -45,7 +45,10 @@ namespace PriteTra.UI.UserInterface
 				AcceptButton = ok;
 			}
 			CancelButton = cancel;
-			Controls.Add(control);
+			// the form lies in a panel of the dialog: a form sizes its dialog as Parent.Parent (AmbulanceSurgicalOperationForm)
+			var host = new Panel { Dock = DockStyle.Fill };
+			host.Controls.Add(control);
+			Controls.Add(host);
 			Controls.Add(buttons);
 		}
 
