@@ -703,12 +703,12 @@ namespace PriteTra.UI
 				foreach (var description in entities)
 				{
 					var name = description.Name;
-					createMenu.Items.Add(description.Description ?? name, null, (s, e) => CreateObject(name));
+					createMenu.Items.Add(description.Description ?? name, null, (s, e) => CreateEntity(name));
 				}
 				createMenu.Show(toolStrip, createButton.Bounds.Left, createButton.Bounds.Bottom);
 				return;
 			}
-			CreateObject(entities.Count == 1 ? entities[0].Name : ListParams.Entity);
+			CreateEntity(entities.Count == 1 ? entities[0].Name : ListParams.Entity);
 		}
 
 		/// <summary>The list's entity and its derived entities whose object the loaded components give «Новый» in the list's context.</summary>
@@ -728,7 +728,8 @@ namespace PriteTra.UI
 			}).ToList();
 		}
 
-		private void CreateObject(string entity)
+		/// <summary>Makes a new object of the entity in the list's context and opens it in its form.</summary>
+		private void CreateEntity(string entity)
 		{
 			try
 			{
