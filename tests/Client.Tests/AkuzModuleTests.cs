@@ -434,6 +434,69 @@ namespace Client.Tests
 			}
 		}
 
+		// Справочники › «Медицинские услуги МО» › Создать offers the kinds of service that the module gives «Новый» in the list's
+		// context, not the base service (a base service, opened in the generic form with no performer, was never listed);
+		// the kind chosen (RESEARCH) is opened in the list's context, where the module gives it ResearchForm and the user's
+		// institution as its performer, which the list filters on.
+		[Fact]
+		public void LpuServicesCreateOffersTheServiceKindsAndOpensTheChosenInResearchForm()
+		{
+			// the module looks up the institutions' passport module and the supervisor's at its start
+			var modules = new[] { "StatePassportClientModule", "SupervisorClientModule" }.Select(m => typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + m, true)).ToArray();
+			using (var window = new TestMainForm("AdministrationClientModule", modules))
+			{
+				window.Show();
+				// the list as the module's menu gives it (the menu itself asks the server for the institutions' passports)
+				new Process(PriteTra.Processes.UI.OpenListProcess.Name, new StandardListFormParameters { Entity = MEDICAL_SERVICE._Entity, Context = "LpuServices", HiddenFilterLexem = new Criterion(MEDICAL_SERVICE.sipPerformerLpu, new BaseObjectOperand(db.Own)) }).Run();
+				var list = Assert.IsType<StandardListForm>(window.OpenForms.Single());
+				Application.DoEvents();
+				// the kind chosen is opened in the list's context, whose forms the module's After notice of the open gives
+				// (ResearchForm is not shown here: it fails to load under Mono, ParamsDataGrid's columns)
+				var processor = (PriteTra.Client.ClientModules.ClientModulesProcessor)Process.Runner;
+				var opened = new List<Process>();
+				var menu = (ContextMenuStrip)typeof(StandardListForm).GetField("createMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+				Func<string, string> caption = entity => BaseObject.GetObjectDescription(entity).Description ?? entity;
+				Process.Runner = new Recorder(opened);
+				try
+				{
+					list.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == "Создать").PerformClick();
+					var kinds = menu.Items.Cast<ToolStripItem>().ToDictionary(i => i.Text);
+					Assert.Contains(caption("AKUZ.PROCEDURE"), kinds.Keys);
+					Assert.DoesNotContain(caption(MEDICAL_SERVICE._Entity), kinds.Keys);
+					kinds[caption("AKUZ.RESEARCH")].PerformClick();
+				}
+				finally
+				{
+					Process.Runner = processor;
+					menu.Close();
+				}
+				var open = opened.Single(p => p.Name == PriteTra.Processes.UI.OpenFormProcess.Name);
+				Assert.Equal("LpuServices", open.GetParameterValue(PriteTra.Processes.UI.OpenFormProcess.Context));
+				processor.Components.Single(m => m.GetType().Name == "AdministrationClientModule").Notify(NotifyStage.After, open, new ProcessOutput());
+				Assert.IsType<AKUZ.Client.ResearchForm>(open.SubProcesses.Single().Object);
+				var service = Assert.IsAssignableFrom<MEDICAL_SERVICE>(open.Object);
+				Assert.Equal("AKUZ.RESEARCH", service.Description.Name);
+				Assert.Equal(db.Own.PrimaryKey, service.PerformerLpu.PrimaryKey);
+			}
+		}
+
+		/// <summary>Records the processes run (not run further).</summary>
+		private sealed class Recorder : IProcessRunner
+		{
+			private readonly List<Process> run;
+
+			public Recorder(List<Process> run)
+			{
+				this.run = run;
+			}
+
+			public ProcessOutput Run(Process process)
+			{
+				run.Add(process);
+				return new ProcessOutput();
+			}
+		}
+
 		// Data entry: the admission department's events are those of the institution's cards.
 		[Fact]
 		public void AdmissionEventsAreThoseOfTheLpusCards()

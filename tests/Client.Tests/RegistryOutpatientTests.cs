@@ -425,6 +425,79 @@ namespace Client.Tests
 			return stored;
 		}
 
+		// Осмотр врача › Услуги › Insert lists the institution's services of the post's speciality on the examination's day;
+		// the one chosen (Выбрать, then the service's OK) becomes the case's service record, which the form's OK stores with
+		// the visit (Insert gave a NullReferenceException: the services' part of the form gave no data path).
+		[Fact]
+		public void InsertOnTheExaminationsServicesAddsTheChosenServiceToTheCase()
+		{
+			if (new Query(LPU_SETTINGS._Entity, new Criterion(LPU_SETTINGS.sipLpuMain, new BaseObjectOperand(db.Own))).Run().Count == 0)
+				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			var speciality = AkuzModuleTests.Saved<SPECIALITY>(SPECIALITY._Entity, x => x.Name.Value = "Стоматолог");
+			var post = AkuzModuleTests.Saved<POST>(POST._Entity, p => { p.Division = db.Post.Division; p.Speciality = speciality; });
+			var service = AkuzModuleTests.Saved<MEDICAL_SERVICE>("AKUZ.PROCEDURE", m =>
+			{
+				m.Name.Value = "Перевязка";
+				m.PerformerLpu = db.Own;
+				m.DateBegin.Value = DateTime.Today.AddYears(-1);
+				((MIDICAL_SERVICE_SPECIALITY)m.MidicalServiceSpecialitys.AddNewChild()).Speciality = speciality;
+			});
+			var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, x =>
+			{
+				x.LastName.Value = "Услугин";
+				x.Sex = AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, sex => sex.Code.Value = 1);
+			}));
+			var stored = AkuzModuleTests.Saved<AMBULANCE_EVENT>("AKUZ.DISEASE_EVENT", e => e.AmbulanceCard = card);
+			Exception inserted = null;
+			using (var window = new AkuzModuleTests.TestMainForm("DoctorClientModule", new[] { typeof(LpuSettingsHolder) }))
+			{
+				window.Show();
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
+				var a = new Apartment();
+				var visit = (AMBULANCE_DOCTOR_INSPECTION)a.GetInstance(AMBULANCE_DOCTOR_INSPECTION._Entity, true);
+				visit.AmbulanceEvent = (AMBULANCE_EVENT)a.GetInstance("AKUZ.DISEASE_EVENT", stored.PrimaryKey);
+				visit.AmbulanceEvent.DoctorVisits.Add(visit);
+				visit.VisitLocation.Value = 2;
+				visit.MedicalExamination = (MEDICAL_EXAMINATION)a.GetInstance("AKUZ.MEDICAL_EXAMINATION_MAIN", true);
+				visit.MedicalExamination.AmbulanceEvent = visit.AmbulanceEvent;
+				visit.MedicalExamination.Post = (POST)a.GetInstance(POST._Entity, post.PrimaryKey);
+				visit.MedicalExamination.ExaminationDate.Value = DateTime.Today;
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					// the user in the dialogs that Insert opens: the services' list (the service chosen), then the service record's form (OK)
+					var user = new Timer { Interval = 300 };
+					user.Tick += (s, e) =>
+					{
+						var inner = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().LastOrDefault(d => d != dialog);
+						var list = inner == null ? null : inner.Controls.OfType<StandardListForm>().SingleOrDefault();
+						if (inner == null || list != null && list.Objects.Count == 0)
+							return;
+						user.Stop();
+						if (list != null)
+						{
+							list.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Single(i => ((BaseObject)i.Tag).EqualsTo(service)).Selected = true;
+							list.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == "Выбрать").PerformClick();
+							user.Start();
+						}
+						else
+							inner.GetType().GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(inner, null);
+					};
+					user.Start();
+					var form = dialog.Controls.OfType<AKUZ.Client.AmbulanceMedicalExaminationForm>().Single();
+					var services = (DbcListView2)form.GetType().GetField("ServicesListView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+					inserted = Record.Exception(() => typeof(DbcListView2).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(services, new object[] { new KeyEventArgs(Keys.Insert) }));
+					user.Dispose();
+					dialog.GetType().GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
+				});
+				PriteTra.Processes.UI.OpenFormProcess.Run(visit.MedicalExamination, true, "doctor_examination", null);
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+			}
+			Assert.Null(inserted);
+			var records = new Query("AKUZ.AMBULANCE_SURGICAL_OPERATION", new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run();
+			Assert.True(Assert.IsType<AMBULANCE_SURGICAL_OPERATION>(Assert.Single(records.Cast<object>())).MedicalService.EqualsTo(service));
+			Assert.Single(new Query(VISIT._Entity, new Criterion(VISIT.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run().Cast<object>());
+		}
+
 		// The doctor types the diagnosis "J06.9" into the outcome form's MKB box: each key's KeyUp reads the text back
 		// from the Russian layout and puts the dot after the third character; the typed dot stays a dot.
 		[Fact]
