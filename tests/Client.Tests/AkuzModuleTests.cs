@@ -451,7 +451,6 @@ namespace Client.Tests
 				var list = Assert.IsType<StandardListForm>(window.OpenForms.Single());
 				Application.DoEvents();
 				// the kind chosen is opened in the list's context, whose forms the module's After notice of the open gives
-				// (ResearchForm is not shown here: it fails to load under Mono, ParamsDataGrid's columns)
 				var processor = (PriteTra.Client.ClientModules.ClientModulesProcessor)Process.Runner;
 				var opened = new List<Process>();
 				var menu = (ContextMenuStrip)typeof(StandardListForm).GetField("createMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
@@ -473,10 +472,28 @@ namespace Client.Tests
 				var open = opened.Single(p => p.Name == PriteTra.Processes.UI.OpenFormProcess.Name);
 				Assert.Equal("LpuServices", open.GetParameterValue(PriteTra.Processes.UI.OpenFormProcess.Context));
 				processor.Components.Single(m => m.GetType().Name == "AdministrationClientModule").Notify(NotifyStage.After, open, new ProcessOutput());
-				Assert.IsType<AKUZ.Client.ResearchForm>(open.SubProcesses.Single().Object);
+				var form = Assert.IsType<AKUZ.Client.ResearchForm>(open.SubProcesses.Single().Object);
 				var service = Assert.IsAssignableFrom<MEDICAL_SERVICE>(open.Object);
 				Assert.Equal("AKUZ.RESEARCH", service.Description.Name);
 				Assert.Equal(db.Own.PrimaryKey, service.PerformerLpu.PrimaryKey);
+				// the form loads (its grid's column sized from the grid, its research types, its template rows) with the
+				// codes on its main page, and the specialities' grid links the speciality whose name is typed
+				var speciality = Saved<SPECIALITY>(SPECIALITY._Entity, x => x.Name.Value = "Сомнология");
+				form.Data = service;
+				using (var dialog = new PriteTra.UI.UserInterface.ModalForm(form, form.Caption))
+				{
+					dialog.Show();
+					Application.DoEvents();
+					var main = (TabControl)form.Controls.Find("MainTabControl", true).Single();
+					Assert.Same(main.TabPages[0], form.Controls.Find("EconomicTextBox", true).Single().Parent.Parent);
+					var grid = (DataGridView)form.Controls.Find("SpecsDataGrid", true).Single();
+					grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+					grid.BeginEdit(false);
+					grid.EditingControl.Text = "Сомнол";
+					grid.EndEdit();
+					Assert.True(((MIDICAL_SERVICE_SPECIALITY)service.MidicalServiceSpecialitys.Cast<BaseObject>().Single()).Speciality.EqualsTo(speciality));
+					dialog.Controls[0].Controls.Remove(form);
+				}
 			}
 		}
 

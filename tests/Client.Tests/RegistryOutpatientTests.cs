@@ -433,7 +433,7 @@ namespace Client.Tests
 		{
 			if (new Query(LPU_SETTINGS._Entity, new Criterion(LPU_SETTINGS.sipLpuMain, new BaseObjectOperand(db.Own))).Run().Count == 0)
 				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
-			var speciality = AkuzModuleTests.Saved<SPECIALITY>(SPECIALITY._Entity, x => x.Name.Value = "Стоматолог");
+			var speciality = AkuzModuleTests.Saved<SPECIALITY>(SPECIALITY._Entity, x => x.Name.Value = "Терапия");
 			var post = AkuzModuleTests.Saved<POST>(POST._Entity, p => { p.Division = db.Post.Division; p.Speciality = speciality; });
 			var service = AkuzModuleTests.Saved<MEDICAL_SERVICE>("AKUZ.PROCEDURE", m =>
 			{
@@ -449,6 +449,7 @@ namespace Client.Tests
 			}));
 			var stored = AkuzModuleTests.Saved<AMBULANCE_EVENT>("AKUZ.DISEASE_EVENT", e => e.AmbulanceCard = card);
 			Exception inserted = null;
+			List<string> shown = null;
 			using (var window = new AkuzModuleTests.TestMainForm("DoctorClientModule", new[] { typeof(LpuSettingsHolder) }))
 			{
 				window.Show();
@@ -469,7 +470,7 @@ namespace Client.Tests
 					user.Tick += (s, e) =>
 					{
 						var inner = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().LastOrDefault(d => d != dialog);
-						var list = inner == null ? null : inner.Controls.OfType<StandardListForm>().SingleOrDefault();
+						var list = inner == null ? null : inner.Controls[0].Controls.OfType<StandardListForm>().SingleOrDefault();
 						if (inner == null || list != null && list.Objects.Count == 0)
 							return;
 						user.Stop();
@@ -483,9 +484,10 @@ namespace Client.Tests
 							inner.GetType().GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(inner, null);
 					};
 					user.Start();
-					var form = dialog.Controls.OfType<AKUZ.Client.AmbulanceMedicalExaminationForm>().Single();
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.AmbulanceMedicalExaminationForm>().Single();
 					var services = (DbcListView2)form.GetType().GetField("ServicesListView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 					inserted = Record.Exception(() => typeof(DbcListView2).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(services, new object[] { new KeyEventArgs(Keys.Insert) }));
+					shown = services.Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()).Select(i => i.Text).ToList();
 					user.Dispose();
 					dialog.GetType().GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
 				});
@@ -493,6 +495,8 @@ namespace Client.Tests
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
 			}
 			Assert.Null(inserted);
+			// the visit's «Услуги» list shows the service added (its columns are the designer's)
+			Assert.Contains("Перевязка", shown);
 			var records = new Query("AKUZ.AMBULANCE_SURGICAL_OPERATION", new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run();
 			Assert.True(Assert.IsType<AMBULANCE_SURGICAL_OPERATION>(Assert.Single(records.Cast<object>())).MedicalService.EqualsTo(service));
 			Assert.Single(new Query(VISIT._Entity, new Criterion(VISIT.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run().Cast<object>());

@@ -313,6 +313,11 @@ namespace AKUZ.Client
 			this.ExaminationDataTabControl.TabPages.Add(this.tabPage19);
 			this.tabPage20.Text = "Услуги";
 			this.ServicesListView.Dock = DockStyle.Fill;
+			// the visit's services (MEDICAL_EXAMINATION.DoctorVisitServices, calculated: its entity is not described)
+			this.ServicesListView.Columns.AddRange(new ColumnHeader[] {
+				new PathColumnHeader(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_SURGICAL_OPERATION.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaCode)) { Text = "Код", Width = 120 },
+				new PathColumnHeader(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_SURGICAL_OPERATION.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaName)) { Text = "Услуга", Width = 400 },
+				new PathColumnHeader(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_SURGICAL_OPERATION.siaUet)) { Text = "УЕТ", Width = 80 } });
 			this.tabPage20.Controls.Add(this.ServicesListView);
 			this.ExaminationDataTabControl.TabPages.Add(this.tabPage20);
 			this.tabPage21.Text = "Записи";

@@ -439,9 +439,11 @@ namespace PriteTra.UI
 			}
 		}
 
-		/// <summary>The paths shown as columns: the child entity's stored value attributes by default.</summary>
+		/// <summary>The paths shown as columns: the designer's columns' (PathColumnHeader), else the child entity's stored value attributes.</summary>
 		protected virtual IList<Path> ColumnPaths()
 		{
+			if (columnPaths.Count == 0)
+				columnPaths.AddRange(Columns.OfType<PathColumnHeader>().Where(c => c.Data != null).Select(c => c.Data));
 			if (columnPaths.Count == 0)
 			{
 				var od = dc.ObjectDescription;

@@ -64,7 +64,8 @@ namespace VCLib.Client.UserInterface
 					var result = dialog.ShowDialog(ownerWindow);
 					if (baseForm != null)
 						baseForm.FormStateChanged -= retitle;
-					dialog.Controls.Remove(control);
+					// the form outlives its dialog: it is taken out of the dialog's panel before the dialog is disposed
+					control.Parent.Controls.Remove(control);
 					return new OpenUserFormReturn(result == DialogResult.OK ? form.Data : null, result);
 				}
 			}
