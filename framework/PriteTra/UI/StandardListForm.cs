@@ -711,14 +711,18 @@ namespace PriteTra.UI
 			CreateEntity(entities.Count == 1 ? entities[0].Name : ListParams.Entity);
 		}
 
-		/// <summary>The list's entity and its derived entities whose object the loaded components give «Новый» in the list's context.</summary>
+		/// <summary>
+		/// The list's entity and its derived entities whose object the loaded components give «Новый» in the list's context;
+		/// none to ask for an entity without derived ones (the list's entity is made).
+		/// </summary>
 		private List<IObjectDescription> CreatableEntities()
 		{
 			var processor = PriteTra.Client.ClientModules.ClientModulesProcessor.Current;
 			var own = BaseObject.GetObjectDescription(ListParams.Entity);
-			if (processor == null || own == null)
+			var derived = own == null ? null : own.OwnerSet.GetDerivedDescriptions(own, true);
+			if (processor == null || derived == null || derived.Count == 0)
 				return new List<IObjectDescription>();
-			return new[] { own }.Concat(own.OwnerSet.GetDerivedDescriptions(own, true)).Where(description =>
+			return new[] { own }.Concat(derived).Where(description =>
 			{
 				var commands = new CommandCollection();
 				var sample = BaseObject.GetInstance(description.Name, true);
