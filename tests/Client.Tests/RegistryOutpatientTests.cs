@@ -365,7 +365,7 @@ namespace Client.Tests
 
 		// Посещение › Добавить посещение in a case whose visit and examination the server made for an entry (both new) opens the
 		// examination form on a copy of the examination; the form's OK stores the copy (VCLibDataForm.Save) with the visit,
-		// its place given, and the client then counts both as stored.
+		// its place given, and the merge that follows (AddNewVisit) counts both as stored.
 		[Fact]
 		public void TheExaminationFormsSaveOfACopyStoresTheVisit()
 		{
@@ -387,6 +387,7 @@ namespace Client.Tests
 				operationRes.AmbulanceEvent.AmbulanceRecords.Add(outcome);
 				operationRes.DoctorVisit.OutcomeRecord = outcome;
 				PriteTra.Processes.SaveProcess.Create(outcome).Run();
+				visit.MergeFrom(operationRes.DoctorVisit);
 				PriteTra.Processes.SaveProcess.Create(examination).Run();
 			});
 			var visits = new Query(VISIT._Entity, new Criterion(VISIT.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run();
@@ -419,6 +420,7 @@ namespace Client.Tests
 				copy.DoctorVisit.VisitLocation.Value = 2;
 				PriteTra.Processes.SaveProcess.Create(copy).Run();
 				copy.AcceptSavedChanges();
+				examination.AmbulanceEvent.MergeFrom(copy.AmbulanceEvent);
 				then(visit, examination);
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
 			}

@@ -31,6 +31,12 @@ namespace PriteTra.Common
 		// the objects it links share one (ShareApartment)
 		[NonSerialized]
 		private bool ownApartment;
+		// a copy made by Clone: the objects reached through that Clone, each by its copy (shared by the copies of one
+		// Clone), and the object this one copies
+		[NonSerialized]
+		private Dictionary<BaseObject, BaseObject> copies;
+		[NonSerialized]
+		private BaseObject original;
 
 		#region Constructors
 
@@ -883,13 +889,26 @@ namespace PriteTra.Common
 		#region Copies
 
 		/// <summary>
-		/// A copy outside the apartment's identity map: same entity, key and state; links are shared, child lists
-		/// read or edited hold the same children; calculated values and links are copied as held, not calculated.
+		/// A copy outside the apartment's identity map: same entity, key and state; calculated values and links are copied
+		/// as held, not calculated. The objects reached through the copy (its links, back-links and children, and theirs)
+		/// are copies too, made when first reached, so that a dialog that edits them or adds to their lists leaves the
+		/// originals as they are until MergeFrom takes the copy back.
 		/// </summary>
 		public virtual BaseObject Clone()
 		{
-			var copy = CreateObject(Description, Apartment, null);
+			return CopyIn(new Dictionary<BaseObject, BaseObject>(new ReferenceComparer()));
+		}
+
+		private BaseObject CopyIn(Dictionary<BaseObject, BaseObject> scope)
+		{
+			BaseObject copy;
+			if (scope.TryGetValue(this, out copy))
+				return copy;
+			copy = CreateObject(Description, Apartment, null);
 			copy.isNew = isNew;
+			copy.copies = scope;
+			copy.original = this;
+			scope[this] = copy;
 			foreach (Field field in Fields)
 			{
 				var target = (Field)copy.Fields[field.Name];
@@ -901,17 +920,62 @@ namespace PriteTra.Common
 						((ChildList)target).Load(children.GetRealList());
 				}
 				else if (field is ObjectField && !field.Description.IsCalculating)
+				{
 					target.RestoreState(((ObjectField)field).Value, field.WasEdited, field.WasReaded);
+					target.HoldsOriginals = true;
+				}
 				else if (!field.Description.IsLink)
 					target.RestoreState(field.RawValue, field.WasEdited, field.WasReaded);
 			}
 			return copy;
 		}
 
+		/// <summary>Whether the object is a copy made by Clone.</summary>
+		internal bool IsCopy
+		{
+			get { return copies != null; }
+		}
+
+		/// <summary>
+		/// The object as reached through this copy: its copy in the Clone that made this one (obj itself when this is
+		/// no copy, or obj is one of that Clone's copies).
+		/// </summary>
+		internal BaseObject Reached(BaseObject obj)
+		{
+			return copies == null || obj == null || obj.copies == copies ? obj : obj.CopyIn(copies);
+		}
+
+		/// <summary>
+		/// The object that stands here for one reached through the copy source: the original of one of its Clone's copies,
+		/// else the object itself (one the dialog made), whose links to that Clone's copies are turned to the originals.
+		/// </summary>
+		private static BaseObject Original(BaseObject source, BaseObject obj, HashSet<BaseObject> released)
+		{
+			if (obj == null || source.copies == null)
+				return obj;
+			if (obj.copies == source.copies)
+				return obj.original;
+			if (!released.Add(obj))
+				return obj;
+			foreach (Field field in obj.Fields)
+			{
+				var children = field as ChildList;
+				if (children != null)
+				{
+					for (var i = 0; i < children.ReadItems.Count; i++)
+						children.ReadItems[i] = Original(source, children.ReadItems[i], released);
+				}
+				else if (field.RawValue is BaseObject)
+					field.RestoreState(Original(source, (BaseObject)field.RawValue, released), field.WasEdited, field.WasReaded);
+			}
+			return obj;
+		}
+
 		/// <summary>
 		/// Copies the read or edited values, links included, of another object of the entity; a child list changed in it
 		/// (a clone edited in a dialog) is taken: its children added to this object's list, the ones it lacks removed.
-		/// With paths only the attributes of its first steps are copied (null: all).
+		/// With paths only the attributes of its first steps are copied (null: all); without, the objects reached through
+		/// a clone take the changes of their copies, and the objects the dialog made link the originals.
 		/// </summary>
 		/// <summary>
 		/// MergeFrom with the attributes of the paths (null: all), source values replacing the target's.
@@ -922,6 +986,31 @@ namespace PriteTra.Common
 		}
 
 		public void MergeFrom(BaseObject source, MergeOverwriteMode mode = MergeOverwriteMode.Overwrite, PathsCollection paths = null)
+		{
+			var released = new HashSet<BaseObject>(new ReferenceComparer());
+			MergeValues(source, mode, paths, false, released);
+			// a new object whose copy its dialog stored is stored
+			if (isNew && !source.isNew && ReferenceEquals(source.original, this))
+				AcceptChanges();
+			// the objects reached through a clone (a discharge opened through the clone's cards, the case that got a new
+			// record) take their copies' changes
+			if (source.copies == null || paths != null)
+				return;
+			foreach (var pair in source.copies.ToList())
+			{
+				if (ReferenceEquals(pair.Value, source) || ReferenceEquals(pair.Key, this))
+					continue;
+				pair.Key.MergeValues(pair.Value, mode, null, true, released);
+				if (pair.Key.isNew && !pair.Value.isNew)
+					pair.Key.AcceptChanges();
+			}
+		}
+
+		/// <summary>
+		/// MergeFrom of one object; reached: a copy reached through a clone, whose links are taken when they differ
+		/// (a link its dialog set and stored).
+		/// </summary>
+		private void MergeValues(BaseObject source, MergeOverwriteMode mode, PathsCollection paths, bool reached, HashSet<BaseObject> released)
 		{
 			foreach (Field field in source.Fields)
 			{
@@ -934,18 +1023,30 @@ namespace PriteTra.Common
 					foreach (var child in targetList.GetRealList().Except(list.GetRealList()))
 						targetList.Remove(child);
 					foreach (var child in list.GetRealList())
-						targetList.Add(child);
+						targetList.Add(Original(source, child, released));
 				}
-				if (!field.WasReaded && !field.WasEdited || field.Description.IsChild || field.Description.IsLink && !field.WasEdited || field.Description.IsCalculating || !Fields.Contains(field.Name))
+				if (!field.WasReaded && !field.WasEdited || field.Description.IsChild || field.Description.IsCalculating || !Fields.Contains(field.Name))
 					continue;
 				var target = Fields[field.Name];
+				object value;
+				if (field.Description.IsLink)
+				{
+					// a link not read through the copy, or not set, is as the original has it
+					if (!reached && !field.WasEdited || field.HoldsOriginals || field.RawValue == null && !field.WasEdited)
+						continue;
+					value = Original(source, (BaseObject)field.RawValue, released);
+					if (reached && Equals(target.Value, value))
+						continue;
+				}
+				else
+					value = field.Value;
 				if (mode == MergeOverwriteMode.KeepExisting && !target.IsNull)
 					continue;
-				if (mode == MergeOverwriteMode.NotEmpty && field.IsNull)
+				if (mode == MergeOverwriteMode.NotEmpty && value == null)
 					continue;
 				if (mode == MergeOverwriteMode.IfNotModified && target.WasEdited)
 					continue;
-				target.Value = field.Value;
+				target.Value = value;
 			}
 		}
 

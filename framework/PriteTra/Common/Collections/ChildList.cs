@@ -29,6 +29,15 @@ namespace PriteTra.Common.Collections
 			get
 			{
 				FetchUnread();
+				if (HoldsOriginals)
+				{
+					// a copy's children are its own copies (BaseObject.Clone)
+					HoldsOriginals = false;
+					for (var i = 0; i < items.Count; i++)
+						items[i] = Owner.Reached(items[i]);
+					for (var i = 0; i < removed.Count; i++)
+						removed[i] = Owner.Reached(removed[i]);
+				}
 				return items;
 			}
 		}
@@ -251,7 +260,7 @@ namespace PriteTra.Common.Collections
 			var back = ChildDescription.RelatedAttributeDescription;
 			if (back != null)
 			{
-				foreach (var child in items)
+				foreach (var child in Items)
 				{
 					var link = (ObjectField)child.Fields[back.Name];
 					if (!link.WasReaded && !link.WasEdited)
@@ -274,6 +283,7 @@ namespace PriteTra.Common.Collections
 			if (deleted != null)
 				removed.AddRange(deleted.Where(child => child != null));
 			RestoreState(null, false, true);
+			HoldsOriginals = Owner.IsCopy;
 		}
 
 		public override void Load(object loadedValue)

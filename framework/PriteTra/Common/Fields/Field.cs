@@ -18,6 +18,12 @@ namespace PriteTra.Common.Fields
 		private bool calculating;
 		[NonSerialized]
 		private bool fetching;
+		/// <summary>
+		/// In a copy (BaseObject.Clone): the link or list still holds the objects of the original or of storage, which are
+		/// taken as the copy's own copies when first reached (ObjectField, LinkedObjectField, ChildList).
+		/// </summary>
+		[NonSerialized]
+		internal bool HoldsOriginals;
 
 		protected Field(BaseObject owner, IAttributeDescription description)
 		{
@@ -169,6 +175,7 @@ namespace PriteTra.Common.Fields
 			value = ConvertValue(loadedValue);
 			wasReaded = true;
 			wasEdited = false;
+			HoldsOriginals = owner.IsCopy;
 		}
 
 		/// <summary>

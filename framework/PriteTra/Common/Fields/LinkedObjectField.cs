@@ -20,6 +20,17 @@ namespace PriteTra.Common.Fields
 		/// </summary>
 		public BaseObject Dropped { get; internal set; }
 
+		protected override object GetValue()
+		{
+			var linked = base.GetValue() as BaseObject;
+			if (HoldsOriginals && linked != null)
+			{
+				HoldsOriginals = false;
+				RestoreState(Owner.Reached(linked), WasEdited, WasReaded);
+			}
+			return RawValue;
+		}
+
 		protected override void SetValue(object newValue)
 		{
 			var linked = newValue as BaseObject;

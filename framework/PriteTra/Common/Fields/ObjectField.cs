@@ -52,6 +52,11 @@ namespace PriteTra.Common.Fields
 					throw new InvalidOperationException("The link " + Owner.DataName + "." + Name + " has no resolved target entity.");
 				RestoreState(StoredOfDerivedEntity(related) ?? Owner.Apartment.GetInstance(related.Name, key), WasEdited, WasReaded);
 			}
+			if (HoldsOriginals && RawValue != null)
+			{
+				HoldsOriginals = false;
+				RestoreState(Owner.Reached((BaseObject)RawValue), WasEdited, WasReaded);
+			}
 			return RawValue;
 		}
 
@@ -92,6 +97,7 @@ namespace PriteTra.Common.Fields
 		{
 			key = loadedKey is DBNull ? null : loadedKey;
 			RestoreState(null, false, true);
+			HoldsOriginals = Owner.IsCopy;
 		}
 
 		public override void Load(object loadedValue)
@@ -100,6 +106,7 @@ namespace PriteTra.Common.Fields
 			{
 				key = null;
 				RestoreState(loadedValue, false, true);
+				HoldsOriginals = Owner.IsCopy;
 			}
 			else
 				LoadKey(loadedValue);
