@@ -254,6 +254,77 @@ namespace Client.Tests
 			}
 		}
 
+		// The chart's «Движение»: a stored «Выписка отделения» reopened (double click on its division card) is edited on a
+		// clone of the chart; its МКБ changed and Отмена, the chart's OK keeps the stored diagnosis; changed and OK, the
+		// new diagnosis is stored and listed at once.
+		[Fact]
+		public void ADischargeReopenedFromTheChartsMovementsAndCancelledKeepsItsDiagnosis()
+		{
+			PriteTra.DataAccess.DataProvider.Current = db.Provider;
+			if (new PriteTra.Expression.Query(LPU_SETTINGS._Entity, new PriteTra.Expression.Criterion(LPU_SETTINGS.sipLpuMain, new PriteTra.Expression.BaseObjectOperand(db.Own))).Run().Count == 0)
+				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			MOVEMENT_RESULT result = null;
+			System.Func<string> storedMkb = () => ((MOVEMENT_RESULT)new Apartment().GetInstance(MOVEMENT_RESULT._Entity, result.PrimaryKey)).MKBCode.Value;
+			LocalConfiguration.CurrentPost = db.Post;
+			using (var window = new AkuzModuleTests.TestMainForm("DoctorHospitalClientModule", new[] { typeof(LpuSettingsHolder) }))
+			{
+				window.Show();
+				// a new chart takes its defaults from the lists' holder, which the window runs
+				var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => { });
+				var stored = AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m =>
+				{
+					m.MedCardNumber.Value = 54;
+					m.Division = db.Post.Division;
+					m.EmergencyEvent = (EMERGENCY_EVENT)m.Apartment.GetInstance(EMERGENCY_EVENT._Entity, stay.PrimaryKey);
+					var card = (MOVEMENTS_DIVISION_CARD)m.MovementsDivisionCards.AddNewChild();
+					card.Division = m.Division;
+					card.DateIn.Value = new System.DateTime(2026, 12, 15);
+					card.DateOut.Value = new System.DateTime(2026, 12, 17);
+					result = (MOVEMENT_RESULT)m.MovementResults.AddNewChild();
+					result.Division = m.Division;
+					result.MKBCode.Value = "I21.0";
+					result.MedicalEpisodes.Add(card);
+					card.OutcomeRecord = result;
+				});
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
+				var form = new AKUZ.Client.MainHospitalForm
+				{
+					Data = new Apartment().GetInstance(MEDICALCARD_REGISTRATION._Entity, stored.PrimaryKey),
+					SchemaComponent = new Schema { CI = window.Host.Starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) }
+				};
+				using (var chart = new Form { ClientSize = form.Size })
+				{
+					form.Dock = DockStyle.Fill;
+					chart.Controls.Add(form);
+					chart.Show();
+					Application.DoEvents();
+					var movements = (ListView)form.Controls.Find("MovementsListView", true)[0];
+					System.Action<bool> reopened = ok =>
+					{
+						AkuzModuleTests.WhenModal(dialog =>
+						{
+							var discharge = dialog.Controls[0].Controls.OfType<VCLibDataForm>().Single();
+							((MOVEMENT_RESULT)discharge.DataObjectAtPath).MKBCode.Value = "I11.9";
+							discharge.SetDirty();
+							(ok ? dialog.AcceptButton : dialog.CancelButton).PerformClick();
+						});
+						movements.Items[0].Selected = true;
+						typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(movements, new object[] { System.EventArgs.Empty });
+					};
+
+					reopened(false);
+					Assert.True(form.DoSave());
+					Assert.Equal("I21.0", storedMkb());
+
+					reopened(true);
+					Assert.Equal("I11.9", ((ListView)form.Controls.Find("MovResListView", true)[0]).Items[0].SubItems[3].Text);
+					Assert.Equal("I11.9", storedMkb());
+				}
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+			}
+			LocalConfiguration.CurrentPost = null;
+		}
+
 		/// <summary>
 		/// A new chart, filled by fill, shown in the form as a module opens it for the user at AkuzModuleTests' post, with
 		/// the lists' and the institution settings' holders running; check looks at the form and the chart.

@@ -431,6 +431,43 @@ namespace Client.Tests
 		[Fact]
 		public void InsertOnTheExaminationsServicesAddsTheChosenServiceToTheCase()
 		{
+			List<string> shown = null;
+			MEDICAL_SERVICE service = null;
+			var stored = Examined((services, chosen) =>
+			{
+				service = chosen;
+				shown = Inserted(services, chosen, true);
+			});
+			// the visit's «Услуги» list shows the service added (its columns are the designer's)
+			Assert.Contains(shown, r => r.Contains("Перевязка"));
+			var records = new Query("AKUZ.AMBULANCE_SURGICAL_OPERATION", new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run();
+			Assert.True(Assert.IsType<AMBULANCE_SURGICAL_OPERATION>(Assert.Single(records.Cast<object>())).MedicalService.EqualsTo(service));
+			Assert.Single(new Query(VISIT._Entity, new Criterion(VISIT.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run().Cast<object>());
+		}
+
+		// Осмотр врача › Услуги › Insert › the service › Отмена in the service's form adds nothing to the case (the service
+		// is built on a clone of the examination); Insert › OK then lists the one service, and the form's OK stores one.
+		[Fact]
+		public void AServiceCancelledInItsFormIsNotAddedToTheCase()
+		{
+			List<string> cancelled = null, accepted = null;
+			var stored = Examined((services, chosen) =>
+			{
+				cancelled = Inserted(services, chosen, false);
+				accepted = Inserted(services, chosen, true);
+			});
+			Assert.Empty(cancelled);
+			Assert.Single(accepted);
+			var records = new Query("AKUZ.AMBULANCE_SURGICAL_OPERATION", new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run();
+			Assert.Single(records.Cast<object>());
+		}
+
+		/// <summary>
+		/// The stored case of a therapist's examination, opened in Осмотр врача's form, whose «Услуги» list the user works
+		/// in, given the institution's service «Перевязка» of the therapist's speciality; then the form's OK.
+		/// </summary>
+		private AMBULANCE_EVENT Examined(Action<DbcListView2, MEDICAL_SERVICE> user)
+		{
 			if (new Query(LPU_SETTINGS._Entity, new Criterion(LPU_SETTINGS.sipLpuMain, new BaseObjectOperand(db.Own))).Run().Count == 0)
 				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
 			var speciality = AkuzModuleTests.Saved<SPECIALITY>(SPECIALITY._Entity, x => x.Name.Value = "Терапия");
@@ -448,8 +485,7 @@ namespace Client.Tests
 				x.Sex = AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, sex => sex.Code.Value = 1);
 			}));
 			var stored = AkuzModuleTests.Saved<AMBULANCE_EVENT>("AKUZ.DISEASE_EVENT", e => e.AmbulanceCard = card);
-			Exception inserted = null;
-			List<string> shown = null;
+			Exception failed = null;
 			using (var window = new AkuzModuleTests.TestMainForm("DoctorClientModule", new[] { typeof(LpuSettingsHolder) }))
 			{
 				window.Show();
@@ -465,41 +501,53 @@ namespace Client.Tests
 				visit.MedicalExamination.ExaminationDate.Value = DateTime.Today;
 				AkuzModuleTests.WhenModal(dialog =>
 				{
-					// the user in the dialogs that Insert opens: the services' list (the service chosen), then the service record's form (OK)
-					var user = new Timer { Interval = 300 };
-					user.Tick += (s, e) =>
-					{
-						var inner = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().LastOrDefault(d => d != dialog);
-						var list = inner == null ? null : inner.Controls[0].Controls.OfType<StandardListForm>().SingleOrDefault();
-						if (inner == null || list != null && list.Objects.Count == 0)
-							return;
-						user.Stop();
-						if (list != null)
-						{
-							list.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Single(i => ((BaseObject)i.Tag).EqualsTo(service)).Selected = true;
-							list.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == "Выбрать").PerformClick();
-							user.Start();
-						}
-						else
-							inner.GetType().GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(inner, null);
-					};
-					user.Start();
 					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.AmbulanceMedicalExaminationForm>().Single();
 					var services = (DbcListView2)form.GetType().GetField("ServicesListView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-					inserted = Record.Exception(() => typeof(DbcListView2).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(services, new object[] { new KeyEventArgs(Keys.Insert) }));
-					shown = services.Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()).Select(i => i.Text).ToList();
-					user.Dispose();
+					failed = Record.Exception(() => user(services, service));
 					dialog.GetType().GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
 				});
 				PriteTra.Processes.UI.OpenFormProcess.Run(visit.MedicalExamination, true, "doctor_examination", null);
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
 			}
-			Assert.Null(inserted);
-			// the visit's «Услуги» list shows the service added (its columns are the designer's)
-			Assert.Contains("Перевязка", shown);
-			var records = new Query("AKUZ.AMBULANCE_SURGICAL_OPERATION", new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run();
-			Assert.True(Assert.IsType<AMBULANCE_SURGICAL_OPERATION>(Assert.Single(records.Cast<object>())).MedicalService.EqualsTo(service));
-			Assert.Single(new Query(VISIT._Entity, new Criterion(VISIT.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run().Cast<object>());
+			Assert.Null(failed);
+			return stored;
+		}
+
+		/// <summary>
+		/// Insert on the examination's «Услуги», as the user answers the dialogs it opens: the services' list (the service
+		/// chosen), then the service record's form (OK, or Отмена); the rows the list shows afterwards.
+		/// </summary>
+		private static List<string> Inserted(DbcListView2 services, MEDICAL_SERVICE service, bool ok)
+		{
+			var user = new Timer { Interval = 300 };
+			user.Tick += (s, e) =>
+			{
+				var inner = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().Skip(1).LastOrDefault();
+				var list = inner == null ? null : inner.Controls[0].Controls.OfType<StandardListForm>().SingleOrDefault();
+				if (inner == null || list != null && list.Objects.Count == 0)
+					return;
+				user.Stop();
+				if (list != null)
+				{
+					list.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Single(i => ((BaseObject)i.Tag).EqualsTo(service)).Selected = true;
+					list.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == "Выбрать").PerformClick();
+					user.Start();
+				}
+				else if (ok)
+					inner.GetType().GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(inner, null);
+				else
+					inner.CancelButton.PerformClick();
+			};
+			user.Start();
+			try
+			{
+				typeof(DbcListView2).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(services, new object[] { new KeyEventArgs(Keys.Insert) });
+			}
+			finally
+			{
+				user.Dispose();
+			}
+			return services.Items.Cast<ListViewItem>().Select(i => string.Join(" | ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text))).ToList();
 		}
 
 		// The doctor types the diagnosis "J06.9" into the outcome form's MKB box: each key's KeyUp reads the text back
