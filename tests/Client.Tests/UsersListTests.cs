@@ -17,8 +17,11 @@ namespace Client.Tests
 	/// </summary>
 	public sealed class UsersListTests : IClassFixture<AkuzModuleTests.Database>
 	{
+		private readonly AkuzModuleTests.Database db;
+
 		public UsersListTests(AkuzModuleTests.Database db)
 		{
+			this.db = db;
 			DataProvider.Current = db.Provider;
 		}
 
@@ -47,6 +50,31 @@ namespace Client.Tests
 			var command = (ProcessCommand)commands.GetCollection(AdministratorClientModule.MenuName + Command.Delimitr + "Администрирование").GetCommand("Пользователи");
 
 			Assert.Contains(Rows((StandardListFormParameters)command.Process.Object), r => r.Contains("registrar"));
+		}
+
+		// Пользователи › Создать as the administrator, whose CDADocumentClientModule is loaded but not initialised (its
+		// DefineCommands throws): the user form opens and its OK stores the user at the post chosen.
+		[Fact]
+		public void UsersCreateOpensTheUserFormThoughAComponentCannotGiveItsCommands()
+		{
+			new AKUZ.Client.SchemaClientStarter(new PriteTra.Server.Starter()).Start();
+			using (var window = new AkuzModuleTests.TestMainForm("CDADocumentClientModule"))
+			{
+				window.Show();
+				new VCLib.Common.Process(PriteTra.Processes.UI.OpenListProcess.Name, new StandardListFormParameters { Entity = USERS._Entity }).Run();
+				var list = Assert.IsType<StandardListForm>(window.OpenForms.Single());
+				Application.DoEvents();
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					var user = (USERS)dialog.Controls[0].Controls.OfType<AKUZ.Client.UserForm>().Single().Data;
+					user.Identity.IdentityName.Value = "newuser";
+					user.Post = db.Post;
+					user.Branch = db.Post.Division.Branch;
+					((IButtonControl)dialog.AcceptButton).PerformClick();
+				});
+				list.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == "Создать").PerformClick();
+				Assert.Contains(list.Objects, o => ((USERS)o).Identity.IdentityName.Value == "newuser");
+			}
 		}
 
 		// UserForm's Должность (F4): the posts are listed with the attributes the box fetches below their links.

@@ -726,8 +726,18 @@ namespace PriteTra.UI
 			{
 				var commands = new CommandCollection();
 				var sample = BaseObject.GetInstance(description.Name, true);
+				// a component that cannot give its commands (its InitializeModule failed) is passed over
 				foreach (var provider in processor.Components.OfType<ICommandsProvider>())
-					provider.DefineCommands(commands, sample, ListParams.Context, CommandsRequestType.ForEntityClass);
+				{
+					try
+					{
+						provider.DefineCommands(commands, sample, ListParams.Context, CommandsRequestType.ForEntityClass);
+					}
+					catch (Exception ex)
+					{
+						TraceWrapper.WriteLine("DefineCommands of " + provider.GetType().Name + ": " + ex, "StandardListForm");
+					}
+				}
 				return commands.ContainsName(BaseObject.NewObjectCommandName);
 			}).ToList();
 		}
