@@ -243,6 +243,51 @@ namespace Client.Tests
 			Assert.Empty(found.Where(f => f.Box.DateTimeFormat != "HH:mm" || f.Box.InputDateFormat != VCLibDateBox.InputFormat.DateTime).Select(f => f.Name));
 		}
 
+		// Issue 54: the last row of a written designer's table takes the table's free space (so Mono lays it out); its caption
+		// stands by its box (the post form's «Код медицинского работника» and «Код» in its tab of the main window,
+		// ResearchForm's «Код»), and the dialog of Медицинские услуги МО › Создать › Исследование, sized by its form,
+		// shows rows of the specialities' grid without being maximised.
+		[Fact]
+		public void TheWrittenDesignersCaptionsStandByTheirBoxesAndTheServiceDialogShowsTheSpecialitiesRows()
+		{
+			// the post form as large as a tab of the main window makes it (laid out as its designer makes it, not loaded: a
+			// post's pages are those of its data), the service's form in its dialog
+			var postForm = new AKUZ.Client.SpecialistPostForm(AKUZ.Client.SpecialistPostForm.ResourceType.Post) { Size = new System.Drawing.Size(1200, 900) };
+			typeof(VCLibDataForm).GetField("initialized", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(postForm, true);
+			var astray = new System.Collections.Generic.List<string>();
+			foreach (var form in new Control[] { postForm, new AKUZ.Client.ResearchForm() })
+				using (var dialog = new PriteTra.UI.UserInterface.ModalForm((IForm)form, "Форма"))
+				{
+					dialog.Show();
+					foreach (var tabs in All(form).OfType<TabControl>().ToList())
+						foreach (TabPage page in tabs.TabPages)
+						{
+							tabs.SelectedTab = page;
+							Application.DoEvents();
+							foreach (var table in All(page).OfType<TableLayoutPanel>())
+								foreach (var box in table.Controls.Cast<Control>().Where(c => table.GetColumn(c) == 1))
+								{
+									var label = table.GetControlFromPosition(0, table.GetRow(box));
+									if (label != null && label.Text != "" && Math.Abs(label.Top + label.Height / 2 - box.Top - Math.Min(box.Height, 24) / 2) > 6)
+										astray.Add(page.Text + " › " + label.Text);
+								}
+						}
+					var grid = (DataGridView)All(form).SingleOrDefault(c => c.Name == "SpecsDataGrid");
+					if (grid != null)
+					{
+						((TabControl)All(form).Single(c => c.Name == "MainTabControl")).SelectedTab = (TabPage)All(form).Single(c => c.Name == "ResourcesTabPage");
+						((TabControl)grid.Parent.Parent.Parent).SelectedTab = (TabPage)grid.Parent.Parent;
+						Application.DoEvents();
+						var shown = grid.RectangleToScreen(grid.ClientRectangle);
+						for (var parent = grid.Parent; parent != null; parent = parent.Parent)
+							shown.Intersect(parent.RectangleToScreen(parent.ClientRectangle));
+						Assert.True(shown.Height >= grid.ColumnHeadersHeight + 4 * grid.RowTemplate.Height, "the grid shows " + shown.Height + " px");
+					}
+					dialog.Controls[0].Controls.Remove(form);
+				}
+			Assert.Empty(astray);
+		}
+
 		private static System.Collections.Generic.IEnumerable<Control> All(Control control)
 		{
 			return new[] { control }.Concat(control.Controls.OfType<Control>().SelectMany(All));

@@ -599,7 +599,8 @@ namespace AKUZ.Client
             this.MedicalServicesPrgLinkListView.OnAdd += this.MedicalServicesPrgLinkListView_OnAdd;
             this.Controls.Add(this.formLayoutTable);
             this.Name = "ResearchForm";
-            this.Size = new System.Drawing.Size(900, 640);
+            // its dialog is as large: the «Ресурсы» page shows the lower tabs' grids (specialities) below its lists
+            this.Size = new System.Drawing.Size(900, 760);
             this.ResumeLayout(false);
         }
     }
