@@ -283,6 +283,7 @@ namespace Client.Tests
 					result = (MOVEMENT_RESULT)m.MovementResults.AddNewChild();
 					result.Division = m.Division;
 					result.MKBCode.Value = "I21.0";
+					result.PostingDate.Value = new System.DateTime(2026, 12, 17);
 					result.MedicalEpisodes.Add(card);
 					card.OutcomeRecord = result;
 				});
