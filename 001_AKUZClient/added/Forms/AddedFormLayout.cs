@@ -25,10 +25,11 @@ namespace AKUZ.Client
 		public static void AddRow(TableLayoutPanel table, string caption, Control control)
 		{
 			control.Dock = DockStyle.Fill;
+			var height = Math.Max(control.Height, 24);
 			// the caption keeps its box's height at the top of its row: a table's last row takes its free space (Mono)
-			var label = new Label { Text = caption, AutoSize = false, Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right, Height = Math.Max(control.Height, 24), TextAlign = ContentAlignment.MiddleLeft };
+			var label = new Label { Text = caption, AutoSize = false, Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right, Height = height, TextAlign = ContentAlignment.MiddleLeft };
 			int row = table.RowCount++;
-			table.RowStyles.Add(new RowStyle(SizeType.Absolute, Math.Max(control.Height, 24) + 6));
+			table.RowStyles.Add(new RowStyle(SizeType.Absolute, height + 6));
 			table.Controls.Add(label, 0, row);
 			table.Controls.Add(control, 1, row);
 		}
