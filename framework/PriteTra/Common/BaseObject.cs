@@ -972,12 +972,6 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
-		/// Copies the read or edited values, links included, of another object of the entity; a child list changed in it
-		/// (a clone edited in a dialog) is taken: its children added to this object's list, the ones it lacks removed.
-		/// With paths only the attributes of its first steps are copied (null: all); without, the objects reached through
-		/// a clone take the changes of their copies, and the objects the dialog made link the originals.
-		/// </summary>
-		/// <summary>
 		/// MergeFrom with the attributes of the paths (null: all), source values replacing the target's.
 		/// </summary>
 		public void MergeFrom(BaseObject source, PathsCollection includePaths)
@@ -985,13 +979,16 @@ namespace PriteTra.Common
 			MergeFrom(source, MergeOverwriteMode.Overwrite, includePaths);
 		}
 
+		/// <summary>
+		/// Copies the read or edited values, links included, of another object of the entity; a child list changed in it
+		/// (a clone edited in a dialog) is taken: its children added to this object's list, the ones it lacks removed.
+		/// With paths only the attributes of its first steps are copied (null: all); without, the objects reached through
+		/// a clone take the changes of their copies, and the objects the dialog made link the originals.
+		/// </summary>
 		public void MergeFrom(BaseObject source, MergeOverwriteMode mode = MergeOverwriteMode.Overwrite, PathsCollection paths = null)
 		{
 			var released = new HashSet<BaseObject>(new ReferenceComparer());
 			MergeValues(source, mode, paths, false, released);
-			// a new object whose copy its dialog stored is stored
-			if (isNew && !source.isNew && ReferenceEquals(source.original, this))
-				AcceptChanges();
 			// the objects reached through a clone (a discharge opened through the clone's cards, the case that got a new
 			// record) take their copies' changes
 			if (source.copies == null || paths != null)
@@ -1001,14 +998,12 @@ namespace PriteTra.Common
 				if (ReferenceEquals(pair.Value, source) || ReferenceEquals(pair.Key, this))
 					continue;
 				pair.Key.MergeValues(pair.Value, mode, null, true, released);
-				if (pair.Key.isNew && !pair.Value.isNew)
-					pair.Key.AcceptChanges();
 			}
 		}
 
 		/// <summary>
 		/// MergeFrom of one object; reached: a copy reached through a clone, whose links are taken when they differ
-		/// (a link its dialog set and stored).
+		/// (a link its dialog set and stored). A new object whose copy its dialog stored is stored.
 		/// </summary>
 		private void MergeValues(BaseObject source, MergeOverwriteMode mode, PathsCollection paths, bool reached, HashSet<BaseObject> released)
 		{
@@ -1048,6 +1043,8 @@ namespace PriteTra.Common
 					continue;
 				target.Value = value;
 			}
+			if (isNew && !source.isNew && ReferenceEquals(source.original, this))
+				AcceptChanges();
 		}
 
 		/// <summary>

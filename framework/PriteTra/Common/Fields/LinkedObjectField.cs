@@ -22,13 +22,8 @@ namespace PriteTra.Common.Fields
 
 		protected override object GetValue()
 		{
-			var linked = base.GetValue() as BaseObject;
-			if (HoldsOriginals && linked != null)
-			{
-				HoldsOriginals = false;
-				RestoreState(Owner.Reached(linked), WasEdited, WasReaded);
-			}
-			return RawValue;
+			base.GetValue();
+			return ReachedValue();
 		}
 
 		protected override void SetValue(object newValue)

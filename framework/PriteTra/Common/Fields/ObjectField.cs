@@ -52,12 +52,7 @@ namespace PriteTra.Common.Fields
 					throw new InvalidOperationException("The link " + Owner.DataName + "." + Name + " has no resolved target entity.");
 				RestoreState(StoredOfDerivedEntity(related) ?? Owner.Apartment.GetInstance(related.Name, key), WasEdited, WasReaded);
 			}
-			if (HoldsOriginals && RawValue != null)
-			{
-				HoldsOriginals = false;
-				RestoreState(Owner.Reached((BaseObject)RawValue), WasEdited, WasReaded);
-			}
-			return RawValue;
+			return ReachedValue();
 		}
 
 		/// <summary>

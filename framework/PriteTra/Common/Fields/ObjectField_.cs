@@ -32,5 +32,19 @@ namespace PriteTra.Common.Fields
 		{
 			return ToString(format, null);
 		}
+
+		/// <summary>
+		/// The link held, as reached through its owner: in a copy (HoldsOriginals) the copy of the object it holds,
+		/// taken once (BaseObject.Clone).
+		/// </summary>
+		protected object ReachedValue()
+		{
+			if (HoldsOriginals && RawValue != null)
+			{
+				HoldsOriginals = false;
+				RestoreState(Owner.Reached((BaseObject)RawValue), WasEdited, WasReaded);
+			}
+			return RawValue;
+		}
 	}
 }
