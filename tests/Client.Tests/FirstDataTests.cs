@@ -288,6 +288,35 @@ namespace Client.Tests
 			Assert.Empty(astray);
 		}
 
+		// Issue 57: the post form in its dialog at the size it opens (Должности › Создать): on «Кабинеты», its last row «Код»
+		// scrolled into view, the box and the tab control that holds it are shown whole, not cut by the form's bottom.
+		[Fact]
+		public void ThePostFormsLastRowOfRoomsIsShownWholeAtItsOpeningSize()
+		{
+			var post = new Apartment().GetInstance(POST._Entity, true);
+			var form = new AKUZ.Client.SpecialistPostForm(AKUZ.Client.SpecialistPostForm.ResourceType.Post) { Data = post };
+			using (var dialog = new PriteTra.UI.UserInterface.ModalForm(form, "Должность (новый)"))
+			{
+				dialog.Show();
+				var box = All(form).Single(c => c.Name == "CodeTextBox");
+				var tabs = (TabControl)All(form).Single(c => c.Name == "ResourceTabControl");
+				tabs.SelectedTab = (TabPage)box.Parent.Parent;
+				Application.DoEvents();
+				((ScrollableControl)box.Parent).ScrollControlIntoView(box);
+				Application.DoEvents();
+				var cut = new Control[] { box, tabs }.Where(c =>
+				{
+					var whole = c.Parent.RectangleToScreen(c.Bounds);
+					var shown = whole;
+					for (var parent = c.Parent; parent != null; parent = parent.Parent)
+						shown.Intersect(parent.RectangleToScreen(parent.ClientRectangle));
+					return shown != whole;
+				});
+				Assert.Empty(cut.Select(c => c.Name));
+				dialog.Close();
+			}
+		}
+
 		private static System.Collections.Generic.IEnumerable<Control> All(Control control)
 		{
 			return new[] { control }.Concat(control.Controls.OfType<Control>().SelectMany(All));

@@ -671,7 +671,7 @@ namespace AKUZ.Client
             this.GroupBranchVcLibListView.OnOpen += this.GroupBranchVcLibListView_OnOpen;
             this.Controls.Add(this.formLayoutTable);
             this.Name = "SpecialistPostForm";
-            this.Size = new System.Drawing.Size(900, 640);
+            this.Size = new System.Drawing.Size(900, 680);
             this.ResumeLayout(false);
         }
     }
