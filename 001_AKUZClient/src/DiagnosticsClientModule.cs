@@ -446,7 +446,8 @@ namespace AKUZ.Client
                     route.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement));
                     route.Fetch(false);
                     // A new route with no event opens the ambulance card editor again and again
-                    // until it returns no card, and no route form is opened in this case.
+                    // until it returns no card, and no form is opened for the route in this case
+                    // (StopProcessing: nor the one built from its description).
                     if (route.IsNew && route.AmbulanceEvent == null)
                     {
                       AMBULANCE_CARD ambulanceCard;
@@ -455,6 +456,7 @@ namespace AKUZ.Client
                         Process proc = OpenFormProcess.Create(new AmbulanceCardEditForm(context, context) { SchemaComponent = this }, true);
                         ambulanceCard = proc.Run()[proc] as AMBULANCE_CARD;
                       } while (ambulanceCard != null);
+                      process.StopProcessing = true;
                     }
                     else
                     {

@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using AKUZ.Entities;
 using PriteTra.DataAccess;
+using PriteTra.Expression;
 using PriteTra.Server.Processing;
+using PriteTra.UI;
 using PriteTra.UI.UserInterface;
 using Xunit;
 
@@ -15,8 +19,11 @@ namespace Client.Tests
 	/// </summary>
 	public sealed class DiagnosticsCardSearchTests : IClassFixture<AkuzModuleTests.Database>, IDisposable
 	{
+		private readonly AkuzModuleTests.Database db;
+
 		public DiagnosticsCardSearchTests(AkuzModuleTests.Database db)
 		{
+			this.db = db;
 			DataProvider.Current = db.Provider;
 			AKUZ.Entities.LocalConfiguration.CurrentUser = db.User;
 			AKUZ.Entities.LocalConfiguration.CurrentPost = db.Post;
@@ -29,16 +36,25 @@ namespace Client.Tests
 		}
 
 		/// <summary>
+		/// The streets of the address boxes, which the main window starts to load; the card form's address box reads
+		/// them through the server's services handler (registered, returned).
+		/// </summary>
+		private static PriteTra.Common.BaseHandler CardFormServices()
+		{
+			foreach (var control in new[] { typeof(AKUZ.Client.SickAddressControl), typeof(AKUZ.Client.SickAddressControlStretchable) })
+				control.GetMethod("FillPatientStreets", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+			var services = (PriteTra.Common.BaseHandler)Activator.CreateInstance(typeof(AKUZ.Server.CreateSchetReestrProcessHandler).Assembly.GetType("AKUZ.Server.ServicesProcessHandler", true), true);
+			ServerProcessor.Register(services);
+			return services;
+		}
+
+		/// <summary>
 		/// Enter in the dialog's search box is the search box's (the shipped form searches on it), not the dialog's OK.
 		/// </summary>
 		[Fact]
 		public void EnterInTheCardSearchBoxDoesNotCloseTheDialog()
 		{
-			// the streets of the address boxes, which the main window starts to load
-			foreach (var control in new[] { typeof(AKUZ.Client.SickAddressControl), typeof(AKUZ.Client.SickAddressControlStretchable) })
-				control.GetMethod("FillPatientStreets", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-			// the card form's address box reads the streets through the server's services handler
-			ServerProcessor.Register((PriteTra.Common.BaseHandler)Activator.CreateInstance(typeof(AKUZ.Server.CreateSchetReestrProcessHandler).Assembly.GetType("AKUZ.Server.ServicesProcessHandler", true), true));
+			CardFormServices();
 			var runner = VCLib.Common.Process.Runner;
 			VCLib.Common.Process.Runner = new ServerProcessor();
 			var form = new AKUZ.Client.AmbulanceCardEditForm("diagnostics", "diagnostics");
@@ -69,6 +85,49 @@ namespace Client.Tests
 				watch.Dispose();
 				VCLib.Common.Process.Runner = runner;
 			}
+		}
+
+		/// <summary>
+		/// Создать, the card dialog cancelled: the module opens no route form then, and no other form opens either (the
+		/// form built from the description, «Направление на диагностику (новый)», opened after it).
+		/// </summary>
+		[Fact]
+		public void CreateWithTheCardDialogCancelledOpensNoOtherForm()
+		{
+			// the card form's address box reads the streets of the region of the post's institution
+			if (new Query(LPU_SETTINGS._Entity, new Criterion(LPU_SETTINGS.sipLpuMain, new BaseObjectOperand(db.Own))).Run().Count == 0)
+				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			var services = CardFormServices();
+			var opened = new List<PriteTra.UI.Common.IForm>();
+			var watch = new Timer { Interval = 200 };
+			watch.Tick += (s, e) =>
+			{
+				foreach (var dialog in Application.OpenForms.OfType<ModalForm>().ToList())
+				{
+					var form = dialog.Controls[0].Controls.OfType<PriteTra.UI.Common.IForm>().Single();
+					if (!opened.Contains(form))
+						opened.Add(form);
+					dialog.DialogResult = DialogResult.Cancel;
+				}
+			};
+			using (var window = new AkuzModuleTests.TestMainForm("DiagnosticsClientModule", new[] { typeof(LpuSettingsHolder) }))
+			{
+				window.Show();
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new ServerProcessor();
+				new VCLib.Common.Process(PriteTra.Processes.UI.OpenListProcess.Name, new PriteTra.Common.UI.StandardListFormParameters { Entity = ROUTE_TO_DIAGNOSTICS._Entity, Context = "diagnostics" }).Run();
+				var list = Assert.IsType<StandardListForm>(window.OpenForms.Single());
+				watch.Start();
+				try
+				{
+					list.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == "Создать").PerformClick();
+				}
+				finally
+				{
+					watch.Dispose();
+					ServerProcessor.Unregister(services);
+				}
+			}
+			Assert.IsType<AKUZ.Client.AmbulanceCardEditForm>(Assert.Single(opened));
 		}
 	}
 }
