@@ -398,11 +398,14 @@ namespace AKUZ.Client
 			try
 			{
 				// Edits come back only through MergeFrom when the form returns a BaseObject; any
-				// other result leaves AddressLegal as it was.
-				var resultObj = OpenFormProcess.Run(Patient.AddressLegal.Clone(), true, null, this, new Path(PATIENT.sipAddressLegal));
+				// other result leaves AddressLegal as it was. A patient without one edits a new
+				// address, which becomes AddressLegal only on OK.
+				var address = Patient.AddressLegal ?? (PATIENT_ADDRESS)Patient.Apartment.GetInstance(PATIENT_ADDRESS._Entity, true);
+				var resultObj = OpenFormProcess.Run(address.Clone(), true, null, this, new Path(PATIENT.sipAddressLegal));
 				if (resultObj is BaseObject)
 				{
-					Patient.AddressLegal.MergeFrom(resultObj as BaseObject);
+					address.MergeFrom(resultObj as BaseObject);
+					Patient.AddressLegal = address;
 					SetDirty();
 
 					AddressLegalTextBox.RefreshData();

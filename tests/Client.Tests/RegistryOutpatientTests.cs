@@ -612,6 +612,57 @@ namespace Client.Tests
 			Assert.Same(visit, Assert.Single(open.SubProcesses));
 		}
 
+		// Регистратура › Поиск карты › Новый пациент › «Адрес и прикрепление» › «Адрес по прописке» › Редактировать opens
+		// the address dialog for the new patient, who has no registered address yet (a NullReferenceException); its OK
+		// shows the address in the line, and the card's OK stores it as the patient's registered address.
+		[Fact]
+		public void ANewCardsRegisteredAddressEditedInItsDialogIsStored()
+		{
+			if (new Query(LPU_SETTINGS._Entity, new Criterion(LPU_SETTINGS.sipLpuMain, new BaseObjectOperand(db.Own))).Run().Count == 0)
+				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			var card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD._Entity, true);
+			card.Number.Value = "5-1";
+			card.Patient = (PATIENT)card.Apartment.GetInstance(PATIENT._Entity, true);
+			card.Patient.AmbulanceCards.Add(card);
+			card.Patient.LastName.Value = "Прописанов";
+			card.Patient.FirstName.Value = "Рамиль";
+			card.Patient.Birthday.Value = new DateTime(1972, 5, 17);
+			card.Patient.Sex = (VCLib.Entities.ENUMS)card.Apartment.GetInstance(VCLib.Entities.ENUMS._Entity, AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, x => x.Code.Value = 1).PrimaryKey);
+			string line = null;
+			// the address dialog is PatientClientModule's
+			var patients = typeof(AKUZ.Client.PatientForm).Assembly.GetType("AKUZ.Client.PatientClientModule", true);
+			using (var window = new AkuzModuleTests.TestMainForm("RegistryClientModule", new[] { typeof(LpuSettingsHolder), patients }))
+			{
+				window.Show();
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					var tab = AllControls(dialog).OfType<TabPage>().Single(t => t.Text == "Адрес и прикрепление");
+					((TabControl)tab.Parent).SelectedTab = tab;
+					var user = new Timer { Interval = 300 };
+					user.Tick += (s, e) =>
+					{
+						var inner = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().Skip(1).LastOrDefault();
+						if (inner == null)
+							return;
+						user.Stop();
+						inner.Controls.Find("FreeAddressTextBox", true).Single().Text = "ул. Мира, д. 12, кв. 3";
+						inner.AcceptButton.PerformClick();
+					};
+					user.Start();
+					((Button)tab.Controls.Find("AddressLegalEditButton", true).Single()).PerformClick();
+					user.Dispose();
+					line = tab.Controls.Find("AddressLegalTextBox", true).Single().Text;
+					dialog.AcceptButton.PerformClick();
+				});
+				PriteTra.Processes.UI.OpenFormProcess.Run(card, true, "registry", null);
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+			}
+			Assert.Equal("ул. Мира, д. 12, кв. 3", line);
+			var stored = (PATIENT)new Apartment().GetInstance(PATIENT._Entity, card.Patient.PrimaryKey);
+			Assert.Equal("ул. Мира, д. 12, кв. 3", stored.AddressLegal.FreeAddressString.Value);
+		}
+
 		// The visit form's caption (DoctorInspectCardFormNew.Caption) is the card's display name: its number.
 		[Fact]
 		public void ACardIsShownByItsNumber()

@@ -34,7 +34,7 @@ namespace AKUZ.Client
 				if (realAndLegalCheckBox.Checked)
 				{
 					// Checked: the registered address becomes the real address object; a saved one is kept to put back.
-					if (!Patient.AddressLegal.IsNew)
+					if (Patient.AddressLegal != null && !Patient.AddressLegal.IsNew)
 					{
 						addressLegalForDelete = Patient.AddressLegal;
 					}

@@ -31,6 +31,8 @@ namespace AKUZ.Client
 			Connect(DocumentTextBox);
 			AddressRealForm.SetDataPath(PATIENT.sipAddressReal);
 			Connect(AddressRealForm);
+			AddressLegalTextBox.SetDataPath(PATIENT.sipAddressLegal);
+			Connect(AddressLegalTextBox);
 			SNILSTextBox.SetDataPath(new Path(PATIENT.sipSNILS, SNILS.siaSnils));
 			Connect(SNILSTextBox);
 			SocialStatusLinkBox.SetDataPath(PATIENT.sipSocialStatus);
