@@ -326,6 +326,70 @@ namespace Client.Tests
 			LocalConfiguration.CurrentPost = null;
 		}
 
+		// The chart's «Движение»: after a new «Выписка отделения» of one card › OK (and the chart saved, as the next double
+		// click asks), a new one of the chart's other card › OK is listed in «Результаты движения» at once: the merge of
+		// the first discharge's clone left no link of the chart's cards to that clone.
+		[Fact]
+		public void ANewDischargeAfterAnotherOfTheChartIsListedAtOnce()
+		{
+			PriteTra.DataAccess.DataProvider.Current = db.Provider;
+			if (new PriteTra.Expression.Query(LPU_SETTINGS._Entity, new PriteTra.Expression.Criterion(LPU_SETTINGS.sipLpuMain, new PriteTra.Expression.BaseObjectOperand(db.Own))).Run().Count == 0)
+				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			LocalConfiguration.CurrentPost = db.Post;
+			using (var window = new AkuzModuleTests.TestMainForm("DoctorHospitalClientModule", new[] { typeof(LpuSettingsHolder) }))
+			{
+				window.Show();
+				var patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = "Лебедева"; p.Birthday.Value = new System.DateTime(1983, 1, 27); });
+				var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = patient));
+				var stored = AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m =>
+				{
+					m.MedCardNumber.Value = 55;
+					m.Division = db.Post.Division;
+					m.EmergencyEvent = (EMERGENCY_EVENT)m.Apartment.GetInstance(EMERGENCY_EVENT._Entity, stay.PrimaryKey);
+					foreach (var day in new[] { 15, 17 })
+					{
+						var card = (MOVEMENTS_DIVISION_CARD)m.MovementsDivisionCards.AddNewChild();
+						card.Division = m.Division;
+						card.DateIn.Value = card.RealDateIn.Value = new System.DateTime(2026, 12, day - 1);
+						card.DateOut.Value = card.RealDateOut.Value = new System.DateTime(2026, 12, day);
+					}
+				});
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
+				var form = new AKUZ.Client.MainHospitalForm
+				{
+					Data = new Apartment().GetInstance(MEDICALCARD_REGISTRATION._Entity, stored.PrimaryKey),
+					SchemaComponent = new Schema { CI = window.Host.Starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) }
+				};
+				using (var chart = new Form { ClientSize = form.Size })
+				{
+					form.Dock = DockStyle.Fill;
+					chart.Controls.Add(form);
+					chart.Show();
+					Application.DoEvents();
+					var movements = (ListView)form.Controls.Find("MovementsListView", true)[0];
+					var results = (ListView)form.Controls.Find("MovResListView", true)[0];
+					System.Action<int, string> discharge = (day, mkb) =>
+					{
+						AkuzModuleTests.WhenModal(dialog =>
+						{
+							((MOVEMENT_RESULT)dialog.Controls[0].Controls.OfType<VCLibDataForm>().Single().DataObjectAtPath).MKBCode.Value = mkb;
+							dialog.AcceptButton.PerformClick();
+						});
+						foreach (ListViewItem item in movements.Items)
+							item.Selected = ((MOVEMENTS_DIVISION_CARD)item.Tag).DateOut.Value.Day == day;
+						typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(movements, new object[] { System.EventArgs.Empty });
+					};
+
+					discharge(15, "J15.9");
+					Assert.True(form.DoSave());
+					discharge(17, "J18.9");
+					Assert.Equal(new[] { "J15.9", "J18.9" }, results.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).OrderBy(t => t));
+				}
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+			}
+			LocalConfiguration.CurrentPost = null;
+		}
+
 		/// <summary>
 		/// A new chart, filled by fill, shown in the form as a module opens it for the user at AkuzModuleTests' post, with
 		/// the lists' and the institution settings' holders running; check looks at the form and the chart.
