@@ -464,11 +464,35 @@ namespace Client.Tests
 			Assert.Single(records.Cast<object>());
 		}
 
+		// Посещение › Добавить посещение opens the examination form on a copy of the case's new examination (AddNewVisit); a
+		// service inserted there (on a clone of the copy) and the form's OK store the examination, which the merge of the
+		// copy's case counts as stored: Исход › OK then stores the outcome and Сохранить the examination, not inserting it
+		// again (23505 pk_t_medical_record: the inserted service's merge left the copy linking its clone's case).
+		[Fact]
+		public void TheOutcomeAfterAVisitWithAServiceAddedIsStored()
+		{
+			var stored = Examined((services, chosen) => Inserted(services, chosen, true), examination =>
+			{
+				var operationRes = (MEDICAL_EXAMINATION)examination.Clone();
+				var outcome = (OUTCOME_OF_INSPECTION)operationRes.Apartment.GetInstance(OUTCOM_OF_INSPECTION._Entity, true);
+				outcome.AmbulanceEvent = operationRes.AmbulanceEvent;
+				operationRes.AmbulanceEvent.AmbulanceRecords.Add(outcome);
+				operationRes.DoctorVisit.OutcomeRecord = outcome;
+				PriteTra.Processes.SaveProcess.Create(outcome).Run();
+				examination.DoctorVisit.MergeFrom(operationRes.DoctorVisit);
+				PriteTra.Processes.SaveProcess.Create(examination).Run();
+			});
+			var visits = new Query(VISIT._Entity, new Criterion(VISIT.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run();
+			Assert.NotNull(Assert.Single(visits.Cast<VISIT>()).OutcomeRecord);
+			Assert.Single(new Query("AKUZ.MEDICAL_EXAMINATION_MAIN", new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new BaseObjectOperand(stored))).Run().Cast<object>());
+		}
+
 		/// <summary>
 		/// The stored case of a therapist's examination, opened in Осмотр врача's form, whose «Услуги» list the user works
-		/// in, given the institution's service «Перевязка» of the therapist's speciality; then the form's OK.
+		/// in, given the institution's service «Перевязка» of the therapist's speciality; then the form's OK. With added the form
+		/// is opened on a copy of the examination, whose case is merged back after the OK (AddNewVisit), then added follows.
 		/// </summary>
-		private AMBULANCE_EVENT Examined(Action<DbcListView2, MEDICAL_SERVICE> user)
+		private AMBULANCE_EVENT Examined(Action<DbcListView2, MEDICAL_SERVICE> user, Action<MEDICAL_EXAMINATION> added = null)
 		{
 			if (new Query(LPU_SETTINGS._Entity, new Criterion(LPU_SETTINGS.sipLpuMain, new BaseObjectOperand(db.Own))).Run().Count == 0)
 				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
@@ -508,7 +532,13 @@ namespace Client.Tests
 					failed = Record.Exception(() => user(services, service));
 					dialog.GetType().GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
 				});
-				PriteTra.Processes.UI.OpenFormProcess.Run(visit.MedicalExamination, true, "doctor_examination", null);
+				var examination = visit.MedicalExamination;
+				var opened = (MEDICAL_EXAMINATION)PriteTra.Processes.UI.OpenFormProcess.Run(added == null ? examination : examination.Clone(), true, "doctor_examination", null);
+				if (added != null)
+				{
+					examination.AmbulanceEvent.MergeFrom(opened.AmbulanceEvent);
+					added(examination);
+				}
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
 			}
 			Assert.Null(failed);

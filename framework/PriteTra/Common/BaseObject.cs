@@ -1024,7 +1024,7 @@ namespace PriteTra.Common
 					continue;
 				var target = Fields[field.Name];
 				object value;
-				if (field.Description.IsLink)
+				if (field.Description.IsLink || field.Description.IsParent && source.IsCopy)
 				{
 					// a link not read through the copy, or not set, is as the original has it
 					if (!reached && !field.WasEdited || field.HoldsOriginals || field.RawValue == null && !field.WasEdited)
