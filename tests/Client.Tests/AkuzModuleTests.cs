@@ -100,6 +100,15 @@ namespace Client.Tests
 
 			public USERS User { get; private set; }
 
+			/// <summary>
+			/// Own's settings (its region), stored once for the fixture: the forms that read the post's institution need them.
+			/// </summary>
+			public void OwnSettings()
+			{
+				if (new Query(LPU_SETTINGS._Entity, new Criterion(LPU_SETTINGS.sipLpuMain, new BaseObjectOperand(Own))).Run().Count == 0)
+					Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = Own; l.LpuMainCode.Value = Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			}
+
 			public void Dispose()
 			{
 				ServerProcessor.Unregister(numbering);

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.DataAccess;
-using PriteTra.Expression;
 using PriteTra.Server.Processing;
 using PriteTra.UI;
 using PriteTra.UI.UserInterface;
@@ -95,8 +94,7 @@ namespace Client.Tests
 		public void CreateWithTheCardDialogCancelledOpensNoOtherForm()
 		{
 			// the card form's address box reads the streets of the region of the post's institution
-			if (new Query(LPU_SETTINGS._Entity, new Criterion(LPU_SETTINGS.sipLpuMain, new BaseObjectOperand(db.Own))).Run().Count == 0)
-				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			db.OwnSettings();
 			var services = CardFormServices();
 			var opened = new List<PriteTra.UI.Common.IForm>();
 			var watch = new Timer { Interval = 200 };

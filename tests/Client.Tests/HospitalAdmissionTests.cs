@@ -261,8 +261,7 @@ namespace Client.Tests
 		public void ADischargeReopenedFromTheChartsMovementsAndCancelledKeepsItsDiagnosis()
 		{
 			PriteTra.DataAccess.DataProvider.Current = db.Provider;
-			if (new PriteTra.Expression.Query(LPU_SETTINGS._Entity, new PriteTra.Expression.Criterion(LPU_SETTINGS.sipLpuMain, new PriteTra.Expression.BaseObjectOperand(db.Own))).Run().Count == 0)
-				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			db.OwnSettings();
 			MOVEMENT_RESULT result = null;
 			System.Func<string> storedMkb = () => ((MOVEMENT_RESULT)new Apartment().GetInstance(MOVEMENT_RESULT._Entity, result.PrimaryKey)).MKBCode.Value;
 			LocalConfiguration.CurrentPost = db.Post;
@@ -333,8 +332,7 @@ namespace Client.Tests
 		public void ANewDischargeAfterAnotherOfTheChartIsListedAtOnce()
 		{
 			PriteTra.DataAccess.DataProvider.Current = db.Provider;
-			if (new PriteTra.Expression.Query(LPU_SETTINGS._Entity, new PriteTra.Expression.Criterion(LPU_SETTINGS.sipLpuMain, new PriteTra.Expression.BaseObjectOperand(db.Own))).Run().Count == 0)
-				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			db.OwnSettings();
 			LocalConfiguration.CurrentPost = db.Post;
 			using (var window = new AkuzModuleTests.TestMainForm("DoctorHospitalClientModule", new[] { typeof(LpuSettingsHolder) }))
 			{
@@ -397,8 +395,7 @@ namespace Client.Tests
 		private void Shown(AKUZ.Client.AKUZDataForm form, System.Action<MEDICALCARD_REGISTRATION> fill, System.Action<Control, MEDICALCARD_REGISTRATION> check)
 		{
 			PriteTra.DataAccess.DataProvider.Current = db.Provider;
-			if (new PriteTra.Expression.Query(LPU_SETTINGS._Entity, new PriteTra.Expression.Criterion(LPU_SETTINGS.sipLpuMain, new PriteTra.Expression.BaseObjectOperand(db.Own))).Run().Count == 0)
-				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			db.OwnSettings();
 			var starter = new Starter();
 			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
 			starter.AddComponent(LpuSettingsHolder.Key, typeof(LpuSettingsHolder));

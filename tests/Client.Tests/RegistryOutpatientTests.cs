@@ -329,8 +329,7 @@ namespace Client.Tests
 		private AMBULANCE_DOCTOR_INSPECTION InExaminationForm(Action<MEDICAL_EXAMINATION> fill, Action<AKUZ.Client.AmbulanceMedicalExaminationForm> user)
 		{
 			// the form reads the settings of the post's institution
-			if (new Query(LPU_SETTINGS._Entity, new Criterion(LPU_SETTINGS.sipLpuMain, new BaseObjectOperand(db.Own))).Run().Count == 0)
-				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			db.OwnSettings();
 			AMBULANCE_DOCTOR_INSPECTION visit;
 			using (var window = new AkuzModuleTests.TestMainForm("DoctorClientModule", new[] { typeof(LpuSettingsHolder) }))
 			{
@@ -494,8 +493,7 @@ namespace Client.Tests
 		/// </summary>
 		private AMBULANCE_EVENT Examined(Action<DbcListView2, MEDICAL_SERVICE> user, Action<MEDICAL_EXAMINATION> added = null)
 		{
-			if (new Query(LPU_SETTINGS._Entity, new Criterion(LPU_SETTINGS.sipLpuMain, new BaseObjectOperand(db.Own))).Run().Count == 0)
-				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			db.OwnSettings();
 			var speciality = AkuzModuleTests.Saved<SPECIALITY>(SPECIALITY._Entity, x => x.Name.Value = "Терапия");
 			var post = AkuzModuleTests.Saved<POST>(POST._Entity, p => { p.Division = db.Post.Division; p.Speciality = speciality; });
 			var service = AkuzModuleTests.Saved<MEDICAL_SERVICE>("AKUZ.PROCEDURE", m =>
@@ -648,8 +646,7 @@ namespace Client.Tests
 		[Fact]
 		public void ANewCardsRegisteredAddressEditedInItsDialogIsStored()
 		{
-			if (new Query(LPU_SETTINGS._Entity, new Criterion(LPU_SETTINGS.sipLpuMain, new BaseObjectOperand(db.Own))).Run().Count == 0)
-				AkuzModuleTests.Saved<LPU_SETTINGS>(LPU_SETTINGS._Entity, l => { l.LpuMain = db.Own; l.LpuMainCode.Value = db.Own.LpuCode.Value; l.RegionCode.Value = "6900000000000"; });
+			db.OwnSettings();
 			var card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD._Entity, true);
 			card.Number.Value = "5-1";
 			card.Patient = (PATIENT)card.Apartment.GetInstance(PATIENT._Entity, true);
