@@ -127,5 +127,32 @@ namespace Client.Tests
 			}
 			Assert.IsType<AKUZ.Client.AmbulanceCardEditForm>(Assert.Single(opened));
 		}
+
+		/// <summary>
+		/// The route form's «Исследование» › «…» › Создать: its list of researches (no context) gets from the module the
+		/// new research in ResearchForm read-only (editable only in «Медицинские услуги МО»), whose OK stores nothing.
+		/// </summary>
+		[Fact]
+		public void CreateInTheRouteFormsResearchListStoresNoResearchFromTheReadOnlyForm()
+		{
+			// the module looks up the institutions' passport module and the supervisor's at its start
+			var modules = new[] { "StatePassportClientModule", "SupervisorClientModule" }.Select(m => typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + m, true)).ToArray();
+			using (var window = new AkuzModuleTests.TestMainForm("AdministrationClientModule", modules))
+			{
+				window.Show();
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new ServerProcessor();
+				new VCLib.Common.Process(PriteTra.Processes.UI.OpenListProcess.Name, new PriteTra.Common.UI.StandardListFormParameters { Entity = RESEARCH._Entity }).Run();
+				var list = Assert.IsType<StandardListForm>(window.OpenForms.Single());
+				AKUZ.Client.ResearchForm form = null;
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					form = dialog.Controls[0].Controls.OfType<AKUZ.Client.ResearchForm>().Single();
+					((IButtonControl)dialog.AcceptButton).PerformClick();
+				});
+				list.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == "Создать").PerformClick();
+				Assert.True(form.ForceReadOnly);
+				Assert.Equal(0, new PriteTra.Expression.Query(RESEARCH._Entity).Run().Count);
+			}
+		}
 	}
 }

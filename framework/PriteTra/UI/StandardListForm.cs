@@ -752,8 +752,10 @@ namespace PriteTra.UI
 				if (!RaiseRunProcesses(create))
 					return;
 				var obj = BaseObject.GetInstance(entity, true);
-				var shown = OpenFormProcess.Run(obj, true, create.GetParameterValue(OpenFormProcess.Context) as string, this);
-				if (shown != null)
+				var open = OpenFormProcess.Create(obj, true, create.GetParameterValue(OpenFormProcess.Context) as string, this);
+				var shown = open.Run()[open];
+				// a form that a module opens read-only (a research outside «Медицинские услуги МО») gives back nothing to store
+				if (shown != null && !open.SubProcesses.Select(p => p.Object).OfType<PriteTra.UI.Common.IForm>().Any(f => f.ForceReadOnly))
 				{
 					// A form that leaves the storing to its opener (SaveBehaviour.None) gives the new object back unstored;
 					// a form that took the stored copy of its object (Schet03Form after Сформировать) gives that copy.
