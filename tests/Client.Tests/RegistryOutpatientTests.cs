@@ -690,6 +690,48 @@ namespace Client.Tests
 			Assert.Equal("ул. Мира, д. 12, кв. 3", stored.AddressLegal.FreeAddressString.Value);
 		}
 
+		// A stored card's stored registered address: the dialog, opened alone on its copy (no DataPath), reads it with
+		// no box (the window's Dispose fails on one) and shows it.
+		[Fact]
+		public void AStoredCardsRegisteredAddressOpensInItsDialogWithNoBox()
+		{
+			db.OwnSettings();
+			var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, x =>
+			{
+				x.LastName.Value = "Прописанов";
+				x.Sex = AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, sex => sex.Code.Value = 1);
+				x.AddressLegal = AkuzModuleTests.Saved<PATIENT_ADDRESS>(PATIENT_ADDRESS._Entity, a => { a.House.Value = "14"; a.Flat.Value = "22"; });
+			}));
+			string flat = null;
+			var patients = typeof(AKUZ.Client.PatientForm).Assembly.GetType("AKUZ.Client.PatientClientModule", true);
+			using (var window = new AkuzModuleTests.TestMainForm("RegistryClientModule", new[] { typeof(LpuSettingsHolder), patients }))
+			{
+				window.Show();
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					var tab = AllControls(dialog).OfType<TabPage>().Single(t => t.Text == "Адрес и прикрепление");
+					((TabControl)tab.Parent).SelectedTab = tab;
+					var user = new Timer { Interval = 300 };
+					user.Tick += (s, e) =>
+					{
+						var inner = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().Skip(1).LastOrDefault();
+						if (inner == null)
+							return;
+						user.Stop();
+						flat = inner.Controls.Find("FlatTextBox", true).Single().Text;
+						inner.Close();
+					};
+					user.Start();
+					((Button)tab.Controls.Find("AddressLegalEditButton", true).Single()).PerformClick();
+					user.Dispose();
+				});
+				PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(AMBULANCE_CARD._Entity, card.PrimaryKey), true, "registry", null);
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+			}
+			Assert.Equal("22", flat);
+		}
+
 		// The visit form's caption (DoctorInspectCardFormNew.Caption) is the card's display name: its number.
 		[Fact]
 		public void ACardIsShownByItsNumber()

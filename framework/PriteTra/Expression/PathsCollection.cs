@@ -225,10 +225,13 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
-		/// The paths below the end of a path; its steps are added if they are not there.
+		/// The paths below the end of a path; its steps are added if they are not there. No path (a form's null
+		/// DataPath) is the collection itself, as VCLibDataForm.GetRequiredAttributes takes it.
 		/// </summary>
 		public PathsCollection GetCollection(Path path)
 		{
+			if (path == null)
+				return this;
 			var collection = this;
 			foreach (var step in path)
 				collection = collection.GetCollection(step);
