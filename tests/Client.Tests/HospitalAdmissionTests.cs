@@ -388,6 +388,78 @@ namespace Client.Tests
 			LocalConfiguration.CurrentPost = null;
 		}
 
+		// The chart's «Движение»: a new «Выписка отделения» opens with the card's МКБ and times; changed in the dialog › OK,
+		// it is listed with the typed values at once and they stay stored after the chart's save, one row a discharge,
+		// for the chart's first discharge and for its other card's after that save.
+		[Fact]
+		public void ANewDischargesPrefilledValuesChangedInTheDialogAreListedAndStayStored()
+		{
+			PriteTra.DataAccess.DataProvider.Current = db.Provider;
+			db.OwnSettings();
+			LocalConfiguration.CurrentPost = db.Post;
+			using (var window = new AkuzModuleTests.TestMainForm("DoctorHospitalClientModule", new[] { typeof(LpuSettingsHolder) }))
+			{
+				window.Show();
+				var patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = "Захаров"; p.Birthday.Value = new System.DateTime(1961, 5, 14); });
+				var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = patient));
+				var stored = AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m =>
+				{
+					m.MedCardNumber.Value = 56;
+					m.Division = db.Post.Division;
+					m.EmergencyEvent = (EMERGENCY_EVENT)m.Apartment.GetInstance(EMERGENCY_EVENT._Entity, stay.PrimaryKey);
+					foreach (var day in new[] { 15, 17 })
+					{
+						var card = (MOVEMENTS_DIVISION_CARD)m.MovementsDivisionCards.AddNewChild();
+						card.Division = m.Division;
+						card.Mkb.Value = "I63.9";
+						card.DateIn.Value = card.RealDateIn.Value = new System.DateTime(2026, 12, day - 1, 8, 10, 0);
+						card.DateOut.Value = card.RealDateOut.Value = new System.DateTime(2026, 12, day, 8, 20, 0);
+					}
+				});
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
+				var form = new AKUZ.Client.MainHospitalForm
+				{
+					Data = new Apartment().GetInstance(MEDICALCARD_REGISTRATION._Entity, stored.PrimaryKey),
+					SchemaComponent = new Schema { CI = window.Host.Starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) }
+				};
+				using (var chart = new Form { ClientSize = form.Size })
+				{
+					form.Dock = DockStyle.Fill;
+					chart.Controls.Add(form);
+					chart.Show();
+					Application.DoEvents();
+					var movements = (ListView)form.Controls.Find("MovementsListView", true)[0];
+					var results = (ListView)form.Controls.Find("MovResListView", true)[0];
+					System.Func<IEnumerable<string>> storedResults = () => ((MEDICALCARD_REGISTRATION)new Apartment().GetInstance(MEDICALCARD_REGISTRATION._Entity, stored.PrimaryKey))
+						.MovementResults.Cast<MOVEMENT_RESULT>().Select(r => r.MKBCode.Value + " " + r.TimeOut.Value.ToString("HH:mm")).OrderBy(t => t);
+					System.Action<int, string> discharge = (day, mkb) =>
+					{
+						AkuzModuleTests.WhenModal(dialog =>
+						{
+							var result = (MOVEMENT_RESULT)dialog.Controls[0].Controls.OfType<VCLibDataForm>().Single().DataObjectAtPath;
+							result.MKBCode.Value = mkb;
+							result.TimeOut.Value = result.TimeOut.Value.AddMinutes(5);
+							dialog.AcceptButton.PerformClick();
+						});
+						foreach (ListViewItem item in movements.Items)
+							item.Selected = ((MOVEMENTS_DIVISION_CARD)item.Tag).DateOut.Value.Day == day;
+						typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(movements, new object[] { System.EventArgs.Empty });
+					};
+
+					discharge(15, "J20.9");
+					Assert.Equal("J20.9", results.Items[0].SubItems[3].Text);
+					Assert.True(form.DoSave());
+					Assert.Equal(new[] { "J20.9 08:25" }, storedResults());
+					discharge(17, "I20.0");
+					Assert.Equal(new[] { "I20.0", "J20.9" }, results.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).OrderBy(t => t));
+					Assert.True(form.DoSave());
+					Assert.Equal(new[] { "I20.0 08:25", "J20.9 08:25" }, storedResults());
+				}
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+			}
+			LocalConfiguration.CurrentPost = null;
+		}
+
 		/// <summary>
 		/// A new chart, filled by fill, shown in the form as a module opens it for the user at AkuzModuleTests' post, with
 		/// the lists' and the institution settings' holders running; check looks at the form and the chart.

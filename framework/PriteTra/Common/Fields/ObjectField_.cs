@@ -35,11 +35,11 @@ namespace PriteTra.Common.Fields
 
 		/// <summary>
 		/// The link held, as reached through its owner: in a copy (HoldsOriginals) the copy of the object it holds,
-		/// taken once (BaseObject.Clone).
+		/// taken once (BaseObject.Clone), also when it holds none, so that an object then set is held as given.
 		/// </summary>
 		protected object ReachedValue()
 		{
-			if (HoldsOriginals && RawValue != null)
+			if (HoldsOriginals)
 			{
 				HoldsOriginals = false;
 				RestoreState(Owner.Reached((BaseObject)RawValue), WasEdited, WasReaded);
