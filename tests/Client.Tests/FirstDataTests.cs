@@ -290,18 +290,23 @@ namespace Client.Tests
 
 		// Issue 57: the post form in its dialog at the size it opens (Должности › Создать): on «Кабинеты», its last row «Код»
 		// scrolled into view, the box and the tab control that holds it are shown whole, not cut by the form's bottom.
-		[Fact]
-		public void ThePostFormsLastRowOfRoomsIsShownWholeAtItsOpeningSize()
+		// Issue 60: also when the form is lower than its rows (Должности › Открыть, a tab of the main window at its normal
+		// size): the form scrolls down to the whole tab control.
+		[Theory, InlineData(0), InlineData(480)]
+		public void ThePostFormsLastRowOfRoomsIsShownWholeAtItsOpeningSize(int height)
 		{
 			var post = new Apartment().GetInstance(POST._Entity, true);
 			var form = new AKUZ.Client.SpecialistPostForm(AKUZ.Client.SpecialistPostForm.ResourceType.Post) { Data = post };
 			using (var dialog = new PriteTra.UI.UserInterface.ModalForm(form, "Должность (новый)"))
 			{
 				dialog.Show();
+				if (height > 0)
+					dialog.Height = height;
 				var box = All(form).Single(c => c.Name == "CodeTextBox");
 				var tabs = (TabControl)All(form).Single(c => c.Name == "ResourceTabControl");
 				tabs.SelectedTab = (TabPage)box.Parent.Parent;
 				Application.DoEvents();
+				((ScrollableControl)tabs.Parent).ScrollControlIntoView(tabs);
 				((ScrollableControl)box.Parent).ScrollControlIntoView(box);
 				Application.DoEvents();
 				var cut = new Control[] { box, tabs }.Where(c =>

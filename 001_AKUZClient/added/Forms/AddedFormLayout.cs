@@ -37,7 +37,8 @@ namespace AKUZ.Client
 		/// <summary>Adds a row that the control fills across both columns (lists, grids, tab controls).</summary>
 		public static void AddWideRow(TableLayoutPanel table, Control control, int height = 160)
 		{
-			control.Dock = DockStyle.Fill;
+			// anchored to all sides, not docked: Mono leaves a docked (Fill) child out of the table's scroll extent
+			control.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			int row = table.RowCount++;
 			table.RowStyles.Add(new RowStyle(SizeType.Absolute, height));
 			table.Controls.Add(control, 0, row);

@@ -277,7 +277,6 @@ namespace AKUZ.Client
             this.columnHeader2.Text = "Дата начала";
             this.columnHeader2.Width = 150;
             AddedFormLayout.AddWideRow(this.formLayoutTable, this.ResourceTabControl, 240);
-            this.ResourceTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ResourceTabControl.Name = "ResourceTabControl";
             this.ResourceTabControl.TabPages.Add(this.ScheduleTabPage);
             this.ScheduleTabPage.Name = "ScheduleTabPage";
