@@ -353,9 +353,11 @@ namespace VCLib.Client.UserInterface
 
 		private static void RemoveEmpty(ToolStripItemCollection owner, ToolStripMenuItem item)
 		{
-			foreach (var child in item.DropDownItems.OfType<ToolStripMenuItem>().ToList())
-				RemoveEmpty(item.DropDownItems, child);
-			if (item.Tag == SubmenuTag && item.DropDownItems.OfType<ToolStripMenuItem>().Count() == 0)
+			// a leaf's DropDownItems is not asked: under Mono that makes the leaf a drop-down window, one per menu item
+			if (item.HasDropDownItems)
+				foreach (var child in item.DropDownItems.OfType<ToolStripMenuItem>().ToList())
+					RemoveEmpty(item.DropDownItems, child);
+			if (item.Tag == SubmenuTag && (!item.HasDropDownItems || item.DropDownItems.OfType<ToolStripMenuItem>().Count() == 0))
 				owner.Remove(item);
 		}
 
