@@ -754,8 +754,10 @@ namespace PriteTra.UI
 				var obj = BaseObject.GetInstance(entity, true);
 				var open = OpenFormProcess.Create(obj, true, create.GetParameterValue(OpenFormProcess.Context) as string, this);
 				var shown = open.Run()[open];
-				// a form that a module opens read-only (a research outside «Медицинские услуги МО») gives back nothing to store
-				if (shown != null && !open.SubProcesses.Select(p => p.Object).OfType<PriteTra.UI.Common.IForm>().Any(f => f.ForceReadOnly))
+				// the form opened (the first one a module added, as ClientCommandUIHandler opens it) gives back nothing to
+				// store when it is read-only (a research outside «Медицинские услуги МО»)
+				var opened = open.SubProcesses.FirstOrDefault(p => p.Name == OpenFormProcess.Name && p.Object is PriteTra.UI.Common.IForm);
+				if (shown != null && !(opened != null && ((PriteTra.UI.Common.IForm)opened.Object).ForceReadOnly))
 				{
 					// A form that leaves the storing to its opener (SaveBehaviour.None) gives the new object back unstored;
 					// a form that took the stored copy of its object (Schet03Form after Сформировать) gives that copy.
