@@ -210,8 +210,10 @@ namespace Client.Tests
 
 		// Списание на пациента: Заполнить stores a copy of the invoice with the day's item through the server, and the
 		// form's OK then stores the invoice again with that item (the item was inserted twice: pk_t_element).
+		// Issue 63: the stored invoice opened and filled again, on a storage without automatic writing off, makes its item
+		// anew from the same drug given, which is kept (the refill's clean deleted it with the old item).
 		[Fact]
-		public void PatientWriteOffFilledIsStoredByItsOK()
+		public void PatientWriteOffFilledIsStoredByItsOKAndFilledAgainFromTheSameDrugs()
 		{
 			// the user's storage (the other write-off's, when it ran first)
 			var link = new PriteTra.Expression.Query(STOR.Entities.USER_STORAGE_LINK._Entity).Run().Cast<STOR.Entities.USER_STORAGE_LINK>().FirstOrDefault();
@@ -225,7 +227,7 @@ namespace Client.Tests
 			var day = new DateTime(2026, 12, 17);
 			var card = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Списанова"));
 			var service = Saved<HOSPITAL_SERVICE>(HOSPITAL_SERVICE._Entity, h => { h.AmbulanceCard = card; h.Post = db.Post; h.PostingDate.Value = day; });
-			Saved<PATIENT_APPOINTMENT_EXECUTION>(PATIENT_APPOINTMENT_EXECUTION._Entity, x => { x.HospitalService = service; x.Remains = remains; x.Amount.Value = 2m; });
+			var given = Saved<PATIENT_APPOINTMENT_EXECUTION>(PATIENT_APPOINTMENT_EXECUTION._Entity, x => { x.HospitalService = service; x.Remains = remains; x.Amount.Value = 2m; });
 			var holder = (BaseHandler)Activator.CreateInstance(typeof(AKUZ.Server.CreateSchetReestrProcessHandler).Assembly.GetType("AKUZ.Server.Holders.AKUZStorageProcessHolder", true), true);
 			ServerProcessor.Register(holder);
 			try
@@ -242,6 +244,14 @@ namespace Client.Tests
 					((Button)form.Controls.Find("FindDrugsButton", true).Single()).PerformClick();
 					Application.DoEvents();
 					Assert.True(form.DoSave());
+					window.CloseActiveForm();
+					// Открыть the stored invoice › Заполнить › Сохранить
+					PriteTra.Processes.UI.OpenFormProcess.Run(INVOICE_WRITE_OFF_ON_PATIENT.GetInstance(invoice.PrimaryKey, new Apartment()));
+					form = Assert.IsType<AKUZ.Client.InvoiceWriteOffOnPatientForm>(window.OpenForms.Single());
+					Application.DoEvents();
+					((Button)form.Controls.Find("FindDrugsButton", true).Single()).PerformClick();
+					Application.DoEvents();
+					Assert.True(form.DoSave());
 					PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
 				}
 			}
@@ -252,6 +262,7 @@ namespace Client.Tests
 			var stored = INVOICE_WRITE_OFF_ON_PATIENT.GetInstance(new PriteTra.Expression.Query(INVOICE_WRITE_OFF_ON_PATIENT._Entity, new PriteTra.Expression.Criterion(STOR.Entities.STORAGE_INVOICE.siaDate, new PriteTra.Expression.ConstOperand(day))).Run().Cast<BaseObject>().Single().PrimaryKey, new Apartment());
 			var item = Assert.IsType<STOR.Entities.INVOICE_ITEM>(Assert.Single(stored.InvoiceItems.Cast<object>()));
 			Assert.Equal(2m, item.Amount.Value);
+			Assert.Equal(given.PrimaryKey, ((BaseObject)Assert.Single(item.PatientDrugDeliverys.Cast<object>())).PrimaryKey);
 		}
 
 		/// <summary>

@@ -136,16 +136,23 @@ namespace Server.Tests
 			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_registration WHERE patient = @p0", outside.Patient.PrimaryKey));
 		}
 
-		[Fact]
-		public void StorageProcessHolderEmptiesAWriteOffInvoiceBeforeItIsRefilled()
+		// Issue 63: the items are deleted as a Delete, which AKUZStorageProcessHolder watches: on a storage without automatic
+		// writing off a drug given is detached from its item and kept for the refill; with it, the delivery is deleted and
+		// its execution time set back to 0.
+		[Theory, InlineData(false), InlineData(true)]
+		public void StorageProcessHolderEmptiesAWriteOffInvoiceBeforeItIsRefilled(bool automatic)
 		{
 			var a = new Apartment();
+			var storage = Saved<STOR.Entities.STORAGE>(a, STOR.Entities.STORAGE._Entity, s => s.AutomaticWritingOff.Value = automatic);
 			var invoice = Saved<INVOICE_WRITE_OFF_ON_PATIENT>(a, INVOICE_WRITE_OFF_ON_PATIENT._Entity, i =>
 			{
 				i.Date.Value = new DateTime(2026, 5, 9);
+				i.Storage = storage;
 				((INVOICE_ITEM)i.InvoiceItems.AddNewChild()).Amount.Value = 2;
 				((INVOICE_ITEM)i.InvoiceItems.AddNewChild()).Amount.Value = 0;
 			});
+			var time = Saved<DESTINATION_EXECUTION_TIME>(a, DESTINATION_EXECUTION_TIME._Entity, t => t.ExecutionType.Value = 1);
+			var given = Saved<PATIENT_APPOINTMENT_EXECUTION>(a, PATIENT_APPOINTMENT_EXECUTION._Entity, x => { x.InvoiceItem = (INVOICE_ITEM)invoice.InvoiceItems[0]; x.DestinationExecutionTime = time; x.Amount.Value = 2; });
 			const string items = "SELECT count(*) FROM stor.t_invoice_item WHERE storageinvoice = @p0";
 			Assert.Equal(2L, server.Scalar(items, invoice.PrimaryKey));
 
@@ -155,6 +162,8 @@ namespace Server.Tests
 			process.Run();
 
 			Assert.Equal(0L, server.Scalar(items, invoice.PrimaryKey));
+			Assert.Equal(automatic ? 0L : 1L, server.Scalar("SELECT count(*) FROM stor.t_patient_drug_delivery WHERE patientdrugdeliveryid = @p0 AND invoiceitem IS NULL", given.PrimaryKey));
+			Assert.Equal(automatic ? 0L : 1L, server.Scalar("SELECT count(*) FROM akuz.t_destination_execution_time WHERE destinationexecutiontimeid = @p0 AND executiontype = 1", time.PrimaryKey));
 		}
 
 		[Fact]

@@ -50,7 +50,8 @@ namespace STOR.Server
 		/// <summary>
 		/// SpendInvoiceProcess posts the invoice, or cancels the posting of an accepted one (parameter
 		/// StatusInvoiceBeforeSpend, else the invoice's State, tells which); CleanInvoiceProcess cancels the posting of an
-		/// accepted invoice and deletes its items (parameter All true: every item, else those with no amount).
+		/// accepted invoice and deletes its items (parameter All true: every item, else those with no amount) as Delete
+		/// processes, which the items' observers see (AKUZStorageProcessHolder detaches or deletes their drug deliveries).
 		/// </summary>
 		public override void Prepare(Process process, ProcessOutput processOutput)
 		{
@@ -74,7 +75,7 @@ namespace STOR.Server
 						foreach (INVOICE_ITEM item in new List<object>(invoice.InvoiceItems))
 						{
 							if (all || item.Amount.IsNull || item.Amount.Value == 0)
-								process.Add(new Process("KERNEL_DELETE", item));
+								process.Add(PriteTra.Processes.DeleteProcess.Create(item));
 						}
 						break;
 					}
