@@ -210,7 +210,7 @@ namespace Client.Tests
 
 		// Списание на пациента: Заполнить stores a copy of the invoice with the day's item through the server, and the
 		// form's OK then stores the invoice again with that item (the item was inserted twice: pk_t_element).
-		// Issue 63: the stored invoice opened and filled again, on a storage without automatic writing off, makes its item
+		// Issue 63: the stored invoice opened and filled again (twice), on a storage without automatic writing off, makes its item
 		// anew from the same drug given, which is kept (the refill's clean deleted it with the old item).
 		[Fact]
 		public void PatientWriteOffFilledIsStoredByItsOKAndFilledAgainFromTheSameDrugs()
@@ -249,6 +249,10 @@ namespace Client.Tests
 					PriteTra.Processes.UI.OpenFormProcess.Run(INVOICE_WRITE_OFF_ON_PATIENT.GetInstance(invoice.PrimaryKey, new Apartment()));
 					form = Assert.IsType<AKUZ.Client.InvoiceWriteOffOnPatientForm>(window.OpenForms.Single());
 					Application.DoEvents();
+					((Button)form.Controls.Find("FindDrugsButton", true).Single()).PerformClick();
+					Application.DoEvents();
+					Assert.True(form.DoSave());
+					// and again in the same form, whose invoice still holds the items it opened with
 					((Button)form.Controls.Find("FindDrugsButton", true).Single()).PerformClick();
 					Application.DoEvents();
 					Assert.True(form.DoSave());

@@ -94,12 +94,16 @@ namespace STOR.Server
 		/// </summary>
 		private const int Accepted = (int)STOR.Common.StorDocumentState.ACCEPTED;
 
+		/// <summary>
+		/// The invoice with its stored items: a list the client read and did not change is read again (a form's invoice
+		/// whose items an earlier Заполнить replaced on its clone).
+		/// </summary>
 		private STORAGE_INVOICE Read(STORAGE_INVOICE invoice)
 		{
 			if (!invoice.IsNew)
 			{
 				invoice.FetchAttributes = GetPathsCollection();
-				invoice.Fetch(false);
+				invoice.Fetch(false, true);
 			}
 			return invoice;
 		}
