@@ -322,6 +322,64 @@ namespace Client.Tests
 			}
 		}
 
+		// Issue 63: the stored post in a tab of the main window at its normal size (Должности › Открыть): «Сохранить» (whose
+		// check puts the error provider's icons into the form's tables, a layout of each) leaves the tab control where it was,
+		// and «Пользователи» › «Код медицинского работника» and «Кабинеты» › «Код», scrolled to, are shown whole and take a
+		// new value that a second «Сохранить» stores.
+		[Fact]
+		public void ThePostsLastRowsAreReachedAndStoredAgainAfterItsSaveInATab()
+		{
+			using (var db = new AkuzModuleTests.Database())
+			{
+				PriteTra.DataAccess.DataProvider.Current = db.Provider;
+				db.OwnSettings();
+				AKUZ.Entities.LocalConfiguration.CurrentPost = db.Post;
+				using (var window = new AkuzModuleTests.TestMainForm("DoctorClientModule", new[] { typeof(LpuSettingsHolder) }))
+				{
+					window.Size = new System.Drawing.Size(1016, 693);
+					window.Show();
+					var form = new AKUZ.Client.SpecialistPostForm(AKUZ.Client.SpecialistPostForm.ResourceType.Post);
+					window.OpenUserForm(form, new Apartment().GetInstance(POST._Entity, db.Post.PrimaryKey), null, false, null, null, null, null, null);
+					Application.DoEvents();
+					var tabs = (TabControl)All(form).Single(c => c.Name == "ResourceTabControl");
+					var save = form.Parent.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Сохранить");
+					Action<string, string> type = (name, text) =>
+					{
+						var box = All(form).Single(c => c.Name == name);
+						tabs.SelectedTab = (TabPage)box.Parent.Parent;
+						Application.DoEvents();
+						((ScrollableControl)tabs.Parent).ScrollControlIntoView(tabs);
+						((ScrollableControl)box.Parent).ScrollControlIntoView(box);
+						Application.DoEvents();
+						var cut = new Control[] { box, tabs }.Where(c =>
+						{
+							var whole = c.Parent.RectangleToScreen(c.Bounds);
+							var shown = whole;
+							for (var parent = c.Parent; parent != null; parent = parent.Parent)
+								shown.Intersect(parent.RectangleToScreen(parent.ClientRectangle));
+							return shown != whole;
+						});
+						Assert.Empty(cut.Select(c => c.Name));
+						box.Focus();
+						box.Text = text;
+					};
+
+					type("MedCodeTextBox", "MW803");
+					type("CodeTextBox", "K803");
+					var placed = tabs.Bounds;
+					save.PerformClick();
+					Application.DoEvents();
+					Assert.Equal(placed, tabs.Bounds);
+					type("MedCodeTextBox", "MW804");
+					type("CodeTextBox", "K804");
+					save.PerformClick();
+					var stored = (POST)new Apartment().GetInstance(POST._Entity, db.Post.PrimaryKey);
+					Assert.Equal("MW804 K804", stored.MedicalWorkerCode.Value + " " + stored.Code.Value);
+				}
+				AKUZ.Entities.LocalConfiguration.CurrentPost = null;
+			}
+		}
+
 		private static System.Collections.Generic.IEnumerable<Control> All(Control control)
 		{
 			return new[] { control }.Concat(control.Controls.OfType<Control>().SelectMany(All));

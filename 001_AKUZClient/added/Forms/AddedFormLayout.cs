@@ -2,6 +2,7 @@
 // (PrepareDataHospitalisationForm, PregnantCardForm): their controls in captioned rows of one scrolling table.
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace AKUZ.Client
@@ -37,10 +38,13 @@ namespace AKUZ.Client
 		/// <summary>Adds a row that the control fills across both columns (lists, grids, tab controls).</summary>
 		public static void AddWideRow(TableLayoutPanel table, Control control, int height = 160)
 		{
-			// anchored to all sides, not docked: Mono leaves a docked (Fill) child out of the table's scroll extent
-			control.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			// docked, not anchored: Mono measures a scrolling table's extent from its children and gives the spare height to its
+			// last row, so a child anchored to all sides kept the height it once got (at the form's design size) until a later
+			// layout (a save's) shrank it; a docked child is left out of the extent, which the table's least scroll size covers
+			control.Dock = DockStyle.Fill;
 			int row = table.RowCount++;
 			table.RowStyles.Add(new RowStyle(SizeType.Absolute, height));
+			table.AutoScrollMinSize = new Size(0, table.Padding.Vertical + table.RowStyles.Cast<RowStyle>().Sum(r => (int)r.Height));
 			table.Controls.Add(control, 0, row);
 			table.SetColumnSpan(control, 2);
 		}
