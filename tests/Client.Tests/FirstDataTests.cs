@@ -302,22 +302,7 @@ namespace Client.Tests
 				dialog.Show();
 				if (height > 0)
 					dialog.Height = height;
-				var box = All(form).Single(c => c.Name == "CodeTextBox");
-				var tabs = (TabControl)All(form).Single(c => c.Name == "ResourceTabControl");
-				tabs.SelectedTab = (TabPage)box.Parent.Parent;
-				Application.DoEvents();
-				((ScrollableControl)tabs.Parent).ScrollControlIntoView(tabs);
-				((ScrollableControl)box.Parent).ScrollControlIntoView(box);
-				Application.DoEvents();
-				var cut = new Control[] { box, tabs }.Where(c =>
-				{
-					var whole = c.Parent.RectangleToScreen(c.Bounds);
-					var shown = whole;
-					for (var parent = c.Parent; parent != null; parent = parent.Parent)
-						shown.Intersect(parent.RectangleToScreen(parent.ClientRectangle));
-					return shown != whole;
-				});
-				Assert.Empty(cut.Select(c => c.Name));
+				ScrollToWhole(All(form).Single(c => c.Name == "CodeTextBox"), (TabControl)All(form).Single(c => c.Name == "ResourceTabControl"));
 				dialog.Close();
 			}
 		}
@@ -346,20 +331,7 @@ namespace Client.Tests
 					Action<string, string> type = (name, text) =>
 					{
 						var box = All(form).Single(c => c.Name == name);
-						tabs.SelectedTab = (TabPage)box.Parent.Parent;
-						Application.DoEvents();
-						((ScrollableControl)tabs.Parent).ScrollControlIntoView(tabs);
-						((ScrollableControl)box.Parent).ScrollControlIntoView(box);
-						Application.DoEvents();
-						var cut = new Control[] { box, tabs }.Where(c =>
-						{
-							var whole = c.Parent.RectangleToScreen(c.Bounds);
-							var shown = whole;
-							for (var parent = c.Parent; parent != null; parent = parent.Parent)
-								shown.Intersect(parent.RectangleToScreen(parent.ClientRectangle));
-							return shown != whole;
-						});
-						Assert.Empty(cut.Select(c => c.Name));
+						ScrollToWhole(box, tabs);
 						box.Focus();
 						box.Text = text;
 					};
@@ -378,6 +350,28 @@ namespace Client.Tests
 				}
 				AKUZ.Entities.LocalConfiguration.CurrentPost = null;
 			}
+		}
+
+		/// <summary>
+		/// Selects the tab page of a box on the post form, scrolls the form to the tab control and the page to the box, and
+		/// asserts that both are shown whole, not cut by a parent.
+		/// </summary>
+		private static void ScrollToWhole(Control box, TabControl tabs)
+		{
+			tabs.SelectedTab = (TabPage)box.Parent.Parent;
+			Application.DoEvents();
+			((ScrollableControl)tabs.Parent).ScrollControlIntoView(tabs);
+			((ScrollableControl)box.Parent).ScrollControlIntoView(box);
+			Application.DoEvents();
+			var cut = new Control[] { box, tabs }.Where(c =>
+			{
+				var whole = c.Parent.RectangleToScreen(c.Bounds);
+				var shown = whole;
+				for (var parent = c.Parent; parent != null; parent = parent.Parent)
+					shown.Intersect(parent.RectangleToScreen(parent.ClientRectangle));
+				return shown != whole;
+			});
+			Assert.Empty(cut.Select(c => c.Name));
 		}
 
 		private static System.Collections.Generic.IEnumerable<Control> All(Control control)
