@@ -341,7 +341,7 @@ namespace Client.Tests
 			var condition = new[] { parameters.HiddenFilterLexem, parameters.PreferedFilterLexem }.OfType<ICriterion>().ToArray();
 			new Query(parameters.Entity, condition.Length == 0 ? null : new Criteria(ConditionType.And, condition)).Run();
 			item.PerformClick();
-			var list = Assert.IsType<StandardListForm>(window.OpenForms.Single());
+			var list = Assert.IsType<StandardListForm>(ClientMainForm.GetOwner());
 			Application.DoEvents();
 			return list;
 		}
@@ -649,6 +649,36 @@ namespace Client.Tests
 				var list = OpenList(window, "Паспорт МО", "Прикрепления", "В обработке");
 				Assert.Equal(REGISTRATION._Entity, list.ListParams.Entity);
 				AssertListed(list, inWork, accepted, other);
+			}
+		}
+
+		// MO passport: «Заявления в обработке» › «На открепление» and «Обработанные заявления» › «На открепление», two lists of
+		// one entity and caption with other filters, open in tabs of their own, each with its filter; the same command
+		// again selects its open tab.
+		[Fact]
+		public void SameNamedAttachmentListsOpenInTabsOfTheirOwn()
+		{
+			var lpu = Saved<LPU_MAIN>(LPU_MAIN._Entity, l => { l.Name.Value = "ГКБ № 3"; l.EhrRusMdr308 = Saved<EHR.Entities.EHR_RUS_MDR308>(EHR.Entities.EHR_RUS_MDR308._Entity, r => r.oid.Value = "1.2.643.5.1.13.13.12.2.16.3"); });
+			var inWork = Saved<PATIENT_ATTACHMENT>(PATIENT_ATTACHMENT._Entity, a => { a.LpuMain = lpu; a.MessageType.Value = (int)AKUZ.Client.MessageType.DetachMo; a.Result.Value = 0; });
+			var detached = Saved<PATIENT_ATTACHMENT>(PATIENT_ATTACHMENT._Entity, a => { a.LpuMain = lpu; a.MessageType.Value = (int)AKUZ.Client.MessageType.DetachMo; a.Result.Value = 0; a.DetachMoResult = Saved<DETACH_MO_RESULT>(DETACH_MO_RESULT._Entity, r => { }); });
+			LocalConfiguration.LpuMain = lpu;
+			try
+			{
+				using (var window = new TestMainForm("PatientAttachmentClientModule"))
+				{
+					window.Show();
+					var inProcessing = OpenList(window, "Паспорт МО", "Прикрепления ИП CYLELIO", "Заявления в обработке", "На открепление");
+					AssertListed(inProcessing, inWork, detached);
+					var processed = OpenList(window, "Паспорт МО", "Прикрепления ИП CYLELIO", "Обработанные заявления", "На открепление");
+					Assert.NotSame(inProcessing, processed);
+					AssertListed(processed, detached, inWork);
+					Assert.Same(inProcessing, OpenList(window, "Паспорт МО", "Прикрепления ИП CYLELIO", "Заявления в обработке", "На открепление"));
+					Assert.Equal(2, window.OpenForms.Count());
+				}
+			}
+			finally
+			{
+				LocalConfiguration.LpuMain = null;
 			}
 		}
 

@@ -96,7 +96,23 @@ namespace PriteTra.UI
 
 		public override string FormID
 		{
-			get { return ListParams == null ? base.FormID : ListParams.FormID ?? "LIST:" + ListParams.Entity + ":" + ListParams.Caption; }
+			get { return ListParams == null ? base.FormID : ListParams.FormID ?? "LIST:" + ListParams.Entity + ":" + ListParams.Caption + HiddenFilterID(); }
+		}
+
+		/// <summary>
+		/// The hidden filter in the list's identity (the hash of its binary form), so that lists of one entity and caption
+		/// with other filters open apart, and the same filter finds its open list; empty without one.
+		/// </summary>
+		private string HiddenFilterID()
+		{
+			if (ListParams.HiddenFilterLexem == null)
+				return string.Empty;
+			using (var stream = new System.IO.MemoryStream())
+			using (var sha = System.Security.Cryptography.SHA1.Create())
+			{
+				new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, ListParams.HiddenFilterLexem);
+				return ":" + Convert.ToBase64String(sha.ComputeHash(stream.ToArray()));
+			}
 		}
 
 		/// <summary>
