@@ -205,9 +205,14 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaCode = new global::PriteTra.Expression.StepString(aCode);
 
-		// The kind of the operation, a link chosen in the combo box SpecOpertionTypeComboBox of the operation forms
-		// (SurgicalOperationForm, SurgicalOperationFormNew; spelled so). No file names the linked catalog.
+		// The kind of the operation, a list value chosen in the combo box SpecOpertionTypeComboBox of the operation forms
+		// (SurgicalOperationForm, SurgicalOperationFormNew; spelled so), which fills it as an enumeration (EnumAutoFillMode).
 		public const string pSpecOpertionType = "SpecOpertionType";
+		public global::VCLib.Entities.ENUMS SpecOpertionType
+		{
+			get { return (global::VCLib.Entities.ENUMS)Fields[pSpecOpertionType].Value; }
+			set { Fields[pSpecOpertionType].Value = value; }
+		}
 		public static readonly global::PriteTra.Expression.StepString sipSpecOpertionType = new global::PriteTra.Expression.StepString(pSpecOpertionType);
 		#endregion
 

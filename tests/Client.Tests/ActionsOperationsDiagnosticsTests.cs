@@ -15,7 +15,8 @@ namespace Client.Tests
 {
 	/// <summary>
 	/// The action buttons of the operations', protocols' and diagnostics' workspaces, each clicked in the workspace
-	/// (ARMMainForm.Action_Click) with a row selected, for the user at a post of AkuzModuleTests' institution.
+	/// (ARMMainForm.Action_Click) with a row selected, and an operation in its form, for the user at a post of
+	/// AkuzModuleTests' institution.
 	/// </summary>
 	public sealed class ActionsOperationsDiagnosticsTests : IClassFixture<AkuzModuleTests.Database>, IDisposable
 	{
@@ -62,6 +63,39 @@ namespace Client.Tests
 			}
 			Assert.NotNull(opened);
 			Assert.Equal(movement.PrimaryKey, opened.movement.PrimaryKey);
+		}
+
+		// Стационар › a chart › a stored operation, without HideOldDesignControls: it opens in the module's old form
+		// (SurgicalOperationForm) with no box and shows its times and blood loss (the refresh stopped at «Особенности
+		// операции», a list value box).
+		[Fact]
+		public void AStoredOperationShowsItsValuesInTheOldForm()
+		{
+			var patientCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Оперов"));
+			var operation = AkuzModuleTests.Saved<SURGICAL_OPERATION>(SURGICAL_OPERATION._Entity, o =>
+			{
+				o.AmbulanceCard = patientCard;
+				o.AmbulanceEvent = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = patientCard);
+				o.Post = db.Post;
+				o.PostingDate.Value = new DateTime(2026, 12, 19);
+				o.BeginTime.Value = new DateTime(2026, 12, 19, 9, 30, 0);
+				o.VolumeOfBloodLoss.Value = 150;
+			});
+			string begin = null, blood = null;
+			using (var window = new AkuzModuleTests.TestMainForm("HospitalDivisionClientModule"))
+			{
+				window.Show();
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					var form = dialog.Controls[0].Controls.OfType<SurgicalOperationForm>().Single();
+					begin = form.Controls.Find("BeginTimeDateBox", true).Single().Text;
+					blood = form.Controls.Find("VolumeOfBloodLoss", true).Single().Text;
+					dialog.DialogResult = DialogResult.Cancel;
+				});
+				PriteTra.Processes.UI.OpenFormProcess.Run(SURGICAL_OPERATION.GetInstance(operation.PrimaryKey), true, "HospitalDivision");
+			}
+			Assert.Equal("09:30", begin);
+			Assert.Equal("150", blood);
 		}
 
 		// АРМ врача диагноста › Назначенные исследования › a route › Отменить: the route's cancellation, filled in its
