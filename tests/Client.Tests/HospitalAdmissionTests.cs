@@ -194,7 +194,7 @@ namespace Client.Tests
 			}, (form, chart) =>
 			{
 				var list = (ListView)form.Controls.Find("MovementsListView", true)[0];
-				var shown = new List<string>();
+				var shown = new List<object>();
 				for (var i = 0; i < list.Columns.Count; i++)
 					shown.Add(list.Columns[i].Text + ": " + (i < list.Items[0].SubItems.Count ? list.Items[0].SubItems[i].Text : ""));
 				Assert.Equal(new[] { "Отделение: Терапевтическое отделение", "Профиль койки: Терапевтические", "Поступил: 16.12.2026",
@@ -219,7 +219,7 @@ namespace Client.Tests
 			}, (form, chart) =>
 			{
 				var results = (ListView)form.Controls.Find("MovResListView", true)[0];
-				var shown = new List<string>();
+				var shown = new List<object>();
 				for (var i = 0; i < results.Columns.Count; i++)
 					shown.Add(results.Columns[i].Text + ": " + (i < results.Items[0].SubItems.Count ? results.Items[0].SubItems[i].Text : ""));
 				Assert.Equal(new[] { "Поступил: 15.12.2026", "Выбыл: 17.12.2026", "Отделение: Кардиологическое отделение", "МКБ: I20.0" }, shown);
@@ -458,6 +458,72 @@ namespace Client.Tests
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
 			}
 			LocalConfiguration.CurrentPost = null;
+		}
+
+		// The chart's «Подготовка к госпитализации» (the operator's form, FastPrepareDataHospitalisationForm): «Сотрудник»
+		// shows the doctor's post on a new examination and the post is stored; reopened, emptied › OK, nothing is stored and
+		// the next open shows nothing; the post chosen there is stored (the chart kept the post its dialog had emptied and
+		// stored, so it showed it again and its save wrote nothing).
+		[Fact]
+		public void TheChartsPrepareExaminationStoresThePostItShows()
+		{
+			PriteTra.DataAccess.DataProvider.Current = db.Provider;
+			db.OwnSettings();
+			LocalConfiguration.CurrentPost = db.Post;
+			using (var window = new AkuzModuleTests.TestMainForm("DoctorHospitalClientModule", new[] { typeof(LpuSettingsHolder), Client("HospitalOperatorClientModule") }, "EditAdmissionsInformation"))
+			{
+				window.Show();
+				var patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = "Егоров"; p.Birthday.Value = new System.DateTime(1949, 1, 17); });
+				var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = patient));
+				var stored = AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m =>
+				{
+					m.MedCardNumber.Value = 57;
+					m.Division = db.Post.Division;
+					m.EmergencyEvent = (EMERGENCY_EVENT)m.Apartment.GetInstance(EMERGENCY_EVENT._Entity, stay.PrimaryKey);
+				});
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
+				var form = new AKUZ.Client.MainHospitalForm
+				{
+					Data = new Apartment().GetInstance(MEDICALCARD_REGISTRATION._Entity, stored.PrimaryKey),
+					SchemaComponent = new Schema { CI = window.Host.Starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) }
+				};
+				using (var chart = new Form { ClientSize = form.Size })
+				{
+					form.Dock = DockStyle.Fill;
+					chart.Controls.Add(form);
+					chart.Show();
+					Application.DoEvents();
+					var shown = new List<object>();
+					var posts = new List<object>();
+					System.Action<POST> prepare = post =>
+					{
+						AkuzModuleTests.WhenModal(dialog =>
+						{
+							var box = (PriteTra.UI.PostLinkBox)dialog.Controls[0].Controls.OfType<AKUZ.Client.FastPrepareDataHospitalisationForm>().Single().Controls.Find("PostLinkBox", true)[0];
+							shown.Add(box.SelectedObject?.PrimaryKey);
+							box.SelectedObject = post;
+							dialog.AcceptButton.PerformClick();
+						});
+						typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.Controls.Find("PrepareExaminationButton", true)[0], new object[] { System.EventArgs.Empty });
+						Assert.True(form.DoSave());
+						posts.Add(((MEDICALCARD_REGISTRATION)new Apartment().GetInstance(MEDICALCARD_REGISTRATION._Entity, stored.PrimaryKey)).EmergencyEvent.PrepareDataHospitalisation.Post?.PrimaryKey);
+					};
+
+					prepare(db.Post);
+					prepare(null);
+					prepare(db.Post);
+					Assert.Equal(new[] { db.Post.PrimaryKey, db.Post.PrimaryKey, null }, shown);
+					Assert.Equal(new[] { db.Post.PrimaryKey, null, db.Post.PrimaryKey }, posts);
+				}
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+			}
+			Client("DoctorHospitalClientModule").GetField("EditAdmissionsInformation").SetValue(null, false);
+			LocalConfiguration.CurrentPost = null;
+		}
+
+		private static System.Type Client(string name)
+		{
+			return typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + name, true);
 		}
 
 		/// <summary>

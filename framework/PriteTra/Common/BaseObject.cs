@@ -1026,11 +1026,13 @@ namespace PriteTra.Common
 				object value;
 				if (field.Description.IsLink || field.Description.IsParent && source.IsCopy)
 				{
-					// a link not read through the copy, or not set, is as the original has it
-					if (!reached && !field.WasEdited || field.HoldsOriginals || field.RawValue == null && !field.WasEdited)
+					// a link not read through the copy, or not set, is as the original has it; a copy's parent link is taken
+					// when it differs (one its dialog set or emptied and stored is no longer edited)
+					var parent = field.Description.IsParent;
+					if (!reached && !parent && !field.WasEdited || field.HoldsOriginals || !parent && field.RawValue == null && !field.WasEdited)
 						continue;
 					value = Original(source, (BaseObject)field.RawValue, released);
-					if (reached && Equals(target.Value, value))
+					if ((reached || parent) && Equals(target.Value, value))
 						continue;
 				}
 				else
