@@ -233,6 +233,9 @@ namespace Client.Tests
 			public TestMainForm(string module, Type[] components, params string[] features)
 				: base("Tests", new string[0])
 			{
+				// the modules an earlier test's window left loaded (a window disposed unclosed does not stop its host) are
+				// unloaded: the modules loaded are this window's, as in the program
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current?.Unload();
 				foreach (var feature in features)
 					Host.Features[feature] = true;
 				Host.AddSchemaStarter(new ModuleStarter(Host.Starter, module, components));
