@@ -353,10 +353,10 @@ namespace Client.Tests
 		}
 
 		/// <summary>
-		/// Selects the tab page of a box on the post form, scrolls the form to the tab control and the page to the box, and
-		/// asserts that both are shown whole, not cut by a parent.
+		/// Selects the tab page of a box on a form (the post form, the operation form), scrolls the form to the tab control
+		/// and the page to the box, and asserts that both are shown whole, not cut by a parent.
 		/// </summary>
-		private static void ScrollToWhole(Control box, TabControl tabs)
+		internal static void ScrollToWhole(Control box, TabControl tabs)
 		{
 			tabs.SelectedTab = (TabPage)box.Parent.Parent;
 			Application.DoEvents();

@@ -460,6 +460,162 @@ namespace Client.Tests
 			LocalConfiguration.CurrentPost = null;
 		}
 
+		// «Хирургические операции» (SurgicalOperationFormNew, the client's feature HideOldDesignControls), a stored operation
+		// opened from the chart's «Услуги»: a complication added by «Вид осложнения» › Insert › OK is listed at once beside
+		// the stored one (the list takes the child that its add handler made on a clone of the operation and got back).
+		[Fact]
+		public void AComplicationAddedToAStoredOperationIsListedAtOnce()
+		{
+			StoredOperation((window, dialog, form) =>
+			{
+				var list = (PriteTra.UI.DbcListView2)form.Controls.Find("AffterEffectListView", true)[0];
+				WhenDialogOf<AKUZ.Client.AffterOperationEffectForm>((complication, effect) => complication.AcceptButton.PerformClick());
+				list.AddObject();
+				Assert.Equal(2, list.Items.Count);
+			});
+		}
+
+		// The complication's dialog («Послеоперационнные осложнения») offers its kind, a value of the list
+		// PostoperativeComplications: the kind chosen is stored and shown in the operation's «Вид осложнения».
+		[Fact]
+		public void AComplicationsKindChosenInItsDialogIsStoredAndListed()
+		{
+			if (new PriteTra.Expression.Query(VCLib.Entities.ENUM_TYPES._Entity, new PriteTra.Expression.Criterion(VCLib.Entities.ENUM_TYPES.siaDescription, new PriteTra.Expression.ConstOperand("PostoperativeComplications"))).Run().Count == 0)
+			{
+				var kinds = AkuzModuleTests.Saved<VCLib.Entities.ENUM_TYPES>(VCLib.Entities.ENUM_TYPES._Entity, t => { t.EnumTypeID.Value = 96150; t.Description.Value = "PostoperativeComplications"; });
+				AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 96151; e.EnumTypeID = kinds; e.Code.Value = 1; e.Name.Value = "Серома послеоперационной раны"; });
+				AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 96152; e.EnumTypeID = kinds; e.Code.Value = 2; e.Name.Value = "Парез кишечника"; });
+			}
+			var key = StoredOperation((window, dialog, form) =>
+			{
+				var list = (PriteTra.UI.DbcListView2)form.Controls.Find("AffterEffectListView", true)[0];
+				WhenDialogOf<AKUZ.Client.AffterOperationEffectForm>((complication, effect) =>
+				{
+					var kind = (ComboBox)effect.Controls.Find("PostoperativeComplications", true).Single();
+					kind.SelectedIndex = kind.FindStringExact("Парез кишечника");
+					complication.AcceptButton.PerformClick();
+				});
+				list.AddObject();
+				Assert.Contains("Парез кишечника", list.Items.Cast<ListViewItem>().Select(i => i.Text));
+			});
+			var stored = (SURGICAL_OPERATION)new Apartment().GetInstance(SURGICAL_OPERATION._Entity, key);
+			Assert.Contains("Парез кишечника", stored.AfterreffectOperations.Cast<AFTERREFFECT_OPERATION>().Select(c => c.PostoperativeComplications == null ? null : c.PostoperativeComplications.Name.Value));
+		}
+
+		// The operation's tab control (its page «Общая информация»: Хирург, Ассистент, Операционная ...) is reached by
+		// scrolling the form, and the surgeon chosen there is stored with the operation's OK as its participant of role 0.
+		[Fact]
+		public void TheOperationsSurgeonIsReachedAndStored()
+		{
+			var key = StoredOperation((window, dialog, form) =>
+			{
+				var surgeon = (PriteTra.UI.LinkBox)form.Controls.Find("OPSurgianBox", true)[0];
+				FirstDataTests.ScrollToWhole(surgeon, (TabControl)form.Controls.Find("tabControl2", true)[0]);
+				typeof(PriteTra.UI.LinkBox).GetMethod("SelectObject", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(BaseObject), typeof(bool) }, null)
+					.Invoke(surgeon, new object[] { new Apartment().GetInstance(POST._Entity, db.Post.PrimaryKey), false });
+				dialog.AcceptButton.PerformClick();
+			});
+			var stored = (SURGICAL_OPERATION)new Apartment().GetInstance(SURGICAL_OPERATION._Entity, key);
+			Assert.Contains(stored.ParticipatedOperations.Cast<PARTICIPATED_OPERATION>(), p => p.SurgeonType.Value == 0 && BaseObject.Equals(p.Post, db.Post));
+		}
+
+		/// <summary>
+		/// A stored chart with a stored operation (one complication, one participant) in the chart's form; the operation,
+		/// opened from the chart's «Услуги» (double click) in HospitalDivisionClientModule's form with HideOldDesignControls,
+		/// is given to use in its dialog. Gives the operation's key.
+		/// </summary>
+		private object StoredOperation(System.Action<AkuzModuleTests.TestMainForm, PriteTra.UI.UserInterface.ModalForm, AKUZ.Client.SurgicalOperationFormNew> use)
+		{
+			PriteTra.DataAccess.DataProvider.Current = db.Provider;
+			db.OwnSettings();
+			LocalConfiguration.CurrentPost = db.Post;
+			var newDesign = typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client.DoctorClientModule").GetField("HideOldDesignControls");
+			newDesign.SetValue(null, true);
+			SURGICAL_OPERATION operation = null;
+			try
+			{
+				using (var window = new AkuzModuleTests.TestMainForm("HospitalDivisionClientModule", new[] { typeof(LpuSettingsHolder) }))
+				{
+					window.Show();
+					var patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = "Смирнов"; p.Birthday.Value = new System.DateTime(1959, 4, 22); });
+					var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = patient));
+					var stored = AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m =>
+					{
+						m.MedCardNumber.Value = 57;
+						m.Division = db.Post.Division;
+						m.EmergencyEvent = (EMERGENCY_EVENT)m.Apartment.GetInstance(EMERGENCY_EVENT._Entity, stay.PrimaryKey);
+						operation = (SURGICAL_OPERATION)m.Apartment.GetInstance(SURGICAL_OPERATION._Entity, true);
+						operation.AmbulanceEvent = m.EmergencyEvent;
+						operation.PostingDate.Value = operation.DateOut.Value = new System.DateTime(2026, 12, 19);
+						operation.Division = m.Division;
+						operation.Post = (POST)m.Apartment.GetInstance(POST._Entity, db.Post.PrimaryKey);
+						((AFTERREFFECT_OPERATION)operation.AfterreffectOperations.AddNewChild()).Descr.Value = "Серома";
+						var assistant = (PARTICIPATED_OPERATION)operation.ParticipatedOperations.AddNewChild();
+						assistant.SurgeonType.Value = 1;
+						assistant.Post = operation.Post;
+						m.HospitalRecords.Add(operation);
+					});
+					PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
+					var form = new AKUZ.Client.MainHospitalForm
+					{
+						Data = new Apartment().GetInstance(MEDICALCARD_REGISTRATION._Entity, stored.PrimaryKey),
+						SchemaComponent = new Schema { CI = window.Host.Starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) }
+					};
+					using (var chart = new Form { ClientSize = form.Size })
+					{
+						form.Dock = DockStyle.Fill;
+						chart.Controls.Add(form);
+						chart.Show();
+						Application.DoEvents();
+						var services = (ListView)form.Controls.Find("HospitalRecordsView", true)[0];
+						var used = false;
+						AkuzModuleTests.WhenModal(dialog =>
+						{
+							use(window, dialog, dialog.Controls[0].Controls.OfType<AKUZ.Client.SurgicalOperationFormNew>().Single());
+							used = true;
+						});
+						services.Items[0].Selected = true;
+						typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(services, new object[] { System.EventArgs.Empty });
+						Assert.True(used);
+					}
+					PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+				}
+			}
+			finally
+			{
+				newDesign.SetValue(null, false);
+				LocalConfiguration.CurrentPost = null;
+			}
+			return operation.PrimaryKey;
+		}
+
+		/// <summary>
+		/// Runs what the user does in the next dialog that holds a form of the type (one opened from another dialog); a
+		/// dialog still open afterwards is closed, so the test fails, not hangs.
+		/// </summary>
+		private static void WhenDialogOf<T>(System.Action<PriteTra.UI.UserInterface.ModalForm, T> user) where T : Control
+		{
+			var timer = new Timer { Interval = 300 };
+			timer.Tick += (s, e) =>
+			{
+				var dialog = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().FirstOrDefault(d => d.Controls[0].Controls.OfType<T>().Any());
+				if (dialog == null)
+					return;
+				timer.Stop();
+				timer.Dispose();
+				try
+				{
+					user(dialog, dialog.Controls[0].Controls.OfType<T>().Single());
+				}
+				finally
+				{
+					if (dialog.Visible)
+						dialog.Close();
+				}
+			};
+			timer.Start();
+		}
+
 		/// <summary>
 		/// A new chart, filled by fill, shown in the form as a module opens it for the user at AkuzModuleTests' post, with
 		/// the lists' and the institution settings' holders running; check looks at the form and the chart.

@@ -9,7 +9,9 @@ namespace AKUZ.Client
 	/// <summary>
 	/// The data form of the object of AKUZ.AFTERREFFECT_OPERATION that FastHospitalOperatorClientModule,
 	/// HospitalDivisionClientModule, HospitalOperatorClientModule open: it shows the stored attributes of its
-	/// object (Data) in captioned boxes, as AutoDataForm does (DescriptionControls).
+	/// object (Data) in captioned boxes, as AutoDataForm does (DescriptionControls), and its kind, a value of the list
+	/// PostoperativeComplications, which the operation forms list (SurgicalOperationFormNew, SurgicalOperationForm:
+	/// the column PostoperativeComplications.Name) and the server's operation summary writes (BrowserHtmlVisualizerHandler).
 	/// </summary>
 	public class AffterOperationEffectForm : AKUZDataForm
 	{
@@ -21,6 +23,11 @@ namespace AKUZ.Client
 		protected override void CustomInitControls()
 		{
 			DescriptionControls.Build(this);
+			var kindBox = new PriteTra.UI.DbcComboBoxTbl { Name = "PostoperativeComplications", Dock = System.Windows.Forms.DockStyle.Top, EnumAutoFillMode = true, DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList };
+			kindBox.SetDataPath(AKUZ.Entities.AFTERREFFECT_OPERATION.sipPostoperativeComplications);
+			Connect(kindBox);
+			Controls.Add(kindBox);
+			Controls.Add(new System.Windows.Forms.Label { Text = "Вид осложнения", Dock = System.Windows.Forms.DockStyle.Top });
 		}
 	}
 }

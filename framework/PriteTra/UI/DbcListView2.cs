@@ -313,7 +313,7 @@ namespace PriteTra.UI
 		{
 			if (!CanAddObjects || dc.EffectiveReadOnly)
 				return;
-			// a handler leaves Handled set when it has added (its DataObjects) or refused; cleared, the list adds its own new child
+			// a handler leaves Handled set when it has made the new objects (its DataObjects, which the list takes) or refused; cleared, the list adds its own new child
 			var args = new DbcListViewCancelEventArgs(null) { Handled = OnAdd != null };
 			if (OnAdd != null)
 				OnAdd(this, args);
@@ -325,6 +325,8 @@ namespace PriteTra.UI
 					return;
 				dc.SetDirty();
 			}
+			else
+				TakeAdded(args.DataObjects);
 			Done(OnAdded, args.DataObjects);
 		}
 
@@ -356,6 +358,23 @@ namespace PriteTra.UI
 			}
 			added.Add(child);
 			return true;
+		}
+
+		/// <summary>
+		/// Takes the objects that OnAdd's handler gave back into the child list, those of its entity not in it yet: a handler
+		/// makes the new child on a clone of the form's object and gives back what the child's form returned
+		/// (SurgicalOperationFormNew's complications and participants, BcgInputAcceptForm's reactions).
+		/// </summary>
+		private void TakeAdded(IEnumerable<BaseObject> added)
+		{
+			var list = Children as ChildList;
+			if (list == null)
+				return;
+			var taken = added.Where(o => o != null && o.IsInheritedFrom(list.ChildDescription.RelatedObjectDescription.Name) && list.GetSuchObject(o) == null).ToList();
+			foreach (var obj in taken)
+				list.Add(obj);
+			if (taken.Count > 0)
+				dc.SetDirty();
 		}
 
 		/// <summary>Opens the chosen object: OnOpen's handler, else its form.</summary>
