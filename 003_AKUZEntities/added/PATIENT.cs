@@ -627,8 +627,9 @@ namespace AKUZ.Entities
 		/// <summary>
 		/// The registration of the patient in force on the date that the step's first parameter gives (today without
 		/// one) with the profile that its second gives (any when it is null or missing): registered on or before the
-		/// date and not cancelled by then; of several, the one registered last. Null when there is none. The
-		/// registrations of a stored patient are read here when they were not.
+		/// date and not cancelled by then; of several, the one registered last (of one date, the later in the list: the
+		/// district changed or left that day). Null when there is none. The registrations of a stored patient are read
+		/// here when they were not.
 		/// </summary>
 		private REGISTRATION GetRegistration(StepString step)
 		{
@@ -651,7 +652,7 @@ namespace AKUZ.Entities
 				REGISTRATION_CANCEL cancel = registration.RegistrationCancel;
 				if (cancel != null && (cancel.DocDate.IsNull || cancel.DocDate.Value.Date <= day))
 					continue;
-				if (result == null || registration.RegistrationDate.Value > result.RegistrationDate.Value)
+				if (result == null || registration.RegistrationDate.Value >= result.RegistrationDate.Value)
 					result = registration;
 			}
 			return result;
@@ -1100,16 +1101,12 @@ namespace AKUZ.Entities
 		public static readonly global::PriteTra.Expression.StepString siccRegistrations = new global::PriteTra.Expression.StepString(ccRegistrations);
 
 		/// <summary>
-		/// The current registration of the patient with the profile (REGISTRATION.Profile), null when there is none.
+		/// The current registration of the patient with the profile (REGISTRATION.Profile), as cRegistration gives it for
+		/// today (the district a detachment leaves), null when there is none.
 		/// </summary>
 		public REGISTRATION GetcRegistration(int profile)
 		{
-			foreach (REGISTRATION registration in (global::PriteTra.Common.Collections.ChildList)Fields[ccRegistrations].Value)
-			{
-				if (!registration.Profile.IsNull && registration.Profile.Value == profile)
-					return registration;
-			}
-			return null;
+			return GetRegistration(new StepString(pcRegistration, new LexemList(new ConstOperand(null), new ConstOperand(profile))));
 		}
 
 		/// <summary>

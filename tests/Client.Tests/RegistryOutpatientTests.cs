@@ -732,6 +732,45 @@ namespace Client.Tests
 			Assert.Equal("22", flat);
 		}
 
+		// Issue 66: a stored card's «Адрес и прикрепление» › «Прикрепить / Сменить участок» opens, with no box (the
+		// window's Dispose fails on one), the patient's new registration in the profile of the page «Поликлиника».
+		[Fact]
+		public void TheCardsAttachButtonOpensThePatientsNewRegistrationInThePagesProfile()
+		{
+			db.OwnSettings();
+			var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, x => x.LastName.Value = "Прикрепов"));
+			REGISTRATION opened = null;
+			var patients = typeof(AKUZ.Client.PatientForm).Assembly.GetType("AKUZ.Client.PatientClientModule", true);
+			using (var window = new AkuzModuleTests.TestMainForm("RegistryClientModule", new[] { typeof(LpuSettingsHolder), patients }))
+			{
+				window.Show();
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					var tab = AllControls(dialog).OfType<TabPage>().Single(t => t.Text == "Адрес и прикрепление");
+					((TabControl)tab.Parent).SelectedTab = tab;
+					var user = new Timer { Interval = 300 };
+					user.Tick += (s, e) =>
+					{
+						var inner = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().Skip(1).LastOrDefault();
+						if (inner == null)
+							return;
+						user.Stop();
+						opened = (REGISTRATION)AllControls(inner).OfType<AKUZ.Client.RegistrationForm>().Single().DataObjectAtPath;
+						inner.Close();
+					};
+					user.Start();
+					((Button)tab.Controls.Find("registrationButton", true).Single()).PerformClick();
+					user.Dispose();
+				});
+				PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(AMBULANCE_CARD._Entity, card.PrimaryKey), true, "registry", null);
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+			}
+			Assert.NotNull(opened);
+			Assert.Equal(card.Patient.PrimaryKey, opened.Patient.PrimaryKey);
+			Assert.Equal(STATE._StateProfile._1, opened.Profile.Value);
+		}
+
 		// The visit form's caption (DoctorInspectCardFormNew.Caption) is the card's display name: its number.
 		[Fact]
 		public void ACardIsShownByItsNumber()

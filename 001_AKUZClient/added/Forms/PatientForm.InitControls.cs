@@ -2,6 +2,7 @@
 // holds (its designer part gives the boxes no path and connects none, so the form opened for a patient showed
 // empty boxes): the paths of the PATIENT attributes the boxes are named after (citizenship: the link EhrRusO00015; the
 // "MVD" twins of the second tab: the same attributes as the first tab's boxes).
+using System;
 using AKUZ.Entities;
 using PriteTra.Expression;
 
@@ -89,6 +90,24 @@ namespace AKUZ.Client
 			Connect(PlaceOfBirthMVDTextBox);
 			DocumentMVDTextBox.SetDataPath(PATIENT.siaDocument);
 			Connect(DocumentMVDTextBox);
+			// the attachment's only page, «Поликлиника»: the profile (REGISTRATION.Profile, a district's StateProfile) of
+			// the therapeutic district, listed with the GP's (2), as tabControl1_SelectedIndexChanged and the attaching read it;
+			// the patient's registrations in its list, the current one in registrationForm1 (the page gives its path)
+			tabPage5.Tag = STATE._StateProfile._1;
+			RegistrationsListView.SetDataPath(PATIENT.sicRegistrations);
+			Connect(RegistrationsListView);
+			Connect(registrationForm1);
+		}
+
+		public override void RefreshData()
+		{
+			base.RefreshData();
+			// the first refresh shows the selected attachment page (its current registration, list and buttons)
+			if (firstRefresh)
+			{
+				firstRefresh = false;
+				tabControl1_SelectedIndexChanged(tabControl1, EventArgs.Empty);
+			}
 		}
 	}
 }

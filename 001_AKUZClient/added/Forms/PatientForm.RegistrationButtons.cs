@@ -1,18 +1,20 @@
+using AKUZ.Entities;
+
 namespace AKUZ.Client
 {
 	/// <summary>SetRegistrationButtons of PatientForm, which its registration list and profile tabs call and no part declares.</summary>
 	public partial class PatientForm
 	{
 		/// <summary>
-		/// Attachment (registrationButton) is offered while the patient has no registration in the selected profile,
-		/// detachment (unregistrationButton) while one is current: registrationForm1 shows the current one (its path is
-		/// the patient's registration of today in the profile), so these follow whether it has an object.
+		/// «Прикрепить / Сменить участок» (registrationButton) attaches or changes the district at any time; detachment
+		/// (unregistrationButton) is offered while the patient is attached in the selected profile: registrationForm1 shows
+		/// the current registration (its path is the patient's registration of today in the profile), an attachment when
+		/// its Status is Attached (a detachment is a registration of another Status).
 		/// </summary>
 		private void SetRegistrationButtons()
 		{
-			bool registered = registrationForm1.DataObjectAtPath != null;
-			registrationButton.Enabled = !registered;
-			unregistrationButton.Enabled = registered;
+			REGISTRATION current = registrationForm1.DataObjectAtPath as REGISTRATION;
+			unregistrationButton.Enabled = current != null && current.Status.Value == (int)REGISTRATION.RegistrationStatus.Attached;
 		}
 	}
 }

@@ -325,7 +325,25 @@ namespace PriteTra.UI
 					return;
 				dc.SetDirty();
 			}
+			else
+				TakeIn(args.DataObjects);
 			Done(OnAdded, args.DataObjects);
+		}
+
+		/// <summary>
+		/// The objects an add handler gives back that the child list does not hold (made and stored on a clone of the
+		/// list's owner, as PatientForm's new registration on its patient's clone) join it.
+		/// </summary>
+		private void TakeIn(IEnumerable<BaseObject> objects)
+		{
+			var list = Children as ChildList;
+			if (list == null)
+				return;
+			foreach (var obj in objects)
+			{
+				if (obj != null && list.GetSuchObject(obj) == null)
+					list.Add(obj);
+			}
 		}
 
 		private bool addByModalForm = true;
