@@ -331,8 +331,8 @@ namespace PriteTra.UI
 		}
 
 		/// <summary>
-		/// The objects an add handler gives back that the child list does not hold (made and stored on a clone of the
-		/// list's owner, as PatientForm's new registration on its patient's clone) join it.
+		/// The objects an add handler gives back that the child list does not hold (made on a clone of the list's owner,
+		/// as PatientForm's new registration on its patient's clone) join it, and the form is to store them.
 		/// </summary>
 		private void TakeIn(IEnumerable<BaseObject> objects)
 		{
@@ -342,7 +342,10 @@ namespace PriteTra.UI
 			foreach (var obj in objects)
 			{
 				if (obj != null && list.GetSuchObject(obj) == null)
+				{
 					list.Add(obj);
+					dc.SetDirty();
+				}
 			}
 		}
 
