@@ -1101,12 +1101,21 @@ namespace AKUZ.Entities
 		public static readonly global::PriteTra.Expression.StepString siccRegistrations = new global::PriteTra.Expression.StepString(ccRegistrations);
 
 		/// <summary>
-		/// The current registration of the patient with the profile (REGISTRATION.Profile), as cRegistration gives it for
-		/// today (the district a detachment leaves), null when there is none.
+		/// The current registration of the patient with the profile (REGISTRATION.Profile), null when there is none: of
+		/// the stored ones not cancelled, the one registered last (of one date, the later in the list), as a new
+		/// registration of the patient, which is already among them, takes its district from it (a detachment leaves the
+		/// district changed to that day).
 		/// </summary>
 		public REGISTRATION GetcRegistration(int profile)
 		{
-			return GetRegistration(new StepString(pcRegistration, new LexemList(new ConstOperand(null), new ConstOperand(profile))));
+			REGISTRATION result = null;
+			foreach (REGISTRATION registration in (global::PriteTra.Common.Collections.ChildList)Fields[ccRegistrations].Value)
+			{
+				if (!registration.IsNew && !registration.Profile.IsNull && registration.Profile.Value == profile
+					&& (result == null || registration.RegistrationDate.Value >= result.RegistrationDate.Value))
+					result = registration;
+			}
+			return result;
 		}
 
 		/// <summary>
