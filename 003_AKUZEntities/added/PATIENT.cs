@@ -627,8 +627,9 @@ namespace AKUZ.Entities
 		/// <summary>
 		/// The registration of the patient in force on the date that the step's first parameter gives (today without
 		/// one) with the profile that its second gives (any when it is null or missing): registered on or before the
-		/// date and not cancelled by then; of several, the one registered last. Null when there is none. The
-		/// registrations of a stored patient are read here when they were not.
+		/// date and not cancelled by then; of several, the one registered last (of one date, the later in the list: the
+		/// district changed or left that day). Null when there is none. The registrations of a stored patient are read
+		/// here when they were not.
 		/// </summary>
 		private REGISTRATION GetRegistration(StepString step)
 		{
@@ -651,7 +652,7 @@ namespace AKUZ.Entities
 				REGISTRATION_CANCEL cancel = registration.RegistrationCancel;
 				if (cancel != null && (cancel.DocDate.IsNull || cancel.DocDate.Value.Date <= day))
 					continue;
-				if (result == null || registration.RegistrationDate.Value > result.RegistrationDate.Value)
+				if (result == null || registration.RegistrationDate.Value >= result.RegistrationDate.Value)
 					result = registration;
 			}
 			return result;
@@ -1100,16 +1101,21 @@ namespace AKUZ.Entities
 		public static readonly global::PriteTra.Expression.StepString siccRegistrations = new global::PriteTra.Expression.StepString(ccRegistrations);
 
 		/// <summary>
-		/// The current registration of the patient with the profile (REGISTRATION.Profile), null when there is none.
+		/// The current registration of the patient with the profile (REGISTRATION.Profile), null when there is none: of
+		/// the stored ones not cancelled, the one registered last (of one date, the later in the list), as a new
+		/// registration of the patient, which is already among them, takes its district from it (a detachment leaves the
+		/// district changed to that day).
 		/// </summary>
 		public REGISTRATION GetcRegistration(int profile)
 		{
+			REGISTRATION result = null;
 			foreach (REGISTRATION registration in (global::PriteTra.Common.Collections.ChildList)Fields[ccRegistrations].Value)
 			{
-				if (!registration.Profile.IsNull && registration.Profile.Value == profile)
-					return registration;
+				if (!registration.IsNew && !registration.Profile.IsNull && registration.Profile.Value == profile
+					&& (result == null || registration.RegistrationDate.Value >= result.RegistrationDate.Value))
+					result = registration;
 			}
-			return null;
+			return result;
 		}
 
 		/// <summary>

@@ -363,7 +363,7 @@ namespace PriteTra.UI
 		/// <summary>
 		/// Takes the objects that OnAdd's handler gave back into the child list, those of its entity not in it yet: a handler
 		/// makes the new child on a clone of the form's object and gives back what the child's form returned
-		/// (SurgicalOperationFormNew's complications and participants, BcgInputAcceptForm's reactions).
+		/// (SurgicalOperationFormNew's complications and participants, BcgInputAcceptForm's reactions, PatientForm's registrations).
 		/// </summary>
 		private void TakeAdded(IEnumerable<BaseObject> added)
 		{
