@@ -147,10 +147,16 @@ namespace Client.Tests
 		/// </summary>
 		internal static void WhenModal(Action<PriteTra.UI.UserInterface.ModalForm> user)
 		{
+			WhenModal(dialog => true, user);
+		}
+
+		/// <summary>As WhenModal, in the first dialog that is the one meant (e.g. one opened from another dialog).</summary>
+		internal static void WhenModal(Func<PriteTra.UI.UserInterface.ModalForm, bool> meant, Action<PriteTra.UI.UserInterface.ModalForm> user)
+		{
 			var timer = new Timer { Interval = 300 };
 			timer.Tick += (s, e) =>
 			{
-				var dialog = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().FirstOrDefault();
+				var dialog = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().FirstOrDefault(meant);
 				if (dialog == null)
 					return;
 				timer.Stop();

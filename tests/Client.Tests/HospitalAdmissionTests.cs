@@ -194,7 +194,7 @@ namespace Client.Tests
 			}, (form, chart) =>
 			{
 				var list = (ListView)form.Controls.Find("MovementsListView", true)[0];
-				var shown = new List<object>();
+				var shown = new List<string>();
 				for (var i = 0; i < list.Columns.Count; i++)
 					shown.Add(list.Columns[i].Text + ": " + (i < list.Items[0].SubItems.Count ? list.Items[0].SubItems[i].Text : ""));
 				Assert.Equal(new[] { "Отделение: Терапевтическое отделение", "Профиль койки: Терапевтические", "Поступил: 16.12.2026",
@@ -219,7 +219,7 @@ namespace Client.Tests
 			}, (form, chart) =>
 			{
 				var results = (ListView)form.Controls.Find("MovResListView", true)[0];
-				var shown = new List<object>();
+				var shown = new List<string>();
 				for (var i = 0; i < results.Columns.Count; i++)
 					shown.Add(results.Columns[i].Text + ": " + (i < results.Items[0].SubItems.Count ? results.Items[0].SubItems[i].Text : ""));
 				Assert.Equal(new[] { "Поступил: 15.12.2026", "Выбыл: 17.12.2026", "Отделение: Кардиологическое отделение", "МКБ: I20.0" }, shown);
@@ -474,25 +474,8 @@ namespace Client.Tests
 			{
 				window.Show();
 				var patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = "Егоров"; p.Birthday.Value = new System.DateTime(1949, 1, 17); });
-				var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = patient));
-				var stored = AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m =>
+				InStoredChart(window, patient, m => { }, (form, stored) =>
 				{
-					m.MedCardNumber.Value = 57;
-					m.Division = db.Post.Division;
-					m.EmergencyEvent = (EMERGENCY_EVENT)m.Apartment.GetInstance(EMERGENCY_EVENT._Entity, stay.PrimaryKey);
-				});
-				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
-				var form = new AKUZ.Client.MainHospitalForm
-				{
-					Data = new Apartment().GetInstance(MEDICALCARD_REGISTRATION._Entity, stored.PrimaryKey),
-					SchemaComponent = new Schema { CI = window.Host.Starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) }
-				};
-				using (var chart = new Form { ClientSize = form.Size })
-				{
-					form.Dock = DockStyle.Fill;
-					chart.Controls.Add(form);
-					chart.Show();
-					Application.DoEvents();
 					var shown = new List<object>();
 					var posts = new List<object>();
 					System.Action<POST> prepare = post =>
@@ -514,8 +497,7 @@ namespace Client.Tests
 					prepare(db.Post);
 					Assert.Equal(new[] { db.Post.PrimaryKey, db.Post.PrimaryKey, null }, shown);
 					Assert.Equal(new[] { db.Post.PrimaryKey, null, db.Post.PrimaryKey }, posts);
-				}
-				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+				});
 			}
 			Client("DoctorHospitalClientModule").GetField("EditAdmissionsInformation").SetValue(null, false);
 			LocalConfiguration.CurrentPost = null;
@@ -524,6 +506,37 @@ namespace Client.Tests
 		private static System.Type Client(string name)
 		{
 			return typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + name, true);
+		}
+
+		/// <summary>
+		/// A stored chart of the patient's new case in the post's division (add puts more into it before it is stored), shown
+		/// in MainHospitalForm as the window's module shows it, the server's processes run here; use works in the form.
+		/// </summary>
+		private void InStoredChart(AkuzModuleTests.TestMainForm window, PATIENT patient, System.Action<MEDICALCARD_REGISTRATION> add, System.Action<AKUZ.Client.MainHospitalForm, MEDICALCARD_REGISTRATION> use)
+		{
+			var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = patient));
+			var stored = AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m =>
+			{
+				m.MedCardNumber.Value = 57;
+				m.Division = db.Post.Division;
+				m.EmergencyEvent = (EMERGENCY_EVENT)m.Apartment.GetInstance(EMERGENCY_EVENT._Entity, stay.PrimaryKey);
+				add(m);
+			});
+			PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
+			var form = new AKUZ.Client.MainHospitalForm
+			{
+				Data = new Apartment().GetInstance(MEDICALCARD_REGISTRATION._Entity, stored.PrimaryKey),
+				SchemaComponent = new Schema { CI = window.Host.Starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) }
+			};
+			using (var chart = new Form { ClientSize = form.Size })
+			{
+				form.Dock = DockStyle.Fill;
+				chart.Controls.Add(form);
+				chart.Show();
+				Application.DoEvents();
+				use(form, stored);
+			}
+			PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
 		}
 
 		// «Хирургические операции» (SurgicalOperationFormNew, the client's feature HideOldDesignControls), a stored operation
@@ -595,7 +608,7 @@ namespace Client.Tests
 			PriteTra.DataAccess.DataProvider.Current = db.Provider;
 			db.OwnSettings();
 			LocalConfiguration.CurrentPost = db.Post;
-			var newDesign = typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client.DoctorClientModule").GetField("HideOldDesignControls");
+			var newDesign = Client("DoctorClientModule").GetField("HideOldDesignControls");
 			newDesign.SetValue(null, true);
 			SURGICAL_OPERATION operation = null;
 			try
@@ -604,12 +617,8 @@ namespace Client.Tests
 				{
 					window.Show();
 					var patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = "Смирнов"; p.Birthday.Value = new System.DateTime(1959, 4, 22); });
-					var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = patient));
-					var stored = AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m =>
+					InStoredChart(window, patient, m =>
 					{
-						m.MedCardNumber.Value = 57;
-						m.Division = db.Post.Division;
-						m.EmergencyEvent = (EMERGENCY_EVENT)m.Apartment.GetInstance(EMERGENCY_EVENT._Entity, stay.PrimaryKey);
 						operation = (SURGICAL_OPERATION)m.Apartment.GetInstance(SURGICAL_OPERATION._Entity, true);
 						operation.AmbulanceEvent = m.EmergencyEvent;
 						operation.PostingDate.Value = operation.DateOut.Value = new System.DateTime(2026, 12, 19);
@@ -620,19 +629,8 @@ namespace Client.Tests
 						assistant.SurgeonType.Value = 1;
 						assistant.Post = operation.Post;
 						m.HospitalRecords.Add(operation);
-					});
-					PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
-					var form = new AKUZ.Client.MainHospitalForm
+					}, (form, stored) =>
 					{
-						Data = new Apartment().GetInstance(MEDICALCARD_REGISTRATION._Entity, stored.PrimaryKey),
-						SchemaComponent = new Schema { CI = window.Host.Starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) }
-					};
-					using (var chart = new Form { ClientSize = form.Size })
-					{
-						form.Dock = DockStyle.Fill;
-						chart.Controls.Add(form);
-						chart.Show();
-						Application.DoEvents();
 						var services = (ListView)form.Controls.Find("HospitalRecordsView", true)[0];
 						var used = false;
 						AkuzModuleTests.WhenModal(dialog =>
@@ -643,8 +641,7 @@ namespace Client.Tests
 						services.Items[0].Selected = true;
 						typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(services, new object[] { System.EventArgs.Empty });
 						Assert.True(used);
-					}
-					PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+					});
 				}
 			}
 			finally
@@ -661,25 +658,7 @@ namespace Client.Tests
 		/// </summary>
 		private static void WhenDialogOf<T>(System.Action<PriteTra.UI.UserInterface.ModalForm, T> user) where T : Control
 		{
-			var timer = new Timer { Interval = 300 };
-			timer.Tick += (s, e) =>
-			{
-				var dialog = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().FirstOrDefault(d => d.Controls[0].Controls.OfType<T>().Any());
-				if (dialog == null)
-					return;
-				timer.Stop();
-				timer.Dispose();
-				try
-				{
-					user(dialog, dialog.Controls[0].Controls.OfType<T>().Single());
-				}
-				finally
-				{
-					if (dialog.Visible)
-						dialog.Close();
-				}
-			};
-			timer.Start();
+			AkuzModuleTests.WhenModal(dialog => dialog.Controls[0].Controls.OfType<T>().Any(), dialog => user(dialog, dialog.Controls[0].Controls.OfType<T>().Single()));
 		}
 
 		/// <summary>

@@ -749,19 +749,9 @@ namespace Client.Tests
 				{
 					var tab = AllControls(dialog).OfType<TabPage>().Single(t => t.Text == "Адрес и прикрепление");
 					((TabControl)tab.Parent).SelectedTab = tab;
-					var user = new Timer { Interval = 300 };
-					user.Tick += (s, e) =>
-					{
-						var inner = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().Skip(1).LastOrDefault();
-						if (inner == null)
-							return;
-						user.Stop();
-						opened = (REGISTRATION)AllControls(inner).OfType<AKUZ.Client.RegistrationForm>().Single().DataObjectAtPath;
-						inner.Close();
-					};
-					user.Start();
+					AkuzModuleTests.WhenModal(inner => inner != dialog,
+						inner => opened = (REGISTRATION)AllControls(inner).OfType<AKUZ.Client.RegistrationForm>().Single().DataObjectAtPath);
 					((Button)tab.Controls.Find("registrationButton", true).Single()).PerformClick();
-					user.Dispose();
 				});
 				PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(AMBULANCE_CARD._Entity, card.PrimaryKey), true, "registry", null);
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
