@@ -559,12 +559,7 @@ namespace Client.Tests
 		[Fact]
 		public void AComplicationsKindChosenInItsDialogIsStoredAndListed()
 		{
-			if (new PriteTra.Expression.Query(VCLib.Entities.ENUM_TYPES._Entity, new PriteTra.Expression.Criterion(VCLib.Entities.ENUM_TYPES.siaDescription, new PriteTra.Expression.ConstOperand("PostoperativeComplications"))).Run().Count == 0)
-			{
-				var kinds = AkuzModuleTests.Saved<VCLib.Entities.ENUM_TYPES>(VCLib.Entities.ENUM_TYPES._Entity, t => { t.EnumTypeID.Value = 96150; t.Description.Value = "PostoperativeComplications"; });
-				AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 96151; e.EnumTypeID = kinds; e.Code.Value = 1; e.Name.Value = "Серома послеоперационной раны"; });
-				AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 96152; e.EnumTypeID = kinds; e.Code.Value = 2; e.Name.Value = "Парез кишечника"; });
-			}
+			StoredList("PostoperativeComplications", 96150, "Серома послеоперационной раны", "Парез кишечника");
 			var key = StoredOperation((window, dialog, form) =>
 			{
 				var list = (PriteTra.UI.DbcListView2)form.Controls.Find("AffterEffectListView", true)[0];
@@ -579,6 +574,36 @@ namespace Client.Tests
 			});
 			var stored = (SURGICAL_OPERATION)new Apartment().GetInstance(SURGICAL_OPERATION._Entity, key);
 			Assert.Contains("Парез кишечника", stored.AfterreffectOperations.Cast<AFTERREFFECT_OPERATION>().Select(c => c.PostoperativeComplications == null ? null : c.PostoperativeComplications.Name.Value));
+		}
+
+		// The operation's «Особенности операции» (SpecOpertionTypeComboBox, a value of the list SpecOpertionType) offers the
+		// list's values, and the one chosen is stored with the operation's OK.
+		[Fact]
+		public void TheOperationsFeatureIsOfferedFromItsListAndStored()
+		{
+			StoredList("SpecOpertionType", 96160, "Плановая", "Экстренная");
+			var key = StoredOperation((window, dialog, form) =>
+			{
+				var feature = (ComboBox)form.Controls.Find("SpecOpertionTypeComboBox", true)[0];
+				Assert.Equal(new[] { "Плановая", "Экстренная" }, feature.Items.Cast<object>().Select(i => i.ToString()));
+				feature.SelectedIndex = feature.FindStringExact("Экстренная");
+				dialog.AcceptButton.PerformClick();
+			});
+			var stored = (SURGICAL_OPERATION)new Apartment().GetInstance(SURGICAL_OPERATION._Entity, key);
+			Assert.Equal("Экстренная", stored.SpecOpertionType.Name.Value);
+		}
+
+		/// <summary>The list of the name with its values (ids from id on, codes from 1 on), unless the database has it.</summary>
+		private static void StoredList(string name, int id, params string[] values)
+		{
+			if (new PriteTra.Expression.Query(VCLib.Entities.ENUM_TYPES._Entity, new PriteTra.Expression.Criterion(VCLib.Entities.ENUM_TYPES.siaDescription, new PriteTra.Expression.ConstOperand(name))).Run().Count > 0)
+				return;
+			var list = AkuzModuleTests.Saved<VCLib.Entities.ENUM_TYPES>(VCLib.Entities.ENUM_TYPES._Entity, t => { t.EnumTypeID.Value = id; t.Description.Value = name; });
+			for (var i = 0; i < values.Length; i++)
+			{
+				var code = i + 1;
+				AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = id + code; e.EnumTypeID = list; e.Code.Value = code; e.Name.Value = values[code - 1]; });
+			}
 		}
 
 		// The operation's tab control (its page «Общая информация»: Хирург, Ассистент, Операционная ...) is reached by

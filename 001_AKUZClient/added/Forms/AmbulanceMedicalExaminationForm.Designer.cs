@@ -261,6 +261,8 @@ namespace AKUZ.Client
 			this.VisitLocationComboBox.ChoiceAttributeMode = true;
 			this.VisitLocationComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			AddedFormLayout.AddRow(table3, "Место", this.VisitLocationComboBox);
+			this.VisitMarkComboBox.ChoiceAttributeMode = true;
+			this.VisitMarkComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			AddedFormLayout.AddRow(table3, "Признак", this.VisitMarkComboBox);
 			AddedFormLayout.AddRow(table3, "Услуга", this.MedicalServiceLinkBox);
 			AddedFormLayout.AddRow(table3, "УЕТ", this.UetNumBox);
@@ -337,7 +339,11 @@ namespace AKUZ.Client
 			this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			AddedFormLayout.AddRow(header, "Время", this.TimeDateBox);
 			AddedFormLayout.AddRow(header, "Врач", this.PostLinkBox);
+			this.ExaminationTypeComboBox.ChoiceAttributeMode = true;
+			this.ExaminationTypeComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			AddedFormLayout.AddRow(header, "Вид осмотра", this.ExaminationTypeComboBox);
+			this.StatusComboBox.ChoiceAttributeMode = true;
+			this.StatusComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			AddedFormLayout.AddRow(header, "Статус", this.StatusComboBox);
 			this.Arxivbutton.Text = "Архив";
 			this.Arxivbutton.AutoSize = true;

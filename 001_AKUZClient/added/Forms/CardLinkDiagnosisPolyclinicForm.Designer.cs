@@ -186,6 +186,8 @@ namespace AKUZ.Client
 			// Trauma: external cause, trauma type, trauma.
 			var traumaTable = AddedFormLayout.NewTable();
 			AddedFormLayout.AddRow(traumaTable, "Внешняя причина", this.MkbExternalLinkBox);
+			this.TypeTrauma.ChoiceAttributeMode = true;
+			this.TypeTrauma.DropDownStyle = ComboBoxStyle.DropDownList;
 			AddedFormLayout.AddRow(traumaTable, "Тип травмы", this.TypeTrauma);
 			AddedFormLayout.AddRow(traumaTable, "Травма", this.PrTravmDiagnosLinkBox);
 			this.TraumaCollapsePanel.Controls.Add(traumaTable);
@@ -230,12 +232,16 @@ namespace AKUZ.Client
 			AddedFormLayout.AddRow(this.LayoutTable, "Врач", this.PostDbcLabel);
 			AddedFormLayout.AddRow(this.LayoutTable, "Лечащий врач", this.ChangePostTreatButton);
 			AddedFormLayout.AddRow(this.LayoutTable, "Цель посещения", this.VisitPurposeLinkBox);
+			this.PaymentTypeComboBox.EnumAutoFillMode = true;
+			this.PaymentTypeComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			AddedFormLayout.AddRow(this.LayoutTable, "Вид оплаты", this.PaymentTypeComboBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "Диагноз (МКБ)", this.mkbCodeLinkBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "Диагноз", this.DiagnosisTextBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "Описание диагноза", this.DiagnosisDescrTextBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "TNM", this.TNMSMaskedTextBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "Характер заболевания", this.SicnessModeLinkBox);
+			this.StageComboBox.ChoiceAttributeMode = true;
+			this.StageComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			AddedFormLayout.AddRow(this.LayoutTable, "Стадия", this.StageComboBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "Дата установления диагноза", this.CDStatusDateBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "Выявлен активно", this.ActiveFindDiagnosCheckBox);

@@ -178,9 +178,13 @@ namespace AKUZ.Client
 			AddedFormLayout.AddRow(this.LayoutTable, "Диагноз (МКБ)", this.MkbLinkBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "Диагноз", this.DiagnosisTextBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "МКБ-О", this.MKBOMVcLibLinkBox);
+			this.SicknessModeComboBox.EnumAutoFillMode = true;
+			this.SicknessModeComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			AddedFormLayout.AddRow(this.LayoutTable, "Характер заболевания", this.SicknessModeComboBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "Результат", this.ResultLinkBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "Исход", this.IshodLinkBox);
+			this.PaymentTypeComboBox.EnumAutoFillMode = true;
+			this.PaymentTypeComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			AddedFormLayout.AddRow(this.LayoutTable, "Вид оплаты", this.PaymentTypeComboBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "Количество", this.QuantityNumBox);
 			AddedFormLayout.AddRow(this.LayoutTable, "Требует отправки", this.RequiresSendingCheckBox);

@@ -294,6 +294,8 @@ namespace AKUZ.Client
 			this.label1.Name = "label1";
 			this.EntryTypeComboBox = new PriteTra.UI.DbcComboBoxTbl();
 			this.EntryTypeComboBox.Name = "EntryTypeComboBox";
+			this.EntryTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.EntryTypeComboBox.EnumAutoFillMode = true;
 			this.groupBox25 = new GroupBox();
 			this.groupBox25.Name = "groupBox25";
 			this.DiagnosistextBox = new TextBox();
@@ -330,6 +332,8 @@ namespace AKUZ.Client
 			this.label24.Name = "label24";
 			this.PaymentTypeComboBox = new PriteTra.UI.DbcComboBoxTbl();
 			this.PaymentTypeComboBox.Name = "PaymentTypeComboBox";
+			this.PaymentTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.PaymentTypeComboBox.EnumAutoFillMode = true;
 			this.RemoteLpuTextBox = new PriteTra.UI.DbcTextBox();
 			this.RemoteLpuTextBox.Name = "RemoteLpuTextBox";
 			this.RemotePerposeTextBox = new PriteTra.UI.DbcTextBox();

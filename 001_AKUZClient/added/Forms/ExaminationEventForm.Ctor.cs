@@ -43,7 +43,7 @@ namespace AKUZ.Client
 			DirectionDateDTP = new PriteTra.UI.VCLibDateBox();
 			EventDateDTP = new PriteTra.UI.VCLibDateBox();
 			ExecutionDateVCLibDateBox = new PriteTra.UI.VCLibDateBox();
-			EventPerposeComboBox = new PriteTra.UI.DbcComboBoxTbl();
+			EventPerposeComboBox = new PriteTra.UI.DbcComboBoxTbl { DropDownStyle = ComboBoxStyle.DropDownList, EnumAutoFillMode = true };
 			DirectorDORDERELComboBox = new PriteTra.UI.DbcComboBoxTbl();
 			ExaminationViewLinkBox = new PriteTra.UI.VCLibLinkBox();
 			ClinicalExaminationItemLinkBox = new PriteTra.UI.VCLibLinkBox();

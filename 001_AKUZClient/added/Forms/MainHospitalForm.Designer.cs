@@ -511,6 +511,7 @@ namespace AKUZ.Client
 			// 
 			this.PaymentTypeComboBox.Location = new System.Drawing.Point(110, 123);
 			this.PaymentTypeComboBox.Name = "PaymentTypeComboBox";
+			this.PaymentTypeComboBox.EnumAutoFillMode = true;
 			this.PaymentTypeComboBox.Size = new System.Drawing.Size(180, 20);
 			this.PaymentTypeComboBox.TabIndex = 28;
 			this.PaymentTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -667,6 +668,7 @@ namespace AKUZ.Client
 			// 
 			this.HospitalizationNumberComboBox.Location = new System.Drawing.Point(160, 35);
 			this.HospitalizationNumberComboBox.Name = "HospitalizationNumberComboBox";
+			this.HospitalizationNumberComboBox.EnumAutoFillMode = true;
 			this.HospitalizationNumberComboBox.Size = new System.Drawing.Size(200, 20);
 			this.HospitalizationNumberComboBox.TabIndex = 43;
 			this.HospitalizationNumberComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -683,6 +685,7 @@ namespace AKUZ.Client
 			// 
 			this.HospitalizationTypeComboBox.Location = new System.Drawing.Point(500, 35);
 			this.HospitalizationTypeComboBox.Name = "HospitalizationTypeComboBox";
+			this.HospitalizationTypeComboBox.EnumAutoFillMode = true;
 			this.HospitalizationTypeComboBox.Size = new System.Drawing.Size(200, 20);
 			this.HospitalizationTypeComboBox.TabIndex = 45;
 			this.HospitalizationTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -699,6 +702,7 @@ namespace AKUZ.Client
 			// 
 			this.HospitalizationReasonComboBox.Location = new System.Drawing.Point(160, 61);
 			this.HospitalizationReasonComboBox.Name = "HospitalizationReasonComboBox";
+			this.HospitalizationReasonComboBox.EnumAutoFillMode = true;
 			this.HospitalizationReasonComboBox.Size = new System.Drawing.Size(200, 20);
 			this.HospitalizationReasonComboBox.TabIndex = 47;
 			this.HospitalizationReasonComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -716,6 +720,7 @@ namespace AKUZ.Client
 			// 
 			this.TraumaTypeComboBox.Location = new System.Drawing.Point(500, 61);
 			this.TraumaTypeComboBox.Name = "TraumaTypeComboBox";
+			this.TraumaTypeComboBox.EnumAutoFillMode = true;
 			this.TraumaTypeComboBox.Size = new System.Drawing.Size(200, 20);
 			this.TraumaTypeComboBox.TabIndex = 49;
 			this.TraumaTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -732,6 +737,7 @@ namespace AKUZ.Client
 			// 
 			this.SickStartTimeComboBox.Location = new System.Drawing.Point(160, 87);
 			this.SickStartTimeComboBox.Name = "SickStartTimeComboBox";
+			this.SickStartTimeComboBox.EnumAutoFillMode = true;
 			this.SickStartTimeComboBox.Size = new System.Drawing.Size(200, 20);
 			this.SickStartTimeComboBox.TabIndex = 51;
 			this.SickStartTimeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -748,6 +754,7 @@ namespace AKUZ.Client
 			// 
 			this.TransportTypeComboBox.Location = new System.Drawing.Point(500, 87);
 			this.TransportTypeComboBox.Name = "TransportTypeComboBox";
+			this.TransportTypeComboBox.EnumAutoFillMode = true;
 			this.TransportTypeComboBox.Size = new System.Drawing.Size(200, 20);
 			this.TransportTypeComboBox.TabIndex = 53;
 			this.TransportTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;

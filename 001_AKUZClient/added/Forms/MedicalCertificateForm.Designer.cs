@@ -983,6 +983,7 @@ namespace AKUZ.Client
 			// 
 			this.SexComboBox.Location = new System.Drawing.Point(250, 59);
 			this.SexComboBox.Name = "SexComboBox";
+			this.SexComboBox.EnumAutoFillMode = true;
 			this.SexComboBox.Size = new System.Drawing.Size(110, 20);
 			this.SexComboBox.TabIndex = 88;
 			this.SexComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;

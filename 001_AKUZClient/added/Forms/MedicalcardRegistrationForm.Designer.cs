@@ -510,6 +510,7 @@ namespace AKUZ.Client
 			// 
 			this.PaymentTypeComboBox.Location = new System.Drawing.Point(110, 123);
 			this.PaymentTypeComboBox.Name = "PaymentTypeComboBox";
+			this.PaymentTypeComboBox.EnumAutoFillMode = true;
 			this.PaymentTypeComboBox.Size = new System.Drawing.Size(180, 20);
 			this.PaymentTypeComboBox.TabIndex = 31;
 			this.PaymentTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -685,6 +686,7 @@ namespace AKUZ.Client
 			// 
 			this.HospitalizationNumberComboBox.Location = new System.Drawing.Point(160, 35);
 			this.HospitalizationNumberComboBox.Name = "HospitalizationNumberComboBox";
+			this.HospitalizationNumberComboBox.EnumAutoFillMode = true;
 			this.HospitalizationNumberComboBox.Size = new System.Drawing.Size(200, 20);
 			this.HospitalizationNumberComboBox.TabIndex = 48;
 			this.HospitalizationNumberComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -717,6 +719,7 @@ namespace AKUZ.Client
 			// 
 			this.HospitalizationTypeComboBox.Location = new System.Drawing.Point(160, 61);
 			this.HospitalizationTypeComboBox.Name = "HospitalizationTypeComboBox";
+			this.HospitalizationTypeComboBox.EnumAutoFillMode = true;
 			this.HospitalizationTypeComboBox.Size = new System.Drawing.Size(200, 20);
 			this.HospitalizationTypeComboBox.TabIndex = 52;
 			this.HospitalizationTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -734,6 +737,7 @@ namespace AKUZ.Client
 			// 
 			this.TypeHospitalizationDBCComboBox.Location = new System.Drawing.Point(500, 61);
 			this.TypeHospitalizationDBCComboBox.Name = "TypeHospitalizationDBCComboBox";
+			this.TypeHospitalizationDBCComboBox.ChoiceAttributeMode = true;
 			this.TypeHospitalizationDBCComboBox.Size = new System.Drawing.Size(200, 20);
 			this.TypeHospitalizationDBCComboBox.TabIndex = 54;
 			this.TypeHospitalizationDBCComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -750,6 +754,7 @@ namespace AKUZ.Client
 			// 
 			this.HospitalizationReasonComboBox.Location = new System.Drawing.Point(160, 87);
 			this.HospitalizationReasonComboBox.Name = "HospitalizationReasonComboBox";
+			this.HospitalizationReasonComboBox.EnumAutoFillMode = true;
 			this.HospitalizationReasonComboBox.Size = new System.Drawing.Size(200, 20);
 			this.HospitalizationReasonComboBox.TabIndex = 56;
 			this.HospitalizationReasonComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -767,6 +772,7 @@ namespace AKUZ.Client
 			// 
 			this.TraumaTypeComboBox.Location = new System.Drawing.Point(500, 87);
 			this.TraumaTypeComboBox.Name = "TraumaTypeComboBox";
+			this.TraumaTypeComboBox.EnumAutoFillMode = true;
 			this.TraumaTypeComboBox.Size = new System.Drawing.Size(200, 20);
 			this.TraumaTypeComboBox.TabIndex = 58;
 			this.TraumaTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -783,6 +789,7 @@ namespace AKUZ.Client
 			// 
 			this.SickStartTimeComboBox.Location = new System.Drawing.Point(160, 113);
 			this.SickStartTimeComboBox.Name = "SickStartTimeComboBox";
+			this.SickStartTimeComboBox.EnumAutoFillMode = true;
 			this.SickStartTimeComboBox.Size = new System.Drawing.Size(200, 20);
 			this.SickStartTimeComboBox.TabIndex = 60;
 			this.SickStartTimeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -799,6 +806,7 @@ namespace AKUZ.Client
 			// 
 			this.TransportTypeComboBox.Location = new System.Drawing.Point(500, 113);
 			this.TransportTypeComboBox.Name = "TransportTypeComboBox";
+			this.TransportTypeComboBox.EnumAutoFillMode = true;
 			this.TransportTypeComboBox.Size = new System.Drawing.Size(200, 20);
 			this.TransportTypeComboBox.TabIndex = 62;
 			this.TransportTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;

@@ -747,6 +747,31 @@ namespace AKUZ.Client
 			this.collapsePanel19.InternalPanel.SuspendLayout();
 			this.collapsePanel19.SuspendLayout();
 			this.SuspendLayout();
+			// 
+			// PaymentTypeComboBox
+			// 
+			this.PaymentTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.PaymentTypeComboBox.EnumAutoFillMode = true;
+			// 
+			// DivergenceDiagnosesComboBox
+			// 
+			this.DivergenceDiagnosesComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.DivergenceDiagnosesComboBox.EnumAutoFillMode = true;
+			// 
+			// SicknessModeComboBoxTbl
+			// 
+			this.SicknessModeComboBoxTbl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.SicknessModeComboBoxTbl.EnumAutoFillMode = true;
+			// 
+			// SanatoriumTreatmentComboBoxTbl
+			// 
+			this.SanatoriumTreatmentComboBoxTbl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.SanatoriumTreatmentComboBoxTbl.ChoiceAttributeMode = true;
+			// 
+			// VmpPayTypeComboBox
+			// 
+			this.VmpPayTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.VmpPayTypeComboBox.ChoiceAttributeMode = true;
 			this.InitializeComponentPart2();
 			this.InitializeComponentPart3();
 			this.InitializeComponentPart4();

@@ -196,6 +196,8 @@ namespace AKUZ.Client
 			this.RegDateDateBox.Name = "RegDateDateBox";
 			this.groupBox6.Name = "groupBox6";
 			this.PrRelationComboBox.Name = "PrRelationComboBox";
+			this.PrRelationComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.PrRelationComboBox.ChoiceAttributeMode = true;
 			this.PrFamilyNameTextBox.Name = "PrFamilyNameTextBox";
 			this.PrFirstNameTextBox.Name = "PrFirstNameTextBox";
 			this.PrPatronymicTextBox.Name = "PrPatronymicTextBox";
@@ -235,6 +237,8 @@ namespace AKUZ.Client
 			this.RegistryPhoneNumberTextBox.Name = "RegistryPhoneNumberTextBox";
 			this.groupBox8.Name = "groupBox8";
 			this.StatusComboBox.Name = "StatusComboBox";
+			this.StatusComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.StatusComboBox.ChoiceAttributeMode = true;
 			this.ErrorCodeDbcTextBox.Name = "ErrorCodeDbcTextBox";
 			this.ErrorMessageDbcTextBox.Name = "ErrorMessageDbcTextBox";
 			this.label50.Name = "label50";

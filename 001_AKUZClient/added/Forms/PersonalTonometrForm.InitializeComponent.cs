@@ -57,6 +57,8 @@ namespace AKUZ.Client
 			this.setPmpDeviceControl.Name = "setPmpDeviceControl";
 			this.deviceSerialDbcTextBox.Name = "deviceSerialDbcTextBox";
 			this.DeviceTypeDbcComboBox.Name = "DeviceTypeDbcComboBox";
+			this.DeviceTypeDbcComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.DeviceTypeDbcComboBox.ChoiceAttributeMode = true;
 			this.DateBeginVCLibDateBox.Name = "DateBeginVCLibDateBox";
 			this.BeginTimeDateBox.Name = "BeginTimeDateBox";
 			this.DateEndVCLibDateBox.Name = "DateEndVCLibDateBox";

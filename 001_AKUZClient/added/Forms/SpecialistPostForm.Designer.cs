@@ -589,6 +589,8 @@ namespace AKUZ.Client
             AddedFormLayout.AddRow(this.PostTabPageLayoutTable, "", this.CertificateLinkLabel);
             this.DatamartPermissionGroupBox.Name = "DatamartPermissionGroupBox";
             this.DatamartPermissionComboBox.Name = "DatamartPermissionComboBox";
+            this.DatamartPermissionComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.DatamartPermissionComboBox.ChoiceAttributeMode = true;
             AddedFormLayout.AddRow(this.SettingsTabPageLayoutTable, "Механизм предоставления доступа к расписанию ресурса", this.DatamartPermissionComboBox);
             this.DatamartPermissionLabel.Name = "DatamartPermissionLabel";
             this.VmpProfileLinkBox.Name = "VmpProfileLinkBox";
@@ -636,6 +638,8 @@ namespace AKUZ.Client
             this.label26.Name = "label26";
             this.label25.Name = "label25";
             this.ProfileSPdbcComboBoxTbl1.Name = "ProfileSPdbcComboBoxTbl1";
+            this.ProfileSPdbcComboBoxTbl1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ProfileSPdbcComboBoxTbl1.ChoiceAttributeMode = true;
             AddedFormLayout.AddRow(this.PostTabPageLayoutTable, "Профиль СП", this.ProfileSPdbcComboBoxTbl1);
             this.label13.Name = "label13";
             this.UsersListView.OnAdd += this.UsersListView_OnAdd;

@@ -176,6 +176,8 @@ namespace AKUZ.Client
             AddedFormLayout.AddRow(this.formLayoutTable, "Дата", this.SurgicalDateBox);
             this.label23.Name = "label23";
             this.SpecOpertionTypeComboBox.Name = "SpecOpertionTypeComboBox";
+            this.SpecOpertionTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.SpecOpertionTypeComboBox.EnumAutoFillMode = true;
             AddedFormLayout.AddRow(this.formLayoutTable, "Особенности операции", this.SpecOpertionTypeComboBox);
             this.AffterEffectListView.Name = "AffterEffectListView";
             AddedFormLayout.AddWideRow(this.formLayoutTable, this.AffterEffectListView);
@@ -193,6 +195,8 @@ namespace AKUZ.Client
             AddedFormLayout.AddRow(this.formLayoutTable, "", this.LaserCheckBox);
             this.label1.Name = "label1";
             this.AnestesiaComboBox.Name = "AnestesiaComboBox";
+            this.AnestesiaComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.AnestesiaComboBox.ChoiceAttributeMode = true;
             AddedFormLayout.AddRow(this.formLayoutTable, "Вид анестезии", this.AnestesiaComboBox);
             this.DoctorListView.Name = "DoctorListView";
             AddedFormLayout.AddWideRow(this.formLayoutTable, this.DoctorListView);
@@ -215,6 +219,8 @@ namespace AKUZ.Client
             AddedFormLayout.AddRow(this.formLayoutTable, "Услуга", this.ServiceLinkBox);
             this.label2.Name = "label2";
             this.VidOplatyBox.Name = "VidOplatyBox";
+            this.VidOplatyBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.VidOplatyBox.ChoiceAttributeMode = true;
             AddedFormLayout.AddRow(this.formLayoutTable, "Вид оплаты", this.VidOplatyBox);
             this.RentgenCheckBox.Name = "RentgenCheckBox";
             this.RentgenCheckBox.Text = "Использование рентген. техники";
@@ -226,6 +232,8 @@ namespace AKUZ.Client
             this.DeadDbcCheckBox.Text = "Смерть во время операции";
             AddedFormLayout.AddRow(this.formLayoutTable, "", this.DeadDbcCheckBox);
             this.TypeOperationDbcComboBoxTbl.Name = "TypeOperationDbcComboBoxTbl";
+            this.TypeOperationDbcComboBoxTbl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TypeOperationDbcComboBoxTbl.ChoiceAttributeMode = true;
             AddedFormLayout.AddRow(this.formLayoutTable, "Тип операции", this.TypeOperationDbcComboBoxTbl);
             this.label6.Name = "label6";
             this.EndTimeDateBox.Name = "EndTimeDateBox";
