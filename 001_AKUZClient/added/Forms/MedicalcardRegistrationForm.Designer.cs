@@ -737,7 +737,6 @@ namespace AKUZ.Client
 			// 
 			this.TypeHospitalizationDBCComboBox.Location = new System.Drawing.Point(500, 61);
 			this.TypeHospitalizationDBCComboBox.Name = "TypeHospitalizationDBCComboBox";
-			this.TypeHospitalizationDBCComboBox.ChoiceAttributeMode = true;
 			this.TypeHospitalizationDBCComboBox.Size = new System.Drawing.Size(200, 20);
 			this.TypeHospitalizationDBCComboBox.TabIndex = 54;
 			this.TypeHospitalizationDBCComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;

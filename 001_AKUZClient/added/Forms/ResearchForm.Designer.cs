@@ -283,8 +283,6 @@ namespace AKUZ.Client
             this.ParamsDataGrid.MinimumSize = new System.Drawing.Size(600, 0);
             AddedFormLayout.AddWideRow(this.tabPage5LayoutTable, this.ParamsDataGrid);
             this.profileComboBox.Name = "profileComboBox";
-            this.profileComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.profileComboBox.ChoiceAttributeMode = true;
             AddedFormLayout.AddRow(this.tabPage5LayoutTable, "Профиль", this.profileComboBox);
             this.MainTabControl.TabPages.Add(this.MedicalServiceLinksTabPage);
             this.MedicalServiceLinksTabPage.Name = "MedicalServiceLinksTabPage";
@@ -456,15 +454,11 @@ namespace AKUZ.Client
             this.DispTabPage.Text = "Диспансеризация";
             this.DispTabPage.Controls.Add(this.DispTabPageLayoutTable);
             this.DispTypeCodeNumBox.Name = "DispTypeCodeNumBox";
-            this.DispTypeCodeNumBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.DispTypeCodeNumBox.ChoiceAttributeMode = true;
             AddedFormLayout.AddRow(this.DispTabPageLayoutTable, "Тип диспансеризации", this.DispTypeCodeNumBox);
             this.MedicamentListView.Columns.Add(this.columnHeader11);
             this.columnHeader11.Text = "Медикамент";
             this.columnHeader11.Width = 150;
             this.OnkTypeComboBox.Name = "OnkTypeComboBox";
-            this.OnkTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.OnkTypeComboBox.ChoiceAttributeMode = true;
             AddedFormLayout.AddRow(this.DispTabPageLayoutTable, "Онкологический тип", this.OnkTypeComboBox);
             this.DICOMComboBox.Name = "DICOMComboBox";
             this.DICOMComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -474,8 +468,6 @@ namespace AKUZ.Client
             this.label21.Name = "label21";
             this.label20.Name = "label20";
             this.ResearchKindDbcComboBoxTbl1.Name = "ResearchKindDbcComboBoxTbl1";
-            this.ResearchKindDbcComboBoxTbl1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ResearchKindDbcComboBoxTbl1.ChoiceAttributeMode = true;
             AddedFormLayout.AddRow(this.DispTabPageLayoutTable, "Вид результата исследования", this.ResearchKindDbcComboBoxTbl1);
             this.CostListView.Name = "CostListView";
             AddedFormLayout.AddWideRow(this.DispTabPageLayoutTable, this.CostListView);

@@ -638,8 +638,6 @@ namespace AKUZ.Client
             this.label26.Name = "label26";
             this.label25.Name = "label25";
             this.ProfileSPdbcComboBoxTbl1.Name = "ProfileSPdbcComboBoxTbl1";
-            this.ProfileSPdbcComboBoxTbl1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ProfileSPdbcComboBoxTbl1.ChoiceAttributeMode = true;
             AddedFormLayout.AddRow(this.PostTabPageLayoutTable, "Профиль СП", this.ProfileSPdbcComboBoxTbl1);
             this.label13.Name = "label13";
             this.UsersListView.OnAdd += this.UsersListView_OnAdd;

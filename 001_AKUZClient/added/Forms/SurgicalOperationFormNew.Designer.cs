@@ -195,8 +195,6 @@ namespace AKUZ.Client
             AddedFormLayout.AddRow(this.formLayoutTable, "", this.LaserCheckBox);
             this.label1.Name = "label1";
             this.AnestesiaComboBox.Name = "AnestesiaComboBox";
-            this.AnestesiaComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.AnestesiaComboBox.ChoiceAttributeMode = true;
             AddedFormLayout.AddRow(this.formLayoutTable, "Вид анестезии", this.AnestesiaComboBox);
             this.DoctorListView.Name = "DoctorListView";
             AddedFormLayout.AddWideRow(this.formLayoutTable, this.DoctorListView);
@@ -232,8 +230,6 @@ namespace AKUZ.Client
             this.DeadDbcCheckBox.Text = "Смерть во время операции";
             AddedFormLayout.AddRow(this.formLayoutTable, "", this.DeadDbcCheckBox);
             this.TypeOperationDbcComboBoxTbl.Name = "TypeOperationDbcComboBoxTbl";
-            this.TypeOperationDbcComboBoxTbl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.TypeOperationDbcComboBoxTbl.ChoiceAttributeMode = true;
             AddedFormLayout.AddRow(this.formLayoutTable, "Тип операции", this.TypeOperationDbcComboBoxTbl);
             this.label6.Name = "label6";
             this.EndTimeDateBox.Name = "EndTimeDateBox";
