@@ -761,6 +761,41 @@ namespace Client.Tests
 			Assert.Equal(STATE._StateProfile._1, opened.Profile.Value);
 		}
 
+		// Issue 72: the visit's «Сведения о случае» opens the case's form on a copy of the stored case
+		// (DoctorInspectCardFormNew.11.cs), which shows the «Кем направлен» chosen at its creation («Самостоятельно», code 15
+		// of the list Director: a case without a direction), so its OK takes it without choosing again.
+		[Fact]
+		public void TheCaseFormShowsTheDirectorChosenAtItsCreation()
+		{
+			AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e =>
+			{
+				e.EnumID.Value = 96151;
+				e.EnumTypeID = AkuzModuleTests.Saved<VCLib.Entities.ENUM_TYPES>(VCLib.Entities.ENUM_TYPES._Entity, t => { t.EnumTypeID.Value = 96150; t.Description.Value = "Director"; });
+				e.Code.Value = 15;
+				e.Name.Value = "Самостоятельно";
+				e.Active.Value = true;
+			});
+			var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Направленцев"));
+			var stored = AkuzModuleTests.Saved<AMBULANCE_EVENT>("AKUZ.TREATMENT_EVENT", e => e.AmbulanceCard = card);
+			string shown = null;
+			var valid = false;
+			using (var window = new AkuzModuleTests.TestMainForm("DoctorClientModule"))
+			{
+				window.Show();
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.EventDORDERELForm>().Single();
+					shown = form.Controls.Find("DirectorDORDERELComboBox", true).Single().Text;
+					valid = form.IsValid();
+					dialog.DialogResult = DialogResult.Cancel;
+				});
+				var ev = (AMBULANCE_EVENT)new Apartment().GetInstance("AKUZ.TREATMENT_EVENT", stored.PrimaryKey);
+				PriteTra.Processes.UI.OpenFormProcess.Run(ev.Clone(), true, "doctor", null);
+			}
+			Assert.Equal("Самостоятельно", shown);
+			Assert.True(valid);
+		}
+
 		// The visit form's caption (DoctorInspectCardFormNew.Caption) is the card's display name: its number.
 		[Fact]
 		public void ACardIsShownByItsNumber()

@@ -24,6 +24,15 @@ namespace PriteTra.UI
 			get { return text; }
 		}
 
+		/// <summary>
+		/// The item stands for the value given (an object, a code): the forms find the item of a value by item.Equals(value).
+		/// Another item is equal only when it is this one.
+		/// </summary>
+		public override bool Equals(object obj)
+		{
+			return obj is DbcComboBoxItem ? ReferenceEquals(this, obj) : object.Equals(Object, obj);
+		}
+
 		public override string ToString()
 		{
 			return text;
