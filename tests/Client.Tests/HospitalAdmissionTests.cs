@@ -460,6 +460,55 @@ namespace Client.Tests
 			LocalConfiguration.CurrentPost = null;
 		}
 
+		// The chart's «Движение» with the feature UseMovementResultFormV2: the new «Выписка отделения» (MovementResultFormV2)
+		// shows МКБ, the dates and times, «Характер», «Вид оплаты», «Расхождение диагнозов» and «Санаторно-курортное лечение»
+		// in their containers, each with its caption before it on its row and no other control over it.
+		[Fact]
+		public void TheDischargeFormV2ShowsItsBoxesCaptionedAndUncovered()
+		{
+			PriteTra.DataAccess.DataProvider.Current = db.Provider;
+			db.OwnSettings();
+			LocalConfiguration.CurrentPost = db.Post;
+			var boxes = new[] { "ClinicalMkbCodeLinkBox МКБ", "DateBeginDateBox Стат. дата поступления", "DateEndDateBox Стат. дата выписки",
+				"RealDateInBox Фактическая дата поступления", "RealTimeInBox Фактическая дата поступления", "RealDateOutBox Фактическая дата выписки",
+				"RealTimeOutBox Фактическая дата выписки", "SicknessModeComboBoxTbl Характер", "PaymentTypeComboBox Вид оплаты",
+				"DivergenceDiagnosesComboBox Расхождение диагнозов", "SanatoriumTreatmentComboBoxTbl Санаторно-курортное лечение" };
+			var shown = new List<string>();
+			using (var window = new AkuzModuleTests.TestMainForm("DoctorHospitalClientModule", new[] { typeof(LpuSettingsHolder), Client("HospitalARMSClientModule") }, "UseMovementResultFormV2"))
+			{
+				window.Show();
+				var patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = "Тарасов"; p.Birthday.Value = new System.DateTime(1958, 3, 9); });
+				InStoredChart(window, patient, m =>
+				{
+					var card = (MOVEMENTS_DIVISION_CARD)m.MovementsDivisionCards.AddNewChild();
+					card.Division = m.Division;
+					card.DateIn.Value = card.RealDateIn.Value = new System.DateTime(2026, 12, 19, 11, 30, 0);
+					card.DateOut.Value = card.RealDateOut.Value = new System.DateTime(2026, 12, 20, 12, 15, 0);
+				}, (form, stored) =>
+				{
+					WhenDialogOf<AKUZ.Client.MovementResultFormV2>((dialog, discharge) =>
+					{
+						foreach (var box in boxes)
+						{
+							var control = discharge.Controls.Find(box.Substring(0, box.IndexOf(' ')), true).SingleOrDefault();
+							var row = control == null || !control.Visible || !control.Parent.ClientRectangle.Contains(control.Bounds) ? new Control[0]
+								: control.Parent.Controls.Cast<Control>().Where(c => c != control && c.Visible && c.Top < control.Bottom && c.Bottom > control.Top).ToArray();
+							// shown in its container with no control over it, after its caption on its row
+							if (row.Length > 0 && !row.Any(c => c.Bounds.IntersectsWith(control.Bounds)))
+								shown.AddRange(row.OfType<Label>().Where(l => l.Right <= control.Left).Select(l => control.Name + " " + l.Text).Where(b => b == box));
+						}
+						dialog.CancelButton.PerformClick();
+					});
+					var movements = (ListView)form.Controls.Find("MovementsListView", true)[0];
+					movements.Items[0].Selected = true;
+					typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(movements, new object[] { System.EventArgs.Empty });
+				});
+			}
+			Client("HospitalARMSClientModule").GetField("UseMovementResultFormV2").SetValue(null, false);
+			LocalConfiguration.CurrentPost = null;
+			Assert.Equal(boxes, shown);
+		}
+
 		// The chart's «Подготовка к госпитализации» (the operator's form, FastPrepareDataHospitalisationForm): «Сотрудник»
 		// shows the doctor's post on a new examination and the post is stored; reopened, emptied › OK, nothing is stored and
 		// the next open shows nothing; the post chosen there is stored (the chart kept the post its dialog had emptied and

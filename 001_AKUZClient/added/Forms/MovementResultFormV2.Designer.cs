@@ -5,8 +5,10 @@ namespace AKUZ.Client
 	/// <summary>
 	/// Added: the first designer part of MovementResultFormV2, which no shipped piece holds: the constructor, the
 	/// control fields and InitializeComponent, which creates the controls, suspends their layout and runs the shipped
-	/// parts InitializeComponentPart2..Part5 (Part5 resumes the layout). Field types: the control of the same name in
-	/// MovementResultForm, else the type whose members the parts use.
+	/// parts InitializeComponentPart2..Part5 (Part5 resumes the layout). It places the controls that the parts give no
+	/// place, with their captions: where MovementResultForm holds the control in a container of the same role, as there;
+	/// else in AddedFormLayout's plain rows. Field types: the control of the same name in MovementResultForm, else the
+	/// type whose members the parts use.
 	/// </summary>
 	partial class MovementResultFormV2
 	{
@@ -112,6 +114,12 @@ namespace AKUZ.Client
 		private System.Windows.Forms.TabPage ReanimationKSGPage;
 		private System.Windows.Forms.Label label28;
 		private System.Windows.Forms.Label label11;
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.Label label3;
+		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.Label label15;
+		private System.Windows.Forms.Label label16;
 		private System.Windows.Forms.Label ChildLabel;
 		private System.Windows.Forms.Label ChildNumber;
 		private AKUZ.Client.CustomControls.GradientTab gradientTab1;
@@ -457,6 +465,12 @@ namespace AKUZ.Client
 			this.ReanimationKSGPage = new System.Windows.Forms.TabPage();
 			this.label28 = new System.Windows.Forms.Label();
 			this.label11 = new System.Windows.Forms.Label();
+			this.label1 = new System.Windows.Forms.Label();
+			this.label2 = new System.Windows.Forms.Label();
+			this.label3 = new System.Windows.Forms.Label();
+			this.label4 = new System.Windows.Forms.Label();
+			this.label15 = new System.Windows.Forms.Label();
+			this.label16 = new System.Windows.Forms.Label();
 			this.ChildLabel = new System.Windows.Forms.Label();
 			this.ChildNumber = new System.Windows.Forms.Label();
 			this.gradientTab1 = new AKUZ.Client.CustomControls.GradientTab();
@@ -747,35 +761,330 @@ namespace AKUZ.Client
 			this.collapsePanel19.InternalPanel.SuspendLayout();
 			this.collapsePanel19.SuspendLayout();
 			this.SuspendLayout();
-			// 
-			// PaymentTypeComboBox
-			// 
+			// panel1 (the header above gradientTab1): the boxes and captions of MovementResultForm's panel1, as that form places them
+			this.panel1.Controls.Add(this.DateBeginDateBox);
+			this.panel1.Controls.Add(this.DateEndDateBox);
+			this.panel1.Controls.Add(this.RealDateInBox);
+			this.panel1.Controls.Add(this.RealDateOutBox);
+			this.panel1.Controls.Add(this.RealTimeOutBox);
+			this.panel1.Controls.Add(this.label28);
+			this.panel1.Controls.Add(this.label11);
+			this.panel1.Controls.Add(this.StatCardNumberTextBox);
+			this.panel1.Controls.Add(this.label16);
+			this.panel1.Controls.Add(this.PaymentTypeComboBox);
+			this.panel1.Controls.Add(this.DivisionLinkBox);
+			this.panel1.Controls.Add(this.BithdayTextBox);
+			this.panel1.Controls.Add(this.StructureBedCombobox);
+			this.panel1.Controls.Add(this.PatientTextBox);
+			this.panel1.Controls.Add(this.label15);
+			this.panel1.Controls.Add(this.label2);
+			this.panel1.Controls.Add(this.label3);
+			this.panel1.Controls.Add(this.label4);
+			this.panel1.Controls.Add(this.label1);
+			this.panel1.Controls.Add(this.ChildLabel);
+			this.panel1.Controls.Add(this.ChildNumber);
+			this.panel1.Controls.Add(this.RealTimeInBox);
+			this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+			this.panel1.Location = new System.Drawing.Point(0, 0);
+			this.panel1.Name = "panel1";
+			this.panel1.Size = new System.Drawing.Size(641, 147);
+			this.panel1.TabIndex = 0;
+			this.label1.AutoSize = true;
+			this.label1.Location = new System.Drawing.Point(4, 6);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(95, 13);
+			this.label1.TabIndex = 0;
+			this.label1.Text = "История болезни";
+			this.StatCardNumberTextBox.Location = new System.Drawing.Point(105, 3);
+			this.StatCardNumberTextBox.Name = "StatCardNumberTextBox";
+			this.StatCardNumberTextBox.Size = new System.Drawing.Size(77, 20);
+			this.StatCardNumberTextBox.TabIndex = 0;
+			this.PatientTextBox.Location = new System.Drawing.Point(186, 3);
+			this.PatientTextBox.Name = "PatientTextBox";
+			this.PatientTextBox.Size = new System.Drawing.Size(264, 20);
+			this.PatientTextBox.TabIndex = 1;
+			this.BithdayTextBox.Location = new System.Drawing.Point(528, 3);
+			this.BithdayTextBox.Name = "BithdayTextBox";
+			this.BithdayTextBox.Size = new System.Drawing.Size(102, 20);
+			this.BithdayTextBox.TabIndex = 2;
+			this.label2.AutoSize = true;
+			this.label2.Location = new System.Drawing.Point(4, 30);
+			this.label2.Name = "label2";
+			this.label2.Size = new System.Drawing.Size(62, 13);
+			this.label2.TabIndex = 6;
+			this.label2.Text = "Отделение";
+			this.DivisionLinkBox.Location = new System.Drawing.Point(105, 28);
+			this.DivisionLinkBox.Name = "DivisionLinkBox";
+			this.DivisionLinkBox.Size = new System.Drawing.Size(345, 20);
+			this.DivisionLinkBox.TabIndex = 3;
+			this.label16.AutoSize = true;
+			this.label16.Location = new System.Drawing.Point(456, 31);
+			this.label16.Name = "label16";
+			this.label16.Size = new System.Drawing.Size(66, 13);
+			this.label16.TabIndex = 8;
+			this.label16.Text = "Вид оплаты";
 			this.PaymentTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.PaymentTypeComboBox.EnumAutoFillMode = true;
-			// 
-			// DivergenceDiagnosesComboBox
-			// 
-			this.DivergenceDiagnosesComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.DivergenceDiagnosesComboBox.EnumAutoFillMode = true;
-			// 
-			// SicknessModeComboBoxTbl
-			// 
+			this.PaymentTypeComboBox.Location = new System.Drawing.Point(528, 28);
+			this.PaymentTypeComboBox.Name = "PaymentTypeComboBox";
+			this.PaymentTypeComboBox.Size = new System.Drawing.Size(102, 21);
+			this.PaymentTypeComboBox.TabIndex = 4;
+			this.label15.AutoSize = true;
+			this.label15.Location = new System.Drawing.Point(4, 54);
+			this.label15.Name = "label15";
+			this.label15.Size = new System.Drawing.Size(86, 13);
+			this.label15.TabIndex = 10;
+			this.label15.Text = "Профиль койки";
+			this.StructureBedCombobox.Location = new System.Drawing.Point(105, 54);
+			this.StructureBedCombobox.Name = "StructureBedCombobox";
+			this.StructureBedCombobox.Size = new System.Drawing.Size(345, 21);
+			this.StructureBedCombobox.TabIndex = 5;
+			this.label3.AutoSize = true;
+			this.label3.Location = new System.Drawing.Point(4, 85);
+			this.label3.Name = "label3";
+			this.label3.Size = new System.Drawing.Size(126, 13);
+			this.label3.TabIndex = 12;
+			this.label3.Text = "Стат. дата поступления";
+			this.DateBeginDateBox.Location = new System.Drawing.Point(136, 81);
+			this.DateBeginDateBox.Name = "DateBeginDateBox";
+			this.DateBeginDateBox.Size = new System.Drawing.Size(120, 20);
+			this.DateBeginDateBox.TabIndex = 6;
+			this.label4.AutoSize = true;
+			this.label4.Location = new System.Drawing.Point(262, 84);
+			this.label4.Name = "label4";
+			this.label4.Size = new System.Drawing.Size(169, 13);
+			this.label4.TabIndex = 14;
+			this.label4.Text = "Фактическая дата поступления";
+			// groupBox4, groupBox1, PosthumousGroupBox, the reanimation list: as in MovementResultForm
+			this.label22.AutoSize = true;
+			this.label22.Location = new System.Drawing.Point(6, 25);
+			this.label22.Name = "label22";
+			this.label22.Size = new System.Drawing.Size(30, 13);
+			this.label22.TabIndex = 2;
+			this.label22.Text = "МКБ";
+			this.ClinicalMkbCodeLinkBox.Location = new System.Drawing.Point(42, 19);
+			this.ClinicalMkbCodeLinkBox.Name = "ClinicalMkbCodeLinkBox";
+			this.ClinicalMkbCodeLinkBox.Size = new System.Drawing.Size(97, 20);
+			this.ClinicalMkbCodeLinkBox.TabIndex = 0;
+			this.DiagnosisTextBox.Location = new System.Drawing.Point(156, 17);
+			this.DiagnosisTextBox.Name = "DiagnosisTextBox";
+			this.DiagnosisTextBox.Size = new System.Drawing.Size(467, 20);
+			this.DiagnosisTextBox.TabIndex = 1;
+			this.label27.AutoSize = true;
+			this.label27.Location = new System.Drawing.Point(341, 71);
+			this.label27.Name = "label27";
+			this.label27.Size = new System.Drawing.Size(63, 13);
+			this.label27.TabIndex = 10;
+			this.label27.Text = "Характер";
 			this.SicknessModeComboBoxTbl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.SicknessModeComboBoxTbl.EnumAutoFillMode = true;
-			// 
-			// SanatoriumTreatmentComboBoxTbl
-			// 
+			this.SicknessModeComboBoxTbl.Location = new System.Drawing.Point(410, 68);
+			this.SicknessModeComboBoxTbl.Name = "SicknessModeComboBoxTbl";
+			this.SicknessModeComboBoxTbl.Size = new System.Drawing.Size(213, 21);
+			this.SicknessModeComboBoxTbl.TabIndex = 5;
+			this.ComplicationDeseaseListView.Location = new System.Drawing.Point(3, 22);
+			this.ComplicationDeseaseListView.Name = "ComplicationDeseaseListView";
+			this.ComplicationDeseaseListView.Size = new System.Drawing.Size(623, 69);
+			this.ComplicationDeseaseListView.TabIndex = 3;
+			this.label12.AutoSize = true;
+			this.label12.Location = new System.Drawing.Point(6, 20);
+			this.label12.Name = "label12";
+			this.label12.Size = new System.Drawing.Size(30, 13);
+			this.label12.TabIndex = 0;
+			this.label12.Text = "МКБ";
+			this.MkbPosthumousLinkBox.Location = new System.Drawing.Point(67, 17);
+			this.MkbPosthumousLinkBox.Name = "MkbPosthumousLinkBox";
+			this.MkbPosthumousLinkBox.Size = new System.Drawing.Size(97, 20);
+			this.MkbPosthumousLinkBox.TabIndex = 1;
+			this.DiagPosthumousTextBox.Location = new System.Drawing.Point(181, 17);
+			this.DiagPosthumousTextBox.Name = "DiagPosthumousTextBox";
+			this.DiagPosthumousTextBox.Size = new System.Drawing.Size(437, 20);
+			this.DiagPosthumousTextBox.TabIndex = 2;
+			this.InternalMovementListView.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.InternalMovementListView.Location = new System.Drawing.Point(0, 0);
+			this.InternalMovementListView.Name = "InternalMovementListView";
+			this.InternalMovementListView.TabIndex = 0;
+			// panel2: as in MovementResultForm's panel2, 80 higher (this form holds KSG_VMP_TabControl above panel2); PostLinkBox ends before ConsLinkLabel
+			this.label9.AutoSize = true;
+			this.label9.Location = new System.Drawing.Point(4, 34);
+			this.label9.Name = "label9";
+			this.label9.Size = new System.Drawing.Size(167, 13);
+			this.label9.TabIndex = 3;
+			this.label9.Text = "Количество дней в отделении - ";
+			this.Faktdayslabel.AutoSize = true;
+			this.Faktdayslabel.Location = new System.Drawing.Point(167, 34);
+			this.Faktdayslabel.Name = "Faktdayslabel";
+			this.Faktdayslabel.Size = new System.Drawing.Size(12, 13);
+			this.Faktdayslabel.TabIndex = 9;
+			this.Faktdayslabel.Text = "*";
+			this.label10.AutoSize = true;
+			this.label10.Location = new System.Drawing.Point(211, 34);
+			this.label10.Name = "label10";
+			this.label10.Size = new System.Drawing.Size(113, 13);
+			this.label10.TabIndex = 10;
+			this.label10.Text = "из них реанимации - ";
+			this.DayInReanimation.AutoSize = true;
+			this.DayInReanimation.Location = new System.Drawing.Point(320, 34);
+			this.DayInReanimation.Name = "DayInReanimation";
+			this.DayInReanimation.Size = new System.Drawing.Size(12, 13);
+			this.DayInReanimation.TabIndex = 11;
+			this.DayInReanimation.Text = "*";
+			this.label8.AutoSize = true;
+			this.label8.Location = new System.Drawing.Point(548, 34);
+			this.label8.Name = "label8";
+			this.label8.Size = new System.Drawing.Size(60, 13);
+			this.label8.TabIndex = 41;
+			this.label8.Text = "(по МЭС) - ";
+			this.mesLabel.AutoSize = true;
+			this.mesLabel.Location = new System.Drawing.Point(605, 34);
+			this.mesLabel.Name = "mesLabel";
+			this.mesLabel.Size = new System.Drawing.Size(12, 13);
+			this.mesLabel.TabIndex = 42;
+			this.mesLabel.Text = "*";
+			this.label17.AutoSize = true;
+			this.label17.Location = new System.Drawing.Point(400, 11);
+			this.label17.Name = "label17";
+			this.label17.Size = new System.Drawing.Size(95, 13);
+			this.label17.TabIndex = 12;
+			this.label17.Text = "из них к оплате - ";
+			this.label13.AutoSize = true;
+			this.label13.Location = new System.Drawing.Point(4, 58);
+			this.label13.Name = "label13";
+			this.label13.Size = new System.Drawing.Size(131, 13);
+			this.label13.TabIndex = 16;
+			this.label13.Text = "Расхождение диагнозов";
+			this.DivergenceDiagnosesComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.DivergenceDiagnosesComboBox.EnumAutoFillMode = true;
+			this.DivergenceDiagnosesComboBox.Location = new System.Drawing.Point(186, 55);
+			this.DivergenceDiagnosesComboBox.Name = "DivergenceDiagnosesComboBox";
+			this.DivergenceDiagnosesComboBox.Size = new System.Drawing.Size(306, 21);
+			this.DivergenceDiagnosesComboBox.TabIndex = 10;
+			this.label6.AutoSize = true;
+			this.label6.Location = new System.Drawing.Point(4, 85);
+			this.label6.Name = "label6";
+			this.label6.Size = new System.Drawing.Size(105, 13);
+			this.label6.TabIndex = 19;
+			this.label6.Text = "Клинический исход";
+			this.OutcomeCodeComboBox.Location = new System.Drawing.Point(115, 82);
+			this.OutcomeCodeComboBox.Name = "OutcomeCodeComboBox";
+			this.OutcomeCodeComboBox.Size = new System.Drawing.Size(377, 20);
+			this.OutcomeCodeComboBox.TabIndex = 12;
+			this.label29.AutoSize = true;
+			this.label29.Location = new System.Drawing.Point(4, 163);
+			this.label29.Name = "label29";
+			this.label29.Size = new System.Drawing.Size(160, 13);
+			this.label29.TabIndex = 27;
+			this.label29.Text = "Санаторно-курортное лечение";
 			this.SanatoriumTreatmentComboBoxTbl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.SanatoriumTreatmentComboBoxTbl.ChoiceAttributeMode = true;
-			// 
-			// VmpPayTypeComboBox
-			// 
+			this.SanatoriumTreatmentComboBoxTbl.Location = new System.Drawing.Point(186, 160);
+			this.SanatoriumTreatmentComboBoxTbl.Name = "SanatoriumTreatmentComboBoxTbl";
+			this.SanatoriumTreatmentComboBoxTbl.Size = new System.Drawing.Size(275, 21);
+			this.SanatoriumTreatmentComboBoxTbl.TabIndex = 17;
+			this.label20.AutoSize = true;
+			this.label20.Location = new System.Drawing.Point(2, 190);
+			this.label20.Name = "label20";
+			this.label20.Size = new System.Drawing.Size(33, 13);
+			this.label20.TabIndex = 29;
+			this.label20.Text = "Дата";
+			this.PostingDateBox.Location = new System.Drawing.Point(41, 187);
+			this.PostingDateBox.Name = "PostingDateBox";
+			this.PostingDateBox.Size = new System.Drawing.Size(129, 20);
+			this.PostingDateBox.TabIndex = 18;
+			this.label19.AutoSize = true;
+			this.label19.Location = new System.Drawing.Point(176, 190);
+			this.label19.Name = "label19";
+			this.label19.Size = new System.Drawing.Size(31, 13);
+			this.label19.TabIndex = 31;
+			this.label19.Text = "Врач";
+			this.PostLinkBox.Location = new System.Drawing.Point(213, 187);
+			this.PostLinkBox.Name = "PostLinkBox";
+			this.PostLinkBox.Size = new System.Drawing.Size(336, 20);
+			this.PostLinkBox.TabIndex = 19;
+			// KSGPage, VMPPage: as in MovementResultForm
+			this.label7.AutoSize = true;
+			this.label7.Location = new System.Drawing.Point(5, 10);
+			this.label7.Name = "label7";
+			this.label7.Size = new System.Drawing.Size(55, 13);
+			this.label7.TabIndex = 0;
+			this.label7.Text = "МЭС/КСГ";
+			this.MESTextBox.Location = new System.Drawing.Point(90, 6);
+			this.MESTextBox.Name = "MESTextBox";
+			this.MESTextBox.Size = new System.Drawing.Size(401, 20);
+			this.MESTextBox.TabIndex = 0;
+			this.SelectionMESButton.Location = new System.Drawing.Point(498, 6);
+			this.SelectionMESButton.Name = "SelectionMESButton";
+			this.SelectionMESButton.Size = new System.Drawing.Size(56, 20);
+			this.SelectionMESButton.TabIndex = 2;
+			this.SelectionMESButton.Text = "Подбор";
+			this.HealingSelectionButton.Location = new System.Drawing.Point(557, 6);
+			this.HealingSelectionButton.Name = "HealingSelectionButton";
+			this.HealingSelectionButton.Size = new System.Drawing.Size(21, 20);
+			this.HealingSelectionButton.TabIndex = 2;
+			this.HealingSelectionButton.Text = "Л";
+			this.DiagnosticMESButton.Location = new System.Drawing.Point(579, 6);
+			this.DiagnosticMESButton.Name = "DiagnosticMESButton";
+			this.DiagnosticMESButton.Size = new System.Drawing.Size(21, 20);
+			this.DiagnosticMESButton.TabIndex = 3;
+			this.DiagnosticMESButton.Text = "Д";
+			this.ConscriptButton.Location = new System.Drawing.Point(601, 6);
+			this.ConscriptButton.Name = "ConscriptButton";
+			this.ConscriptButton.Size = new System.Drawing.Size(21, 20);
+			this.ConscriptButton.TabIndex = 4;
+			this.ConscriptButton.Text = "П";
+			this.label21.AutoSize = true;
+			this.label21.Location = new System.Drawing.Point(4, 11);
+			this.label21.Name = "label21";
+			this.label21.Size = new System.Drawing.Size(31, 13);
+			this.label21.TabIndex = 1;
+			this.label21.Text = "ВМП";
+			this.VmpTextBox.Location = new System.Drawing.Point(105, 6);
+			this.VmpTextBox.Name = "VmpTextBox";
+			this.VmpTextBox.Size = new System.Drawing.Size(386, 20);
+			this.VmpTextBox.TabIndex = 5;
+			this.SelectionVMPButton.Location = new System.Drawing.Point(495, 7);
+			this.SelectionVMPButton.Name = "SelectionVMPButton";
+			this.SelectionVMPButton.Size = new System.Drawing.Size(59, 20);
+			this.SelectionVMPButton.TabIndex = 6;
+			this.SelectionVMPButton.Text = "Подбор";
+			this.VMPSelectionButton.Location = new System.Drawing.Point(556, 7);
+			this.VMPSelectionButton.Name = "VMPSelectionButton";
+			this.VMPSelectionButton.Size = new System.Drawing.Size(21, 20);
+			this.VMPSelectionButton.TabIndex = 7;
+			this.VMPSelectionButton.Text = "Л";
 			this.VmpPayTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.VmpPayTypeComboBox.ChoiceAttributeMode = true;
+			this.VmpPayTypeComboBox.Location = new System.Drawing.Point(579, 6);
+			this.VmpPayTypeComboBox.Name = "VmpPayTypeComboBox";
+			this.VmpPayTypeComboBox.Size = new System.Drawing.Size(43, 21);
+			this.VmpPayTypeComboBox.TabIndex = 8;
+			// collapsePanel19: plain rows of caption and box (AddedFormLayout's); MovementResultForm hides these four, laid over each other
+			this.label25.Location = new System.Drawing.Point(9, 9);
+			this.label25.Name = "label25";
+			this.label25.Size = new System.Drawing.Size(234, 24);
+			this.label25.TabIndex = 1;
+			this.label25.Text = "Номер счета реестра";
+			this.label25.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.ReestrNumberTextBox.Location = new System.Drawing.Point(249, 9);
+			this.ReestrNumberTextBox.Name = "ReestrNumberTextBox";
+			this.ReestrNumberTextBox.Size = new System.Drawing.Size(383, 20);
+			this.ReestrNumberTextBox.TabIndex = 2;
+			this.label26.Location = new System.Drawing.Point(9, 39);
+			this.label26.Name = "label26";
+			this.label26.Size = new System.Drawing.Size(234, 24);
+			this.label26.TabIndex = 3;
+			this.label26.Text = "Сумма к оплате";
+			this.label26.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.ReestrSummTextBox.Location = new System.Drawing.Point(249, 39);
+			this.ReestrSummTextBox.Name = "ReestrSummTextBox";
+			this.ReestrSummTextBox.Size = new System.Drawing.Size(383, 20);
+			this.ReestrSummTextBox.TabIndex = 4;
 			this.InitializeComponentPart2();
 			this.InitializeComponentPart3();
 			this.InitializeComponentPart4();
 			this.InitializeComponentPart5();
+			// collapsePanel19 opens to its two rows
+			this.collapsePanel19.Size = new System.Drawing.Size(641, 96);
 		}
 	}
 }
