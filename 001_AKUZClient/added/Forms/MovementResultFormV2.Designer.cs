@@ -761,6 +761,31 @@ namespace AKUZ.Client
 			this.collapsePanel19.InternalPanel.SuspendLayout();
 			this.collapsePanel19.SuspendLayout();
 			this.SuspendLayout();
+			// 
+			// PaymentTypeComboBox
+			// 
+			this.PaymentTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.PaymentTypeComboBox.EnumAutoFillMode = true;
+			// 
+			// DivergenceDiagnosesComboBox
+			// 
+			this.DivergenceDiagnosesComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.DivergenceDiagnosesComboBox.EnumAutoFillMode = true;
+			// 
+			// SicknessModeComboBoxTbl
+			// 
+			this.SicknessModeComboBoxTbl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.SicknessModeComboBoxTbl.EnumAutoFillMode = true;
+			// 
+			// SanatoriumTreatmentComboBoxTbl
+			// 
+			this.SanatoriumTreatmentComboBoxTbl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.SanatoriumTreatmentComboBoxTbl.ChoiceAttributeMode = true;
+			// 
+			// VmpPayTypeComboBox
+			// 
+			this.VmpPayTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.VmpPayTypeComboBox.ChoiceAttributeMode = true;
 			// panel1 (the header above gradientTab1): the boxes and captions of MovementResultForm's panel1, as that form places them
 			this.panel1.Controls.Add(this.DateBeginDateBox);
 			this.panel1.Controls.Add(this.DateEndDateBox);
@@ -823,8 +848,6 @@ namespace AKUZ.Client
 			this.label16.Size = new System.Drawing.Size(66, 13);
 			this.label16.TabIndex = 8;
 			this.label16.Text = "Вид оплаты";
-			this.PaymentTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.PaymentTypeComboBox.EnumAutoFillMode = true;
 			this.PaymentTypeComboBox.Location = new System.Drawing.Point(528, 28);
 			this.PaymentTypeComboBox.Name = "PaymentTypeComboBox";
 			this.PaymentTypeComboBox.Size = new System.Drawing.Size(102, 21);
@@ -876,8 +899,6 @@ namespace AKUZ.Client
 			this.label27.Size = new System.Drawing.Size(63, 13);
 			this.label27.TabIndex = 10;
 			this.label27.Text = "Характер";
-			this.SicknessModeComboBoxTbl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.SicknessModeComboBoxTbl.EnumAutoFillMode = true;
 			this.SicknessModeComboBoxTbl.Location = new System.Drawing.Point(410, 68);
 			this.SicknessModeComboBoxTbl.Name = "SicknessModeComboBoxTbl";
 			this.SicknessModeComboBoxTbl.Size = new System.Drawing.Size(213, 21);
@@ -953,8 +974,6 @@ namespace AKUZ.Client
 			this.label13.Size = new System.Drawing.Size(131, 13);
 			this.label13.TabIndex = 16;
 			this.label13.Text = "Расхождение диагнозов";
-			this.DivergenceDiagnosesComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.DivergenceDiagnosesComboBox.EnumAutoFillMode = true;
 			this.DivergenceDiagnosesComboBox.Location = new System.Drawing.Point(186, 55);
 			this.DivergenceDiagnosesComboBox.Name = "DivergenceDiagnosesComboBox";
 			this.DivergenceDiagnosesComboBox.Size = new System.Drawing.Size(306, 21);
@@ -975,8 +994,6 @@ namespace AKUZ.Client
 			this.label29.Size = new System.Drawing.Size(160, 13);
 			this.label29.TabIndex = 27;
 			this.label29.Text = "Санаторно-курортное лечение";
-			this.SanatoriumTreatmentComboBoxTbl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.SanatoriumTreatmentComboBoxTbl.ChoiceAttributeMode = true;
 			this.SanatoriumTreatmentComboBoxTbl.Location = new System.Drawing.Point(186, 160);
 			this.SanatoriumTreatmentComboBoxTbl.Name = "SanatoriumTreatmentComboBoxTbl";
 			this.SanatoriumTreatmentComboBoxTbl.Size = new System.Drawing.Size(275, 21);
@@ -1052,8 +1069,6 @@ namespace AKUZ.Client
 			this.VMPSelectionButton.Size = new System.Drawing.Size(21, 20);
 			this.VMPSelectionButton.TabIndex = 7;
 			this.VMPSelectionButton.Text = "Л";
-			this.VmpPayTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.VmpPayTypeComboBox.ChoiceAttributeMode = true;
 			this.VmpPayTypeComboBox.Location = new System.Drawing.Point(579, 6);
 			this.VmpPayTypeComboBox.Name = "VmpPayTypeComboBox";
 			this.VmpPayTypeComboBox.Size = new System.Drawing.Size(43, 21);
