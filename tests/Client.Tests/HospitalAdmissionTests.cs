@@ -593,6 +593,21 @@ namespace Client.Tests
 			Assert.Equal("Экстренная", stored.SpecOpertionType.Name.Value);
 		}
 
+		// The operation's «Вид оплаты» (HOSPITAL_SERVICE.VidOplatiy, a choice) offers the names that the summaries of its codes
+		// give (AKUZ.Entities.xml beside the entity assembly), and the one chosen is stored as its code.
+		[Fact]
+		public void TheOperationsPaymentKindIsOfferedByItsNamesAndStoredAsItsCode()
+		{
+			var key = StoredOperation((window, dialog, form) =>
+			{
+				var payment = (ComboBox)form.Controls.Find("VidOplatyBox", true)[0];
+				Assert.Equal(new[] { "Бюджетные средства", "Платные услуги", "Оплата через ДМС", "ВМП" }, payment.Items.Cast<object>().Select(i => i.ToString()));
+				payment.SelectedIndex = payment.FindStringExact("Оплата через ДМС");
+				dialog.AcceptButton.PerformClick();
+			});
+			Assert.Equal(2, ((SURGICAL_OPERATION)new Apartment().GetInstance(SURGICAL_OPERATION._Entity, key)).VidOplatiy.Value);
+		}
+
 		/// <summary>The list of the name with its values (ids from id on, codes from 1 on), unless the database has it.</summary>
 		private static void StoredList(string name, int id, params string[] values)
 		{

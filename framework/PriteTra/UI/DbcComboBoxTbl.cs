@@ -14,7 +14,7 @@ namespace PriteTra.UI
 {
 	/// <summary>
 	/// A combo box bound to an attribute. With ChoiceAttributeMode it lists the codes of the choice attribute (the
-	/// texts the designer put into Items are their captions, in the order of the codes); with
+	/// texts the designer put into Items are their captions, in the order of the codes, else the attribute's texts); with
 	/// EnumAutoFillMode a link attribute gets all objects of the linked entity (of a list value, those of its list: ListName); otherwise the items are the ones the
 	/// form adds (FillComboBoxWithBaseObjects, or texts for a text attribute). Choosing an item writes its value
 	/// back; typed text is written to a text attribute.
@@ -260,7 +260,7 @@ namespace PriteTra.UI
 					else
 					{
 						foreach (var code in codes)
-							Items.Add(new DbcComboBoxItem(code, code.ToString()));
+							Items.Add(new DbcComboBoxItem(code, ((IChoiceAttributeDescription)attribute).GetItemString(code)));
 					}
 				}
 				finally
