@@ -657,6 +657,25 @@ namespace Client.Tests
 			Assert.Equal(2, ((SURGICAL_OPERATION)new Apartment().GetInstance(SURGICAL_OPERATION._Entity, key)).VidOplatiy.Value);
 		}
 
+		// The admission's «Госпитализирован» «Повторно в текущем году» (code 2 of HospitalizationNumber) chosen in its box,
+		// with «Раз в году» 0: the OK is refused with «Неправильно указано количество повторных госпитализаций».
+		[Fact]
+		public void ARepeatAdmissionWithoutItsCountIsRefused()
+		{
+			StoredList("HospitalizationNumber", 96170, "Впервые в текущем году", "Повторно в текущем году");
+			Shown(new AKUZ.Client.MedicalcardRegistrationForm(), chart => { }, (form, chart) =>
+			{
+				var number = (ComboBox)form.Controls.Find("HospitalizationNumberComboBox", true)[0];
+				number.SelectedIndex = number.FindStringExact("Повторно в текущем году");
+				chart.HospitalizationCountInYear.Value = 0;
+				using (var watch = new AkuzModuleTests.DialogWatch())
+				{
+					Assert.False(((AKUZ.Client.MedicalcardRegistrationForm)form).IsValid());
+					Assert.Contains(watch.Messages, m => m.Contains("Неправильно указано количество повторных госпитализаций"));
+				}
+			});
+		}
+
 		/// <summary>The list of the name with its values (ids from id on, codes from 1 on), unless the database has it.</summary>
 		private static void StoredList(string name, int id, params string[] values)
 		{

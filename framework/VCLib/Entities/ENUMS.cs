@@ -255,6 +255,20 @@ namespace VCLib.Entities
 
 		#endregion
 
+		/// <summary>
+		/// The same value of a list (Equals): a link's copy of a row and the holder's object of it, as the forms and
+		/// handlers compare a value with holder[list, code, null].
+		/// </summary>
+		public static bool operator ==(ENUMS left, ENUMS right)
+		{
+			return Equals(left, right);
+		}
+
+		public static bool operator !=(ENUMS left, ENUMS right)
+		{
+			return !Equals(left, right);
+		}
+
 		#region Get instance
 
 		public static ENUMS GetInstance(bool isNew = true, Apartment apartment = null)
