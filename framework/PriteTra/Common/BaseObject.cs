@@ -1043,7 +1043,12 @@ namespace PriteTra.Common
 					continue;
 				if (mode == MergeOverwriteMode.IfNotModified && target.WasEdited)
 					continue;
-				target.Value = value;
+				// a value of the same stored object that its source holds as read (a copy its dialog stored) is the stored
+				// one: the field is left as stored, so that a later save takes no unchanged object along
+				if (!field.WasEdited && !isNew && !source.isNew && EqualsTo(source))
+					((Field)target).Load(value);
+				else
+					target.Value = value;
 			}
 			if (isNew && !source.isNew && ReferenceEquals(source.original, this))
 				AcceptChanges();
