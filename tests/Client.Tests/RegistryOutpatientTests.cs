@@ -490,8 +490,9 @@ namespace Client.Tests
 		/// The stored case of a therapist's examination, opened in Осмотр врача's form, whose «Услуги» list the user works
 		/// in, given the institution's service «Перевязка» of the therapist's speciality; then the form's OK. With added the form
 		/// is opened on a copy of the examination, whose case is merged back after the OK (AddNewVisit), then added follows.
+		/// With before, the doctor first works on the form's case (as the visit form has it, nothing in it yet).
 		/// </summary>
-		private AMBULANCE_EVENT Examined(Action<DbcListView2, MEDICAL_SERVICE> user, Action<MEDICAL_EXAMINATION> added = null)
+		private AMBULANCE_EVENT Examined(Action<DbcListView2, MEDICAL_SERVICE> user, Action<MEDICAL_EXAMINATION> added = null, Action<AMBULANCE_EVENT> before = null)
 		{
 			db.OwnSettings();
 			var speciality = AkuzModuleTests.Saved<SPECIALITY>(SPECIALITY._Entity, x => x.Name.Value = "Терапия");
@@ -517,6 +518,7 @@ namespace Client.Tests
 				var a = new Apartment();
 				var visit = (AMBULANCE_DOCTOR_INSPECTION)a.GetInstance(AMBULANCE_DOCTOR_INSPECTION._Entity, true);
 				visit.AmbulanceEvent = (AMBULANCE_EVENT)a.GetInstance("AKUZ.DISEASE_EVENT", stored.PrimaryKey);
+				before?.Invoke(visit.AmbulanceEvent);
 				visit.AmbulanceEvent.DoctorVisits.Add(visit);
 				visit.VisitLocation.Value = 2;
 				visit.MedicalExamination = (MEDICAL_EXAMINATION)a.GetInstance("AKUZ.MEDICAL_EXAMINATION_MAIN", true);
@@ -767,14 +769,7 @@ namespace Client.Tests
 		[Fact]
 		public void TheCaseFormShowsTheDirectorChosenAtItsCreation()
 		{
-			AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e =>
-			{
-				e.EnumID.Value = 96151;
-				e.EnumTypeID = AkuzModuleTests.Saved<VCLib.Entities.ENUM_TYPES>(VCLib.Entities.ENUM_TYPES._Entity, t => { t.EnumTypeID.Value = 96150; t.Description.Value = "Director"; });
-				e.Code.Value = 15;
-				e.Name.Value = "Самостоятельно";
-				e.Active.Value = true;
-			});
+			SelfDirected();
 			var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Направленцев"));
 			var stored = AkuzModuleTests.Saved<AMBULANCE_EVENT>("AKUZ.TREATMENT_EVENT", e => e.AmbulanceCard = card);
 			string shown = null;
@@ -794,6 +789,48 @@ namespace Client.Tests
 			}
 			Assert.Equal("Самостоятельно", shown);
 			Assert.True(valid);
+		}
+
+		/// <summary>
+		/// The list Director with its value «Самостоятельно» (code 15: a case without a direction), which the case form's
+		/// «Кем направлен» takes when the case has no direction; stored once.
+		/// </summary>
+		private static void SelfDirected()
+		{
+			if (new Query(VCLib.Entities.ENUM_TYPES._Entity, new Criterion(VCLib.Entities.ENUM_TYPES.siaDescription, "Director")).Run().Count > 0)
+				return;
+			AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e =>
+			{
+				e.EnumID.Value = 96151;
+				e.EnumTypeID = AkuzModuleTests.Saved<VCLib.Entities.ENUM_TYPES>(VCLib.Entities.ENUM_TYPES._Entity, t => { t.EnumTypeID.Value = 96150; t.Description.Value = "Director"; });
+				e.Code.Value = 15;
+				e.Name.Value = "Самостоятельно";
+				e.Active.Value = true;
+			});
+		}
+
+		// Осмотр врача after «Сведения о случае» › OK, whose stored copy of the case is merged back (DoctorInspectCardFormNew):
+		// Услуги › Insert › OK lists the first service and stores it alone, not the visit's new examination (issue 75).
+		[Fact]
+		public void TheFirstServiceAfterTheCaseFormsOkIsListedAndStoredAlone()
+		{
+			SelfDirected();
+			AMBULANCE_EVENT ev = null;
+			List<string> shown = null;
+			List<object> records = null;
+			Examined((services, chosen) =>
+			{
+				shown = Inserted(services, chosen, true);
+				records = new Query(AMBULANCE_RECORD._Entity, new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new BaseObjectOperand(ev))).Run().Cast<object>().ToList();
+			}, before: e =>
+			{
+				ev = e;
+				AkuzModuleTests.WhenModal(dialog => dialog.GetType().GetMethod("Accept", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null));
+				var process = PriteTra.Processes.UI.OpenFormProcess.Create(e.Clone(), true, "doctor", null, new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent));
+				e.MergeFrom((AMBULANCE_EVENT)process.Run()[process], MergeOverwriteMode.Overwrite);
+			});
+			Assert.Single(shown);
+			Assert.IsType<AMBULANCE_SURGICAL_OPERATION>(Assert.Single(records));
 		}
 
 		// The visit form's caption (DoctorInspectCardFormNew.Caption) is the card's display name: its number.
