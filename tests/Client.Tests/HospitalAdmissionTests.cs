@@ -325,6 +325,60 @@ namespace Client.Tests
 			LocalConfiguration.CurrentPost = null;
 		}
 
+		// The chart's «Результаты движения» (no OnOpen handler: the list's own open): a stored discharge opened by a double
+		// click is edited on a copy; its МКБ changed and Отмена, the chart's discharge is as it was and the chart's save
+		// stores nothing of it; changed and OK, the chart's discharge takes the change.
+		[Fact]
+		public void ADischargeOpenedFromTheChartsResultsAndCancelledLeavesTheChartsDischarge()
+		{
+			PriteTra.DataAccess.DataProvider.Current = db.Provider;
+			db.OwnSettings();
+			LocalConfiguration.CurrentPost = db.Post;
+			using (var window = new AkuzModuleTests.TestMainForm("DoctorHospitalClientModule", new[] { typeof(LpuSettingsHolder) }))
+			{
+				window.Show();
+				var patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = "Соколова"; p.Birthday.Value = new System.DateTime(1961, 5, 4); });
+				InStoredChart(window, patient, m =>
+				{
+					var card = (MOVEMENTS_DIVISION_CARD)m.MovementsDivisionCards.AddNewChild();
+					card.Division = m.Division;
+					card.DateIn.Value = new System.DateTime(2026, 12, 19);
+					card.DateOut.Value = new System.DateTime(2026, 12, 20);
+					var result = (MOVEMENT_RESULT)m.MovementResults.AddNewChild();
+					result.Division = m.Division;
+					result.MKBCode.Value = "I25.1";
+					result.PostingDate.Value = new System.DateTime(2026, 12, 20);
+					result.MedicalEpisodes.Add(card);
+					card.OutcomeRecord = result;
+				}, (form, stored) =>
+				{
+					var results = (ListView)form.Controls.Find("MovResListView", true)[0];
+					var discharge = (MOVEMENT_RESULT)results.Items[0].Tag;
+					System.Action<bool> opened = ok =>
+					{
+						AkuzModuleTests.WhenModal(dialog =>
+						{
+							var dischargeForm = dialog.Controls[0].Controls.OfType<VCLibDataForm>().Single();
+							((MOVEMENT_RESULT)dischargeForm.DataObjectAtPath).MKBCode.Value = "I11.9";
+							dischargeForm.SetDirty();
+							(ok ? dialog.AcceptButton : dialog.CancelButton).PerformClick();
+						});
+						results.Items[0].Selected = true;
+						typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(results, new object[] { System.EventArgs.Empty });
+					};
+
+					opened(false);
+					Assert.Equal("I25.1", discharge.MKBCode.Value);
+					Assert.True(form.DoSave());
+					Assert.Equal("I25.1", ((MOVEMENT_RESULT)new Apartment().GetInstance(MOVEMENT_RESULT._Entity, discharge.PrimaryKey)).MKBCode.Value);
+
+					opened(true);
+					Assert.Equal("I11.9", discharge.MKBCode.Value);
+				});
+			}
+			LocalConfiguration.CurrentPost = null;
+		}
+
 		// The chart's «Движение»: after a new «Выписка отделения» of one card › OK (and the chart saved, as the next double
 		// click asks), a new one of the chart's other card › OK is listed in «Результаты движения» at once: the merge of
 		// the first discharge's clone left no link of the chart's cards to that clone.

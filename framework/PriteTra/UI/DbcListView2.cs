@@ -377,7 +377,10 @@ namespace PriteTra.UI
 				dc.SetDirty();
 		}
 
-		/// <summary>Opens the chosen object: OnOpen's handler, else its form.</summary>
+		/// <summary>
+		/// Opens the chosen object: OnOpen's handler, else its form; an editable one on a clone, merged back when the form
+		/// returns a result (its Отмена leaves the object as it was).
+		/// </summary>
 		public void OpenObject()
 		{
 			var selected = SelectedObject;
@@ -390,10 +393,19 @@ namespace PriteTra.UI
 				if (args.Cancel || args.Handled)
 					return;
 			}
-			else if (OpenFormProcess.Run(selected, true, FormContext, this, DataPath, dc.EffectiveReadOnly) != null && !dc.EffectiveReadOnly)
+			else if (dc.EffectiveReadOnly)
+				OpenFormProcess.Run(selected, true, FormContext, this, DataPath, true);
+			else
 			{
-				args.DataObjects.Add(selected);
-				dc.SetDirty();
+				var copy = selected.Clone();
+				var result = OpenFormProcess.Run(copy, true, FormContext, this, DataPath);
+				if (result != null)
+				{
+					// a form that gives another object (an entry's open gives its visit's form) leaves its changes in the copy
+					selected.MergeFrom(copy.EqualsTo(result as BaseObject) ? (BaseObject)result : copy, MergeOverwriteMode.Overwrite);
+					args.DataObjects.Add(selected);
+					dc.SetDirty();
+				}
 			}
 			Done(OnOpened, args.DataObjects.Count > 0 ? args.DataObjects : new List<BaseObject> { selected });
 		}
