@@ -275,16 +275,7 @@ namespace Client.Tests
 					m.MedCardNumber.Value = 54;
 					m.Division = db.Post.Division;
 					m.EmergencyEvent = (EMERGENCY_EVENT)m.Apartment.GetInstance(EMERGENCY_EVENT._Entity, stay.PrimaryKey);
-					var card = (MOVEMENTS_DIVISION_CARD)m.MovementsDivisionCards.AddNewChild();
-					card.Division = m.Division;
-					card.DateIn.Value = new System.DateTime(2026, 12, 15);
-					card.DateOut.Value = new System.DateTime(2026, 12, 17);
-					result = (MOVEMENT_RESULT)m.MovementResults.AddNewChild();
-					result.Division = m.Division;
-					result.MKBCode.Value = "I21.0";
-					result.PostingDate.Value = new System.DateTime(2026, 12, 17);
-					result.MedicalEpisodes.Add(card);
-					card.OutcomeRecord = result;
+					result = AddDischarge(m);
 				});
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
 				var form = new AKUZ.Client.MainHospitalForm
@@ -299,24 +290,12 @@ namespace Client.Tests
 					chart.Show();
 					Application.DoEvents();
 					var movements = (ListView)form.Controls.Find("MovementsListView", true)[0];
-					System.Action<bool> reopened = ok =>
-					{
-						AkuzModuleTests.WhenModal(dialog =>
-						{
-							var discharge = dialog.Controls[0].Controls.OfType<VCLibDataForm>().Single();
-							((MOVEMENT_RESULT)discharge.DataObjectAtPath).MKBCode.Value = "I11.9";
-							discharge.SetDirty();
-							(ok ? dialog.AcceptButton : dialog.CancelButton).PerformClick();
-						});
-						movements.Items[0].Selected = true;
-						typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(movements, new object[] { System.EventArgs.Empty });
-					};
 
-					reopened(false);
+					ChangeDischargesMkb(movements, false);
 					Assert.True(form.DoSave());
 					Assert.Equal("I21.0", storedMkb());
 
-					reopened(true);
+					ChangeDischargesMkb(movements, true);
 					Assert.Equal("I11.9", ((ListView)form.Controls.Find("MovResListView", true)[0]).Items[0].SubItems[3].Text);
 					Assert.Equal("I11.9", storedMkb());
 				}
@@ -338,45 +317,51 @@ namespace Client.Tests
 			{
 				window.Show();
 				var patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = "Соколова"; p.Birthday.Value = new System.DateTime(1961, 5, 4); });
-				InStoredChart(window, patient, m =>
-				{
-					var card = (MOVEMENTS_DIVISION_CARD)m.MovementsDivisionCards.AddNewChild();
-					card.Division = m.Division;
-					card.DateIn.Value = new System.DateTime(2026, 12, 19);
-					card.DateOut.Value = new System.DateTime(2026, 12, 20);
-					var result = (MOVEMENT_RESULT)m.MovementResults.AddNewChild();
-					result.Division = m.Division;
-					result.MKBCode.Value = "I25.1";
-					result.PostingDate.Value = new System.DateTime(2026, 12, 20);
-					result.MedicalEpisodes.Add(card);
-					card.OutcomeRecord = result;
-				}, (form, stored) =>
+				InStoredChart(window, patient, m => AddDischarge(m), (form, stored) =>
 				{
 					var results = (ListView)form.Controls.Find("MovResListView", true)[0];
 					var discharge = (MOVEMENT_RESULT)results.Items[0].Tag;
-					System.Action<bool> opened = ok =>
-					{
-						AkuzModuleTests.WhenModal(dialog =>
-						{
-							var dischargeForm = dialog.Controls[0].Controls.OfType<VCLibDataForm>().Single();
-							((MOVEMENT_RESULT)dischargeForm.DataObjectAtPath).MKBCode.Value = "I11.9";
-							dischargeForm.SetDirty();
-							(ok ? dialog.AcceptButton : dialog.CancelButton).PerformClick();
-						});
-						results.Items[0].Selected = true;
-						typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(results, new object[] { System.EventArgs.Empty });
-					};
 
-					opened(false);
-					Assert.Equal("I25.1", discharge.MKBCode.Value);
+					ChangeDischargesMkb(results, false);
+					Assert.Equal("I21.0", discharge.MKBCode.Value);
 					Assert.True(form.DoSave());
-					Assert.Equal("I25.1", ((MOVEMENT_RESULT)new Apartment().GetInstance(MOVEMENT_RESULT._Entity, discharge.PrimaryKey)).MKBCode.Value);
+					Assert.Equal("I21.0", ((MOVEMENT_RESULT)new Apartment().GetInstance(MOVEMENT_RESULT._Entity, discharge.PrimaryKey)).MKBCode.Value);
 
-					opened(true);
+					ChangeDischargesMkb(results, true);
 					Assert.Equal("I11.9", discharge.MKBCode.Value);
 				});
 			}
 			LocalConfiguration.CurrentPost = null;
+		}
+
+		/// <summary>A card of the chart's division, 15.12-17.12.2026, and its discharge with МКБ I21.0.</summary>
+		private static MOVEMENT_RESULT AddDischarge(MEDICALCARD_REGISTRATION m)
+		{
+			var card = (MOVEMENTS_DIVISION_CARD)m.MovementsDivisionCards.AddNewChild();
+			card.Division = m.Division;
+			card.DateIn.Value = new System.DateTime(2026, 12, 15);
+			card.DateOut.Value = new System.DateTime(2026, 12, 17);
+			var result = (MOVEMENT_RESULT)m.MovementResults.AddNewChild();
+			result.Division = m.Division;
+			result.MKBCode.Value = "I21.0";
+			result.PostingDate.Value = new System.DateTime(2026, 12, 17);
+			result.MedicalEpisodes.Add(card);
+			card.OutcomeRecord = result;
+			return result;
+		}
+
+		/// <summary>A double click on the list's first row opens its discharge: МКБ changed to I11.9, then OK or Отмена.</summary>
+		private static void ChangeDischargesMkb(ListView list, bool ok)
+		{
+			AkuzModuleTests.WhenModal(dialog =>
+			{
+				var discharge = dialog.Controls[0].Controls.OfType<VCLibDataForm>().Single();
+				((MOVEMENT_RESULT)discharge.DataObjectAtPath).MKBCode.Value = "I11.9";
+				discharge.SetDirty();
+				(ok ? dialog.AcceptButton : dialog.CancelButton).PerformClick();
+			});
+			list.Items[0].Selected = true;
+			typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { System.EventArgs.Empty });
 		}
 
 		// The chart's «Движение»: after a new «Выписка отделения» of one card › OK (and the chart saved, as the next double
