@@ -59,7 +59,7 @@ namespace Client.Tests
 			return form;
 		}
 
-		private static T Box<T>(PatientForm form, string name) where T : Control
+		private static T Box<T>(Control form, string name) where T : Control
 		{
 			return (T)form.Controls.Find(name, true)[0];
 		}
@@ -112,6 +112,22 @@ namespace Client.Tests
 			list.RefreshData();
 			var column = list.Columns.Cast<ColumnHeader>().First(c => c.Text == "Дата выдачи").Index;
 			Assert.Equal("15.01.2020", list.Items[0].SubItems[column].Text);
+		}
+
+		// Issue 81: a stored mobile number opened from the card's «Контактная информация» (PhoneNumberForm, which sets the
+		// box's mask after showing the value) is shown under the mask and stays in the phone.
+		[Fact]
+		public void AStoredMobileNumberOpenedInItsFormIsShownAndKept()
+		{
+			var phone = (PHONE_NUMBER)BaseObject.GetInstance(PHONE_NUMBER._Entity, true);
+			phone.PhoneType.Value = PhoneType.Mobile;
+			phone.Number.Value = "+7(917)423-58-61";
+			var form = InDesign(() => new PhoneNumberForm());
+			typeof(PhoneNumberForm).GetMethod("CustomInitControls", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+			form.DataObject = phone;
+			form.RefreshData();
+			Assert.Equal("+7(917)423-58-61", phone.Number.Value);
+			Assert.Equal("+7(917)423-58-61", Box<Control>(form, "ContactAKUZMaskedTextBox").Text);
 		}
 
 		// Issue 48: with Регион 2 OMS_POLICY requires EXT and the territory it selects (Spterr for EXT 1, else Sptf); the

@@ -139,6 +139,22 @@ namespace PriteTra.UI
 
 		#endregion
 
+		/// <summary>
+		/// The mask. Setting it shows the value again under the new mask and writes nothing to the object (Mono's
+		/// MaskedTextBox empties its text on a mask set, with a TextChanged and no MaskChanged).
+		/// </summary>
+		public new string Mask
+		{
+			get { return base.Mask; }
+			set
+			{
+				refreshing = true;
+				base.Mask = value;
+				refreshing = false;
+				ShowValue();
+			}
+		}
+
 		private void ShowValue()
 		{
 			if (DataObject == null || DataPath == null)
