@@ -475,7 +475,8 @@ namespace PriteTra.UI
 		}
 
 		/// <summary>
-		/// A deleted row removes its child.
+		/// A double click on a row's header opens its object: OnOpen's handler first, then its form; an editable one on a
+		/// clone, merged back and shown when the form returns a result (its Отмена leaves the row as it was).
 		/// </summary>
 		protected override void OnRowHeaderMouseDoubleClick(DataGridViewCellMouseEventArgs e)
 		{
@@ -489,11 +490,18 @@ namespace PriteTra.UI
 				if (args.Cancel || args.Handled)
 					return;
 			}
-			var readOnly = dc.EffectiveReadOnly;
-			if (PriteTra.Processes.UI.OpenFormProcess.Run(rowObjects[e.RowIndex], true, Context, this, DataPath, readOnly) != null && !readOnly)
+			if (dc.EffectiveReadOnly)
+				PriteTra.Processes.UI.OpenFormProcess.Run(rowObjects[e.RowIndex], true, Context, this, DataPath, true);
+			else if (DbcListView2.OpenCopy(rowObjects[e.RowIndex], Context, this, DataPath))
+			{
 				dc.SetDirty();
+				RefreshData();
+			}
 		}
 
+		/// <summary>
+		/// A deleted row removes its child.
+		/// </summary>
 		protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
 		{
 			base.OnUserDeletingRow(e);

@@ -395,19 +395,27 @@ namespace PriteTra.UI
 			}
 			else if (dc.EffectiveReadOnly)
 				OpenFormProcess.Run(selected, true, FormContext, this, DataPath, true);
-			else
+			else if (OpenCopy(selected, FormContext, this, DataPath))
 			{
-				var copy = selected.Clone();
-				var result = OpenFormProcess.Run(copy, true, FormContext, this, DataPath);
-				if (result != null)
-				{
-					// a form that gives another object (an entry's open gives its visit's form) leaves its changes in the copy
-					selected.MergeFrom(copy.EqualsTo(result as BaseObject) ? (BaseObject)result : copy, MergeOverwriteMode.Overwrite);
-					args.DataObjects.Add(selected);
-					dc.SetDirty();
-				}
+				args.DataObjects.Add(selected);
+				dc.SetDirty();
 			}
 			Done(OnOpened, args.DataObjects.Count > 0 ? args.DataObjects : new List<BaseObject> { selected });
+		}
+
+		/// <summary>
+		/// Opens the object's form on a clone and merges the clone back when the form returns a result (its Отмена leaves
+		/// the object as it was); true when merged. The list's and the grid's own open of an editable object.
+		/// </summary>
+		internal static bool OpenCopy(BaseObject obj, string context, object owner, Path path)
+		{
+			var copy = obj.Clone();
+			var result = OpenFormProcess.Run(copy, true, context, owner, path);
+			if (result == null)
+				return false;
+			// a form that gives another object (an entry's open gives its visit's form) leaves its changes in the copy
+			obj.MergeFrom(copy.EqualsTo(result as BaseObject) ? (BaseObject)result : copy, MergeOverwriteMode.Overwrite);
+			return true;
 		}
 
 		/// <summary>Deletes the chosen objects: OnDel's handler, else removed from the child list (after asking).</summary>
