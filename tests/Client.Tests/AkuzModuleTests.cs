@@ -801,6 +801,41 @@ namespace Client.Tests
 			}
 		}
 
+		// Issue 81: the obstetric survey's «Назначения» (the grid's own open): an assignment given to the survey as «Получить
+		// назначения» gives it (SetDestinationList), opened by a double click on its row's header, is edited on a copy: its
+		// name changed and Отмена, the survey's assignment and its row are as they were; changed and OK, both take the change.
+		[Fact]
+		public void AnAssignmentOpenedFromTheSurveysGridAndCancelledLeavesTheSurveysAssignment()
+		{
+			using (var window = new TestMainForm("PlanOfEventsClientModule"))
+			{
+				window.Show();
+				var survey = (OBSTETRIC_SURVEY)((OBSTETRIC_PLAN)new Apartment().GetInstance(OBSTETRIC_PLAN._Entity, true)).ObstetricSurveys.AddNewChild();
+				survey.SetDestinationList(new List<OBSC.Entities.Destination> { new OBSC.Entities.Destination { Name = "УЗИ" } });
+				var names = new List<string>();
+				WhenModal(surveyDialog =>
+				{
+					var grid = (DbcDataGridView)surveyDialog.Controls.Find("DestinationDbcDataGrid", true).Single();
+					var link = survey.PlanOfEventLinks.Cast<PLAN_OF_EVENT_LINK>().Single();
+					foreach (var ok in new[] { false, true })
+					{
+						WhenModal(dialog => dialog != surveyDialog, dialog =>
+						{
+							var form = dialog.Controls[0].Controls.OfType<VCLib.Client.VCLibDataForm>().Single();
+							((PLAN_OF_EVENT_LINK)form.DataObjectAtPath).Name.Value = "ЭКГ";
+							form.SetDirty();
+							(ok ? dialog.AcceptButton : dialog.CancelButton).PerformClick();
+						});
+						typeof(DataGridView).GetMethod("OnRowHeaderMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+						names.Add(link.Name.Value);
+						names.Add((string)grid.Rows[0].Cells[1].Value);
+					}
+				});
+				PriteTra.Processes.UI.OpenFormProcess.Run(survey, true);
+				Assert.Equal(new[] { "УЗИ", "УЗИ", "ЭКГ", "ЭКГ" }, names);
+			}
+		}
+
 		/// <summary>
 		/// The hospital module's pane, docked at the side of the main window.
 		/// </summary>

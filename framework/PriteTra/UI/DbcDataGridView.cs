@@ -51,6 +51,37 @@ namespace PriteTra.UI
 
 		public string StyleType { get; set; }
 
+		/// <summary>
+		/// The columns: one added while the grid sizes its columns to their cells (AutoSizeColumnsMode) is added unsized
+		/// and the columns are sized after, as Mono's grid would size them before its new row has the added column's cell.
+		/// </summary>
+		protected override DataGridViewColumnCollection CreateColumnsInstance()
+		{
+			return new ColumnCollection(this);
+		}
+
+		private sealed class ColumnCollection : DataGridViewColumnCollection
+		{
+			public ColumnCollection(DataGridView grid)
+				: base(grid)
+			{
+			}
+
+			public override int Add(DataGridViewColumn dataGridViewColumn)
+			{
+				var mode = DataGridView.AutoSizeColumnsMode;
+				DataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+				try
+				{
+					return base.Add(dataGridViewColumn);
+				}
+				finally
+				{
+					DataGridView.AutoSizeColumnsMode = mode;
+				}
+			}
+		}
+
 		private bool canAddObjects = true;
 		private bool canDeleteObjects = true;
 
