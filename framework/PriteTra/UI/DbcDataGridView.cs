@@ -51,6 +51,37 @@ namespace PriteTra.UI
 
 		public string StyleType { get; set; }
 
+		/// <summary>
+		/// The columns: one added while the grid sizes its columns to their cells (AutoSizeColumnsMode) is added unsized
+		/// and the columns are sized after, as Mono's grid would size them before its new row has the added column's cell.
+		/// </summary>
+		protected override DataGridViewColumnCollection CreateColumnsInstance()
+		{
+			return new ColumnCollection(this);
+		}
+
+		private sealed class ColumnCollection : DataGridViewColumnCollection
+		{
+			public ColumnCollection(DataGridView grid)
+				: base(grid)
+			{
+			}
+
+			public override int Add(DataGridViewColumn dataGridViewColumn)
+			{
+				var mode = DataGridView.AutoSizeColumnsMode;
+				DataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+				try
+				{
+					return base.Add(dataGridViewColumn);
+				}
+				finally
+				{
+					DataGridView.AutoSizeColumnsMode = mode;
+				}
+			}
+		}
+
 		private bool canAddObjects = true;
 		private bool canDeleteObjects = true;
 
@@ -475,7 +506,8 @@ namespace PriteTra.UI
 		}
 
 		/// <summary>
-		/// A deleted row removes its child.
+		/// A double click on a row's header opens its object: OnOpen's handler first, then its form; an editable one on a
+		/// clone, merged back and shown when the form returns a result (its Отмена leaves the row as it was).
 		/// </summary>
 		protected override void OnRowHeaderMouseDoubleClick(DataGridViewCellMouseEventArgs e)
 		{
@@ -489,11 +521,18 @@ namespace PriteTra.UI
 				if (args.Cancel || args.Handled)
 					return;
 			}
-			var readOnly = dc.EffectiveReadOnly;
-			if (PriteTra.Processes.UI.OpenFormProcess.Run(rowObjects[e.RowIndex], true, Context, this, DataPath, readOnly) != null && !readOnly)
+			if (dc.EffectiveReadOnly)
+				PriteTra.Processes.UI.OpenFormProcess.Run(rowObjects[e.RowIndex], true, Context, this, DataPath, true);
+			else if (DbcListView2.OpenCopy(rowObjects[e.RowIndex], Context, this, DataPath))
+			{
 				dc.SetDirty();
+				RefreshData();
+			}
 		}
 
+		/// <summary>
+		/// A deleted row removes its child.
+		/// </summary>
 		protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
 		{
 			base.OnUserDeletingRow(e);
