@@ -705,32 +705,22 @@ namespace Client.Tests
 				x.AddressLegal = AkuzModuleTests.Saved<PATIENT_ADDRESS>(PATIENT_ADDRESS._Entity, a => { a.House.Value = "14"; a.Flat.Value = "22"; });
 			}));
 			string flat = null;
-			var patients = typeof(AKUZ.Client.PatientForm).Assembly.GetType("AKUZ.Client.PatientClientModule", true);
-			using (var window = new AkuzModuleTests.TestMainForm("RegistryClientModule", new[] { typeof(LpuSettingsHolder), patients }))
+			OnTheStoredCardsAddressTab(card, (dialog, tab) =>
 			{
-				window.Show();
-				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
-				AkuzModuleTests.WhenModal(dialog =>
+				var user = new Timer { Interval = 300 };
+				user.Tick += (s, e) =>
 				{
-					var tab = AllControls(dialog).OfType<TabPage>().Single(t => t.Text == "Адрес и прикрепление");
-					((TabControl)tab.Parent).SelectedTab = tab;
-					var user = new Timer { Interval = 300 };
-					user.Tick += (s, e) =>
-					{
-						var inner = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().Skip(1).LastOrDefault();
-						if (inner == null)
-							return;
-						user.Stop();
-						flat = inner.Controls.Find("FlatTextBox", true).Single().Text;
-						inner.Close();
-					};
-					user.Start();
-					((Button)tab.Controls.Find("AddressLegalEditButton", true).Single()).PerformClick();
-					user.Dispose();
-				});
-				PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(AMBULANCE_CARD._Entity, card.PrimaryKey), true, "registry", null);
-				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
-			}
+					var inner = Application.OpenForms.OfType<PriteTra.UI.UserInterface.ModalForm>().Skip(1).LastOrDefault();
+					if (inner == null)
+						return;
+					user.Stop();
+					flat = inner.Controls.Find("FlatTextBox", true).Single().Text;
+					inner.Close();
+				};
+				user.Start();
+				((Button)tab.Controls.Find("AddressLegalEditButton", true).Single()).PerformClick();
+				user.Dispose();
+			});
 			Assert.Equal("22", flat);
 		}
 
@@ -742,6 +732,41 @@ namespace Client.Tests
 			db.OwnSettings();
 			var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, x => x.LastName.Value = "Прикрепов"));
 			REGISTRATION opened = null;
+			OnTheStoredCardsAddressTab(card, (dialog, tab) =>
+			{
+				AkuzModuleTests.WhenModal(inner => inner != dialog,
+					inner => opened = (REGISTRATION)AllControls(inner).OfType<AKUZ.Client.RegistrationForm>().Single().DataObjectAtPath);
+				((Button)tab.Controls.Find("registrationButton", true).Single()).PerformClick();
+			});
+			Assert.NotNull(opened);
+			Assert.Equal(card.Patient.PrimaryKey, opened.Patient.PrimaryKey);
+			Assert.Equal(STATE._StateProfile._1, opened.Profile.Value);
+		}
+
+		// Issue 81: a stored card reopened › Сохранить › «Прикрепить / Сменить участок» › OK › the card's OK stores the new
+		// registration.
+		[Fact]
+		public void AnAttachmentAfterAStoredCardsSaveIsStored()
+		{
+			db.OwnSettings();
+			var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, x => x.LastName.Value = "Сохранов"));
+			OnTheStoredCardsAddressTab(card, (dialog, tab) =>
+			{
+				var form = AllControls(dialog).OfType<AKUZ.Client.AmbulanceCardForm>().Single();
+				((ToolStripMenuItem)typeof(AKUZ.Client.AmbulanceCardForm).GetField("сохранитьToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+				AkuzModuleTests.WhenModal(inner => inner != dialog, inner => inner.AcceptButton.PerformClick());
+				((Button)tab.Controls.Find("registrationButton", true).Single()).PerformClick();
+				dialog.AcceptButton.PerformClick();
+			});
+			Assert.Single(new Query(REGISTRATION._Entity, new Criterion(REGISTRATION.sipPatient, new BaseObjectOperand(card.Patient))).Run());
+		}
+
+		/// <summary>
+		/// Регистратура › Поиск карты › the stored card › «Адрес и прикрепление» (the card form in its dialog, its saves run
+		/// through the server's processor), where the user does what is given.
+		/// </summary>
+		private static void OnTheStoredCardsAddressTab(AMBULANCE_CARD card, Action<PriteTra.UI.UserInterface.ModalForm, TabPage> user)
+		{
 			var patients = typeof(AKUZ.Client.PatientForm).Assembly.GetType("AKUZ.Client.PatientClientModule", true);
 			using (var window = new AkuzModuleTests.TestMainForm("RegistryClientModule", new[] { typeof(LpuSettingsHolder), patients }))
 			{
@@ -751,16 +776,11 @@ namespace Client.Tests
 				{
 					var tab = AllControls(dialog).OfType<TabPage>().Single(t => t.Text == "Адрес и прикрепление");
 					((TabControl)tab.Parent).SelectedTab = tab;
-					AkuzModuleTests.WhenModal(inner => inner != dialog,
-						inner => opened = (REGISTRATION)AllControls(inner).OfType<AKUZ.Client.RegistrationForm>().Single().DataObjectAtPath);
-					((Button)tab.Controls.Find("registrationButton", true).Single()).PerformClick();
+					user(dialog, tab);
 				});
 				PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(AMBULANCE_CARD._Entity, card.PrimaryKey), true, "registry", null);
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
 			}
-			Assert.NotNull(opened);
-			Assert.Equal(card.Patient.PrimaryKey, opened.Patient.PrimaryKey);
-			Assert.Equal(STATE._StateProfile._1, opened.Profile.Value);
 		}
 
 		// Issue 72: the visit's «Сведения о случае» opens the case's form on a copy of the stored case

@@ -89,6 +89,7 @@ namespace PriteTra.Common
 				var children = field as ChildList;
 				if (children != null)
 				{
+					children.AddedInList = edited[i];
 					// an array not yet completed by the formatter (null here) comes in OnDeserialization
 					if (values[i] != null)
 						children.LoadItems((BaseObject[])values[i], (BaseObject[])deleted[i]);
@@ -179,7 +180,7 @@ namespace PriteTra.Common
 				var link = field as ObjectField;
 				names.Add(field.Name);
 				values.Add(children != null ? children.ToArray() : link != null ? link.Value : field.RawValue);
-				edited.Add(field.WasEdited);
+				edited.Add(children != null ? children.AddedInList : field.WasEdited);
 				deleted.Add(children != null ? children.DeletedItems.ToArray() : (object)(field as LinkedObjectField)?.Dropped);
 			}
 			info.AddValue("DataName", dataName);
@@ -1388,8 +1389,9 @@ namespace PriteTra.Common
 			foreach (var link in obj.Fields.OfType<ObjectField>())
 			{
 				var linked = link.RawValue as BaseObject;
-				// edited: a value or link of its own (a list that got the saved child does not count)
-				if (linked == null || !linked.isNew && !linked.Fields.Any(f => f.WasEdited && !(f is ChildList)))
+				// edited: a value or link of its own, or a list given rows through a list control (a list that got the saved
+				// child does not count)
+				if (linked == null || !linked.isNew && !linked.Fields.Any(f => f.WasEdited && !(f is ChildList) || (f as ChildList)?.AddedInList == true))
 				{
 					if (linked != null)
 						stored.Add(linked);

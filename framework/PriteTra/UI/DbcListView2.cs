@@ -357,6 +357,7 @@ namespace PriteTra.UI
 				return false;
 			}
 			added.Add(child);
+			list.AddedInList = true;
 			return true;
 		}
 
@@ -375,6 +376,7 @@ namespace PriteTra.UI
 				list.Add(obj);
 			if (taken.Count > 0)
 				dc.SetDirty();
+			list.AddedInList |= taken.Count > 0;
 		}
 
 		/// <summary>

@@ -48,6 +48,12 @@ namespace PriteTra.Common.Collections
 			get { return items; }
 		}
 
+		/// <summary>
+		/// Rows were added to the list through a list control (DbcListView2): an edit of its owner, so that a save that reaches
+		/// the owner as a stored linked object (a card's patient) stores them; sent with the owner, cleared by AcceptChanges.
+		/// </summary>
+		internal bool AddedInList { get; set; }
+
 		/// <summary>The description of the list's attribute (its related entity: RelatedObjectDescription).</summary>
 		public IChildAttributeDescription ChildDescription
 		{
@@ -294,6 +300,7 @@ namespace PriteTra.Common.Collections
 		public override void AcceptChanges()
 		{
 			removed.Clear();
+			AddedInList = false;
 			base.AcceptChanges();
 		}
 
