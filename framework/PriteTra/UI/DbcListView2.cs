@@ -375,8 +375,10 @@ namespace PriteTra.UI
 			foreach (var obj in taken)
 				list.Add(obj);
 			if (taken.Count > 0)
+			{
+				list.AddedInList = true;
 				dc.SetDirty();
-			list.AddedInList |= taken.Count > 0;
+			}
 		}
 
 		/// <summary>

@@ -149,8 +149,14 @@ namespace PriteTra.UI
 			set
 			{
 				refreshing = true;
-				base.Mask = value;
-				refreshing = false;
+				try
+				{
+					base.Mask = value;
+				}
+				finally
+				{
+					refreshing = false;
+				}
 				ShowValue();
 			}
 		}
