@@ -608,7 +608,6 @@ namespace KardReg.Entities { }
 namespace LdsNsCryptoUtils { }
 namespace NLog { }
 namespace NSI.Entities { }
-namespace OBSC.Server { }
 namespace OBSC.Server.Services { }
 namespace PHARM.API.API3 { }
 namespace PHARM.Entities.Medicines { }

@@ -13,7 +13,8 @@ namespace OBSC.Processes
         /// <summary>The caption shown in the list.</summary>
         public string Name { get; set; }
 
-        /// <summary>The choice's code; ObstetricsSurveyForm keeps it as the list item's tag.</summary>
-        public string Code { get; set; }
+        /// <summary>The choice's code (its index in the parameter's list); ObstetricsSurveyForm keeps it as the list item's
+        /// tag and sends a picked item's int tag back.</summary>
+        public int Code { get; set; }
     }
 }
