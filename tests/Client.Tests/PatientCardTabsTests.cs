@@ -130,6 +130,29 @@ namespace Client.Tests
 			Assert.Equal("+7(917)423-58-61", Box<Control>(form, "ContactAKUZMaskedTextBox").Text);
 		}
 
+		// Issue 85: a stored mobile number changed in its form to one a digit short reaches the phone, whose rule refuses
+		// the OK with its format message (the box wrote nothing while its mask was not complete: the old number was kept,
+		// or after a clearing an empty one was stored).
+		[Fact]
+		public void AStoredMobileNumberChangedToADigitShortIsRefused()
+		{
+			var patient = (PATIENT)BaseObject.GetInstance(PATIENT._Entity, true);
+			var phone = (PHONE_NUMBER)patient.PhoneNumbers.AddNewChild();
+			phone.PhoneType.Value = PhoneType.Mobile;
+			phone.Number.Value = "+7(917)423-58-61";
+			var form = InDesign(() => new PhoneNumberForm());
+			typeof(PhoneNumberForm).GetMethod("CustomInitControls", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+			form.DataObject = phone;
+			form.RefreshData();
+			var box = Box<Control>(form, "ContactAKUZMaskedTextBox");
+			box.Text = string.Empty;
+			box.Text = "917423586";
+			Assert.Equal("+7(917)423-58-6", box.Text);
+			Assert.NotEqual("+7(917)423-58-61", phone.Number.Value);
+			var errors = phone.Validate(form.ValidationContext);
+			Assert.Equal("Формат номера телефона не соответствует +7(XXX)XXX-XX-XX", errors[phone, PHONE_NUMBER.aNumber]);
+		}
+
 		// Issue 48: with Регион 2 OMS_POLICY requires EXT and the territory it selects (Spterr for EXT 1, else Sptf); the
 		// region's policy form has their boxes, bound as PatientAddInfoForm binds them.
 		[Fact]

@@ -9,8 +9,8 @@ using PriteTra.UI.Common;
 namespace PriteTra.UI
 {
 	/// <summary>
-	/// A masked text box bound to an attribute: it shows the value and writes the text back when the mask is
-	/// complete (null when nothing is typed).
+	/// A masked text box bound to an attribute: it shows the value and writes the typed text back, a partly filled
+	/// mask too (null when nothing is typed), so that the entity's rules check what the box shows.
 	/// </summary>
 	public class DbcMaskBox2 : MaskedTextBox, IDataControl, IRequiredAttributes, IDataControlProperties
 	{
@@ -182,8 +182,6 @@ namespace PriteTra.UI
 			if (refreshing)
 				return;
 			var empty = MaskedTextProvider == null ? Text.Length == 0 : MaskedTextProvider.AssignedEditPositionCount == 0;
-			if (!empty && !MaskCompleted)
-				return;
 			object value;
 			var attribute = dc.AttributeDescription;
 			// the typed characters (with the mask's literals as TextMaskFormat says), not the prompts that Text shows while a key is typed
