@@ -1414,7 +1414,9 @@ namespace PriteTra.Common
 				if (linked != null)
 					CollectChanges(linked, saved, deleted, seen, edited);
 			}
-			foreach (var children in obj.Fields.OfType<ChildList>())
+			// a calculated list (IsCalculating) is not stored with its owner: what it holds is stored elsewhere or not at all
+			// (the survey's suggested assignments, stored when they are put into its plan)
+			foreach (var children in obj.Fields.OfType<ChildList>().Where(c => !c.Description.IsCalculating))
 			{
 				deleted.AddRange(children.DeletedItems);
 				foreach (BaseObject child in children.ReadItems)
