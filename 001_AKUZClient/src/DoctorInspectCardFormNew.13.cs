@@ -722,7 +722,8 @@ namespace AKUZ.Client
                 // The self-assignments re-set the properties to the same objects after the merge.
                 Medical_Examination.AmbulanceEvent = Medical_Examination.AmbulanceEvent;
                 Medical_Examination.AmbulanceEvent.AmbulanceCard.Patient = Medical_Examination.AmbulanceEvent.AmbulanceCard.Patient;
-                RefreshVisitsTab(Medical_Examination);
+                if (tabControl1.SelectedTab == tabPage2)
+                    RefreshVisitsTab(Medical_Examination);
                 SetDirty();
             }
         }
