@@ -64,6 +64,7 @@ namespace Client.Tests
 				builder.Database = "akuz_modules_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 				connectionString = builder.ConnectionString;
 				ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(POST).Assembly);
+				ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(OBSC.Entities.OBSTETRIC_PROTOCOL).Assembly);
 				SchemaTemplate.Deploy(connectionString);
 				Provider = new PostgreDataProvider(new Parser(connectionString));
 				DataProvider.Current = Provider;
@@ -834,6 +835,72 @@ namespace Client.Tests
 				PriteTra.Processes.UI.OpenFormProcess.Run(survey, true);
 				Assert.Equal(new[] { "УЗИ", "УЗИ", "ЭКГ", "ЭКГ" }, names);
 			}
+		}
+
+		// Issue 84: a patient's «План мероприятий» (PlanOfEventsForm) offers the protocol, whose button opens the survey; with
+		// Масса тела 85 the server's ObstetricCareHandler ticks «Избыточная масса» and assigns its event; the assignment ticked,
+		// the survey's OK and the plan window's OK store the plan with its link and talon. Red before: the plan window's grid
+		// threw on its header's missing font, and the survey's save marked its suggested links stored, so the plan's save
+		// refused them («… is not in the database»).
+		[Fact]
+		public void ASurveysTickedAssignmentIsStoredWithItsPlan()
+		{
+			var weight = Saved<OBSC.Entities.OBSTETRIC_PARAM>(OBSC.Entities.OBSTETRIC_PARAM._Entity, p =>
+			{
+				p.NameRu.Value = "Масса тела";
+				p.NameEn.Value = "Weight";
+				var code = (OBSC.Entities.OBSTETRIC_PARAM_CODE)p.ObstetricParamCodes.AddNewChild();
+				code.Code.Value = "W1";
+				code.DictionaryCode.Value = "1";
+			});
+			var care = Saved<OBSC.Entities.OBSTETRIC_CARE>(OBSC.Entities.OBSTETRIC_CARE._Entity, c => { c.Name.Value = "Консультация диетолога"; c.Type.Value = 3; });
+			Saved<OBSC.Entities.OBSTETRIC_PROTOCOL>(OBSC.Entities.OBSTETRIC_PROTOCOL._Entity, p =>
+			{
+				p.Name.Value = "Ведение беременности";
+				((OBSC.Entities.OBSTETRIC_PROT_PARAM_LINK)p.ObstetricProtParamLinks.AddNewChild()).ObstetricParam = weight;
+				var factor = (OBSC.Entities.OBSTETRIC_FACTOR)p.ObstetricFactors.AddNewChild();
+				factor.NameRu.Value = "Избыточная масса";
+				factor.NameEn.Value = "Overweight";
+				factor.DeterminationCondition.Value = "Weight > 80";
+				var ev = (OBSC.Entities.OBSTETRIC_EVENT)p.ObstetricEvents.AddNewChild();
+				ev.ObstetricCare = care;
+				ev.IndicationCondition.Value = "Overweight";
+			});
+			var patient = Saved<PATIENT>(PATIENT._Entity, x => x.LastName.Value = "Планова");
+			var plans = new OBSC.Server.ObstetricCareHandler();
+			ServerProcessor.Register(plans);
+			var patients = typeof(AKUZ.Client.PatientForm).Assembly.GetType("AKUZ.Client.PatientClientModule", true);
+			using (var window = new TestMainForm("PlanOfEventsClientModule", new[] { patients }))
+			{
+				window.Show();
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new HospitalStorageFormsTests.RemoteServer();
+				try
+				{
+					WhenModal(planDialog =>
+					{
+						WhenModal(dialog => dialog != planDialog, survey =>
+						{
+							survey.Controls.Find("Weight", true).Single().Text = "85";
+							((Button)survey.Controls.Find("GetFactorsButton", true).Single()).PerformClick();
+							((Button)survey.Controls.Find("GetDestinationButton", true).Single()).PerformClick();
+							var form = survey.Controls[0].Controls.OfType<AKUZ.Client.ObstetricsSurveyForm>().Single();
+							((OBSTETRIC_SURVEY)form.DataObjectAtPath).PlanOfEventLinks.Cast<PLAN_OF_EVENT_LINK>().Single().NeedToAdd.Value = true;
+							survey.AcceptButton.PerformClick();
+						});
+						((ToolStrip)planDialog.Controls.Find("TemplateToolStrip", true).Single()).Items.Cast<ToolStripItem>().Single(i => i.Text == "Ведение беременности").PerformClick();
+						planDialog.AcceptButton.PerformClick();
+					});
+					PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(PATIENT._Entity, patient.PrimaryKey), true, "obstetric", null);
+				}
+				finally
+				{
+					PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+					ServerProcessor.Unregister(plans);
+				}
+			}
+			var link = (PLAN_OF_EVENT_LINK)Assert.Single(new Query(PLAN_OF_EVENT_LINK._Entity, new Criterion(new Path(PLAN_OF_EVENT_LINK.sipPlanOfEvents, PLAN_OF_EVENTS.sipPatient), new BaseObjectOperand(patient))).Run());
+			Assert.Equal("Консультация диетолога", link.Name.Value);
+			Assert.Single(new Query(PLAN_OF_EVENT_TALON._Entity, new Criterion(PLAN_OF_EVENT_TALON.sipPlanOfEventLink, new BaseObjectOperand(link))).Run());
 		}
 
 		/// <summary>

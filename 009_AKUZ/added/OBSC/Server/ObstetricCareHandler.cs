@@ -20,7 +20,7 @@ namespace OBSC.Server
 	/// ticked when its «Определение» holds; an event of the protocol is assigned when its «Условие» and «Показания» hold
 	/// over the ticked factors (by their English names) and its «Противопоказания» do not. An empty condition holds.
 	/// </summary>
-	internal class ObstetricCareHandler : BaseHandler
+	public class ObstetricCareHandler : BaseHandler
 	{
 		public static readonly ComponentKey Key = new ComponentKey("OBSC", "ObstetricCareHandler");
 
