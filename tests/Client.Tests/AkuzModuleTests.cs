@@ -845,28 +845,84 @@ namespace Client.Tests
 		[Fact]
 		public void ASurveysTickedAssignmentIsStoredWithItsPlan()
 		{
-			var weight = Saved<OBSC.Entities.OBSTETRIC_PARAM>(OBSC.Entities.OBSTETRIC_PARAM._Entity, p =>
-			{
-				p.NameRu.Value = "Масса тела";
-				p.NameEn.Value = "Weight";
-				var code = (OBSC.Entities.OBSTETRIC_PARAM_CODE)p.ObstetricParamCodes.AddNewChild();
-				code.Code.Value = "W1";
-				code.DictionaryCode.Value = "1";
-			});
-			var care = Saved<OBSC.Entities.OBSTETRIC_CARE>(OBSC.Entities.OBSTETRIC_CARE._Entity, c => { c.Name.Value = "Консультация диетолога"; c.Type.Value = 3; });
-			Saved<OBSC.Entities.OBSTETRIC_PROTOCOL>(OBSC.Entities.OBSTETRIC_PROTOCOL._Entity, p =>
-			{
-				p.Name.Value = "Ведение беременности";
-				((OBSC.Entities.OBSTETRIC_PROT_PARAM_LINK)p.ObstetricProtParamLinks.AddNewChild()).ObstetricParam = weight;
-				var factor = (OBSC.Entities.OBSTETRIC_FACTOR)p.ObstetricFactors.AddNewChild();
-				factor.NameRu.Value = "Избыточная масса";
-				factor.NameEn.Value = "Overweight";
-				factor.DeterminationCondition.Value = "Weight > 80";
-				var ev = (OBSC.Entities.OBSTETRIC_EVENT)p.ObstetricEvents.AddNewChild();
-				ev.ObstetricCare = care;
-				ev.IndicationCondition.Value = "Overweight";
-			});
 			var patient = Saved<PATIENT>(PATIENT._Entity, x => x.LastName.Value = "Планова");
+			InThePlanWindow(() => PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(PATIENT._Entity, patient.PrimaryKey), true, "obstetric", null));
+			var link = (PLAN_OF_EVENT_LINK)Assert.Single(new Query(PLAN_OF_EVENT_LINK._Entity, new Criterion(new Path(PLAN_OF_EVENT_LINK.sipPlanOfEvents, PLAN_OF_EVENTS.sipPatient), new BaseObjectOperand(patient))).Run());
+			Assert.Equal("Консультация диетолога", link.Name.Value);
+			Assert.Single(new Query(PLAN_OF_EVENT_TALON._Entity, new Criterion(PLAN_OF_EVENT_TALON.sipPlanOfEventLink, new BaseObjectOperand(link))).Run());
+		}
+
+		// Issue 88: the visit's «План мероприятий» (DoctorInspectCardFormNew.13.cs) opens the plan window on a copy of the
+		// visit's card and merges the copy back when the window returns the patient. Opened again in the same visit, the
+		// window shows the plan just stored with its link, and the card's save stores neither again. Red before: the merge
+		// left the card's plans as read before, so the second window showed none.
+		[Fact]
+		public void APlanStoredFromAVisitIsShownByItsNextPlanWindow()
+		{
+			var stored = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(PATIENT._Entity, x => x.LastName.Value = "Повторова"));
+			var card = (AMBULANCE_CARD)new Apartment().GetInstance(AMBULANCE_CARD._Entity, stored.PrimaryKey);
+			// the open visit holds the patient's plans as read (none yet)
+			Assert.Equal(0, card.Patient.PlanOfEventss.Count);
+			var shown = new List<string>();
+			InThePlanWindow(() =>
+			{
+				Planned(card);
+				WhenModal(planDialog =>
+				{
+					shown.AddRange(((DataGridView)planDialog.Controls.Find("ObstetricsLinkDbcDataGridView", true).Single()).Rows.Cast<DataGridViewRow>().Select(r => ((PLAN_OF_EVENT_LINK)r.Tag).Name.Value));
+					planDialog.CancelButton.PerformClick();
+				});
+				Planned(card);
+				PriteTra.Processes.SaveProcess.Create(card).Run();
+			});
+			Assert.Equal(new[] { "Консультация диетолога" }, shown);
+			Assert.Single(new Query(PLAN_OF_EVENT_LINK._Entity, new Criterion(new Path(PLAN_OF_EVENT_LINK.sipPlanOfEvents, PLAN_OF_EVENTS.sipPatient), new BaseObjectOperand(stored.Patient))).Run());
+		}
+
+		/// <summary>
+		/// The visit's «План мероприятий» as DoctorInspectCardFormNew.13.cs does it: the plan window on the patient of a copy
+		/// of the card, the copy merged back when the window returns the patient.
+		/// </summary>
+		private static void Planned(AMBULANCE_CARD card)
+		{
+			var copy = (AMBULANCE_CARD)card.Clone();
+			if (PriteTra.Processes.UI.OpenFormProcess.Run(copy.Patient, true, "obstetric", null, new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), false) is PATIENT)
+				card.MergeFrom(copy, MergeOverwriteMode.KeepExisting);
+		}
+
+		/// <summary>
+		/// The protocol «Ведение беременности» (Масса тела over 80 ticks «Избыточная масса», which assigns «Консультация
+		/// диетолога») and the plan window's module over a serialising server with the server's ObstetricCareHandler, where
+		/// open opens the plan window; its first one, the user's: the protocol's button opens the survey, Масса тела 85 ›
+		/// factors › assignments, the assignment ticked, the survey's OK and the plan window's OK.
+		/// </summary>
+		private static void InThePlanWindow(Action open)
+		{
+			// (stored once for the class's database)
+			if (new Query(OBSC.Entities.OBSTETRIC_CARE._Entity).Run().Count == 0)
+			{
+				var weight = Saved<OBSC.Entities.OBSTETRIC_PARAM>(OBSC.Entities.OBSTETRIC_PARAM._Entity, p =>
+				{
+					p.NameRu.Value = "Масса тела";
+					p.NameEn.Value = "Weight";
+					var code = (OBSC.Entities.OBSTETRIC_PARAM_CODE)p.ObstetricParamCodes.AddNewChild();
+					code.Code.Value = "W1";
+					code.DictionaryCode.Value = "1";
+				});
+				var care = Saved<OBSC.Entities.OBSTETRIC_CARE>(OBSC.Entities.OBSTETRIC_CARE._Entity, c => { c.Name.Value = "Консультация диетолога"; c.Type.Value = 3; });
+				Saved<OBSC.Entities.OBSTETRIC_PROTOCOL>(OBSC.Entities.OBSTETRIC_PROTOCOL._Entity, p =>
+				{
+					p.Name.Value = "Ведение беременности";
+					((OBSC.Entities.OBSTETRIC_PROT_PARAM_LINK)p.ObstetricProtParamLinks.AddNewChild()).ObstetricParam = weight;
+					var factor = (OBSC.Entities.OBSTETRIC_FACTOR)p.ObstetricFactors.AddNewChild();
+					factor.NameRu.Value = "Избыточная масса";
+					factor.NameEn.Value = "Overweight";
+					factor.DeterminationCondition.Value = "Weight > 80";
+					var ev = (OBSC.Entities.OBSTETRIC_EVENT)p.ObstetricEvents.AddNewChild();
+					ev.ObstetricCare = care;
+					ev.IndicationCondition.Value = "Overweight";
+				});
+			}
 			var plans = new OBSC.Server.ObstetricCareHandler();
 			ServerProcessor.Register(plans);
 			var patients = typeof(AKUZ.Client.PatientForm).Assembly.GetType("AKUZ.Client.PatientClientModule", true);
@@ -890,7 +946,7 @@ namespace Client.Tests
 						((ToolStrip)planDialog.Controls.Find("TemplateToolStrip", true).Single()).Items.Cast<ToolStripItem>().Single(i => i.Text == "Ведение беременности").PerformClick();
 						planDialog.AcceptButton.PerformClick();
 					});
-					PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(PATIENT._Entity, patient.PrimaryKey), true, "obstetric", null);
+					open();
 				}
 				finally
 				{
@@ -898,9 +954,6 @@ namespace Client.Tests
 					ServerProcessor.Unregister(plans);
 				}
 			}
-			var link = (PLAN_OF_EVENT_LINK)Assert.Single(new Query(PLAN_OF_EVENT_LINK._Entity, new Criterion(new Path(PLAN_OF_EVENT_LINK.sipPlanOfEvents, PLAN_OF_EVENTS.sipPatient), new BaseObjectOperand(patient))).Run());
-			Assert.Equal("Консультация диетолога", link.Name.Value);
-			Assert.Single(new Query(PLAN_OF_EVENT_TALON._Entity, new Criterion(PLAN_OF_EVENT_TALON.sipPlanOfEventLink, new BaseObjectOperand(link))).Run());
 		}
 
 		/// <summary>

@@ -982,7 +982,8 @@ namespace PriteTra.Common
 
 		/// <summary>
 		/// Copies the read or edited values, links included, of another object of the entity; a child list changed in it
-		/// (a clone edited in a dialog) is taken: its children added to this object's list, the ones it lacks removed.
+		/// (a clone edited in a dialog) is taken: its children added to this object's list, the ones it lacks removed; a
+		/// list that this object's clone holds as read is taken as stored, when this object's own list is unchanged.
 		/// With paths only the attributes of its first steps are copied (null: all); without, the objects reached through
 		/// a clone take the changes of their copies, and the objects the dialog made link the originals.
 		/// </summary>
@@ -1021,6 +1022,10 @@ namespace PriteTra.Common
 					foreach (var child in list.GetRealList())
 						targetList.Add(Original(source, child, released));
 				}
+				// a list that this object's stored copy holds as read (its dialog stored it: the plan window's new plan) is the
+				// stored one, unless this object's own list was changed: loaded, so that a later save stores nothing again
+				else if (list != null && list.WasReaded && !isNew && ReferenceEquals(source.original, this) && !field.Description.IsCalculating && !Fields[field.Name].WasEdited)
+					((ChildList)Fields[field.Name]).Load(list.GetRealList().Select(child => Original(source, child, released)).ToList());
 				if (!field.WasReaded && !field.WasEdited || field.Description.IsChild || field.Description.IsCalculating || !Fields.Contains(field.Name))
 					continue;
 				var target = Fields[field.Name];
