@@ -841,31 +841,36 @@ namespace Client.Tests
 		// Масса тела 85 the server's ObstetricCareHandler ticks «Избыточная масса» and assigns its event; the assignment ticked,
 		// the survey's OK and the plan window's OK store the plan with its link and talon. Red before: the plan window's grid
 		// threw on its header's missing font, and the survey's save marked its suggested links stored, so the plan's save
-		// refused them («… is not in the database»).
-		[Fact]
-		public void ASurveysTickedAssignmentIsStoredWithItsPlan()
+		// refused them («… is not in the database»). Issue 88: «Получить назначения» pressed twice lists the assignment once, and
+		// it is stored once; red before: the survey's calculated list kept the first answer's link beside the second's.
+		[Theory, InlineData(1), InlineData(2)]
+		public void ASurveysTickedAssignmentIsStoredWithItsPlan(int presses)
 		{
-			var weight = Saved<OBSC.Entities.OBSTETRIC_PARAM>(OBSC.Entities.OBSTETRIC_PARAM._Entity, p =>
+			// the protocol is stored once for the fixture
+			if (new Query(OBSC.Entities.OBSTETRIC_PROTOCOL._Entity).Run().Count == 0)
 			{
-				p.NameRu.Value = "Масса тела";
-				p.NameEn.Value = "Weight";
-				var code = (OBSC.Entities.OBSTETRIC_PARAM_CODE)p.ObstetricParamCodes.AddNewChild();
-				code.Code.Value = "W1";
-				code.DictionaryCode.Value = "1";
-			});
-			var care = Saved<OBSC.Entities.OBSTETRIC_CARE>(OBSC.Entities.OBSTETRIC_CARE._Entity, c => { c.Name.Value = "Консультация диетолога"; c.Type.Value = 3; });
-			Saved<OBSC.Entities.OBSTETRIC_PROTOCOL>(OBSC.Entities.OBSTETRIC_PROTOCOL._Entity, p =>
-			{
-				p.Name.Value = "Ведение беременности";
-				((OBSC.Entities.OBSTETRIC_PROT_PARAM_LINK)p.ObstetricProtParamLinks.AddNewChild()).ObstetricParam = weight;
-				var factor = (OBSC.Entities.OBSTETRIC_FACTOR)p.ObstetricFactors.AddNewChild();
-				factor.NameRu.Value = "Избыточная масса";
-				factor.NameEn.Value = "Overweight";
-				factor.DeterminationCondition.Value = "Weight > 80";
-				var ev = (OBSC.Entities.OBSTETRIC_EVENT)p.ObstetricEvents.AddNewChild();
-				ev.ObstetricCare = care;
-				ev.IndicationCondition.Value = "Overweight";
-			});
+				var weight = Saved<OBSC.Entities.OBSTETRIC_PARAM>(OBSC.Entities.OBSTETRIC_PARAM._Entity, p =>
+				{
+					p.NameRu.Value = "Масса тела";
+					p.NameEn.Value = "Weight";
+					var code = (OBSC.Entities.OBSTETRIC_PARAM_CODE)p.ObstetricParamCodes.AddNewChild();
+					code.Code.Value = "W1";
+					code.DictionaryCode.Value = "1";
+				});
+				var care = Saved<OBSC.Entities.OBSTETRIC_CARE>(OBSC.Entities.OBSTETRIC_CARE._Entity, c => { c.Name.Value = "Консультация диетолога"; c.Type.Value = 3; });
+				Saved<OBSC.Entities.OBSTETRIC_PROTOCOL>(OBSC.Entities.OBSTETRIC_PROTOCOL._Entity, p =>
+				{
+					p.Name.Value = "Ведение беременности";
+					((OBSC.Entities.OBSTETRIC_PROT_PARAM_LINK)p.ObstetricProtParamLinks.AddNewChild()).ObstetricParam = weight;
+					var factor = (OBSC.Entities.OBSTETRIC_FACTOR)p.ObstetricFactors.AddNewChild();
+					factor.NameRu.Value = "Избыточная масса";
+					factor.NameEn.Value = "Overweight";
+					factor.DeterminationCondition.Value = "Weight > 80";
+					var ev = (OBSC.Entities.OBSTETRIC_EVENT)p.ObstetricEvents.AddNewChild();
+					ev.ObstetricCare = care;
+					ev.IndicationCondition.Value = "Overweight";
+				});
+			}
 			var patient = Saved<PATIENT>(PATIENT._Entity, x => x.LastName.Value = "Планова");
 			var plans = new OBSC.Server.ObstetricCareHandler();
 			ServerProcessor.Register(plans);
@@ -882,9 +887,11 @@ namespace Client.Tests
 						{
 							survey.Controls.Find("Weight", true).Single().Text = "85";
 							((Button)survey.Controls.Find("GetFactorsButton", true).Single()).PerformClick();
-							((Button)survey.Controls.Find("GetDestinationButton", true).Single()).PerformClick();
+							for (var i = 0; i < presses; i++)
+								((Button)survey.Controls.Find("GetDestinationButton", true).Single()).PerformClick();
 							var form = survey.Controls[0].Controls.OfType<AKUZ.Client.ObstetricsSurveyForm>().Single();
-							((OBSTETRIC_SURVEY)form.DataObjectAtPath).PlanOfEventLinks.Cast<PLAN_OF_EVENT_LINK>().Single().NeedToAdd.Value = true;
+							foreach (PLAN_OF_EVENT_LINK row in ((OBSTETRIC_SURVEY)form.DataObjectAtPath).PlanOfEventLinks)
+								row.NeedToAdd.Value = true;
 							survey.AcceptButton.PerformClick();
 						});
 						((ToolStrip)planDialog.Controls.Find("TemplateToolStrip", true).Single()).Items.Cast<ToolStripItem>().Single(i => i.Text == "Ведение беременности").PerformClick();

@@ -17,6 +17,8 @@ namespace PriteTra.Common.Collections
 	{
 		private readonly List<BaseObject> items = new List<BaseObject>();
 		private readonly List<BaseObject> removed = new List<BaseObject>();
+		/// <summary>The children that the last calculation of a calculated list gave (GetValue).</summary>
+		private readonly List<BaseObject> calculated = new List<BaseObject>();
 
 		public ChildList(BaseObject owner, IAttributeDescription description)
 			: base(owner, description)
@@ -103,9 +105,16 @@ namespace PriteTra.Common.Collections
 
 		protected override object GetValue()
 		{
-			// a calculated list (IsCalculating) is filled by the owner's CalculateAttribute when it is read
+			// a calculated list (IsCalculating) is filled by the owner's CalculateAttribute when it is read, each time anew:
+			// the children of the last calculation leave it first (not removed: nothing to delete), those added otherwise stay
 			if (Description.IsCalculating)
+			{
+				items.RemoveAll(calculated.Contains);
+				calculated.Clear();
+				var before = Items.ToList();
 				base.GetValue();
+				calculated.AddRange(items.Except(before));
+			}
 			return this;
 		}
 
