@@ -841,12 +841,13 @@ namespace Client.Tests
 		// Масса тела 85 the server's ObstetricCareHandler ticks «Избыточная масса» and assigns its event; the assignment ticked,
 		// the survey's OK and the plan window's OK store the plan with its link and talon. Red before: the plan window's grid
 		// threw on its header's missing font, and the survey's save marked its suggested links stored, so the plan's save
-		// refused them («… is not in the database»).
-		[Fact]
-		public void ASurveysTickedAssignmentIsStoredWithItsPlan()
+		// refused them («… is not in the database»). Issue 88: «Получить назначения» pressed twice lists the assignment once, and
+		// it is stored once; red before: the survey's calculated list kept the first answer's link beside the second's.
+		[Theory, InlineData(1), InlineData(2)]
+		public void ASurveysTickedAssignmentIsStoredWithItsPlan(int presses)
 		{
 			var patient = Saved<PATIENT>(PATIENT._Entity, x => x.LastName.Value = "Планова");
-			InThePlanWindow(() => PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(PATIENT._Entity, patient.PrimaryKey), true, "obstetric", null));
+			InThePlanWindow(() => PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(PATIENT._Entity, patient.PrimaryKey), true, "obstetric", null), presses);
 			var link = (PLAN_OF_EVENT_LINK)Assert.Single(new Query(PLAN_OF_EVENT_LINK._Entity, new Criterion(new Path(PLAN_OF_EVENT_LINK.sipPlanOfEvents, PLAN_OF_EVENTS.sipPatient), new BaseObjectOperand(patient))).Run());
 			Assert.Equal("Консультация диетолога", link.Name.Value);
 			Assert.Single(new Query(PLAN_OF_EVENT_TALON._Entity, new Criterion(PLAN_OF_EVENT_TALON.sipPlanOfEventLink, new BaseObjectOperand(link))).Run());
@@ -896,7 +897,7 @@ namespace Client.Tests
 		/// open opens the plan window; its first one, the user's: the protocol's button opens the survey, Масса тела 85 ›
 		/// factors › assignments, the assignment ticked, the survey's OK and the plan window's OK.
 		/// </summary>
-		private static void InThePlanWindow(Action open)
+		private static void InThePlanWindow(Action open, int presses = 1)
 		{
 			// (stored once for the class's database)
 			if (new Query(OBSC.Entities.OBSTETRIC_CARE._Entity).Run().Count == 0)
@@ -938,9 +939,11 @@ namespace Client.Tests
 						{
 							survey.Controls.Find("Weight", true).Single().Text = "85";
 							((Button)survey.Controls.Find("GetFactorsButton", true).Single()).PerformClick();
-							((Button)survey.Controls.Find("GetDestinationButton", true).Single()).PerformClick();
+							for (var i = 0; i < presses; i++)
+								((Button)survey.Controls.Find("GetDestinationButton", true).Single()).PerformClick();
 							var form = survey.Controls[0].Controls.OfType<AKUZ.Client.ObstetricsSurveyForm>().Single();
-							((OBSTETRIC_SURVEY)form.DataObjectAtPath).PlanOfEventLinks.Cast<PLAN_OF_EVENT_LINK>().Single().NeedToAdd.Value = true;
+							foreach (PLAN_OF_EVENT_LINK row in ((OBSTETRIC_SURVEY)form.DataObjectAtPath).PlanOfEventLinks)
+								row.NeedToAdd.Value = true;
 							survey.AcceptButton.PerformClick();
 						});
 						((ToolStrip)planDialog.Controls.Find("TemplateToolStrip", true).Single()).Items.Cast<ToolStripItem>().Single(i => i.Text == "Ведение беременности").PerformClick();
