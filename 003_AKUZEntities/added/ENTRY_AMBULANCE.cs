@@ -21,7 +21,11 @@ namespace AKUZ.Entities
 		public const string aTimeOrTurn = "TimeOrTurn";
 		public const string pAmbulanceRecord = "AmbulanceRecord";
 		public const string pExtraResource = "ExtraResource";
-		public const string pMedicalExamination = "MedicalExamination";
+		/// <summary>
+		/// The examination made for the entry, the one whose EntryAmbulance is this entry (the visit form and FillExamination
+		/// set that link): a back-link, not a column of the entry; sipMedicalExamination keeps the name the readers use.
+		/// </summary>
+		public const string lMedicalExamination = "MedicalExamination";
 		public const string aPlace = "Place";
 		public const string aWorkTime = "WorkTime";
 		public const string aNumber = "Number";
@@ -108,8 +112,8 @@ namespace AKUZ.Entities
 
 		public MEDICAL_EXAMINATION MedicalExamination
 		{
-			get { return (MEDICAL_EXAMINATION)Fields[pMedicalExamination].Value; }
-			set { Fields[pMedicalExamination].Value = value; }
+			get { return (MEDICAL_EXAMINATION)Fields[lMedicalExamination].Value; }
+			set { Fields[lMedicalExamination].Value = value; }
 		}
 
 		public StringField Place
@@ -153,7 +157,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaTimeOrTurn = new StepString(aTimeOrTurn);
 		public static readonly StepString sipAmbulanceRecord = new StepString(pAmbulanceRecord);
 		public static readonly StepString sipExtraResource = new StepString(pExtraResource);
-		public static readonly StepString sipMedicalExamination = new StepString(pMedicalExamination);
+		public static readonly StepString sipMedicalExamination = new StepString(lMedicalExamination);
 		public static readonly StepString siaPlace = new StepString(aPlace);
 		public static readonly StepString siaWorkTime = new StepString(aWorkTime);
 		public static readonly StepString siaNumber = new StepString(aNumber);

@@ -393,6 +393,18 @@ namespace Client.Tests
 			Assert.NotNull(Assert.Single(visits.Cast<VISIT>()).OutcomeRecord);
 		}
 
+		// The entry's examination (ENTRY_AMBULANCE.MedicalExamination, by which the visit's «Случаи» tree shows a booking as
+		// served) is the one stored for the entry, whose EntryAmbulance is the entry (issue 89: nothing set the entry's own link).
+		[Fact]
+		public void AnEntrysExaminationIsTheOneMadeForIt()
+		{
+			object made = null;
+			var stored = AddedVisit("Записев", (visit, examination) => made = examination.PrimaryKey);
+			var served = new Query(ENTRY_AMBULANCE._Entity, new Criteria(ConditionType.And, new Criterion(ENTRY_AMBULANCE.sipAmbulanceEvent, new BaseObjectOperand(stored)),
+				new Criterion(ENTRY_AMBULANCE.sipMedicalExamination, new ConstOperand(null), CriterionOperator.NotEqual))).Run();
+			Assert.Equal(made, ((ENTRY_AMBULANCE)Assert.Single(served.Cast<object>())).MedicalExamination.PrimaryKey);
+		}
+
 		/// <summary>
 		/// The stored case of a new patient's entry, whose visit and examination the server made for the entry (both new),
 		/// after the examination form of Посещение › Добавить посещение stored its copy of the examination, the visit's
