@@ -405,6 +405,16 @@ namespace Client.Tests
 			Assert.Equal(made, ((ENTRY_AMBULANCE)Assert.Single(served.Cast<object>())).MedicalExamination.PrimaryKey);
 		}
 
+		// After Добавить посещение first the case's records, read by the visit form on opening, hold the form's examination,
+		// so that the «Случаи» tree gives it no root node of its own beside its served booking (.19.cs:97; issue 89).
+		[Fact]
+		public void AnExaminationStoredByAddedVisitIsAmongTheCasesRecords()
+		{
+			var held = false;
+			AddedVisit("Первичнов", (visit, examination) => held = examination.AmbulanceEvent.AmbulanceRecords.Contains(examination));
+			Assert.True(held);
+		}
+
 		/// <summary>
 		/// The stored case of a new patient's entry, whose visit and examination the server made for the entry (both new),
 		/// after the examination form of Посещение › Добавить посещение stored its copy of the examination, the visit's
@@ -426,6 +436,8 @@ namespace Client.Tests
 				ENTRY_AMBULANCE.FillVisit(visit, entry);
 				visit.MedicalExamination = examination;
 				ENTRY_AMBULANCE.FillExamination(examination, entry, visit.AmbulanceEvent);
+				// the visit form reads the case's records on opening (.17.cs)
+				examination.AmbulanceEvent.AmbulanceRecords.Count.ToString();
 				// AddNewVisit: the examination is new and the entry's, so the form gets a copy of it; «Место» sets the place
 				var copy = (MEDICAL_EXAMINATION)examination.Clone();
 				copy.DoctorVisit.VisitLocation.Value = 2;

@@ -1005,7 +1005,7 @@ namespace PriteTra.Common
 
 		/// <summary>
 		/// MergeFrom of one object; reached: a copy reached through a clone, whose links are taken when they differ
-		/// (a link its dialog set and stored). A new object whose copy its dialog stored is stored.
+		/// (a link its dialog set and stored). A new object whose copy its dialog stored is stored, in the read lists of its parents.
 		/// </summary>
 		private void MergeValues(BaseObject source, MergeOverwriteMode mode, PathsCollection paths, bool reached, HashSet<BaseObject> released)
 		{
@@ -1057,7 +1057,18 @@ namespace PriteTra.Common
 					target.Value = value;
 			}
 			if (isNew && !source.isNew && ReferenceEquals(source.original, this))
+			{
 				AcceptChanges();
+				// stored, it is among the children that the read lists of its parents hold by its parent link (the examination
+				// that Добавить посещение stored through its copy, in the case's records that the visit form read before)
+				foreach (var link in Fields.OfType<ParentField>().Where(f => f.RawValue is BaseObject && !f.Description.IsCalculating))
+				{
+					foreach (var list in ((BaseObject)link.RawValue).Fields.OfType<ChildList>().Where(l => l.WasReaded && !l.Description.IsCalculating &&
+						l.ChildDescription.RelatedAttributeDescription?.Name == link.Name && (l.ChildDescription as PriteTra.Description.Realization.ChildAttributeDescription)?.Condition == null &&
+						IsInheritedFrom(l.ChildDescription.RelatedObjectDescription.Name) && !l.ReadItems.Contains(this)))
+						list.ReadItems.Add(this);
+				}
+			}
 		}
 
 		/// <summary>
