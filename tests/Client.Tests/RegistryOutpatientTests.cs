@@ -415,12 +415,33 @@ namespace Client.Tests
 			Assert.True(held);
 		}
 
+		// Посещение › Исход alone (AddOutcome, .9.cs): the outcome's save stores the copy of the new examination and the merge
+		// back takes the copy's case records; the examination stays among the case's records, not to be deleted.
+		[Fact]
+		public void AnExaminationStoredByTheOutcomeAloneIsAmongTheCasesRecords()
+		{
+			var held = false;
+			AddedVisit("Исходнов", (visit, examination) =>
+			{
+				var operationRes = (MEDICAL_EXAMINATION)examination.Clone();
+				var outcome = (OUTCOME_OF_INSPECTION)operationRes.Apartment.GetInstance(OUTCOM_OF_INSPECTION._Entity, true);
+				outcome.AmbulanceEvent = operationRes.AmbulanceEvent;
+				operationRes.AmbulanceEvent.AmbulanceRecords.Add(outcome);
+				operationRes.DoctorVisit.OutcomeRecord = outcome;
+				PriteTra.Processes.SaveProcess.Create(outcome).Run();
+				outcome.AcceptSavedChanges();
+				visit.MergeFrom(operationRes.DoctorVisit);
+				held = examination.AmbulanceEvent.AmbulanceRecords.Contains(examination) && !examination.AmbulanceEvent.AmbulanceRecords.DeletedItems.Contains(examination);
+			}, false);
+			Assert.True(held);
+		}
+
 		/// <summary>
 		/// The stored case of a new patient's entry, whose visit and examination the server made for the entry (both new),
 		/// after the examination form of Посещение › Добавить посещение stored its copy of the examination, the visit's
-		/// place given; then the doctor's further steps (the client reaches the server through copies).
+		/// place given (unless not added); then the doctor's further steps (the client reaches the server through copies).
 		/// </summary>
-		private AMBULANCE_EVENT AddedVisit(string lastName, Action<AMBULANCE_DOCTOR_INSPECTION, MEDICAL_EXAMINATION_MAIN> then)
+		private AMBULANCE_EVENT AddedVisit(string lastName, Action<AMBULANCE_DOCTOR_INSPECTION, MEDICAL_EXAMINATION_MAIN> then, bool added = true)
 		{
 			var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = lastName));
 			var stored = AkuzModuleTests.Saved<AMBULANCE_EVENT>("AKUZ.DISEASE_EVENT", e => e.AmbulanceCard = card);
@@ -439,11 +460,14 @@ namespace Client.Tests
 				// the visit form reads the case's records on opening (.17.cs)
 				examination.AmbulanceEvent.AmbulanceRecords.Count.ToString();
 				// AddNewVisit: the examination is new and the entry's, so the form gets a copy of it; «Место» sets the place
-				var copy = (MEDICAL_EXAMINATION)examination.Clone();
-				copy.DoctorVisit.VisitLocation.Value = 2;
-				PriteTra.Processes.SaveProcess.Create(copy).Run();
-				copy.AcceptSavedChanges();
-				examination.AmbulanceEvent.MergeFrom(copy.AmbulanceEvent);
+				if (added)
+				{
+					var copy = (MEDICAL_EXAMINATION)examination.Clone();
+					copy.DoctorVisit.VisitLocation.Value = 2;
+					PriteTra.Processes.SaveProcess.Create(copy).Run();
+					copy.AcceptSavedChanges();
+					examination.AmbulanceEvent.MergeFrom(copy.AmbulanceEvent);
+				}
 				then(visit, examination);
 				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
 			}

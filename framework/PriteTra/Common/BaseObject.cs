@@ -990,24 +990,39 @@ namespace PriteTra.Common
 		public void MergeFrom(BaseObject source, MergeOverwriteMode mode = MergeOverwriteMode.Overwrite, PathsCollection paths = null)
 		{
 			var released = new HashSet<BaseObject>(new ReferenceComparer());
-			MergeValues(source, mode, paths, false, released);
+			var stored = new List<BaseObject>();
+			MergeValues(source, mode, paths, false, released, stored);
 			// the objects reached through a clone (a discharge opened through the clone's cards, the case that got a new
 			// record) take their copies' changes
-			if (source.copies == null || paths != null)
-				return;
-			foreach (var pair in source.copies.ToList())
+			if (source.copies != null && paths == null)
 			{
-				if (ReferenceEquals(pair.Value, source) || ReferenceEquals(pair.Key, this))
-					continue;
-				pair.Key.MergeValues(pair.Value, mode, null, true, released);
+				foreach (var pair in source.copies.ToList())
+				{
+					if (ReferenceEquals(pair.Value, source) || ReferenceEquals(pair.Key, this))
+						continue;
+					pair.Key.MergeValues(pair.Value, mode, null, true, released, stored);
+				}
+			}
+			// a new object stored by the merge is among the children that the read lists of its parents hold by its parent link
+			// (the examination that Добавить посещение or Исход stored through its copy, in the case's records that the visit
+			// form read before), joined after all copies are merged: a list taken from a copy that lacked it would drop it
+			foreach (var obj in stored)
+			{
+				foreach (var link in obj.Fields.OfType<ParentField>().Where(f => f.RawValue is BaseObject && !f.Description.IsCalculating))
+				{
+					foreach (var list in ((BaseObject)link.RawValue).Fields.OfType<ChildList>().Where(l => l.WasReaded && !l.Description.IsCalculating &&
+						l.ChildDescription.RelatedAttributeDescription?.Name == link.Name && (l.ChildDescription as PriteTra.Description.Realization.ChildAttributeDescription)?.Condition == null &&
+						obj.IsInheritedFrom(l.ChildDescription.RelatedObjectDescription.Name) && !l.ReadItems.Contains(obj)))
+						list.ReadItems.Add(obj);
+				}
 			}
 		}
 
 		/// <summary>
 		/// MergeFrom of one object; reached: a copy reached through a clone, whose links are taken when they differ
-		/// (a link its dialog set and stored). A new object whose copy its dialog stored is stored, in the read lists of its parents.
+		/// (a link its dialog set and stored). A new object whose copy its dialog stored is stored (and joins stored).
 		/// </summary>
-		private void MergeValues(BaseObject source, MergeOverwriteMode mode, PathsCollection paths, bool reached, HashSet<BaseObject> released)
+		private void MergeValues(BaseObject source, MergeOverwriteMode mode, PathsCollection paths, bool reached, HashSet<BaseObject> released, List<BaseObject> stored)
 		{
 			foreach (Field field in source.Fields)
 			{
@@ -1059,15 +1074,7 @@ namespace PriteTra.Common
 			if (isNew && !source.isNew && ReferenceEquals(source.original, this))
 			{
 				AcceptChanges();
-				// stored, it is among the children that the read lists of its parents hold by its parent link (the examination
-				// that Добавить посещение stored through its copy, in the case's records that the visit form read before)
-				foreach (var link in Fields.OfType<ParentField>().Where(f => f.RawValue is BaseObject && !f.Description.IsCalculating))
-				{
-					foreach (var list in ((BaseObject)link.RawValue).Fields.OfType<ChildList>().Where(l => l.WasReaded && !l.Description.IsCalculating &&
-						l.ChildDescription.RelatedAttributeDescription?.Name == link.Name && (l.ChildDescription as PriteTra.Description.Realization.ChildAttributeDescription)?.Condition == null &&
-						IsInheritedFrom(l.ChildDescription.RelatedObjectDescription.Name) && !l.ReadItems.Contains(this)))
-						list.ReadItems.Add(this);
-				}
+				stored.Add(this);
 			}
 		}
 
