@@ -1003,24 +1003,30 @@ namespace PriteTra.Common
 					pair.Key.MergeValues(pair.Value, mode, null, true, released, stored);
 				}
 			}
-			// a new object stored by the merge is among the children that the read lists of its parents hold by its parent link
-			// (the examination that Добавить посещение or Исход stored through its copy, in the case's records that the visit
-			// form read before), joined after all copies are merged: a list taken from a copy that lacked it would drop it
+			// joined after all copies are merged: a list taken from a copy that lacked the object would drop it
 			foreach (var obj in stored)
+				obj.JoinParentsReadLists();
+		}
+
+		/// <summary>
+		/// Puts this object, stored by a merge, into the read lists of its parents that hold it by its parent link (the
+		/// examination that Добавить посещение or Исход stored through its copy, in the case's records that the visit form
+		/// read before), as read.
+		/// </summary>
+		private void JoinParentsReadLists()
+		{
+			foreach (var link in Fields.OfType<ParentField>().Where(f => f.RawValue is BaseObject && !f.Description.IsCalculating))
 			{
-				foreach (var link in obj.Fields.OfType<ParentField>().Where(f => f.RawValue is BaseObject && !f.Description.IsCalculating))
-				{
-					foreach (var list in ((BaseObject)link.RawValue).Fields.OfType<ChildList>().Where(l => l.WasReaded && !l.Description.IsCalculating &&
-						l.ChildDescription.RelatedAttributeDescription?.Name == link.Name && (l.ChildDescription as PriteTra.Description.Realization.ChildAttributeDescription)?.Condition == null &&
-						obj.IsInheritedFrom(l.ChildDescription.RelatedObjectDescription.Name) && !l.ReadItems.Contains(obj)))
-						list.ReadItems.Add(obj);
-				}
+				foreach (var list in ((BaseObject)link.RawValue).Fields.OfType<ChildList>().Where(l => l.WasReaded && !l.Description.IsCalculating &&
+					l.ChildDescription.RelatedAttributeDescription?.Name == link.Name && (l.ChildDescription as PriteTra.Description.Realization.ChildAttributeDescription)?.Condition == null &&
+					IsInheritedFrom(l.ChildDescription.RelatedObjectDescription.Name) && !l.ReadItems.Contains(this)))
+					list.ReadItems.Add(this);
 			}
 		}
 
 		/// <summary>
 		/// MergeFrom of one object; reached: a copy reached through a clone, whose links are taken when they differ
-		/// (a link its dialog set and stored). A new object whose copy its dialog stored is stored (and joins stored).
+		/// (a link its dialog set and stored). A new object whose copy its dialog stored is stored, and added to stored for MergeFrom to join its parents' read lists.
 		/// </summary>
 		private void MergeValues(BaseObject source, MergeOverwriteMode mode, PathsCollection paths, bool reached, HashSet<BaseObject> released, List<BaseObject> stored)
 		{
