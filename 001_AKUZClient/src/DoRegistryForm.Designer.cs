@@ -993,6 +993,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.toolStrip1);
       this.Controls.Add(this.MainSplitContainer);
       this.FetchMode = PriteTra.UI.FetchMode.None;
+      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
       this.MinimumSize = new System.Drawing.Size(971, 644);
       this.Name = "DoRegistryForm";
       this.Size = new System.Drawing.Size(971, 644);
