@@ -360,6 +360,58 @@ namespace Server.Tests
 			Assert.Equal(1L, server.Scalar("SELECT count(*) FROM akuz.t_entry_ambulance e JOIN akuz.t_event_base v ON v.eventid = e.ambulanceevent JOIN akuz.t_entry_base b ON b.entrybaseid = e.entrybaseid WHERE v.remotedirection = @p0 AND b.resource = @p1 AND b.entrydate = @p2", direction.PrimaryKey, post.PrimaryKey, day));
 		}
 
+		// «Запись на прием к врачу» › «Перезаписать на другое время» moves a booked entry and keeps the ticket it leaves,
+		// free for another patient; «Перезаписать с удалением талона» (DeleteTicket) deletes that ticket (issue 92)
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void AMovedEntryFreesTheTicketItLeavesOrDeletesIt(bool deleteTicket)
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = deleteTicket ? "440006" : "440005");
+			Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, s => { s.LpuMain = lpu; s.LpuMainCode.Value = lpu.Code.Value; });
+			new Process("RefreshLpuSettingsHolder").Run();
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }));
+			var post = Saved<AKUZ.Entities.POST>(a, AKUZ.Entities.POST._Entity, p => { p.Division = division; p.Speciality = Saved<SPECIALITY>(a, SPECIALITY._Entity, s => s.Name.Value = "терапия"); });
+			var day = DateTime.Today.AddDays(7);
+			var tickets = new TICKET[2];
+			Saved<WORK_SCHEDULE>(a, WORK_SCHEDULE._Entity, w =>
+			{
+				w.Resource = post;
+				w.DateBegin.Value = day;
+				var item = (WORK_SCHEDULE_ITEM)w.WorkScheduleItems.AddNewChild();
+				item.WorkDate.Value = day;
+				item.TimeBegin.Value = day.AddHours(9);
+				item.TimeEnd.Value = day.AddHours(10);
+				item.Fields[WORK_SCHEDULE_ITEM.aEntriesCount].Value = 0;
+				item.Fields[WORK_SCHEDULE_ITEM.aTicketCount].Value = 2;
+				for (var n = 0; n < 2; n++)
+				{
+					tickets[n] = (TICKET)a.GetInstance(PRIMARY_TICKET._Entity, true);
+					tickets[n].Category.Value = 1;
+					tickets[n].Number.Value = n + 1;
+					tickets[n].TicketTime.Value = day.AddHours(9 + n * 0.5);
+					item.Tickets.Add(tickets[n]);
+				}
+			});
+			var ambulanceEvent = Saved<AMBULANCE_EVENT>(a, AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { })));
+			// the booking window's double click on a ticket (DoRegistryForm.TicketsListView_ItemActivate)
+			Func<ENTRY_BASE, TICKET, bool, bool> book = (entry, ticket, delete) => PELVETEC.Processes.RegistrationEntryProcess.Run(
+				(RESOURCE)BaseObject.GetInstance(RESOURCE._Entity, post.PrimaryKey), entry, (TICKET)BaseObject.GetInstance(PRIMARY_TICKET._Entity, ticket.PrimaryKey), null, false, null, null, null, delete);
+			var booked = (ENTRY_TO_DOCTOR_INSPECTION)new Apartment().GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, true);
+			booked.AmbulanceEvent = (AMBULANCE_EVENT)booked.Apartment.GetInstance(AMBULANCE_EVENT._Entity, ambulanceEvent.PrimaryKey);
+			booked.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Registry;
+			Assert.True(book(booked, tickets[0], false));
+
+			Assert.True(book(ENTRY_TO_DOCTOR_INSPECTION.GetInstance(booked.PrimaryKey, new Apartment()), tickets[1], deleteTicket));
+
+			const string ticketEntry = "SELECT entrybase FROM akuz.t_ticket WHERE ticketid = @p0";
+			Assert.Equal(booked.PrimaryKey, server.Scalar(ticketEntry, tickets[1].PrimaryKey));
+			Assert.Equal(deleteTicket ? 0L : 1L, server.Scalar("SELECT count(*) FROM akuz.t_ticket WHERE ticketid = @p0", tickets[0].PrimaryKey));
+			if (!deleteTicket)
+				Assert.Equal(DBNull.Value, server.Scalar(ticketEntry, tickets[0].PrimaryKey) ?? DBNull.Value);
+		}
+
 		// «Врач специалист» › DeleteEntryPolyclinicAction (IncludeEventForm.DeleteEntry): the entry's delete removes its
 		// case (a DISEASE_EVENT), which is left without records, from its derived table to the base one
 		[Fact]

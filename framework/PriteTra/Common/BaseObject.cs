@@ -1434,11 +1434,16 @@ namespace PriteTra.Common
 			if (obj.IsModified())
 				saved.Add(obj);
 			// the object of a one-to-one back-link (its settings, say) is stored with its owner, after it; the stored one it
-			// held before is deleted
+			// held before is deleted, or stored freed when another object lists it (a ticket)
 			foreach (var link in obj.Fields.OfType<LinkedObjectField>())
 			{
 				if (link.Dropped != null && !link.Dropped.IsNew)
-					deleted.Add(link.Dropped);
+				{
+					if (!link.FreeDropped())
+						deleted.Add(link.Dropped);
+					else if (seen.Add(link.Dropped))
+						saved.Add(link.Dropped);
+				}
 				var linked = link.RawValue as BaseObject;
 				if (linked != null)
 					CollectChanges(linked, saved, deleted, seen, edited);

@@ -847,17 +847,17 @@ namespace AKUZ.Server
                         }
                     }
 
-                    // Links the ticket and the entry in both directions before the history record
-                    // is filled from them.
-                    ticket.EntryBase = entry;
-                    ticket.EntryBase.Ticket = ticket;
-
                     // This must run before entry.Ticket is replaced below, because afterwards it
                     // would point at the new ticket.
                     if ((oldTicket && entry.Ticket != null) && deleteOldTicket)
                     {
                         save.Add(KernelDeleteProcess.Create(entry.Ticket.GetTheSame()));
                     }
+
+                    // Links the ticket and the entry in both directions before the history record
+                    // is filled from them.
+                    ticket.EntryBase = entry;
+                    ticket.EntryBase.Ticket = ticket;
 
                     entry.Ticket = ticket;
                     // The ticket is the main object of the save process. The other queued steps

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using PriteTra.Description;
 
 namespace PriteTra.Common.Fields
@@ -16,9 +17,31 @@ namespace PriteTra.Common.Fields
 		}
 
 		/// <summary>
-		/// The record the link held before it was replaced or cleared: the owner's save deletes it (once stored).
+		/// The record the link held before it was replaced or cleared: the owner's save deletes it (once stored), or
+		/// stores it freed (FreeDropped).
 		/// </summary>
 		public BaseObject Dropped { get; internal set; }
+
+		/// <summary>
+		/// Frees the dropped record when another object holds it in a child list and the owner holds it in none (a
+		/// ticket in its schedule day's Tickets, dropped by an entry moved to another ticket): its link to the owner is
+		/// cleared, and the owner's save stores it instead of deleting it. False for a record that only the owner holds
+		/// (a reception diagnosis among its event's records) or that no list holds (HOSPITALISATION_ADD_TEMP): the save
+		/// deletes it.
+		/// </summary>
+		internal bool FreeDropped()
+		{
+			var back = ((IChildAttributeDescription)Description).RelatedAttributeDescription;
+			var record = Dropped.Description;
+			var holders = record.Attributes.OfType<IParentAttributeDescription>()
+				.Where(p => p.Name != back?.Name && p.RelatedObjectDescription != null && p.RelatedObjectDescription.Attributes.OfType<IChildAttributeDescription>()
+					.Any(c => c.IsChild && c.RelatedAttributeDescription?.Name == p.Name && record.IsInherited(c.RelatedObjectDescription)))
+				.ToList();
+			if (back == null || holders.Count == 0 || holders.Any(p => Owner.Description.IsInherited(p.RelatedObjectDescription)))
+				return false;
+			Dropped.Fields[back.Name].Value = null;
+			return true;
+		}
 
 		protected override object GetValue()
 		{

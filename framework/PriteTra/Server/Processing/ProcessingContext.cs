@@ -139,10 +139,14 @@ namespace PriteTra.Server.Processing
 			foreach (var obj in Saved.ToArray())
 			{
 				// and a one-to-one record, stored or written here, that a notice then dropped from it (the chart's
-				// HOSPITALISATION_ADD_TEMP) is deleted
+				// HOSPITALISATION_ADD_TEMP) is deleted, or stored freed when another object lists it
 				foreach (var link in System.Linq.Enumerable.OfType<PriteTra.Common.Fields.LinkedObjectField>(obj.Fields))
 				{
-					if (link.Dropped != null && (!link.Dropped.IsNew || Saved.Contains(link.Dropped)))
+					if (link.Dropped == null || link.Dropped.IsNew && !Saved.Contains(link.Dropped))
+						continue;
+					if (link.FreeDropped())
+						AddSaved(link.Dropped);
+					else
 						AddDeleted(link.Dropped);
 				}
 				foreach (var children in System.Linq.Enumerable.OfType<PriteTra.Common.Collections.ChildList>(obj.Fields))
