@@ -403,7 +403,11 @@ namespace Server.Tests
 			booked.EntryPlace.Value = (int)ENTRY_BASE.OperatorEntryPlace.Registry;
 			Assert.True(book(booked, tickets[0], false));
 
-			Assert.True(book(ENTRY_TO_DOCTOR_INSPECTION.GetInstance(booked.PrimaryKey, new Apartment()), tickets[1], deleteTicket));
+			// the entry as the entry form and the schedule day's menu read it for the move (GetEntryRewriteAttributes)
+			var moved = ENTRY_TO_DOCTOR_INSPECTION.GetInstance(booked.PrimaryKey, new Apartment());
+			moved.FetchAttributes = new PathsCollection(ENTRY_BASE.sichEntryPlace) { new Path(ENTRY_BASE.silTicket), new Path(ENTRY_BASE.siaEntryDate) };
+			moved.Fetch();
+			Assert.True(book(moved, tickets[1], deleteTicket));
 
 			const string ticketEntry = "SELECT entrybase FROM akuz.t_ticket WHERE ticketid = @p0";
 			Assert.Equal(booked.PrimaryKey, server.Scalar(ticketEntry, tickets[1].PrimaryKey));

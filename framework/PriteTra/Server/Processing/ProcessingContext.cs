@@ -89,9 +89,12 @@ namespace PriteTra.Server.Processing
 			return Transaction;
 		}
 
-		// each instance once: two copies of one row (equal objects) are two writes
+		// each instance once: two copies of one row (equal objects) are two writes; a stored row that this save deletes
+		// is not updated (the ticket that a move frees and its DeleteTicket deletes)
 		public void AddSaved(BaseObject obj)
 		{
+			if (!obj.IsNew && Deleted.Exists(o => o.EqualsTo(obj)))
+				return;
 			if (!Saved.Exists(o => ReferenceEquals(o, obj)))
 				Saved.Add(obj);
 		}
