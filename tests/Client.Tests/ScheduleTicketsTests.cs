@@ -9,6 +9,7 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.UI;
 using Xunit;
+using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
 namespace Client.Tests
 {
@@ -180,6 +181,61 @@ namespace Client.Tests
 				starter.StopComponents();
 				DataProvider.Current = db.Provider;
 			}
+		}
+
+		// Issue 92 (B92-move): Регистратура › Расписание › a day's double click opens the day's form «График работы»
+		// (WorkScheduleViewForm: OpenFormProcess.OpenModal of the day), whose WorkDateLabel shows a computed value, the path
+		// StepLexem("date", Str(WorkDate, "dd MMM yy")); its reading, on opening and on the refresh after «Перезаписать»,
+		// asked the server for an attribute «date» («Не удалось прочитать данные: The entity AKUZ.WORK_SCHEDULE_ITEM has no
+		// attribute date.»). The label reads the attributes of its expression and shows its value.
+		[Fact]
+		public void TheDaysFormReadsAndShowsItsDate()
+		{
+			var day = new DateTime(2026, 12, 21);
+			var stored = AkuzModuleTests.Saved<WORK_SCHEDULE>(WORK_SCHEDULE._Entity, w =>
+			{
+				w.Resource = (RESOURCE)w.Apartment.GetInstance(POST._Entity, db.Post.PrimaryKey);
+				w.DateBegin.Value = day;
+				var item = (WORK_SCHEDULE_ITEM)w.WorkScheduleItems.AddNewChild();
+				item.WorkDate.Value = day;
+				item.TimeBegin.Value = day.AddHours(9);
+				item.TimeEnd.Value = day.AddHours(12);
+			});
+			DataProvider.Current = db.Provider;
+			LocalConfiguration.CurrentUser = db.User;
+			LocalConfiguration.CurrentPost = db.Post;
+			var shown = new List<string>();
+			try
+			{
+				using (var window = new AkuzModuleTests.TestMainForm("RegistryManagerClientModule"))
+				{
+					window.Show();
+					AkuzModuleTests.WhenModal(d => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"), dialog =>
+					{
+						var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.WorkScheduleItemForm>().Single();
+						var label = form.Controls.Find("WorkDateLabel", true).Single();
+						shown.Add(label.Text);
+						try
+						{
+							form.DoRefresh();
+						}
+						catch (Exception e)
+						{
+							shown.Add(e.Message);
+						}
+						shown.Add(label.Text);
+					});
+					var listed = new Apartment().GetInstance(WORK_SCHEDULE._Entity, stored.PrimaryKey);
+					PriteTra.Processes.UI.OpenFormProcess.OpenModal(((WORK_SCHEDULE)listed).WorkScheduleItems[0].Clone());
+					Assert.Empty(window.Watch.Messages);
+				}
+			}
+			finally
+			{
+				LocalConfiguration.CurrentPost = null;
+				LocalConfiguration.CurrentUser = null;
+			}
+			Assert.Equal(new[] { day.ToString("dd MMM yy"), day.ToString("dd MMM yy") }, shown);
 		}
 
 		private sealed class CountingProvider : IDataProvider

@@ -157,7 +157,10 @@ namespace PriteTra.UI.Common
 			return null;
 		}
 
-		/// <summary>Adds DataPath and the connected controls' paths below it (at the root without a path or with CurrentObject).</summary>
+		/// <summary>
+		/// Adds DataPath and the connected controls' paths below it (at the root without a path or with CurrentObject); of a
+		/// path of one StepLexem, a value computed on the object (as a list's column), the paths its expression reads.
+		/// </summary>
 		public void CollectRequiredAttributes(PathsCollection paths)
 		{
 			var own = new Path();
@@ -169,7 +172,10 @@ namespace PriteTra.UI.Common
 						own.Add(step);
 				}
 			}
-			var below = own.Count == 0 ? paths : paths.GetCollection(own);
+			var computed = own.Count == 1 ? own[0] as StepLexem : null;
+			if (computed != null)
+				paths.Add(LexemProcessor.GetRequiredAttributes(computed.Lexem));
+			var below = own.Count == 0 || computed != null ? paths : paths.GetCollection(own);
 			foreach (var control in connected)
 			{
 				var required = control as IRequiredAttributes;
