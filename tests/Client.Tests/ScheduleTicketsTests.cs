@@ -238,6 +238,73 @@ namespace Client.Tests
 			Assert.Equal(new[] { day.ToString("dd MMM yy"), day.ToString("dd MMM yy") }, shown);
 		}
 
+		// Issue 92 (B92-dayform): the day's form holds a copy of the day (OpenModal of its Clone); «Перезаписать» moves the
+		// ticket's entry on the server, then DoRefresh reads the day again: the list shows the entry on the ticket it now has.
+		[Fact]
+		public void TheDaysFormShowsAMovedEntryAfterItsRefresh()
+		{
+			var day = new DateTime(2026, 12, 22);
+			var entry = AkuzModuleTests.Saved<ENTRY_TO_DOCTOR_INSPECTION>(ENTRY_TO_DOCTOR_INSPECTION._Entity, e => { e.Resource = (RESOURCE)e.Apartment.GetInstance(POST._Entity, db.Post.PrimaryKey); e.EntryDate.Value = day; });
+			var stored = AkuzModuleTests.Saved<WORK_SCHEDULE>(WORK_SCHEDULE._Entity, w =>
+			{
+				w.Resource = (RESOURCE)w.Apartment.GetInstance(POST._Entity, db.Post.PrimaryKey);
+				w.DateBegin.Value = day;
+				var item = (WORK_SCHEDULE_ITEM)w.WorkScheduleItems.AddNewChild();
+				item.WorkDate.Value = day;
+				item.TimeBegin.Value = day.AddHours(9);
+				item.TimeEnd.Value = day.AddHours(12);
+				for (var n = 1; n <= 2; n++)
+				{
+					var ticket = (TICKET)w.Apartment.GetInstance(PRIMARY_TICKET._Entity, true);
+					ticket.Category.Value = 1;
+					ticket.Number.Value = n;
+					ticket.TicketTime.Value = day.AddHours(8 + n);
+					if (n == 1)
+						ticket.EntryBase = (ENTRY_BASE)w.Apartment.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, entry.PrimaryKey);
+					item.Tickets.Add(ticket);
+				}
+			});
+			var keys = ((WORK_SCHEDULE_ITEM)stored.WorkScheduleItems[0]).Tickets.Select(t => t.PrimaryKey).ToArray();
+			DataProvider.Current = db.Provider;
+			LocalConfiguration.CurrentUser = db.User;
+			LocalConfiguration.CurrentPost = db.Post;
+			var shown = new List<string>();
+			try
+			{
+				using (var window = new AkuzModuleTests.TestMainForm("RegistryManagerClientModule"))
+				{
+					window.Show();
+					AkuzModuleTests.WhenModal(d => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"), dialog =>
+					{
+						var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.WorkScheduleItemForm>().Single();
+						var list = (VCLibListView)form.Controls.Find("ticketListView", true).Single();
+						Func<string> rows = () => string.Join(" | ", list.Items.Cast<ListViewItem>().OrderBy(i => ((TICKET)i.Tag).Number.Value)
+							.Select(i => ((TICKET)i.Tag).Number.Value + ":" + (((TICKET)i.Tag).EntryBase == null ? "-" : "entry") + ":" + i.SubItems[5].Text));
+						shown.Add(rows());
+						// the move as the server stores it (RegistrationEntryProcess): the old ticket freed, the new one booked
+						var a = new Apartment();
+						var moved = keys.Select(k => (TICKET)a.GetInstance(PRIMARY_TICKET._Entity, k)).ToArray();
+						moved[0].EntryBase = null;
+						moved[1].EntryBase = (ENTRY_BASE)a.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, entry.PrimaryKey);
+						db.Provider.Save(moved, new BaseObject[0]);
+						form.DoRefresh();
+						shown.Add(rows());
+					});
+					var listed = new Apartment().GetInstance(WORK_SCHEDULE._Entity, stored.PrimaryKey);
+					PriteTra.Processes.UI.OpenFormProcess.OpenModal(((WORK_SCHEDULE)listed).WorkScheduleItems[0].Clone());
+					Assert.Empty(window.Watch.Messages);
+				}
+			}
+			finally
+			{
+				LocalConfiguration.CurrentPost = null;
+				LocalConfiguration.CurrentUser = null;
+			}
+			var name = shown[0].Split(new[] { " | " }, StringSplitOptions.None)[0].Substring("1:entry:".Length);
+			Assert.NotEqual("", name);
+			Assert.Equal(new[] { "1:entry:" + name + " | 2:-:", "1:-: | 2:entry:" + name }, shown);
+		}
+
 		private sealed class CountingProvider : IDataProvider
 		{
 			public IDataProvider Inner;

@@ -947,6 +947,23 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// In a copy whose list was read again (ChildList.Load): the copy already made of obj takes obj's values and links read
+		/// anew, in the fields edited in neither (a re-read replaces unedited values and links; edited ones stay).
+		/// </summary>
+		internal void TakeReread(BaseObject obj)
+		{
+			BaseObject copy;
+			if (copies == null || obj == null || obj.copies == copies || !copies.TryGetValue(obj, out copy))
+				return;
+			foreach (Field field in obj.Fields)
+			{
+				var target = (Field)copy.Fields[field.Name];
+				if (field.WasReaded && !field.WasEdited && !target.WasEdited && !(field is ChildList) && !field.Description.IsLink && !field.Description.IsCalculating)
+					target.Load(field is ObjectField ? field.RawValue ?? ((ObjectField)field).Key : field.RawValue);
+			}
+		}
+
+		/// <summary>
 		/// The object that stands here for one reached through the copy source: the original of one of its Clone's copies,
 		/// else the object itself (one the dialog made), whose links to that Clone's copies are turned to the originals.
 		/// </summary>

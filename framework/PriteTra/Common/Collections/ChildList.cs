@@ -271,7 +271,11 @@ namespace PriteTra.Common.Collections
 		/// </summary>
 		public void Load(IEnumerable<BaseObject> loaded)
 		{
+			var reread = WasReaded && Owner.IsCopy;
 			LoadItems(loaded);
+			// a copy's list read again: its children's copies made before take what was read anew
+			if (reread)
+				items.ForEach(Owner.TakeReread);
 			var back = ChildDescription.RelatedAttributeDescription;
 			if (back != null)
 			{
