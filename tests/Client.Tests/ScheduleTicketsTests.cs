@@ -192,49 +192,22 @@ namespace Client.Tests
 		public void TheDaysFormReadsAndShowsItsDate()
 		{
 			var day = new DateTime(2026, 12, 21);
-			var stored = AkuzModuleTests.Saved<WORK_SCHEDULE>(WORK_SCHEDULE._Entity, w =>
-			{
-				w.Resource = (RESOURCE)w.Apartment.GetInstance(POST._Entity, db.Post.PrimaryKey);
-				w.DateBegin.Value = day;
-				var item = (WORK_SCHEDULE_ITEM)w.WorkScheduleItems.AddNewChild();
-				item.WorkDate.Value = day;
-				item.TimeBegin.Value = day.AddHours(9);
-				item.TimeEnd.Value = day.AddHours(12);
-			});
-			DataProvider.Current = db.Provider;
-			LocalConfiguration.CurrentUser = db.User;
-			LocalConfiguration.CurrentPost = db.Post;
+			var stored = StoredDay(day, item => { });
 			var shown = new List<string>();
-			try
+			InTheDaysForm(stored, form =>
 			{
-				using (var window = new AkuzModuleTests.TestMainForm("RegistryManagerClientModule"))
+				var label = form.Controls.Find("WorkDateLabel", true).Single();
+				shown.Add(label.Text);
+				try
 				{
-					window.Show();
-					AkuzModuleTests.WhenModal(d => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"), dialog =>
-					{
-						var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.WorkScheduleItemForm>().Single();
-						var label = form.Controls.Find("WorkDateLabel", true).Single();
-						shown.Add(label.Text);
-						try
-						{
-							form.DoRefresh();
-						}
-						catch (Exception e)
-						{
-							shown.Add(e.Message);
-						}
-						shown.Add(label.Text);
-					});
-					var listed = new Apartment().GetInstance(WORK_SCHEDULE._Entity, stored.PrimaryKey);
-					PriteTra.Processes.UI.OpenFormProcess.OpenModal(((WORK_SCHEDULE)listed).WorkScheduleItems[0].Clone());
-					Assert.Empty(window.Watch.Messages);
+					form.DoRefresh();
 				}
-			}
-			finally
-			{
-				LocalConfiguration.CurrentPost = null;
-				LocalConfiguration.CurrentUser = null;
-			}
+				catch (Exception e)
+				{
+					shown.Add(e.Message);
+				}
+				shown.Add(label.Text);
+			});
 			Assert.Equal(new[] { day.ToString("dd MMM yy"), day.ToString("dd MMM yy") }, shown);
 		}
 
@@ -245,7 +218,45 @@ namespace Client.Tests
 		{
 			var day = new DateTime(2026, 12, 22);
 			var entry = AkuzModuleTests.Saved<ENTRY_TO_DOCTOR_INSPECTION>(ENTRY_TO_DOCTOR_INSPECTION._Entity, e => { e.Resource = (RESOURCE)e.Apartment.GetInstance(POST._Entity, db.Post.PrimaryKey); e.EntryDate.Value = day; });
-			var stored = AkuzModuleTests.Saved<WORK_SCHEDULE>(WORK_SCHEDULE._Entity, w =>
+			var stored = StoredDay(day, item =>
+			{
+				for (var n = 1; n <= 2; n++)
+				{
+					var ticket = (TICKET)item.Apartment.GetInstance(PRIMARY_TICKET._Entity, true);
+					ticket.Category.Value = 1;
+					ticket.Number.Value = n;
+					ticket.TicketTime.Value = day.AddHours(8 + n);
+					if (n == 1)
+						ticket.EntryBase = (ENTRY_BASE)item.Apartment.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, entry.PrimaryKey);
+					item.Tickets.Add(ticket);
+				}
+			});
+			var keys = ((WORK_SCHEDULE_ITEM)stored.WorkScheduleItems[0]).Tickets.Select(t => t.PrimaryKey).ToArray();
+			var shown = new List<string>();
+			InTheDaysForm(stored, form =>
+			{
+				var list = (VCLibListView)form.Controls.Find("ticketListView", true).Single();
+				Func<string> rows = () => string.Join(" | ", list.Items.Cast<ListViewItem>().OrderBy(i => ((TICKET)i.Tag).Number.Value)
+					.Select(i => ((TICKET)i.Tag).Number.Value + ":" + (((TICKET)i.Tag).EntryBase == null ? "-" : "entry") + ":" + i.SubItems[5].Text));
+				shown.Add(rows());
+				// the move as the server stores it (RegistrationEntryProcess): the old ticket freed, the new one booked
+				var a = new Apartment();
+				var moved = keys.Select(k => (TICKET)a.GetInstance(PRIMARY_TICKET._Entity, k)).ToArray();
+				moved[0].EntryBase = null;
+				moved[1].EntryBase = (ENTRY_BASE)a.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, entry.PrimaryKey);
+				db.Provider.Save(moved, new BaseObject[0]);
+				form.DoRefresh();
+				shown.Add(rows());
+			});
+			var name = shown[0].Split(new[] { " | " }, StringSplitOptions.None)[0].Substring("1:entry:".Length);
+			Assert.NotEqual("", name);
+			Assert.Equal(new[] { "1:entry:" + name + " | 2:-:", "1:-: | 2:entry:" + name }, shown);
+		}
+
+		/// <summary>A stored week of db.Post with one day of the date (09:00–12:00), filled further by fill.</summary>
+		private WORK_SCHEDULE StoredDay(DateTime day, Action<WORK_SCHEDULE_ITEM> fill)
+		{
+			return AkuzModuleTests.Saved<WORK_SCHEDULE>(WORK_SCHEDULE._Entity, w =>
 			{
 				w.Resource = (RESOURCE)w.Apartment.GetInstance(POST._Entity, db.Post.PrimaryKey);
 				w.DateBegin.Value = day;
@@ -253,43 +264,26 @@ namespace Client.Tests
 				item.WorkDate.Value = day;
 				item.TimeBegin.Value = day.AddHours(9);
 				item.TimeEnd.Value = day.AddHours(12);
-				for (var n = 1; n <= 2; n++)
-				{
-					var ticket = (TICKET)w.Apartment.GetInstance(PRIMARY_TICKET._Entity, true);
-					ticket.Category.Value = 1;
-					ticket.Number.Value = n;
-					ticket.TicketTime.Value = day.AddHours(8 + n);
-					if (n == 1)
-						ticket.EntryBase = (ENTRY_BASE)w.Apartment.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, entry.PrimaryKey);
-					item.Tickets.Add(ticket);
-				}
+				fill(item);
 			});
-			var keys = ((WORK_SCHEDULE_ITEM)stored.WorkScheduleItems[0]).Tickets.Select(t => t.PrimaryKey).ToArray();
+		}
+
+		/// <summary>
+		/// Opens the stored day's form as the schedule list opens it (OpenModal of the listed day's copy) in a main window
+		/// with RegistryManagerClientModule, runs inForm in it, and checks that no message box appeared.
+		/// </summary>
+		private void InTheDaysForm(WORK_SCHEDULE stored, Action<AKUZ.Client.WorkScheduleItemForm> inForm)
+		{
 			DataProvider.Current = db.Provider;
 			LocalConfiguration.CurrentUser = db.User;
 			LocalConfiguration.CurrentPost = db.Post;
-			var shown = new List<string>();
 			try
 			{
 				using (var window = new AkuzModuleTests.TestMainForm("RegistryManagerClientModule"))
 				{
 					window.Show();
-					AkuzModuleTests.WhenModal(d => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"), dialog =>
-					{
-						var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.WorkScheduleItemForm>().Single();
-						var list = (VCLibListView)form.Controls.Find("ticketListView", true).Single();
-						Func<string> rows = () => string.Join(" | ", list.Items.Cast<ListViewItem>().OrderBy(i => ((TICKET)i.Tag).Number.Value)
-							.Select(i => ((TICKET)i.Tag).Number.Value + ":" + (((TICKET)i.Tag).EntryBase == null ? "-" : "entry") + ":" + i.SubItems[5].Text));
-						shown.Add(rows());
-						// the move as the server stores it (RegistrationEntryProcess): the old ticket freed, the new one booked
-						var a = new Apartment();
-						var moved = keys.Select(k => (TICKET)a.GetInstance(PRIMARY_TICKET._Entity, k)).ToArray();
-						moved[0].EntryBase = null;
-						moved[1].EntryBase = (ENTRY_BASE)a.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, entry.PrimaryKey);
-						db.Provider.Save(moved, new BaseObject[0]);
-						form.DoRefresh();
-						shown.Add(rows());
-					});
+					AkuzModuleTests.WhenModal(d => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"),
+						dialog => inForm(dialog.Controls[0].Controls.OfType<AKUZ.Client.WorkScheduleItemForm>().Single()));
 					var listed = new Apartment().GetInstance(WORK_SCHEDULE._Entity, stored.PrimaryKey);
 					PriteTra.Processes.UI.OpenFormProcess.OpenModal(((WORK_SCHEDULE)listed).WorkScheduleItems[0].Clone());
 					Assert.Empty(window.Watch.Messages);
@@ -300,9 +294,6 @@ namespace Client.Tests
 				LocalConfiguration.CurrentPost = null;
 				LocalConfiguration.CurrentUser = null;
 			}
-			var name = shown[0].Split(new[] { " | " }, StringSplitOptions.None)[0].Substring("1:entry:".Length);
-			Assert.NotEqual("", name);
-			Assert.Equal(new[] { "1:entry:" + name + " | 2:-:", "1:-: | 2:entry:" + name }, shown);
 		}
 
 		private sealed class CountingProvider : IDataProvider

@@ -32,12 +32,14 @@ namespace PriteTra.Common.Fields
 		internal bool FreeDropped()
 		{
 			var back = ((IChildAttributeDescription)Description).RelatedAttributeDescription;
+			if (back == null)
+				return false;
 			var record = Dropped.Description;
 			var holders = record.Attributes.OfType<IParentAttributeDescription>()
-				.Where(p => p.Name != back?.Name && p.RelatedObjectDescription != null && p.RelatedObjectDescription.Attributes.OfType<IChildAttributeDescription>()
+				.Where(p => p.Name != back.Name && p.RelatedObjectDescription != null && p.RelatedObjectDescription.Attributes.OfType<IChildAttributeDescription>()
 					.Any(c => c.IsChild && c.RelatedAttributeDescription?.Name == p.Name && record.IsInherited(c.RelatedObjectDescription)))
 				.ToList();
-			if (back == null || holders.Count == 0 || holders.Any(p => Owner.Description.IsInherited(p.RelatedObjectDescription)))
+			if (holders.Count == 0 || holders.Any(p => Owner.Description.IsInherited(p.RelatedObjectDescription)))
 				return false;
 			Dropped.Fields[back.Name].Value = null;
 			return true;
