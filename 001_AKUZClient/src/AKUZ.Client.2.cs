@@ -278,6 +278,8 @@ namespace AKUZ.Client
             if (running != true)
             {
                 running = true;
+                try
+                {
 
                 // Closes the previous archive window so one module keeps only one. The hospital
                 // module is checked before the polyclinic one.
@@ -330,8 +332,11 @@ namespace AKUZ.Client
                 {
                     PolyclinicARMsClientModule.Instance.archiveForm = formA;
                 }
-
-                running = false;
+                }
+                finally
+                {
+                    running = false;
+                }
             }
         }
         
