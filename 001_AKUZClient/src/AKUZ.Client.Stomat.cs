@@ -239,7 +239,7 @@ namespace AKUZ.Client
             // This fetches the research, the template and its codes in one pass, so the loop below
             // can read them.
             route.Fetch(false);
-            if (route.Research != null && route.Research.AnalysisMedicalServiceLink != null)
+            if (route.Research != null && route.Research.AnalysisMedicalServiceLink != null && route.Research.AnalysisMedicalServiceLink.AnalysisTemplate != null)
             {
                 string rlisCode = null;
                 foreach (BaseObject b in route.Research.AnalysisMedicalServiceLink.AnalysisTemplate.AnalysisCodess)

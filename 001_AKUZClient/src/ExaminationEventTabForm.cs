@@ -2345,7 +2345,7 @@ namespace AKUZ.Client
                         isAllow = true;
                         break;
                     }
-                    else if (AKUZ.Entities.LocalConfiguration.LpuSettings.Region == 11 && route.Research != null && route.Research.AnalysisMedicalServiceLink != null)
+                    else if (AKUZ.Entities.LocalConfiguration.LpuSettings.Region == 11 && route.Research != null && route.Research.AnalysisMedicalServiceLink != null && route.Research.AnalysisMedicalServiceLink.AnalysisTemplate != null)
                     {
                         string analysisType = null;
                         foreach (var l in route.Research.AnalysisMedicalServiceLink.AnalysisTemplate.AnalysisCodess)

@@ -177,7 +177,7 @@ namespace AKUZ.Client
                 // analysis template has a code in the "rlis" system that parses as an integer.
                 if (LocalConfiguration.LpuSettings.Region == 11 && this.RouteToDiagnostics.Research != null)
                 {
-                    if (this.RouteToDiagnostics.Research.AnalysisMedicalServiceLink != null)
+                    if (this.RouteToDiagnostics.Research.AnalysisMedicalServiceLink != null && this.RouteToDiagnostics.Research.AnalysisMedicalServiceLink.AnalysisTemplate != null)
                     {
                         string code = null;
                         foreach (BaseObject bo in this.RouteToDiagnostics.Research.AnalysisMedicalServiceLink.AnalysisTemplate.AnalysisCodess)
