@@ -342,7 +342,7 @@ namespace AKUZ.Messaging
             }
 
             // An empty hint clears the tooltip when the pointer is not over a row.
-            ListBoxToolTip.SetToolTip(this, hint);
+            ListBoxToolTip.SetToolTip(TasksList, hint);
         }
 
         /// <summary>
