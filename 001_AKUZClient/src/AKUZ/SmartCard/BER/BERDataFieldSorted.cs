@@ -128,13 +128,14 @@ namespace AKUZ.SmartCard.BER
 		public BERObject Pack()
 		{
 			object val = (this.propertyInfo != null) ? this.propertyInfo.GetValue(this.instance, null) : ((this.fieldInfo != null) ? this.fieldInfo.GetValue(this.instance) : null);
-			if (this.Rule != null)
+			BERDataFieldSpecialEncdoingRuleAttribute rule = this.Rule;
+			if (rule != null)
 			{
 				// The rule is handed the owning object before packing so it can consult sibling
 				// members.
-				this.Rule.Instance = this.instance;
+				rule.Instance = this.instance;
 			}
-			return this.Attribute.Pack(val, this.Rule);
+			return this.Attribute.Pack(val, rule);
 		}
 
 		public BERObject Unpack(CByte data, ref int index)
