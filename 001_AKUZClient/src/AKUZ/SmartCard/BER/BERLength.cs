@@ -41,6 +41,7 @@ namespace AKUZ.SmartCard.BER
 					{
 						(byte)value
 					};
+					this.byteCount = 1;
 					this.length = value;
 					return;
 				}
@@ -121,7 +122,7 @@ namespace AKUZ.SmartCard.BER
 						this.length = 0;
 						// Indefinite form (0x80): scans for two consecutive zero bytes; the stored
 						// length adds 3 to the count of bytes before them.
-						while (data[index + this.length + 1] != 0 && data[index + this.length + 2] != 0)
+						while (data[index + this.length + 1] != 0 || data[index + this.length + 2] != 0)
 						{
 							this.length++;
 						}
@@ -137,6 +138,12 @@ namespace AKUZ.SmartCard.BER
 			{
 				this.length = (int)data[index];
 			}
+			byte[] lengthBytes = new byte[this.LengthByteCount];
+			for (int i = 0; i < lengthBytes.Length; i++)
+			{
+				lengthBytes[i] = data[index + i];
+			}
+			this.rawValue = new CByte(lengthBytes);
 			index += this.LengthByteCount;
 		}
 
