@@ -84,7 +84,7 @@ namespace AKUZ.SmartCard.BER
 					int num2 = 0;
 					for (int i = cByte.Length - 1; i > 0; i--)
 					{
-						cByte[i] = (byte)BinaryOperations.GetBitRange(value, num2, num2 + 7);
+						cByte[i] = (byte)BinaryOperations.GetBitRange(value, num2, num2 + 6);
 						num2 += 7;
 						if (i < cByte.Length - 1)
 						{
@@ -99,7 +99,7 @@ namespace AKUZ.SmartCard.BER
 					this.Type = type;
 					return;
 				}
-				this.RawValue[0] = BinaryOperations.SetBitRange((byte)value, 0, 4, value);
+				this.RawValue = new byte[] { BinaryOperations.SetBitRange((byte)value, 0, 4, value) };
 				this.IsConstructed = isConstructed;
 				this.Type = type;
 			}
@@ -128,16 +128,16 @@ namespace AKUZ.SmartCard.BER
 					result = (ulong)((long)(this.RawValue[0] << 24 | this.RawValue[1] << 16 | this.RawValue[2] << 8 | this.RawValue[3]));
 					break;
 				case 5:
-					result = (ulong)((long)(this.RawValue[0] | (int)this.RawValue[1] << 24 | (int)this.RawValue[2] << 16 | (int)this.RawValue[3] << 8 | (int)this.RawValue[4]));
+					result = (ulong)this.RawValue[0] << 32 | (ulong)this.RawValue[1] << 24 | (ulong)this.RawValue[2] << 16 | (ulong)this.RawValue[3] << 8 | (ulong)this.RawValue[4];
 					break;
 				case 6:
-					result = (ulong)((long)((int)this.RawValue[0] << 8 | (int)this.RawValue[1] | (int)this.RawValue[2] << 24 | (int)this.RawValue[3] << 16 | (int)this.RawValue[4] << 8 | (int)this.RawValue[5]));
+					result = (ulong)this.RawValue[0] << 40 | (ulong)this.RawValue[1] << 32 | (ulong)this.RawValue[2] << 24 | (ulong)this.RawValue[3] << 16 | (ulong)this.RawValue[4] << 8 | (ulong)this.RawValue[5];
 					break;
 				case 7:
-					result = (ulong)((long)((int)this.RawValue[0] << 16 | (int)this.RawValue[1] << 8 | (int)this.RawValue[2] | (int)this.RawValue[3] << 24 | (int)this.RawValue[4] << 16 | (int)this.RawValue[5] << 8 | (int)this.RawValue[6]));
+					result = (ulong)this.RawValue[0] << 48 | (ulong)this.RawValue[1] << 40 | (ulong)this.RawValue[2] << 32 | (ulong)this.RawValue[3] << 24 | (ulong)this.RawValue[4] << 16 | (ulong)this.RawValue[5] << 8 | (ulong)this.RawValue[6];
 					break;
 				case 8:
-					result = (ulong)((long)((int)this.RawValue[0] << 24 | (int)this.RawValue[1] << 16 | (int)this.RawValue[2] << 8 | (int)this.RawValue[3] | (int)this.RawValue[4] << 24 | (int)this.RawValue[5] << 16 | (int)this.RawValue[6] << 8 | (int)this.RawValue[7]));
+					result = (ulong)this.RawValue[0] << 56 | (ulong)this.RawValue[1] << 48 | (ulong)this.RawValue[2] << 40 | (ulong)this.RawValue[3] << 32 | (ulong)this.RawValue[4] << 24 | (ulong)this.RawValue[5] << 16 | (ulong)this.RawValue[6] << 8 | (ulong)this.RawValue[7];
 					break;
 				default:
 					throw new Exception("Не установлены сырые данные BER заголовка");
