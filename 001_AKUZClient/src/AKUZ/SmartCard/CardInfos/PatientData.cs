@@ -105,13 +105,13 @@ namespace AKUZ.SmartCard.CardInfos
         /// Данные о документе застрахованного т.е. паспорт, Свид о рождении (опционально)
         /// </summary>
         [BERDataFieldConstructed(0x7f, IsRequired = false, Type = BERTagType.Application, FieldIndex = 0)]
-        [XmlIgnore]
+        [XmlElement]
         public DocData Data { get; set; }
     }
 
     /// <summary>
     /// This class carries no BERDataRoot attribute because it is only read as the constructed 0x7f
-    /// field inside PatientDoc. PatientDoc marks Data as XmlIgnore, so none of these XmlElement
+    /// field inside PatientDoc. PatientDoc marks Data as XmlElement, so these XmlElement
     /// attributes take effect when a PatientDoc is serialized.
     /// </summary>
     public class DocData
