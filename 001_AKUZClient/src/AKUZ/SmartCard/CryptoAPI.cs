@@ -549,6 +549,7 @@ namespace AKUZ.SmartCard
 
                 if (signerInfoListHandle != IntPtr.Zero)
                 {
+                    Marshal.DestroyStructure(signerInfoListHandle, typeof(Types.CMSG_SIGNER_ENCODE_INFO));
                     Marshal.FreeHGlobal(signerInfoListHandle);
                 }
 
@@ -584,6 +585,7 @@ namespace AKUZ.SmartCard
 
                 if (signerInfoListHandle != IntPtr.Zero)
                 {
+                    Marshal.DestroyStructure(signerInfoListHandle, typeof(Types.CMSG_SIGNER_ENCODE_INFO));
                     Marshal.FreeHGlobal(signerInfoListHandle);
                 }
 
@@ -616,6 +618,7 @@ namespace AKUZ.SmartCard
 
                 if (signerInfoListHandle != IntPtr.Zero)
                 {
+                    Marshal.DestroyStructure(signerInfoListHandle, typeof(Types.CMSG_SIGNER_ENCODE_INFO));
                     Marshal.FreeHGlobal(signerInfoListHandle);
                 }
 
@@ -648,6 +651,7 @@ namespace AKUZ.SmartCard
 
             if (signerInfoListHandle != IntPtr.Zero)
             {
+                Marshal.DestroyStructure(signerInfoListHandle, typeof(Types.CMSG_SIGNER_ENCODE_INFO));
                 Marshal.FreeHGlobal(signerInfoListHandle);
             }
 
@@ -671,6 +675,7 @@ namespace AKUZ.SmartCard
                 throw CryptoAPIException.GetLastWin32Error();
             }
 
+            Array.Resize(ref encodedCMSToArray, (int)cmsLength);
             return encodedCMSToArray;
         }
 
@@ -853,7 +858,17 @@ namespace AKUZ.SmartCard
             // Проверка цепочки сертификата
             if (verifyChain)
             {
-                VerifyCertificateChain(pCertContext, revocation, mode, verificationFlags);
+                try
+                {
+                    VerifyCertificateChain(pCertContext, revocation, mode, verificationFlags);
+                }
+                catch
+                {
+                    CryptMsgClose(pCryptMsg);
+                    CertFreeCertificateContext(pCertContext);
+                    CertCloseStore(pCertStore, CERT_CLOSE_STORE_FORCE_FLAG);
+                    throw;
+                }
             }
             // Проверяем подпись присоединенного CMS сообщения
             if (!CryptMsgControl(pCryptMsg, Types.MessageControlType.NONE, Types.MessageControlType.CMSG_CTRL_VERIFY_SIGNATURE, certificate.pCertInfo))
@@ -865,7 +880,7 @@ namespace AKUZ.SmartCard
                     CryptMsgClose(pCryptMsg);
                 }
 
-                if ((!verifyChain) && (pCertContext != IntPtr.Zero))
+                if (pCertContext != IntPtr.Zero)
                 {
                     CertFreeCertificateContext(pCertContext);
                 }
@@ -886,7 +901,7 @@ namespace AKUZ.SmartCard
                     CryptMsgClose(pCryptMsg);
                 }
 
-                if ((!verifyChain) && (pCertContext != IntPtr.Zero))
+                if (pCertContext != IntPtr.Zero)
                 {
                     CertFreeCertificateContext(pCertContext);
                 }
@@ -906,7 +921,7 @@ namespace AKUZ.SmartCard
                 CryptMsgClose(pCryptMsg);
             }
 
-            if ((!verifyChain) && (pCertContext != IntPtr.Zero))
+            if (pCertContext != IntPtr.Zero)
             {
                 CertFreeCertificateContext(pCertContext);
             }
@@ -1026,6 +1041,9 @@ namespace AKUZ.SmartCard
                 CryptMsgClose(pCryptMsg);
             }
 
+            CertFreeCertificateContext(pCertContext);
+            CertCloseStore(pCertStore, 0);
+
             return certificate;
         }
 
@@ -1139,16 +1157,20 @@ namespace AKUZ.SmartCard
                 .GetCertInfo().GetSubjectPublicKeyInfoPointer();
 
             IntPtr publicKey = IntPtr.Zero;
-            CryptImportPublicKeyInfo(cryptoContextHandle, Types.CryptEncodingType.PKCS_7_ASN_ENCODING | Types.CryptEncodingType.X509_ASN_ENCODING,
-                certificatePublicKeyInfo, ref publicKey);
+            CryptoAPIException importException = null;
+            if (!CryptImportPublicKeyInfo(cryptoContextHandle, Types.CryptEncodingType.PKCS_7_ASN_ENCODING | Types.CryptEncodingType.X509_ASN_ENCODING,
+                certificatePublicKeyInfo, ref publicKey))
+            {
+                importException = CryptoAPIException.GetLastWin32Error();
+            }
 
             Marshal.FreeHGlobal(certificatePublicKeyInfo);
 
             CertFreeCertificateContext(certificateHandle);
 
-            if (certificateHandle == IntPtr.Zero)
+            if (importException != null)
             {
-                CryptoAPIException exception = CryptoAPIException.GetLastWin32Error();
+                CryptoAPIException exception = importException;
 
                 if (publicKey != IntPtr.Zero)
                 {
@@ -1284,16 +1306,20 @@ namespace AKUZ.SmartCard
                 .GetCertInfo().GetSubjectPublicKeyInfoPointer();
 
             IntPtr publicKey = IntPtr.Zero;
-            CryptImportPublicKeyInfo(cryptoContextHandle, Types.CryptEncodingType.PKCS_7_ASN_ENCODING | Types.CryptEncodingType.X509_ASN_ENCODING,
-                certificatePublicKeyInfo, ref publicKey);
+            CryptoAPIException importException = null;
+            if (!CryptImportPublicKeyInfo(cryptoContextHandle, Types.CryptEncodingType.PKCS_7_ASN_ENCODING | Types.CryptEncodingType.X509_ASN_ENCODING,
+                certificatePublicKeyInfo, ref publicKey))
+            {
+                importException = CryptoAPIException.GetLastWin32Error();
+            }
 
             Marshal.FreeHGlobal(certificatePublicKeyInfo);
 
             CertFreeCertificateContext(certificateHandle);
 
-            if (certificateHandle == IntPtr.Zero)
+            if (importException != null)
             {
-                CryptoAPIException exception = CryptoAPIException.GetLastWin32Error();
+                CryptoAPIException exception = importException;
 
                 if (publicKey != IntPtr.Zero)
                 {
