@@ -75,11 +75,13 @@ namespace AKUZ.UserArm
         {
             try
             {
-                Process md = new Process();
-                // There is no path, so the tool is looked up by Windows. If it cannot start, a
-                // message is shown instead of an error.
-                md.StartInfo.FileName = "MSINFO32.EXE";
-                md.Start();
+                using (Process md = new Process())
+                {
+                    // There is no path, so the tool is looked up by Windows. If it cannot start, a
+                    // message is shown instead of an error.
+                    md.StartInfo.FileName = "MSINFO32.EXE";
+                    md.Start();
+                }
             }
             catch
             {
