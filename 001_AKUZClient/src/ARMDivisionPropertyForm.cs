@@ -626,6 +626,7 @@ namespace AKUZ.Client
         private void FreeBedsGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
 
+            if (e.RowIndex < 0) return;
             var date = DateTime.MinValue;
             // Rows can be changed only for dates strictly after today. Today's and earlier rows
             // show the message instead.
@@ -777,6 +778,7 @@ namespace AKUZ.Client
                     FreeBedsGridView[1, i].Value = ((int)FreeBedsGridView[2, i].Value - ((AMOUNT_BED)linkBed.AmountBeds[0]).ReserveBed.Value) > 0 ? ((int)FreeBedsGridView[2, i].Value - ((AMOUNT_BED)linkBed.AmountBeds[0]).ReserveBed.Value) : 0;
                     fbi = GetFBIAtDate(DateTime.Parse((string)FreeBedsGridView[0, i].Value));
                     fbi.Amount.Value = (int)FreeBedsGridView[1, i].Value;
+                    SetDirty();
                 }
             }
         }
@@ -1013,7 +1015,9 @@ namespace AKUZ.Client
                 p.BedParameters.HospitalisationType.Value = selectBedsCollection.BedSettings.HospitalizationType;
                 p.BedParameters.GenderType.Value = selectBedsCollection.BedSettings.GenderType;
                 p.BedParameters.AgeType.Value = selectBedsCollection.BedSettings.AgeType;
-                p.BedParameters.IsRehab.Value = p.BedParameters.IsOxygen.Value = p.BedParameters.IsCovid.Value = false;
+                p.BedParameters.IsRehab.Value = selectBedsCollection.BedSettings.IsRehab;
+                p.BedParameters.IsOxygen.Value = selectBedsCollection.BedSettings.IsOxygen;
+                p.BedParameters.IsCovid.Value = false;
 
                 // Dictionary.Add throws if the date is already in the group. The calendar form is
                 // given the existing dates.
