@@ -325,7 +325,7 @@ namespace AKUZ.Client
             DISPANSERISATION_INIT initDispansirization = medata.CurrentDispanserisationInit;
             if (initDispansirization != null)
             {
-                medata.DateIn.Value = initDispansirization.PostingDate.Value;
+                medata.CheckUpDateIn.Value = initDispansirization.PostingDate.Value;
                 medata.CheckUpGroup = initDispansirization.CurrentCheckUpGroup;
                 // The status comes from the end record when supervision has ended, and from the
                 // starting status otherwise; both are resolved through the enum holder for the
