@@ -151,6 +151,8 @@ namespace AKUZ.Client
             // The remap table acts only during this draw, so it has to be passed here and not
             // applied to the bitmap afterwards.
             g.DrawImage(image, rect, 0, 0, rect.Width, rect.Height, System.Drawing.GraphicsUnit.Pixel, att);
+            att.Dispose();
+            g.Dispose();
             return bmp;
         }
 
