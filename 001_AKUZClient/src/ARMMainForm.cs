@@ -93,8 +93,9 @@ namespace AKUZ.Client
             // The notification control and every tab button are disposed here, after CloseArm has
             // run. Notification buttons stop their updates first.
             notificationNoteControl1.Dispose();
-            foreach (Control button in TabButtonsPanel.Controls)
+            for (int i = TabButtonsPanel.Controls.Count - 1; i >= 0; i--)
             {
+                Control button = TabButtonsPanel.Controls[i];
                 if (button is NotificationWinUIButton btn)
                     btn.RemoveUpdateEvent(true);// остановка обновлений
                 button.Dispose();
@@ -191,11 +192,11 @@ namespace AKUZ.Client
         /// </summary>
         public void FillActions(MainPattern pattern)
         {
-            // Disposing a control inside a foreach over its parent's Controls takes it out of that
-            // collection while the loop is running.
-            foreach (Control ctrl in MainBorderPanel.Controls)
+            // Disposing a control takes it out of its parent's Controls, so the panels are disposed
+            // from the end.
+            for (int i = MainBorderPanel.Controls.Count - 1; i >= 0; i--)
             {
-                ctrl.Dispose();
+                MainBorderPanel.Controls[i].Dispose();
             }
             MainBorderPanel.Controls.Clear();
             for (var i = pattern.UpperMenu.Groups.Count - 1; i >= 0; i--)
@@ -256,8 +257,8 @@ namespace AKUZ.Client
                         selectAction = sender as WinUIButton;
                         action.Pattern = SelectPattern;
                         action.Action();
-                        // On an exception this line is skipped, so selectAction keeps the button
-                        // after a failed action.
+                        // On an exception this line is skipped; selectAction is then cleared in
+                        // finally.
                         selectAction = null;
                     }
                     this.RefreshForm();
@@ -269,6 +270,7 @@ namespace AKUZ.Client
             }
             finally
             {
+                selectAction = null;
                 IsRunAction = false;
             }
         }
@@ -537,10 +539,12 @@ namespace AKUZ.Client
                 }
             }
 
-            // The placeholder label is added on top of whatever InFopanel already holds. It is not
-            // cleared first.
+            // The controls InFopanel already holds are disposed before the placeholder label is
+            // added.
             if (SelectedObject == null)
             {
+                for (int i = InFopanel.Controls.Count - 1; i >= 0; i--)
+                    InFopanel.Controls[i].Dispose();
                 System.Windows.Forms.Label labelInfo = new System.Windows.Forms.Label();
                 labelInfo.BackColor = this.BackColor;
                 labelInfo.Location = new System.Drawing.Point(0, 0);
