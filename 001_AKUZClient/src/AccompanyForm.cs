@@ -226,6 +226,7 @@ namespace AKUZ.Client
 			}
 			// Runs even when the lookup is cancelled, which re-runs RefreshData and marks the form
 			// dirty in both cases.
+			TelephoneDbcTextBox1.ForceReadOnly = Accompany.Patient == null;
 			base.RefreshData();
 			base.SetDirty();
 		}
