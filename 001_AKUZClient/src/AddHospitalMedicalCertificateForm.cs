@@ -213,7 +213,7 @@ namespace AKUZ.Client
                   DoRefresh();
                 }
               }
-            } else {// добавление первого больничного листа
+            } else if (Event != null) {// добавление первого больничного листа
               // With an empty list there is nothing to check, so a certificate is created at once
               // with the same steps as above.
               EMERGENCY_EVENT emergencyEvent = (EMERGENCY_EVENT)Event.EmergencyEvent.Clone();
