@@ -50,7 +50,7 @@ namespace AKUZ.Client
                 else
                     IBLabel.Text = string.Empty;
                 //отображение выбора плода
-                if (EmergencyEvent.MedicalcardRegistration.ChildRegistration.Count == 0)
+                if (EmergencyEvent.MedicalcardRegistration == null || EmergencyEvent.MedicalcardRegistration.ChildRegistration.Count == 0)
                 {
                     Plodlabel.Visible = false;
                     PlodcomboBox.Visible = false;
@@ -64,9 +64,9 @@ namespace AKUZ.Client
                     // that order rather than storage order.
                     _ChildList.Sort(ll);
 
-                    for (int i = 1; i < EmergencyEvent.MedicalcardRegistration.ChildRegistration.Count + 1; i++)
+                    for (int i = 0; i < EmergencyEvent.MedicalcardRegistration.ChildRegistration.Count; i++)
                     {
-                        ComboItem c = new ComboItem("Плод " + i.ToString(), this.EmergencyEvent.MedicalcardRegistration.ChildRegistration[i]);
+                        ComboItem c = new ComboItem("Плод " + (i + 1).ToString(), this.EmergencyEvent.MedicalcardRegistration.ChildRegistration[i]);
                         PlodcomboBox.Items.Add(c);
                     }
                     // The flag keeps the SelectedIndexChanged handler from reloading the list
@@ -106,6 +106,8 @@ namespace AKUZ.Client
             // The list is cleared and rebuilt from a fresh fetch every time, so added, edited or
             // deleted records show up after each call.
             HospitalRecordsView.Items.Clear();
+            if (movement == null)
+                return;
             // Every attribute read in the loop below must be in the fetch list, or it is not
             // loaded by Fetch(true).
             movement.FetchAttributes.Add(new Path(MOVEMENT.sicHospitalRecords, MEDICAL_RECORD.sipPost, PriteTra.Common.BaseObject.SSDisplayName));
@@ -141,9 +143,12 @@ namespace AKUZ.Client
                 ComboItem c = PlodcomboBox.SelectedItem as ComboItem;
                 if (c != null) 
                     movement  = (MOVEMENT)((BaseObject)c.Tag).Clone();
-                 else movement = (MOVEMENT)((BaseObject)this.EmergencyEvent.MedicalcardRegistration).Clone();
+                 else if (this.EmergencyEvent != null && this.EmergencyEvent.MedicalcardRegistration != null) movement = (MOVEMENT)((BaseObject)this.EmergencyEvent.MedicalcardRegistration).Clone();
             }
-            else movement = (MOVEMENT)((BaseObject)this.EmergencyEvent.MedicalcardRegistration).Clone();
+            else if (this.EmergencyEvent != null && this.EmergencyEvent.MedicalcardRegistration != null) movement = (MOVEMENT)((BaseObject)this.EmergencyEvent.MedicalcardRegistration).Clone();
+
+            if (movement == null && (keyData == Keys.F1 || keyData == Keys.F2 || keyData == Keys.F3 || keyData == Keys.F4))
+                return base.ProcessCmdKey(ref msg, keyData);
 
             switch (keyData)
             {
