@@ -133,8 +133,10 @@ namespace AKUZ.Client
       // Each picked diagnostic result becomes its own operation; the post is the examining
       // doctor's, the performing post is taken from the result, and the treatment start date is
       // the result's posting date.
+      bool wasAsoCreated = false;
       foreach (DIAGNOSTICS_RESULTS diagnosticRes in OpenListProcess.OpenListModalMultiSelect(p))
       {
+        wasAsoCreated = true;
         AMBULANCE_SURGICAL_OPERATION ambulanceSurg = (AMBULANCE_SURGICAL_OPERATION)me.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION._Entity, true);
         me.AmbulanceEvent.AmbulanceRecords.Add(ambulanceSurg);
         ambulanceSurg.Post = me.Post;
@@ -157,6 +159,10 @@ namespace AKUZ.Client
         {
           ambulanceSurg.Uet.Value = serviceCost.Uet.Value;
         }
+      }
+      if (!wasAsoCreated)
+      {
+        return;
       }
       // Operations are built on a clone and copied back in one merge, so the examination changes
       // only after the selection loop has finished.
