@@ -285,7 +285,7 @@ namespace AKUZ.Client
         // The service is moved into the treatment case's list and removed from the service itself,
         // so it is held in only one place; without a case the user is told to create one first and
         // nothing changes.
-        if (hospitalrecord.MovementResult.OnkTreatmentCase != null)
+        if (hospitalrecord.MovementResult != null && hospitalrecord.MovementResult.OnkTreatmentCase != null)
         {
           hospitalrecord.MovementResult.OnkTreatmentCase.OnkoServices.Add(hospitalrecord.OnkoService);
           hospitalrecord.OnkoService = null;
