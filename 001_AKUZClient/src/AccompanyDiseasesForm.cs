@@ -297,9 +297,9 @@ namespace AKUZ.Client
                 AKUZ.Entities.DISPANSERISATION_INIT objectToEdit1 = this.DInfoLlabel.Tag as AKUZ.Entities.DISPANSERISATION_INIT;
                 if (objectToEdit1 != null)
                 {
-                    // The result of this clone is overwritten straight away by the modal result.
+                    // The card is edited on this clone, so a cancelled dialog leaves the linked card as it was.
                     AKUZ.Entities.DISPANSERISATION_INIT objectToEdit2 = (AKUZ.Entities.DISPANSERISATION_INIT)objectToEdit1.Clone();
-                    objectToEdit2 = PriteTra.Processes.UI.OpenFormProcess.OpenModal(objectToEdit1) as AKUZ.Entities.DISPANSERISATION_INIT;
+                    objectToEdit2 = PriteTra.Processes.UI.OpenFormProcess.OpenModal(objectToEdit2) as AKUZ.Entities.DISPANSERISATION_INIT;
                     if (objectToEdit2 != null)
                     {
                         // Edits from the modal form are merged back into the linked instance so

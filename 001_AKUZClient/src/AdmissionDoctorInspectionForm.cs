@@ -643,6 +643,10 @@ namespace AKUZ.Client
 
         private void RouteToDiagnosticsLinkLabel_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
         {
+            if ( Inspection.OutcomeRecord.Post == null || Inspection.AmbulanceEvent == null )
+            {
+                return;
+            }
             DOCTOR_INSPECTION doctorInspection = ( DOCTOR_INSPECTION ) Inspection.Clone();
             ROUTE_TO_DIAGNOSTICS route = (ROUTE_TO_DIAGNOSTICS) doctorInspection.Apartment.GetInstance( "AKUZ.ROUTE_TO_DIAGNOSTICS", true );
             route.Post = doctorInspection.OutcomeRecord.Post;
@@ -882,7 +886,7 @@ namespace AKUZ.Client
                 if (dispansInit != null)
                 {
                     DISPANSERISATION_INIT clone = (DISPANSERISATION_INIT)dispansInit.Clone();
-                    clone = OpenFormProcess.OpenModal(dispansInit) as DISPANSERISATION_INIT;
+                    clone = OpenFormProcess.OpenModal(clone) as DISPANSERISATION_INIT;
                     if (clone != null)
                     {
                         dispansInit.MergeFrom(clone);
