@@ -77,6 +77,8 @@ namespace AKUZ.Client {
 			// stored value.
 			if (!AirMedicalServiceCall.CallDateTime.IsNull)
 				date = AirMedicalServiceCall.CallDateTime.Value;
+			else
+				date = default(DateTime);
 
 			base.RefreshData();
 		}
