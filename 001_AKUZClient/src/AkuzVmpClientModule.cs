@@ -131,11 +131,11 @@ namespace AKUZ.Client
 								VCLib.Entities.FILE file = (VCLib.Entities.FILE)vmpEvent_.VmpStageFiless.AddNewChild();
 								// The file name becomes the research name plus the extension of
 								// the generated name, for example "report.pdf" becomes research
-								// name + ".pdf". A generated name without a dot makes IndexOf
-								// return -1 and Substring throw. When the generic template is
-								// chosen, dr.Research may be null here.
+								// name + ".pdf". A generated name without a dot adds no extension.
+								// When the generic template is chosen, dr.Research may be null, and
+								// the generated name is kept as is.
 								int pos = data.FileName.IndexOf(".");
-								file.Name.Value = dr.Research.Name.Value + data.FileName.Substring(pos, data.FileName.Length - pos);
+								file.Name.Value = dr.Research == null ? data.FileName : dr.Research.Name.Value + (pos < 0 ? String.Empty : data.FileName.Substring(pos));
 								file.SetZippedContent(data.Content, null);
 							}
 						}
@@ -299,8 +299,8 @@ namespace AKUZ.Client
 				int done = (int)item[4];
 
 				// Per-row completion percentage, for example done 3 against plan 4 gives 75. A row
-				// with a plan sum of zero makes decimal division throw DivideByZeroException.
-				decimal dp = ((decimal)done / (decimal)plan) * 100;
+				// with a plan sum of zero gives 0.
+				decimal dp = plan == 0 ? 0 : ((decimal)done / (decimal)plan) * 100;
 				DataObject data;
 				// Rows with the same organisation oid are merged into one entry. Plans add up, but
 				// percentages are summed per row and not recomputed from the merged totals. For
