@@ -218,6 +218,7 @@ namespace AKUZ.Client
                     // Start failures, such as no registered handler, are not caught here and
                     // propagate out of Prepare.
                     p.Start();
+                    p.Dispose();
                 }
 
                 if (entity.Description.Name == AKUZ.Entities.CONCOMITANT_DISEASES._Entity)
