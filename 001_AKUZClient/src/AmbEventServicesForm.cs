@@ -166,6 +166,14 @@ namespace AKUZ.Client
                     contracts.Add(contract);
                 }
             }
+            foreach (BaseObject obj in AmbEvent.PhysicalContracts)
+            {
+                PHYSICAL_CONTRACT contract = obj as PHYSICAL_CONTRACT;
+                if (contract != null && !contracts.Contains(contract))
+                {
+                    contracts.Add(contract);
+                }
+            }
 
 
             // With no contract there is nothing to show or add to, so the whole form is disabled.
@@ -1098,13 +1106,14 @@ namespace AKUZ.Client
                     AMBULANCE_EVENT service_owner = (AMBULANCE_EVENT)AmbEvent.Clone();
                     int whoIsPayer = ((PHYSICAL_CONTRACT)selectedContract).WhoIsPayer.Value;
                     AKUZ.Entities.DMS_POLICY policyDMS = ((AMBULANCE_EVENT)((PHYSICAL_CONTRACT)selectedContract).AmbulanceEvent).AmbulanceCard.Patient.GetPolicyDMS(((PHYSICAL_CONTRACT)selectedContract).ContractDate.Date);
+                    PAID_SERVICE_CONTRACT ownerContract = (PAID_SERVICE_CONTRACT)selectedContract.GetTheSame(service_owner.Apartment);
                     foreach (ROUTE_TEMPLATE tmp in res.RouteTemplates)
                     {
                         MEDICAL_SERVICE srv = tmp.MedicalService;
                         EVENT_SERVICE eserv = (EVENT_SERVICE)service_owner.EventServices.AddNewChild();
                         eserv.MedicalService = srv;
-                        ((PHYSICAL_CONTRACT)selectedContract).EventServices.Add(eserv);
-                        eserv.Contract = (PAID_SERVICE_CONTRACT)selectedContract;
+                        ownerContract.EventServices.Add(eserv);
+                        eserv.Contract = ownerContract;
 
                         LexemList gl = new LexemList();
                         gl.Add(new ConstOperand(service_owner.EventDate.Value));
@@ -1256,9 +1265,10 @@ namespace AKUZ.Client
                     {
                         if (this.IsResultCreatingAllowed(eservice))
                         {
-                            // Unpaid services after the first are skipped without a message. The
+                            // Unless the clinic flag allows it, unpaid services after the first are
+                            // skipped without a message. The
                             // first one goes through CreateResult, which shows its own message.
-                            if (!(bool)eservice.GetAttribute(EVENT_SERVICE.siaIsPaidService))
+                            if (!PaidServicesClientModule.IsCrazyClinic && !(bool)eservice.GetAttribute(EVENT_SERVICE.siaIsPaidService))
                                 continue;
                             
                             // The result is assembled on a clone and merged back, the same way as

@@ -707,6 +707,34 @@ namespace Client.Tests
 				AssertListed(list, own, other);
 			}
 		}
+
+		// Issue 95: Платные услуги of an outpatient case (its open in the context «paid_service», as «Добавить услугу» of a
+		// diagnostics result does it) for a patient whose contract on the case has no services yet: the contract is offered
+		// in «Договор» and the form stays enabled, not «Не найдены договора с пациентом».
+		[Fact]
+		public void ACaseContractWithoutServicesIsOfferedInThePaidServicesForm()
+		{
+			var stored = Saved<AMBULANCE_EVENT>(AMBULANCE_EVENT._Entity, e => { e.AmbulanceCard = Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => { c.CardLpu = db.Own; c.Patient = Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Договорова"); }); e.EventDate.Value = LocalConfiguration.GetDateTime(); });
+			Saved<PHYSICAL_CONTRACT>(PHYSICAL_CONTRACT._Entity, c => { c.AmbulanceEvent = stored; c.ContractDate.Value = LocalConfiguration.GetDateTime(); });
+			using (var window = new TestMainForm("PaidServicesClientModule"))
+			{
+				window.Show();
+				var offered = -1;
+				var enabled = false;
+				WhenModal(dialog =>
+				{
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.AmbEventServicesForm>().Single();
+					offered = ((ComboBox)form.Controls.Find("DogovorcomboBox", true).Single()).Items.Count;
+					enabled = form.Enabled;
+					form.Closing(true);
+					dialog.DialogResult = DialogResult.Cancel;
+				});
+				PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(AMBULANCE_EVENT._Entity, stored.PrimaryKey).Clone(), true, "paid_service", null);
+				Assert.Equal(1, offered);
+				Assert.True(enabled);
+			}
+		}
+
 			// Storage: the write-off on a patient is offered only with a write-off feature and lists the invoices of the current storage.
 		[Fact]
 		public void PatientWriteOffIsOfferedWithAWriteOffFeatureOnly()
