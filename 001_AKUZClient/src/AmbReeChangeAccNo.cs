@@ -144,9 +144,12 @@ namespace AKUZ.Client
                     case "4":
                         item.Tag = "4";
                         item.SubItems.Add("15");
-                        item.SubItems.Add(LocalConfiguration.FOMS.Name.Value);
+                        item.SubItems.Add(LocalConfiguration.FOMS != null ? LocalConfiguration.FOMS.Name.Value : string.Empty);
                         break;
                     default:
+                        item.Tag = oo[0].ToString();
+                        item.SubItems.Add(oo[1].ToString());
+                        item.SubItems.Add(string.Empty);
                         break;
                 }
                 // Column order: invoice no., code, name, count, sum. The selection handler reads

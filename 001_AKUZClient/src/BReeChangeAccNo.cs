@@ -69,8 +69,6 @@ namespace AKUZ.Client {
       // order of query.Value.
       foreach (Object[] objects in queryValueResult) {
         ListViewItem viewItem= new ListViewItem(objects[2].ToString());
-        // Other payment type values match no case, so their rows get only the count and sum
-        // columns and shift left under the headers.
         switch (objects[0].ToString()) {
           case "":
             viewItem.Tag= String.Empty;
@@ -106,7 +104,12 @@ namespace AKUZ.Client {
           case "4":
             viewItem.Tag= "4";
             viewItem.SubItems.Add("15");
-            viewItem.SubItems.Add(((ORGANIZATION)LocalConfiguration.FOMS).Name.Value);
+            viewItem.SubItems.Add(LocalConfiguration.FOMS != null ? LocalConfiguration.FOMS.Name.Value : String.Empty);
+            break;
+          default:
+            viewItem.Tag= objects[0].ToString();
+            viewItem.SubItems.Add(objects[1].ToString());
+            viewItem.SubItems.Add(String.Empty);
             break;
         }
         viewItem.SubItems.Add(objects[3].ToString());
