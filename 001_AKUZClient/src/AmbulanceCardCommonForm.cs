@@ -366,7 +366,7 @@ namespace AKUZ.Client
         frbtPatient.Patronymic.Value = Ambulance_Card.Patient.FatherName.Value;
         frbtPatient.BirthDate.Value = Ambulance_Card.Patient.Birthday.Value;
         frbtPatient.Gender.Value = Ambulance_Card.Patient.Sex.Code.Value;
-        frbtPatient.Snils.Value = Ambulance_Card.Patient.SNILS.SnilsID.Value.Replace("-", "").Replace(" ", "");
+        frbtPatient.Snils.Value = Ambulance_Card.Patient.SNILS?.SnilsID.Value.Replace("-", "").Replace(" ", "");
         frbtPatient.CitizenShipId = Ambulance_Card.Patient.AddressReal.City.Country.EhrRusO00015;
 
         var frbtDocument = (FRBT_PATIENT_DOCUMENT)frbtPatient.FrbtPatientDocuments.AddNewChild();
@@ -428,7 +428,7 @@ namespace AKUZ.Client
 
         var frvichPatient = (FRVICH_PATIENT)BaseObject.GetInstance("AKUZ.FRVICH_PATIENT", true);
         frvichPatient.AmbulanceCard = Ambulance_Card.GetTheSame(frvichPatient.Apartment);
-        frvichPatient.Snils.Value = Ambulance_Card.Patient.SNILS.SnilsID.Value.Replace("-", "").Replace(" ", "");
+        frvichPatient.Snils.Value = Ambulance_Card.Patient.SNILS?.SnilsID.Value.Replace("-", "").Replace(" ", "");
         frvichPatient.LastName.Value = Ambulance_Card.Patient.LastName.Value;
         frvichPatient.FirstName.Value = Ambulance_Card.Patient.FirstName.Value;
         frvichPatient.Patronymic.Value = Ambulance_Card.Patient.FatherName.Value;
@@ -526,7 +526,7 @@ namespace AKUZ.Client
 
         var frvznPatient = (FRVZN_PATIENT)BaseObject.GetInstance("AKUZ.FRVZN_PATIENT", true);
         frvznPatient.AmbulanceCard = Ambulance_Card.GetTheSame(frvznPatient.Apartment);
-        frvznPatient.Snils.Value = Ambulance_Card.Patient.SNILS.SnilsID.Value.Replace("-", "").Replace(" ", "");
+        frvznPatient.Snils.Value = Ambulance_Card.Patient.SNILS?.SnilsID.Value.Replace("-", "").Replace(" ", "");
         frvznPatient.LastName.Value = Ambulance_Card.Patient.LastName.Value;
         frvznPatient.FirstName.Value = Ambulance_Card.Patient.FirstName.Value;
         frvznPatient.Patronymic.Value = Ambulance_Card.Patient.FatherName.Value;
@@ -598,7 +598,7 @@ namespace AKUZ.Client
         {
           MoFrmoId = Ambulance_Card.CardLpu?.EhrRusMdr308?.oid.Value,
           MoName = Ambulance_Card.CardLpu?.EhrRusMdr308?.NameEHR.Value,
-          PatientSnils = Ambulance_Card.Patient.SNILS.SnilsID.Value,
+          PatientSnils = Ambulance_Card.Patient.SNILS?.SnilsID.Value,
           PatientFIO = Ambulance_Card.Patient.FIO.Value,
           StartPeriod = nowDate.AddMonths(-1),
           EndPeriod = nowDate,
@@ -659,7 +659,7 @@ namespace AKUZ.Client
           {
             filter.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new ConstOperand(Ambulance_Card.Patient.PrimaryKey)));
           }
-          if (ObjectDescriptionHelper.CurrentSet.GetObjectDescription(tn.Entity.Index).Name == "AKUZ.RECIPE_FORM") //#24176
+          else if (ObjectDescriptionHelper.CurrentSet.GetObjectDescription(tn.Entity.Index).Name == "AKUZ.RECIPE_FORM") //#24176
           {
             filter.Add(new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceCard, new BaseObjectOperand(Ambulance_Card))); //recipe and commercialrecipe only
           }
@@ -867,7 +867,7 @@ namespace AKUZ.Client
           cn.Fetch(false);
 
           string ext = System.IO.Path.GetExtension(cn.CardNoteFile.Name.Value);
-          string filename = PatientClientModule.ThirdDocTempDirectory + "Selnovio" + ext;
+          string filename = PatientClientModule.ThirdDocTempDirectory + "Selnovio" + Guid.NewGuid().ToString() + ext;
           if (!cn.CardNoteFile.Zipped.HasValue)
           {
             cn.CardNoteFile.FetchAttributes = new PathsCollection { CARD_NOTE_FILE.siaZipped };
@@ -876,15 +876,17 @@ namespace AKUZ.Client
           
           File.WriteAllBytes(filename, Signing.SignMethods.UnsignContent(cn.CardNoteFile.GetContent()));
 
-          System.Diagnostics.Process p = new System.Diagnostics.Process();
-          ProcessStartInfo psi = new ProcessStartInfo(filename)
+          using (System.Diagnostics.Process p = new System.Diagnostics.Process())
           {
-            CreateNoWindow = false,
-            UseShellExecute = true,
-            WindowStyle = ProcessWindowStyle.Hidden
-          };
-          p.StartInfo = psi;
-          p.Start();
+            ProcessStartInfo psi = new ProcessStartInfo(filename)
+            {
+              CreateNoWindow = false,
+              UseShellExecute = true,
+              WindowStyle = ProcessWindowStyle.Hidden
+            };
+            p.StartInfo = psi;
+            p.Start();
+          }
 
           #endregion
         }
@@ -992,6 +994,8 @@ namespace AKUZ.Client
                      , false // True = Only the local devices
                      );
           }
+          if (_scanner == null)
+            return;
           ImageFile image1 = (ImageFile)dlg1.ShowAcquireImage(
                     ((IDevice)_scanner).Type,
                    WiaImageIntent.ColorIntent,
@@ -1019,6 +1023,9 @@ namespace AKUZ.Client
 
         cardNote = OpenFormProcess.Run(cardNote, true, Filename, this) as CARD_NOTE;
 
+        if (cardNote == null && metod != 1)
+          File.Delete(Filename);
+
         if (cardNote != null)
         {
           string number = cardNote.DocumentNumber.Value.ToString();
@@ -1040,7 +1047,8 @@ namespace AKUZ.Client
         Filename = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString());
         using (MemoryStream stream = new System.IO.MemoryStream((byte[])image.FileData.BinaryData))
         {
-          Image.FromStream(stream).Save(Filename, ImageFormat.Gif);
+          using (Image img = Image.FromStream(stream))
+            img.Save(Filename, ImageFormat.Gif);
         }
       }
     }
@@ -1174,6 +1182,13 @@ namespace AKUZ.Client
         }
 
         VCLib.Client.UserInterface.MainForm.Form.UnregisterControlCommands(toolBarCommands.GetNames());
+
+        foreach (var list in Lists.Values)
+        {
+          Control listControl = list as Control;
+          if (listControl != null && !listControl.IsDisposed)
+            listControl.Dispose();
+        }
       }
 
       base.Dispose(disposing);
