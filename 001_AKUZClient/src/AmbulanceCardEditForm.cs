@@ -223,6 +223,7 @@ namespace AKUZ.Client
                     query.IsolationLevel = System.Data.IsolationLevel.ReadUncommitted;
                     
                     QueryResult visits = query.Run();
+                    if (this.evmenu != null) this.evmenu.Dispose();
                     this.evmenu = new ContextMenuStrip();
                     this.evmenu.Items.Add(new ToolStripMenuItem("Талоны: "  ) { Enabled = false });
                     this.evmenu.Items.Add("-");
@@ -341,10 +342,14 @@ namespace AKUZ.Client
                 // episode is opened, so IsValid checks against that process.
                 ValidationContext tempContext = this.ValidationContext;
                 this.ValidationContext = new ValidationContext{Context = pcommand.ProcessName};
+                try {
 				if(pcommand?.Process.Object is Event){
                     Event eve = (Event)pcommand?.Process.Object;
 					AddNewEvent(eve);
 				}
+                } finally {
+                    this.ValidationContext = tempContext;
+                }
 			}
             
             return base.ExecCommand(command);
