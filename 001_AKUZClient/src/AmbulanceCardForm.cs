@@ -123,6 +123,7 @@ namespace AKUZ.Client
       // TabPage & PatientForm Form
       PatientForm.TabControl.TabPages.Add(tabPage);
       // Layout stays suspended until the page is attached, then runs once.
+      f.ResumeLayout();
       PatientForm.TabControl.ResumeLayout(false);
       PatientForm.ResumeLayout(false);
       PatientForm.PerformLayout();
@@ -426,16 +427,19 @@ namespace AKUZ.Client
        
       // The barcode image comes back from the process as a byte array and is read through a
       // stream.
-      var stream = new MemoryStream(process.Run()[process] as byte[]);
-      
-      e.Graphics.DrawString(Card.Patient.GetAttributeAsString(PATIENT.siacFIO), new Font("Verdana", 8),
-          new SolidBrush(Color.Black), 0, 0);
-      e.Graphics.DrawString(s, new Font("Verdana", 8), new SolidBrush(Color.Black), 0, 15);
+      using (var stream = new MemoryStream(process.Run()[process] as byte[]))
+      using (var font = new Font("Verdana", 8))
+      using (var brush = new SolidBrush(Color.Black))
+      {
+      e.Graphics.DrawString(Card.Patient.GetAttributeAsString(PATIENT.siacFIO), font,
+          brush, 0, 0);
+      e.Graphics.DrawString(s, font, brush, 0, 15);
       
       using (var bmp = new Bitmap(stream))
       {
         // The barcode sits below the two text lines, at y = 40, scaled into a 200 x 100 box.
         e.Graphics.DrawImage(bmp, 0, 40, 200, 100);
+      }
       }
     }
 
