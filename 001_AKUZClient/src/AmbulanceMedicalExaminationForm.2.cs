@@ -405,14 +405,17 @@ namespace AKUZ.Client
                 FoundedClinrecs.Text = string.Format("Найдено {0} клинических рекомендаций", cnt);
             else if (cnt >= 10 && cnt % 10 == 0)
                 FoundedClinrecs.Text = string.Format("Найдено {0} клинических рекомендаций", cnt);
-            else if (cnt > 10 && cnt % 10 == 1)
+            else if (cnt > 10 && cnt % 10 == 1 && cnt % 100 != 11)
                 FoundedClinrecs.Text = string.Format("Найдена {0} клиническая рекомендация", cnt);
-            else if (cnt > 10 && cnt % 10 != 1)
+            else if (cnt > 10 && (cnt % 10 != 1 || cnt % 100 == 11))
                 FoundedClinrecs.Text = string.Format("Найдено {0} клинических рекомендаций", cnt);
 
             // A new menu replaces the previous one on every call, so earlier items never
             // accumulate.
+            ContextMenuStrip oldMenu = FoundedClinrecs.ContextMenuStrip;
             FoundedClinrecs.ContextMenuStrip = new ContextMenuStrip();
+            if (oldMenu != null)
+                oldMenu.Dispose();
 
             // The capacity is the combined count. VIMIS entries come first, then the ministry
             // ones.
