@@ -95,7 +95,7 @@ namespace AKUZ.Client
 
             // Pregnancy fields follow the patient's sex as compared with the enum holder entry.
             // They are hidden in every other case, including an unset sex.
-            bool isWoman = ((EVENT_BASE)((AMBULANCE_CARD_RECORD)MedicalExamination).AmbulanceEvent).AmbulanceCard.Patient.Sex.EqualsTo(PriteTra.UI.Common.UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key)["Sex", 2]);
+            bool isWoman = !(MedicalExamination.DoctorVisit == null && ((AMBULANCE_CARD_RECORD)MedicalExamination).AmbulanceEvent is EMERGENCY_EVENT) && ((EVENT_BASE)((AMBULANCE_CARD_RECORD)MedicalExamination).AmbulanceEvent).AmbulanceCard.Patient.Sex.EqualsTo(PriteTra.UI.Common.UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key)["Sex", 2]);
 
 
             PregnantTimeLinkBox.Visible = isWoman;
