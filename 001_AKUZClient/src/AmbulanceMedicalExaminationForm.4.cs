@@ -494,6 +494,8 @@ namespace AKUZ.Client
             DIAGNOSIS_HISTORY dh = (DIAGNOSIS_HISTORY)OpenFormProcess.Run(
                 (DIAGNOSIS_HISTORY) trd.DiagnosisHistory.Clone(), true, null, this,
                 new Path(MEDICAL_EXAMINATION.sicTransferredDiseases, TRANSFERRED_DISEASE.sipDiagnosisHistory));
+            if (dh != null)
+                trd.DiagnosisHistory.MergeFrom(dh, MergeOverwriteMode.Overwrite, null);
             e.DataObjects.Add(trd);
         }
 

@@ -282,15 +282,17 @@ namespace AKUZ.Client.DataForms.Operation_Block
 
         private void DiagnosisHistoryListView_OnOpen(object sender, DbcListViewCancelEventArgs e)
         {
-            // The editor receives a clone of the history record. The selected entry is handed back
-            // through e.DataObjects either way.
+            // The editor receives a clone of the history record; a confirmed edit is merged back. The
+            // selected entry is handed back through e.DataObjects either way.
             TRANSFERRED_DISEASE copyDis = (TRANSFERRED_DISEASE)DiagnosisHistoryListView.SelectedObject;
-            OpenFormProcess.Run((DIAGNOSIS_HISTORY)copyDis.DiagnosisHistory.Clone(),
+            DIAGNOSIS_HISTORY dh = OpenFormProcess.Run((DIAGNOSIS_HISTORY)copyDis.DiagnosisHistory.Clone(),
                                                     true,
                                                     null,
                                                     this,
                                                     new Path(MEDICAL_EXAMINATION.sicTransferredDiseases,
-                                                             TRANSFERRED_DISEASE.sipDiagnosisHistory));
+                                                             TRANSFERRED_DISEASE.sipDiagnosisHistory)) as DIAGNOSIS_HISTORY;
+            if (dh != null)
+                copyDis.DiagnosisHistory.MergeFrom(dh, MergeOverwriteMode.Overwrite, null);
             e.DataObjects.Add(copyDis);
         }
 
