@@ -53,7 +53,7 @@ namespace AKUZ.Client
 
 			// Branch category 5 limits results and outcomes to care condition 4, every other
 			// category to condition 3; both lists always use the same condition.
-			if (MedicalExamination.Post.Division.Branch.Category.Value == 5)
+			if (MedicalExamination.Post != null && MedicalExamination.Post.Division.Branch.Category.Value == 5)
 			{
 				ishdCriteria.Add(new Criterion(new Path(
 						V012_OUTCOME.sipDL_USLOV, V006_MEDICAL_TERMS.siaIDUMP),
