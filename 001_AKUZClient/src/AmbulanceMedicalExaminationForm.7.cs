@@ -227,6 +227,7 @@ namespace AKUZ.Client
                     if (lvItem.Tag != null)
                     {
                         ContextMenuStrip cms = new ContextMenuStrip();
+                        cms.Closed += (s, a) => BeginInvoke(new Action(cms.Dispose));
                         ToolStripItem tsi = cms.Items.Add("Печать протокола");
                         tsi.Tag = lvItem.Tag;
                         tsi.Click += new EventHandler(Tsi_Click);
