@@ -263,9 +263,7 @@ namespace AKUZ.Client
 
             this.ImplantAddListView.ForceEditable = true;
 
-            // Protocol templates are queried only on the first refresh. When templates exist, the
-            // method returns early without clearing firstRefresh, so the query is repeated and the
-            // menu rebuilt on every later refresh.
+            // Protocol templates are queried only on the first refresh.
             if (firstRefresh)
             {
                 // Автоматический вывод списка протоколов
@@ -309,15 +307,14 @@ namespace AKUZ.Client
                         tsi.Tag = x;
                         tsi.Click += new EventHandler(this.Tsi_Click);
                     }
-                    return;
                 }
-                else if (AmbulanceSurgicalOperation.BaseInterventionProtocols.Count > 0)
+                if (AmbulanceSurgicalOperation.BaseInterventionProtocols.Count > 0)
                 {
                     //Если уже сохранен протокол
                     this.OpenProtocolLabel.Text = "Протокол ведения от " + AmbulanceSurgicalOperation.BaseInterventionProtocols[0].PostingDate.ToShortDateString();
                     this.OpenProtocolLabel.Tag = AmbulanceSurgicalOperation.BaseInterventionProtocols[0];
                 }
-                else
+                else if (qr.Count == 0)
                 {
                     //Если еще нет протокола и отсутствуют его шаблоны
                     Protocolpanel.Visible = false;
@@ -477,15 +474,14 @@ namespace AKUZ.Client
 
         /// <summary>
         /// The service is cleared when the date is cleared, or when the date falls outside the
-        /// service's validity. Both bounds are compared inclusively here: a date equal to DateBegin
-        /// or DateEnd also clears the service. GetServicesFilter, by contrast, accepts those
-        /// boundary dates.
+        /// service's validity. Both bounds are inclusive, as in GetServicesFilter: a date equal to
+        /// DateBegin or DateEnd keeps the service.
         /// </summary>
         private void OperationDateVCLibDateBox_OnEdited(object sender, EventArgs e)
         {
             if ((this.AmbulanceSurgicalOperation.OperationDate.IsNull) || ((this.AmbulanceSurgicalOperation.MedicalService != null)
-                && (this.AmbulanceSurgicalOperation.MedicalService.DateBegin.Value >= this.AmbulanceSurgicalOperation.OperationDate.Value
-                || (!this.AmbulanceSurgicalOperation.MedicalService.DateEnd.IsNull && this.AmbulanceSurgicalOperation.MedicalService.DateEnd.Value <= this.AmbulanceSurgicalOperation.OperationDate.Value))))
+                && (this.AmbulanceSurgicalOperation.MedicalService.DateBegin.Value > this.AmbulanceSurgicalOperation.OperationDate.Value
+                || (!this.AmbulanceSurgicalOperation.MedicalService.DateEnd.IsNull && this.AmbulanceSurgicalOperation.MedicalService.DateEnd.Value < this.AmbulanceSurgicalOperation.OperationDate.Value))))
             {
                 // очищаем услугу, не действующую на дату проведения
                 this.AmbulanceSurgicalOperation.MedicalService = null;
@@ -858,7 +854,7 @@ namespace AKUZ.Client
                 BASE_INTERVENTION_PROTOCOL bipClone = (BASE_INTERVENTION_PROTOCOL)bip.Clone();
 
                 bipClone = (BASE_INTERVENTION_PROTOCOL)OpenFormProcess.Run(bipClone, true, null, this, new Path(AMBULANCE_SURGICAL_OPERATION.sicBaseInterventionProtocols));
-                if (bip!=null)
+                if (bipClone != null)
                 {                    
                     bip.MergeFrom(bipClone, MergeOverwriteMode.Overwrite, null);
                     SetDirty();
@@ -902,9 +898,8 @@ namespace AKUZ.Client
             {
                 bip.Post = LocalConfiguration.CurrentPost;
             }
-            // OperationDate is a field object rather than a value, so this check does not detect
-            // an empty date.
-            if (((AMBULANCE_SURGICAL_OPERATION)this.AmbulanceSurgicalOperation).OperationDate != null)
+            // An empty operation date falls back to today.
+            if (!((AMBULANCE_SURGICAL_OPERATION)this.AmbulanceSurgicalOperation).OperationDate.IsNull)
             {
                 bip.PostingDate.Value = aso.OperationDate.Value;
             }
@@ -1026,6 +1021,7 @@ namespace AKUZ.Client
                             AmbulanceSurgicalOperation.OnkoService = null;
                             this.ONKServiceLinkLabel.Enabled = false;
                             MessageBox.Show("Перенос успешно завершен.", "Перенос сведений об услуге (онко).", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            break;
                         }
                     }
                     if (AmbulanceSurgicalOperation.OnkoService != null)
