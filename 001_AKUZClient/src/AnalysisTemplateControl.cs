@@ -55,9 +55,9 @@ namespace AKUZ.Client
         #region –ü—Ä–æ—Ç–µ–∫—Ç–µ–¥ –º–µ—Ç–æ–¥—ã
         protected override void CustomInitControls()
         {
-            // The designer creates the tree read-only; it is made editable here, before it is
-            // bound to ConnectionPath and connected.
-            this.analysisTemplateTreeControl.ForceReadOnly = false;
+            // The designer creates the tree read-only; it takes this control's read-only state
+            // here, before it is bound to ConnectionPath and connected.
+            this.analysisTemplateTreeControl.ForceReadOnly = this.ForceReadOnly;
             if (this.ConnectionPath != null)
             {
                 this.analysisTemplateTreeControl.SetDataPath(this.ConnectionPath);
@@ -120,9 +120,9 @@ namespace AKUZ.Client
                     }
                 }
             }
+            this.analysisTemplateTreeControl.ForceReadOnly = ForceReadOnly;
             base.RefreshData();
-            // The link follows this control's read-only state, not the tree's, which is always
-            // forced editable.
+            // The link and the tree both follow this control's read-only state.
             EditLinkLabel.Enabled = !ForceReadOnly;
         }
         #endregion 
