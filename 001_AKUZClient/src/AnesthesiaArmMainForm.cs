@@ -186,9 +186,9 @@ namespace AKUZ.Client
 					el.Chamber = mdc.Chamber.Value;
 				}
 
-				// Keyed by event id, so two movements of the same event would throw on the
-				// duplicate key.
-				this.patientElements.Add(mdc.Movement.EmergencyEvent.EventID.Value, el);
+				// Keyed by event id; a later movement of the same event replaces the earlier
+				// one.
+				this.patientElements[mdc.Movement.EmergencyEvent.EventID.Value] = el;
 			}
 
 			//Назначения в операционную
@@ -410,20 +410,20 @@ namespace AKUZ.Client
 				DateTime today = LocalConfiguration.GetDateTime().Date;
 				// Fixed divisors for the age estimate: one month is taken as 30.5 days and one
 				// year as 365.3 days, both in milliseconds. A patient born 400 days before today
-				// gets CalcAgeMonth = round(400 / 30.5) = 13 and CalcAgeYear = round(400 / 365.3)
+				// gets CalcAgeMonth = floor(400 / 30.5) = 13 and CalcAgeYear = floor(400 / 365.3)
 				// = 1.
 				double valueDivisionMiliSecMonthAsCoeff = 30.5 * 24 * 60 * 60 * 1000;
 				double valueDivisionMiliSecYearsAsCoeff = 24 * 60 * 60 * 1000 * 365.3;
 
 				// CalcAgeDay uses the full current time against the stored birthday value, while
 				// the month and year counts use dates only, so the day count can differ by one
-				// from the date difference. Convert.ToInt32 rounds to nearest, with ties to even,
-				// rather than truncating.
+				// from the date difference. For the day count Convert.ToInt32 rounds to nearest,
+				// with ties to even; the month and year counts are truncated.
 				anaByl.CalcAgeDay.Value = Convert.ToInt32(ts.TotalDays);
 				anaByl.CalcAgeMonth.Value =
-					Convert.ToInt32((today - dateBirthday).TotalMilliseconds / valueDivisionMiliSecMonthAsCoeff);
+					(int)((today - dateBirthday).TotalMilliseconds / valueDivisionMiliSecMonthAsCoeff);
 				anaByl.CalcAgeYear.Value =
-					Convert.ToInt32((today - dateBirthday).TotalMilliseconds / valueDivisionMiliSecYearsAsCoeff);
+					(int)((today - dateBirthday).TotalMilliseconds / valueDivisionMiliSecYearsAsCoeff);
                 if (((EMERGENCY_EVENT)anaByl.AmbulanceEvent).PrepareDataHospitalisation != null)
 				{
 					
