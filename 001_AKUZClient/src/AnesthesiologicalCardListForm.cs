@@ -195,6 +195,7 @@ namespace AKUZ.Client
 					{
 						card.MergeFrom(clone);
 						SetDirty();
+						FillByCards();
 					}
 				}
 				else
