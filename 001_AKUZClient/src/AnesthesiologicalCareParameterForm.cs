@@ -259,11 +259,24 @@ namespace AKUZ.Client
                 anesth.Sort(new PriteTra.Expression.PathsList() { new Path(AKUZ.Entities.ANESTHESIOLOGICAL_CARE_PARAMETER.siaPostingDate) });
                 // The Count > 1 guard is needed because the current reading is itself in the
                 // card's list, so one entry means there is nothing earlier to copy from. After the
-                // ascending sort by posting date, Count - 2 is the second-latest reading. With
-                // three readings dated 10:00, 10:15 and 10:30, it picks index 1 (10:15). This
-                // assumes the current reading has the latest posting date. If an older reading is
-                // open, Count - 2 may be some other record.
-                AKUZ.Entities.ANESTHESIOLOGICAL_CARE_PARAMETER anesCareParPrev = (AKUZ.Entities.ANESTHESIOLOGICAL_CARE_PARAMETER)AnesthesiologicalCareParameter.AnesthesiologicalCareCard.AnesthesiologicalCareParameters[AnesthesiologicalCareParameter.AnesthesiologicalCareCard.AnesthesiologicalCareParameters.Count - 2];   
+                // ascending sort by posting date, the entry just before the current reading is the
+                // previous one. With three readings dated 10:00, 10:15 and 10:30 and the 10:30 one
+                // open, it picks index 1 (10:15). If the open reading is the earliest, there is
+                // nothing earlier to copy from.
+                int currentIndex = anesth.Count - 1;
+                for (int i = 0; i < anesth.Count; i++)
+                {
+                    if (object.ReferenceEquals(anesth[i], AnesthesiologicalCareParameter))
+                    {
+                        currentIndex = i;
+                        break;
+                    }
+                }
+                if (currentIndex < 1)
+                {
+                    return;
+                }
+                AKUZ.Entities.ANESTHESIOLOGICAL_CARE_PARAMETER anesCareParPrev = (AKUZ.Entities.ANESTHESIOLOGICAL_CARE_PARAMETER)anesth[currentIndex - 1];
                 if (anesCareParPrev.GasesN2O.IsNull == false)
                 {
                     AnesthesiologicalCareParameter.GasesN2O.Value = anesCareParPrev.GasesN2O.Value;
