@@ -210,22 +210,19 @@ namespace AKUZ.Client
                     // for any valid mask.
                     for (int i = 0; i < 7; i++)
                     {
-                        if ((AppointmentDictionary.DaysOfWeek.Value & 0x01) == 1)
-                        {
-                            dayOfWeekListBox.SetItemChecked(i, true);
-                        }
+                        dayOfWeekListBox.SetItemChecked(i, (AppointmentDictionary.DaysOfWeek.Value & 0x01) == 1);
 
                         AppointmentDictionary.DaysOfWeek.Value = AppointmentDictionary.DaysOfWeek.Value >> 1;
                     }
-                }
 
-                // This rebuilds the mask from the checked items, so the value consumed by the loop
-                // above is restored. For example, 5 checks Monday and Wednesday, is shifted down
-                // to 0, and is rebuilt as 1 + 4 = 5. Items that were already checked are added
-                // back as well.
-                foreach (object index in dayOfWeekListBox.CheckedIndices)
-                {
-                    AppointmentDictionary.DaysOfWeek.Value += 1 << (int)index;
+                    // This rebuilds the mask from the checked items, so the value consumed by the loop
+                    // above is restored. For example, 5 checks Monday and Wednesday, is shifted down
+                    // to 0, and is rebuilt as 1 + 4 = 5. Items whose bit is clear are unchecked
+                    // above, so they are not added.
+                    foreach (object index in dayOfWeekListBox.CheckedIndices)
+                    {
+                        AppointmentDictionary.DaysOfWeek.Value += 1 << (int)index;
+                    }
                 }
             }
             
@@ -361,9 +358,21 @@ namespace AKUZ.Client
                             _intervalTypes = 7;
                         }
                     }
+                    else if (start >= day1 && start < evening1)
+                    {
+                        _intervalTypes = 2;
+                        if (end >= evening1)
+                        {
+                            _intervalTypes = 6;
+                        }
+                    }
+                    else if (start >= evening1 && start <= evening2)
+                    {
+                        _intervalTypes = 4;
+                    }
                 }
                 
-                // A start at 12:00 or later leaves the mask at 0. The mask is written only to
+                // A start outside every range leaves the mask at 0. The mask is written only to
                 // ReceptionPeriod, not to the frequency entry.
                 AppointmentDictionary.ReceptionPeriod.Value = _intervalTypes;
 

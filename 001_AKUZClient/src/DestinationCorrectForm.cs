@@ -215,8 +215,7 @@ namespace AKUZ.Client
                 TimeSpan dateStart = DestinationCorrect.AppointmentsFrequencyDictionary.TimeStart.Value.TimeOfDay;
                 TimeSpan dateEnd = DestinationCorrect.AppointmentsFrequencyDictionary.TimeEnd.Value.TimeOfDay;
 
-                // Start at 0 so that a start time from 12:00 to 23:59 matches neither branch and
-                // clears the reception period.
+                // Start at 0, the value for a start that matches no range.
                 int baseChoice = 0;
 
                 // A start between 00:00 and 03:59 sets the value 8. Each later end threshold adds
@@ -241,6 +240,14 @@ namespace AKUZ.Client
                     if (baseChoice == 3 && dateEnd >= limit3start)
                         baseChoice = 7;
                 }
+                else if (dateStart >= limit2start && dateStart < limit3start)
+                {
+                    baseChoice = 2;
+                    if (dateEnd >= limit3start)
+                        baseChoice = 6;
+                }
+                else if (dateStart >= limit3start && dateStart <= limit3end)
+                    baseChoice = 4;
                 // This overwrites any reception period the user checked before. choiceCheckBox is
                 // refreshed at the end so that it shows the new bits.
                 DestinationCorrect.ReceptionPeriod.Value = baseChoice;
