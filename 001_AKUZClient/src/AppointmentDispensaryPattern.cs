@@ -235,9 +235,9 @@ namespace AKUZ.Client
 
                 if (NetGrid.Cols.KeyExists("Вызов пациента"))
                 {
-                    // Call buttons are drawn only when at least one patient was seen today. The
+                    // Call buttons are drawn only when there is at least one booking today. The
                     // column width and locks are set either way.
-                    if (patientstoday.Count != 0)
+                    if (entriesToday.Count != 0)
                     {
                         for (int i = 0; i < NetGrid.Rows.Count; i++)
                         {
@@ -540,6 +540,7 @@ namespace AKUZ.Client
                 lvi.SubItems.Add("Осмотр проведен медсестрой");
                 lvi.SubItems.Add("---");
                 lvi.SubItems.Add(GetPhoneNumber(nurseMedExam.AmbulanceEvent.AmbulanceCard.Patient));
+                lvi.SubItems.Add("---");
                 lvi.SubItems.Add("---");
                 lvi.SubItems.Add("");
                 lvi.Tag = nurseMedExam;
