@@ -163,8 +163,9 @@ namespace AKUZ.Client
                         EmergencyEvent.ArmSave(ArmExtension.ArmSaveMode.Merge);
                         returnValue = true;
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "Пользовательские действия");
                         returnValue = false;
                     }
                 }
@@ -401,9 +402,9 @@ namespace AKUZ.Client
             newNode.ForeColor = Color.IndianRed;
             ResultsTreeView.Nodes.Add(newNode);
             // selectObjectGuid holds either a record key or a node name set by a double click.
-            // This check compares it against the node text, while the double click stores the node
-            // name "Новое", so the two do not match and the add node is never reselected this way.
-            if (!String.IsNullOrEmpty(selectObjectGuid) && selectObjectGuid == "Добавить назначение")
+            // The double click stores the node name "Новое", so this check compares it against the
+            // node name and the add node is reselected this way.
+            if (!String.IsNullOrEmpty(selectObjectGuid) && selectObjectGuid == newNode.Name)
             {
                 increaseNode = newNode;
             }
@@ -1164,7 +1165,7 @@ namespace AKUZ.Client
             EMERGENCY_EVENT m = this.EmergencyEvent as AKUZ.Entities.EMERGENCY_EVENT;
             if (m != null)
             {
-                sb.Append("История болезни №" + HtmlText(((AKUZ.Entities.MOVEMENT)m.MedicalcardRegistration).MedCardNumber.Value.ToString()));
+                sb.Append("История болезни №" + (m.MedicalcardRegistration != null ? HtmlText(((AKUZ.Entities.MOVEMENT)m.MedicalcardRegistration).MedCardNumber.Value.ToString()) : String.Empty));
             }
             else
             {
@@ -1409,12 +1410,21 @@ namespace AKUZ.Client
                 if ((e.State & TreeNodeStates.Selected) != 0)
                 {
                     e.Graphics.FillRectangle(Brushes.Aquamarine, bounds);
-                    e.Graphics.DrawString(e.Node.Text, nodeFont, new SolidBrush(e.Node.ForeColor), bounds);
+                    using (SolidBrush textBrush = new SolidBrush(e.Node.ForeColor))
+                    {
+                        e.Graphics.DrawString(e.Node.Text, nodeFont, textBrush, bounds);
+                    }
                 }
                 else
                 {
-                    e.Graphics.FillRectangle(new SolidBrush(ResultsTreeView.BackColor), bounds); 
-                    e.Graphics.DrawString(e.Node.Text, nodeFont, new SolidBrush(e.Node.ForeColor), bounds);
+                    using (SolidBrush backBrush = new SolidBrush(ResultsTreeView.BackColor))
+                    {
+                        e.Graphics.FillRectangle(backBrush, bounds);
+                    }
+                    using (SolidBrush textBrush = new SolidBrush(e.Node.ForeColor))
+                    {
+                        e.Graphics.DrawString(e.Node.Text, nodeFont, textBrush, bounds);
+                    }
                 }
             }
         }
@@ -1435,6 +1445,7 @@ namespace AKUZ.Client
                 width = node.Bounds.Width;
             }
             g.Dispose();
+            txtbx.Dispose();
             return new Rectangle(node.Bounds.X, node.Bounds.Y, width, node.Bounds.Height);
         }
         #endregion
