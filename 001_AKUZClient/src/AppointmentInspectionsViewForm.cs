@@ -391,7 +391,7 @@ namespace AKUZ.Client
                 {
                     var examination = (DOCTOR_WARD_EXAMINATION)(ambulanceEventClone.Apartment.GetInstance("AKUZ.DOCTOR_WARD_EXAMINATION", true));
                     examination.AmbulanceEvent = ambulanceEventClone;
-                    EMERGENCY_EVENT emergencyEvent = this.AmbulanceEvent as EMERGENCY_EVENT;
+                    EMERGENCY_EVENT emergencyEvent = ambulanceEventClone as EMERGENCY_EVENT;
                     if (emergencyEvent != null)
                         examination.EmergencyEvent = emergencyEvent;
                     ambulanceEventClone.AmbulanceRecords.Add(examination);
