@@ -428,11 +428,18 @@ namespace AKUZ.Client
 
                 foreach (AKUZ.Entities.DESTINATION_EXECUTE_ELEMENT destinationExecuteElement in qr)
                 {
-                    // The procedure name and the grouping key both come from the first component.
-                    // The query only guarantees that some component has a procedure, and the cast
-                    // of Procedure below expects that first component to carry it.
-                    AKUZ.Entities.HOSPITAL_DESTINATION_LEK_COMPONENT hdlc = (HOSPITAL_DESTINATION_LEK_COMPONENT)destinationExecuteElement.HospitalDestination.HospitalDestinationLekComponents[0];
-                    string id = destinationExecuteElement.HospitalDestination.HospitalDestinationLekComponents[0].PrimaryKeyAsString;
+                    // The procedure name and the grouping key both come from the first component
+                    // that has a procedure. The query guarantees that some component has one.
+                    AKUZ.Entities.HOSPITAL_DESTINATION_LEK_COMPONENT hdlc = null;
+                    foreach (BaseObject baseObject in destinationExecuteElement.HospitalDestination.HospitalDestinationLekComponents)
+                    {
+                        if (((HOSPITAL_DESTINATION_LEK_COMPONENT)baseObject).Procedure != null)
+                        {
+                            hdlc = (HOSPITAL_DESTINATION_LEK_COMPONENT)baseObject;
+                            break;
+                        }
+                    }
+                    string id = hdlc.PrimaryKeyAsString;
 
                     ProcedureInfo pi;
                     // Several execution elements of the same component fold into one row. The
@@ -958,8 +965,9 @@ namespace AKUZ.Client
             // Совмещаем их со списком дат
             Dictionary<DateTime, PATIENT_REGIMEN> keyDates = new Dictionary<DateTime, PATIENT_REGIMEN>(patientRegimens.Count);
             // Each regimen is keyed by the date on which the next regimen starts, which is its
-            // exclusive end. The last regimen is keyed by the day after the last sheet date, so it
-            // covers the rest of the sheet. For example, regimens starting 01.03 and 05.03 on a
+            // exclusive end. The last regimen is keyed by the day after the last sheet date, or by
+            // the day after its own start if that is later, so it covers the rest of the sheet.
+            // For example, regimens starting 01.03 and 05.03 on a
             // sheet for 01.03 to 19.03 give the keys 05.03 and 20.03.
             for (int i = 0; i < patientRegimens.Count; i++)
             {
@@ -970,7 +978,7 @@ namespace AKUZ.Client
                 else
                 {
                     //на случай, если нужная дата больше, чем максимальная , превышающая ее
-                    keyDates[dates[dates.Count - 1].AddDays(1)] = patientRegimens[i];
+                    keyDates[dates[dates.Count - 1].AddDays(1) > patientRegimens[i].DateIn.Value.Date ? dates[dates.Count - 1].AddDays(1) : patientRegimens[i].DateIn.Value.Date.AddDays(1)] = patientRegimens[i];
                     break;
                 }
             }
