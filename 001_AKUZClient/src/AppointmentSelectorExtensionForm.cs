@@ -809,7 +809,7 @@ namespace AKUZ.Client
 				// The internalRefresh flag stops the reset of RouteType below from re-entering
 				// this branch through the combo box's edit event.
 				ROUTE_TO_DOCTOR_INSPECTION doctorRoute = RouteRecord as ROUTE_TO_DOCTOR_INSPECTION;
-				if (doctorRoute != null && !doctorRoute.RouteType.IsNull)
+				if (doctorRoute != null && !doctorRoute.RouteType.IsNull && doctorRoute.RouteType.Value == (int)DirectionTypes.Teleconsultation)
 				{
 					// The consultation type is cleared first and set again only when the
 					// speciality defines one. That is the only path that leaves the performer
