@@ -70,7 +70,7 @@ namespace AKUZ.Client
                 {
                     // Days of existing entries within the search window are tried first. If they
                     // already cover every service, no extra days are added.
-                    if (linkInfo.Entry.EntryDate.Value >= DateTime.Now.Date && linkInfo.Entry.EntryDate.Value <= DateTime.Now.Date.AddDays(MAX_DATES))
+                    if (linkInfo.Entry.EntryDate.Value >= DateTime.Now.Date && linkInfo.Entry.EntryDate.Value < DateTime.Now.Date.AddDays(MAX_DATES))
                     {
                         if (!entryDates.Contains(linkInfo.Entry.EntryDate.Value))
 
@@ -121,7 +121,7 @@ namespace AKUZ.Client
                                 {
                                     if (entryDate.Date >= DateTime.Now.Date)
                                     {
-                                        if (entryDate.Date <= DateTime.Now.Date.AddDays(MAX_DATES))
+                                        if (entryDate.Date < DateTime.Now.Date.AddDays(MAX_DATES))
                                         {
                                             listIndexes.Add(entryDate);
                                             listIndexes.Sort();
@@ -156,6 +156,12 @@ namespace AKUZ.Client
                 Dictionary<DateTime, Dictionary<EXAMINATION_TYPE_LINK, List<ExaminationTicketsChoiceForm.TicketInfo>>> day_services_tickets =
                     new Dictionary<DateTime, Dictionary<EXAMINATION_TYPE_LINK, List<ExaminationTicketsChoiceForm.TicketInfo>>>();
                 List<EXAMINATION_TYPE_LINK> service_exist = new List<EXAMINATION_TYPE_LINK>();
+                // BestTicket is cleared for every link once, before the selected days are
+                // handled. Each selected day then fills in the links of its own services.
+                foreach (ExaminationTicketsChoiceForm.LinkInfo linkInfo in linksInfos.Values)
+                {
+                    linkInfo.BestTicket = null;
+                }
                 // Each selected day is handled on its own. service_exist makes sure a service's
                 // tickets are collected only on the first selected day that offers it.
                 foreach (DateTime date in selectedDates)
@@ -317,12 +323,6 @@ namespace AKUZ.Client
                             minimum = diff;
                             answer = pair.Value;
                         }
-                    }
-                    // BestTicket is cleared for every link on each selected day. A later selected
-                    // day therefore overwrites the result of an earlier one.
-                    foreach (ExaminationTicketsChoiceForm.LinkInfo linkInfo in linksInfos.Values)
-                    {
-                        linkInfo.BestTicket = null;
                     }
                     if (answer != null)
                     {

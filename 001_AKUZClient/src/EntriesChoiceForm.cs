@@ -322,10 +322,10 @@ namespace AKUZ.Client
 
             foreach (ExaminationTicketsChoiceForm.LinkInfo info in linksInfos.Values)
             {
-                // Only booked days from today through 31 days ahead count.
+                // Only booked days among the MAX_DATES days scanned from today count.
                 if (info.Entry != null && !tempDates.Contains(info.Entry.EntryDate.Value))
                 {
-                    if (info.Entry.EntryDate.Value >= DateTime.Now.Date && info.Entry.EntryDate.Value <= DateTime.Now.Date.AddDays(MAX_DATES))
+                    if (info.Entry.EntryDate.Value >= DateTime.Now.Date && info.Entry.EntryDate.Value < DateTime.Now.Date.AddDays(MAX_DATES))
                     {
                         tempDates.Add(info.Entry.EntryDate.Value);
                     }
@@ -377,7 +377,7 @@ namespace AKUZ.Client
                                 DateTime date = info.Entry.EntryDate.Value;
                                 // Booked days inside the window join the candidate set, since a
                                 // visit on them costs no new day.
-                                if (!indexesList.Contains(date) && date.Date >= startDate && date.Date <= startDate.AddDays(MAX_DATES))
+                                if (!indexesList.Contains(date) && date.Date >= startDate && date.Date < startDate.AddDays(MAX_DATES))
                                 {
                                     indexesList.Add(date);
                                     indexesList.Sort();
@@ -414,6 +414,11 @@ namespace AKUZ.Client
                     new Dictionary<DateTime, Dictionary<AKUZ.Entities.PRESCRIPTION_RECORD, List<ExaminationTicketsChoiceForm.TicketInfo>>>();
 
                 List<AKUZ.Entities.PRESCRIPTION_RECORD> haveRoutes = new List<AKUZ.Entities.PRESCRIPTION_RECORD>();
+
+                foreach (ExaminationTicketsChoiceForm.LinkInfo info in linksInfos.Values)
+                {
+                    info.BestTicket = null;
+                }
 
                 foreach (DateTime date in choosedDates)
                 {
@@ -580,11 +585,6 @@ namespace AKUZ.Client
                             dif = curDif;
                             bestTickets = pair.Value;
                         }
-                    }
-
-                    foreach (ExaminationTicketsChoiceForm.LinkInfo info in linksInfos.Values)
-                    {
-                        info.BestTicket = null;
                     }
 
                     foreach (ExaminationTicketsChoiceForm.TicketInfo bestTicketItem in bestTickets)
