@@ -176,9 +176,9 @@ namespace AKUZ.Client
                         // can correct the row and retry.
                         if (research == null)
                         {
-                            route.Research.FetchAttributes = new PathsCollection(PriteTra.Common.BaseObject.SSDisplayName);
-                            route.Research.Fetch(false);
-                            MessageBox.Show(string.Format("Услуга {0} не является услугой на исследование.", route.Research.DisplayName), "Запись", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            route.FetchAttributes = new PathsCollection(PriteTra.Common.BaseObject.SSDisplayName);
+                            route.Fetch(false);
+                            MessageBox.Show(string.Format("Услуга {0} не является услугой на исследование.", route.DisplayName), "Запись", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             this.BackFromLisButton.Enabled = true;
                             this.BackFromPrintButton.Enabled = true;
                             RecordBut.Enabled = true;
@@ -334,7 +334,7 @@ namespace AKUZ.Client
                 foreach (ROUTE_RECORD route in routes)
                 {
                     ROUTE_TO_DIAGNOSTICS routeToDiagnostycts = route as ROUTE_TO_DIAGNOSTICS;
-                    if ((routeToDiagnostycts != null) && (routeToDiagnostycts.Research.DirectionPrintTemplate != null))
+                    if ((routeToDiagnostycts != null) && (routeToDiagnostycts.Research != null) && (routeToDiagnostycts.Research.DirectionPrintTemplate != null))
                     {
                         routesID.Remove(routeToDiagnostycts.MedicalRecordID.Value);
                         DiagnosticsClientModule.PrintRouteToDiagnostics(routeToDiagnostycts);

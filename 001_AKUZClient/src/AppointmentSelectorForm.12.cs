@@ -385,7 +385,7 @@ namespace AKUZ.Client
                 foreach (ROUTE_RECORD record in (li.Tag as REFERRAL_SIMPLE).RouteRecords)
                 {
                     ROUTE_TO_DIAGNOSTICS diag = record as ROUTE_TO_DIAGNOSTICS;
-                    if (diag != null && diag.Research.DirectionPrintTemplate != null)
+                    if (diag != null && diag.Research != null && diag.Research.DirectionPrintTemplate != null)
                     {
                         routesWithDirPrint.Add(diag);
                     }
