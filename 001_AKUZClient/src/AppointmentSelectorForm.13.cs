@@ -409,8 +409,10 @@ namespace AKUZ.Client
                         {
                             if (first)
                             {
-                                // Only the first entry's result is kept as the head index; later
-                                // entries join that head.
+                                if (lst[i].Used || lst[i].ToDelete)
+                                    continue;
+                                // Only the first unused entry's result is kept as the head index;
+                                // later entries join that head.
                                 index = AttachRoute(index, first, lst[i], ref grouping);
                                 first = false;
                             } else

@@ -207,6 +207,8 @@ namespace AKUZ.Client
                                 // on this key.
                                 if (isFirst)
                                 {
+                                    if (item[i].Route.Used || item[i].Route.ToDelete)
+                                        continue;
                                     firstTemp = AttachRoute(firstTemp, isFirst, item[i].Route, ref grouping);
                                     isFirst = false;
                                 }
