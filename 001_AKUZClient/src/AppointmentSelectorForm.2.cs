@@ -491,6 +491,7 @@ namespace AKUZ.Client
 		void FillTreeNode(TreeNodeCollection nodes, IList<BaseObject> collection, BaseObject baseobj)
 		{
 			TreeNode newTemp = null;
+			bool anyContains = false;
 			for (int i = 0; i < collection.Count; i++)
 			{
 				BaseObject bufColBaseObject;
@@ -507,21 +508,25 @@ namespace AKUZ.Client
 				// The primary key string in Tag is what CheckNeedNode matches against
 				// Appointment.TreeType.
 				newTreeNode.Tag = bufColBaseObject.PrimaryKeyAsString; // для того, чтобы знать какие типы услуг выбирать
-				// containsElements is a field shared by every recursion level, so after the
-				// recursive call below it reflects the last node checked deeper down, not
-				// necessarily this node.
+				// containsElements is a field shared by every recursion level; after the
+				// recursive call below it tells whether any node checked deeper down contains
+				// elements.
 				if (CheckNeedNode(newTreeNode, bufColBaseObject, ref containsElements))
 				{
+					bool nodeContains = containsElements;
 					nodes.Add(newTreeNode);
 					// Only nodes attached directly under the root set newTemp; a top-level
-					// category is dropped after filling when containsElements ends up false.
+					// category is dropped after filling when nothing in it contains elements.
 					if (newTreeNode.Parent == mainNode)
 						newTemp = newTreeNode;
 					FillTreeNode(newTreeNode.Nodes, (IList<BaseObject>)bufColBaseObject.GetAttribute(new StepString("Children")), bufColBaseObject);
-					if (newTemp != null && !containsElements)
+					nodeContains |= containsElements;
+					if (newTemp != null && !nodeContains)
 						nodes.Remove(newTemp);
+					anyContains |= nodeContains;
 				}
 			}
+			containsElements = anyContains;
 		}
 
 		/// <summary>
