@@ -559,9 +559,14 @@ namespace AKUZ.Client
 					{
 						Element selElem = items[i].Tag as Element;
 
-						// Every selected item's Tag is assumed to be an Element with an
-						// AMBULANCE_RECORD; otherwise this throws.
+						// Every selected item's Tag is assumed to be an Element; an element with no
+						// created record is only dropped from the list.
 						AMBULANCE_RECORD exrecord = selElem.CreatedBaseObject as AMBULANCE_RECORD;
+						if (exrecord == null)
+						{
+							CalculatorView.Items.Remove(items[i]);
+							continue;
+						}
 
 						exrecord.Relationships.RemoveAll();
 						exrecord.ServiceRelationShips.RemoveAll();

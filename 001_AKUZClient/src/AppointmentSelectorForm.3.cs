@@ -69,6 +69,12 @@ public partial class AppointmentSelectorForm : BaseForm
                     Element ele = arr[i].Tag as Element;
                     AMBULANCE_RECORD am = ele.CreatedBaseObject as AMBULANCE_RECORD;
 
+                    if ((object)am == null)
+                    {
+                        CalculatorView.Items.Remove(arr[i]);
+                        continue;
+                    }
+
                     am.Relationships.RemoveAll();
                     am.ServiceRelationShips.RemoveAll();
                     // Matching relationships are gathered first and removed in a second loop,
@@ -382,6 +388,12 @@ public partial class AppointmentSelectorForm : BaseForm
                                 service.Cost.Value = mainCost + addCost;
                                 service.CostD.Value = mainCost;
                             }
+                            else
+                            {
+                                service.ServiceRelationShips.Remove(relShips);
+                                ((MEDICAL_RECORD)route1).ServiceRelationShips.Remove(relShips);
+                                cloneEvent.EventServices.Remove(service);
+                            }
                         }
                     }
 
@@ -511,7 +523,7 @@ public partial class AppointmentSelectorForm : BaseForm
             if (e.SubItem != null)
             {
                 text = e.SubItem.Text;
-                // A new Font is created for each sub-item on every paint and is never disposed.
+                // A new Font is created for each sub-item on every paint and is disposed after rendering.
                 font = new Font(font, e.SubItem.Font.Style);
             }
             else
@@ -578,6 +590,16 @@ public partial class AppointmentSelectorForm : BaseForm
             }
 
             context.Render();
+
+            if (e.SubItem != null)
+            {
+                font.Dispose();
+            }
+
+            if (e.ColumnIndex == 3)
+            {
+                ico.Dispose();
+            }
         }
     }
 
@@ -608,7 +630,10 @@ public partial class AppointmentSelectorForm : BaseForm
 
         if (e.Header.Text == "П")
         {
-            e.Graphics.DrawImage(Resources.Warn_small_icon.ToBitmap(), bounds.X, bounds.Y + 5);
+            using (var warnIcon = Resources.Warn_small_icon.ToBitmap())
+            {
+                e.Graphics.DrawImage(warnIcon, bounds.X, bounds.Y + 5);
+            }
             toolTipText = paramToolTip;
         }
         else if (e.Header.Text == "Ж")
