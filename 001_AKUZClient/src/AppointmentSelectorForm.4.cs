@@ -165,7 +165,7 @@ namespace AKUZ.Client
                                 {
                                     // Prefers the earliest entry dated on or after actualDate over
                                     // one already held.
-                                    if (activeEntry == null || (activeEntry != null && !activeEntry.EntryDate.IsNull && activeEntry.EntryDate.Value > ea.EntryDate.Value && ea.EntryDate.Value >= actualDate))
+                                    if (activeEntry == null || (activeEntry != null && !activeEntry.EntryDate.IsNull && (activeEntry.EntryDate.Value > ea.EntryDate.Value || activeEntry.EntryDate.Value < actualDate) && ea.EntryDate.Value >= actualDate))
                                     {
                                         activeEntry = ea;
                                     }
