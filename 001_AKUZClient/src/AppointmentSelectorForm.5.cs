@@ -223,7 +223,7 @@ namespace AKUZ.Client
                     // FetchAttributes replaces the whole collection rather than adding to it.
                     fetchRouteToDiagnostics.FetchAttributes = collection;
                     routeToDiagnostics.Fetch(false);
-                    if (routeToDiagnostics.Research.AnalysisMedicalServiceLink != null)
+                    if (routeToDiagnostics.Research.AnalysisMedicalServiceLink != null && routeToDiagnostics.Research.AnalysisMedicalServiceLink.AnalysisTemplate != null)
                     {
                         routeToDiagnostics.Research.AnalysisMedicalServiceLink.AnalysisTemplate.FetchAttributes = ANALYSIS_TEMPLATE.PrepareRequiredAttrs(ANALYSIS_TEMPLATE.ContextPaths, false);
                         routeToDiagnostics.Research.AnalysisMedicalServiceLink.AnalysisTemplate.Fetch(false);
@@ -233,10 +233,12 @@ namespace AKUZ.Client
                     }
                     if (routeToDiagnostics.DiagnosticResearchs.Count > 0)
                     {
-                        // Every attached research is expected to have an analysis link. The link
-                        // is dereferenced here without the null check used for the main research.
+                        // An attached research without an analysis link is skipped, as for the
+                        // main research.
                         foreach (DIAGNOSTIC_RESEARCHS research in routeToDiagnostics.DiagnosticResearchs)
                         {
+                            if (research.Research.AnalysisMedicalServiceLink == null || research.Research.AnalysisMedicalServiceLink.AnalysisTemplate == null)
+                                continue;
                             research.Research.AnalysisMedicalServiceLink.AnalysisTemplate.FetchAttributes = ANALYSIS_TEMPLATE.PrepareRequiredAttrs(ANALYSIS_TEMPLATE.ContextPaths, false);
                             research.Research.AnalysisMedicalServiceLink.AnalysisTemplate.Fetch(false);
                             research.TemplateContext.Value = ANALYSIS_TEMPLATE.CreateCleanContext(research.Research.AnalysisMedicalServiceLink.AnalysisTemplate);
