@@ -262,8 +262,8 @@ namespace AKUZ.Client
             newRoute.Research = service as RESEARCH;
             // The X-ray branch needs a research type, a non-empty economic code and a type name
             // that is exactly "AKUZ.X_RAY_DIAGNOSTICS". A service that is not a RESEARCH makes
-            // Research null, and the member access here throws.
-            if (newRoute.Research.ResearchType != null && !newRoute.Research.EconomicCode.IsEmpty && newRoute.Research.ResearchType.FullName == "AKUZ.X_RAY_DIAGNOSTICS")
+            // Research null, and the research checks below are skipped.
+            if (newRoute.Research != null && newRoute.Research.ResearchType != null && !newRoute.Research.EconomicCode.IsEmpty && newRoute.Research.ResearchType.FullName == "AKUZ.X_RAY_DIAGNOSTICS")
             {
                 needExtraInformation = true;
                 Query medServiceByEconomicCodeQ = new Query(DIAGNOSTICS_DICTIONARY._Entity);
@@ -291,7 +291,7 @@ namespace AKUZ.Client
 
             // Only one of these two branches runs: a research with a parameter entity never
             // reaches the "AddInfo" check on its type's description.
-            if (newRoute.Research.ParamEntity != null)
+            if (newRoute.Research != null && newRoute.Research.ParamEntity != null)
             {
                 needExtraInformation = true;
                 newRoute.AddParamsBase = newRoute.Apartment.GetInstance(newRoute.Research.ParamEntity.EntityID.Value, true) as ADD_PARAMS_BASE;
@@ -308,7 +308,7 @@ namespace AKUZ.Client
                     ((ONK_ANATOMICAL_EXAMINATION_PROTOCOL)newRoute.AddParamsBase).Diagnosis.Value = newRoute.Diagnosis.Value;
                 }
             }
-            else if (newRoute.Research.ResearchType != null && !String.IsNullOrEmpty(BaseObject.GetObjectDescription(newRoute.Research.ResearchType.EntityID.Value).Custom["AddInfo"]))
+            else if (newRoute.Research != null && newRoute.Research.ResearchType != null && !String.IsNullOrEmpty(BaseObject.GetObjectDescription(newRoute.Research.ResearchType.EntityID.Value).Custom["AddInfo"]))
             {
                 needExtraInformation = true;
             }
@@ -316,7 +316,7 @@ namespace AKUZ.Client
             // A linked analysis template wins over the research's own parameters. Its full context
             // is stored in serialized form on the referral, and the Parameters count is checked
             // only when there is no link.
-            if (newRoute.Research.AnalysisMedicalServiceLink != null)
+            if (newRoute.Research != null && newRoute.Research.AnalysisMedicalServiceLink != null)
             {
                 needExtraInformation = true;
                 ANALYSIS_TEMPLATE template = newRoute.Research.AnalysisMedicalServiceLink.AnalysisTemplate;
