@@ -502,11 +502,10 @@ namespace AKUZ.Client
                     }
                 }
 
-                // List items are matched by their Text. Any item whose text equals the first
-                // item's text also stays in the list.
+                // List items are matched by reference. Only the first item stays in the list.
                 foreach (ListViewItem item in rtsListItems)
                 {
-                    if (item.Text != firstItem.Text)
+                    if (item != firstItem)
                         CalculatorView.Items.Remove(item);
                 }
                 ((Element)firstItem.Tag).CreatedBaseObject = TopRoute;
