@@ -472,14 +472,15 @@ namespace AKUZ.Client
                                 }
                                 if (tickets.Count > 0)
                                 {
+                                    ticketsFound = false;
                                     for (int i = 0; i < tickets.Count; i++)
                                     {
                                         // Takes the first ticket not yet claimed by an earlier
-                                        // row. If all are claimed, BestTicket keeps its previous
-                                        // value and the Add below throws on a duplicate key.
+                                        // row. If all are claimed, the row gets no day and time.
                                         if (selectedResources.ContainsKey(tickets[i].TicketID) == false)
                                         {
                                             info.BestTicket = tickets[i];
+                                            ticketsFound = true;
                                             break;
                                         }
                                     }
@@ -573,8 +574,8 @@ namespace AKUZ.Client
             PrintCheckBox.Checked = true;
             PrintCheckBox.BackColor = Color.White;
             PrintCheckBox.Size = new Size(18, 18);
-            // The handler is added on every fill, so after several fills a click runs it several
-            // times.
+            // The handler is removed before it is added, so it stays subscribed once across fills.
+            PrintCheckBox.Click -= new EventHandler(PrintCheckBox_Clicked);
             PrintCheckBox.Click += new EventHandler(PrintCheckBox_Clicked);
             PrintCheckBox.Location = new Point(cpoint.X + 2, cpoint.Y + 2);
             ScheduleGridDataView.Controls.Add(PrintCheckBox);
