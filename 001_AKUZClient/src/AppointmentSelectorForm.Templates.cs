@@ -475,10 +475,11 @@ namespace AKUZ.Client
             Element element = CalculatorView.SelectedItems[0].Tag as Element;
             ROUTE_RECORD currenRouteRecord = element.CreatedBaseObject as ROUTE_RECORD;
 
-            // This return skips EndUpdate, which BeginUpdate above expects.
+            // This return calls EndUpdate first, which BeginUpdate above expects.
             if (currenRouteRecord.DiagnosticResearchs.Count == 0)
             {
                 MessageBox.Show(@"Выбранное назначение не имеет вложенных услуг", @"Разъединение прервано");
+                CalculatorView.EndUpdate();
                 return;
             }
             // создание списка разъединеннвх услуг
@@ -803,7 +804,7 @@ namespace AKUZ.Client
                 case ExitType.CloseProcessForm:
                     
                     CloseFormProcess.Run(this, true);
-                    break;
+                    return;
             }
             CreateRemoteRefferals();
             // Page 3 is for remote entries; otherwise page 2 opens with the multi-entry form.
