@@ -208,7 +208,7 @@ namespace AKUZ.Client
                     different = Math.Abs(valueTimeEnd - valueTimeStart);
 
                 // A zero interval is skipped to avoid division by zero.
-                if (AppointmentsFrequencyDictionary.Interval.Value != 0)
+                if (timeStart != timeEnd && AppointmentsFrequencyDictionary.Interval.Value != 0)
                 {
                     if (AppointmentsFrequencyDictionary.IntervalType.Value == 4)
                     {

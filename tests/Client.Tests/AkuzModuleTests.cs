@@ -830,6 +830,30 @@ namespace Client.Tests
 			}
 		}
 
+		// Issue 95: Администрирование › a frequency from 08:00 to 08:00 (one time), every 60 minutes (interval type 4), opened
+		// in its form: leaving the end time's box counts it once, not 0.
+		[Fact]
+		public void AFrequencyWhoseEndIsItsStartIsCountedOnce()
+		{
+			using (var window = new TestMainForm("LocalAdminClientModule"))
+			{
+				window.Show();
+				Application.DoEvents();
+				var frequency = (APPOINTMENTS_FREQUENCY_DICTIONARY)new Apartment().GetInstance(APPOINTMENTS_FREQUENCY_DICTIONARY._Entity, true);
+				frequency.TimeEnd.Value = frequency.TimeStart.Value;
+				frequency.IntervalType.Value = 4;
+				frequency.Interval.Value = 60;
+				var open = new Process("COMMAND_OPEN_FORM", frequency);
+				open.SetParameterValue("Context", "AdminFrequencyDictionaryContext");
+				open.Run();
+				Application.DoEvents();
+				var form = Assert.IsType<AKUZ.Client.AppointmentsFrequencyDictionaryForm>(window.OpenForms.Single());
+				var end = (Control)form.GetType().GetField("EndTimeTimeBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+				typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(end, new object[] { EventArgs.Empty });
+				Assert.Equal(1, ((APPOINTMENTS_FREQUENCY_DICTIONARY)form.DataObjectAtPath).Amount.Value);
+			}
+		}
+
 		// Issue 81: the obstetric survey's «Назначения» (the grid's own open): an assignment given to the survey as «Получить
 		// назначения» gives it (SetDestinationList), opened by a double click on its row's header, is edited on a copy: its
 		// name changed and Отмена, the survey's assignment and its row are as they were; changed and OK, both take the change.
