@@ -314,7 +314,7 @@ namespace AKUZ.Client
             }
             // Notification buttons stop their update events before they are disposed, so no update
             // reaches a disposed button.
-            foreach (Control control in this.TabButtonsPanel.Controls)
+            foreach (Control control in this.TabButtonsPanel.Controls.Cast<Control>().ToList())
             {
                 if (control is NotificationWinUIButton)
                     ((NotificationWinUIButton)control).RemoveUpdateEvent(true);
@@ -358,10 +358,11 @@ namespace AKUZ.Client
 
         public override bool DoSave()
         {
-            // The flag is set before the base save runs, so it reads true even if that save then
-            // reports failure.
-            isSaved = true;
-            return base.DoSave();
+            // The flag is set once a base save succeeds, and then stays set.
+            bool saved = base.DoSave();
+            if (saved)
+                isSaved = true;
+            return saved;
         }
 
         protected override bool BeforeValidate()
@@ -421,6 +422,8 @@ namespace AKUZ.Client
                 SelectPattern = dforma;
 
                 // удалить кнопки действий
+                foreach (Control oldGroup in MainBorderPanel.Controls.Cast<Control>().ToList())
+                    oldGroup.Dispose();
                 MainBorderPanel.Controls.Clear();
 
                 // Добавить кнопки действий
@@ -490,12 +493,17 @@ namespace AKUZ.Client
                         selectAction = sender as WinUIButton;
 
                         // While the action runs, ActivateAction is true and SelectedAction holds
-                        // the clicked button. If the action throws, these are not reset, because
-                        // the reset lines are skipped.
+                        // the clicked button. Both are reset when the action ends.
                         activateAction = true;
-                        action.Action();
-                        activateAction = false;
-                        selectAction = null;
+                        try
+                        {
+                            action.Action();
+                        }
+                        finally
+                        {
+                            activateAction = false;
+                            selectAction = null;
+                        }
                     }
                     RefreshForm();
                 }
@@ -532,10 +540,11 @@ namespace AKUZ.Client
                 {
                     case "CurrentDateTime":
                         // "CurrentDateTime" is built from the stored current date plus the local
-                        // clock's time of day. Each time part reads the clock again, so parts can
-                        // come from different instants. For example, 05.03 with a clock of
+                        // clock's time of day. The clock is read once, so all parts come from the
+                        // same instant. For example, 05.03 with a clock of
                         // 14:07:09.250 gives 05.03 14:07:09.250.
-                        obj = ((DateTime)DataFormAttribute["CurrentDate"]).Date.AddHours(AKUZ.Entities.LocalConfiguration.GetDateTime().Hour).AddMinutes(AKUZ.Entities.LocalConfiguration.GetDateTime().Minute).AddSeconds(AKUZ.Entities.LocalConfiguration.GetDateTime().Second).AddMilliseconds(AKUZ.Entities.LocalConfiguration.GetDateTime().Millisecond);
+                        DateTime now = AKUZ.Entities.LocalConfiguration.GetDateTime();
+                        obj = ((DateTime)DataFormAttribute["CurrentDate"]).Date.AddHours(now.Hour).AddMinutes(now.Minute).AddSeconds(now.Second).AddMilliseconds(now.Millisecond);
                         break;
                 }
             }
