@@ -129,6 +129,11 @@ namespace AKUZ.Client
 				AKUZ.Entities.DIVISION.sipBranch,
 				AKUZ.Entities.BRANCH.sipLpuMain,
 				AKUZ.Entities.LPU_MAIN.siaNameFull));
+			fetchPath.Add(new Path(
+				AKUZ.Entities.POST.sipDivision,
+				AKUZ.Entities.DIVISION.sipBranch,
+				AKUZ.Entities.BRANCH.sipLpuMain,
+				AKUZ.Entities.LPU_MAIN.siaName));
 
 			fetchPath.Add(new Path(
 				AKUZ.Entities.POST.sipDivision,
@@ -210,6 +215,8 @@ namespace AKUZ.Client
 
 
 
+			if (author_t.assignedAuthor == null)
+				author_t.assignedAuthor = new AKUZ.MessageObjects.CDA_RU02.POCD_MT000040AssignedAuthor();
 			author_t.assignedAuthor.Item = new AKUZ.MessageObjects.CDA_RU02.POCD_MT000040Person()
 			{
 				name = new AKUZ.MessageObjects.CDA_RU02.PN[]
