@@ -276,13 +276,13 @@ namespace AKUZ.Client
                 // The existing monitoring record is reused only when it is not a pregnancy one and
                 // its current code shares the first three characters with the outcome code. For
                 // example, a code starting with "J45" matches a record whose code also starts with
-                // "J45". Substring(0, 3) throws if either code is shorter than three characters or
-                // null.
-                if (meDataClone.CurrentDispanserisationInit != null && !(meDataClone.CurrentDispanserisationInit is PREGNANT_DISPANSERISATION) && outcomeOfInspection.MKBCode.Value.Substring(0, 3).Equals(meDataClone.CurrentDispanserisationInit.GetAttributeAsString(DISPANSERISATION_INIT.siaCurrentMkb).Substring(0, 3)))
+                // "J45". A code that is null or shorter than three characters matches no
+                // record.
+                if (meDataClone.CurrentDispanserisationInit != null && !(meDataClone.CurrentDispanserisationInit is PREGNANT_DISPANSERISATION) && MkbPrefix(outcomeOfInspection.MKBCode.Value) != null && MkbPrefix(outcomeOfInspection.MKBCode.Value).Equals(MkbPrefix(meDataClone.CurrentDispanserisationInit.GetAttributeAsString(DISPANSERISATION_INIT.siaCurrentMkb))))
                 {
                     init = meDataClone.CurrentDispanserisationInit;
                 }
-                else
+                else if (MkbPrefix(outcomeOfInspection.MKBCode.Value) != null)
                 {
                     // Otherwise the newest matching monitoring record on the same card is looked
                     // up. It must have no end record, or an end posted on or after the outcome
@@ -419,6 +419,11 @@ namespace AKUZ.Client
                 }
             }
             return null;
+        }
+
+        private static string MkbPrefix(string code)
+        {
+            return code != null && code.Length >= 3 ? code.Substring(0, 3) : null;
         }
 	}
 }
