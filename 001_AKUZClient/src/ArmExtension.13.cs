@@ -195,7 +195,7 @@ namespace AKUZ.Client
                 || LocalConfiguration.LpuSettings.Region == 11)
             {
                 if (meData.MedicalExaminationMain.Mkb.Value.Equals("Z03.1")
-                   && LocalConfiguration.IsOnkDiagnosis(meData.MedicalExaminationMain.Mkb.Value))
+                   || LocalConfiguration.IsOnkDiagnosis(meData.MedicalExaminationMain.Mkb.Value))
                 {
                     isOnkSuspicion = true;
                 }
