@@ -68,10 +68,9 @@ namespace AKUZ.Client
                         medicalExamination.AmbulanceEvent.RemoteDirection.ResultCardNoteID.Value = ((MEDICAL_RECORD)cn_cdaConsilium).MedicalRecordID.Value;
                     }
 
-                    // The flag is set as soon as the CDA module is loaded, before the note is
-                    // checked and before Run, so the fulfilled state below depends only on the
-                    // module being loaded.
-                    cdaSended = true;
+                    // The flag is set only when the teleconsultation note exists; if Run throws,
+                    // the method leaves before the fulfilled state below is written.
+                    cdaSended = cn_cdaConsilium != null;
 
                     //  Передать в CDA
                     transformingProcess = new VCLib.Common.Process("CDATransforminingProcess",  
