@@ -114,12 +114,13 @@ namespace AKUZ.Client
                 MEDICAL_EXAMINATION_DATA lastMEData = null;
                 // The episode with the latest DateIn is chosen, and on equal dates the first one
                 // seen is kept. With no episodes, lastMEData stays null and the lookup below
-                // fails.
+                // is skipped.
                 foreach (MEDICAL_EXAMINATION_DATA medicalExaminationData in (bo as DISPANSERISATION_INIT).MedicalExaminationDatas)
                 {
                     if (lastMEData == null || lastMEData.DateIn.Value < medicalExaminationData.DateIn.Value) lastMEData = medicalExaminationData;
                 }
-                currentMEData = aevent.Apartment["AKUZ.MEDICAL_EXAMINATION_DATA", lastMEData.MedicalEpisodeID.Value] as MEDICAL_EXAMINATION_DATA;
+                if (lastMEData != null)
+                    currentMEData = aevent.Apartment["AKUZ.MEDICAL_EXAMINATION_DATA", lastMEData.MedicalEpisodeID.Value] as MEDICAL_EXAMINATION_DATA;
             }
             else if (bo is DISPANSERISATION_INIT)
             {
