@@ -52,6 +52,12 @@ namespace AKUZ.Client
             {
                 List<string> unified_dispmkb = new List<string>() { "O1", "O2", "O3", "O4", };
 
+                if (string.IsNullOrEmpty(mkb))
+                {
+                    MessageBox.Show("Не указан код диагноза по МКБ", "Ошибка постановки на учет", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
+                }
+
                 // Pregnancy codes are turned away before anything is created. These are codes
                 // starting with O1 to O4, codes starting with Z33, Z34 or Z35, and exactly Z32.1.
                 // For example, "O24.4" is rejected on its first two characters.
