@@ -166,6 +166,8 @@ namespace AKUZ.Client
                 break;
             }
 
+            if (templatePath == null) return null;
+
             byte[] fileBytes = File.ReadAllBytes(templatePath);
 
             if (fileBytes != null)
