@@ -201,7 +201,7 @@ namespace AKUZ.Client
                 string barcode_2 = barCode.Substring(4, 1);
                 string barcode_3 = barCode.Substring(5, 6);
                 string barcode_4 = barCode.Substring(11, 2);
-                string FIO = ambulanceCard.Patient.LastName.Value + " " + ambulanceCard.Patient.FirstName.Value.Substring(0, 1) + "." + ambulanceCard.Patient.FatherName.Value.Substring(0, 1) + ".";
+                string FIO = ambulanceCard.Patient.LastName.Value + " " + (String.IsNullOrEmpty(ambulanceCard.Patient.FirstName.Value) ? String.Empty : ambulanceCard.Patient.FirstName.Value.Substring(0, 1) + ".") + (String.IsNullOrEmpty(ambulanceCard.Patient.FatherName.Value) ? String.Empty : ambulanceCard.Patient.FatherName.Value.Substring(0, 1) + ".");
                 BarCode_Code = barcode_1 + barcode_2 + barcode_3 + barcode_4;
                 BarCode_Info.Clear();
                 // Type 4 fills four text lines and is then drawn with the four-line layout of type
@@ -279,7 +279,10 @@ namespace AKUZ.Client
                 {
                     using (MemoryStream ms = new MemoryStream(barcodeEngine.GetImage(SaveTypes.PNG)))
                     {
-                        BarCode_Image = Image.FromStream(ms);
+                        using (Image streamImage = Image.FromStream(ms))
+                        {
+                            BarCode_Image = new Bitmap(streamImage);
+                        }
                     }
                     PrintDocument pd = new PrintDocument();
                     pd.PrintPage += new PrintPageEventHandler(BarCodePrinter_PrintPage);
@@ -339,7 +342,9 @@ namespace AKUZ.Client
             #region Обрезаем картинку
             // The crop rectangle runs from the first to the last ink pixel, which removes the
             // white margins the generator adds.
-            bm = bm.Clone(new Rectangle(first.X, first.Y, last.Width - first.X, last.Height - first.Y), bm.PixelFormat);
+            Bitmap cropped = bm.Clone(new Rectangle(first.X, first.Y, last.Width - first.X + 1, last.Height - first.Y + 1), bm.PixelFormat);
+            bm.Dispose();
+            bm = cropped;
             #endregion
             BarCode_Image = bm;
             #endregion
@@ -367,6 +372,8 @@ namespace AKUZ.Client
             e.Graphics.TranslateTransform(0, size.Height);
             e.Graphics.RotateTransform(270);
             e.Graphics.DrawString(BarCode_Code, prefont, Brushes.Black, new Rectangle(x, y, w, h), format);
+            prefont.Dispose();
+            format.Dispose();
             // The transform must be reset before the barcode and the info text, which are drawn
             // unrotated.
             e.Graphics.ResetTransform();
@@ -411,6 +418,7 @@ namespace AKUZ.Client
                 barcodeInfoFormat.LineAlignment = StringAlignment.Center;
 
                 e.Graphics.DrawString(BarCode_FIO, barcodeInfoFont, Brushes.Black, new RectangleF(infoX, infoY, infoW, infoH), barcodeInfoFormat);
+                barcodeInfoFont.Dispose();
                 infoX = barCode_x + barCode_w + BarCode_py;
                 infoY = BarCode_py + orgInfoFSize + fioFSize + orgInfoFSize;
                 infoW = BarCode_px + BarCode_pw - infoX;
@@ -418,18 +426,18 @@ namespace AKUZ.Client
                 barcodeInfoFontSize = BarCode_getFontSize(infoW, infoH, BarCode_Birthday);
                 barcodeInfoFont = new Font("Arial", barcodeInfoFontSize, FontStyle.Regular);
                 e.Graphics.DrawString(BarCode_Birthday, barcodeInfoFont, Brushes.Black, new RectangleF(infoX, infoY, infoW, infoH), barcodeInfoFormat);
+                barcodeInfoFont.Dispose();
+                barcodeInfoFormat.Dispose();
                 #endregion
                 return;
             }
             if (BarCode_PrintInfoType == 1)
             {
                 #region Печать без Отделения и НомераМК
-                // BarCode_Info[1] and [2] must be non-empty, or Substring throws. The name is
-                // rebuilt as the last name followed by initials.
+                // The name is rebuilt as the last name followed by initials; an empty first name
+                // or patronymic gives no initial.
                 string sFullName = BarCode_Info[0];
-                string firstName = BarCode_Info[1].Substring(0, 1);
-                string fatherName = BarCode_Info[2].Substring(0, 1);
-                BarCode_FIO = sFullName + " " + firstName + "." + fatherName + ".";
+                BarCode_FIO = sFullName + " " + (String.IsNullOrEmpty(BarCode_Info[1]) ? String.Empty : BarCode_Info[1].Substring(0, 1) + ".") + (String.IsNullOrEmpty(BarCode_Info[2]) ? String.Empty : BarCode_Info[2].Substring(0, 1) + ".");
                 float scaleFactor = BarCode_ph / 100f;
                 var orgInfoFSize = scaleFactor * 10;
                 var ph1 = scaleFactor * 30;
@@ -446,6 +454,7 @@ namespace AKUZ.Client
                 barcodeInfoFormat.LineAlignment = StringAlignment.Center;
 
                 e.Graphics.DrawString(BarCode_FIO, barcodeInfoFont, Brushes.Black, new RectangleF(infoX, infoY, infoW, infoH), barcodeInfoFormat);
+                barcodeInfoFont.Dispose();
                 infoX = barCode_x + barCode_w + BarCode_py;
                 infoY = BarCode_py + orgInfoFSize + fioFSize + orgInfoFSize;
                 infoW = BarCode_px + BarCode_pw - infoX;
@@ -453,6 +462,8 @@ namespace AKUZ.Client
                 barcodeInfoFontSize = BarCode_getFontSize(infoW, infoH, BarCode_Birthday);
                 barcodeInfoFont = new Font("Arial", barcodeInfoFontSize, FontStyle.Regular);
                 e.Graphics.DrawString(BarCode_Birthday, barcodeInfoFont, Brushes.Black, new RectangleF(infoX, infoY, infoW, infoH), barcodeInfoFormat);
+                barcodeInfoFont.Dispose();
+                barcodeInfoFormat.Dispose();
                 #endregion
                 return;
             }
@@ -478,6 +489,8 @@ namespace AKUZ.Client
                     float rth = infoH;
                     e.Graphics.DrawString(BarCode_Info[i], barcodeInfoFont, Brushes.Black, new RectangleF(infoX, rty, infoW, rth), barcodeInfoFormat);
                 }
+                barcodeInfoFont.Dispose();
+                barcodeInfoFormat.Dispose();
                 #endregion
             }
         }
@@ -492,7 +505,8 @@ namespace AKUZ.Client
             int best_size = 10;
             if (lbl.Length > 0)
             {
-                using (Graphics gr = Graphics.FromImage(new Bitmap(1, 1)))
+                using (Bitmap measureBitmap = new Bitmap(1, 1))
+                using (Graphics gr = Graphics.FromImage(measureBitmap))
                 {
                     // Try larger and larger fonts until one is
                     // too large. Record the previous size.
