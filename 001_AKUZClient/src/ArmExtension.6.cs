@@ -528,7 +528,7 @@ namespace AKUZ.Client
 					{
                         // Only records tied to this card's movement are considered. Records
                         // belonging to other movements of the same event are skipped.
-                        if (!updatedMovementDivisionCard.Movement.Equals(ambulanceCardRecord.Movement))
+                        if (ambulanceCardRecord.Movement != null && !updatedMovementDivisionCard.Movement.Equals(ambulanceCardRecord.Movement))
                             continue;
 
                         // For a child registration, records with no movement belong to the whole
@@ -889,6 +889,7 @@ namespace AKUZ.Client
 						if (countDay > 0 && destinationLinkOmsProgram != null && emDestProc != null)
 						{
 							//Проверяем на дублирование
+							bool duplicateService = false;
 							foreach (PriteTra.Common.BaseObject baseObject in outMovementResult.HospitalRecords)
 							{
 								ADD_HOSPITAL_SERVICE hospitalService = (HOSPITAL_RECORD)baseObject as ADD_HOSPITAL_SERVICE;
@@ -896,19 +897,23 @@ namespace AKUZ.Client
 									PriteTra.Common.BaseObject.Equals(hospitalService.Research, emDestProc) && PriteTra.Common.BaseObject.Equals(hospitalService.Division, resultMovementDivisionCard.Division) &&
 									hospitalService.PostingDate != null)
 								{
-									// Both continue statements only skip to the next existing
-									// record, so the new service below is still created even when
-									// a matching one is found.
+									// A matching existing record means the service is already
+									// present, so no new service is created below.
 									if (hospitalService.DateOut != null && hospitalService.PostingDate.Value == dtFirstExecute && hospitalService.DateOut.Value == dtLastExecute)
 									{
-										continue;
+										duplicateService = true;
+										break;
 									}
 									if (hospitalService.PostingDate.Value == dtFirstExecute)
 									{
-										continue;
+										duplicateService = true;
+										break;
 									}
 								}
 							}
+
+							if (duplicateService)
+								continue;
 
 							//Создаем сведения cопутствующие обследования (диагностика)
 							ADD_HOSPITAL_SERVICE hospitalService2 = (ADD_HOSPITAL_SERVICE)outMovementResult.Apartment.GetInstance("AKUZ.ADD_HOSPITAL_SERVICE", true);
