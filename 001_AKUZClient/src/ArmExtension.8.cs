@@ -255,7 +255,7 @@ namespace AKUZ.Client
 				return null;
 			MEDICAL_SERVICE ms=(MEDICAL_SERVICE)query[0];
 			// The referral is attached to the event before the included items are resolved, so a
-			// null return from the loop leaves a partly built record in the event's records.
+			// null return from the loop first removes it from the event's records.
 			examination.AmbulanceEvent.AmbulanceRecords.Add(result);
 			result.Research = ms as RESEARCH;
             result.AmbulanceEvent = examination.AmbulanceEvent;
@@ -288,7 +288,10 @@ namespace AKUZ.Client
                 };
                 query=researchQuery.Run();
 				if(query.Count==0)
+				{
+					examination.AmbulanceEvent.AmbulanceRecords.Remove(result);
 					return null;
+				}
 				rec.Research=(RESEARCH)query[0];
 			}
 			// The relationship is added on both sides so that each record can reach the other.
