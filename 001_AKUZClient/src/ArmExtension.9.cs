@@ -263,15 +263,15 @@ namespace AKUZ.Client
                         {
 
                             // Re-resolves the card in the apartment of the refreshed data object,
-                            // so the standard plan is added to the graph that is then saved and
-                            // shown.
-                            di = dataPat.DataObject.Apartment[di] as PREGNANT_DISPANSERISATION;
+                            // or of the original event when there is no data form, so the standard
+                            // plan is added to the graph that is then saved and shown.
+                            di = (dataPat?.DataObject ?? originalObject).Apartment[di] as PREGNANT_DISPANSERISATION;
                             var result2 = System.Windows.Forms.MessageBox.Show("Хотите создать план исследований и консультация согласно стандарту?",
                                 "Создание назначений по стандарту", MessageBoxButtons.YesNo);
                             if (result2 == DialogResult.Yes)
                             {
                                 ApplyPregnancyStandart(di, currentDate, pattern);
-                                ArmSave(dataPat.DataObject, ArmSaveMode.Merge);
+                                ArmSave(dataPat?.DataObject ?? originalObject, ArmSaveMode.Merge);
                                 DoRealRefresh(dataPat);
                             }
                         }
@@ -326,13 +326,13 @@ namespace AKUZ.Client
                         {
                             try
                             {
-                                di = dataPat.DataObject.Apartment[di] as PREGNANT_DISPANSERISATION;
+                                di = (dataPat?.DataObject ?? di.AmbulanceEvent).Apartment[di] as PREGNANT_DISPANSERISATION;
                                 var result2 = System.Windows.Forms.MessageBox.Show("Хотите создать план исследований и консультация согласно стандарту?",
                                     "Создание назначений по стандарту", MessageBoxButtons.YesNo);
                                 if (result2 == DialogResult.Yes)
                                 {
                                     ApplyPregnancyStandart(di, currentDate, pattern);
-                                    ArmSave(dataPat.DataObject, ArmSaveMode.Merge);
+                                    ArmSave(dataPat?.DataObject ?? di.AmbulanceEvent, ArmSaveMode.Merge);
                                     DoRealRefresh(dataPat);
                                 }
                             }
