@@ -330,7 +330,7 @@ namespace AKUZ.Client
                     // Only posts whose speciality id equals VO21SpecialityNurse take the nurse
                     // path, with a nurse filter and the "CurrentNurse" key. Every other post is
                     // treated as a doctor post.
-                    isSister = post.V021Speciality.Id.Value == VO21SpecialityNurse;
+                    isSister = post.V021Speciality != null && post.V021Speciality.Id.Value == VO21SpecialityNurse;
                 }
 
                 if (isSister)
@@ -594,9 +594,9 @@ namespace AKUZ.Client
                     dutyDoctorLinkBox.Entity = "AKUZ.DIVISION";
                     dutyDoctorLinkBox.BorderStyle = BorderStyle.FixedSingle;
                     dutyDoctorLinkBox.OnEdited += DivisionLinkBox_OnEdited;
-                    // This line reads CurrentPost.Division, so this layout requires a post already
-                    // stored in ArmData; with none, it throws.
-                    dutyDoctorLinkBox.SelectedObject = this.CurrentPost.Division;
+                    // This line reads CurrentPost.Division; with no post stored in ArmData, the
+                    // division box starts empty.
+                    dutyDoctorLinkBox.SelectedObject = this.CurrentPost?.Division;
                     dutyDoctorLinkBox.HiddenFilter = GetDutyDoctorDivisionCriteria();
                     MainTableLayoutPanel.Controls.Add(dutyDoctorLinkBox, 1, 2);
                     this.SetRequiredArmAttribute("CurrentDivision", true);
@@ -1120,10 +1120,10 @@ namespace AKUZ.Client
                             }
                         }
                         // After the link check, the room's own dates can still reject it. Keeping
-                        // it requires DateBegin strictly before the working date and DateEnd null
+                        // it requires DateBegin on or before the working date and DateEnd null
                         // or not before it. For example, a room beginning 05.03 is rejected on
-                        // 05.03 and kept on 06.03.
-                        if ((!CurrentRoom.DateEnd.IsNull && CurrentRoom.DateEnd.Value < CurrentDate) || CurrentRoom.DateBegin.Value >= CurrentDate)
+                        // 04.03 and kept on 05.03.
+                        if ((!CurrentRoom.DateEnd.IsNull && CurrentRoom.DateEnd.Value < CurrentDate) || CurrentRoom.DateBegin.Value > CurrentDate)
                         {
                             needReset = false;
                         }
