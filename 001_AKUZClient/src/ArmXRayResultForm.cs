@@ -88,7 +88,7 @@ namespace AKUZ.Client
             {
                 if (RouteToDiagnostics.AddParamsBase != null)
                 {
-                    AddInfoGlassButton.Enabled = false;
+                    AddInfoGlassButton.Enabled = true;
                 }
 
                     firstRefresh = true;
