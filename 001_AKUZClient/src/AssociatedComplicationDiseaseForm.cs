@@ -20,6 +20,9 @@ namespace AKUZ.Client
 		public AKUZ.Entities.POST CurrentPost;
 		public DateTime CurrentDate;
 
+		private readonly List<System.Windows.Forms.Label> addedDInitLabels = new List<System.Windows.Forms.Label>();
+		private Int32 addedDInitHeight;
+
 		private ASSOCIATED_AND_COMPLICATION_DISEASE AssociatedDisease => (ASSOCIATED_AND_COMPLICATION_DISEASE)DataObjectAtPath;
 
 		public AssociatedComplicationDiseaseForm()
@@ -425,11 +428,11 @@ namespace AKUZ.Client
 				}
 
 				// An entry counts as still active when it has no end record or its end is posted
-				// after CurrentDate; only entries posted before CurrentDate are listed, and the
+				// after CurrentDate; only entries posted on or before CurrentDate are listed, and the
 				// one already linked to this disease is left out of the "other" list.
 				if (dispanserisationInit.DispanserisationEnd == null || ((AMBULANCE_CARD_RECORD) dispanserisationInit.DispanserisationEnd).PostingDate.Date > CurrentDate)
 				{
-					if (!(((AMBULANCE_CARD_RECORD) dispanserisationInit).PostingDate.Date >= CurrentDate) && !BaseObject.Equals (dispanserisationInit, currentDInit))
+					if (!(((AMBULANCE_CARD_RECORD) dispanserisationInit).PostingDate.Date > CurrentDate) && !BaseObject.Equals (dispanserisationInit, currentDInit))
 					{
 						DispanserisationInitForControl.Add (dispanserisationInit);
 
@@ -476,7 +479,21 @@ namespace AKUZ.Client
 
 
 			// Every call adds new labels to DinitPanel and grows the panel for each wrapped row;
-			// labels from earlier calls are not removed here.
+			// labels and growth from earlier calls are removed here first.
+			foreach (var oldLabel in addedDInitLabels)
+			{
+				this.DinitPanel.Controls.Remove (oldLabel);
+				oldLabel.Dispose ();
+			}
+			addedDInitLabels.Clear ();
+			if (addedDInitHeight > 0)
+			{
+				this.DinitPanel.Height -= addedDInitHeight;
+				this.MinimumSize = new System.Drawing.Size (this.MinimumSize.Width, this.MinimumSize.Height - addedDInitHeight);
+				this.Size = new System.Drawing.Size (this.Width, this.Height - addedDInitHeight);
+				addedDInitHeight = 0;
+			}
+
 			var font = new System.Drawing.Font("Segoe UI", 10F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(204)));
 			var x = OtherDInitsLabel.Location.X + OtherDInitsLabel.Width + 10;
 			var y = OtherDInitsLabel.Location.Y;
@@ -489,6 +506,7 @@ namespace AKUZ.Client
 
 					label.Cursor = Cursors.Hand;
 					label.Text = $"{dispanserisationInit.GetAttributeAsString (DISPANSERISATION_INIT.siaCurrentMkb)} ({((AMBULANCE_CARD_RECORD) dispanserisationInit).PostingDate.Value:dd.MM.yyyy}); ";
+					addedDInitLabels.Add (label);
 					label.Tag = dispanserisationInit;
 					label.Font = font;
 					label.ForeColor = System.Drawing.Color.Black;
@@ -530,6 +548,7 @@ namespace AKUZ.Client
 					var size = TextRenderer.MeasureText (labelText, label.Font);
 					label.Width = size.Width + 10;
 					label.Text = labelText;
+					addedDInitLabels.Add (label);
 
 					if (x + size.Width > this.DinitPanel.Width - 30)
 					{
@@ -546,6 +565,7 @@ namespace AKUZ.Client
 					this.DinitPanel.Controls.Add (label);
 				}
 			}
+			addedDInitHeight = y - OtherDInitsLabel.Location.Y;
 		}
 	}
 }
