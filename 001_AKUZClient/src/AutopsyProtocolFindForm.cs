@@ -225,7 +225,13 @@ namespace AKUZ.Client
                         int todayYear = LocalConfiguration.GetDateTime().Date.Year;
                         if (Int32.TryParse(s[1], out year))
                         {
-                            mainWhere.Add(new Criterion(new Path(AUTOPSY_PROTOCOL.siaNumber), new ConstOperand(s[0])));
+                            int number;
+                            if (!Int32.TryParse(s[0], out number))
+                            {
+                                MessageBox.Show("Не верно указан номер протокола!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return;
+                            }
+                            mainWhere.Add(new Criterion(new Path(AUTOPSY_PROTOCOL.siaNumber), new ConstOperand(number)));
 
                             // год учитывается, только если он двузначный или лежит между 1901 и текущим
                             if ((year >= 0 && year <= 99) || (year > 1900 && year <= DateTime.Today.Year))
@@ -344,13 +350,13 @@ namespace AKUZ.Client
             try
             {
                 AKUZ.Entities.AUTOPSY_PROTOCOL autopsyProtocol = (AKUZ.Entities.AUTOPSY_PROTOCOL)BaseObject.GetInstance(AUTOPSY_PROTOCOL._Entity, true);
-                // The last searched text is preferred over the box contents. Its first token, when
-                // it is an integer, prefills the new protocol number, so "15 2023" gives number
+                // The first token of the box contents, when it is an integer, prefills the new
+                // protocol number, so "15 2023" gives number
                 // 15.
-                string text = !string.IsNullOrEmpty(searchText) ? searchText : this.SearchTextBox.Text;
+                string[] tokens = this.SearchTextBox.Text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
                 int number;
-                if (text.Length > 0 && Int32.TryParse(text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[0], out number))
+                if (tokens.Length >= 1 && Int32.TryParse(tokens[0], out number))
                 {
                     autopsyProtocol.Number.Value = number;
                 }
@@ -518,6 +524,7 @@ namespace AKUZ.Client
                 // cancelling leaves the display as it was.
                 if (OpenFormProcess.Run(protocol.MedicalDeathCertificate, true, "MedicalCertDeath") is MEDICAL_DEATH_CERTIFICATE)
                 {
+                    Protocol = protocol;
                     ConnectControl();
                     this.DoRefresh();
                 }
@@ -576,6 +583,8 @@ namespace AKUZ.Client
                 AKUZ.Entities.AUTOPSY_PROTOCOL protocol = (AKUZ.Entities.AUTOPSY_PROTOCOL)Protocol.Clone();
                 if (OpenFormProcess.Create(protocol, true, "MedicalCertDeath").Run()["UIProcessParameters.DefaultResult"] is AKUZ.Entities.AUTOPSY_PROTOCOL)
                 {
+                    Protocol = protocol;
+                    ConnectControl();
                     this.DoRefresh();
                 }
             }
