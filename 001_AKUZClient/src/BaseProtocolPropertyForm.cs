@@ -128,8 +128,8 @@ namespace AKUZ.Client
 
             // Only one main protocol is allowed per entity. The query fetches at most one existing
             // main protocol for the same entity; if it is a different record, saving is refused.
-            // The check runs whether or not this protocol's own IsMainProtocol is set.
-            if (valid)
+            // The check runs only when this protocol itself is marked main.
+            if (valid && BaseProtocolProperty.IsMainProtocol.Value)
             { // Проверка на допусутимый уникальный объект
 
                 Query query = new Query("AKUZ.PROPERTY_PROTOCOL_BASE");
@@ -291,6 +291,7 @@ namespace AKUZ.Client
 
         private void EntityLinkBox_OnEdited(object sender, EventArgs e)
         {
+            ViewLexemBoxTT.LexemBoxEntity = BaseProtocolProperty.GetEntitiesName();
             RefreshData();
         }
 
@@ -393,9 +394,10 @@ namespace AKUZ.Client
                 // entity and each child entity run only after it closes, and any exception in any
                 // step lands in the single catch below, so an entity failure still leaves the
                 // protocol file on disk.
+                XmlWriter writer = null;
                 try
                 {
-                    XmlWriter writer = XmlWriter.Create(dlg.FileName, settings);
+                    writer = XmlWriter.Create(dlg.FileName, settings);
                     CreatePtotocol(writer);
                     writer.Close();
                     writer = null;
@@ -419,6 +421,13 @@ namespace AKUZ.Client
                 catch(Exception e1)
                 {
                     MessageBox.Show("Ошибка создания файла импорта:"+e1.ToString());
+                }
+                finally
+                {
+                    if (writer != null)
+                    {
+                        writer.Close();
+                    }
                 }
                               
             }
