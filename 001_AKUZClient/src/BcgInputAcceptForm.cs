@@ -402,7 +402,7 @@ namespace AKUZ.Client
                 {
                     // A record transferred in from another facility keeps the original facility's
                     // name as free text before TransferToMyLpu runs.
-                    if (!BcgAccept.MadeOtherLpu.Value)
+                    if (BcgAccept.LpuName.IsNull)
                     {
                         BcgAccept.MadeOtherLpu.Value = true;
                         BcgAccept.LpuName.Value = BcgAccept.AmbulanceCard.CardLpu.DisplayName;
@@ -467,7 +467,7 @@ namespace AKUZ.Client
             // _internalRefresh is set only while RefreshData selects the button from the data;
             // user clicks replace the stage library of vll1. vll1 is null if no link carried one
             // of the three codes.
-            if (!_internalRefresh)
+            if (!_internalRefresh && vll1 != null)
             {
                 if (radioButton1.Checked)
                 {
@@ -574,8 +574,8 @@ namespace AKUZ.Client
 
         private void anotherLpuRadioButton_CheckedChanged(object sender, EventArgs e)
         {
-            // During RefreshData only the block below runs. It re-asserts the current facility
-            // while setInit is still true.
+            // During RefreshData neither block runs, so setting the buttons from the data changes
+            // nothing.
             if (!setInit)
             {
                 if (anotherLpuRadioButton.Checked)
@@ -598,9 +598,9 @@ namespace AKUZ.Client
                 RefreshData();
             }
 
-            // This runs for the user and during refresh alike. When currentLpuRadioButton is
-            // checked, it resets the facility to the card's own and refreshes again.
-            if (currentLpuRadioButton.Checked)
+            // This runs only for the user. When currentLpuRadioButton is checked, it resets the
+            // facility to the card's own and refreshes again.
+            if (!setInit && currentLpuRadioButton.Checked)
             {
                 BcgAccept.LpuMain = BcgAccept.AmbulanceCard.CardLpu;
                 BcgAccept.MadeOtherLpu.Value = false;

@@ -488,9 +488,9 @@ namespace AKUZ.Client
 				if (pc.Process.Name == "VaccinationTransferProcessName")
 				{
 					// Before the transfer, the original facility's display name is saved as free
-					// text, so the record still says where the test was done; a record already
-					// marked as done elsewhere keeps its own name.
-					if (!MantuAccept.MadeOtherLpu.Value)
+					// text, so the record still says where the test was done; a record that
+					// already has a facility name keeps it.
+					if (MantuAccept.LpuName.IsNull)
 					{
 						MantuAccept.MadeOtherLpu.Value = true;
 						MantuAccept.LpuName.Value = MantuAccept.AmbulanceCard.CardLpu.DisplayName;
@@ -662,7 +662,7 @@ namespace AKUZ.Client
 				}
 				RefreshData();
 			}
-			if (currentLpuRadioButton.Checked)
+			if (!setInit && currentLpuRadioButton.Checked)
 			{
 				MantuAccept.LpuMain = MantuAccept.AmbulanceCard.CardLpu;
 				MantuAccept.MadeOtherLpu.Value = false;
