@@ -731,8 +731,8 @@ namespace AKUZ.Client
                 // With no mother on record a new parent is created and opened for entry before its
                 // data is copied.
                 PATIENT_PARENTS newPat = (PATIENT_PARENTS)patient.PatientParents.AddNewChild();
-                PriteTra.Processes.UI.OpenFormProcess.Run(newPat, true);
-                if (newPat != null)
+                newPat = PriteTra.Processes.UI.OpenFormProcess.Run(newPat, true) as PATIENT_PARENTS;
+                if (newPat != null && !string.IsNullOrEmpty(newPat.LastName.Value))
                 {
                     mother = newPat;
                 }
