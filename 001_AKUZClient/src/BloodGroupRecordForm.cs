@@ -233,9 +233,9 @@ namespace AKUZ.Client
                             BloodGroupRecord.CellanoGroup.Value = data.CellanoGroup.Value;
                         }
 
-                        // The date is always set to today's date with the time cut off, even when
-                        // the admission data has its own blood-test date.
-                        BloodGroupRecord.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
+                        // The date is taken from the admission blood-test date; when that is empty,
+                        // today's date with the time cut off is used.
+                        BloodGroupRecord.PostingDate.Value = data.BloodDate.IsNull ? LocalConfiguration.GetDateTime().Date : data.BloodDate.Value;
                         // The doctor is replaced only when the admission data names one.
                         if (data.Post != null)
                         {
