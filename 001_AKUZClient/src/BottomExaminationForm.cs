@@ -268,7 +268,8 @@ namespace AKUZ.Client
                                     ((ComboBox)control).Items.Add(val);
                                     if (value == val)
                                         ((ComboBox)control).SelectedItem = val;
-                                    temp = TextRenderer.MeasureText(val, new System.Drawing.Font("Segoe UI", 9F)).Width;
+                                    using (var measureFont = new System.Drawing.Font("Segoe UI", 9F))
+                                        temp = TextRenderer.MeasureText(val, measureFont).Width;
                                     if (((ComboBox)control).DropDownWidth < temp)
                                         ((ComboBox)control).DropDownWidth = temp;
                                 }
@@ -583,7 +584,7 @@ namespace AKUZ.Client
             if (numUpDown != null)
             {
                 numUpDown.ValueChanged -= new EventHandler(NumericUpDown_ValueChanged);
-                numUpDown.Value = 0;
+                numUpDown.Value = Math.Max(numUpDown.Minimum, Math.Min(numUpDown.Maximum, 0m));
                 numUpDown.ValueChanged += new EventHandler(NumericUpDown_ValueChanged);
                 return;
             }

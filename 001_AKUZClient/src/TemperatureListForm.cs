@@ -215,7 +215,8 @@ namespace AKUZ.Client
                                         ((ComboBox)control).SelectedItem = val;
                                     // The drop-down is widened to fit the longest option as
                                     // measured in the same font used for the controls.
-                                    postMeasureWidth = TextRenderer.MeasureText(val, new Font("Segoe UI", 9F)).Width;
+                                    using (var measureFont = new Font("Segoe UI", 9F))
+                                        postMeasureWidth = TextRenderer.MeasureText(val, measureFont).Width;
                                     if (((ComboBox)control).DropDownWidth < postMeasureWidth)
                                         ((ComboBox)control).DropDownWidth = postMeasureWidth;
                                 }
@@ -436,9 +437,8 @@ namespace AKUZ.Client
             {
                 numeric.ValueChanged -= NumericUpDown_ValueChanged;
                 TEMPERATURE_LIST_PARAMETER parameter = (TEMPERATURE_LIST_PARAMETER)numeric.Tag;
-                // Setting 0 throws if 0 lies outside the Minimum..Maximum range set from the
-                // parameter.
-                numeric.Value = 0;
+                // 0 is kept inside the Minimum..Maximum range set from the parameter.
+                numeric.Value = Math.Max(numeric.Minimum, Math.Min(numeric.Maximum, 0m));
                 numeric.ValueChanged += NumericUpDown_ValueChanged;
                 return;
             }
