@@ -631,10 +631,11 @@ namespace AKUZ.Client {
                 NofotoLabel.Visible = true;
             } else {
                 NofotoLabel.Visible = false;
-                // The stream is disposed right after Image.FromStream. The image is then expected
-                // to be usable without its stream.
-                using (MemoryStream ms = new MemoryStream(Branch.Photo.Value)) {
-                    PhotoPictureBox.Image = Image.FromStream(ms);
+                // The decoded image is copied into a new bitmap, so the shown image stays usable
+                // after the stream is disposed.
+                using (MemoryStream ms = new MemoryStream(Branch.Photo.Value))
+                using (Image decoded = Image.FromStream(ms)) {
+                    PhotoPictureBox.Image = new Bitmap(decoded);
                 }
             }
         }

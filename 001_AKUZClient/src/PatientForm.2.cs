@@ -518,11 +518,12 @@ namespace AKUZ.Client
             else
             {
                 NofotoLabel.Visible = false;
-                // GDI+ normally needs the source stream kept open for the image's lifetime; here
-                // it is closed right after loading.
+                // GDI+ needs the source stream kept open for the image's lifetime, so the decoded
+                // image is copied into a new bitmap before the stream is closed.
                 using (System.IO.MemoryStream stream = new System.IO.MemoryStream(Patient.Photo.Value))
+                using (Image decoded = Image.FromStream(stream))
                 {
-                    PhotoPictureBox.Image = Image.FromStream(stream);
+                    PhotoPictureBox.Image = new Bitmap(decoded);
                 }
             }
         }

@@ -134,8 +134,9 @@ namespace AKUZ.Client
       NofotoLabel.Visible = false;
 
       using (var ms = new System.IO.MemoryStream(Worker.Photo.Value))
+      using (Image decoded = Image.FromStream(ms))
       {
-        PhotoPictureBox.Image = Image.FromStream(ms);
+        PhotoPictureBox.Image = new Bitmap(decoded);
       }
 
     }
