@@ -84,6 +84,7 @@ namespace AKUZ.Client
 				// both. The box is then refreshed to show the cleared value.
 				BreathResearch.BreathAlcohole.IsNull = true;
 				BreathAlcoholeAKUZNumBox.RefreshData();
+				BreathAlcoholeAKUZNumBox.Enabled = false;
 			}
 		}
 		#endregion
