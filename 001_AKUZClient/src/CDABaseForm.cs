@@ -262,6 +262,7 @@ namespace AKUZ.Client
                 webBrowser.Navigate("about:blank");
                 do
                 {
+                    System.Windows.Forms.Application.DoEvents();
                 }
                 while (webBrowser.IsBusy);
             }
