@@ -159,11 +159,11 @@ namespace AKUZ.Client
             {
                 bc_certificate.Series.Value = docinfo.DocSeria.Value;
             }
-            if (!docinfo.DocSeria.IsEmpty)
+            if (!docinfo.NumberDocument.IsEmpty)
             {
                 bc_certificate.Number.Value = docinfo.NumberDocument.Value;
             }
-            if (!docinfo.DocSeria.IsEmpty)
+            if (!docinfo.ExecuteDate.IsNull)
             {
                 bc_certificate.IssueDate.Value = docinfo.ExecuteDate.Value;
             }
