@@ -209,11 +209,11 @@ namespace AKUZ.Client
         public static EHR.Entities.MessageObjects.EhrRefBooks GetRefBook(string code, String documentTypeId = null)
         {
             String[] codes = code.Split('_');
-            if (codes.Length > 1)
+            if (codes.Length > 2)
             {
-                // A code that contains '_' is keyed by its third underscore-separated segment, so
-                // "A_B_C" looks up "C". A code with exactly one underscore, such as "A_B", throws
-                // IndexOutOfRangeException because index 2 does not exist. A code with no
+                // A code with at least two '_' is keyed by its third underscore-separated segment, so
+                // "A_B_C" looks up "C". A code with exactly one underscore, such as "A_B", uses its
+                // first segment. A code with no
                 // underscore is used whole. A null code throws before the split.
                 code = codes[2];
             }
