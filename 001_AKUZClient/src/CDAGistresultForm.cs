@@ -53,13 +53,17 @@ namespace AKUZ.Client
         private void mkbCodeLinkBox1_OnEdited(object sender, EventArgs e)
         {
             EHR_RUS_MKB308 mkb308 = (EHR_RUS_MKB308)mkbCodeLinkBox1.SelectedObject;
-            // A cleared code leaves the previous description in place; only a non-null selection
-            // overwrites it.
+            // A cleared code clears the description; a non-null selection overwrites it.
             if (mkb308 != null)
             {
                 CdaGistresult.MkbDesc.Value = mkb308.NameEHR.Value;
                 // The box is read-only and bound to MkbDesc, so it shows the new text only after
                 // an explicit refresh.
+                DiagnosisMkbTextBox.RefreshData();
+            }
+            else
+            {
+                CdaGistresult.MkbDesc.Value = null;
                 DiagnosisMkbTextBox.RefreshData();
             }
         }
