@@ -104,8 +104,8 @@ namespace AKUZ.Client
 			q.ReturnAttributes = new PathsCollection(EHR.Entities.EHR_RUS_S0JLHGTLBJ.siaNameEHR);					
 			q.Condition = new Criterion(EHR.Entities.EHR_RUS_S0JLHGTLBJ.siaIdEHR, new ConstOperand(CdaVpRenmezo.EhrRus672CB5S1Q8.UnitCode.Value));			
 			PriteTra.Common.QueryResult result = q.Run();
-			// With no match, or a row of another type, the label keeps whatever text it had
-			// before, so a stale unit may stay visible.
+			// With no match, or a row of another type, the label is left empty.
+			UnitLabel.Text = "";
 			if (result.Count > 0)
 			{
 				EHR.Entities.EHR_RUS_S0JLHGTLBJ unit = result[0] as EHR.Entities.EHR_RUS_S0JLHGTLBJ;
@@ -281,9 +281,8 @@ namespace AKUZ.Client
 					// falls here, including a missing parent section or KAS, so the two-parameter
 					// limit is the default.
 					Only2VP = true;
-					// Exactly two locks adding; a list loaded with more than two still allows
-					// adding, since the check is equality, not "at least two".
-					if (CdaVpInSectionRenmezo.CdaVpAkeneos.Count == 2)
+					// Two or more parameters lock adding.
+					if (CdaVpInSectionRenmezo.CdaVpAkeneos.Count >= 2)
 						CdaVpAkeneosVcLibListView.CanAddObjects = false;
 					else
 						CdaVpAkeneosVcLibListView.CanAddObjects = true;

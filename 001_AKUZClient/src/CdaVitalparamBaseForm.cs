@@ -154,7 +154,8 @@ namespace AKUZ.Client
         Condition = new Criterion(EHR.Entities.EHR_RUS_S0JLHGTLBJ.siaIdEHR, new ConstOperand(this.CdaVitalparamBase.EhrRus672CB5S1Q8.UnitCode.Value)) };
       var queryRes = query.Run();
 
-      // If no unit matches, the label keeps its previous text.
+      // If no unit matches, the label is left empty.
+      this.unitLabel.Text = String.Empty;
       if (queryRes.Count > 0)
       {
         var ehrRus = queryRes[0] as EHR.Entities.EHR_RUS_S0JLHGTLBJ;
