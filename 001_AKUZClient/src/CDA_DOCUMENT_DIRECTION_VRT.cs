@@ -138,6 +138,8 @@ namespace AKUZ.Client
 						this.CdaDocumentDirectionVrt.SetAttribute(whereToDel, null);
 						OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
 					}
+					else
+						obj = null;
                 }
             }
             else if (sender is VCLibLinkBox)
