@@ -77,7 +77,7 @@ namespace AKUZ.Client
 
 		private void Timer_Tick(object sender, EventArgs e)
 		{
-			if (tick > _secundsOn)
+			if (tick >= _secundsOn)
 			{
 				gifTimer.Stop();
 				timer.Stop();
@@ -93,7 +93,10 @@ namespace AKUZ.Client
 
 		private void GifTimer_Tick(object sender, EventArgs e)
 		{
+			Image previous = this.pictureBox1.BackgroundImage;
 			this.pictureBox1.BackgroundImage = this.GetNextFrame();
+			if (previous != null && previous != this.gifPicture)
+				previous.Dispose();
 		}
 
 		private Image GetNextFrame()
