@@ -150,6 +150,7 @@ namespace AKUZ.Client
                 form.ShowDialog();
                 // Выбранный талон
                 Ticket choisedTicket = form.ChoisedTicket;
+                form.Dispose();
 
                 // If the dialog leaves no ticket, or the ticket has no number, nothing is called
                 // and the state is unchanged.
@@ -331,7 +332,8 @@ namespace AKUZ.Client
             RedirectData data = (RedirectData)output["RedirectData"];
             if(data != null)
             {
-                var redirectingForm = new RedirectingForm(data);
+                using(var redirectingForm = new RedirectingForm(data))
+                {
                 // Показываем форму с возможностью выбора места и перенаправления
                 redirectingForm.ShowDialog();
                 // Если сервис выбран, перенаправляем
@@ -381,6 +383,7 @@ namespace AKUZ.Client
                     CancelButton2.Enabled = ServiceButton.Enabled = NotAppearButton.Enabled = false;
                     CanClosing = true;
                     ClientState = QueueState.Connected;
+                }
                 }
             }
         }
@@ -521,7 +524,8 @@ namespace AKUZ.Client
             TicketNumberTextBox.Text = null;
             TicketStatusTextBox.Text = null;
 
-            ServiceButton.Visible = DelayButton.Visible = true;
+            RedirectButton.Visible = false;
+            ServiceButton.Visible = NotAppearButton.Visible = DelayButton.Visible = true;
             ConnectButton.Enabled = CallButton.Enabled = true;
             RedirectButton.Enabled = DelayButton.Enabled = ServicedButton.Enabled = false;
             CancelButton2.Enabled = NotAppearButton.Enabled = ServiceButton.Enabled = CallButton.Enabled = false;
@@ -613,12 +617,13 @@ namespace AKUZ.Client
         #region Interface Implementation
 
         /// <summary>
-        /// Runs as the form starts closing, before the FormClosing handler. It clears the reference
-        /// CallClientFromQueueModule holds to this form.
+        /// Runs as the form starts closing, before the FormClosing handler. When closing is allowed,
+        /// it clears the reference CallClientFromQueueModule holds to this form.
         /// </summary>
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
-            CallClientFromQueueModule.CallClientFromQueueForm = null;
+            if(CanClosing)
+                CallClientFromQueueModule.CallClientFromQueueForm = null;
             base.OnClosing(e);
         }
 
