@@ -15,6 +15,10 @@ namespace AKUZ.Client
             set
             {
                 NameLabel.Text = value;
+                if (StandardItem != null)
+                {
+                    StandardItem.Name = value;
+                }
             }
         }
 
