@@ -320,6 +320,7 @@ namespace AKUZ.Client
 
                 // The icon is cleared first, so a non-cancer code leaves the button without one.
                 OnkoWinUIButton.Image = null;
+                isDiagnosisInOnkoRegister = false;
                 if (LocalConfiguration.IsOnkDiagnosis(mkbCode))
                 {
                     //  проверка, что диагноз находится в карте "отказ/подтверждение диагноза"
@@ -448,7 +449,21 @@ namespace AKUZ.Client
                         {
                             TNMSMaskedTextBox.Enabled = false;
                         }
+                        // Если выбрали не травму, то очистить объекты, связанные с травмой
+                        if (!(diagnosisMkb.StartsWith("S", true, System.Globalization.CultureInfo.InvariantCulture) || diagnosisMkb.StartsWith("T", true, System.Globalization.CultureInfo.InvariantCulture)))
+                        {
+                            MedicalExaminationData.SetAttribute(MEDICAL_EXAMINATION_DATA.sichTraumaType.ToPath(), null);
+                            MedicalExaminationData.Trauma = null;
+                            MedicalExaminationData.ExternalCause.Value = null;
+                            MkbExternalLinkBox.SelectedObject = null;
+                            TypeTrauma.RefreshData();
+                            PrTravmDiagnosLinkBox.RefreshData();
+                        }
+                        MedicalExaminationData.LastMedicalExamination.Mkb.Value = MedicalExaminationData.Mkb.Value;
+                        MedicalExaminationData.LastMedicalExamination.Diagnosis.Value = MedicalExaminationData.Diagnosis.Value;
+                        MedicalExaminationData.LastMedicalExamination.Descr.Value = MedicalExaminationData.Descr.IsNull ? string.Empty : MedicalExaminationData.Descr.Value;
                         SetDirty();
+                        ArmExtension.SetDispInitFieldsInMEData(MedicalExaminationData, diagnosisMkb, this);
                         RefreshControlsAfterMKBChanged();
                     }
                 }
