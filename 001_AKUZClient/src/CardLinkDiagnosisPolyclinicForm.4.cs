@@ -449,14 +449,17 @@ namespace AKUZ.Client
                 this.DispInitLabel.Text = text;
                 
             }
+            List<Control> oldLabels = new List<Control>();
             foreach (Control ctrl in this.OtherDInitPanel.Controls)
             {
                 if (ctrl is Label)
                 {
                     if ((ctrl.Name != OtherDInitsLabel.Name) && (ctrl.Name != CurrentDInitsLabel.Name))
-                        this.DinitPanel.Controls.Remove(ctrl);
+                        oldLabels.Add(ctrl);
                 }
             }
+            foreach (Control ctrl in oldLabels)
+                this.OtherDInitPanel.Controls.Remove(ctrl);
             // Other entries start 10 pixels to the right of the label for other entries.
             int x = this.OtherDInitsLabel.Location.X + this.OtherDInitsLabel.Width + 10;
             int y = this.OtherDInitsLabel.Location.Y;
@@ -469,7 +472,8 @@ namespace AKUZ.Client
 					// with the visit code goes into the main label instead of the other list, and
 					// later matches overwrite it. For example, I11.0 matches a visit code of
 					// I11.9.
-					if (currentDInit == null && di.GetAttributeAsString(DISPANSERISATION_INIT.siaCurrentMkb).Substring(0,3).Equals(this.MedicalExaminationData.Mkb.Value.Substring(0,3)))
+					if (currentDInit == null && !this.MedicalExaminationData.Mkb.IsNull && MkbPrefix(di.GetAttributeAsString(DISPANSERISATION_INIT.siaCurrentMkb)) != null
+						&& MkbPrefix(di.GetAttributeAsString(DISPANSERISATION_INIT.siaCurrentMkb)).Equals(MkbPrefix(this.MedicalExaminationData.Mkb.Value)))
 					{
 						this.CurrentDInitsLabel.Text = "С текущим диагнозом:";
 						string text = String.Empty;
@@ -569,6 +573,16 @@ namespace AKUZ.Client
                
             }
         }
+
+		/// <summary>
+		/// Первые три символа кода МКБ (или весь код, если он короче)
+		/// </summary>
+		private static string MkbPrefix(string mkb)
+		{
+			if (mkb == null)
+				return null;
+			return mkb.Length > 3 ? mkb.Substring(0, 3) : mkb;
+		}
 		#endregion
 	}
 }
