@@ -94,9 +94,9 @@ namespace AKUZ.Client
                 DISPANSERISATION_INIT disp = toolTip2.Tag as DISPANSERISATION_INIT;
                 DISPANSERISATION_INIT org = disp.Clone() as DISPANSERISATION_INIT;
 
-                disp = OpenFormProcess.Run(disp, true, this.Context, this, null, !disp.Post.Equals(CurrentPost)) as DISPANSERISATION_INIT;
+                org = OpenFormProcess.Run(org, true, this.Context, this, null, !disp.Post.Equals(CurrentPost)) as DISPANSERISATION_INIT;
 
-                if (disp != null)
+                if (org != null)
                 {
                     disp.MergeFrom(org);
                     // Nothing is saved here. The change stays pending until the form is saved.
@@ -146,10 +146,12 @@ namespace AKUZ.Client
             {
 
 
-                // These are copied from the clone's current entry, not from the returned di.
-                med.CheckUpDateIn.Value = med.CurrentDispanserisationInit.PostingDate.Value;
-                med.CheckUpGroup = med.CurrentDispanserisationInit.CheckUpGroup;
-                med.CheckUpStatus = med.CurrentDispanserisationInit.CheckUpStatusBegin;
+                // These are copied from the clone's current entry, or from the edited entry when the
+                // clone has none, not from the returned di.
+                DISPANSERISATION_INIT cur = med.CurrentDispanserisationInit ?? currentDispanserisation;
+                med.CheckUpDateIn.Value = cur.PostingDate.Value;
+                med.CheckUpGroup = cur.CheckUpGroup;
+                med.CheckUpStatus = cur.CheckUpStatusBegin;
 
 
                 // An entry that was new and is now stored makes the form reload DataObject by
