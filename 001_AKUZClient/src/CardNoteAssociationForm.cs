@@ -155,9 +155,9 @@ namespace AKUZ.Client
             attributes.Add(new Path(CARD_NOTE_ASSOCIATION.sipTargetCardNote,CARD_NOTE.sipEmdrDocType, EMDR_DOC_TYPE.siaSemdXsltTemplateName));
             attributes.Add(new Path(CARD_NOTE_ASSOCIATION.sipTargetCardNote, CARD_NOTE.silCardNoteFile, CARD_NOTE_FILE.sicCardNoteSignatures, CARD_NOTE_SIGNATURE.sipPost));
             attributes.Add(new Path(CARD_NOTE_ASSOCIATION.sipTargetCardNote, CARD_NOTE.silCardNoteFile, CARD_NOTE_FILE.sicCardNoteSignatures, CARD_NOTE_SIGNATURE.sichSignType));
-            attributes.Add(new Path(CARD_NOTE_ASSOCIATION.sipTargetCardNote, CARD_NOTE_SIGNATURE.sipPost, POST.sipEhrRusUk23amlfl7, EHR_RUS_UK23AMLFL7.siaNameEHR));
-            attributes.Add(new Path(CARD_NOTE_ASSOCIATION.sipTargetCardNote, CARD_NOTE_SIGNATURE.sipPost, POST.sipEhrRusLS9R0Q4VR4, EHR_RUS_LS9R0Q4VR4.siaNameEHR));
-            attributes.Add(new Path(CARD_NOTE_ASSOCIATION.sipTargetCardNote, CARD_NOTE_SIGNATURE.sipPost, POST.sipWorker, WORKER.siaFIO));
+            attributes.Add(new Path(CARD_NOTE_ASSOCIATION.sipTargetCardNote, CARD_NOTE.silCardNoteFile, CARD_NOTE_FILE.sicCardNoteSignatures, CARD_NOTE_SIGNATURE.sipPost, POST.sipEhrRusUk23amlfl7, EHR_RUS_UK23AMLFL7.siaNameEHR));
+            attributes.Add(new Path(CARD_NOTE_ASSOCIATION.sipTargetCardNote, CARD_NOTE.silCardNoteFile, CARD_NOTE_FILE.sicCardNoteSignatures, CARD_NOTE_SIGNATURE.sipPost, POST.sipEhrRusLS9R0Q4VR4, EHR_RUS_LS9R0Q4VR4.siaNameEHR));
+            attributes.Add(new Path(CARD_NOTE_ASSOCIATION.sipTargetCardNote, CARD_NOTE.silCardNoteFile, CARD_NOTE_FILE.sicCardNoteSignatures, CARD_NOTE_SIGNATURE.sipPost, POST.sipWorker, WORKER.siaFIO));
             attributes.Add(new Path(CARD_NOTE_ASSOCIATION.sicCardNoteAssociations, CARD_NOTE_ASSOCIATION.siaKind));
             attributes.Add(new Path(CARD_NOTE_ASSOCIATION.sicCardNoteAssociations, CARD_NOTE_ASSOCIATION.sipTargetCardNote));
             attributes.Add(new Path(CARD_NOTE_ASSOCIATION.sicCardNoteAssociations, CARD_NOTE_ASSOCIATION.siaZipped));
