@@ -227,7 +227,8 @@ namespace AKUZ.Client
             CARD_NOTE_SIGNATURE currentCardNoteSignature = (CARD_NOTE_SIGNATURE)this.SignaturesDbcDataGridView.SelectedObject;
             // A double-click on the author column is left to the editor and does not open the
             // certificate. The certificate is shown only for a signed row whose file has content.
-            if (this.SignaturesDbcDataGridView.CurrentCell.EditType != typeof(PriteTra.UI.PostLinkBox) && this.CardNote.CardNoteFile != null &&
+            if (currentCardNoteSignature != null && this.SignaturesDbcDataGridView.CurrentCell != null &&
+                    this.SignaturesDbcDataGridView.CurrentCell.EditType != typeof(PriteTra.UI.PostLinkBox) && this.CardNote.CardNoteFile != null &&
                     !this.CardNote.CardNoteFile.Content.IsNull && currentCardNoteSignature.Signed.Value)
                 SignMethods.ShowCertificate(this.CardNote.PostingDate.Value, this.CardNote.CardNoteFile.GetContent(),
                     (((CARD_NOTE_SIGNATURE)this.SignaturesDbcDataGridView.SelectedObject).Content).Value);
