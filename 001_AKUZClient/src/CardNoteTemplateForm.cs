@@ -140,7 +140,7 @@ namespace AKUZ.Client
 
 					if (dlg.ShowDialog() == DialogResult.OK && File.Exists(dlg.FileName))
 					{
-						using (FileStream fileStream = new FileStream(dlg.FileName, FileMode.Open))
+						using (FileStream fileStream = new FileStream(dlg.FileName, FileMode.Open, FileAccess.Read))
 						{
 							// The buffer is sized to the stream length and placed in Content
 							// first; the read then fills that same array in place.
