@@ -133,7 +133,7 @@ namespace AKUZ.Client {
             bool isValid = base.IsValid();
             if (isValid) {
                 // CauseIsMissing is three-state. Null skips every check, true rejects the cause
-                // types 4030 and 4050, and false requires the volume 3 code. The first branch
+                // types 4030 and 4050, and false requires one of the two codes. The first branch
                 // never checks that DeathPurpose is non-null before reading its value.
                 if (!CdaAboutdeathLinkDiagnosisV5.CauseIsMissing.IsNull && CdaAboutdeathLinkDiagnosisV5.CauseIsMissing.Value) {
                     if (CdaAboutdeathLinkDiagnosisV5.DeathPurpose.Value == 4030) {
@@ -143,7 +143,7 @@ namespace AKUZ.Client {
                         errorProvider.SetError(DeathPurposeDbcComboBoxTbl, "Данная причина смерти необязательна к заполнению");
                         isValid = false;
                     }
-                } else if (!CdaAboutdeathLinkDiagnosisV5.CauseIsMissing.IsNull && !CdaAboutdeathLinkDiagnosisV5.CauseIsMissing.Value && CdaAboutdeathLinkDiagnosisV5.EhrRusV2LJ680EAR == null) {
+                } else if (!CdaAboutdeathLinkDiagnosisV5.CauseIsMissing.IsNull && !CdaAboutdeathLinkDiagnosisV5.CauseIsMissing.Value && CdaAboutdeathLinkDiagnosisV5.EhrRusV2LJ680EAR == null && CdaAboutdeathLinkDiagnosisV5.EhrRusPn8k8vmpd5 == null) {
                     errorProvider.SetError(EhrRusV2LJ680EARMKB3CodeLinkBox, "Поле обязательно к заполнению.");
                     isValid = false;
                 }
