@@ -204,6 +204,10 @@ namespace AKUZ.Client
                         CdaAbsenceContactsInfectious.SetAttribute(linkTypeObjectByStep, null);
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                     }
+                    else
+                    {
+                        result = null;
+                    }
                 }
             }
             else if (sender is VCLibLinkBox) // редактирование ссылок
@@ -212,8 +216,8 @@ namespace AKUZ.Client
                 // OnEditedEventArgs even though result stays null here.
                 e = new OnEditedEventArgs();
             }
-            // A non-null result, whether from a completed add or an existing section chosen for
-            // deletion, is reported to the base handler as an edit.
+            // A non-null result, whether from a completed add or an existing section whose
+            // deletion was confirmed, is reported to the base handler as an edit.
             if (result != null) e = new OnEditedEventArgs();
             base.OnObjectEdition(sender, e);
         }
