@@ -69,6 +69,8 @@ namespace AKUZ.Client
             this.Connect(this.EhrRusPrk368VCLibLinkBox);
             this.EhrRusC43004VCLibLinkBox.SetDataPath(AKUZ.Entities.CDA_AMBS_DGN_MKB_LINK_V4.sipEhrRusC43004);
             this.Connect(this.EhrRusC43004VCLibLinkBox);
+            this.CdaMkbComplicationV4sDbcListView2.SetDataPath(AKUZ.Entities.CDA_AMBS_DGN_MKB_LINK_V4.sicCdaMkbComplicationLinkV4s);
+            this.Connect(this.CdaMkbComplicationV4sDbcListView2);
         }
 
         /// <summary>
