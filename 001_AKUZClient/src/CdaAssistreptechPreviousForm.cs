@@ -199,7 +199,7 @@ CdaAssistreptechPrevRvu1atm49nLinksVcLibListView
         private void CdaDoctorVisitMkbLinksVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
 
-            // No null check: a double-click with no selected row would make Clone below throw.
+            // A double-click with no selected complication row leaves the handler before Clone below.
             CDA_DOCTOR_VISIT_MKB_LINK initialObj = this.
 CdaDoctorVisitMkbLinksVcLibListView
 .
@@ -207,6 +207,9 @@ SelectedObject
  as
 CDA_DOCTOR_VISIT_MKB_LINK
 ;
+
+            if (initialObj == null)
+                return;
 
             // Edits go to a clone so that cancelling the editor leaves the listed complication
             // untouched.
