@@ -91,9 +91,10 @@ namespace AKUZ.Client
 
                 if (dataType.Equals("BL"))
                 {
-                    // Every refresh for a flag factor resets the stored flag to false, so a value
-                    // ticked earlier does not survive a later refresh.
-                    CdaBioFactorRouttodiag.ValueBL.Value = false;
+                    // A flag factor with no stored flag starts as false; a value ticked earlier is
+                    // kept across refreshes.
+                    if (CdaBioFactorRouttodiag.ValueBL.IsNull)
+                        CdaBioFactorRouttodiag.ValueBL.Value = false;
                     ValueBLdbcCheckBox.Visible = true;
                     ValueBLdbcCheckBox.Text = "Присутствует " + CdaBioFactorRouttodiag.EhrRusJgur22l1qo.DisplayName;
                 }
@@ -208,6 +209,7 @@ namespace AKUZ.Client
             // Clears both the stored code and the display text.
             CdaBioFactorRouttodiag.ValueCD.Value = null;
             ValueCDdbcTextBox.Text = null;
+            this.SetDirty();
         }
 
         /// <summary>
