@@ -231,6 +231,10 @@ namespace AKUZ.Client
                             CdaChildHealthState.SetAttribute(sectionAttributeName, null);
                             OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                         }
+                        else
+                        {
+                            editedObject = null;
+                        }
                     }
                 }
             }
