@@ -655,6 +655,8 @@ namespace AKUZ.Client
             this.CdaExecutorAkeneosDbcListView2.TabIndex = 28;
             this.CdaExecutorAkeneosDbcListView2.UseCompatibleStateImageBehavior = false;
             this.CdaExecutorAkeneosDbcListView2.View = System.Windows.Forms.View.Details;
+            this.CdaExecutorAkeneosDbcListView2.OnAdded += this.CdaExecutorAkeneosVcLibListView_OnAdded;
+            this.CdaExecutorAkeneosDbcListView2.OnDeleted += this.CdaExecutorAkeneosVcLibListView_OnDeleted;
             // 
             // CdaConsResultRenmezoForm
             // 
