@@ -92,12 +92,17 @@ namespace AKUZ.Client
 
         private void MedicalExaminationLinkBox_OnEdited(object sender, EventArgs e)
         {
-            // Clearing the selection leaves the stored examination unchanged and the form not
+            // Clearing the selection also clears the stored examination and marks the form
             // dirty.
             if(MedicalExaminationLinkBox.SelectedObject != null)
             {
                 CdaConsultation.MedicalExamination = (AKUZEntities.MEDICAL_EXAMINATION)MedicalExaminationLinkBox.SelectedObject;
                 // Marks the form as changed so the new examination gets saved.
+                SetDirty();
+            }
+            else if (CdaConsultation.MedicalExamination != null)
+            {
+                CdaConsultation.MedicalExamination = null;
                 SetDirty();
             }
         }
