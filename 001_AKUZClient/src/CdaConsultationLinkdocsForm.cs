@@ -52,8 +52,10 @@ namespace AKUZ.Client
         private void CdaConsultationLinkdocsDgnsDbcListViewDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // SelectedObject is cast with "as"; a double-click with nothing selected, or an item
-            // of another type, leaves current null and the Clone call throws.
+            // of another type, leaves current null and the handler does nothing.
             var current = CdaConsultationLinkdocsDgnsDbcListViewDbcListView.SelectedObject as AKUZ.Entities.CDA_CONSULTATION_LINKDOCS_DGN;
+            if (current == null)
+                return;
             // Works on a clone so that cancelling the diagnosis form leaves the listed item
             // untouched; only a confirmed result is merged back.
             var copy = current.Clone() as AKUZ.Entities.CDA_CONSULTATION_LINKDOCS_DGN;
