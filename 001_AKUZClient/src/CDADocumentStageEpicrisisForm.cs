@@ -105,6 +105,8 @@ namespace AKUZ.Client
                         CdaDocumentStageEpicrisis.SetAttribute(sectionStep, null);
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                     }
+                    else
+                        editedSection = null;
                 }
             }
             else if (sender is VCLibLinkBox)

@@ -185,9 +185,9 @@ namespace AKUZ.Client
                             switch (num)
                             {
                                 case "1":
-                                    // Result is set before the confirmation, so an existing
-                                    // section counts as an edit below even if the user presses
-                                    // Cancel.
+                                    // Result is set before the confirmation and reset to null
+                                    // if the user presses Cancel, so only a confirmed deletion
+                                    // counts as an edit below.
                                     result = this.AdminssionToDrivingInCDAFormat.CdaSectionDocinfo;
 
                                     // Deleting an absent section shows no prompt and does nothing.
@@ -201,6 +201,8 @@ namespace AKUZ.Client
                                         this.AdminssionToDrivingInCDAFormat.CdaSectionDocinfo = null;
                                         this.OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                                     }
+                                    else
+                                        result = null;
                                     break;
 
                                 case "2":
@@ -215,6 +217,8 @@ namespace AKUZ.Client
                                         this.AdminssionToDrivingInCDAFormat.CdaSectionCatinfo = null;
                                         this.OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                                     }
+                                    else
+                                        result = null;
                                     break;
                                 case "3":
                                     result = this.AdminssionToDrivingInCDAFormat.CdaSectionResinfoDrvngAddmission;
@@ -228,6 +232,8 @@ namespace AKUZ.Client
                                         this.AdminssionToDrivingInCDAFormat.CdaSectionResinfoDrvngAddmission = null;
                                         this.OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                                     }
+                                    else
+                                        result = null;
                                     break;
                             }
                             break;

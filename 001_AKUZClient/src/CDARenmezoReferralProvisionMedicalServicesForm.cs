@@ -267,6 +267,8 @@ namespace AKUZ.Client
                         CdaRenmezoReferalProvisionMedicalServices.SetAttribute(sectionStep, null);
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, btn);
                     }
+                    else
+                        obj = null;
                 }
             }
             else if (sender is VCLibLinkBox)

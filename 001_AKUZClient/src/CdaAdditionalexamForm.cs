@@ -247,6 +247,8 @@ namespace AKUZ.Client
                         ((BaseObject)CdaAdditionalexam).SetAttribute(step, null);
                         this.OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                     }
+                    else
+                        obj = null;
                 }
             }
             else if (sender is VCLibLinkBox)

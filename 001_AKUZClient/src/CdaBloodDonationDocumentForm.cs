@@ -197,6 +197,8 @@ namespace AKUZ.Client
 							this.CdaBloodDonationDocument.SetAttribute(editAttribute, null);
 							OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
 					}
+					else
+						obj = null;
 				}
 			}
 			else if (sender is VCLibLinkBox)
@@ -205,7 +207,7 @@ namespace AKUZ.Client
 				e = new OnEditedEventArgs();
 			}
 
-			// Any non-null obj, from a completed edit or a confirmed-or-declined delete, makes the
+			// Any non-null obj, from a completed edit or a confirmed delete, makes the
 			// base class treat this click as an edit.
 			if (obj != null)
 			{

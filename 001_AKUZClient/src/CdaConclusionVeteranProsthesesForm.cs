@@ -177,6 +177,8 @@ namespace AKUZ.Client
                      this.CdaConclusionVeteranProstheses.SetAttribute(prop, null);
                      OnSectionEditionButtonChange(TypeOfAction.Deletion, btSender);
                   }
+                  else
+                     editedObject = null;
 
                }
             }

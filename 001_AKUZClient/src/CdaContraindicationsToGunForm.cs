@@ -136,6 +136,8 @@ namespace AKUZ.Client {
                         CdaContraindicationsToGun.SetAttribute(step, null);
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                     }
+                    else
+                        obj = null;
                 }
             }
             else {

@@ -247,13 +247,17 @@ namespace AKUZ.Client
 
                         case "1":
                             // Deletion asks for confirmation only when the section exists. If the
-                            // user cancels, createdObject is still non-null, so the edit event
-                            // below is raised anyway.
+                            // user cancels, createdObject is reset to null, so the edit event
+                            // below is not raised.
                             createdObject = this.CdaDeathSertificate.CdaSectionDeathDocinfo;
                             if (createdObject != null && MessageBox.Show("Удалить сведения о документе?", "Пользовательские действия", MessageBoxButtons.OKCancel) == DialogResult.OK)
                             {
                                 this.CdaDeathSertificate.CdaSectionDeathDocinfo = null;
                                 this.OnSectionEditionButtonChange(TypeOfAction.Deletion, cDAGreenSectionButton);
+                            }
+                            else
+                            {
+                                createdObject = null;
                             }
                             break;
                         case "2":
@@ -263,6 +267,10 @@ namespace AKUZ.Client
                                 this.CdaDeathSertificate.CdaSectionDeadpatinfo = null;
                                 this.OnSectionEditionButtonChange(TypeOfAction.Deletion, cDAGreenSectionButton);
                             }
+                            else
+                            {
+                                createdObject = null;
+                            }
                             break;
                         case "3":
                             createdObject = this.CdaDeathSertificate.CdaSectionAboutdeath;
@@ -270,6 +278,10 @@ namespace AKUZ.Client
                             {
                                 this.CdaDeathSertificate.CdaSectionAboutdeath = null;
                                 this.OnSectionEditionButtonChange(TypeOfAction.Deletion, cDAGreenSectionButton);
+                            }
+                            else
+                            {
+                                createdObject = null;
                             }
                             break;
                     }

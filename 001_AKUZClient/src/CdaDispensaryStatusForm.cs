@@ -164,6 +164,8 @@ namespace AKUZ.Client
 						this.CdaDispensaryStatus.SetAttribute(sectionStep, null);
 						OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
 					}
+					else
+						editedObject = null;
 				}
 			}
 			else if (sender is VCLibLinkBox)

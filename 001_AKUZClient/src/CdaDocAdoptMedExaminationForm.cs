@@ -168,6 +168,8 @@ namespace AKUZ.Client
                             CdaDocAdoptMedExamination.SetAttribute(path, null);
                             OnSectionEditionButtonChange(TypeOfAction.Deletion, glasButton);
                         }
+                        else
+                            selectionObj = null;
                     }
                 }
             }
@@ -176,7 +178,7 @@ namespace AKUZ.Client
                 e = new OnEditedEventArgs();
             }
 
-            // A non-null section, including one found on the delete path, makes the base handler
+            // A non-null section, including one deleted on the delete path, makes the base handler
             // receive OnEditedEventArgs instead of the original click args.
             if (selectionObj != null)
                 e = new OnEditedEventArgs();

@@ -137,6 +137,8 @@ namespace AKUZ.Client
 
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, bt);
                     }
+                    else
+                        baseobj = null;
 
                 }
             }

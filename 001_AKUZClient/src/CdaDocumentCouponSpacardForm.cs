@@ -224,6 +224,8 @@ namespace AKUZ.Client
                         CdaDocumentCouponSpacard.SetAttribute(step, null);
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                     }
+                    else
+                        baseObject = null;
                 }
             }
             else
@@ -237,7 +239,7 @@ namespace AKUZ.Client
             }
 
             // Any non-null section, from either an add or a confirmed delete, is reported to the
-            // base handler as an edit. This holds even when the user cancelled the delete dialog.
+            // base handler as an edit. A cancelled delete dialog resets it to null.
             if (baseObject != null)
             {
                 e = new CDAGreenBaseForm.OnEditedEventArgs();

@@ -183,7 +183,7 @@ namespace AKUZ.Client
         /// </summary>		
         protected override void OnObjectEdition(object sender, EventArgs e)
         {
-            // Stays null unless a section form returns a result or a section to delete is found;
+            // Stays null unless a section form returns a result or a section is deleted;
             // this decides the merge and the arguments passed to the base handler.
             BaseObject sectionToEdit = null;
 
@@ -454,6 +454,8 @@ namespace AKUZ.Client
                             this.CdaDocumentDoctorVisit.SetAttribute(step, null);
                             OnSectionEditionButtonChange(TypeOfAction.Deletion, (Button)sender);
                         }
+                        else
+                            sectionToEdit = null;
                     }
                 }
             }
@@ -462,7 +464,7 @@ namespace AKUZ.Client
                 // Link boxes always pass edited event arguments to the base form.
                 e = new OnEditedEventArgs();
             }
-            // Whenever a section was found or returned, the base handler gets edited event
+            // Whenever a section was deleted or returned, the base handler gets edited event
             // arguments in place of the original click arguments.
             if (sectionToEdit != null)
                 e = new OnEditedEventArgs();

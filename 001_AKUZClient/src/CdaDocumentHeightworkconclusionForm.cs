@@ -160,6 +160,8 @@ namespace AKUZ.Client
                             this.CdaDocumentHeightworkconclusion.SetAttribute(step, null);
                             OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                         }
+                        else
+                            obj = null;
                     }
                 }
             }

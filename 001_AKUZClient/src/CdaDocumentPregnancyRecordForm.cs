@@ -138,6 +138,8 @@ namespace AKUZ.Client
                         CdaDocumentPregnancyRecord.SetAttribute(sectionStep, null);
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                     }
+                    else
+                        editedObject = null;
                 }
             }
             else if (sender is VCLibLinkBox)
@@ -145,8 +147,8 @@ namespace AKUZ.Client
                 e = new OnEditedEventArgs();
             }
 
-            // Fresh args go to the base whenever editedObject is set, including a delete the user
-            // declined. Otherwise the original args pass through.
+            // Fresh args go to the base whenever editedObject is set; a delete the user declined
+            // resets it to null. Otherwise the original args pass through.
             if (editedObject != null)
             {
                 e = new OnEditedEventArgs();

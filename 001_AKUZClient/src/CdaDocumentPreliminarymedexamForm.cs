@@ -129,6 +129,8 @@ namespace AKUZ.Client
                         this.CdaDocumentPreliminarymedexam.SetAttribute(step, null);
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, gb);
                     }
+                    else
+                        obj = null;
                 }
             }
             else

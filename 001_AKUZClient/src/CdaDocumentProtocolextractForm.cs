@@ -203,6 +203,8 @@ namespace AKUZ.Client
                         CdaDocumentProtocolextract.SetAttribute(silForDelete, null);
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, senderButton );
                     }
+                    else
+                        objForRefresh = null;
 
                 }
             }
@@ -210,8 +212,8 @@ namespace AKUZ.Client
             {
                 e = new OnEditedEventArgs();
             }
-            // objForRefresh is non-null after a saved edit, or whenever the section chosen for
-            // deletion exists. In either case the base handler receives OnEditedEventArgs.
+            // objForRefresh is non-null after a saved edit, or after a confirmed deletion of the
+            // chosen section. In either case the base handler receives OnEditedEventArgs.
             if (objForRefresh != null)
                 e = new OnEditedEventArgs();
             base.OnObjectEdition(sender, e);

@@ -115,6 +115,8 @@ namespace AKUZ.Client
                             CdaDocumentReturnRefExam.SetAttribute(deletedPath, null);
                             OnSectionEditionButtonChange(TypeOfAction.Deletion, _sender);
                         }
+                        else
+                            obj = null;
                     }
                 }
             }

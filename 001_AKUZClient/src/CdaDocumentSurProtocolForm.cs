@@ -241,6 +241,8 @@ namespace AKUZ.Client
                             CdaDocumentSurProtocol.SetAttribute(stepToSet, null);
                             OnSectionEditionButtonChange(TypeOfAction.Deletion, curButton);
                         }
+                        else
+                            editedObject = null;
                     }
                 }
             }
@@ -251,7 +253,7 @@ namespace AKUZ.Client
                 e = new OnEditedEventArgs();
             }
 
-            // After a confirmed add, or an offered delete, the base handler receives
+            // After a confirmed add, or a confirmed delete, the base handler receives
             // OnEditedEventArgs instead of the original click arguments.
             if (editedObject != null)
             {

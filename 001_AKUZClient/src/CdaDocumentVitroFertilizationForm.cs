@@ -150,6 +150,8 @@ namespace AKUZ.Client
                         this.CdaDocumentVitroFertilization.SetAttribute(path, null);
                         this.OnSectionEditionButtonChange(TypeOfAction.Deletion, button1);
                     }
+                    else
+                        newObj = null;
                 }
             }
             else if (sender is VCLibLinkBox)

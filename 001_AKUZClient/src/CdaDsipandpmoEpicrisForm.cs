@@ -295,6 +295,8 @@ namespace AKUZ.Client
                             this.CdaDsipandpmoEpicris.SetAttribute(pth_editedstep, null);
                             OnSectionEditionButtonChange(TypeOfAction.Deletion, btn);                            
                         }                        
+                        else
+                            editedObject = null;
                     }
                 }
             }
@@ -305,8 +307,8 @@ namespace AKUZ.Client
                 e = new OnEditedEventArgs();
             }
 
-            // Any non-null editedObject replaces the event arguments, including a deletion the
-            // user cancelled, since editedObject is set before the confirmation.
+            // Any non-null editedObject replaces the event arguments; a deletion the user
+            // cancelled resets editedObject to null first.
             if (editedObject != null)
             {
                 e = new OnEditedEventArgs();

@@ -172,6 +172,8 @@ namespace AKUZ.Client
 
                             OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                         }
+                        else
+                            tempSection = null;
                 }
             }
             else

@@ -229,6 +229,8 @@ namespace AKUZ.Client
                   CdaLaborotoryProtocol.SetAttribute(s, null);
                   OnSectionEditionButtonChange(TypeOfAction.Deletion, button); 
               }
+              else
+                o = null;
             }
           
           }// if
@@ -241,7 +243,7 @@ namespace AKUZ.Client
         }
 
         // On both add and delete, a non-null section replaces the event args so the base handler
-        // receives OnEditedEventArgs, even when the user cancelled the delete prompt.
+        // receives OnEditedEventArgs; a cancelled delete prompt resets it to null.
         if (o != null)
         {
           e = new OnEditedEventArgs();

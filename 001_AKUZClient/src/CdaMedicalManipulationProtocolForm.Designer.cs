@@ -147,6 +147,8 @@ namespace AKUZ.Client {
                         this.CdaMedicalManipulationProtocol.SetAttribute(step, null);
                         this.OnSectionEditionButtonChange(AKUZ.Client.TypeOfAction.Deletion, ObjButton);
                     }
+                    else
+                        obj = null;
                 }
             }
             else if (sender is PriteTra.UI.VCLibLinkBox) {

@@ -126,6 +126,8 @@ namespace AKUZ.Client
                             //При удалении секции меняем кнопки и перерисовываем сводку
                             this.OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                         }
+                        else
+                            editedObj = null;
                     }
                 }
             }
@@ -133,8 +135,8 @@ namespace AKUZ.Client
             {
                 e = new CDAGreenBaseForm.OnEditedEventArgs();
             }
-            // The delete branch also sets editedObj when the section exists, whether or not the
-            // user confirmed.
+            // The delete branch also sets editedObj when the section exists, and resets it to
+            // null if the user cancels.
             if (editedObj != null)
             {
                 e = new CDAGreenBaseForm.OnEditedEventArgs();

@@ -169,6 +169,8 @@ namespace AKUZ.Client
 						this.CdaMedmanipulationProtocol.SetAttribute(obj, null);
 						OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
 					}
+					else
+						newObj = null;
 				}
 			}
             else if (sender is VCLibLinkBox)
@@ -176,8 +178,8 @@ namespace AKUZ.Client
                 e = new OnEditedEventArgs();
             }
 
-            // The edited-event arguments are replaced only after a completed add or an existing
-            // section on delete; any other click hands the original arguments to the base.
+            // The edited-event arguments are replaced only after a completed add or a confirmed
+            // delete; any other click hands the original arguments to the base.
             if (newObj != null)
             {
                 e = new OnEditedEventArgs();

@@ -160,6 +160,8 @@ namespace AKUZ.Client
                             this.CdaNeedElderlyCare.SetAttribute(step, null);
                             this.OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                         }
+                        else
+                            dataObject = null;
                     }
                 }
                 
@@ -168,8 +170,8 @@ namespace AKUZ.Client
             {
                 e = new OnEditedEventArgs();
             }
-            // In the delete branch dataObject is the existing section, so e is replaced whether or
-            // not the user confirmed.
+            // In the delete branch dataObject is the existing section, reset to null if the user
+            // cancels, so e is replaced only after a confirmed deletion.
             if (dataObject != null)
                 e = new OnEditedEventArgs();
             base.OnObjectEdition(sender, e);

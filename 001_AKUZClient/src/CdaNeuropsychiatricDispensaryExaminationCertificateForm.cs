@@ -109,8 +109,8 @@ namespace AKUZ.Client
         /// </summary>
         protected override void OnObjectEdition(object sender, EventArgs e)
         {
-            // Stays null unless an edit dialog returns an object or a section chosen for deletion
-            // exists. The final step checks it to decide whether to report an edit.
+            // Stays null unless an edit dialog returns an object or an existing section is deleted
+            // after confirmation. The final step checks it to decide whether to report an edit.
             BaseObject baseResultObject = null;
             GlassButton btn = sender as GlassButton;
             if (btn != null)
@@ -182,6 +182,8 @@ namespace AKUZ.Client
                         CdaNeuropsychiatricDispensaryExaminationCertificate.SetAttribute(SectionInDataObject, null);
                         this.OnSectionEditionButtonChange(TypeOfAction.Deletion, btn);
                     }
+                    else
+                        baseResultObject = null;
                 }
                 
             }
@@ -190,8 +192,8 @@ namespace AKUZ.Client
                 // A change in a link box is also reported to the base as an edit.
                 e = new OnEditedEventArgs();
             }
-            // An opened or existing section also swaps in edit arguments. This holds even when the
-            // delete prompt was cancelled.
+            // An opened or existing section also swaps in edit arguments, unless the delete prompt
+            // was cancelled.
             if (baseResultObject != null)
             {
                 e = new OnEditedEventArgs();

@@ -228,6 +228,8 @@ namespace AKUZ.Client
 					cdaNewlyMalignantNeoplazmNotOnko.SetAttribute(siln, null);
 					OnSectionEditionButtonChange(TypeOfAction.Deletion, gb);
 				}
+				else
+					bo = null;
 			}
 			
 			}

@@ -128,6 +128,8 @@ namespace AKUZ.Client
                         CdaNoContraindicationsSport.SetAttribute(path, null);
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                     }
+                    else
+                        editedObject = null;
                 }
             }
             else

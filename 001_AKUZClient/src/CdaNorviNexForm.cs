@@ -418,6 +418,8 @@ namespace AKUZ.Client
                             CdaNorviNex.SetAttribute(changeSection, null);
                             OnSectionEditionButtonChange(TypeOfAction.Deletion, buttonSender);
                         }
+                        else
+                            res = null;
                 }
             }
             else if (sender is VCLibLinkBox)
@@ -427,9 +429,8 @@ namespace AKUZ.Client
                 e = new OnEditedEventArgs();
             }
 
-            // Any non-null res, from an accepted add or from a delete path that found a section,
-            // is reported as an edit. On the delete path this holds even when the user pressed
-            // Cancel.
+            // Any non-null res, from an accepted add or from a confirmed delete, is reported as
+            // an edit. On the delete path a Cancel resets res to null.
             if (res != null)
             {
                 e = new OnEditedEventArgs();

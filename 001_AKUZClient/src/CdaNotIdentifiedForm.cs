@@ -102,13 +102,15 @@ namespace AKUZ.Client
                         this.CdaNotIdentified.SetAttribute(attribute, null);
                         this.OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                     }
+                    else
+                        subordinatedObject = null;
                 }
             }
             else if (sender is VCLibLinkBox)
             {
                 e = new CDAGreenBaseForm.OnEditedEventArgs();
             }
-            // Whenever a section was found, the base handler gets OnEditedEventArgs, even if
+            // Whenever a section was found, the base handler gets OnEditedEventArgs, unless
             // deletion was cancelled.
             if (subordinatedObject != null)
             {

@@ -355,6 +355,8 @@ namespace AKUZ.Client
                         CdaOnkoAmbulanceEpicrisis.SetAttribute(step, null);
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, sender as GlassButton);
                     }
+                    else
+                        createdObject = null;
                 }
             }
             else if (sender is VCLibLinkBox)

@@ -148,7 +148,7 @@ namespace AKUZ.Client
 		protected override void OnObjectEdition(object sender, EventArgs e)
 		{
 			// result stays null unless a section form returns an object or an existing section is
-			// found for deletion.
+			// deleted after confirmation.
 			BaseObject result = null;
 			GlassButton button = sender as GlassButton;
 			if (button != null)
@@ -435,6 +435,8 @@ namespace AKUZ.Client
 							this.CdaOnkoInpatientTreatment.SetAttribute(silSection, null);
 							OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
 						}
+						else
+							result = null;
 					}
 				}
 			}
@@ -447,7 +449,7 @@ namespace AKUZ.Client
 
 			// Whenever result is non-null, base.OnObjectEdition receives an OnEditedEventArgs
 			// instead of the original click args. In the delete branch, result holds the existing
-			// section whether or not the user confirmed.
+			// section only if the user confirmed.
 			if (result != null)
 			{
 				e = new OnEditedEventArgs();

@@ -211,6 +211,8 @@ namespace AKUZ.Client
 							CdaOnkoInstrumentalResearch.SetAttribute(st, null);
 							OnSectionEditionButtonChange(TypeOfAction.Deletion, ((GlassButton)sender));
 						}
+						else
+							result = null;
 					}
 
 				}
@@ -219,7 +221,7 @@ namespace AKUZ.Client
 			else
 				if (sender is VCLibLinkBox)
 					e = new OnEditedEventArgs();
-			// Any non-null result, whether an edited section or one picked for deletion, is passed
+			// Any non-null result, whether an edited section or one deleted after confirmation, is passed
 			// on to the base handler as an edit.
 			if (result != null)
 				e = new OnEditedEventArgs();

@@ -207,6 +207,8 @@ namespace AKUZ.Client
                             CdaOnkoVmpTalon.SetAttribute(attributeName, null);
                             OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                         }
+                        else
+                            result = null;
 
                         break;
                 }
@@ -217,7 +219,7 @@ namespace AKUZ.Client
                 // involved.
                 e = new OnEditedEventArgs();
             }
-            // A non-null result, whether from an add dialog or a delete candidate, replaces the
+            // A non-null result, whether from an add dialog or a confirmed delete, replaces the
             // event args so the base class treats it as an edit.
             if (result != null)
             {

@@ -178,6 +178,8 @@ namespace AKUZ.Client
                         this.CdaPassingNarcologicalDispensary.SetAttribute(step, null);
                         this.OnSectionEditionButtonChange(TypeOfAction.Deletion, leftButton);
                     }
+                    else
+                        section = null;
                 }
             }
             else if (sender is VCLibLinkBox)

@@ -247,6 +247,8 @@ namespace AKUZ.Client
 							CdaPoisoningNotification.SetAttribute(removeStep, null);
 							OnSectionEditionButtonChange(TypeOfAction.Deletion, but);
 						}
+						else
+							BaseObj = null;
 					}
 				}
 			}
@@ -256,8 +258,8 @@ namespace AKUZ.Client
 					e = new OnEditedEventArgs();
 				}
 			// A non-null BaseObj replaces the event args with OnEditedEventArgs so the base
-			// handler treats the click as an edit; after a confirmed or cancelled deletion the
-			// section object is also non-null, so it is flagged too.
+			// handler treats the click as an edit; after a confirmed deletion the section
+			// object is also non-null, so it is flagged too; a cancelled one resets it to null.
 			if(BaseObj != null)
 			{
 				e = new OnEditedEventArgs();

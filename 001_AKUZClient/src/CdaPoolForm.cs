@@ -158,6 +158,8 @@ namespace AKUZ.Client
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, glassButton);
 
                     }
+                    else
+                        editedObject = null;
                 }
             }
 

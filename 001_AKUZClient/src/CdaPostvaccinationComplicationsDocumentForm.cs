@@ -163,6 +163,8 @@ namespace AKUZ.Client
 						this.CdaPostvaccinationComplicationsDocument.SetAttribute(step, null);
 						this.OnSectionEditionButtonChange(TypeOfAction.Deletion, glassButton);
 					}
+					else
+						baseObject = null;
 				}
 			}
 			else if (sender is VCLibLinkBox)

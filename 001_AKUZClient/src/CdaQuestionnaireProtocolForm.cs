@@ -144,6 +144,8 @@ namespace AKUZ.Client
 						this.CdaQuestionnaireProtocol.SetAttribute(gframe, null);
 						OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
 					}
+					else
+						eObj = null;
 				}
 			}
 			else if (sender is PriteTra.UI.VCLibLinkBox)

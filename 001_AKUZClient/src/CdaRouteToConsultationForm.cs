@@ -168,6 +168,8 @@ namespace AKUZ.Client
                         this.CdaRouteToConsultation.SetAttribute(step, null);
                         this.OnSectionEditionButtonChange(TypeOfAction.Deletion, btn);
                     }
+                    else
+                        bo = null;
                 }
             }
             else if (sender is VCLibLinkBox)

@@ -206,6 +206,8 @@ namespace AKUZ.Client
                         this.CdaSanatoriumTreatmentCertificate.SetAttribute(step, null);
                         this.OnSectionEditionButtonChange(TypeOfAction.Deletion, b);
                     }
+                    else
+                        obj = null;
                 }
             }
             else if (sender is VCLibLinkBox)

@@ -206,10 +206,10 @@ namespace AKUZ.Client
 					case "1":
 						bo = CdaConsultation.CdaSectionDocinfoProtocolConsultation;
 						// A missing section or a cancelled prompt leaves the section in place; bo
-						// still holds the existing section, so the edit event is raised anyway.
+						// is then reset to null, so no edit event is raised.
 						if (bo == null || MessageBox.Show (
 							"Удалить сведения о документе?", "Пользовательские действия", MessageBoxButtons.OKCancel) !=
-						    DialogResult.OK) break;
+						    DialogResult.OK) { bo = null; break; }
 						CdaConsultation.CdaSectionDocinfoProtocolConsultation = null;
 						OnSectionEditionButtonChange (TypeOfAction.Deletion, btn);
 						break;
@@ -218,7 +218,7 @@ namespace AKUZ.Client
 						if (bo == null || MessageBox.Show (
 							"Удалить сведения о витальных параметрах?", "Пользовательские действия",
 							MessageBoxButtons.OKCancel) !=
-						    DialogResult.OK) break;
+						    DialogResult.OK) { bo = null; break; }
 						CdaConsultation.CdaSectionVitalparam = null;
 						OnSectionEditionButtonChange (TypeOfAction.Deletion, btn);
 						break;
@@ -227,7 +227,7 @@ namespace AKUZ.Client
 						if (bo == null || MessageBox.Show (
 							"Удалить сведения о результате телеконсультации?", "Пользовательские действия",
 							MessageBoxButtons.OKCancel) !=
-						    DialogResult.OK) break;
+						    DialogResult.OK) { bo = null; break; }
 						CdaConsultation.CdaSectionResinfoConsultation = null;
 						OnSectionEditionButtonChange (TypeOfAction.Deletion, btn);
 						break;
@@ -295,7 +295,7 @@ namespace AKUZ.Client
 				}
 			}
 
-			// Any non-null section object, whether edited, added or found during a delete attempt,
+			// Any non-null section object, whether edited, added or deleted,
 			// replaces the arguments so the base treats this as an edit.
 			if (bo != null)
 			{

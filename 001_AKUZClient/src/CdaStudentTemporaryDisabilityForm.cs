@@ -148,6 +148,8 @@ namespace AKUZ.Client
                         CdaStudentTemporaryDisability.SetAttribute(step, null);
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                     }
+                    else
+                        recievedObject = null;
                 }
             }
 

@@ -147,6 +147,8 @@ namespace AKUZ.Client
                             this.CdaVaccinationsCertificate.SetAttribute(stepOfSection, null);
                             this.OnSectionEditionButtonChange(TypeOfAction.Deletion, SectionButton); ;
                         }
+                        else
+                            EditedSecton = null;
                 }
             }
             else
@@ -154,7 +156,7 @@ namespace AKUZ.Client
                     e = new OnEditedEventArgs();
 
 
-            // When a section was returned or found, the base handler gets OnEditedEventArgs
+            // When a section was returned or deleted, the base handler gets OnEditedEventArgs
             // instead of the original arguments.
             if (EditedSecton != null)
                 e = new OnEditedEventArgs();

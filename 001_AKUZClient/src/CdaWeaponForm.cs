@@ -216,6 +216,8 @@ namespace AKUZ.Client
                             CdaWeapon.SetAttribute(section,null);
                             OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                         }
+                        else
+                            result = null;
                     }
                 }
             }
@@ -225,8 +227,8 @@ namespace AKUZ.Client
                 e = new OnEditedEventArgs();
             }
 
-            // In the delete branch result is non-null whenever the section existed, so the edited
-            // args are passed even if the user cancelled the prompt.
+            // In the delete branch result is reset to null if the user cancelled the prompt, so
+            // the edited args are passed only after a confirmed deletion.
             if (result != null)
             {
                 // Если результат есть, то значит был внесен какие-то изменения

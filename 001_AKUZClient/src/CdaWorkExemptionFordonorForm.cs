@@ -218,6 +218,8 @@ namespace AKUZ.Client
                             CdaWorkExemptionFordonor.SetAttribute(section, null);
                             OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                         }
+                        else
+                            result = null;
                     }
                 }
             }
@@ -227,8 +229,8 @@ namespace AKUZ.Client
                 e = new OnEditedEventArgs();
             }
 
-            // In the delete branch result is non-null whenever the section existed, so the edited
-            // args are passed even if the user cancelled the prompt.
+            // In the delete branch result is reset to null if the user cancelled the prompt, so
+            // the edited args are passed only after a confirmed deletion.
             if (result != null)
             {
                 // Если результат есть, то значит был внесен какие-то изменения

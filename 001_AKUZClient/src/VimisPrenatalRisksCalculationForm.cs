@@ -151,6 +151,8 @@ namespace AKUZ.Client
 
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, tButton);
                     }
+                    else
+                        objValue = null;
                 }
             }
             else if (sender is VCLibLinkBox)
@@ -158,8 +160,8 @@ namespace AKUZ.Client
                 e = new OnEditedEventArgs();
             }
 
-            // On the delete path objValue is set whenever the section exists, whether or not the
-            // user confirmed.
+            // On the delete path objValue is set whenever the section exists, and reset to null if
+            // the user cancels.
             if (objValue != null)
             {
                 e = new OnEditedEventArgs();

@@ -223,6 +223,8 @@ namespace AKUZ.Client
                         this.CdaElectrmeddoc.SetAttribute(step, null);
                         this.OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                     }
+                    else
+                        obj2 = null;
                 }
             }
             else if (sender is VCLibLinkBox)
@@ -231,7 +233,7 @@ namespace AKUZ.Client
                 // section object.
                 e = new AKUZ.Client.CDAGreenBaseForm.OnEditedEventArgs();
             }
-            // Any non-null edited object, including a section whose deletion was cancelled, makes
+            // Any non-null edited object, including a section whose deletion was confirmed, makes
             // the base receive edited-event args.
             if (obj2 != null)
             {

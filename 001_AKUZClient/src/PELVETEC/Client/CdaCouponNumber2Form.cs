@@ -139,6 +139,8 @@ namespace AKUZ.Client
                         this.CdaCouponNumber2.SetAttribute(st, null);
                         this.OnSectionEditionButtonChange(TypeOfAction.Deletion, glassButton1);
                     }
+                    else
+                        obj = null;
                 }
             }
 

@@ -234,6 +234,8 @@ namespace AKUZ.Client
                         this.CdaRouteToTreatmentPlace.SetAttribute(stepToDelete, null);                        
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                     }
+                    else
+                        returnedObject = null;
                 }
             }
             else if (sender is VCLibLinkBox)
