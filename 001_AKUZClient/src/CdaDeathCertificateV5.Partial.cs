@@ -109,9 +109,9 @@ namespace AKUZ.Client
             #region Документ, удостоверяющий личность умершего (IdentityDoc)
             // The identity document and its issue date are required unless the patient's document
             // type code is 99. This chain is dereferenced without null checks, so CardNote, the
-            // card, the patient and the document type must already be loaded;
+            // card and the patient must already be loaded, while a missing document type counts as not 99;
             // GetRequiredAttributes requests the code for that reason.
-            if (CdaDeathCertificateV5.CardNote.AmbulanceCard.Patient.DocType.Code.Value != 99)
+            if (CdaDeathCertificateV5.CardNote.AmbulanceCard.Patient.DocType?.Code.Value != 99)
             {
                 if (CdaDeathCertificateV5.CdaDeathCertificateV5IdentityDoc == null)
                 {
