@@ -136,7 +136,7 @@ namespace AKUZ.Client
             this.Connect(EhrRus2hs5m3ssnlVcLibLinkBox);
             ((VCLibUI.DbcLinkBox2)EhrRusM9JU40C9NCVcLibLinkBox).SetDataPath(DGN_CLARIFICATION_ONKO.sipEhrRusM9JU40C9NC);
             this.Connect(EhrRusM9JU40C9NCVcLibLinkBox);
-            ((VCLibUI.DbcLinkBox2)EhrRusNk0369VcLibLinkBox).SetDataPath(DGN_CLARIFICATION_ONKO.sipEhrRusM9JU40C9NC);
+            ((VCLibUI.DbcLinkBox2)EhrRusNk0369VcLibLinkBox).SetDataPath(DGN_CLARIFICATION_ONKO.sipEhrRusNk0369);
             this.Connect(EhrRusNk0369VcLibLinkBox);
             ((VCLibUI.DbcLinkBox2)EhrRus5ghj6na301VLibLinkBox).SetDataPath(DGN_CLARIFICATION_ONKO.sipEhrRus5ghj6na301);
             this.Connect(EhrRus5ghj6na301VLibLinkBox);

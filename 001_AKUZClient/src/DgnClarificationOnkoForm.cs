@@ -124,7 +124,7 @@ public class DgnClarificationOnkoForm : AKUZDataForm
         Connect(EhrRus2hs5m3ssnlVcLibLinkBox);
         EhrRusM9JU40C9NCVcLibLinkBox.SetDataPath(DGN_CLARIFICATION_ONKO.sipEhrRusM9JU40C9NC);
         Connect(EhrRusM9JU40C9NCVcLibLinkBox);
-        EhrRusNk0369VcLibLinkBox.SetDataPath(DGN_CLARIFICATION_ONKO.sipEhrRusM9JU40C9NC);
+        EhrRusNk0369VcLibLinkBox.SetDataPath(DGN_CLARIFICATION_ONKO.sipEhrRusNk0369);
         Connect(EhrRusNk0369VcLibLinkBox);
         EhrRus5ghj6na301VLibLinkBox.SetDataPath(DGN_CLARIFICATION_ONKO.sipEhrRus5ghj6na301);
         Connect(EhrRus5ghj6na301VLibLinkBox);
