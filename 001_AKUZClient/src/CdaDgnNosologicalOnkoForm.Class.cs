@@ -123,7 +123,7 @@ namespace AKUZ.Client
 
 			//-------- Инициализация элемента управления многоязыкового поля name_ehr (НаименованиеEHR) --------
 			// Атрибут, связанный с элементом управления
-			EhrRus5ghj6na301VCLibLinkBox.SetDataPath(CDA_DGN_NOSOLOGICAL_ONKO.sipEhrRusM9JU40C9NC);
+			EhrRus5ghj6na301VCLibLinkBox.SetDataPath(CDA_DGN_NOSOLOGICAL_ONKO.sipEhrRus5ghj6na301);
 			Connect(EhrRus5ghj6na301VCLibLinkBox);
 
 			//-------- Инициализация элемента управления многоязыкового поля name_ehr (НаименованиеEHR) --------

@@ -236,13 +236,13 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString sipEhrRus2hs5m3ssnl = new global::PriteTra.Expression.StepString(pEhrRus2hs5m3ssnl);
 
-		public const string pEhrRusM9JU40C9NC = "EhrRusM9JU40C9NC";
-		public global::EHR.Entities.EHR_RUS_M9JU40C9NC EhrRusM9JU40C9NC
+		public const string pEhrRus5ghj6na301 = "EhrRus5ghj6na301";
+		public global::EHR.Entities.EHR_RUS_5GHJ6NA301 EhrRus5ghj6na301
 		{
-			get { return (global::EHR.Entities.EHR_RUS_M9JU40C9NC)Fields[pEhrRusM9JU40C9NC].Value; }
-			set { Fields[pEhrRusM9JU40C9NC].Value = value; }
+			get { return (global::EHR.Entities.EHR_RUS_5GHJ6NA301)Fields[pEhrRus5ghj6na301].Value; }
+			set { Fields[pEhrRus5ghj6na301].Value = value; }
 		}
-		public static readonly global::PriteTra.Expression.StepString sipEhrRusM9JU40C9NC = new global::PriteTra.Expression.StepString(pEhrRusM9JU40C9NC);
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus5ghj6na301 = new global::PriteTra.Expression.StepString(pEhrRus5ghj6na301);
 
 		public const string pEhrRusP5SPKC6M8Q = "EhrRusP5SPKC6M8Q";
 		public global::EHR.Entities.EHR_RUS_P5SPKC6M8Q EhrRusP5SPKC6M8Q
