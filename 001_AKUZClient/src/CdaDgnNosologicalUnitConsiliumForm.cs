@@ -384,12 +384,13 @@ namespace AKUZ.Client
             {
                 if (MessageBox.Show("Вы действительно хотите удалить уточнение диагноза?", "Удаление", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
-                    // All four links are cleared, whichever one was set. This form does not call
-                    // SetDirty here.
+                    // All four links are cleared, whichever one was set, and the form is marked
+                    // dirty.
                     CdaDgnNosologicalUnitConsilium.CdaDgnCardiology = null;
                     CdaDgnNosologicalUnitConsilium.CdaDgnNeurology = null;
                     CdaDgnNosologicalUnitConsilium.DgnClarificationOnko = null;
                     CdaDgnNosologicalUnitConsilium.DgnObstetricsAndGynecology = null;
+                    SetDirty();
                     _isClarificationExists = false;
                 }
             }

@@ -234,13 +234,14 @@ namespace AKUZ.Client
             if (IsClarificationExist())
             {
                 // Removing a detail clears all three kinds at once. Without confirmation nothing
-                // changes. The form is not marked dirty here, unlike in the add and edit paths.
+                // changes. The form is marked dirty, as in the add and edit paths.
                 var dialogResult = MessageBox.Show("Вы действительно хотите удалить уточнение диагноза?", "Удаление", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 if (dialogResult == DialogResult.Yes)
                 {
                     ConsiliumTrtmplanData.ConsiliumTrtmplanChemotherapy = null;
                     ConsiliumTrtmplanData.ConsiliumTrtmplanRadiotherapy = null;
                     ConsiliumTrtmplanData.ConsiliumTrtmplanSurgical = null;
+                    SetDirty();
                 }
             }
             RefreshData();
