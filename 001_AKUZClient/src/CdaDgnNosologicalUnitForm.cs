@@ -346,6 +346,7 @@ namespace AKUZ.Client
                 // Both links are cleared, whichever one was set.
                 CdaDgnNosologicalUnit.CdaDgnCardiology = null;
                 CdaDgnNosologicalUnit.CdaDgnNeurology = null;
+                SetDirty();
 
                 _isClarificationExists = false;
             }
