@@ -50,6 +50,9 @@ namespace AKUZ.Client
             DiagnosisDateVCLibDateBox.SetDataPath(CDA_DGN_SPECIFIED_DEGREE_OF_VALIDITY_RENMEZO.siaDiagnosisDate);
             Connect(DiagnosisDateVCLibDateBox);
 
+            DiagnosisTimeVCLibDateBox.SetDataPath(CDA_DGN_SPECIFIED_DEGREE_OF_VALIDITY_RENMEZO.siaDiagnosisDate);
+            Connect(DiagnosisTimeVCLibDateBox);
+
             MkbVcLibLinkBox.SetDataPath(CDA_DGN_SPECIFIED_DEGREE_OF_VALIDITY_RENMEZO.sipEhrRusMkb308);
             // The code box searches the disease list by its code attribute.
             MkbVcLibLinkBox.SetSearchPath(EHR_RUS_MKB308.siaMKB_CODE);
