@@ -216,7 +216,7 @@ namespace AKUZ.Client
             }
             else
             {
-                if(sortstrings[1] == element.EguipmentName)
+                if(sortstrings[1] == (element.EguipmentName ?? string.Empty))
                 {
                     need = true;
                 }
@@ -272,18 +272,34 @@ namespace AKUZ.Client
         }
         Panel Parametrspanel;
         List<ParameterElement> elements = new List<ParameterElement>();
+        List<ToolTip> rowToolTips = new List<ToolTip>();
         //Заполнение панели параметров
         private void FillParametrsPanel(bool processButtonEnable = true)
         {
+            List<Control> oldRows = new List<Control>();
+            foreach(Control oldRow in Parametrspanel.Controls)
+            {
+                oldRows.Add(oldRow);
+            }
             Parametrspanel.Controls.Clear();
+            foreach(Control oldRow in oldRows)
+            {
+                oldRow.Dispose();
+            }
+            foreach(ToolTip oldToolTip in rowToolTips)
+            {
+                oldToolTip.Dispose();
+            }
+            rowToolTips.Clear();
             foreach(ParameterElement element in elements)
             {
                 if(NeedViewElement(element))
                 {
                     GroupElementPanel panel = new GroupElementPanel();
                     // The tooltips belong to the form's components container, so they are disposed
-                    // together with the form and not when Controls.Clear removes the rows.
+                    // together with the form, and those of earlier rows when the rows are rebuilt.
                     ToolTip toolTip = new ToolTip(components);
+                    rowToolTips.Add(toolTip);
                     // With DockStyle.Top each new panel is placed above the ones added before it,
                     // so the rows show up in reverse order of the sorted list.
                     panel.Width = Parametrspanel.Width - 5;
@@ -416,8 +432,8 @@ namespace AKUZ.Client
                 element.SampleIndentifacator = item.CdaDicLaboratoryParameter.CdaDictonaryBaseID.Value;
                 element.ParameterName = item.CdaDicLaboratoryParameter.LaboratoryTest.NameEHR.Value;
                 element.SampleName = item.CdaDicLaboratorySample.SampleMaterial.NameEHR.Value;
-                // Equipment is optional, so EguipmentName stays null without it, and a null never
-                // equals a chosen filter value.
+                // Equipment is optional, so EguipmentName stays null without it, and a null
+                // matches the empty filter entry.
                 if(item.CdaDicLaboratoryEqiupment != null)
                 {
                     element.EguipmentName = item.CdaDicLaboratoryEqiupment.Name.Value;
