@@ -220,7 +220,8 @@ namespace AKUZ.Client
 							// Once newborn data is saved and no collection section exists yet, one
 							// empty sample record is added so the collection section starts with
 							// an entry.
-							CDA_SECTION_MATERIALS_INFO section = CdaDocumentNeonatalScreening.CdaSectionMaterialsInfo;
+							CDA_SECTION_MATERIALS_INFO section = CDA_SECTION_MATERIALS_INFO.GetInstance(true, CdaDocumentNeonatalScreening.Apartment);
+							CdaDocumentNeonatalScreening.CdaSectionMaterialsInfo = section;
 							CDA_STUDY_SAMPLE_INFO studySample = CDA_STUDY_SAMPLE_INFO.GetInstance(true, CdaDocumentNeonatalScreening.Apartment);
 							section.CdaStudySampleInfos.Add(studySample);
 							// Refreshes the add/open buttons because the document now holds a
@@ -289,6 +290,8 @@ namespace AKUZ.Client
 							//Вызов бизнес логики
 							OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
 						}
+						else
+							targetObject = null;
 					}
 				}
 
