@@ -298,7 +298,7 @@ namespace AKUZ.Client
             // OperationDateTimeVCLibDateBox
             // 
             this.OperationDateTimeVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.OperationDateTimeVCLibDateBox.DateTimeFormat = "dd.MM.yyyy hh:mm";
+            this.OperationDateTimeVCLibDateBox.DateTimeFormat = "dd.MM.yyyy HH:mm";
             this.OperationDateTimeVCLibDateBox.EditTextInShortDateFromat = true;
             this.OperationDateTimeVCLibDateBox.Location = new System.Drawing.Point(380, 152);
             this.OperationDateTimeVCLibDateBox.Name = "OperationDateTimeVCLibDateBox";

@@ -232,7 +232,7 @@ namespace AKUZ.Client
             // DiagnosisDateVCLibDateBox
             // 
             this.DiagnosisDateVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.DiagnosisDateVCLibDateBox.DateTimeFormat = "dd.MM.yyyy hh:mm";
+            this.DiagnosisDateVCLibDateBox.DateTimeFormat = "dd.MM.yyyy HH:mm";
             this.DiagnosisDateVCLibDateBox.EditTextInShortDateFromat = true;
             this.DiagnosisDateVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.DiagnosisDateVCLibDateBox.Location = new System.Drawing.Point(634, 19);

@@ -247,7 +247,7 @@ namespace AKUZ.Client
             // 
             this.EventTimeVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.EventTimeVCLibDateBox.ButtonVisible = false;
-            this.EventTimeVCLibDateBox.DateTimeFormat = "hh:mm:ss";
+            this.EventTimeVCLibDateBox.DateTimeFormat = "HH:mm:ss";
             this.EventTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.EventTimeVCLibDateBox.Location = new System.Drawing.Point(285, 29);
             this.EventTimeVCLibDateBox.Name = "EventTimeVCLibDateBox";
