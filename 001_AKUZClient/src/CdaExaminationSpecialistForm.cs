@@ -90,6 +90,8 @@ namespace AKUZ.Client
             this.Connect(this.PostVCLibLinkBox);
             this.DateTimeExamVCLibDateBox.SetDataPath(CDA_EXAMINATION_SPECIALIST.siaDateTimeExam);
             this.Connect(this.DateTimeExamVCLibDateBox);
+            this.TimeSeparationVcLibDateBox.SetDataPath(CDA_EXAMINATION_SPECIALIST.siaDateTimeExam);
+            this.Connect(this.TimeSeparationVcLibDateBox);
             this.EhrRusC42010VCLibLinkBox.SetDataPath(CDA_EXAMINATION_SPECIALIST.sipEhrRusC42010);
             this.Connect(this.EhrRusC42010VCLibLinkBox);
             this.PatientComplaintsTextDbcTextBox.SetDataPath(CDA_EXAMINATION_SPECIALIST.siaPatientComplaintsText);
