@@ -882,7 +882,7 @@ namespace AKUZ.Client
             {
               CreateNoWindow = false,
               UseShellExecute = true,
-              WindowStyle = ProcessWindowStyle.Hidden
+              WindowStyle = ProcessWindowStyle.Normal
             };
             p.StartInfo = psi;
             p.Start();

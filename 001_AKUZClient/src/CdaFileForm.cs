@@ -103,9 +103,10 @@ namespace AKUZ.Client
             // Shell execution is needed to open a data file by its association rather than run it
             // as a program.
             info.UseShellExecute = true;
-            info.WindowStyle = ProcessWindowStyle.Hidden;
+            info.WindowStyle = ProcessWindowStyle.Normal;
             process.StartInfo = info;
             process.Start();
+            process.Dispose();
         }
 
         #region Обработчики элемнтов управления

@@ -321,9 +321,10 @@ namespace AKUZ.Client
             // With UseShellExecute, the file opens in whatever program the shell associates with
             // its extension.
             s.UseShellExecute = true;
-            s.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+            s.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
             р.StartInfo = s;
             р.Start();
+            р.Dispose();
         }
         #endregion
         /// <summary>

@@ -388,10 +388,11 @@ namespace AKUZ.Client
             {
                 CreateNoWindow = false,
                 UseShellExecute = true,
-                WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden
+                WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal
             };
             process.StartInfo = startInfo;
             process.Start();
+            process.Dispose();
         }
 
         private DataGridViewRow GetSelectedRow()
