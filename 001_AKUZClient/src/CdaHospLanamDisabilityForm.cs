@@ -51,6 +51,8 @@ namespace AKUZ.Client
         private void HospLanamDisabilitysDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             HOSP_LANAM_DISABILITY savedHospLanamDisability = this.HospLanamDisabilitysDbcListView.SelectedObject as HOSP_LANAM_DISABILITY;
+            if (savedHospLanamDisability == null)
+                return;
             // Editing happens on a clone, so cancelling the editor, which returns null, leaves the
             // stored disability unchanged.
             HOSP_LANAM_DISABILITY hospLanamDisability = savedHospLanamDisability.Clone() as HOSP_LANAM_DISABILITY;

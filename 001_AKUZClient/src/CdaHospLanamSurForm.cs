@@ -26,8 +26,10 @@ namespace AKUZ.Client {
         }
         private void HospLanamSursDbcListView_MouseDoubleClick(object sender, MouseEventArgs e) {
             AKUZ.Entities.HOSP_LANAM_SUR sdObj = HospLanamSursDbcListView.SelectedObject as AKUZ.Entities.HOSP_LANAM_SUR;
+		    if (sdObj == null)
+			    return;
 		    // The dialog edits a clone so that a cancelled dialog leaves the listed object
-		    // untouched; a null selection here would throw.
+		    // untouched; with no row selected nothing is opened.
 		    AKUZ.Entities.HOSP_LANAM_SUR copyObj = sdObj.Clone() as AKUZ.Entities.HOSP_LANAM_SUR;
 		    copyObj = PriteTra.Processes.UI.OpenFormProcess.Run(copyObj, true, null, this) as AKUZ.Entities.HOSP_LANAM_SUR;
 		    if (copyObj != null) {

@@ -22,9 +22,10 @@ namespace AKUZ.Client
 
         private void HospLanamTransfusanamnBloodsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            // No selection check is made, so a double-click that selects no row would fail at
-            // Clone.
+            // A double-click that selects no row leaves nothing to edit, so nothing is opened.
             AKUZ.Entities.HOSP_LANAM_TRANSFUSANAMN_BLOOD sdObj = HospLanamTransfusanamnBloodsDbcListView.SelectedObject as AKUZ.Entities.HOSP_LANAM_TRANSFUSANAMN_BLOOD;
+            if (sdObj == null)
+                return;
             AKUZ.Entities.HOSP_LANAM_TRANSFUSANAMN_BLOOD copyObj = sdObj.Clone() as AKUZ.Entities.HOSP_LANAM_TRANSFUSANAMN_BLOOD;
             // A null result means the dialog was closed without accepting, and nothing is merged.
             copyObj = PriteTra.Processes.UI.OpenFormProcess.Run(copyObj, true, null, this) as AKUZ.Entities.HOSP_LANAM_TRANSFUSANAMN_BLOOD;
