@@ -204,7 +204,7 @@ namespace AKUZ.Client
 				else if (CdaHospStateadm.HospStateadmDgn != null)
 				{
 					// This text is shown only in the delete confirmation prompt.
-					string formName = "Образование";
+					string formName = "диагноз";
 					if (MessageBox.Show("Удалить " + formName + "?", "Пользовательские действия", MessageBoxButtons.OKCancel) == DialogResult.OK)
 					{
 						// Clearing the reference detaches the diagnosis from this record. The
