@@ -191,7 +191,7 @@ namespace AKUZ.Client
                             } break;
                         case "2":
                             {
-                                sName = "Аллергии и непереносимость";
+                                sName = "Связанные документы";
                                 obj = curCdaHospdissummaryIndiprofiles.CdaSectionLinkdocsVimis;
                                 sBind = CDA_HOSPDISSUMMARY_INDIPROFILES.silCdaSectionLinkdocsVimis;
                             } break;
@@ -220,6 +220,8 @@ namespace AKUZ.Client
                             CdaHospdissummaryIndiprofiles.SetAttribute(sBind, null);
                             OnSectionEditionButtonChange(TypeOfAction.Deletion, butt);
                         }
+                        else
+                            obj = null;
                     }
                 }
 
@@ -230,9 +232,9 @@ namespace AKUZ.Client
                 // edits.
                 e = new OnEditedEventArgs();
             }
-            // After a successful add/edit, obj is still non-null. After a confirmed or cancelled
-            // delete of an existing section, obj is also still non-null. In all these cases the
-            // base class receives OnEditedEventArgs.
+            // After a successful add/edit, obj is still non-null. After a confirmed delete of an
+            // existing section, obj is also still non-null; a cancelled delete sets it to null. In
+            // the non-null cases the base class receives OnEditedEventArgs.
             if (obj != null)
             {
                 e = new OnEditedEventArgs();
