@@ -83,8 +83,9 @@ namespace AKUZ.Client
 		}
 		private void LabIndicatorDeleteButton_Click(object sender, EventArgs e)
 		{
-			// Unlike add and edit, removal does not call SetDirty.
+			// Like add and edit, removal calls SetDirty.
 			CdaLabGroupMatherinityRenmezo.CdaLabIndicatorBloodRenmezo = null;
+			SetDirty();
 			RefreshData();
 		}
 
