@@ -209,11 +209,10 @@ namespace AKUZ.Client
 
     private void ReferenceToSampleAkeneosVcLibListView_OnAdd(object sender, DbcListViewCancelEventArgs e)
     {
-      // This method and the other add handlers dereference the research, section and protocol
-      // chain directly, so each needs all three present. The samples link points into the
-      // specimens section of the protocol, and the message stops the add when that section is
-      // absent.
-      if (CdaLabParameterRenmezo.CdaLabResearchRenmezo.CdaSectionReslabRenmezo.CdaLaborotoryProtocolRenmezo.GetAttribute(CDA_LABOROTORY_PROTOCOL_RENMEZO.silCdaSectionSpecimensRenmezo) == null)
+      // This method and the other add handlers read the research, section and protocol chain
+      // with null checks. The samples link points into the specimens section of the protocol,
+      // and the message stops the add when the protocol or that section is absent.
+      if (CdaLabParameterRenmezo.CdaLabResearchRenmezo?.CdaSectionReslabRenmezo?.CdaLaborotoryProtocolRenmezo?.GetAttribute(CDA_LABOROTORY_PROTOCOL_RENMEZO.silCdaSectionSpecimensRenmezo) == null)
       {
         MessageBox.Show("Необходимо добавить секцию \"Информация об исследованных материалах\"");
         return;
@@ -227,7 +226,7 @@ namespace AKUZ.Client
       // and links through the new-style sample link. Otherwise it lists the older sample records
       // and links through the older link. Each branch pairs its own list, its display path and its
       // target link, and these must stay consistent with resCase and unitCase.
-      if (this.CdaLabParameterRenmezo.CdaLabResearchRenmezo.CdaSectionReslabRenmezo.CdaLaborotoryProtocolRenmezo != null)
+      if (this.CdaLabParameterRenmezo.CdaLabResearchRenmezo?.CdaSectionReslabRenmezo?.CdaLaborotoryProtocolRenmezo != null)
         newLab = OpenFormProcess.Run(new ReferenceRenmezoForm(newLab,
           new Path(REFERENCE_TO_SAMPLE_RENMEZO.sipCdaLabParameterRenmezo,
                    CDA_LAB_PARAMETER_RENMEZO.sipCdaLabResearchRenmezo,
@@ -272,7 +271,7 @@ namespace AKUZ.Client
     {
       // Performers are picked from the specimens section, so the add is refused when that section
       // is absent.
-      if (CdaLabParameterRenmezo.CdaLabResearchRenmezo.CdaSectionReslabRenmezo.CdaLaborotoryProtocolRenmezo.GetAttribute(CDA_LABOROTORY_PROTOCOL_RENMEZO.silCdaSectionSpecimensRenmezo) == null)
+      if (CdaLabParameterRenmezo.CdaLabResearchRenmezo?.CdaSectionReslabRenmezo?.CdaLaborotoryProtocolRenmezo?.GetAttribute(CDA_LABOROTORY_PROTOCOL_RENMEZO.silCdaSectionSpecimensRenmezo) == null)
       {
         MessageBox.Show("Необходимо добавить секцию \"Информация об исследованных материалах\"");
         return;
@@ -306,7 +305,7 @@ namespace AKUZ.Client
     {
       // Analysers come from the equipment and consumables section, not the specimens section, so
       // this check differs from the sample and performer checks.
-      if (CdaLabParameterRenmezo.CdaLabResearchRenmezo.CdaSectionReslabRenmezo.CdaLaborotoryProtocolRenmezo.GetAttribute(CDA_LABOROTORY_PROTOCOL_RENMEZO.silCdaSectionAnalysersRenmezo) == null)
+      if (CdaLabParameterRenmezo.CdaLabResearchRenmezo?.CdaSectionReslabRenmezo?.CdaLaborotoryProtocolRenmezo?.GetAttribute(CDA_LABOROTORY_PROTOCOL_RENMEZO.silCdaSectionAnalysersRenmezo) == null)
       {
         MessageBox.Show("Необходимо добавить секцию \"Оборудование и расходные материалы\"");
         return;
@@ -338,7 +337,7 @@ namespace AKUZ.Client
     {
       // Consumables share the equipment and consumables section with analysers, and the same
       // section must be present.
-      if (CdaLabParameterRenmezo.CdaLabResearchRenmezo.CdaSectionReslabRenmezo.CdaLaborotoryProtocolRenmezo.GetAttribute(CDA_LABOROTORY_PROTOCOL_RENMEZO.silCdaSectionAnalysersRenmezo) == null)
+      if (CdaLabParameterRenmezo.CdaLabResearchRenmezo?.CdaSectionReslabRenmezo?.CdaLaborotoryProtocolRenmezo?.GetAttribute(CDA_LABOROTORY_PROTOCOL_RENMEZO.silCdaSectionAnalysersRenmezo) == null)
       {
         MessageBox.Show("Необходимо добавить секцию \"Оборудование и расходные материалы\"");
         return;
@@ -386,7 +385,7 @@ namespace AKUZ.Client
       var clpa = (REFERENCE_TO_SAMPLE_RENMEZO)repData.Clone();
       // This uses the same protocol test as the add handler, so an opened row is edited against
       // the same kind of sample list it was added from.
-      if (CdaLabParameterRenmezo.CdaLabResearchRenmezo.CdaSectionReslabRenmezo.CdaLaborotoryProtocolRenmezo != null)
+      if (CdaLabParameterRenmezo.CdaLabResearchRenmezo?.CdaSectionReslabRenmezo?.CdaLaborotoryProtocolRenmezo != null)
         clpa = OpenFormProcess.Run(new ReferenceRenmezoForm(clpa,
           new Path(REFERENCE_TO_SAMPLE_RENMEZO.sipCdaLabParameterRenmezo,
                 CDA_LAB_PARAMETER_RENMEZO.sipCdaLabResearchRenmezo,
