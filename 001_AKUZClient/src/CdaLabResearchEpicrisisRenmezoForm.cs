@@ -101,9 +101,9 @@ namespace AKUZ.Client
                 {
                     CdaLabResearchEpicrisisRenmezo.MergeFrom(probe, MergeOverwriteMode.Overwrite, null);
                     SetDirty();
-                    // Calls the base refresh, not this override, so the button caption and delete
-                    // state are not updated here.
-                    base.RefreshData();
+                    // Calls this override, so the button caption and delete state follow the new
+                    // author.
+                    RefreshData();
                 }
             }
             else
@@ -125,11 +125,11 @@ namespace AKUZ.Client
         // кнопка удаления автора
         private void ExecutorButtonDelete_Click(object sender, EventArgs e)
         {
-            // Removing the author only clears the reference; the base refresh below leaves the
-            // button caption as it was.
+            // Removing the author only clears the reference; the refresh below updates the
+            // button caption and delete state.
             CdaLabResearchEpicrisisRenmezo.CdaExecutorRenmezo = null;
             SetDirty();
-            base.RefreshData();
+            RefreshData();
         }
 
 
