@@ -108,6 +108,7 @@ namespace AKUZ.Client
     private void ExecutorDeleteButton_Click(object sender, EventArgs e)
     {
       CdaLabResearchMatherinityRenmezo.CdaExecutorRenmezo = null;
+      SetDirty();
       RefreshData();
     }
 	}
