@@ -138,10 +138,9 @@ namespace AKUZ.Client
 
     private void AddFilelinkLabel_Click(object sender, EventArgs e)
     {
-      // The new file object is created in the study's apartment and linked to the study before the
-      // dialog opens.
+      // The new file object is created in the study's apartment and linked to the study once a
+      // file is chosen in the dialog.
       FILE file = (FILE) CdaLabResearchRenmezo.Apartment.GetInstance("VCLib.FILE", true);
-      CdaLabResearchRenmezo.File = file;
       using (OpenFileDialog openFileDialog = new OpenFileDialog())
       {
         openFileDialog.Multiselect = false;
@@ -153,6 +152,7 @@ namespace AKUZ.Client
         {
           // Only the file name without its directory is stored; the content is read in full into
           // the file object.
+          CdaLabResearchRenmezo.File = file;
           file.Name.Value = System.IO.Path.GetFileName(openFileDialog.FileName);
           file.SetContent(System.IO.File.ReadAllBytes(openFileDialog.FileName), null);
           RefreshData();
@@ -424,6 +424,7 @@ namespace AKUZ.Client
           // only its fields change, not the link.
           CdaLabResearchRenmezo.NoteReferenceToLabEmployeeRenmezo.MergeFrom(tmpLabEmployee);
           SetDirty();
+          RefreshData();
         }
       }
     }
@@ -503,6 +504,7 @@ namespace AKUZ.Client
         {
           CdaLabResearchRenmezo.AttachmentReferenceToLabEmployeeRenmezo.MergeFrom(tmpLabEmployee);
           SetDirty();
+          RefreshData();
         }
       }
 
