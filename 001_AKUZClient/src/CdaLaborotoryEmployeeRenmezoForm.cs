@@ -122,6 +122,7 @@ namespace AKUZ.Client
             // Each call adds these attributes again to the registry object's fetch list before
             // fetching.
             tmp2.FetchAttributes.Add(EHR.Entities.EHR_RUS_MDR308.siaareaName);
+            tmp2.FetchAttributes.Add(EHR.Entities.EHR_RUS_MDR308.siaprefixArea);
             tmp2.FetchAttributes.Add(EHR.Entities.EHR_RUS_MDR308.siapostIndex);
             tmp2.FetchAttributes.Add(EHR.Entities.EHR_RUS_MDR308.siaaddrRegionName);
             tmp2.FetchAttributes.Add(EHR.Entities.EHR_RUS_MDR308.siaprefixStreet);
