@@ -181,6 +181,10 @@ namespace AKUZ.Client
 						CdaMedcertificate.SetAttribute(Deletedschild, null);
 						this.OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
 					}
+					else
+					{
+						objectForShow = null;
+					}
 				}
 			}
 			else if (sender is VCLibLinkBox)
