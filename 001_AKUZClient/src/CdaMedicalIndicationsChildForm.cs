@@ -183,6 +183,10 @@ namespace AKUZ.Client
                         CdaMedicalIndicationsChild.SetAttribute(step, null);
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, gb);
                     }
+                    else
+                    {
+                        sectionToEdit = null;
+                    }
                 }
             }
             else if (sender is VCLibLinkBox)
