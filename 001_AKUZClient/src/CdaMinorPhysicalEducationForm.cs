@@ -139,6 +139,8 @@ namespace AKUZ.Client
                         CdaMinorPhysicalEducation.SetAttribute(sectionStep, null);
                         OnSectionEditionButtonChange(TypeOfAction.Deletion, button);
                     }
+                    else
+                        forDeleteChanges = null;
                 }
             }
             else if (sender as PriteTra.UI.VCLibLinkBox != null)
