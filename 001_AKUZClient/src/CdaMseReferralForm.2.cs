@@ -432,8 +432,8 @@ namespace AKUZ.Client
                 work.CdaMseReferralWorkCurrentjobs.RemoveAll();
                 CdaMseReferral.SetAttribute(AKUZ.Entities.CDA_MSE_REFERRAL.silCdaMseReferralSectionWork, null);
             }
-            if (CdaMseReferral.GetAttribute(AKUZ.Entities.CDA_MSE_REFERRAL.silCdaMseReferralSectionWork) is AKUZ.Entities.CDA_MSE_REFERRAL_SECTION_EDU)
-                CdaMseReferral.SetAttribute(AKUZ.Entities.CDA_MSE_REFERRAL.silCdaMseReferralSectionWork, null);
+            if (CdaMseReferral.GetAttribute(AKUZ.Entities.CDA_MSE_REFERRAL.silCdaMseReferralSectionEdu) is AKUZ.Entities.CDA_MSE_REFERRAL_SECTION_EDU)
+                CdaMseReferral.SetAttribute(AKUZ.Entities.CDA_MSE_REFERRAL.silCdaMseReferralSectionEdu, null);
 
             // Социальный анамнез
             AKUZ.Entities.CDA_MSE_REFERRAL_SECTION_SOCANAM socanam = CdaMseReferral.GetAttribute(AKUZ.Entities.CDA_MSE_REFERRAL.silCdaMseReferralSectionSocanam) as AKUZ.Entities.CDA_MSE_REFERRAL_SECTION_SOCANAM;
