@@ -166,7 +166,7 @@ namespace AKUZ.Client
                     VCLib.Common.Process proc;
                     // Kinds from this card note's associated-docs conditions are fetched as the
                     // target document; any other kind is fetched as a document body.
-                    if (!ExistInSelfKinds(cna))
+                    if (ExistInSelfKinds(cna))
                         proc = AKUZ.Common.Processes.RIEMKIntegrationProcess.CreateRIEMKGetTargetDocumentProcess(cna.Target.Value);
                     else
                         proc = AKUZ.Common.Processes.RIEMKIntegrationProcess.CreateRIEMKGetDocumentBodyProcess(cna.Target.Value);
@@ -199,14 +199,15 @@ namespace AKUZ.Client
 
                         getDocContentProcess.Run();
 
-                        // Content arrives later through the registered request, so no viewer is
-                        // opened here. If no signature is obtained, execution falls through with
-                        // null content and reaches the viewer.
-                        return;
                     }
+
+                    // Content arrives later through the registered request, so no viewer is
+                    // opened here. If no signature is obtained, nothing is requested and nothing
+                    // is shown.
+                    return;
                 }
             }
-            else if (String.IsNullOrEmpty(xsltTemplateName))
+            if (String.IsNullOrEmpty(xsltTemplateName))
             {
                 MessageBox.Show(this, "Не был установлен шаблон документа. Просмотр документа невозможен!", "Просмотр контента документа", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
