@@ -421,7 +421,8 @@ namespace AKUZ.Client
             return null;
         }
 
-        private static string MkbPrefix(string code)
+        /// <summary>The first three characters of an ICD code; null for a code that is null or shorter.</summary>
+        internal static string MkbPrefix(string code)
         {
             return code != null && code.Length >= 3 ? code.Substring(0, 3) : null;
         }

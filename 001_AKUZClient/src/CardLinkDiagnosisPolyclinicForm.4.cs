@@ -472,8 +472,8 @@ namespace AKUZ.Client
 					// with the visit code goes into the main label instead of the other list, and
 					// later matches overwrite it. For example, I11.0 matches a visit code of
 					// I11.9.
-					if (currentDInit == null && !this.MedicalExaminationData.Mkb.IsNull && MkbPrefix(di.GetAttributeAsString(DISPANSERISATION_INIT.siaCurrentMkb)) != null
-						&& MkbPrefix(di.GetAttributeAsString(DISPANSERISATION_INIT.siaCurrentMkb)).Equals(MkbPrefix(this.MedicalExaminationData.Mkb.Value)))
+					if (currentDInit == null && !this.MedicalExaminationData.Mkb.IsNull && ArmExtension.MkbPrefix(di.GetAttributeAsString(DISPANSERISATION_INIT.siaCurrentMkb)) != null
+						&& ArmExtension.MkbPrefix(di.GetAttributeAsString(DISPANSERISATION_INIT.siaCurrentMkb)).Equals(ArmExtension.MkbPrefix(this.MedicalExaminationData.Mkb.Value)))
 					{
 						this.CurrentDInitsLabel.Text = "С текущим диагнозом:";
 						string text = String.Empty;
@@ -574,15 +574,6 @@ namespace AKUZ.Client
             }
         }
 
-		/// <summary>
-		/// Первые три символа кода МКБ (или весь код, если он короче)
-		/// </summary>
-		private static string MkbPrefix(string mkb)
-		{
-			if (mkb == null)
-				return null;
-			return mkb.Length > 3 ? mkb.Substring(0, 3) : mkb;
-		}
 		#endregion
 	}
 }
