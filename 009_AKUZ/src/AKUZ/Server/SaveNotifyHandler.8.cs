@@ -120,6 +120,7 @@ namespace AKUZ.Server
 
 										foreach (USER_CONFIG userConfig in r1)
 										{
+											result = string.Empty;
 											USERS user = (USERS)userConfig.UserID;
 											string configXML = userConfig.ConfigValue.Value;
 											if (!String.IsNullOrEmpty(configXML))
@@ -227,6 +228,7 @@ namespace AKUZ.Server
 
 										foreach (USER_CONFIG userConfig in r1)
 										{
+											result = string.Empty;
 											USERS user = (USERS)userConfig.UserID;
 											string configXML = userConfig.ConfigValue.Value;
 											if (!String.IsNullOrEmpty(configXML))
