@@ -614,6 +614,34 @@ namespace Server.Tests
 			Assert.Same(chart, card.Movement);
 		}
 
+		// calls from the emergency service stored with their call info (saved "SaveAnyway", past the call checks); the
+		// repeat call's edit is saved again while the call it repeats is not cancelled
+		[Fact]
+		public void SaveProcessHandlerCancelsTheOriginalCallWhenARepeatEmergencyCallIsSavedAgain()
+		{
+			var a = new Apartment();
+			var first = Saved<CALL_INFO>(a, CALL_INFO._Entity, i => { });
+			var original = StoredCall(a, first, "KT-1");
+			var repeat = StoredCall(a, Saved<CALL_INFO>(a, CALL_INFO._Entity, i => i.InitialCallInfo = first), "KT-2");
+			repeat.Reason.Value = "edited";
+
+			SaveProcess.Run(repeat);
+
+			Assert.Equal("Принят повторный вызов", server.Scalar("SELECT reason FROM akuz.t_sick_call_cancel WHERE sickcallbase = @p0", original.PrimaryKey));
+			Assert.Equal("KT-1", server.Scalar("SELECT kt FROM akuz.t_sick_call_cancel WHERE sickcallbase = @p0", original.PrimaryKey));
+		}
+
+		private static SICK_CALL_EMERGENCY StoredCall(Apartment apartment, CALL_INFO callInfo, string kt)
+		{
+			var call = (SICK_CALL_EMERGENCY)apartment.GetInstance(SICK_CALL_EMERGENCY._Entity, true);
+			call.CallInfo = callInfo;
+			call.KT.Value = kt;
+			var save = SaveProcess.Create(call);
+			save.SetParameterValue("SaveAnyway", "SaveAnyway");
+			save.Run();
+			return call;
+		}
+
 		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject
 		{
 			var o = (T)apartment.GetInstance(entity, true);

@@ -457,10 +457,10 @@ namespace AKUZ.Server
 
                         SICK_CALL_EMERGENCY initialCall = (SICK_CALL_EMERGENCY)ssmp.GetAttribute(
                             new Path(SICK_CALL_EMERGENCY.sipCallInfo, CALL_INFO.sipInitialCallInfo, CALL_INFO.silSickCallEmergency));
-                        // The original call already has a cancel, so another cancel is built for
-                        // it on its behalf. It is attached to this save, so both are stored
+                        // The original call has no cancel yet, so a cancel is built for it on
+                        // its behalf. It is attached to this save, so both are stored
                         // together.
-                        if (initialCall != null && initialCall.SickCallCancel != null)
+                        if (initialCall != null && initialCall.SickCallCancel == null)
                         {
                             SICK_CALL_CANCEL lastCancel = (SICK_CALL_CANCEL)BaseObject.GetInstance("AKUZ.SICK_CALL_CANCEL", true);
                             // GetTheSame moves the original call into the new cancel's apartment,
