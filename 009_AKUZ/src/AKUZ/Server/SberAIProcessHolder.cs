@@ -58,7 +58,9 @@ namespace AKUZ.Server
                     var clientMessage = JsonConvert.SerializeObject(new SendObject { user_id = userId, symptoms = symptoms });
                     request.AddParameter("application/json", clientMessage, ParameterType.RequestBody);
 
-                    var restResponse = client.Execute(request);
+                    RestResponse restResponse;
+                    using (client)
+                        restResponse = client.Execute(request);
                     // CheckError runs before the output is written, so an aborted process never
                     // stores the raw response content.
                     CheckError(restResponse, process, adr);
@@ -89,7 +91,9 @@ namespace AKUZ.Server
                     var clientMessage2 = JsonConvert.SerializeObject(new SendSelectDiagnosis {  call_id = callId, diag = new List<string>{ mkb, diagnosis } });
                     request2.AddParameter("application/json", clientMessage2, ParameterType.RequestBody);
 
-                    var restResponse2 = client2.Execute(request2);
+                    RestResponse restResponse2;
+                    using (client2)
+                        restResponse2 = client2.Execute(request2);
                     CheckError(restResponse2, process, adr2);
 
                     processOutput[process] = restResponse2.Content;
