@@ -51,7 +51,10 @@ namespace AKUZ.Server
             // anywhere along that chain throws here.
             PATIENT pat = ((AMBULANCE_EVENT)bo.GetAttribute(EventPath)).AmbulanceCard.Patient;
 
-            sc.SOC.Value = pat.SocialStatus.Code.Value;
+            if (pat.SocialStatus != null)
+            {
+                sc.SOC.Value = pat.SocialStatus.Code.Value;
+            }
             // Read as a string through a path so the address comes out as text in the form the
             // register entry stores.
             sc.ADDRESS.Value = pat.GetAttributeAsString(new Path(PATIENT.sipAddressReal, PATIENT_ADDRESS.siaCityAddress));

@@ -110,9 +110,9 @@ namespace AKUZ.Server
                 // DOST steps still run for this record.
                 errBilder.AppendLine("Не указана доп.информация о пациенте.");
             }
-            // SocialStatus is dereferenced without a null check; an empty TFomsCode leaves SOC_ST
+            // A missing SocialStatus or an empty TFomsCode leaves SOC_ST
             // unset and adds no error.
-            if (!pat.SocialStatus.TFomsCode.IsNull)
+            if (pat.SocialStatus != null && !pat.SocialStatus.TFomsCode.IsNull)
             {
                 szn.SOC_ST.Value = pat.SocialStatus.TFomsCode.Value;
             }
