@@ -781,7 +781,7 @@ namespace AKUZ.Server
 								{
 									datePath2Used = true;
 								}
-								qCondition.Add(XmlHRSerializer.ReadString((programGroup).CriteriaExist.Value));
+								qCondition.Add(XmlHRSerializer.ReadString(filterValue));
 							}
 							if (!bill)
 							{
