@@ -160,6 +160,7 @@ namespace AKUZ.Server
             catch (Exception ex)
             {
                 TraceWrapper.WriteLine(ex.ToString(), "SendToIemkHolder");
+                processOutput["Error"] = ex.Message;
             }
         }
 
@@ -204,7 +205,17 @@ namespace AKUZ.Server
                 var pixHeader = new transportHeader { authInfo = new authInfo { clientEntityId = Configuration.GetAuthInfoClientEntityId() } };
 
                 var prpa_201305RU01 = HL7v3IEMK.GetPRPA_IN201305RU01(dataObject);
-                var strSnils = HL7v3IEMK.GetSerializationToString(pixMS.findCandidates(pixHeader, prpa_201305RU01));
+                string strSnils;
+                try
+                {
+                    strSnils = HL7v3IEMK.GetSerializationToString(pixMS.findCandidates(pixHeader, prpa_201305RU01));
+                    pixMS.Close();
+                }
+                catch
+                {
+                    pixMS.Abort();
+                    throw;
+                }
                 var inXConv = new XslCompiledTransform();
                 var execPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
                 // The XSLT is loaded from Templates next to the executing assembly on every call.
@@ -286,11 +297,11 @@ namespace AKUZ.Server
                         stringBuilder.Append(lpu.Address.City.Country.FullName.Value);
                     if (lpu.Address != null && lpu.Address.City != null && !lpu.Address.City.Name.IsNull && !String.IsNullOrEmpty(lpu.Address.City.Name.Value))
                         stringBuilder.Append(",").Append((!lpu.Address.City.CityType.IsNull && !String.IsNullOrEmpty(lpu.Address.City.CityType.Value) ? lpu.Address.City.CityType.Value + "." : "") + lpu.Address.City.Name.Value);
-                    stringBuilder.Append((!lpu.Address.Street.StreetType.IsNull && !String.IsNullOrEmpty(lpu.Address.Street.StreetType.Value) ? "," + lpu.Address.Street.StreetType.Value + "." : ""));
-                    stringBuilder.Append(lpu.Address.Street.Name.Value);
-                    stringBuilder.Append("," + (!lpu.Address.House.IsNull ? lpu.Address.House.Value : ""));
-                    stringBuilder.Append("," + (!lpu.Address.Block.IsNull ? lpu.Address.Block.Value : ""));
-                    stringBuilder.Append("," + (!lpu.Address.Flat.IsNull ? lpu.Address.Flat.Value : ""));
+                    stringBuilder.Append((lpu.Address != null && lpu.Address.Street != null && !lpu.Address.Street.StreetType.IsNull && !String.IsNullOrEmpty(lpu.Address.Street.StreetType.Value) ? "," + lpu.Address.Street.StreetType.Value + "." : ""));
+                    stringBuilder.Append(lpu.Address != null && lpu.Address.Street != null ? lpu.Address.Street.Name.Value : null);
+                    stringBuilder.Append("," + (lpu.Address != null && !lpu.Address.House.IsNull ? lpu.Address.House.Value : ""));
+                    stringBuilder.Append("," + (lpu.Address != null && !lpu.Address.Block.IsNull ? lpu.Address.Block.Value : ""));
+                    stringBuilder.Append("," + (lpu.Address != null && !lpu.Address.Flat.IsNull ? lpu.Address.Flat.Value : ""));
 
                     value = stringBuilder.ToString();
                 }
@@ -961,7 +972,7 @@ namespace AKUZ.Server
                 finally
                 {
                     object _d;
-                    QueriedDocs.TryRemove(obj, out _d);
+                    QueriedDocs.TryRemove(obj.PrimaryKey, out _d);
                 }
             }
 

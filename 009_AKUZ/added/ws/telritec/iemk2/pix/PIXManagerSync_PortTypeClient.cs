@@ -7,7 +7,7 @@ using System.Xml;
 namespace ws.telritec.iemk2.pix
 {
     /// <summary>
-    /// Stand-in for the PIX manager's client: findCandidates refuses.
+    /// Stand-in for the PIX manager's client: findCandidates refuses; Close and Abort do nothing.
     /// </summary>
     public class PIXManagerSync_PortTypeClient
     {
@@ -26,6 +26,14 @@ namespace ws.telritec.iemk2.pix
         public XmlElement findCandidates(transportHeader transportHeader, XmlDocument request)
         {
             throw new EndpointNotFoundException("The IEMK PIX manager is not available (endpoint " + EndpointConfigurationName + ").");
+        }
+
+        public void Close()
+        {
+        }
+
+        public void Abort()
+        {
         }
     }
 }
