@@ -123,15 +123,15 @@ namespace AKUZ.Server
             }
             else if (stage == NotifyStage.AfterCommit)
             {
-                // The head process is marked once a queue record is created, so a chain of nested
-                // inserts, updates or deletes adds at most one SENDING_DN per head process, even
+                // The head process is marked per init once a queue record is created, so a chain of nested
+                // inserts, updates or deletes adds at most one SENDING_DN per init per head process, even
                 // when several child objects in it point to the same init.
-                if (process.GetHeadProcess().GetDataValue("processed_dips_init") == null)
+                var init = process.Object as DISPANSERISATION_INIT ??
+                    process.GetDataValue("DispanserisationInit") as DISPANSERISATION_INIT;
+                if (init != null && process.GetHeadProcess().GetDataValue("processed_dips_init_" + init.MedicalRecordID.Value) == null)
                 {
-                    var init = process.Object as DISPANSERISATION_INIT ??
-                        process.GetDataValue("DispanserisationInit") as DISPANSERISATION_INIT;
                     // Pregnancy follow-up records are never queued for the fund export.
-                    if (init != null && init is not PREGNANT_DISPANSERISATION)
+                    if (init is not PREGNANT_DISPANSERISATION)
                     {
                         var sd = (SENDING_DN)BaseObject.GetInstance("AKUZ.SENDING_DN", true);
                         sd.SendStatus.Value = SendStatusTypeEnum.ВДобавленаВОчередьНаОтправку;
@@ -141,7 +141,7 @@ namespace AKUZ.Server
                         sd.DispanserisationInit = init.GetTheSame<DISPANSERISATION_INIT>(sd.Apartment);
                         PriteTra.Processes.LowLevel.KernelInsertProcess.Create(sd).Run();
 
-                        process.GetHeadProcess().SetDataValue("processed_dips_init", "processed_dips_init");
+                        process.GetHeadProcess().SetDataValue("processed_dips_init_" + init.MedicalRecordID.Value, "processed_dips_init");
                     }
                 }
             }
@@ -271,6 +271,7 @@ namespace AKUZ.Server
                                 lm_dns.Item2.Add(sd);
                             }
                             string filename = null;
+                            var sent = false;
                             foreach (var kvp in dict)
                             {
                                 // A stop request is checked between clinics, so a clinic that has
@@ -473,6 +474,7 @@ namespace AKUZ.Server
                                         File.WriteAllBytes(System.IO.Path.Combine(OutPath, zip.Name), zip.GetContent());
                                     }
                                     csd_up.Run();
+                                    sent = true;
                                 }
                                 catch (Exception ex)
                                 {
@@ -480,12 +482,13 @@ namespace AKUZ.Server
                                 }
 
                             }
-                            // A full batch (exactly QueueSize rows) means more queued records may
-                            // remain, so the next pass starts at once. A shorter batch waits the
+                            // A full batch (exactly QueueSize rows) in which at least one clinic was
+                            // exported means more queued records may remain, so the next pass starts
+                            // at once. A shorter batch, or one where nothing was exported, waits the
                             // whole SleepTimeout. For example, with QueueSize 100 and 100 rows
                             // returned, the timeout becomes zero; with 37 rows it stays at 3600
                             // seconds.
-                            timeout = qr.Count == topCount ? TimeSpan.Zero : timeout;
+                            timeout = qr.Count == topCount && sent ? TimeSpan.Zero : timeout;
                         }
                     }
                 }
