@@ -121,7 +121,6 @@ namespace AKUZ.Server
                         SENDING_EXB_PACKAGE errorPackage = newPackage.GetTheSame<SENDING_EXB_PACKAGE>(null);
                         errorPackage.SendStatus.Value = 4;
                         errorPackage.ErrorStr.Value = "Ошибка скрипта: " + ex.Message;
-                        errorPackage.ErrorStr.Value = ex.Message;
                         KernelUpdateProcess update = KernelUpdateProcess.Create(errorPackage);
                         update.Run();
                         continue;
