@@ -20,12 +20,16 @@ namespace AKUZ.Server
     class PreferentialRecipesHandler : BaseHandler
     {
         /// <summary>
-        /// Request state is held in static fields and GetHistory overwrites it on every call, so
-        /// two requests handled at the same time share these values.
+        /// Request state is held in per-thread static fields and GetHistory overwrites it on every
+        /// call, so requests handled at the same time on different threads do not share these values.
         /// </summary>
+        [ThreadStatic]
         static DateTime datebegin;
+        [ThreadStatic]
         static DateTime dateEnd;
+        [ThreadStatic]
         static bool diapasonEnable;
+        [ThreadStatic]
         static int[] extraFilters;
         public override List<ProcessKey> GetProcessKeys()
         {
@@ -193,7 +197,7 @@ namespace AKUZ.Server
                 RECIPE_FORM.sicRecipeFormElements,
                 new StepAs("AKUZ.RECIPE_FORM_ELEMENT"),
                 RECIPE_FORM_ELEMENT.sipCMnn,
-                PHARM.Entities.C_TRN.siaNameRus));
+                PHARM.Entities.C_MNN.siaNameRus));
             query.ReturnAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_FORM"),
                 RECIPE_FORM.sicRecipeFormElements,
                 new StepAs("AKUZ.RECIPE_FORM_ELEMENT"),
