@@ -18,8 +18,9 @@ namespace AKUZ.Server.Services
         Stream Callback();
 
         /// <summary>
-        /// Has no OperationContract attribute, unlike Callback above.
+        /// Has an OperationContract attribute, like Callback above.
         /// </summary>
+        [OperationContract]
         [WebInvoke(Method = "POST",
             UriTemplate = "/demography",
             RequestFormat = WebMessageFormat.Json,
