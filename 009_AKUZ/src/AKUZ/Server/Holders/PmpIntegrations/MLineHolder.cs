@@ -659,7 +659,7 @@ namespace AKUZ.Server.Holders.PmpIntegrations
                 public MLineHttpHandler(string authPath, string clientId, string clientSecret, string oid)
                 {
                     _authPath = authPath ?? "https://stage.pmtonline.ru/api/fhir4/v2/oauth/token?";
-                    _formData = $"grant_type=password&client_id={clientId}&client_secret={clientSecret}&legal_entity_oid={oid}";
+                    _formData = $"grant_type=password&client_id={clientId}&client_secret={Uri.EscapeDataString(clientSecret ?? "")}&legal_entity_oid={oid}";
                 }
 
                 public bool IsConnectionError => isConnectionError;

@@ -41,7 +41,7 @@ namespace AKUZ.Server.Services.MonitoringProgramService.MessageHandlers
             // Password is kept apart so it is added to the form only for the password grant and
             // never for a refresh.
             _formData = $"client_id={clientId ?? "CLIENT_ID_PLACEHOLDER"}&" +
-                        $"client_secret={clientSecret ?? "CLIENT_SECRET_PLACEHOLDER"}&" +
+                        $"client_secret={Uri.EscapeDataString(clientSecret ?? "CLIENT_SECRET_PLACEHOLDER")}&" +
                         $"username={userName ?? "mis-user"}";
             _password = password ?? "PASSWORD_PLACEHOLDER";
         }
@@ -75,11 +75,11 @@ namespace AKUZ.Server.Services.MonitoringProgramService.MessageHandlers
 
         private static AuthData authorize(Func<HttpWebRequest> requestFactory, string formData, string password)
         {
-            // Form values are not URL-encoded, so a password containing & or = would split into
-            // extra fields.
+            // The password is URL-encoded so that characters such as & or = stay within its
+            // field.
             var byteContent = Encoding.UTF8.GetBytes(formData + "&" +
                               "grant_type=password&" +
-                              $"password={password}");
+                              $"password={Uri.EscapeDataString(password)}");
             return authenticate(requestFactory.Invoke(), byteContent);
         }
 
