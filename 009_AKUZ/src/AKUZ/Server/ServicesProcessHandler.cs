@@ -1145,7 +1145,7 @@ namespace AKUZ.Server
                                             }
                                             else if (scheduleItem.TimeBegin.IsNull || scheduleItem.TimeEnd.IsNull ||
                                                 scheduleItem.WorkDate.Value.Date < LocalConfiguration.GetDateTime().Date ||
-                                                scheduleItem.WorkDate.Value.Date > LocalConfiguration.GetDateTime().Date.AddDays(30))
+                                                scheduleItem.WorkDate.Value.Date > LocalConfiguration.GetDateTime().Date.AddDays(datesCount))
                                             {
                                                 continue;
                                             }
