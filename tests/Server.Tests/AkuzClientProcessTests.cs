@@ -325,6 +325,26 @@ namespace Server.Tests
 			Assert.Equal(workday.PrimaryKey, ((Dictionary<DateTime, Guid>)output["div_workdays"])[new DateTime(2026, 5, 9)]);
 		}
 
+		[Fact]
+		public void ShedulerOperationDayHandlerGivesNoAvailableDaysInADivisionWithoutTheBedProfile()
+		{
+			var a = new Apartment();
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "SO1"); b.BranchCode.Value = "1"; }));
+			Saved<DIVISION_LINK_STRUCTURE_BED>(a, DIVISION_LINK_STRUCTURE_BED._Entity, l => { l.Division = division; l.StructureBed = Saved<STRUCTURE_BED>(a, STRUCTURE_BED._Entity, b => b.Name.Value = "Хирургические"); });
+			var bed = Saved<STRUCTURE_BED>(a, STRUCTURE_BED._Entity, b => b.Name.Value = "Урологические");
+			var service = Saved<MEDICAL_SERVICE>(a, MEDICAL_SERVICE._Entity, s => s.Name.Value = "Цистоскопия");
+
+			// RoutePlanViewMiniForm asks for the days of a route to an operation on a bed profile the division has not
+			var process = new Process("GetAvailableDaysProcess");
+			process.SetParameterValue("DivisionID", division.DivisionID.Value);
+			process.SetParameterValue("MedicalServiceIDs", new List<Guid> { service.MedicalServiceID.Value });
+			process.SetParameterValue("StructureBedID", bed.StructureBedID.Value);
+			process.SetParameterValue("PeriodBegin", new DateTime(2026, 6, 1));
+			process.SetParameterValue("PeriodEnd", new DateTime(2026, 6, 30));
+
+			Assert.Empty((DateTime[])process.Run()[process]);
+		}
+
 		/// <summary>
 		/// Joins the server as the client program does, as a user at a post of the division when one is given.
 		/// </summary>

@@ -77,11 +77,16 @@ namespace AKUZ.Server
       divisionLinkStructureBedQuery.ReturnAttributes.Add(DIVISION_LINK_STRUCTURE_BED.sichCalculationFreeBedsType);
       divisionLinkStructureBedQuery.Condition = cs;
       divisionLinkStructureBedQuery.Top = 1;
-      DIVISION_LINK_STRUCTURE_BED dlsbLink = (DIVISION_LINK_STRUCTURE_BED)divisionLinkStructureBedQuery.Run()[0];
+      PriteTra.Common.QueryResult dlsbResult = divisionLinkStructureBedQuery.Run();
+      if (dlsbResult.Count == 0)
+      {
+        return new DateTime[0];
+      }
+      DIVISION_LINK_STRUCTURE_BED dlsbLink = (DIVISION_LINK_STRUCTURE_BED)dlsbResult[0];
 
       // The simple bed count is used when the link's calculation type is 0 or no medical services
-      // are given; otherwise the calculator decides using the services. The link query indexes [0]
-      // without a count check, so a division not linked to this bed profile throws here.
+      // are given; otherwise the calculator decides using the services. A division not linked to
+      // this bed profile gets no available days.
       if (dlsbLink.CalculationFreeBedsType.Value == 0 || medServiceIds == null || medServiceIds.Count == 0)
       {
         // Both steps work on whole dates, so times passed in PeriodBegin and PeriodEnd are
