@@ -325,6 +325,7 @@ namespace AKUZ.Server
                 request.Method = "MKD";
                 request.Credentials = new NetworkCredential(userName, password);
                 FtpWebResponse dirResponse = (FtpWebResponse)request.GetResponse();
+                dirResponse.Close();
 
                 request = (FtpWebRequest)WebRequest.Create(new Uri(string.Format("ftp://{0}/{1}/{2}", ftpPath, uuid, string.Format("{0}-{1}", messageId, uuid))));
                 request.Method = WebRequestMethods.Ftp.UploadFile;
@@ -427,8 +428,8 @@ namespace AKUZ.Server
                     System.Xml.Schema.XmlSchemaSet set = new System.Xml.Schema.XmlSchemaSet();
                     foreach (string xsdFile in xsdFiles)
                     {
-                        System.Xml.XmlTextReader fXsd = new System.Xml.XmlTextReader(xsdFile);
-                        set.Add(System.Xml.Schema.XmlSchema.Read(fXsd, (object sender, System.Xml.Schema.ValidationEventArgs e) => ValidationEventHandler(sender, e, sb)));
+                        using (System.Xml.XmlTextReader fXsd = new System.Xml.XmlTextReader(xsdFile))
+                            set.Add(System.Xml.Schema.XmlSchema.Read(fXsd, (object sender, System.Xml.Schema.ValidationEventArgs e) => ValidationEventHandler(sender, e, sb)));
                     }
 
                     System.Xml.XmlReaderSettings settings = new System.Xml.XmlReaderSettings();
