@@ -66,9 +66,12 @@ namespace AKUZ.Server
                 TraceWrapper.WriteLine(param.ToString());
             }
             TraceWrapper.WriteLine("Логирование ответа от техЛаба:");
-            foreach (HeaderParameter hp in response.Headers)
+            if (response.Headers != null)
             {
-                TraceWrapper.WriteLine(hp.ToString());
+                foreach (HeaderParameter hp in response.Headers)
+                {
+                    TraceWrapper.WriteLine(hp.ToString());
+                }
             }
             if (response.Content != null)
             {
