@@ -266,13 +266,14 @@ namespace AKUZ.Server
 
 					var results = q.Run();
 
-					// email is declared outside the loop, so a value found in one config is still
-					// set when later configs are checked.
+					// email is declared outside the loop and cleared for each config, so a value
+					// found in one config is not carried over to later configs.
 					var email = String.Empty;
 					// выбить все конфиги с настройкой ящика
 					foreach (BaseObject userConfig in results)
 					{
 						var config = (USER_CONFIG)userConfig;
+						email = String.Empty;
 						// получить значение конфига по ключу "UserEmail"
 						var user = (AKUZ.Entities.USERS)config.UserID;
 						var configValue = config.ConfigValue.Value;
@@ -316,8 +317,8 @@ namespace AKUZ.Server
 								Process mailProcess = new Process("SendMailNotificationProcess");
 								string body = $"Уведомление о закрытии заявки\r\n" +
 											  $"Время закрытия: {LocalConfiguration.GetDateTime()}\r\n" +
-											  $"ФИО врача, выполнившего заявку: {lastState.Post.Worker.FIO.Value}\r\n" +
-											  $"Cпециальность врача, закрывшего заявку: {lastState.Post.Speciality.DisplayName}";
+											  $"ФИО врача, выполнившего заявку: {lastState?.Post.Worker.FIO.Value}\r\n" +
+											  $"Cпециальность врача, закрывшего заявку: {lastState?.Post.Speciality.DisplayName}";
 
 								mailProcess.SetParameterValue("subject", string.Empty);
 								mailProcess.SetParameterValue(message, body);
@@ -954,9 +955,16 @@ namespace AKUZ.Server
 					else
 					{
 						// The error body is expected to be a JSON object with a message field.
-						ErrorMessage em = JsonConvert.DeserializeObject<ErrorMessage>(restResponse.Content);
+						ErrorMessage em = null;
+						try
+						{
+							em = JsonConvert.DeserializeObject<ErrorMessage>(restResponse.Content);
+						}
+						catch (Exception)
+						{
+						}
 
-						return $"Ошибка при передаче  {restResponse.StatusCode}, {(int)restResponse.StatusCode}: {em.message}";
+						return $"Ошибка при передаче  {restResponse.StatusCode}, {(int)restResponse.StatusCode}: {em?.message}";
 					}
 				}
 				return "Запись не найдена в системе";
@@ -985,13 +993,14 @@ namespace AKUZ.Server
 
 			MailMessage m = new MailMessage();
 
-			// This default subject is replaced a few lines below by the subject argument, which is
-			// empty by default.
+			// This default subject is replaced a few lines below by the subject argument only when
+			// that argument is not empty.
 			m.Subject = "Оповещение системы 'Телемедицина'";
 			m.Body = message;
 			m.Body += $"\r\n\r\n\r\n\r\nДанное сообщение сформировано системой Solrilio.";
 			m.IsBodyHtml = false;
-			m.Subject = subject;
+			if (!string.IsNullOrEmpty(subject))
+				m.Subject = subject;
 
 			m.To.Add(mailAddress);
 			// The SMTP host and port come from the application configuration. SSL is turned on
@@ -1006,6 +1015,11 @@ namespace AKUZ.Server
 			catch (Exception ex)
 			{
 				return $"{email}: {ex.Message}";
+			}
+			finally
+			{
+				client.Dispose();
+				m.Dispose();
 			}
 			return $"{email}: Успех";
 		}
