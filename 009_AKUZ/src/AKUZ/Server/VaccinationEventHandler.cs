@@ -108,7 +108,7 @@ namespace AKUZ.Server
             {
                 var headProcess = process.GetHeadProcess();
                 // A refusal triggers a full reschedule (null types) only when no link in the
-                // operation collected types; otherwise the last link's branch runs it.
+                // operation collected types; otherwise the last link's or the skin test's branch runs it.
                 if (process.Object is VACCINATION_CANCEL)
                 {
                     var ambulanceCardID = headProcess.GetDataValue("ambulanceCardID");
@@ -116,6 +116,8 @@ namespace AKUZ.Server
                         ScheduleVaccinationsProcess.RunAsync("ScheduleVaccinations", (Guid)ambulanceCardID, null);
                 }
                 else if (process.Object is VACCINATION_LINK && Equals(headProcess.GetDataValue("lastVaccinationLink"), ((VACCINATION_LINK)process.Object).PrimaryKey))
+                    ScheduleVaccinationsProcess.RunAsync("ScheduleVaccinations", (Guid)headProcess.GetDataValue("ambulanceCardID"), headProcess.GetDataValue("vaccineTypes") as HashSet<VACCINE_TYPE>);
+                else if (process.Object is MANTU_ACCEPT && headProcess.GetDataValue("lastVaccinationLink") == null && headProcess.GetDataValue("ambulanceCardID") != null)
                     ScheduleVaccinationsProcess.RunAsync("ScheduleVaccinations", (Guid)headProcess.GetDataValue("ambulanceCardID"), headProcess.GetDataValue("vaccineTypes") as HashSet<VACCINE_TYPE>);
             }
         }
