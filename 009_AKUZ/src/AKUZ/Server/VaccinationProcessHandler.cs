@@ -345,7 +345,7 @@ namespace AKUZ.Server
                     {
                         emptyVaccinationCancel = vc;
                     }
-                    else if (!vc.MovingDate.IsNull)
+                    else if (!vc.MovingDate.IsNull && !emptyVaccinationCancel.VacctinationOtvod.IsConsant.Value)
                     {
                         // The null case was handled by the branch above, so emptyVaccinationCancel
                         // is set here.
@@ -556,6 +556,7 @@ namespace AKUZ.Server
                 return;
             }
 
+            bool locked = false;
             try
             {
                 mainProcess.SetProcesStatus(0, AcquiringLockCaption);
@@ -566,6 +567,7 @@ namespace AKUZ.Server
                     processState.Save();
                 }
                 WaitOne(ids);
+                locked = true;
 
                 mainProcess.SetProcesStatus(0, PreparingCaption);
                 if (processState != null)
@@ -650,14 +652,13 @@ namespace AKUZ.Server
                         }
                     }
                     stopwatch.Stop();
-                    if (processState != null)
-                    {
-                        processState.State.Value = 3;
-                        processState.Progress.Value = 100;
-                        processState.EndDateTime.Value = AKUZ.Entities.LocalConfiguration.GetDateTime();
-                        processState.Save();
-                    }
-
+                }
+                if (processState != null)
+                {
+                    processState.State.Value = 3;
+                    processState.Progress.Value = 100;
+                    processState.EndDateTime.Value = AKUZ.Entities.LocalConfiguration.GetDateTime();
+                    processState.Save();
                 }
             }
             catch (Exception e)
@@ -674,7 +675,8 @@ namespace AKUZ.Server
             }
             finally
             {
-                Set(ids);
+                if (locked)
+                    Set(ids);
             }
         }
 
