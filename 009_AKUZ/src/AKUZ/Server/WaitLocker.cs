@@ -28,7 +28,12 @@ namespace AKUZ.Server
         public void ExitWriteLock(T entityID)
         {
             // Throws KeyNotFoundException if EnterWriteLock was never called for this ID.
-            EntityLock[entityID].ExitWriteLock();
+            System.Threading.ReaderWriterLockSlim rwls;
+            lock (EntityLock)
+            {
+                rwls = EntityLock[entityID];
+            }
+            rwls.ExitWriteLock();
         }
 
         private System.Collections.Generic.SortedList<T, System.Threading.ReaderWriterLockSlim> EntityLock = new System.Collections.Generic.SortedList<T, System.Threading.ReaderWriterLockSlim>();
