@@ -28,8 +28,8 @@ namespace AKUZ.Server
         private RestClient restClientAuth;
         private RestClient restClient;
         /// <summary>
-        /// Static, so the token is shared by every instance and survives OnStop; it is never
-        /// attached to the result request shown here.
+        /// Static, so the token is shared by every instance and survives OnStop; it is
+        /// attached to the result request as a bearer token.
         /// </summary>
         private static string jwt = null;
 
@@ -97,16 +97,20 @@ namespace AKUZ.Server
 
             foreach (Parameter param in req.Parameters)
             {
-                // The request body holds the login and password, so it is left out of the log.
-                if (param.Type == ParameterType.RequestBody)
+                // The request body holds the login and password and the Authorization header the
+                // token, so both are left out of the log.
+                if (param.Type == ParameterType.RequestBody || param.Name == "Authorization")
                     continue;
 
                 TraceWrapper.WriteLine(param.ToString());
             }
             TraceWrapper.WriteLine("Логирование ответа от Webiomed:");
-            foreach (HeaderParameter hp in response.Headers)
+            if (response.Headers != null)
             {
-                TraceWrapper.WriteLine(hp.ToString());
+                foreach (HeaderParameter hp in response.Headers)
+                {
+                    TraceWrapper.WriteLine(hp.ToString());
+                }
             }
             if (response.Content != null)
             {
@@ -158,6 +162,7 @@ namespace AKUZ.Server
                         // "12345678901". A missing SNILS parameter throws here and the output
                         // becomes false.
                         RestRequest request1 = new RestRequest("/api/result?snils=" + snils.Replace(" ", "").Replace("-", "")+ "&result_type=" + response_type, Method.Get);
+                        request1.AddHeader("Authorization", "Bearer " + jwt);
                         var response1 = this.restClient.Execute(request1);
 
                         if (response1.StatusCode == HttpStatusCode.OK)
