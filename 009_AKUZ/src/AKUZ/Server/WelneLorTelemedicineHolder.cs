@@ -178,9 +178,8 @@ namespace AKUZ.Server {
                 }
                 sendObj.IdStatus = process.GetParameter("IdStatus").ToString();
                 sendObj.IdTypeTK = process.GetParameter("IdTypeTk").ToString(); 
-                // Only the date part is kept, but it is formatted with the server's current
-                // culture, so the text depends on machine settings.
-                sendObj.DtTK = ((DateTime)process.GetParameter("DateTK")).Date.ToString();
+                // Only the date part is kept, formatted as day.month.year like the other dates.
+                sendObj.DtTK = ((DateTime)process.GetParameter("DateTK")).Date.ToString("dd.MM.yyyy");
                 sendObj.Recommendation = process.GetParameter("Recommendation") != null ? (string)process.GetParameter("Recommendation"): "";
 
                 var serializationObj = JsonConvert.SerializeObject(sendObj);
