@@ -397,7 +397,12 @@ namespace AKUZ.Server
         /// </summary>
         void ExitReadLock(int id)
         {
-            Locks[id].ExitReadLock();
+            System.Threading.ReaderWriterLockSlim slim;
+            lock (Locks)
+            {
+                slim = Locks[id];
+            }
+            slim.ExitReadLock();
         }
 
         void EnterWriteLock(int id)
@@ -416,7 +421,12 @@ namespace AKUZ.Server
 
         void ExitWriteLock(int id)
         {
-            Locks[id].ExitWriteLock();
+            System.Threading.ReaderWriterLockSlim slim;
+            lock (Locks)
+            {
+                slim = Locks[id];
+            }
+            slim.ExitWriteLock();
         }
 
         /// <summary>

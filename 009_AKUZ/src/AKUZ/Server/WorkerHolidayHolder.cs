@@ -136,10 +136,10 @@ namespace AKUZ.Server
                 {
                     using (new BypassSecuritySection())
                     {
-                        // Lock order is the holder-wide reader lock first, then the
+                        // Lock order is the holder-wide writer lock first, then the
                         // per-organisation lock. IsExistsHolidays and GetTransfers take them in
                         // the same order.
-                        AcquireReaderLock();
+                        AcquireWriterLock();
 
                         try
                         {
@@ -168,7 +168,7 @@ namespace AKUZ.Server
                         }
                         finally
                         {
-                            ReleaseReaderLock();
+                            ReleaseWriterLock();
                         }
                     }
 
@@ -996,11 +996,16 @@ namespace AKUZ.Server
 
         /// <summary>
         /// Assumes EnterReadLock already created the lock for this id. Reading the dictionary here
-        /// is not guarded by lock(Locks).
+        /// is guarded by lock(Locks).
         /// </summary>
         private void ExitReadLock(Guid id)
         {
-            Locks[id].ExitReadLock();
+            ReaderWriterLockSlim rwls;
+            lock (Locks)
+            {
+                rwls = Locks[id];
+            }
+            rwls.ExitReadLock();
         }
 
         private void EnterWriteLock(Guid id)
@@ -1021,7 +1026,12 @@ namespace AKUZ.Server
 
         private void ExitWriteLock(Guid id)
         {
-            Locks[id].ExitWriteLock();
+            ReaderWriterLockSlim rwls;
+            lock (Locks)
+            {
+                rwls = Locks[id];
+            }
+            rwls.ExitWriteLock();
         }
     }
 }
