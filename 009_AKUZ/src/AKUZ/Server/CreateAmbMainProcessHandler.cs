@@ -1295,18 +1295,19 @@ namespace AKUZ.Server {
 		#region local static
 
 		public static void ExecProcess(string wDir, string execFile, string args, Process process) {
-			System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(execFile, args) { WorkingDirectory = wDir });
-			// The archiver gets 3 minutes, then a kill with 30 more seconds to exit. Either way
-			// the run aborts.
-			if (!p.WaitForExit((int)TimeSpan.FromMinutes(3).TotalMilliseconds)) {
-				p.Kill();
-				if (!p.WaitForExit((int)TimeSpan.FromSeconds(30).TotalMilliseconds)) {
-					process.Abort("Превышено время ожидания процесса архивации счета-реестра. Процесс " + execFile + " не был завершен.");
+			using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(execFile, args) { WorkingDirectory = wDir })) {
+				// The archiver gets 3 minutes, then a kill with 30 more seconds to exit. Either way
+				// the run aborts.
+				if (!p.WaitForExit((int)TimeSpan.FromMinutes(3).TotalMilliseconds)) {
+					p.Kill();
+					if (!p.WaitForExit((int)TimeSpan.FromSeconds(30).TotalMilliseconds)) {
+						process.Abort("Превышено время ожидания процесса архивации счета-реестра. Процесс " + execFile + " не был завершен.");
+					}
+					process.Abort("Превышено время ожидания процесса архивации счета-реестра. Процесс " + execFile + " был принудительно завершен.");
 				}
-				process.Abort("Превышено время ожидания процесса архивации счета-реестра. Процесс " + execFile + " был принудительно завершен.");
-			}
-			if (p.ExitCode != 0) {
-				process.Abort("Процесс '" + execFile + "' завершен с ошибкой. Код ошибки: " + p.ExitCode);
+				if (p.ExitCode != 0) {
+					process.Abort("Процесс '" + execFile + "' завершен с ошибкой. Код ошибки: " + p.ExitCode);
+				}
 			}
 		}
 

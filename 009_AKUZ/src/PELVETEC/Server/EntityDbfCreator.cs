@@ -215,24 +215,26 @@ namespace AKUZ.Server
                                                                                                     args);
             startinfo.WorkingDirectory = workingFolder;
 
-            System.Diagnostics.Process proc = System.Diagnostics.Process.Start(startinfo);
-            // Waits up to 3 minutes, then kills and waits 30 more seconds; both timeout paths
-            // throw, differing only in the message.
-            if (!proc.WaitForExit((int)TimeSpan.FromMinutes(3).TotalMilliseconds))
+            using (System.Diagnostics.Process proc = System.Diagnostics.Process.Start(startinfo))
             {
-                proc.Kill();
-                if (!proc.WaitForExit((int)TimeSpan.FromSeconds(30).TotalMilliseconds))
+                // Waits up to 3 minutes, then kills and waits 30 more seconds; both timeout paths
+                // throw, differing only in the message.
+                if (!proc.WaitForExit((int)TimeSpan.FromMinutes(3).TotalMilliseconds))
                 {
-                    throw new Exception("Превышено время ожидания процесса архивации счета-реестра. Процесс " + System.IO.Path.GetFileName(archiver_path) + " не был завершен.");
+                    proc.Kill();
+                    if (!proc.WaitForExit((int)TimeSpan.FromSeconds(30).TotalMilliseconds))
+                    {
+                        throw new Exception("Превышено время ожидания процесса архивации счета-реестра. Процесс " + System.IO.Path.GetFileName(archiver_path) + " не был завершен.");
+                    }
+                    else
+                    {
+                        throw new Exception("Превышено время ожидания процесса архивации счета-реестра. Процесс " + System.IO.Path.GetFileName(archiver_path) + " был принудительно завершен.");
+                    }
                 }
-                else
+                if (proc.ExitCode != 0)
                 {
-                    throw new Exception("Превышено время ожидания процесса архивации счета-реестра. Процесс " + System.IO.Path.GetFileName(archiver_path) + " был принудительно завершен.");
+                    throw new Exception(String.Format("Процесс '{0} {1}' завершен с ошибкой. Код ошибки: {2}.", System.IO.Path.GetFileName(archiver_path), args, proc.ExitCode));
                 }
-            }
-            if (proc.ExitCode != 0)
-            {
-                throw new Exception(String.Format("Процесс '{0} {1}' завершен с ошибкой. Код ошибки: {2}.", System.IO.Path.GetFileName(archiver_path), args, proc.ExitCode));
             }
 
             // A name without extension matches any extension the archiver added, e.g. "reg" finds
