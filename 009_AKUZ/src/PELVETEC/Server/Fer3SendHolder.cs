@@ -826,6 +826,11 @@ namespace AKUZ.Server
                         ReleaseWriterLock();
                     }
 
+                    if (res)
+                    {
+                        callbackData.ResetEvent.Dispose();
+                    }
+
                     if (!res)
                     {
                         throw new Exception("UpdateBookingDetails - ответ не получен. RequestID: " + requestId);
