@@ -299,10 +299,9 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                 // the same code but different trailing text share one code node.
                 if (node.Name.Split(';')[0] == mkb.Split(';')[0])
                 {
-                    // When the code node already exists, null is passed as the event, so the date
-                    // level uses the record's own event; for a bare event with no record this
-                    // leaves nothing to read the date from.
-                    return GetDateMKB(node.Nodes, eventBase.EventDate.Value.Date, record, null);
+                    // When the code node already exists, the resolved event is passed on, so the
+                    // date level has an event to read the date from even with no record.
+                    return GetDateMKB(node.Nodes, eventBase.EventDate.Value.Date, record, eventBase);
                 }
             }
 
