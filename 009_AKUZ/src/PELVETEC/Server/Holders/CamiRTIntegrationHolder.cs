@@ -136,10 +136,9 @@ namespace AKUZ.Server.Holders
                     }
                     else
                     {
-                        // A division needs both its own address and a branch address. Because
-                        // Adress is already known to be non-empty here, line 129 always takes the
-                        // division's own address.
-                        if (org is DIVISION division && !division.Adress.IsEmpty && !division.Branch.AddressString.IsEmpty && division.Branch.Address != null)
+                        // A division needs a branch address. Its own address is used when set,
+                        // and the branch address is used when it is empty.
+                        if (org is DIVISION division && !division.Branch.AddressString.IsEmpty && division.Branch.Address != null)
                         {
                             adrString = division.Adress.IsEmpty ? division.Branch.AddressString.Value : division.Adress.Value;
                             soato = division.Branch.LpuMain.RajonCode.Value.Substring(division.Branch.LpuMain.RajonCode.Value.Length - 2);
