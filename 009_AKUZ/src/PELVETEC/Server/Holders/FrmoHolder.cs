@@ -43,22 +43,22 @@ namespace AKUZ.Server.Holders
                         {
                             FRMO_educationSpec eSpec = (FRMO_educationSpec)eType.FrmoEducationSpecs.AddNewChild();
                             pbval = specData.GetInt("code");
-                            // Each reference below is looked up only when the spec already holds a
-                            // value in that field, so a freshly added spec keeps all three empty.
+                            // Each reference below is looked up only when that field of the spec
+                            // is still empty.
                             // All three lookups share the same code read from the spec data.
-                            if (eSpec.EhrRusD4NAIDHC4G != null)
+                            if (eSpec.EhrRusD4NAIDHC4G == null)
                             {
                                 pkValue = GetBaseObjectPrimaryKeyById("EHR.EHR_RUS_D4NAIDHC4G", pbval);
                                 if (pkValue != null)
                                     eSpec.EhrRusD4NAIDHC4G = EHR.Entities.EHR_RUS_D4NAIDHC4G.GetInstance(pkValue, null);
                             }
-                            if (eSpec.EhrRusLs9r0q4vr4 != null)
+                            if (eSpec.EhrRusLs9r0q4vr4 == null)
                             {
                                 pkValue = GetBaseObjectPrimaryKeyById("EHR.EHR_RUS_LS9R0Q4VR4", pbval);
                                 if (pkValue != null)
                                     eSpec.EhrRusLs9r0q4vr4 = EHR.Entities.EHR_RUS_LS9R0Q4VR4.GetInstance(pkValue, null);
                             }
-                            if (eSpec.EhrRusP1IIICJM13 != null)
+                            if (eSpec.EhrRusP1IIICJM13 == null)
                             {
                                 pkValue = GetBaseObjectPrimaryKeyById("EHR.EHR_RUS_P1IIICJM13", pbval);
                                 if (pkValue != null)
@@ -102,11 +102,9 @@ namespace AKUZ.Server.Holders
                 // back reference is set on the next line so the pair stays linked both ways.
                 moAddress.FrmoAddress = (FRMO_address)moAddress.Apartment.GetInstance("PELVETEC.FRMO_address", true);
                 moAddress.FrmoAddress.FrmoMoAddress = moAddress;
+                // Runs only when "address" is present, so the FrmoAddress just created is filled.
+                Fill_Address(data.GetDataObject("address"), moAddress.FrmoAddress);
             }
-            // Runs even when "address" is empty, so Fill_Address then gets whatever GetDataObject
-            // returns for a missing key and the FrmoAddress already on the record, which may be
-            // null if it was never created.
-            Fill_Address(data.GetDataObject("address"), moAddress.FrmoAddress);
         }
 
         /// <summary>
@@ -420,12 +418,15 @@ namespace AKUZ.Server.Holders
             {
                 DataObject moAddress = data.SetDataObject("moAddress");
                 DataObject address = moAddress.SetDataObject("address");
-                CreateJsonAddress(address, mo.FrmoMoAddress.FrmoAddress);
+                if (mo.FrmoMoAddress.FrmoAddress != null)
+                    CreateJsonAddress(address, mo.FrmoMoAddress.FrmoAddress);
                 DataObject addrRegion = moAddress.SetDataObject("addrRegion");
-                // addrRegion and FrmoAddress are dereferenced without checks whenever
-                // FrmoMoAddress exists.
-                addrRegion.SetInt("code", mo.FrmoMoAddress.addrRegion.IdEHR);
-                addrRegion.SetString("name", mo.FrmoMoAddress.addrRegion.NameEHR);
+                // addrRegion and FrmoAddress stay empty objects when the record lacks them.
+                if (mo.FrmoMoAddress.addrRegion != null)
+                {
+                    addrRegion.SetInt("code", mo.FrmoMoAddress.addrRegion.IdEHR);
+                    addrRegion.SetString("name", mo.FrmoMoAddress.addrRegion.NameEHR);
+                }
                 moAddress.SetString("cadastralNumber", mo.FrmoMoAddress.cadastralNumber);
                 moAddress.SetDecimal("latitude", mo.FrmoMoAddress.latitude);
                 moAddress.SetDecimal("longitude", mo.FrmoMoAddress.longtitude);
