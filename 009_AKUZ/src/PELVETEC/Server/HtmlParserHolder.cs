@@ -30,10 +30,10 @@ namespace PELVETEC.Server
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> list = base.GetProcessKeys();
-            // Every process name handled in Prepare must be registered here. "GetTagByName" has a
-            // case in Prepare but is not added to this list.
+            // Every process name handled in Prepare must be registered here.
             list.Add(new ProcessKey("HtmlToPlainText", null));
             list.Add(new ProcessKey("GetPlainTagByName", null));
+            list.Add(new ProcessKey("GetTagByName", null));
             list.Add(new ProcessKey("GetMEAttributes", null));
             list.Add(new ProcessKey("GetMEAttributeByClassName", null));
             list.Add(new ProcessKey("GetPlainTagByClassName", null));
@@ -191,10 +191,10 @@ namespace PELVETEC.Server
                                         {
                                             TR tRBody = tBody.Children[3] as TR;
 
-                                            // Dictionary.Add throws on a duplicate class name. The
-                                            // catch then records the error, and the tables after
-                                            // it are not read.
-                                            meAttributes.Add(attrName, tRBody.GetPlainText());
+                                            // A duplicate class name overwrites the earlier entry,
+                                            // and a body whose fourth child is not a row is skipped.
+                                            if (tRBody != null)
+                                                meAttributes[attrName] = tRBody.GetPlainText();
                                         }
                                     }
                                 }
@@ -241,14 +241,13 @@ namespace PELVETEC.Server
                             foreach (Tag item in tgs)
                             {
                                 // All tags with the class are concatenated, one per line. Errors
-                                // are appended as text rather than thrown, so the output cannot
-                                // distinguish content from a failure message.
+                                // are logged, not returned as content.
                                 sb.AppendLine(item.GetPlainText());
                             }
                         }
                         catch(Exception ex)
                         {
-                            sb.AppendLine(ex.Message);
+                            TraceWrapper.WriteLine(ex.Message);
                         }
                         finally
                         {
@@ -278,13 +277,14 @@ namespace PELVETEC.Server
                         {
                             // The unpacked value here is a JSON array of template blocks, not
                             // HTML. When no block's reservedWord matches, contentElement is null,
-                            // and the resulting exception message becomes the output.
-                            TemplateContentBlock contentElement = JsonConvert.DeserializeObject<TemplateContentBlock[]>(html).FirstOrDefault(x => x.reservedWord.Equals(tagName));
-                            sb.AppendLine(contentElement.content);
+                            // and the output is empty.
+                            TemplateContentBlock contentElement = JsonConvert.DeserializeObject<TemplateContentBlock[]>(html).FirstOrDefault(x => string.Equals(x.reservedWord, tagName));
+                            if (contentElement != null)
+                                sb.AppendLine(contentElement.content);
                         }
                         catch(Exception ex)
                         {
-                            sb.AppendLine(ex.Message);
+                            TraceWrapper.WriteLine(ex.Message);
                         }
                         finally
                         {
