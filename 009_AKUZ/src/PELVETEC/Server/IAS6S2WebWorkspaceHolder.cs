@@ -60,8 +60,10 @@ namespace PELVETEC.Server
                             secureString.AppendChar(ch);
                         }
                     }
-                    options.Proxy = new WebProxy(proxyServer);
-                    options.Credentials = new NetworkCredential(username, secureString, domain);                    
+                    options.Proxy = new WebProxy(proxyServer)
+                    {
+                        Credentials = new NetworkCredential(username, secureString, domain)
+                    };
                 }
 
                 restClient = new RestClient(options);
@@ -111,12 +113,11 @@ namespace PELVETEC.Server
 
                     var response = restClient.Execute(restRequest);                   
 
-                    // The body is deserialised before the status is checked, so a non-JSON error
-                    // body throws. The catch below then reports it as a service error.
-                    var obj = JsonConvert.DeserializeObject<IAS6S2Response>(response.Content);                  
-
+                    // The body is deserialised only for an OK status; other statuses are
+                    // reported below with their error message.
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
+                        var obj = JsonConvert.DeserializeObject<IAS6S2Response>(response.Content);
                         processOutput[process] = obj.token;
                         // Besides the token, the full login URL is returned under "url". Callers
                         // read the outcome from the "url" or "error" keys.
