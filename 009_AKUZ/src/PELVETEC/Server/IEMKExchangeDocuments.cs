@@ -205,6 +205,8 @@ namespace AKUZ.Server
                                     // whole batch, and the failed event is not saved.
                                     throw ex;
                                 }
+
+                                TraceWrapper.WriteLine("PIXThread Exception: " + ex.ToString(), "PIXThread", VCLib.Common.Logging.LogLevel.Error);
                             }
 
                             // Saved after a send, after a validation failure, and after a caught
@@ -451,22 +453,35 @@ namespace AKUZ.Server
             var messageBytes = Encoding.UTF8.GetBytes(message);
 
             var socket = ConnectSocket(server, port);
+            try
+            {
+                // These 6-second timeouts replace the 120-second values set in ConnectSocket, so only
+                // the connect step runs under the longer setting.
+                socket.SendTimeout = 6000;
+                socket.Send(messageBytes, messageBytes.Length, SocketFlags.None);
+                var messageToRead = 0;
 
-            // These 6-second timeouts replace the 120-second values set in ConnectSocket, so only
-            // the connect step runs under the longer setting.
-            socket.SendTimeout = 6000;
-            socket.Send(messageBytes, messageBytes.Length, SocketFlags.None);
-            var messageToRead = 0;
+                socket.ReceiveTimeout = 6000;
+                var buffer = new byte[65536];
+                var received = new List<byte>();
+                // Each Receive reads at most 64 KB; reading repeats until the 0x1C 0x0D frame end
+                // has arrived or the peer closes the connection.
+                do
+                {
+                    messageToRead = socket.Receive(buffer, buffer.Length, SocketFlags.None);
+                    for (int i = 0; i < messageToRead; i++)
+                    {
+                        received.Add(buffer[i]);
+                    }
+                } while (messageToRead > 0 && !(received.Count >= 2 && received[received.Count - 2] == 28 && received[received.Count - 1] == 13));
 
-            socket.ReceiveTimeout = 6000;
-            var buffer = new byte[65536];
-            // A single Receive reads at most 64 KB and returns whatever has arrived so far, which
-            // may be part of the reply.
-            messageToRead = socket.Receive(buffer, buffer.Length, SocketFlags.None);
-
-            var resultString = Encoding.UTF8.GetString(buffer, 0, messageToRead);
-            socket.Close();
-            return resultString;
+                var resultString = Encoding.UTF8.GetString(received.ToArray());
+                return resultString;
+            }
+            finally
+            {
+                socket.Close();
+            }
         }
 
         private static Socket ConnectSocket(string server, int port)
