@@ -494,6 +494,13 @@ namespace AKUZ.Server
                                         MSSD.RecipeQuantityOfReceipt lastRQor = new MSSD.RecipeQuantityOfReceipt();
 
                                         DateTime lasrDataOfReceipt = lastDO.GetDateTime("BeginDate");
+                                        if (recipeProducrs.Count - 1 < countDays)
+                                        {
+                                            MSSD.RecipeDateOfReceipt lastDor = new MSSD.RecipeDateOfReceipt();
+                                            lastDor.Дата = lasrDataOfReceipt;
+                                            lastDor.НомерПоПорядку = recipeProducrs.Count;
+                                            rdor.Add(lastDor);
+                                        }
 
                                         lastRQor.IDПродукта = lastDO.GetInt("ProductID");
                                         lastRQor.Дата = lasrDataOfReceipt;
@@ -658,13 +665,12 @@ namespace AKUZ.Server
                                                 {
                                                     MILK_COUPON coupon = (MILK_COUPON)recipe.MilkCoupons[0];
                                                     coupon.Implemented.Value = true;
-                                                    updatingObjects.Add(coupon.MilkCouponID.Value, coupon);
+                                                    updatingObjects[coupon.MilkCouponID.Value] = coupon;
                                                 }
                                             }
-                                            // Dictionary.Add throws on a duplicate key, so the
-                                            // same recipe or coupon reached through two events
-                                            // aborts the save and falls into the catch.
-                                            updatingObjects.Add(recipe.MedicalRecordID.Value, recipe);
+                                            // The same recipe or coupon reached through two
+                                            // events is stored once under its key.
+                                            updatingObjects[recipe.MedicalRecordID.Value] = recipe;
 
                                             // Устанавливаем цепочке обработки успешный статус
                                             iie.Status.Value = (int)EvnStatus.Success;
@@ -698,7 +704,7 @@ namespace AKUZ.Server
                                             MILK_COUPON_SALES coupon_Sales = (MILK_COUPON_SALES)coupon.MilkCouponSaless[0];
                                                           
                                             coupon.Implemented.Value = true;
-                                            updatingObjects.Add(coupon.MilkCouponID.Value, coupon);
+                                            updatingObjects[coupon.MilkCouponID.Value] = coupon;
                            
                                             // Устанавливаем цепочке обработки успешный статус
                                             iiePRD.Status.Value = (int)EvnStatus.Success;
