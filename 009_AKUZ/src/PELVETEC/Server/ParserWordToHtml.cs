@@ -34,10 +34,11 @@ namespace PELVETEC.Server
                 var dataValue = input.Attributes.Find(attr => attr.Name == "data-value");
                 // An input with no data-value, or a value of "0", counts as unchecked. It is
                 // removed together with its label: the label is either the enclosing parent or the
-                // first label inside that parent.
+                // first label following the input inside that parent.
                 if (dataValue == null || dataValue.Value == "0")
                 {
                     var i = (Tag)input.Parent;
+                    var inputIndex = i.Children.IndexOf(input);
                     i.RemoveChild(input);
                     if (i.TagName == "label")
                     {
@@ -45,7 +46,7 @@ namespace PELVETEC.Server
                     }
                     else
                     {
-                        var l = i.GetTagsByTagName("label").FirstOrDefault();
+                        var l = i.Children.Skip(inputIndex).OfType<Tag>().FirstOrDefault(t => t.TagName == "label");
                         if (l != null)
                         {
                             i.RemoveChild(l);
