@@ -419,12 +419,15 @@ namespace AKUZ.Server
                             // reboot.
                             GDI.CreateScalableFontResource(0, newFotFilePath, newFontPath, String.Empty);
                             GDI.AddFontResource(newFotFilePath);
-                            var pfc = new System.Drawing.Text.PrivateFontCollection();
-                            // Loads the file by its bare name, so it is resolved against the
-                            // process working directory. This reads the real family name for the
-                            // registry entry, which can differ from the file name.
-                            pfc.AddFontFile(fInfo.Name);
-                            string actualFontName = pfc.Families[0].Name;
+                            string actualFontName;
+                            using (var pfc = new System.Drawing.Text.PrivateFontCollection())
+                            {
+                                // Loads the file by its full path, so it does not depend on the
+                                // process working directory. This reads the real family name for the
+                                // registry entry, which can differ from the file name.
+                                pfc.AddFontFile(fInfo.FullName);
+                                actualFontName = pfc.Families[0].Name;
+                            }
                             // Registers the font under HKLM so it persists across reboots. The
                             // value name follows the Windows "<Family> (TrueType)" convention and
                             // the data is the file name inside the fonts folder.
