@@ -76,9 +76,8 @@ namespace PELVETEC.Server
 
                 foreach (KeyValuePair<string, string> ver in innerHashtable)
                 {
-                    // A cache is reported only if its stamp is strictly newer than the client's
-                    // version.
-                    if (ver.Value.CompareTo(curVersion) <= 0)
+                    // A cache is reported if its stamp is not older than the client's version.
+                    if (ver.Value.CompareTo(curVersion) < 0)
                         continue;
 
                     list.Add(ver.Key);
