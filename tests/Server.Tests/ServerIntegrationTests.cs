@@ -84,6 +84,30 @@ namespace Server.Tests
 		}
 
 		[Fact]
+		public void ActiveCallServiceReturnsAnActiveCallWithoutAnAmbulanceEventWithoutAPatient()
+		{
+			RemotingClient.Connect("127.0.0.1", fixture.Server.Port);
+			var a = new Apartment();
+			var lpu = LPU_MAIN.GetInstance(true, a);
+			lpu.Code.Value = "C" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			lpu.Save();
+			var branch = BRANCH.GetInstance(true, a);
+			branch.LpuMain = lpu;
+			branch.Save();
+			var call = HOSPITALISATION_ACTIVE_CALL.GetInstance(true, a);
+			call.Branch = branch;
+			call.ActiveCallStatus.Value = 0;
+			call.Save();
+
+			var answer = Post("http://127.0.0.1:" + fixture.WebServicePort + "/ws.mis.hospital.ActiveCallService", "http://tempuri.org/IActiveCallService/GetActiveCalls",
+				"<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><GetActiveCalls xmlns=\"http://tempuri.org/\">"
+				+ "<request xmlns:a=\"http://schemas.datacontract.org/2004/07/ws.mis.hospital\"><a:LpuCode>" + lpu.Code.Value + "</a:LpuCode></request></GetActiveCalls></s:Body></s:Envelope>");
+
+			Assert.Contains("Success", answer);
+			Assert.Contains(call.PrimaryKey.ToString(), answer);
+		}
+
+		[Fact]
 		public void ClientRunsTheRefreshThatTheServerSendsItAfterItsLpuSettingsAreSaved()
 		{
 			RemotingClient.Connect("127.0.0.1", fixture.Server.Port);

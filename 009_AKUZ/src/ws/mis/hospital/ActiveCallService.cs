@@ -50,12 +50,15 @@ namespace ws.mis.hospital
                             ActiveCall call = new ActiveCall();
                             call.ID = aCall.HospitalisationActiveCallID.Value.ToString();
                             PATIENT patient = aCall.GetAttribute(new Path(HOSPITALISATION_ACTIVE_CALL.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient)) as PATIENT;
-                            call.Patient = new Patient();
-                            call.Patient.ID = patient.PatientID.Value.ToString();
-                            call.Patient.LastName = patient.LastName.Value;
-                            call.Patient.FirstName = patient.FirstName.Value;
-                            call.Patient.Patronymic = patient.FatherName.Value;
-                            call.Patient.Birthday = patient.Birthday.Value;
+                            if (patient != null)
+                            {
+                                call.Patient = new Patient();
+                                call.Patient.ID = patient.PatientID.Value.ToString();
+                                call.Patient.LastName = patient.LastName.Value;
+                                call.Patient.FirstName = patient.FirstName.Value;
+                                call.Patient.Patronymic = patient.FatherName.Value;
+                                call.Patient.Birthday = patient.Birthday.Value;
+                            }
 
                              calls.Add(call);
                         }
