@@ -50,7 +50,7 @@ namespace ws.telritec.extensions
 			HeaderAddrAttrs = default;
 
 			// For some reason HttpChannelFactory`1.SendAsync(Message) overrides the action
-			optn._message1.Headers.Action = headerAttrs.Action;
+			optn._message1.Headers.Action = headerAttrs.Action ?? optn._message1.Headers.Action;
 		}
 
 		object System.ServiceModel.Dispatcher.IClientMessageInspector.BeforeSendRequest(ref System.ServiceModel.Channels.Message request, System.ServiceModel.IClientChannel channel)
