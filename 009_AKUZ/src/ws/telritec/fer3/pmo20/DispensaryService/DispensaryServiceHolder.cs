@@ -316,7 +316,8 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                                             case 51:
                                                 if (examItem.ClinicalExaminationBase != null)
                                                 {
-                                                    if (examItem.ClinicalExaminationBase is CLINICAL_EXAMINATION_SURVEYS_V2 || examItem.ClinicalExaminationBase is CLINICAL_EXAMINATION_OVER75_V2)
+                                                    if (examItem.ClinicalExaminationBase is CLINICAL_EXAMINATION_SURVEYS_V2 || examItem.ClinicalExaminationBase is CLINICAL_EXAMINATION_OVER75_V2 ||
+                                                        examItem.ClinicalExaminationBase is CLINICAL_EXAMINATION_SURVEYS_V3 || examItem.ClinicalExaminationBase is CLINICAL_EXAMINATION_OVER65)
                                                     {
                                                         isQuestionnaireFilled = true;         
                                                     }
