@@ -309,7 +309,7 @@ namespace DBStructure
 
 		/// <summary>
 		/// Copies only attributes that the standard properties do not already cover. The check is
-		/// case-sensitive, so "isNullable" here does not match the "IsNullable" tag.
+		/// case-sensitive.
 		/// </summary>
 		public void AddCustomAttributsFromXmlNode(XmlNode columnNode)
 		{
@@ -319,7 +319,7 @@ namespace DBStructure
 							&& attr.Name != TagatIndex
 							&& attr.Name != TagatType
 							&& attr.Name != "ColumnType"
-							&& attr.Name != "isNullable"
+							&& attr.Name != TagatIsNullable
 							&& attr.Name != TagatLength
 							&& attr.Name != TagatPrecision
 							&& attr.Name != TagatScale
@@ -430,7 +430,7 @@ namespace DBStructure
 				}
 			}
 			// Custom attributes are written for drop columns too. The exclusion list matches
-			// AddCustomAttributsFromXmlNode, but a DefaultValue or CharacterSet stored in the
+			// AddCustomAttributsFromXmlNode except for the IsNullable tag, but a DefaultValue or CharacterSet stored in the
 			// dictionary is still written here.
 			foreach (var kvp in AttributsDictionary)
             {
