@@ -84,6 +84,11 @@ namespace DBStructure
 			database.Name = GetNodeAttributeValue(dbNode, NameStr);
 			database.Server = GetNodeAttributeValue(dbNode, TagatServer);
 			database.DatabaseType = GetNodeAttributeValue(dbNode, TypeStr);
+			string charSet = GetNodeAttributeValue(dbNode, CharacterSetStr);
+			if(!string.IsNullOrEmpty(charSet))
+			{
+				database.CharacterSet = (CharacterSet)Enum.Parse(typeof(CharacterSet), charSet);
+			}
 			string xpath = "Types/Type";
 			foreach(XmlNode typeNode in dbNode.SelectNodes(xpath))
 			{
