@@ -60,6 +60,8 @@ namespace DBStructure
             }
             ForeignKey fk = new ForeignKey();
             fk.Name = GetNodeAttributeValue(fkNode, NameStr);
+            string sn = GetNodeAttributeValue(fkNode, ShortNameStr);
+            fk.ShortName = string.IsNullOrEmpty(sn) ? null : sn;
             fk.Column = GetNodeAttributeValue(fkNode, "Column");
             fk.Table = GetNodeAttributeValue(fkNode, "Table");
             fk.TableSchema = GetNodeAttributeValue(fkNode, "TableSchema");
