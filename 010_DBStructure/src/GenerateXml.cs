@@ -342,8 +342,8 @@ namespace DBStructure
 				if (attr.MappingInfo.Table.Name != t.Name)
 					throw new Exception("Действие не допустимо. Выбраны атрибуты из разных таблиц.");
 				IndexColumn col = new IndexColumn();
-				// The index column takes the attribute name, not its mapped column name.
-				col.Name = attr.Name;
+				// The index column takes the attribute's mapped column name.
+				col.Name = attr.MappingInfo.Name;
 				index.IndexColumns.Add(col);
 			}
 			t.AddIndex(index);
