@@ -95,7 +95,8 @@ namespace DBStructure
         public override bool IsObjectEquals(DBObject obj)
         {
             Index index = (Index)obj;
-            if ((base.Name == index.Name) && (Clustered == index.Clustered) && 
+            if (((Table == null) == (index.Table == null)) &&
+                ((Table == null) || (Table.TableName == index.Table.TableName)) && (Clustered == index.Clustered) && 
                 (Unique == index.Unique) && (IndexColumns.Count == index.IndexColumns.Count))
             {
                 foreach (IndexColumn indexColumn in IndexColumns)
