@@ -147,6 +147,15 @@ namespace DBStructure
                     table.UniqueConstraints.Add(uc);
                 }
             }
+            select = "DropForeignKeys/ForeignKey";
+            foreach (XmlNode node in tableNode.SelectNodes(select))
+            {
+                ForeignKey fk = ForeignKey.CreateFromXmlNode(node);
+                if (fk != null)
+                {
+                    table.DropForeignKeys.Add(fk);
+                }
+            }
             return table;
         }
 
