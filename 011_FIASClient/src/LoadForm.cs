@@ -149,10 +149,12 @@ namespace FIAS.Client
 
 		private void toolStripFolderButton_Click(object sender, EventArgs e)
 		{
-			var result = new FolderBrowserDialog();
-			if (result.ShowDialog() == DialogResult.OK)
+			using (var result = new FolderBrowserDialog())
 			{
-				toolStripFolderTextBox.Text = result.SelectedPath;
+				if (result.ShowDialog() == DialogResult.OK)
+				{
+					toolStripFolderTextBox.Text = result.SelectedPath;
+				}
 			}
 		}
 
