@@ -71,9 +71,11 @@ namespace FIAS.Client
 		{
 		 	try
 			{
-				Process proc = new Process();
-				proc.StartInfo.FileName = "MSINFO32.EXE";
-				proc.Start();
+				using (Process proc = new Process())
+				{
+					proc.StartInfo.FileName = "MSINFO32.EXE";
+					proc.Start();
+				}
 			}
 			catch
 			{
