@@ -268,7 +268,7 @@ namespace DBUtils
 					{
 						if (item.Attributes.GetNamedItem(attr.Name) == null)
 						{
-							item.Attributes.Append(attr);
+							item.Attributes.Append((XmlAttribute)attr.CloneNode(true));
 						}
 					}
 				}
@@ -277,13 +277,14 @@ namespace DBUtils
 			// The style sheet is an embedded resource named after the dialect, e.g.
 			// DBUtils.VCLib.Model.POSTGRE.xslt. An unknown dialect gives a null stream, and
 			// XmlReader.Create then fails.
-			Stream stream = Assembly
+			using Stream stream = Assembly
 				.GetExecutingAssembly()
 				.GetManifestResourceStream(string.Format("DBUtils.VCLib.Model.{0}.xslt", dialect));
 			var xsl = new XslCompiledTransform();
 			// TrustedXslt turns on script and the document() function inside the built-in style
 			// sheets.
-			xsl.Load(XmlReader.Create(stream), XsltSettings.TrustedXslt, new XmlUrlResolver());
+			using XmlReader reader = XmlReader.Create(stream);
+			xsl.Load(reader, XsltSettings.TrustedXslt, new XmlUrlResolver());
 			using var sw = new StringWriter(CultureInfo.InvariantCulture);
 			xsl.Transform((IXPathNavigable)doc, null, sw);
 			return sw.ToString();
