@@ -51,7 +51,7 @@ namespace DBUtils
 			{
 				// Category is passed as a message-format argument; it does not become a logger
 				// category.
-				_logger.LogInformation(string.Format("{1:HH:mm:ss.fff}: {0}", traceInfo, DateTime.Now), category);
+				_logger.LogInformation("{Message} [{Category}]", string.Format("{1:HH:mm:ss.fff}: {0}", traceInfo, DateTime.Now), category);
 			}
 			else
 			{
