@@ -321,7 +321,7 @@ namespace DBUtils {
                                 break;
                             case "S":
                                 // строки
-                                vals.Append("'").Append(rowElement.Attributes[columnData.Key].Value).Append("'");
+                                vals.Append("'").Append(rowElement.Attributes[columnData.Key].Value.Replace("'", "''")).Append("'");
                                 break;
                             case "D":
                                 // даты
@@ -377,7 +377,7 @@ namespace DBUtils {
                                     break;
                                 case "S":
                                     // строки
-                                    updColsOrWhere.Append("'").Append(rowElement.Attributes[colData.Key].Value).Append("'");
+                                    updColsOrWhere.Append("'").Append(rowElement.Attributes[colData.Key].Value.Replace("'", "''")).Append("'");
                                     break;
                                 case "D":
                                     // даты
@@ -512,7 +512,7 @@ namespace DBUtils {
                 return;
             }
 
-            var cmd = connection.CreateCommand();
+            using var cmd = connection.CreateCommand();
             cmd.CommandText = command;
             cmd.CommandTimeout = 60 * 60;
             cmd.CommandType = CommandType.Text;

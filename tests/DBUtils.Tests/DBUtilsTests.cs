@@ -105,6 +105,21 @@ namespace DBUtils.Tests
 		}
 
 		[Fact]
+		public void RecordStringsWithAnApostropheAreInsertedAndUpdatedByKey()
+		{
+			write("Scripts/01.sql", "CREATE TABLE t (id int PRIMARY KEY, name varchar(20));");
+			write("Records/01.xml",
+				"<Records><Table TableName=\"t\"><Schema><Field Name=\"id\" Type=\"N\" UpdateKey=\"1\"/><Field Name=\"name\" Type=\"S\"/></Schema>" +
+				"<Data><Record id=\"1\" name=\"O'Brien\"/><Record id=\"1\" name=\"O'Neill\"/><Record id=\"2\" name=\"D'Arcy\"/></Data></Table></Records>");
+			run(u =>
+			{
+				u.ProcessScripts(folder);
+				u.ProcessRecords(folder);
+			});
+			Assert.Equal("1=O'Neill 2=D'Arcy", scalar("SELECT string_agg(id || '=' || name, ' ' ORDER BY id) FROM t"));
+		}
+
+		[Fact]
 		public void StopsAtTheFirstFailingScriptAndNamesIt()
 		{
 			write("Scripts/01.sql", "CREATE TABLE t (a int);");
