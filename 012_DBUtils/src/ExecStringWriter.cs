@@ -28,6 +28,9 @@ namespace DBUtils {
             Dispose(true);
         }
         protected override void Dispose(bool disposing) {
+            if ( disposing ) {
+                Flush();
+            }
             base.Dispose(disposing);
         }
         public override System.Text.Encoding Encoding {
@@ -85,8 +88,8 @@ namespace DBUtils {
                             wsPos = LineBuilder.Length;
                         }
                     }
-                    else {
-                        // Any non-blank character, including a line break, clears the mark, so
+                    else if ( ch != '\r' && ch != '\n' ) {
+                        // Any non-blank character other than a line break clears the mark, so
                         // inner blanks stay in the line.
                         wsPos = 0;
                     }
@@ -108,6 +111,7 @@ namespace DBUtils {
                                 line = LineBuilder.ToString();
                             }
                             LineBuilder.Clear();
+                            wsPos = 0;
                             if ( _dialect == "MSSQL2000" && String.Equals(line, "go", StringComparison.InvariantCultureIgnoreCase) ||
                                 _dialect == "POSTGRE" && String.Equals(line, "--pgsql:go", StringComparison.InvariantCultureIgnoreCase) ) {
                                 // The separator line itself is kept in the batch only when
