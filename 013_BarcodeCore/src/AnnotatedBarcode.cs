@@ -129,8 +129,8 @@ internal sealed class AnnotatedBarcode : PlacedMark
         builder.Append(Environment.NewLine);
 
         builder.Append('(');
-        // The caption is written as it stands inside the parenthesis.
-        builder.Append(GetCaption());
+        // The caption is written inside the parenthesis with backslashes and parentheses escaped.
+        builder.Append(EscapeText(GetCaption()));
         builder.Append(ResourceStrings.LookupString(641662446));
 
         if (!string.IsNullOrWhiteSpace(GetFooter()))
@@ -139,5 +139,14 @@ internal sealed class AnnotatedBarcode : PlacedMark
             builder.Append(GetFooter());
         }
         return builder.ToString();
+    }
+
+    private static string EscapeText(string text)
+    {
+        if (text == null)
+        {
+            return null;
+        }
+        return text.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)");
     }
 }
