@@ -131,7 +131,7 @@ internal sealed class BarcodeRenderer
             if (settings.GetData() != null && settings.GetData().Length > 0)
             {
                 // GetForceUppercase is passed here as the right-to-left flag of MeasureTextInches.
-                topTextRect = MeasureTextInches(settings.GetData(), settings.GetLogoTypeface(), settings.GetFontSize(), settings.GetReversed(), textArea.Width, settings.GetForceUppercase());
+                topTextRect = MeasureTextInches(settings.GetData(), settings.GetLogoTypeface(), settings.GetFontSize(), settings.GetReversed(), textArea.Width / scale, settings.GetForceUppercase());
                 topTextRect.Height *= scale;
                 topTextRect.Width *= scale;
             }
@@ -150,7 +150,7 @@ internal sealed class BarcodeRenderer
             // text takes priority over the rendered text when it is not blank.
             if (settings.GetShowBorder() && humanReadableText != null && humanReadableText.Length > 0)
             {
-                bottomTextRect = MeasureTextInches(humanReadableText, settings.GetTypeface(), settings.GetLineWidth(), settings.GetReversed(), textArea.Width, false);
+                bottomTextRect = MeasureTextInches(humanReadableText, settings.GetTypeface(), settings.GetLineWidth(), settings.GetReversed(), textArea.Width / scale, false);
                 bottomTextRect.Height *= scale;
                 bottomTextRect.Width *= scale;
             }
@@ -238,14 +238,14 @@ internal sealed class BarcodeRenderer
             {
                 if (settings.GetBottomAlignment().ToString().StartsWith(ResourceStrings.LookupString(641605520)))
                 {
-                    if (settings.GetShowBelowText() && settings.HasSupplement && settings.GetLogoText().Trim() == string.Empty)
+                    if (settings.GetShowBelowText() && settings.HasSupplement && string.IsNullOrWhiteSpace(settings.GetLogoText()))
                     {
                         // For UPC/EAN with a supplement, the digits hang from the spacing line, so
                         // only the part that reaches past the extra spacing adds height. Example:
                         // spacing 0.1 in, text 0.15 in, extra spacing 0.2 in, scaler 1: 0.25 − 0.2
                         // = 0.05 in is added. If the text fits within the extra spacing, nothing
                         // is added.
-                        double textExtent = (UnitConverter2.ToInches(settings.GetUnit(), settings.GetSpacing()) * heightModScaler + bottomTextRect.Height) * scale;
+                        double textExtent = UnitConverter2.ToInches(settings.GetUnit(), settings.GetSpacing()) * heightModScaler * scale + bottomTextRect.Height;
                         double extraSpacing = UnitConverter2.ToInches(settings.GetUnit(), settings.GetExtraSpacing()) * heightModScaler * scale;
                         if (textExtent > extraSpacing)
                         {
@@ -669,7 +669,10 @@ internal sealed class BarcodeRenderer
                             // is added after the loop.
                             if (dataPoint.GetBoolValue())
                             {
-                                canvas.DrawPath(CreateMaxiCodeHexagon(moduleRect, dpi), paint);
+                                using (SKPath hexagon = CreateMaxiCodeHexagon(moduleRect, dpi))
+                                {
+                                    canvas.DrawPath(hexagon, paint);
+                                }
                             }
                         }
                         else if ((barcode.GetArtModuleShape() != ArtModuleShape.Square || barcode.GetArtFinderShape() != ArtFinderShape.Square) &&
@@ -1679,7 +1682,7 @@ internal sealed class BarcodeRenderer
                 {
                     // For the Standard structure, characters 17 and 18 are left out of the
                     // measured text. They are drawn separately, rotated, below.
-                    measuredText = string.Concat(barcode.RenderedText.Substring(0, 17), barcode.RenderedText.Substring(19));
+                    measuredText = string.Concat(barcode.RenderedText.Substring(0, 16), barcode.RenderedText.Substring(18));
                 }
                 else
                 {
