@@ -201,6 +201,10 @@ internal sealed class BarcodeSettings
 	private double moduleBarHeight = 0.0417;
 	private UltracodeErrorCorrection ultracodeErrorLevel = UltracodeErrorCorrection.Level2;
 	internal bool IsRendered = true;
+	private string rawLabel;
+	private string formattedLabel;
+	private string rawData;
+	private string formattedData;
 
 	/// <summary>
 	/// Defaults in the constructor complement the field initialisers. Colours go through their
@@ -3031,17 +3035,29 @@ internal sealed class BarcodeSettings
 		HasSupplement = false;
 		HasBearerBar = false;
 		// The formatted result is written back into the label field, not a copy. Building again
-		// formats the already formatted value a second time.
+		// starts from the unformatted value as long as the field still holds the last result.
+		if (formattedLabel != null && ReferenceEquals(label, formattedLabel))
+		{
+			label = rawLabel;
+		}
+		if (formattedData != null && ReferenceEquals(data, formattedData))
+		{
+			data = rawData;
+		}
 		if (!string.IsNullOrEmpty(headerFormat))
 		{
 			// string.Format throws FormatException if headerFormat has a placeholder index other
 			// than {0}.
+			rawLabel = label;
 			label = string.Format(headerFormat, label);
+			formattedLabel = label;
 		}
 		if (!string.IsNullOrEmpty(textFormat))
 		{
 			// The same write-back rule applies to data.
+			rawData = data;
 			data = string.Format(textFormat, data);
+			formattedData = data;
 		}
 		Symbology kind = GetSymbology();
 		switch (kind)
