@@ -110,11 +110,11 @@ internal partial struct BoundingBox
     public static BoundingBox Union(BoundingBox first, BoundingBox second)
     {
         double num = System.Math.Min(first.GetLeft(), second.GetLeft());
-        // The right and bottom edges are rounded to float before comparing, so they can lose
-        // precision against the double left and top values.
-        double num2 = System.Math.Max((float) (first.GetLeft() + first.GetWidth()), (float) (second.GetLeft() + second.GetWidth()));
+        // The right and bottom edges are compared at double precision, matching the left and
+        // top values.
+        double num2 = System.Math.Max(first.GetLeft() + first.GetWidth(), second.GetLeft() + second.GetWidth());
         double num3 = System.Math.Min(first.GetTop(), second.GetTop());
-        double num4 = System.Math.Max((float) (first.GetTop() + first.GetHeight()), (float) (second.GetTop() + second.GetHeight()));
+        double num4 = System.Math.Max(first.GetTop() + first.GetHeight(), second.GetTop() + second.GetHeight());
         // Calls a four-argument constructor, which is not one of the two defined here.
         return new BoundingBox(num, num3, num2 - num, num4 - num3);
     }
