@@ -19,13 +19,14 @@ internal sealed class CheckedBarcode : BarcodeEncoderBase
 	}
 	/// <summary>
 	/// The value is rewritten first and only then checked against four accepted patterns. On
-	/// rejection the exception is thrown, but code already holds the rewritten value.
+	/// rejection the exception is thrown and code keeps its previous value.
 	/// </summary>
 	public override void SetText(string value)
 	{
-		this.code = Checksum.ApplyCheckInParens(value, ResourceStrings.LookupString(641598128));
-		if (BarcodeBase3.MatchesPattern(this.code, ResourceStrings.LookupString(641598137)) || BarcodeBase3.MatchesPattern(this.code, ResourceStrings.LookupString(641598001)) || BarcodeBase3.MatchesPattern(this.code, ResourceStrings.LookupString(641598036)) || BarcodeBase3.MatchesPattern(this.code, ResourceStrings.LookupString(641597832)))
+		string text = Checksum.ApplyCheckInParens(value, ResourceStrings.LookupString(641598128));
+		if (BarcodeBase3.MatchesPattern(text, ResourceStrings.LookupString(641598137)) || BarcodeBase3.MatchesPattern(text, ResourceStrings.LookupString(641598001)) || BarcodeBase3.MatchesPattern(text, ResourceStrings.LookupString(641598036)) || BarcodeBase3.MatchesPattern(text, ResourceStrings.LookupString(641597832)))
 		{
+			this.code = text;
 			base.SetText(this.code);
 			return;
 		}
