@@ -7,6 +7,8 @@ using Neodynamic.SDK.BarcodeCore;
 /// </summary>
 internal sealed class CheckedPatternBarcode : PatternEncodedBarcode
 {
+    private string inputText;
+
     public override string GetText()
     {
         return base.GetText();
@@ -17,6 +19,7 @@ internal sealed class CheckedPatternBarcode : PatternEncodedBarcode
         if (Regex.IsMatch(value, ResourceStrings.LookupString(641622866)))
         {
             base.SetText(value);
+            inputText = value;
         }
         else
         {
@@ -26,10 +29,11 @@ internal sealed class CheckedPatternBarcode : PatternEncodedBarcode
 
     protected override void BuildSymbol()
     {
-        int checkDigit = BarcodeBase3.GetLuhnCheckDigit(GetText());
-        // Every call to BuildSymbol appends another digit, because SetText stores the extended
-        // text. The validated input plus the digit must have even length for the paired loop.
-        SetText(string.Concat(base.GetText(), checkDigit.ToString()));
+        string input = inputText ?? (inputText = base.GetText());
+        int checkDigit = BarcodeBase3.GetLuhnCheckDigit(input);
+        // The digit is appended to the text last given to SetText, so repeated builds store the
+        // same extended text. The validated input plus the digit must have even length for the paired loop.
+        base.SetText(string.Concat(input, checkDigit.ToString()));
 
         AddPattern(ResourceStrings.LookupString(641604390), ResourceStrings.LookupString(641604393));
 
