@@ -14,17 +14,17 @@ internal sealed class ChecksumBarcode : BarcodeBase3
 
 	public override string GetText()
 	{
-		return base.GetText();
+		return text;
 	}
 
 	public override void SetText(string value)
 	{
-		text = value;
-		// The text is stored before validation, so a rejected value still remains in the field.
-		if (!BarcodeBase3.MatchesPattern(text, StartPattern))
+		// The text is stored only after validation, so a rejected value leaves the field unchanged.
+		if (!BarcodeBase3.MatchesPattern(value, StartPattern))
 		{
 			throw new Neodynamic.SDK.BarcodeCore.BarcodeException(11000);
 		}
+		text = value;
 	}
 
 	internal override void CreateBars()
