@@ -326,6 +326,7 @@ internal class Code128Barcode2 : BarcodeBase3
 
         charsMode = CodeSet.A;
 
+        data.Clear();
         data.AddRange(System.Text.Encoding.GetEncoding(ResourceStrings.LookupString(641613732)).GetBytes(datatoencode));
         // A trailing 0 sentinel lets FillRows look ahead with data[index + 1] and data[index + 2]
         // at the last character. inputLength excludes it.
@@ -607,7 +608,7 @@ internal class Code128Barcode2 : BarcodeBase3
                             remaining--;
                             handled = true;
                         }
-                        if (data[index] >= 244 && !handled)
+                        if (data[index] >= 224 && !handled)
                         {
                             chars[row, col++] = 100;
                             remaining--;
@@ -671,7 +672,7 @@ internal class Code128Barcode2 : BarcodeBase3
                             remaining--;
                             handled = true;
                         }
-                        if (data[index] >= 128)
+                        if (data[index] >= 128 && !handled)
                         {
                             chars[row, col++] = 101;
                             remaining--;
@@ -680,6 +681,7 @@ internal class Code128Barcode2 : BarcodeBase3
                                 chars[row, col++] = 100;
                                 remaining--;
                             }
+                            handled = true;
                         }
                         break;
                 }
