@@ -86,10 +86,10 @@ internal sealed class Code93Barcode : BarcodeBase3
         // the weights start at the right-hand end.
         for (int pos = text.Length - 1; pos >= 0; pos--)
         {
-            // The text is converted to a code page 1252 byte and used as an index into the
+            // In extended mode the text is converted to a code page 1252 byte and used as an index into the
             // 128-entry ASCII map. A byte of 128 or above would fall outside the array and throw,
             // so the input regex has to keep such characters out.
-            string mapped = _asciiMap[(int)ToCp1252Byte(text[pos])];
+            string mapped = _applyExtendedCodeRule ? _asciiMap[(int)ToCp1252Byte(text[pos])] : text[pos].ToString(CultureInfo.InvariantCulture);
             if (mapped.Length == 3)
             {
                 // A three-character map entry is a two-character shift symbol followed by one base
