@@ -279,7 +279,7 @@ internal sealed class CompositeCodeEncoder : BarcodeBase3
             {
                 countType += ResourceStrings.LookupString(641609645);
             }
-            else if (fields[5][8] == ' ')
+            else if (fields[5][7] == ' ')
             {
                 countType += ResourceStrings.LookupString(641609717);
             }
