@@ -297,12 +297,13 @@ internal sealed class DataSplitter
             {
                 dataCws3 = dataCws3 + ResourceStrings.LookupString(641611829);
             }
-            dataWordCount = (dataCws1.Length + dataCws2.Length + dataCws3.Length) / 3;
-            ToCodewords(dataCws1 + dataCws2 + dataCws3, ref dataWords);
+            int wordCount = (dataCws1.Length + dataCws2.Length + dataCws3.Length) / 3;
+            int[] words = new int[100];
+            ToCodewords(dataCws1 + dataCws2 + dataCws3, ref words);
             int[] errorwords = new int[4];
-            // The working array in CalculateCheckWords holds 31 entries, so dataWordCount plus
+            // The working array in CalculateCheckWords holds 31 entries, so wordCount plus
             // four must not exceed 31.
-            CalculateCheckWords(dataWordCount, ref dataWords, ref errorwords);
+            CalculateCheckWords(wordCount, ref words, ref errorwords);
             checkWords = errorwords[0] + ResourceStrings.LookupString(641611837) + errorwords[1] + ResourceStrings.LookupString(641611837) + errorwords[2] + ResourceStrings.LookupString(641611837) + errorwords[3];
             string errorCws = EncodeCheckWords(errorwords);
             return ResourceStrings.LookupString(641611813) + dataCws1 + dataCws2 + dataCws3 + errorCws + ResourceStrings.LookupString(641611813);
