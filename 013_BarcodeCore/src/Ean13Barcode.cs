@@ -23,8 +23,8 @@ internal sealed class Ean13Barcode : BarcodeBase2
 		if (GetText() == null || GetText().Length == 0)
 			throw new BarcodeException(10000);
 
-		// Only the first '|' splits: text before it is the main code, text after it is the add-on
-		// data. Further '|' characters stay in the add-on part.
+		// Text before the first '|' is the main code and text after it is the add-on data;
+		// anything after a second '|' is ignored.
 		string[] spl = GetText().Split(new char[] {'|'});
 		base.SetText(spl[0]);
 		supplementData = (spl.Length > 1 ? spl[1] : string.Empty);
