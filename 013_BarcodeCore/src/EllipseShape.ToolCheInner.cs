@@ -40,10 +40,10 @@ internal sealed class EllipseShape : PlacedMark
         /// </summary>
         protected internal override string GetValue()
         {
-            // Centre y is offset by half the width and centre x by half the height. The radius
+            // Centre x is offset by half the width and centre y by half the height. The radius
             // comes from the height alone.
-            double centerY = this.GetOriginY() + this.GetWidth() / 2.0;
-            double centerX = this.GetOriginX() + this.GetHeight() / 2.0;
+            double centerY = this.GetOriginY() + this.GetHeight() / 2.0;
+            double centerX = this.GetOriginX() + this.GetWidth() / 2.0;
             double radius = this.GetHeight() / 2.0;
             StringBuilder stringBuilder = new StringBuilder();
             this.SetOriginX(centerX);
@@ -60,7 +60,7 @@ internal sealed class EllipseShape : PlacedMark
             stringBuilder.Append(centerY.ToString(CultureInfo.InvariantCulture));
             stringBuilder.Append(' ');
             stringBuilder.Append(radius.ToString(CultureInfo.InvariantCulture));
-            stringBuilder.Append(" 360 0 360 arc closepath");
+            stringBuilder.Append(" 0 360 arc closepath");
             if (this.GetIsEnabled())
             {
                 stringBuilder.Append(Environment.NewLine);
