@@ -76,6 +76,7 @@ internal sealed class Gs1DataMatrixEncoder : DataMatrixBarcode
         bool hasFifthField = false;
         bool hasSixthField = false;
         string separator = ResourceStrings.LookupString(641598309);
+        base.SetText(string.Empty);
 
         for (i = 0; i < parts.Length; i += 2)
         {
@@ -168,8 +169,16 @@ internal sealed class Gs1DataMatrixEncoder : DataMatrixBarcode
         // The prefix is added at build time rather than in SetText, so parsed text never holds it
         // twice from repeated parsing.
         SetEscapeSequences(true);
-        base.SetText(ResourceStrings.LookupString(641604462) + base.GetText());
-        base.BuildModules();
+        string text = base.GetText();
+        base.SetText(ResourceStrings.LookupString(641604462) + text);
+        try
+        {
+            base.BuildModules();
+        }
+        finally
+        {
+            base.SetText(text);
+        }
 
         DataMatrixFormat format = (DataMatrixFormat)GetProperties()[ResourceStrings.LookupString(641604440)];
         // Formats numbered 18 through 31 are rejected for this symbol.
