@@ -22,9 +22,14 @@ internal sealed class Gs1FormatBarcode : RectMicroQrCodeSymbol {
         if (GetHumanReadable() && string.IsNullOrEmpty(GetLabel()))
             SetLabel(Gs1128Barcode2.ToHumanReadable(GetText()));
         this.SetEscapesEnabled(true);
-        string expanded = Gs1128Barcode2.ExpandApplicationIds(GetText());
+        string original = GetText();
+        string expanded = Gs1128Barcode2.ExpandApplicationIds(original);
         // Each 'È' placeholder becomes GS (0x1D), which ends a variable-length field.
         SetText(ResourceStrings.LookupString(641603738) + expanded.Replace('È', '\x001D'));
-        base.DrawModules();
+        try {
+            base.DrawModules();
+        } finally {
+            SetText(original);
+        }
     }
 }

@@ -29,10 +29,18 @@ internal sealed class ReportPage : DataMatrixBarcode
 		// Escape sequences are switched on before the text is rewritten so the prefix and
 		// separators inserted below are read as escapes, not literal characters.
 		SetEscapeSequences(true);
-		string a = Gs1128Barcode2.ExpandApplicationIds(GetText());
+		string original = GetText();
+		string a = Gs1128Barcode2.ExpandApplicationIds(original);
 		// Each 'È' in the expanded text becomes the same lookup string that is prepended, so
 		// prefix and separators always match.
 		SetText(ResourceStrings.LookupString(641603738) + a.Replace('È'.ToString(), ResourceStrings.LookupString(641603738)));
-		base.BuildModules();
+		try
+		{
+			base.BuildModules();
+		}
+		finally
+		{
+			SetText(original);
+		}
 	}
 }
