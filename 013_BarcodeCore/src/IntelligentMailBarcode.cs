@@ -35,14 +35,15 @@ internal sealed class IntelligentMailBarcode : PatternEncodedBarcode
             int checkDigit = BarcodeBase3.GetCheckDigitWeights9And4(data);
             data = data + checkDigit.ToString();
         }
+        string encoded = data.Length % 2 == 0 ? data : "0" + data;
 
         AddPattern(ResourceStrings.LookupString(641604390), ResourceStrings.LookupString(641604393));
         // Digits are taken in pairs: the first gives the five bar widths and the second the five
         // space widths, so the count must be even or data[i + 1] is out of range.
-        for (int i = 0; i < data.Length; i += 2)
+        for (int i = 0; i < encoded.Length; i += 2)
         {
-            string barsPattern = (string)CharMap[data[i]];
-            string spacesPattern = (string)CharMap[data[i + 1]];
+            string barsPattern = (string)CharMap[encoded[i]];
+            string spacesPattern = (string)CharMap[encoded[i + 1]];
             for (int j = 0; j < 5; j++)
             {
                 AddPattern(barsPattern[j].ToString(CultureInfo.InvariantCulture), ResourceStrings.LookupString(641613598));
