@@ -17,7 +17,7 @@ internal sealed class LicenseKeyValidator : Gs1128Barcode2
             {
                 return this.GetShowText();
             }
-            return BarcodeBase3.GetEan13CheckDigit(content.Substring(0, 16)).ToString() == content.Substring(16, 1);
+            return content.Length > 16 && BarcodeBase3.GetEan13CheckDigit(content.Substring(0, 16)).ToString() == content.Substring(16, 1);
         }
         return false;
     }
