@@ -28,7 +28,7 @@ namespace Neodynamic.SDK.BarcodeCore
 
             foreach (string str in barcodeSettings.Split('&'))
             {
-                string[] keyValue = str.Split('=');
+                string[] keyValue = str.Split(new char[] { '=' }, 2);
                 nvc.Add(keyValue[0], keyValue.Length > 1 ? keyValue[1] : string.Empty);
             }
 
@@ -913,7 +913,7 @@ namespace Neodynamic.SDK.BarcodeCore
                     strValue = nvc["textBase64"];
                     if (strValue != null)
                     {
-                        barcode.Text = strValue;
+                        barcode.Text = ValueDecoder.Base64ToStringUTF8(strValue);
                     }
 
                     strValue = nvc["topMargin"];
