@@ -306,7 +306,7 @@ namespace Neodynamic.SDK.BarcodeCore
 
                 // 99998 is the largest index, because the count cannot exceed 99999 and an index
                 // must stay below the count.
-                if (value < 0 || value > 99998)
+                if (value < -1 || value > 99998)
                     throw new ArgumentException(ResourceStrings.LookupString(641620487));
 
                 this.engine.SetMacroFileId(value);
