@@ -656,7 +656,7 @@ namespace Neodynamic.SDK.BarcodeCore
             {
                 if ((BorderWidth > 0) && (BorderColor != SkiaSharp.SKColors.Transparent))
                 {
-                    float radius = UnitConverter2.ScaleToInt(BorderRadius, dpi);
+                    float radius = UnitConverter2.ScaleToInt(UnitConverter2.ToInches(this.BarcodeUnit, BorderRadius), dpi);
 
                     using (var borderPaint = new SkiaSharp.SKPaint())
                     {

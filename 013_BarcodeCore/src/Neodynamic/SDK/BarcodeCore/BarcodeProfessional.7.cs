@@ -135,7 +135,7 @@ namespace Neodynamic.SDK.BarcodeCore
                     if (this.BorderWidth > 0 && this.BorderColor != SKColors.Transparent)
                     {
                         //Draw border with a width of half of line width to leave space for the left/right/top/bottom line
-                        float borderRadius = UnitConverter2.ScaleToInt(this.BorderRadius, dpiResolution);
+                        float borderRadius = UnitConverter2.ScaleToInt((float)UnitConverter2.ToInches(this.BarcodeUnit, this.BorderRadius), dpiResolution);
                         using (var paint = new SKPaint())
                         {
 
@@ -207,6 +207,8 @@ namespace Neodynamic.SDK.BarcodeCore
 
                     //always set RighToLeft = false. 
                     RightToLeft = false;
+                    try
+                    {
 
                     // Nothing is drawn when the engine reports it is already rendered. The SVG
                     // then holds only the background and the border.
@@ -217,7 +219,11 @@ namespace Neodynamic.SDK.BarcodeCore
                         DrawBarcode(canvas, p0, userSize, dpiResolution);
                     }
 
-                    RightToLeft = rt;
+                    }
+                    finally
+                    {
+                        RightToLeft = rt;
+                    }
 
                     canvas.Restore();
                 }
@@ -324,6 +330,10 @@ namespace Neodynamic.SDK.BarcodeCore
             SKColor origPharmacode2DColorField7 = this.Pharmacode2DColorField7;
             SKColor origPharmacode2DColorField8 = this.Pharmacode2DColorField8;
 
+            string res;
+            try
+            {
+
             //temporarily set barcode colors    
             if (epsCmykColors != null)
             {
@@ -362,7 +372,10 @@ namespace Neodynamic.SDK.BarcodeCore
 
             // RenderSvg reads the temporary colours and the cleared Rotate, so this call must stay
             // between the swap above and the restores below.
-            var res = SvgEpsConverter.ConvertToEps(RenderSvg(desiredDpiResolution), rotateAngle, streamEncoding, cmykColors);
+            res = SvgEpsConverter.ConvertToEps(RenderSvg(desiredDpiResolution), rotateAngle, streamEncoding, cmykColors);
+            }
+            finally
+            {
 
             //restore from rotation
             this.Rotate = originalRotate;
@@ -383,6 +396,7 @@ namespace Neodynamic.SDK.BarcodeCore
                 this.Pharmacode2DColorField6 = origPharmacode2DColorField6;
                 this.Pharmacode2DColorField7 = origPharmacode2DColorField7;
                 this.Pharmacode2DColorField8 = origPharmacode2DColorField8;
+            }
             }
 
             return res;
