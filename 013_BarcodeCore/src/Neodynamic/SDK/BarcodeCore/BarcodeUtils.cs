@@ -182,7 +182,7 @@ namespace Neodynamic.SDK.BarcodeCore
 		/// </summary>
 		private static bool HasNonStandardChars(string text)
 		{
-            string allowedChars = "-_. $/+%*0123456789BCDFGHJKMNPQRSTVWXYZ";
+            string allowedChars = "-_. $/+%*0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
 			bool found = false;
             foreach (char c in text)
 			{
@@ -247,6 +247,7 @@ namespace Neodynamic.SDK.BarcodeCore
 				// Weights per position. The ninth position weighs 0, so the check character at
 				// index 8 never affects the sum it is compared against.
 				_weight = new int []{8,7,6,5,4,3,2,10,0,9,8,7,6,5,4,3,2};
+				code = code.ToUpperInvariant();
 				_check = code[8];
 
 				//Obtain value according to position (Except control character). 
