@@ -190,7 +190,7 @@ namespace Neodynamic.SDK.BarcodeCore
         /// <summary>
         /// Adds the weights of the start character, the stop character and every text character,
         /// then takes the complement mod 16 as the check character's index. The result is always
-        /// one of the first 16 characters, 0 through '.'.
+        /// one of the first 16 characters, 0 through '+'.
         /// </summary>
         public char CalculateCheckChar()
         {
@@ -220,9 +220,9 @@ namespace Neodynamic.SDK.BarcodeCore
                 }
 
 
-                // Weights are positions in "0123456789-$:/.ABCD", where A=15, B=16, C=17 and D=18.
+                // Weights are positions in "0123456789-$:/.+ABCD", where A=16, B=17, C=18 and D=19.
                 // A character not in that string adds -1.
-                checkSum += "0123456789-$:/.ABCD".IndexOf(chk);
+                checkSum += "0123456789-$:/.+ABCD".IndexOf(chk);
                 switch (this.stsc_d)
                 {
                     case CodabarStartStopChar.A:
@@ -239,16 +239,16 @@ namespace Neodynamic.SDK.BarcodeCore
                         break;
                 }
 
-                checkSum += "0123456789-$:/.ABCD".IndexOf(chk);
+                checkSum += "0123456789-$:/.+ABCD".IndexOf(chk);
 
                 // Only include the barcode itself
                 for (int i = 0; i < this.GetText().Length; i++)
                 {
-                    checkSum += "0123456789-$:/.ABCD".IndexOf(this.GetText()[i]);
+                    checkSum += "0123456789-$:/.+ABCD".IndexOf(this.GetText()[i]);
                 }
 
-                // Example: with start A (15), stop B (16) and text "12" (1+2), the sum is 34. 34
-                // mod 16 is 2, so the index is 14, which is the character '.'.
+                // Example: with start A (16), stop B (17) and text "12" (1+2), the sum is 36. 36
+                // mod 16 is 4, so the index is 12, which is the character ':'.
                 int checkDigitIndex = checkSum % 16;
 
                 if (checkDigitIndex != 0)
@@ -260,7 +260,7 @@ namespace Neodynamic.SDK.BarcodeCore
                 {
                     // The index is always between 0 and 15 here, so the catch block cannot be
                     // reached in practice.
-                    chk = "0123456789-$:/.ABCD"[checkDigitIndex];
+                    chk = "0123456789-$:/.+ABCD"[checkDigitIndex];
                 }
                 catch
                 {
