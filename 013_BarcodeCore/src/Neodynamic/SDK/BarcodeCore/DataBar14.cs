@@ -109,7 +109,7 @@ internal class DataBar14 : BarcodeBase3 {
 		if (GetText() == null || GetText().Length == 0) {
 			throw new BarcodeException(10000);
 		}
-		string[] array = GetText().Split('|');
+		string[] array = GetText().Split(new char[] { '|' }, 2);
 		// After this, GetText holds only the linear part; CompositeText keeps what came after '|'.
 		base.SetText(array[0]);
 		CompositeText = ((array.Length > 1) ? array[1] : string.Empty);

@@ -21,7 +21,7 @@ internal sealed class DataBarComposite : BarcodeBase3 {
 		if (GetText() == null || GetText().Length == 0) {
 			throw new BarcodeException(10000);
 		}
-		string[] array = GetText().Split('|');
+		string[] array = GetText().Split(new char[] { '|' }, 2);
 		string value = array[0];
 		string text = ((array.Length > 1) ? array[1] : string.Empty);
 		if (!BarcodeBase3.MatchesPattern(value, linearPattern)) {
