@@ -75,9 +75,9 @@ namespace Neodynamic.SDK.BarcodeCore
             {
                 this.AddBarSized(getTypeB, this.GetModuleWidth() * (halfA[i] - '0'), this.GetBarHeight(), 0d);
                 // patternBits records the module pattern of the first row; the composite separator
-                // drawn later reads it. The digits come from encBase, while the widths drawn come
-                // from halfA.
-                patternBits.Append(getTypeB ? "111".PadRight(encBase[i] - '0', '1') : "1000000".PadRight(encBase[i] - '0', '0'));
+                // drawn later reads it. The digits come from halfA, the same as the widths
+                // drawn.
+                patternBits.Append(new string(getTypeB ? '1' : '0', halfA[i] - '0'));
                 getTypeB = !getTypeB;
             }
 
@@ -116,9 +116,9 @@ namespace Neodynamic.SDK.BarcodeCore
             this.SetCursorX(this.GetModuleWidth() * 4d);
 
             getTypeB = false;
-            spaces = new StringBuilder(" ");
-            // The four outer modules on each side stay empty. spaces starts and ends with a
-            // padding character so its indexes line up with module positions in the next row.
+            spaces = new StringBuilder("    ");
+            // The four outer modules on each side stay empty. spaces starts and ends with four
+            // padding characters so its indexes line up with module positions in the next row.
             for (int i = 4; i < modules - 4; i++)
             {
                 if (this.GetBearing() == 0d)
@@ -140,10 +140,10 @@ namespace Neodynamic.SDK.BarcodeCore
                     }
                     this.SetCursorX(this.GetCursorX() + this.GetModuleWidth());
                 }
-                getTypeB = !getTypeB;
                 spaces.Append(getTypeB ? "1" : "0");
+                getTypeB = !getTypeB;
             }
-            spaces.Append(" ");
+            spaces.Append("    ");
 
 
             type = this.BuildRowPattern(false, codeB); //trailing half separator row
