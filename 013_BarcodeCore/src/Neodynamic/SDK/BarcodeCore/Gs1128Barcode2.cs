@@ -74,7 +74,7 @@ namespace Neodynamic.SDK.BarcodeCore
 			SetLength(-1, 10);
 			SetLength(8, 11, 12, 13, 15, 16, 17);
 			SetLength(4, 20);
-			SetLength(-1, 21, 22, 23, 235, 240, 241, 242, 243, 250, 251, 252, 253, 254, 255, 30);
+			SetLength(-1, 21, 22, 235, 240, 241, 242, 243, 250, 251, 252, 253, 254, 255, 30);
 			// Every identifier from 3100 to 3699 becomes fixed at 10, which is 4 identifier digits
 			// + 6 data digits.
 			SetLengthRange(10, 3100, 3699);
@@ -221,7 +221,14 @@ namespace Neodynamic.SDK.BarcodeCore
 			{
 				// A composite that fails validation is dropped silently (mode 0), and the linear
 				// code is still produced.
-				if (!ValidateData(compositeData))
+				try
+				{
+					if (!ValidateData(compositeData))
+					{
+						CompositeMode = 0;
+					}
+				}
+				catch
 				{
 					CompositeMode = 0;
 				}
@@ -674,11 +681,7 @@ namespace Neodynamic.SDK.BarcodeCore
 				stringBuilder.Append('f');
 				// A leading FNC1 marker must not be emitted twice, so 200 maps onto the FNC1
 				// symbol already written.
-				if (current == 200)
-				{
-					stringBuilder.Append('f');
-				}
-				else
+				if (current != 200)
 				{
 					stringBuilder.Append((char)(current - 32));
 				}
@@ -957,15 +960,14 @@ namespace Neodynamic.SDK.BarcodeCore
 					{
 						codeSet = 'h';
 						stringBuilder.Append('d');
-						// Only this switch consumes its character here. The 'g' branch below does
-						// not advance, so the loop stays on it while in set A, where the 'g' is
-						// then encoded as data.
+						// The switch consumes its character here.
 						position++;
 					}
 					else if (text[position] == 'g')
 					{
 						codeSet = 'g';
 						stringBuilder.Append('e');
+						position++;
 					}
 					else if (HasDigitPairs(text, position, 2))
 					{
@@ -1183,9 +1185,8 @@ namespace Neodynamic.SDK.BarcodeCore
 		}
 
 		/// <summary>
-		/// The first 13 characters must be digits with a valid check digit. For longer values the
-		/// check digit is compared against the last character, which is not the 13th, and the tail
-		/// is limited to 17 characters.
+		/// The first 13 characters must be digits with a valid check digit. The check digit is read
+		/// from position 12, and for longer values the tail is limited to 17 characters.
 		/// </summary>
 		internal static void ValidateEan13(string value)
 		{
@@ -1197,7 +1198,7 @@ namespace Neodynamic.SDK.BarcodeCore
 			{
 				throw new BarcodeException(30000, ResourceStrings.LookupString(641642975) + value);
 			}
-			if (BarcodeBase3.GetEan13CheckDigit(value.Substring(0, 12)).ToString() != value.Substring(value.Length - 1, 1))
+			if (BarcodeBase3.GetEan13CheckDigit(value.Substring(0, 12)).ToString() != value.Substring(12, 1))
 			{
 				throw new BarcodeException(30000, ResourceStrings.LookupString(641642768) + value);
 			}
@@ -1208,7 +1209,7 @@ namespace Neodynamic.SDK.BarcodeCore
 		}
 
 		/// <summary>
-		/// Unlike ValidateEan13, the check digit is read from position 12, so a tail does not
+		/// As in ValidateEan13, the check digit is read from position 12, so a tail does not
 		/// affect it. The tail must be 1–12 digits.
 		/// </summary>
 		internal static void ValidateUpcA(string value)
@@ -1544,7 +1545,7 @@ namespace Neodynamic.SDK.BarcodeCore
 
 		internal static void ValidateLocationDigit(string value)
 		{
-			if (value.Length != 8)
+			if (value.Length != 4)
 			{
 				throw new BarcodeException(30000, ResourceStrings.LookupString(641642011) + value);
 			}
@@ -1659,14 +1660,13 @@ namespace Neodynamic.SDK.BarcodeCore
 		internal static void ValidateGs1Data(string data)
 		{
 			int num = 0;
-			// Markers and FNC1 are removed before parsing, so fixed lengths from the table decide
-			// where elements end.
+			// Markers are removed before parsing, so fixed lengths from the table and FNC1
+			// separators decide where elements end.
 			string text = ToHumanReadable(data.Replace('Ê'.ToString(), string.Empty).Replace('Ë'.ToString(), string.Empty).Replace('Ì'.ToString(), string.Empty)
 				.Replace('Í'.ToString(), string.Empty)
 				.Replace('Ò'.ToString(), string.Empty)
 				.Replace('Ó'.ToString(), string.Empty)
-				.Replace('Ô'.ToString(), string.Empty)
-				.Replace('È'.ToString(), string.Empty));
+				.Replace('Ô'.ToString(), string.Empty));
 			// Throws IndexOutOfRangeException when the normalised text is empty.
 			if (text[0] == '(')
 			{
