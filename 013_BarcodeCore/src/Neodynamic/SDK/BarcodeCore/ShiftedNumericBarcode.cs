@@ -8,7 +8,7 @@ namespace Neodynamic.SDK.BarcodeCore
 
         /// <summary>
         /// Bar and space patterns, one per symbol; Encode picks an entry by its position in
-        /// "0123456789abcd", so digits 0-9 and the shift letters a-d map to entries 0-13.
+        /// "0123456789-abcdefgh", so digits 0-9, the hyphen and the letters a-h map to entries 0-18.
         /// </summary>
         string[] charPatterns = new string[] { "101000111011101", "111010001010111", "101000101110111", 
             "111010100010111", "101000111010111", "111010001110101", "101110100010111", "101000101011101", 
@@ -59,19 +59,18 @@ namespace Neodynamic.SDK.BarcodeCore
             // letter.
             char[] assembly = new Char[23];
 
-            // Text shorter than 8 characters throws here, because str[3] and str[7] are read
-            // without checking the length.
+            // str[3] and str[7] are only read when the text is long enough to hold them.
             str = this.GetText().ToUpperInvariant();
 
-            // Remove(3) cuts off everything from index 3 onward, not just the hyphen, so the
-            // string is 3 characters long before the next test.
-            if (str[3] == '-')
+            // Remove(3, 1) drops only the hyphen, so the rest of the text is kept for the
+            // next test.
+            if (str.Length > 3 && str[3] == '-')
             {
-                str = str.Remove(3);
+                str = str.Remove(3, 1);
             }
-            if (str[7] == '-')
+            if (str.Length > 7 && str[7] == '-')
             {
-                str = str.Remove(7);
+                str = str.Remove(7, 1);
             }
 
             // Empty slots are filled with 'd', so short input is padded out to exactly 20 symbols.
@@ -125,11 +124,10 @@ namespace Neodynamic.SDK.BarcodeCore
 
             for (; i < 20; i++)
             {
-                bars.Append(charPatterns["0123456789abcd".IndexOf(assembly[i])]);
-                // The check weights come from a different alphabet than the pattern lookup. There,
-                // 'a' through 'd' sit at indexes 16 through 19, since "ABCD" does not match
-                // lowercase letters.
-                num4 += "0123456789-$:/.+ABCD".IndexOf(assembly[i]);
+                bars.Append(charPatterns["0123456789-abcdefgh".IndexOf(assembly[i])]);
+                // The check weights use the same alphabet as the pattern lookup, so 'a' through
+                // 'd' weigh 11 through 14, matching the values of the check letters below.
+                num4 += "0123456789-abcdefgh".IndexOf(assembly[i]);
             }
 
             // Check value = (19 - sum mod 19) mod 19. For example, a sum of 40 gives 19 - 2 = 17,
@@ -147,14 +145,13 @@ namespace Neodynamic.SDK.BarcodeCore
             {
                 ch = '-';
             }
-            // Values 11 to 18 become 'a' through 'h'. Only 'a' to 'd' exist in the pattern lookup,
-            // so 15 or more makes IndexOf return -1 and indexing throws.
+            // Values 11 to 18 become 'a' through 'h', all of which exist in the pattern lookup.
             if (num5 >= 11)
             {
                 ch = (char)((num5 - 11) + 0x61);
             }
 
-            bars.Append(charPatterns["0123456789abcd".IndexOf(ch)]);
+            bars.Append(charPatterns["0123456789-abcdefgh".IndexOf(ch)]);
             bars.Append("1101011101011");
 
             for (i = 0; i < bars.Length; i++)
