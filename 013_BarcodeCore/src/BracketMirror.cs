@@ -575,11 +575,14 @@ internal sealed class TextBarcode : BarcodeBase {
 		// Any parenthesised part is replaced by its check character before the result is
 		// validated. The value is accepted if it matches any one of the four patterns, and
 		// rejected with error 11000 otherwise.
+		string previous = rawData;
 		rawData = Checksum.ApplyCheckInParens(a, ResourceStrings.LookupString(641598128));
 		if (BarcodeBase3.MatchesPattern(rawData, ResourceStrings.LookupString(641598137)) || (BarcodeBase3.MatchesPattern(rawData, ResourceStrings.LookupString(641598001)) || BarcodeBase3.MatchesPattern(rawData, ResourceStrings.LookupString(641598036)) || BarcodeBase3.MatchesPattern(rawData, ResourceStrings.LookupString(641597832)))) 
 			base.SetText(rawData);
-		else 
+		else {
+			rawData = previous;
 			throw new Neodynamic.SDK.BarcodeCore.BarcodeException(11000);
+		}
 	}
     protected override void BuildSymbol() {
 		StringBuilder data = new StringBuilder(ResourceStrings.LookupString(641598128));

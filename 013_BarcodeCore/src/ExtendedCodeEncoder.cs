@@ -28,6 +28,7 @@ internal sealed class ExtendedCodeEncoder : BarcodeEncoderBase
     /// </summary>
     public override void SetText(string value)
     {
+        string previous = normalizedText;
         normalizedText = Checksum.ApplyCheckInParens(value, ResourceStrings.LookupString(641608946));
         if (BarcodeBase3.MatchesPattern(normalizedText, ResourceStrings.LookupString(641600833))
             || BarcodeBase3.MatchesPattern(normalizedText, ResourceStrings.LookupString(641600659))
@@ -36,6 +37,7 @@ internal sealed class ExtendedCodeEncoder : BarcodeEncoderBase
             base.SetText(normalizedText);
             return;
         }
+        normalizedText = previous;
         throw new BarcodeException(BarcodeException.ExceptionType.InvalidDataBadChars);
     }
 

@@ -26,11 +26,13 @@ internal sealed class CompositeBarcode : Code128Barcode2 {
 	public override void SetText(string value) {
 		// Validation runs on the normalised form, so the stored data and everything built from it
 		// differ from the caller's value.
+		string previous = normalizedData;
 		normalizedData = Checksum.ApplyCheckInParens(value, ResourceStrings.LookupString(641608946));
 		if (BarcodeBase3.MatchesPattern(normalizedData, ResourceStrings.LookupString(641600833)) || BarcodeBase3.MatchesPattern(normalizedData, ResourceStrings.LookupString(641600659)) || BarcodeBase3.MatchesPattern(normalizedData, ResourceStrings.LookupString(641600625))) {
 			base.SetText(normalizedData);
 			return;
 		}
+		normalizedData = previous;
 		throw new BarcodeException(11000);
 	}
 

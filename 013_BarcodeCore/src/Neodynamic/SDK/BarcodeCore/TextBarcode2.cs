@@ -27,6 +27,7 @@ namespace Neodynamic.SDK.BarcodeCore
 
 		public override void SetText(string value)
 		{
+			string previous = text;
 			text = Checksum.ApplyCheckInParens(value, ResourceStrings.GetString(641598128));
 			// The stored text must match one of four patterns; otherwise error 11000 is thrown and
 			// the base text is left unchanged.
@@ -35,6 +36,7 @@ namespace Neodynamic.SDK.BarcodeCore
 				base.SetText(text);
 				return;
 			}
+			text = previous;
 			throw new BarcodeException(11000);
 		}
 
