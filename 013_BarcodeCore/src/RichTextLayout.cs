@@ -227,7 +227,7 @@ internal sealed class RichTextLayout : IDisposable
                                                 lines[LinesCount - 2] = lines[LinesCount - 2].Remove(lines[LinesCount - 2].Length - 1, 1);
                                                 k++;
                                             }
-                                            if (k > 0)
+                                            if (k > 0 && tmpAlignment != 3)
                                                 linesInX[LinesCount - 2] -= Measure(" ".PadLeft(k, ' '), currentFont);
                                         }
                                         // The "\0" entry marks a blank line; the justify step
@@ -288,7 +288,7 @@ internal sealed class RichTextLayout : IDisposable
                                                     lines[LinesCount - 2] = lines[LinesCount - 2].Remove(lines[LinesCount - 2].Length - 1, 1);
                                                     k++;
                                                 }
-                                                if (k > 0)
+                                                if (k > 0 && tmpAlignment != 3)
                                                     linesInX[LinesCount - 2] -= Measure(" ".PadLeft(k, ' '), currentFont);
                                             }
                                             lines.Add(string.Empty);
@@ -395,7 +395,8 @@ internal sealed class RichTextLayout : IDisposable
                                                     // Right-to-left words are laid out from the right
                                                     // edge leftwards, with the word order reversed to
                                                     // match.
-                                                    restWidth = (IsRightToLeft()) ? maxWidth : 0;
+                                                    if (currSegmentLength == 0)
+                                                        restWidth = (IsRightToLeft()) ? maxWidth : 0;
                                                     int j = 0;
                                                     for (; j < words.Length; j++)
                                                     {
@@ -660,7 +661,8 @@ internal sealed class RichTextLayout : IDisposable
                                                     if (IsRightToLeft())
                                                         Array.Reverse(words);
 
-                                                    restWidth = (IsRightToLeft()) ? maxWidth : 0;
+                                                    if (currSegmentLength == 0)
+                                                        restWidth = (IsRightToLeft()) ? maxWidth : 0;
                                                     int j = 0;
                                                     for (; j < words.Length; j++)
                                                     {
@@ -830,7 +832,7 @@ internal sealed class RichTextLayout : IDisposable
 
         f.SubpixelText = true;
         int CountLeadingSpaces = text.Length - text.TrimStart(' ').Length;
-        int CountTrailingSpaces = text.Length - text.TrimEnd(' ').Length;
+        int CountTrailingSpaces = (CountLeadingSpaces == text.Length) ? 0 : text.Length - text.TrimEnd(' ').Length;
         float sizeOfCannotMeasuredChars = 0;
         SKRect r = new SKRect();
 
@@ -883,6 +885,10 @@ internal sealed class RichTextLayout : IDisposable
 
                 if (count + count1scale < txt.Length)
                     count += (int)count1scale;
+
+                // When the estimate already fits, it is grown until one more character would not.
+                while (count < txt.Length && Measure(txt.Substring(0, count - 1), f) <= maxWidth)
+                    count++;
             }
         }
 
