@@ -90,6 +90,7 @@ internal sealed class SubsetEncoder : BarcodeBase3
         // position 3.
         this.spaceWidths[2] = this.barWidths[2] = this.spaceWidths[1] = this.barWidths[1] = this.spaceWidths[0] = 1;
         this.combinationIndex = 0;
+        this.pattern.Clear();
         // Enumeration walks every combination in order and counts each one; only the combination
         // whose index matches targetValue is written to the pattern.
         this.EnumerateBars(this.segmentCount, 3, this.segmentCount, this.segmentCount);
