@@ -237,9 +237,9 @@ internal sealed class TelepenEncoder
                         bits.Append('0');
                     }
                     consumed += prefixLength;
-                    // number is the digits before the letter. With a prefix of just one letter,
-                    // Substring(0, 0) is empty and int.Parse throws.
-                    number = ((prefixLength == 0) ? 0 : int.Parse(field.Substring(0, prefixLength - 1)));
+                    // number is the digits before the letter, or 0 when the prefix is just one
+                    // letter.
+                    number = ((prefixLength <= 1) ? 0 : int.Parse(field.Substring(0, prefixLength - 1)));
                     letterTable = ResourceStrings.LookupString(641605043);
                     // The compact form (5-bit number + 4-bit table index) applies only when number
                     // < 31 and the letter is in the lookup table. Otherwise an escape, a 10-bit
@@ -279,7 +279,7 @@ internal sealed class TelepenEncoder
                         if (fnc1Index > -1)
                         {
                             bits.Append(ResourceStrings.LookupString(641605034));
-                            consumed++;
+                            consumed += 1 + (followsFirstAi ? 2 : 0) + (followsSecondAi ? 4 : 0);
                         }
                         TextAppender.AppendFrom(rest, TelepenEncoder.s_input, consumed);
                     }
@@ -295,15 +295,15 @@ internal sealed class TelepenEncoder
                         if (fnc1Index > -1)
                         {
                             bits.Append(TelepenEncoder.EncodeAlphanumeric('È'));
-                            consumed++;
+                            consumed += 1 + (followsFirstAi ? 2 : 0) + (followsSecondAi ? 4 : 0);
                         }
                         TextAppender.AppendFrom(rest, TelepenEncoder.s_input, consumed);
                     }
                     else
                     {
                         // Mode 3 hands the tail and separator to the general encoder. The skip
-                        // offsets assume a 2-char AI, the tail, the separator, and then 2 or 4
-                        // more characters of the following AI.
+                        // offsets assume a 2-char AI, the prefix, the tail, the separator, and then
+                        // 2 or 4 more characters of the following AI.
                         rest.Append(tail);
                         if (fnc1Index > -1)
                         {
@@ -311,11 +311,15 @@ internal sealed class TelepenEncoder
                         }
                         if (followsFirstAi)
                         {
-                            TextAppender.AppendFrom(rest, TelepenEncoder.s_input, 2 + tail.Length + 1 + 2);
+                            TextAppender.AppendFrom(rest, TelepenEncoder.s_input, 2 + prefixLength + tail.Length + 1 + 2);
                         }
                         if (followsSecondAi)
                         {
-                            TextAppender.AppendFrom(rest, TelepenEncoder.s_input, 2 + tail.Length + 1 + 4);
+                            TextAppender.AppendFrom(rest, TelepenEncoder.s_input, 2 + prefixLength + tail.Length + 1 + 4);
+                        }
+                        if (fnc1Index > -1 && !followsFirstAi && !followsSecondAi)
+                        {
+                            TextAppender.AppendFrom(rest, TelepenEncoder.s_input, fnc1Index + 1);
                         }
                     }
                 }
@@ -434,6 +438,7 @@ internal sealed class TelepenEncoder
                     {
                         bits.Append(TelepenEncoder.EncodeIsoCharacter(remaining[pos]));
                         pos++;
+                        mode = 1;
                     }
                     else
                     {
@@ -494,9 +499,12 @@ internal sealed class TelepenEncoder
             }
         }
         // Final sizing. The remaining bits are filled with mode-dependent padding so the stream is
-        // exactly layout.Capacity long. A capacity of -1 gives a negative pad length and no
-        // padding.
+        // exactly layout.Capacity long. A capacity of -1 means the data does not fit and throws.
         layout = TelepenEncoder.GetLayout(symbolType, columns, bits.Length, rows, ecc);
+        if (layout.Capacity == -1)
+        {
+            throw new ArgumentOutOfRangeException();
+        }
         if (symbolType == 3)
         {
             columns = layout.Columns;
