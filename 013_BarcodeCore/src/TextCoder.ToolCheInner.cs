@@ -425,7 +425,7 @@ internal sealed class TextCoder
             bytes[length - 1] = (byte)value;
             bytes[length - 2] = (byte)(value >> 8);
             uint carry = (uint)((value > 65535u) ? 1 : 0);
-            for (index = length - 3; index > 0; index--)
+            for (index = length - 3; index >= 0; index--)
             {
                 if (carry != 1u)
                 {
