@@ -165,10 +165,17 @@ internal sealed class UpcSupplementEncoder : BarcodeBase2
             // position.
             for (idx = s_data.Length - 1; idx >= 0; idx--)
             {
-                if (isDigitPositionOdd)
-                    odd += int.Parse(s_data[idx].ToString(System.Globalization.CultureInfo.InvariantCulture), System.Globalization.CultureInfo.InvariantCulture);
-                else
-                    even += int.Parse(s_data[idx].ToString(System.Globalization.CultureInfo.InvariantCulture), System.Globalization.CultureInfo.InvariantCulture);
+                try
+                {
+                    if (isDigitPositionOdd)
+                        odd += int.Parse(s_data[idx].ToString(System.Globalization.CultureInfo.InvariantCulture), System.Globalization.CultureInfo.InvariantCulture);
+                    else
+                        even += int.Parse(s_data[idx].ToString(System.Globalization.CultureInfo.InvariantCulture), System.Globalization.CultureInfo.InvariantCulture);
+                }
+                catch
+                {
+                    throw new BarcodeException(11002);
+                }
 
                 isDigitPositionOdd = !isDigitPositionOdd;
             }
