@@ -40,11 +40,11 @@ internal sealed class ValidatedBarcode : DataMatrixBarcode
     public override void SetText(string value)
     {
         // The value is stored only after the check step; a value matching none of the four
-        // patterns is rejected with code 11000, and the earlier text is already overwritten by
-        // then.
-        text = Checksum.ApplyCheckInParens(value, "01");
-        if (BarcodeBase3.MatchesPattern(text, "8") || BarcodeBase3.MatchesPattern(text, "4") || BarcodeBase3.MatchesPattern(text, "2") || BarcodeBase3.MatchesPattern(text, "0"))
+        // patterns is rejected with code 11000, and the earlier text is kept.
+        string checkedText = Checksum.ApplyCheckInParens(value, "01");
+        if (BarcodeBase3.MatchesPattern(checkedText, "8") || BarcodeBase3.MatchesPattern(checkedText, "4") || BarcodeBase3.MatchesPattern(checkedText, "2") || BarcodeBase3.MatchesPattern(checkedText, "0"))
         {
+            text = checkedText;
             base.SetText(text);
             return;
         }

@@ -55,9 +55,10 @@ namespace Neodynamic.SDK.BarcodeCore
 			}
 			else
 			{
-				this.data = Checksum.ApplyCheckInParens(value, ResourceStrings.GetString(641608946));
-				if (BarcodeBase3.MatchesPattern(data, ResourceStrings.GetString(641600833)) || BarcodeBase3.MatchesPattern(data, ResourceStrings.GetString(641600659)) || BarcodeBase3.MatchesPattern(data, ResourceStrings.GetString(641600625)))
+				string text = Checksum.ApplyCheckInParens(value, ResourceStrings.GetString(641608946));
+				if (BarcodeBase3.MatchesPattern(text, ResourceStrings.GetString(641600833)) || BarcodeBase3.MatchesPattern(text, ResourceStrings.GetString(641600659)) || BarcodeBase3.MatchesPattern(text, ResourceStrings.GetString(641600625)))
 				{
+					this.data = text;
 					base.SetData(this.data);
 					return;
 				}
