@@ -206,7 +206,7 @@ internal sealed class ValueDecoder
         for (int i = offset; i < end; i++)
         {
             int xchar;
-            if ((bytes[i] == '%') && ((i + 2) < count) && (bytes[i + 1] != '%'))
+            if ((bytes[i] == '%') && ((i + 2) < end) && (bytes[i + 1] != '%'))
             {                  
                 if (bytes[i + 1] == 'u' && i + 5 < end)
                 {
