@@ -30,6 +30,7 @@ internal sealed class EncodedDataSymbol : Code128Barcode2
     {
         // The text is checked after ApplyCheckInParens has rewritten it, so the stored data is the
         // rewritten form.
+        string previous = data;
         data = Checksum.ApplyCheckInParens(a, "0");
 
         if (BarcodeBase3.MatchesPattern(this.data, "0123456789") || BarcodeBase3.MatchesPattern(this.data, "01235") || BarcodeBase3.MatchesPattern(this.data, "0125") || BarcodeBase3.MatchesPattern(this.data, "01"))
@@ -38,6 +39,7 @@ internal sealed class EncodedDataSymbol : Code128Barcode2
         }
         else
         {
+            data = previous;
             throw new BarcodeException(BarcodeException.ExceptionType.BarcodeInvalidData);
         }
     }
@@ -447,11 +449,11 @@ internal sealed class Isbt128CompositeSymbol : DataMatrixBarcode
 
         if (GetHumanReadable())
         {
-            string dataIdentifierString = ("Data Identifier");
+            string dataIdentifierString = ("Data Identifier = {0}");
 
             if (dataIdentifierIndex == 0)
             {
-                dataIdentifierString = ("Data Identifier = ");
+                dataIdentifierString = ("Data Identifier = {0} {1} {2} {3} Check Character = {4}");
 
                 string data = this.data + this.checkCharacter;
 
@@ -518,6 +520,9 @@ internal sealed class Code128CompactSymbol : BarcodeSymbol
             this.data = this.data.Substring(0, 10) + checkSum.ToString() + this.data.Substring(10, 2);      
         }
 
+
+        if (this.data.Length < 13)
+            throw new BarcodeException(BarcodeException.ExceptionType.BarcodeInvalidData);
 
         //the base method will use the data specified and adding barcode character to separte JAN parts
         base.set_Data(
@@ -807,11 +812,11 @@ internal sealed class Isbt128Symbol : BarcodeSymbol
         if (this.GetHumanReadable())
         {
 
-            string dataIdentifierString = ("Data Identifier");
+            string dataIdentifierString = ("Data Identifier = {0}");
 
             if (dataIdentifierIndex == 0)
             {
-                dataIdentifierString = ("Data Identifier = ");
+                dataIdentifierString = ("Data Identifier = {0} {1} {2} {3} Check Character = {4}");
 
                 string data = this.data + this.checkCharacter;
 
