@@ -98,6 +98,10 @@ namespace OBSC.Client
             // is created, so Closing has nothing to dispose.
             if (ObstetricEvent.ObstetricProtocol.ObstetricFactors.Count > 0)
             {
+                if (this.ObjectDesContext != null)
+                {
+                    this.ObjectDesContext.Dispose();
+                }
                 EntityDataBuilder conditionsData = new EntityDataBuilder("FACTORS", "OBSC",
                     "Факторы", "guid", "FactorsID")
                     .WithCalculatedFalse()
@@ -159,8 +163,8 @@ namespace OBSC.Client
         }
 
         /// <summary>
-        /// The description context is created anew on each refresh that has factors, and only the
-        /// latest one is disposed here.
+        /// The description context is created anew on each refresh that has factors; the refresh
+        /// disposes the one it replaces, and the latest one is disposed here.
         /// </summary>
         public override void Closing(bool discardData)
         {
