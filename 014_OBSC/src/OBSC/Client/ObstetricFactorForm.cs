@@ -190,6 +190,11 @@ namespace OBSC.Client
             // null on first load.
             if (ObstetricFactor.ObstetricProtocol.ObstetricProtParamLinks.Count > 0)
             {
+                if (ObjectDesContext != null)
+                {
+                    ObjectDesContext.Dispose();
+                    ObjectDesContext = null;
+                }
                 // Builds an in-memory entity named PARAMS whose attributes are the protocol's
                 // parameters, so the two filter editors can offer them as fields; its index is the
                 // current size of the shared description set.
@@ -210,8 +215,8 @@ namespace OBSC.Client
                     index++;
                 }
 
-                // A fresh description set and context are created on every refresh and the
-                // reference is overwritten, so only the last context is disposed in Closing.
+                // A fresh description set and context are created on every refresh; the previous
+                // context is disposed above and the last one is disposed in Closing.
                 ObjectDescriptionSet objectDesSet = new ObjectDescriptionSet(ObjectDescriptionHelper.CurrentSet, new string[] { "OBSC" });
                 ObjectDesContext = new ObjectDescriptionContext(objectDesSet);
                 ObjectDescription factorParams = new ObjectDescription(ObjectDescriptionHelper.CurrentSet, edbFactorDescriptions);
