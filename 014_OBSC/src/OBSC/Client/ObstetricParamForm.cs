@@ -62,7 +62,7 @@ namespace OBSC.Client
             base.RefreshData();
 
             // The visibility check keeps repeated refreshes from shrinking the grid more than
-            // once. Refresh only shows the panel; hiding it is left to typeChanging.
+            // once. For any other type typeChanging hides the panel and restores the grid.
             if (ObstetricParam.Type.Value == 4 && !chlistView.Visible)     // Выпадающий список
             {
                 chlistView.Visible = true;
@@ -71,6 +71,8 @@ namespace OBSC.Client
                 // to 304, ending at x=307, just left of the panel at x=313.
                 ObstetricParamCodeGridView.Width -= 410;
             }
+            else
+                typeChanging();
         }
 
         private void TypeDbcComboBoxTbl_OnEdited(object sender, EventArgs e)
