@@ -296,9 +296,9 @@ namespace OBSC.Client.FilterEditorBlocks
         #region UI text
         public override void GetUIText(StringBuilder sb)
         {
-            sb.Append("Повторять (");
+            sb.Append(TEXT + " (");
             _paramCount.GetUIText(sb);
-            sb.Append(") дней");
+            sb.Append(") " + Text);
         }
 
         #endregion
