@@ -67,8 +67,8 @@ namespace OBSC.Client.FilterEditorBlocks
         }
 
         /// <summary>
-        /// The dates are cloned and re-parented. The action blocks are added by reference, so the
-        /// copy and the source share the same action instances.
+        /// The dates are cloned and re-parented. The action blocks are cloned and re-parented as
+        /// well, so the copy owns its own action instances.
         /// </summary>
         protected PlanOfDestinationLexemBlock(PlanOfDestinationLexemBlock source)
             : base(source)
@@ -80,7 +80,9 @@ namespace OBSC.Client.FilterEditorBlocks
             actionList.Clear();
             foreach (Block action in source.actionList)
             {
-                actionList.Add(action);
+                Block actionCopy = action.Clone();
+                actionCopy.Parent = this;
+                actionList.Add(actionCopy);
             }
         }
 
