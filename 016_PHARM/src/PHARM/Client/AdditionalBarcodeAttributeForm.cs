@@ -29,9 +29,9 @@ namespace PHARM.Client
         }
 
         /// <summary>
-        /// Starts true so the editor is set up only on the first refresh; the finally block clears
-        /// it even if setup throws, so later refreshes never reinitialize the editor for another
-        /// entity.
+        /// Starts true so the editor is set up only on the first refresh that finds a template
+        /// entity; the finally block then clears it even if setup throws, so later refreshes never
+        /// reinitialize the editor for another entity.
         /// </summary>
         private bool internalRefresh = true;
         public override void RefreshData()
@@ -39,8 +39,8 @@ namespace PHARM.Client
             try
             {
                 // The editor needs the entity name of the chosen template; when the template has
-                // no entity, setup is skipped and the editor keeps its earlier entity.
-                if (this.AdditionalBarcodeAttribute.BarcodeTemplateAttribute.BarcodeTemplate.Entity != null && internalRefresh)
+                // no entity, setup is skipped until a later refresh finds one.
+                if (this.AdditionalBarcodeAttribute.BarcodeTemplateAttribute?.BarcodeTemplate?.Entity != null && internalRefresh)
                 {
                     LexemPathLinkDbcTextBox.EntName = this.AdditionalBarcodeAttribute.BarcodeTemplateAttribute.BarcodeTemplate.Entity.EntName.Value;
                     LexemPathLinkDbcTextBox.Initialize(this.AdditionalBarcodeAttribute.BarcodeTemplateAttribute.BarcodeTemplate.Entity.EntName.Value);
@@ -48,7 +48,8 @@ namespace PHARM.Client
             }
             finally
             {
-                internalRefresh = false;
+                if (this.AdditionalBarcodeAttribute.BarcodeTemplateAttribute?.BarcodeTemplate?.Entity != null)
+                    internalRefresh = false;
             }
             base.RefreshData();
         }
