@@ -147,22 +147,23 @@ namespace PHARM.Client {
                     if (output[getXmlProcess] != null) {
                         Xml = output[getXmlProcess].ToString();
                     }
-                    byte[] text = Encoding.UTF8.GetBytes(Xml);
+                    byte[] text = Xml != null ? Encoding.UTF8.GetBytes(Xml) : null;
                     if (text != null) {
                         DateTime datetime = LocalConfiguration.GetDateTime();
                         // The default file name is "xml" followed by two-digit month, day, hour,
                         // minute and second, e.g. March 5 14:07:09 gives "xml0305140709"; the year
                         // is left out.
                         String baseFileName = String.Format("{0}{1:00}{2:00}{3:00}{4:00}{5:00}", "xml", datetime.Month, datetime.Day, datetime.Hour, datetime.Minute, datetime.Second);
-                        var saveDlg = new SaveFileDialog();
-                        saveDlg.FileName = baseFileName;
-                        saveDlg.Filter = "XML файлы (*.xml)|*.xml|Все файлы (*.*)|*.*";
-                        saveDlg.Title = "Сохранение шаблона штрихкода";
-                        if (saveDlg.ShowDialog() == DialogResult.OK) {
-                            // File.Create is given the byte count as its buffer size, and it
-                            // overwrites any existing file of that name.
-                            using (FileStream fs = File.Create(saveDlg.FileName, text.Length)) {
-                                fs.Write(text, 0, text.Length);
+                        using (var saveDlg = new SaveFileDialog()) {
+                            saveDlg.FileName = baseFileName;
+                            saveDlg.Filter = "XML файлы (*.xml)|*.xml|Все файлы (*.*)|*.*";
+                            saveDlg.Title = "Сохранение шаблона штрихкода";
+                            if (saveDlg.ShowDialog() == DialogResult.OK) {
+                                // File.Create is given the byte count as its buffer size, and it
+                                // overwrites any existing file of that name.
+                                using (FileStream fs = File.Create(saveDlg.FileName, text.Length)) {
+                                    fs.Write(text, 0, text.Length);
+                                }
                             }
                         }
                     }
