@@ -31,7 +31,7 @@ namespace Recipe.Common.Signing
 
 				if (certificate != null)
 				{
-					string checkCertError = RecipeSignedXml.CheckCertificate(checkDate, certificate, mode);
+					string checkCertError = RecipeSignedXml.CheckCertificate(checkDate, certificate, mode, ignoreFailedCertificateChain);
 					if (string.IsNullOrEmpty(checkCertError) == false)
 					{
 						return string.Format("Ошибка проверки сертификата:{0}. Сертификат: {1}", checkCertError, certificate.Subject);
@@ -113,7 +113,7 @@ namespace Recipe.Common.Signing
 			return xml;
 		}
 
-		public static string CheckCertificate(DateTime dt, X509Certificate2 cert, X509RevocationMode mode)
+		public static string CheckCertificate(DateTime dt, X509Certificate2 cert, X509RevocationMode mode, bool ignoreFailedCertificateChain = false)
 		{
 			bool chainIsValid = false;
 			X509ChainStatusFlags flagError = X509ChainStatusFlags.NoError;
@@ -127,10 +127,17 @@ namespace Recipe.Common.Signing
 				chain.ChainPolicy.RevocationMode = mode;
 				chain.ChainPolicy.RevocationFlag = X509RevocationFlag.EntireChain;
 				chain.ChainPolicy.VerificationTime = dt;
-				chainIsValid = chain.Build(cert);
+				chainIsValid = chain.Build(cert) || ignoreFailedCertificateChain;
 				System.Text.StringBuilder sb = new System.Text.StringBuilder();
 				foreach (X509ChainStatus status in chain.ChainStatus)
 				{
+					// The flag ignores an untrusted or partial chain and the revocation status it leaves unknown;
+					// a revoked or expired certificate is still refused.
+					if (ignoreFailedCertificateChain && (status.Status & ~(X509ChainStatusFlags.UntrustedRoot | X509ChainStatusFlags.PartialChain
+						| X509ChainStatusFlags.RevocationStatusUnknown | X509ChainStatusFlags.OfflineRevocation)) == X509ChainStatusFlags.NoError)
+					{
+						continue;
+					}
 					sb.AppendLine(status.StatusInformation);
 				}
 				if (sb.Length > 0)
