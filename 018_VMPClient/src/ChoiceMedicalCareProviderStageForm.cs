@@ -107,13 +107,13 @@ namespace VMP.Client
                             break;
                         case VMP_EVENT_STAGE_STATUS_TYPE.Отказ:
                             RefuseButton.Enabled = false;
-                            ForceReadOnly = true;
+                            ForceReadOnly = false;
                             // A polyclinic may not put a refused stage on the waiting list, but
                             // may still send a new request.
                             AcceptButton.Enabled = !VmpClientModule.Polyclinic;
                             SetMOButton.Enabled = true;
                             ChangeMOButton.Enabled = false;
-                            ChoiceButton.Enabled = false;
+                            ChoiceButton.Enabled = true;
                             break;
                         case VMP_EVENT_STAGE_STATUS_TYPE.Запрос_в_МО:
                             if (VmpClientModule.ChoiceMedicalCareProviderMO)
