@@ -703,10 +703,10 @@ namespace VMP.Client
                 }
             });
             // The code of the care type is cast to Int32 and compared with the profile identifier.
-            // This reads the profile's IdEHR without a null check, so a profile must be set before
-            // opening the selection.
-            criteria.Add(new Criterion(new Cast(new LexemList { new Path(EHR_RUS_OO4KHHDI90.siaCodeEHR), new ConstOperand("Int32") }),
-                new ConstOperand(MedicalCareConfirmationStage.EhrRusFmqd3f8d1m.IdEHR.Value)));
+            // With no profile, this filter is left out.
+            if (MedicalCareConfirmationStage.EhrRusFmqd3f8d1m != null)
+                criteria.Add(new Criterion(new Cast(new LexemList { new Path(EHR_RUS_OO4KHHDI90.siaCodeEHR), new ConstOperand("Int32") }),
+                    new ConstOperand(MedicalCareConfirmationStage.EhrRusFmqd3f8d1m.IdEHR.Value)));
             VmpTypeLinkBox.HiddenFilter = criteria;
         }
 
