@@ -169,6 +169,7 @@ namespace VMP.Client
 				else
 				{//Подтвердить можно.
 					AceptButton.Visible = true;
+					AceptButton.Enabled = true;
 					ForceReadOnly = false;
 				}
 			}
