@@ -241,10 +241,10 @@ namespace VMP.Client
                 silp32.Add(left);
 
                 Criteria right = new Criteria();
-                left.Add(new Criterion(new Path(VMP_EVENT.silMedicalCareConfirmationStage), new BaseObjectOperand(CHOICE_MEDICAL_CARE_PROVIDER_STAGE.LogicalObjectId)));
+                right.Add(new Criterion(new Path(VMP_EVENT.silMedicalCareConfirmationStage), new BaseObjectOperand(CHOICE_MEDICAL_CARE_PROVIDER_STAGE.LogicalObjectId)));
                 right.Add(new Criterion(new Path(VMP_EVENT.silPolyclinicVmpStage, POLYCLINIC_VMP_STAGE.sichCurrentStatus), new ChoiceOperand((int)POLYCLINIC_VMP_STAGE.CurrentStatusEnum.Prepare, POLYCLINIC_VMP_STAGE.EntityId, POLYCLINIC_VMP_STAGE.siaCurrentStatusId)));
                 silp3.Add(silp32);
-                silp3.Add(right);
+                silp32.Add(right);
                 silp3.Add(criterionChildExists);
                 p.HiddenFilterLexem = silp3;
                 soprovd.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(p)));
