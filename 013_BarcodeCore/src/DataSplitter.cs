@@ -13,8 +13,6 @@ internal sealed class DataSplitter
     private static string digitPatterns;
     private static string characterPatterns;
     private static string[] symbolPatterns;
-    private static int[] dataWords;
-    private static int dataWordCount;
     private static bool initialized;
     /// <summary>
     /// Only allocates the static tables. InitializeTables fills them on the first EncodeBarcode
@@ -35,9 +33,6 @@ internal sealed class DataSplitter
         string[] paStrings = (new string[64] { ResourceStrings.LookupString(641612626), ResourceStrings.LookupString(641612612), ResourceStrings.LookupString(641612622), ResourceStrings.LookupString(641612464), ResourceStrings.LookupString(641612474), ResourceStrings.LookupString(641612460), ResourceStrings.LookupString(641612438), ResourceStrings.LookupString(641612440), ResourceStrings.LookupString(641612418), ResourceStrings.LookupString(641612532), ResourceStrings.LookupString(641612542), ResourceStrings.LookupString(641612512), ResourceStrings.LookupString(641612522), ResourceStrings.LookupString(641612508), ResourceStrings.LookupString(641612486), ResourceStrings.LookupString(641612488), ResourceStrings.LookupString(641612338), ResourceStrings.LookupString(641612324), ResourceStrings.LookupString(641612334), ResourceStrings.LookupString(641612304), ResourceStrings.LookupString(641612314), ResourceStrings.LookupString(641612300), ResourceStrings.LookupString(641612406), ResourceStrings.LookupString(641612408), ResourceStrings.LookupString(641612386), ResourceStrings.LookupString(641612372), ResourceStrings.LookupString(641612382), ResourceStrings.LookupString(641612352), ResourceStrings.LookupString(641612362), ResourceStrings.LookupString(641612220), ResourceStrings.LookupString(641612198), ResourceStrings.LookupString(641612200), ResourceStrings.LookupString(641612178), ResourceStrings.LookupString(641612164), ResourceStrings.LookupString(641612174), ResourceStrings.LookupString(641612272), ResourceStrings.LookupString(641612282), ResourceStrings.LookupString(641612268), ResourceStrings.LookupString(641612246), ResourceStrings.LookupString(641612248), ResourceStrings.LookupString(641612226), ResourceStrings.LookupString(641612084), ResourceStrings.LookupString(641612094), ResourceStrings.LookupString(641612064), ResourceStrings.LookupString(641612074), ResourceStrings.LookupString(641612060), ResourceStrings.LookupString(641612038), ResourceStrings.LookupString(641612040), ResourceStrings.LookupString(641612146), ResourceStrings.LookupString(641612132), ResourceStrings.LookupString(641612142), ResourceStrings.LookupString(641612112), ResourceStrings.LookupString(641612122), ResourceStrings.LookupString(641612108), ResourceStrings.LookupString(641611958), ResourceStrings.LookupString(641611960), ResourceStrings.LookupString(641611938), ResourceStrings.LookupString(641611924), ResourceStrings.LookupString(641611934), ResourceStrings.LookupString(641611904), ResourceStrings.LookupString(641611914), ResourceStrings.LookupString(641612028), ResourceStrings.LookupString(641612006), ResourceStrings.LookupString(641612008) });
         symbolPatterns = paStrings;
 
-        int[] dataIndex = new int[100];
-        dataWords = dataIndex;
-        dataWordCount = 0;
         initialized = false;
     }
 

@@ -124,10 +124,11 @@ namespace Neodynamic.SDK.BarcodeCore
 
             for (; i < 20; i++)
             {
-                bars.Append(charPatterns["0123456789-abcdefgh".IndexOf(assembly[i])]);
-                // The check weights use the same alphabet as the pattern lookup, so 'a' through
+                // The check weight is the symbol's index in the pattern lookup, so 'a' through
                 // 'd' weigh 11 through 14, matching the values of the check letters below.
-                num4 += "0123456789-abcdefgh".IndexOf(assembly[i]);
+                int value = "0123456789-abcdefgh".IndexOf(assembly[i]);
+                bars.Append(charPatterns[value]);
+                num4 += value;
             }
 
             // Check value = (19 - sum mod 19) mod 19. For example, a sum of 40 gives 19 - 2 = 17,
