@@ -67,11 +67,11 @@ namespace AKUZ.Server
 				stringBuilder.Append(lpu.Address.City.Country.FullName.Value);
 			if (lpu.Address != null && lpu.Address.City != null && !lpu.Address.City.Name.IsNull && !string.IsNullOrEmpty(lpu.Address.City.Name.Value))
 				stringBuilder.Append(",").Append((!lpu.Address.City.CityType.IsNull && !string.IsNullOrEmpty(lpu.Address.City.CityType.Value) ? lpu.Address.City.CityType.Value + "." : "") + lpu.Address.City.Name.Value);
-			stringBuilder.Append((!lpu.Address.Street.StreetType.IsNull && !string.IsNullOrEmpty(lpu.Address.Street.StreetType.Value) ? "," + lpu.Address.Street.StreetType.Value + "." : ""));
-			stringBuilder.Append(lpu.Address.Street.Name.Value);
-			stringBuilder.Append("," + (!lpu.Address.House.IsNull ? lpu.Address.House.Value : ""));
-			stringBuilder.Append("," + (!lpu.Address.Block.IsNull ? lpu.Address.Block.Value : ""));
-			stringBuilder.Append("," + (!lpu.Address.Flat.IsNull ? lpu.Address.Flat.Value : ""));
+			stringBuilder.Append((lpu.Address != null && lpu.Address.Street != null && !lpu.Address.Street.StreetType.IsNull && !string.IsNullOrEmpty(lpu.Address.Street.StreetType.Value) ? "," + lpu.Address.Street.StreetType.Value + "." : ""));
+			stringBuilder.Append(lpu.Address != null && lpu.Address.Street != null ? lpu.Address.Street.Name.Value : null);
+			stringBuilder.Append("," + (lpu.Address != null && !lpu.Address.House.IsNull ? lpu.Address.House.Value : ""));
+			stringBuilder.Append("," + (lpu.Address != null && !lpu.Address.Block.IsNull ? lpu.Address.Block.Value : ""));
+			stringBuilder.Append("," + (lpu.Address != null && !lpu.Address.Flat.IsNull ? lpu.Address.Flat.Value : ""));
 			return stringBuilder.ToString();
 		}
 

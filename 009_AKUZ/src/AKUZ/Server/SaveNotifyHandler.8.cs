@@ -222,10 +222,6 @@ namespace AKUZ.Server
 										q1.ReturnAttributes = new PathsCollection(USER_CONFIG.siaConfigValue, new Path(USER_CONFIG.sipUserID, USERS.StepWithAlias, USERS.sipPost, POST.sipWorker, WORKER.siaFIO));
 										var r1 = q1.Run();
 
-										// Reset so the clinic address found above is not taken as
-										// a user's e-mail.
-										result = string.Empty;
-
 										foreach (USER_CONFIG userConfig in r1)
 										{
 											result = string.Empty;

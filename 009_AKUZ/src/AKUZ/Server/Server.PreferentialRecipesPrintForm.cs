@@ -19,18 +19,6 @@ namespace AKUZ.Server
 {
     class PreferentialRecipesHandler : BaseHandler
     {
-        /// <summary>
-        /// Request state is held in per-thread static fields and GetHistory overwrites it on every
-        /// call, so requests handled at the same time on different threads do not share these values.
-        /// </summary>
-        [ThreadStatic]
-        static DateTime datebegin;
-        [ThreadStatic]
-        static DateTime dateEnd;
-        [ThreadStatic]
-        static bool diapasonEnable;
-        [ThreadStatic]
-        static int[] extraFilters;
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> processkeys = base.GetProcessKeys();
@@ -63,9 +51,9 @@ namespace AKUZ.Server
         }
         static AKUZ.MessageObjects.PatientVisitsHistory GetHistory(Process process,int sortByBDPM = 0)
         {
-            // Reset on every call; otherwise a date range left by an earlier request would still
-            // filter this one.
-            diapasonEnable = false;
+            // The request's state is local to the call, so requests handled at the same time share none of it.
+            DateTime datebegin = DateTime.MinValue, dateEnd = DateTime.MinValue;
+            bool diapasonEnable = false;
             Guid patientId = (Guid)process.GetParameterValue("PatientID");
             Guid? branchId = process.GetParameterValue("BranchID") as Guid?;
             Guid? lpuId;
@@ -82,7 +70,7 @@ namespace AKUZ.Server
                     diapasonEnable = true;
                 }
             }
-            extraFilters = (int[])process.GetParameterValue("ExtraFilters");
+            int[] extraFilters = (int[])process.GetParameterValue("ExtraFilters");
             if (branchId.HasValue)
             {
                 Query lpuMainQuery = new Query($"{LPU_MAIN._Entity}");

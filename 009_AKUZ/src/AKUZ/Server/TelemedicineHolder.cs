@@ -266,14 +266,12 @@ namespace AKUZ.Server
 
 					var results = q.Run();
 
-					// email is declared outside the loop and cleared for each config, so a value
-					// found in one config is not carried over to later configs.
-					var email = String.Empty;
 					// выбить все конфиги с настройкой ящика
 					foreach (BaseObject userConfig in results)
 					{
 						var config = (USER_CONFIG)userConfig;
-						email = String.Empty;
+						// email is declared for each config, so a value found in one config is not carried over to later configs.
+						var email = String.Empty;
 						// получить значение конфига по ключу "UserEmail"
 						var user = (AKUZ.Entities.USERS)config.UserID;
 						var configValue = config.ConfigValue.Value;
