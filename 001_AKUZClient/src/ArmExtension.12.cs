@@ -273,16 +273,17 @@ namespace AKUZ.Client
                 }
 
                 DISPANSERISATION_INIT init = null;
+                string outcomePrefix = MkbPrefix(outcomeOfInspection.MKBCode.Value);
                 // The existing monitoring record is reused only when it is not a pregnancy one and
                 // its current code shares the first three characters with the outcome code. For
                 // example, a code starting with "J45" matches a record whose code also starts with
                 // "J45". A code that is null or shorter than three characters matches no
                 // record.
-                if (meDataClone.CurrentDispanserisationInit != null && !(meDataClone.CurrentDispanserisationInit is PREGNANT_DISPANSERISATION) && MkbPrefix(outcomeOfInspection.MKBCode.Value) != null && MkbPrefix(outcomeOfInspection.MKBCode.Value).Equals(MkbPrefix(meDataClone.CurrentDispanserisationInit.GetAttributeAsString(DISPANSERISATION_INIT.siaCurrentMkb))))
+                if (meDataClone.CurrentDispanserisationInit != null && !(meDataClone.CurrentDispanserisationInit is PREGNANT_DISPANSERISATION) && outcomePrefix != null && outcomePrefix.Equals(MkbPrefix(meDataClone.CurrentDispanserisationInit.GetAttributeAsString(DISPANSERISATION_INIT.siaCurrentMkb))))
                 {
                     init = meDataClone.CurrentDispanserisationInit;
                 }
-                else if (MkbPrefix(outcomeOfInspection.MKBCode.Value) != null)
+                else if (outcomePrefix != null)
                 {
                     // Otherwise the newest matching monitoring record on the same card is looked
                     // up. It must have no end record, or an end posted on or after the outcome
@@ -295,7 +296,7 @@ namespace AKUZ.Client
                     endCriteria.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(outcomeOfInspection.PostingDate.Value.Date), CriterionOperator.GreaterOrEqual));
                     criteria.Add(endCriteria);
                     criteria.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(meDataClone.LastMedicalExamination.ExaminationDate.Value), CriterionOperator.LessOrEqual));
-                    criteria.Add(new Criterion(DISPANSERISATION_INIT.siaCurrentMkb, new ConstOperand(outcomeOfInspection.MKBCode.Value.Substring(0, 3) + "%"), CriterionOperator.Like));
+                    criteria.Add(new Criterion(DISPANSERISATION_INIT.siaCurrentMkb, new ConstOperand(outcomePrefix + "%"), CriterionOperator.Like));
                     criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard), new BaseObjectOperand(outcomeOfInspection.AmbulanceCard)));
                     criteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription("AKUZ.PREGNANT_DISPANSERISATION").Index), true));
                     query.Condition = criteria;

@@ -201,7 +201,6 @@ namespace AKUZ.Client
                 string barcode_2 = barCode.Substring(4, 1);
                 string barcode_3 = barCode.Substring(5, 6);
                 string barcode_4 = barCode.Substring(11, 2);
-                string FIO = ambulanceCard.Patient.LastName.Value + " " + (String.IsNullOrEmpty(ambulanceCard.Patient.FirstName.Value) ? String.Empty : ambulanceCard.Patient.FirstName.Value.Substring(0, 1) + ".") + (String.IsNullOrEmpty(ambulanceCard.Patient.FatherName.Value) ? String.Empty : ambulanceCard.Patient.FatherName.Value.Substring(0, 1) + ".");
                 BarCode_Code = barcode_1 + barcode_2 + barcode_3 + barcode_4;
                 BarCode_Info.Clear();
                 // Type 4 fills four text lines and is then drawn with the four-line layout of type

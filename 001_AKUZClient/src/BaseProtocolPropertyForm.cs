@@ -394,13 +394,12 @@ namespace AKUZ.Client
                 // entity and each child entity run only after it closes, and any exception in any
                 // step lands in the single catch below, so an entity failure still leaves the
                 // protocol file on disk.
-                XmlWriter writer = null;
                 try
                 {
-                    writer = XmlWriter.Create(dlg.FileName, settings);
-                    CreatePtotocol(writer);
-                    writer.Close();
-                    writer = null;
+                    using (XmlWriter writer = XmlWriter.Create(dlg.FileName, settings))
+                    {
+                        CreatePtotocol(writer);
+                    }
                     MessageBox.Show("Файл импорта успешно создан");
                     var process = new Process("phSAVE_TO_FILE", BaseProtocolProperty.Entities);
                     process.Run();
@@ -421,13 +420,6 @@ namespace AKUZ.Client
                 catch(Exception e1)
                 {
                     MessageBox.Show("Ошибка создания файла импорта:"+e1.ToString());
-                }
-                finally
-                {
-                    if (writer != null)
-                    {
-                        writer.Close();
-                    }
                 }
                               
             }

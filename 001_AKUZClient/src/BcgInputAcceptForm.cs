@@ -574,7 +574,7 @@ namespace AKUZ.Client
 
         private void anotherLpuRadioButton_CheckedChanged(object sender, EventArgs e)
         {
-            // During RefreshData neither block runs, so setting the buttons from the data changes
+            // During RefreshData nothing runs, so setting the buttons from the data changes
             // nothing.
             if (!setInit)
             {
@@ -595,17 +595,6 @@ namespace AKUZ.Client
                     SetDirty();
                 }
 
-                RefreshData();
-            }
-
-            // This runs only for the user. When currentLpuRadioButton is checked, it resets the
-            // facility to the card's own and refreshes again.
-            if (!setInit && currentLpuRadioButton.Checked)
-            {
-                BcgAccept.LpuMain = BcgAccept.AmbulanceCard.CardLpu;
-                BcgAccept.MadeOtherLpu.Value = false;
-                BcgAccept.LpuName.Value = null;
-                SetDirty();
                 RefreshData();
             }
         }

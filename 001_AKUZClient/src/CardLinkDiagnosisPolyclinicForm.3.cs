@@ -264,30 +264,38 @@ namespace AKUZ.Client
                 }
                 DiagnosisTextBox.RefreshData();
                 DiagnosisDescrTextBox.RefreshData();
-                // Если выбрали не травму, то очистить объекты, связанные с травмой
-                if (!(mkb.MCBCode.Value.Equals(string.Empty) ? false : (mkb.MCBCode.Value.StartsWith("S", true, System.Globalization.CultureInfo.InvariantCulture) || mkb.MCBCode.Value.StartsWith("T", true, System.Globalization.CultureInfo.InvariantCulture))))
-                {
-                    MedicalExaminationData.SetAttribute(MEDICAL_EXAMINATION_DATA.sichTraumaType.ToPath(), null);
-                    MedicalExaminationData.Trauma = null;
-                    MedicalExaminationData.ExternalCause.Value = null;
-                    MkbExternalLinkBox.SelectedObject = null;
-                    TypeTrauma.RefreshData();
-                    PrTravmDiagnosLinkBox.RefreshData();
-                }
-
-
-                // The last examination mirrors the episode's code and texts. This happens after
-                // the texts above are final. A null description is stored as empty.
-                MedicalExaminationData.LastMedicalExamination.Mkb.Value = MedicalExaminationData.Mkb.Value;
-                MedicalExaminationData.LastMedicalExamination.Diagnosis.Value = MedicalExaminationData.Diagnosis.Value;
-                MedicalExaminationData.LastMedicalExamination.Descr.Value = MedicalExaminationData.Descr.IsNull ? string.Empty : MedicalExaminationData.Descr.Value;
-                SetDirty();
-                var mkbCode = mkb.MCBCode.Value;
-                // Dispensary fields are set before the controls refresh, so the refresh sees them.
-                ArmExtension.SetDispInitFieldsInMEData(MedicalExaminationData, mkbCode, this);
-                RefreshControlsAfterMKBChanged();
+                ApplyChosenMkb(mkb.MCBCode.Value);
             }
 
+        }
+
+        /// <summary>
+        /// The rest of a code's choice, once the episode's code and texts are set (by the link box or from the anamnesis):
+        /// a code other than a trauma (S, T) clears the trauma data, the last examination mirrors the code and texts, and
+        /// the dispensary fields and the controls follow the code.
+        /// </summary>
+        private void ApplyChosenMkb(string mkbCode)
+        {
+            // Если выбрали не травму, то очистить объекты, связанные с травмой
+            if (!(mkbCode.Equals(string.Empty) ? false : (mkbCode.StartsWith("S", true, System.Globalization.CultureInfo.InvariantCulture) || mkbCode.StartsWith("T", true, System.Globalization.CultureInfo.InvariantCulture))))
+            {
+                MedicalExaminationData.SetAttribute(MEDICAL_EXAMINATION_DATA.sichTraumaType.ToPath(), null);
+                MedicalExaminationData.Trauma = null;
+                MedicalExaminationData.ExternalCause.Value = null;
+                MkbExternalLinkBox.SelectedObject = null;
+                TypeTrauma.RefreshData();
+                PrTravmDiagnosLinkBox.RefreshData();
+            }
+
+            // The last examination mirrors the episode's code and texts. This happens after
+            // the texts are final. A null description is stored as empty.
+            MedicalExaminationData.LastMedicalExamination.Mkb.Value = MedicalExaminationData.Mkb.Value;
+            MedicalExaminationData.LastMedicalExamination.Diagnosis.Value = MedicalExaminationData.Diagnosis.Value;
+            MedicalExaminationData.LastMedicalExamination.Descr.Value = MedicalExaminationData.Descr.IsNull ? string.Empty : MedicalExaminationData.Descr.Value;
+            SetDirty();
+            // Dispensary fields are set before the controls refresh, so the refresh sees them.
+            ArmExtension.SetDispInitFieldsInMEData(MedicalExaminationData, mkbCode, this);
+            RefreshControlsAfterMKBChanged();
         }
 
         /// <summary>
@@ -449,22 +457,7 @@ namespace AKUZ.Client
                         {
                             TNMSMaskedTextBox.Enabled = false;
                         }
-                        // Если выбрали не травму, то очистить объекты, связанные с травмой
-                        if (!(diagnosisMkb.StartsWith("S", true, System.Globalization.CultureInfo.InvariantCulture) || diagnosisMkb.StartsWith("T", true, System.Globalization.CultureInfo.InvariantCulture)))
-                        {
-                            MedicalExaminationData.SetAttribute(MEDICAL_EXAMINATION_DATA.sichTraumaType.ToPath(), null);
-                            MedicalExaminationData.Trauma = null;
-                            MedicalExaminationData.ExternalCause.Value = null;
-                            MkbExternalLinkBox.SelectedObject = null;
-                            TypeTrauma.RefreshData();
-                            PrTravmDiagnosLinkBox.RefreshData();
-                        }
-                        MedicalExaminationData.LastMedicalExamination.Mkb.Value = MedicalExaminationData.Mkb.Value;
-                        MedicalExaminationData.LastMedicalExamination.Diagnosis.Value = MedicalExaminationData.Diagnosis.Value;
-                        MedicalExaminationData.LastMedicalExamination.Descr.Value = MedicalExaminationData.Descr.IsNull ? string.Empty : MedicalExaminationData.Descr.Value;
-                        SetDirty();
-                        ArmExtension.SetDispInitFieldsInMEData(MedicalExaminationData, diagnosisMkb, this);
-                        RefreshControlsAfterMKBChanged();
+                        ApplyChosenMkb(diagnosisMkb);
                     }
                 }
             }

@@ -472,8 +472,8 @@ namespace AKUZ.Client
 					// with the visit code goes into the main label instead of the other list, and
 					// later matches overwrite it. For example, I11.0 matches a visit code of
 					// I11.9.
-					if (currentDInit == null && !this.MedicalExaminationData.Mkb.IsNull && ArmExtension.MkbPrefix(di.GetAttributeAsString(DISPANSERISATION_INIT.siaCurrentMkb)) != null
-						&& ArmExtension.MkbPrefix(di.GetAttributeAsString(DISPANSERISATION_INIT.siaCurrentMkb)).Equals(ArmExtension.MkbPrefix(this.MedicalExaminationData.Mkb.Value)))
+					if (currentDInit == null && !this.MedicalExaminationData.Mkb.IsNull && ArmExtension.MkbPrefix(di.GetAttributeAsString(DISPANSERISATION_INIT.siaCurrentMkb)) is string diPrefix
+						&& diPrefix.Equals(ArmExtension.MkbPrefix(this.MedicalExaminationData.Mkb.Value)))
 					{
 						this.CurrentDInitsLabel.Text = "С текущим диагнозом:";
 						string text = String.Empty;

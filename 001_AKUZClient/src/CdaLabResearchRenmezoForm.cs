@@ -138,9 +138,6 @@ namespace AKUZ.Client
 
     private void AddFilelinkLabel_Click(object sender, EventArgs e)
     {
-      // The new file object is created in the study's apartment and linked to the study once a
-      // file is chosen in the dialog.
-      FILE file = (FILE) CdaLabResearchRenmezo.Apartment.GetInstance("VCLib.FILE", true);
       using (OpenFileDialog openFileDialog = new OpenFileDialog())
       {
         openFileDialog.Multiselect = false;
@@ -150,8 +147,10 @@ namespace AKUZ.Client
         openFileDialog.Filter = @"Image Files(*.BMP;*.JPG;*.GIF)|*.BMP;*.JPG;*.GIF";
         if (openFileDialog.ShowDialog() == DialogResult.OK)
         {
-          // Only the file name without its directory is stored; the content is read in full into
-          // the file object.
+          // The new file object is created in the study's apartment and linked to the study once a
+          // file is chosen. Only the file name without its directory is stored; the content is
+          // read in full into the file object.
+          FILE file = (FILE) CdaLabResearchRenmezo.Apartment.GetInstance("VCLib.FILE", true);
           CdaLabResearchRenmezo.File = file;
           file.Name.Value = System.IO.Path.GetFileName(openFileDialog.FileName);
           file.SetContent(System.IO.File.ReadAllBytes(openFileDialog.FileName), null);

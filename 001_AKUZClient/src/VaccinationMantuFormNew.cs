@@ -662,14 +662,6 @@ namespace AKUZ.Client
 				}
 				RefreshData();
 			}
-			if (!setInit && currentLpuRadioButton.Checked)
-			{
-				MantuAccept.LpuMain = MantuAccept.AmbulanceCard.CardLpu;
-				MantuAccept.MadeOtherLpu.Value = false;
-				MantuAccept.LpuName.Value = null;
-				SetDirty();
-				RefreshData();
-			}
 		}
 
 		private void PrgContingentVCLibLinkBox_OnEdited(object sender, EventArgs e)

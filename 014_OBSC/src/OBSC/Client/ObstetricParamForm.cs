@@ -61,18 +61,9 @@ namespace OBSC.Client
         {
             base.RefreshData();
 
-            // The visibility check keeps repeated refreshes from shrinking the grid more than
-            // once. For any other type typeChanging hides the panel and restores the grid.
-            if (ObstetricParam.Type.Value == 4 && !chlistView.Visible)     // Выпадающий список
-            {
-                chlistView.Visible = true;
-                label1.Visible = true;
-                // 410 is the 404-pixel panel width plus a 6-pixel gap. The 714-pixel grid narrows
-                // to 304, ending at x=307, just left of the panel at x=313.
-                ObstetricParamCodeGridView.Width -= 410;
-            }
-            else
-                typeChanging();
+            // The panel shows for type 4 and hides for any other; the visibility checks in
+            // typeChanging keep repeated refreshes from resizing the grid more than once.
+            typeChanging();
         }
 
         private void TypeDbcComboBoxTbl_OnEdited(object sender, EventArgs e)
@@ -94,6 +85,8 @@ namespace OBSC.Client
                 {
                     chlistView.Visible = true;
                     label1.Visible = true;
+                    // 410 is the 404-pixel panel width plus a 6-pixel gap. The 714-pixel grid narrows
+                    // to 304, ending at x=307, just left of the panel at x=313.
                     ObstetricParamCodeGridView.Width -= 410;
                 }
             }

@@ -36,19 +36,20 @@ namespace PHARM.Client
         private bool internalRefresh = true;
         public override void RefreshData()
         {
+            // The editor needs the entity name of the chosen template; when the template has
+            // no entity, setup is skipped until a later refresh finds one.
+            var entity = this.AdditionalBarcodeAttribute.BarcodeTemplateAttribute?.BarcodeTemplate?.Entity;
             try
             {
-                // The editor needs the entity name of the chosen template; when the template has
-                // no entity, setup is skipped until a later refresh finds one.
-                if (this.AdditionalBarcodeAttribute.BarcodeTemplateAttribute?.BarcodeTemplate?.Entity != null && internalRefresh)
+                if (entity != null && internalRefresh)
                 {
-                    LexemPathLinkDbcTextBox.EntName = this.AdditionalBarcodeAttribute.BarcodeTemplateAttribute.BarcodeTemplate.Entity.EntName.Value;
-                    LexemPathLinkDbcTextBox.Initialize(this.AdditionalBarcodeAttribute.BarcodeTemplateAttribute.BarcodeTemplate.Entity.EntName.Value);
+                    LexemPathLinkDbcTextBox.EntName = entity.EntName.Value;
+                    LexemPathLinkDbcTextBox.Initialize(entity.EntName.Value);
                 }
             }
             finally
             {
-                if (this.AdditionalBarcodeAttribute.BarcodeTemplateAttribute?.BarcodeTemplate?.Entity != null)
+                if (entity != null)
                     internalRefresh = false;
             }
             base.RefreshData();

@@ -84,7 +84,6 @@ namespace AKUZ.SmartCard.BER
 			{
 				throw new Exception("Неверные данные BER-TLV. Ошибка получение длины объекта. Неверная длина исходных данных.");
 			}
-			this.rawValue = data;
 			this.byteCount = 1;
 			this.length = 0;
 			if (BinaryOperations.GetBitState(data[index], 7))
@@ -138,12 +137,7 @@ namespace AKUZ.SmartCard.BER
 			{
 				this.length = (int)data[index];
 			}
-			byte[] lengthBytes = new byte[this.LengthByteCount];
-			for (int i = 0; i < lengthBytes.Length; i++)
-			{
-				lengthBytes[i] = data[index + i];
-			}
-			this.rawValue = new CByte(lengthBytes);
+			this.rawValue = data.GetRange(index, this.LengthByteCount);
 			index += this.LengthByteCount;
 		}
 
