@@ -207,39 +207,9 @@ namespace Server.Tests
 		public void CreateSchetReestrHandlerStoresARegisterRowForTheInvoicesAmbulanceCall()
 		{
 			var a = new Apartment();
-			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "SR1");
-			var program = Saved<WARRANTY_PROGRAM>(a, WARRANTY_PROGRAM._Entity, w => w.Name.Value = "oms");
-			var group = Saved<WARRANTY_PROGRAM_GROUP>(a, WARRANTY_PROGRAM_GROUP._Entity, g =>
-			{
-				g.WarrantyProgram = program;
-				g.Name.Value = "smp";
-				g.Entity = (VCLib.Entities.ENTITIES)a.GetInstance(VCLib.Entities.ENTITIES._Entity, BaseObject.GetObjectDescription(EMERGENCY_AMBULANCE._Entity).Index);
-				g.DatePath.Value = "CallDate";
-			});
-			Saved<WARRANTY_PROGRAM_ITEM>(a, WARRANTY_PROGRAM_ITEM._Entity, i => { i.WarrantyProgramGroup = group; i.Code.Value = "SMP1"; });
-			var patient = Saved<PATIENT>(a, PATIENT._Entity, p =>
-			{
-				p.LastName.Value = "Schet";
-				p.Birthday.Value = new DateTime(1980, 5, 1);
-				p.Sex = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 91001; e.Code.Value = 1; });
-				p.DocType = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 91002; e.Alias.Value = "99"; });
-				p.AddressReal = Saved<PATIENT_ADDRESS>(a, PATIENT_ADDRESS._Entity, d => { });
-			});
-			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Patient = patient; c.CardLpu = lpu; c.Number.Value = "SC-1"; });
-			var call = Saved<EMERGENCY_CALL_EVENT>(a, EMERGENCY_CALL_EVENT._Entity, e => e.AmbulanceCard = card);
-			var ambulance = Saved<EMERGENCY_AMBULANCE>(a, EMERGENCY_AMBULANCE._Entity, e => { e.EmergencyCallEvent = call; e.LpuMain = lpu; e.CallDate.Value = new DateTime(2026, 3, 10); e.Mkb.Value = "J06.9"; });
-			// Schet03Form sends a new invoice of region 03 with one builder of the program's group
-			var schet = (SCHET_03)new Apartment().GetInstance(SCHET_03._Entity, true);
-			schet.LpuMain = (LPU_MAIN)schet.Apartment.GetInstance(LPU_MAIN._Entity, lpu.PrimaryKey);
-			schet.WarrantyProgram = (WARRANTY_PROGRAM)schet.Apartment.GetInstance(WARRANTY_PROGRAM._Entity, program.PrimaryKey);
-			schet.CODE.Value = 1;
-			schet.NSCHET.Value = "1";
-			schet.YEAR.Value = 2026;
-			schet.MONTH.Value = 3;
-			schet.DSCHET.Value = new DateTime(2026, 4, 1);
-			schet.DateBegin.Value = new DateTime(2026, 3, 1);
-			schet.DateEnd.Value = new DateTime(2026, 3, 31);
-			((SCHET_BUILDER)schet.SchetBuilders.AddNewChild()).WarrantyProgramGroupId.Value = group.WarrantyProgramGroupID.Value;
+			AMBULANCE_CARD card;
+			var schet = AmbulanceInvoice(a, 1, g => g.DatePath.Value = "CallDate", out card);
+			var ambulance = CallOn(a, card, new DateTime(2026, 3, 10));
 
 			var output = new Process("CreateSchetReestrProcessHandler", schet) { NeedReturn = false }.Run();
 
@@ -251,50 +221,15 @@ namespace Server.Tests
 		public void CreateSchetReestrHandlerBillsTheCallsThatTheGroupsExistenceFilterBoundsByTheInvoicesPeriod()
 		{
 			var a = new Apartment();
-			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "SR2");
-			var program = Saved<WARRANTY_PROGRAM>(a, WARRANTY_PROGRAM._Entity, w => w.Name.Value = "oms");
 			// the group has no date path: its existence filter asks for the period (Date1, Date2), as the filter editor stores it
 			Func<string, string> asked = name => "<lx:UserQueryOperand xmlns:lx=\"lexem\" name=\"" + name + "\">" + new XmlHRSerializer().WriteXml(new UserQueryOperand(PriteTra.Description.DataType.DateTime, name)) + "</lx:UserQueryOperand>";
-			var group = Saved<WARRANTY_PROGRAM_GROUP>(a, WARRANTY_PROGRAM_GROUP._Entity, g =>
-			{
-				g.WarrantyProgram = program;
-				g.Name.Value = "smp";
-				g.Entity = (VCLib.Entities.ENTITIES)a.GetInstance(VCLib.Entities.ENTITIES._Entity, BaseObject.GetObjectDescription(EMERGENCY_AMBULANCE._Entity).Index);
-				g.CriteriaExist.Value = "<Criteria Type=\"And\" Not=\"false\">"
-					+ "<Criterion Operator=\"GreaterOrEqual\" Not=\"false\"><Path OwnerQueryLevel=\"0\"><Step Name=\"CallDate\"/></Path>" + asked("Date1") + "</Criterion>"
-					+ "<Criterion Operator=\"LessOrEqual\" Not=\"false\"><Path OwnerQueryLevel=\"0\"><Step Name=\"CallDate\"/></Path>" + asked("Date2") + "</Criterion>"
-					+ "</Criteria>";
-			});
-			Saved<WARRANTY_PROGRAM_ITEM>(a, WARRANTY_PROGRAM_ITEM._Entity, i => { i.WarrantyProgramGroup = group; i.Code.Value = "SMP2"; });
-			var patient = Saved<PATIENT>(a, PATIENT._Entity, p =>
-			{
-				p.LastName.Value = "Period";
-				p.Birthday.Value = new DateTime(1980, 5, 1);
-				p.Sex = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 91003; e.Code.Value = 1; });
-				p.DocType = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 91004; e.Alias.Value = "99"; });
-				p.AddressReal = Saved<PATIENT_ADDRESS>(a, PATIENT_ADDRESS._Entity, d => { });
-			});
-			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Patient = patient; c.CardLpu = lpu; c.Number.Value = "SC-2"; });
-			Func<DateTime, EMERGENCY_AMBULANCE> ambulanceOn = day => Saved<EMERGENCY_AMBULANCE>(a, EMERGENCY_AMBULANCE._Entity, e =>
-			{
-				e.EmergencyCallEvent = Saved<EMERGENCY_CALL_EVENT>(a, EMERGENCY_CALL_EVENT._Entity, c => c.AmbulanceCard = card);
-				e.LpuMain = lpu;
-				e.CallDate.Value = day;
-				e.Mkb.Value = "J06.9";
-			});
-			var inPeriod = ambulanceOn(new DateTime(2026, 3, 10));
-			var afterPeriod = ambulanceOn(new DateTime(2026, 4, 10));
-			var schet = (SCHET_03)new Apartment().GetInstance(SCHET_03._Entity, true);
-			schet.LpuMain = (LPU_MAIN)schet.Apartment.GetInstance(LPU_MAIN._Entity, lpu.PrimaryKey);
-			schet.WarrantyProgram = (WARRANTY_PROGRAM)schet.Apartment.GetInstance(WARRANTY_PROGRAM._Entity, program.PrimaryKey);
-			schet.CODE.Value = 2;
-			schet.NSCHET.Value = "2";
-			schet.YEAR.Value = 2026;
-			schet.MONTH.Value = 3;
-			schet.DSCHET.Value = new DateTime(2026, 4, 1);
-			schet.DateBegin.Value = new DateTime(2026, 3, 1);
-			schet.DateEnd.Value = new DateTime(2026, 3, 31);
-			((SCHET_BUILDER)schet.SchetBuilders.AddNewChild()).WarrantyProgramGroupId.Value = group.WarrantyProgramGroupID.Value;
+			AMBULANCE_CARD card;
+			var schet = AmbulanceInvoice(a, 2, g => g.CriteriaExist.Value = "<Criteria Type=\"And\" Not=\"false\">"
+				+ "<Criterion Operator=\"GreaterOrEqual\" Not=\"false\"><Path OwnerQueryLevel=\"0\"><Step Name=\"CallDate\"/></Path>" + asked("Date1") + "</Criterion>"
+				+ "<Criterion Operator=\"LessOrEqual\" Not=\"false\"><Path OwnerQueryLevel=\"0\"><Step Name=\"CallDate\"/></Path>" + asked("Date2") + "</Criterion>"
+				+ "</Criteria>", out card);
+			var inPeriod = CallOn(a, card, new DateTime(2026, 3, 10));
+			var afterPeriod = CallOn(a, card, new DateTime(2026, 4, 10));
 
 			var output = new Process("CreateSchetReestrProcessHandler", schet) { NeedReturn = false }.Run();
 
@@ -302,6 +237,56 @@ namespace Server.Tests
 			const string billed = "SELECT count(*) FROM akuz.t_schet_zap z JOIN akuz.t_schet_sluch s ON s.schetzap = z.schetzapid WHERE z.schet = @p0 AND s.event = @p1";
 			Assert.Equal(1L, server.Scalar(billed, schet.PrimaryKey, inPeriod.PrimaryKey));
 			Assert.Equal(0L, server.Scalar(billed, schet.PrimaryKey, afterPeriod.PrimaryKey));
+		}
+
+		/// <summary>
+		/// Invoice n of March 2026 of region 03, as Schet03Form sends it: a new LPU "SR{n}" (a patient's card "SC-{n}" there) and one
+		/// builder of its programme's group of emergency calls (item "SMP{n}"), the group filled by fillGroup.
+		/// </summary>
+		private static SCHET_03 AmbulanceInvoice(Apartment a, int n, Action<WARRANTY_PROGRAM_GROUP> fillGroup, out AMBULANCE_CARD card)
+		{
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "SR" + n);
+			var program = Saved<WARRANTY_PROGRAM>(a, WARRANTY_PROGRAM._Entity, w => w.Name.Value = "oms");
+			var group = Saved<WARRANTY_PROGRAM_GROUP>(a, WARRANTY_PROGRAM_GROUP._Entity, g =>
+			{
+				g.WarrantyProgram = program;
+				g.Name.Value = "smp";
+				g.Entity = (VCLib.Entities.ENTITIES)a.GetInstance(VCLib.Entities.ENTITIES._Entity, BaseObject.GetObjectDescription(EMERGENCY_AMBULANCE._Entity).Index);
+				fillGroup(g);
+			});
+			Saved<WARRANTY_PROGRAM_ITEM>(a, WARRANTY_PROGRAM_ITEM._Entity, i => { i.WarrantyProgramGroup = group; i.Code.Value = "SMP" + n; });
+			var patient = Saved<PATIENT>(a, PATIENT._Entity, p =>
+			{
+				p.LastName.Value = "Schet";
+				p.Birthday.Value = new DateTime(1980, 5, 1);
+				p.Sex = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 90999 + 2 * n; e.Code.Value = 1; });
+				p.DocType = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 91000 + 2 * n; e.Alias.Value = "99"; });
+				p.AddressReal = Saved<PATIENT_ADDRESS>(a, PATIENT_ADDRESS._Entity, d => { });
+			});
+			card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Patient = patient; c.CardLpu = lpu; c.Number.Value = "SC-" + n; });
+			var schet = (SCHET_03)new Apartment().GetInstance(SCHET_03._Entity, true);
+			schet.LpuMain = (LPU_MAIN)schet.Apartment.GetInstance(LPU_MAIN._Entity, lpu.PrimaryKey);
+			schet.WarrantyProgram = (WARRANTY_PROGRAM)schet.Apartment.GetInstance(WARRANTY_PROGRAM._Entity, program.PrimaryKey);
+			schet.CODE.Value = n;
+			schet.NSCHET.Value = n.ToString();
+			schet.YEAR.Value = 2026;
+			schet.MONTH.Value = 3;
+			schet.DSCHET.Value = new DateTime(2026, 4, 1);
+			schet.DateBegin.Value = new DateTime(2026, 3, 1);
+			schet.DateEnd.Value = new DateTime(2026, 3, 31);
+			((SCHET_BUILDER)schet.SchetBuilders.AddNewChild()).WarrantyProgramGroupId.Value = group.WarrantyProgramGroupID.Value;
+			return schet;
+		}
+
+		private static EMERGENCY_AMBULANCE CallOn(Apartment a, AMBULANCE_CARD card, DateTime day)
+		{
+			return Saved<EMERGENCY_AMBULANCE>(a, EMERGENCY_AMBULANCE._Entity, e =>
+			{
+				e.EmergencyCallEvent = Saved<EMERGENCY_CALL_EVENT>(a, EMERGENCY_CALL_EVENT._Entity, c => c.AmbulanceCard = card);
+				e.LpuMain = card.CardLpu;
+				e.CallDate.Value = day;
+				e.Mkb.Value = "J06.9";
+			});
 		}
 
 		[Fact]
