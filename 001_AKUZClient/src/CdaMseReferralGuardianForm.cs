@@ -221,6 +221,8 @@ namespace AKUZ.Client
                     CdaMseReferralGuardian.PersonFirstName.IsNull = true;
                     CdaMseReferralGuardian.PersonFatherName.IsNull = true;
                     CdaMseReferralGuardian.PersonSNILS.IsNull = true;
+                    CdaMseReferralGuardian.PersonBirthday.IsNull = true;
+                    PersonBirthdayVCLibDateBox.RefreshData();
                     PersonLastNameDbcTextBox.RefreshData();
                     PersonFirstNameDbcTextBox.RefreshData();
                     PersonFatherNameDbcTextBox.RefreshData();
@@ -388,7 +390,7 @@ namespace AKUZ.Client
 
         /// <summary>
         /// Opens the address editor on a clone, creating an address if there is none. A non-null
-        /// result replaces the guardian's address. The combo box is refreshed in every case, even
+        /// result replaces the guardian's address unless the form is read-only. The combo box is refreshed in every case, even
         /// after cancel.
         /// </summary>
         private void UpdateKLADRAddrLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -406,8 +408,9 @@ namespace AKUZ.Client
                                                                       null,
                                                                       this,
                                                                       null,
-                                                                      out redactorOpened) as PATIENT_ADDRESS;
-            if (tmpResult != null)
+                                                                      out redactorOpened,
+                                                                      ForceReadOnly) as PATIENT_ADDRESS;
+            if (tmpResult != null && !ForceReadOnly)
             {
                 CdaMseReferralGuardian.PersonAddress = tmpResult;
                 SetDirty();
