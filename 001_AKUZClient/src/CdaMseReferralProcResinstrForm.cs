@@ -123,8 +123,7 @@ namespace AKUZ.Client
                 cmrForm = (CdaMseReferralForm)Owner.Owner;
                 firstRefresh = false;
 
-                // Line 141 can enable DeleteButton again on a later refresh when an association
-                // exists.
+                // Later refreshes keep DeleteButton disabled while the document is blocked.
                 if (cmrForm.isDocumentBlocked)
                 {
                     RequestButton.Enabled = false;
@@ -146,9 +145,9 @@ namespace AKUZ.Client
 
                 if (a != null)
                 {
-                    selfCnaOld = a;
+                    if (selfCnaOld == null && a != selfCnaNew) selfCnaOld = a;
                     RequestButton.Text = "Открыть документ";
-                    DeleteButton.Enabled = true;
+                    DeleteButton.Enabled = !cmrForm.isDocumentBlocked;
                 }
                 else if (((CdaMseReferralProcResinstr.ResearchType.Value == 0) && cmrForm.consultationsLoaded) ||
                         ((CdaMseReferralProcResinstr.ResearchType.Value == 1) && cmrForm.researchesLoaded))
@@ -182,7 +181,7 @@ namespace AKUZ.Client
         public override void Closing(bool discardData)
         {
             // Association changes go to the real CardNote only when data is kept. On discard they
-            // are dropped, and the registry entry is left in place.
+            // are dropped. The registry entry is removed in both cases.
             if (!discardData)
             {
                 //--ведение связи источника с оболочкой--
@@ -194,8 +193,8 @@ namespace AKUZ.Client
                 {
                     CdaMseReferralProcResinstr.CdaMseReferralSectionProc.CdaMseReferral.CardNote.CardNoteAssociations.Remove(selfCnaOld);
                 }
-                UIHelper.GetComponent<EMDRDocumentTemplatesHolder>(this, EMDRDocumentTemplatesHolder.Key).forms.Remove(DataObjectAtPath.PrimaryKeyAsString);
             }
+            UIHelper.GetComponent<EMDRDocumentTemplatesHolder>(this, EMDRDocumentTemplatesHolder.Key).forms.Remove(DataObjectAtPath.PrimaryKeyAsString);
             base.Closing(discardData);
         }
 
