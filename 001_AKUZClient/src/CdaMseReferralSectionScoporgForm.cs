@@ -196,9 +196,8 @@ namespace AKUZ.Client
           CdaMseReferralSectionScoporg.LocationType = locationType;
           LocationTypeRaldaViaLinkBox.RefreshData();
         }
-
-        firstRefresh = false;
       }
+      firstRefresh = false;
 
       // Runs after the defaults so the read-only state reflects a location type that was just set
       // to 5.
