@@ -165,13 +165,13 @@ namespace AKUZ.Client
 			{
 				var parent = CdaMseReferralSectionSocanam.CdaMseReferral;
 				var section = parent.GetAttribute(CDA_MSE_REFERRAL.silCdaMseReferralSectionScoporg) as CDA_MSE_REFERRAL_SECTION_SCOPORG;
-				// With no issue-date section, the current local date stands in for the issue date
+				// With no issue-date section or no issue date, the current local date stands in for the issue date
 				// in the age check.
-				var issueDate = (section != null) ? section.IssueDate.Value : LocalConfiguration.GetDateTime();
-				// Removed when the birth time lies 3 or more months before the issue date (or
+				var issueDate = (section != null && !section.IssueDate.IsNull) ? section.IssueDate.Value : LocalConfiguration.GetDateTime();
+				// Removed when the birth time lies 36 or more months (3 years) before the issue date (or
 				// before today when there is no section). Once removed, later refreshes never
 				// bring the page back.
-				if (parent.BirthTime.Value.GetDateTimeDiff(DatePartEnum.Month,issueDate) >= 3)
+				if (parent.BirthTime.Value.GetDateTimeDiff(DatePartEnum.Month,issueDate) >= 36)
 				{
 					tabControl1.TabPages.Remove(ChildPhysicalDevTabPage);
 				}
