@@ -116,8 +116,8 @@ namespace AKUZ.Client
 				CDA_MSE_REFERRAL_SECTION_VITALPARAM.sipCdaMseReferral,
 				CDA_MSE_REFERRAL.silCdaMseReferralSectionScoporg)) as CDA_MSE_REFERRAL_SECTION_SCOPORG;
 			// The child's age is measured against the issue date of the referral's scoporg
-			// section. If that section is absent, the current local time is used instead.
-			DateTime date = scoporg != null ? scoporg.IssueDate.Value : LocalConfiguration.GetDateTime();
+			// section. If that section or its issue date is absent, the current local time is used instead.
+			DateTime date = scoporg != null && !scoporg.IssueDate.IsNull ? scoporg.IssueDate.Value : LocalConfiguration.GetDateTime();
 			birthDate = CdaMseReferralSectionVitalparam.GetAttribute(new Path(CDA_MSE_REFERRAL_SECTION_VITALPARAM.sipCdaMseReferral, CDA_MSE_REFERRAL.siaBirthTime)) as DateTime?;
 			// Birth weight stays editable only when the birth time is known and the year
 			// difference is below 3. If the birth time is unknown, the field is read-only.
@@ -216,18 +216,32 @@ namespace AKUZ.Client
 
 		private void BodyWeightValueDbcNumBox_TextChanged(object sender, EventArgs e)
 		{
-			CalculateIMT();
+			// Only a value typed by the user recalculates; loading the stored value keeps the
+			// stored index and its date.
+			if (BodyWeightValueDbcNumBox.ContainsFocus)
+			{
+				CalculateIMT();
+			}
 		}
 
 		private void BodyLengthValueDbcNumBox_TextChanged(object sender, EventArgs e)
 		{
-			CalculateIMT();
+			// Only a value typed by the user recalculates; loading the stored value keeps the
+			// stored index and its date.
+			if (BodyLengthValueDbcNumBox.ContainsFocus)
+			{
+				CalculateIMT();
+			}
 		}
 
 		private void BodyMassIndexValueDbcNumBox_TextChanged(object sender, EventArgs e)
 		{
-			// Any change to the index text, including one written by CalculateIMT, stamps the
-			// index measurement date with the current local time.
+			// A change typed into the index box by the user stamps the index measurement date
+			// with the current local time. Loading and CalculateIMT leave the date as they set it.
+			if (!BodyMassIndexValueDbcNumBox.ContainsFocus)
+			{
+				return;
+			}
 			CdaMseReferralSectionVitalparam.BodyMassIndexMeasurDate.Value = LocalConfiguration.GetDateTime();
 			BodyMassIndexMeasurDateDbcDateBox2.RefreshData();
 		}
