@@ -303,6 +303,7 @@ namespace AKUZ.Client
 			InsuranceCompanyNameDbcTextBox.RefreshData();
 			CdaMseReferralSourcePaymentContactsDbcListView.RefreshData();
 			AddressForm.RefreshData();
+			SetAddressLinkLabelText(addressLinkLabel, CdaMseReferralSourcePayment.OrgAddress);
 		}
 
 		private void EhrRus8bbd9qiel9VCLibLinkBoxRefreshControls()
