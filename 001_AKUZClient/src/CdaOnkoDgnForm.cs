@@ -479,10 +479,12 @@ namespace AKUZ.Client
 		/// </summary>
 		private void EhrRusLsbf6mftcsVCLibLinkBox_OnSelecting(object sender, EventArgs e) {
         	Criteria cr=new Criteria();
-    		// HiddenFilter is set only when topography is present and is never cleared here. After
-    		// the topography is removed, the last topography restriction stays on the box.
+    		// HiddenFilter is set when topography is present and cleared when it is not, so no
+    		// earlier topography restriction stays on the box.
     		if ((CdaOnkoDgn.EhrRusM9ju40c9nc!=null)) {
     			EhrRusLsbf6mftcsVCLibLinkBox.HiddenFilter=new Criterion(new Path(EHR.Entities.EHR_RUS_LSBF6MFTCS.siaCodeEHR),new ConstOperand(CdaOnkoDgn.EhrRusM9ju40c9nc.CodeEHR.Value));
+    		} else {
+    			EhrRusLsbf6mftcsVCLibLinkBox.HiddenFilter=null;
     		}
     		if (CdaOnkoDgn.Tumor!=null) {
     			cr.Add(new Criterion(new Path(EHR.Entities.EHR_RUS_LSBF6MFTCS.siaID_Tumor),new ConstOperand(CdaOnkoDgn.Tumor.IdEHR.Value)));
@@ -512,13 +514,14 @@ namespace AKUZ.Client
 				CdaOnkoDgn.Metastasis=null;
 				CdaOnkoDgn.Addition=null;
 				// The criteria are OR-ed so one query brings back every category the stage points
-				// to. If all four stage IDs are null, the criteria list stays empty and the query
-				// is built with no conditions.
+				// to. If all four stage IDs are null, the criteria list stays empty and no query
+				// is run.
 				Criteria cr=new Criteria(ConditionType.Or);
 				if (!CdaOnkoDgn.EhrRusLsbf6mftcs.ID_Tumor.IsNull) cr.Add(new Criterion(new Path(EHR.Entities.EHR_RUS_P5SPKC6M8Q.siaIdEHR),new ConstOperand(CdaOnkoDgn.EhrRusLsbf6mftcs.ID_Tumor.Value)));
 				if (!CdaOnkoDgn.EhrRusLsbf6mftcs.ID_Nodus.IsNull) cr.Add(new Criterion(new Path(EHR.Entities.EHR_RUS_P5SPKC6M8Q.siaIdEHR),new ConstOperand(CdaOnkoDgn.EhrRusLsbf6mftcs.ID_Nodus.Value)));
 				if (!CdaOnkoDgn.EhrRusLsbf6mftcs.ID_Metastasis.IsNull) cr.Add(new Criterion(new Path(EHR.Entities.EHR_RUS_P5SPKC6M8Q.siaIdEHR),new ConstOperand(CdaOnkoDgn.EhrRusLsbf6mftcs.ID_Metastasis.Value)));
 				if (!CdaOnkoDgn.EhrRusLsbf6mftcs.ID_Addition.IsNull) cr.Add(new Criterion(new Path(EHR.Entities.EHR_RUS_P5SPKC6M8Q.siaIdEHR),new ConstOperand(CdaOnkoDgn.EhrRusLsbf6mftcs.ID_Addition.Value)));
+				if (cr.Count>0) {
 				Query q=new Query("EHR.EHR_RUS_P5SPKC6M8Q",cr);
 				q.ReturnAttributes.Add(EHR.Entities.EHR_RUS_P5SPKC6M8Q.siaCategory);
 				q.ReturnAttributes.Add(EHR.Entities.EHR_RUS_P5SPKC6M8Q.siaCodeEHR);
@@ -538,6 +541,7 @@ namespace AKUZ.Client
 							default: CdaOnkoDgn.Addition = rus; break;
 						}
 					}
+				}
 				}
 				// The entity was changed directly rather than through the controls, so each box is
 				// refreshed to show the new values.
