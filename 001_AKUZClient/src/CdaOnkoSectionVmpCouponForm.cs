@@ -302,9 +302,10 @@ namespace AKUZ.Client
                     // leaves no data in the record.
                     CdaOnkoSectionVmpCoupon.MOVMPOperationDate.IsNull = true;
                     CdaOnkoSectionVmpCoupon.MUVMPCheckoutDate.IsNull = true;
-                    // Only the checkout code is reset here. CheckoutDiagnosis, which is filled
-                    // from the code, keeps its stored text.
+                    // The checkout code and CheckoutDiagnosis, which is filled from the code,
+                    // are both reset.
                     CdaOnkoSectionVmpCoupon.CheckoutMkbCode.IsNull = true;
+                    CdaOnkoSectionVmpCoupon.CheckoutDiagnosis.IsNull = true;
                     CdaOnkoSectionVmpCoupon.EhrRusJp71mml6nt = null;
                     CdaOnkoSectionVmpCoupon.MUVMPEhrRusOo4khhdi90 = null;
                     CdaOnkoSectionVmpCoupon.EhrRusVrs365 = null;
@@ -317,6 +318,7 @@ namespace AKUZ.Client
                     MOVMPOperationDateVCLibDateBox.RefreshData();
                     MUVMPCheckoutDateVCLibDateBox.RefreshData();
                     CheckoutMkbCodeDbcTextBox.RefreshData();
+                    CheckoutDiagnosisDbcTextBox.RefreshData();
                     EhrRusJp71mml6ntEhrComboBox.RefreshData();
                     MUVMPEhrRusOo4khhdi90VCLibLinkBox.RefreshData();
                     EhrRusVrs365VCLibLinkBox.RefreshData();
