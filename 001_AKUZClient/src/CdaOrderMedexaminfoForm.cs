@@ -70,6 +70,9 @@ namespace AKUZ.Client
 			DocIssueTimeBox.SetDataPath(CDA_ORDER_MEDEXAMINFO.siaDocIssueDate);
 			Connect(DocIssueTimeBox);
 			
+			DocNumberDbcTextBox.SetDataPath(CDA_ORDER_MEDEXAMINFO.siaDocNumber);
+			Connect(DocNumberDbcTextBox);
+			
 			UniqueDocumentIDDbcTextBox.SetDataPath(CDA_ORDER_MEDEXAMINFO.siaUniqueDocumentID);
 			Connect(UniqueDocumentIDDbcTextBox);
 			
