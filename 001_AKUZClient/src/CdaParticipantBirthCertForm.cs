@@ -132,7 +132,9 @@ namespace AKUZ.Client
                 this.CdaParticipantBirthCert.IssueDate.IsNull = true;
 
             //Set Receiver SNILS
-            if (this.CdaParticipantBirthCert.CdaBirthSertificate.CardNote.AmbulanceCard != null 
+            if (this.CdaParticipantBirthCert.CdaBirthSertificate.CardNote != null
+                && this.CdaParticipantBirthCert.CdaBirthSertificate.CardNote.AmbulanceCard != null
+                && this.CdaParticipantBirthCert.CdaBirthSertificate.CardNote.AmbulanceCard.Patient != null
                 && this.CdaParticipantBirthCert.CdaBirthSertificate.CardNote.AmbulanceCard.Patient.SNILS != null)
                 this.CdaParticipantBirthCert.ReceiverSNILS.Value = this.CdaParticipantBirthCert.CdaBirthSertificate.CardNote.AmbulanceCard.Patient.SNILS.Snils.Value;
             else
