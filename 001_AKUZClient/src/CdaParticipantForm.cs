@@ -221,7 +221,9 @@ namespace AKUZ.Client
 
                 // The document type is mapped through GetDocTypeEhrProcess; when no mapping is
                 // found the type stays cleared while series and number are still copied.
-                EHR_TYPE_MATCHING_DUL ehr_doc = GetDocTypeEhrProcess.Run(patient.DocType.EnumID.Value, true);
+                EHR_TYPE_MATCHING_DUL ehr_doc = patient.DocType != null
+                    ? GetDocTypeEhrProcess.Run(patient.DocType.EnumID.Value, true)
+                    : null;
                 if (ehr_doc != null && ehr_doc.EhrRusNn5meatu5t != null)
                 {
                     CdaParticipant.EhrRusNn5meatu5t = ehr_doc.EhrRusNn5meatu5t;
@@ -365,7 +367,7 @@ namespace AKUZ.Client
                                         new Criterion(POLICY.siaNumber, new ConstOperand(words[0].Substring(1))));                        
                             criteria.Add(ccExists);
                         }
-                        else if (System.Text.RegularExpressions.Regex.IsMatch(searchText, @"[0-9]") && TryGetSearchFilterByNumber(searchText, out filter))
+                        else if (System.Text.RegularExpressions.Regex.IsMatch(searchText, @"[0-9]") && TryGetSearchFilterByNumber(searchText.Trim(), out filter))
                         {
                             Criteria cardNumbCriteria = new Criteria();
                             cardNumbCriteria.Add(filter);                            
