@@ -28,6 +28,11 @@ namespace AKUZ.Client
       get { return (CDA_PATHOLOGICAL_REACTION_RENMEZO) this.DataObjectAtPath; }
     }
 
+    /// <summary>
+    /// Set once the substance type has been taken from the loaded data.
+    /// </summary>
+    private bool typeInitialized;
+
     #endregion
 
     #region .ctor
@@ -90,6 +95,18 @@ namespace AKUZ.Client
     /// </summary>
     public override void RefreshData()
     {
+      // On the first refresh the substance type follows the stored data.
+      if (!this.typeInitialized)
+      {
+        this.typeInitialized = true;
+        if (!this.CdaPathologicalReactionRenmezo.AgentDescription.IsEmpty &&
+            this.TypeComboBox.SelectedIndex != 1)
+        {
+          // The change handler performs the refresh for the new type.
+          this.TypeComboBox.SelectedIndex = 1;
+          return;
+        }
+      }
       // Only one substance field may hold a value. Every refresh clears the field of the inactive
       // type and disables its control, so the active type alone decides which value survives.
       if (this.TypeComboBox.SelectedIndex == 0)
