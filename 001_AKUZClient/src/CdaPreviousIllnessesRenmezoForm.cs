@@ -52,8 +52,6 @@ namespace AKUZ.Client {
                 InfertilityDurationAKUZNumBox.SetDataPath(CDA_PREVIOUS_ILLNESSES_RENMEZO.siaInfertilityDuration);
                 Connect(InfertilityDurationAKUZNumBox);
             }
-            InfertilityDurationAKUZNumBox.SetDataPath(CDA_PREVIOUS_ILLNESSES_RENMEZO.siaInfertilityDuration);
-            Connect(InfertilityDurationAKUZNumBox);
         }
 
         /// <summary>
