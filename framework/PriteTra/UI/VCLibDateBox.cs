@@ -55,7 +55,7 @@ namespace PriteTra.UI
 			Size = new Size(100, 20);
 		}
 
-		/// <summary>While the box has the focus, the text is in the short form of the input (dd.MM.yyyy).</summary>
+		/// <summary>While the box has the focus, the text is in the short form of the input (dd.MM.yyyy); a time box keeps its time format.</summary>
 		[DefaultValue(false)]
 		public bool EditTextInShortDateFromat { get; set; }
 
@@ -275,7 +275,8 @@ namespace PriteTra.UI
 		{
 			get
 			{
-				if (textBox.Focused && EditTextInShortDateFromat)
+				// a time box (its format has no date part) is edited in its own format
+				if (textBox.Focused && EditTextInShortDateFromat && (string.IsNullOrEmpty(dateTimeFormat) || dateTimeFormat.IndexOfAny(new[] { 'd', 'M', 'y' }) >= 0))
 					return InputPattern;
 				return string.IsNullOrEmpty(dateTimeFormat) ? InputPattern : dateTimeFormat;
 			}
