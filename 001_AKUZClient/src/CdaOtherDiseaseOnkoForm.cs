@@ -96,10 +96,12 @@ namespace AKUZ.Client
             }
             else
             {
-                // This assumes that a non-empty code means the link box holds an EHR_RUS_MKB308
-                // entry.
+                // A code with no chosen EHR_RUS_MKB308 entry clears the description.
                 EHR_RUS_MKB308 mkb = mkbCodeLinkBox.DataObject as EHR_RUS_MKB308;
-                CdaOtherDiseaseOnko.MkbDescription.Value = mkb.NameEHR.Value;
+                if (mkb != null)
+                    CdaOtherDiseaseOnko.MkbDescription.Value = mkb.NameEHR.Value;
+                else
+                    CdaOtherDiseaseOnko.MkbDescription.IsNull = true;
             }
             // The description box is read-only and does not follow the change by itself, so it is
             // refreshed explicitly.

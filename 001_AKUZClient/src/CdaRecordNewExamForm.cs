@@ -254,7 +254,14 @@ namespace AKUZ.Client
 				// not from the typed text.
 				EHR_RUS_MKB308 mkb = this.mkbCodeLinkBox.DataObject as EHR_RUS_MKB308;
 
-				CdaPrichinSmAutopsy.MkbDesc.Value = mkb.NameEHR.Value;
+				if (mkb != null)
+				{
+					CdaPrichinSmAutopsy.MkbDesc.Value = mkb.NameEHR.Value;
+				}
+				else
+				{
+					CdaPrichinSmAutopsy.MkbDesc.IsNull = true;
+				}
 			}
 			// The description is written to the data object, not through the control, so the
 			// read-only box must be refreshed or it keeps showing the old text.
