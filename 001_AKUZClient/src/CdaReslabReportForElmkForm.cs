@@ -114,7 +114,8 @@ namespace AKUZ.Client
 								bool prevVacc = false;
 								foreach (BaseObject prevaccin in currentSection.CdaDocinfoPreventiveVaccinations)
 								{
-										if (((CDA_DOCINFO_PREVENTIVE_VACCINATION)prevaccin).EhrRusGruppaZabolevaniyMibp.IdEHR.Value == 18)
+										if (((CDA_DOCINFO_PREVENTIVE_VACCINATION)prevaccin).EhrRusGruppaZabolevaniyMibp != null
+											&& ((CDA_DOCINFO_PREVENTIVE_VACCINATION)prevaccin).EhrRusGruppaZabolevaniyMibp.IdEHR.Value == 18)
 										{
 												prevVacc = true;
 												break;
@@ -127,6 +128,7 @@ namespace AKUZ.Client
 								// Adds the profiles allowed for the occupational profile. Other
 								// ids add nothing, leaving at most 10510. For example, 212 with no
 								// group 18 vaccination allows {10510, 10268, 10506}.
+								if (currentSection.EhrRusPrf26 != null)
 								switch (currentSection.EhrRusPrf26.IdEHR.Value)
 								{
 										case 211:
