@@ -94,7 +94,7 @@ namespace AKUZ.Client
 	        IsVrtDeniedDbcCheckBox.SetDataPath(CDA_SECTION_ASSISTREPTECH_DOCVISIT.siaIsVrtDenied);
 			this.Connect(IsVrtDeniedDbcCheckBox);
 
-	        LpuMainVcLibLinkBox.SetDataPath(VACCINATED_PREGNANCY_EXAM.sipLpuMain);
+	        LpuMainVcLibLinkBox.SetDataPath(CDA_SECTION_ASSISTREPTECH_DOCVISIT.sipLpuMain);
 			// The link box gets a fixed criterion on the sipEhrRusMdr308 reference in addition to
 			// its data path. It narrows the entries the box offers, and the user has no control on
 			// this form to change it.
@@ -192,8 +192,8 @@ namespace AKUZ.Client
 		}
 
 		/// <summary>
-		/// Unlike the other lists, this one opens the selected contraindication on a single click.
-		/// Any click that leaves a row selected starts the edit dialog.
+		/// Like the other lists, this one opens the selected contraindication on a double click.
+		/// Nothing happens if no row is selected.
 		/// </summary>
 		private void CdaAssistreptechVrtcontrasVcLibListView_MouseClick(object sender,
 				MouseEventArgs e) {
@@ -538,7 +538,7 @@ namespace AKUZ.Client
 		    this.CdaAssistreptechVrtcontrasVcLibListView.UseCompatibleStateImageBehavior = false;
 		    this.CdaAssistreptechVrtcontrasVcLibListView.View = System.Windows.Forms.View.Details;
 		    this.CdaAssistreptechVrtcontrasVcLibListView.ViewFilter = null;
-		    this.CdaAssistreptechVrtcontrasVcLibListView.MouseClick += new System.Windows.Forms.MouseEventHandler(this.CdaAssistreptechVrtcontrasVcLibListView_MouseClick);
+		    this.CdaAssistreptechVrtcontrasVcLibListView.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.CdaAssistreptechVrtcontrasVcLibListView_MouseClick);
 		    // 
 		    // columnHeader4
 		    // 
