@@ -90,8 +90,10 @@ namespace AKUZ.Client
 		/// </summary>
 		private void CdaConsiliumSpecopinionsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
-			// With no selected row this is null and the Clone call throws.
+			// With no selected row this is null and nothing is opened.
 			CDA_CONSILIUM_SPECOPINION specopinion = CdaConsiliumSpecopinionsDbcListView.SelectedObject as CDA_CONSILIUM_SPECOPINION;
+			if (specopinion == null)
+				return;
 			// The opinion is edited as a clone and merged back only if the dialog returns a
 			// result, so cancelling changes nothing.
 			var result = specopinion.Clone() as CDA_CONSILIUM_SPECOPINION;
@@ -144,6 +146,7 @@ namespace AKUZ.Client
 					if (innerSection != null)
 					{
 						CdaSectionConsilium.MergeFrom(clonedSection);
+						SetDirty();
 					}
 				}
 				else
