@@ -412,10 +412,10 @@ namespace AKUZ.Client
 			this.BirthPlaceAddressForm.InModalState = false;
 			this.BirthPlaceAddressForm.IsolationLevel = System.Data.IsolationLevel.Unspecified;
 			this.BirthPlaceAddressForm.Location = new System.Drawing.Point(3, 16);
-			this.BirthPlaceAddressForm.MinimumSize = new System.Drawing.Size(760, 123);
+			this.BirthPlaceAddressForm.MinimumSize = new System.Drawing.Size(659, 123);
 			this.BirthPlaceAddressForm.Name = "BirthPlaceAddressForm";
 			this.BirthPlaceAddressForm.ShowErrorsForm = true;
-			this.BirthPlaceAddressForm.Size = new System.Drawing.Size(760, 123);
+			this.BirthPlaceAddressForm.Size = new System.Drawing.Size(659, 123);
 			this.BirthPlaceAddressForm.TabIndex = 1;
 			this.BirthPlaceAddressForm.UseFrontPercent = false;
 			// 
