@@ -65,9 +65,11 @@ namespace AKUZ.Client
 
 		private void VimisInnerDiagnosissDbcListView2_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			// SelectedObject is null when the double-click lands on no row. In that case the Clone
-			// call below throws.
+			// SelectedObject is null when the double-click lands on no row. In that case there is
+			// nothing to edit.
 			CDA_DGN_NOSOLOGICAL_UNIT cda_dgn_nosological_unit = this.CdaDgnNosologicalUnitsDbcListView2.SelectedObject as CDA_DGN_NOSOLOGICAL_UNIT;
+			if (cda_dgn_nosological_unit == null)
+				return;
 			CDA_DGN_NOSOLOGICAL_UNIT clonedCda_dgn_nosological_unit = cda_dgn_nosological_unit.Clone() as CDA_DGN_NOSOLOGICAL_UNIT;
 
 			// The diagnosis is edited as a copy, so Cancel leaves the document's object untouched.
