@@ -84,7 +84,7 @@ namespace AKUZ.Client
         /// <param name="e">параметры события</param>
         private void CdaDgnMedrecordExtractVcLibListView_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            var clDgnMedrecordExtract = CdaDgnMedrecordExtractVcLibListView.DataObject as AKUZ.Entities.CDA_DGN_MEDRECORD_EXTRACT;
+            var clDgnMedrecordExtract = CdaDgnMedrecordExtractVcLibListView.SelectedObject as AKUZ.Entities.CDA_DGN_MEDRECORD_EXTRACT;
             // The editor works on a clone, so cancelling leaves the listed item as it was.
             var clne = clDgnMedrecordExtract.Clone() as AKUZ.Entities.CDA_DGN_MEDRECORD_EXTRACT;
             

@@ -45,7 +45,7 @@ namespace AKUZ.Client {
         /// or the object is of another type.
         /// </summary>
         private void CdaDgnMainPathAutopsyDbcListView_MouseDoubleClick(object sender, MouseEventArgs e) {
-            CDA_DGN_MAIN_PATH_AUTOPSY dataVersion = this.CdaDgnMainPathAutopsyDbcListView.DataObject as CDA_DGN_MAIN_PATH_AUTOPSY;
+            CDA_DGN_MAIN_PATH_AUTOPSY dataVersion = this.CdaDgnMainPathAutopsyDbcListView.SelectedObject as CDA_DGN_MAIN_PATH_AUTOPSY;
             if (dataVersion == null) {
                 return;
             }
@@ -71,7 +71,7 @@ namespace AKUZ.Client {
         /// Same edit cycle as the main-disease list, for concomitant disease entries.
         /// </summary>
         private void CdaDgnConcomPathAutopsyvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e) {
-            CDA_DGN_CONCOM_PATH_AUTOPSY dataVersion = this.CdaDgnConcomPathAutopsyvcLibListView.DataObject as CDA_DGN_CONCOM_PATH_AUTOPSY;
+            CDA_DGN_CONCOM_PATH_AUTOPSY dataVersion = this.CdaDgnConcomPathAutopsyvcLibListView.SelectedObject as CDA_DGN_CONCOM_PATH_AUTOPSY;
             if (dataVersion == null) {
                 return;
             }
@@ -88,7 +88,7 @@ namespace AKUZ.Client {
         /// Same edit cycle as the main-disease list, for complication entries.
         /// </summary>
         private void CdaDgnComlPathAutopsyvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e) {
-            CDA_DGN_COML_PATH_AUTOPSY dataVersion = this.CdaDgnComlPathAutopsyvcLibListView.DataObject as CDA_DGN_COML_PATH_AUTOPSY;
+            CDA_DGN_COML_PATH_AUTOPSY dataVersion = this.CdaDgnComlPathAutopsyvcLibListView.SelectedObject as CDA_DGN_COML_PATH_AUTOPSY;
             if (dataVersion == null) {
                 return;
             }

@@ -56,7 +56,7 @@ namespace AKUZ.Client
 		private void CdaSectionLinkdocksAdoptMedExamVcLibListView_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			CDA_LINKDOCS_ADOPT_MED_EXAM currentCdaLinkdocsAdoptMedExam;
-			currentCdaLinkdocsAdoptMedExam = CdaSectionLinkdocksAdoptMedExamVcLibListView.DataObject as CDA_LINKDOCS_ADOPT_MED_EXAM;
+			currentCdaLinkdocsAdoptMedExam = CdaSectionLinkdocksAdoptMedExamVcLibListView.SelectedObject as CDA_LINKDOCS_ADOPT_MED_EXAM;
 
 			if (currentCdaLinkdocsAdoptMedExam != null)
 			{

@@ -67,8 +67,8 @@ namespace AKUZ.Client
         private void CdaLinkdocsSanatoryCardVcLibListView_MouseDoubleClick_1(object sender, MouseEventArgs e)
         {
             CDA_LINKDOCS_CHILD_SAN_CARD sourceObject =
-            CdaLinkdocsSanatoryCardVcLibListView.DataObject as CDA_LINKDOCS_CHILD_SAN_CARD;
-            // Nothing to edit when the list's DataObject is null or of another type.
+            CdaLinkdocsSanatoryCardVcLibListView.SelectedObject as CDA_LINKDOCS_CHILD_SAN_CARD;
+            // Nothing to edit when no row is selected or the row is of another type.
             if (sourceObject == null) return;
             // Копия объекта
             CDA_LINKDOCS_CHILD_SAN_CARD editObject = sourceObject.Clone() as CDA_LINKDOCS_CHILD_SAN_CARD;

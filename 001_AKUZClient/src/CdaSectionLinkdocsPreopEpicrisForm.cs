@@ -27,7 +27,7 @@ namespace AKUZ.Client
 
 		private void CdaLinkdocsPreopEpicrisVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
-            AKUZ.Entities.CDA_LINKDOCS_PREOP_EPICRIS currentCdaLinkdocsPreopEpicris = CdaLinkdocsPreopEpicrisVcLibListView.DataObject as AKUZ.Entities.CDA_LINKDOCS_PREOP_EPICRIS;
+            AKUZ.Entities.CDA_LINKDOCS_PREOP_EPICRIS currentCdaLinkdocsPreopEpicris = CdaLinkdocsPreopEpicrisVcLibListView.SelectedObject as AKUZ.Entities.CDA_LINKDOCS_PREOP_EPICRIS;
             // With no linked document selected there is nothing to open.
             if (currentCdaLinkdocsPreopEpicris == null)
                 return;
