@@ -55,8 +55,10 @@ namespace AKUZ.Client
 		private void CdaDgnChildStageEpicrisisEpicrisisVcLibListView_MouseDoubleClick(
 			object sender, MouseEventArgs e)
 		{
-			// DataObject is the selected row; the next line dereferences it without a null check.
-			var cdaDgnChildStageEpicrisis = CdaDgnChildStageEpicrisisVcLibListView.DataObject as AKUZ.Entities.CDA_DGN_CHILD_STAGE_EPICRISIS;
+			// SelectedObject is the selected row; it is null when no row is selected.
+			var cdaDgnChildStageEpicrisis = CdaDgnChildStageEpicrisisVcLibListView.SelectedObject as AKUZ.Entities.CDA_DGN_CHILD_STAGE_EPICRISIS;
+			if (cdaDgnChildStageEpicrisis == null)
+				return;
 
 			// Working on a clone keeps the list entry unchanged if the editor is cancelled.
 			var cloned = cdaDgnChildStageEpicrisis.Clone() as AKUZ.Entities.CDA_DGN_CHILD_STAGE_EPICRISIS;
