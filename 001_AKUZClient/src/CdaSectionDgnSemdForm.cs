@@ -36,11 +36,16 @@ namespace AKUZ.Client
             if (mkb != null)
             {
                 // Copies the chosen code's name into the section's description field; when the
-                // selection is cleared (null), the previous description is kept. The name is
+                // selection is cleared (null), the description is cleared too. The name is
                 // available without another lookup because FetchAttributes requests NameEHR.
                 CdaSectionDgnSemd.MkbDesc.Value = mkb.NameEHR.Value;
                 // The text box is read-only and bound to MkbDesc, so it is refreshed to show the
                 // value just set.
+                DiagnosisMkbTextBox.RefreshData();
+            }
+            else
+            {
+                CdaSectionDgnSemd.MkbDesc.Value = null;
                 DiagnosisMkbTextBox.RefreshData();
             }
         }
