@@ -182,6 +182,9 @@ namespace AKUZ.Client
             CdaSectionDocinfoCoupon2.AddressText.IsNull = true;
             CdaSectionDocinfoCoupon2.EhrRusJ5PHS5F9RA = null;
             CdaSectionDocinfoCoupon2.PostalCode.IsNull = true;
+            AddressTextDbcTextBox.RefreshData();
+            EhrRusJ5PHS5F9RAVCLibLinkBox.RefreshData();
+            PostalCodeDbcTextBox.RefreshData();
             var patientAddress = CdaSectionDocinfoCoupon2.KLADRAddr;
             if (patientAddress != null)
             {
