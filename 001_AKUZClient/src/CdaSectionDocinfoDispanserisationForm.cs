@@ -104,11 +104,12 @@ namespace AKUZ.Client
             Connect(FIASHouseVCLibLinkBox);
 
             RegionObjVCLibLinkBox.SetDataPath(CDA_SECTION_DOCINFO_DISPANSERISATION.sipRegionObj);
-            // The region box must fetch its identifier and name. The tax-service code used by the
-            // settlement filter is read separately from the same linked object.
+            // The region box must fetch its identifier and name. It also fetches the tax-service
+            // code used by the settlement filter.
             PathsCollection regionfetch = new PathsCollection();
             regionfetch.Add(EHR.Entities.EHR_RUS_J5PHS5F9RA.siaIdEHR);
             regionfetch.Add(EHR.Entities.EHR_RUS_J5PHS5F9RA.siaNameEHR);
+            regionfetch.Add(EHR.Entities.EHR_RUS_J5PHS5F9RA.siaCODE_FNS);
             RegionObjVCLibLinkBox.FetchAttributes = regionfetch;
             this.Connect(this.RegionObjVCLibLinkBox);
         }
