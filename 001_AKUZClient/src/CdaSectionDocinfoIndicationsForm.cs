@@ -51,11 +51,9 @@ namespace AKUZ.Client {
             if (CdaSectionDocinfoIndications.InformationEducationalInstitution != null) {
                 FillEducationOrganizationButton.Image = Properties.Resources.ok;
                 FillEducationOrganizationButton.Text = "Открыть сведения об учебном заведении";
-                FillEducationOrganizationButton.Font = new Font("Tahoma", 9);
             } else {
                 FillEducationOrganizationButton.Image = Properties.Resources.on_16;
                 FillEducationOrganizationButton.Text = "Заполнить сведения об учебном заведении";
-                FillEducationOrganizationButton.Font = new Font("Tahoma", 9);
             }
 			// Button state is set before the base refresh so both happen in one pass.
 			base.RefreshData();
