@@ -68,8 +68,8 @@ namespace AKUZ.Client
 		/// </summary>
 		private void EhrRus876TV2P893VCLibLinkBox_OnSelecting(object sender, System.EventArgs e)
 		{
-			// When the document type has no EhrRusSlm365 value, HiddenFilter is left as it was,
-			// either unset or from an earlier selection.
+			// When the document type has no EhrRusSlm365 value, HiddenFilter is cleared,
+			// so no earlier selection's filter remains.
 			if (((CARD_NOTE)CdaSectionDocinfoPool.CdaPool.CardNote).EmdrDocType.EhrRusSlm365 != null)
 			{
 				Criteria criteria =
@@ -80,6 +80,10 @@ namespace AKUZ.Client
 					new Path(EHR_RUS_876TV2P893.siaNameForm),
 					new ConstOperand(((CARD_NOTE)CdaSectionDocinfoPool.CdaPool.CardNote).EmdrDocType.EhrRusSlm365.IdEHR.Value)));
 				EhrRus876TV2P893VCLibLinkBox.HiddenFilter = criteria;
+			}
+			else
+			{
+				EhrRus876TV2P893VCLibLinkBox.HiddenFilter = null;
 			}
 		}
 
