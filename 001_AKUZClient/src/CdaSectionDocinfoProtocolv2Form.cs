@@ -60,9 +60,9 @@ namespace AKUZ.Client
 		
 		void CdaBundleSocialgroupInfosDbcListView2_OnAdd(object sender, DbcListViewCancelEventArgs e)
 		{
-			// The limit is checked only before the picker opens; a multi-select pick can still add
-			// several rows and push the count past two.
-			if (CdaSectionDocinfoProtocolv2.CdaBundleSocialgroupInfos.Count == 2) {
+			// The limit is checked before the picker opens and again for each row of a multi-select
+			// pick, so the count never goes past two.
+			if (CdaSectionDocinfoProtocolv2.CdaBundleSocialgroupInfos.Count >= 2) {
 				MessageBox.Show("Секция \"Сведения о документе\" может иметь до двух элементов", "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
@@ -83,6 +83,8 @@ namespace AKUZ.Client
 				if ((ret as QueryResult) != null && (ret as QueryResult).Count > 0) {
 					foreach (BaseObject o in (ret as QueryResult))
 					{
+						if (CdaSectionDocinfoProtocolv2.CdaBundleSocialgroupInfos.Count >= 2)
+							break;
 						EHR_RUS_H6K2RK7817 censA = (EHR_RUS_H6K2RK7817)o;
 						(CdaSectionDocinfoProtocolv2.CdaBundleSocialgroupInfos.AddNewChild() as CDA_BUNDLE_SOCIALGROUP_INFO).EhrRusH6K2RK7817 = censA;
 					}
