@@ -68,7 +68,7 @@ namespace AKUZ.Client
 				Connect(MedicalComissionDateBox);
 
 				MedicalComissionTimeBox.SetDataPath(CDA_SECTION_DOCINFO_RECIPE.siaTimeOfMedicalComission);
-				MedicalComissionDateBox.EditTextInShortDateFromat = false;
+				MedicalComissionTimeBox.EditTextInShortDateFromat = false;
 				Connect(MedicalComissionTimeBox);
 
 				EhrRusJp1ngctvc7VCLibLinkBox.SetDataPath(CDA_SECTION_DOCINFO_RECIPE.sipEhrRusJp1ngctvc7);
