@@ -121,9 +121,9 @@ namespace AKUZ.Client
             {
                 // Values below 1 or above 24 match no branch, so the label keeps its previous
                 // form.
-                if (value == 1)
+                if (value == 1 || value == 21)
                     TimeLabel.Text = "час";
-                else if (value > 1 && value < 5)
+                else if ((value > 1 && value < 5) || (value > 21 && value < 25))
                     TimeLabel.Text = "часа";
                 else if (value >= 5 && value <= 24)
                     TimeLabel.Text = "часов";
