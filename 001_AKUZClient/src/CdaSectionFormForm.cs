@@ -212,9 +212,11 @@ namespace AKUZ.Client
         private void QuestionnaireProtocolMkbLinksVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // SelectedObject is null when the double-click lands outside any row, and the as-cast
-            // gives null for an object of another type. Either way the Clone call below throws, so
-            // this handler expects a selected diagnosis under the cursor.
+            // gives null for an object of another type. Either way there is nothing to edit, so
+            // the handler returns without opening a form.
             QUESTIONNAIRE_PROTOCOL_MKB_LINK item = this.QuestionnaireProtocolMkbLinksVcLibListView.SelectedObject as QUESTIONNAIRE_PROTOCOL_MKB_LINK;
+            if (item == null)
+                return;
 
             // Cloning lets the edit form change its own copy while the list keeps showing the
             // original until the edit is accepted. The cast yields null if Clone returns another
