@@ -197,10 +197,20 @@ namespace AKUZ.Client
                 // the section, because the selection is no longer reachable once the link is gone.
                 var diag = ((CDA_SECTION_LINK_DIAGNOSIS)this.CdaSectionLinkDiagnosissDbcListView2.SelectedObject).CdaDiagnosis;
                 this.CdaSectionHosp.CdaSectionLinkDiagnosiss.Remove(this.CdaSectionLinkDiagnosissDbcListView2.SelectedObject);
-                // The diagnosis is removed only from the hospital epicrisis list. The property is
-                // not null-checked, so a section opened through the maternity or VIMIS link would
-                // fail here.
-                this.CdaSectionHosp.CdaHospitalEpicris.CdaDiagnosiss.Remove(diag);
+                // The diagnosis is removed from the list of the first non-null epicrisis link,
+                // checked in the order hospital, maternity, VIMIS.
+                if (this.CdaSectionHosp.CdaHospitalEpicris != null)
+                {
+                    this.CdaSectionHosp.CdaHospitalEpicris.CdaDiagnosiss.Remove(diag);
+                }
+                else if (this.CdaSectionHosp.CdaMaterinityEpicris != null)
+                {
+                    this.CdaSectionHosp.CdaMaterinityEpicris.CdaDiagnosiss.Remove(diag);
+                }
+                else if (this.CdaSectionHosp.VimisHospitalEpicrisis != null)
+                {
+                    this.CdaSectionHosp.VimisHospitalEpicrisis.CdaDiagnosiss.Remove(diag);
+                }
             }
             else
             {
