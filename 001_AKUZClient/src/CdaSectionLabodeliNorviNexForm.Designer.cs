@@ -369,10 +369,10 @@ namespace AKUZ.Client
             this.FetusDataDbcDataGridView.DataObject = null;
             this.FetusDataDbcDataGridView.ForceEditable = false;
             this.FetusDataDbcDataGridView.ForceReadOnly = false;
-            this.FetusDataDbcDataGridView.Location = new System.Drawing.Point(298, 229);
+            this.FetusDataDbcDataGridView.Location = new System.Drawing.Point(298, 253);
             this.FetusDataDbcDataGridView.Name = "FetusDataDbcDataGridView";
             this.FetusDataDbcDataGridView.ParentControl = null;
-            this.FetusDataDbcDataGridView.Size = new System.Drawing.Size(297, 143);
+            this.FetusDataDbcDataGridView.Size = new System.Drawing.Size(297, 119);
             this.FetusDataDbcDataGridView.StyleType = null;
             this.FetusDataDbcDataGridView.TabIndex = 11;
             // 
