@@ -72,8 +72,8 @@ namespace AKUZ.Client
 			Connect(AnamnesDescDbcTextBox);
 
 			ResFactorDateBox.SetDataPath(CDA_SECTION_LANAM_DOCVISIT.siaResFactorDate);
-			// The link box is connected both before and after its data path is set.
-			Connect(EhrRus4hr8gh5s7jVCLibLinkBox);
+			// The date box and the link box are each connected after their data path is set.
+			Connect(ResFactorDateBox);
 			EhrRus4hr8gh5s7jVCLibLinkBox.SetDataPath(CDA_SECTION_LANAM_DOCVISIT.sipEhrRus4hr8gh5s7j);
 			Connect(EhrRus4hr8gh5s7jVCLibLinkBox);
 			// Внедрение		
