@@ -110,8 +110,8 @@ namespace AKUZ.Client
         // The editor works on a clone, so cancelling (null result) leaves the linked diagnosis
         // untouched.
         CDA_DIAGNOSIS resultCdaDiagnosis = OpenFormProcess.Run(cloneCdaDiagnosis, true, Context, this) as CDA_DIAGNOSIS;
-        // Only hospital sections are searched here; a link from an ambulatory section gives a null
-        // document and the edit is not written back.
+        // Hospital sections give the epicrisis; a link from an ambulatory section uses the visit
+        // summary document's diagnosis list.
         CDA_DOCUMENT baseDocument = (CDA_DOCUMENT)CdaSectionLinkDiagnosis.CdaSectionHosp?.CdaHospitalEpicris ?? CdaSectionLinkDiagnosis.CdaSectionHosp?.CdaMaterinityEpicris;
         ChildList baseDocumentSaveDiagnosis = null;
         if (baseDocument is CDA_HOSPITAL_EPICRIS)
@@ -121,6 +121,10 @@ namespace AKUZ.Client
         else if (baseDocument is CDA_MATERINITY_EPICRIS)
         {
           baseDocumentSaveDiagnosis = (baseDocument as CDA_MATERINITY_EPICRIS)?.CdaDiagnosiss;
+        }
+        else if (CdaSectionLinkDiagnosis.CdaSectionHosp == null)
+        {
+          baseDocumentSaveDiagnosis = CdaSectionLinkDiagnosis.CdaSectionAmbsAmbulatoryEpicrisis?.CdaAmbulatorySummaryDocument?.CdaDiagnosiss;
         }
         //диагноз изменен-удаляем старый с лист вью и добиваем новый
         if (resultCdaDiagnosis != null && baseDocumentSaveDiagnosis != null)
