@@ -87,8 +87,7 @@ namespace AKUZ.Client
             // 
             // CdaSvedenSvyAutopsyDbcListView2
             // 
-            this.CdaSvedenSvyAutopsyDbcListView2.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)
+            this.CdaSvedenSvyAutopsyDbcListView2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this.CdaSvedenSvyAutopsyDbcListView2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.CdaSvedenSvyAutopsyDbcListView2.CanOpenObjects = true;
