@@ -349,7 +349,7 @@ namespace AKUZ.Client
 							result.Append(" ");
 							result.Append(analysis.Measurement.Value);
 							result.Append(" ");
-							result.Append(analysis.NormativText.Value);
+							result.Append(analysis.NormativText.Value).AppendLine();
 						}
 						else if (analysis.ValueType.Value == (int)AnalysistValueType.Choice)
 						{
@@ -359,7 +359,7 @@ namespace AKUZ.Client
 							result.Append(" ");
 							result.Append(analysis.Measurement.Value);
 							result.Append(" ");
-							result.Append(analysis.NormativText.Value);
+							result.Append(analysis.NormativText.Value).AppendLine();
 						}
 						else if (analysis.ValueType.Value != (int)AnalysistValueType.Clinical 
 						         && analysis.ValueType.Value != (int)AnalysistValueType.Komplex)
@@ -370,7 +370,7 @@ namespace AKUZ.Client
 							result.Append(" ");
 							result.Append(analysis.Measurement.Value);
 							result.Append(" ");
-							result.Append(analysis.NormativText.Value);
+							result.Append(analysis.NormativText.Value).AppendLine();
 						}
 					}
 					result.AppendLine();

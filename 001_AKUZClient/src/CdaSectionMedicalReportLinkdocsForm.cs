@@ -270,8 +270,8 @@ namespace AKUZ.Client
                     d.AnalysisDiagnosticResultLink.Analysis.RootChildren.Sort(new LexemList(ANALYSIS.siaRootSort));
                     foreach (ANALYSIS analysis in d.AnalysisDiagnosticResultLink.Analysis.RootChildren)
                     {
-                        // Each indicator is written as "name: value unit norm" on one line with no
-                        // line break in between, and a single line break follows after the whole
+                        // Each indicator is written as "name: value unit norm" on its own line, and
+                        // one more line break follows after the whole
                         // block. Checkbox values print as yes or no, with null counted as no.
                         // Dictionary values print the dictionary name, or nothing when it is
                         // absent. Picture and text indicators are left out.
@@ -283,7 +283,7 @@ namespace AKUZ.Client
                             docNote.Append(" ");
                             docNote.Append(analysis.Measurement.Value);
                             docNote.Append(" ");
-                            docNote.Append(analysis.NormativText.Value);
+                            docNote.Append(analysis.NormativText.Value).AppendLine();
                         }
                         else if (analysis.ValueType.Value == (short)AnalysistValueType.Choice)
                         {
@@ -293,7 +293,7 @@ namespace AKUZ.Client
                             docNote.Append(" ");
                             docNote.Append(analysis.Measurement.Value);
                             docNote.Append(" ");
-                            docNote.Append(analysis.NormativText.Value);
+                            docNote.Append(analysis.NormativText.Value).AppendLine();
                         }
                         else if (analysis.ValueType.Value != (short)AnalysistValueType.Picture &&
                             analysis.ValueType.Value != (short)AnalysistValueType.Textbox)
@@ -304,7 +304,7 @@ namespace AKUZ.Client
                             docNote.Append(" ");
                             docNote.Append(analysis.Measurement.Value);
                             docNote.Append(" ");
-                            docNote.Append(analysis.NormativText.Value);
+                            docNote.Append(analysis.NormativText.Value).AppendLine();
                         }
                     }
                     docNote.AppendLine();
