@@ -171,7 +171,7 @@ namespace AKUZ.Client
                 // month ago. For example, if today is 15 March, a birth date of 15 February or
                 // later pre-fills the document kind, and 14 February does not. Time of day is not
                 // compared, since Today is midnight.
-                if (CdaSectionPatientRouttodiag.Birthday.Value >= DateTime.Today.AddMonths(-1))
+                if (CdaSectionPatientRouttodiag.CdaIdentificationDocumentRouttodiag == null && CdaSectionPatientRouttodiag.Birthday.Value >= DateTime.Today.AddMonths(-1))
                     cdaIdentificationDocumentRouttodiag.EhrRusNn5meatu5t = (EHR_RUS_NN5MEATU5T)GetEhrProcess.GetEhr("AKUZ.CDA_IDENTIFICATION_DOCUMENT_ROUTTODIAG", "EhrRusNn5meatu5t", 24, null);
 			}
 
