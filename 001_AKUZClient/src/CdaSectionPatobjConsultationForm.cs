@@ -38,6 +38,8 @@ namespace AKUZ.Client
     private void CdaPrognosticScaleAkeneosDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
     {
       CDA_PROGNOSTIC_SCALE_RENMEZO selected = CdaPrognosticScaleAkeneosDbcListView.SelectedObject as CDA_PROGNOSTIC_SCALE_RENMEZO;
+      if (selected == null)
+        return;
       CDA_PROGNOSTIC_SCALE_RENMEZO newObject = selected.Clone() as CDA_PROGNOSTIC_SCALE_RENMEZO;
       newObject = OpenFormProcess.Run(newObject, true, null, this) as CDA_PROGNOSTIC_SCALE_RENMEZO;
       if (newObject != null)
