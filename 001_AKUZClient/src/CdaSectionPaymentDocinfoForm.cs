@@ -114,6 +114,9 @@ namespace AKUZ.Client
 		/// </summary>
 		public override void RefreshData()
 		{
+			// Controls are first loaded from the bound object, so the check box reflects the current record.
+			base.RefreshData();
+
 			// если оплата произведена непосредственно налогоплательщиком	
 			if (IsServiceRenderedDbcCheckBox.Checked)
 			{
