@@ -100,8 +100,8 @@ namespace AKUZ.Client
             if (CdaSectionPregnancyChildbirth.ChildRepresentative?.Value == 1)
             {
                 FindAmbulanceCardForm.SearchInfo filterInfo = new FindAmbulanceCardForm.SearchInfoForAttachment();
-                // Modal search. A null result means nothing was chosen, yet the refresh and lock
-                // below still run.
+                // Modal search. A null result means nothing was chosen; the refresh below still
+                // runs, but the combo is locked only when a card was picked.
                 object findedObject = OpenFormProcess.Run(new FindAmbulanceCardForm2("registry", filterInfo) { SchemaComponent = UIHelper.GetSchemaComponent(this) }, true, Context, this);
                 if (findedObject != null)
                 {
@@ -132,8 +132,10 @@ namespace AKUZ.Client
                         CdaSectionPregnancyChildbirth.Surname.Value = ambulanceCard.Patient.LastName.Value;
                         CdaSectionPregnancyChildbirth.MiddleName.Value = ambulanceCard.Patient.FatherName.Value;
                         CdaSectionPregnancyChildbirth.Birthday.Value = ambulanceCard.Patient.Birthday.Value;
-                        CdaSectionPregnancyChildbirth.Snils.Value = ambulanceCard.Patient.SNILS.Snils.Value;
-                        CdaSectionPregnancyChildbirth.OmsNumber.Value = ambulanceCard.Patient.OmsPolicy.Number.Value;
+                        if (ambulanceCard.Patient.SNILS != null)
+                            CdaSectionPregnancyChildbirth.Snils.Value = ambulanceCard.Patient.SNILS.Snils.Value;
+                        if (ambulanceCard.Patient.OmsPolicy != null)
+                            CdaSectionPregnancyChildbirth.OmsNumber.Value = ambulanceCard.Patient.OmsPolicy.Number.Value;
                         // The last phone of type 3 wins. If the card has none, Telephone keeps its
                         // previous value.
                         foreach (ENTITIES.PHONE_NUMBER phoneNumber in ambulanceCard.Patient.PhoneNumbers)
@@ -148,8 +150,11 @@ namespace AKUZ.Client
                 // RefreshData may re-enable the combo when the value is empty or "Мать", so the
                 // lock must come after it; with the order swapped the combo would stay editable.
                 RefreshData();
-                ChildRepresentativeComboBox.Enabled = false;
-                ChildRepresentativeComboBox.ForceReadOnly = true;
+                if (findedObject is ENTITIES.AMBULANCE_CARD)
+                {
+                    ChildRepresentativeComboBox.Enabled = false;
+                    ChildRepresentativeComboBox.ForceReadOnly = true;
+                }
             }
         }
 
