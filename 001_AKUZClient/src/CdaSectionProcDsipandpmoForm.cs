@@ -153,6 +153,7 @@ namespace AKUZ.Client
                         // Copies the clone back over the live section, including any newly created
                         // subsection.
                         CdaSectionProcDsipandpmo.MergeFrom(editedObject, MergeOverwriteMode.Overwrite, null);
+                        this.SetDirty();
                     }
                 }
                 else
@@ -173,6 +174,7 @@ namespace AKUZ.Client
                                 System.Windows.Forms.DialogResult.OK)
                             {
                                 CdaSectionProcDsipandpmo.CdaSectionPatobjDsipandpmo = null;
+                                this.SetDirty();
                             }
                         }
                             break;
@@ -185,6 +187,7 @@ namespace AKUZ.Client
                                 System.Windows.Forms.DialogResult.OK)
                             {
                                 CdaSectionProcDsipandpmo.CdaProcServicesDsip = null;
+                                this.SetDirty();
                             }
                         }
                             break;
