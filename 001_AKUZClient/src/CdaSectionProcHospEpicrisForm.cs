@@ -57,7 +57,7 @@ namespace AKUZ.Client
 		{
 			// Column 0 is the examination column because it is added first in CustomInitControls,
 			// so reordering the columns there changes which editor gets the filter.
-			if (CdaConsultationsDbcDataGridView.SelectedCells[0].ColumnIndex == 0)
+			if (CdaConsultationsDbcDataGridView.CurrentCell.ColumnIndex == 0)
 			{
 				VCLibLinkBox control = e.Control as VCLibLinkBox;
 				if (control != null)
