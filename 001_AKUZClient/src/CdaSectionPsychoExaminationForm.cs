@@ -97,7 +97,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ResultLabel);
 			this.Controls.Add(this.ResultDbcTextBox);
 			this.FetchMode = PriteTra.UI.FetchMode.None;
-			this.Name = "CdaSectionLaboratoryResultsForm";
+			this.Name = "CdaSectionPsychoExaminationForm";
 			this.Size = new System.Drawing.Size(490, 162);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.presetProvider)).EndInit();
