@@ -70,7 +70,7 @@ namespace AKUZ.Client
         /// </summary>
         private void CdaComDiseaseSanatoryCardVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            AKUZ.Entities.CDA_DIS_INFO_LANAM_STAGE_EPICRISIS cdaDisinfolanamstageepic = this.CdaDisInfoLanamStageEpicrisisVcLibListView.DataObject as AKUZ.Entities.CDA_DIS_INFO_LANAM_STAGE_EPICRISIS;
+            AKUZ.Entities.CDA_DIS_INFO_LANAM_STAGE_EPICRISIS cdaDisinfolanamstageepic = this.CdaDisInfoLanamStageEpicrisisVcLibListView.SelectedObject as AKUZ.Entities.CDA_DIS_INFO_LANAM_STAGE_EPICRISIS;
             // The dialog edits a clone, so nothing it changes reaches the entry held by the parent
             // collection unless the merge below runs.
             AKUZ.Entities.CDA_DIS_INFO_LANAM_STAGE_EPICRISIS newObj = cdaDisinfolanamstageepic.Clone() as AKUZ.Entities.CDA_DIS_INFO_LANAM_STAGE_EPICRISIS;
@@ -90,7 +90,7 @@ namespace AKUZ.Client
         }
         private void CdaSocFactorStageEpicrisisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            AKUZ.Entities.CDA_SOC_FACTOR_STAGE_EPICRISIS cdacomdc = this.CdaSocFactorStageEpicrisisvcLibListView.DataObject as AKUZ.Entities.CDA_SOC_FACTOR_STAGE_EPICRISIS;
+            AKUZ.Entities.CDA_SOC_FACTOR_STAGE_EPICRISIS cdacomdc = this.CdaSocFactorStageEpicrisisvcLibListView.SelectedObject as AKUZ.Entities.CDA_SOC_FACTOR_STAGE_EPICRISIS;
             AKUZ.Entities.CDA_SOC_FACTOR_STAGE_EPICRISIS newObj = cdacomdc.Clone() as AKUZ.Entities.CDA_SOC_FACTOR_STAGE_EPICRISIS;
             newObj = OpenFormProcess.Run(newObj, true, null, this) as AKUZ.Entities.CDA_SOC_FACTOR_STAGE_EPICRISIS;
             // Same clone, edit and merge sequence as the disability list, applied to social risk
@@ -104,7 +104,7 @@ namespace AKUZ.Client
         }
         private void CdaOcupHazardStageEpicrisisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            AKUZ.Entities.CDA_OCUP_HAZARD_STAGE_EPICRISIS cdacomdc = this.CdaOcupHazardStageEpicrisisvcLibListView.DataObject as AKUZ.Entities.CDA_OCUP_HAZARD_STAGE_EPICRISIS;
+            AKUZ.Entities.CDA_OCUP_HAZARD_STAGE_EPICRISIS cdacomdc = this.CdaOcupHazardStageEpicrisisvcLibListView.SelectedObject as AKUZ.Entities.CDA_OCUP_HAZARD_STAGE_EPICRISIS;
             AKUZ.Entities.CDA_OCUP_HAZARD_STAGE_EPICRISIS newObj = cdacomdc.Clone() as AKUZ.Entities.CDA_OCUP_HAZARD_STAGE_EPICRISIS;
             newObj = OpenFormProcess.Run(newObj, true, null, this) as AKUZ.Entities.CDA_OCUP_HAZARD_STAGE_EPICRISIS;
             // Same clone, edit and merge sequence, applied to occupational hazards.
@@ -117,7 +117,7 @@ namespace AKUZ.Client
         }
         private void CdaBadHabitStageEpicrisisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            AKUZ.Entities.CDA_BAD_HABIT_STAGE_EPICRISIS cdabadhabstageepicrisis = this.CdaBadHabitStageEpicrisisvcLibListView.DataObject as AKUZ.Entities.CDA_BAD_HABIT_STAGE_EPICRISIS;
+            AKUZ.Entities.CDA_BAD_HABIT_STAGE_EPICRISIS cdabadhabstageepicrisis = this.CdaBadHabitStageEpicrisisvcLibListView.SelectedObject as AKUZ.Entities.CDA_BAD_HABIT_STAGE_EPICRISIS;
             AKUZ.Entities.CDA_BAD_HABIT_STAGE_EPICRISIS newObj = cdabadhabstageepicrisis.Clone() as AKUZ.Entities.CDA_BAD_HABIT_STAGE_EPICRISIS;
             newObj = OpenFormProcess.Run(newObj, true, null, this) as AKUZ.Entities.CDA_BAD_HABIT_STAGE_EPICRISIS;
             // Same clone, edit and merge sequence, applied to harmful habits.

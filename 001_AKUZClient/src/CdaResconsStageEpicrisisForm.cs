@@ -89,9 +89,9 @@ namespace AKUZ.Client
 		/// </summary>
 		private void CdaConsStageEpicrisisVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
-			// The entry comes from the list's current DataObject, so the handler works on
+			// The entry comes from the list's SelectedObject, so the handler works on
 			// whichever single row is selected; MultiSelect is off for every list.
-			CDA_CONS_STAGE_EPICRISIS staff = CdaConsStageEpicrisisVcLibListView.DataObject as CDA_CONS_STAGE_EPICRISIS;
+			CDA_CONS_STAGE_EPICRISIS staff = CdaConsStageEpicrisisVcLibListView.SelectedObject as CDA_CONS_STAGE_EPICRISIS;
 			// Editing is done on a clone so that a cancelled edit leaves the stored entry
 			// untouched.
 			CDA_CONS_STAGE_EPICRISIS newCdaConsStageEpicrisis = staff.Clone() as CDA_CONS_STAGE_EPICRISIS;
@@ -120,7 +120,7 @@ namespace AKUZ.Client
 		{
 			// Same clone, edit, merge and refresh sequence as for specialist consultations,
 			// applied to case conference entries.
-			CDA_CONSILIUM_STAGE_EPICRISIS staff = CdaConsiliumStageEpicrisisvcLibListView.DataObject as CDA_CONSILIUM_STAGE_EPICRISIS;
+			CDA_CONSILIUM_STAGE_EPICRISIS staff = CdaConsiliumStageEpicrisisvcLibListView.SelectedObject as CDA_CONSILIUM_STAGE_EPICRISIS;
 			CDA_CONSILIUM_STAGE_EPICRISIS newCdaConsiliumStageEpicrisis = staff.Clone() as CDA_CONSILIUM_STAGE_EPICRISIS;
 			newCdaConsiliumStageEpicrisis = OpenFormProcess.Run(newCdaConsiliumStageEpicrisis, true,
 														  null, this, null) as CDA_CONSILIUM_STAGE_EPICRISIS;
@@ -140,7 +140,7 @@ namespace AKUZ.Client
 		private void CdaReslabStageEpicrisisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			// Same clone, edit, merge and refresh sequence, applied to lab result entries.
-			CDA_RESLAB_STAGE_EPICRISIS staff = CdaReslabStageEpicrisisvcLibListView.DataObject as CDA_RESLAB_STAGE_EPICRISIS;
+			CDA_RESLAB_STAGE_EPICRISIS staff = CdaReslabStageEpicrisisvcLibListView.SelectedObject as CDA_RESLAB_STAGE_EPICRISIS;
 			CDA_RESLAB_STAGE_EPICRISIS newCdaReslabStageEpicrisis = staff.Clone() as CDA_RESLAB_STAGE_EPICRISIS;
 			newCdaReslabStageEpicrisis = OpenFormProcess.Run(newCdaReslabStageEpicrisis, true,
 														  null, this, null) as CDA_RESLAB_STAGE_EPICRISIS;
@@ -161,7 +161,7 @@ namespace AKUZ.Client
 		{
 			// Same clone, edit, merge and refresh sequence, applied to instrumental result
 			// entries.
-			CDA_RESINSTR_STAGE_EPICRISIS staff = CdaResinstrStageEpicrisisvcLibListView.DataObject as CDA_RESINSTR_STAGE_EPICRISIS;
+			CDA_RESINSTR_STAGE_EPICRISIS staff = CdaResinstrStageEpicrisisvcLibListView.SelectedObject as CDA_RESINSTR_STAGE_EPICRISIS;
 			CDA_RESINSTR_STAGE_EPICRISIS newCdaResinstrStageEpicrisis = staff.Clone() as CDA_RESINSTR_STAGE_EPICRISIS;
 			newCdaResinstrStageEpicrisis = OpenFormProcess.Run(newCdaResinstrStageEpicrisis, true,
 															   null, this, null) as CDA_RESINSTR_STAGE_EPICRISIS;
@@ -180,7 +180,7 @@ namespace AKUZ.Client
 		{
 			// Same clone, edit, merge and refresh sequence, applied to tissue examination entries;
 			// this handler is wired with the _1 name in InitializeComponent.
-			CDA_GISTRESULT_STAGE_EPICRISIS staff = CdaGistresultStageEpicrisisvcLibListView.DataObject as CDA_GISTRESULT_STAGE_EPICRISIS;
+			CDA_GISTRESULT_STAGE_EPICRISIS staff = CdaGistresultStageEpicrisisvcLibListView.SelectedObject as CDA_GISTRESULT_STAGE_EPICRISIS;
 			CDA_GISTRESULT_STAGE_EPICRISIS newCdaGistresultStageEpicrisis = staff.Clone() as CDA_GISTRESULT_STAGE_EPICRISIS;
 			newCdaGistresultStageEpicrisis = OpenFormProcess.Run(newCdaGistresultStageEpicrisis, true,
 															   null, this, null) as CDA_GISTRESULT_STAGE_EPICRISIS;

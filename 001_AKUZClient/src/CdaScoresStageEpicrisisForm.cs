@@ -55,7 +55,7 @@ namespace AKUZ.Client
 		/// </summary>
 		private void CdaScoresInfoStageEpicrisisVcLibListView_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			AKUZ.Entities.CDA_SCORES_INFO_STAGE_EPICRISIS dataObj = CdaScoresInfoStageEpicrisisVcLibListView.DataObject as AKUZ.Entities.CDA_SCORES_INFO_STAGE_EPICRISIS;
+			AKUZ.Entities.CDA_SCORES_INFO_STAGE_EPICRISIS dataObj = CdaScoresInfoStageEpicrisisVcLibListView.SelectedObject as AKUZ.Entities.CDA_SCORES_INFO_STAGE_EPICRISIS;
 			AKUZ.Entities.CDA_SCORES_INFO_STAGE_EPICRISIS dataObjClone = dataObj.Clone() as AKUZ.Entities.CDA_SCORES_INFO_STAGE_EPICRISIS;
 			AKUZ.Entities.CDA_SCORES_INFO_STAGE_EPICRISIS dataObjNew;
 			dataObjNew = PriteTra.Processes.UI.OpenFormProcess.Run(dataObjClone, true, null, this, null) as AKUZ.Entities.CDA_SCORES_INFO_STAGE_EPICRISIS;

@@ -67,7 +67,7 @@ namespace AKUZ.Client
         /// </summary>
         private void CdaSocFactorStageEpicrisisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            CDA_SOC_FACTOR_STAGE_EPICRISIS dataObject = CdaSocFactorStageEpicrisisvcLibListView.DataObject as CDA_SOC_FACTOR_STAGE_EPICRISIS;
+            CDA_SOC_FACTOR_STAGE_EPICRISIS dataObject = CdaSocFactorStageEpicrisisvcLibListView.SelectedObject as CDA_SOC_FACTOR_STAGE_EPICRISIS;
             // Throws a NullReferenceException if the double-click happens with no entry under the
             // cursor, because dataObject is then null.
             CDA_SOC_FACTOR_STAGE_EPICRISIS clone = dataObject.Clone() as CDA_SOC_FACTOR_STAGE_EPICRISIS;
@@ -92,7 +92,7 @@ namespace AKUZ.Client
 
         private void CdaOcupHazardStageEpicrisisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            CDA_OCUP_HAZARD_STAGE_EPICRISIS dataObject = CdaOcupHazardStageEpicrisisvcLibListView.DataObject as CDA_OCUP_HAZARD_STAGE_EPICRISIS;
+            CDA_OCUP_HAZARD_STAGE_EPICRISIS dataObject = CdaOcupHazardStageEpicrisisvcLibListView.SelectedObject as CDA_OCUP_HAZARD_STAGE_EPICRISIS;
             CDA_OCUP_HAZARD_STAGE_EPICRISIS clone = dataObject.Clone() as CDA_OCUP_HAZARD_STAGE_EPICRISIS;
 
             clone = PriteTra.Processes.UI.OpenFormProcess.Run(clone, true, null, this, null) as CDA_OCUP_HAZARD_STAGE_EPICRISIS;
@@ -107,7 +107,7 @@ namespace AKUZ.Client
 
         private void CdaBadHabitStageEpicrisisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            CDA_BAD_HABIT_STAGE_EPICRISIS dataObject = CdaBadHabitStageEpicrisisvcLibListView.DataObject as CDA_BAD_HABIT_STAGE_EPICRISIS;
+            CDA_BAD_HABIT_STAGE_EPICRISIS dataObject = CdaBadHabitStageEpicrisisvcLibListView.SelectedObject as CDA_BAD_HABIT_STAGE_EPICRISIS;
             CDA_BAD_HABIT_STAGE_EPICRISIS clone = dataObject.Clone() as CDA_BAD_HABIT_STAGE_EPICRISIS;
 
             clone = PriteTra.Processes.UI.OpenFormProcess.Run(clone, true, null, this, null) as CDA_BAD_HABIT_STAGE_EPICRISIS;
@@ -122,7 +122,7 @@ namespace AKUZ.Client
 
         private void CdaDisabilityPreopEpicrisVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            CDA_DIS_INFO_LANAM_STAGE_EPICRISIS dataObject = CdaDisabilityPreopEpicrisVcLibListView.DataObject as CDA_DIS_INFO_LANAM_STAGE_EPICRISIS;
+            CDA_DIS_INFO_LANAM_STAGE_EPICRISIS dataObject = CdaDisabilityPreopEpicrisVcLibListView.SelectedObject as CDA_DIS_INFO_LANAM_STAGE_EPICRISIS;
             CDA_DIS_INFO_LANAM_STAGE_EPICRISIS clone = dataObject.Clone() as CDA_DIS_INFO_LANAM_STAGE_EPICRISIS;
 
             clone = PriteTra.Processes.UI.OpenFormProcess.Run(clone, true, null, this, null) as CDA_DIS_INFO_LANAM_STAGE_EPICRISIS;

@@ -82,7 +82,7 @@ namespace AKUZ.Client
         {
             // Despite its name, this handler is attached to the linked documents list in
             // InitializeComponent.
-            var clLinkdocsMedrecordExtract = CdaLinkdocsMedrecordExtractVcLibListView.DataObject as AKUZ.Entities.CDA_LINKDOCS_MEDRECORD_EXTRACT;
+            var clLinkdocsMedrecordExtract = CdaLinkdocsMedrecordExtractVcLibListView.SelectedObject as AKUZ.Entities.CDA_LINKDOCS_MEDRECORD_EXTRACT;
             // The editor works on a clone, so cancelling leaves the listed item as it was.
             var clne = clLinkdocsMedrecordExtract.Clone() as AKUZ.Entities.CDA_LINKDOCS_MEDRECORD_EXTRACT;
 

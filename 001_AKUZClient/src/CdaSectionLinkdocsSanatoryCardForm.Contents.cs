@@ -43,7 +43,7 @@ namespace AKUZ.Client
 
 		private void CdaLinkdocsSanatoryCardVcLibListView_MouseDoubleClick_1(Object sender, MouseEventArgs e)
 		{
-			CDA_LINKDOCS_TIE_SANATORY_CARD cdl = this.CdaLinkdocsSanatoryCardVcLibListView.DataObject as
+			CDA_LINKDOCS_TIE_SANATORY_CARD cdl = this.CdaLinkdocsSanatoryCardVcLibListView.SelectedObject as
 				CDA_LINKDOCS_TIE_SANATORY_CARD;
 			// The dialog edits a copy. The selected row is updated by merge only when the dialog
 			// returns an object, so cancelling leaves it unchanged.

@@ -114,7 +114,7 @@ namespace AKUZ.Client
         /// </summary>
         private void CdaComplPreopEpicrisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            var dataObject = CdaComplPreopEpicrisvcLibListView.DataObject as CDA_COMPL_PREOP_EPICRIS;
+            var dataObject = CdaComplPreopEpicrisvcLibListView.SelectedObject as CDA_COMPL_PREOP_EPICRIS;
             // The editor works on a clone, so the listed entry stays unchanged while the dialog is
             // open.
             var clone = dataObject.Clone() as CDA_COMPL_PREOP_EPICRIS;
@@ -138,7 +138,7 @@ namespace AKUZ.Client
         /// </summary>
         private void CdaOperTeamPreopEpicrisVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            var dataObject = CdaOperTeamPreopEpicrisvcLibListView.DataObject as CDA_OPER_TEAM_PREOP_EPICRIS;
+            var dataObject = CdaOperTeamPreopEpicrisvcLibListView.SelectedObject as CDA_OPER_TEAM_PREOP_EPICRIS;
             // The team entry is edited on a clone and merged back only when the dialog returns an
             // object.
             var clone = dataObject.Clone() as CDA_OPER_TEAM_PREOP_EPICRIS;
@@ -156,7 +156,7 @@ namespace AKUZ.Client
         /// </summary>
         private void CdaMaterialPreopEpicrisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            var dataObject = CdaMaterialPreopEpicrisvcLibListView.DataObject as CDA_MATERIAL_PREOP_EPICRIS;
+            var dataObject = CdaMaterialPreopEpicrisvcLibListView.SelectedObject as CDA_MATERIAL_PREOP_EPICRIS;
             // The material entry is edited on a clone and merged back only when the dialog returns
             // an object.
             var clone = dataObject.Clone() as CDA_MATERIAL_PREOP_EPICRIS;

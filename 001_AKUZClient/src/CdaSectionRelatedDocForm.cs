@@ -34,7 +34,7 @@ namespace AKUZ.Client
 
         private void CdaSectionRelatedDocVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            AKUZ.Entities.CDA_DOC_RELATED_DETAIL cdaDocRelatedDetail = CdaSectionRelatedDocVcLibListView.DataObject as AKUZ.Entities.CDA_DOC_RELATED_DETAIL;
+            AKUZ.Entities.CDA_DOC_RELATED_DETAIL cdaDocRelatedDetail = CdaSectionRelatedDocVcLibListView.SelectedObject as AKUZ.Entities.CDA_DOC_RELATED_DETAIL;
             // The edit form works on a clone, so closing it without a result leaves the listed
             // detail unchanged.
             AKUZ.Entities.CDA_DOC_RELATED_DETAIL cloneObj = cdaDocRelatedDetail.Clone() as AKUZ.Entities.CDA_DOC_RELATED_DETAIL;

@@ -48,7 +48,7 @@ namespace AKUZ.Client {
 		/// refreshed.
 		/// </summary>
 		private void CdaScoresPreopEpicrisVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e) {
-			CDA_SCORES_PREOP_EPICRIS source = this.CdaScoresPreopEpicrisVcLibListView.DataObject as CDA_SCORES_PREOP_EPICRIS;
+			CDA_SCORES_PREOP_EPICRIS source = this.CdaScoresPreopEpicrisVcLibListView.SelectedObject as CDA_SCORES_PREOP_EPICRIS;
 			CDA_SCORES_PREOP_EPICRIS target = source.Clone() as CDA_SCORES_PREOP_EPICRIS;
 			target = OpenFormProcess.Run(target, true, null, this, null) as CDA_SCORES_PREOP_EPICRIS;
 			if(target != null) {

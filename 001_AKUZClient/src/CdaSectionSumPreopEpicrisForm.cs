@@ -68,7 +68,7 @@ namespace AKUZ.Client {
 		/// the edit is kept, and the list is refreshed to show it.
 		/// </summary>
 		private void CdaDrugStageEpicrisisVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e) {
-			CDA_DRUG_STAGE_EPICRISIS source = this.CdaDrugStageEpicrisisVcLibListView.DataObject as CDA_DRUG_STAGE_EPICRISIS;
+			CDA_DRUG_STAGE_EPICRISIS source = this.CdaDrugStageEpicrisisVcLibListView.SelectedObject as CDA_DRUG_STAGE_EPICRISIS;
 			CDA_DRUG_STAGE_EPICRISIS target = source.Clone() as CDA_DRUG_STAGE_EPICRISIS;
 			target = OpenFormProcess.Run(target, true, null, this, null) as CDA_DRUG_STAGE_EPICRISIS;
 			if(target != null) {
@@ -83,7 +83,7 @@ namespace AKUZ.Client {
 		/// treatment entries.
 		/// </summary>
 		private void CdaNondrugPreopEpicrisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e) {
-			CDA_NONDRUG_PREOP_EPICRIS source = this.CdaNondrugPreopEpicrisvcLibListView.DataObject as CDA_NONDRUG_PREOP_EPICRIS;
+			CDA_NONDRUG_PREOP_EPICRIS source = this.CdaNondrugPreopEpicrisvcLibListView.SelectedObject as CDA_NONDRUG_PREOP_EPICRIS;
 			CDA_NONDRUG_PREOP_EPICRIS target = source.Clone() as CDA_NONDRUG_PREOP_EPICRIS;
 			target = OpenFormProcess.Run(target, true, null, this, null) as CDA_NONDRUG_PREOP_EPICRIS;
 			if(target != null) {

@@ -122,7 +122,7 @@ namespace AKUZ.Client
 
         private void CdaSampleInfoNorviNexsDbcListView_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            var CdaSampleInfoNorviNex = this.CdaSampleInfoNorviNexsDbcListView.DataObject as Entities.CDA_SAMPLE_INFO_KAS_RENMEZO;
+            var CdaSampleInfoNorviNex = this.CdaSampleInfoNorviNexsDbcListView.SelectedObject as Entities.CDA_SAMPLE_INFO_KAS_RENMEZO;
             Entities.CDA_SAMPLE_INFO_KAS_RENMEZO newCdaSampleInfoNorviNex = CdaSampleInfoNorviNex.Clone() as Entities.CDA_SAMPLE_INFO_KAS_RENMEZO;
             newCdaSampleInfoNorviNex =
                 PriteTra.Processes.UI.OpenFormProcess.Run(newCdaSampleInfoNorviNex, true, null, this, null) as 
@@ -137,7 +137,7 @@ namespace AKUZ.Client
 
         private void CdaSignstudReslabParametersDbcListView_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            var CdaSignstudReslabParameter = this.CdaSignstudReslabParametersDbcListView.DataObject as Entities.CDA_LAB_PARAMETER_KAS_RENMEZO;
+            var CdaSignstudReslabParameter = this.CdaSignstudReslabParametersDbcListView.SelectedObject as Entities.CDA_LAB_PARAMETER_KAS_RENMEZO;
             Entities.CDA_LAB_PARAMETER_KAS_RENMEZO newCdaSignstudReslabParameter = CdaSignstudReslabParameter.Clone() as Entities.CDA_LAB_PARAMETER_KAS_RENMEZO;
             newCdaSignstudReslabParameter =
                 PriteTra.Processes.UI.OpenFormProcess.Run(newCdaSignstudReslabParameter, true, null, this, null) as
@@ -152,7 +152,7 @@ namespace AKUZ.Client
 
         private void CdaReslabServiceNorviNexsDbcListView_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            var CdaReslabServiceNorviNex = this.CdaReslabServiceNorviNexsDbcListView.DataObject as Entities.CDA_RESLAB_SERVICE_KAS_RENMEZO;
+            var CdaReslabServiceNorviNex = this.CdaReslabServiceNorviNexsDbcListView.SelectedObject as Entities.CDA_RESLAB_SERVICE_KAS_RENMEZO;
             Entities.CDA_RESLAB_SERVICE_KAS_RENMEZO newCdaReslabServiceNorviNex = CdaReslabServiceNorviNex.Clone() as Entities.CDA_RESLAB_SERVICE_KAS_RENMEZO;
             newCdaReslabServiceNorviNex =
                 PriteTra.Processes.UI.OpenFormProcess.Run(newCdaReslabServiceNorviNex, true, null, this, null) as

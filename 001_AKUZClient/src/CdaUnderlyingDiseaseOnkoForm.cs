@@ -105,7 +105,7 @@ namespace AKUZ.Client
     {
         // Assumes a row is selected when the double-click arrives; curr is not checked for null
         // before Clone.
-        CDA_UNDERLYING_DISEASE_CHILD curr = CdaUnderlyingDiseaseChildsDbcListView2.DataObject as CDA_UNDERLYING_DISEASE_CHILD;
+        CDA_UNDERLYING_DISEASE_CHILD curr = CdaUnderlyingDiseaseChildsDbcListView2.SelectedObject as CDA_UNDERLYING_DISEASE_CHILD;
         // Editing goes on a clone so that a cancelled dialog leaves the list item untouched;
         // changes reach the real item only through MergeFrom.
         CDA_UNDERLYING_DISEASE_CHILD bObj = curr.Clone() as CDA_UNDERLYING_DISEASE_CHILD;                       
