@@ -90,10 +90,10 @@ namespace AKUZ.Client
       public override void RefreshData()
       {
          // Для нового присваиваем значения по умолчанию
-         if (_firstRefresh && CdaSectionResinfoDrvngAddmission.IsNew)
+         if (_ehrDict == null || (_firstRefresh && CdaSectionResinfoDrvngAddmission.IsNew))
          {
-            // The handlers below read this dictionary. It is filled only here, for a new record on
-            // the first refresh.
+            // The handlers below read this dictionary. It is filled here when not yet loaded, and
+            // for a new record on the first refresh.
             _ehrDict = new Dictionary<string, List<EHR_RUS_OFVKMJJPEP>>();
             var ehrQuery = new Query("EHR.EHR_RUS_OFVKMJJPEP");
             ehrQuery.ReturnAttributes = new PathsCollection
@@ -138,9 +138,10 @@ namespace AKUZ.Client
             }
 
             // Если не установлено, ставим значения по умолчанию
-            if (CdaSectionResinfoDrvngAddmission.EhrRusOfvkmjjpep == null ||
+            if (_firstRefresh && CdaSectionResinfoDrvngAddmission.IsNew &&
+               (CdaSectionResinfoDrvngAddmission.EhrRusOfvkmjjpep == null ||
                CdaSectionResinfoDrvngAddmission.EhrRusOfvkmjjpep1 == null ||
-               CdaSectionResinfoDrvngAddmission.EhrRusOfvkmjjpep2 == null)
+               CdaSectionResinfoDrvngAddmission.EhrRusOfvkmjjpep2 == null))
             {
                // All three links are reassigned whenever any one of them is unset. A group that
                // matched nothing leaves its link as it was.
