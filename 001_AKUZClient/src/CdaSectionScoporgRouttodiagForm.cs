@@ -161,6 +161,7 @@ namespace AKUZ.Client {
 						// dirty, so specimens keep their old IDs even though the repeat flag
 						// changed.
 						if (!cdaIdentificationDocRouttodiag.Number.IsNull) {
+							if (cdaRouttodiag.CdaSectionSpecimensRouttodiag != null)
 							foreach (AKUZ.Entities.CDA_SPECIMENS_ROUTTODIAG cdaSpecimenRouttodiag in cdaRouttodiag.CdaSectionSpecimensRouttodiag.CdaSpecimensRouttodiags) {
 								// Specimens with no collection date keep their current ID, since
 								// the date prefix cannot be formed.
