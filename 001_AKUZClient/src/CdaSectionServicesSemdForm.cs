@@ -51,11 +51,15 @@ namespace AKUZ.Client
         }
 
         /// <summary>
-        /// This handler is wired to KeyDown, so it runs on every key pressed in the list and opens
-        /// a form for a new service each time.
+        /// This handler is wired to KeyDown and opens a form for a new service when Insert
+        /// is pressed in the list.
         /// </summary>
         private void CdaServiceSemdsDbcListView2_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Insert)
+                return;
+            // The list adds a child of its own on an unhandled Insert.
+            e.Handled = true;
             // The new service is added to a clone of the section, so a cancelled form or a result
             // of another type leaves the edited section unchanged.
             CDA_SECTION_SERVICES_SEMD tempCdaSectionServicesSemd = this.CdaSectionServicesSemd.Clone() as CDA_SECTION_SERVICES_SEMD;
