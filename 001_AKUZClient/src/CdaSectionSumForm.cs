@@ -34,6 +34,7 @@ namespace AKUZ.Client
         private ColumnHeader columnHeader10;
         private ColumnHeader columnHeader11;
         private ColumnHeader columnHeader12;
+        private ColumnHeader columnHeader13;
         private Label label1;
         private Label OnlyOnelabel1;
 
@@ -149,7 +150,8 @@ namespace AKUZ.Client
             {
                 VMPListView.SetDataPath(CDA_SECTION_SUM.sicVimisVmps);
                 listPaths = new PathsList();
-                // Five paths feed a list that has four columns defined in InitializeComponent.
+                // Five paths feed the five columns defined in InitializeComponent: number, start
+                // date, start time, code, name.
                 listPaths.Add(VIMIS_VMP.siaNumber);
                 listPaths.Add(VIMIS_VMP.siaVMPDateBegin);
                 listPaths.Add(VIMIS_VMP.siaVMPTimeBegin);
@@ -248,6 +250,7 @@ namespace AKUZ.Client
             this.columnHeader10 = new ColumnHeader();
             this.columnHeader11 = new ColumnHeader();
             this.columnHeader12 = new ColumnHeader();
+            this.columnHeader13 = new ColumnHeader();
             this.label1 = new Label();
             this.OnlyOnelabel1 = new Label();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
@@ -384,7 +387,8 @@ namespace AKUZ.Client
             this.columnHeader9,
             this.columnHeader10,
             this.columnHeader11,
-            this.columnHeader12});
+            this.columnHeader12,
+            this.columnHeader13});
             this.VMPListView.Enabled = false;
             this.VMPListView.GridLines = true;
             this.VMPListView.HideSelection = false;
@@ -401,23 +405,27 @@ namespace AKUZ.Client
             // 
             // columnHeader9
             // 
-            this.columnHeader9.Text = "Дата начала";
+            this.columnHeader9.Text = "Номер";
             this.columnHeader9.Width = 103;
             // 
             // columnHeader10
             // 
-            this.columnHeader10.Text = "Дата окончания";
+            this.columnHeader10.Text = "Дата начала";
             this.columnHeader10.Width = 110;
             // 
             // columnHeader11
             // 
-            this.columnHeader11.Text = "Сигнатура";
+            this.columnHeader11.Text = "Время начала";
             this.columnHeader11.Width = 156;
             // 
             // columnHeader12
             // 
-            this.columnHeader12.Text = "Услуга";
+            this.columnHeader12.Text = "Код";
             this.columnHeader12.Width = 162;
+            // 
+            // columnHeader13
+            // 
+            this.columnHeader13.Text = "Наименование";
             // 
             // label1
             // 
