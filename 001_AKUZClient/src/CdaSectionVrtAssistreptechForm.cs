@@ -174,14 +174,13 @@ namespace AKUZ.Client
         }
 
         /// <summary>
-        /// Обработчик события - MouseClick
+        /// Обработчик события - MouseDoubleClick
         /// </summary>
         /// <param name="sender">Источник события</param>
         /// <param name="e">Аргументы события</param>
         private void CdaAssistreptechVrtcontrasVcLibListView_MouseClick(object sender, MouseEventArgs e)
         {
-            // This handler runs on a single click, unlike the other lists, which open on a double
-            // click. Any click that leaves a row selected opens the editor.
+            // This handler runs on a double click, like the other lists.
             AKUZ.Entities.CDA_ASSISTREPTECH_VRTCONTRA _original_ = CdaAssistreptechVrtcontrasVcLibListView.SelectedObject as AKUZ.Entities.CDA_ASSISTREPTECH_VRTCONTRA;
             // The same edit-a-clone-then-merge sequence as for previous attempts applies here.
             AKUZ.Entities.CDA_ASSISTREPTECH_VRTCONTRA _clone_ = _original_.Clone() as AKUZ.Entities.CDA_ASSISTREPTECH_VRTCONTRA;
@@ -486,7 +485,7 @@ namespace AKUZ.Client
             this.CdaAssistreptechVrtcontrasVcLibListView.UseCompatibleStateImageBehavior = false;
             this.CdaAssistreptechVrtcontrasVcLibListView.View = System.Windows.Forms.View.Details;
             this.CdaAssistreptechVrtcontrasVcLibListView.ViewFilter = null;
-            this.CdaAssistreptechVrtcontrasVcLibListView.MouseClick += new System.Windows.Forms.MouseEventHandler(this.CdaAssistreptechVrtcontrasVcLibListView_MouseClick);
+            this.CdaAssistreptechVrtcontrasVcLibListView.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.CdaAssistreptechVrtcontrasVcLibListView_MouseClick);
             // 
             // columnHeader4
             // 
