@@ -108,8 +108,10 @@ namespace AKUZ.Client
     private void CdaSignstudAnalysersDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
     {
       // The list is single-select; SelectedObject is cast with "as", so a double-click with no
-      // analyser row selected leaves AnalyserA null and the next line dereferences it.
+      // analyser row selected leaves AnalyserA null and nothing is opened.
       AKUZ.Entities.CDA_SIGNSTUD_ANALYSER AnalyserA = CdaSignstudAnalysersDbcListView.SelectedObject as AKUZ.Entities.CDA_SIGNSTUD_ANALYSER;
+      if (AnalyserA == null)
+        return;
       // The edit form works on a clone, so cancelling leaves the listed analyser untouched;
       // changes reach it only through MergeFrom below.
       AKUZ.Entities.CDA_SIGNSTUD_ANALYSER AnalyserB = AnalyserA.Clone() as AKUZ.Entities.CDA_SIGNSTUD_ANALYSER;
