@@ -96,8 +96,7 @@ namespace AKUZ.Client
 			ppc.Add (new Path (
 				CDA_CONSULTATION_DOCUMENT.sipCardNote, MEDICAL_RECORD.sipPost, POST.sipEhrRusLS9R0Q4VR4));
 			
-			// Loads the legal address chain down to the region code, but the validation below
-			// reads AddressReal.
+			// Loads the legal address chain down to the region code for the validation below.
 			ppc.Add (new Path (
 				CDA_CONSULTATION_DOCUMENT.sipCardNote,
 				AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressLegal,
@@ -151,30 +150,30 @@ namespace AKUZ.Client
 
 			// City, region and region reference are checked in that order, so only the first
 			// missing link is reported. The patient's name is added to the message when known.
-			if (CdaConsultation.CardNote.AmbulanceCard?.Patient?.AddressReal?.City == null)
+			if (CdaConsultation.CardNote.AmbulanceCard?.Patient?.AddressLegal?.City == null)
 			{
 				Errors.Add (
 					"Не заполнен город у адреса постоянной регистрации пациента (" +
 					(CdaConsultation.CardNote.AmbulanceCard?.Patient?.FIO?.Value ?? string.Empty) + ")"
 				        );
 			}
-			else if (CdaConsultation.CardNote.AmbulanceCard.Patient.AddressReal.City.Region == null)
+			else if (CdaConsultation.CardNote.AmbulanceCard.Patient.AddressLegal.City.Region == null)
 			{
 				Errors.Add (
 					"Не заполнен регион у адреса постоянной регистрации пациента (" +
 					(CdaConsultation.CardNote.AmbulanceCard.Patient.FIO?.Value ?? string.Empty) + ")"
 				        );
 			}
-			else if (CdaConsultation.CardNote.AmbulanceCard.Patient.AddressReal.City.Region.EhrRusJ5PHS5F9RA == null)
+			else if (CdaConsultation.CardNote.AmbulanceCard.Patient.AddressLegal.City.Region.EhrRusJ5PHS5F9RA == null)
 			{
 				Errors.Add ("Не заполнен справочник субъектов РФ адреса постоянной регистрации пациента (" +
 				            (CdaConsultation.CardNote.AmbulanceCard.Patient.FIO?.Value ?? string.Empty) + ")");
 			}
 
-			// Unlike the address checks above, this line dereferences AmbulanceCard and Patient
-			// without null checks.
+			// Like the address checks above, a missing AmbulanceCard or Patient is reported as an
+			// error.
 			if (
-				CdaConsultation.CardNote.AmbulanceCard.Patient.GetAttribute(PATIENT.sipOmsPolicy) == null
+				CdaConsultation.CardNote.AmbulanceCard?.Patient?.GetAttribute(PATIENT.sipOmsPolicy) == null
 				)
 			{
 				Errors.Add ("Для формирования сведений об источнике оплаты у пациента необходимо указать полис ОМС.");
