@@ -199,8 +199,8 @@ namespace AKUZ.Client
             }   
 
             // 15 shows only the cardiology tab and clears the neurology data. 18 shows only the
-            // neurology tab. Any other profile hides both tabs but leaves their values in the
-            // object.
+            // neurology tab and clears the cardiology data. Any other profile hides both tabs but
+            // leaves their values in the object.
             switch(CdaSurDgn.EhrRusBo2nf8pt7n.IdEHR.Value)
             {
                 case 15: //Кардиология
@@ -211,6 +211,7 @@ namespace AKUZ.Client
                 case 18: //Неврология
                     this.ProfileTabControl.TabPages.Remove(this.CardioTabPage);
                     this.ProfileTabControl.TabPages.Add(this.NeuroTabPage);
+                    CleanCardioFields();
                     break;
                 default:
                     this.ProfileTabControl.TabPages.Remove(this.NeuroTabPage);
