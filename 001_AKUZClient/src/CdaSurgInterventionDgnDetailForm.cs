@@ -110,6 +110,7 @@ namespace AKUZ.Client
             // unset. The card note is cast to CARD_NOTE to reach its document type.
             if ((SectionInterventionAftersur != null) && 
                 (SectionInterventionAftersur.CdaRouttodiag != null) &&
+                (SectionInterventionAftersur.CdaRouttodiag.CardNote != null) &&
                 (((CARD_NOTE)SectionInterventionAftersur.CdaRouttodiag.CardNote).EmdrDocType != null) &&
                 (((CARD_NOTE)SectionInterventionAftersur.CdaRouttodiag.CardNote).EmdrDocType.EhrRusS2DLJAP3QT != null) &&
                 (((CARD_NOTE)SectionInterventionAftersur.CdaRouttodiag.CardNote).EmdrDocType.EhrRusS2DLJAP3QT.IdEHR.Value == 202))
