@@ -59,8 +59,12 @@ namespace AKUZ.Client
         /// </summary>
         public override void RefreshData()
         {
+            System.Drawing.Font previousChromosomeFont = FillChromosomeCodingResultsButton.Font;
+            System.Drawing.Font previousPregnancyFont = FillPregnancyResultButton.Font;
             FillChromosomeCodingResultsButton.Font = new System.Drawing.Font("Tahoma", 9F);
             FillPregnancyResultButton.Font = new System.Drawing.Font("Tahoma", 9F);
+            previousChromosomeFont.Dispose();
+            previousPregnancyFont.Dispose();
 
             // With a result present, the button opens it and deletion is allowed; with none, it
             // offers filling and deletion is disabled.
