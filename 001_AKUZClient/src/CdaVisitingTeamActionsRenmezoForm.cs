@@ -32,8 +32,8 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label CdaResultActionTeamNorviNexLinksLabel;
         private DbcListView2 CdaResultActionTeamNorviNexLinksDbcListView2;
         /// <summary>
-        /// The separate time boxes are laid out and shown but never bound or connected, so values
-        /// typed into them are not written to the object.
+        /// The separate time boxes are bound to the exit and arrival date-time attributes and edit
+        /// their time part.
         /// </summary>
         private VCLibDateBox ExitTimeVcLibDateBox;
         private VCLibDateBox ArrivalTimeVcLibDateBox;
@@ -57,8 +57,14 @@ namespace AKUZ.Client
             ExitDateTimeVCLibDateBox.SetDataPath(CDA_VISITING_TEAM_ACTIONS_RENMEZO.siaExitDateTime);
             Connect(ExitDateTimeVCLibDateBox);
 
+            ExitTimeVcLibDateBox.SetDataPath(CDA_VISITING_TEAM_ACTIONS_RENMEZO.siaExitDateTime);
+            Connect(ExitTimeVcLibDateBox);
+
             ArrivalDateTimeVCLibDateBox.SetDataPath(CDA_VISITING_TEAM_ACTIONS_RENMEZO.siaArrivalDateTime);
             Connect(ArrivalDateTimeVCLibDateBox);
+
+            ArrivalTimeVcLibDateBox.SetDataPath(CDA_VISITING_TEAM_ACTIONS_RENMEZO.siaArrivalDateTime);
+            Connect(ArrivalTimeVcLibDateBox);
 
             IsCheckOutExecutingDbcCheckBox.SetDataPath(CDA_VISITING_TEAM_ACTIONS_RENMEZO.siaIsCheckOutExecuting);
             Connect(IsCheckOutExecutingDbcCheckBox);
