@@ -117,7 +117,7 @@ namespace AKUZ.Client
                         // to the template's document type name further down.
                         if (sendObject.CardNote == null)
                         {
-                            row.Cells[2].Value = "Нет документа";
+                            row.Cells[4].Value = "Нет документа";
                         }
                         else
                         {                                                                                    
@@ -130,10 +130,10 @@ namespace AKUZ.Client
 
                             if (sendObject.CardNote.EmdrMessages.Count > 0)
                             {
-                                row.Cells[2].Value = "Статус :" + ((EMDR_MESSAGE)sendObject.CardNote.EmdrMessages[0]).RegistrationState.ToString(null, null);
+                                row.Cells[4].Value = "Статус :" + ((EMDR_MESSAGE)sendObject.CardNote.EmdrMessages[0]).RegistrationState.ToString(null, null);
                             }
                             else {
-                                row.Cells[2].Value = "Нет сведений об отправке";
+                                row.Cells[4].Value = "Нет сведений об отправке";
                                 
                             }
                                 
@@ -175,15 +175,15 @@ namespace AKUZ.Client
                                 // state, or no messages at all, offers signing.
                                 if (((EMDR_MESSAGE)sendObject.CardNote.EmdrMessages[0]).RegistrationState.Value == 0 || ((EMDR_MESSAGE)sendObject.CardNote.EmdrMessages[0]).RegistrationState.Value == 3 || ((EMDR_MESSAGE)sendObject.CardNote.EmdrMessages[0]).RegistrationState.Value == 1)
                                 {
-                                    row.Cells[4].Value = "Подписан";
+                                    row.Cells[5].Value = "Подписан";
                                 }
                                 else
                                 {
-                                    row.Cells[4].Value = "Подписать?";
+                                    row.Cells[5].Value = "Подписать?";
                                 }
                             }
                             else {
-                                row.Cells[4].Value = "Подписать?";
+                                row.Cells[5].Value = "Подписать?";
                             }
                         }                        
                     }                                        
@@ -433,6 +433,10 @@ namespace AKUZ.Client
                     if (sort.TryGetValue(so.SendObjectDescription, out BaseObject ss))
                     {                 
                         TraceWrapper.WriteLine("Обнаружены шаблоны с одиноковыми названиями. Название: " + so.SendObjectDescription);                        
+                    }
+                    else
+                    {
+                        sort.Add(so.SendObjectDescription, _template);
                     }
 
                     if (GDE_FIRST != null)
