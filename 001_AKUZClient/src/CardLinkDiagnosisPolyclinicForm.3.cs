@@ -488,7 +488,7 @@ namespace AKUZ.Client
                         else
                             MedicalExaminationData.Diagnosis.Value = MedicalExaminationData.Diagnosis.Value + "." + MedicalExaminationData.TNMS.Value;
                     }
-                    DiagnosisDescrTextBox.RefreshData();
+                    DiagnosisTextBox.RefreshData();
                 }
                 else
                 {
@@ -498,7 +498,7 @@ namespace AKUZ.Client
                     {
                         mkbCodeLinkBox.RefreshData();
                         MedicalExaminationData.Diagnosis.Value = mkb.Name.Value;
-                        DiagnosisDescrTextBox.RefreshData();
+                        DiagnosisTextBox.RefreshData();
                     }
                 }
             }

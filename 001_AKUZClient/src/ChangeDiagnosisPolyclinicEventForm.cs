@@ -320,7 +320,7 @@ namespace AKUZ.Client
                         }
                     }
 
-                    DiagnosisDescrTextBox.RefreshData();
+                    DiagnosisTextBox.RefreshData();
                 }
                 else
                 {
@@ -333,6 +333,7 @@ namespace AKUZ.Client
                         ChangeDiagnosisEvent.MedicalEpisode.Diagnosis.Value = selectedMkb.Name.Value;
                         ChangeDiagnosisEvent.MedicalEpisode.Descr.Value = selectedMkb.Name.Value;
 
+                        DiagnosisTextBox.RefreshData();
                         DiagnosisDescrTextBox.RefreshData();
                     }
                 }
