@@ -290,9 +290,14 @@ namespace AKUZ.Client
 								// contract in the clinic settings. If any is missing, the user
 								// sees the full list and no form opens.
 								if (bill.IsNew) {
+									if (AKUZ.Entities.LocalConfiguration.LpuMain == null)
+									{
+										MessageBox.Show("Невозможно создать счёт, в настройках не указано ЛПУ", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+										return;
+									}
 									StringBuilder sb = new StringBuilder();
-									// LpuMain is dereferenced here without the null check that the
-									// list filters apply to it.
+									// LpuMain has been checked for null above, as the list filters
+									// do.
 									if (AKUZ.Entities.LocalConfiguration.LpuMain.BankRequisBIK.IsEmpty)
 										sb.AppendLine(" - БИК");
 									if (AKUZ.Entities.LocalConfiguration.LpuMain.BankRequisKRS.IsEmpty)
