@@ -374,6 +374,13 @@ namespace AKUZ.Client
             // signed form disables the action buttons instead.
             if (!ForceReadOnly)
             {
+                linkLabel1.Enabled = true;
+                Printbutton.Enabled = true;
+                CheckTalonButton.Enabled = true;
+                FindNumberButton.Enabled = true;
+                SetMedCertNumberLabel.Enabled = true;
+                ChangeObstetricsButton.Enabled = true;
+
                 NoSnilsReasonDbcTextBox.ForceReadOnly =
                     !ChildbirthCertificateTalon1.NoSnilsData.Value;
 
@@ -678,7 +685,8 @@ namespace AKUZ.Client
             object sender, EventArgs e,
             CHILDBIRTH_CERTIFICATE_SIGNATURE signature, Button button)
         {
-            new ContextMenuStrip()
+            visitsmenu?.Dispose();
+            visitsmenu = new ContextMenuStrip()
             {
                 Items =
                 {
@@ -693,7 +701,8 @@ namespace AKUZ.Client
                         (a, b) => DeleteSign(a, b, signature)
                     }
                 }
-            }.Show(button, new Point(0, button.Height));
+            };
+            visitsmenu.Show(button, new Point(0, button.Height));
         }
 
         #endregion
@@ -727,6 +736,7 @@ namespace AKUZ.Client
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
+                visitsmenu?.Dispose();
                 visitsmenu = new ContextMenuStrip();
 
                 ToolStripMenuItem ////создадим кнопку меню
@@ -1212,6 +1222,7 @@ namespace AKUZ.Client
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
+                visitsmenu?.Dispose();
                 visitsmenu = new ContextMenuStrip();
 
                 ToolStripMenuItem ////создадим кнопку меню

@@ -229,6 +229,11 @@ namespace AKUZ.Client
 			// unsigned. A signed form keeps every field locked regardless of the flags.
 			if (!ForceReadOnly)
 			{
+				linkLabel1.Enabled = true;
+				Printbutton.Enabled = true;
+				CheckTalonButton.Enabled = true;
+				FindNumberButton.Enabled = true;
+
 				NoSnilsReasonDbcTextBox.ForceReadOnly = !ChildbirthCertificateTalon.NoSnilsData.Value;
 				FssSnilsDbcTextBox.ForceReadOnly = ChildbirthCertificateTalon.NoSnilsData.Value;
 
@@ -460,7 +465,8 @@ namespace AKUZ.Client
 		/// </summary>
 		void ShowMenu(object sender, EventArgs e, CHILDBIRTH_CERTIFICATE_SIGNATURE signature, Button button)
 		{
-			ContextMenuStrip visitsmenu = new ContextMenuStrip();
+			visitsmenu?.Dispose();
+			visitsmenu = new ContextMenuStrip();
 			visitsmenu.Items.Add("Посмотреть сертификат", null, (a, b) => ViewCertificate(a,b, signature));
 			visitsmenu.Items.Add("Удалить подпись", null, (c, d) => DeleteSign(c,d, signature));
 			visitsmenu.Show(button, new Point(0, button.Height));
@@ -492,6 +498,7 @@ namespace AKUZ.Client
 		{
 			if (e.Button == MouseButtons.Right)
 			{
+				visitsmenu?.Dispose();
 				visitsmenu = new ContextMenuStrip();
 				var getResultItem = new ToolStripMenuItem("Получить результат обращения");
 				getResultItem.Tag = fssInfoListView.SelectedObject;
