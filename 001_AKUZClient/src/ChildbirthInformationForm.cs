@@ -170,7 +170,7 @@ namespace AKUZ.Client
                 byte[] docContent = Convert.FromBase64String(respond.GetString("CONTENT", true));
                 // The old format is assumed unless the response carries a format flag.
                 bool isOldFormatDoc = true;
-                if (respond.Contains("NEW_FORMAT_DOC"))
+                if (respond.Contains("OLD_FORMAT_DOC"))
                     isOldFormatDoc = Convert.ToBoolean(respond.GetString("OLD_FORMAT_DOC"));
                 if (docContent != null)
                 {
