@@ -129,6 +129,7 @@ namespace AKUZ.Client
                 // Setting SelectedIndex here raises SelectedIndexChanged, but the handler does
                 // nothing yet because the timer is created only below.
                 this.TimerBandCountDownComboBox.SelectedIndex = 0;
+                this.TimerTicketUpdateCountDownTime = ((TimerBandCountDown)this.TimerBandCountDownComboBox.Items[0]).CountDown;
             }
 
             this.TimerBandCountDownComboBox.Refresh();
