@@ -139,16 +139,16 @@ namespace AKUZ.Client
                     this.MiniStandartAppointmentsListView.Items.Clear();
                     foreach (AKUZ.Entities.STANDART_LINK_ROUTE route in tag.StandartLinkRoutes)
                     {
-                        // The empty last subitem fills the "Рецепт" column so all five headers get
-                        // a cell.
+                        // The subitems follow the header order, with the recipe before the
+                        // required flag, so all five headers get a cell.
                         ListViewItem item = new ListViewItem
                         {
                             Text = route.RouteType.ToString(null, null),
                             SubItems = { 
                     route.DayAfterDiagnosisIdentification.Value.ToString(), 
                     route.Signa.Value, 
-                    route.IsRequered.Value ? "да" : "нет", 
-                    ""
+                    route.Recipe.Value, 
+                    route.IsRequered.Value ? "да" : "нет"
                      },
                             Tag = route
                         };
@@ -336,6 +336,20 @@ namespace AKUZ.Client
         private void SetCollectionControls(AKUZ.Entities.HOSPITAL_STANDART miniStandart)
         {
             // Panels from a previously selected scheme are removed first.
+            while (this.panel4.Controls.Count > 0)
+            {
+                Control oldPanel = this.panel4.Controls[0];
+                List<Font> oldFonts = new List<Font> { oldPanel.Font };
+                foreach (Control oldLabel in oldPanel.Controls.Find("DescriptionLabel", true))
+                {
+                    oldFonts.Add(oldLabel.Font);
+                }
+                oldPanel.Dispose();
+                foreach (Font oldFont in oldFonts)
+                {
+                    oldFont.Dispose();
+                }
+            }
             this.panel4.Controls.Clear();
             // Panels dock to the top and each newly added one is placed above the earlier ones, so
             // walking the collection backwards leaves them in collection order from top to bottom.
