@@ -86,13 +86,15 @@ namespace AKUZ.Client {
             // the stored resource type. Later refreshes must not override what the user picked.
             if (!ComissionLinkPost.IsNew && ComissionLinkPost.Resource != null && firstRefresh)
             {
-                // Setting Checked raises CheckedChanged, which rebuilds the resource filter to
-                // match the stored type.
+                // Setting Checked raises CheckedChanged only when the state changes; the filter
+                // is also rebuilt explicitly below.
                 if (ComissionLinkPost.Resource is ROOM)
                     RoomRadioButton.Checked = true;
                 else PostRadioButton.Checked = true;
             }
             // Cleared for new links too, so they keep the designer default of "Должность" (post).
+            if (firstRefresh && ComissionLinkPost.ExaminationComission != null)
+                PostRadioButton_CheckedChanged(this, EventArgs.Empty);
             firstRefresh = false;
             base.RefreshData();
         }
