@@ -204,6 +204,7 @@ namespace AKUZ.Client
             if (!string.IsNullOrEmpty(singaStr))
             {
                 RecipeFormElement.Signa.Value = singaStr;
+                SignaTextBox.RefreshData();
             }
             else if (RecipeFormElement.UnitsCountPerTaking.IsNull ||
                      RecipeFormElement.TakingCountPerDay.IsNull ||
@@ -216,8 +217,7 @@ namespace AKUZ.Client
                 RecipeFormElement.Signa.Value = RECIPE_BASE.FillSigna(RecipeFormElement.UnitsCountPerTaking.Value,
                                                                       RecipeFormElement.TakingCountPerDay.Value,
                                                                       RecipeFormElement.TakingDuration.Value);
-                // Only this branch refreshes the Signa box; the server-filled branch sets the
-                // value without refreshing it.
+                // The Signa box is refreshed so it shows the locally built text.
                 SignaTextBox.RefreshData();
             }
         }
@@ -271,11 +271,24 @@ namespace AKUZ.Client
                 }
                 else
                     RecipeFormElement.EhrRus6kiqts8t99 = null;
+                SyncUnitComboBox();
             }
             // Marking dirty and refreshing run even when the product box was cleared, so the form
             // redraws either way.
             SetDirty();
             RefreshData();
+        }
+
+        private void SyncUnitComboBox()
+        {
+            BaseObjectCustomListItem selected = null;
+            foreach (BaseObjectCustomListItem item in EhrRus6kiqts8t99ComboBox.Items)
+                if (BaseObject.Equals(RecipeFormElement.EhrRus6kiqts8t99, item.DataObject))
+                    selected = item;
+            if (selected == null && RecipeFormElement.EhrRus6kiqts8t99 != null)
+                return;
+            EhrRus6kiqts8t99ComboBox.SelectedItem = selected;
+            EhrRus6kiqts8t99ComboBox.SetText(selected != null ? (selected.Text ?? "") : "");
         }
 
         /// <summary>
