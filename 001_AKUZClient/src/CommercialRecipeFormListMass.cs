@@ -115,6 +115,7 @@ namespace AKUZ.Client
             RecipesListView_SelectedIndexChanged(this, new EventArgs());
             Process process = new Process("BLANK_PROCESS");
             process.NeedReturn = false;
+            var queuedForms = new List<AKUZ.Entities.RECIPE_FORM>();
 
             foreach (ListViewItem item in RecipesListView.Items)
             {
@@ -127,8 +128,7 @@ namespace AKUZ.Client
                     recipeFormObject.Fetch(false);
                     ValidateErrorsCollection validErrors = recipeFormObject.Validate();
                     // The first invalid form stops the whole batch before anything is run. Forms
-                    // queued earlier in this loop are not saved, but their new flag has already
-                    // been dropped.
+                    // queued earlier in this loop are not saved and keep their new flag.
                     if (validErrors.Count > 0)
                     {
                         var s = new System.Text.StringBuilder();
@@ -158,14 +158,18 @@ namespace AKUZ.Client
                     // A clone is queued so the save works on a separate object from the one held
                     // in the list.
                     process.Add(PriteTra.Processes.SaveProcess.Create(recipeFormObject.Clone()));
-                    // Dropping the new flag marks the form as handled, so the next pass will not
+                    // The new flag is dropped once the save has run, so the next pass will not
                     // save it again.
-                    recipeFormObject.DropIsNewFlag();
+                    queuedForms.Add(recipeFormObject);
                 }
                
             }
 
             process.Run();
+            foreach (var queuedForm in queuedForms)
+            {
+                queuedForm.DropIsNewFlag();
+            }
             // From here the batch counts as saved, so Cancel only closes the form.
             CloseAll = true;
             CancelButton.Text = "Закрыть";
