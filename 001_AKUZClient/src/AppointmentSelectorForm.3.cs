@@ -846,9 +846,10 @@ public partial class AppointmentSelectorForm : BaseForm
         {
             SearchtextBox.BackColor = Color.Yellow;
         }
-
-        // Any yellow set just above is reset immediately, so the box never stays yellow.
-        SearchtextBox.BackColor = SystemColors.Window;
+        else
+        {
+            SearchtextBox.BackColor = SystemColors.Window;
+        }
 
         #endregion
 

@@ -172,7 +172,8 @@ namespace AKUZ.Client
         {
             if (SearchtextBox.Text.Length > 0)
                 SearchtextBox.BackColor = Color.Yellow;
-            SearchtextBox.BackColor = SystemColors.Window;
+            else
+                SearchtextBox.BackColor = SystemColors.Window;
             string s = SearchtextBox.Text;
             // Filtering starts at 3 characters. Going back below 3 after a filtered search
             // restores the full list once; lastLen stops later short edits from reloading it
@@ -204,12 +205,12 @@ namespace AKUZ.Client
                     foreach (var s in s3)
                     {
                         if (string.IsNullOrEmpty(pattern))
-                            pattern = s.Trim();
+                            pattern = Regex.Escape(s.Trim());
                         else
-                            pattern = string.Format("{0}.*?{1}", pattern.Trim(), s.Trim());
+                            pattern = string.Format("{0}.*?{1}", pattern.Trim(), Regex.Escape(s.Trim()));
                     }
                 else
-                    pattern = prefilter.Trim();
+                    pattern = Regex.Escape(prefilter.Trim());
             }
             // A new list is built rather than cleared in place. Until VirtualListSize is updated
             // below, the view may still ask for indexes of the old size.
