@@ -200,6 +200,7 @@ namespace AKUZ.Client
                     newItem.SubItems.Add(ambulanceCard.Patient.Birthday.Value.ToString("dd.MM.yyyy"));
                     newItem.SubItems.Add(importantOccasion.Post.Value);
                     newItem.Tag = importantOccasion;
+                    NetGrid.AddRowNetGrid(newItem);
                 }
             }
             NetGrid.FillWithDataTable();
