@@ -36,8 +36,8 @@ namespace AKUZ.Client
 		{
 			get
 			{
-				// If the event has no direction this returns null. RefreshData and
-				// DirectorDORDERELComboBox_OnEdited then dereference it.
+				// If the event has no direction this returns null, which RefreshData checks;
+				// DirectorDORDERELComboBox_OnEdited dereferences it.
 				return ( MILITARY_DIRECTION ) Event.Direction;
 			}
 		}
@@ -109,7 +109,7 @@ namespace AKUZ.Client
 			}
 			// The district is editable only when the director equals 10910. A null director also
 			// locks it.
-			if ( Direction.MilitaryDirector.IsNull || Direction.MilitaryDirector.Value != 10910 )
+			if ( Direction == null || Direction.MilitaryDirector.IsNull || Direction.MilitaryDirector.Value != 10910 )
 				RajonLinkBox.ForceReadOnly = true;
 			else
 				RajonLinkBox.ForceReadOnly = false;
