@@ -201,7 +201,7 @@ namespace AKUZ.Client
                 // reuse the same editing control, so the handler is always removed first. This way
                 // it is attached at most once, and it stays off when the entity check below fails.
                 vcLinkBox.OnSelecting -= new EventHandler(LinkBox_OnSelecting);
-                if (vcLinkBox.Entity == "AKUZ.COUNCIL_POST")
+                if (vcLinkBox.Entity == "AKUZ.MEDICAL_SERVICE")
                 {
                     vcLinkBox.OnSelecting += new EventHandler(LinkBox_OnSelecting);
                 }
@@ -219,10 +219,10 @@ namespace AKUZ.Client
             criteria1.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(currentDateTime), CriterionOperator.LessOrEqual));
             Criteria criteria2 = new Criteria(ConditionType.Or);
             criteria2.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(null)));
-            // Services whose end date is still tomorrow or later count as valid. With
-            // currentDateTime at 14:30 on the 10th, the end date must be after the 11th at 00:00,
-            // so a service ending at midnight that starts the 11th is still offered.
-            criteria2.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(currentDateTime.Date.AddDays(1)), CriterionOperator.Greater));
+            // Services whose end date is today or later count as valid. With
+            // currentDateTime at 14:30 on the 10th, the end date must be on or after the 10th at 00:00,
+            // so a service ending today or at midnight that starts the 11th is still offered.
+            criteria2.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(currentDateTime.Date), CriterionOperator.GreaterOrEqual));
             criteria1.Add(criteria2);
             // A service qualifies when it has no performer and is marked common, or when the main
             // LPU from the local configuration performs it.
@@ -235,8 +235,8 @@ namespace AKUZ.Client
             criteria1.Add(criteria10);
             sendLinkBox.PreferredFilter = criteria1;
             PathsList searchPath = new PathsList();
-            searchPath.Add(new Path(POST.sipWorker, WORKER.siaLastName));
-            searchPath.Add(new Path(POST.siaCode));
+            searchPath.Add(new Path(MEDICAL_SERVICE.siaName));
+            searchPath.Add(new Path(MEDICAL_SERVICE.siaCode));
             sendLinkBox.SetSearchPath(searchPath);
         }
 
