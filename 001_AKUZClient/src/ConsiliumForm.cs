@@ -298,10 +298,11 @@ namespace AKUZ.Client
             child2.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(currentDateTime.Date), CriterionOperator.GreaterOrEqual));
             hcc.Add(child2);
             sflp.HiddenFilterLexem = hcc;
-            // The member list is pre-filtered to the chairman's division.
-            sflp.PreferedFilterLexem = new Criterion(RESOURCE.sipDivision,
-                                                    new BaseObjectOperand(((CONSILIUM)Consilium)
-                                                    .Header.Division));
+            // When a chairman is selected, the member list is pre-filtered to the chairman's division.
+            if (Consilium.Header != null)
+                sflp.PreferedFilterLexem = new Criterion(RESOURCE.sipDivision,
+                                                        new BaseObjectOperand(((CONSILIUM)Consilium)
+                                                        .Header.Division));
             sflp.MultiSelect = true;
             sflp.SaveListState = false;
             sflp.FetchAttributes = new PathsCollection();
