@@ -75,7 +75,7 @@ namespace AKUZ.Client
                     PostradioButton.Checked = true;
                     InvitedPostTextBox.Enabled = false;
                 }
-                else if (ConsiliumLinkPost.InvitedPost != null)
+                else if (!ConsiliumLinkPost.InvitedPost.IsEmpty)
                 {
                     InvitedradioButton.Checked = true;
                     PostVCLibLinkBox.Enabled = false;

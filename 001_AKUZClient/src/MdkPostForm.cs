@@ -113,7 +113,7 @@ namespace AKUZ.Client
 						this.PostradioButton.Checked = true;
 						this.InvitedPostDbcTextBox.Enabled = false;
 					}
-					else if (MdkPost.InvitedPost != null)
+					else if (!MdkPost.InvitedPost.IsEmpty)
 					{
 						this.InvitedradioButton.Checked = true;
 						this.PostVCLibLinkBox.Enabled = false;
