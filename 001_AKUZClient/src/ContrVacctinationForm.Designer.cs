@@ -119,7 +119,7 @@ namespace AKUZ.Client
             // DurationNumBox
             // 
             this.DurationNumBox.CheckRange = true;
-            this.DurationNumBox.ForceReadOnly = true;
+            this.DurationNumBox.ForceReadOnly = false;
             this.DurationNumBox.Location = new System.Drawing.Point(146, 14);
             this.DurationNumBox.MaxValue = new decimal(new int[] {
             9999999,
