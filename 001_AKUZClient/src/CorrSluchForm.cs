@@ -157,6 +157,7 @@ namespace AKUZ.Client
 			// the error box is then refreshed to show the change.
 			SchetSluch.Fields[SCHET_SLUCH.siaError].IsNull = true;
 			ErrorDbcTextBox.RefreshData();
+			SetDirty();
 		}
 
 		public override void RefreshData()

@@ -117,7 +117,7 @@ namespace AKUZ.Client
         {
             this.SchetSluch66.Fields[AKUZ.Entities.SCHET_SLUCH.siaError].IsNull = true;
             this.ErrorDbcTextBox.RefreshData();
-
+            this.SetDirty();
         }
 
         private void SchetUslsDbcListView2_OnAdd(object sender, DbcListViewCancelEventArgs e)
