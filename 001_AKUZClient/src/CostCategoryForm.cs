@@ -28,7 +28,7 @@ namespace AKUZ.Client
 		}
 
 		/// <summary>
-		/// Names of the categories visible to this user, used to refuse duplicate names.
+		/// Names of the categories visible to this user, other than the one being edited, used to refuse duplicate names.
 		/// </summary>
 		private List<string> oldCategorys = new List<string>();
 
@@ -100,8 +100,11 @@ namespace AKUZ.Client
                 }
 				QueryResult res = query.Run();
                 res.Sort(new LexemList(COST_CATEGORY.siaName));
+				string ownName = CostCategory != null ? CostCategory.Name.Value : null;
 				foreach (COST_CATEGORY category in res)
 				{
+					if (category.Name.Value == ownName)
+						continue;
 					oldCategorys.Add(category.Name.Value);
 				}
 			}
