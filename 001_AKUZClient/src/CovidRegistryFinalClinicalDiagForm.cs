@@ -84,8 +84,8 @@ namespace AKUZ.Client
 
             this.ds_clinfin_exreasonMKBCodeLinkBox.SetDataPath(AKUZ.Entities.COVID_REGISTRY_FINAL_CLINICAL_DIAG.siads_clinfin_exreason);
             this.Connect(this.ds_clinfin_exreasonMKBCodeLinkBox);
-            // This text box gets a data path with no attribute, unlike the main name box.
-            this.ds_clinfin_exreasonDbcTextBox.SetDataPath();
+            // This text box is bound to the classifier's name attribute, like the main name box.
+            this.ds_clinfin_exreasonDbcTextBox.SetDataPath(EHR.Entities.EHR_RUS_MKB308.siaNameEHR);
             this.ds_clinfin_exreasonMKBCodeLinkBox.Connect(this.ds_clinfin_exreasonDbcTextBox);
             // The "none" checkboxes are bound to their own attributes and are not tied to the
             // contents of the lists in this form.
