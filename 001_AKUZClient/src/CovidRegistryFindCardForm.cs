@@ -520,7 +520,7 @@ namespace AKUZ.Client
                                 // по дате
                                 condition.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(dt)));
                             }
-                            else if (Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText, out ls))
+                            else if (Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText.Trim(), out ls))
                             {
                                 // по номеру
                                 var listk = new Criteria();
