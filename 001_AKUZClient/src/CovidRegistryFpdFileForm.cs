@@ -66,12 +66,15 @@ namespace AKUZ.Client
         {
             base.RefreshData();
 
-            // When Content is null the size box is left unchanged here, so DeleteButton_Click
-            // clears it itself.
+            // When Content is null the size box is cleared.
             if (CovidRegistryFpdFile.Content.IsNull == false)
             {
                 // Shows the raw byte count. For example, a 2 KB file shows 2048.
                 FileSizeTextBox.Text = ((byte[])CovidRegistryFpdFile.Content.Value).Length.ToString();
+            }
+            else
+            {
+                FileSizeTextBox.Text = null;
             }
 
             // Delete is available only while there is content to remove.
@@ -205,9 +208,24 @@ namespace AKUZ.Client
                     // The stored name is FileID plus the picked file's last extension. For
                     // example, FileID 42 with "scan.final.pdf" gives "42.pdf", and a file without
                     // an extension gives just "42".
-                    CovidRegistryFpdFile.Name.Value = string.Format("{0}{1}", CovidRegistryFpdFile.FileID.Value, Path.GetExtension(openFileDialog.FileName));
                     // Reads the whole file into memory in one go.
-                    CovidRegistryFpdFile.SetContent(File.ReadAllBytes(openFileDialog.FileName));
+                    byte[] content;
+                    try
+                    {
+                        content = File.ReadAllBytes(openFileDialog.FileName);
+                    }
+                    catch (IOException ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
+                    catch (UnauthorizedAccessException ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
+                    CovidRegistryFpdFile.Name.Value = string.Format("{0}{1}", CovidRegistryFpdFile.FileID.Value, Path.GetExtension(openFileDialog.FileName));
+                    CovidRegistryFpdFile.SetContent(content);
                     FileSizeTextBox.Text = ((byte[])CovidRegistryFpdFile.Content.Value).Length.ToString();
 
                     RefreshData();

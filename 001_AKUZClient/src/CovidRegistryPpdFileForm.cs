@@ -71,6 +71,10 @@ namespace AKUZ.Client
             {
                 this.FileSizeTextBox.Text = ((Byte[])this.CovidRegistryPpdFile.Content.Value).Length.ToString();
             }
+            else
+            {
+                this.FileSizeTextBox.Text = null;
+            }
 
 
             // Delete is enabled only while content is present.
@@ -97,11 +101,26 @@ namespace AKUZ.Client
                     // The stored name is FileID plus only the last extension of the picked file,
                     // e.g. FileID 42 and "scan.tar.gz" give "42.gz"; a file without an extension
                     // gives just "42".
+                    // Reads the whole file into memory; a file that cannot be read, such as a locked
+                    // one, is told to the user and nothing is changed.
+                    Byte[] content;
+                    try
+                    {
+                        content = File.ReadAllBytes(dlg.FileName);
+                    }
+                    catch (IOException ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
+                    catch (UnauthorizedAccessException ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
                     this.CovidRegistryPpdFile.Name.Value = $"{this.CovidRegistryPpdFile.FileID.Value}{Path.GetExtension(dlg.FileName)}";
 
-                    // Reads the whole file into memory; read errors such as a locked file are not
-                    // caught here.
-                    this.CovidRegistryPpdFile.SetContent(File.ReadAllBytes(dlg.FileName), (LexemList)null);
+                    this.CovidRegistryPpdFile.SetContent(content, (LexemList)null);
 
                     this.FileSizeTextBox.Text = ((Byte[])this.CovidRegistryPpdFile.Content.Value).Length.ToString();
 
@@ -121,8 +140,6 @@ namespace AKUZ.Client
 
             this.CovidRegistryPpdFile.Name.Value = null;
 
-            // RefreshData does not touch the size box when Content is null, so it has to be
-            // cleared here.
             this.FileSizeTextBox.Text = null;
 
             this.DeleteButton.Enabled = false;
