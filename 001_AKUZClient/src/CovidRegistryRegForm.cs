@@ -167,14 +167,14 @@ namespace AKUZ.Client
 				pregnancy_trimesterDbcComboBoxTbl.ForceReadOnly = true;
 			}
 
-			// Passes true so that the state cases which call RefreshData() themselves do not call
-			// back into it. RefreshData calls RefreshControlsByState, which can call RefreshData
-			// again, and without the flag the two would recurse without end.
-			RefreshControlsByState(true);
 			PregnancyDbcComboBoxTblRefreshControls();
 			Vaccination_information_fluDbcCheckBoxRefreshControls();
 			Information_flu_idRaldaViaLinkBoxRefreshControls();
 			Emergency_noticeButtonRefreshControls();
+			// Passes true so that the state cases which call RefreshData() themselves do not call
+			// back into it. RefreshData calls RefreshControlsByState, which can call RefreshData
+			// again, and without the flag the two would recurse without end.
+			RefreshControlsByState(true);
 
 			base.RefreshData();
 		}
@@ -815,14 +815,17 @@ namespace AKUZ.Client
 		private void vaccination_information_fluDbcCheckBox_OnEdited(object sender, EventArgs e)
 		{
 			// Unchecking flu vaccination drops the chosen vaccine. Its own edit handler does not
-			// run here, so the text field keeps its value until the vaccine is edited.
+			// run here, so the text field is cleared here as well.
 			if (!CovidRegistryReg.vaccination_information_flu.Value)
 			{
 				CovidRegistryReg.information_flu_id = null;
+				CovidRegistryReg.information_flu_text.IsNull = true;
 			}
 
 			Vaccination_information_fluDbcCheckBoxRefreshControls();
 			information_flu_idRaldaViaLinkBox.RefreshData();
+			Information_flu_idRaldaViaLinkBoxRefreshControls();
+			information_flu_textDbcTextBox.RefreshData();
 		}
 
 		private void Vaccination_information_fluDbcCheckBoxRefreshControls()
