@@ -114,7 +114,10 @@ namespace AKUZ.Client
 			// The link is disabled only when there is no asynchronous request, so the click
 			// handler never passes null to OpenFormProcess.
 			if (CovidRegistryRegRequest.CovidRegistryAsyncRequest != null)
+			{
 				this.AsyncRequestOpenLinkLabel.Text = "Открыть асинхронный запрос";
+				this.AsyncRequestOpenLinkLabel.Enabled = true;
+			}
 			else
 			{
 				this.AsyncRequestOpenLinkLabel.Text = "Асинхронный запрос отсутствует";
