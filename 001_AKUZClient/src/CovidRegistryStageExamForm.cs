@@ -402,6 +402,9 @@ namespace AKUZ.Client {
 			CovidRegistryStageExam.exam_method_detail.IsNull = true;
 			CovidRegistryStageExam.exam_result = null;
 			CovidRegistryStageExam.diagnostic_material = null;
+			CovidRegistryStageExam.etiology = null;
+			CovidRegistryStageExam.pathogen = null;
+			CovidRegistryStageExam.diagnostic_material_detail.IsNull = true;
 
 			// Lock state is recomputed from the cleared values before the controls redraw, so each
 			// control shows empty and locked together.
@@ -410,11 +413,17 @@ namespace AKUZ.Client {
 			RefreshExam_method_detailDbcTextBox();
 			RefreshExam_resultRaldaViaLinkBox();
 			RefreshDiagnostic_materialRaldaViaLinkBox();
+			RefreshEtiologyRaldaViaLinkBox();
+			RefreshPathogenRaldaViaLinkBox();
+			RefreshDiagnostic_material_detailDbcTextBox();
 			test_system_serialRaldaViaLinkBox.RefreshData();
 			exam_methodRaldaViaLinkBox.RefreshData();
 			exam_method_detailDbcTextBox.RefreshData();
 			exam_resultRaldaViaLinkBox.RefreshData();
 			diagnostic_materialRaldaViaLinkBox.RefreshData();
+			etiologyRaldaViaLinkBox.RefreshData();
+			pathogenRaldaViaLinkBox.RefreshData();
+			diagnostic_material_detailDbcTextBox.RefreshData();
 			return;
 
 		}
