@@ -432,11 +432,11 @@ namespace AKUZ.Client
         }
 
         /// <summary>
-        /// The complication code stays read-only until a main diagnosis exists.
+        /// The complication code stays read-only until a main diagnosis and a complication nosology exist.
         /// </summary>
         private void Diagnosis_mainMKBCodeCovidLinkBoxRefreshControls()
         {
-            if (this.CovidRegistryStage.diagnosis_main.IsEmpty)
+            if (this.CovidRegistryStage.diagnosis_main.IsEmpty || this.CovidRegistryStage.CompDiagnosisNosology == null)
             {
                 this.diagnosis_complicationMKBCodeCovidLinkBox.ForceReadOnly = true;
                 return;
