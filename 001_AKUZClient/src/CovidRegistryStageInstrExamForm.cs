@@ -24,8 +24,6 @@ namespace AKUZ.Client
 
 		private AKUZ.Entities.COVID_REGISTRY_STAGE_INSTR_EXAM CovidRegistryStageInstrExam { get { return (AKUZ.Entities.COVID_REGISTRY_STAGE_INSTR_EXAM)DataObjectAtPath; } }
 
-		private bool firstRefresh = true;
-
 		public CovidRegistryStageInstrExamForm()
 		{
 			InitializeComponent();
@@ -66,13 +64,9 @@ namespace AKUZ.Client
 		public override void RefreshData()
 		{
 			base.RefreshData();
-			// The lock state is recomputed once, after the first data load. After that, changes to
-			// the type keep it current.
-			if (firstRefresh)
-			{
-				RefreshControls();
-				firstRefresh = false;
-			}
+			// The lock state is recomputed on every data load. Between loads, changes to the type
+			// keep it current.
+			RefreshControls();
 		}
 
 		private void exam_resultVCLibLinkBox_OnSelecting(object sender, EventArgs e)
