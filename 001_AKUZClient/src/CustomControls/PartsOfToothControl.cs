@@ -198,7 +198,10 @@ namespace AKUZ.Client.CustomControls
 											s = e.Graphics.MeasureString(leftName, Font);
 											if (parts5 == true)
 											{
-												e.Graphics.DrawString(leftName, Font, br, GetPoint(e, parts5, ToothPart.Left, s), new StringFormat(StringFormatFlags.DirectionVertical));
+												using (StringFormat sf = new StringFormat(StringFormatFlags.DirectionVertical))
+												{
+													e.Graphics.DrawString(leftName, Font, br, GetPoint(e, parts5, ToothPart.Left, s), sf);
+												}
 											}
 											else
 											{
@@ -211,7 +214,10 @@ namespace AKUZ.Client.CustomControls
 											s = e.Graphics.MeasureString(rightName, Font);
 											if (parts5 == true)
 											{
-												e.Graphics.DrawString(rightName, Font, br, GetPoint(e, parts5, ToothPart.Right, s), new StringFormat(StringFormatFlags.DirectionVertical));
+												using (StringFormat sf = new StringFormat(StringFormatFlags.DirectionVertical))
+												{
+													e.Graphics.DrawString(rightName, Font, br, GetPoint(e, parts5, ToothPart.Right, s), sf);
+												}
 											}
 											else
 											{
@@ -262,9 +268,11 @@ namespace AKUZ.Client.CustomControls
 						using (SolidBrush br = new SolidBrush(Color.Black))
 						{
 							SizeF s;
-							Font Font = new Font(this.Font.FontFamily, 7);
-							s = e.Graphics.MeasureString(generalStateName, Font);
-							e.Graphics.DrawString(generalStateName, Font, br, new Point((int)(PartsPanel.Size.Width / 2 - s.Width / 2), (int)(PartsPanel.Size.Height / 2 - s.Height / 2)));
+							using (Font Font = new Font(this.Font.FontFamily, 7))
+							{
+								s = e.Graphics.MeasureString(generalStateName, Font);
+								e.Graphics.DrawString(generalStateName, Font, br, new Point((int)(PartsPanel.Size.Width / 2 - s.Width / 2), (int)(PartsPanel.Size.Height / 2 - s.Height / 2)));
+							}
 						}
 					}
 				}
@@ -297,10 +305,12 @@ namespace AKUZ.Client.CustomControls
 		{
 			for (int i = 0; i < parts.Length; i++)
 			{
-				Region r = new Region(parts[i]);
-				if (r.IsVisible(p))
+				using (Region r = new Region(parts[i]))
 				{
-					return (ToothPart)i;
+					if (r.IsVisible(p))
+					{
+						return (ToothPart)i;
+					}
 				}
 			}
 			return ToothPart.None;
