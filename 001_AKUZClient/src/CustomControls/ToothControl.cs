@@ -789,7 +789,7 @@ namespace AKUZ.Client.CustomControls
 							//Раскладываем подменю у первого пункта
 							foreach (ToolStripMenuItem subItm in itm.DropDownItems)
 							{
-								if (this.state.GetAttribute(step) != null && itm.Tag != null && (int)subItm.Tag == (int)this.state.GetAttribute(step))
+								if (this.state.GetAttribute(step) != null && subItm.Tag != null && (int)subItm.Tag == (int)this.state.GetAttribute(step))
 								{
 									//выделяем пункт
 									((ToolStripMenuItem)subItm.OwnerItem).Checked = true;
@@ -921,12 +921,11 @@ namespace AKUZ.Client.CustomControls
 				if (this.state != null)
 				{
 					using (SolidBrush pencil = new SolidBrush(Color.Black))
+					using (Font f = new Font(this.Font.FontFamily, 7))
 					{
 						string[] states = null;
 						Point center = new Point(0, 0);
 						SizeF csize = new SizeF();
-
-						Font f = new Font(this.Font.FontFamily, 7);
 
 						//Общее для корней состояние
 						if (panel == this.MainPanelRoot1 || panel == this.MainPanelRoot2 || panel == this.MainPanelRoot3)
@@ -998,7 +997,10 @@ namespace AKUZ.Client.CustomControls
 							//для вертикальных панелей текст рисуется с вертикальным форматом
 							if (panel == this.MainRoot3Of3Panel || panel == this.MainRoot1Of3Panel || panel == this.MainRoot2Of3Panel)
 							{
-								e.Graphics.DrawString(states[0], f, pencil, center, new StringFormat(StringFormatFlags.DirectionVertical));
+								using (StringFormat sf = new StringFormat(StringFormatFlags.DirectionVertical))
+								{
+									e.Graphics.DrawString(states[0], f, pencil, center, sf);
+								}
 							}
 							else
 							{
@@ -1690,6 +1692,13 @@ namespace AKUZ.Client.CustomControls
 			if( disposing && components != null)
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				foreach (Panel key in root.Keys.Where(k => this.Contains(k)).ToList())
+				{
+					root.Remove(key);
+				}
 			}
 			base.Dispose( disposing );
 		}
