@@ -35,6 +35,7 @@ namespace AKUZ.Client
 		private PriteTra.UI.DbcNumBox LimitNumBox;
 		private System.Windows.Forms.Label label8;
 		private PriteTra.UI.DbcNumBox LimitRemainsNumBox;
+		private Criteria contractFilter;
 
 		// Редактируемый объект.
 		private DMS_POLICY DmsPolicy
@@ -88,9 +89,9 @@ namespace AKUZ.Client
 
 			criteria3.Add(criteria4);
 
-			// Initial filter only; RefreshControls replaces it with one restricted to the chosen
-			// insurer once an insurer is set.
-			this.DmsContractLinkBox.HiddenFilter = criteria3;
+			// Initial filter; RefreshControls replaces it with one restricted to the chosen
+			// insurer once an insurer is set, and puts it back when the insurer is cleared.
+			this.DmsContractLinkBox.HiddenFilter = contractFilter = criteria3;
 			this.DmsContractLinkBox.FetchAttributes = new PathsCollection(new Path(DMS_CONTRACT.sipInsuranceCompany, BaseObject.SSDisplayName));
 			Connect(this.DmsContractLinkBox);
 
@@ -172,6 +173,10 @@ namespace AKUZ.Client
 					}
 				}
 			}
+			else
+			{
+				this.DmsContractLinkBox.HiddenFilter = contractFilter;
+			}
 		}
 
 		private void InsuranceCompanyLinkBox_OnEdited(object sender, EventArgs e)
@@ -183,7 +188,7 @@ namespace AKUZ.Client
 			}
 
 			// Called after the clear so the contract filter is rebuilt; with no insurer
-			// RefreshControls leaves the previous filter in place.
+			// RefreshControls restores the filter that is not restricted to an insurer.
 			RefreshControls();
 		}
 
