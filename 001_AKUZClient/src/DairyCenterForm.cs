@@ -36,6 +36,7 @@ namespace AKUZ.Client
 		private VCLibLinkBox LpuLinkBox;
 		private DbcTextBox WorktimesTextBox;
 		private Label label2;
+		private bool initializingDays;
 
 
 		public DairyCenterForm()
@@ -90,19 +91,28 @@ namespace AKUZ.Client
 		private void InitkDay()
 		{
 			var wd = DairyCenter.DaysOfSupply.Value;
-			// Each Checked assignment raises WeekDay_CheckedChanged, so the mask is rewritten step
-			// by step and ends equal to the loaded value.
-			mondayCb.Checked = 0 != (wd & 1);
-			tuesdayCb.Checked = 0 != (wd & 2);
-			wednesdayCb.Checked = 0 != (wd & 4);
-			thursdayCb.Checked = 0 != (wd & 8);
-			fridayCb.Checked = 0 != (wd & 0x10);
-			saturdayCb.Checked = 0 != (wd & 0x20);
-			sundayCb.Checked = 0 != (wd & 0x40);
+			// Each Checked assignment raises WeekDay_CheckedChanged, which ignores changes made
+			// while the loaded value is being shown.
+			initializingDays = true;
+			try
+			{
+				mondayCb.Checked = 0 != (wd & 1);
+				tuesdayCb.Checked = 0 != (wd & 2);
+				wednesdayCb.Checked = 0 != (wd & 4);
+				thursdayCb.Checked = 0 != (wd & 8);
+				fridayCb.Checked = 0 != (wd & 0x10);
+				saturdayCb.Checked = 0 != (wd & 0x20);
+				sundayCb.Checked = 0 != (wd & 0x40);
+			}
+			finally
+			{
+				initializingDays = false;
+			}
 		}
 
 		private void WeekDay_CheckedChanged(object sender, EventArgs e)
 		{
+			if (initializingDays) return;
 			// The whole mask is rebuilt from all seven boxes on every change, so toggle order does
 			// not matter; no boxes checked gives 0.
 			DairyCenter.DaysOfSupply.Value =
