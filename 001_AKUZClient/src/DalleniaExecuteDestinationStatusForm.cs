@@ -209,7 +209,7 @@ public partial class DalleniaExecuteDestinationStatusForm : AKUZDataForm
                         // Each call drops the previous rows and reloads them. The process gets no
                         // barcode-specific value, so every drug row receives the same stock list,
                         // narrowed only by the SGTIN when one is given.
-                        padebc.PatientAppointmentExecutions.RemoveAll();
+                        padebc.PatientAppointmentExecutionWithoutStorages.RemoveAll();
                         Process getRemains = new Process("GetStorageRemainsFromDalleniaProcess");
                         getRemains.SetParameterValue("BGPathCollection", this.remainsAdapter.GetRequiredAttributes(null));
                         if (!String.IsNullOrEmpty(sgtin))
