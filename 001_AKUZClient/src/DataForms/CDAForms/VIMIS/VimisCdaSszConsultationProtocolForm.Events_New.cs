@@ -182,6 +182,38 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
             FibrPanel.Size = new Size(0, 0);
             ScullPanel.Size = new Size(0, 0);
 
+            PotentDangSocFact_CheckedChanged(this, EventArgs.Empty);
+            DangProductFact_CheckedChanged(this, EventArgs.Empty);
+            BadHab_CheckedChanged(this, EventArgs.Empty);
+            PastIlCheckBox_CheckedChanged(this, EventArgs.Empty);
+            FamilyAnCheckBox_CheckedChanged(this, EventArgs.Empty);
+            AllergicCheckBox_CheckedChanged_1(this, EventArgs.Empty);
+            EdemaCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            MurmurCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            PainSyndCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            WheezingCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            PresenceDiseaseCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            CompleteCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            CoronaryCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            IschemiaCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            FibrCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            HeartChronicCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            ComplicationsCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            BrainSympCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            HighActivityCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            MeningSyndrCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            SpeechCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            SpinalCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            PolinervCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            MotionCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            CoordinateCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            ExtraCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            VegetCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            PelvicCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            VertCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            SensitivityCheckBox1_CheckedChanged(this, EventArgs.Empty);
+            ScullCheckkBox1_CheckedChanged(this, EventArgs.Empty);
+
             // The diagnosis-dependent blocks become visible only when a main diagnosis code is set
             // and GetReasonPanel matches it for the current context. With no code they stay
             // hidden, as set just above, and the follow-up label is hidden too.
