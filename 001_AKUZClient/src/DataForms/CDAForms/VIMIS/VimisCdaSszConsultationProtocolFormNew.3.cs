@@ -670,9 +670,8 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
             RecommTextBox2.MouseWheel += Scrolling;
             DietTextBox1.MouseWheel += Scrolling;
 
-            // The anamnesis group. Each += adds a separate subscription, so a control listed more
-            // than once gets Scrolling called once per listing for every wheel event.
-            AnamnesisTalrafenDbcTextBox.MouseWheel += Scrolling;
+            // The anamnesis group.
+            AnamnesisDesiaseDbcTextBox.MouseWheel += Scrolling;
             CdaHarmfulSocialFactorsDbcListView.MouseWheel += Scrolling;
             CdaOccupationalHazardsDbcListView.MouseWheel += Scrolling;
             CdaBadHabbitsDbcListView.MouseWheel += Scrolling;
