@@ -112,8 +112,8 @@ namespace AKUZ.Client.DataForms.FRMR
                         ec.passDate.IsNull ? string.Empty : ec.passDate.Value.ToString("yyyy.MM.dd"),
                         ((ec as PriteTra.Common.BaseObject).GetAttribute(new PriteTra.Expression.Path(FRMR_person_education_cert.sipspec, new PriteTra.Expression.StepString("NameEHR")))) as string,
                         ec.specId?.Value.ToString(),
-                        ec.certNumber?.Value,
-                        ec.certSerial?.Value
+                        ec.certSerial?.Value,
+                        ec.certNumber?.Value
                         });
                     item.Tag = ec;
                     listView1.Items.Add(item);
