@@ -87,11 +87,11 @@ namespace AKUZ.Client.DataForms.IEMK
                 #region  String
                 case "ST":
                     {
-                        // An empty Text array also yields "не задан". A null Text array throws,
-                        // because it is not guarded the way GetStringFromArray guards it.
+                        // An empty Text array also yields "не задан". A null Text array does too,
+                        // the same way GetStringFromArray handles it.
                         string resultStr = "не задан";
                         string[] Str = ((ST)basic).Text;
-                        for (int i = 0; i < Str.Length; i++)
+                        for (int i = 0; Str != null && i < Str.Length; i++)
                             resultStr = i == 0 ? Str[i] : resultStr + ", " + Str[i];
                         return CreateTreeNodeFromEasyString(prefix, resultStr, parentNodeCollection);
                     }
@@ -159,7 +159,7 @@ namespace AKUZ.Client.DataForms.IEMK
                             current.Text = prefix + ad.use[0].GetXCDA_DisplayText(typeof(XCDA_AddressType));          
                         /// Заполняем подчиненные ему уровни
                         ADXP[] items = ad.Items;
-                        for (int i = 0; i < items.Length; i++)
+                        for (int i = 0; items != null && i < items.Length; i++)
                         {
                             ADXP adxp = items[i];
                             // For each part, exactly one of these calls matches its runtime type,
@@ -247,7 +247,7 @@ namespace AKUZ.Client.DataForms.IEMK
                                 if (nam.Text != null)
                                     current.Text += GetStringFromArray(nam.Text);
                                 else
-                                    for (int j = 0; j < nam.Items.Length; j++)
+                                    for (int j = 0; nam.Items != null && j < nam.Items.Length; j++)
                                         current.Text += " " + GetStringFromArray(nam.Items[j].Text);
                         return current;
                     }
@@ -266,7 +266,7 @@ namespace AKUZ.Client.DataForms.IEMK
                                 if (nam.Text != null)
                                     current.Text += GetStringFromArray(nam.Text);
                                 else
-                                    for (int j = 0; j < nam.Items.Length; j++)
+                                    for (int j = 0; nam.Items != null && j < nam.Items.Length; j++)
                                         current.Text += " " + GetStringFromArray(nam.Items[j].Text);
                         if (pocdPatient.birthTime != null && pocdPatient.birthTime.value != null)
                         {
@@ -298,9 +298,9 @@ namespace AKUZ.Client.DataForms.IEMK
                         var auth = (POCD_MT000040AuthoringDevice) basic;
                         var current = CreateTreeNode(parentNodeCollection, auth);
                         current.Text = prefix;
-                        // softwareName is read with no null check, so a device without one throws.
-                        // A null Text array instead gives "не задан".
-                        CreateTreeNodeFromEasyString("наименование : ", GetStringFromArray(auth.softwareName.Text), current.Nodes);
+                        // A device without softwareName, or with a null Text array, gives
+                        // "не задан".
+                        CreateTreeNodeFromEasyString("наименование : ", GetStringFromArray(auth.softwareName != null ? auth.softwareName.Text : null), current.Nodes);
                         CreateTreeNodeFromIXCDATreeNode("код : ", auth.code, current.Nodes);
                         return current;
                     }
@@ -403,11 +403,10 @@ namespace AKUZ.Client.DataForms.IEMK
                             && cddMain.component.Item is POCD_MT000040StructuredBody)
                         {
                             POCD_MT000040StructuredBody structBody = (POCD_MT000040StructuredBody)cddMain.component.Item;
-                            // The "Компоненты" node is made through CreateTreeNode, which already
-                            // adds it to parentNodeCollection, beside the document node. The later
-                            // Add at the end of this block puts the same node into current.Nodes
-                            // as well.
-                            TreeNode components = CreateTreeNode(parentNodeCollection, cddMain);
+                            // The "Компоненты" node is made detached here. The later Add at the
+                            // end of this block puts it into current.Nodes.
+                            TreeNode components = new TreeNode();
+                            components.Tag = cddMain;
                             components.Text = "Компоненты";
                             POCD_MT000040Component3[] component = structBody.component;
                             for (int i = 0; i < component.Length; i++)
@@ -445,10 +444,10 @@ namespace AKUZ.Client.DataForms.IEMK
                         // children are attached straight to the caller's collection, with the
                         // section's first title line as prefix. Section code "1" lists entries,
                         // "3" lists nested components, and any other code adds nothing.
-                        if (String.Compare(section.code.code, "1") == 0)
+                        if (section.code != null && String.Compare(section.code.code, "1") == 0)
                         {
                             POCD_MT000040Entry[] entries = section.entry;
-                            for (int i = 0; i < entries.Length; i++)
+                            for (int i = 0; entries != null && i < entries.Length; i++)
                             {
                                 POCD_MT000040Entry entry = entries[i];
                                 CreateTreeNodeFromIXCDATreeNode(section.title.Text[0], entry, parentNodeCollection);
@@ -457,7 +456,7 @@ namespace AKUZ.Client.DataForms.IEMK
                             // not use the return value.
                             return null;
                         }
-                        if (String.Compare(section.code.code, "3") == 0)
+                        if (section.code != null && String.Compare(section.code.code, "3") == 0)
                         {
                             var components = section.component;
                             for (int i = 0; i < components.Length; i++)
@@ -527,7 +526,7 @@ namespace AKUZ.Client.DataForms.IEMK
                             if (sect.text != null && sect.text.Text != null && sect.text.Text.Length > 0)
                                 newNode.Text = sect.text.Text[0];
                             var items = sect.component;
-                            for (int j = 0; j < items.Length; j++)
+                            for (int j = 0; items != null && j < items.Length; j++)
                             {
                                 var component = items[j];
                                 CreateTreeNodeFromIXCDATreeNode("Параметры исследования", component, newNode.Nodes);
