@@ -363,10 +363,11 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                         strFiledDescriptionEvent = "Вакцинация (" + vaccineSuccession + ")";
                 }
 
-                // Records that are not operations take their event time from the ticket, falling
-                // back to the route date. A ticket at exactly midnight is shown without a time;
-                // for example, 05.03.2024 00:00 is shown as "05.03.2024".
-                if (!(record is ROUTE_TO_OPERATION) || record is PHYSICAL_THERAPY_REFERRAL)
+                // Records that are neither operations nor physical therapy referrals take their
+                // event time from the ticket, falling back to the route date. A ticket at exactly
+                // midnight is shown without a time; for example, 05.03.2024 00:00 is shown as
+                // "05.03.2024".
+                if (!(record is ROUTE_TO_OPERATION) && !(record is PHYSICAL_THERAPY_REFERRAL))
                 {
                     if (record.TicketDateTime.IsNull)
                         strFiledTimeData = string.Format("{0:dd.MM.yyyy}", record.RouteDate.Value);
@@ -995,7 +996,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
                         return;
 
-                    DeleteReasonForm f = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry);
+                    using (DeleteReasonForm f = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry))
                     if (f.ShowDialog() == DialogResult.OK)
                     {
                         VCLib.Common.Process process = null;
@@ -1037,12 +1038,12 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                     if (SelectedObject is ROUTE_TO_DIAGNOSTICS route)
                     {
                         var channel = GetChannel();
-                        // The warning only informs the user. Booking still goes on, and the
-                        // channel -1 is passed on.
+                        // Without a channel, booking stops after the warning.
                         if (channel == -1)
                         {
                             MessageBox.Show(this, String.Format("Не указан канал записи. Запись к врачу или в кабинет невозможна. Контекст: {0}.", Context), "Запись",
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            return;
                         }
                         // The entry is built on a clone, in the clone's apartment. It is added to
                         // the original route's apartment only after DoRegistry succeeds, so a
