@@ -118,6 +118,8 @@ namespace AKUZ.Client.DataForms.Partogram
             {
                 printDialog.Document.Print();
             }
+            printDialog.Dispose();
+            pd.Dispose();
         }
 
         /// <summary>
@@ -205,11 +207,16 @@ namespace AKUZ.Client.DataForms.Partogram
             GetInformationAboutChildbirth();
             GetInformationAboutPregnancy();
 
+            bool isFirstMeasurement = true;
             foreach (AKUZ.Entities.PARTOGRAM_MEASUREMENT measurement in Partogram.PartogramMeasurements)
             {
-                // This is set on every pass, so after the loop it holds the time of the last
-                // measurement in the list.
-                PartogramControl.FirstMeasureTime = measurement.MeasurementTime.Value;
+                // This is set only on the first pass, so it holds the time of the first
+                // measurement in the sorted list.
+                if (isFirstMeasurement)
+                {
+                    PartogramControl.FirstMeasureTime = measurement.MeasurementTime.Value;
+                    isFirstMeasurement = false;
+                }
                 if(!measurement.FetalHeartFrequency.IsNull)
                     PartogramControl.FetalPulseList.Add(new KeyValuePair<DateTime, int>(measurement.MeasurementTime.Value, measurement.FetalHeartFrequency.Value));
 
