@@ -344,7 +344,10 @@ namespace AKUZ.Client
                         InfoToolTip.SetToolTip(DiagnosisLabel, diag.ToString());
                     }
                     else
+                    {
                         DiagnosisLabel.Text = diag.ToString();
+                        InfoToolTip.SetToolTip(DiagnosisLabel, String.Empty);
+                    }
 
                     // The end-of-follow-up label is hidden when there is no end record, so no
                     // stale date stays visible after switching patients.
