@@ -69,6 +69,8 @@ namespace AKUZ.Client
 				// values.
 				if(list != null && list.Count > 0 && (list.Count != collectionControls.Count))
 				{
+					foreach(Control oldControl in collectionControls)
+						oldControl.Dispose();
 					collectionControls.Clear();
 					foreach(BaseObject obj in list)
 					{
@@ -119,6 +121,7 @@ namespace AKUZ.Client
 					// The panel starts with one column and grows one column at a time as each
 					// column fills.
 					ColumnCount = 1;
+					RowCount = 0;
 					this.Controls.Clear();
 					ColumnStyles.Clear();
                     for (int j = 0; j < GenColumns; j++)
