@@ -113,7 +113,7 @@ namespace AKUZ.Client
             {
                 ForceReadOnly = false;
                 AddressLegalEditLinkLabel.Enabled = true;
-                DeathPlaceButton.Enabled = true;
+                DeathPlaceButton.Enabled = !realAndLegalCheckBox.Checked;
                 realAndLegalCheckBox.Enabled = true;
                 TypeComboBox.Enabled = true;
                 NumberTextBox.Enabled = true;
