@@ -80,7 +80,7 @@ namespace AKUZ.Client
 							c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(birthDate)));
 						}
                         else if (Regex.IsMatch(searchText, @"[0-9]") &&
-                            TryGetSearchFilterByNumber(searchText, out var lexem))
+                            TryGetSearchFilterByNumber(searchText.Trim(), out var lexem))
                         {
                             var subCriteria = new Criteria();
                             subCriteria.Add(lexem);
@@ -276,11 +276,12 @@ namespace AKUZ.Client
 			StringBuilder errorMessages = new StringBuilder();
 			foreach (var item in lc)
 			{
-				// Each note's messages replace the previous ones, so the result holds only the
-				// last note's errors, while every invalid note goes into the dictionary. Add
+				// Each note's messages are appended, so the result holds every note's errors,
+				// while every invalid note goes into the dictionary. Add
 				// throws if two notes share a MedicalRecordID.
-				errorMessages = ValidateBaseObject(item);
-				if (errorMessages.Length > 0)
+				StringBuilder itemMessages = ValidateBaseObject(item);
+				errorMessages.Append(itemMessages);
+				if (itemMessages.Length > 0)
 				{
 					notValidCardNotes.Add(item.MedicalRecordID.Value, item);
 				}

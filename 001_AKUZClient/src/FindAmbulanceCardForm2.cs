@@ -828,7 +828,7 @@ namespace AKUZ.Client
 											// search stops without running a query.
 											return;
 										}
-									} else if (Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText, out var cardNumberLexem)) {
+									} else if (Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText.Trim(), out var cardNumberLexem)) {
 										Criteria criteria = new Criteria().Add(cardNumberLexem);
 										criteria.Add(new Criterion(AMBULANCE_CARD.sipCardLpu, new BaseObjectOperand(CurrentLpuMain)));
 										var existsCardByNumber = new CriterionChildExists("AKUZ.AMBULANCE_CARD", new Path(PATIENT.sicAmbulanceCards), criteria);

@@ -385,7 +385,7 @@ namespace AKUZ.Client
                                 {
                                     c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(birthday)));
                                 }
-                                else if (Regex.IsMatch(searchText, @"[0-9]") && TryGetSearchFilterByNumber(searchText, out hiddenFilter))
+                                else if (Regex.IsMatch(searchText, @"[0-9]") && TryGetSearchFilterByNumber(searchText.Trim(), out hiddenFilter))
                                 {
                                     Criteria cardCriteria = new Criteria();
                                     cardCriteria.Add(hiddenFilter);

@@ -510,7 +510,7 @@ namespace AKUZ.Client
                         {
                             criteria.Add(new Criterion(PATIENT.siaBirthday, new ConstOperand(birthday)));
                         }
-                        else if (Regex.IsMatch(searchText, @"[0-9]") && TryGetSearchFilterByNumber(searchText, out ILexem num_lexem))
+                        else if (Regex.IsMatch(searchText, @"[0-9]") && TryGetSearchFilterByNumber(searchText.Trim(), out ILexem num_lexem))
                         {
                             Criteria critcrd = new Criteria();
                             critcrd.Add(num_lexem);

@@ -157,7 +157,7 @@ namespace AKUZ.Client
                             criteria.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(d)));
                         }
                         else if (System.Text.RegularExpressions.Regex.IsMatch(searchText, "[0-9]")
-                                && TryGetSearchFilterByNumber(searchText, out filter))
+                                && TryGetSearchFilterByNumber(searchText.Trim(), out filter))
                         {
                             Criteria child = new Criteria();
                             child.Add(filter);

@@ -513,7 +513,7 @@ namespace AKUZ.Client {
                         return crit;
                     } else if(DateTime.TryParse(fio[0], out date) && date.Year >= 1900) {
 						crit.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(date)));
-					} else if(Regex.IsMatch(searchText, @"[0-9]") && TryGetSearchFilterByNumber(searchText, out innerCrit)) {
+					} else if(Regex.IsMatch(searchText, @"[0-9]") && TryGetSearchFilterByNumber(searchText.Trim(), out innerCrit)) {
                         Criteria insideCriteria = new Criteria();
                         insideCriteria.Add(innerCrit);
                         insideCriteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain, null)));

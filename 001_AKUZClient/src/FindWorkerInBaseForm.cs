@@ -431,7 +431,7 @@ namespace AKUZ.Client
                                 new ConstOperand(array[0].Substring(1))));
                         criteria.Add(criterionCildExists);
                     }
-                    else if (Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText, out lexem))
+                    else if (Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText.Trim(), out lexem))
                     {
                         Criteria cr = new Criteria();
                         cr.Add(lexem);

@@ -373,7 +373,7 @@ namespace AKUZ.Client
                             criteria.Add(new Criterion(new Path(PATIENT.siaBirthday),
                               new ConstOperand(date)));
                         }
-                        else if (Regex.IsMatch(searchText, @"[0-9]") && TryGetSearchFilterByNumber(searchText, out customSearchLexem))
+                        else if (Regex.IsMatch(searchText, @"[0-9]") && TryGetSearchFilterByNumber(searchText.Trim(), out customSearchLexem))
                         {
                             Criteria cardCriteria = new Criteria();
                             cardCriteria.Add(customSearchLexem);

@@ -585,7 +585,7 @@ namespace AKUZ.Client
                             {
                                 c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(dateTime)));
                             }
-                            else if (Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText, out lexem))
+                            else if (Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText.Trim(), out lexem))
                             {
                                 Criteria orCriteria = new Criteria();
                                 orCriteria.Add(lexem);

@@ -445,7 +445,7 @@ namespace AKUZ.Client
                             condition.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(birthdate)));
                         }
                         else if (Regex.IsMatch(this.searchText, "[0-9]")
-                            && TryGetSearchFilterByNumber(this.searchText, out numCriterion))
+                            && TryGetSearchFilterByNumber(this.searchText.Trim(), out numCriterion))
                         {
                             Criteria crit = new Criteria();
                             crit.Add(numCriterion);

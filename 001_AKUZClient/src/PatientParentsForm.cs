@@ -423,7 +423,7 @@ namespace AKUZ.Client
                                 // containing any digit is searched as a card number within the
                                 // main LPU; a word without digits is searched as the start of the
                                 // FIO.
-                                if (Regex.IsMatch(searchText, @"[0-9]") && TryGetSearchFilterByNumber(searchText, out filter))
+                                if (Regex.IsMatch(searchText, @"[0-9]") && TryGetSearchFilterByNumber(searchText.Trim(), out filter))
                                 {
                                     var cardFilter = new Criteria();
                                     cardFilter.Add(filter);

@@ -186,7 +186,7 @@ namespace AKUZ.Client
                 {
                     c.Add(new Criterion(PATIENT.siaBirthday, datedat));
                 }
-                else if (Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText, out var ambulCrit))
+                else if (Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText.Trim(), out var ambulCrit))
                 {
                     var ambcompleCrit = new Criteria();
                     ambcompleCrit.Add(ambulCrit);

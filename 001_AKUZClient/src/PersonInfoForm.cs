@@ -294,7 +294,7 @@ namespace AKUZ.Client
 							// The match is limited to cards of the local clinic
 							// (LocalConfiguration.LpuMain), so a card number from another clinic
 							// finds nothing.
-							if (Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText, out nOLEXEM))
+							if (Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText.Trim(), out nOLEXEM))
 							{
 								criteria = new Criteria();
 								criteria.Add(nOLEXEM);

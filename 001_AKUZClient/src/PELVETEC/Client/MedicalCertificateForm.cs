@@ -328,7 +328,7 @@ namespace AKUZ.Client
                             CriterionChildExists child = new CriterionChildExists(POLICY._Entity, PATIENT.sicPolicys, new Criterion(POLICY.siaNumber, new ConstOperand(bits[0].Substring(1))));
                             crit.Add(child);
                         }
-                        else if (Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText, out filter))
+                        else if (Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText.Trim(), out filter))
                         {
                             Criteria crit2 = new Criteria();
                             crit2.Add(filter);
