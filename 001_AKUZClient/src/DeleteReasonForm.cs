@@ -123,9 +123,10 @@ namespace AKUZ.Client
             else
             {
                 errorProvider1.SetError(ReasonTextBox, "");
-                ReasonTextBox.ReadOnly = true;
                 // Typed text is kept here so that it comes back if tag 4 is chosen again.
-                tmpReason = ReasonTextBox.Text;
+                if (!ReasonTextBox.ReadOnly)
+                    tmpReason = ReasonTextBox.Text;
+                ReasonTextBox.ReadOnly = true;
                 ReasonTextBox.Text = "";
                 OkButton.Select();
             }
