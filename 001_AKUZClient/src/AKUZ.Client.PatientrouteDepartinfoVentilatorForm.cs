@@ -66,6 +66,7 @@ namespace AKUZ.Client
             // Edits are made on a clone, so the row in the list changes only after the editor
             // returns a result.
             PATIENTROUTE_DEPARTINFO_LUNGVENTILATOR patientrouteDepartinfoLungventilator = PatientrouteDepartinfoLungventilatorsDbcListView.SelectedObject as PATIENTROUTE_DEPARTINFO_LUNGVENTILATOR;
+            if (patientrouteDepartinfoLungventilator == null) return;
 
             PATIENTROUTE_DEPARTINFO_LUNGVENTILATOR newPatientrouteDepartinfoLungventilator = patientrouteDepartinfoLungventilator.Clone() as PATIENTROUTE_DEPARTINFO_LUNGVENTILATOR;
             // When Run returns null, nothing is merged and the original item keeps its values.

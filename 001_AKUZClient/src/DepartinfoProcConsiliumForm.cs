@@ -133,6 +133,7 @@ namespace AKUZ.Client
         private void ProcSectionsMedservicesDbcListView_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             var item = ProcSectionsMedservicesDbcListView.SelectedObject as PROC_SECTIONS_MEDSERVICE;
+            if (item == null) return;
             var resultODiag = item.Clone() as PROC_SECTIONS_MEDSERVICE;
             resultODiag = OpenFormProcess.Run(resultODiag, true, null, this) as PROC_SECTIONS_MEDSERVICE;
             if (resultODiag != null)
@@ -153,6 +154,7 @@ namespace AKUZ.Client
         private void ProcConsiliumPostLinksVcLibListView_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             var item = ProcConsiliumPostLinksVcLibListView.SelectedObject as PROC_CONSILIUM_POST_LINK;
+            if (item == null) return;
             var resultODiag = item.Clone() as PROC_CONSILIUM_POST_LINK;
             resultODiag = OpenFormProcess.Run(resultODiag, true, null, this) as PROC_CONSILIUM_POST_LINK;
             if (resultODiag != null)
@@ -168,6 +170,7 @@ namespace AKUZ.Client
         private void ProcConsiliumDgnsVcLibListView_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             var item = ProcConsiliumDgnsVcLibListView.SelectedObject as PROC_CONSILIUM_DGN;
+            if (item == null) return;
             var resultODiag = item.Clone() as PROC_CONSILIUM_DGN;
             resultODiag = OpenFormProcess.Run(resultODiag, true, null, this) as PROC_CONSILIUM_DGN;
             if (resultODiag != null)

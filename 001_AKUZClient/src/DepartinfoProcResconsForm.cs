@@ -107,6 +107,9 @@ namespace AKUZ.Client
 		private void ProcSectionsMedservicesDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			PROC_SECTIONS_MEDSERVICE procSectionsMedserviceTemp = ProcSectionsMedservicesDbcListView.SelectedObject as PROC_SECTIONS_MEDSERVICE;
+			// A double-click with no selected row, such as on empty list space, does nothing.
+			if (procSectionsMedserviceTemp == null)
+				return;
 			// The dialog edits a copy, so cancelling leaves the listed row untouched. Changes
 			// reach the row only through the merge below, and only when the dialog returns an
 			// object.

@@ -58,6 +58,7 @@ namespace AKUZ.Client
 			// The editor works on a clone. The selected row changes only through the merge below,
 			// and only when the editor returns an object.
 			DEPARTINFO_SUM_NONDRUGTREAT item1 = DepartinfoSumNondrugtreatsDbcListView.SelectedObject as DEPARTINFO_SUM_NONDRUGTREAT;
+			if (item1 == null) return;
 			DEPARTINFO_SUM_NONDRUGTREAT item2 = item1.Clone() as DEPARTINFO_SUM_NONDRUGTREAT;
 			item2 = OpenFormProcess.Run(item2, true, null, this, null) as DEPARTINFO_SUM_NONDRUGTREAT;
 			if (item2 != null)

@@ -115,6 +115,7 @@ namespace AKUZ.Client
 			// As in the procedure list, the editor gets a clone. The row changes only through
 			// MergeFrom, and only when an object comes back.
 			SUM_SECTIONS_MEDSERVICE item1 = SumSectionsMedservicesDbcListView.SelectedObject as SUM_SECTIONS_MEDSERVICE;
+			if (item1 == null) return;
 			SUM_SECTIONS_MEDSERVICE item2 = item1.Clone() as SUM_SECTIONS_MEDSERVICE;
 			item2 = OpenFormProcess.Run(item2, true, null, this, null) as SUM_SECTIONS_MEDSERVICE;
 			if (item2 != null)

@@ -43,6 +43,7 @@ namespace AKUZ.Client
         private void DepartinfoSumRadiotherapyentrysDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             DEPARTINFO_SUM_RADIOTHERAPYENTRY entry = DepartinfoSumRadiotherapyentrysDbcListView.SelectedObject as DEPARTINFO_SUM_RADIOTHERAPYENTRY;
+            if (entry == null) return;
 
             // The editor works on a copy, so cancelling it leaves the listed entry unchanged.
             DEPARTINFO_SUM_RADIOTHERAPYENTRY editedEntry = entry.Clone() as DEPARTINFO_SUM_RADIOTHERAPYENTRY;
@@ -64,6 +65,7 @@ namespace AKUZ.Client
         private void DepartinfoSumRadiotherapyDgnsVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             DEPARTINFO_SUM_RADIOTHERAPY_DGN dgn = DepartinfoSumRadiotherapyDgnsVcLibListView.SelectedObject as DEPARTINFO_SUM_RADIOTHERAPY_DGN;
+            if (dgn == null) return;
 
             // Diagnoses follow the same copy, edit and merge steps as the entries above.
             DEPARTINFO_SUM_RADIOTHERAPY_DGN editedEntry = dgn.Clone() as DEPARTINFO_SUM_RADIOTHERAPY_DGN;

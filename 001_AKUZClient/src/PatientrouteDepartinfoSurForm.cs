@@ -45,6 +45,7 @@ namespace AKUZ.Client
 		private void PatientrouteDepartinfoSurgerysDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			PATIENTROUTE_DEPARTINFO_SURGERY patientrouteDepartinfoSurgery = PatientrouteDepartinfoSurgerysDbcListView.SelectedObject as PATIENTROUTE_DEPARTINFO_SURGERY;
+			if (patientrouteDepartinfoSurgery == null) return;
 			// Edits go to a clone, so cancelling the opened form leaves the row unchanged.
 			PATIENTROUTE_DEPARTINFO_SURGERY clonePatientrouteDepartinfoSurgery = patientrouteDepartinfoSurgery.Clone() as PATIENTROUTE_DEPARTINFO_SURGERY;
 			clonePatientrouteDepartinfoSurgery = OpenFormProcess.Run(clonePatientrouteDepartinfoSurgery, true, null,

@@ -45,6 +45,7 @@ namespace AKUZ.Client
 		private void DepartinfoSurgeryCodingsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			DEPARTINFO_SURGERY_CODING departinfoSurgeryCoding = DepartinfoSurgeryCodingsDbcListView.SelectedObject as DEPARTINFO_SURGERY_CODING;
+			if (departinfoSurgeryCoding == null) return;
 			// Edits go to a clone, so cancelling the opened form leaves the row unchanged.
 			DEPARTINFO_SURGERY_CODING cloneDepartinfoSurgeryCoding = departinfoSurgeryCoding.Clone() as DEPARTINFO_SURGERY_CODING;
 			cloneDepartinfoSurgeryCoding = OpenFormProcess.Run(cloneDepartinfoSurgeryCoding, true, null,
