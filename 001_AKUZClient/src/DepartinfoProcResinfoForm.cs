@@ -140,6 +140,8 @@ namespace AKUZ.Client
         private void DepartinfoProcResinfoDevsVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             DEPARTINFO_PROC_RESINFO_DEV object1 = this.DepartinfoProcResinfoDevsVcLibListView.SelectedObject as DEPARTINFO_PROC_RESINFO_DEV;
+            if (object1 == null)
+                return;
             // The clone goes to the editor. The row object itself stays in the collection and
             // later receives the edits by merging.
             DEPARTINFO_PROC_RESINFO_DEV object2 = object1.Clone() as DEPARTINFO_PROC_RESINFO_DEV;
@@ -165,6 +167,8 @@ namespace AKUZ.Client
         private void ProcSectionsMedservicesDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             PROC_SECTIONS_MEDSERVICE object1 = this.ProcSectionsMedservicesDbcListView.SelectedObject as PROC_SECTIONS_MEDSERVICE;
+            if (object1 == null)
+                return;
             PROC_SECTIONS_MEDSERVICE object2 = object1.Clone() as PROC_SECTIONS_MEDSERVICE;
             BaseObject baseObject = (BaseObject)OpenFormProcess.Run((object) object2, true, (string) null, (object) this, (Path) null);
             PROC_SECTIONS_MEDSERVICE medService = baseObject as PROC_SECTIONS_MEDSERVICE;
@@ -182,6 +186,8 @@ namespace AKUZ.Client
         private void ProcResinfoDgnsVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             PROC_RESINFO_DGN object1 = this.ProcResinfoDgnsVcLibListView.SelectedObject as PROC_RESINFO_DGN;
+            if (object1 == null)
+                return;
             PROC_RESINFO_DGN object2 = object1.Clone() as PROC_RESINFO_DGN;
             BaseObject baseObject = (BaseObject)OpenFormProcess.Run((object) object2, true, (string) null, (object) this, (Path) null);
             PROC_RESINFO_DGN procResinfoDgn = baseObject as PROC_RESINFO_DGN;
