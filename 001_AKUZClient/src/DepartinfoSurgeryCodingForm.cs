@@ -189,6 +189,7 @@ namespace AKUZ.Client {
 
             DEPARTINFO_SURGERY_CODING_POST post = this.DepartinfoSurgeryCodingPostsVcLibListView.SelectedObject
                 as DEPARTINFO_SURGERY_CODING_POST;
+            if (post == null) return;
 
             // The edit dialog works on this clone, so pressing Cancel leaves the row in the list
             // unchanged.
@@ -215,6 +216,7 @@ namespace AKUZ.Client {
 		private void DepartinfoSumRadiotherapyDgnsVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e) {
 
 			DEPARTINFO_SUM_RADIOTHERAPY_DGN post = this.DepartinfoSumRadiotherapyDgnsVcLibListView.SelectedObject as DEPARTINFO_SUM_RADIOTHERAPY_DGN;
+			if (post == null) return;
 
 			// This clones the diagnosis before editing, for the same reason as the performer list:
 			// Cancel must not touch the row.
