@@ -106,7 +106,7 @@ namespace AKUZ.Client
 
         public override int GetHashCode() 
         {
-            return base.GetHashCode();
+            return (signa == null ? 0 : signa.GetHashCode()) ^ dateStart.GetHashCode();
         }
     }
 }
