@@ -807,6 +807,7 @@ namespace AKUZ.Client
             this.ConsiliumDgnStagingSystemsVcLibListView.UseCompatibleStateImageBehavior = false;
             this.ConsiliumDgnStagingSystemsVcLibListView.View = System.Windows.Forms.View.Details;
             this.ConsiliumDgnStagingSystemsVcLibListView.ViewFilter = null;
+            this.ConsiliumDgnStagingSystemsVcLibListView.DoubleClick += new System.EventHandler(this.ConsiliumDgnStagingSystemsVcLibListView_DoubleClick);
             // 
             // columnHeader3
             // 
