@@ -77,14 +77,15 @@ namespace AKUZ.Client
                 this.CdaVitalparamBase.MeasureDate.Value = this.CdaVitalparamBase.CdaVitalparamMeasuring.MeasuaringDate.Value;
               }
               // This runs even when the parent has no date. In that case MeasureDate stays null,
-              // and reading its Value for the AddHours step depends on how a null field behaves.
+              // and only the time is copied.
               if (!this.CdaVitalparamBase.CdaVitalparamMeasuring.MeasuringTime.IsNull)
               {
                 this.CdaVitalparamBase.MeasureTime.Value = this.CdaVitalparamBase.CdaVitalparamMeasuring.MeasuringTime.Value;
                 // MeasureDate holds only a date here, so the parent's time of day is added on top
                 // of it. For example, a date of 2020-03-05 00:00 and a time of 14:30 give
                 // 2020-03-05 14:30.
-                this.CdaVitalparamBase.MeasureDate.Value = this.CdaVitalparamBase.MeasureDate.Value.AddHours(this.CdaVitalparamBase.CdaVitalparamMeasuring.MeasuringTime.Value.Hour).AddMinutes(this.CdaVitalparamBase.CdaVitalparamMeasuring.MeasuringTime.Value.Minute);
+                if (!this.CdaVitalparamBase.MeasureDate.IsNull)
+                  this.CdaVitalparamBase.MeasureDate.Value = this.CdaVitalparamBase.MeasureDate.Value.AddHours(this.CdaVitalparamBase.CdaVitalparamMeasuring.MeasuringTime.Value.Hour).AddMinutes(this.CdaVitalparamBase.CdaVitalparamMeasuring.MeasuringTime.Value.Minute);
               }
             }
           }
