@@ -100,8 +100,8 @@ namespace AKUZ.Client.DataForms.Operation_Block
                 TNMSMaskedTextBox.Enabled = false;
             }
 
-            // The code description is looked up from the MKB table only on the first refresh;
-            // after that MkbLinkBox_OnEdited keeps DescriptiontextBox up to date.
+            // The code description is looked up from the MKB table on the first refresh and after
+            // the diagnosis editor; otherwise MkbLinkBox_OnEdited keeps DescriptiontextBox up to date.
             if (firstRefresh)
             {
                 if (!this.MedicalExamination.Mkb.IsEmpty)
@@ -181,8 +181,9 @@ namespace AKUZ.Client.DataForms.Operation_Block
                 ArmExtension.ArmSave(divMovementCard, ArmExtension.ArmSaveMode.Merge);
                 SetCurrentDiagnosis(divMovementCard, MedicalExamination);
                                 
-                // Refreshes after the copy so the tabs and the tumour staging state follow the new
-                // main diagnosis code.
+                // Refreshes after the copy so the tabs, the tumour staging state and the code
+                // description follow the new main diagnosis code.
+                this.firstRefresh = true;
                 this.RefreshData();
             }
         }
