@@ -516,6 +516,29 @@ namespace Client.Tests
 			}
 		}
 
+		// «Ценовые категории МО»: a stored category opened in the module's form (CostCategoryForm, context «LpuServices») with
+		// only its description changed is valid; its own name is no duplicate («Нельзя иметь более одной категории…»).
+		[Fact]
+		public void AStoredCostCategoryWithANewDescriptionIsValid()
+		{
+			var stored = Saved<COST_CATEGORY>(COST_CATEGORY._Entity, c => c.Name.Value = "Льготная");
+			var modules = new[] { "StatePassportClientModule", "SupervisorClientModule" }.Select(m => typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + m, true)).ToArray();
+			var valid = false;
+			using (var window = new TestMainForm("AdministrationClientModule", modules))
+			{
+				window.Show();
+				WhenModal(dialog =>
+				{
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.CostCategoryForm>().Single();
+					form.Controls.Find("DescrTextBox", true).Single().Text = "Скидка 10%";
+					valid = form.IsDirty && form.IsValid();
+					dialog.DialogResult = DialogResult.Cancel;
+				});
+				PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(COST_CATEGORY._Entity, stored.PrimaryKey).Clone(), true, "LpuServices", null);
+			}
+			Assert.True(valid);
+		}
+
 		/// <summary>Records the processes run (not run further).</summary>
 		private sealed class Recorder : IProcessRunner
 		{

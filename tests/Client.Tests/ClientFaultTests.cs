@@ -261,6 +261,133 @@ namespace Client.Tests
 		}
 	
 
+		/// <summary>Answers every form opened as closed without OK, and keeps the objects they were opened for.</summary>
+		private sealed class CancelledForms : VCLib.Common.IProcessRunner
+		{
+			public readonly System.Collections.Generic.List<object> Opened = new System.Collections.Generic.List<object>();
+
+			public VCLib.Common.ProcessOutput Run(VCLib.Common.Process process)
+			{
+				Opened.Add(process.Object);
+				return new VCLib.Common.ProcessOutput();
+			}
+		}
+
+		/// <summary>
+		/// A double click on a row of the related documents' section (CdaSectionRelatedDocForm) opens a copy of that
+		/// row; its form closed without OK leaves the row as it was.
+		/// </summary>
+		[Fact]
+		public void ADoubleClickOnARelatedDocumentOpensACopyOfItsRow()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var section = CDA_SECTION_RELATED_DOC.GetInstance();
+			var detail = (CDA_DOC_RELATED_DETAIL)section.CdaDocRelatedDetails.AddNewChild();
+			detail.DocumentNumber.Value = "12";
+			var runner = VCLib.Common.Process.Runner;
+			var forms = new CancelledForms();
+			VCLib.Common.Process.Runner = forms;
+			try
+			{
+				using (var window = new Form())
+				{
+					var form = new CdaSectionRelatedDocForm { Data = section };
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+					var list = (VCLibListView)form.Controls.Find("CdaSectionRelatedDocVcLibListView", true).Single();
+					list.SelectedObject = detail;
+
+					typeof(CdaSectionRelatedDocForm).GetMethod("CdaSectionRelatedDocVcLibListView_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(form, new object[] { list, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+
+					var copy = Assert.IsType<CDA_DOC_RELATED_DETAIL>(forms.Opened.Single());
+					Assert.NotSame(detail, copy);
+					Assert.Equal("12", copy.DocumentNumber.Value);
+					Assert.Same(detail, section.CdaDocRelatedDetails.Single());
+					Assert.Equal("12", detail.DocumentNumber.Value);
+					Assert.False(form.IsDirty);
+					window.Close();
+				}
+			}
+			finally
+			{
+				VCLib.Common.Process.Runner = runner;
+			}
+		}
+
+		/// <summary>
+		/// Выписка рецептов (CommercialRecipeFormListMass) with two new recipe forms, the second without drugs: Сохранить
+		/// refuses the batch, and the first form, not saved, stays new, so the next press saves it.
+		/// </summary>
+		[Fact]
+		public void ARefusedRecipeBatchLeavesTheEarlierFormsNew()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(RECIPE_FORM).Assembly);
+			var apartment = new Apartment();
+			Func<RECIPE_FORM> recipe = () =>
+			{
+				var r = (RECIPE_FORM)apartment.GetInstance(RECIPE_FORM._Entity, Guid.NewGuid());
+				r.SetIsNewFlag();
+				r.RecipeType.Value = 0;
+				r.Period.Value = 6;
+				r.RecipeDate.Value = new DateTime(2026, 12, 10);
+				r.AmbulanceEvent = (AMBULANCE_EVENT)apartment.GetInstance(AMBULANCE_EVENT._Entity, Guid.NewGuid());
+				return r;
+			};
+			var valid = recipe();
+			valid.RecipeFormElements.AddNewChild();
+			var form = new CommercialRecipeFormListMass(new System.Collections.Generic.List<RECIPE_FORM> { valid, recipe() });
+			var messages = new System.Collections.Generic.List<string>();
+			var boxes = new Timer { Interval = 300 };
+			boxes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f =>
+			{
+				messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+				f.Close();
+			});
+			using (var window = new Form())
+			{
+				window.Controls.Add(form);
+				window.Show();
+				boxes.Start();
+				try
+				{
+					((Button)form.Controls.Find("SaveBbutton", true).Single()).PerformClick();
+				}
+				finally
+				{
+					boxes.Dispose();
+				}
+
+				Assert.Contains("Не указаны препараты!", messages.Single());
+				Assert.True(valid.IsNew);
+			}
+		}
+	
+
+		/// <summary>
+		/// The death certificate's card notes checked before sending (DeathCertificateForm.CardNotesValidate): a note
+		/// without its description followed by a valid one still gives the first note's message, so the save warns.
+		/// </summary>
+		[Fact]
+		public void TheDeathCertificatesNotesCheckKeepsAnEarlierNotesMessage()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(CARD_NOTE).Assembly);
+			var apartment = new Apartment();
+			var invalid = (CARD_NOTE)apartment.GetInstance(CARD_NOTE._Entity);
+			var valid = (CARD_NOTE)apartment.GetInstance(CARD_NOTE._Entity);
+			invalid.DocumentType.Value = valid.DocumentType.Value = CARD_NOTE._DocumentType._1;
+			valid.Descr.Value = "Справка";
+			var notValid = new System.Collections.Generic.Dictionary<Guid, CARD_NOTE>();
+			var check = typeof(DeathCertificateForm).GetMethod("CardNotesValidate", BindingFlags.NonPublic | BindingFlags.Static);
+
+			var messages = check.Invoke(null, new object[] { new System.Collections.Generic.List<CARD_NOTE> { invalid, valid }, notValid }).ToString();
+
+			Assert.Contains("Обязательное поле", messages);
+			Assert.Equal(new[] { invalid.MedicalRecordID.Value }, notValid.Keys);
+		}
+	
+
 		/// <summary>
 		/// The registrars' toolbar button of SickCallModule («Передача вызовов на участок», an icon only) shows its icon.
 		/// </summary>

@@ -101,6 +101,20 @@ namespace Controls.Tests
 				timeBox.Text = string.Empty;
 				timeBox.Text = "18:45";
 				Assert.Equal(new DateTime(2026, 12, 15, 18, 45, 0), certificate.IssueDate.Value);
+
+				// the designers' time box (HH:mm, EditTextInShortDateFromat and a Date input, as CdaProcVitalparamDsipForm's
+				// MeasureTimeDateBox) reads a time typed while it has the focus
+				using (var form = new System.Windows.Forms.Form())
+				{
+					form.Controls.Add(timeBox);
+					form.Controls.Add(dateBox);
+					form.Show();
+					timeBox.EditTextInShortDateFromat = true;
+					timeBox.textBox1.Focus();
+					timeBox.Text = "10:30";
+					dateBox.textBox1.Focus();
+					Assert.Equal(new DateTime(2026, 12, 15, 10, 30, 0), certificate.IssueDate.Value);
+				}
 			}
 		}
 
