@@ -350,7 +350,6 @@ namespace AKUZ.Client
                     oldFont.Dispose();
                 }
             }
-            this.panel4.Controls.Clear();
             // Panels dock to the top and each newly added one is placed above the earlier ones, so
             // walking the collection backwards leaves them in collection order from top to bottom.
             for (int i = miniStandart.HospitalStandartLinkStandarts.Count - 1; i >= 0; i--)

@@ -271,7 +271,7 @@ namespace AKUZ.Client
                 }
                 else
                     RecipeFormElement.EhrRus6kiqts8t99 = null;
-                SyncUnitComboBox();
+                SyncUnitComboBox(EhrRus6kiqts8t99ComboBox, RecipeFormElement.EhrRus6kiqts8t99);
             }
             // Marking dirty and refreshing run even when the product box was cleared, so the form
             // redraws either way.
@@ -279,16 +279,20 @@ namespace AKUZ.Client
             RefreshData();
         }
 
-        private void SyncUnitComboBox()
+        /// <summary>
+        /// Shows the unit in the unit combo box (PatientMedicationsListForm's too); a unit that is not among its items
+        /// leaves the box as it is.
+        /// </summary>
+        internal static void SyncUnitComboBox(PriteTra.UI.SearchComboBox unitComboBox, BaseObject unit)
         {
             BaseObjectCustomListItem selected = null;
-            foreach (BaseObjectCustomListItem item in EhrRus6kiqts8t99ComboBox.Items)
-                if (BaseObject.Equals(RecipeFormElement.EhrRus6kiqts8t99, item.DataObject))
+            foreach (BaseObjectCustomListItem item in unitComboBox.Items)
+                if (BaseObject.Equals(unit, item.DataObject))
                     selected = item;
-            if (selected == null && RecipeFormElement.EhrRus6kiqts8t99 != null)
+            if (selected == null && unit != null)
                 return;
-            EhrRus6kiqts8t99ComboBox.SelectedItem = selected;
-            EhrRus6kiqts8t99ComboBox.SetText(selected != null ? (selected.Text ?? "") : "");
+            unitComboBox.SelectedItem = selected;
+            unitComboBox.SetText(selected != null ? (selected.Text ?? "") : "");
         }
 
         /// <summary>

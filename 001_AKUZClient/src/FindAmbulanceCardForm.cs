@@ -431,6 +431,8 @@ namespace AKUZ.Client
                 // spaces with empty entries dropped. For example, "Пётр  Иванов" becomes ["Петр",
                 // "Иванов"].
                 string[] searchWords = System.Text.RegularExpressions.Regex.Replace(searchText, "[ёЁ]", "е").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                // The numbers below are read without the spaces typed around them.
+                string trimmedText = searchText.Trim();
 
                 if (searchWords.Length == 0)
                 {
@@ -480,10 +482,10 @@ namespace AKUZ.Client
                              searchWords[0][0] == 'a' || searchWords[0][0] == 'f' || searchWords[0][0] == 'F') &&
                             (searchWords[0][1] == '\u041A' || searchWords[0][1] == 'K' || searchWords[0][1] == '\u043A' ||
                              searchWords[0][1] == 'k' || searchWords[0][1] == 'r' || searchWords[0][1] == 'R') &&
-                            System.Text.RegularExpressions.Regex.IsMatch(searchText.Trim().Substring(2), @"[0-9]"))
+                            System.Text.RegularExpressions.Regex.IsMatch(trimmedText.Substring(2), @"[0-9]"))
                         {
                             Criteria s = new Criteria();
-                            s.Add(new Criterion(AMBULANCE_CARD.siaNumber, new ConstOperand(searchText.Trim().Substring(2))));
+                            s.Add(new Criterion(AMBULANCE_CARD.siaNumber, new ConstOperand(trimmedText.Substring(2))));
                             s.Add(new Criterion(new Path(AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
 
                             CriterionChildExists childAmbEx = new CriterionChildExists(AMBULANCE_CARD._Entity, new Path(PATIENT.sicAmbulanceCards), s);
@@ -495,7 +497,7 @@ namespace AKUZ.Client
                              searchWords[0][0] == 'b' || searchWords[0][0] == 'i' || searchWords[0][0] == 'I') &&
                             (searchWords[0][1] == '\u0411' || searchWords[0][1] == '<' || searchWords[0][1] == '\u0431' ||
                              searchWords[0][1] == ',' || searchWords[0][1] == 'b' || searchWords[0][1] == 'B') &&
-                            System.Text.RegularExpressions.Regex.IsMatch(searchText.Trim().Substring(2), @"^([0-9]+)$"))
+                            System.Text.RegularExpressions.Regex.IsMatch(trimmedText.Substring(2), @"^([0-9]+)$"))
                         {
                             Criteria s = new Criteria();
                             CriterionChildExists childEmegEx = new CriterionChildExists();
@@ -512,7 +514,7 @@ namespace AKUZ.Client
 
                             temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(startDate), CriterionOperator.GreaterOrEqual));
                             temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(endDate), CriterionOperator.Less));
-                            temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber), new ConstOperand(int.Parse(searchText.Trim().Substring(2)))));
+                            temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber), new ConstOperand(int.Parse(trimmedText.Substring(2)))));
 
                             childEmegEx.Condition = temp1;
                             s.Add(childEmegEx);
@@ -522,8 +524,8 @@ namespace AKUZ.Client
 
                             c.Add(childAmbEx);
                         }
-                        else if (stac && System.Text.RegularExpressions.Regex.IsMatch(searchText.Trim(), "^[0-9]") ||
-                            !stac && System.Text.RegularExpressions.Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(searchText.Trim(), out lexfilter))
+                        else if (stac && System.Text.RegularExpressions.Regex.IsMatch(trimmedText, "^[0-9]") ||
+                            !stac && System.Text.RegularExpressions.Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(trimmedText, out lexfilter))
                         {
                             Criteria s = new Criteria();
                             // With stac set, the number is a registration medical-card number for

@@ -241,25 +241,13 @@ namespace AKUZ.Client
                 {
                     Medicament.EhrRus6kiqts8t99 = null;
                 }
-                SyncUnitComboBox();
+                CommercialRecipeElementForm.SyncUnitComboBox(EhrRus6kiqts8t99ComboBox, Medicament.EhrRus6kiqts8t99);
             }
 
             // The entry is marked dirty and redrawn even when nothing was selected.
             SetDirty();
             // The redraw puts the copied fields on screen and applies the lock rules again.
             RefreshData();
-        }
-
-        private void SyncUnitComboBox()
-        {
-            BaseObjectCustomListItem selected = null;
-            foreach (BaseObjectCustomListItem item in EhrRus6kiqts8t99ComboBox.Items)
-                if (BaseObject.Equals(Medicament.EhrRus6kiqts8t99, item.DataObject))
-                    selected = item;
-            if (selected == null && Medicament.EhrRus6kiqts8t99 != null)
-                return;
-            EhrRus6kiqts8t99ComboBox.SelectedItem = selected;
-            EhrRus6kiqts8t99ComboBox.SetText(selected != null ? (selected.Text ?? "") : "");
         }
 
         private void CMnnVCLibLinkBox_OnSelecting(object sender, EventArgs e)
