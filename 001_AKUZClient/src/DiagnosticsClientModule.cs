@@ -869,7 +869,7 @@ namespace AKUZ.Client
         cce.Path = new Path(MEDICAL_RECORD.sicRelationships);
         cce.EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP";
         Criteria subCce = new Criteria();
-        subCce.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink), new ConstOperand("AKUZ.CANCEL_DIAGNOSTICS"), CriterionOperator.NotContainTyped));
+        subCce.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("AKUZ.CANCEL_DIAGNOSTICS").Index, null)));
         cce.Condition = subCce;
 
         crit6.Add(cce);
