@@ -65,8 +65,10 @@ namespace AKUZ.Client
                 {
 
                     //сохраняем изображение
-                    Image _image = Image.FromStream(memoryStream);
-                    _image.Save(fileName, System.Drawing.Imaging.ImageFormat.Gif);
+                    using (Image _image = Image.FromStream(memoryStream))
+                    {
+                        _image.Save(fileName, System.Drawing.Imaging.ImageFormat.Gif);
+                    }
                 }
             }
         }
@@ -206,6 +208,8 @@ namespace AKUZ.Client
                                 WIA.CommonDialog _cdialog = new WIA.CommonDialogClass();
                                 _scanner = _cdialog.ShowSelectDevice(WiaDeviceType.ScannerDeviceType, false, false);
                             }
+                            if (_scanner == null)
+                                break;
                             // WIA collections are 1-based, so Items[1] is the device's first item.
                             // These properties must be set before Transfer is called, or the scan
                             // uses the device defaults.
@@ -274,7 +278,11 @@ namespace AKUZ.Client
                             {
                                 _scanner = cd.ShowSelectDevice(WiaDeviceType.ScannerDeviceType, false, false);
                             }
+                            if (_scanner == null)
+                                break;
                             WIA.ImageFile image = (WIA.ImageFile)cd.ShowAcquireImage(_scanner.Type, WiaImageIntent.ColorIntent, WiaImageBias.MinimizeSize, FormatID.wiaFormatJPEG, false, true, false);
+                            if (image == null)
+                                break;
 
                             string pathAndName = System.IO.Path.GetTempPath();
                             Guid fileNameGuid = Guid.NewGuid();
@@ -295,7 +303,7 @@ namespace AKUZ.Client
                     string fileType = "";
                     // Count is read after AddNewChild has already added the new entry, so the
                     // number reflects the collection including it.
-                    int identifierNumber = DiagnosticsResult.DiagnosticsResultsFiles.Count + 1;
+                    int identifierNumber = DiagnosticsResult.DiagnosticsResultsFiles.Count;
                     string DocumentNumber = identifierNumber.ToString();
                     byte[] fileContent = System.IO.File.ReadAllBytes(fileName);
                     //Для сканированных файлов присваиваем номер документа
