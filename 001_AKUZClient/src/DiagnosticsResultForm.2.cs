@@ -50,6 +50,7 @@ namespace AKUZ.Client
             this.PrintButton.Image = DiagnosticsResult.ResultHasAlreadyBeenPrinted.Value ? Properties.Resources.ok : null;
             this.PrintButton.ImageAlign = ContentAlignment.MiddleRight;
 
+            bool invoiced = false;
             // The medicaments button is shown only when a storage is configured and the storage
             // module is loaded with write-off of diagnostics results enabled.
             if (LocalConfiguration.Storage == null ||
@@ -69,6 +70,7 @@ namespace AKUZ.Client
                     {
                         this.ResearchLinkBox.ForceReadOnly = true;
                         this.ExecuteDateDateBox.ForceReadOnly = true;
+                        invoiced = true;
                         break;
                     }
             }
@@ -259,7 +261,7 @@ namespace AKUZ.Client
             }
             else
             {
-                this.ResearchLinkBox.ForceReadOnly = readOnly || Entry != null;
+                this.ResearchLinkBox.ForceReadOnly = readOnly || Entry != null || invoiced;
             }
             
             if (firstRefresh)
