@@ -88,7 +88,8 @@ namespace AKUZ.Client {
 				if (DialogResult.Cancel == MessageBox.Show("Данные на форме будут сохранены", "Подтверждение", MessageBoxButtons.OKCancel))
 					return;
 
-				DoSave();
+				if (!DoSave())
+					return;
 			}
 
 			// The event is edited as a clone so that cancelling the paid service dialog leaves the
@@ -140,7 +141,7 @@ namespace AKUZ.Client {
 				bResearchPro.Post = LocalConfiguration.CurrentPost;
 			}
 
-			if (DiagnosticsResult.PostingDate != null)
+			if (!DiagnosticsResult.PostingDate.IsNull)
 			{
 				bResearchPro.PostingDate.Value = dResult.PostingDate.Value;
 			}
@@ -265,6 +266,7 @@ namespace AKUZ.Client {
 				if (item != null && item.Tag != null)
 				{
 					ContextMenuStrip cms = new ContextMenuStrip();
+					cms.Closed += delegate { this.BeginInvoke((MethodInvoker)cms.Dispose); };
 					ToolStripItem tsi = cms.Items.Add("Печать протокола");
 					tsi.Tag = item.Tag;
 					tsi.Click += new EventHandler(Tsi_Click);

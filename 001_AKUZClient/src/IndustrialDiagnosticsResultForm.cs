@@ -1134,9 +1134,8 @@ namespace AKUZ.Client
 				d.Post = dr.Post;
 			else
 				d.Post = LocalConfiguration.CurrentPost;
-			// PostingDate is a field object and is not null here, so the protocol always takes the
-			// result's date.
-			if (this.DiagnosticsResult.PostingDate != null)
+			// The protocol takes the result's date, or today when the result has none.
+			if (!this.DiagnosticsResult.PostingDate.IsNull)
 				d.PostingDate.Value = dr.PostingDate.Value;
 			else
 				d.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
