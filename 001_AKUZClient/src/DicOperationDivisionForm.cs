@@ -218,19 +218,9 @@ namespace AKUZ.Client
 				{
 					List<string> existsCodes = new List<string>();
 
-					// Existing procedures are read from the database, not from the edited
-					// collection, so duplicates are checked by service code against what is
-					// already saved.
-					Query query = new Query("AKUZ.OPERATION_DIVISION_LINK_RESEARCH");
-					Criteria criteria = new Criteria();
-					criteria.Add(
-						new Criterion(
-							OPERATION_DIVISION_LINK_RESEARCH.sipOperationRoomLinkDivision,
-							new BaseObjectOperand(this.OperationRoomDivision)));
-					query.Condition = criteria;
-					query.ReturnAttributes.Add(new Path(OPERATION_DIVISION_LINK_RESEARCH.sipDivisionService, DIVISION_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode));
-
-					foreach (OPERATION_DIVISION_LINK_RESEARCH obj in query.Run())
+					// Existing procedures are read from the edited collection, so duplicates
+					// are checked by service code against the current, possibly unsaved, rows.
+					foreach (OPERATION_DIVISION_LINK_RESEARCH obj in this.OperationRoomDivision.OperationDivisionLinkResearchs)
 					{
 						existsCodes.Add(obj.DivisionService.MedicalService.Code.Value);
 					}
@@ -241,10 +231,11 @@ namespace AKUZ.Client
 
                     foreach (DIVISION_SERVICE newService in res)
                     {
-                        // Selected services whose code is already linked are skipped; two selected
-                        // services with the same code but not yet saved are both added.
+                        // Selected services whose code is already linked are skipped; of several
+                        // selected services with the same code only the first is added.
                         if (!existsCodes.Contains(newService.MedicalService.Code.Value))
                         {
+                            existsCodes.Add(newService.MedicalService.Code.Value);
                             ((OPERATION_DIVISION_LINK_RESEARCH)roomDivisionCopy.OperationDivisionLinkResearchs.AddNewChild()).DivisionService = (DIVISION_SERVICE)newService;
                         }
                     }
