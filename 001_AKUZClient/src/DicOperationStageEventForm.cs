@@ -147,7 +147,8 @@ namespace AKUZ.Client
             {
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(barcode.GetImage(SaveTypes.JPG)))
                 {
-                    _imageBarCodeOn = Image.FromStream(ms);
+                    using (Image img = Image.FromStream(ms))
+                        _imageBarCodeOn = new Bitmap(img);
                 }
                 // The previous preview image is disposed only after the new one is in place, so
                 // the picture box never holds a disposed image.
@@ -173,7 +174,8 @@ namespace AKUZ.Client
             {
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(barcode.GetImage(SaveTypes.JPG)))
                 {
-                    _imageBarCodeOF = Image.FromStream(ms);
+                    using (Image img = Image.FromStream(ms))
+                        _imageBarCodeOF = new Bitmap(img);
                 }
                 Image temp = BarCodeOfOnpictureBox.BackgroundImage;
                 BarCodeOfOnpictureBox.BackgroundImage = _imageBarCodeOF;
@@ -240,6 +242,8 @@ namespace AKUZ.Client
             PrintForm.Name = "Печать браслета";
             PrintForm.UseAntiAlias = true;
             PrintForm.ShowDialog();
+            PrintForm.Dispose();
+            printDoc.Dispose();
         }
         private void PrintPage(object o, PrintPageEventArgs e)
         {
