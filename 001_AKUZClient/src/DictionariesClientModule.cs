@@ -494,7 +494,7 @@ namespace AKUZ.Client
         userPost.Fetch(false);
         // The standards templates menu appears only when the user's post is the head post of their
         // own division.
-        if (userPost.Division.Post != null && BaseObject.Equals(userPost.Division.Post, userPost))
+        if (userPost.Division != null && userPost.Division.Post != null && BaseObject.Equals(userPost.Division.Post, userPost))
         {
           var standardsCollection = (Collection<Command>)dictionariesCollection.GetCollection("Шаблоны мероприятий");
       
@@ -889,8 +889,9 @@ namespace AKUZ.Client
                 break;
               case "AKUZ.PHARMACY":
                 viewForm = new PharmacyForm();
-                // This sets the process parameter, but the local forceModal has already been read
-                // above, so this form is not forced modal by it.
+                // The local forceModal has already been read above, so it is set here as well as
+                // the process parameter.
+                forceModal = true;
                 process.SetParameterValue("ForceModal", true);
                 break;
               case "AKUZ.KVD_NOTIFICATION_TYPE":
