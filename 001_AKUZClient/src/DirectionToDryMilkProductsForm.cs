@@ -323,7 +323,13 @@ namespace AKUZ.Client
         private void GenerateHtml()
         {
             // Each render replaces the previous browser with a new one.
+            var oldControls = new Control[InfoGroupBox.Controls.Count];
+            InfoGroupBox.Controls.CopyTo(oldControls, 0);
             InfoGroupBox.Controls.Clear();
+            // Disposal waits until the current event ends: a link click in the old browser
+            // re-renders from inside that browser's own handler.
+            foreach (Control oldControl in oldControls)
+                BeginInvoke((MethodInvoker)oldControl.Dispose);
             var createDocumentProcess = new Process("CREATE_DOCUMENT",
                                                     DirectionToMilkRecipe);
             createDocumentProcess.SetParameterValue("Template", "DirectionToDryMilkProductsHTM");
@@ -348,7 +354,8 @@ namespace AKUZ.Client
                     browser.Navigate("about:blank");
                     do
                     {
-                    } while (browser.IsBusy);
+                        Application.DoEvents();
+                    } while (browser.IsBusy || browser.Document == null);
                 }
                 browser.Document.OpenNew(true);
                 browser.Document.Write(html);
@@ -361,6 +368,10 @@ namespace AKUZ.Client
                     link.Click += Document_Click;
                 }
                 InfoGroupBox.Controls.Add(browser);
+            }
+            else
+            {
+                browser.Dispose();
             }
         }
 
