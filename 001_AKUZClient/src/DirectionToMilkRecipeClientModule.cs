@@ -93,16 +93,17 @@ namespace AKUZ.Client
                         break;
                     }
 
-                    DeleteReasonForm deleteReasonForm = new DeleteReasonForm(DeleteReasonForm.DeleteType.Rejection);
-
-                    if (deleteReasonForm.ShowDialog() == DialogResult.OK)
+                    using (DeleteReasonForm deleteReasonForm = new DeleteReasonForm(DeleteReasonForm.DeleteType.Rejection))
                     {
-                        // The rejection is stored as a new discard object that points to the
-                        // direction. The direction itself is left in place.
-                        DIRECTION_TO_MILK_RECIPE_DISCARD discard = (DIRECTION_TO_MILK_RECIPE_DISCARD)PriteTra.Common.BaseObject.GetInstance("AKUZ.DIRECTION_TO_MILK_RECIPE_DISCARD", true);
-                        discard.MilkDirection = (MILK_DIRECTION)process.Object;
-                        discard.Reason.Value = deleteReasonForm.ReasonTextBox.Text;
-                        discard.Save();
+                        if (deleteReasonForm.ShowDialog() == DialogResult.OK)
+                        {
+                            // The rejection is stored as a new discard object that points to the
+                            // direction. The direction itself is left in place.
+                            DIRECTION_TO_MILK_RECIPE_DISCARD discard = (DIRECTION_TO_MILK_RECIPE_DISCARD)PriteTra.Common.BaseObject.GetInstance("AKUZ.DIRECTION_TO_MILK_RECIPE_DISCARD", true);
+                            discard.MilkDirection = (MILK_DIRECTION)process.Object;
+                            discard.Reason.Value = deleteReasonForm.ReasonTextBox.Text;
+                            discard.Save();
+                        }
                     }
                     break;
 
