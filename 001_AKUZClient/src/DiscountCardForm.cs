@@ -83,9 +83,10 @@ namespace AKUZ.Client
             // control later evaluates those filters against the patient's card.
             this.FilterEditor.EntName = "AKUZ.AMBULANCE_CARD";
 
-            // Each time the form is bound, the card is stamped with the local main facility,
-            // overwriting any earlier value.
-            DiscountCard.LpuMain = LocalConfiguration.LpuMain;
+            // When the form is bound, a card without a main facility is stamped with the local one;
+            // an earlier value is kept.
+            if (DiscountCard.LpuMain == null)
+                DiscountCard.LpuMain = LocalConfiguration.LpuMain;
 		}
 
         /// <summary>
