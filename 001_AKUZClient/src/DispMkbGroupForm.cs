@@ -63,13 +63,13 @@ namespace AKUZ.Client
         }
         private void SetCodesListView()
         {
-            // On a null or empty list the method returns before clearing, so rows already in the
-            // list view stay as they were.
+            MKBListView.Items.Clear();
+
+            // On a null or empty list the method returns after clearing, so the list view is left
+            // empty.
             if (DispMkbGroup?.MkbCodesList == null
                 || DispMkbGroup.MkbCodesList.IsEmpty)
                 return;
-
-            MKBListView.Items.Clear();
 
             // The stored list is semicolon-separated; a value without a semicolon is taken as one
             // code, and empty pieces from the trailing semicolon are skipped below.
@@ -156,9 +156,9 @@ namespace AKUZ.Client
                 foreach (var item in MKBListView.SelectedItems)
                 {
                     string selecteditem = ((item as ListViewItem).Tag as MKB).MCBCode.Value;
-                    // Matches the first occurrence as a plain substring, so a code that is a
-                    // prefix of another code may match inside the longer one.
-                    int index = strcodes.IndexOf(selecteditem);
+                    // Matches the first occurrence as a whole code between semicolons, so a code
+                    // that is a prefix of another code does not match inside the longer one.
+                    int index = (";" + strcodes + ";").IndexOf(";" + selecteditem + ";");
                     if (index != -1)
                     {
                         // A single code stored without a trailing semicolon is cleared whole;
