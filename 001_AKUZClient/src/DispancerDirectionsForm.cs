@@ -359,7 +359,8 @@ namespace AKUZ.Client
 
             c.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(CurrentDivision.Branch.LpuMain.LpuID.Value)));
             c.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(CurrentDateTime.Year)));
-            // Only packages that have an insurance company are listed.
+            // Only packages with no insurance company yet are listed, as in the state passport's
+            // list of patients subject to dispensary (StatePassportClientModule).
             c.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), false));
             c.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipRegistration, REGISTRATION.sipState, STATE.siaStateNumber),
                             new ConstOperand(myStates), CriterionOperator.In));
