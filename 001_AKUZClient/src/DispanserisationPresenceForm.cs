@@ -184,7 +184,7 @@ namespace AKUZ.Client
                     Dispanserisationpresence.WaitingList.DateTo.Value = Dispanserisationpresence.AppointmentDate.Value;
                 }
                 Dispanserisationpresence.WaitingList.AmbulanceCard = Dispanserisationpresence.DispanserisationInit.AmbulanceCard;
-                Dispanserisationpresence.WaitingList.Speciality = ((RESOURCE)LocalConfiguration.CurrentPost)?.Speciality;
+                Dispanserisationpresence.WaitingList.Speciality = ((RESOURCE)Dispanserisationpresence.Post)?.Speciality;
                 Dispanserisationpresence.WaitingList.Resource = (RESOURCE)Dispanserisationpresence.Post;
                 Dispanserisationpresence.WaitingList.Branch = LocalConfiguration.Branch;
 
@@ -274,7 +274,7 @@ namespace AKUZ.Client
             // Если запись добавлена, удаляем её
             if (entry != null)
             {
-                var f = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry);
+                using (var f = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry))
                 if (f.ShowDialog() == DialogResult.OK)
                 {
                     var process = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(entry, true, 7, null,
