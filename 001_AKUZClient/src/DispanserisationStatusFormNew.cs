@@ -344,8 +344,8 @@ namespace AKUZ.Client
 
         /// <summary>
         /// Groups the year's outcome records by MKB code and skips accompanying diseases. Each
-        /// group is sorted ascending by posting date, so index 0 is the earliest entry and the last
-        /// index is the latest.
+        /// group is sorted descending by posting date, so index 0 is the latest entry and the last
+        /// index is the earliest.
         /// </summary>
         private static Dictionary<string, List<OUTCOME_OF_INSPECTION>> GenerateFullList(List<OUTCOME_OF_INSPECTION> outcomeOfInspections, int currentYear)
         {
@@ -403,9 +403,9 @@ namespace AKUZ.Client
                 start = null;
                 finish = null;
                 mkb = pair.Key;
-                // The list is ascending, so finish receives the first (earliest) status record and
-                // start is overwritten until it holds the last (latest) one. The two names are
-                // reversed relative to time, and the code below depends on that.
+                // The list is descending (the comparer's true flag), so finish receives the first
+                // (latest) status record and start is overwritten until it holds the last
+                // (earliest) one. The code below depends on that.
                 for (int i = 0; i < pair.Value.Count; i++)
                 {//находим первую и последнюю запись c наличием статуса в записи
                     if (pair.Value[i].CheckUpStatus != null && pair.Value[i].CheckUpStatus.Code.Value != 0)
@@ -427,10 +427,9 @@ namespace AKUZ.Client
                     if (31 <= finish.CheckUpStatus.Code.Value && finish.CheckUpStatus.Code.Value<=39)
                     {//Состояния Снят с Д-учета (выделить курсивом, подчеркнуть)
 
-                        // Both bounds are strict, so a date exactly at midnight on Jan 1 or any
-                        // time on Dec 31 after midnight still falls inside, while 1 Jan 00:00 and
-                        // 31 Dec 00:00 are outside.
-                        if (new DateTime(currentYear, 1, 1) < finishDate && finishDate < new DateTime(currentYear, 12, 31))
+                        // Any time from 1 Jan 00:00 through the end of 31 Dec falls inside the
+                        // year.
+                        if (new DateTime(currentYear, 1, 1) <= finishDate && finishDate < new DateTime(currentYear + 1, 1, 1))
                         {//проверяем попал ли "снятие с Д-учета" в данный период
                             VS.DataObject mkbDisp = list.Add("OUTCOME_OF_INSPECTION");
                             mkbDisp.SetString("Mkb", mkb);
@@ -449,7 +448,7 @@ namespace AKUZ.Client
                     {
                         // A patient who was already on record before Jan 1 is shown as "registered
                         // at the start of the year"; otherwise the patient counts as taken on
-                        // record this year only when the date falls strictly inside the year.
+                        // record this year only when the date falls inside the year.
                         if (startDate < new DateTime(currentYear, 1, 1))
                         {//отс уже был на учете до начала тек.года
                             VS.DataObject mkbDisp = list.Add("OUTCOME_OF_INSPECTION");
@@ -463,7 +462,7 @@ namespace AKUZ.Client
                                 mkbDisp.SetString("Dgroup", "");
                             mkbDisp.SetString("Ddoctor", finish.Post.Worker.FIO.Value);
                         }
-                        else if (new DateTime(currentYear, 1, 1) < startDate && startDate < new DateTime(currentYear, 12, 31))
+                        else if (new DateTime(currentYear, 1, 1) <= startDate && startDate < new DateTime(currentYear + 1, 1, 1))
                         {
                             VS.DataObject mkbDisp = list.Add("OUTCOME_OF_INSPECTION");
                             mkbDisp.SetString("Mkb", mkb);
@@ -1325,12 +1324,12 @@ namespace AKUZ.Client
             }
             wB.AllowNavigation = true;
             // A browser that has never navigated has no Document, so about:blank is loaded first
-            // and the UI thread spins until it is ready before OpenNew can be called.
+            // and the UI thread pumps messages until it is ready before OpenNew can be called.
             if (wB.Document == null)
             {
                 wB.Navigate("about:blank");
                 while (wB.IsBusy)
-                    ;
+                    Application.DoEvents();
             }
             // Rewriting the document drops earlier link handlers, which is why every caller
             // re-attaches Document_Click afterwards.
@@ -1709,6 +1708,7 @@ namespace AKUZ.Client
                         RecieveDataButton.Checked = false;
                         return;
                     }
+                    form.Dispose();
                 }
                 else
                 {
