@@ -102,6 +102,12 @@ namespace AKUZ.Client
 
 		public override void GetData()
 		{
+			if (CurrentPost == null)
+			{
+				base.GetData();
+				return;
+			}
+
 			VCLib.Common.Process process = new VCLib.Common.Process("GetCachedPolyclinicPostCondenseInfo");
 			process.Object = CurrentPost.ResourceID.Value;
 
@@ -161,6 +167,7 @@ namespace AKUZ.Client
 			if (PolyclinicARMsClientModule.Instance.PolyclinicPost.CurrentStates.Count > 0)
 			{
 				StateStandardList.Initialize(parameters, true);
+				StateStandardList.Enabled = true;
 				StateStandardList.RefreshList(true, true);
 			}
 			else
