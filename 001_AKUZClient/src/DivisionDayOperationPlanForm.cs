@@ -588,8 +588,9 @@ namespace AKUZ.Client
                     RouteInformationlistBox.Items.Add("Диагноз при поступлении:" + ((EMERGENCY_EVENT)td.AmbulanceEvent).ReceptionDiagnosis.Diagnosis.Value);
                 RouteInformationlistBox.Items.Add("Предоперационный диагноз:" + td.Diagnosis.Value);
 
-                // This loop reads td.Movement without a null check. The route list shows routes
-                // without a movement in orange.
+                // This loop is skipped for routes without a movement. The route list shows those
+                // routes in orange.
+                if (td.Movement != null)
                 foreach (MOVEMENTS_DIVISION_CARD medEpis in td.Movement.MovementsDivisionCards)
                 {
                     if (BaseObject.Equals((BaseObject)medEpis.Division, (BaseObject)DivisionDayOperationPlan.Division) &&
@@ -689,7 +690,7 @@ namespace AKUZ.Client
                 RouteCancelMenuItem.Enabled = false;
                 // Route actions are enabled only when the route has no cancellation and the
                 // patient has an open stay in this division.
-                if (links.Count <= 0)
+                if (links.Count <= 0 && route.Movement != null)
                 {
                     foreach (MOVEMENTS_DIVISION_CARD medEpis in route.Movement.MovementsDivisionCards)
                     {
@@ -767,6 +768,7 @@ namespace AKUZ.Client
                         PLANNED_OPERATION operation = referral.PlannedOperation;
                         DAY_OPERATION_PLAN dayplan = operation.DayOperationPlan;
                         referral.PlannedOperation = null;
+                        operation.EvvevikHospitalizationReferral = null;
                         operation.RouteToOperation = null;
                         foreach (ADT.DAY_OPERATION_PLAN dayOperation in DivisionDayOperationPlan.DayOperationPlans)
                         {
@@ -993,16 +995,16 @@ namespace AKUZ.Client
 
                 OPERATION_ROOM operationRoom = ((ADT.DAY_OPERATION_PLAN)DivisionDayOperationPlan.DayOperationPlans[day]).OperationRoom;
                 calendar2.HeadersText.Add(operationRoom.RoomNumber.Value);
-                // Strict comparisons are used here. A block or room that begins on the plan date
-                // itself, or ends on it, is not shown for that day.
-                if (operationRoom.OperationBlock.DateBegin.Value.Date < DivisionDayOperationPlan.OperationPlanDate.Value.Date)
+                // Inclusive comparisons are used here. A block or room that begins on the plan date
+                // itself, or ends on it, is shown for that day.
+                if (operationRoom.OperationBlock.DateBegin.Value.Date <= DivisionDayOperationPlan.OperationPlanDate.Value.Date)
                 {
-                    if (operationRoom.OperationBlock.DateEnd.IsNull || operationRoom.OperationBlock.DateEnd.Value.Date >
+                    if (operationRoom.OperationBlock.DateEnd.IsNull || operationRoom.OperationBlock.DateEnd.Value.Date >=
                         DivisionDayOperationPlan.OperationPlanDate.Value.Date)
                     {
-                        if (operationRoom.DateBegin.Value.Date < DivisionDayOperationPlan.OperationPlanDate.Value.Date)
+                        if (operationRoom.DateBegin.Value.Date <= DivisionDayOperationPlan.OperationPlanDate.Value.Date)
                         {
-                            if (operationRoom.DateEnd.IsNull || operationRoom.DateEnd.Value.Date >
+                            if (operationRoom.DateEnd.IsNull || operationRoom.DateEnd.Value.Date >=
                                 DivisionDayOperationPlan.OperationPlanDate.Value.Date)
                             {
                                 bool store = true;
@@ -1525,7 +1527,7 @@ namespace AKUZ.Client
 
                             // An existing protocol is advanced only when its current stage is 1.
                             // That stage is closed now and stage 2 is opened.
-                            if (actualstage.StageType.Value == 1)
+                            if (actualstage != null && actualstage.StageType.Value == 1)
                             {
                                 actualstage.EndTime.Value = LocalConfiguration.GetDateTime();
                                 actualstage.ClosePost = CurrentPost;
@@ -2108,13 +2110,16 @@ namespace AKUZ.Client
         {
             Graphics g = e.Graphics;
             SolidBrush brash = new SolidBrush(Color.White);
+            Font font = new Font("Times New Roman", 12);
             for (int i = 0; i < 1; i++)
             {
                 x -= 2;
                 // Each repaint moves the text 2 pixels to the left. With a 100 ms timer that is 20
                 // pixels per second.
-                g.DrawString("План содержит отложенные(отмененные операции)!!!", new Font("Times New Roman", 12), brash, x, 1);
+                g.DrawString("План содержит отложенные(отмененные операции)!!!", font, brash, x, 1);
             }
+            brash.Dispose();
+            font.Dispose();
 
             // Once the text has scrolled 350 pixels past the left edge, it restarts at 1020 rather
             // than at the panel width.
