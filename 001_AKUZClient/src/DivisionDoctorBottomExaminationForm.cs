@@ -45,6 +45,10 @@ namespace AKUZ.Client
             {
                 DiagnosisButton.Enabled = false;
             }
+            else
+            {
+                DiagnosisButton.Enabled = true;
+            }
 
             CreateSummonDiagnosis();
         }
