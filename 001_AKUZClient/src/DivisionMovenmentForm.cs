@@ -689,8 +689,7 @@ namespace AKUZ.Client
         /// </summary>
         private void DivisionToLinkBox_OnEdited(object sender, EventArgs e)
         {
-            if (MovementsDivisionCard.DivisionTo != null &&
-                MovementsDivisionCard.DivisionTo != ((VCLibLinkBox)sender).SelectedObject)
+            if (MovementsDivisionCard.DivisionTo != null)
             {
                 Query query = new Query(STRUCTURE_BED._Entity);
 
