@@ -156,7 +156,7 @@ namespace AKUZ.Client
             // reloaded tickets without calling the server again.
             this.WorkScheluleItemListView.SelectedItems[0].Tag = newWsItem;
             TicketsListView.Items.Clear();
-            this.QuotaDataLabel.Text = string.Empty;
+            this.QuotaDataLabel.Text = newWsItem.Contains("Available") ? string.Format("{0} ({1})", newWsItem.GetInt("Available"), newWsItem.GetInt("FreeTickets")) : string.Empty;
             this.FillTicketListView(newWsItem);
         }
 
