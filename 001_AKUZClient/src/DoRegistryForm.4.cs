@@ -300,7 +300,7 @@ namespace AKUZ.Client
                         EntryPreToolStripMenuItem.Visible = true;
                         // The rebook case narrows deletion to ENTRY_PRE, so EPGU entries cannot be
                         // deleted here.
-                        DeleteEntryToolStripMenuItem.Enabled = entName == "AKUZ.ENTRY_PRE";
+                        DeleteEntryToolStripMenuItem.Enabled = entName == "AKUZ.ENTRY_PRE" && !reserved;
                     }
                 }
             }
