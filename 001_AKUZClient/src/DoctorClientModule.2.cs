@@ -343,7 +343,7 @@ namespace AKUZ.Client
                         // The preferred filter matches entries booked either to this post or to
                         // one of its rooms: the room resource ID is compared with the entry's
                         // resource ID through POST_ROOM.
-                        param.PreferedFilterLexem = new Criteria(ConditionType.And)
+                        param.PreferedFilterLexem = new Criteria(ConditionType.Or)
                         {
                             new Criterion(
                                 new Path(ENTRY_BASE.sipResource),
