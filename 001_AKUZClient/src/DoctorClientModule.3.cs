@@ -80,6 +80,10 @@ namespace AKUZ.Client
 
                     inspectionEntryCondition.Add(inspectionMedServiceEntryCondition);
 
+                    // Diagnostics: every medical-service appointment, whatever its service.
+                    inspectionEntryCondition.Add(new Criterion(new Path(BaseObject.SSObjectType),
+                        ENTRY_TO_MEDSERVICE.ObjectDescription));
+
                     result.Add(inspectionEntryCondition);
                     break;
                 default:
