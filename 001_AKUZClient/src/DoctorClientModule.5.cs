@@ -622,7 +622,7 @@ namespace AKUZ.Client
                                 // Top = 2 is enough to tell whether there is exactly one match.
                                 // With one match it is used directly. With zero or several, the
                                 // user picks from a modal list filtered by the same condition.
-                                // Cancelling the list leaves type null.
+                                // Cancelling the list ends the handling without opening anything.
                                 query.Top = 2;
                                 QueryResult qr = query.Run();
 
@@ -642,6 +642,8 @@ namespace AKUZ.Client
                                     p.SaveListState = false;
 
                                     type = OpenListProcess.OpenListModal(p) as EXAMINATION_TYPE;
+                                    if (type == null)
+                                        return;
                                 }
 
                                 // The examination is created without an apartment. Because of
@@ -1299,6 +1301,7 @@ namespace AKUZ.Client
                             // prompt.
                             process.StopProcessing = true;
                         }
+                        dlg.Dispose();
                     }
                     // DeleteEntryProcess never reaches the form-opening code below, whether or not
                     // the dialog was shown.
