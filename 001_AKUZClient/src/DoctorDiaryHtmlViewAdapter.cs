@@ -144,6 +144,8 @@ namespace AKUZ.Client
                 }
             }
 
+            this.value1 = -1;
+            this.value2 = 0;
             if (sd.Count != 0)
             {
                 this.value1 = 0;
@@ -1056,7 +1058,7 @@ namespace AKUZ.Client
                 }
 
             }
-            else if (values.Length == 1)
+            else if (values.Length == 1 && values[0].Length != 0)
             {
                 System.Diagnostics.Process.Start(new ProcessStartInfo(values[0]) { WindowStyle = ProcessWindowStyle.Maximized, UseShellExecute = true });
             }
