@@ -276,6 +276,7 @@ namespace AKUZ.Client
 
                     vmb.Owner = (System.Windows.Forms.Form)x;
                     vmb.ShowDialog();
+                    vmb.Dispose();
                 }
                 return true;
             }
