@@ -41,6 +41,8 @@ namespace AKUZ.Client
 	/// </summary>
 	public partial class DoctorInspectCardFormNew : AKUZDataForm, PriteTra.UI.Interfaces.IObjectChangeNotificationTracker, IPayment
 	{
+		private string docsLinkLabelBaseText;
+
 		/// <summary>
 		/// Обновляет форму согласно объекту
 		/// </summary>
@@ -293,9 +295,10 @@ namespace AKUZ.Client
                 if (route_record.RouteRecordFiles.Count > 0)
                 {
                     docsLinkLabel.Visible = true;
-                    // The count is appended to the existing label text, so each refresh that
-                    // reaches this line adds another count to the label.
-                    docsLinkLabel.Text += " " + route_record.RouteRecordFiles.Count.ToString();
+                    // The count is appended to the label's original text, which is kept on the
+                    // first pass so the label shows a single count.
+                    docsLinkLabelBaseText = docsLinkLabelBaseText ?? docsLinkLabel.Text;
+                    docsLinkLabel.Text = docsLinkLabelBaseText + " " + route_record.RouteRecordFiles.Count.ToString();
                 }
                 else
                 {
@@ -314,7 +317,8 @@ namespace AKUZ.Client
                     if (route_Record != null && route_Record.RouteRecordFiles.Count > 0)
                     {
                         docsLinkLabel.Visible = true;
-                        docsLinkLabel.Text += " " + route_Record.RouteRecordFiles.Count.ToString();
+                        docsLinkLabelBaseText = docsLinkLabelBaseText ?? docsLinkLabel.Text;
+                        docsLinkLabel.Text = docsLinkLabelBaseText + " " + route_Record.RouteRecordFiles.Count.ToString();
                     }
                     else
                     {
