@@ -163,7 +163,7 @@ namespace AKUZ.Client
                 // Pumps the message loop until the new page is interactive; scrolling before that
                 // would act on a document that is not ready. The loop also ends if the control is
                 // disposed while events are processed.
-                while (wb_main != null && !wb_main.IsDisposed && wb_main.ReadyState != WebBrowserReadyState.Interactive)
+                while (wb_main != null && !wb_main.IsDisposed && wb_main.ReadyState < WebBrowserReadyState.Interactive)
                 {
                     Application.DoEvents();
                 }
