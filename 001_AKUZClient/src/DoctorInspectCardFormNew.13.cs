@@ -577,18 +577,34 @@ namespace AKUZ.Client
                 {
 
                     // The clicked node is selected only while the context menu is shown, so the
-                    // menu's handlers see it; the previous selection is restored afterwards, and
-                    // nodes with no tag get no menu.
+                    // menu's handlers see it; the previous selection is restored after the menu
+                    // closes, and nodes with no tag get no menu.
                     m_OldSelectNode = ResultsTreeView.SelectedNode;
                     ResultsTreeView.SelectedNode = node;
 
                     if (node.Tag != null)
+                    {
+                        ResultTreeViewMenuStrip.Closed -= ResultTreeViewMenuStrip_Closed;
+                        ResultTreeViewMenuStrip.Closed += ResultTreeViewMenuStrip_Closed;
                         ResultTreeViewMenuStrip.Show(ResultsTreeView, point);
-
-                    ResultsTreeView.SelectedNode = m_OldSelectNode;
-                    m_OldSelectNode = null;
+                    }
+                    else
+                    {
+                        ResultsTreeView.SelectedNode = m_OldSelectNode;
+                        m_OldSelectNode = null;
+                    }
                 }
             }
+        }
+
+        private void ResultTreeViewMenuStrip_Closed(object sender, ToolStripDropDownClosedEventArgs e)
+        {
+            ResultTreeViewMenuStrip.Closed -= ResultTreeViewMenuStrip_Closed;
+            ResultsTreeView.BeginInvoke((MethodInvoker)delegate
+            {
+                ResultsTreeView.SelectedNode = m_OldSelectNode;
+                m_OldSelectNode = null;
+            });
         }
 
         private void toolStripMenuItem2_Click_1(object sender, EventArgs e)
