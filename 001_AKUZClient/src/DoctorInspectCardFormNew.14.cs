@@ -54,7 +54,7 @@ namespace AKUZ.Client
                 // Waits until about:blank has loaded so that Document exists before OpenNew is
                 // called.
                 while (wb1.IsBusy)
-                { }
+                { Application.DoEvents(); }
             }
             wb1.Document.OpenNew(true);
             if (s != null)
@@ -97,7 +97,7 @@ namespace AKUZ.Client
             if (input.Contains("LEXEM"))
             {
                 string[] parts = input.Split(new string[] {"|", "\""}, StringSplitOptions.RemoveEmptyEntries);
-                if (parts.Length >= 2)
+                if (parts.Length >= 3)
                 {
                     try
                     {
@@ -143,7 +143,7 @@ namespace AKUZ.Client
                     psi.WindowStyle = ProcessWindowStyle.Maximized;
                     // Shell execution opens the address with the system's default handler.
                     psi.UseShellExecute = true;
-                    System.Diagnostics.Process.Start(psi);
+                    using (System.Diagnostics.Process.Start(psi)) { }
                     result = true;
                 }
             }
