@@ -38,6 +38,7 @@ namespace AKUZ.Client
                         key.SetValue("margin_bottom", "0.300000", Microsoft.Win32.RegistryValueKind.String);
                         key.SetValue("margin_left", "0.500000", Microsoft.Win32.RegistryValueKind.String);
                         key.SetValue("margin_right", "0.300000", Microsoft.Win32.RegistryValueKind.String);
+                        key.Close();
                     }
                     wb.ShowPrintPreviewDialog();
                 }
@@ -189,12 +190,13 @@ namespace AKUZ.Client
                 // this card.
                 proc.SetParameterValue("NotDeleteEvent", true);
                 proc.Run();
-                // Both objects are flagged deleted and taken out of the event's underlying lists
-                // directly, so the in-memory event matches what the process has already removed.
+                // The entry, and the record when the caller asked for it, are flagged deleted and
+                // taken out of the event's underlying lists directly, so the in-memory event
+                // matches what the process has already removed.
                 entr.SetDeletedFlag();
-                bo.SetDeletedFlag();
+                if (deleteRecord) bo.SetDeletedFlag();
                 bo.AmbulanceEvent.EntryAmbulances.GetRealList().Remove(entr);
-                bo.AmbulanceEvent.AmbulanceRecords.GetRealList().Remove(bo);
+                if (deleteRecord) bo.AmbulanceEvent.AmbulanceRecords.GetRealList().Remove(bo);
             }
             else if (qr.Count > 1)
             {

@@ -663,12 +663,12 @@ namespace AKUZ.Client
 				p.Run();
 				
 				entry.SetDeletedFlag();
-				route.SetDeletedFlag();
+				if(deleteRecord) route.SetDeletedFlag();
 				
-				// The entry and the route are taken out of the in-memory event lists, so the form
-				// no longer shows them after deletion.
+				// The entry, and the route when deleteRecord is set, are taken out of the
+				// in-memory event lists, so the form no longer shows them after deletion.
 				route.AmbulanceEvent.EntryAmbulances.GetRealList().Remove(entry);
-				route.AmbulanceEvent.AmbulanceRecords.GetRealList().Remove(route);
+				if(deleteRecord) route.AmbulanceEvent.AmbulanceRecords.GetRealList().Remove(route);
 			}
 			else if(ar.Count > 1)
 			{
