@@ -356,6 +356,7 @@ namespace AKUZ.Client
 													destination.MedicalExamination = examinationClone;
 												}
 												if (linkMed.Active.Value) {
+													needAddMed = false;
 													// medIDs prevents the same MNN or trade-name ID from
 													// producing a second component within one run.
 													if (linkMed.CMnn != null && !medIDs.Contains(linkMed.CMnn.CMnnID.Value)) {
