@@ -367,11 +367,10 @@ namespace AKUZ.Client
                                             bool y = false;
                                             foreach(ROUTE_TO_DOCTOR_INSPECTION rtdi in (IList)kvp2.Key.GetAttribute(MEDICAL_EXAMINATION.sicRouteToDoctorInspections))
                                             {
-                                                // Unlike the open-episode branch, nothing checks
-                                                // that kvp.Value has no parent yet. If two owners
-                                                // match, the second Add meets a node that already
-                                                // belongs to a collection.
-                                                if (rtdi.EqualsTo(acRecord) && kvp2.Value != kvp.Value && !IsParentNode(kvp2.Value, kvp.Value))
+                                                // As in the open-episode branch, kvp.Value is
+                                                // added only while it has no parent, so only the
+                                                // first matching owner takes it.
+                                                if (rtdi.EqualsTo(acRecord) && kvp2.Value != kvp.Value && kvp.Value.Parent == null && !IsParentNode(kvp2.Value, kvp.Value))
                                                 {
                                                     kvp2.Value.Nodes.Add(kvp.Value);
                                                     y = true;
@@ -386,7 +385,7 @@ namespace AKUZ.Client
                                                 {
                                                     foreach(ROUTE_TO_DOCTOR_INSPECTION rtdi in (IList)((MEDICAL_EXAMINATION)meRes).GetAttribute(MEDICAL_EXAMINATION.sicRouteToDoctorInspections))
                                                     {
-                                                        if (rtdi.EqualsTo(acRecord) && kvp2.Value != kvp.Value && !IsParentNode(kvp2.Value, kvp.Value))
+                                                        if (rtdi.EqualsTo(acRecord) && kvp2.Value != kvp.Value && kvp.Value.Parent == null && !IsParentNode(kvp2.Value, kvp.Value))
                                                         {
                                                             kvp2.Value.Nodes.Add(kvp.Value);
                                                             y = true;
@@ -663,7 +662,7 @@ namespace AKUZ.Client
                     // Only the worker who issued the referral may delete it. The post is reached
                     // through the referral's route record.
                     if (!BaseObject.Equals(LocalConfiguration.CurrentPost.Worker,
-                        (AKUZ.Entities.POST)step.GetAttribute(new Path(
+                        (BaseObject)step.GetAttribute(new Path(
                                 ENTRY_AMBULANCE.sipAmbulanceRecord,
                                 new StepAs("AKUZ.ROUTE_TO_DOCTOR_INSPECTION"),
                                 MEDICAL_RECORD.sipPost,
