@@ -61,9 +61,16 @@ namespace AKUZ.Client {
             
            
             current_Doctor_Visit_Index = sendRoute.SelectedIndex;
-            if (e.Button == MouseButtons.Right && sendRoute.TabPages[current_Doctor_Visit_Index].ContextMenuStrip != null)
+            if (e.Button == MouseButtons.Right)
             {
-                sendRoute.TabPages[current_Doctor_Visit_Index].ContextMenuStrip.Show(sendRoute.TabPages[current_Doctor_Visit_Index], e.Location);
+                for (int i = 0; i < sendRoute.TabCount; i++)
+                {
+                    if (sendRoute.GetTabRect(i).Contains(e.Location) && sendRoute.TabPages[i].ContextMenuStrip != null)
+                    {
+                        sendRoute.TabPages[i].ContextMenuStrip.Show(sendRoute, e.Location);
+                        break;
+                    }
+                }
             }
         }
 
