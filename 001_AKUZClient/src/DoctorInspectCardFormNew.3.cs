@@ -135,12 +135,12 @@ namespace AKUZ.Client
 									routs.FetchAttributes.Add(new Path(ROUTES_SET.sicRoutesSetToRouteLinks, ROUTES_SET_TO_ROUTE_LINK.sipRouteToDiagnostics));
 									routs.Fetch(false);
 
-									// Every ROUTE_TO_DIAGNOSTICS in the event gets its own paid
-									// event service, including any that existed before this route
-									// set.
+									// Every ROUTE_TO_DIAGNOSTICS linked to this route set gets its
+									// own paid event service; earlier referrals of the event are
+									// skipped.
 									foreach (MEDICAL_RECORD mr in routs.AmbulanceEvent.AmbulanceRecords)
 									{
-										if (mr is ROUTE_TO_DIAGNOSTICS rtd)
+										if (mr is ROUTE_TO_DIAGNOSTICS rtd && IsInRoutesSet(routs, rtd))
 										{
 											EVENT_SERVICE res = (EVENT_SERVICE)((AMBULANCE_CARD_RECORD)med_exam).AmbulanceEvent.EventServices.AddNewChild();
 
@@ -215,6 +215,16 @@ namespace AKUZ.Client
 				else
 					MessageBox.Show(this, "Случай закрыт", "Направление на исследование", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
+		}
+
+		private bool IsInRoutesSet(ROUTES_SET routs, ROUTE_TO_DIAGNOSTICS rtd)
+		{
+			foreach (ROUTES_SET_TO_ROUTE_LINK link in routs.RoutesSetToRouteLinks)
+			{
+				if (Equals(link.RouteToDiagnostics, rtd))
+					return true;
+			}
+			return false;
 		}
 
 		/// <summary>
