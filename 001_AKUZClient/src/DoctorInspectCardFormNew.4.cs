@@ -429,7 +429,7 @@ namespace AKUZ.Client
                     // The organisation code is read through the card's organisation link. A card
                     // without an organisation gives a null code, and the request is refused with a
                     // message instead of being sent.
-                    var oid = (med.AmbulanceEvent as EVENT_BASE).AmbulanceCard.CardLpu?.EhrRusMdr308.oid.Value;
+                    var oid = (med.AmbulanceEvent as EVENT_BASE).AmbulanceCard.CardLpu?.EhrRusMdr308?.oid.Value;
                     if (oid == null)
                     {
                         MessageBox.Show("В амбулаторной карте для МО не указан код из справочника Регистр медицинских организаций Российской Федерации(Версия 2)", "Запрос документов из архива ЭМД", MessageBoxButtons.OK, MessageBoxIcon.Information);
