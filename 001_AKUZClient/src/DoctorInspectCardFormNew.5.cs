@@ -458,9 +458,8 @@ namespace AKUZ.Client
                 // Only cases dated on or after this examination count.
                 c.Add(new Criterion(new Path(VMP_EVENT.siaEventDate), new ConstOperand(ex.ExaminationDate.Value), CriterionOperator.GreaterOrEqual));
                 // Open cases match on the first three characters of the visit's MKB code. For
-                // example, "J45.1" becomes the pattern "J45%". The code must be at least three
-                // characters long.
-                c.Add(new Criterion(new Path(VMP_EVENT.silPolyclinicVmpStage, POLYCLINIC_VMP_STAGE.sipEhrRusV2LJ680EAR, EHR_RUS_V2LJ680EAR.siaCodeEHR), new ConstOperand(Medical_Examination.Mkb.Value.Substring(0, 3) + "%"), CriterionOperator.Like));
+                // example, "J45.1" becomes the pattern "J45%". A shorter code is used whole.
+                c.Add(new Criterion(new Path(VMP_EVENT.silPolyclinicVmpStage, POLYCLINIC_VMP_STAGE.sipEhrRusV2LJ680EAR, EHR_RUS_V2LJ680EAR.siaCodeEHR), new ConstOperand((Medical_Examination.Mkb.IsEmpty || Medical_Examination.Mkb.Value.Length < 3 ? (Medical_Examination.Mkb.Value ?? "") : Medical_Examination.Mkb.Value.Substring(0, 3)) + "%"), CriterionOperator.Like));
                 // A case with a close date is not offered for reuse.
                 c.Add(new Criterion(new Path(VMP_EVENT.siaCloseDate), new Null(new LexemList())));
                 q.Condition = c;
