@@ -184,7 +184,7 @@ namespace AKUZ.Client
                 }
 
                 // The hidden list filter keeps only cards whose registry belongs to this patient.
-                // It then drops any card that has a link whose card ID is NOT IN the collected
+                // It then drops any card that has a link whose card ID is IN the collected
                 // list.
                 Criteria nestedCriteria = new Criteria();
                 nestedCriteria.Add(new Criterion(new Path(new PriteTra.Expression.ILexem[] { ONK_MOVEMENT_CARD.sipOnkRegistry, ONK_REGISTRY.sipPatient }),
@@ -195,7 +195,7 @@ namespace AKUZ.Client
 					Path = new Path((PriteTra.Expression.Step)ONK_MOVEMENT_CARD.sicOnkMovementCardAmbulanceEventLinks),
                     EntityName = ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK._Entity,
                     Condition = new Criterion(new Path(new PriteTra.Expression.ILexem[] { ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK.sipOnkMovementCard, ONK_MOVEMENT_CARD.siaOnkMovementCardID }),
-                        existingMovementCards, CriterionOperator.NotIn)
+                        existingMovementCards, CriterionOperator.In)
 				});
 
                 StandardListFormParameters parameters = new StandardListFormParameters();
