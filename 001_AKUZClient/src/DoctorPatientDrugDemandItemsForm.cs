@@ -691,7 +691,7 @@ namespace AKUZ.Client
 			this.BeginPeriodVCLibDateBox.Name = "BeginPeriodVCLibDateBox";
 			this.BeginPeriodVCLibDateBox.Size = new System.Drawing.Size(120, 20);
 			this.BeginPeriodVCLibDateBox.TabIndex = 0;
-			this.BeginPeriodVCLibDateBox.DragLeave += new System.EventHandler(this.BeginPeriodVCLibDateBox_Leave);
+			this.BeginPeriodVCLibDateBox.Leave += new System.EventHandler(this.BeginPeriodVCLibDateBox_Leave);
 			// 
 			// EndPeriodVCLibDateBox
 			// 
@@ -701,7 +701,7 @@ namespace AKUZ.Client
 			this.EndPeriodVCLibDateBox.Name = "EndPeriodVCLibDateBox";
 			this.EndPeriodVCLibDateBox.Size = new System.Drawing.Size(120, 20);
 			this.EndPeriodVCLibDateBox.TabIndex = 1;
-			this.EndPeriodVCLibDateBox.DragLeave += new System.EventHandler(this.BeginPeriodVCLibDateBox_Leave);
+			this.EndPeriodVCLibDateBox.Leave += new System.EventHandler(this.BeginPeriodVCLibDateBox_Leave);
 			// 
 			// PreparatRCLinkBox
 			// 
