@@ -483,6 +483,11 @@ namespace AKUZ.Client
                 }
             }
             e.Graphics.DrawString(tabControl1.TabPages[e.Index].Text, fnt, SystemBrushes.ControlText, rect, stringFormat);
+            stringFormat.Dispose();
+            if (fnt != tabControl1.Font)
+            {
+                fnt.Dispose();
+            }
         }
 
         private void DoctorExammkbCodeLinkBox_OnEdited(object sender, EventArgs e)
@@ -681,7 +686,10 @@ namespace AKUZ.Client
                             _research.RouteDate.Value = !_doc.ExaminationDate.IsNull ? _doc.ExaminationDate.Value : LocalConfiguration.GetDateTime().Date;
                             _research.PostingDate.Value = _research.RouteDate.Value;
                             _research.Post = _doc.Post;
-                            _research.RoutingDivision = _doc.Post.Division;
+                            if (_doc.Post != null)
+                            {
+                                _research.RoutingDivision = _doc.Post.Division;
+                            }
                             // The reception diagnosis takes priority over the examination's own
                             // MKB and diagnosis.
                             if (_doc.EmergencyEvent.ReceptionDiagnosis != null)
