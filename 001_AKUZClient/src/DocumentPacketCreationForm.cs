@@ -178,6 +178,10 @@ namespace AKUZ.Client
             {
                 this.entityName = DocumentPacketCreation.EmdrTemplate.ConvertionFromEntity.EntName.Value;
             }
+            else
+            {
+                this.entityName = null;
+            }
         }
     }
 }
