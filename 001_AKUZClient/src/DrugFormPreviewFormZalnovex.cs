@@ -59,14 +59,18 @@ namespace AKUZ.Client
       if (DrugForm != null)
       {
         PharmacyTextBox.Text = Pharmacy != null ? Pharmacy.DisplayName : String.Empty;
-        // The remains box is left untouched when the benefit code equals the one read from the
-        // enum holder (BenefitType, 4). The text boxes then keep whatever a previous refresh put
-        // in them.
+        // No remains are looked up when the benefit code equals the one read from the enum
+        // holder (BenefitType, 4); the text boxes are then cleared.
         if (BenefitCode != UIHelper.GetComponent<EnumHolder>(this, PriteTra.Entities.BaseEnumHolder.Key)["BenefitType", 4, (Apartment)null].Code.Value)
         {
           // An unset date (default DateTime) shows as blank rather than 01.01.0001.
           DateTextBox.Text = RecipeDate == default(DateTime) ? string.Empty : RecipeDate.ToShortDateString() ;
           RestTextBox.Text = GetRestString(DrugForm, Pharmacy, RecipeDate, (LPU_MAIN) Lpu, RequestType);
+        }
+        else
+        {
+          DateTextBox.Text = string.Empty;
+          RestTextBox.Text = string.Empty;
         }
 
         // Correlated subquery: for the outer row's drug form and pharmacy it picks the single
