@@ -80,6 +80,7 @@ namespace AKUZ.Client
             col8.ImageLayout = DataGridViewImageCellLayout.Stretch;
 
             ElementsDataGrid.Columns.Add(col8);
+            ElementsDataGrid.CellToolTipTextNeeded += ElementsDataGrid_CellToolTipTextNeeded;
 
             // The info icon explains the short headers of the image columns.
             toolTip1.SetToolTip(InfoLabel, "Пр - противопоказания, О - ограничения, Д - дозировка. Пд - побочные действия");
