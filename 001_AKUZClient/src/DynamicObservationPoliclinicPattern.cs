@@ -265,9 +265,9 @@ namespace AKUZ.Client
                 conditionMainRoot.Add(criterionNull);
                 conditionMainRoot.Add(conditionNextVisit);
                  
-                // Switch off means only records of the current post are queried. Switch on widens
+                // Switch on means only records of the current post are queried. Switch off widens
                 // the query to every post with the same SpecialityID.
-                if (!switchControl1.IsActivated)
+                if (switchControl1.IsActivated)
                 {
                     Criterion criterionPost = new Criterion(new Path(MEDICAL_RECORD.sipPost), new BaseObjectOperand(CurrentPost));
                     conditionMain.Add(conditionMainRoot);
@@ -331,7 +331,7 @@ namespace AKUZ.Client
                         itemView.SubItems.Add(dispanserisation.AmbulanceCard.Number.Value);
                         itemView.SubItems.Add(dispanserisation.Diagnosis.Value);
                         // A missing posting date is shown as a blank placeholder. The switch-on
-                        // branch reads the value without this check.
+                        // branch does the same.
                         if (dispanserisation.PostingDate.IsNull)
                         {
                             itemView.SubItems.Add("   ");
@@ -379,15 +379,15 @@ namespace AKUZ.Client
                     }
                     else
                     {
-                        // In switch-on mode the wider speciality query is narrowed back to rows
-                        // whose post equals the current post.
+                        // In switch-on mode only rows whose post equals the current post are
+                        // shown.
                         if (BaseObject.Equals(((MEDICAL_RECORD)dispanserisation).Post, this.CurrentPost))
                         {
                             ListViewItem itemView = new ListViewItem();
                             itemView.Text = dispanserisation.AmbulanceCard.Patient.cFIO;
                             itemView.SubItems.Add(dispanserisation.AmbulanceCard.Number.Value);
                             itemView.SubItems.Add(dispanserisation.Diagnosis.Value);
-                            itemView.SubItems.Add(((DateTime)dispanserisation.PostingDate.Value).ToString("dd.MM.yy"));
+                            itemView.SubItems.Add(dispanserisation.PostingDate.IsNull ? "   " : ((DateTime)dispanserisation.PostingDate.Value).ToString("dd.MM.yy"));
                             object nextVisit = dispanserisation.GetAttribute(DISPANSERISATION_INIT.siaNextVisitDate);
                             if (nextVisit != null)
                             {
@@ -468,8 +468,8 @@ namespace AKUZ.Client
             if (dispanserisation != null)
             {
                 DISPANSERISATION_INIT dispanserisationClone = (DISPANSERISATION_INIT)dispanserisation.Clone();
-                // The editor is opened on the displayed object, not on the clone.
-                VCLib.Common.Process openProcess = OpenFormProcess.Create(dispanserisation, true, Context, this, null);
+                // The editor is opened on the clone, not on the displayed object.
+                VCLib.Common.Process openProcess = OpenFormProcess.Create(dispanserisationClone, true, Context, this, null);
 
                 openProcess.SetParameterValue("Post", CurrentPost);
 
