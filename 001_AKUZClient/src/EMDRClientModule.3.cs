@@ -135,9 +135,8 @@ namespace AKUZ.Client
                     }
                     else
                     {
-                        // This branch looks for the operator in Exp1 even though it rewrites
-                        // Operand2.
-                        var mathOperator = crit.Exp1 as MathOperator;
+                        // This branch looks for the operator in Exp2 and rewrites its Operand2.
+                        var mathOperator = crit.Exp2 as MathOperator;
                         if (mathOperator != null)
                         {
                             pathBase = mathOperator.Operand2 as Path;
@@ -185,9 +184,9 @@ namespace AKUZ.Client
                 var not = criteria as Not;
                 if (not != null)
                 {
-                    // No level is passed here, so the inner lexem is walked at level 0 whatever
-                    // the current nesting.
-                    AddPathToCriteria(pathToAdd, (Lexem)not.InnerLexem);
+                    // The inner lexem is walked at the current nesting level, since a negation
+                    // adds no sub-query.
+                    AddPathToCriteria(pathToAdd, (Lexem)not.InnerLexem, ownerQueryLevel);
                     return;
                 }
 
