@@ -125,8 +125,8 @@ namespace AKUZ.Client
 
                 string objectDescriptionName = null;
                 
-                // Structured documents query the derived card note description; other documents
-                // query the source description name given in dict.
+                // The report's attributes are listed for the derived card note description in
+                // structured documents, otherwise for the source description name given in dict.
                 if (et.EmdrDocType.IsSemd.Value)
                 {
                     objectDescriptionName = od.Name;
@@ -148,7 +148,7 @@ namespace AKUZ.Client
 
                 foreach (var recordId in templateEntry.Value.Value)
                 {
-                    Query query = new Query(objectDescriptionName);
+                    Query query = new Query(od.Name);
                     query.Top = 1;
                     query.Condition = new Criterion(CARD_NOTE.siaMedicalRecordID, recordId, CriterionOperator.Equal);
                     // pcMain is the caller's collection and is not copied, so the Add calls below
