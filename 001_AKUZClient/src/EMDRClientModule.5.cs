@@ -390,8 +390,7 @@ namespace AKUZ.Client
 		public static byte[] CreateDocumentFromTemplate(CARD_NOTE cn, VCLib.Entities.FILE template, bool createMessages = false, BaseObject templateObject = null, bool needFetch = true, bool silent = false)
 		{
 			// The template runs against a clone, so the caller's card note only changes at the
-			// final merge; a failure before that leaves it untouched except for the date error
-			// message, which is written straight to the original.
+			// final merge; a failure before that leaves it untouched.
 			CARD_NOTE _cn = cn.Clone() as CARD_NOTE;
 			try
 			{
@@ -572,12 +571,12 @@ namespace AKUZ.Client
 							{
 								if (silent)
 								{
-									cn.ErrorDocMessage.Value = "Произошла ошибка получения даты документа! " + ex.Message;
+									_cn.ErrorDocMessage.Value = "Произошла ошибка получения даты документа! " + ex.Message;
 								}
 								else
 								{
 									System.Windows.Forms.MessageBox.Show("Произошла ошибка получения даты документа! " + ex.Message);
-									cn.ErrorDocMessage.Value = "Произошла ошибка получения даты документа! " + ex.Message;
+									_cn.ErrorDocMessage.Value = "Произошла ошибка получения даты документа! " + ex.Message;
 								}
 							}
 						}
@@ -585,7 +584,10 @@ namespace AKUZ.Client
 						// document is then set again by hand, so it holds the generated text
 						// whatever the merge did with it.
 						cn.MergeFrom(_cn, MergeOverwriteMode.Overwrite, null);
-						cn.CdaDocument.SerializedCompletedDocument = _cn.CdaDocument.SerializedCompletedDocument;
+						if (cn.CdaDocument != null && _cn.CdaDocument != null)
+						{
+							cn.CdaDocument.SerializedCompletedDocument = _cn.CdaDocument.SerializedCompletedDocument;
+						}
 					}
 				}
 				else

@@ -205,8 +205,7 @@ namespace AKUZ.Server
         public static byte[] CreateDocumentFromTemplate(CARD_NOTE cn, FILE template, BaseObject templateObject, bool needFetch = true, bool createMessages = false)
         {
             // The work happens on a clone, and only at the end is it merged back into cn. An error
-            // before that leaves cn unchanged, except for the date-parse message, which is written
-            // to cn directly.
+            // before that leaves cn unchanged.
             var cnCopy = cn.Clone() as CARD_NOTE;
 
             try
@@ -336,7 +335,7 @@ namespace AKUZ.Server
                             }
                             catch (Exception e)
                             {
-                                cn.ErrorDocMessage.Value = "Произошла ошибка получения даты документа! " + e.Message;
+                                cnCopy.ErrorDocMessage.Value = "Произошла ошибка получения даты документа! " + e.Message;
                             }
                         }
 
