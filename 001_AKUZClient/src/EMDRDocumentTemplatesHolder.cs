@@ -115,12 +115,13 @@ namespace AKUZ.Client
         // never triggers a reload once lastUpdate is null too.
         if (!reqDT.Equals(lastUpdate))
         {
-          lastUpdate = reqDT;
           Process process2 = new Process("GetAllTemplatesForClientHolder");
-          // The old dictionary is cleared before replacement. If the reload throws, the cache is
-          // left empty rather than stale.
+          // The new dictionary is loaded before the old one is cleared and replaced. If the reload
+          // throws, the cache and lastUpdate stay as they were, so a later call reloads again.
+          System.Collections.Generic.IDictionary<System.Guid, EMDR_TEMPLATE> reloaded = process2.Run()[process2] as System.Collections.Generic.IDictionary<System.Guid, EMDR_TEMPLATE>;
           innerHashtable.Clear();
-          innerHashtable = process2.Run()[process2] as System.Collections.Generic.IDictionary<System.Guid, EMDR_TEMPLATE>;
+          innerHashtable = reloaded;
+          lastUpdate = reqDT;
         }
       }
 
