@@ -166,6 +166,7 @@ namespace AKUZ.Client
                     {
                         CalcStatusComboBox.Enabled = false;
                     }
+                    firstrefresh = false;
                 }
 
                 base.RefreshData();
