@@ -186,8 +186,8 @@ namespace AKUZ.Client
 		/// <summary>
 		/// Recursive depth-first walk: the dependencies of a configuration are added before the
 		/// configuration itself, which gives the load order. Checking Contains before recursing
-		/// stops repeated visits, but a cycle of references between entities can still recurse
-		/// without end.
+		/// stops repeated visits, and a configuration is listed before its own walk and moved to
+		/// the end afterwards, so a cycle of references between entities also stops.
 		/// </summary>
 		private static void collectDependencies(AKUZ.Entities.EVVEVIK_SYNCHRONIZATION_CONFIG config, List<AKUZ.Entities.EVVEVIK_SYNCHRONIZATION_CONFIG> dependencies, QueryResult dicts)
 		{
@@ -219,7 +219,9 @@ namespace AKUZ.Client
 						AKUZ.Entities.EVVEVIK_SYNCHRONIZATION_CONFIG configDepend = dicts.GetSuchObject(BaseObject.GetInstance("VCLib.ENTITIES", refAttr.RelatedObjectDescription.Index), new Path(AKUZ.Entities.EVVEVIK_SYNCHRONIZATION_CONFIG.sipEntities)) as AKUZ.Entities.EVVEVIK_SYNCHRONIZATION_CONFIG;
 						if (configDepend != null && !dependencies.Contains(configDepend))
 						{
+							dependencies.Add(configDepend);
 							collectDependencies(configDepend, dependencies, dicts);
+							dependencies.Remove(configDepend);
 							dependencies.Add(configDepend);
 						}
 					}
