@@ -65,10 +65,10 @@ namespace AKUZ.Client
                 if (browser.Document == null)
                 {
                     browser.Navigate("about:blank");
-                    // Spins on the UI thread until the blank page has loaded; Document is used
+                    // Pumps messages on the UI thread until the blank page has loaded; Document is used
                     // right after this.
-                    while (browser.IsBusy)
-                        ;
+                    while (browser.ReadyState != WebBrowserReadyState.Complete || browser.Document == null)
+                        Application.DoEvents();
                 }
                 browser.Document.OpenNew(true);
                 browser.Document.Write(reportText);
