@@ -457,6 +457,7 @@ namespace AKUZ.Client
                     processCalcChange.Run();
                 }
             }
+            formAccNo.Dispose();
 
         }
 
