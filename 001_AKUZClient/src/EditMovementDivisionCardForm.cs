@@ -130,7 +130,12 @@ namespace AKUZ.Client
         private void GetMovementsCardsFromEvent(EMERGENCY_EVENT emergencyEvent, Boolean isSortDateIn = true)
         {
             this.MovementsCardPanel.SuspendLayout();
+            var oldPanels = this.MovementsCardPanel.Controls.Cast<Control>().ToList();
             this.MovementsCardPanel.Controls.Clear();
+            foreach (var oldPanel in oldPanels)
+            {
+                oldPanel.Dispose();
+            }
 
             // Сортировка по дате поступления
             PriteTra.Common.Collections.ChildList collection = emergencyEvent.MedicalcardRegistration.MovementsDivisionCards;
@@ -594,18 +599,18 @@ namespace AKUZ.Client
                                     {
                                         backMdc.DivisionTo = childmdc.Division;
                                         backMdc.StructureBedTo = childmdc.StructureBed;
-                                        // Division, Mkb.Value and StructureBed are dereferenced
-                                        // without null checks. A card with none of these set will
-                                        // throw here.
-                                        if (!backMdc.Division.Equals(childmdc.Division))
+                                        // Division, Mkb.Value and StructureBed are compared with
+                                        // object.Equals, so a card with none of these set still
+                                        // gets a movement type.
+                                        if (!object.Equals(backMdc.Division, childmdc.Division))
                                         {
                                             backMdc.MovementTypeOut.Value = MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToOtderlenie;
                                         }
-                                        else if (!backMdc.Mkb.Value.Equals(childmdc.Mkb.Value))
+                                        else if (!object.Equals(backMdc.Mkb.Value, childmdc.Mkb.Value))
                                         {
                                             backMdc.MovementTypeOut.Value = MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToChangeMkb;
                                         }
-                                        else if (!backMdc.StructureBed.Equals(childmdc.StructureBed))
+                                        else if (!object.Equals(backMdc.StructureBed, childmdc.StructureBed))
                                         {
                                             backMdc.MovementTypeOut.Value = MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToChangeStructureBed;
                                         }
@@ -618,15 +623,15 @@ namespace AKUZ.Client
                                     if (forwardcard.CheckRegistry())
                                     {
                                         childmdc.DivisionFrom = backMdc.Division;
-                                        if (!childmdc.Division.Equals(backMdc.Division))
+                                        if (!object.Equals(childmdc.Division, backMdc.Division))
                                         {
                                             childmdc.MovementTypeIn.Value = MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.FromOtdelenie;
                                         }
-                                        else if (!childmdc.Mkb.Value.Equals(backMdc.Mkb.Value))
+                                        else if (!object.Equals(childmdc.Mkb.Value, backMdc.Mkb.Value))
                                         {
                                             childmdc.MovementTypeIn.Value = MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.FromChangeMkb;
                                         }
-                                        else if (!childmdc.StructureBed.Equals(backMdc.StructureBed))
+                                        else if (!object.Equals(childmdc.StructureBed, backMdc.StructureBed))
                                         {
                                             childmdc.MovementTypeIn.Value = MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.FromChangeStructureBed;
                                         }
@@ -640,15 +645,15 @@ namespace AKUZ.Client
                                         {
                                             childmdc.DivisionTo = nextMdc.Division;
                                             childmdc.StructureBedTo = nextMdc.StructureBed;
-                                            if (!childmdc.Division.Equals(nextMdc.Division))
+                                            if (!object.Equals(childmdc.Division, nextMdc.Division))
                                             {
                                                 childmdc.MovementTypeOut.Value = MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToOtderlenie;
                                             }
-                                            else if (!childmdc.Mkb.Value.Equals(nextMdc.Mkb.Value))
+                                            else if (!object.Equals(childmdc.Mkb.Value, nextMdc.Mkb.Value))
                                             {
                                                 childmdc.MovementTypeOut.Value = MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToChangeMkb;
                                             }
-                                            else if (!childmdc.StructureBed.Equals(nextMdc.StructureBed))
+                                            else if (!object.Equals(childmdc.StructureBed, nextMdc.StructureBed))
                                             {
                                                 childmdc.MovementTypeOut.Value = MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.ToChangeStructureBed;
                                             }
@@ -670,15 +675,15 @@ namespace AKUZ.Client
                                     if (nextCardPanel != null && nextCardPanel.CheckRegistry())
                                     {
                                         nextMdc.DivisionFrom = childmdc.Division;
-                                        if (!nextMdc.Division.Equals(childmdc.Division))
+                                        if (!object.Equals(nextMdc.Division, childmdc.Division))
                                         {
                                             nextMdc.MovementTypeIn.Value = MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.FromOtdelenie;
                                         }
-                                        else if (!nextMdc.Mkb.Value.Equals(childmdc.Mkb.Value))
+                                        else if (!object.Equals(nextMdc.Mkb.Value, childmdc.Mkb.Value))
                                         {
                                             nextMdc.MovementTypeIn.Value = MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.FromChangeMkb;
                                         }
-                                        else if (!nextMdc.StructureBed.Equals(childmdc.StructureBed))
+                                        else if (!object.Equals(nextMdc.StructureBed, childmdc.StructureBed))
                                         {
                                             nextMdc.MovementTypeIn.Value = MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.FromChangeStructureBed;
                                         }
@@ -706,9 +711,9 @@ namespace AKUZ.Client
             this.MovementsCardPanel.SuspendLayout();
 
             MOVEMENTS_DIVISION_CARD mdcTmp = card.Clone() as MOVEMENTS_DIVISION_CARD;
-            // New cards always get false where a loaded card gets its registry flag. Unlike
-            // CreateEditCardControl, this does not subscribe OnEditStructureBad, so a bed-profile
-            // edit on an added card does not start auto-correct.
+            // New cards always get false where a loaded card gets its registry flag. Like
+            // CreateEditCardControl, this subscribes OnEditStructureBad, so a bed-profile
+            // edit on an added card starts auto-correct.
             EditMovementDivisionCardPanel EditMovementDivisionCardPanel = new EditMovementDivisionCardPanel(false);
 
             EditMovementDivisionCardPanel.OriginalCard = card;
@@ -723,6 +728,7 @@ namespace AKUZ.Client
             EditMovementDivisionCardPanel.OnMoveUpCard += EditCardPanel_OnMoveUpCard;
             EditMovementDivisionCardPanel.OnMoveDownCard += EditCardPanel_OnMoveDownCard;
             EditMovementDivisionCardPanel.OnEditDivision += EditCardPanel_OnEditDivision;
+            EditMovementDivisionCardPanel.OnEditStructureBad += EditCardPanel_OnEditStructureBad;
             EditMovementDivisionCardPanel.OnEditDateIn += EditCardPanel_OnEditDateIn;
             EditMovementDivisionCardPanel.OnEditRealDateIn += EditCardPanel_OnEditRealDateIn;
             EditMovementDivisionCardPanel.OnEditDateOut += EditCardPanel_OnEditDateOut;
@@ -743,7 +749,12 @@ namespace AKUZ.Client
         private void DeleteCard(int index)
         {
             // If no panel has this CardIndex, GetCardPanel returns null and nothing is removed.
-            this.MovementsCardPanel.Controls.Remove(this.GetCardPanel(index));
+            var removedPanel = this.GetCardPanel(index);
+            this.MovementsCardPanel.Controls.Remove(removedPanel);
+            if (removedPanel != null)
+            {
+                this.BeginInvoke((MethodInvoker)removedPanel.Dispose);
+            }
             if (HospitalARMSClientModule.UseAutoCorrectMode)
             {
                 this.SetAutoCorrect();
