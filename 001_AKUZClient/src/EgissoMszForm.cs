@@ -56,6 +56,7 @@ namespace AKUZ.Client
             {
                 if (EgissoMsz.Entities != null)
                 {
+                    dbcFilterEditor1.ForceReadOnly = false;
                     // Rebuild the editor only when the entity has changed, so returning to the tab
                     // keeps the loaded attribute tree.
                     if (dbcFilterEditor1.EntName == null || dbcFilterEditor1.EntName != EgissoMsz.Entities.EntName.Value)
