@@ -298,8 +298,9 @@ namespace AKUZ.Client
             }
 
             // MO_SIGN is compared case-insensitively against "да"; any other value adds no MO
-            // signer and leaves _needMoSignature as it was.
-            if (EmdrDocType.EhrRusS2DLJAP3QT.MO_SIGN.Value.ToLower() == "да")
+            // signer and clears _needMoSignature.
+            _needMoSignature = EmdrDocType.EhrRusS2DLJAP3QT.MO_SIGN.Value.ToLower() == "да";
+            if (_needMoSignature)
             {
                 // This flag lives only on the form instance, so IsValid demands the MO signer only
                 // after Fill was used in this session.
