@@ -490,7 +490,8 @@ namespace AKUZ.Client
 		#endregion Methods 
 
 		/// <summary>
-		/// Compares the text of the sort column's sub-items without regard to case. Descending
+		/// Compares the sort column's sub-items as dates in the date columns when both parse, and
+		/// otherwise as text without regard to case. Descending
 		/// negates the result; SortOrder.None makes every pair equal.
 		/// </summary>
 		public class ListViewColumnSorter : IComparer
@@ -544,7 +545,13 @@ namespace AKUZ.Client
 				int compareResult;
 				var listviewX = (ListViewItem)x;
 				var listviewY = (ListViewItem)y;
-				compareResult = this.ObjectCompare.Compare(listviewX.SubItems[ColumnToSort].Text, listviewY.SubItems[ColumnToSort].Text);
+				DateTime dateX, dateY;
+				if ((ColumnToSort == 1 || ColumnToSort == 2)
+					&& DateTime.TryParse(listviewX.SubItems[ColumnToSort].Text, out dateX)
+					&& DateTime.TryParse(listviewY.SubItems[ColumnToSort].Text, out dateY))
+					compareResult = DateTime.Compare(dateX, dateY);
+				else
+					compareResult = this.ObjectCompare.Compare(listviewX.SubItems[ColumnToSort].Text, listviewY.SubItems[ColumnToSort].Text);
 				if (OrderOfSort == SortOrder.Ascending)
 				{
 					return compareResult;
