@@ -16,7 +16,7 @@ namespace AKUZ.Client {
    public partial class EmergencyAmbulanceForm : AKUZDataForm {
       #region Методы переопределения базового класса
       public override void RefreshData() {
-         CallPlaceOtherDbcTextBox.ForceReadOnly = IsCallCauseOtherReadOnly;
+         CallPlaceOtherDbcTextBox.ForceReadOnly = IsCallPlaceReadOnly;
          AccidentReasonOtherDbcTextBox.ForceReadOnly = IsAccidentReasonOtherReadOnly;
          PatientPlaceOtherDbcTextBox.ForceReadOnly = IsPatientPlaceOtherReadOnly;
          PatientStatusOtherDbcTextBox.ForceReadOnly = IsPatientStatusOtherReadOnly;
