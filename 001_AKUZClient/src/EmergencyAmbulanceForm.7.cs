@@ -406,7 +406,7 @@ namespace AKUZ.Client
             // TreatmentRejectionDateBox
             // 
             this.TreatmentRejectionDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.TreatmentRejectionDateBox.DateTimeFormat = "dd.MM.yyyy hh:mm";
+            this.TreatmentRejectionDateBox.DateTimeFormat = "dd.MM.yyyy HH:mm";
             this.TreatmentRejectionDateBox.EditTextInShortDateFromat = true;
             this.TreatmentRejectionDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TreatmentRejectionDateBox.Location = new System.Drawing.Point(634, 465);
