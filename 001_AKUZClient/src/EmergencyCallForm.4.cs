@@ -638,7 +638,7 @@ namespace AKUZ.Client
             label104.Text = "Дата отказа от транспортировки";
 
             TreatmentRejectionDateBox.BorderStyle = BorderStyle.Fixed3D;
-            TreatmentRejectionDateBox.DateTimeFormat = "dd.MM.yyyy hh:mm";
+            TreatmentRejectionDateBox.DateTimeFormat = "dd.MM.yyyy HH:mm";
             TreatmentRejectionDateBox.EditTextInShortDateFromat = true;
             TreatmentRejectionDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             TreatmentRejectionDateBox.Location = new Point(423, 302);
