@@ -100,9 +100,14 @@ namespace AKUZ.Client
                         // Returns the patient's name and birthday for the form.
                         query.ReturnAttributes.Add(new Path(new Step[] { AMBULANCE_CARD.sipPatient, PATIENT.siaFIO }));
                         query.ReturnAttributes.Add(new Path(new Step[] { AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday }));
-                        // Takes the first card found. If no card exists, the result is empty and
-                        // [0] fails.
-                        form = new RequestRunTypeForm((AMBULANCE_CARD)(query.Run())[0]);
+                        // Takes the first card found. If no card exists, the form opens without one.
+                        foreach (AMBULANCE_CARD card in query.Run())
+                        {
+                            form = new RequestRunTypeForm(card);
+                            break;
+                        }
+                        if (form == null)
+                            form = new RequestRunTypeForm();
                     }
                     else
                     {
