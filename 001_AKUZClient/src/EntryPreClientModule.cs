@@ -195,6 +195,7 @@ namespace AKUZ.Client
                                     }
                                     else
                                         process.StopProcessing = true;
+                                    deleteReasonForm.Dispose();
                                 }
                             }
                             break;
