@@ -316,8 +316,8 @@ namespace AKUZ.Client
         }
 
         /// <summary>
-        /// Picks the movement result for this form's department among all results of the movement.
-        /// It returns null when the movement has no result for that department.
+        /// Picks the latest (by DatIn) movement result for this form's department among all results
+        /// of the movement. It returns null when the movement has no result for that department.
         /// </summary>
         private MOVEMENT_RESULT GetMovementResult(MOVEMENT movement)
         {
@@ -331,7 +331,7 @@ namespace AKUZ.Client
             }
             if (results.Count > 0)
             {
-                ArrayList.Adapter(results.ToArray()).Sort(new BaseObjectComparer(MOVEMENT_RESULT.siaDatIn, true));
+                ArrayList.Adapter(results).Sort(new BaseObjectComparer(MOVEMENT_RESULT.siaDatIn, false));
                 return results[results.Count - 1];
             }
             return null;
