@@ -42,14 +42,16 @@ namespace AKUZ.Client.EsiaAuthentication
             // array at [1]. Any other shape throws an InvalidCast exception.
             var preAuthParamsArr = (object[])preAuthParams;
 
-            var browserForm = new EsiaBrowserForm((string)preAuthParamsArr[0], (byte[])preAuthParamsArr[1]);
-            var res = browserForm.ShowDialog();
-
-            if (res == DialogResult.OK)
+            using (var browserForm = new EsiaBrowserForm((string)preAuthParamsArr[0], (byte[])preAuthParamsArr[1]))
             {
-                // The portal's authorization code is sent to the server as UTF-8 bytes.
-                authData = Encoding.UTF8.GetBytes(browserForm.AuthCode);
-                return true;
+                var res = browserForm.ShowDialog();
+
+                if (res == DialogResult.OK)
+                {
+                    // The portal's authorization code is sent to the server as UTF-8 bytes.
+                    authData = Encoding.UTF8.GetBytes(browserForm.AuthCode);
+                    return true;
+                }
             }
             // Any result other than OK, including the user closing the form, counts as a failed
             // sign-in with no auth data.
