@@ -40,6 +40,7 @@ namespace AKUZ.Client
 		private Path _DIRECTOR_PATH = new Path(EVENT_BASE.sipDirection,DIRECTION_BASE.sipDirector);
 		private bool _internalRefresh = false;
 		private bool _userChanged = false;
+		private AMBULANCE_EVENT _lastEvent = null;
 
 		#region Construction
 		public EventDORDERELForm() : base()
@@ -98,19 +99,29 @@ namespace AKUZ.Client
 		{
 			EnumHolder enumHolder = UIHelper.GetComponent<EnumHolder>(this, EnumHolder.Key);
 
+			if (!object.ReferenceEquals(this.Event, _lastEvent))
+			{
+				_userChanged = false;
+				_lastEvent = this.Event;
+			}
+
+			bool closedLock = false;
+
 			// Closed events are locked for ordinary users; local admin and supervisor modules keep
 			// editing rights.
 			if (!LocalAdminClientModule.IsLoaded && !SupervisorClientModule.IsLoaded && !((BaseObject)this.Event).IsNew)
 			{
 				if (!this.Event.CloseDate.IsNull)
 				{
-					this.DirectorDORDERELComboBox.Enabled = false;
-					this.DirectionDateDTP.ForceReadOnly = true;
-					this.EventPerposeComboBox.ForceReadOnly = true;
-					this.EventDateDTP.ForceReadOnly = true;
-					this.EducationComboBox.ForceReadOnly = true;
+					closedLock = true;
 				}
 			}
+
+			this.DirectorDORDERELComboBox.Enabled = !closedLock;
+			this.DirectionDateDTP.ForceReadOnly = closedLock;
+			this.EventPerposeComboBox.ForceReadOnly = closedLock;
+			this.EventDateDTP.ForceReadOnly = closedLock;
+			this.EducationComboBox.ForceReadOnly = closedLock;
 
 			List<ENUMS> enumsToPlace = new List<ENUMS>();
 
@@ -163,7 +174,7 @@ namespace AKUZ.Client
 
 				// The date, facility and direction button are editable only while a referrer is
 				// selected and a direction exists.
-				this.DirectionDateDTP.ForceReadOnly = this.DirectorDORDERELComboBox.SelectedIndex == -1 || this.Event.Direction == null;
+				this.DirectionDateDTP.ForceReadOnly = closedLock || this.DirectorDORDERELComboBox.SelectedIndex == -1 || this.Event.Direction == null;
 				this.LpuLinkBox.ForceReadOnly = this.DirectionDateDTP.ForceReadOnly;
 
 				DirectionButton.Enabled = !this.DirectionDateDTP.ForceReadOnly;
