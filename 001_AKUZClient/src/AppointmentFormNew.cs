@@ -1452,8 +1452,8 @@ namespace AKUZ.Client
         #region Установка HTML для выбранного маршрута
         /// <summary>
         /// Writes generated HTML straight into the browser without navigating to a file. If the
-        /// control has no document yet, it first navigates to about:blank and spins until IsBusy
-        /// clears, because Document.OpenNew and Write need an existing document object.
+        /// control has no document yet, it first navigates to about:blank and pumps messages until
+        /// it is loaded, because Document.OpenNew and Write need an existing document object.
         /// </summary>
         private void SetBrowserText(string s, WebBrowser wb1)
         {
@@ -1462,9 +1462,9 @@ namespace AKUZ.Client
             if (wb1.Document == null)
             {
                 wb1.Navigate("about:blank");
-                while (wb1.IsBusy)
+                while (wb1.IsBusy || wb1.Document == null)
                 {
-
+                    Application.DoEvents();
                 }
             }
             //'Open a new HTML document

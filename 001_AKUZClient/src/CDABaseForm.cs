@@ -256,7 +256,7 @@ namespace AKUZ.Client
             webBrowser.AllowNavigation = true;
 
             // A WebBrowser has no Document until it has navigated once. Navigating to a blank page
-            // and waiting while IsBusy gives it a document to write into.
+            // and pumping messages until it is loaded gives it a document to write into.
             if (webBrowser.Document == null)
             {
                 webBrowser.Navigate("about:blank");
@@ -264,7 +264,7 @@ namespace AKUZ.Client
                 {
                     System.Windows.Forms.Application.DoEvents();
                 }
-                while (webBrowser.IsBusy);
+                while (webBrowser.IsBusy || webBrowser.Document == null);
             }
 
             // OpenNew(true) replaces whatever the browser showed before, so each call shows only

@@ -120,6 +120,7 @@ namespace AKUZ.Client
                     form.Initialize();
                     BaseObject obj;
                     PathsCollection attributes = form.GetRequiredAttributes(null);
+                    form.Dispose();
 
                     if (Test[2] == "1")
                     {
@@ -223,11 +224,11 @@ namespace AKUZ.Client
             wb1.AllowNavigation = true;
 
             // Document is null until the control has navigated once, so a blank page is loaded and
-            // the loop waits while IsBusy before OpenNew and Write are called.
+            // messages are pumped until it is loaded before OpenNew and Write are called.
             if (wb1.Document == null)
             {
                 wb1.Navigate("about:blank");
-                do { } while (wb1.IsBusy);
+                do { Application.DoEvents(); } while (wb1.IsBusy || wb1.Document == null);
             }
 
             wb1.Document.OpenNew(true);

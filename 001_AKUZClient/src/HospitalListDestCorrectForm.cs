@@ -876,7 +876,8 @@ namespace AKUZ.Client
                 this.webBrowser.Navigate("about:blank");
                 do
                 {
-                } while (this.webBrowser.IsBusy);
+                    Application.DoEvents();
+                } while (this.webBrowser.IsBusy || this.webBrowser.Document == null);
             }
 
             // OpenNew discards the previous document together with its link handlers. That is why

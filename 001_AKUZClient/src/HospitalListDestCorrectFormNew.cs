@@ -684,16 +684,17 @@ namespace AKUZ.Client
 
         private void SetBrowserText(string s)
         {
-            // The control needs a document before OpenNew and Write. The busy-wait blocks until
-            // the blank page has loaded, and it does so only on the first call.
+            // The control needs a document before OpenNew and Write. Messages are pumped until
+            // the blank page has loaded, and only on the first call.
             webBrowser.AllowNavigation = true;
             if (webBrowser.Document == null)
             {
                 webBrowser.Navigate("about:blank");
                 do
                 {
+                    Application.DoEvents();
                 }
-                while (webBrowser.IsBusy);
+                while (webBrowser.IsBusy || webBrowser.Document == null);
             }
             webBrowser.Document.OpenNew(true);
             webBrowser.Document.Write(s);

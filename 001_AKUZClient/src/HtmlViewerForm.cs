@@ -195,7 +195,7 @@ namespace AKUZ.Client
 				// is assigned first to get a document to write into.
 				browser.DocumentText = s;
 				// Ждем завершения загрузки браузера
-				while (webBrowser1.IsBusy) { }
+				while (browser.IsBusy || browser.Document == null) { Application.DoEvents(); }
 			}
 			// OpenNew followed by Write replaces the page in place, so its links exist by the time
 			// handlers are attached below.

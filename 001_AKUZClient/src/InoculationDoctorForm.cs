@@ -105,8 +105,9 @@ namespace AKUZ.Client
             if (wb.Document == null)
             {
                 wb.Navigate("about:blank");
-                // This waits until about:blank has loaded, so Document is not null before OpenNew.
-                do { } while (this.wb.IsBusy);
+                // This pumps messages until about:blank has loaded, so Document is not null before
+                // OpenNew.
+                do { Application.DoEvents(); } while (this.wb.IsBusy || this.wb.Document == null);
             }
             wb.Document.OpenNew(true);
             wb.Document.Write(s);

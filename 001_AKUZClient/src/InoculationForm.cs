@@ -201,7 +201,8 @@ namespace AKUZ.Client
                 wb.Navigate("about:blank");
                 do
                 {
-                } while (wb.IsBusy);
+                    Application.DoEvents();
+                } while (wb.IsBusy || wb.Document == null);
             }
             wb.Document.OpenNew(true);
             wb.Document.Write(s);

@@ -1618,7 +1618,7 @@ namespace AKUZ.Client
 
         /// <summary>
         /// Loads HTML into the browser by writing to the document instead of navigating. A browser
-        /// with no document is first sent to about:blank, with a busy-wait until it is ready.
+        /// with no document is first sent to about:blank, pumping messages until it is loaded.
         /// </summary>
         private void SetBrowserText(string s, WebBrowser wb1)
         {
@@ -1628,8 +1628,9 @@ namespace AKUZ.Client
                 wb1.Navigate("about:blank");
                 do
                 {
+                    Application.DoEvents();
                 }
-                while (wb1.IsBusy);
+                while (wb1.IsBusy || wb1.Document == null);
             }
 
             wb1.Document.OpenNew(true);

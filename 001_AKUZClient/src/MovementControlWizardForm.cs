@@ -623,10 +623,10 @@ namespace AKUZ.Client
             if (wb_main.Document == null)
             {
                 wb_main.Navigate("about:blank");
-                // Busy-waits on the UI thread until the blank page loads, so that Document can be
-                // opened. No messages are pumped while waiting.
-                while (wb_main.IsBusy)
-                {}
+                // Pumps messages on the UI thread until the blank page loads, so that Document can
+                // be opened.
+                while (wb_main.IsBusy || wb_main.Document == null)
+                {Application.DoEvents();}
             }
             wb_main.Document.OpenNew(true);
             if (dobj != null)

@@ -315,14 +315,15 @@ namespace AKUZ.Client
             }
             wb1.AllowNavigation = true;
             // A WebBrowser has no Document until it has navigated once. Loading about:blank and
-            // waiting while it is busy creates one, so OpenNew and Write below have a document to
-            // act on.
+            // pumping messages until it is loaded creates one, so OpenNew and Write below have a
+            // document to act on.
             if (wb1.Document == null) // Чтобы сгенерировался документ
             {
                 wb1.Navigate("about:blank");
                 do
                 {
-                } while (wb1.IsBusy);
+                    Application.DoEvents();
+                } while (wb1.IsBusy || wb1.Document == null);
             }
             // OpenNew replaces the current page, so each call shows only the new text and drops
             // earlier link handlers together with the old elements.

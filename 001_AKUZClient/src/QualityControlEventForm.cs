@@ -457,11 +457,11 @@ namespace AKUZ.Client
         {
             this.NewBrowser.AllowNavigation = true;
             // A WebBrowser has no Document until it has navigated, so a blank page is loaded first
-            // and the loop waits until it is ready before writing.
+            // and messages are pumped until it is loaded before writing.
             if (this.NewBrowser.Document == null)
             {
                 this.NewBrowser.Navigate("about:blank");
-                while (NewBrowser.IsBusy) ;
+                while (NewBrowser.IsBusy || NewBrowser.Document == null) Application.DoEvents();
             }
             // OpenNew replaces whatever was shown before, so each extract starts on a clean page.
             this.NewBrowser.Document.OpenNew(true);

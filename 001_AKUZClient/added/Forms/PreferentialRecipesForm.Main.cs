@@ -128,8 +128,9 @@ namespace AKUZ.Client
             if (wb1.Document == null)
             {
                 wb1.Navigate("about:blank");
-                while (wb1.IsBusy)
+                while (wb1.IsBusy || wb1.Document == null)
                 {
+                    Application.DoEvents();
                 }
             }
             wb1.Document.OpenNew(true);
