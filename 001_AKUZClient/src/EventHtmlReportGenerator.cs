@@ -856,9 +856,9 @@ namespace AKUZ.Client
                     sb.AppendLine("<td colspan=\"3\" style=\"padding-left: 5; padding-right: 5; padding-top: 3; padding-bottom: 5;\">");
                     {
                         AKUZ.Entities.POST divisionPost = (AKUZ.Entities.POST)examination.Post.Division.GetAttribute(AKUZ.Entities.DIVISION.sipPost);
-                        sb.AppendLine("<strong>Врач: </strong>" + examination.Post.DisplayName + " _______________</br>");
                         if (examination.MedicalExaminationTypes != null && examination.MedicalExaminationTypes.NeedHeaderType.Value == true)
                         {
+                            sb.AppendLine("<strong>Врач: </strong>" + examination.Post.DisplayName + " _______________</br>");
                             if (divisionPost != null)
                                 sb.AppendLine("<strong>Зав.отделением: </strong>" + divisionPost.DisplayName + " _______________</br>");
                         }
@@ -872,6 +872,7 @@ namespace AKUZ.Client
                             }
                             else if (examination.MedicalExaminationType.Value == 9)
                             {
+                                sb.AppendLine("<strong>Врач: </strong>" + examination.Post.DisplayName + " _______________</br>");
                                 if (examination.CouncilPosts.Count > 0)
                                 {
                                     foreach (BaseObject council in examination.CouncilPosts)
@@ -942,13 +943,13 @@ namespace AKUZ.Client
                         sb.AppendLine(string.Format("<strong>Документ: </strong><a href=\"{0}\">Фото {1}</a>&nbsp;", file.FileID.Value, numPhoto.ToString()));
                         numPhoto++;
                     }
-                    sb.AppendLine("</tr>");
                     sb.AppendLine("</td>");
+                    sb.AppendLine("</tr>");
                     sb.AppendLine("<tr id=\"AuthorInfo\">");
                     sb.AppendLine("<td colspan=\"3\" style=\"padding-left: 5; padding-right: 5; padding-top: 3; padding-bottom: 5;\">");
                     sb.AppendLine("<strong>Автор заметки: </strong>" + memo.Author.DisplayName + ";");
-                    sb.AppendLine("</tr>");
                     sb.AppendLine("</td>");
+                    sb.AppendLine("</tr>");
                     sb.AppendLine("</table>");
                     sb.AppendLine("<br>");
                     sb.AppendLine("</div>");
@@ -975,18 +976,18 @@ namespace AKUZ.Client
                     sb.AppendLine("</tr>");
                     sb.AppendLine("<tr id=\"epicris\">");
                     sb.AppendLine("<td colspan=\"3\" style=\"width: 30%; text-align: left; padding-left: 5; padding-right: 5; padding-top: 5;\">");
-                    sb.AppendLine("<strong>Дата создания: </stront>" + HospSumEpicris.CreateDate.Value.ToString("dd.MM.yyyy"));
+                    sb.AppendLine("<strong>Дата создания: </strong>" + HospSumEpicris.CreateDate.Value.ToString("dd.MM.yyyy"));
                     sb.AppendLine("</td>");
                     sb.AppendLine("<td colspan=\"1\" style=\"width: 1%;padding-right: 5; padding-top: 5;\">");
                     sb.AppendLine("</td>");
                     sb.AppendLine("<td colspan=\"6\" style=\"width: 69%; text-align: right; padding-left: 5; padding-right: 5; padding-top: 5;\">");
                     if (HospSumEpicris.Post != null)
                     {
-                        sb.AppendLine("<strong>Врач: </stront>" + HospSumEpicris.Post.DisplayName);
+                        sb.AppendLine("<strong>Врач: </strong>" + HospSumEpicris.Post.DisplayName);
                     }
                     else
                     {
-                        sb.AppendLine("<strong>Отделение: </stront>" + HospSumEpicris.Division.DisplayName);
+                        sb.AppendLine("<strong>Отделение: </strong>" + HospSumEpicris.Division.DisplayName);
                     }
                     sb.AppendLine("</td>");
                     sb.AppendLine("</tr>");
