@@ -105,7 +105,7 @@ namespace AKUZ.Client
                 else
                 {
                     dest.DataAdd.Value = LocalConfiguration.GetDateTime().Date;
-                    dest.PostAdd = LocalConfiguration.CurrentPost;
+                    dest.PostAdd = LocalConfiguration.CurrentPost.GetTheSame(dest.Apartment);
                 }
 
                 dest = OpenFormProcess.Run(dest,
