@@ -172,7 +172,13 @@ namespace AKUZ.Client
 
             Image.GetThumbnailImageAbort myCallback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
             var smallImages = new ImageList();
+            var oldImages = this.MemoContentlistView.SmallImageList;
             this.MemoContentlistView.LargeImageList = smallImages;
+            this.MemoContentlistView.SmallImageList = smallImages;
+            if (oldImages != null)
+            {
+                oldImages.Dispose();
+            }
             int i = 1;
             // Images and items are added in step, and both start empty, so j is always the item's
             // index in the image list and i is j + 1 for the caption: the third photo gets index 2
@@ -183,14 +189,16 @@ namespace AKUZ.Client
                 Image img;
 
                 using (var ms = new MemoryStream(file.Content.Value))
+                using (var src = new Bitmap(ms))
                 {
-                    img = new Bitmap(ms);
+                    img = new Bitmap(src);
                 }
                 // The 100x100 thumbnail is kept in the list, so the full bitmap can be disposed at
                 // the end of the loop. The callback and zero pointer are required by the
                 // signature.
                 Image thumb = img.GetThumbnailImage(100, 100, myCallback, new IntPtr());
                 smallImages.Images.Add(thumb);
+                thumb.Dispose();
                 ListViewItem item = new ListViewItem();
                 item.Tag = file;
                 item.Text = "Фото " + i.ToString();
@@ -283,8 +291,8 @@ namespace AKUZ.Client
 
             // The temp file doubles as the mark of a fresh recording. It is copied into the note
             // only when closing keeps the data and the note has no audio yet, and it is deleted in
-            // every case, so an unsaved take does not outlive the form.
-            if (File.Exists(this.FullFileName))
+            // every case where the form closes, so an unsaved take does not outlive the form.
+            if (result && File.Exists(this.FullFileName))
             {
                 if (!discardData && this.EventMemoRecord.MemoAudioContent == null)
                 {
@@ -300,7 +308,10 @@ namespace AKUZ.Client
             }
             // Runs whether or not a recording existed, so the device is released whenever the form
             // can close.
-            Mci.Close();
+            if (result)
+            {
+                Mci.Close();
+            }
 
             return result;
         }
@@ -393,6 +404,12 @@ namespace AKUZ.Client
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (this.state == NewState.Recording)
+            {
+                Mci.Stop();
+                Mci.Close();
+                this.state = NewState.Waiting;
+            }
             this.recorderView.Stop();
             this.btnStop.BackColor = Control.DefaultBackColor;
             this.btnPlay.Enabled = false;
