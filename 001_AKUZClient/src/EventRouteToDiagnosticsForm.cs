@@ -461,7 +461,8 @@ namespace AKUZ.Client
                 etm.MedicalService = etm.EventService.MedicalService;
                 etm.EntryPlace.Value = 1;
 				// регистрация записи
-				if (CreateNewRoute(etm, es, (POST)LocalConfiguration.CurrentPost.GetTheSame(new PathsCollection(RESOURCE.sipDivision), etm.Apartment)))
+				POST currentPost = LocalConfiguration.CurrentPost == null ? null : (POST)LocalConfiguration.CurrentPost.GetTheSame(new PathsCollection(RESOURCE.sipDivision), etm.Apartment);
+				if (CreateNewRoute(etm, es, currentPost))
 				{
 					EntryAmbulanceForm.DoRegistry(etm, null, etm.EventService.MedicalService.MedicalServiceID.Value.ToString(), null, null, null, null);
 				}
@@ -555,7 +556,10 @@ namespace AKUZ.Client
 			{
 				gRoute.AmbulanceEvent = etm.AmbulanceEvent;
 				gRoute.Post = p;
-				gRoute.RoutingDivision = gRoute.Post.Division;
+				if (gRoute.Post != null)
+				{
+					gRoute.RoutingDivision = gRoute.Post.Division;
+				}
 				gRoute.RequiredEntry.Value = true;
 				gRoute.PerformerLpu = (LPU_MAIN)LocalConfiguration.LpuMain.GetTheSame(gRoute.Apartment);
 				// Paid routes are dated by the case's event date, while the free path uses the
