@@ -357,12 +357,13 @@ namespace AKUZ.Client
         private void AddLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             int newDiscountCardIndex = -1;
-            // The patient counts as having a card if any item in the list is a DISCOUNT_CARD. The
-            // query puts only this patient's cards there.
+            // The patient counts as having a card if any item in the list is a DISCOUNT_CARD tied
+            // to this patient's ambulance card. Search can add other patients' cards to the list.
             for (int index = 0; index < DiscountComboBox.Items.Count; index++)
             {
                 var comboItem = (BaseObjectComboItem)DiscountComboBox.Items[index];
-                if (comboItem.BaseObject is DISCOUNT_CARD)
+                if (comboItem.BaseObject is DISCOUNT_CARD &&
+                    BaseObject.Equals(((DISCOUNT_CARD)comboItem.BaseObject).AmbulanceCard, EventService.AmbulanceEvent.AmbulanceCard))
                 {
                     newDiscountCardIndex = index;
                     break;
