@@ -120,6 +120,7 @@ namespace AKUZ.Client
             if (EventServiceResult.Post == null)
             {
                 MessageBox.Show("Не установлен исполнитель услуги");
+                e.Handled = true;
             }
             else
             {
