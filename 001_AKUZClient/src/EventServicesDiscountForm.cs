@@ -353,10 +353,11 @@ namespace AKUZ.Client
                         return;
                     }
 
-                    // Uses the same two-character trim as CellBeginEdit. If TryParse fails, the
-                    // cell is restored from oldCost, so the text the user typed is never written
-                    // to the entity.
-                    if (decimal.TryParse(curRow.Cells[e.ColumnIndex].Value.ToString().Remove(curRow.Cells[e.ColumnIndex].Value.ToString().Length - 2), out newValue))
+                    // A plain number is parsed as typed; otherwise uses the same two-character trim
+                    // as CellBeginEdit. If TryParse fails, the cell is restored from oldCost, so the
+                    // text the user typed is never written to the entity.
+                    if (decimal.TryParse(curRow.Cells[e.ColumnIndex].Value.ToString(), out newValue)
+                        || decimal.TryParse(curRow.Cells[e.ColumnIndex].Value.ToString().Remove(curRow.Cells[e.ColumnIndex].Value.ToString().Length - 2), out newValue))
                     {
                         entry.Cost.Value = newValue;
                         // A cost change also re-links the selected discount to the service, so the
