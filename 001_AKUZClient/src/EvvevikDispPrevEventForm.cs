@@ -55,10 +55,11 @@ namespace AKUZ.Client {
                 {"11", 11},
                 {"12", 12}
             };
-            // Only the exact strings "0" to "12" pass after trimming, so "07", "+3" or an empty
-            // box raise the error too. The box is not reset, and the message appears on every text
-            // change, including each keystroke.
-            if (validMonths.TryGetValue(this.MONTHNumBox.Text.Trim(), out month) == false) {
+            // Only the exact strings "0" to "12" pass after trimming, so "07" or "+3" raise the
+            // error too; an empty box is skipped. The box is not reset, and the message appears on
+            // every text change, including each keystroke.
+            string monthText = this.MONTHNumBox.Text.Trim();
+            if (monthText.Length > 0 && validMonths.TryGetValue(monthText, out month) == false) {
                 MessageBox.Show("Некорректно задан месяц.", "Изменение месяца", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
