@@ -48,9 +48,9 @@ namespace AKUZ.Client
             param.Context = "ImportWorkers";
             param.HiddenFilterLexem = EXAMINATION_REQUEST.sichCalculationStatus == new ConstOperand(2);
             param.MultiSelect = false;
-            // This assignment replaces the calculation-status filter set above, so only the
-            // main-organisation filter reaches the list.
-            param.HiddenFilterLexem = EXAMINATION_REQUEST.sipLpuMain == new BaseObjectOperand(LocalConfiguration.LpuMain);
+            // This assignment adds the main-organisation filter to the calculation-status filter
+            // set above, so both reach the list.
+            param.HiddenFilterLexem = new Criteria().Add(param.HiddenFilterLexem).Add(EXAMINATION_REQUEST.sipLpuMain == new BaseObjectOperand(LocalConfiguration.LpuMain));
 
             // Команда на импорт работников
             collection.AddToMenu(ProcessCommand.CreateOpenListCommand(param));
