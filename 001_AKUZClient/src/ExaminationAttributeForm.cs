@@ -99,7 +99,8 @@ namespace AKUZ.Client
                 messageError.Append("Неправильно указан путь к атрибуту. ");
                 result = false;
             }
-            else if (ExaminationAttribute.ExaminationType.RouteMapType.IsNull) // Тип маршрутной карты не указан
+            else if (ExaminationAttribute.ExaminationType == null ||
+                ExaminationAttribute.ExaminationType.RouteMapType.IsNull) // Тип маршрутной карты не указан
             {
                 messageError.Append("Не выбран тип маршрутной карты. ");
                 result = false;
