@@ -283,6 +283,8 @@ namespace AKUZ.Client
 				// the form is read-only.
 				BeforeLinkLabel.Enabled = false;
 			}
+			else
+				BeforeLinkLabel.Enabled = true;
 
 			// Called last so the controls redraw with the ForceReadOnly states set above.
 			base.RefreshData();
