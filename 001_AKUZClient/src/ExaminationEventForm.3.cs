@@ -148,7 +148,8 @@ namespace AKUZ.Client
                 _internalRefresh = false;
                 // The direction date and its button can only be edited when a referrer is selected
                 // and a direction exists.
-                DirectionDateDTP.ForceReadOnly = DirectorDORDERELComboBox.SelectedIndex == -1 || Event.Direction == null;
+                DirectionDateDTP.ForceReadOnly = DirectorDORDERELComboBox.SelectedIndex == -1 || Event.Direction == null ||
+                    (!(ClientModulesProcessor.IsModuleLoaded(AdministrationClientModule.Key)) && !Event.IsNew && !Event.CloseDate.IsNull);
                 if (Event.RouteMap == null || Event.RouteMap.ForDelete)
                 {
                     DeleteRouteMapButton.Visible = false;
