@@ -119,8 +119,8 @@ namespace AKUZ.Client
 					CLINIC_EXAMINATION_ITEM item = qr.Count > 0 ? (CLINIC_EXAMINATION_ITEM)qr[0] : null;
 
 					// The entry is rejected only when it is already tied to a different
-					// examination event and this event already has an entry; the early return also
-					// skips the SetDirty and refresh calls at the end.
+					// examination event and this event already has an entry; the early return keeps
+					// the current entry but still marks the form dirty and refreshes it.
 					if (item != null &&
 						item.ExaminationBase != null &&
 						Event.ClinicExaminationItem != null &&
@@ -134,6 +134,10 @@ namespace AKUZ.Client
 							MessageBoxButtons.OK,
 							MessageBoxIcon.Warning);
 
+						SetDirty();
+						NeedMoreData();
+						RefreshData();
+						refreshLable(needChoise);
 						return;
 					}
 
@@ -186,6 +190,7 @@ namespace AKUZ.Client
 		}
 		private void getPreviousBandleMedicalExaminations(EXAMINATION_BASE ebase)
 		{
+			List<BUNDLE_MEDICAL_EXAMINATION> added = new List<BUNDLE_MEDICAL_EXAMINATION>();
 			foreach (BaseObject routeNext in ebase.ExaminationRouteNexts)
 			{
 				EXAMINATION_ROUTE_NEXT item = (EXAMINATION_ROUTE_NEXT)routeNext;
@@ -193,13 +198,14 @@ namespace AKUZ.Client
 				foreach (BUNDLE_MEDICAL_EXAMINATION bme in Event.ExaminationType.BundleMedicalExaminations)
 				{
 					// Condition-1 items are added when the previous stage's route lists the same
-					// medical service or the same speciality. Each matching route entry adds the
-					// item again, so one item can be added more than once.
+					// medical service or the same speciality. An item is added only once, however
+					// many route entries match it.
 					if (bme.Condition.Value == 1)
 					{
-						if ((item.MedicalService != null && item.MedicalService.Equals(bme.MedicalService) ||
+						if (!added.Contains(bme) && (item.MedicalService != null && item.MedicalService.Equals(bme.MedicalService) ||
 							item.Speciality != null && item.Speciality.Equals(bme.Speciality)))
 						{
+							added.Add(bme);
 							ExaminationTypeLinksAdd(Event, bme);
 						}
 					}
