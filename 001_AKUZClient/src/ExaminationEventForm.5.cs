@@ -274,8 +274,8 @@ namespace AKUZ.Client
                 {
                     if (!this.Event.EventDate.IsNull)
                     {
-                        // Unlike SetBunch, this compares full date-times rather than dates only.
-                        if (selectedEtl.ExecutionDate.Value < this.Event.EventDate.Value)
+                        // As in SetBunch, only dates are compared.
+                        if (selectedEtl.ExecutionDate.Value.Date < this.Event.EventDate.Value.Date)
                         {
                             selectedEtl.Status.Value = (int)EXAMINATION_TYPE_LINK_STATUS.OBSOLETE;
                         }
@@ -577,7 +577,8 @@ namespace AKUZ.Client
             {
                 // Enter or Insert opens the record only when the form is valid and the focus is in
                 // the grid, not in column 3.
-                if (this.IsValid() && this.AppointmentsDataGridView.CurrentCell.ColumnIndex != 3
+                if (this.IsValid() && this.AppointmentsDataGridView.CurrentCell != null
+                    && this.AppointmentsDataGridView.CurrentCell.ColumnIndex != 3
                     && this.AppointmentsDataGridView.ContainsFocus)
                 {
                     ProcessOpenForm();
