@@ -106,8 +106,6 @@ namespace AKUZ.Client
                         new Path(CALC_LINK_MEDICAL_SERVICE.sipMedicalService));
                     if (service == null)
                     {
-                        service = (CALC_LINK_MEDICAL_SERVICE)gvaluation.CalcLinkMedicalServices.AddNewChild();
-                        service.MedicalService = speciality.Research;
                         decimal currentCost = 0.0m;
                         if (gvaluation.ExaminationRequest.CostCategory != null)
                         {
@@ -117,9 +115,11 @@ namespace AKUZ.Client
                         else
                         {
                             // A new service cannot be priced without a cost category, so the whole
-                            // recalculation stops before the row gets a cost.
+                            // recalculation stops before the row is added.
                             throw new Exception("Не указана категория цен");
                         }
+                        service = (CALC_LINK_MEDICAL_SERVICE)gvaluation.CalcLinkMedicalServices.AddNewChild();
+                        service.MedicalService = speciality.Research;
                         service.CurrentCost.Value = currentCost;
                         // The contract cost starts equal to the current price. The discount is
                         // applied at the end of the method.
@@ -234,11 +234,11 @@ namespace AKUZ.Client
                     if (service != null && service.CustomIsNeed.Value)
                     {
                         RecalcWorkersCount(gvaluation, service, speciality.Limitation.Value);
-                        // Worked example: a contract cost of 1000 with a 15 percent discount gives
-                        // 1000 - 1000 * 15 / 100 = 850 as the current cost.
+                        // Worked example: a current cost of 1000 with a 15 percent discount gives
+                        // 1000 - 1000 * 15 / 100 = 850 as the contract cost.
                         decimal discount = (decimal)((BaseObject)service).GetAttribute(new Path(CALC_LINK_MEDICAL_SERVICE.siaCalculateDiscount));
-                        service.CurrentCost.Value = service.ContractCost.Value
-                            - service.ContractCost.Value * discount / 100;
+                        service.ContractCost.Value = service.CurrentCost.Value
+                            - service.CurrentCost.Value * discount / 100;
                     }
                 }
             }
@@ -291,9 +291,8 @@ namespace AKUZ.Client
                 if (service.CustomIsNeed.Value)
                 {
                     decimal discount = (decimal)((BaseObject)service).GetAttribute(new Path(CALC_LINK_MEDICAL_SERVICE.siaCalculateDiscount));
-                    // This goes the opposite way from CalculateMedicalFactors: the contract cost
-                    // is derived from the current cost. For example, 1000 with a 10 percent
-                    // discount gives 900.
+                    // As in CalculateMedicalFactors, the contract cost is derived from the current
+                    // cost. For example, 1000 with a 10 percent discount gives 900.
                     service.ContractCost.Value = service.CurrentCost.Value - service.CurrentCost.Value * discount / 100;
                 }
             }
@@ -331,9 +330,9 @@ namespace AKUZ.Client
                     new Path(CALC_LINK_MEDICAL_SERVICE.sipMedicalService));//может быть null
                 if (service != null)
                 {
-                    // Dictionary.Add throws if two specialities of the same factor map to the same
-                    // service row.
-                    services.Add(service, 0);
+                    // Two specialities of the same factor may map to the same service row; it is
+                    // kept once.
+                    services[service] = 0;
                 }
             }
 
@@ -553,9 +552,9 @@ namespace AKUZ.Client
             query.ReturnAttributes = paths;
 
             Criteria criteria = new Criteria();
-            string S = FIOs[0];
-            // At least two words are expected. The third word is optional and becomes empty.
-            string L = FIOs[1];
+            string S = FIOs.Length > 0 ? FIOs[0] : string.Empty;
+            // The second and third words are optional and become empty.
+            string L = FIOs.Length > 1 ? FIOs[1] : string.Empty;
             string O = string.Empty;
             if (FIOs.Length > 2)
                 O = FIOs[2];
@@ -891,7 +890,7 @@ namespace AKUZ.Client
 
             try
             {
-                if (DateTime.TryParseExact(result, new string[] { "dd.MM.yyyy h:mm:ss", "dd.MM.yyyy hh:mm:ss", "dd/MM/yyyy hh:mm:ss", "yyyyMMdd hh:mm:ss" },
+                if (DateTime.TryParseExact(result, new string[] { "dd.MM.yyyy H:mm:ss", "dd.MM.yyyy HH:mm:ss", "dd/MM/yyyy HH:mm:ss", "yyyyMMdd HH:mm:ss" },
                     System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out outValue))
                     return true;
             }
