@@ -287,6 +287,9 @@ namespace AKUZ.Client {
                     openFileDialog_.Filter = "Файл txt (*.txt)|*.txt";
                     if (openFileDialog_.ShowDialog() == DialogResult.OK) {
                         path = openFileDialog_.FileName;
+                    } else {
+                        MessageBox.Show(errors, "Ошибка");
+                        return;
                     }
                     // Errors are appended, so choosing an existing file keeps its earlier content.
                     using (Stream stream = new FileStream(path, FileMode.Append, FileAccess.Write)) {
@@ -624,6 +627,9 @@ namespace AKUZ.Client {
                             if (!isSpec.ContainsKey(speciality.SpecialityID.Value)) {
                                 isSpec.Add(speciality.SpecialityID.Value, true);
                             }
+                            if (research != null) {
+                                isResearch.Add(research.MedicalServiceID.Value, true);
+                            }
                         }
                         else if (be.ResearchOrSpeciality.Value == 1) {
                             if (research == null) {
@@ -732,7 +738,8 @@ namespace AKUZ.Client {
                 ));
             hf.Add(hf2);
             ExaminationViewLinkBox.HiddenFilter = hf;
-            SearchButton.Enabled = ExaminationPatientsDbcListView2.SelectedObject != null;
+            var patient = ExaminationPatientsDbcListView2.SelectedObject as EXAMINATION_PATIENT;
+            SearchButton.Enabled = patient != null && patient.ExaminationPro == null;
         }
 
         private void ExaminationPatientsDbcListView2_SelectedIndexChanged(object sender, EventArgs e) {
