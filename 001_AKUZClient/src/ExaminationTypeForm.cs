@@ -91,7 +91,7 @@ namespace AKUZ.Client
         {
             this.InitializeComponent();
 
-            this.NetGrid = new VCLib.WinForms.Controls.NetGrid.iGrid();
+            this.NetGrid = this.BundellistView;
             this.NetGrid.Name = "BundleNetGridView";
 
             BundleAdapter.ItemActivate += new EventHandler(BundleAdapter_ItemActivate);
@@ -252,6 +252,9 @@ namespace AKUZ.Client
             // The grid is wired to BundellistView through the adapter. Selection and activation
             // then come from BundleAdapter.SelectedObject.
             this.BundleAdapter.Mode = GridAdapter.AdapterMode.Normal;
+            // Delete is handled by NetGrid_KeyDown on this grid, so the adapter must not delete
+            // a second row on the same key press.
+            this.BundleAdapter.CanDeleteObjects = false;
             this.Connect(BundleAdapter);
         }
 
