@@ -446,12 +446,13 @@ namespace AKUZ.Client
             if (wb1.Document == null)
             {
                 // A browser that has never navigated has no Document. Navigating to about:blank
-                // creates an empty one, and the loop spins until the browser is no longer busy so
-                // that Document is available below.
+                // creates an empty one, and the loop pumps messages until the page has finished
+                // loading so that Document is available below.
                 wb1.Navigate("about:blank");
                 do
                 {
-                } while (wb1.IsBusy);
+                    System.Windows.Forms.Application.DoEvents();
+                } while (wb1.ReadyState != WebBrowserReadyState.Complete);
             }
             // OpenNew(true) starts a fresh document in the same window and replaces the current
             // history entry. Repeated refreshes therefore do not build up back-history.
