@@ -128,7 +128,8 @@ namespace AKUZ.Client
       foreach (BaseObject baseObject in ExaminationWorkOutcomeOep.OutcomeOfExaminationPro.ExaminationWorkOutcomeOeps)
       {
         EXAMINATION_WORK_OUTCOME_OEP examinationWorkOutcomeOep = (EXAMINATION_WORK_OUTCOME_OEP)baseObject;
-        listRecords.Add(new ConstOperand(((BASE_EXAMINATION_WORK_FACTOR)examinationWorkOutcomeOep.ExaminationWork).BaseExaminationWorkFactorID.Value));
+        if (examinationWorkOutcomeOep.ExaminationWork != null)
+          listRecords.Add(new ConstOperand(((BASE_EXAMINATION_WORK_FACTOR)examinationWorkOutcomeOep.ExaminationWork).BaseExaminationWorkFactorID.Value));
       }
       if (listRecords.Count > 0)
       {
