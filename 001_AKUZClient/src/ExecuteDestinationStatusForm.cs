@@ -398,6 +398,7 @@ namespace AKUZ.Client
                         if (dee != null && dee.DestExecuteElementStatus != null)
                         {
                             dee.DestExecuteElementStatus = null;
+                            lastSelectDee = null;
                             destGridAdapter.RefreshData();
                             RefreshRemainsGrid(new QueryResult());
                             return true;

@@ -430,6 +430,7 @@ namespace AKUZ.Client
                                 // Removing the status discards its barcodes and stock rows with
                                 // it. The order goes back to unrecorded and is left out of saving.
                                 destExecElem.DestExecuteElementStatus = null;
+                                lastSelectDee = null;
                                 destGridAdapter.RefreshData();
 
                                 RefreshRemainsGrid(new QueryResult());
