@@ -269,7 +269,15 @@ namespace AKUZ.Client
             // one.
             MainLayoutPanel.Hide();
             MainLayoutPanel.SuspendLayout();
+            var oldControls = new Control[MainLayoutPanel.Controls.Count];
+            MainLayoutPanel.Controls.CopyTo( oldControls , 0 );
             MainLayoutPanel.Controls.Clear();
+            // The old rows are released after the current event finishes, because the clicked
+            // button may still be inside one of them.
+            if ( oldControls.Length > 0 )
+            {
+                BeginInvoke( (Action)( () => { foreach ( Control c in oldControls ) c.Dispose(); } ) );
+            }
             MainLayoutPanel.RowStyles.Clear();
             MainLayoutPanel.ColumnCount = 1;
             var count = 0;
