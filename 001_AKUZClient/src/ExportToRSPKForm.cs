@@ -37,13 +37,15 @@ namespace AKUZ.Client
 
         private void PathButton_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog rf = new FolderBrowserDialog();
+            using (FolderBrowserDialog rf = new FolderBrowserDialog())
+            {
             rf.ShowNewFolderButton = true;
             rf.Description = "Выберите папку для выгрузки файлов";
 
             if (rf.ShowDialog() == DialogResult.OK)
             {
                 PathTextBox.Text = rf.SelectedPath;
+            }
             }
         }
 
