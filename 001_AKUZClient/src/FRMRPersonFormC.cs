@@ -103,6 +103,7 @@ namespace AKUZ.Client
             DisableVcLibDateBox.SetDataPath(AKUZ.Entities.FRMR_person.siadisabledDate);
             Connect(DisableVcLibDateBox);
             EmailDbcTextBox.SetDataPath(AKUZ.Entities.FRMR_person.siaemail);
+            Connect(EmailDbcTextBox);
             DisableGroupAkuzNumBox.SetDataPath(AKUZ.Entities.FRMR_person.siadisabledGroupId);
             Connect(DisableGroupAkuzNumBox);
 
@@ -524,6 +525,7 @@ namespace AKUZ.Client
             if (Frmrperson.ObjectStatus.Value == 3)
             {
                 Frmrperson.ObjectStatus.Value = 1;
+                this.SetDirty();
                 ObjectStatusDbcComboBoxTbl.RefreshData();
             }
             else if (MessageBox.Show("Вы действительно хотите пометить объект к удалению?", "Пометить к удалению", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
