@@ -121,6 +121,7 @@ namespace AKUZ.Client
                 }
 			}
 
+            this.skipNumberValidate = false;
 			return false;
 		}
 
