@@ -171,7 +171,8 @@ namespace AKUZ.Client
                             break;
                         case MOVEMENT_RESULT_VMP_SERVICE_LINK._Entity:
                             form = new MovementResultVmpServiceLinkForm();
-                            (obj as MOVEMENT_RESULT_VMP_SERVICE_LINK).DateVmp.Value = LocalConfiguration.GetDateTime();
+                            if (obj.IsNew)
+                                (obj as MOVEMENT_RESULT_VMP_SERVICE_LINK).DateVmp.Value = LocalConfiguration.GetDateTime();
                             break;
                         case MOVEMENT_RESULT._Entity:
                             // The movement result form comes from HospitalOperatorClientModule, so

@@ -395,7 +395,8 @@ namespace AKUZ.Client
                             break;
                         case AKUZ.Entities.MOVEMENT_RESULT_VMP_SERVICE_LINK._Entity: // ТФ Движение больного - результат движения больного - какие услуги по ВМП
                             formCl = new MovementResultVmpServiceLinkForm();
-                            (busObj as AKUZ.Entities.MOVEMENT_RESULT_VMP_SERVICE_LINK).DateVmp.Value = AKUZ.Entities.LocalConfiguration.GetDateTime();
+                            if (busObj.IsNew)
+                                (busObj as AKUZ.Entities.MOVEMENT_RESULT_VMP_SERVICE_LINK).DateVmp.Value = AKUZ.Entities.LocalConfiguration.GetDateTime();
                             break;
                         case AKUZ.Entities.TELEMED_DOC._Entity://Документы телемедицинских консультаций
                             formCl = new TelemedDocForm();
