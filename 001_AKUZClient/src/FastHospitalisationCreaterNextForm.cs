@@ -707,11 +707,11 @@ namespace AKUZ.Client
 
         public override bool IsValid()
         {
-            bool allowSave = base.IsValid();
+            bool allowSave = base.IsValid() && InteriorIsValid();
 
             // The number-uniqueness check runs only after both the base and the form-specific
             // checks pass.
-            if (allowSave && InteriorIsValid())
+            if (allowSave)
                 if (!HOSPITALIZATION_REFERRAL.ValidateRefferalNumber(Referral))
                 {
                     MessageBox.Show("В данном МО существует направление с таким номером. Нельзя сохранить направление на госпитализацию!", "Направление на госпитализацию в свое МО"
@@ -889,10 +889,13 @@ namespace AKUZ.Client
             query.ReturnAttributes.Add(DIVISION_LINK_STRUCTURE_BED.sichCalculationFreeBedsType);
             query.Condition = crit;
             query.Top = 1;
-            // Precondition: both link boxes hold a selection, and a division–bed-profile link
-            // exists for them. An empty result makes the indexer fail. Callers check Division and
-            // StructureBed first.
-            return ((AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED)query.Run()[0]).CalculationFreeBedsType.Value;
+            // Precondition: both link boxes hold a selection. With no division–bed-profile link
+            // for them, -1 is returned, which matches no calculation type. Callers check Division
+            // and StructureBed first.
+            QueryResult linkResult = query.Run();
+            if (linkResult.Count == 0)
+                return -1;
+            return ((AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED)linkResult[0]).CalculationFreeBedsType.Value;
         }
 
         private void GiveDateButton_Click(object sender, EventArgs e)
@@ -1314,10 +1317,6 @@ namespace AKUZ.Client
 
                 this.selectedEntry = null;
 
-                // AdditionalInfo is cleared so that only the summary of this booking is written
-                // below.
-                Referral.AdditionalInfo.Value = string.Empty;
-
                 if (Referral.ReferralNumber.IsEmpty)
                 {
                     MessageBox.Show("Не присвоен номер направлению");
@@ -1389,6 +1388,10 @@ namespace AKUZ.Client
                 {
 
                     selectedEntry = entryForm.Entry;
+
+                    // AdditionalInfo is cleared so that only the summary of this booking is written
+                    // below.
+                    Referral.AdditionalInfo.Value = string.Empty;
                     // When no date was set before booking, every planned operation takes the
                     // booked day. Otherwise the operation dates are left as they are.
                     if (Referral.HospitalisationDate.IsNull)

@@ -397,10 +397,10 @@ namespace AKUZ.Client
         }
 
         /// <summary>
-        /// This reads how free beds are counted for the referral's division and bed profile. It
-        /// expects at least one matching DIVISION_LINK_STRUCTURE_BED row, because the first result
-        /// is read without a count check. DivisionTo and StructureBed must be non-null, which
-        /// ChangeDatebutton_Click checks before calling.
+        /// This reads how free beds are counted for the referral's division and bed profile. With
+        /// no matching DIVISION_LINK_STRUCTURE_BED row it returns -1, which matches no calculation
+        /// type. DivisionTo and StructureBed must be non-null, which ChangeDatebutton_Click checks
+        /// before calling.
         /// </summary>
         private int GetCalculationType()
         {
@@ -411,7 +411,10 @@ namespace AKUZ.Client
             query.Condition = criteria;
             query.ReturnAttributes.Add(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.sichCalculationFreeBedsType);
             query.Top = 1;
-            return ((Entities.DIVISION_LINK_STRUCTURE_BED)query.Run()[0]).CalculationFreeBedsType.Value;
+            QueryResult linkResult = query.Run();
+            if (linkResult.Count == 0)
+                return -1;
+            return ((Entities.DIVISION_LINK_STRUCTURE_BED)linkResult[0]).CalculationFreeBedsType.Value;
         }
      
         private void ChangeDatebutton_Click(object sender, EventArgs e)
