@@ -574,12 +574,12 @@ namespace AKUZ.Client
             this.BarthelDbcNumBox.Location = new System.Drawing.Point(340, 206);
             this.BarthelDbcNumBox.MaxDecimal = 1;
             this.BarthelDbcNumBox.MaxValue = new decimal(new int[] {
-            43,
+            100,
             0,
             0,
             0});
             this.BarthelDbcNumBox.MinValue = new decimal(new int[] {
-            35,
+            0,
             0,
             0,
             0});
@@ -595,12 +595,12 @@ namespace AKUZ.Client
             this.RankinDbcNumBox.Location = new System.Drawing.Point(340, 180);
             this.RankinDbcNumBox.MaxDecimal = 1;
             this.RankinDbcNumBox.MaxValue = new decimal(new int[] {
-            43,
+            6,
             0,
             0,
             0});
             this.RankinDbcNumBox.MinValue = new decimal(new int[] {
-            35,
+            0,
             0,
             0,
             0});
@@ -621,7 +621,7 @@ namespace AKUZ.Client
             0,
             0});
             this.NIHSSdbcNumBox.MinValue = new decimal(new int[] {
-            35,
+            0,
             0,
             0,
             0});
@@ -658,12 +658,12 @@ namespace AKUZ.Client
             this.HuntHessDbcNumBox.Location = new System.Drawing.Point(340, 96);
             this.HuntHessDbcNumBox.MaxDecimal = 1;
             this.HuntHessDbcNumBox.MaxValue = new decimal(new int[] {
-            43,
+            5,
             0,
             0,
             0});
             this.HuntHessDbcNumBox.MinValue = new decimal(new int[] {
-            35,
+            1,
             0,
             0,
             0});
@@ -1136,12 +1136,12 @@ namespace AKUZ.Client
             this.SOFAScaleDbcNumBox.Location = new System.Drawing.Point(211, 105);
             this.SOFAScaleDbcNumBox.MaxDecimal = 1;
             this.SOFAScaleDbcNumBox.MaxValue = new decimal(new int[] {
-            43,
+            24,
             0,
             0,
             0});
             this.SOFAScaleDbcNumBox.MinValue = new decimal(new int[] {
-            35,
+            0,
             0,
             0,
             0});

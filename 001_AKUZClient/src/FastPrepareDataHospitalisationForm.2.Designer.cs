@@ -2963,12 +2963,12 @@ namespace AKUZ.Client
             this.SOFAScaleDbcNumBox.Location = new System.Drawing.Point(370, 341);
             this.SOFAScaleDbcNumBox.MaxDecimal = 1;
             this.SOFAScaleDbcNumBox.MaxValue = new decimal(new int[] {
-            43,
+            24,
             0,
             0,
             0});
             this.SOFAScaleDbcNumBox.MinValue = new decimal(new int[] {
-            35,
+            0,
             0,
             0,
             0});
@@ -3023,12 +3023,12 @@ namespace AKUZ.Client
             this.BarthelDbcNumBox.Location = new System.Drawing.Point(370, 170);
             this.BarthelDbcNumBox.MaxDecimal = 1;
             this.BarthelDbcNumBox.MaxValue = new decimal(new int[] {
-            43,
+            100,
             0,
             0,
             0});
             this.BarthelDbcNumBox.MinValue = new decimal(new int[] {
-            35,
+            0,
             0,
             0,
             0});
@@ -3044,12 +3044,12 @@ namespace AKUZ.Client
             this.RankinDbcNumBox.Location = new System.Drawing.Point(370, 132);
             this.RankinDbcNumBox.MaxDecimal = 1;
             this.RankinDbcNumBox.MaxValue = new decimal(new int[] {
-            43,
+            6,
             0,
             0,
             0});
             this.RankinDbcNumBox.MinValue = new decimal(new int[] {
-            35,
+            0,
             0,
             0,
             0});
@@ -3070,7 +3070,7 @@ namespace AKUZ.Client
             0,
             0});
             this.NIHSSdbcNumBox.MinValue = new decimal(new int[] {
-            35,
+            0,
             0,
             0,
             0});
@@ -3107,12 +3107,12 @@ namespace AKUZ.Client
             this.HuntHessDbcNumBox.Location = new System.Drawing.Point(370, 18);
             this.HuntHessDbcNumBox.MaxDecimal = 1;
             this.HuntHessDbcNumBox.MaxValue = new decimal(new int[] {
-            43,
+            5,
             0,
             0,
             0});
             this.HuntHessDbcNumBox.MinValue = new decimal(new int[] {
-            35,
+            1,
             0,
             0,
             0});
