@@ -69,9 +69,10 @@ namespace AKUZ.Client
 
 		private void DelFluorografyLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			// The X-ray link is dropped without calling SetDirty.
+			// The X-ray link is dropped and the form is marked dirty.
 			PrepareDataHospitalisations.PrepareDataFluorografy = null;			
 			FluorografyLinkLabel.Text = "Данных нет";
+			SetDirty();
 			RefreshData();
 		}
 
