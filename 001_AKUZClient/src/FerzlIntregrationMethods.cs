@@ -40,7 +40,7 @@ namespace AKUZ.Client
             VCLib.Common.Process p = new VCLib.Common.Process();
             // The document-type test comes first, so a patient with this type takes the document
             // branch even when the card note also has an EMDR id.
-            if (pat.DocType.EnumID.Value == 10503)
+            if ((pat != null) && (pat.DocType != null) && (pat.DocType.EnumID.Value == 10503))
             {
                 DataObject d = DataObject.GetNewInstance("NRDocs");
                 d.SetString("type", "33");
@@ -223,13 +223,13 @@ namespace AKUZ.Client
                 return isChangedAdr.HasValue;
             }
             
-            [XmlElement(Order = 15)]
+            [XmlElement(Order = 16)]
             private List<addressItem> addr { get; set; }
             
-            [XmlElement(Order = 16)]
+            [XmlElement(Order = 17)]
             private List<contItem> applicantCont { get; set; }
             
-            [XmlElement(Order = 17)]
+            [XmlElement(Order = 18)]
             private LegalRep legalRep { get; set; }
         }
 
@@ -330,10 +330,10 @@ namespace AKUZ.Client
             [XmlElement(Order = 2)]
             private LegalRepDoc legalRepDoc { get; set; }
 
-            [XmlElement(Order = 2)]
+            [XmlElement(Order = 3)]
             private LegalRepAddr addrLegalRep { get; set; }
 
-            [XmlElement(Order = 3)]
+            [XmlElement(Order = 4)]
             private List<contItem> applicantCont { get; set; }
         }
 
