@@ -233,7 +233,7 @@ namespace AKUZ.Client
 
         /// <summary>
         /// A document must exist before OpenNew can be called. about:blank is loaded first, and the
-        /// loop blocks until the browser is idle.
+        /// loop pumps messages until it has finished loading.
         /// </summary>
         private void SetBrowserText(string s)
         {
@@ -242,7 +242,7 @@ namespace AKUZ.Client
             if (wb1.Document == null)
             {
                 wb1.Navigate("about:blank");
-                while (wb1.IsBusy) { }
+                while (wb1.ReadyState != WebBrowserReadyState.Complete) { Application.DoEvents(); }
             }
             // Passing true replaces the current document instead of appending to it.
             wb1.Document.OpenNew(true);
@@ -490,7 +490,7 @@ namespace AKUZ.Client
                                 // OCs2, OCs3 and OCs4 are keyed by MKB code, so each code appears
                                 // at most once across them. The first record met wins, and every
                                 // later group checks the earlier ones before adding.
-                                if(OCs2.ContainsKey(MKB)) continue;
+                                if(OCs2.ContainsKey(MKB) || OCs3.ContainsKey(MKB) || OCs4.ContainsKey(MKB)) continue;
                                 // Code 2 inside the period goes to OCs2. Outside it, the code is
                                 // reported in OCs4 as already known.
                                 if (YearMin.Value.Date < curDate && curDate <= YearMax)
@@ -617,6 +617,14 @@ namespace AKUZ.Client
                     doj.SetString("MKB", Oc.Value.MKBCode.Value);
                     doj.SetString("Diagnosis", Oc.Value.Diagnosis.Value);
                 }
+                foreach (OUTCOME_OF_INSPECTION Oc in LOCs)
+                {
+                    DataObject doj = accompanyingDiseases.Add("OUTCOME_OF_INSPECTION");
+                    doj.SetString("VisitDate", ((AMBULANCE_CARD_RECORD)Oc).PostingDate.Value.ToString("dd.MM.yyyy"));
+                    doj.SetDateTime("VisitDate2", ((AMBULANCE_CARD_RECORD)Oc).PostingDate.Value);
+                    doj.SetString("MKB", Oc.MKBCode.Value);
+                    doj.SetString("Diagnosis", Oc.Diagnosis.Value);
+                }
 
                 outStr = GetReportText(dataObj, "FinalDiagnosis");
 
@@ -667,6 +675,10 @@ namespace AKUZ.Client
                 if (res.Length > 0)
                 {
                     SetBrowserText(res);
+                    foreach (HtmlElement el in wb1.Document.Links)
+                    {
+                        el.Click += new HtmlElementEventHandler(Document_Click);
+                    }
                 }
             }
             
