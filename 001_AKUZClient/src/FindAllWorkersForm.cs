@@ -86,14 +86,14 @@ namespace AKUZ.Client
 
         private void CreateBlankDocument()
         {
-            // The drill-down keys are cleared, so a later Back or create cannot reuse a person
-            // from an earlier build.
-            prevGuid = null;
-            prevLexem = null;
             // Nothing is rebuilt until both a department and a questionnaire type are chosen. The
             // browser keeps whatever it showed before.
             if (DivisionLinkBox.SelectedObject != null && AnketaTypelinkBox.SelectedObject != null)
             {
+                // The drill-down keys are cleared, so a later Back or create cannot reuse a person
+                // from an earlier build.
+                prevGuid = null;
+                prevLexem = null;
                 DateTime periodstart = this.PeriodBeginTimePicker.Value;
                 // The counters below start as "0" because each person's pass reads them back with
                 // GetInt or GetDecimal and adds to them.
@@ -133,7 +133,7 @@ namespace AKUZ.Client
                 DataObject PostAnketa = PostAnketaList.Add("PostAnketa");
 
                 // The row is added before this line runs, so Count already includes it.
-                PostAnketa.SetString("PostIndex", (PostAnketaList.Count + 1).ToString());
+                PostAnketa.SetString("PostIndex", (PostAnketaList.Count).ToString());
                 PostAnketa.SetInt("ResourceID", post.ResourceID.Value);
                 PostAnketa.SetString("Post", "<a href=command=RemovePost=" + (post.ResourceID.Value).ToString() + "&quot;>" + post.DisplayName + "</a>");
                 int allcount = anketaHtml.GetInt("PostCount");
@@ -142,10 +142,10 @@ namespace AKUZ.Client
                 Criteria mainCriteria = new Criteria();
 
                 // A case is counted when either branch of this Or holds. The first branch needs a
-                // posting date inside the period. The second needs a DOCTOR_INSPECTION whose visit
-                // date is inside the period and whose outcome record matches the outer record's
-                // MedicalRecordID through OwnerQueryLevel = 1. The person filter added further
-                // down is And-ed with the whole Or.
+                // posting date inside the period. The second needs a DOCTOR_INSPECTION whose span
+                // from its first to its last visit overlaps the period and whose outcome record
+                // matches the outer record's MedicalRecordID through OwnerQueryLevel = 1. The
+                // person filter added further down is And-ed with the whole Or.
                 Criteria exitsCriteria = new Criteria(ConditionType.Or);
 
                 Criteria childCriteria = new Criteria();
@@ -636,11 +636,12 @@ namespace AKUZ.Client
             else if (CommandNames[2] == "OpenAnketaForm" && U.GuidTryParse(CommandNames[3], out guid))
             {
                 LIST_QUALITY quality = (LIST_QUALITY)BaseObject.GetInstance(LIST_QUALITY._Entity, guid);
-                quality = PriteTra.Processes.UI.OpenFormProcess.OpenModal(quality,
+                LIST_QUALITY edited = PriteTra.Processes.UI.OpenFormProcess.OpenModal(quality,
                     "QualityControl") as LIST_QUALITY;
                 // The edited questionnaire is saved only when the form returns it.
-                if (quality != null)
+                if (edited != null)
                 {
+                    quality = edited;
                     quality.Save();
                 }
                 SetBrowserText(GetReportText(quality, "AnketaHtml"));
@@ -732,9 +733,9 @@ namespace AKUZ.Client
                                 sumball += question.ValueInt.Value;
                             }
                         }
-                        // Ball here is ListWeght times the sum of the answer scores. For example,
-                        // weight 2 with answers 3 and 4 gives 14.
-                        newlist.Ball.Value = newlist.ListWeght.Value * sumball;
+                        // Ball here is the plain sum of the answer scores. For example, answers
+                        // 3 and 4 give 7.
+                        newlist.Ball.Value = sumball;
                         // Unanswered questions are collected first and removed after the loop, so
                         // the collection is not changed while it is being enumerated.
                         foreach (LIST_QUALITY_QUESTION de in deletedquestions)
@@ -1288,7 +1289,7 @@ namespace AKUZ.Client
                 AnketaBrowser.Navigate("about:blank");
                 do
                 {
-
+                    Application.DoEvents();
                 } while (AnketaBrowser.IsBusy);
             }
             // OpenNew(true) replaces the current document without adding a history entry. The

@@ -389,10 +389,10 @@ namespace AKUZ.Client
                                 else
                                     ball += item.ValueInt.Value;
                             }
-                            // The total is the weight times the sum of answered scores, taken
-                            // before unanswered questions are removed; those add nothing. Example:
-                            // weight 0.5 and answers 2, 3 and one left empty give 0.5 * 5 = 2.5.
-                            lq.Ball.Value = lq.ListWeght.Value * ball;
+                            // The total is the plain sum of answered scores, taken before
+                            // unanswered questions are removed; those add nothing. Example:
+                            // answers 2, 3 and one left empty give 5.
+                            lq.Ball.Value = ball;
                             foreach (AKUZ.Entities.LIST_QUALITY_QUESTION item in deletedQuistion)
                                 lq.ListQualityQuestions.Remove(item);
                             // A questionnaire with no answered questions is deleted rather than
@@ -591,10 +591,10 @@ namespace AKUZ.Client
                             else
                                 ball += item.ValueInt.Value;
                         }
-                        // Same scoring as for a new questionnaire: weight times the sum of the
+                        // Same scoring as for a new questionnaire: the plain sum of the
                         // answered values, with unanswered questions dropped afterwards. Example:
-                        // weight 2 and answers 1 and 4 give 10.
-                        lq.Ball.Value = lq.ListWeght.Value * ball;
+                        // answers 1 and 4 give 5.
+                        lq.Ball.Value = ball;
                         foreach (AKUZ.Entities.LIST_QUALITY_QUESTION item in deletedQuistion)
                             lq.ListQualityQuestions.Remove(item);
                         // If the author empties every answer, the questionnaire is deleted instead
