@@ -999,7 +999,7 @@ namespace AKUZ.Client
 
 						// A register record with no end date, or one ending today or later, counts
 						// as active and shows blue.
-						if (record.date_re.IsNull || record.date_re.Value >= LocalConfiguration.GetDateTime()) {
+						if (record.date_re.IsNull || record.date_re.Value.Date >= LocalConfiguration.GetDateTime().Date) {
 							HearingAidStatusLabel.ForeColor = Color.Blue;
 							if (!record.date_re.IsNull) {
 								HearingAidStatusLabel.Text = "Код льготы " + category + " (с " + record.date_rb.Value.ToShortDateString() + " по " + record.date_re.Value.ToShortDateString() + ")";
