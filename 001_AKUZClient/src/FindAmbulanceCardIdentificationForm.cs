@@ -143,9 +143,9 @@ namespace AKUZ.Client
             process.SetParameterValue("FirstName", DataObjectAtPath.Fields["FirstName"].Value);
             process.SetParameterValue("FatherName", DataObjectAtPath.Fields["FatherName"].Value);
             process.SetParameterValue("Birthday", DataObjectAtPath.Fields["Birthday"].Value);
-            // Unboxing DocType as ENUMS throws if the document type is empty; the button that
-            // leads here is disabled by CheckDocAndENPButtons in that case.
-            object[] docdata = { ((ENUMS)DataObjectAtPath.Fields["DocType"].Value).EnumID.Value, DataObjectAtPath.Fields["DocSeries"].Value, DataObjectAtPath.Fields["DocNumber"].Value };
+            // Document data is built only for document requests; the document button is disabled
+            // by CheckDocAndENPButtons when the document type is empty.
+            object[] docdata = requestType == (int)REQUEST_TYPE.DOCUMENTS ? new object[] { ((ENUMS)DataObjectAtPath.Fields["DocType"].Value).EnumID.Value, DataObjectAtPath.Fields["DocSeries"].Value, DataObjectAtPath.Fields["DocNumber"].Value } : null;
             process.SetParameterValue("PatientID", DataObjectAtPath.PrimaryKey);
             // Only parent records mark the request; patient requests omit IsParent rather than
             // passing false.
@@ -258,7 +258,7 @@ namespace AKUZ.Client
             // Identification by document needs type, series and number all filled, and the
             // document text must not be the no-document marker.
             if (string.IsNullOrEmpty((DataObjectAtPath.Fields["DocType"].Value as ENUMS)?.EnumID.Value.ToString()) ||
-                    string.IsNullOrEmpty(DataObject.Fields["DocSeries"].Value?.ToString()) ||
+                    string.IsNullOrEmpty(DataObjectAtPath.Fields["DocSeries"].Value?.ToString()) ||
                     string.IsNullOrEmpty(DataObjectAtPath["DocNumber"].Value?.ToString()) ||
                     DocTextBox.Text == "БЕЗ ДОКУМЕНТА")
             {
