@@ -398,6 +398,7 @@ namespace AKUZ.Client
                                        LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
                                        LocalConfiguration.GetDateTime(),
                                        card.CardLpu.Code.Value);
+                                pat.SetAttribute(PATIENT.sipAmbulanceCard, card);
                             }
                             else
                             {

@@ -437,6 +437,7 @@ namespace AKUZ.Client
                                 LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                 LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
                                 LocalConfiguration.GetDateTime(), acard.CardLpu.Code.Value);
+                            pat.SetAttribute(PATIENT.sipAmbulanceCard, acard);
                         }
                         else
                         {

@@ -321,6 +321,7 @@ namespace AKUZ.Client {
 									newCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber("AKUZ.AMBULANCE_CARD",
 										LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
 										LocalConfiguration.GetDateTime(), newCard.CardLpu.Code.Value);
+									foundPatient.SetAttribute(PATIENT.sipAmbulanceCard, newCard);
 								} else {
 									AMBULANCE_CARD card = foundPatient.GetAttribute(PATIENT.sipAmbulanceCard) as AMBULANCE_CARD;
 									if(card != null && card.DeathInfo != null) {
@@ -331,7 +332,7 @@ namespace AKUZ.Client {
 									}
 								}
 								// The card is taken from the patient's sipAmbulanceCard attribute,
-								// not from the card created above.
+								// which for a new patient holds the card created above.
 								this.DataObject = foundPatient.GetAttribute(PATIENT.sipAmbulanceCard) as AMBULANCE_CARD;
 								if(OnCardFinded != null) {
 									OnCardFinded(null, null);
@@ -567,12 +568,12 @@ namespace AKUZ.Client {
 		static void SetBirthdateCriteria(int number, Criteria c) {
 			// Accepts 0..99 or 1901..current year. The year is parsed with the invariant calendar,
 			// so a two-digit value is widened by its two-digit-year rule. The range runs from Jan
-			// 1 to Jan 1 of the next year, both inclusive.
+			// 1 up to but not including Jan 1 of the next year.
 			if(number >= 0 && number <= 99 || (number > 1900 && number <= DateTime.Today.Year)) {
 				DateTime begin = DateTime.Parse("01-01-" + number.ToString(), CultureInfo.InvariantCulture);
 				DateTime end = DateTime.Parse("01-01-" + (begin.Year + 1).ToString(), CultureInfo.InvariantCulture);
 				c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(begin), CriterionOperator.GreaterOrEqual));
-				c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(end), CriterionOperator.LessOrEqual));
+				c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(end), CriterionOperator.Less));
 			}
 		}
 		static bool TryGetSearchFilterByNumber(string searchText, out ILexem lexem) {
@@ -592,7 +593,7 @@ namespace AKUZ.Client {
 				DateTime begin = DateTime.Parse("01-01-" + number.ToString(), CultureInfo.InvariantCulture);
 				DateTime end = DateTime.Parse("01-01-" + (begin.Year + 1).ToString(), CultureInfo.InvariantCulture);
 				c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(begin), CriterionOperator.GreaterOrEqual));
-				c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(end), CriterionOperator.LessOrEqual));
+				c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(end), CriterionOperator.Less));
 			} else {
 				DateTime date;
 				// Handles full dates written without separators, e.g. "150385" or "15031985". A

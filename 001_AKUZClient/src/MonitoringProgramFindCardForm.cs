@@ -517,6 +517,7 @@ namespace AKUZ.Client
                                   LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                   LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
                                   LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
+                                patient.SetAttribute(PATIENT.sipAmbulanceCard, card);
                             }
                             else
                             {
