@@ -85,6 +85,7 @@ namespace AKUZ.Client
                                 {
                                     var card = (AMBULANCE_CARD)patient.AmbulanceCards.AddNewChild();
                                     card.Number.Value = GEN_NUMBERS.GenerateFormatNumber("AKUZ.AMBULANCE_CARD", LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
+                                    patient.SetAttribute(PATIENT.sipAmbulanceCard, card);
                                 }
                                 else
                                 {
@@ -98,9 +99,8 @@ namespace AKUZ.Client
                                     }
                                 }
 
-                                // For a new patient this reads the card property rather than the
-                                // child just added, so it depends on that property resolving to
-                                // the added card.
+                                // For a new patient the card property was set to the child just
+                                // added above.
                                 DataObject = patient.GetAttribute(PATIENT.sipAmbulanceCard) as AMBULANCE_CARD;
                                 RefreshData();
                                 return;
@@ -397,10 +397,10 @@ namespace AKUZ.Client
                         {
                             // Card is set inside finally, so a query failure still clears or
                             // updates Card before the exception propagates.
-                            Card = GetCard(patient);
                             Cursor = Cursors.Default;
                             TeltextBox.BackColor = patient != null ? System.Drawing.Color.LightGreen : System.Drawing.Color.Red;
                             timer1.Start();
+                            Card = GetCard(patient);
                         }
                     }
                 }
