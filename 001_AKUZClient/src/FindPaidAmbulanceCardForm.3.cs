@@ -489,7 +489,7 @@ namespace AKUZ.Client
                 // the filter.
                 if (ViewFilterComboBoxItem.SelectedIndex == 0)
                 {
-                    Criteria cc = new Criteria(ConditionType.And);
+                    Criteria cc = new Criteria(ConditionType.Or);
                     cc.Add(new Criterion(new Path(PHYSICAL_CONTRACT.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(null)));
                     cc.Add(new Criterion(new Path(PHYSICAL_CONTRACT.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
                     DogovorListView.ViewFilter = cc;
