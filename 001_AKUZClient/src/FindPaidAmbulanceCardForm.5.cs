@@ -121,12 +121,11 @@ namespace AKUZ.Client
                     {
                         ENTRY_TO_MEDSERVICE medEntry = (ENTRY_TO_MEDSERVICE)route.Apartment.GetInstance("AKUZ.ENTRY_TO_MEDSERVICE", true);
                         medEntry.EntryPlace.Value =(int)AKUZEntryPlace._7;
-                        route.AmbulanceEvent.EntryAmbulances.Add(en);
+                        route.AmbulanceEvent.EntryAmbulances.Add(medEntry);
                         medEntry.AmbulanceRecord = route;
                         medEntry.MedicalService = route.Research;
-                        en.EntryPlace.Value = (int)AKUZEntryPlace._1;
                         // The study's service ID is passed as a string to pick the slot to book.
-                        if (EntryAmbulanceForm.DoRegistry(en, null, medEntry.MedicalService.MedicalServiceID.Value.ToString(), null, null, null, null))
+                        if (EntryAmbulanceForm.DoRegistry(medEntry, null, medEntry.MedicalService.MedicalServiceID.Value.ToString(), null, null, null, null))
                         {
                             // The merge and save happen only after DoRegistry returns true, so a
                             // cancelled or failed registration leaves the shown event untouched.
