@@ -27,7 +27,12 @@ namespace AKUZ.Client
     {
       TicketPanel.Hide();
       TicketPanel.SuspendLayout();
+      List<Control> oldControls = new List<Control>();
+      foreach (Control c in TicketPanel.Controls)
+        oldControls.Add(c);
       TicketPanel.Controls.Clear();
+      foreach (Control c in oldControls)
+        c.Dispose();
       
       TicketPanel.RowStyles.Clear();
       TicketPanel.ColumnCount = 1;
