@@ -431,7 +431,7 @@ namespace AKUZ.Client
                     // input. The finally block clears it even if a step throws.
                     internalRefresh = true;
 
-                    if (this.ViewOnlyBaseServiceCheckBox.Checked)
+                    if (PaidServicesClientModule.ViewOnlyBaseService)
                     {
                         // "Only base services" keeps rows whose base event service is null,
                         // meaning services that are not attached to another service.
@@ -465,9 +465,8 @@ namespace AKUZ.Client
 
                     DogovorListView.ViewFilter = cr;
 
-                    // The check box is set from the module-wide setting after the services filter
-                    // has already been chosen from its current state. The filter above therefore
-                    // follows the previous value of the box, not this one.
+                    // The check box is set from the module-wide setting, which the services filter
+                    // above also follows.
                     ViewOnlyBaseServiceCheckBox.Checked = PaidServicesClientModule.ViewOnlyBaseService;
                     // Entries are reloaded only when the displayed card changes. tcard remembers
                     // the last card they were loaded for, so ordinary refreshes of the same card
