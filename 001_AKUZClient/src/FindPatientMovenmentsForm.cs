@@ -734,7 +734,7 @@ namespace AKUZ.Client
             if (lpArr[firstLP].IncomingCard != null && !lpArr[firstLP].IncomingCard.BeginCureTime.IsNull)
                 mres.TimeIn.Value = lpArr[firstLP].IncomingCard.BeginCureTime.Value;
             if (lpArr[lastLP].IncomingCard != null && !lpArr[lastLP].IncomingCard.OutcomeTime.IsNull)
-                mres.TimeOut.Value = lpArr[lastLP].IncomingCard.OutcomeTime.Value.Date;
+                mres.TimeOut.Value = lpArr[lastLP].IncomingCard.OutcomeTime.Value;
 
             // Existing intensive-care day records are removed from the card and rebuilt below; any
             // other records are detached from the card and saved, so a rebuilt card does not keep
@@ -774,7 +774,7 @@ namespace AKUZ.Client
                         // posting date, or an outgoing date earlier than the incoming one, both
                         // give 1, while incoming on the 4th and outgoing on the 7th gives 3.
                         int integral = 1; 
-                        if (li.InteriorOutcoming.MovementsDivision.MovementsLpu.PostingDate.Date > li.InteriorIncoming.MovementsDivision.MovementsLpu.PostingDate.Date)
+                        if (li.InteriorOutcoming != null && li.InteriorOutcoming.MovementsDivision.MovementsLpu.PostingDate.Date > li.InteriorIncoming.MovementsDivision.MovementsLpu.PostingDate.Date)
 						integral = (li.InteriorOutcoming.MovementsDivision.MovementsLpu.PostingDate.Date - li.InteriorIncoming.MovementsDivision.MovementsLpu.PostingDate.Date).Days;
                         // The sum runs over every interval of every selected transfer and becomes
                         // DayInReanimation, which is later subtracted from the billable days.
@@ -782,7 +782,7 @@ namespace AKUZ.Client
                         // In regions 1 and 3, a death recorded on leaving an intensive-care
                         // interval sets the outcome to died in hospital; the outcome block further
                         // down keeps that value.
-                        if (li.InteriorOutcoming.MovementType.Value == Enums.OrganizationMovementType.Dead)
+                        if (li.InteriorOutcoming != null && li.InteriorOutcoming.MovementType.Value == Enums.OrganizationMovementType.Dead)
                         {
                             if (LocalConfiguration.LpuSettings.Region == 1 || LocalConfiguration.LpuSettings.Region == 3)
                             {
@@ -813,7 +813,8 @@ namespace AKUZ.Client
 						dir.Division.Fetch();
 						dir.DatIn.Value = li.InteriorIncoming.MovementsDivision.MovementsLpu.PostingDate.Value;
 						dir.PostingDate.Value = dir.DatIn.Value;
-						dir.DatOut.Value = li.InteriorOutcoming.MovementsDivision.MovementsLpu.PostingDate.Value;
+						if (li.InteriorOutcoming != null)
+							dir.DatOut.Value = li.InteriorOutcoming.MovementsDivision.MovementsLpu.PostingDate.Value;
 						MOVEMENT move = mres.MedicalcardRegistration;
 						DateTime birthday;
 						int age = 0;
@@ -831,7 +832,7 @@ namespace AKUZ.Client
 						}
 						// A bed profile recorded on the outgoing card of the interval takes
 						// precedence over any guess from the division's bed links.
-						if (li.InteriorOutcoming.StructureBed != null)
+						if (li.InteriorOutcoming != null && li.InteriorOutcoming.StructureBed != null)
 						{
 							dir.StructureBed = li.InteriorOutcoming.StructureBed;
 						}
