@@ -97,7 +97,7 @@ namespace AKUZ.Client
               nn = proccc.Run()[proccc] as REK_EVENT;
               if ((nn != null)&&(nn.IsModified()))
               {
-                  if (System.Windows.Forms.MessageBox.Show("Изменения в журнале необходимо сохранить.Продолжить?", "Сохранение изменений", MessageBoxButtons.OK) == DialogResult.OK)
+                  if (System.Windows.Forms.MessageBox.Show("Изменения в журнале необходимо сохранить.Продолжить?", "Сохранение изменений", MessageBoxButtons.OKCancel) == DialogResult.OK)
                   {
                       (ww.Tag as REK_EVENT).MergeFrom(nn, MergeOverwriteMode.Overwrite, null);
                       (ww.Tag as REK_EVENT).Save();
@@ -152,7 +152,7 @@ namespace AKUZ.Client
               if ((nn != null) && (nn.IsModified()))
               {
 
-                  if (System.Windows.Forms.MessageBox.Show("Изменения в журнале необходимо сохранить.Продолжить?", "Сохранение изменений", MessageBoxButtons.OK) == DialogResult.OK)
+                  if (System.Windows.Forms.MessageBox.Show("Изменения в журнале необходимо сохранить.Продолжить?", "Сохранение изменений", MessageBoxButtons.OKCancel) == DialogResult.OK)
                   {
 
                       (ww.Tag as REK_EVENT).MergeFrom(nn, MergeOverwriteMode.Overwrite, null);
