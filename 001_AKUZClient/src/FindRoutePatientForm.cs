@@ -112,7 +112,7 @@ namespace AKUZ.Client
 			route.BaseRoutePoints.Sort(new PriteTra.Expression.LexemList(
 				new PriteTra.Expression.Path(BASE_ROUTE_POINT.siaPointDate)), new bool[] { false });
 			// The current stage is the point whose stage has the highest index in tree. The scan
-			// starts from the last point after the date sort and walks down to position 1, and
+			// starts from the last point after the date sort and walks down to position 0, and
 			// only a strictly higher index replaces the pick. For indices 0, 2, 1 by position, the
 			// pick starts at index 1; position 2 (index 1) keeps it and position 1 (index 2)
 			// replaces it, so index 2 is shown. If the last point has no index, it is shown as is.
@@ -124,7 +124,7 @@ namespace AKUZ.Client
 				(BASE_ROUTE_POINT)route.BaseRoutePoints[route.BaseRoutePoints.Count - 1];
 			if (!routepoint.RoutePointDictionary.PointIndexInTree.IsNull)
 			{
-				for (int i = route.BaseRoutePoints.Count - 1; i > 0; i--)
+				for (int i = route.BaseRoutePoints.Count - 1; i >= 0; i--)
 				{
 					if (!((BASE_ROUTE_POINT)route.BaseRoutePoints[i]).RoutePointDictionary.PointIndexInTree.IsNull &&
 						((BASE_ROUTE_POINT)route.BaseRoutePoints[i]).RoutePointDictionary.PointIndexInTree.Value > 
@@ -162,7 +162,7 @@ namespace AKUZ.Client
 
 		private void RoutelistView_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Insert)
+			if (e.KeyCode == Keys.Insert && MainFoundForm.DataObject != null)
 			{
 				// The selector returns the chosen entry stage, or null if it was closed without a
 				// choice, in which case nothing is created.
