@@ -110,9 +110,9 @@ namespace AKUZ.Client
                     }
                     else
                     {
-                        // Relies on the organisation query returning a row for every organisation
-                        // oid collected above, because the node text is looked up by that oid.
-                        node = new TreeNode($"{orgs[cna.Key]}");
+                        // The node text is looked up by the organisation oid collected above; an oid
+                        // the organisation query did not return gets the unknown label.
+                        node = new TreeNode(orgs.TryGetValue(cna.Key, out string orgName) ? $"{orgName}" : UnknownMo);
                     }
 
                     root.Nodes.Add(node);
