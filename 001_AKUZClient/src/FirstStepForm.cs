@@ -217,6 +217,8 @@ namespace AKUZ.Client
                 if (result.Count > 0)
                 {
                     EMERGENCY_EVENT e = result[0] as EMERGENCY_EVENT;
+                    if (!e.CloseDate.IsNull || e.TakeOverHospitalisation != null)
+                        return res.ToString();
                     // A case with a record number has gone past admission; without one, the
                     // patient is still at the admission desk.
                     if (e.MedicalcardRegistration != null && !e.MedicalcardRegistration.MedCardNumber.IsNull)
