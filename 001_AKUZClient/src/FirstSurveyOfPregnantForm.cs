@@ -1268,10 +1268,10 @@ namespace AKUZ.Client
 			// 
 			// ChrypsTextBox
 			// 
-			this.ChrypsTextBox.Location = new System.Drawing.Point(116, 9);
+			this.ChrypsTextBox.Location = new System.Drawing.Point(116, 35);
 			this.ChrypsTextBox.Name = "ChrypsTextBox";
 			this.ChrypsTextBox.Size = new System.Drawing.Size(603, 20);
-			this.ChrypsTextBox.TabIndex = 17;
+			this.ChrypsTextBox.TabIndex = 19;
 			// 
 			// label3
 			// 
@@ -1301,10 +1301,10 @@ namespace AKUZ.Client
 			// 
 			// EdemaTextBox
 			// 
-			this.EdemaTextBox.Location = new System.Drawing.Point(116, 35);
+			this.EdemaTextBox.Location = new System.Drawing.Point(116, 9);
 			this.EdemaTextBox.Name = "EdemaTextBox";
 			this.EdemaTextBox.Size = new System.Drawing.Size(603, 20);
-			this.EdemaTextBox.TabIndex = 19;
+			this.EdemaTextBox.TabIndex = 17;
 			// 
 			// BmiRatingComboBoxTbl
 			// 
