@@ -75,6 +75,10 @@ namespace AKUZ.Client
       {
         ExceptionHandler.Catch(exc);
       }
+      finally
+      {
+        openDirs.Dispose();
+      }
     }
 
     /// <summary>
