@@ -133,11 +133,16 @@ namespace AKUZ.Client
         /// </summary>
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            // Only removes a control that is a direct child of the panel. SelectedControl still
-            // refers to the removed control afterwards.
+            // Only removes a control that is a direct child of the panel. A removed control is
+            // disposed and no longer selected afterwards.
             if (SelectedControl != null)
             {
                 pnControls.Controls.Remove(SelectedControl);
+                if (SelectedControl.Parent == null)
+                {
+                    SelectedControl.Dispose();
+                    SelectedControl = null;
+                }
                 propertyGrid1.SelectedObject = null;
                 pnControls.Invalidate();
             }
@@ -148,7 +153,12 @@ namespace AKUZ.Client
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             // Also removes the button3 control added by InitializeComponent.
+            Control[] removed = new Control[pnControls.Controls.Count];
+            pnControls.Controls.CopyTo(removed, 0);
             pnControls.Controls.Clear();
+            foreach (Control removedCtrl in removed)
+                removedCtrl.Dispose();
+            SelectedControl = null;
             propertyGrid1.SelectedObject = null;
             pnControls.Invalidate();
         }
@@ -184,7 +194,10 @@ namespace AKUZ.Client
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 // Image.FromFile keeps the file open for as long as the image lives.
+                Image oldImage = pnControls.BackgroundImage;
                 pnControls.BackgroundImage = Image.FromFile(dlg.FileName);
+                if (oldImage != null)
+                    oldImage.Dispose();
             }
         }
         #endregion
@@ -335,6 +348,11 @@ namespace AKUZ.Client
                 if (SelectedControl != null)
                 {
                     pnControls.Controls.Remove(this.SelectedControl);
+                    if (this.SelectedControl.Parent == null)
+                    {
+                        this.SelectedControl.Dispose();
+                        this.SelectedControl = null;
+                    }
                     propertyGrid1.SelectedObject = null;
                     pnControls.Invalidate();
                 }
@@ -552,22 +570,25 @@ namespace AKUZ.Client
                 p = pnControls.PointToClient(Control.MousePosition);
                 p.Offset(mouseX, mouseY);
                 GroupBox grBox = BaseControl as GroupBox;
-                // The sender is moved into the GroupBox only when the probe found a GroupBox other
-                // than the sender itself. Any other drop puts the sender back directly on the
-                // panel.
-                if (grBox != null && senderControl != BaseControl)
+                // The sender is moved into the GroupBox only when the probe found a GroupBox, not
+                // deleted since, other than the sender itself. Any other drop puts the sender back
+                // directly on the panel.
+                if (grBox != null && !grBox.IsDisposed && senderControl != BaseControl)
                 {
+                    Point screenPt = senderControl.Parent.PointToScreen(senderControl.Location);
                     senderControl.Parent = grBox;
-                    // The position is converted from panel coordinates to the group box's own
-                    // coordinates by subtracting the box location. For example, a control at
+                    // The position is converted from the current parent's coordinates to the group
+                    // box's own coordinates through screen coordinates. For example, a control at
                     // (150,120) over a box at (100,100) ends up at (50,20) inside it.
-                    int x = senderControl.Location.X - grBox.Location.X;
-                    int y = senderControl.Location.Y - grBox.Location.Y;
+                    int x = grBox.PointToClient(screenPt).X;
+                    int y = grBox.PointToClient(screenPt).Y;
                     senderControl.Location = new Point(x, y);
                 }
                 else
                 {
+                    Point screenPt = senderControl.Parent.PointToScreen(senderControl.Location);
                     senderControl.Parent = pnControls;
+                    senderControl.Location = pnControls.PointToClient(screenPt);
                 }
             }
 
@@ -1050,9 +1071,10 @@ namespace AKUZ.Client
                 XmlText tx6 = xmlDoc.CreateTextNode(ctrl.Text.ToString());
                 XmlText tx7 = xmlDoc.CreateTextNode(ps);
                 XmlText tx8 = xmlDoc.CreateTextNode(pic);
-                // Colours are stored by Color.Name and read back with ColorTranslator.FromHtml.
-                XmlText tx9 = xmlDoc.CreateTextNode(ctrl.BackColor.Name);
-                XmlText tx10 = xmlDoc.CreateTextNode(ctrl.ForeColor.Name);
+                // Colours are stored by Color.Name, or in HTML form when unnamed, and read back with
+                // ColorTranslator.FromHtml.
+                XmlText tx9 = xmlDoc.CreateTextNode(ctrl.BackColor.IsNamedColor ? ctrl.BackColor.Name : ColorTranslator.ToHtml(ctrl.BackColor));
+                XmlText tx10 = xmlDoc.CreateTextNode(ctrl.ForeColor.IsNamedColor ? ctrl.ForeColor.Name : ColorTranslator.ToHtml(ctrl.ForeColor));
                 XmlText tx11 = xmlDoc.CreateTextNode(ctrl.Name);
                 XmlText tx12 = xmlDoc.CreateTextNode(pnControls.Width.ToString());
                 XmlText tx13 = xmlDoc.CreateTextNode(pnControls.Height.ToString());
@@ -1189,8 +1211,9 @@ namespace AKUZ.Client
             {
                 xmlFileName = dlg.FileName;
             }
-            // If the dialog is cancelled, the name chosen on an earlier load is kept, so that file
-            // is loaded again. Only a first-time cancel returns here.
+            else
+                return;
+            // If the dialog is cancelled, nothing is loaded.
             if (xmlFileName == "") return;
             XmlDocument doc = new XmlDocument();
             // With no resolver, external DTDs and entities referenced by the file are not fetched.
