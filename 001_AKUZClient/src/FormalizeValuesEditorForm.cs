@@ -197,6 +197,11 @@ namespace AKUZ.Client
 
         private void UpdateValue_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (selectFormalize != null)
+            {
+                selectFormalize.FormalizeDescription.Value = FormalizeDescriptionBox.Text;
+                selectFormalize.FormalizeValue.Value = FormalizeValueBox.Text;
+            }
             // Nothing is saved unless the selected entry reports pending changes.
             if (selectFormalize != null && selectFormalize.IsModified())
             {
@@ -291,9 +296,9 @@ namespace AKUZ.Client
 
         private void UndoLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // Undo does nothing when the record had no initial value. Restoring the text also
+            // Undo does nothing when the summary already holds the initial value. Restoring the text also
             // writes it back to the record through TextChanged.
-            if (!string.IsNullOrEmpty(oldValue) && oldValue != SummaryTextBox.Text)
+            if ((oldValue ?? string.Empty) != SummaryTextBox.Text)
             {
                 SummaryTextBox.Text = oldValue;
                 SummaryTextBox.Refresh();
