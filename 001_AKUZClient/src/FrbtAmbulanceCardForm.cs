@@ -202,9 +202,14 @@ namespace AKUZ.Client
                 MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
             {
                 Process ProcessDeleteFRBTRecord = new Process("DeleteFRBTRecordProcess", FrbtRecordsRaldaViaListView.SelectedObject);
-                ProcessDeleteFRBTRecord.Run();
-                // The record is removed locally whatever the deletion process returns, since its
-                // output is not checked here.
+                ProcessOutput output = ProcessDeleteFRBTRecord.Run();
+                // The record is removed locally only when the deletion process reports no error.
+                string errMessage = output["error"] as string;
+                if (errMessage != null)
+                {
+                    MessageBox.Show(this, errMessage, "Федеральный регистр больных туберкулёзом", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 FrbtPatient.FrbtRecords.Remove(FrbtRecordsRaldaViaListView.SelectedObject);
                 FrbtRecordsRaldaViaListView.RefreshData();
             }
