@@ -44,10 +44,10 @@ namespace AKUZ.Client
             DiseaseMkbLinkBox.SetDataPath(FRBT_ASSOCIATED_DISEASE.siaDisease);
             Connect(DiseaseMkbLinkBox);
 
-            DiseaseDescriptionMkbTextBox.SetDataPath(MKB.siaName);
-            // The text box is bound to the MKB name path through the link box rather than the
-            // form, so it reads from the selected code, not from the disease record itself.
-            DiseaseMkbLinkBox.Connect(DiseaseDescriptionMkbTextBox);
+            DiseaseDescriptionMkbTextBox.SetDataPath(FRBT_ASSOCIATED_DISEASE.siaDiseaseDescription);
+            // The text box is bound to the disease record's description through the form, so it
+            // reads from and writes to the record itself, not the selected code.
+            Connect(DiseaseDescriptionMkbTextBox);
         }
 
         private void DiseaseMkbLinkBox_OnEdited(object sender, EventArgs e)
