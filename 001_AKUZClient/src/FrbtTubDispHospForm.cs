@@ -72,6 +72,8 @@ namespace AKUZ.Client
             this.Connect(this.OutDateVCLibDateBox);
             this.HospitalOutIdVCLibLinkBox.SetDataPath(FRBT_TUB_DISP_HOSP.sipHospitalOutId);
             this.Connect(this.HospitalOutIdVCLibLinkBox);
+            this.NoteDbcTextBox.SetDataPath(FRBT_TUB_DISP_HOSP.siaNote);
+            this.Connect(this.NoteDbcTextBox);
         }
         /// <summary>
         /// This disposes only the designer container. The child controls are released through the
