@@ -35,13 +35,14 @@ namespace AKUZ.Client
             Query q = new Query("AKUZ.FRMO_CHANGE_HISTORY");
 
 
-                        // The filter is (entity name is AKUZ.FRMO_mo and change type is 1 or 3) OR
-                        // (this record's ID and entity name), so the list mixes this record's
-                        // changes with creations and removals of every such record.
+                        // The filter is (this record's ID, entity name AKUZ.FRMO_mo and change type 1 or 3) OR
+                        // (this record's ID and entity name), so the list shows only this record's
+                        // changes, creations and removals.
                         Criteria c = new Criteria(ConditionType.Or);
 
 			Criteria c1 = new Criteria();
                         c1.Add(new Criterion(FRMO_CHANGE_HISTORY.siaEntityName, new ConstOperand("AKUZ.FRMO_mo")));
+                        c1.Add(new Criterion(FRMO_CHANGE_HISTORY.siaEntityID, new ConstOperand(EntityID)));
                          // The inner Or is needed; adding both change types to c1 directly would
                          // require one row to have type 1 and type 3 at once and match nothing.
                          Criteria c1_1 = new Criteria(ConditionType.Or);
