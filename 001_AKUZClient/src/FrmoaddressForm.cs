@@ -119,13 +119,13 @@ namespace AKUZ.Client
 			FIASStreetVcLibLinkBox.SetDataPath(FRMO_address.sipFIASStreet);
 			Connect(FIASStreetVcLibLinkBox);
 			FIASStreetVcLibLinkBox.FetchAttributes = new PathsCollection(FIAS.Entities.ADDROBJ.siaAOGUID, FIAS.Entities.ADDROBJ.siaSHORTNAME, FIAS.Entities.ADDROBJ.siaFORMALNAME);
-			FIASCityVCLibLinkBox.SetSearchAndDisplayPath(new Path(BaseObject.SSDisplayName));
+			FIASStreetVcLibLinkBox.SetSearchAndDisplayPath(new Path(BaseObject.SSDisplayName));
 			FIASHouseVcLibLinkBox.SetDataPath(FRMO_address.sipFIASHouse);
 			Connect(FIASHouseVcLibLinkBox);
 			// House, building and structure numbers are fetched for composing the house text on
 			// selection.
 			FIASHouseVcLibLinkBox.FetchAttributes = new PathsCollection(FIAS.Entities.HOUSE.siaHouseNum, FIAS.Entities.HOUSE.siaBUILDNUM, FIAS.Entities.HOUSE.siaStrucNum);
-			FIASCityVCLibLinkBox.SetSearchAndDisplayPath(new Path(BaseObject.SSDisplayName));
+			FIASHouseVcLibLinkBox.SetSearchAndDisplayPath(new Path(BaseObject.SSDisplayName));
 		}
 		#endregion
 
