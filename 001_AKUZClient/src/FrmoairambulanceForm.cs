@@ -51,8 +51,8 @@ namespace AKUZ.Client
             ObjectStatusDbcComboBoxTbl.SetDataPath(AKUZ.Entities.FRMO_airAmbulance.sichObjectStatus);
             Connect(ObjectStatusDbcComboBoxTbl);
 
-            // The designer limits every number box on this form to 0–100, and the coordinates are
-            // held to the same range.
+            // The designer sets every number box on this form to 0–100, except the longitude box,
+            // which is set to -180–180.
             addressLatitudeAKUZNumBox.SetDataPath(AKUZ.Entities.FRMO_airAmbulance.siaaddressLatitude);
             Connect(addressLatitudeAKUZNumBox);
 
@@ -438,15 +438,15 @@ namespace AKUZ.Client
             this.addressLongitudeAKUZNumBox.Editing = false;
             this.addressLongitudeAKUZNumBox.Location = new System.Drawing.Point(237, 117);
             this.addressLongitudeAKUZNumBox.MaxValue = new decimal(new int[] {
-            100,
+            180,
             0,
             0,
             0});
             this.addressLongitudeAKUZNumBox.MinValue = new decimal(new int[] {
+            180,
             0,
             0,
-            0,
-            0});
+            -2147483648});
             this.addressLongitudeAKUZNumBox.Name = "addressLongitudeAKUZNumBox";
             this.addressLongitudeAKUZNumBox.Size = new System.Drawing.Size(224, 20);
             this.addressLongitudeAKUZNumBox.TabIndex = 8;
@@ -548,7 +548,7 @@ namespace AKUZ.Client
             // farHelipadCountAKUZNumBox
             // 
             this.farHelipadCountAKUZNumBox.Editing = false;
-            this.farHelipadCountAKUZNumBox.Location = new System.Drawing.Point(496, 373);
+            this.farHelipadCountAKUZNumBox.Location = new System.Drawing.Point(496, 323);
             this.farHelipadCountAKUZNumBox.MaxValue = new decimal(new int[] {
             100,
             0,
@@ -561,12 +561,12 @@ namespace AKUZ.Client
             0});
             this.farHelipadCountAKUZNumBox.Name = "farHelipadCountAKUZNumBox";
             this.farHelipadCountAKUZNumBox.Size = new System.Drawing.Size(140, 20);
-            this.farHelipadCountAKUZNumBox.TabIndex = 20;
+            this.farHelipadCountAKUZNumBox.TabIndex = 18;
             // 
             // farHelipadNightStartAKUZNumBox
             // 
             this.farHelipadNightStartAKUZNumBox.Editing = false;
-            this.farHelipadNightStartAKUZNumBox.Location = new System.Drawing.Point(496, 323);
+            this.farHelipadNightStartAKUZNumBox.Location = new System.Drawing.Point(496, 373);
             this.farHelipadNightStartAKUZNumBox.MaxValue = new decimal(new int[] {
             100,
             0,
@@ -579,7 +579,7 @@ namespace AKUZ.Client
             0});
             this.farHelipadNightStartAKUZNumBox.Name = "farHelipadNightStartAKUZNumBox";
             this.farHelipadNightStartAKUZNumBox.Size = new System.Drawing.Size(144, 20);
-            this.farHelipadNightStartAKUZNumBox.TabIndex = 18;
+            this.farHelipadNightStartAKUZNumBox.TabIndex = 20;
             // 
             // farHelipadWeightRestrictionsAKUZNumBox
             // 
@@ -725,6 +725,7 @@ namespace AKUZ.Client
             this.linkLabel1.TabIndex = 132;
             this.linkLabel1.TabStop = true;
             this.linkLabel1.Text = "История изменений";
+            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
             // 
             // createDateVCLibDateBox
             // 
