@@ -118,15 +118,15 @@ namespace AKUZ.Client
             this.longtitudeAKUZNumBox.Editing = false;
             this.longtitudeAKUZNumBox.Location = new System.Drawing.Point(231, 84);
             this.longtitudeAKUZNumBox.MaxValue = new decimal(new int[] {
-            100,
+            180,
             0,
             0,
             0});
             this.longtitudeAKUZNumBox.MinValue = new decimal(new int[] {
+            180,
             0,
             0,
-            0,
-            0});
+            -2147483648});
             this.longtitudeAKUZNumBox.Name = "longtitudeAKUZNumBox";
             this.longtitudeAKUZNumBox.Size = new System.Drawing.Size(97, 20);
             this.longtitudeAKUZNumBox.TabIndex = 4;
