@@ -115,15 +115,15 @@ namespace AKUZ.Client
             this.longitudeAKUZNumBox.Editing = false;
             this.longitudeAKUZNumBox.Location = new System.Drawing.Point(300, 62);
             this.longitudeAKUZNumBox.MaxValue = new decimal(new int[] {
-            100,
+            180,
             0,
             0,
             0});
             this.longitudeAKUZNumBox.MinValue = new decimal(new int[] {
+            180,
             0,
             0,
-            0,
-            0});
+            -2147483648});
             this.longitudeAKUZNumBox.Name = "longitudeAKUZNumBox";
             this.longitudeAKUZNumBox.Size = new System.Drawing.Size(224, 22);
             this.longitudeAKUZNumBox.TabIndex = 7;

@@ -20,7 +20,7 @@ namespace AKUZ.Client
 
 		/// <summary>
 		/// Binds the departure-address editors, each by its path on FRMO_mobileDepartAddress. The
-		/// coordinate boxes accept only 0 to 100, as set in the designer.
+		/// designer sets the latitude box to 0 to 100 and the longitude box to -180 to 180.
 		/// </summary>
 		protected override void CustomInitControls()
 		{
