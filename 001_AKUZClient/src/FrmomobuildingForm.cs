@@ -183,11 +183,14 @@ namespace AKUZ.Client
         private void LiquidationDateVcLibDateBox_OnEdited(object sender, EventArgs e)
         {
             // A liquidation reason can only be chosen once a liquidation date is set; clearing the
-            // date also clears the stored reason id.
+            // date also clears the stored reason and its id.
             liquidationReasonVcLibLinkBox.Enabled = !Frmomobuilding.liquidationDate.IsNull;
             if (Frmomobuilding.liquidationDate.IsNull)
             {
                 liquidationReasonIdAkuzNumBox.Clear();
+                Frmomobuilding.SetAttribute(liquidationReasonVcLibLinkBox.DataPath, null);
+                SetDirty();
+                RefreshData();
             }
         }
 
