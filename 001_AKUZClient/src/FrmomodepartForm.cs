@@ -679,6 +679,7 @@ namespace AKUZ.Client
 			this.departTypeVCLibLinkBox.Name = "departTypeVCLibLinkBox";
 			this.departTypeVCLibLinkBox.Size = new System.Drawing.Size(281, 20);
 			this.departTypeVCLibLinkBox.TabIndex = 35;
+			this.departTypeVCLibLinkBox.OnEdited += this.departTypeVCLibLinkBox_OnEdited;
 			// 
 			// isPlannedDbcCheckBox
 			// 
@@ -1154,6 +1155,7 @@ namespace AKUZ.Client
 			this.linkLabel1.TabIndex = 131;
 			this.linkLabel1.TabStop = true;
 			this.linkLabel1.Text = "История изменений";
+			this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
 			// 
 			// createDateVCLibDateBox
 			// 
