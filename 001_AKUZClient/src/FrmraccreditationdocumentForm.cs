@@ -198,6 +198,7 @@ namespace AKUZ.Client
             this.FrmrSecretariesVCLibLinkBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.FrmrSecretariesVCLibLinkBox.EnteredText = "";
             this.FrmrSecretariesVCLibLinkBox.ForceReadOnly = true;
+            this.FrmrSecretariesVCLibLinkBox.Location = new System.Drawing.Point(12, 142);
             this.FrmrSecretariesVCLibLinkBox.Name = "FrmrSecretariesVCLibLinkBox";
             this.FrmrSecretariesVCLibLinkBox.Size = new System.Drawing.Size(658, 20);
             this.FrmrSecretariesVCLibLinkBox.TabIndex = 11;
