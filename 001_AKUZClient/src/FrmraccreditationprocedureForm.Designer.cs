@@ -20,8 +20,8 @@ namespace AKUZ.Client
             {"institutionvcLibLinkBox", new LinkInfo{ frmrAttr = AKUZ.Entities.FRMR_accreditationProcedure.siainstitutionId, ehrIdAttr = EHR.Entities.EHR_RUS_KP1S0HAN1P.siaIdEHR} },
 
             {"mpSpecVcLibLinkBox", new LinkInfo{ frmrAttr = AKUZ.Entities.FRMR_accreditationProcedure.siampSpecId, ehrIdAttr = EHR.Entities.EHR_RUS_LS9R0Q4VR4.siaIdEHR} },
-            {"postIdNumBox", new LinkInfo{ frmrAttr = AKUZ.Entities.FRMR_accreditationProcedure.siapostId, ehrIdAttr = EHR.Entities.EHR_RUS_UK23AMLFL7.siaIdEHR } },
-            {"educationLevelakuzNumBox", new LinkInfo{ frmrAttr = AKUZ.Entities.FRMR_accreditationProcedure.siaeducationLevel, ehrIdAttr = EHR.Entities.EHR_RUS_3NGT4IJ7V9.siaIdEHR } }
+            {"postLinkBox", new LinkInfo{ frmrAttr = AKUZ.Entities.FRMR_accreditationProcedure.siapostId, ehrIdAttr = EHR.Entities.EHR_RUS_UK23AMLFL7.siaIdEHR } },
+            {"educationLevelLibLinkBox", new LinkInfo{ frmrAttr = AKUZ.Entities.FRMR_accreditationProcedure.siaeducationLevel, ehrIdAttr = EHR.Entities.EHR_RUS_3NGT4IJ7V9.siaIdEHR } }
         };
         private struct LinkInfo { public PriteTra.Expression.StepString frmrAttr; public PriteTra.Expression.StepString ehrIdAttr; }
         private void vcLibLinkBox_OnEdited(object sender, EventArgs e)

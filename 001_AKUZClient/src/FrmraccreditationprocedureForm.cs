@@ -71,7 +71,7 @@ namespace AKUZ.Client
             educationLevelakuzNumBox.SetDataPath(Entities.FRMR_accreditationProcedure.siaeducationLevel);
             Connect(educationLevelakuzNumBox);
             // The link path is sipEhrRus3ngt4ij7v9 while its id goes to siaeducationLevel. The
-            // dictionary entry "educationLevelakuzNumBox" pairs that attribute with
+            // dictionary entry "educationLevelLibLinkBox" pairs that attribute with
             // EHR_RUS_3NGT4IJ7V9.
             educationLevelLibLinkBox.SetDataPath(Entities.FRMR_accreditationProcedure.sipEhrRus3ngt4ij7v9);
             Connect(educationLevelLibLinkBox);
@@ -93,8 +93,8 @@ namespace AKUZ.Client
             postIdNumBox.SetDataPath(Entities.FRMR_accreditationProcedure.siapostId);
             Connect(postIdNumBox);
 
-            // postLinkBox's OnEdited is wired to vcLibLinkBox_OnEdited, but the dictionary has no
-            // "postLinkBox" key, only "postIdNumBox".
+            // postLinkBox's OnEdited is wired to vcLibLinkBox_OnEdited, which finds it in the
+            // dictionary under the "postLinkBox" key.
             postLinkBox.SetDataPath(Entities.FRMR_accreditationProcedure.sippost);
             Connect(postLinkBox);
             postLinkBox.FetchAttributes = new PathsCollection(EHR.Entities.EHR_RUS_UK23AMLFL7.siaIdEHR);
