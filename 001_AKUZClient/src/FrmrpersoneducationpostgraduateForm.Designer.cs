@@ -897,6 +897,7 @@ namespace AKUZ.Client
 			this.terminationReasonRaldaViaLinkBox.Name = "terminationReasonRaldaViaLinkBox";
 			this.terminationReasonRaldaViaLinkBox.Size = new System.Drawing.Size(326, 20);
 			this.terminationReasonRaldaViaLinkBox.TabIndex = 4;
+			this.terminationReasonRaldaViaLinkBox.OnEdited += new System.EventHandler(this.raldaViaLinkBox_OnEdited);
 			// 
 			// label2
 			// 

@@ -105,7 +105,7 @@ namespace AKUZ.Client
                 }
             },
             {
-                "terminationReasonIdAKUZNumBox",
+                "terminationReasonRaldaViaLinkBox",
                 new LinkInfo()
                 {
                     frmrAttr= FRMR_person_education_postgraduate.siaterminationReasonId,
