@@ -221,6 +221,7 @@ namespace AKUZ.Client
       if (Frmrpersoneducationprof.isTargeted.IsNull) Frmrpersoneducationprof.isTargeted.Value = false;
       if (Frmrpersoneducationprof.isTargetTerminated.IsNull) Frmrpersoneducationprof.isTargetTerminated.Value = false;
       if (Frmrpersoneducationprof.hasForeignProfEducation.IsNull) Frmrpersoneducationprof.hasForeignProfEducation.Value = false;
+      if (Frmrpersoneducationprof.isStudentEducation.IsNull) Frmrpersoneducationprof.isStudentEducation.Value = false;
 
       base.RefreshData();
 
