@@ -181,14 +181,14 @@ namespace AKUZ.Client
     private void BeginpersonIdAsWorkerDbcLinkBox2_OnEdited(object sender, EventArgs e)
     {
       // Clearing the worker link leaves the typed number as it is. Only a chosen worker overwrites
-      // it.
+      // it; a worker without a number clears it.
       if (FrvichHivAvrt.BeginpersonIdAsWorker != null)
       {
         // The worker's number is stored with dashes and spaces removed, so "123-456-789 01"
         // becomes "12345678901". The text box then holds digits only, the same form that the Find
         // panels pass to GetWORKERBySNILS.
         FrvichHivAvrt.BeginpersonId.Value = FrvichHivAvrt.BeginpersonIdAsWorker.Snils.Value
-        .Replace("-",string.Empty)
+        ?.Replace("-",string.Empty)
         .Replace(" ",string.Empty);
 
         // The text box is refreshed by hand because the value was set on the entity, not through
@@ -202,7 +202,7 @@ namespace AKUZ.Client
       if (FrvichHivAvrt.EndpersonIdAsWorker != null)
       {
         FrvichHivAvrt.EndpersonId.Value = FrvichHivAvrt.EndpersonIdAsWorker.Snils.Value
-        .Replace("-",string.Empty)
+        ?.Replace("-",string.Empty)
         .Replace(" ",string.Empty);
 
         EndpersonIdDbcTextBox.RefreshData();

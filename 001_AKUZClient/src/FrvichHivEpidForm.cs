@@ -144,9 +144,8 @@ namespace AKUZ.Client
       if (this.FrvichHivEpid.PersonIdAsWorker == null)
         return;
       // The stored doctor id is the worker's SNILS with dashes and spaces stripped, e.g.
-      // "123-456-789 01" becomes "12345678901". Snils.Value is assumed non-null once a worker is
-      // chosen.
-      this.FrvichHivEpid.PersonId.Value = this.FrvichHivEpid.PersonIdAsWorker.Snils.Value.Replace("-", string.Empty).Replace(" ", string.Empty);
+      // "123-456-789 01" becomes "12345678901". A worker without a SNILS leaves the id null.
+      this.FrvichHivEpid.PersonId.Value = this.FrvichHivEpid.PersonIdAsWorker.Snils.Value?.Replace("-", string.Empty).Replace(" ", string.Empty);
       // The text box is bound to PersonId but is refreshed by hand here, since the value was set
       // in code.
       this.PersonIdDbcTextBox.RefreshData();

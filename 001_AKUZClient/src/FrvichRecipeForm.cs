@@ -152,7 +152,7 @@ namespace AKUZ.Client
                 // The SNILS is stored as bare characters, without dashes or spaces. For example,
                 // "123-456-789 01" becomes "12345678901", the form that FindPersonIdPanel_Click
                 // passes back to GetWORKERBySNILS.
-                this.FrvichRecipe.PersonId.Value = this.FrvichRecipe.PersonIdAsWorker.Snils.Value.Replace("-", string.Empty).Replace(" ", string.Empty);
+                this.FrvichRecipe.PersonId.Value = this.FrvichRecipe.PersonIdAsWorker.Snils.Value?.Replace("-", string.Empty).Replace(" ", string.Empty);
                 PersonIdDbcTextBox.RefreshData();
             }
         }

@@ -1053,9 +1053,8 @@ namespace AKUZ.Client
             if (obj != null)
             {
                 WORKER wORKER = (WORKER)((QueryResult)obj)[0];
-                // Snils.Value is used without a null check. A worker with no insurance number
-                // would throw here.
-                this.BeginPersonIdToolStripTextBox.Text = wORKER.Snils.Value.Replace("-", string.Empty).Replace(" ", string.Empty);
+                // A worker with no insurance number leaves the box empty.
+                this.BeginPersonIdToolStripTextBox.Text = wORKER.Snils.Value?.Replace("-", string.Empty).Replace(" ", string.Empty);
             }
         }
 
