@@ -115,8 +115,8 @@ namespace AKUZ.Client
       {
         string snils = FrvichHivDispDesease.PersonIdAsWorker.Snils.Value;
         // Spaces and dashes are stripped so the stored number holds digits only, e.g. "123-456-789
-        // 01" becomes "12345678901".
-        snils = snils.Replace(" ", string.Empty).Replace("-", string.Empty);
+        // 01" becomes "12345678901". A null SNILS is stored as null.
+        snils = snils?.Replace(" ", string.Empty).Replace("-", string.Empty);
         FrvichHivDispDesease.PersonId.Value = snils;
         PersonIdDbcTextBox.RefreshData();
       }
