@@ -51,6 +51,9 @@ namespace AKUZ.Client
 							// over the changed collection. Without it, enumeration would continue
 							// after the modification.
 							FrvichHivDisp.FrvichHivDispDeseases.Remove(entityItem);
+							SetDirty();
+							DispDiseasesDbcListView.RefreshData();
+							DeseaseDbcTextBox.RefreshData();
 							return;
 						}
 					}
@@ -345,6 +348,8 @@ namespace AKUZ.Client
 						// Stages are matched by date alone.
 						if(entityItem.StageDate.Value == entity.StageDate.Value){
 							FrvichHivDisp.FrvichHivDispStages.Remove(entityItem);
+							SetDirty();
+							DispStagesDbcListView.RefreshData();
 							return;
 						}
 					}
@@ -396,6 +401,8 @@ namespace AKUZ.Client
 					// are equal. The same date with another code is added as a separate entry.
 					if(entityItem.BeginDate.Value == entity.BeginDate.Value && entityItem.ConcDesease.Value == entity.ConcDesease.Value){
 						FrvichHivDisp.FrvichHivDispConcs.Remove(entityItem);
+						SetDirty();
+						DispConcsDbcListView.RefreshData();
 						return;
 					}
 				}
@@ -442,6 +449,8 @@ namespace AKUZ.Client
 					// loaded entity can match a local one.
 					if(entityItem.ExamDate.Value == entity.ExamDate.Value && entityItem.ExamTypeId.EhrRusID.Value == entity.ExamTypeId.EhrRusID.Value){
 						FrvichHivDisp.FrvichHivDispExams.Remove(entityItem);
+						SetDirty();
+						DispExamsDbcListView.RefreshData();
 						return;
 					}
 				}
@@ -494,6 +503,8 @@ namespace AKUZ.Client
 					// agree. A difference in any one of them gives a separate entry.
 					if(entityItem.PlanDate.Value == entity.PlanDate.Value && entityItem.TypeId.EhrRusID.Value == entity.TypeId.EhrRusID.Value && entityItem.PersonId.Value == entity.PersonId.Value){
 						FrvichHivDisp.FrvichHivDispVisits.Remove(entityItem);
+						SetDirty();
+						DispVisitsDbcListView.RefreshData();
 						return;
 					}
 				}
@@ -529,6 +540,8 @@ namespace AKUZ.Client
 						// Hospital stays are matched by start date alone.
 						if(entityItem.BeginDate.Value == entity.BeginDate.Value){
 							FrvichHivDisp.FrvichHivDispHosps.Remove(entityItem);
+							SetDirty();
+							DispHospsDbcListView.RefreshData();
 							return;
 						}
 					}
@@ -580,6 +593,8 @@ namespace AKUZ.Client
 					// is removed rather than replaced.
 					if(entityItem.CheckupDate.Value == entity.CheckupDate.Value && entityItem.CheckupId.EhrRusID.Value == entity.CheckupId.EhrRusID.Value){
 						FrvichHivDisp.FrvichHivDispChekups.Remove(entityItem);
+						SetDirty();
+						DispChekupsDbcListView.RefreshData();
 						return;
 					}
 				}
