@@ -64,16 +64,17 @@ namespace AKUZ.Client
 			if (frvichHivDispChemo != null)
 			{
 				// A course that matches on begin date and course code is removed and the method
-				// returns at once, so the fresh copy is not added and the list view is not
-				// refreshed on that path. A second load of the same course therefore takes it out
-				// of the collection rather than adding a duplicate.
+				// returns at once, so the fresh copy is not added. A second load of the same
+				// course therefore takes it out of the collection rather than adding a duplicate.
 				foreach (FRVICH_HIV_DISP_CHEMO fhd in FrvichHivDisp.FrvichHivDispChemos)
 				{
 					if (fhd.BeginDate.Value == frvichHivDispChemo.BeginDate.Value && fhd.ChemoId.EhrRusID.Value == frvichHivDispChemo.ChemoId.EhrRusID.Value)
 					{
 						// Changing the collection inside the foreach is tolerated only because the
-						// return on the next line ends the loop before the enumerator moves again.
+						// return after the refresh ends the loop before the enumerator moves again.
 						FrvichHivDisp.FrvichHivDispChemos.Remove(fhd);
+						SetDirty();
+						DispChemosDbcListView.RefreshData();
 						return;
 					}
 				}
@@ -282,8 +283,8 @@ namespace AKUZ.Client
 			{
 				string personId					= FrvichHivDisp.PersonIdAsWorker.Snils.Value;
 				// The linked worker's SNILS is reduced to digits before it is stored, matching the
-				// form used by the visit import.
-				personId						= personId.Replace(" ", string.Empty).Replace("-", string.Empty);
+				// form used by the visit import. A null SNILS is stored as null.
+				personId						= personId?.Replace(" ", string.Empty).Replace("-", string.Empty);
 				FrvichHivDisp.PersonId.Value	= personId;
 				PersonIdDbcTextBox.RefreshData();
 			}
