@@ -283,20 +283,20 @@ namespace AKUZ.Client
         public static void RsltIshodCriteria(Criteria rslt, Criteria ishod, DateTime date)
         {
             Criteria rsltCriteriaG = new Criteria(ConditionType.Or);
-            // A record is valid when its end date is empty or no later than the given date. This
+            // A record is valid when its end date is empty or no earlier than the given date. This
             // group is ORed together and then ANDed with the begin-date condition.
             rsltCriteriaG.Add(new Criterion(new Path(V009_RESULT.siaDATEEND), new ConstOperand(null)));
-            rsltCriteriaG.Add(new Criterion(new Path(V009_RESULT.siaDATEEND), new ConstOperand(date), CriterionOperator.LessOrEqual));
+            rsltCriteriaG.Add(new Criterion(new Path(V009_RESULT.siaDATEEND), new ConstOperand(date), CriterionOperator.GreaterOrEqual));
 
             rslt.Add(rsltCriteriaG);
-            rslt.Add(new Criterion(new Path(V009_RESULT.siaDATEBEG), new ConstOperand(date), CriterionOperator.GreaterOrEqual));
+            rslt.Add(new Criterion(new Path(V009_RESULT.siaDATEBEG), new ConstOperand(date), CriterionOperator.LessOrEqual));
 
             Criteria ishodCriteriaG = new Criteria(ConditionType.Or);
             ishodCriteriaG.Add(new Criterion(new Path(V012_OUTCOME.siaDATEEND), new ConstOperand(null)));
-            ishodCriteriaG.Add(new Criterion(new Path(V012_OUTCOME.siaDATEEND), new ConstOperand(date), CriterionOperator.LessOrEqual));
+            ishodCriteriaG.Add(new Criterion(new Path(V012_OUTCOME.siaDATEEND), new ConstOperand(date), CriterionOperator.GreaterOrEqual));
 
             ishod.Add(ishodCriteriaG);
-            ishod.Add(new Criterion(new Path(V012_OUTCOME.siaDATEBEG), new ConstOperand(date), CriterionOperator.GreaterOrEqual));
+            ishod.Add(new Criterion(new Path(V012_OUTCOME.siaDATEBEG), new ConstOperand(date), CriterionOperator.LessOrEqual));
         }
         #region Общи методы
         public static void OpenDocument(FILE dmd)
@@ -435,8 +435,8 @@ namespace AKUZ.Client
                     ANKETA anketa = null;
                     // A new questionnaire is created only when no route map exists on this event
                     // and none was taken from the previous stage. The type is chosen by the route
-                    // map type code. A code with no matching case leaves anketa null, and the
-                    // lines after the switch then fail on it.
+                    // map type code. A code with no matching case leaves anketa null, and then no
+                    // questionnaire is created.
                     switch (newEB.ExaminationType.RouteMapType.Value)
                     {
 
@@ -467,6 +467,11 @@ namespace AKUZ.Client
                                 ((CLINICAL_EXAMINATION_BASE)CLINICAL_EXAMINATION_REPRODUCTIVE_MAN.GetInstance(true, newEB.Apartment));
                             anketa = rm;
                             break;
+                    }
+
+                    if (anketa == null)
+                    {
+                        return;
                     }
 
                     if(anketa is ROUTE_MAP_SPORT)
