@@ -29,7 +29,7 @@ namespace AKUZ.Client
         public FindWorkerInBaseForm()
         {
             InitializeComponent();
-            deathInfoErrorProvider = new ErrorProvider { Icon = Resources.Warn_small_icon };
+            deathInfoErrorProvider = new ErrorProvider(components) { Icon = Resources.Warn_small_icon };
         }
 
         public FindWorkerInBaseForm(string newCardFormContext)
@@ -562,8 +562,8 @@ namespace AKUZ.Client
 
         /// <summary>
         /// Adds a birthday range for one year. A value from 0 to 99 or from 1901 to the current
-        /// year passes; any other value adds no criterion. E.g. 1985 gives 01-01-1985 to
-        /// 01-01-1986, and both ends are inclusive.
+        /// year passes; any other value adds no criterion. E.g. 1985 gives 01-01-1985 up to but
+        /// not including 01-01-1986.
         /// </summary>
         private static void SetBirthdateCriteria(int number, Criteria c)
         {
@@ -581,7 +581,7 @@ namespace AKUZ.Client
             c.Add(
                 new Criterion(
                     new Path(PATIENT.siaBirthday), new ConstOperand(endDate),
-                    CriterionOperator.LessOrEqual));
+                    CriterionOperator.Less));
         }
 
         private void textBox1_KeyDown(object sender, KeyEventArgs e)
