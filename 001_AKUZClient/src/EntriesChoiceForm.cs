@@ -287,7 +287,8 @@ namespace AKUZ.Client
         /// Picks the days and tickets to suggest, scanning 31 days from the configured local date.
         /// It first tries the days already booked. Then it tries sets of 1 to 6 new days in
         /// ascending count, so the first hit uses the fewest new days and, within that count, the
-        /// earliest ones. Returns false when no set of days covers every link that has doctors.
+        /// earliest ones. Returns false when no set of days covers every link that has doctors, or
+        /// when a chosen day's routes admit no chain of tickets.
         /// </summary>
         private bool SortTimes()
         {
@@ -322,10 +323,10 @@ namespace AKUZ.Client
 
             foreach (ExaminationTicketsChoiceForm.LinkInfo info in linksInfos.Values)
             {
-                // Only booked days among the MAX_DATES days scanned from today count.
+                // Only booked days among the MAX_DATES days scanned from startDate count.
                 if (info.Entry != null && !tempDates.Contains(info.Entry.EntryDate.Value))
                 {
-                    if (info.Entry.EntryDate.Value >= DateTime.Now.Date && info.Entry.EntryDate.Value < DateTime.Now.Date.AddDays(MAX_DATES))
+                    if (info.Entry.EntryDate.Value >= startDate && info.Entry.EntryDate.Value < startDate.AddDays(MAX_DATES))
                     {
                         tempDates.Add(info.Entry.EntryDate.Value);
                     }
@@ -585,6 +586,16 @@ namespace AKUZ.Client
                             dif = curDif;
                             bestTickets = pair.Value;
                         }
+                    }
+
+                    if (bestTickets == null)
+                    {
+                        if (routesByTime.Count == 0)
+                        {
+                            continue;
+                        }
+
+                        return false;
                     }
 
                     foreach (ExaminationTicketsChoiceForm.TicketInfo bestTicketItem in bestTickets)
@@ -886,6 +897,7 @@ namespace AKUZ.Client
 
 
             Dictionary<Guid, AKUZ.Entities.ENTRY_BASE.EntryInfo> lst = new Dictionary<Guid, AKUZ.Entities.ENTRY_BASE.EntryInfo>();
+            List<Action> pendingAdds = new List<Action>();
 
             foreach (DataGridViewRow row in ScheduleGridDataView.Rows)
             {
@@ -963,9 +975,14 @@ namespace AKUZ.Client
                     return;
                 }
 
-                // Runs only after the duplicate check, so a rejected ticket never adds an entry
-                // here.
-                linkObj.RouteToDiagnostics.AmbulanceEvent.EntryAmbulances.GetRealList().Add(entryToMedService);
+                // Deferred until every row passes the duplicate check, so a stopped run adds no
+                // entry here.
+                pendingAdds.Add(() => linkObj.RouteToDiagnostics.AmbulanceEvent.EntryAmbulances.GetRealList().Add(entryToMedService));
+            }
+
+            foreach (Action add in pendingAdds)
+            {
+                add();
             }
 
             if (lst.Count == 0)
