@@ -539,6 +539,32 @@ namespace Client.Tests
 			Assert.True(valid);
 		}
 
+		// «Группа диагнозов Д-наблюдения» (DispMkbGroupForm) of a group with the codes A01.1 and A01: A01 chosen in the
+		// list and Удалить leaves A01.1 (A01 was found inside A01.1, which left the list «1;A01;»).
+		[Fact]
+		public void DeletingACodeFromADispensaryGroupLeavesTheCodeItBegins()
+		{
+			Saved<MKB>(MKB._Entity, m => { m.MCBCode.Value = "A01.1"; m.Name.Value = "Паратиф A"; });
+			Saved<MKB>(MKB._Entity, m => { m.MCBCode.Value = "A01"; m.Name.Value = "Тиф и паратиф"; });
+			var stored = Saved<DISP_MKB_GROUP>(DISP_MKB_GROUP._Entity, g => { g.Name.Value = "Тифы"; g.MkbCodesList.Value = "A01.1;A01;"; });
+			var modules = new[] { "StatePassportClientModule", "SupervisorClientModule" }.Select(m => typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + m, true)).ToArray();
+			string codes = null;
+			using (var window = new TestMainForm("AdministrationClientModule", modules))
+			{
+				window.Show();
+				WhenModal(dialog =>
+				{
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.DispMkbGroupForm>().Single();
+					((ListView)form.Controls.Find("MKBListView", true).Single()).Items.Cast<ListViewItem>().Single(i => i.Text == "A01").Selected = true;
+					((Button)form.Controls.Find("DeleteWinUIButton", true).Single()).PerformClick();
+					codes = ((DISP_MKB_GROUP)form.Data).MkbCodesList.Value;
+					dialog.DialogResult = DialogResult.Cancel;
+				});
+				PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(DISP_MKB_GROUP._Entity, stored.PrimaryKey).Clone(), true, null, null);
+			}
+			Assert.Equal("A01.1;", codes);
+		}
+
 		/// <summary>Records the processes run (not run further).</summary>
 		private sealed class Recorder : IProcessRunner
 		{
@@ -600,6 +626,33 @@ namespace Client.Tests
 				// without the supervisor's module the institution's filter is hidden (fixed)
 				Assert.NotNull(list.ListParams.HiddenFilterLexem);
 				AssertListed(list, own, other);
+			}
+		}
+
+		// Diagnostics: the cancelled studies are the routes joined to a cancellation (CANCEL_DIAGNOSTICS, as the workspace's
+		// «Отменить» joins it), not the routes joined to another record (their result).
+		[Fact]
+		public void CancelledStudiesAreTheRoutesJoinedToACancellation()
+		{
+			var card = Card(db.Own);
+			Func<MEDICAL_RECORD, int, ROUTE_TO_DIAGNOSTICS> route = (link, type) => Saved<ROUTE_TO_DIAGNOSTICS>(ROUTE_TO_DIAGNOSTICS._Entity, r =>
+			{
+				r.AmbulanceCard = card;
+				r.Post = db.Post;
+				r.RouteDate.Value = LocalConfiguration.GetDateTime().Date;
+				var relation = (MEDICAL_RECORD_RELATIONSHIP)r.Relationships.AddNewChild();
+				relation.MedicalRecordLink = link;
+				relation.RelationshipType.Value = type;
+			});
+			using (var window = new TestMainForm("DiagnosticsClientModule"))
+			{
+				window.Show();
+				// a new result takes its payment type from the lists' holder, which the window starts
+				var cancelled = route(Saved<CANCEL_DIAGNOSTICS>(CANCEL_DIAGNOSTICS._Entity, c => c.AmbulanceCard = card), MEDICAL_RECORD_RELATIONSHIP._RelationshipType._3);
+				var done = route(Saved<DIAGNOSTICS_RESULTS>(DIAGNOSTICS_RESULTS._Entity, d => d.AmbulanceCard = card), MEDICAL_RECORD_RELATIONSHIP._RelationshipType._2);
+				var list = OpenList(window, "Диагностика", "Отмененные исследования");
+				Assert.Equal(ROUTE_TO_DIAGNOSTICS._Entity, list.ListParams.Entity);
+				AssertListed(list, cancelled, done);
 			}
 		}
 
@@ -755,6 +808,23 @@ namespace Client.Tests
 				PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(AMBULANCE_EVENT._Entity, stored.PrimaryKey).Clone(), true, "paid_service", null);
 				Assert.Equal(1, offered);
 				Assert.True(enabled);
+			}
+		}
+
+		// Paid services: «Импорт работников в базу МО» lists the institution's examination requests that are calculated
+		// (status 2), not those of other statuses.
+		[Fact]
+		public void ImportedWorkersAreTheLpusCalculatedRequests()
+		{
+			var calculated = Saved<EXAMINATION_REQUEST>(EXAMINATION_REQUEST._Entity, r => { r.LpuMain = db.Own; r.CalculationStatus.Value = EXAMINATION_REQUEST._CalculationStatus._2; });
+			var open = Saved<EXAMINATION_REQUEST>(EXAMINATION_REQUEST._Entity, r => { r.LpuMain = db.Own; r.CalculationStatus.Value = EXAMINATION_REQUEST._CalculationStatus._0; });
+			var other = Saved<EXAMINATION_REQUEST>(EXAMINATION_REQUEST._Entity, r => { r.LpuMain = db.Other; r.CalculationStatus.Value = EXAMINATION_REQUEST._CalculationStatus._2; });
+			using (var window = new TestMainForm("ExamComissionClientRegistryModule"))
+			{
+				window.Show();
+				var list = OpenList(window, "Платные услуги", "Импорт работников в базу МО");
+				Assert.Equal(EXAMINATION_REQUEST._Entity, list.ListParams.Entity);
+				AssertListed(list, calculated, open, other);
 			}
 		}
 
@@ -953,6 +1023,29 @@ namespace Client.Tests
 			});
 			Assert.Equal(new[] { "Консультация диетолога" }, shown);
 			Assert.Single(new Query(PLAN_OF_EVENT_LINK._Entity, new Criterion(new Path(PLAN_OF_EVENT_LINK.sipPlanOfEvents, PLAN_OF_EVENTS.sipPatient), new BaseObjectOperand(stored.Patient))).Run());
+		}
+
+		// The HIV register: a new antiretroviral therapy entry (FRVICH_HIV_AVRT) opened in its form (FrvichHivAvrtForm), a
+		// worker without a SNILS chosen in the box of the doctor who began it: the doctor's number typed before is cleared.
+		// Red before: the box's OnEdited called Replace on the worker's null SNILS and threw.
+		[Fact]
+		public void AWorkerWithoutSnilsChosenAsTheTherapysFirstDoctorClearsTheNumber()
+		{
+			using (var window = new TestMainForm("FRVICHClientModule"))
+			{
+				window.Show();
+				Application.DoEvents();
+				var therapy = (FRVICH_HIV_AVRT)new Apartment().GetInstance(FRVICH_HIV_AVRT._Entity, true);
+				therapy.BeginpersonId.Value = "12345678901";
+				new Process("COMMAND_OPEN_FORM", therapy).Run();
+				Application.DoEvents();
+				var form = Assert.IsType<AKUZ.Client.FrvichHivAvrtForm>(window.OpenForms.Single());
+				var worker = Saved<WORKER>(WORKER._Entity, w => w.LastName.Value = "Безснилсов");
+
+				((VCLibLinkBox)form.Controls.Find("BeginpersonIdAsWorkerDbcLinkBox2", true).Single()).SelectedObject = worker;
+
+				Assert.Null(((FRVICH_HIV_AVRT)form.DataObjectAtPath).BeginpersonId.Value);
+			}
 		}
 
 		/// <summary>

@@ -322,6 +322,21 @@ namespace Client.Tests
 			Assert.Equal(new DateTime(2026, 12, 18, 10, 15, 0), visit.MedicalExamination.ExaminationTime.Value);
 		}
 
+		// The examination forms' «Результат обращения» and «Исход» list the results (V009) and outcomes (V012) valid on the
+		// examination's day (DoctorClientModule.RsltIshodCriteria): those valid since a year ago with no end are among them.
+		[Fact]
+		public void AResultAndAnOutcomeValidSinceLastYearAreOfferedToday()
+		{
+			var today = DateTime.Today;
+			var result = AkuzModuleTests.Saved<V009_RESULT>(V009_RESULT._Entity, r => { r.IDRMP.Value = 301; r.DATEBEG.Value = today.AddYears(-1); });
+			var outcome = AkuzModuleTests.Saved<V012_OUTCOME>(V012_OUTCOME._Entity, o => { o.IDIZ.Value = 301; o.DATEBEG.Value = today.AddYears(-1); });
+			var results = new Criteria();
+			var outcomes = new Criteria();
+			typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client.DoctorClientModule", true).GetMethod("RsltIshodCriteria").Invoke(null, new object[] { results, outcomes, today });
+			Assert.Contains(new Query(V009_RESULT._Entity, results).Run().Cast<BaseObject>(), r => r.EqualsTo(result));
+			Assert.Contains(new Query(V012_OUTCOME._Entity, outcomes).Run().Cast<BaseObject>(), o => o.EqualsTo(outcome));
+		}
+
 		/// <summary>
 		/// The examination form of a new visit in a case of illness, its examination filled by fill, as Посещение › Добавить
 		/// посещение opens it; user works in it, then the form is closed with Отмена; the visit.
