@@ -344,10 +344,10 @@ namespace AKUZ.Client
             VCLib.Common.Collections.ReportResult _report = results[0];
             string html = _report.Encoding.GetString(_report.Content);
 
-            var browser = new WebBrowser();
             // For empty HTML, no browser is added and the products area stays empty.
             if (html.Length > 0)
             {
+                var browser = new WebBrowser();
                 browser.AllowNavigation = true;
                 if (browser.Document == null)
                 {
@@ -368,10 +368,6 @@ namespace AKUZ.Client
                     link.Click += Document_Click;
                 }
                 InfoGroupBox.Controls.Add(browser);
-            }
-            else
-            {
-                browser.Dispose();
             }
         }
 

@@ -41,14 +41,7 @@ namespace AKUZ.Client
 
             // Without a ward stay card the diagnosis editor has nothing to edit, so the button is
             // disabled; the summary still shows the examination's own data.
-            if (!MovementCardId.HasValue)
-            {
-                DiagnosisButton.Enabled = false;
-            }
-            else
-            {
-                DiagnosisButton.Enabled = true;
-            }
+            DiagnosisButton.Enabled = MovementCardId.HasValue;
 
             CreateSummonDiagnosis();
         }

@@ -583,11 +583,7 @@ namespace AKUZ.Client
                     ResultsTreeView.SelectedNode = node;
 
                     if (node.Tag != null)
-                    {
-                        ResultTreeViewMenuStrip.Closed -= ResultTreeViewMenuStrip_Closed;
-                        ResultTreeViewMenuStrip.Closed += ResultTreeViewMenuStrip_Closed;
                         ResultTreeViewMenuStrip.Show(ResultsTreeView, point);
-                    }
                     else
                     {
                         ResultsTreeView.SelectedNode = m_OldSelectNode;
@@ -599,7 +595,6 @@ namespace AKUZ.Client
 
         private void ResultTreeViewMenuStrip_Closed(object sender, ToolStripDropDownClosedEventArgs e)
         {
-            ResultTreeViewMenuStrip.Closed -= ResultTreeViewMenuStrip_Closed;
             ResultsTreeView.BeginInvoke((MethodInvoker)delegate
             {
                 ResultsTreeView.SelectedNode = m_OldSelectNode;

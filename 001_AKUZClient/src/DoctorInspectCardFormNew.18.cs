@@ -345,7 +345,6 @@ namespace AKUZ.Client
 												destination.MedicalExamination = examinationClone;
 											}
 											List<Guid> medIDs = new List<Guid>();
-											bool needAddMed = false;
 											foreach (TREATMENT_DISEASE_LINK_MEDICAMENT linkMed in treatmentDiseaseForm.TreatmentDiseaseLinkMedicaments) {
 												if (TO_KILL) {
 													destination = (DESTINATION)treatmentDiseaseForm.MedicalExamination.AmbulanceEvent.ListOfDestination.Destinations.AddNewChild();
@@ -356,7 +355,7 @@ namespace AKUZ.Client
 													destination.MedicalExamination = examinationClone;
 												}
 												if (linkMed.Active.Value) {
-													needAddMed = false;
+													bool needAddMed = false;
 													// medIDs prevents the same MNN or trade-name ID from
 													// producing a second component within one run.
 													if (linkMed.CMnn != null && !medIDs.Contains(linkMed.CMnn.CMnnID.Value)) {

@@ -298,13 +298,11 @@ namespace AKUZ.Client
             }
 
             // MO_SIGN is compared case-insensitively against "да"; any other value adds no MO
-            // signer and clears _needMoSignature.
+            // signer and clears _needMoSignature. This flag lives only on the form instance, so
+            // IsValid demands the MO signer only after Fill was used in this session.
             _needMoSignature = EmdrDocType.EhrRusS2DLJAP3QT.MO_SIGN.Value.ToLower() == "да";
             if (_needMoSignature)
             {
-                // This flag lives only on the form instance, so IsValid demands the MO signer only
-                // after Fill was used in this session.
-                _needMoSignature = true;
                 SIGN_ROLE s_role = EmdrDocType.SignRoles.AddNewChild() as SIGN_ROLE;
                 attributes = new PathsCollection { EHR_RUS_RL682.siaCodeEHR, EHR_RUS_RL682.siaNameEHR };
                 s_role.EhrRus = EHR.Entities.GetEhrProcess.GetEhr("AKUZ.SIGN_ROLE", "EhrRus", "HEAD_DOCTOR", attributes) as EHR_RUS_RL682;

@@ -326,7 +326,7 @@ namespace AKUZ.Client
                 // Only booked days among the MAX_DATES days scanned from startDate count.
                 if (info.Entry != null && !tempDates.Contains(info.Entry.EntryDate.Value))
                 {
-                    if (info.Entry.EntryDate.Value >= startDate && info.Entry.EntryDate.Value < startDate.AddDays(MAX_DATES))
+                    if (info.Entry.EntryDate.Value >= startDate && info.Entry.EntryDate.Value < maxDate)
                     {
                         tempDates.Add(info.Entry.EntryDate.Value);
                     }

@@ -105,17 +105,9 @@ namespace AKUZ.Client
 				_lastEvent = this.Event;
 			}
 
-			bool closedLock = false;
-
 			// Closed events are locked for ordinary users; local admin and supervisor modules keep
 			// editing rights.
-			if (!LocalAdminClientModule.IsLoaded && !SupervisorClientModule.IsLoaded && !((BaseObject)this.Event).IsNew)
-			{
-				if (!this.Event.CloseDate.IsNull)
-				{
-					closedLock = true;
-				}
-			}
+			bool closedLock = !LocalAdminClientModule.IsLoaded && !SupervisorClientModule.IsLoaded && !((BaseObject)this.Event).IsNew && !this.Event.CloseDate.IsNull;
 
 			this.DirectorDORDERELComboBox.Enabled = !closedLock;
 			this.DirectionDateDTP.ForceReadOnly = closedLock;

@@ -461,8 +461,7 @@ namespace AKUZ.Client
                 etm.MedicalService = etm.EventService.MedicalService;
                 etm.EntryPlace.Value = 1;
 				// регистрация записи
-				POST currentPost = LocalConfiguration.CurrentPost == null ? null : (POST)LocalConfiguration.CurrentPost.GetTheSame(new PathsCollection(RESOURCE.sipDivision), etm.Apartment);
-				if (CreateNewRoute(etm, es, currentPost))
+				if (CreateNewRoute(etm, es, (POST)LocalConfiguration.CurrentPost?.GetTheSame(new PathsCollection(RESOURCE.sipDivision), etm.Apartment)))
 				{
 					EntryAmbulanceForm.DoRegistry(etm, null, etm.EventService.MedicalService.MedicalServiceID.Value.ToString(), null, null, null, null);
 				}

@@ -46,11 +46,9 @@ namespace AKUZ.Client
             param.Caption = "Импорт работников в базу МО";
             param.Entity = EXAMINATION_REQUEST._Entity;
             param.Context = "ImportWorkers";
-            param.HiddenFilterLexem = EXAMINATION_REQUEST.sichCalculationStatus == new ConstOperand(2);
+            // The calculation-status filter and the main-organisation filter both reach the list.
+            param.HiddenFilterLexem = new Criteria().Add(EXAMINATION_REQUEST.sichCalculationStatus == new ConstOperand(2)).Add(EXAMINATION_REQUEST.sipLpuMain == new BaseObjectOperand(LocalConfiguration.LpuMain));
             param.MultiSelect = false;
-            // This assignment adds the main-organisation filter to the calculation-status filter
-            // set above, so both reach the list.
-            param.HiddenFilterLexem = new Criteria().Add(param.HiddenFilterLexem).Add(EXAMINATION_REQUEST.sipLpuMain == new BaseObjectOperand(LocalConfiguration.LpuMain));
 
             // Команда на импорт работников
             collection.AddToMenu(ProcessCommand.CreateOpenListCommand(param));

@@ -119,8 +119,8 @@ namespace AKUZ.Client
 					CLINIC_EXAMINATION_ITEM item = qr.Count > 0 ? (CLINIC_EXAMINATION_ITEM)qr[0] : null;
 
 					// The entry is rejected only when it is already tied to a different
-					// examination event and this event already has an entry; the early return keeps
-					// the current entry but still marks the form dirty and refreshes it.
+					// examination event and this event already has an entry; the current entry is
+					// kept, and the form is still marked dirty and refreshed below.
 					if (item != null &&
 						item.ExaminationBase != null &&
 						Event.ClinicExaminationItem != null &&
@@ -133,19 +133,15 @@ namespace AKUZ.Client
 							"Ошибка",
 							MessageBoxButtons.OK,
 							MessageBoxIcon.Warning);
-
-						SetDirty();
-						NeedMoreData();
-						RefreshData();
-						refreshLable(needChoise);
-						return;
 					}
+					else
+					{
+						// This can set the entry to null when the query finds nothing, which clears a
+						// previously linked entry.
+						Event.ClinicExaminationItem = item;
 
-					// This can set the entry to null when the query finds nothing, which clears a
-					// previously linked entry.
-					Event.ClinicExaminationItem = item;
-
-					ClinicalExaminationItemLinkBox.RefreshData();
+						ClinicalExaminationItemLinkBox.RefreshData();
+					}
 					#endregion
 				}
 			}

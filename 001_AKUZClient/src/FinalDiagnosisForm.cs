@@ -500,7 +500,6 @@ namespace AKUZ.Client
                                 }
                                 else
                                 {
-                                    if (OCs3.ContainsKey(MKB) || OCs4.ContainsKey(MKB)) continue;
                                     OUTCOME_OF_INSPECTION TOC3 = null;
                                     // Because the list is in ascending date order, the first match
                                     // is the earliest record with the same MKB posted before

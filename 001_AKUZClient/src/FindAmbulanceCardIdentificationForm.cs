@@ -143,9 +143,6 @@ namespace AKUZ.Client
             process.SetParameterValue("FirstName", DataObjectAtPath.Fields["FirstName"].Value);
             process.SetParameterValue("FatherName", DataObjectAtPath.Fields["FatherName"].Value);
             process.SetParameterValue("Birthday", DataObjectAtPath.Fields["Birthday"].Value);
-            // Document data is built only for document requests; the document button is disabled
-            // by CheckDocAndENPButtons when the document type is empty.
-            object[] docdata = requestType == (int)REQUEST_TYPE.DOCUMENTS ? new object[] { ((ENUMS)DataObjectAtPath.Fields["DocType"].Value).EnumID.Value, DataObjectAtPath.Fields["DocSeries"].Value, DataObjectAtPath.Fields["DocNumber"].Value } : null;
             process.SetParameterValue("PatientID", DataObjectAtPath.PrimaryKey);
             // Only parent records mark the request; patient requests omit IsParent rather than
             // passing false.
@@ -157,7 +154,9 @@ namespace AKUZ.Client
             switch (requestType)
             {
                 case (int)REQUEST_TYPE.DOCUMENTS:
-                    process.SetParameterValue("RequestItem", docdata);
+                    // Document data is read only for document requests; the document button is
+                    // disabled by CheckDocAndENPButtons when the document type is empty.
+                    process.SetParameterValue("RequestItem", new object[] { ((ENUMS)DataObjectAtPath.Fields["DocType"].Value).EnumID.Value, DataObjectAtPath.Fields["DocSeries"].Value, DataObjectAtPath.Fields["DocNumber"].Value });
                     break;
 
                 case (int)REQUEST_TYPE.ENP:

@@ -217,6 +217,7 @@ namespace AKUZ.Client
                 if (result.Count > 0)
                 {
                     EMERGENCY_EVENT e = result[0] as EMERGENCY_EVENT;
+                    // A closed case or one taken over by another hospitalisation is finished.
                     if (!e.CloseDate.IsNull || e.TakeOverHospitalisation != null)
                         return res.ToString();
                     // A case with a record number has gone past admission; without one, the
@@ -286,28 +287,15 @@ namespace AKUZ.Client
                     }
                     else
                     {
-                        // Without a record number, a closed case or one taken over by another
-                        // hospitalisation is finished; otherwise the patient is taken to be still
-                        // in admission.
-                        if (!e.CloseDate.IsNull)
+                        // Without a record number, the patient is taken to be still in admission.
+                        if (!BaseObject.Equals(e.AmbulanceCard, card))
                         {
-                            return res.ToString();
-                        }
-                        else if (e.TakeOverHospitalisation != null)
-                        {
-                            return res.ToString();
+                            res.AppendLine("Данные другого стационара: " + e.AmbulanceCard.CardLpu.Name.Value);
                         }
                         else
-                        {
-                            if (!BaseObject.Equals(e.AmbulanceCard, card))
-                            {
-                                res.AppendLine("Данные другого стационара: " + e.AmbulanceCard.CardLpu.Name.Value);
-                            }
-                            else
-                                critical = true;
-                            res.AppendLine("Пациент уже находится в приемном покое!");
-                            return res.ToString();
-                        }
+                            critical = true;
+                        res.AppendLine("Пациент уже находится в приемном покое!");
+                        return res.ToString();
                     }
                 }
             }

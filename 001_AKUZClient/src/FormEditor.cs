@@ -345,17 +345,7 @@ namespace AKUZ.Client
         {
             if (e.KeyCode == Keys.Delete)
             {
-                if (SelectedControl != null)
-                {
-                    pnControls.Controls.Remove(this.SelectedControl);
-                    if (this.SelectedControl.Parent == null)
-                    {
-                        this.SelectedControl.Dispose();
-                        this.SelectedControl = null;
-                    }
-                    propertyGrid1.SelectedObject = null;
-                    pnControls.Invalidate();
-                }
+                toolStripButton1_Click(sender, e);
             }
         }
 
@@ -573,20 +563,17 @@ namespace AKUZ.Client
                 // The sender is moved into the GroupBox only when the probe found a GroupBox, not
                 // deleted since, other than the sender itself. Any other drop puts the sender back
                 // directly on the panel.
+                Point screenPt = senderControl.Parent.PointToScreen(senderControl.Location);
                 if (grBox != null && !grBox.IsDisposed && senderControl != BaseControl)
                 {
-                    Point screenPt = senderControl.Parent.PointToScreen(senderControl.Location);
                     senderControl.Parent = grBox;
                     // The position is converted from the current parent's coordinates to the group
                     // box's own coordinates through screen coordinates. For example, a control at
                     // (150,120) over a box at (100,100) ends up at (50,20) inside it.
-                    int x = grBox.PointToClient(screenPt).X;
-                    int y = grBox.PointToClient(screenPt).Y;
-                    senderControl.Location = new Point(x, y);
+                    senderControl.Location = grBox.PointToClient(screenPt);
                 }
                 else
                 {
-                    Point screenPt = senderControl.Parent.PointToScreen(senderControl.Location);
                     senderControl.Parent = pnControls;
                     senderControl.Location = pnControls.PointToClient(screenPt);
                 }
@@ -1207,13 +1194,13 @@ namespace AKUZ.Client
         {
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = "XML Files (*.xml)|*.xml";
+            // If the dialog is cancelled, nothing is loaded (not the file of an earlier load).
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 xmlFileName = dlg.FileName;
             }
             else
                 return;
-            // If the dialog is cancelled, nothing is loaded.
             if (xmlFileName == "") return;
             XmlDocument doc = new XmlDocument();
             // With no resolver, external DTDs and entities referenced by the file are not fetched.

@@ -189,7 +189,6 @@ namespace AKUZ.Client
             {
                 liquidationReasonIdAkuzNumBox.Clear();
                 Frmomobuilding.SetAttribute(liquidationReasonVcLibLinkBox.DataPath, null);
-                SetDirty();
                 RefreshData();
             }
         }

@@ -453,6 +453,10 @@ namespace Client.Tests
 			}
 		}
 
+		/// <summary>The modules that AdministrationClientModule looks up at its start: the institutions' passport module and the
+		/// supervisor's.</summary>
+		private static readonly Type[] AdministrationModules = new[] { "StatePassportClientModule", "SupervisorClientModule" }.Select(m => typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + m, true)).ToArray();
+
 		// Справочники › «Медицинские услуги МО» › Создать offers the kinds of service that the module gives «Новый» in the list's
 		// context, not the base service (a base service, opened in the generic form with no performer, was never listed);
 		// the kind chosen (RESEARCH) is opened in the list's context, where the module gives it ResearchForm and the user's
@@ -460,9 +464,7 @@ namespace Client.Tests
 		[Fact]
 		public void LpuServicesCreateOffersTheServiceKindsAndOpensTheChosenInResearchForm()
 		{
-			// the module looks up the institutions' passport module and the supervisor's at its start
-			var modules = new[] { "StatePassportClientModule", "SupervisorClientModule" }.Select(m => typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + m, true)).ToArray();
-			using (var window = new TestMainForm("AdministrationClientModule", modules))
+			using (var window = new TestMainForm("AdministrationClientModule", AdministrationModules))
 			{
 				window.Show();
 				// the list as the module's menu gives it (the menu itself asks the server for the institutions' passports)
@@ -522,9 +524,8 @@ namespace Client.Tests
 		public void AStoredCostCategoryWithANewDescriptionIsValid()
 		{
 			var stored = Saved<COST_CATEGORY>(COST_CATEGORY._Entity, c => c.Name.Value = "Льготная");
-			var modules = new[] { "StatePassportClientModule", "SupervisorClientModule" }.Select(m => typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + m, true)).ToArray();
 			var valid = false;
-			using (var window = new TestMainForm("AdministrationClientModule", modules))
+			using (var window = new TestMainForm("AdministrationClientModule", AdministrationModules))
 			{
 				window.Show();
 				WhenModal(dialog =>
@@ -547,9 +548,8 @@ namespace Client.Tests
 			Saved<MKB>(MKB._Entity, m => { m.MCBCode.Value = "A01.1"; m.Name.Value = "Паратиф A"; });
 			Saved<MKB>(MKB._Entity, m => { m.MCBCode.Value = "A01"; m.Name.Value = "Тиф и паратиф"; });
 			var stored = Saved<DISP_MKB_GROUP>(DISP_MKB_GROUP._Entity, g => { g.Name.Value = "Тифы"; g.MkbCodesList.Value = "A01.1;A01;"; });
-			var modules = new[] { "StatePassportClientModule", "SupervisorClientModule" }.Select(m => typeof(AKUZ.Client.SchemaClientStarter).Assembly.GetType("AKUZ.Client." + m, true)).ToArray();
 			string codes = null;
-			using (var window = new TestMainForm("AdministrationClientModule", modules))
+			using (var window = new TestMainForm("AdministrationClientModule", AdministrationModules))
 			{
 				window.Show();
 				WhenModal(dialog =>

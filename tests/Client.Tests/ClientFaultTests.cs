@@ -338,28 +338,14 @@ namespace Client.Tests
 			var valid = recipe();
 			valid.RecipeFormElements.AddNewChild();
 			var form = new CommercialRecipeFormListMass(new System.Collections.Generic.List<RECIPE_FORM> { valid, recipe() });
-			var messages = new System.Collections.Generic.List<string>();
-			var boxes = new Timer { Interval = 300 };
-			boxes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f =>
-			{
-				messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-				f.Close();
-			});
 			using (var window = new Form())
+			using (var watch = new AkuzModuleTests.DialogWatch())
 			{
 				window.Controls.Add(form);
 				window.Show();
-				boxes.Start();
-				try
-				{
-					((Button)form.Controls.Find("SaveBbutton", true).Single()).PerformClick();
-				}
-				finally
-				{
-					boxes.Dispose();
-				}
+				((Button)form.Controls.Find("SaveBbutton", true).Single()).PerformClick();
 
-				Assert.Contains("Не указаны препараты!", messages.Single());
+				Assert.Contains("Не указаны препараты!", watch.Messages.Single());
 				Assert.True(valid.IsNew);
 			}
 		}

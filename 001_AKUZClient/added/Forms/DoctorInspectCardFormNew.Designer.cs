@@ -346,6 +346,7 @@ namespace AKUZ.Client
 			this.ResultsTreeView.Name = "ResultsTreeView";
 			this.ResultTreeViewMenuStrip = new ContextMenuStrip(this.components);
 			this.ResultTreeViewMenuStrip.Name = "ResultTreeViewMenuStrip";
+			this.ResultTreeViewMenuStrip.Closed += this.ResultTreeViewMenuStrip_Closed;
 			this.toolStripMenuItem2 = new ToolStripMenuItem();
 			this.toolStripMenuItem2.Name = "toolStripMenuItem2";
 			this.docsLinkLabel = new LinkLabel();
