@@ -306,6 +306,7 @@ namespace AKUZ.Client
                                 {
                                     AMBULANCE_CARD card = (AMBULANCE_CARD)codePatient.AmbulanceCards.AddNewChild();
                                     card.Number.Value = GEN_NUMBERS.GenerateFormatNumber("AKUZ.AMBULANCE_CARD", LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
+                                    codePatient.SetAttribute(PATIENT.sipAmbulanceCard, card);
                                 }
                                 else
                                 {
@@ -321,8 +322,8 @@ namespace AKUZ.Client
                                     }
                                 }
 
-                                // The form shows the patient's sipAmbulanceCard, which may be null
-                                // if the patient has none.
+                                // The form shows the patient's sipAmbulanceCard, which for a new
+                                // patient holds the card created above.
                                 DataObject = codePatient.GetAttribute(PATIENT.sipAmbulanceCard) as AMBULANCE_CARD;
                                 if (OnCardFinded != null)
                                 {
