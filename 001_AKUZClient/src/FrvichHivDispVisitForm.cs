@@ -153,8 +153,8 @@ namespace AKUZ.Client
             {
                 string snils = FrvichHivDispVisit.PersonIdAsWorker.Snils.Value;
                 // Spaces and hyphens are removed so PersonId holds only the remaining characters,
-                // e.g. "123-456-789 01" becomes "12345678901".
-                snils = snils.Replace(" ", String.Empty).Replace("-", String.Empty);
+                // e.g. "123-456-789 01" becomes "12345678901". A null SNILS is stored as null.
+                snils = snils?.Replace(" ", String.Empty).Replace("-", String.Empty);
 
                 FrvichHivDispVisit.PersonId.Value = snils;
                 this.PersonIdAKUZNumBox.RefreshData();
