@@ -203,6 +203,7 @@ namespace AKUZ.Client
                     FrvichHivExam.FrvichResearchResultBases.Remove(_object);
                 }
                 e.Handled = true;
+                SetDirty();
                 ExamTypeIdVCLibLinkBox.ForceReadOnly = (FrvichHivExam.FrvichResearchResultBases.Count > 0);
                 ExamTypeIdVCLibLinkBox.RefreshData();
             }
