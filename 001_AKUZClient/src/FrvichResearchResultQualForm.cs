@@ -56,11 +56,13 @@ namespace AKUZ.Client
         {
             // The data path and filter are set before Connect so that binding sees them.
             MarkIdVCLibLinkBox.SetDataPath(FRVICH_RESEARCH_RESULT_QUAL.sipMarkId);
-            // With no parent exam the filter is left unset and every indicator can be chosen.
-            if (FrvichResearchResultQual.FrvichHivExam != null)
+            // With no parent exam or no EHR id of its type the filter is left unset and every
+            // indicator can be chosen.
+            if (FrvichResearchResultQual.FrvichHivExam != null
+                && FrvichResearchResultQual.FrvichHivExam.ExamTypeId != null
+                && FrvichResearchResultQual.FrvichHivExam.ExamTypeId.IdEHR.HasValue)
             {
-                // Limits the indicator list to the examination's type. IdEHR.Value throws if the
-                // exam type has no EHR id, and ExamTypeId is assumed non-null.
+                // Limits the indicator list to the examination's type.
                 MarkIdVCLibLinkBox.HiddenFilter = new Criterion(EHR.Entities.EHR_RUS_HVN518.siaID_LR, new ConstOperand(FrvichResearchResultQual.FrvichHivExam.ExamTypeId.IdEHR.Value));
             }
             Connect(MarkIdVCLibLinkBox);

@@ -58,11 +58,12 @@ namespace AKUZ.Client
         protected override void CustomInitControls()
         {
             MarkIdVCLibLinkBox.SetDataPath(FRVICH_RESEARCH_RESULT_QUAN.sipMarkId);
-            // Without a parent exam every indicator is offered.
-            if (FrvichResearchResultQuan.FrvichHivExam != null)
+            // Without a parent exam or an EHR id of its type every indicator is offered.
+            if (FrvichResearchResultQuan.FrvichHivExam != null
+                && FrvichResearchResultQuan.FrvichHivExam.ExamTypeId != null
+                && FrvichResearchResultQuan.FrvichHivExam.ExamTypeId.IdEHR.HasValue)
             {
-                // Same type filter as the qualitative form. IdEHR.Value throws when the exam type
-                // has no EHR id.
+                // Same type filter as the qualitative form.
                 MarkIdVCLibLinkBox.HiddenFilter = new Criterion(EHR.Entities.EHR_RUS_HVN518.siaID_LR, new ConstOperand(FrvichResearchResultQuan.FrvichHivExam.ExamTypeId.IdEHR.Value));
             }
             
