@@ -22,11 +22,12 @@ namespace AKUZ.Client
         private void SpravkaListView_OnOpen(object sender, DbcListViewCancelEventArgs e)
         {
             // The dialog edits a copy of the selected certificate, and whatever it returns is
-            // handed back to the list.
+            // handed back to the list unless it is null.
             SPRAVKA_GIBDD armNew = (SPRAVKA_GIBDD)SpravkaListView.SelectedObject.Clone();
             
                 armNew = (SPRAVKA_GIBDD)OpenFormProcess.Run(armNew, true, null);
-            e.DataObjects.Add(armNew);
+            if (armNew != null)
+                e.DataObjects.Add(armNew);
         }
 
         private void SpravkaListView_OnAdd(object sender, DbcListViewCancelEventArgs e)
