@@ -101,8 +101,8 @@ namespace AKUZ.Client
             if (pregData != null)
             {
                 // currentPregnancy stays null unless the visit's event is a pregnancy event.
-                // PrefillTemperatureList returns early in that case, but WeightNumBox_OnEdited
-                // dereferences it without a check.
+                // PrefillTemperatureList returns early in that case, and WeightNumBox_OnEdited
+                // checks it as well.
                 currentPregnancy = pregData.GetAttribute(PREGNANCY_EVENT.sipPregnantDispanserisation) as PREGNANT_DISPANSERISATION;
             }
 
@@ -328,13 +328,13 @@ namespace AKUZ.Client
             // Dots are replaced with commas before parsing, so "68.5" and "68,5" both parse under
             // a comma-decimal culture. If the text does not parse, or no first weight is recorded,
             // the weight-gain box keeps its previous text.
-            if (!currentPregnancy.WomensConsultation.FirstWeight.IsNull && float.TryParse(WeightNumBox.Text.Replace(".", ","), out weight))
+            if (currentPregnancy != null && !currentPregnancy.WomensConsultation.FirstWeight.IsNull && float.TryParse(WeightNumBox.Text.Replace(".", ","), out weight))
             {
                 ExtraWeightTextBox.Text = (weight - (float)currentPregnancy.WomensConsultation.FirstWeight.Value).ToString();
                 ExtraWeightTextBox.Refresh();
             }
 
-            if (!currentPregnancy.WomensConsultation.Height.IsNull && !MedicalExamination.TemperatureListNew.Weight.IsNull)
+            if (currentPregnancy != null && !currentPregnancy.WomensConsultation.Height.IsNull && !MedicalExamination.TemperatureListNew.Weight.IsNull)
             {
                 // BMI is weight in kg over height squared, scaled by 10000, which matches a height
                 // stored in centimetres: 65 kg at 165 cm gives 65 / 27225 * 10000 ≈ 23.9. This
