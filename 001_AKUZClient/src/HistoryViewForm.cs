@@ -87,7 +87,7 @@ namespace AKUZ.Client
                     PointPairList list1 = new PointPairList();
                     BarItem curve;
                     curve = pane.AddBar(HistoryName, list1, System.Drawing.Color.Blue);
-                    curve.IsY2Axis = true;
+                    curve.IsY2Axis = false;
                     foreach(System.Collections.Generic.KeyValuePair<int, DataObjectoin.Element> obj in dataobjj.dictionData)
                     {
                         DataObjectoin.Element elem = obj.Value;
@@ -95,8 +95,8 @@ namespace AKUZ.Client
                         // X is the posting date as an XDate day number, which is what a Date axis
                         // plots.
                         x = (double)new XDate(elem.datet);
-                        y =Convert.ToDouble( elem.value);
-                        list1.Add(x, y);
+                        if (double.TryParse(elem.value, out y))
+                            list1.Add(x, y);
                     }
                     // When the form is shown with ShowDialog, setting DialogResult in this handler
                     // closes it.
@@ -118,9 +118,9 @@ namespace AKUZ.Client
                     rickText.SelectionAlignment = HorizontalAlignment.Center;
                     rickText.SelectionFont = new Font("Microsoft Sans Serif", 14, FontStyle.Bold);
                     rickText.DeselectAll();
-                    rickText.Text+=Environment.NewLine;
-                    rickText.Text+=Environment.NewLine;
-                    rickText.Text+=Environment.NewLine;
+                    rickText.AppendText(Environment.NewLine);
+                    rickText.AppendText(Environment.NewLine);
+                    rickText.AppendText(Environment.NewLine);
                     // Offset where the dated list begins, so the small font below goes to the list
                     // and not to the title.
                     int startString =rickText.Text.Length;
@@ -135,7 +135,7 @@ namespace AKUZ.Client
                         s1.Append(" --- ");
                         s1.AppendLine(elem.value);
                     }
-                    rickText.Text +=s1.ToString();
+                    rickText.AppendText(s1.ToString());
                     rickText.SelectionStart =startString;
                     rickText.SelectionLength =s1.Length ;
                     rickText.SelectionFont = new Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular);
@@ -337,6 +337,7 @@ namespace AKUZ.Client
         {
             System.Drawing.Drawing2D.HatchBrush hb=new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50,this.TransparencyKey  );
             e.Graphics.FillRectangle (hb,this.DisplayRectangle);
+            hb.Dispose();
         }
 
         protected override void Dispose(bool disposing)
