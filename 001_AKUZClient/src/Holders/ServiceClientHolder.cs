@@ -68,7 +68,7 @@ namespace AKUZ.Client.Holders
         {
             get
             {
-                var process = new Process("GetGroupedFilteredMedicamentsLocalProcess");
+                var process = new Process("GetGroupedMedicamentsLocalProcess");
                 process.SetParameterValue("Filtered", true);
                 var output = process.Run();
                 return output["Medicaments"] as List<CustomListItem>;
@@ -127,9 +127,8 @@ namespace AKUZ.Client.Holders
                 // stamp differs from the cached one.
                 if (medicaments == null || _lastUpdateDict != lastUpdateDict)
                 {
-                    // The stamp is updated before parsing. If GetDictionary throws, the new stamp
-                    // stays recorded while medicaments is already a fresh empty list.
-                    lastUpdateDict = _lastUpdateDict;
+                    // The stamp is updated only after parsing succeeds, so a failed parse is
+                    // repeated on the next read.
                     var mcBoFile = serverOutput["Medicaments"] as byte[];
                     medicaments = new List<CustomListItem>();
                     List<PHARM.Entities.PRESCRIPTION_GROUPED_BILL_OF_GOODS.Medicament> medicamentsFiltered = null;
@@ -153,6 +152,7 @@ namespace AKUZ.Client.Holders
                             item.DataObject = medicament;
                             filteredMedicaments.Add(item);
                         }
+                    lastUpdateDict = _lastUpdateDict;
                 }
                 // Returns the cached list instance itself, not a copy, so changes made by a caller
                 // are seen by every later caller.
