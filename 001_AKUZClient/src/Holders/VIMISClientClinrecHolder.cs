@@ -18,8 +18,8 @@ namespace AKUZ.Client.Holders
         public static readonly ComponentKey Key = new ComponentKey("AKUZ", "VIMISClientClinrecHolder");
 
         /// <summary>
-        /// Static, so the index is shared across instances. OnLoad only appends to it and never
-        /// clears it.
+        /// Static, so the index is shared across instances. OnLoad clears it and rebuilds it from
+        /// the loaded summaries.
         /// </summary>
         public static Dictionary<string, List<CLINREC_SUMMARY>> summariesDict = new Dictionary<string, List<CLINREC_SUMMARY>>();
 
@@ -53,6 +53,7 @@ namespace AKUZ.Client.Holders
         protected override void OnLoad(Dictionary<string, object> data)
         {
             base.OnLoad(data);
+            summariesDict.Clear();
 
             // A summary linked to several codes is added under each of those codes.
             foreach (var res in GetInnerHashtable(data, false).Values)
