@@ -57,6 +57,8 @@ namespace AKUZ.Client
 			// The selected row is edited through a clone, so cancelling the child form leaves the
 			// original row untouched.
 			HOSP_VITALPARAM_VALUE hospVitalparamValueOrig = HospVitalparamValuesVcLibListView.SelectedObject as HOSP_VITALPARAM_VALUE;
+			if (hospVitalparamValueOrig == null)
+				return;
 			HOSP_VITALPARAM_VALUE hospVitalparamValue = hospVitalparamValueOrig.Clone() as HOSP_VITALPARAM_VALUE;
 			// A null result means the child form was cancelled; only then is nothing merged back.
 			hospVitalparamValue = OpenFormProcess.Run(hospVitalparamValue, true, null, this, null) as HOSP_VITALPARAM_VALUE;
