@@ -386,9 +386,9 @@ namespace AKUZ.Client
             arm.SchemaComponent = schemaComponent;
             arm.ArmData.Add("IsTreatingDoctor", false);
             arm.NewBackColor = (Color)process.Object;
-            // The four-argument Color.FromArgb takes alpha first, so this color has alpha 0,
-            // unlike the three-argument colors used by the other workspaces.
-            arm.ActionBackColor = Color.FromArgb(0, 215, 228, 242);
+            // The three-argument Color.FromArgb gives an opaque color, like the colors used by
+            // the other workspaces.
+            arm.ActionBackColor = Color.FromArgb(215, 228, 242);
 
             return arm;
         }
@@ -1468,7 +1468,6 @@ namespace AKUZ.Client
                 sharedActionDropDown.Add(new ActionARM(typeof(OpenVaccinationAppointmentAction)));
 
             sharedActionDropDown.Add(new ActionARM(typeof(REKRefferalAction)));
-            sharedActionDropDown.Add(new ActionARM(typeof(PassToDividsionAction)));
             sharedActionDropDown.Add(new ActionARM(typeof(OpenMedDocAppointmentAction)));
             if (allowOperation)
                 sharedActionDropDown.Add(new ActionARM(typeof(OpenAnesthesiologicCareCardAction)));
