@@ -25,6 +25,11 @@ namespace AKUZ.Client
         /// </summary>
         private POST currentPost;
 
+        /// <summary>
+        /// The unsaved record that has already received its defaults.
+        /// </summary>
+        private DISPANSERISATION_INIT defaultsAppliedTo;
+
         #region Свойства
 
         public override string Caption { get { return "Динамическое наблюдение"; } }
@@ -148,11 +153,12 @@ namespace AKUZ.Client
         public override void RefreshData()
         {
 
-            // Defaults are applied only to an unsaved record. The initial and current groups get
+            // Defaults are applied once, only to an unsaved record. The initial and current groups get
             // the same enum value, so the current group starts equal to the initial one until
             // movements change it.
-            if (DispanserisationInit.IsNew)
+            if (DispanserisationInit.IsNew && !ReferenceEquals(defaultsAppliedTo, DispanserisationInit))
             {
+                defaultsAppliedTo = DispanserisationInit;
                 DispanserisationInit.Periodicity.Value = 1;
                 EnumHolder enumIds = UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key);
                 DispanserisationInit.CheckUpGroup = enumIds["CheckUpGroup", 3, DispanserisationInit.Apartment];
