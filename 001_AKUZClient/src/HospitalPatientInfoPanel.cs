@@ -55,7 +55,38 @@ namespace AKUZ.Client
             // re-added. It is then laid out once at ResumeLayout rather than after every Add.
             this.tableLayoutPanel1.Hide();
             this.tableLayoutPanel1.SuspendLayout();
+            List<Control> oldControls = new List<Control>();
+            List<Font> oldFonts = new List<Font>();
+            foreach (Control c in this.tableLayoutPanel1.Controls)
+            {
+                oldControls.Add(c);
+                if (c.Font != this.tableLayoutPanel1.Font)
+                {
+                    oldFonts.Add(c.Font);
+                }
+            }
             this.tableLayoutPanel1.Controls.Clear();
+            // The old rows are disposed after the current message, because Refresh runs from the
+            // click handler of one of them.
+            MethodInvoker disposeOld = delegate
+            {
+                foreach (Control c in oldControls)
+                {
+                    c.Dispose();
+                }
+                foreach (Font f in oldFonts)
+                {
+                    f.Dispose();
+                }
+            };
+            if (this.IsHandleCreated)
+            {
+                this.BeginInvoke(disposeOld);
+            }
+            else
+            {
+                disposeOld();
+            }
             // RowCount and RowStyles are reset so that the grid is rebuilt only from the row
             // indexes passed to Controls.Add below.
             this.tableLayoutPanel1.RowCount = 0;
