@@ -344,6 +344,8 @@ namespace AKUZ.Client
 			serRecipe.NumeroControl = NumeroControl;
 			serRecipe.ProcedureDuration = ProcedureDuration;
 			serRecipe.Signa = Signa;
+			serRecipe.Note = Note;
+			serRecipe.IsUntilCancellation = IsUntilCancellation;
 			serRecipe.ReservedcheckBox = ReservedcheckBox;
 			serRecipe.DateBegin = DateBegin;
             serRecipe.Components = new List<HospitalRecipeSerialize.Component>();
@@ -525,7 +527,6 @@ namespace AKUZ.Client
                         physTherapy.Mkb.Value = destination.MedicalExamination.Mkb.Value;
 	                if (!destination.MedicalExamination.Diagnosis.IsEmpty)
 	                    physTherapy.Diagnosis.Value = destination.MedicalExamination.Diagnosis.Value;
-	                destination.MedicalExamination.AmbulanceEvent.AmbulanceRecords.Add(physTherapy);
 
 	                // Links are added in both directions, each of type Composition, so either
 	                // record can reach the other.
