@@ -619,14 +619,14 @@ namespace AKUZ.Client
             // instead of the care type. Other types clear the VMP type, and only type 3 allows
             // choosing the care type.
             HospReestr.MedicalCareType.Value = 0;
-            if (HospReestr.Contract.ContractType.Value == 6 || HospReestr.Contract.ContractType.Value == 7)
+            if (HospReestr.Contract != null && (HospReestr.Contract.ContractType.Value == 6 || HospReestr.Contract.ContractType.Value == 7))
             {
                 ReestrTypeComboBox.ForceReadOnly = true;
                 VmpTypeComboBox.ForceReadOnly = false;
             }
             else
             {
-                ReestrTypeComboBox.ForceReadOnly = (HospReestr.Contract.ContractType.Value != 3);
+                ReestrTypeComboBox.ForceReadOnly = (HospReestr.Contract == null || HospReestr.Contract.ContractType.Value != 3);
                 VmpTypeComboBox.ForceReadOnly = true;
                 HospReestr.VmpType.IsNull = true;
             }
