@@ -250,7 +250,9 @@ namespace AKUZ.Client
                     // The code is prefixed only when the text does not already contain it. For
                     // example, code "I21" with text "Infarction" gives "I21. Infarction", while
                     // text "I21 Infarction" is copied unchanged.
-                    if (!Epicris.Movement.EmergencyEvent.ReceptionDiagnosis.Diagnosis.Value.Contains(Epicris.Movement.EmergencyEvent.ReceptionDiagnosis.Mkb.Value))
+                    if (Epicris.Movement.EmergencyEvent.ReceptionDiagnosis.Diagnosis.Value == null ||
+                        (Epicris.Movement.EmergencyEvent.ReceptionDiagnosis.Mkb.Value != null &&
+                         !Epicris.Movement.EmergencyEvent.ReceptionDiagnosis.Diagnosis.Value.Contains(Epicris.Movement.EmergencyEvent.ReceptionDiagnosis.Mkb.Value)))
                     {
                         Epicris.AdmissionDiagnosis.Value = Epicris.Movement.EmergencyEvent.ReceptionDiagnosis.Mkb.Value + ". " +
                                                             Epicris.Movement.EmergencyEvent.ReceptionDiagnosis.Diagnosis.Value;
