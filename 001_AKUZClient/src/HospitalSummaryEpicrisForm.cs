@@ -410,11 +410,15 @@ namespace AKUZ.Client
                         // both end up as ".htm".
                         string ext = part.text.mediaType.Contains("/htm") ? ".htm" : MimeTypes.MimeTypeMap.GetExtension(part.text.mediaType);
                         // If the MIME map has no extension for the media type, the stored file
-                        // name's extension is used. If that is empty too, the file is written with
-                        // no extension.
+                        // name's extension is used unless it is an executable or script type. If
+                        // that leaves it empty, the file is written with no extension.
                         if (string.IsNullOrEmpty(ext))
                         {
                             ext = System.IO.Path.GetExtension(drf.Name.Value);
+                            if (IsExecutableExtension(ext))
+                            {
+                                ext = "";
+                            }
                         }
                         tempF += ext;
                         FileStream createdFile = File.Create(tempF);
@@ -434,11 +438,13 @@ namespace AKUZ.Client
                                 // decoded with the local system encoding, not with any charset
                                 // declared in the file.
                                 string htmlBody = System.Text.Encoding.Default.GetString(System.IO.File.ReadAllBytes(tempF));
-                                Form dialog = new Form();
-                                dialog.Size = new Size(600, 600);
-                                dialog.ShowInTaskbar = false;
-                                VisualizationHTML p = new VisualizationHTML("Просмотр результатов", htmlBody, "", dialog);
-                                dialog.ShowDialog();
+                                using (Form dialog = new Form())
+                                {
+                                    dialog.Size = new Size(600, 600);
+                                    dialog.ShowInTaskbar = false;
+                                    VisualizationHTML p = new VisualizationHTML("Просмотр результатов", htmlBody, "", dialog);
+                                    dialog.ShowDialog();
+                                }
                                 runFile = false;
                             }
                         }
@@ -483,6 +489,12 @@ namespace AKUZ.Client
                 throw new Exception(ex.Message);
             }
             return rpocd;
+        }
+
+        private static bool IsExecutableExtension(string ext)
+        {
+            string[] blocked = { ".exe", ".com", ".bat", ".cmd", ".scr", ".pif", ".msi", ".msp", ".vbs", ".vbe", ".js", ".jse", ".wsf", ".wsh", ".ps1", ".hta", ".lnk", ".cpl", ".reg", ".jar", ".scf", ".inf" };
+            return Array.IndexOf(blocked, (ext ?? "").Trim().ToLowerInvariant()) >= 0;
         }
 
         private static string GetStringFromArray(string[] strArr)
