@@ -312,8 +312,7 @@ namespace AKUZ.Client
 			if (!currentFile.Content.IsNull)
 			{
 				// Files generated from the word processor are recognised by their name prefix and
-				// always opened through the file watcher; open errors are written to the console
-				// only.
+				// always opened through the file watcher; open errors are shown to the user.
 				if (currentFile.Name.Value.Contains("EpicrisFile_IB_"))
 				{
 					try
@@ -322,7 +321,7 @@ namespace AKUZ.Client
 					}
 					catch (Exception ex)
 					{
-						Console.WriteLine(ex.Message);
+						MessageBox.Show(this, ex.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 				}
 				else if (currentFile.UseOle.Value)
