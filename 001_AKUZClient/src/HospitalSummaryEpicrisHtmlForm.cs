@@ -113,13 +113,18 @@ namespace AKUZ.Client
                         // toolbar that was built before the record was signed.
                         if (Epicris.RecordSign == null)
                         {
+                            if (Epicris.Post == null)
+                            {
+                                MessageBox.Show("Не указан лечащий врач");
+                                break;
+                            }
                             var recordSign =
                               (RECORD_SIGN)Epicris.Apartment.GetInstance("AKUZ.RECORD_SIGN", true);
                             Epicris.RecordSign = recordSign;
                             recordSign.MedicalRecord = Epicris;
                             recordSign.SignDateTime.Value = LocalConfiguration.GetDateTime();
                             recordSign.Users = LocalConfiguration.CurrentUser;
-                            // Post must be set, or this line throws. The signer recorded here is
+                            // Post is known to be set at this point. The signer recorded here is
                             // the current user, while SignLabel_LinkClicked records Epicris.Users.
                             recordSign.UserInfo.Value = Epicris.Post.DisplayName;
                             SetDirty();
