@@ -578,12 +578,27 @@ namespace AKUZ.Client
                 operationReturnAtrr.Add(new Path(ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.sicOperationProtocolStages, OPERATION_PROTOCOL_STAGE.sichStageType));
                 operationReturnAtrr.Add(new Path(ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.sicOperationProtocolStages, OPERATION_PROTOCOL_STAGE.siaEndTime));
                 operationReturnAtrr.Add(new Path(ROUTE_TO_OPERATION.sicRouteToOperationAddServices, ROUTE_TO_OPERATION_ADD_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaName));
+                operationReturnAtrr.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink));
+                operationReturnAtrr.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord));
 
                 operationQuery.ReturnAttributes.Add(operationReturnAtrr);
                 queryResult = operationQuery.Run();
                 queryResult.Sort(new LexemList(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaLastName)));
                 foreach (ROUTE_TO_OPERATION rto in queryResult)
                 {
+                    bool skip = false;
+                    foreach (MEDICAL_RECORD_RELATIONSHIP mrr in rto.Relationships)
+                    {
+                        if (mrr.MedicalRecordLink is CANCEL_OPERATION || mrr.MedicalRecord is CANCEL_OPERATION)
+                        {
+                            skip = true;
+                            break;
+                        }
+                    }
+                    if (skip)
+                    {
+                        continue;
+                    }
                     // The row text uses the patient's full-name attribute taken through the
                     // ambulance card chain. The result is sorted by last name, but it is re-sorted
                     // later.
@@ -665,6 +680,8 @@ namespace AKUZ.Client
                 foreach (EVVEVIK_HOSP_REF_LINK_RESEARCH rhrlr in queryResult)
                 {
                     if (rhrlr.EvvevikHospitalizationReferral.CancelHospitalizationReferral != null)
+                        continue;
+                    if (!rhrlr.BaseOperation.Value)
                         continue;
                     // Emergency referrals are excluded in memory here, since this query does not
                     // filter on that attribute.
