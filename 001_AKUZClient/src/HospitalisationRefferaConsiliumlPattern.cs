@@ -160,7 +160,7 @@ namespace AKUZ.Client
                     // The overdue test uses the preliminary date whenever it is set. The date
                     // column below shows the approved date whenever that one is set, so with both
                     // present the row can show one date while being judged by the other.
-                    DateTime HospitalizationDate = aw.PreHospitalDate.IsNull ? (DateTime)aw.ApprovedHospitalDate.Value : aw.PreHospitalDate.Value;
+                    DateTime HospitalizationDate = aw.PreHospitalDate.IsNull ? (aw.ApprovedHospitalDate.IsNull ? this.CurrentDateTime.Date : (DateTime)aw.ApprovedHospitalDate.Value) : aw.PreHospitalDate.Value;
 
                     // Если плановая госпитализация прошла, но решения консилиума нет, то просрочено
                     if ( HospitalizationDate < this.CurrentDateTime.Date
@@ -195,6 +195,10 @@ namespace AKUZ.Client
                         else if ( aw.ApprovedHospitalDate.IsNull == false )
                         {
                             lvi.SubItems.Add( aw.ApprovedHospitalDate.ToShortDateString() );
+                        }
+                        else
+                        {
+                            lvi.SubItems.Add( "---" );
                         }
                         if ( aw.AmbulanceEvent.AmbulanceCard.CardLpu.Name.Value != null )
                         {
