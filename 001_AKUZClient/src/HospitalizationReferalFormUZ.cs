@@ -219,6 +219,7 @@ namespace AKUZ.Client
             NeedResearchListView.Attributes = new PathsList(new Path(HOSPITALISATION_REFFERAL_LINK_RESEARCH.sipMedicalService, MEDICAL_SERVICE.siaName));
             Connect(NeedResearchListView);
             NeedResearchListView.SetAddButton(AddResearchLabel);
+            NeedResearchListView.SetDelButton(RemoveResearchLabel);
 
             // Sets the starting mode after the controls are bound.
             IsStartedHolder();
@@ -239,6 +240,8 @@ namespace AKUZ.Client
                 // Hospitalisation is offered only in "HospRefContext" and only for referrals that
                 // are not cancelled.
                 HospitalisationButton.Visible = (Context == "HospRefContext" && Referral.CancelHospitalizationReferral == null);
+                WorkloadButton.Visible = true;
+                EVVEVIKSheduleButton.Visible = true;
                 // Statuses 0 and 2 offer a new reservation ("Зарезервировать"); 1 and 3 offer a
                 // refresh ("Обновить"). Other values keep the previous caption.
                 switch ( Referral.Status.Value )
@@ -1107,8 +1110,9 @@ namespace AKUZ.Client
                             throw ex;
                         }
                         break;
-                    // An already reserved referral is only re-read. Values without a case, such as
-                    // 3, do nothing in this handler.
+                    // An already reserved referral, or one in status 3, is only re-read. Values
+                    // without a case do nothing in this handler.
+                    case 3:
                     case 1: DoRefresh(); return; 
                     // Status 2 goes through the same reserve step, but a failure restores Canceled
                     // rather than 0.
