@@ -314,7 +314,10 @@ namespace AKUZ.Client
                 HospitalizationReferral.CancelHospitalizationReferral = CancelHospitalizationReferral;
                 CancelHospitalizationReferral.CancellationSource.Value = 1;
                 CancelHospitalizationReferral.Users = AKUZ.Entities.LocalConfiguration.CurrentUser;
-                OpenFormProcess.Run(CancelHospitalizationReferral, OpenMode.ForceInNewInstance);
+                CancelHospitalizationReferral = OpenFormProcess.Run(CancelHospitalizationReferral, OpenMode.ForceInNewInstance)
+                    as AKUZ.Entities.CANCEL_HOSPITALIZATION_REFERRAL;
+                if (CancelHospitalizationReferral == null)
+                    HospitalizationReferral.CancelHospitalizationReferral = null;
                 if (CancelHospitalizationReferral != null)
                 {
                     // These paths cover what DeleteEntry matches on and removes: the
@@ -338,7 +341,7 @@ namespace AKUZ.Client
                 }
                 // Only an operation without a route is removed from the day plan. Once a route
                 // exists, the planned operation stays linked.
-                if (HospitalizationReferral.PlannedOperation != null && HospitalizationReferral.PlannedOperation.RouteToOperation == null)
+                if (CancelHospitalizationReferral != null && HospitalizationReferral.PlannedOperation != null && HospitalizationReferral.PlannedOperation.RouteToOperation == null)
                 {
                     AKUZ.Entities.PLANNED_OPERATION plannedOperation = HospitalizationReferral.PlannedOperation;
                     // The operation is removed from the day plan's list before its links are
