@@ -22,7 +22,7 @@ namespace AKUZ.Client
 
         /// <summary>
         /// Set once the content source returns null or a fetch fails; after that no more portions
-        /// are requested until the control is recreated.
+        /// are requested until RefreshData rebuilds the document.
         /// </summary>
         public bool stopAddContent;
         /// <summary>
@@ -242,6 +242,7 @@ namespace AKUZ.Client
                 {
                     // Requests the first portion right away. Without content the page cannot
                     // scroll, so no scroll event would ever trigger loading.
+                    stopAddContent = false;
                     TryAddContent();
                 }
             }
