@@ -133,7 +133,7 @@ namespace AKUZ.Client
             this.RequiredLabel.Name = "RequiredLabel";
             this.RequiredLabel.Size = new System.Drawing.Size(115, 13);
             this.RequiredLabel.TabIndex = 6;
-            this.RequiredLabel.Text = "Простая мед. услуга:";
+            this.RequiredLabel.Text = "Обязательная:";
             // 
             // ICMUServiceLinkForm
             // 
