@@ -33,6 +33,7 @@ namespace AKUZ.Client
         private bool firstRefresh = true;
         private string searchText = string.Empty;
         private bool stac = true;
+        private ErrorProvider isFinishedErrorProvider;
         /// <summary>
         /// Maps template FileID to whether a note exists or was created for this card in this
         /// session.
@@ -260,9 +261,9 @@ namespace AKUZ.Client
 
                 base.RefreshData();
 
-                // Calculated services are turned into execute rows only on the first refresh.
-                // Later refreshes, such as after editing a restriction, add nothing.
-                if (firstRefresh)
+                // Calculated services are turned into execute rows only on the first refresh that
+                // has a card. Later refreshes, such as after editing a restriction, add nothing.
+                if (firstRefresh && Card != null)
                 {
                     GenerateMedserviceExecutes();
                     MedServiceDataGrid.RefreshData();
@@ -413,13 +414,17 @@ namespace AKUZ.Client
             // linkers the form passes even when IsFinished is null.
             if (Card.IndividualExamResult.IndExamResultLinkers.Count > 0 && Card.IndividualExamResult.IsFinished.IsNull)
             {
-                ErrorProvider ep = new ErrorProvider();
-                // A new ErrorProvider is created on every failed check. The negative padding
-                // places the icon over the combo box rather than beside it.
+                if (isFinishedErrorProvider == null)
+                    isFinishedErrorProvider = new ErrorProvider(components);
+                ErrorProvider ep = isFinishedErrorProvider;
+                // One ErrorProvider is created on the first failed check and reused. The negative
+                // padding places the icon over the combo box rather than beside it.
                 ep.SetIconPadding(this.IsFinishedComboBox, -18);
                 ep.SetError(this.IsFinishedComboBox, "Установите результат осмотра");
                 return false;
             }
+            if (isFinishedErrorProvider != null)
+                isFinishedErrorProvider.SetError(this.IsFinishedComboBox, string.Empty);
             return true;
         }
 
@@ -501,9 +506,9 @@ namespace AKUZ.Client
                     }
                     else
                     {
-                        // Several words are matched anywhere in the full name, using the whole
-                        // entered text as one substring.
-                        condition.Add(new Criterion(new Path(INDIVIDUAL_VALUATION.siaFIO), new ConstOperand("%" + searchText + "%"), CriterionOperator.Like));
+                        // Several words are matched anywhere in the full name, using the
+                        // normalised words joined by single spaces as one substring.
+                        condition.Add(new Criterion(new Path(INDIVIDUAL_VALUATION.siaFIO), new ConstOperand("%" + string.Join(" ", names) + "%"), CriterionOperator.Like));
                     }
                     query.Condition = condition;
                     // Two rows are enough to tell one match from several. When there are several,
@@ -712,12 +717,12 @@ namespace AKUZ.Client
             }
             else
             {
-                // The clone is taken before the new job is attached. It is merged back into Card
+                // The new job is attached to the clone. It is merged back into Card
                 // only when the job form returns a job.
                 INDIVIDUAL_VALUATION card = (INDIVIDUAL_VALUATION)Card.Clone();
                 INDIVIDUAL_JOB newObject = (INDIVIDUAL_JOB)card.Apartment.GetInstance("AKUZ.INDIVIDUAL_JOB", true);
-                newObject.IndividualValuation = Card;
-                Card.IndividualJob = newObject;
+                newObject.IndividualValuation = card;
+                card.IndividualJob = newObject;
 
                 newObject = OpenFormProcess.Run(newObject, true, "IndividualValuation", this, new Path(INDIVIDUAL_VALUATION.silIndividualJob)) as INDIVIDUAL_JOB;
                 if (newObject != null)
@@ -838,8 +843,9 @@ namespace AKUZ.Client
                 if (RestrictionslistView.SelectedItems.Count == 1)
                 {
                     IND_EXAM_RESULT_LINKER linker = (IND_EXAM_RESULT_LINKER)RestrictionslistView.SelectedItems[0].Tag;
-                    // Rows with no linker have a null Tag, so Delete on such a row passes null to
-                    // Remove.
+                    // Rows with no linker have a null Tag, so Delete on such a row does nothing.
+                    if (linker == null)
+                        return;
                     Card.IndividualExamResult.IndExamResultLinkers.Remove(linker);
                     SetDirty();
                     RefreshData();
@@ -883,25 +889,27 @@ namespace AKUZ.Client
                         NoFinishlabel.Enabled = false;
                         if (Card.ExaminationBase == null)
                             return;
+                        // A service with code "ПФ260" is only checked for payment, before any
+                        // examination is created. An unpaid one refuses the choice.
                         foreach (EVENT_SERVICE es in Card.ExaminationBase.EventServices)
                         {
-                            // A service with code "ПФ260" is only checked for payment. It never
-                            // gets an examination in this loop, and the loop then moves on to the
-                            // next service.
-                            if (es.MedicalService.Code.Value == "ПФ260")
+                            if (es.MedicalService.Code.Value == "ПФ260" && !(Boolean)es.GetAttribute(EVENT_SERVICE.siaIsPaidService))
                             {
-                                if(!(Boolean)es.GetAttribute(EVENT_SERVICE.siaIsPaidService))
-                                {
-                                    MessageBox.Show("Найдена неоплаченная услуга осмотр профпатолога.Это пункт выбрать нельзя");
-                                    // The result is cleared with internalRefresh set, so
-                                    // refreshing the combo does not call this handler again.
-                                    internalRefresh = true;
-                                    Card.IndividualExamResult.IsFinished.IsNull = true;
-                                    IsFinishedComboBox.RefreshData();
-                                    internalRefresh = false;
-                                }
-                                continue;
+                                MessageBox.Show("Найдена неоплаченная услуга осмотр профпатолога.Это пункт выбрать нельзя");
+                                // The result is cleared with internalRefresh set, so
+                                // refreshing the combo does not call this handler again.
+                                internalRefresh = true;
+                                Card.IndividualExamResult.IsFinished.IsNull = true;
+                                IsFinishedComboBox.RefreshData();
+                                internalRefresh = false;
+                                return;
                             }
+                        }
+                        foreach (EVENT_SERVICE es in Card.ExaminationBase.EventServices)
+                        {
+                            // A "ПФ260" service never gets an examination in this loop.
+                            if (es.MedicalService.Code.Value == "ПФ260")
+                                continue;
                             // The first non-"ПФ260" service with no result ends the whole walk.
                             // The services after it are not looked at.
                             if (es.EventServiceResult == null)
