@@ -306,7 +306,7 @@ namespace AKUZ.Client
                 }
             }
 
-            if (firstRefresh)
+            if (firstRefresh && Card != null)
             {
                 if(Card != null)
                 {          
@@ -458,9 +458,9 @@ namespace AKUZ.Client
                     }
                     else
                     {
-                        // Several words match the whole typed text anywhere in FIO, e.g. "%Иванов
-                        // Иван%".
-                        lexemCriteria.Add(new Criterion(new Path(INDIVIDUAL_VALUATION.siaFIO), new ConstOperand("%" + searchText + "%"), CriterionOperator.Like));
+                        // Several words match the folded words, joined by single spaces, anywhere
+                        // in FIO, e.g. "%Иванов Иван%".
+                        lexemCriteria.Add(new Criterion(new Path(INDIVIDUAL_VALUATION.siaFIO), new ConstOperand("%" + string.Join(" ", searchParams) + "%"), CriterionOperator.Like));
                     }
                       
                     q.Condition = lexemCriteria;
@@ -652,12 +652,12 @@ namespace AKUZ.Client
             }
             else
             {
-                // A new job is built in a clone's apartment and attached to the card. The clone is
+                // A new job is built in a clone's apartment and attached to the clone. The clone is
                 // merged back only when the job form returns an object.
                 INDIVIDUAL_VALUATION tmp = (INDIVIDUAL_VALUATION)Card.Clone();
                 INDIVIDUAL_JOB job = (INDIVIDUAL_JOB)tmp.Apartment.GetInstance(INDIVIDUAL_JOB._Entity, true);
-                job.IndividualValuation = Card;
-                Card.IndividualJob = job;
+                job.IndividualValuation = tmp;
+                tmp.IndividualJob = job;
                 job = OpenFormProcess.Run(job, true, "IndividualValuation", this, new Path(INDIVIDUAL_VALUATION.silIndividualJob)) as INDIVIDUAL_JOB;
                 if (job != null)
                 {
