@@ -217,7 +217,7 @@ namespace AKUZ.Client
 					{
                         Amp01Response response = JsonConvert.DeserializeObject<Amp01Response>(content);
 
-						icl_device_research.AddResearchParam("Систолическое давление", response.units.bilirubin, response.data.bilirubin);
+						icl_device_research.AddResearchParam("Билирубин", response.units.bilirubin, response.data.bilirubin);
 						icl_device_research.AddResearchParam("Кровь", response.units.blood, response.data.blood);
 						icl_device_research.AddResearchParam("Глюкоза", response.units.glucose, response.data.glucose);
 						icl_device_research.AddResearchParam("Кетоны", response.units.ketones, response.data.ketones);
@@ -256,7 +256,7 @@ namespace AKUZ.Client
 						icl_device_research.AddResearchParam("Степень контроля качества", null, response.data.QUALITYGRADE);
 						icl_device_research.AddResearchParam("Отчет о качестве", null, response.data.QUALITYREPORT);
 						icl_device_research.AddResearchParam("Лучшее значение объема, выдыхаемого в течение первой секунды теста", null, response.data.SESSIONBESTFEV1);
-						icl_device_research.AddResearchParam("Лучшее значение объема, выдыхаемого в течение первой секунды теста", null, response.data.SESSIONBESTFEV1_FVC);
+						icl_device_research.AddResearchParam("Лучшее значение ОФВ1 / ФЖЕЛ", null, response.data.SESSIONBESTFEV1_FVC);
 						icl_device_research.AddResearchParam("Лучшее значение форсированной жизненной емкости легких", null, response.data.SESSIONBESTFVC);
 						icl_device_research.AddResearchParam("Лучший результат пикового потока выдоха", null, response.data.SESSIONBESTPEF);
 						icl_device_research.AddResearchParam("Индекс Тиффно", null, response.data.TiffnoInd);
@@ -538,9 +538,9 @@ namespace AKUZ.Client
 			info.UseShellExecute = false;
 			info.FileName = service_path;
 			info.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-			// The paths are joined with a plain space and have no quotes, so a path containing
-			// spaces would split into extra arguments.
-			info.Arguments = filename_in + " " + filename_out;
+			// The paths are quoted and joined with a space, so a path containing spaces stays
+			// a single argument.
+			info.Arguments = "\"" + filename_in + "\" \"" + filename_out + "\"";
 
 
 			// outputfile and the watcher must be set up before Process.Start, otherwise a fast
@@ -620,6 +620,9 @@ namespace AKUZ.Client
 
 			} while (attempts < 10);
 
+			if (content == null)
+				MessageBox.Show("Не удалось прочитать файл с результатами исследования.", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
 
 			// A non-null IclDeviceResearch selects the research-record path. Otherwise the values
 			// go into DiagnosticsResults analyses.
@@ -695,7 +698,16 @@ namespace AKUZ.Client
 			if (temp_path != null)
 			{
 				DirectoryInfo di = new DirectoryInfo(temp_path);
-				di.Delete(true);
+				try
+				{
+					di.Delete(true);
+				}
+				catch (IOException)
+				{
+				}
+				catch (UnauthorizedAccessException)
+				{
+				}
 			}
 
 
