@@ -116,7 +116,7 @@ namespace AKUZ.Client
             string out_path = System.Configuration.ConfigurationManager.AppSettings["ICLServiceOutputFolder"];
             // Default layout: folders under %TEMP%\ICLFilesStorage, created if absent. Setting
             // temp_path here is what makes Closing delete them later.
-            if (string.IsNullOrEmpty(in_path) && string.IsNullOrEmpty(in_path))
+            if (string.IsNullOrEmpty(in_path) || string.IsNullOrEmpty(out_path))
             {
                 // Создадим папку для выходных (и попробуем для входных, если их не существует) файлов
                 temp_path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ICLFilesStorage");
@@ -188,7 +188,16 @@ namespace AKUZ.Client
             {
                 DirectoryInfo dir = new DirectoryInfo(temp_path);
                 // Recursive, so In, Out and any files left in them go too.
-                dir.Delete(true);
+                try
+                {
+                    dir.Delete(true);
+                }
+                catch (IOException)
+                {
+                }
+                catch (UnauthorizedAccessException)
+                {
+                }
             }
             base.Closing(discardData);
         }
