@@ -247,7 +247,6 @@ namespace AKUZ.Client {
             this.grBoxFamily.Controls.Add(this.listViewFamily);
             this.grBoxFamily.Controls.Add(this.DeleteLinkLabelFamily);
             this.grBoxFamily.Controls.Add(this.AddLinkLabelFamily);
-            this.grBoxFamily.Controls.Add(this.STR366VCLibLinkBox);
             this.grBoxFamily.Location = new System.Drawing.Point(6, 96);
             this.grBoxFamily.Name = "grBoxFamily";
             this.grBoxFamily.Size = new System.Drawing.Size(414, 144);
@@ -358,6 +357,7 @@ namespace AKUZ.Client {
             this.grBoxComplaint.Controls.Add(this.label1);
             this.grBoxComplaint.Controls.Add(this.ComplaintDateTime);
             this.grBoxComplaint.Controls.Add(this.labelComplaintDateTime);
+            this.grBoxComplaint.Controls.Add(this.STR366VCLibLinkBox);
             this.grBoxComplaint.Controls.Add(this.labelComplaintSTR366);
             this.grBoxComplaint.Controls.Add(this.ComplaintTextBox);
             this.grBoxComplaint.Dock = System.Windows.Forms.DockStyle.Top;
@@ -401,7 +401,7 @@ namespace AKUZ.Client {
             this.STR366VCLibLinkBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.STR366VCLibLinkBox.EnteredText = "";
-            this.STR366VCLibLinkBox.Location = new System.Drawing.Point(319, -219);
+            this.STR366VCLibLinkBox.Location = new System.Drawing.Point(333, 17);
             this.STR366VCLibLinkBox.Name = "STR366VCLibLinkBox";
             this.STR366VCLibLinkBox.Size = new System.Drawing.Size(447, 20);
             this.STR366VCLibLinkBox.TabIndex = 30;
