@@ -182,8 +182,6 @@ namespace AKUZ.Client {
                 // Each valuation link yields a new service on the examination base. That service
                 // is also added to the first contract's service list, so it belongs to both
                 // collections.
-                EVENT_SERVICE event_service = (EVENT_SERVICE)this.Ivaluation.ExaminationBase.EventServices.AddNewChild();
-                event_service.MedicalService = calc_link.MedicalService;
                 decimal costCategoryCost = default(decimal);
                 // A price category on the examination request is required. Without one, adding
                 // services stops with an exception. The category price is looked up for the
@@ -192,6 +190,9 @@ namespace AKUZ.Client {
                     costCategoryCost = calc_link.MedicalService.GetCurrentCost(this.Ivaluation.GroupValuation.ExaminationRequest.CreateDate.Value, this.Ivaluation.GroupValuation.ExaminationRequest.CostCategory.CostCategoryID.Value, LocalConfiguration.LpuMain.LpuID.Value);
                 else
                     throw new Exception("Не указана категория цен");
+
+                EVENT_SERVICE event_service = (EVENT_SERVICE)this.Ivaluation.ExaminationBase.EventServices.AddNewChild();
+                event_service.MedicalService = calc_link.MedicalService;
 
                 // The contract price comes from the valuation link's current cost, and a null cost
                 // is stored as 0.00. CostD holds the price-category cost. For example, a link cost
@@ -340,6 +341,9 @@ namespace AKUZ.Client {
         /// <param name="e"></param>
         private void EventServiceAkuzListViewNew_CellContentClick_1(object sender, System.Windows.Forms.DataGridViewCellEventArgs e) {
             DataGridView grid = (DataGridView)sender;
+            if(e.RowIndex < 0) {
+                return;
+            }
             if(grid.Columns[e.ColumnIndex].Name == "EntryColumn") {
                 AKUZ.Entities.EVENT_SERVICE eventService = (EVENT_SERVICE)grid.Rows[e.RowIndex].DataBoundItem;
                 if(eventService != null) {
@@ -413,11 +417,12 @@ namespace AKUZ.Client {
 
             Process printProc = OpenFormProcess.Create(contract, true, "print_contract_files", this);
             ProcessOutput output = printProc.Run();
-            // The contract is replaced with the print form's result. A null result means nothing
-            // is printed.
-            this.contract = output[printProc] as PHYSICAL_CONTRACT;
+            // The contract is replaced with the print form's result when there is one. A null
+            // result means nothing is printed.
+            PHYSICAL_CONTRACT printContract = output[printProc] as PHYSICAL_CONTRACT;
 
-            if(this.contract != null) {
+            if(printContract != null) {
+                this.contract = printContract;
                 QueryResult files = new QueryResult();
                 foreach(CONTRACT_TEMPLATE_FILE file in (ChildList)contract.GetAttribute(new Path((Step)PAID_SERVICE_CONTRACT.sicContractTemplateFiles))) {
                     // Only template files marked for printing are passed to generation.
