@@ -198,13 +198,13 @@ namespace AKUZ.Client
                 childCrit.Path = new Path(HOSPITALIZATION_REFERRAL.sipEmergencyEvent, EMERGENCY_EVENT.sipMedicalcardRegistration,
                     new StepAs("AKUZ.MOVEMENT"), MOVEMENT.sicMovementsDivisionCards);
                 var emDivisionCrit = new Criteria();
-                // The movement card scope follows the same split as the referral scope: the branch
-                // in reception, the exact division elsewhere.
+                // The movement card scope follows the same split as the referral scope: the main
+                // organization in reception, the exact division elsewhere.
                 if (Context == "ReceptionWorkSpace")
                 {
                     var dep = ((DIVISION)GetArmAttribute("CurrentDivision"));
                     emDivisionCrit.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.sipDivision,
-                        AKUZ.Entities.DIVISION.sipBranch), new BaseObjectOperand(dep.Branch, null)));
+                        AKUZ.Entities.DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(dep.Branch.LpuMain, null)));
                 }
                 else
                     emDivisionCrit.Add(new Criterion(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.sipDivision,
