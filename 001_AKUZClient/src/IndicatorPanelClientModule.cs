@@ -301,8 +301,8 @@ namespace AKUZ.Client
                     #region AKUZ.EQUEUE_WEB_HOST
                     case "AKUZ.EQUEUE_WEB_HOST":
                         // Web-host and link forms never load a branch. For an existing object
-                        // opened by a non-supervisor, branch stays null when ForceReadOnly is
-                        // worked out.
+                        // opened by a non-supervisor, branch stays null and the form opens
+                        // read-only.
                         form = new EqueueWebHostForm();
                         break;
                     #endregion AKUZ.EQUEUE_WEB_HOST
@@ -327,7 +327,7 @@ namespace AKUZ.Client
                     // other users only objects of the local branch.
                     form.ForceReadOnly = SupervisorClientModule.IsLoaded == true ||
                         obj.IsNew == true ? false :
-                        !(LocalAdminClientModule.IsLoaded == true ?
+                        branch == null || !(LocalAdminClientModule.IsLoaded == true ?
                             branch.LpuMain.EqualsTo(LocalConfiguration.LpuMain) :
                             branch.EqualsTo(LocalConfiguration.Branch));
                     form.Data = obj;
@@ -417,10 +417,11 @@ namespace AKUZ.Client
                     }
                 }
 
-                // The resend does not pass entryId, so the server gets a resent value without the
-                // entry link.
+                // The resend passes entryId as well, so the server keeps the entry link.
                 process = new Process("IndicatorPanelSetValue", VisitPlace.CurrentVisitPlace);
                 process.SetParameterValue("Value", value);
+                if (entryId != null)
+                    process.SetParameterValue("entryID", entryId);
                 list = process.Run()["Result"] as List<object[]>;
                 // Still empty after the reattach means the place was taken away by an
                 // administrator, so the client detaches and tells the user.
