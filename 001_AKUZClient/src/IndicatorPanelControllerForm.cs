@@ -137,7 +137,7 @@ namespace AKUZ.Client
             MessageBox.Show(message, "Статус службы", MessageBoxButtons.OK, MessageBoxIcon.Information);
             // The code reported by the service replaces the stored one only when it differs. The
             // form is then marked dirty, so the new code is kept only after a save.
-            if (IndicatorPanelController.Code.Value != (string)statusResult[0])
+            if ((int)statusResult[1] <= 0 && IndicatorPanelController.Code.Value != (string)statusResult[0])
             {
                 IndicatorPanelController.Code.Value = (string)statusResult[0];
                 SetDirty();
