@@ -296,12 +296,15 @@ namespace AKUZ.Client
 
         public override void RefreshData()
         {
-            // Only the first refresh resets the part-time flag to false, overwriting whatever the
-            // job held; later refreshes keep the user's value.
+            // Only the first refresh sets an unset part-time flag to false, keeping a value the
+            // job already held; later refreshes keep the user's value.
             if (this.firstRefresh)
             {
                 this.firstRefresh = false;
-                this.IndividualJob.CollaborationWork.Value = false;
+                if (this.IndividualJob.CollaborationWork.IsNull)
+                {
+                    this.IndividualJob.CollaborationWork.Value = false;
+                }
             }
             base.RefreshData();
         }
