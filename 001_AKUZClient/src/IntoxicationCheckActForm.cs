@@ -444,9 +444,9 @@ namespace AKUZ.Client
 
         private void InitilizeComboboxes()
         {
-            // Both dictionaries are rebuilt on every RefreshData. The event handlers are attached
-            // again each time, so a second refresh subscribes DrawItem and SelectedIndexChanged
-            // twice on the same combo boxes.
+            // Both dictionaries are rebuilt on every RefreshData. The event handlers, items and
+            // tags of the combo boxes are reset each time, so a second refresh does not duplicate
+            // them.
             boxes = new Dictionary<string, ComboBox>(5);
             controls = new Dictionary<ComboBox, DbcTextBox>(5);
 
@@ -467,6 +467,10 @@ namespace AKUZ.Client
 
             foreach (var choice in boxes)
             {
+                choice.Value.DrawItem -= AppearanceComboBox_DrawItem;
+                choice.Value.SelectedIndexChanged -= ChoiceSelectedIndexChanged;
+                choice.Value.Items.Clear();
+                choice.Value.Tag = null;
                 choice.Value.DrawItem += AppearanceComboBox_DrawItem;
                 choice.Value.SelectedIndexChanged += ChoiceSelectedIndexChanged;
                 choice.Value.DrawMode = DrawMode.OwnerDrawFixed;
