@@ -550,9 +550,9 @@ namespace AKUZ.Client
             }
 
             AMBULANCE_CARD lastOtherLpuCard = null;
-            // The seed is MaxValue and the comparison is <=, so among cards from other MOs the one
-            // with the earliest CreationDateTime wins. On ties the card found later wins.
-            DateTime maxCreationDateTime = DateTime.MaxValue;
+            // The seed is MinValue and the comparison is >=, so among cards from other MOs the one
+            // with the latest CreationDateTime wins. On ties the card found later wins.
+            DateTime maxCreationDateTime = DateTime.MinValue;
 
             foreach (AMBULANCE_CARD card in patient.AmbulanceCards)
             {
@@ -571,7 +571,7 @@ namespace AKUZ.Client
                     isCurrentMoCard = true;
                     return card;
                 }
-                else if (card.CreationDateTime.Value <= maxCreationDateTime)
+                else if (card.CreationDateTime.Value >= maxCreationDateTime)
                 {
                     lastOtherLpuCard = card;
                     maxCreationDateTime = card.CreationDateTime.Value;
@@ -733,6 +733,9 @@ namespace AKUZ.Client
         {
             if (NarcologyClientModule.IsFullAdministration || NarcologyClientModule.IsPaidCabinet)
                 return true;
+
+            if (!currentItxLpuId.HasValue)
+                return false;
 
             if (LocalConfiguration.LpuMain.LpuID.Value.Equals(currentItxLpuId.Value))
                 return true;
