@@ -92,7 +92,7 @@ namespace AKUZ.Client
         {
             // The warning does not block saving: base validation decides the result either way.
             if (!(this.IntoxicationRejection.FirstBreathIntoxicationDiagnostics?.BreathAlcohole?.IsNull ?? true) 
-                && this.IntoxicationRejection.FirstBreathIntoxicationDiagnostics.BreathAlcohole.Value > _deviceErrorFlag
+                && this.IntoxicationRejection.FirstBreathIntoxicationDiagnostics.BreathAlcohole.Value >= _deviceErrorFlag
                 && this.IntoxicationRejection.SecondBreathIntoxicationDiagnostics == null)
             {
                 MessageBox.Show(
