@@ -315,7 +315,7 @@ namespace AKUZ.Client
                     param.ParamValue.IsNull = true;
                     changed = true;
                 }
-                else if (param.ParamValue.IsEmpty || cell.Value != null)
+                else if (!param.ParamValue.IsEmpty || !param.DecimalValue.IsNull || cell.Value != null)
                 {
                     param.ParamValue.Value = (string)cell.Value;
                     // Storing text clears the number, the reverse of the numeric branch.
