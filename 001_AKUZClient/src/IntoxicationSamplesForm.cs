@@ -141,9 +141,9 @@ namespace AKUZ.Client
                     CriterionChildExists childCrit = new CriterionChildExists();
                     childCrit.Path = new Path(SAMPLE_DIAGNOSTICS.sicResearchSampless);
                     childCrit.EntityName = "AKUZ.RESEARCH_SAMPLES";
-                    // The filter hides sample types whose research samples fall among the
-                    // intersected keys, so only types outside that common set can be picked.
-                    childCrit.Condition = new Criterion(new Path(RESEARCH_SAMPLES.sipSampleDiagnostics, SAMPLE_DIAGNOSTICS.siaSampleDiagnosticsID), lexemFromOtherResearches, CriterionOperator.NotIn);
+                    // The filter keeps only sample types whose research samples fall among the
+                    // intersected keys, so only types inside that common set can be picked.
+                    childCrit.Condition = new Criterion(new Path(RESEARCH_SAMPLES.sipSampleDiagnostics, SAMPLE_DIAGNOSTICS.siaSampleDiagnosticsID), lexemFromOtherResearches, CriterionOperator.In);
                     criteria.Add(childCrit);
                     SampleDiagnosticsVCLibLinkBox.HiddenFilter = criteria;
                 }
@@ -204,8 +204,8 @@ namespace AKUZ.Client
         private void CustomuzeSampleControls()
         {
             // Only a research name containing "кров" counts as blood; the match is case-sensitive
-            // and a null name falls to the urine branch. Research must be loaded, or this throws.
-            if (RouteToDiagnosticsSamples.RouteToDiagnostics.Research.Name.Value?.Contains("кров") == true)
+            // and a null name, route or research falls to the urine branch.
+            if (RouteToDiagnosticsSamples.RouteToDiagnostics?.Research?.Name.Value?.Contains("кров") == true)
             {
                 TemperatureDbcTextBox.Enabled = false;
                 PhIndexDbcTextBox.Enabled = false;
