@@ -34,6 +34,7 @@ namespace AKUZ.Client
         {
             SchemaLinkBox.ForceReadOnly = ForceReadOnly && AKUZ.Entities.LocalConfiguration.Storage.Mark.Value;
             FindDrugsButton.Enabled = InvoiceWriteOffOnPatient.State.Value != STATE.Closed;
+            RecalculateButton.Enabled = InvoiceWriteOffOnPatient.State.Value != STATE.Closed;
             // When opened from an ambulance event, the date stays read-only.
             DateVCLibDateBox.ForceReadOnly = Event != null;
         
