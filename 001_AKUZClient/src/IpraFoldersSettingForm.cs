@@ -52,7 +52,8 @@ namespace AKUZ.Client
         /// </summary>
         private void FromPathEditButton_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 string path = dialog.SelectedPath;
@@ -61,6 +62,7 @@ namespace AKUZ.Client
                 // Refresh before marking dirty so the text box shows the chosen folder.
                 this.RefreshData();
                 this.SetDirty();
+            }
             }
         }
 
