@@ -363,7 +363,7 @@ namespace AKUZ.Client
             this.Appartment_Real_AddressLabel.Location = new System.Drawing.Point(226, 217);
             this.Appartment_Real_AddressLabel.Name = "Appartment_Real_AddressLabel";
             this.Appartment_Real_AddressLabel.Size = new System.Drawing.Size(58, 13);
-            this.Appartment_Real_AddressLabel.TabIndex = 0;
+            this.Appartment_Real_AddressLabel.TabIndex = 36;
             this.Appartment_Real_AddressLabel.Text = "Квартира:";
             // 
             // Type_Legal_AddressLabel
@@ -786,7 +786,7 @@ namespace AKUZ.Client
             this.Appartment_Real_AddressDbcTextBox.Location = new System.Drawing.Point(287, 214);
             this.Appartment_Real_AddressDbcTextBox.Name = "Appartment_Real_AddressDbcTextBox";
             this.Appartment_Real_AddressDbcTextBox.Size = new System.Drawing.Size(26, 20);
-            this.Appartment_Real_AddressDbcTextBox.TabIndex = 1;
+            this.Appartment_Real_AddressDbcTextBox.TabIndex = 37;
             // 
             // IsValid_Real_AddressDbcCheckBox
             // 
@@ -1025,7 +1025,7 @@ namespace AKUZ.Client
             this.FloorDbcTextBox.Location = new System.Drawing.Point(361, 214);
             this.FloorDbcTextBox.Name = "FloorDbcTextBox";
             this.FloorDbcTextBox.Size = new System.Drawing.Size(26, 20);
-            this.FloorDbcTextBox.TabIndex = 37;
+            this.FloorDbcTextBox.TabIndex = 39;
             // 
             // label1
             // 
@@ -1033,7 +1033,7 @@ namespace AKUZ.Client
             this.label1.Location = new System.Drawing.Point(319, 217);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(36, 13);
-            this.label1.TabIndex = 36;
+            this.label1.TabIndex = 38;
             this.label1.Text = "Этаж:";
             // 
             // groupBox3
