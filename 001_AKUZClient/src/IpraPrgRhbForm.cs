@@ -81,19 +81,37 @@ namespace AKUZ.Client
             // text box is locked only while the text is empty, so a record holding both values
             // keeps both editable. With no link, the link box is locked while text is present.
             if (IpraPrgRhb.DICID != null)
+            {
                 NAMEDbcTextBox.ForceReadOnly = IpraPrgRhb.NAME.IsEmpty;
+                DICIDVCLibLinkBox.ForceReadOnly = false;
+            }
             else
+            {
                 DICIDVCLibLinkBox.ForceReadOnly = !IpraPrgRhb.NAME.IsEmpty;
+                NAMEDbcTextBox.ForceReadOnly = false;
+            }
 
             if (IpraPrgRhb.EXCID != null)
+            {
                 EXECUTDbcTextBox.ForceReadOnly = IpraPrgRhb.EXECUT.IsEmpty;
+                EXCIDVCLibLinkBox.ForceReadOnly = false;
+            }
             else
+            {
                 EXCIDVCLibLinkBox.ForceReadOnly = !IpraPrgRhb.EXECUT.IsEmpty;
+                EXECUTDbcTextBox.ForceReadOnly = false;
+            }
 
             if (IpraPrgRhb.RESID != null)
+            {
                 RESULTDbcTextBox.ForceReadOnly = IpraPrgRhb.RESULT.IsEmpty;
+                RESIDVCLibLinkBox.ForceReadOnly = false;
+            }
             else
+            {
                 RESIDVCLibLinkBox.ForceReadOnly = !IpraPrgRhb.RESULT.IsEmpty;
+                RESULTDbcTextBox.ForceReadOnly = false;
+            }
 
             // The lock states are set before the base refresh, so they are in place when the bound
             // controls reload.
