@@ -33,8 +33,8 @@ namespace AKUZ.Client
         }
         
         /// <summary>
-        /// A null or empty prefilter keeps the filter on the main facility's code. Otherwise the
-        /// filter is replaced by a Like match on Name: "кард" becomes "%кард%" and matches any name
+        /// A null or empty prefilter keeps the filter on the main facility's code. Otherwise a
+        /// Like match on Name is added to that filter: "кард" becomes "%кард%" and matches any name
         /// containing it.
         /// </summary>
         private void RefreshRecomendationList(string prefilter = null)
@@ -43,7 +43,6 @@ namespace AKUZ.Client
             pfilter.Add(new Criterion(new Path(KEK_QC_RESULTS_DIC.siaLpuCode), new ConstOperand(LocalConfiguration.LpuMain.Code.Value)));
             if (!string.IsNullOrEmpty(prefilter))
             {
-                pfilter = new Criteria();
                 Criteria namefilter = new Criteria(PriteTra.Expression.ConditionType.Or);
                 namefilter.Add(new Criterion(new Path(KEK_QC_RESULTS_DIC.siaName), new ConstOperand("%"+ prefilter+"%"),CriterionOperator.Like));
                 pfilter.Add(namefilter);
@@ -83,7 +82,7 @@ namespace AKUZ.Client
         public override void RefreshData()
         {
             base.RefreshData();
-            RefreshRecomendationList();
+            RefreshRecomendationList(SearchtextBox.Text);
             RefreshCodeCollection();
         }
 
