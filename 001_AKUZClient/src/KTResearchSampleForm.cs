@@ -434,14 +434,14 @@ namespace AKUZ.Client
             // Both checks always run, so a failed area check overrides the organ remembered by the
             // contrast check.
             var description = (IChoiceAttributeDescription)BaseObject.GetObjectDescription("AKUZ.KT_RESEARCH_SAMPLE").Attributes["WithContrast"];
-            if (!IsValueExistsAmongExamOrganParents(description.GetString(KtResearchSample.WithContrast.Value)))
+            if (!IsValueExistsAmongExamOrganParents(KtResearchSample.WithContrast.IsNull ? null : description.GetString(KtResearchSample.WithContrast.Value)))
             {
                 validateResult = false;
                 ExaminationOrgan = KtResearchSample.ExaminationOrgan;
             }
 
             description = (IChoiceAttributeDescription)BaseObject.GetObjectDescription("AKUZ.KT_RESEARCH_SAMPLE").Attributes["ExaminationArea"];
-            if (!IsValueExistsAmongExamOrganParents(description.GetString(KtResearchSample.ExaminationArea.Value)))
+            if (!IsValueExistsAmongExamOrganParents(KtResearchSample.ExaminationArea.IsNull ? null : description.GetString(KtResearchSample.ExaminationArea.Value)))
             {
                 validateResult = false;
                 ExaminationOrgan = null;
