@@ -191,7 +191,7 @@ namespace AKUZ.Client
         {
             if (KekEvent.KekRefferal != null)
             {
-                if (MessageBox.Show("Удалить направление на экспертизу КЭК?", "Администрирование работы КЭК") == DialogResult.OK)
+                if (MessageBox.Show("Удалить направление на экспертизу КЭК?", "Администрирование работы КЭК", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     KekEvent.KekRefferal =null;
                     SetDirty();
@@ -288,7 +288,7 @@ namespace AKUZ.Client
             // reopened as stored and is not regenerated from the current event data.
             if (KekEvent.KekJournalRecord == null)
             {
-                if (MessageBox.Show("Создать запись в журнале?", "Администрирование работы КЭК") == DialogResult.OK)
+                if (MessageBox.Show("Создать запись в журнале?", "Администрирование работы КЭК", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     jouranlRecord = editedEvent.Apartment.GetInstance("AKUZ.KEK_JOURNAL_RECORD", true) as AKUZ.Entities.KEK_JOURNAL_RECORD;
                     editedEvent.KekJournalRecord = jouranlRecord;
@@ -329,7 +329,10 @@ namespace AKUZ.Client
                     // The ";" is always appended, so a patient without SNILS yields "address;"
                     // with a trailing separator.
                     StringBuilder sbw = new StringBuilder();
-                    sbw.Append(KekEvent.Patient.AddressLegal.DisplayName);
+                    if (KekEvent.Patient.AddressLegal != null)
+                    {
+                        sbw.Append(KekEvent.Patient.AddressLegal.DisplayName);
+                    }
                     sbw.Append(";");
                     if (KekEvent.Patient.SNILS !=null)
                     {
@@ -341,8 +344,8 @@ namespace AKUZ.Client
                     jouranlRecord.Grafa8.Value = KekEvent.Patient.SocialStatus.DisplayName;
                     StringBuilder sb2 = new StringBuilder();
                     sb2.Append(KekEvent.Patient.SocialStatus.DisplayName);
-                    // Grafa8 already holds the social status. When the patient has a job, the
-                    // combined "status;job" text is appended after it.
+                    // Grafa8 already holds the social status. When the patient has a job, it is
+                    // replaced by the combined "status;job" text.
                     if (KekEvent.Patient.PatientJobs.Count > 0)
                     {
                         sb2.Append(";");
@@ -350,7 +353,7 @@ namespace AKUZ.Client
                         // which is only used here to check the count.
                         AKUZ.Entities.PATIENT_JOB patientJob = KekEvent.Patient.GetAttribute(AKUZ.Entities.PATIENT.sipJob) as AKUZ.Entities.PATIENT_JOB;
                         sb2.Append(patientJob.DisplayName);
-                        jouranlRecord.Grafa8.Value = jouranlRecord.Grafa8.Value + sb2.ToString();
+                        jouranlRecord.Grafa8.Value = sb2.ToString();
                     }
                     // KekEvchristicsSubDic is non-null here because TestEvent rejects an event
                     // without it.
@@ -531,7 +534,7 @@ namespace AKUZ.Client
         {
             if (KekEvent.KekQualityControl != null)
             {
-                if (MessageBox.Show("Удалить лист оценки качества?", "Администрирование работы КЭК") == DialogResult.OK)
+                if (MessageBox.Show("Удалить лист оценки качества?", "Администрирование работы КЭК", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     KekEvent.KekQualityControl = null;
                     SetDirty();
@@ -619,7 +622,7 @@ namespace AKUZ.Client
         {
             if (KekEvent.KekInnerExpertise!= null)
             {
-                if (MessageBox.Show("Удалить направление в спец. МО?", "Администрирование работы КЭК") == DialogResult.OK)
+                if (MessageBox.Show("Удалить направление в спец. МО?", "Администрирование работы КЭК", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     AKUZ.Entities.KEK_INNER_EXPERTISE innerExpertise = KekEvent.KekInnerExpertise;
                     KekEvent.KekInnerExpertise = null;                    

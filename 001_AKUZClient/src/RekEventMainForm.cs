@@ -421,7 +421,7 @@ namespace AKUZ.Client
             {
                 // Clearing the link only detaches the referral from this case. The referral object
                 // itself is not deleted.
-                if (MessageBox.Show("Удалить направление на экспертизу КЭК?", "Администрирование работы КЭК") == DialogResult.OK)
+                if (MessageBox.Show("Удалить направление на экспертизу КЭК?", "Администрирование работы КЭК", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     RekEvent.RekRefferal = null;
                     SetDirty();
