@@ -259,6 +259,7 @@ namespace AKUZ.Client
                     if (NotificationsAkuzListView.Items.Count > 0)
                     {
                         NotificationsAkuzListView.SelectedObject = SelectNotification;
+                        SelectLastNotify = false;
                     }
                 }
                 finally
@@ -571,6 +572,7 @@ namespace AKUZ.Client
             // Order matters: show the patient tab, bind the found or new patient, load its data,
             // then refresh the controls.
             PatientTabControl.SelectedTab = PatientTabPage;
+            addressLegalForDelete = null;
             DataObject = result;
             NeedMoreData();
             RefreshData();
@@ -626,15 +628,17 @@ namespace AKUZ.Client
                 formParm.MultiSelect = KvdLabModule.IsLoaded && KvdNotifyModule.IsLoaded;
                 formParm.SaveListState = false;
                 res = OpenListProcess.OpenListModal(formParm) as KVD_PATIENT;
-                // If the list closes without a choice, the current patient is kept and no colour
-                // flash is started.
+                // If the list closes without a choice, the current patient is kept and the fields
+                // turn white again when timer1 fires.
                 if (res == null)
                 {
+                    timer1.Start();
                     return;
                 }
             }
             // With no match res is null, so the form is cleared and the fields flash red instead
             // of green.
+            addressLegalForDelete = null;
             DataObject = res;
             NeedMoreData();
             DoRefresh();
