@@ -231,8 +231,10 @@ namespace AKUZ.Client
             if (processNames == KvdExportDbf)
             {
                 process.SendOnServer = false;
-                var frm = new ExportToRSPKForm();
-                frm.ShowDialog();
+                using (var frm = new ExportToRSPKForm())
+                {
+                    frm.ShowDialog();
+                }
                 return;
             }
             if (processNames == "KvdUnitePatient")
