@@ -365,7 +365,7 @@ namespace AKUZ.Client
             {
                 if (MessageBox.Show(this,
                     "Вы действительно хотите отбраковать извещение?", "Внимание",
-                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3) == DialogResult.Yes)
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
                     KvdWebNotice.Status.Value = (int)NOTICE_STATUS.Discarded;
                     Save();
