@@ -138,7 +138,7 @@ namespace AKUZ.Client
                         // Characters that are not allowed in file names are trimmed from the ends
                         // of the template name to form the default file name.
                         string filename = at.Name.Value.Trim(new[] { '*', '+', '=', '[', ']', ':', ';', '«', ',', '.', '/', '?', '"', '"' });
-                        filename.TrimEnd('.', ' ');
+                        filename = filename.TrimEnd('.', ' ');
                         dlg.Filter = "zip files (*.zip)|*.zip|All files (*.*)|*.*";
                         dlg.FileName = filename + ".zip";
                         if (dlg.ShowDialog() != DialogResult.OK)
