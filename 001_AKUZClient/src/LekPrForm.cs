@@ -65,6 +65,7 @@ namespace AKUZ.Client
         private void V024DoprKrRaldaViaLinkBox_OnSelecting(object sender, EventArgs e)
         {
             V024DoprKrRaldaViaLinkBox.HiddenFilter = dictCriteria(Entities.V024_DoprKr.siaDATEBEG, Entities.V024_DoprKr.siaDATEEND);
+            V024DoprKrRaldaViaLinkBox.PreferredFilter = null;
             // Without a chosen drug only the validity filter applies; with one, schemes linked to
             // that drug in the N021 table become preferred.
             if (LekPr.N020OnkLekp != null)
