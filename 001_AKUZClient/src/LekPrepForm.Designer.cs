@@ -145,7 +145,7 @@ namespace AKUZ.Client
 			{
 				Criteria criteria11 = new Criteria();
 				criteria11.Add(new Criterion(new Path(AKUZ.Entities.N020_OnkLekp.siaDATEBEG),
-					new ConstOperand(LekPrep.DateInj.Value), CriterionOperator.Less));
+					new ConstOperand(LekPrep.DateInj.Value), CriterionOperator.LessOrEqual));
 				Criteria criteria12 = new Criteria(ConditionType.Or);
 				criteria12.Add(new Criterion(new Path(AKUZ.Entities.N020_OnkLekp.siaDATEEND),
 					new ConstOperand((ConstOperand)null)));
@@ -163,7 +163,7 @@ namespace AKUZ.Client
 			{
 				Criteria criteria01 = new Criteria();
 				criteria01.Add(new Criterion(new Path(AKUZ.Entities.V032_DRUG_GR_REG.siaDATEBEG),
-					new ConstOperand(LekPrep.DateInj.Value), CriterionOperator.Less));
+					new ConstOperand(LekPrep.DateInj.Value), CriterionOperator.LessOrEqual));
 				Criteria criteria02 = new Criteria(ConditionType.Or);
 				criteria02.Add(new Criterion(new Path(AKUZ.Entities.V032_DRUG_GR_REG.siaDATEEND),
 					new ConstOperand((ConstOperand)null)));
