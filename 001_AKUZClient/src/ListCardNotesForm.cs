@@ -322,15 +322,17 @@ namespace AKUZ.Client
 			List<Guid> ret = null;
 			if (standardListForm.SelectedItemsCount > 0)
 			{
-				ListCnMessageBoxForm f = new ListCnMessageBoxForm();
-				f.ShowDialog();
-				if (f.ForSelected)
+				using (ListCnMessageBoxForm f = new ListCnMessageBoxForm())
 				{
-					QueryResult objects = standardListForm.GetSelectedObjects(true);
-					ret = new List<Guid>(standardListForm.SelectedItemsCount);
-					foreach (CARD_NOTE cn in objects)
+					f.ShowDialog();
+					if (f.ForSelected)
 					{
-						ret.Add(cn.MedicalRecordID.Value);
+						QueryResult objects = standardListForm.GetSelectedObjects(true);
+						ret = new List<Guid>(standardListForm.SelectedItemsCount);
+						foreach (CARD_NOTE cn in objects)
+						{
+							ret.Add(cn.MedicalRecordID.Value);
+						}
 					}
 				}
 			}
