@@ -148,16 +148,19 @@ namespace AKUZ.Client
             {
                 Product.DoseView.Value = groupedBillOfGoods.DoseView.Value;
                 // Referenced objects are re-fetched into the record's own apartment, loading the
-                // display name, before being assigned; a null form leaves the previous form in
-                // place.
+                // display name, before being assigned; a null form clears the previous form.
                 if(groupedBillOfGoods.MedicationForms != null)
                     Product.MedicationForms = groupedBillOfGoods.MedicationForms.GetTheSame(new PathsCollection { PriteTra.Common.BaseObject.SSDisplayName }, Product.Apartment);
+                else
+                    Product.MedicationForms = null;
                 // The row's own INN takes priority; the trade name's INN is used only when the row
-                // has none. If neither is set, the previous INN is kept.
+                // has none. If neither is set, the previous INN is cleared.
                 if(groupedBillOfGoods.CMnn != null)
                     Product.CMnn = groupedBillOfGoods.CMnn.GetTheSame(new PathsCollection { PriteTra.Common.BaseObject.SSDisplayName }, Product.Apartment);
                 else if(groupedBillOfGoods.CTrn != null && groupedBillOfGoods.CTrn.CMnn != null)
                     Product.CMnn = groupedBillOfGoods.CTrn.CMnn.GetTheSame(new PathsCollection { PriteTra.Common.BaseObject.SSDisplayName }, Product.Apartment);
+                else
+                    Product.CMnn = null;
                 // The bound boxes are refreshed by hand because the values were written to the
                 // object behind them, not typed into the controls.
                 MedicationFormsVCLibLinkBox.RefreshData();
@@ -170,6 +173,9 @@ namespace AKUZ.Client
                 Product.DoseView.IsNull = true;
                 Product.MedicationForms = null;
                 Product.CMnn = null;
+                MedicationFormsVCLibLinkBox.RefreshData();
+                MNNVcLibLinkBox.RefreshData();
+                DoseTextBox.RefreshData();
             }
         }
 
