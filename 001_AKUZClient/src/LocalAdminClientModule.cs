@@ -174,6 +174,7 @@ namespace AKUZ.Client {
 					break;
 				case "ClearCancelledDestinations":
                     SelectDateForm sdform = new SelectDateForm() { SchemaComponent = this };
+					process.SendOnServer = false;
 					OpenFormProcess.Run(sdform, true);
 					// The date dialog reports the chosen day through the label's Tag; if the user
 					// closes it without choosing, Tag is not a DateTime and nothing is deleted.
