@@ -233,6 +233,7 @@ namespace AKUZ.Client
 		{
 			BranchStripComboBox.Items.Clear();
 			
+			if (this.lpuList != null)
 			foreach (VCLib.SDProcessing.DataObject lpu in this.lpuList)
 			{
 				string code = lpu.GetString("Code");
@@ -263,14 +264,13 @@ namespace AKUZ.Client
 							if (LocalDirections.BranchCode.Value == branchCode)
 								defaultItemIndex = idx;
 						}
-						
-						// Setting the index raises SelectedIndexChanged, which stores the branch
-						// and refreshes the data.
-						this.BranchStripComboBox.SelectedIndex = defaultItemIndex;
-						// The selection and break only happen when the organisation has a branch
-						// list; otherwise only "all branches" is added and nothing is selected.
-						break;
 					}
+					
+					// Setting the index raises SelectedIndexChanged, which stores the branch
+					// and refreshes the data.
+					this.BranchStripComboBox.SelectedIndex = defaultItemIndex;
+					// Without a branch list only "all branches" is added, and it is selected.
+					break;
 				}
 			}
 		}
@@ -404,7 +404,8 @@ namespace AKUZ.Client
 				amb = res.Count > 0 ? res[0] as AMBULANCE_RECORD : null;
 				#endregion
 				
-				DeleteReasonForm form = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteDirection);
+				using(DeleteReasonForm form = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteDirection))
+				{
 				
 				if(amb != null)
 				{
@@ -461,6 +462,7 @@ namespace AKUZ.Client
 							DirectionsListView.RefreshData();
 						}
 					}
+				}
 				}
 			}
 		}
