@@ -268,6 +268,8 @@ namespace AKUZ.Client
         private void RefreshBranchComboBox(bool needChoose = true)
         {
             BranchStripComboBox.Items.Clear();
+            if (lpuList == null)
+                return;
             foreach (DataObject lpu in lpuList)
             {
                 string lpuCode = lpu.GetString("Code");
@@ -277,7 +279,7 @@ namespace AKUZ.Client
 
                     // The "Все филиалы" item with code "None" is offered only outside the
                     // patient-flow service. In that mode the real branches start at combo index 1,
-                    // while selectIndex counts from 0 over the branch list.
+                    // so selectIndex is taken from the combo's own item count.
                     if (!RegistryClientModule.ZalnovexPatientFlowService)
                     {
                         BranchStripComboBox.Items.Add(new LpuBranchComboItem("Все филиалы", "None"));
@@ -302,7 +304,7 @@ namespace AKUZ.Client
                                 (string.IsNullOrEmpty(LocalRemoteDirection.LocalDirections.BranchCode.Value) && branchCode == "0" &&
                                         (LocalConfiguration.Branch.BranchCode.Value != branchCode || //проверка, что текущее подразделение нельзя сразу выбирать
                                          LocalConfiguration.LpuMain.Code.Value != lpuCode)))
-                                selectIndex = i;
+                                selectIndex = BranchStripComboBox.Items.Count - 1;
                         }
                     }
 
@@ -1102,7 +1104,6 @@ namespace AKUZ.Client
             foreach (LOCAL_REMOTE_ENTRY entryLocal in LocalRemoteDirection.LocalRemoteEntrys)
             {
                 entryLocal.Speciality.Value = entryLocal.SpecServiceName.Value;
-                LocalRemoteDirection.LocalRemoteEntrys.Add(entryLocal);
             }
 
 
