@@ -63,6 +63,7 @@ namespace AKUZ.Client
             // Reset the total first, so a card with no transactions, or no card at all, shows zero
             // instead of the previous patient's sum.
             label1.Text = "Итого баллов: 0";
+            LoyalityTransactionListView.Items.Clear();
             
         	if (AmbulanceCard != null)
         	{
