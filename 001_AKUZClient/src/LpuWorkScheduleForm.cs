@@ -437,8 +437,8 @@ namespace AKUZ.Client
             // handler branches on this. Delete is offered only when the selected schedule has
             // exactly seven items, otherwise Add is shown.
             if (this.workScheduleListView.Items.Count == 0 ||
-                (this.workScheduleListView.SelectedObject != null &&
-                ((WORK_SCHEDULE)this.workScheduleListView.SelectedObject).WorkScheduleItems.Count != 7))
+                this.workScheduleListView.SelectedObject == null ||
+                ((WORK_SCHEDULE)this.workScheduleListView.SelectedObject).WorkScheduleItems.Count != 7)
             {
                 this.addWorkScheduleLinkLabel.Text = "Добавить";
                 this.addWorkScheduleLinkLabel.Tag = null;
