@@ -129,6 +129,10 @@ namespace AKUZ.Client
                         form2.ForceReadOnly = true;
                         form = form2;
                     }
+                    else
+                    {
+                        form = new MmgDiagnosticsForm();
+                    }
                 }
                 else
                 {
