@@ -92,7 +92,9 @@ namespace AKUZ.Client
             ((AKUZEntities.AMBULANCE_EVENT)updatedMovement.EmergencyEvent).AmbulanceRecords.Add(instance);
             instance.EmergencyEvent = updatedMovement.EmergencyEvent;
             instance.Movement = updatedMovement;
-            e.DataObjects.Add((BaseObject)OpenFormProcess.Run(instance, true, "doctor", this, this.VisitListView.DataPath));
+            BaseObject opened = OpenFormProcess.Run(instance, true, "doctor", this, this.VisitListView.DataPath) as BaseObject;
+            if (opened != null)
+                e.DataObjects.Add(opened);
         }
 
         /// <summary>
