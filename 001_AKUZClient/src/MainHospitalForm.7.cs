@@ -29,7 +29,7 @@ namespace AKUZ.Client
                 while (movIt.MoveNext())
                 {
                     MOVEMENT_RESULT res = (MOVEMENT_RESULT)movIt.Current;
-                    while (otherIt.MoveNext() && !otherIt.Equals(movIt)) ;
+                    while (otherIt.MoveNext() && !ReferenceEquals(otherIt.Current, movIt.Current)) ;
                     while (otherIt.MoveNext())
                     {
                         MOVEMENT_RESULT newRes = (MOVEMENT_RESULT)otherIt.Current;
