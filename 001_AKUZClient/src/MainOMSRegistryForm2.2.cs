@@ -308,7 +308,7 @@ namespace AKUZ.Client
                         }
                     }
                 }
-                if (item != null)
+                if (item != null && columnIndex >= 0)
                 {
                     if (siList[i] != null)
                     {
@@ -759,7 +759,8 @@ namespace AKUZ.Client
 
             string ticdirty = ttsb.ToString();
 
-            System.Windows.Forms.ToolTip ttip = new System.Windows.Forms.ToolTip(components);
+            System.Windows.Forms.ToolTip ttip = new System.Windows.Forms.ToolTip();
+            ticket.Disposed += delegate { ttip.Dispose(); };
 
             ttip.SetToolTip(ticket, ttsb.ToString());
 
