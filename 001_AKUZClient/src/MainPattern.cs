@@ -22,11 +22,10 @@ namespace AKUZ.Client
         {
             // Null when the pattern is not attached to a form.
             get => ARMMainForm?.Context;
-            // The setter only reassigns its local value parameter, so an assignment never changes
-            // ARMMainForm.Context.
+            // The setter does nothing when the pattern is not attached to a form.
             set {
                 if(ARMMainForm != null)
-                    value = ARMMainForm.Context; 
+                    ARMMainForm.Context = value; 
             }
         }
 
@@ -104,12 +103,12 @@ namespace AKUZ.Client
 
         /// <summary>
         /// Clears the selection, then resolves risk indicators for the loaded rows. This runs only
-        /// with an indicator column and more than one grid row.
+        /// with an indicator column and at least one grid row.
         /// </summary>
         public virtual void GetData()
         {
             SelectedObject = null;
-            if (riskIndicators != null && riskIndicators.Count > 0 && NetGrid != null && NetGrid.IndicatorColumnIndex != -1 && NetGrid.Rows.Count > 1)
+            if (riskIndicators != null && riskIndicators.Count > 0 && NetGrid != null && NetGrid.IndicatorColumnIndex != -1 && NetGrid.Rows.Count > 0)
             {
                 foreach (KeyValuePair<string, Dictionary<ILexem, DbcRiskIndicatorPanel.RiskObject>> keyValuePair in riskIndicators)
                 {
@@ -191,15 +190,14 @@ namespace AKUZ.Client
                                     Guid key;
                                     // ObjectsMain maps a row key to a related object's key, and
                                     // ObjectsToPath maps that key to the query results.
-                                    if (rIO.ObjectsMain.TryGetValue(fillKey, out key))
+                                    if (rIO.ObjectsMain != null && rIO.ObjectsMain.TryGetValue(fillKey, out key))
                                     {
-                                        if (rIO.ObjectsToPath.TryGetValue(key, out DbcRiskIndicatorPanel.LexemResult lexemResult))
+                                        if (rIO.ObjectsToPath.TryGetValue(key, out DbcRiskIndicatorPanel.LexemResult lexemResult) && lexemResult.Results != null)
                                         {
                                             for (int i = 0; i < rIO.RiskIndicators.Count; i++)
                                             {
                                                 // Results is indexed by RiskIndicators position. A
-                                                // result that is missing or shorter than
-                                                // RiskIndicators throws here.
+                                                // result shorter than RiskIndicators throws here.
                                                 if (!string.IsNullOrEmpty(lexemResult.Results[i]))
                                                 {
                                                     DbcRiskIndicatorPanel.RiskIndicator riskIndicator = rIO.RiskIndicators[i];
