@@ -108,8 +108,10 @@ namespace AKUZ.Client
                 process.SendOnServer = false;
                 MassScreeningChoiceDownloadMethodForm screeningChoiceDownloadMethodForm = new MassScreeningChoiceDownloadMethodForm();
                 screeningChoiceDownloadMethodForm.ShowDialog();
+                var method = screeningChoiceDownloadMethodForm.Method;
+                screeningChoiceDownloadMethodForm.Dispose();
                 DicomFileDirectory dicomFileDirectory = null;
-                switch (screeningChoiceDownloadMethodForm.Method)
+                switch (method)
                 {
                     case MassScreeningChoiceDownloadMethodForm.DownloadMethod.FromArchive:
                         {
