@@ -214,11 +214,11 @@ namespace AKUZ.Client
 				{
 					List<string> fetchIgnoredIds = new List<string>();
 
-					// Collects tasks of this diagnosis that have no commission member yet, to pass
+					// Collects tasks of this diagnosis that already have a commission member, to pass
 					// as a NotIn filter below.
 					foreach (REHABILITATION_TASK rehabilitationTask in MdkPost.MkfDiagnosis.RehabilitationTasks)
 					{
-						if (rehabilitationTask.MdkPost == null)
+						if (rehabilitationTask.MdkPost != null)
 						{
 							fetchIgnoredIds.Add(rehabilitationTask.PrimaryKeyAsString);
 						}
