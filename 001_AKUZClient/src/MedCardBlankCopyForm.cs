@@ -172,6 +172,13 @@ namespace AKUZ.Client
 
                 PriteTra.Expression.Criteria criteria = new Criteria();
                 criteria.Add(new Criterion(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.sipDivision, new BaseObjectOperand(this.Medcardblank.IncomingDivision)));
+                // Keeps only links that have at least one AMOUNT_BED row with no end date, as the
+                // bed list filter does.
+                PriteTra.Expression.CriterionChildExists criteriaDLSB_AB = new CriterionChildExists();
+                criteriaDLSB_AB.EntityName = "AKUZ.AMOUNT_BED";
+                criteriaDLSB_AB.Path = new Path(DIVISION_LINK_STRUCTURE_BED.sicAmountBeds);
+                criteriaDLSB_AB.Condition = new Criterion(AMOUNT_BED.siaDateEnd, new ConstOperand(null));
+                criteria.Add(criteriaDLSB_AB);
                 // Ties the subquery row to the outer STRUCTURE_BED row; OwnerQueryLevel = 1 refers
                 // to the query one level up, so this works as a correlated EXISTS.
                 criteria.Add(new Criterion(new Path(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.sipStructureBed, AKUZ.Entities.STRUCTURE_BED.siaStructureBedID),
