@@ -105,6 +105,7 @@ namespace AKUZ.Client
 				}
 			}
 			
+			skipNumberValidate = false;
 			return false;
 		}
 		
