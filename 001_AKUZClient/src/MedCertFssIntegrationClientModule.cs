@@ -690,9 +690,8 @@ namespace AKUZ.Client
                     if (requestType == CommandsRequestType.ToolBar &&
                         !((MEDICAL_CERTIFICATE)bo).CertificateNumber.IsEmpty)
                     {
-                        // Removed by its full name, which AppendFssCommands passes as the command
-                        // text.
-                        collection.RemoveByName("Получить номер листа нетрудоспособности.");
+                        // Removed by its name, the command text that AppendFssCommands gives it.
+                        collection.RemoveByName("Получить номер ЛН");
                     }
                     break;
                 }
@@ -869,7 +868,7 @@ namespace AKUZ.Client
             }
             else
             {
-                post = LocalConfiguration.CurrentPost.GetTheSame(attributes);
+                post = LocalConfiguration.CurrentPost != null ? LocalConfiguration.CurrentPost.GetTheSame(attributes) : null;
             }
             // GetTheSame can return null; then the caller selects a certificate without a power of
             // attorney.
