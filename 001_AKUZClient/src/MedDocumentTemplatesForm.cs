@@ -571,6 +571,7 @@ namespace AKUZ.Client
         {
             if (e.KeyCode == Keys.Return) 
             {
+                e.SuppressKeyPress = true;
                 ListViewItemOnActivate();
             }
         }
