@@ -101,10 +101,12 @@ namespace AKUZ.Client
 
         private void VaccinLinkBox_OnSelecting(object sender, System.EventArgs e)
         {
-            // Limits the picker to vaccines of the chosen type. With no type chosen, the previous
-            // filter stays as it was.
+            // Limits the picker to vaccines of the chosen type. With no type chosen, the picker
+            // is not filtered.
             if (VaccinationLinkVtype.VaccineType != null)
                 VaccineLinkBox.HiddenFilter = new Criterion(new Path(VACCINE_LIBRARY.sipVaccineType), new BaseObjectOperand(VaccinationLinkVtype.VaccineType, null));
+            else
+                VaccineLinkBox.HiddenFilter = null;
         }
         protected override void Dispose(bool disposing)
         {
