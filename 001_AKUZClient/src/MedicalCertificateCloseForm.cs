@@ -223,6 +223,7 @@ namespace AKUZ.Client
                 }
             };
             // The menu opens just below the button.
+            MenuStrip.Closed += (closedSender, closedArgs) => BeginInvoke(new Action(MenuStrip.Dispose));
             MenuStrip.Show(button, new Point(0, button.Height));
         }
 
