@@ -541,6 +541,7 @@ namespace AKUZ.Client
                             CertificateNumberTextBox.RefreshData();
                             break;
                     }
+                    print.Dispose();
                     MedicalCertificateFormsCorruptionListView.RefreshData();
                     // Saved again so the recorded blank persists even when the dialog is
                     // cancelled.
