@@ -399,8 +399,8 @@ namespace AKUZ.Client
 						string mchdId;
 						// The signer name and MCHD id come from the closing post if the
 						// certificate is closed, else from the current user's post, else from the
-						// certificate's own post. Only the first and last sources use
-						// null-conditional access, so a current-user post without a worker throws.
+						// certificate's own post. All sources use null-conditional access, so a
+						// post without a worker gives empty name parts.
 						if (MedicalCertificate.MedicalCertificateClose != null)
 						{
 							contactPerson = $"{MedicalCertificate.MedicalCertificateClose.Post?.Worker?.LastName?.Value} {MedicalCertificate.MedicalCertificateClose.Post?.Worker?.FirstName?.Value} {MedicalCertificate.MedicalCertificateClose.Post?.Worker?.FatherName?.Value}";
@@ -408,7 +408,7 @@ namespace AKUZ.Client
 						}
 						else if (LocalConfiguration.CurrentUser.Post != null)
 						{
-							contactPerson = $"{LocalConfiguration.CurrentUser.Post.Worker.LastName.Value} {LocalConfiguration.CurrentUser.Post.Worker.FirstName.Value} {LocalConfiguration.CurrentUser.Post.Worker.FatherName.Value}";
+							contactPerson = $"{LocalConfiguration.CurrentUser.Post.Worker?.LastName?.Value} {LocalConfiguration.CurrentUser.Post.Worker?.FirstName?.Value} {LocalConfiguration.CurrentUser.Post.Worker?.FatherName?.Value}";
 							mchdId = LocalConfiguration.CurrentUser.Post.MchdFssID.Value;
 						}
 						else
@@ -461,6 +461,7 @@ namespace AKUZ.Client
 					{ "Удалить подпись", null, (c,d) => DeleteSign(c,d, signature) }
 				}
 			};
+			menu.Closed += (s, a) => BeginInvoke(new Action(menu.Dispose));
 			menu.Show(button, new System.Drawing.Point(0, button.Height));
 		}
 
