@@ -76,6 +76,11 @@ namespace AKUZ.Client
             // A cancelled selection changes nothing.
             if (sameMedicalCertificate != null)
             {
+                var oldPreviousClose = MedicalCertificate.PreviousMedicalCertificateClose;
+                if (oldPreviousClose != null)
+                {
+                    oldPreviousClose.NextMedicalCertificate = null;
+                }
                 MedicalCertificate.PreviousMedicalCertificateClose = sameMedicalCertificate.MedicalCertificateClose;
                 MedicalCertificate.PreviousMedcertNumber.Value = sameMedicalCertificate.CertificateNumber.Value;
                 // Both ends of the link are set, so the earlier certificate's closing part points
