@@ -204,10 +204,10 @@ namespace AKUZ.Client
         {
             if (this.MedicalCertificateProlongation.Post != null)
             {
-                // ShortName and NameForFSS are not null-guarded the way FIO is.
+                // ShortName and NameForFSS are null-guarded the way FIO is.
                 this.MedicalCertificateProlongation.PostFIO.Value = this.MedicalCertificateProlongation.Post.Worker.FIO.Value?.ToUpper().Replace(".", string.Empty);
-                this.MedicalCertificateProlongation.PostSpeciality.Value = this.MedicalCertificateProlongation.Post.Speciality.ShortName.Value.ToUpper().Trim();
-                this.MedicalCertificateProlongation.TreatDoctorRole.Value = this.MedicalCertificateProlongation.Post.Speciality.NameForFSS.Value.ToUpper().Trim();
+                this.MedicalCertificateProlongation.PostSpeciality.Value = this.MedicalCertificateProlongation.Post.Speciality.ShortName.Value?.ToUpper().Trim();
+                this.MedicalCertificateProlongation.TreatDoctorRole.Value = this.MedicalCertificateProlongation.Post.Speciality.NameForFSS.Value?.ToUpper().Trim();
             }
 
             this.PostLinkBox_OnEditedRefreshControls();
@@ -469,9 +469,13 @@ namespace AKUZ.Client
         }
 
 
+        private ContextMenuStrip signMenu;
+
         private void ShowMenu(object sender, EventArgs e, MEDICAL_CERTIFICATE_SIGNATURE signature, Button button)
         {
+            signMenu?.Dispose();
             ContextMenuStrip menu = new ContextMenuStrip();
+            signMenu = menu;
             menu.Items.Add("Посмотреть сертификат", null, (a, b) => { ViewCertificate(a, b, signature); });
             menu.Items.Add("Удалить подпись", null, (c, d) => { DeleteSign(c, d, signature); });
             menu.Show(button, new System.Drawing.Point(0, button.Height));
@@ -629,6 +633,8 @@ namespace AKUZ.Client
         {
             if (disposing && components != null)
                 this.components.Dispose();
+            if (disposing)
+                signMenu?.Dispose();
 
             base.Dispose(disposing);
         }

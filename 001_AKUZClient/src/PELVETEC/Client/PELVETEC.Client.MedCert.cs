@@ -392,10 +392,10 @@ namespace AKUZ.Client
                     };
                     prolongation.Fetch(false);
                     // The name is upper-cased with dots removed, so "Ivanov I.I." becomes "IVANOV
-                    // II". A null name stays null, but a null short name or FSS name below throws.
+                    // II". A null name, short name or FSS name stays null.
                     prolongation.PostFIO.Value = prolongation.Post.Worker.FIO.Value?.ToUpper().Replace(".", String.Empty);
-                    prolongation.PostSpeciality.Value = prolongation.Post.Speciality.ShortName.Value.ToUpper().Trim();
-                    prolongation.TreatDoctorRole.Value = prolongation.Post.Speciality.NameForFSS.Value.ToUpper().Trim();
+                    prolongation.PostSpeciality.Value = prolongation.Post.Speciality.ShortName.Value?.ToUpper().Trim();
+                    prolongation.TreatDoctorRole.Value = prolongation.Post.Speciality.NameForFSS.Value?.ToUpper().Trim();
                 }
             }
         }
