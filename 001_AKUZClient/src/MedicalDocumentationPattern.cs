@@ -766,6 +766,7 @@ namespace AKUZ.Client
             int index = rowToRemove.Index;
             this.NetGrid.Datatable.Rows.RemoveAt(index);            
             CreateAmbCardRecRow(bo, index);
+            this.NetGrid.FillWithDataTable();
         }
         #endregion
         /// <summary>
