@@ -209,7 +209,10 @@ namespace AKUZ.Client
             // Setting the index raises SelectedIndexChanged. That overwrites
             // MedicalExaminationType with the chosen type's value and re-evaluates the protocols.
             // If no shown type matches the stored one, d stays 0 and the first type is chosen.
-            MedicalExaminationTypeComboBox.SelectedIndex = d;
+            if (MedicalExaminationTypeComboBox.Items.Count > 0)
+            {
+                MedicalExaminationTypeComboBox.SelectedIndex = d;
+            }
             MedicalExaminationTypeComboBox.Refresh();
             this.Refresh();
         }
