@@ -208,6 +208,7 @@ namespace AKUZ.Client
 					if (TemplateTreeControl.Nodes.Count > 0)
 					{
 						List<String> codes = ANALYSIS_TEMPLATE.GetCodes((VCLib.SDProcessing.DataObject)TemplateTreeControl.Nodes[0].Tag, "icms", true);
+						cachedIcms.Remove(EventService);
 						CreateEventServices(EventService, EventService, codes);
 						IncludeServiceListView.RefreshData();
 					}
@@ -369,10 +370,10 @@ namespace AKUZ.Client
             Ast.Criteria filter = new Ast.Criteria();
             PHYSICAL_CONTRACT contr = (PHYSICAL_CONTRACT)EventService.Contract;
             // Offers only services whose object type derives from AKUZ.RESEARCH and that pass the
-            // paid-service filter for the contract start date.
+            // paid-service filter for the contract start date, or today when the contract has none.
             Ast.Criterion criterion = new Ast.Criterion(new Ast.Path(BaseObject.SSObjectTypeID), new Ast.ConstOperand("AKUZ.RESEARCH"), Ast.CriterionOperator.InheritedFrom);
             filter.Add(criterion);
-            filter.Add(ExtensionPaidFunctions.GetFilterPaidMedicalService(contr.StartDate.Value, contr));
+            filter.Add(ExtensionPaidFunctions.GetFilterPaidMedicalService(contr.StartDate.IsNull == false ? contr.StartDate.Value : LocalConfiguration.GetDateTime().Date, contr));
 
             StandardListFormParameters pars = new StandardListFormParameters();
             pars.Entity = "AKUZ.MEDICAL_SERVICE";
@@ -480,10 +481,10 @@ namespace AKUZ.Client
 		private void ServicesLibListView_OnDel(object sender, DbcListViewCancelEventArgs e)
 		{
 			EVENT_SERVICE include = (EVENT_SERVICE)ServicesLibListView.SelectedObject;
-			decimal costD = include.Cost.Value;
-			decimal costA = include.CostD.Value;
 			if (include != null)
 			{
+				decimal costD = include.Cost.Value;
+				decimal costA = include.CostD.Value;
 				// Parameters of the removed service are cleared before it is detached from the
 				// main service and from the visit.
 				include.EventServiceParameters.RemoveAll();
