@@ -40,8 +40,8 @@ namespace AKUZ.Client
                     new Path(EMERGENCY_EVENT.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new BaseObjectOperand(MedicalcardRegistration.EmergencyEvent.AmbulanceCard.Patient)));
                 // Codes longer than four characters match on a four-character prefix with LIKE, so
                 // "A12.3" becomes "A12.%" and counts every subcode of that category. Shorter codes
-                // are compared for equality with their first three characters, so a code under
-                // three characters makes Substring throw.
+                // are compared for equality with their first three characters, or with the whole
+                // code when it is under three characters.
                 if (MedicalcardRegistration.EmergencyEvent.ReceptionDiagnosis.Mkb.Value.Length > 4)
                 {
                     crit.Add(new Criterion(new Path(
@@ -52,7 +52,9 @@ namespace AKUZ.Client
                 {
                     crit.Add(new Criterion(new Path(
                     EMERGENCY_EVENT.silReceptionDiagnosis, DIAGNOSIS.siaMkb),
-                    new ConstOperand(MedicalcardRegistration.EmergencyEvent.ReceptionDiagnosis.Mkb.Value.Substring(0, 3))));
+                    new ConstOperand(MedicalcardRegistration.EmergencyEvent.ReceptionDiagnosis.Mkb.Value.Length >= 3
+                        ? MedicalcardRegistration.EmergencyEvent.ReceptionDiagnosis.Mkb.Value.Substring(0, 3)
+                        : MedicalcardRegistration.EmergencyEvent.ReceptionDiagnosis.Mkb.Value)));
                 }
 
                 // The window runs from 1 January of the event's year up to, but not including, the
