@@ -371,7 +371,7 @@ namespace AKUZ.Client
 					init.Fetch();
 
 					Query query = new Query(init is PSYCHO_DISPANSERISATION_INIT ? "AKUZ.NARCOLOGY_DISPANSERISATION_INIT" : "AKUZ.PSYCHO_DISPANSERISATION_INIT");
-					query.ReturnAttributes = new PathsCollection { new PriteTra.Expression.Path(MENTAL_DISPANSERISATION_INIT.siaMkb), new PriteTra.Expression.Path(MENTAL_DISPANSERISATION_INIT.siaDiagnosis) };
+					query.ReturnAttributes = new PathsCollection { new PriteTra.Expression.Path(MENTAL_DISPANSERISATION_INIT.siaCurrentMkb), new PriteTra.Expression.Path(MENTAL_DISPANSERISATION_INIT.siaCurrentDiagnosis) };
 					query.Condition = new Criteria {
 						new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceCard,
 							new BaseObjectOperand(init.AmbulanceCard)),
