@@ -291,12 +291,13 @@ namespace AKUZ.Client
             // IsBlocked drops scans that arrive while a previous one is still being handled,
             // including while a message box from CheckCoupon is open. The finally block always
             // clears it again, even on an early return or an exception.
-            if (_reader.IsBlocked)
+            var reader = _reader;
+            if (reader == null || reader.IsBlocked)
                 return;
 
             try
             {
-                _reader.IsBlocked = true;
+                reader.IsBlocked = true;
                 // Scanner bytes are decoded as UTF-8 and placed in the search box, so a scan goes
                 // through the same lookup as typed input.
                 var strBarcode = System.Text.Encoding.UTF8.GetString(barcode);
@@ -312,7 +313,7 @@ namespace AKUZ.Client
             }
             finally
             {
-                _reader.IsBlocked = false;
+                reader.IsBlocked = false;
             }
         }
     }
