@@ -440,7 +440,7 @@ namespace AKUZ.Client
 			this.label3.Name = "label3";
 			this.label3.Size = new System.Drawing.Size(106, 13);
 			this.label3.TabIndex = 0;
-			this.label3.Text = "BI-RADS левой МЖ";
+			this.label3.Text = "BI-RADS правой МЖ";
 			// 
 			// NextVisitInMonthsLabel
 			// 
@@ -505,7 +505,7 @@ namespace AKUZ.Client
 			this.BiRadsLabel.Name = "BiRadsLabel";
 			this.BiRadsLabel.Size = new System.Drawing.Size(112, 13);
 			this.BiRadsLabel.TabIndex = 2;
-			this.BiRadsLabel.Text = "BI-RADS правой МЖ";
+			this.BiRadsLabel.Text = "BI-RADS левой МЖ";
 			// 
 			// ResultLinkBox
 			// 
