@@ -358,12 +358,12 @@ namespace AKUZ.Client
                         MaxTargerCurve.Symbol.IsVisible = false;
                         MaxTargerCurve.Line.IsVisible = true;
                         MaxTargerCurve.IsY2Axis = true;
-                        MaxTargerCurve.Tag = string.Format("Нижнее целевое значение для уровня глюкозы: {0}", (double)ref_values["TargetGlucose"]);
+                        MaxTargerCurve.Tag = string.Format("Верхнее целевое значение для уровня глюкозы: {0}", (double)ref_values["MaxTargetGlucose"]);
                         LineItem MinTargerCurve = chart.AddCurve("", new double[] { (new XDate(target_minscale)), (new XDate(target_maxscale)) }, new double[] { (double)(ref_values["TargetGlucose"]), (double)ref_values["TargetGlucose"] }, Color.Plum);
                         MinTargerCurve.Symbol.IsVisible = false;
                         MinTargerCurve.Line.IsVisible = true;
                         MinTargerCurve.IsY2Axis = true;
-                        MinTargerCurve.Tag = string.Format("Верхнее целевое значение для уровня глюкозы: {0}", (double)ref_values["MaxTargetGlucose"]);
+                        MinTargerCurve.Tag = string.Format("Нижнее целевое значение для уровня глюкозы: {0}", (double)ref_values["TargetGlucose"]);
                     }
                 }
             }
