@@ -120,6 +120,9 @@ namespace AKUZ.Client
         private List<ListViewItem> gluc_items = new List<ListViewItem>();
         private List<ListViewItem> ton_items = new List<ListViewItem>();
 
+        //Обработчик масштабирования последнего построенного графика
+        private ZedGraphControl.ZoomEventHandler chartZoomHandler;
+
         public MonitoringProgramDiagnosticianConclusionForm()
         {
             InitializeComponent();
@@ -420,6 +423,7 @@ namespace AKUZ.Client
             mpc.AddDiaries();
 
             // Определяем в каком случае выводить значение точки
+            zedGraphControl1.PointValueEvent -= new ZedGraphControl.PointValueHandler(MonitoringProgramChart.GetToolType);
             zedGraphControl1.PointValueEvent += new ZedGraphControl.PointValueHandler(MonitoringProgramChart.GetToolType);
 
             // The axis is padded by a tenth of the reading span on each side. Readings spread over
@@ -444,7 +448,10 @@ namespace AKUZ.Client
             zedGraphControl1.GraphPane.Y2Axis.Scale.Min = -zedGraphControl1.GraphPane.Y2Axis.Scale.Max / 4;
 
             zedGraphControl1.IsZoomOnMouseCenter = true;
-            zedGraphControl1.ZoomEvent += new ZedGraphControl.ZoomEventHandler(mpc.ZoomChart);
+            if (chartZoomHandler != null)
+                zedGraphControl1.ZoomEvent -= chartZoomHandler;
+            chartZoomHandler = new ZedGraphControl.ZoomEventHandler(mpc.ZoomChart);
+            zedGraphControl1.ZoomEvent += chartZoomHandler;
 
             // Обновляем графики
             zedGraphControl1.AxisChange();
@@ -653,7 +660,7 @@ namespace AKUZ.Client
                         {
                             if (!DaysRadioButton.Checked)
                             {
-                                ListViewItem lvi = new ListViewItem(new string[] { pair.Key.ToString("yyyy-MM-dd"), "", "", "", "0" });
+                                ListViewItem lvi = new ListViewItem(new string[] { pair.Key.ToString("yyyy-MM-dd"), list[(int)sm.time], "", "", "", "0" });
                                 lvi.ForeColor = Color.Goldenrod; ;
                                 lvi.Tag = sm;
                                 gluc_items.Add(lvi);
@@ -672,7 +679,7 @@ namespace AKUZ.Client
                                             // Readings outside any schedule are listed one per
                                             // grey row with count 1. The single value fills the
                                             // minimum, maximum and average columns.
-                                            ListViewItem lvi = new ListViewItem(new string[] { mm.MeasuringDateTime.Date.ToString("yyyy-MM-dd"), mm.MeasuringDateTime.Value.ToString("HH:mm"), mm.GlucoseMeasureValue.Value.ToString("N3"), mm.GlucoseMeasureValue.Value.ToString("N2"), mm.GlucoseMeasureValue.Value.ToString("N2"), "1" });
+                                            ListViewItem lvi = new ListViewItem(new string[] { mm.MeasuringDateTime.Date.ToString("yyyy-MM-dd"), mm.MeasuringDateTime.Value.ToString("HH:mm"), mm.GlucoseMeasureValue.Value.ToString("N2"), mm.GlucoseMeasureValue.Value.ToString("N2"), mm.GlucoseMeasureValue.Value.ToString("N2"), "1" });
                                             lvi.ForeColor = Color.Gray;
                                             lvi.Tag = sm;
                                             gluc_items.Add(lvi);
