@@ -34,6 +34,7 @@ namespace AKUZ.Client
        protected VCLibListView MonitoringProgramsRaldaViaListView;
        bool firstRefresh = true;
         string searchText = string.Empty;
+        bool newPatientForbidden;
 		// <summary>
 		// Required designer variable.
 		// </summary>
@@ -107,6 +108,7 @@ namespace AKUZ.Client
 
 			if (this.newCardFormContext == null)
 			{
+				newPatientForbidden = true;
 				NewPatientButton.Enabled = false;
 			}
 		}
@@ -385,13 +387,6 @@ namespace AKUZ.Client
             // running.
             if (result)
             {
-                if (reader != null)
-                {
-                    reader.Stop();
-                    reader.EvBarcodeReceived -= reader_EvBarcodeReceived;
-                    reader = null;
-                }
-
                 // A reserve entry (kind 1) without a chosen patient must be deleted or detached
                 // before the form closes.
                 if (Card == null && EntryBase is ENTRY_PRE && EntryBase.EntryKind.Value == 1)
@@ -429,6 +424,13 @@ namespace AKUZ.Client
                             break;
 
                     }
+                }
+
+                if (result && reader != null)
+                {
+                    reader.Stop();
+                    reader.EvBarcodeReceived -= reader_EvBarcodeReceived;
+                    reader = null;
                 }
             }
 
@@ -781,7 +783,7 @@ namespace AKUZ.Client
                 patient.Fetch();
                 if (MessageBox.Show("ФИО: " + patient.cFIO +
                     "\r\nДата рождения: " + patient.Birthday.Value.ToLongDateString() +
-                    "\r\nАдрес:\r\n" + patient.AddressReal.GetAttributeAsString(PATIENT_ADDRESS.siaAddress) +
+                    "\r\nАдрес:\r\n" + patient.GetAttributeAsString(new Path(PATIENT.sipAddressReal, PATIENT_ADDRESS.siaAddress)) +
                     (!BaseObject.Equals(patient.AddressReal, patient.AddressLegal) ?
                     "\r\nАдрес по прописке:\r\n" + patient.GetAttributeAsString(new Path(PATIENT.sipAddressLegal, PATIENT_ADDRESS.siaAddress)) : string.Empty) +
                     "\r\n\r\nУ выбранного пациента нет амбулаторной карты в данной МО.\r\nСоздать амбулаторную карту?",
@@ -1102,7 +1104,7 @@ namespace AKUZ.Client
         private void SearchTextBox_TextChanged(object sender, EventArgs e)
         {
             // The button needs at least two words, so a surname and a first name can be filled in.
-            NewPatientButton.Enabled = SearchTextBox.Text.Trim().Split(' ').Length > 1;
+            NewPatientButton.Enabled = !newPatientForbidden && SearchTextBox.Text.Trim().Split(' ').Length > 1;
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -1172,6 +1174,11 @@ namespace AKUZ.Client
         {
             // Patient data is edited on a copy in the "CDA" context. The card is replaced only if
             // the form returns one.
+            if (Card == null)
+            {
+                return;
+            }
+
             var cardCopy = Card.Clone();
 
             var card = OpenFormProcess.OpenModal(cardCopy, "CDA") as AMBULANCE_CARD;
