@@ -168,7 +168,7 @@ namespace AKUZ.Client
                 DEST_EXECUTE_DRUG_BARCODE.sipDestExecuteElementStatus,
                 DEST_EXECUTE_ELEMENT_STATUS.sipDestinationExecuteElement,
                 DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime),
-                new ConstOperand(MovementResult.DatIn.Value.Date.AddDays(-1)), CriterionOperator.Greater));
+                new ConstOperand(MovementResult.DatIn.Value.Date.AddSeconds(-1)), CriterionOperator.Greater));
 
             c22.Add(new Criterion(new Path(PATIENT_APPOINTMENT_EXECUTION.sipDestExecuteDrugBarcode,
                 DEST_EXECUTE_DRUG_BARCODE.sipDestExecuteElementStatus,
