@@ -121,7 +121,10 @@ namespace AKUZ.Client
 				mkbChild.EntityName = "AKUZ.MEDICAL_SERVICE_MKB_LINK";
 				mkbChild.Condition = new Criterion(new Path(MEDICAL_SERVICE_MKB_LINK.siaMkbCode), new ConstOperand(MovementResultVmpServiceLink.MKBCode.Value));
 				medicalServiceExistsCondition.Add(mkbChild);
+			}
 
+			if (!MovementResultVmpServiceLink.DateVmp.IsNull)
+			{
 				//hidden
 				hiddenFilter.Add(new Criterion(new Path(V022_PATIENT_MODEL.siaDATEBEG), new ConstOperand(MovementResultVmpServiceLink.DateVmp.Value), CriterionOperator.LessOrEqual));
 				Criteria endDateCond = new Criteria(ConditionType.Or);
@@ -150,6 +153,8 @@ namespace AKUZ.Client
 			{
 				MovementResultVmpServiceLink.Diagnosis.Value = mkb.Name.Value;
 				MovementResultVmpServiceLink.VmpService = null;
+				SetDirty();
+				UslTextBox.RefreshData();
 			}
 			else
 				MovementResultVmpServiceLink.Diagnosis.IsNull = true;
