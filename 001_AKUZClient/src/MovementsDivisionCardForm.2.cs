@@ -132,7 +132,8 @@ namespace AKUZ.Client
                 Connect(EatTableLinkBox);
             }
 
-            EatTableLabel.Text = string.Format("Стол питания на {0} :", LocalConfiguration.GetDateTime().Date.ToString("dd.MM.yyyy"));
+            if (!HospitalARMSClientModule.IsLoaded())
+                EatTableLabel.Text = string.Format("Стол питания на {0} :", LocalConfiguration.GetDateTime().Date.ToString("dd.MM.yyyy"));
 
 			RealDateInBox.SetDataPath(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateIn.GetStep()));
 			Connect(RealDateInBox);
