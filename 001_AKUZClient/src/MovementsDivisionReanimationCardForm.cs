@@ -154,6 +154,9 @@ namespace AKUZ.Client
             {
                 postLinkBox1.PreferredFilter = null;
 
+                CalcDateIn();
+                CalcDateOut();
+
                 MovementsDivisionReanimationCard.StructureBed = null;
                 StructureBedVCLibLinkBox.RefreshData();
             }

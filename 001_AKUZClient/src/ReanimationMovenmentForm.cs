@@ -183,12 +183,14 @@ namespace AKUZ.Client
         /// </summary>
         private void DivisionLinkBox_OnEdited(object sender, EventArgs e)
         {
-            // With no division there is nothing to match, so the bed profile is cleared. The dates
-            // are not recomputed on this path.
+            // With no division there is nothing to match, so the bed profile is cleared and the
+            // accounting dates are cleared with it.
             if (MovementsDivisionReanimationCard.Division == null)
             {
                 MovementsDivisionReanimationCard.StructureBed = null;
                 StructureBedVCLibLinkBox.RefreshData();
+                CalcDateIn();
+                CalcDateOut();
                 return;
             }
 
