@@ -1002,7 +1002,7 @@ namespace AKUZ.Client
             MovementsSeven.Outcome.Value = seventable[0, 8];
             FactBox13.RefreshData();
             MovementsSeven.OutcomeToOtherLpu.Value = seventable[0, 14];
-            FactBox16.RefreshData();
+            FactBox14.RefreshData();
             MovementsSeven.DeadOutcome.Value = seventable[0, 17];
             FactBox17.RefreshData();
             MovementsSeven.DayEnd.Value = seventable[0, 4] + seventable[0, 5] + seventable[0, 7] - seventable[0, 8] - seventable[0, 17] - seventable[0, 14] - seventable[0, 6];
