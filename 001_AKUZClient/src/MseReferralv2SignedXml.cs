@@ -37,6 +37,9 @@ namespace AKUZ.Client {
 			// covered by the signature.
 			reference.Uri = "";
 
+			// Exclude the enveloped signature element itself from the digest.
+			reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
+
 			// Add an exclusive canonicalization transform to the reference.
 			reference.AddTransform(new XmlDsigExcC14NTransform());
 
