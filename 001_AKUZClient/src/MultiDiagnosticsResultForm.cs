@@ -573,6 +573,8 @@ namespace AKUZ.Client
                 // This local variable hides the route field, so the route is looked up again from
                 // the current relationships.
                 ROUTE_TO_DIAGNOSTICS route = null;
+                Criteria crit = new Criteria();
+                crit.Add(new Criterion(MEDICAL_SERVICE.sipPerformerLpu, new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
                 if (DiagnosticsResult.Relationships.Count > 0)
                 {
                     foreach (MEDICAL_RECORD_RELATIONSHIP link in DiagnosticsResult.Relationships)
@@ -588,8 +590,6 @@ namespace AKUZ.Client
                     // When there is a route, it is further limited to routed services that don't
                     // yet have a linked result. If all routed services already have results, the
                     // list has no ID filter.
-                    Criteria crit = new Criteria();
-                    crit.Add(new Criterion(MEDICAL_SERVICE.sipPerformerLpu, new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
                     if (route != null)
                     {
                         List<RESEARCH> created = new List<RESEARCH>();
@@ -617,8 +617,8 @@ namespace AKUZ.Client
                         if (list.Count > 0)
                             crit.Add(new Criterion(MEDICAL_SERVICE.siaMedicalServiceID, list, CriterionOperator.In));
                     }
-                    par.PreferedFilterLexem = crit;
                 }
+                par.PreferedFilterLexem = crit;
                 RESEARCH research = PriteTra.Processes.UI.OpenListProcess.OpenListModal(
                                             par) as RESEARCH;
                 if (research != null)
@@ -660,8 +660,8 @@ namespace AKUZ.Client
         }
 
         /// <summary>
-        /// For an X-ray research type with additional X-ray parameters on the route, no branch
-        /// creates a result, so InitDiagnosticResult receives null.
+        /// Creates a result of the entity given by the research type, or a plain result when the
+        /// research has no type, and passes it to InitDiagnosticResult.
         /// </summary>
         private DIAGNOSTICS_RESULTS GetDiagnosticsResult(RESEARCH research, DIAGNOSTICS_RESULTS drMain, ROUTE_TO_DIAGNOSTICS route)
         {
@@ -683,6 +683,10 @@ namespace AKUZ.Client
             {
                 dr = (X_RAY_DIAGNOSTICS)drMain.Apartment.GetInstance("AKUZ.X_RAY_DIAGNOSTICS", true);
                
+            }
+            else
+            {
+                dr = (X_RAY_DIAGNOSTICS)drMain.Apartment.GetInstance("AKUZ.X_RAY_DIAGNOSTICS", true);
             }
             InitDiagnosticResult(research, dr);
             #endregion
