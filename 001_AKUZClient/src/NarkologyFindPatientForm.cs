@@ -372,7 +372,7 @@ namespace AKUZ.Client
                                 // DataObject is set directly, so the Patient setter's DoRefresh is
                                 // skipped. RefreshData is called explicitly instead, and the
                                 // return skips the text search.
-                                DataObject = patientByCode.GetAttribute(PATIENT.sipAmbulanceCard) as AMBULANCE_CARD;
+                                DataObject = patientByCode;
 
                                 RefreshData();
                                 return;
