@@ -389,7 +389,7 @@ namespace AKUZ.Client
                             l.ExaminationTime.Value = l.RecordDate.Value.AddHours(12);
                             break;
                     }
-                    break;
+                    continue;
                 }
             }
 
@@ -805,7 +805,7 @@ namespace AKUZ.Client
                         TEMPERATURE_LIST_PARAMETER_VALUE innerValue;
                         if (innerValues.TryGetValue(i, out innerValue))
                         {
-                            innerValue = value;
+                            innerValues[i] = value;
                         }
                         else
                         {
