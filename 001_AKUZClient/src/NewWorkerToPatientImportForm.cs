@@ -175,7 +175,7 @@ namespace AKUZ.Client
 			exluderValuationCount = 0;
 			MainLayoutPanel.Hide();
 			MainLayoutPanel.SuspendLayout();
-			MainLayoutPanel.Controls.Clear();
+			ClearMainLayoutPanel();
 			MainLayoutPanel.RowStyles.Clear();
 			MainLayoutPanel.ColumnCount = 1;
 			int row = 0;
@@ -280,17 +280,19 @@ namespace AKUZ.Client
 			int pStep = currentStep - this.MaxWorkersInPage() - this.getVisibleValuationCount();
 
 			MainLayoutPanel.SuspendLayout();
-			MainLayoutPanel.Controls.Clear();
+			ClearMainLayoutPanel();
 			MainLayoutPanel.RowStyles.Clear();
 			MainLayoutPanel.ColumnCount = 1;
 			int row = 0;
 			if (pStep <= 0)
 				pStep = 0;
 			currentStep = pStep;
-			// The loop bound is fixed at pStep plus the page size and is not stretched when rows
-			// are filtered out. Only MaxCount grows for each skipped row, and MaxCount is not
-			// reset here.
-			for (int i = pStep; i < currentStep + MaxWorkersInPage(); i++)
+			// The loop bound starts at pStep plus the page size, follows the same end rule as the
+			// forward pager, and MaxCount grows for each skipped row.
+			MaxCount = currentStep + this.MaxWorkersInPage();
+			if (MaxCount >= ImportDictionary.Count - 1)
+				MaxCount = ImportDictionary.Count;
+			for (int i = pStep; i < MaxCount; i++)
 			{
 				KeyValuePair<INDIVIDUAL_VALUATION, List<PATIENT>> valuation = ImportDictionary[i];
 
@@ -325,12 +327,6 @@ namespace AKUZ.Client
 					continue;
 				}
 
-				// In mode 0 MaxCount is set to the end of the window. In the other modes it is
-				// only bumped for each skipped row, so the final currentStep depends on its
-				// earlier value.
-				if (ViewModecomboBox.SelectedIndex == 0)
-					MaxCount = currentStep + this.MaxWorkersInPage();
-
 				IValuationMainPanel mainPanel = new IValuationMainPanel();
 				mainPanel.FIOlabel.Text = valuation.Key.FIO.Value + " " + valuation.Key.BirthDate.Value.ToShortDateString();
 				mainPanel.Tag = valuation;
@@ -341,7 +337,10 @@ namespace AKUZ.Client
 				patientPanel.Uncollapsebutton.Click += new EventHandler(Uncollapsebutton_Click);
 				patientPanel.AddPatientbutton.Click += new EventHandler(AddPatientbutton_Click);
 				addPatient.SetToolTip(patientPanel.AddPatientbutton, "Добавить пациента");
-				patientPanel.CountPatientlabel.Text = "Найдено " + valuation.Value.Count + " пациентов";
+				if (valuation.Key.Patient != null)
+					patientPanel.CountPatientlabel.Text = "Работник зарегистрирован в базе МО";
+				else
+					patientPanel.CountPatientlabel.Text = "Найдено " + valuation.Value.Count + " пациентов." + "Требуется ручной анализ данных";
 
 				mainPanel.Patientspanel.Controls.Add(patientPanel);
 
@@ -351,8 +350,7 @@ namespace AKUZ.Client
 				MainLayoutPanel.Controls.Add(mainPanel, 0, row);
 				row++;  
 			}
-			// Unlike the forward pager, this leaves currentStep at MaxCount rather than at the
-			// loop end.
+			// Like the forward pager, this leaves currentStep at the loop end, which is MaxCount.
 			currentStep = MaxCount;
 			Panel bottomPanel = new Panel();
 			bottomPanel.Height = 10;
@@ -654,7 +652,7 @@ namespace AKUZ.Client
 				// Going back is allowed only after more than one page of shown rows. Skipped rows
 				// are subtracted first: with step 30, 12 skipped rows and page size 10, 18 > 10
 				// enables it.
-				if (currentStep - exluderValuationCount > this.MaxWorkersInPage() && currentStep < (ImportDictionary.Count))
+				if (currentStep - exluderValuationCount > this.MaxWorkersInPage() && currentStep - exluderValuationCount - getVisibleValuationCount() > 0)
 				{
 					Downbutton.Enabled = true;
 				}
@@ -668,6 +666,14 @@ namespace AKUZ.Client
 		private int getVisibleValuationCount()
 		{
 			return MainLayoutPanel.Controls.Count - 1;
+		}
+
+		private void ClearMainLayoutPanel()
+		{
+			addPatient.RemoveAll();
+			infoPatient.RemoveAll();
+			while (MainLayoutPanel.Controls.Count > 0)
+				MainLayoutPanel.Controls[0].Dispose();
 		}
 
 		/// <summary>
