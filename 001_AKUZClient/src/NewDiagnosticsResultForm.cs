@@ -203,6 +203,7 @@ namespace AKUZ.Client
 
 		public override void RefreshData()
 		{
+			bool writtenOff = false;
 			// The medicaments button shows only with a storage, the storage module loaded and
 			// diagnostics write-off on. Once any execution has an invoice item, research and
 			// execution date are locked. The first such item is enough.
@@ -215,6 +216,7 @@ namespace AKUZ.Client
 					{
 						this.ResearchLinkBox.ForceReadOnly = true;
 						this.ExecuteDateDateBox.ForceReadOnly = true;
+						writtenOff = true;
 						break;
 					}
 				}
@@ -269,7 +271,7 @@ namespace AKUZ.Client
 					}
 					else
 					{
-						this.ResearchLinkBox.ForceReadOnly = false;
+						this.ResearchLinkBox.ForceReadOnly = writtenOff;
 					}
 
 				}

@@ -255,6 +255,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void RefreshData()
         {
+            bool writtenOff = false;
             // The write-off button appears only when storage is configured, the storage module is
             // loaded and write-off for diagnostics is switched on. GetRequiredAttributes loads the
             // invoice items under the same condition, so the two tests must change together.
@@ -274,6 +275,7 @@ namespace AKUZ.Client
                     {
                         ResearchLinkBox.ForceReadOnly = true;
                         ExecuteDateDateBox.ForceReadOnly = true;
+                        writtenOff = true;
                         break;
                     }
                 }
@@ -314,7 +316,7 @@ namespace AKUZ.Client
                     if (Entry != null)
                         ResearchLinkBox.ForceReadOnly = true;
                     else
-                        ResearchLinkBox.ForceReadOnly = false;
+                        ResearchLinkBox.ForceReadOnly = writtenOff;
                 }
                 firstRefresh = false;
                 firstRefresh = false;

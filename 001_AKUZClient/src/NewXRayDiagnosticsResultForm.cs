@@ -234,6 +234,7 @@ namespace AKUZ.Client
 
         public override void RefreshData()
         {
+            bool writtenOff = false;
             if (LocalConfiguration.Storage != null && AKUZStorageClient.IsLoaded && AKUZStorageClient.WriteOffDiagnosticsResults)
             {
                 MedicamentsButton.Visible = true;
@@ -245,6 +246,7 @@ namespace AKUZ.Client
                     {
                         ResearchLinkBox.ForceReadOnly = true;
                         ExecuteDateDateBox.ForceReadOnly = true;
+                        writtenOff = true;
                         break;
                     }
             }
@@ -256,7 +258,7 @@ namespace AKUZ.Client
             // here.
             if (firstRefresh)
             {
-                ResearchLinkBox.ForceReadOnly = false;
+                ResearchLinkBox.ForceReadOnly = writtenOff;
                 // The route is looked up by the stored route ID, which is why siaRouteID is in the
                 // required attributes. GetInformation below can still replace it with the first
                 // route found among the relationships.
@@ -289,7 +291,7 @@ namespace AKUZ.Client
                     if (Entry != null)
                         ResearchLinkBox.ForceReadOnly = true;
                     else
-                        ResearchLinkBox.ForceReadOnly = false;
+                        ResearchLinkBox.ForceReadOnly = writtenOff;
                 }
 
                 firstRefresh = false;
