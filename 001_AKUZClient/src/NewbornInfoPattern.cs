@@ -287,7 +287,7 @@ namespace AKUZ.Client
                     {
                         // A child is listed only if born within this card's stay: date in <= birth
                         // date <= real date out.
-                        if (divisionCard.DateIn.Value <= child.DataBurn.Value)
+                        if (divisionCard.DateIn.Value.Date <= child.DataBurn.Value)
                         {
                             // An open stay (no real date out) counts as unbounded, so any birth on
                             // or after the date in passes.
