@@ -183,7 +183,7 @@ namespace AKUZ.Client
                             //// Дата выписки
                             if (sourceDataObject.Contains("DischargeDateTime"))
                             {
-                                incomingNewbornInformation.GHGDate.Value = sourceDataObject.GetDateTime("DischargeDateTime");
+                                incomingNewbornInformation.DischargeDateTime.Value = sourceDataObject.GetDateTime("DischargeDateTime");
                             }
                             //// Вес при выписке
                             if (sourceDataObject.Contains("DischargeWeight"))
