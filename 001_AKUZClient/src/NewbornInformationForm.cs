@@ -179,6 +179,8 @@ namespace AKUZ.Client
             // against the stored value and not a stale one.
             if (!NewbornInformation.Birthdate.IsNull)
                 date = NewbornInformation.Birthdate.Value;
+            else
+                date = default(DateTime);
             base.RefreshData();
         }
 
