@@ -259,6 +259,7 @@ namespace AKUZ.Client
             {
                 FindButton.Enabled = false;
                 FIODbcLabel.Visible = false;
+                LinkLabelFIO.Visible = true;
                 LinkLabelFIO.RefreshData();
             }
             else if (!NotificationAboutHospital.PatientUnidentified.IsNull)
@@ -276,7 +277,7 @@ namespace AKUZ.Client
 
             // The relabel depends on EventButton's state at this point, so it must stay after the
             // read-only block.
-            if (EventButton.Enabled)
+            if (EventButton.Enabled && NotificationAboutHospital.AmbulanceCard != null)
             {
                 FindButton.Text = "Просмотр карты пациента";
 
@@ -471,9 +472,9 @@ namespace AKUZ.Client
         }
 
         /// <summary>
-        /// Returns a card only when it creates one here after the user agrees. It returns null for
-        /// a null patient or when the user declines. It throws if a card in the main LPU has death
-        /// info.
+        /// Returns the patient's existing card in the main LPU, or else a card it creates here after
+        /// the user agrees. It returns null for a null patient or when the user declines. It throws
+        /// if a card in the main LPU has death info.
         /// </summary>
         private AMBULANCE_CARD GetCard(PATIENT patient)
         {
@@ -495,6 +496,13 @@ namespace AKUZ.Client
                         if (card.CardLpu.EqualsTo(LocalConfiguration.LpuMain) && card.DeathInfo != null)
                         {
                             throw new Exception("\u041E\u0448\u0438\u0431\u043A\u0430 \u043F\u043E\u0438\u0441\u043A\u0430 \u0430\u043C\u0431\u0443\u043B\u0430\u0442\u043E\u0440\u043D\u043E\u0439 \u043A\u0430\u0440\u0442\u044B");
+                        }
+                    }
+                    foreach (AMBULANCE_CARD card in patient.AmbulanceCards)
+                    {
+                        if (card.CardLpu.EqualsTo(LocalConfiguration.LpuMain))
+                        {
+                            return card;
                         }
                     }
                 }
@@ -539,7 +547,7 @@ namespace AKUZ.Client
             ProcessOutput outp = proc.Run();
 
             NotificationLabel.Text = outp[proc] != null ? "\u041F\u043E\u0434\u0442\u0432\u0435\u0440\u0436\u0434\u0435\u043D\u0438\u0435 \u0433\u043E\u0442\u043E\u0432\u043D\u043E\u0441\u0442\u0438 \u043A \u043F\u0440\u0438\u0435\u043C\u0443 \u043F\u0430\u0446\u0438\u0435\u043D\u0442\u0430 \u043E\u0442\u043F\u0440\u0430\u0432\u043B\u0435\u043D\u043E!" : "\u041F\u043E\u0434\u0442\u0432\u0435\u0440\u0436\u0434\u0435\u043D\u0438\u0435 \u0433\u043E\u0442\u043E\u0432\u043D\u043E\u0441\u0442\u0438 \u043A \u043F\u0440\u0438\u0435\u043C\u0443 \u043F\u0430\u0446\u0438\u0435\u043D\u0442\u0430 \u043D\u0435 \u043E\u0442\u043F\u0440\u0430\u0432\u043B\u0435\u043D\u043E!";
-            NotificationLabel.BackColor = outp[proc] != null ? Color.OliveDrab : Color.Firebrick;
+            NotificationLabel.ForeColor = outp[proc] != null ? Color.OliveDrab : Color.Firebrick;
 
             // Re-reads the record, so a stored accept time disables the send button through
             // RefreshData.
