@@ -186,6 +186,7 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> result = base.GetNotifyKeys();
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.ENTRY_AMBULANCE"));
             result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MEDICALCARD_REGISTRATION"));
             result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MOVEMENTS_DIVISION_CARD"));
             result.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD"));
