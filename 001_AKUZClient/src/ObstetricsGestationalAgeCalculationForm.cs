@@ -130,13 +130,13 @@ namespace AKUZ.Client
             {//По дате последней менструации
 
                 // With the last-period method, weeks and days are not entered. Both are set to 0
-                // and locked together with the date.
+                // and locked; the date stays editable.
                 ObstetricsGestationalAgeCalculation.GestationDays.Value = 0;
                 ObstetricsGestationalAgeCalculation.GestationWeeks.Value = 0;
 
                 dayNumBox.ForceReadOnly = true;
                 weeksNumBox.ForceReadOnly = true;
-                DateVCLibDateBox.ForceReadOnly = true;
+                DateVCLibDateBox.ForceReadOnly = false;
                 dayNumBox.RefreshData();
                 weeksNumBox.RefreshData();
                 DateVCLibDateBox.RefreshData();
@@ -166,6 +166,7 @@ namespace AKUZ.Client
 
                 weeksNumBox.ForceReadOnly = true;
                 dayNumBox.ForceReadOnly = false;
+                DateVCLibDateBox.ForceReadOnly = false;
 
                 DateVCLibDateBox.RefreshData();
                 dayNumBox.RefreshData();
