@@ -176,7 +176,10 @@ namespace AKUZ.Client
                                 {
                                     DateTimePicker box = generateDateBox(param.NameEn);
                                     if (param.Value is DateTime)
+                                    {
                                         box.Value = (DateTime)param.Value;
+                                        box.Checked = true;
+                                    }
                                     box.Tag = param.Code;
                                     ParamTableLayoutPanel.Controls.Add(box);
                                     break;
@@ -249,6 +252,8 @@ namespace AKUZ.Client
         {
             return new DateTimePicker()
             {
+                ShowCheckBox = true,
+                Checked = false,
                 Location = new System.Drawing.Point(3, 3),
                 Name = name,
                 Size = new System.Drawing.Size(100, 20),
@@ -348,7 +353,7 @@ namespace AKUZ.Client
                         DateTimePicker dtBox = control as DateTimePicker;
                         if (dtBox != null)
                         {
-                            if (string.IsNullOrEmpty(dtBox.Text))
+                            if (!dtBox.Checked)
                                 continue;
                             paramList.Add(code, dtBox.Value);
                             continue;
@@ -456,7 +461,7 @@ namespace AKUZ.Client
                     DateTimePicker dtBox = control as DateTimePicker;
                     if (dtBox != null)
                     {
-                        if (string.IsNullOrEmpty(dtBox.Text))
+                        if (!dtBox.Checked)
                             continue;
                         paramList.Add(code, dtBox.Value);
                         continue;
