@@ -25,15 +25,24 @@ namespace AKUZ.Client
             RichTextBox richTextBox1 = new RichTextBox();
             IRichEditOle richEditOle = null;
 
-            // RTF is converted with the system ANSI code page, and EditNew and Edit write it back
-            // with the same encoding, so the bytes round-trip on one machine.
-            richTextBox1.Rtf = Encoding.Default.GetString(file);
-
-            GetRichEditOleInterface(richTextBox1, ref richEditOle);
-
-            if (richEditOle.GetObjectCount() == 1)
+            try
             {
-                OpenDocument(richEditOle);
+                // RTF is converted with the system ANSI code page, and EditNew and Edit write it back
+                // with the same encoding, so the bytes round-trip on one machine.
+                richTextBox1.Rtf = Encoding.Default.GetString(file);
+
+                GetRichEditOleInterface(richTextBox1, ref richEditOle);
+
+                if (richEditOle.GetObjectCount() == 1)
+                {
+                    OpenDocument(richEditOle);
+                }
+            }
+            finally
+            {
+                // The control is not disposed: DoVerb returns while the server still shows the
+                // object, and destroying the control would close it.
+                ReleaseRichEditOleInterface(ref richEditOle);
             }
         }
 
@@ -86,6 +95,8 @@ namespace AKUZ.Client
                 //удаляем файл
                 try { File.Delete(tempFileName); }
                 catch { }
+                ReleaseRichEditOleInterface(ref richEditOle);
+                richTextBox1.Dispose();
             }
         }
 
@@ -97,17 +108,25 @@ namespace AKUZ.Client
             RichTextBox richTextBox1 = new RichTextBox();
             IRichEditOle richEditOle = null;
 
-            richTextBox1.Rtf = Encoding.Default.GetString(file);
-
-            GetRichEditOleInterface(richTextBox1, ref richEditOle);
-
-            if (richEditOle.GetObjectCount() == 1)
+            try
             {
-                OpenDocument(richEditOle);
-                if (MessageBox.Show("Для сохранения выписки вначале закройте документ и нажмите Ок.", "Редактирование документа", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
-                    return Encoding.Default.GetBytes(richTextBox1.Rtf);
+                richTextBox1.Rtf = Encoding.Default.GetString(file);
+
+                GetRichEditOleInterface(richTextBox1, ref richEditOle);
+
+                if (richEditOle.GetObjectCount() == 1)
+                {
+                    OpenDocument(richEditOle);
+                    if (MessageBox.Show("Для сохранения выписки вначале закройте документ и нажмите Ок.", "Редактирование документа", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
+                        return Encoding.Default.GetBytes(richTextBox1.Rtf);
+                }
+                return null;
             }
-            return null;
+            finally
+            {
+                ReleaseRichEditOleInterface(ref richEditOle);
+                richTextBox1.Dispose();
+            }
         }
 
         private static void OpenDocument(IRichEditOle richEditOle)
@@ -239,6 +258,7 @@ namespace AKUZ.Client
                             //It now returns a RichEditOle instance that we
                             //can use to call the methods defined in IRichEditOle
                             richEditOle = (IRichEditOle)Marshal.GetTypedObjectForIUnknown(ptrRichEditOle2, typeof(IRichEditOle));
+                            Marshal.Release(ptrRichEditOle2);
                             if (richEditOle == null)
                                 throw new Exception("Failed to get the object wrapper for the interface.");
                         }
