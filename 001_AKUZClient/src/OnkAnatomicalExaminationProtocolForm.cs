@@ -300,7 +300,8 @@ namespace AKUZ.Client
 
         private void PostVCLibLinkBox1_OnEdited(object sender, EventArgs e)
         {
-            DivisionLabel.Text = OnkAnatomicalExaminationProtocol.RoutePost.Division.DisplayName;
+            DivisionLabel.Text = OnkAnatomicalExaminationProtocol.RoutePost != null
+                                    ? OnkAnatomicalExaminationProtocol.RoutePost.Division.DisplayName : string.Empty;
         }
 
         /// <summary>
@@ -445,11 +446,13 @@ namespace AKUZ.Client
         /// </summary>
         private void setAmbulanceCard(ONK_ANATOMICAL_EXAMINATION_PROTOCOL prot)
         {
+            if (prot.RouteToDiagnostics == null && prot.OnkMovementCard == null)
+                return;
             if (prot.RouteToDiagnostics == null)
             {
                 // This branch and the creation below both follow
-                // OnkMovementCard.OnkRegistry.Patient without a null check, so a protocol with
-                // neither RouteToDiagnostics nor OnkMovementCard throws here.
+                // OnkMovementCard.OnkRegistry.Patient; a protocol with neither
+                // RouteToDiagnostics nor OnkMovementCard returns above without a card.
                 if (prot.OnkMovementCard.OnkRegistry.Patient.AmbulanceCards.Count > 0)
                 {
                     foreach(AMBULANCE_CARD ambCard in prot.OnkMovementCard.OnkRegistry.Patient.AmbulanceCards)
