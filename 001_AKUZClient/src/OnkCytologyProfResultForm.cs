@@ -1174,8 +1174,13 @@ private ONK_CYTOLOGY_PROF_RESULT OnkCytologyProfResult => (ONK_CYTOLOGY_PROF_RES
 
 		private void setDivisionText()
 		{
-			// Reads through Post and its Division without a null check, so both are expected to be
-			// loaded and set when this runs.
+			// With no post chosen the label is cleared. Otherwise the post's Division is expected
+			// to be loaded and set when this runs.
+			if (OnkCytologyProfResult.Post == null)
+			{
+				DivisionLabel.Text = string.Empty;
+				return;
+			}
 			DivisionLabel.Text = OnkCytologyProfResult.Post.Division.DisplayName;
 		}
 
@@ -1384,7 +1389,8 @@ private ONK_CYTOLOGY_PROF_RESULT OnkCytologyProfResult => (ONK_CYTOLOGY_PROF_RES
 					clonedDiagnosticsResults.Mkb.Value = OnkCytologyProfResult.Mkb.Value;
 					clonedDiagnosticsResults.Diagnosis.Value = OnkCytologyProfResult.Diagnosis.Value;
 					clonedDiagnosticsResults.Post = OnkCytologyProfResult.Post;
-					clonedDiagnosticsResults.Division = OnkCytologyProfResult.Post.Division;
+					if (OnkCytologyProfResult.Post != null)
+						clonedDiagnosticsResults.Division = OnkCytologyProfResult.Post.Division;
 					// The posting date is copied from the research date, not from the conclusion
 					// date.
 					clonedDiagnosticsResults.PostingDate.Value = OnkCytologyProfResult.ResearchDate.Value;
