@@ -118,12 +118,8 @@ namespace AKUZ.Client
 		public override void RefreshData()
 		{
 			// For a route not yet saved with the hospital module loaded, printing is disabled
-			// here. Nothing in this method enables it again, so it stays disabled until the form
-			// is reopened.
-			if (OnkCytologyProfRoute.IsNew && HospitalARMSClientModule.IsLoaded())
-			{
-				PrintRouteToOnkAnatomicalExaminationButton.Enabled = false;
-			}
+			// here; otherwise it is enabled.
+			PrintRouteToOnkAnatomicalExaminationButton.Enabled = !(OnkCytologyProfRoute.IsNew && HospitalARMSClientModule.IsLoaded());
 			
 			if (OnkCytologyProfRoute.OnkCytologyResult != null)
 			{
@@ -291,8 +287,11 @@ namespace AKUZ.Client
 		
 		private void setDivisionText()
 		{
-			// Throws if no post or division is set, because the chain is not null-checked.
-			DivisionLabel.Text = OnkCytologyProfRoute.Post.Division.DisplayName;
+			// Shows nothing when no post or division is set.
+			if (OnkCytologyProfRoute.Post != null && OnkCytologyProfRoute.Post.Division != null)
+				DivisionLabel.Text = OnkCytologyProfRoute.Post.Division.DisplayName;
+			else
+				DivisionLabel.Text = string.Empty;
 		}
 		
 		private void Print(string template)
