@@ -213,9 +213,11 @@ namespace AKUZ.Client
 
         private void setDivisionText()
         {
-            // Reads Post.Division with no null check, so a protocol with no post or division set
-            // would fail here and in RefreshData.
-            DivisionLabel.Text = OnkCytologyResult.Post.Division.DisplayName;
+            // A protocol with no post or division set shows an empty division text.
+            if (OnkCytologyResult.Post != null && OnkCytologyResult.Post.Division != null)
+                DivisionLabel.Text = OnkCytologyResult.Post.Division.DisplayName;
+            else
+                DivisionLabel.Text = string.Empty;
         }
 
         private void PostVCLibLinkBox_OnEdited(object sender, EventArgs e)
@@ -288,8 +290,9 @@ namespace AKUZ.Client
                     Diagnostics.Mkb.Value = OnkCytologyResult.Mkb.Value;
                     Diagnostics.Diagnosis.Value = OnkCytologyResult.Diagnosis.Value;
                     Diagnostics.Post = OnkCytologyResult.Post;
-                    // Reads Post.Division, so a protocol with no post set would fail here.
-                    Diagnostics.Division = OnkCytologyResult.Post.Division;
+                    // The division is copied only when a post is set.
+                    if (OnkCytologyResult.Post != null)
+                        Diagnostics.Division = OnkCytologyResult.Post.Division;
                     Diagnostics.PostingDate.Value = OnkCytologyResult.ResearchDate.Value;
                     // Links are made in both directions, referral to result and result to
                     // referral, each with relationship type 2; RefreshData looks for a
