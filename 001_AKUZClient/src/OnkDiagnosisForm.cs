@@ -167,8 +167,8 @@ namespace AKUZ.Client
            // The && operators bind tighter than ||, so the label is set when either (the diagnosis
            // is saved, the form is forced read-only, a current post exists and it equals the
            // diagnosis post) or (the last editor is unset or differs from the current user, and
-           // the location type is not 3). Otherwise InfoLabel keeps whatever text it already had,
-           // which starts as two spaces.
+           // the location type is not 3). Otherwise InfoLabel is reset to its initial text of
+           // two spaces.
            if (!OnkDiagnosis.IsNew && ForceReadOnly
                 && LocalConfiguration.CurrentPost != null
                 && BaseObject.Equals(OnkDiagnosis.Post, LocalConfiguration.CurrentPost)
@@ -179,6 +179,10 @@ namespace AKUZ.Client
                 // LastEditUser and DiagnosisLocationType are readable here only because
                 // GetRequiredAttributes requests them.
                 InfoLabel.Text = "Диагноз проставлен в " + OnkDiagnosis.DiagnosisLocationType.ToString(null, null) + "  ";
+            }
+            else
+            {
+                InfoLabel.Text = "  ";
             }
 
             // The label is set before the base refresh, so one refresh updates both the label and
