@@ -382,7 +382,7 @@ namespace AKUZ.Client
 
                 ROUTE_TO_DIAGNOSTICS route = tempCopyObject.RouteToDiagnostics;
                 route = OpenFormProcess.Run(route, true, Context, this, new PriteTra.Expression.Path(new ILexem[] { ONK_MOVEMENT_CARD.sicOnkAnatomicalExaminationProtocols, ADD_PARAMS_BASE.sipRouteToDiagnostics }), nonPersonalData && route.Status != 0) as ROUTE_TO_DIAGNOSTICS;
-                if (route == null)
+                if (route != null)
                 {
                     haveResult = true;
                 }
@@ -603,8 +603,8 @@ namespace AKUZ.Client
             {
 
                 ROUTE_TO_DIAGNOSTICS route = tempCopyObject.RouteToDiagnostics;
-                route = OpenFormProcess.Run(route, true, Context, this, new PriteTra.Expression.Path(new ILexem[] { ONK_MOVEMENT_CARD.sicOnkAnatomicalExaminationProtocols, ADD_PARAMS_BASE.sipRouteToDiagnostics }), nonPersonalData && route.Status != 0) as ROUTE_TO_DIAGNOSTICS;
-                if (route == null)
+                route = OpenFormProcess.Run(route, true, Context, this, new PriteTra.Expression.Path(new ILexem[] { ONK_MOVEMENT_CARD.sicOnkCytologyRoutes, ADD_PARAMS_BASE.sipRouteToDiagnostics }), nonPersonalData && route.Status != 0) as ROUTE_TO_DIAGNOSTICS;
+                if (route != null)
                 {
                     haveResult = true;
                 }
