@@ -250,7 +250,7 @@ namespace AKUZ.Client
             // panels fit in AllPanel again.
             if (AllPanel.Height < DistrustPanel.Height + TreatmentPanel.Height + ConfirmPanel.Height)
             {
-                SecondSplitter.SplitPosition = DistrustPanel.Height + ConfirmPanel.Height;
+                SecondSplitter.SplitPosition = AllPanel.Height - DistrustPanel.Height - ConfirmPanel.Height;
             }            
         }
 
