@@ -309,7 +309,8 @@ namespace AKUZ.Client
 
                 q.Top = 1;
                 q.ReturnAttributes = new PathsCollection(new Path(ONK_MOVEMENT_CARD.sipOnkRegistry, ONK_REGISTRY.sipPatient, PATIENT.sipAmbulanceCard));
-                ONK_MOVEMENT_CARD curOnkMovementCard = q.Run()[0] as ONK_MOVEMENT_CARD;
+                var found = q.Run();
+                ONK_MOVEMENT_CARD curOnkMovementCard = found.Count > 0 ? found[0] as ONK_MOVEMENT_CARD : null;
                 if (curOnkMovementCard != null)
                 {
                     p = curOnkMovementCard.OnkRegistry.Patient;
@@ -321,10 +322,10 @@ namespace AKUZ.Client
             }
 
             // The ambulance card was fetched through the path added in GetRequiredAttributes or
-            // the query's ReturnAttributes. When it is null, a card is created for the patient and
-            // the main LPU code.
-            rct.AmbulanceCard = (AMBULANCE_CARD)p.GetAttribute(PATIENT.sipAmbulanceCard);
-            if (rct.AmbulanceCard == null)
+            // the query's ReturnAttributes. When it is null and a patient was found, a card is
+            // created for the patient and the main LPU code.
+            rct.AmbulanceCard = p != null ? (AMBULANCE_CARD)p.GetAttribute(PATIENT.sipAmbulanceCard) : null;
+            if (rct.AmbulanceCard == null && p != null)
             {
                 Process createAmbCard = new Process("CreateAmbulanceCardProcess");
                 createAmbCard.SetParameterValue("patient_id", p.PatientID.Value);
