@@ -21,6 +21,7 @@ namespace AKUZ.Client
         }
         private Timer Timer;
         private Dictionary<string, Notification> allNotifications = new Dictionary<string, Notification>();
+        private readonly object syncRoot = new object();
 
         public delegate void OnlineUpdateHandler();
 
@@ -132,9 +133,11 @@ namespace AKUZ.Client
             // Returning early leaves the timer stopped; with no keys registered polling resumes
             // only when Add, View or Start restarts it.
             Stop();
+            List<string> keys = new List<string>();
+            lock (syncRoot)
+            {
             if (allNotifications.Count == 0)
                 return;
-            List<string> keys = new List<string>();
 
             foreach(KeyValuePair<string, Notification> kvp in allNotifications)
             {
@@ -146,12 +149,16 @@ namespace AKUZ.Client
                     continue;
                 keys.Add(kvp.Key);
             }
+            }
             if (keys.Count != 0)
             {
                 DateTime?[] verChanges = Updater.Check(keys.ToArray());
-                // A failed check returns null and leaves the timer stopped.
-                if (verChanges == null) return;
+                // A failed check returns null; the timer is restarted so the next tick tries again.
+                if (verChanges == null) { Start(); return; }
 
+                List<OnlineUpdateHandler> toRun = new List<OnlineUpdateHandler>();
+                lock (syncRoot)
+                {
                 for (int i = 0; i < verChanges.Length; i++)
                 {
                     if (verChanges[i] == null)
@@ -169,13 +176,16 @@ namespace AKUZ.Client
                         {
                             not.View = false;
                             not.Showtime = verChanges[i].Value;
-                            not.Delegates();
+                            toRun.Add(not.Delegates);
                         }
                         // Set even when callbacks did not run, which marks the key as shown and
                         // still viewed when the stamp is unchanged.
                         not.Show = true;
                     }
                 }
+                }
+                foreach (OnlineUpdateHandler handler in toRun)
+                    handler();
             }
             Start();
         }
@@ -196,6 +206,8 @@ namespace AKUZ.Client
                 Stop();
             Notification not;
            
+            lock (syncRoot)
+            {
             // An existing key only gains another handler; its Showtime and flags stay as they are.
             if (allNotifications.TryGetValue(key, out not))
             {
@@ -223,6 +235,7 @@ namespace AKUZ.Client
                 }
                 allNotifications.Add(key, newNotification);
             }
+            }
             if (needStop)
             Start();
         }
@@ -242,6 +255,8 @@ namespace AKUZ.Client
             if (needStop)
                 Stop();
             Notification not;
+            lock (syncRoot)
+            {
             if (allNotifications.TryGetValue(key, out not))
             {
                 not.Delegates -= handler;
@@ -252,6 +267,7 @@ namespace AKUZ.Client
             if (needStop)
                 if (allNotifications.Count != 0)
                     Start();
+            }
         }
 
         public void View(string key, bool needStop = true)
@@ -263,10 +279,13 @@ namespace AKUZ.Client
             if (needStop)
                 Stop();
             Notification not;
+            lock (syncRoot)
+            {
             if (allNotifications.TryGetValue(key, out not))
             {
                 // Marks the shown change as viewed so the key is polled again on the next tick.
                 not.View = true;
+            }
             }
             if(needStop)
             Start();
