@@ -125,8 +125,8 @@ namespace AKUZ.Client
                 hiddenFilter.Add(new Criterion(new Path(AKUZ.Entities.CHANNELS_HOSPITALISATION.sichHospitalisationType), new ConstOperand(0)));
             }
 
-            // A channel stays selectable if it was never removed or its removal date is before the
-            // event date.
+            // A channel stays selectable if it was never removed or its removal date is not before
+            // the event date.
             criteria = new Criteria(ConditionType.Or);
             criteria.Add(
                 new Criterion(
@@ -135,7 +135,7 @@ namespace AKUZ.Client
             criteria.Add(
                 new Criterion(
                      new Path(AKUZ.Entities.DICTIONARY_BASE.siaDateRemove),
-                     new ConstOperand(EEvent.EventDate.Date), CriterionOperator.Less));
+                     new ConstOperand(EEvent.EventDate.Date), CriterionOperator.GreaterOrEqual));
 
 
             hiddenFilter.Add(criteria);
@@ -166,6 +166,7 @@ namespace AKUZ.Client
                 }
 
                 HospitalizationTypeBox.ForceReadOnly = fastEmergency;
+                syncHospitalizationType = EEvent.HospitalizationType;
                 firstRefresh = false;
             }
 
@@ -414,8 +415,8 @@ namespace AKUZ.Client
                 else
                 {
                     // Changing the type while a direction is attached deletes that direction; on
-                    // cancel the registration is set back to the last synchronized type and the
-                    // combo box is refreshed from the event.
+                    // cancel the event and the registration are set back to the last synchronized
+                    // type and the combo box is refreshed from the event.
                     if (MessageBox.Show("Смена типа госпитализации приведет к:\r\n -удалению прикрепленного направления.Продолжить?"
                                                    , "Смена типа госпитализации"
                                                    , MessageBoxButtons.OKCancel) == DialogResult.OK)
@@ -425,6 +426,7 @@ namespace AKUZ.Client
                     }
                     else
                     {
+                        EEvent.HospitalizationType = syncHospitalizationType;
                         if (EEvent.MedicalcardRegistration != null)
                         {
                             EEvent.MedicalcardRegistration.HospitalizationType = syncHospitalizationType;
@@ -513,7 +515,7 @@ namespace AKUZ.Client
             criteria.Add(
                 new Criterion(
                      new Path(AKUZ.Entities.DICTIONARY_BASE.siaDateRemove),
-                     new ConstOperand(date), CriterionOperator.Less));
+                     new ConstOperand(date), CriterionOperator.GreaterOrEqual));
 
             crit.Add(criteria);
 
