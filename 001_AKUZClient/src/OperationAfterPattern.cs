@@ -352,6 +352,7 @@ namespace AKUZ.Client
                 relList = Client.DoctorInspectCardFormNew.GetTypedRelationshipLinkList<AKUZ.Entities.SURGICAL_OPERATION>(routeForOperations.Value.Relationships);
                 if (relList.Count > 0)
                 {
+                    bool surgFound = false;
                     foreach (var rel in relList)
                     {
                         AKUZ.Entities.SURGICAL_OPERATION surgOper = (rel.MedicalRecordLink as AKUZ.Entities.SURGICAL_OPERATION);
@@ -364,8 +365,13 @@ namespace AKUZ.Client
                             // Only the first linked surgical operation already past the current
                             // day supplies the date, so the order of Relationships decides which
                             // one is shown.
+                            surgFound = true;
                             break;
                         }
+                    }
+                    if (!surgFound)
+                    {
+                        item = null;
                     }
                 }
             }
