@@ -196,8 +196,8 @@ namespace AKUZ.Client
 
             // A division whose type equals the enum holder's "DivisionType" entry 6 is matched
             // through its reanimation cards: a card qualifies when one of them has this division
-            // and a DateIn equal to CurrentDate. Any other division filters on the card's own
-            // division.
+            // and a DateIn on or before CurrentDate and a DateOut empty or on or after it. Any
+            // other division filters on the card's own division.
             if (operationDivision != null && operationDivision.DivisionType.EqualsTo(UIHelper.GetComponent<AKUZ.Entities.EnumHolder>(ARMMainForm, BaseEnumHolder.Key)["DivisionType", 6, null]))
             {
                 CriterionChildExists reanimCardsExist = new CriterionChildExists();
@@ -206,7 +206,11 @@ namespace AKUZ.Client
                 var reanimCardsExistCondition = new Criteria();
                 reanimCardsExistCondition.Add(new Criterion(
                     new Path(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn),
-                    new ConstOperand(GetArmAttribute("CurrentDate"))));
+                    new ConstOperand(GetArmAttribute("CurrentDate")), CriterionOperator.LessOrEqual));
+                var reanimDateOutCondition = new Criteria(ConditionType.Or);
+                reanimDateOutCondition.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(null)));
+                reanimDateOutCondition.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(GetArmAttribute("CurrentDate")), CriterionOperator.GreaterOrEqual));
+                reanimCardsExistCondition.Add(reanimDateOutCondition);
                 reanimCardsExistCondition.Add(new Criterion(
                     new Path(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision),
                     new BaseObjectOperand(operationDivision)));

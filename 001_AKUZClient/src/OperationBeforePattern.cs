@@ -275,14 +275,18 @@ namespace AKUZ.Client
 
             // For divisions of this enum type, cards are selected through a reanimation child card
             // rather than by the card's own division. The child card must be for this division
-            // with DateIn equal to CurrentDate.
+            // with DateIn on or before CurrentDate and DateOut empty or on or after CurrentDate.
             if (this.CurrentDivision.DivisionType.EqualsTo(((BaseEnumHolder)UIHelper.GetComponent<AKUZ.Entities.EnumHolder>(this.ARMMainForm, BaseEnumHolder.Key))["DivisionType", 6, null]))
             {
                 CriterionChildExists reanimatorChildExists = new CriterionChildExists();
                 reanimatorChildExists.Path = new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards);
                 reanimatorChildExists.EntityName = "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD";
                 Criteria reanimatorChildExistsCriter = new Criteria();
-                reanimatorChildExistsCriter.Add(new Criterion(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn, new ConstOperand(CurrentDate)));
+                reanimatorChildExistsCriter.Add(new Criterion(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn, new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
+                Criteria reanimatorDateOutCriter = new Criteria(ConditionType.Or);
+                reanimatorDateOutCriter.Add(new Criterion(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut, new ConstOperand(null)));
+                reanimatorDateOutCriter.Add(new Criterion(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut, new ConstOperand(CurrentDate), CriterionOperator.GreaterOrEqual));
+                reanimatorChildExistsCriter.Add(reanimatorDateOutCriter);
                 reanimatorChildExistsCriter.Add(new Criterion(MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision, new BaseObjectOperand(CurrentDivision)));
                
                 reanimatorChildExists.Condition = reanimatorChildExistsCriter;

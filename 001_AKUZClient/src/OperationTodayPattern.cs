@@ -225,7 +225,10 @@ namespace AKUZ.Client
                         Path = new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards),
                         EntityName = "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD",
                         Condition = new Criteria()
-                            .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(currentDate)))
+                            .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(currentDate), CriterionOperator.LessOrEqual))
+                            .Add(new Criteria(ConditionType.Or)
+                                .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(null)))
+                                .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(currentDate), CriterionOperator.GreaterOrEqual)))
                             .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision), new BaseObjectOperand(currentDivision)))
                     });
             }

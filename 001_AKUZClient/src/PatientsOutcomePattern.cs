@@ -178,14 +178,18 @@ namespace AKUZ.Client {
             }
             
             // For the division type looked up with key 6, rows are matched through a reanimation
-            // card dated today in this division. Every other type is matched on the card's own
-            // division.
+            // card of this division admitted on or before today and not left before today. Every
+            // other type is matched on the card's own division.
             if (CurrentDivision.DivisionType.EqualsTo(UIHelper.GetComponent<EnumHolder>(this.ARMMainForm, BaseEnumHolder.Key)["DivisionType", 6, null])) {
 				CriterionChildExists child = new CriterionChildExists();
 				child.Path = new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards);
 				child.EntityName = "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD";
 				Criteria reanimationCriteria = new Criteria();
-				reanimationCriteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(CurrentDate)));
+				reanimationCriteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
+				var reanimationDateOut = new Criteria(ConditionType.Or);
+				reanimationDateOut.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(null)));
+				reanimationDateOut.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(CurrentDate), CriterionOperator.GreaterOrEqual));
+				reanimationCriteria.Add(reanimationDateOut);
 				reanimationCriteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision), new BaseObjectOperand(CurrentDivision)));
 				child.Condition = reanimationCriteria;
 				container.Add(child);
