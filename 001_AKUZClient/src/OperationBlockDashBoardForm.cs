@@ -106,6 +106,12 @@ namespace AKUZ.Client
 
 		}
 
+		private static void DisposeChildControls(Control parent)
+		{
+			for (int i = parent.Controls.Count - 1; i >= 0; i--)
+				parent.Controls[i].Dispose();
+		}
+
 		/// <summary>
 		/// Rebuilds the right-hand column for one room: a header row with the room name and planned
 		/// working hours, then one row per planned slot in the order returned by the process. The
@@ -123,6 +129,7 @@ namespace AKUZ.Client
 
 			this.TimeLayoutPanel.Hide();
 			this.TimeLayoutPanel.SuspendLayout();
+			DisposeChildControls(this.TimeLayoutPanel);
 			this.TimeLayoutPanel.Controls.Clear();
 			this.TimeLayoutPanel.RowStyles.Clear();
 			this.TimeLayoutPanel.ColumnCount = 1;
@@ -326,6 +333,7 @@ namespace AKUZ.Client
 			if (dataObject == null) return;
 			DayLayoutPanel.Hide();
 			this.DayLayoutPanel.SuspendLayout();
+			DisposeChildControls(this.DayLayoutPanel);
 			this.DayLayoutPanel.Controls.Clear();
 			this.DayLayoutPanel.RowStyles.Clear();
 			this.DayLayoutPanel.ColumnCount = 3;
@@ -469,6 +477,7 @@ namespace AKUZ.Client
 			{
 				TimeLayoutPanel.Hide();
 				TimeLayoutPanel.SuspendLayout();
+				DisposeChildControls(TimeLayoutPanel);
 				TimeLayoutPanel.Controls.Clear();
 				TimeLayoutPanel.RowStyles.Clear();
 				TimeLayoutPanel.ResumeLayout();
