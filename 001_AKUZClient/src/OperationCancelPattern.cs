@@ -234,7 +234,7 @@ namespace AKUZ.Client
 
             Criteria criteria = new Criteria();
             // Исключить карты с датой истории болезни, большей, чем выбранная дата
-            if ((bool)this.GetArmAttribute("IsTreatingDoctor") == false)
+            if (this.IsTreatingDoctor == false)
             {
                 // Both branches exclude episodes admitted after the current date.
                 criteria.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn),
