@@ -358,6 +358,7 @@ namespace AKUZ.Client
             else
             {
                 OperationResultButton.BackColor = System.Drawing.Color.LimeGreen;
+                OperationResultButton.Text = "Внести протокол операции";
                 DeleteProtocolbutton.Enabled = false;
             }
             foreach (OPERATION_LINK_POST record in Operation.OperationLinkPosts)
@@ -607,12 +608,12 @@ namespace AKUZ.Client
             {
                 if (System.Windows.Forms.MessageBox.Show("Удаление протокола операции.Продолжить?","Пользовательские действия",System.Windows.Forms.MessageBoxButtons.OKCancel ) == System.Windows.Forms.DialogResult.OK)
                 {
-                    // The relationship row is found by its MedicalRecord pointing to the protocol;
+                    // The relationship row is found by its MedicalRecordLink pointing to the protocol;
                     // Top = 1 means only one such row is removed even if the protocol is linked
                     // more than once.
                     Query query = new Query("AKUZ.MEDICAL_RECORD_RELATIONSHIP");
                     Criteria cr = new Criteria();
-                    cr.Add(new Criterion(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord,
+                    cr.Add(new Criterion(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,
                         new BaseObjectOperand(surgicalOperation)));
                     query.Condition = cr;
                     query.Top = 1;
