@@ -513,6 +513,9 @@ namespace AKUZ.Client
                                         pr.FetchAttributes.Add(new Path(AKUZ.Entities.OPERATION_PROTOCOL.sipRouteToOperation, AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent));
                                         pr.Fetch();
                                         var route = pr.RouteToOperation;
+                                        var cards = AKUZ.Client.DoctorInspectCardFormNew.GetTypedRelationshipLinkList<AKUZ.Entities.CANCEL_OPERATION>(route.Relationships);
+                                        if (cards.Count > 0)
+                                            break;
                                         var cancelCard = (AKUZ.Entities.CANCEL_OPERATION)
                                             BaseObject.GetInstance("AKUZ.CANCEL_OPERATION", true);
                                         cancelCard.AmbulanceEvent = route.AmbulanceEvent.GetTheSame(cancelCard.Apartment);
