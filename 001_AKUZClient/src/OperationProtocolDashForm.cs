@@ -306,6 +306,12 @@ namespace AKUZ.Client
             // The stage's own collection is sorted, so the order stays after this handler.
             stage.OperationStageEvents.Sort(sortOrder);
 
+            // Puts the event list back in the group box when a stage control replaced it.
+            if (!StagegroupBox.Controls.Contains(CurrentStagelistView))
+            {
+                ClearStageGroupBox();
+                StagegroupBox.Controls.Add(CurrentStagelistView);
+            }
             // Cleared before filling, so clicking repeatedly does not stack rows.
             CurrentStagelistView.Items.Clear();
             foreach (AKUZ.Entities.OPERATION_STAGE_EVENT stageEvents in stage.OperationStageEvents)
@@ -623,10 +629,26 @@ namespace AKUZ.Client
             control.Dock = DockStyle.Fill;
             control.DeletelinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(DeletelinkLabel_LinkClicked);
             control.CloseProtocollinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(CloseProtocollinkLabel_LinkClicked);
-            StagegroupBox.Controls.Clear();
+            ClearStageGroupBox();
             StagegroupBox.Controls.Add(control);
             StagegroupBox.Refresh();
             return false;
+        }
+
+        /// <summary>
+        /// Empties StagegroupBox and disposes any stage control it held. The event list view is
+        /// kept for reuse.
+        /// </summary>
+        private void ClearStageGroupBox()
+        {
+            Control[] old = new Control[StagegroupBox.Controls.Count];
+            StagegroupBox.Controls.CopyTo(old, 0);
+            StagegroupBox.Controls.Clear();
+            foreach (Control ctrl in old)
+            {
+                if (ctrl is OperationProtocolStageControl)
+                    ctrl.Dispose();
+            }
         }
 
         /// <summary>
@@ -870,6 +892,7 @@ namespace AKUZ.Client
             this.pictureBox01.Size = new System.Drawing.Size(32, 33);
             this.pictureBox01.TabIndex = 0;
             this.pictureBox01.TabStop = false;
+            this.pictureBox01.DoubleClick += new System.EventHandler(this.pictureBox01_DoubleClick);
             // 
             // pictureBox0Otmena
             // 
@@ -882,6 +905,7 @@ namespace AKUZ.Client
             this.pictureBox0Otmena.Size = new System.Drawing.Size(32, 33);
             this.pictureBox0Otmena.TabIndex = 0;
             this.pictureBox0Otmena.TabStop = false;
+            this.pictureBox0Otmena.DoubleClick += new System.EventHandler(this.pictureBox01_DoubleClick);
             // 
             // pictureBox12
             // 
@@ -894,6 +918,7 @@ namespace AKUZ.Client
             this.pictureBox12.Size = new System.Drawing.Size(32, 33);
             this.pictureBox12.TabIndex = 0;
             this.pictureBox12.TabStop = false;
+            this.pictureBox12.DoubleClick += new System.EventHandler(this.pictureBox01_DoubleClick);
             // 
             // pictureBox1Otmena
             // 
@@ -906,6 +931,7 @@ namespace AKUZ.Client
             this.pictureBox1Otmena.Size = new System.Drawing.Size(32, 33);
             this.pictureBox1Otmena.TabIndex = 0;
             this.pictureBox1Otmena.TabStop = false;
+            this.pictureBox1Otmena.DoubleClick += new System.EventHandler(this.pictureBox01_DoubleClick);
             // 
             // pictureBox23
             // 
@@ -918,6 +944,7 @@ namespace AKUZ.Client
             this.pictureBox23.Size = new System.Drawing.Size(32, 33);
             this.pictureBox23.TabIndex = 0;
             this.pictureBox23.TabStop = false;
+            this.pictureBox23.DoubleClick += new System.EventHandler(this.pictureBox01_DoubleClick);
             // 
             // pictureBox2Otmena
             // 
@@ -930,6 +957,7 @@ namespace AKUZ.Client
             this.pictureBox2Otmena.Size = new System.Drawing.Size(32, 33);
             this.pictureBox2Otmena.TabIndex = 0;
             this.pictureBox2Otmena.TabStop = false;
+            this.pictureBox2Otmena.DoubleClick += new System.EventHandler(this.pictureBox01_DoubleClick);
             // 
             // button_stage_0
             // 
