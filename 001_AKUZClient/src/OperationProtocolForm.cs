@@ -363,6 +363,10 @@ namespace AKUZ.Client
             view.DeletelinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(DeletelinkLabel_LinkClicked);
             view.CloseProtocollinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(CloseProtocollinkLabel_LinkClicked);
 
+            while (this.StagegroupBox.Controls.Count > 0)
+            {
+                this.StagegroupBox.Controls[0].Dispose();
+            }
             this.StagegroupBox.Controls.Clear();
 
             this.StagegroupBox.Controls.Add(view);
