@@ -318,11 +318,11 @@ namespace AKUZ.Client
                 if (!eventOSE.Lexem.IsEmpty)
                 {
 
-                    ILexem checkLexem = LexemProcessor.ParseAny(eventOSE.Lexem.Value);
-                    selectStage.FetchAttributes = LexemProcessor.GetRequiredAttributes(checkLexem, null);
-                    selectStage.Fetch(true);
                     try
                     {
+                        ILexem checkLexem = LexemProcessor.ParseAny(eventOSE.Lexem.Value);
+                        selectStage.FetchAttributes = LexemProcessor.GetRequiredAttributes(checkLexem, null);
+                        selectStage.Fetch(true);
                         if (!((Boolean)checkLexem.Evaluate(selectStage, null)))
                         {
                             MessageBoxEx.Show(this, "Не выполнены все условия для учета мероприятия", MessageBoxType.Warning);
@@ -407,7 +407,7 @@ namespace AKUZ.Client
             cce.Path = new Path(OPERATION_PROTOCOL.sicOperationProtocolStages);
             cce.EntityName = "AKUZ.OPERATION_PROTOCOL_STAGE";
             cce.Not = true;
-            Criteria criteriaStage = new Criteria(ConditionType.And);
+            Criteria criteriaStage = new Criteria(ConditionType.Or);
             criteriaStage.Add(new Criterion(new Path(OPERATION_PROTOCOL_STAGE.sichStageType), new ConstOperand((Int32)4)));
             criteriaStage.Add(new Criterion(new Path(OPERATION_PROTOCOL_STAGE.sichStageType), new ConstOperand((Int32)0)));
             cce.Condition = criteriaStage;
@@ -639,6 +639,10 @@ namespace AKUZ.Client
                                 this.Refresh();
                             }
                         }
+                        else
+                        {
+                            form.Dispose();
+                        }
                     }
                 }
             }
@@ -665,6 +669,7 @@ namespace AKUZ.Client
                                         selectStage.OperationStageEvents.Remove(stageEvent);
                                         ArmExtension.ArmSave(selectProtocol, ArmExtension.ArmSaveMode.Merge);
                                         this.Refresh();
+                                        break;
                                     }
 
                                 }
