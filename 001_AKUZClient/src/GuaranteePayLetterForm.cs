@@ -528,7 +528,7 @@ namespace AKUZ.Client
                     {
                         // Included services are removed from both the event list and the contract
                         // list before the service itself.
-                        if (es.BaseEventService != null)
+                        if (es.BaseEventService == null)
                         {
                             foreach (EVENT_SERVICE x in es.IncludedEventServices)
                             {
@@ -556,9 +556,8 @@ namespace AKUZ.Client
         }
 
         /// <summary>
-        /// Rebuilds the grid grouped by medical service, while the first fill in
-        /// GetNewEventServices groups by event service ID. So after any insert or delete, event
-        /// services with the same medical service share one row. Each row is tagged with the first
+        /// Rebuilds the grid grouped by event service, one row per event service as in the first
+        /// fill in GetNewEventServices. Each row is tagged with the first
         /// link by posting date, and the Delete key acts on that link only.
         /// </summary>
         private void RefreshServicesGridView()
@@ -566,20 +565,20 @@ namespace AKUZ.Client
             
             ServicesGridView.Rows.Clear();
             ServicesGridView.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
-            Dictionary<MEDICAL_SERVICE,List<PAYMENT_GUARANTEE>> payments = new Dictionary<MEDICAL_SERVICE,List<PAYMENT_GUARANTEE>>();
+            Dictionary<EVENT_SERVICE,List<PAYMENT_GUARANTEE>> payments = new Dictionary<EVENT_SERVICE,List<PAYMENT_GUARANTEE>>();
             if (Guarantee.PhysicalContract != null)
             {
                     foreach (PAYMENT_GUARANTEE pg in Guarantee.GuaranteeLinkMedservices)
                     {
                         List<PAYMENT_GUARANTEE> paymentGuarantees;
-                        if (payments.TryGetValue(pg.MedicalService, out paymentGuarantees))
+                        if (payments.TryGetValue(pg.EventService, out paymentGuarantees))
                         {
                             paymentGuarantees.Add(pg);
                         }
                         else
                         {
                              paymentGuarantees=new List<PAYMENT_GUARANTEE>();
-                            payments.Add(pg.MedicalService,new List<PAYMENT_GUARANTEE>{pg});
+                            payments.Add(pg.EventService,new List<PAYMENT_GUARANTEE>{pg});
                         }
                     }
                     foreach (var p in payments)
