@@ -392,12 +392,13 @@ namespace AKUZ.Client
         {
             var listOfDestination = this.ListOfDestination;
             string s = this.GetReportText(listOfDestination, "GlobalDestination");
-            // An empty report shows the "no prescriptions" label, and the last page is left in the
-            // browser.
+            // An empty report shows the "no prescriptions" label and hides the browser with the
+            // last page.
             if (s.Length == 0)
             {
                 this.labelNoDestination.Enabled = true;
                 this.labelNoDestination.Visible = true;
+                this.webBrowser.Visible = false;
             }
             else
             {
@@ -543,6 +544,7 @@ namespace AKUZ.Client
                                 Dest.PostAdd = LocalConfiguration.CurrentPost;
                                 Dest.ListOfDestination = tempListOfDest;
                                 Dest.IntakeRegime.Value = sc.AppointmentDictionary.IntakeRegime.Value;
+                                Dest.DaysOfWeek.Value = sc.AppointmentDictionary.DaysOfWeek.Value;
                                 if (!sc.AppointmentDictionary.ReceptionPeriod.IsNull)
                                 {
                                     Dest.ReceptionPeriod.Value = sc.AppointmentDictionary.ReceptionPeriod.Value;

@@ -209,7 +209,7 @@ namespace AKUZ.Client
             String res = GetReportText(lod, "GlobalDestination");
 
             #region //показ таблицы при определенных условиях
-            // An empty report hides the browser content behind the "no prescriptions" label. The
+            // An empty report hides the browser and shows the "no prescriptions" label. The
             // previous page is not cleared.
             if (res.Length > 0)
             {
@@ -221,6 +221,7 @@ namespace AKUZ.Client
             {
                 labelNoDestination.Enabled = true;
                 labelNoDestination.Visible = true;
+                webBrowser.Visible = false;
             }
             #endregion
             #endregion
@@ -296,6 +297,10 @@ namespace AKUZ.Client
                       new StepAs("AKUZ.STANDART_LINK_COMPONENT"),
                       Entities.STANDART_LINK_COMPONENT.sipAppointmentDictionary,
                       Entities.APPOINTMENT_DICTIONARY.sichPeriodicity));
+            paths.Add(new Path(Entities.STANDART_APPOINTMENT_DICTIONARY.sicStandartLinks,
+                      new StepAs("AKUZ.STANDART_LINK_COMPONENT"),
+                      Entities.STANDART_LINK_COMPONENT.sipAppointmentDictionary,
+                      Entities.APPOINTMENT_DICTIONARY.sichDaysOfWeek));
             paths.Add(new Path(Entities.STANDART_APPOINTMENT_DICTIONARY.sicStandartLinks,
                       new StepAs("AKUZ.STANDART_LINK_COMPONENT"),
                       Entities.STANDART_LINK_COMPONENT.sipAppointmentDictionary,
@@ -421,11 +426,12 @@ namespace AKUZ.Client
                                     dest.PostAdd = Entities.LocalConfiguration.CurrentPost;
                                     dest.ListOfDestination = lod;
                                     dest.IntakeRegime.Value = stLink.AppointmentDictionary.IntakeRegime.Value;
+                                    dest.DaysOfWeek.Value = stLink.AppointmentDictionary.DaysOfWeek.Value;
                                     // ReceptionPeriod and MotorActivity are copied only when the
-                                    // new destination already has a value.
-                                    if (!dest.ReceptionPeriod.IsNull)
+                                    // template entry has a value.
+                                    if (!stLink.AppointmentDictionary.ReceptionPeriod.IsNull)
                                         dest.ReceptionPeriod.Value = stLink.AppointmentDictionary.ReceptionPeriod.Value;
-                                    if (!dest.MotorActivity.IsNull)
+                                    if (!stLink.AppointmentDictionary.MotorActivity.IsNull)
                                         dest.MotorActivity.Value = stLink.AppointmentDictionary.MotorActivity.Value;
 
                                     // Each drug link becomes a component with its dose and names,
@@ -487,9 +493,9 @@ namespace AKUZ.Client
                 pLexem.Add(new Criterion(new Path(STOR.Entities.REMAINS.sipStorage, STOR.Entities.STORAGE.sipIssuePlace, new StepAs("AKUZ.DIVISION_ISSUE_PLACE"), Entities.DIVISION_ISSUE_PLACE.sipDivision), new BaseObjectOperand(((Entities.RESOURCE)Entities.LocalConfiguration.CurrentPost).Division)));
                 parameters.PreferedFilterLexem = pLexem;
                 parameters.SaveListState = false;
-                PriteTra.Processes.UI.OpenListProcess.Run(parameters, true);
-                // This is set after the list has already been opened with these parameters.
+                // This is set before the list is opened with these parameters.
                 parameters.StyleType = "COLOR_TYPE";
+                PriteTra.Processes.UI.OpenListProcess.Run(parameters, true);
             }
             else if ((string)clickElement[2] == "Edit")
             {
@@ -529,14 +535,14 @@ namespace AKUZ.Client
                     ap = PriteTra.Processes.UI.OpenFormProcess.Run(ap, true, null, this, null) as Entities.APPOINTMENT_PROLONGATION;
                     if (ap != null)
                     {
-                        // After the ascending sort, ded is the earliest execution date, and the
+                        // After the descending sort, ded is the latest execution date, and the
                         // offset k below is counted from it.
                         dest.DestinationExecutionDates.Sort(new LexemList(new Path(Entities.DESTINATION_EXECUTION_DATE.siaDateExecution)), new bool[] { true });
                         Entities.DESTINATION_EXECUTION_DATE ded = (Entities.DESTINATION_EXECUTION_DATE)dest.DestinationExecutionDates[0];
                         int k = 0;
-                        // Offset in days from the earliest date for the first new date.
+                        // Offset in days from the latest date for the first new date.
                         // Periodicity 0 gives 1, 1 gives 7, 2 gives 10 and 3 gives 2. For 4, k is
-                        // the number of days to the next day after the earliest date whose bit is
+                        // the number of days to the next day after the latest date whose bit is
                         // set in DaysOfWeek.
                         if (!dest.Periodicity.IsNull)
                         {
@@ -596,7 +602,7 @@ namespace AKUZ.Client
                             }
                         }
                         
-                        // New dates are generated from the earliest date plus k, Amount dates in
+                        // New dates are generated from the latest date plus k, Amount dates in
                         // all, using the same step rules as the first scheduling.
                         GenerateDays(dest, ded.DateExecution.Date.AddDays(k), ap.Amount.Value); 
                         dest.Save();
@@ -813,8 +819,8 @@ namespace AKUZ.Client
                     if (!ad.Description.IsNull)
                         dest.Descr.Value = ad.Description.Value;
                     dest.NumberMake.Value = ad.NumberMake.Value;
-					// SchemeReception is copied only if the new destination already holds a value.
-					if(!dest.SchemeReception.IsNull)
+					// SchemeReception is copied only if the catalogue entry holds a value.
+					if(!ad.SchemeReception.IsNull)
                         dest.SchemeReception.Value = ad.SchemeReception.Value;
 					if(ad.EhrRusVls373 != null)
 					    dest.EhrRusVls373 = ad.EhrRusVls373;
@@ -838,9 +844,9 @@ namespace AKUZ.Client
                     dest.PostAdd = Entities.LocalConfiguration.CurrentPost;
                     dest.ListOfDestination = lod;
                     dest.IntakeRegime.Value = ad.IntakeRegime.Value;
-                    if (!dest.ReceptionPeriod.IsNull)
+                    if (!ad.ReceptionPeriod.IsNull)
                         dest.ReceptionPeriod.Value = ad.ReceptionPeriod.Value;
-                    if (!dest.MotorActivity.IsNull)
+                    if (!ad.MotorActivity.IsNull)
                         dest.MotorActivity.Value = ad.MotorActivity.Value;
 
 					foreach (BaseObject bo in ad.AppointmentDirLinkMedicaments)
@@ -880,7 +886,7 @@ namespace AKUZ.Client
 
 		/// <summary>
 		/// Splits the day (1440 minutes) into Frequency slots whose starts fall on whole hours, as
-		/// offsets from dateAdd. Frequency must be above zero, since it is used as a divisor.
+		/// offsets from dateAdd. A Frequency of zero or less adds no slots, since it is used as a divisor.
 		/// Example for 3: before = (1440 - 180) / 3 = 420, already a whole hour, so the slots are
 		/// 0–420, 480–900 and 960–1380.
 		/// </summary>
@@ -888,6 +894,7 @@ namespace AKUZ.Client
 		{
 			int restMinutes = 24 * 60;
 			int time = Frequency;
+			if (time <= 0) return;
 			int useTime = 60;
 			// "before" is the length of each slot. Each slot first gets an equal share of the day
 			// after a 60-minute gap per slot, then is rounded down to whole hours. For 5 that is
