@@ -308,8 +308,11 @@ namespace AKUZ.Client
               // Returning false stops the browser from following the link itself.
               e.ReturnValue = false;
             }
-            catch
+            catch (Exception ex)
             {
+              e.ReturnValue = false;
+              MessageBox.Show(ex.Message, _title, MessageBoxButtons.OK,
+                MessageBoxIcon.Error);
             }
           }
 	      // Если это якорь на странице
@@ -408,12 +411,16 @@ namespace AKUZ.Client
 		    Button forwardbutton = GetButton(tb, ",");
             Stack<string> fwss = forwardbutton.Tag as Stack<string>;
             // The current page is saved to the opposite stack before the popped page replaces it.
-            fwss.Push(this.webBrowser1.DocumentText);
+            fwss.Push(GetBrowser(tb).DocumentText);
             // Ссылка на браузер
             WebBrowser wb = GetBrowser(tb);
             SetBrowserText(tb, wb, ss.Pop());
 		    // Once the back history is used up, the forward history is dropped as well.
-		    if (ss.Count == 0) fwss.Clear();
+		    if (ss.Count == 0)
+		    {
+		      fwss.Clear();
+		      forwardbutton.Enabled = false;
+		    }
 		}
 
 		void Forwardbutton_Click(object sender, EventArgs e)
@@ -422,12 +429,16 @@ namespace AKUZ.Client
             var tb = ((Control)sender).Parent as TabPage;
 		    Button backbutton = GetButton(tb, ".");
             Stack<string> bwss = backbutton.Tag as Stack<string>;
-            bwss.Push(this.webBrowser1.DocumentText);
+            bwss.Push(GetBrowser(tb).DocumentText);
             // Ссылка на браузер
             WebBrowser wb = GetBrowser(tb);
             SetBrowserText(tb, wb, ss.Pop());
 		    // Once the forward history is used up, the back history is dropped as well.
-		    if (ss.Count == 0) bwss.Clear();
+		    if (ss.Count == 0)
+		    {
+		      bwss.Clear();
+		      backbutton.Enabled = false;
+		    }
 		}
 	}
 }
