@@ -950,6 +950,7 @@ namespace AKUZ.Client
                     ToolStripItem tsi = cms.Items.Add("Печать протокола");
                     tsi.Tag = bip;
                     tsi.Click += new EventHandler(this.Tsi_Click1);
+                    cms.Closed += delegate { this.BeginInvoke((MethodInvoker)cms.Dispose); };
                     cms.Show(pcBelowLower);
                 }
             }

@@ -1219,6 +1219,7 @@ namespace AKUZ.Client
 					tsi.Tag = lvi.Tag;
 					tsi.Click += new EventHandler(Tsi_Click);
 					Point p = lvi.ListView.PointToScreen(e.Location);
+					cms.Closed += delegate { this.BeginInvoke((MethodInvoker)cms.Dispose); };
 					cms.Show(p);
 				}
 			}
