@@ -127,9 +127,9 @@ namespace AKUZ.Client
             HtmlElement el = (HtmlElement)sender;
             string s = el.OuterHtml;
             string[] ss = s.Split(new string[] { "&", "=", ";", "|", "\"" }, StringSplitOptions.RemoveEmptyEntries);
-            if (ss.Length > 5)
+            if (ss.Length > 6)
             {
-                // A link whose HTML splits into more than five tokens is taken as a tuberculin
+                // A link whose HTML splits into more than six tokens is taken as a tuberculin
                 // test link. Token 5 is read as the object's Guid and token 6 as the int passed to
                 // GetObjectDescription.
                 MANTU_ACCEPT accept = (MANTU_ACCEPT)BaseObject.GetInstance(BaseObject.GetObjectDescription(int.Parse(ss[6])).Index, new Guid(ss[5]));
