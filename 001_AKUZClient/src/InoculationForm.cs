@@ -222,7 +222,7 @@ namespace AKUZ.Client
 
             string[] args = a.Split(new string[] { "&", "=", ";", "|", "\"" },
                 StringSplitOptions.RemoveEmptyEntries);
-            if (args.Length > 5)
+            if (args.Length > 6)
             {
                 VCLib.Common.Process p;
                 IObjectDescription od = BaseObject.GetObjectDescription(int.Parse(args[6]));
