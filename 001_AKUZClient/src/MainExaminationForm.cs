@@ -61,7 +61,7 @@ namespace AKUZ.Client
         {
             get 
             {
-                if (!((RESOURCE)MedicalExamination.Post).ResourceID.Equals(CurrentPost.ResourceID))
+                if (MedicalExamination.Post == null || CurrentPost == null || !((RESOURCE)MedicalExamination.Post).ResourceID.Equals(CurrentPost.ResourceID))
                  {
                     return "Осмотр врача";
                  }
@@ -411,8 +411,8 @@ namespace AKUZ.Client
 
                 // The destination list is offered only for an examination dated the current date,
                 // in a non-consultative, non-polyclinic context. A record with no examination date
-                // throws here.
-                if (MedicalExamination.ExaminationDate.Value.Date == CurrentDateTime.Date && Context != null && Context != "ConsultantWorkSpace" && Context != "NurseСonsultativPoliclinicWorkSpace" && Context != "СonsultativPoliclinicWorkSpace" && PolyclinicContexts.Contains(Context) == false)
+                // does not get it.
+                if (MedicalExamination.ExaminationDate.HasValue && MedicalExamination.ExaminationDate.Value.Date == CurrentDateTime.Date && Context != null && Context != "ConsultantWorkSpace" && Context != "NurseСonsultativPoliclinicWorkSpace" && Context != "СonsultativPoliclinicWorkSpace" && PolyclinicContexts.Contains(Context) == false)
                 {
                     commandCollection.Add(FormCommand.CreateDefault("Лист назначений", "DestinationList"));
                 }
@@ -1044,6 +1044,8 @@ namespace AKUZ.Client
             ProtocolMenuStrip.Show(p);
         }
 
+        private ContextMenuStrip protocolItemMenu;
+
         private void ProtocolListView_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
@@ -1051,7 +1053,12 @@ namespace AKUZ.Client
                 ListViewItem item = ProtocolListView.HitTest(e.Location).Item;
                 if (item != null && item.Tag != null)
                 {
-                    ContextMenuStrip menu = new ContextMenuStrip();
+                    if (protocolItemMenu != null)
+                    {
+                        protocolItemMenu.Dispose();
+                    }
+                    ContextMenuStrip menu = new ContextMenuStrip(components);
+                    protocolItemMenu = menu;
 
                     ToolStripItem tsi = menu.Items.Add("Печать протокола");
                     tsi.Tag = item.Tag;
@@ -1118,9 +1125,9 @@ namespace AKUZ.Client
                 examination.Post = CurrentPost;
             }
 
-            // ExaminationDate is a field object, so this null check does not test whether it holds
-            // a value. An unset date reaches Value on the next line.
-            if (MedicalExamination.ExaminationDate != null)
+            // ExaminationDate is a field object, so it is tested for holding a value. An unset
+            // date falls back to today's date.
+            if (MedicalExamination.ExaminationDate.HasValue)
             {
                 examination.PostingDate.Value = me.ExaminationDate.Value;
             }
