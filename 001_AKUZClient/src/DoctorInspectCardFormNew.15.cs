@@ -991,20 +991,17 @@ namespace AKUZ.Client
                                                     {
                                                         if (!dir1Def.IsNew)
                                                         {
-                                                            // The entry is removed before the result check, so a
-                                                            // referral that still has a result returns with its
-                                                            // entry already removed.
-                                                            deleteEntry(dir1Def, true);
-
-
                                                             // A referral that already has a diagnostics result
-                                                            // cannot be deleted; the handler returns at once.
+                                                            // cannot be deleted; the handler returns at once,
+                                                            // before its entry is removed.
                                                             List<MEDICAL_RECORD_RELATIONSHIP> list = GetTypedRelationshipLinkList<DIAGNOSTICS_RESULTS>(dir1Def.Relationships);
                                                             if(list != null && list.Count > 0)
                                                             {
                                                                 MessageBox.Show("Направление содержит результат, удаление запрещено!", "Удаление", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                                 return;
                                                             }
+
+                                                            deleteEntry(dir1Def, true);
 
                                                             // When cancellation records already exist, each is
                                                             // opened for editing on a cloned relationship

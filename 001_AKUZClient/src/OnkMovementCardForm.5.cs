@@ -444,7 +444,7 @@ namespace AKUZ.Client
 					// The contract is taken from the examination's first service relationship and
 					// re-read into the new event service's apartment, then fetched with its
 					// services and cost category, which are needed for pricing below.
-					eventService.Contract = ((medicalExamination.ServiceRelationShips[0] as SERVICE_RELATION_SHIPS).EventService.Contract).GetTheSame<PAID_SERVICE_CONTRACT>(eventService.Contract.Apartment);
+					eventService.Contract = ((medicalExamination.ServiceRelationShips[0] as SERVICE_RELATION_SHIPS).EventService.Contract).GetTheSame<PAID_SERVICE_CONTRACT>(eventService.Apartment);
 	
 					eventService.Contract.FetchAttributes.Add(new Path(PHYSICAL_CONTRACT.sipContract, new StepAs("AKUZ.ORG_CONTRACT"), PAID_SERVICE_CONTRACT.sicContractMedicalServices, CONTRACT_SERVICE.sipMedicalService));
 					eventService.Contract.FetchAttributes.Add(new Path(PAID_SERVICE_CONTRACT.sipCostCategory));
@@ -566,10 +566,8 @@ namespace AKUZ.Client
 		{
 			if(!routeToDiagnostics.IsNew)
 			{
-				// For a saved route the lab entry is released first, but the record itself is
-				// kept.
-				deleteEntry(routeToDiagnostics, false);
-				
+				// For a saved route the lab entry is released once no result is found, but the
+				// record itself is kept.
 				List<MEDICAL_RECORD_RELATIONSHIP> l = DoctorInspectCardFormNew.GetTypedRelationshipLinkList<DIAGNOSTICS_RESULTS>(routeToDiagnostics.Relationships);
 				
 				if(l != null && l.Count > 0)
@@ -577,6 +575,8 @@ namespace AKUZ.Client
 					MessageBox.Show("Направление содержит результат, удаление запрещено!", "Удаление", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 					return false;
 				}
+				
+				deleteEntry(routeToDiagnostics, false);
 				
 				l = DoctorInspectCardFormNew.GetTypedRelationshipLinkList<CANCEL_DIAGNOSTICS>(routeToDiagnostics.Relationships);
 				

@@ -1395,8 +1395,6 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                                 {
                                     //Поскольку не can delete не вернул значения, можно проверить только удаление. 
                                     // (должна быть возможностьт контроля завершенности метода)
-                                    DoctorInspectCardFormNew.deleteEntry(routeToDir, false);
-
                                     var relations = DoctorInspectCardFormNew.GetTypedRelationshipLinkList<DIAGNOSTICS_RESULTS>(
                                         routeToDir.Relationships);
                                     // A route with a DIAGNOSTICS_RESULTS relationship cannot be
@@ -1408,6 +1406,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                                             MessageBoxIcon.Error);
                                         return;
                                     }
+                                    DoctorInspectCardFormNew.deleteEntry(routeToDir, false);
                                     relations = DoctorInspectCardFormNew.GetTypedRelationshipLinkList<CANCEL_DIAGNOSTICS>(
                                         routeToDir.Relationships);
                                     // If a cancellation already exists, it is opened for editing.
