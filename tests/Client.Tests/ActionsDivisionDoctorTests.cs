@@ -124,6 +124,37 @@ namespace Client.Tests
 			}
 		}
 
+		// АРМ «Заведующий отделением» › «Новорожденные»: the child of a mother admitted to the division at 10:00, born that
+		// day (the birth's date holds no time), is listed.
+		[Fact]
+		public void AChildBornOnTheDayItsMotherWasAdmittedIsListed()
+		{
+			Sexes();
+			using (var window = new AkuzModuleTests.TestMainForm("HospitalARMSClientModule"))
+			{
+				window.Show();
+				var maternity = AkuzModuleTests.Saved<DIVISION>(DIVISION._Entity, d => { d.Branch = db.Post.Division.Branch; d.Name.Value = "Родильное отделение"; });
+				var mother = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => { p.LastName.Value = "Роженицына"; p.FIO.Value = "Роженицына Анна"; p.Sex = PriteTra.Entities.BaseEnumHolder.CurrentHolder["Sex", 2, p.Apartment]; });
+				var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = mother));
+				var chart = AkuzModuleTests.Saved<MEDICALCARD_REGISTRATION>(MEDICALCARD_REGISTRATION._Entity, m => { m.MedCardNumber.Value = 61; m.EmergencyEvent = stay; m.Division = maternity; m.MovementDate.Value = DateTime.Today; });
+				AkuzModuleTests.Saved<MOVEMENTS_DIVISION_CARD>(MOVEMENTS_DIVISION_CARD._Entity, c => { c.Movement = chart; c.Division = maternity; c.DateIn.Value = DateTime.Today.AddHours(10); });
+				var child = AkuzModuleTests.Saved<CHILD_REGISTRATION>(CHILD_REGISTRATION._Entity, c =>
+				{
+					c.MedicalcardRegistration = chart;
+					c.EmergencyEvent = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = stay.AmbulanceCard);
+					c.DataBurn.Value = DateTime.Today;
+					c.TimeBurn.Value = DateTime.Today.AddHours(11);
+					c.Sex = PriteTra.Entities.BaseEnumHolder.CurrentHolder["Sex", 2, c.Apartment];
+					c.ChildNumber.Value = 1;
+				});
+				using (var arm = HeadsTab("Новорожденные", typeof(AKUZ.Client.NewbornInfoPattern), maternity))
+				{
+					var listed = arm.SelectPattern.NetGrid.Rows.Cast<VCLib.WinForms.Controls.NetGrid.iGRow>().Select(r => r.Tag).OfType<CHILD_REGISTRATION>();
+					Assert.Contains(listed, c => c.PrimaryKey.Equals(child.PrimaryKey));
+				}
+			}
+		}
+
 		/// <summary>
 		/// A stored patient's (a man's) case and its chart, admitted to the user's division today.
 		/// </summary>
@@ -195,6 +226,34 @@ namespace Client.Tests
 			}
 			Assert.NotNull(edited);
 			return (MOVEMENTS_DIVISION_CARD)new Apartment().GetInstance(MOVEMENTS_DIVISION_CARD._Entity, edited.PrimaryKey);
+		}
+
+		/// <summary>
+		/// The head of division's workspace (HospitalArmCreator.DivisionHeaderWorkSpace: not a treating doctor) of the
+		/// division, at the user's post, today, opened with its tab of the pattern chosen (Pattern_Click).
+		/// </summary>
+		private AKUZ.Client.ARMMainForm HeadsTab(string tab, Type pattern, DIVISION division)
+		{
+			var arm = new AKUZ.Client.ARMMainForm("АРМ \"Заведующий отделением\"", new List<AKUZ.Client.PatternARM> { new AKUZ.Client.PatternARM(tab, pattern) }, pattern.Name, "DivisionHeaderWorkSpace") { Context = "DivisionHeaderWorkSpace" };
+			arm.ArmData = new Dictionary<string, object> { { "CurrentDate", DateTime.Today }, { "CurrentPost", db.Post }, { "CurrentDivision", division }, { "IsTreatingDoctor", false } };
+			arm.SchemaComponent = PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Components.Single(c => c.GetType().Name == "HospitalARMSClientModule");
+			var button = arm.Controls.Find(pattern.Name, true).OfType<Button>().Single();
+			typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+			return arm;
+		}
+
+		/// <summary>
+		/// The list Sex, as the server's lists give it («Мужчина», code 1), with «Женщина» (code 2, the value 10302 that the newborns' list takes
+		/// the mothers by).
+		/// </summary>
+		private static void Sexes()
+		{
+			var types = new PriteTra.Expression.Query(VCLib.Entities.ENUM_TYPES._Entity, new PriteTra.Expression.Criterion(VCLib.Entities.ENUM_TYPES.siaDescription, new PriteTra.Expression.ConstOperand("Sex"))).Run();
+			var sex = types.Count > 0 ? (VCLib.Entities.ENUM_TYPES)types[0] : AkuzModuleTests.Saved<VCLib.Entities.ENUM_TYPES>(VCLib.Entities.ENUM_TYPES._Entity, t => { t.EnumTypeID.Value = 96140; t.Description.Value = "Sex"; });
+			if (types.Count == 0)
+				AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 96141; e.EnumTypeID = sex; e.Code.Value = 1; e.Name.Value = "Мужчина"; });
+			if (new PriteTra.Expression.Query(VCLib.Entities.ENUMS._Entity, new PriteTra.Expression.Criterion(VCLib.Entities.ENUMS.siaEnumID, new PriteTra.Expression.ConstOperand(10302))).Run().Count == 0)
+				AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 10302; e.EnumTypeID = sex; e.Code.Value = 2; e.Name.Value = "Женщина"; e.ShortName.Value = "Ж"; });
 		}
 
 		/// <summary>The visit purpose of code 2, which the module reads at its start.</summary>

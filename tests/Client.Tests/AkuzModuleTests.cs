@@ -947,6 +947,40 @@ namespace Client.Tests
 			}
 		}
 
+		// Стационар › Назначения › «Направления» (context «Appointment»): an entry whose record is a route to diagnostics
+		// opens in the nurse module's RouteToDiagnosticsForm on the route, not in the form built from the description (the
+		// module's After notice of the entries' open was not asked for).
+		[Fact]
+		public void NurseModuleOpensAnAppointmentEntrysRouteToDiagnosticsInTheRouteForm()
+		{
+			var patientCard = Card(db.Own);
+			var route = Saved<ROUTE_TO_DIAGNOSTICS>(ROUTE_TO_DIAGNOSTICS._Entity, r => { r.AmbulanceCard = patientCard; r.AmbulanceEvent = Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = patientCard); r.Post = db.Post; r.RouteDate.Value = LocalConfiguration.GetDateTime().Date; });
+			var entry = Saved<ENTRY_AMBULANCE>(ENTRY_AMBULANCE._Entity, e => e.AmbulanceRecord = route);
+			// the route form reads the region of the post's institution, and its load asks the server for the trigger
+			// points' reference book (EHR's handler)
+			db.OwnSettings();
+			using (var server = new ServerFixture())
+			using (var window = new TestMainForm("NurseHospitalClientModule", new[] { typeof(LpuSettingsHolder) }))
+			{
+				window.Show();
+				Application.DoEvents();
+				var open = new Process("COMMAND_OPEN_FORM", new Apartment().GetInstance(ENTRY_AMBULANCE._Entity, entry.PrimaryKey));
+				open.SetParameterValue("Context", "Appointment");
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new VCLib.Remoting.RemotingClient("127.0.0.1", server.Port);
+				try
+				{
+					open.Run();
+					Application.DoEvents();
+				}
+				finally
+				{
+					PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+				}
+				var form = Assert.IsType<AKUZ.Client.RouteToDiagnosticsForm>(window.OpenForms.Single());
+				Assert.True(((BaseObject)form.Data).EqualsTo(route));
+			}
+		}
+
 		// Issue 81: the obstetric survey's «Назначения» (the grid's own open): an assignment given to the survey as «Получить
 		// назначения» gives it (SetDestinationList), opened by a double click on its row's header, is edited on a copy: its
 		// name changed and Отмена, the survey's assignment and its row are as they were; changed and OK, both take the change.
@@ -1045,6 +1079,46 @@ namespace Client.Tests
 				((VCLibLinkBox)form.Controls.Find("BeginpersonIdAsWorkerDbcLinkBox2", true).Single()).SelectedObject = worker;
 
 				Assert.Null(((FRVICH_HIV_AVRT)form.DataObjectAtPath).BeginpersonId.Value);
+			}
+		}
+
+		// The HIV register: a result of an examination (FRVICH_HIV_EXAM) without its type opened in its form offers every
+		// indicator. Red before: the form's controls read the EHR id of the missing type and threw.
+		[Theory]
+		[InlineData(FRVICH_RESEARCH_RESULT_QUAN._Entity, typeof(AKUZ.Client.FrvichResearchResultQuanForm))]
+		[InlineData(FRVICH_RESEARCH_RESULT_QUAL._Entity, typeof(AKUZ.Client.FrvichResearchResultQualForm))]
+		public void AResultOfAnExamWithoutItsTypeOpensInItsForm(string entity, Type form)
+		{
+			using (var window = new TestMainForm("FRVICHClientModule"))
+			{
+				window.Show();
+				Application.DoEvents();
+				var exam = (FRVICH_HIV_EXAM)new Apartment().GetInstance(FRVICH_HIV_EXAM._Entity, true);
+				var result = exam.Apartment.GetInstance(entity, true);
+				exam.FrvichResearchResultBases.Add(result);
+
+				new Process("COMMAND_OPEN_FORM", result).Run();
+				Application.DoEvents();
+
+				Assert.IsType(form, window.OpenForms.Single());
+			}
+		}
+
+		// Профосмотры: a stored part-time job (INDIVIDUAL_JOB.CollaborationWork) opened in its form (IndividualJobsForm) shows
+		// «- совместительство» checked and stays part-time. Red before: the form's first refresh set the flag to false.
+		[Fact]
+		public void AStoredPartTimeJobOpensPartTime()
+		{
+			var stored = Saved<INDIVIDUAL_JOB>(INDIVIDUAL_JOB._Entity, j => j.CollaborationWork.Value = true);
+			using (var window = new TestMainForm("ExamComissionClientModule"))
+			{
+				window.Show();
+				new Process("COMMAND_OPEN_FORM", new Apartment().GetInstance(INDIVIDUAL_JOB._Entity, stored.PrimaryKey)).Run();
+				Application.DoEvents();
+
+				var form = Assert.IsType<AKUZ.Client.IndividualJobsForm>(window.OpenForms.Single());
+				Assert.True(((CheckBox)form.Controls.Find("CollaborationWorkCheckBox", true).Single()).Checked);
+				Assert.True(((INDIVIDUAL_JOB)form.DataObjectAtPath).CollaborationWork.Value);
 			}
 		}
 

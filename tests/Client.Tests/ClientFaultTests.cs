@@ -375,6 +375,31 @@ namespace Client.Tests
 	
 
 		/// <summary>
+		/// The worker search of an individual examination request (IVPreliminaryInputResultForm) opened on the request
+		/// before a worker is found: its refresh leaves the search box open for a name (the first refresh built the
+		/// services' rows of the missing worker's card and threw a NullReferenceException).
+		/// </summary>
+		[Fact]
+		public void TheWorkerSearchOfARequestRefreshesBeforeAWorkerIsFound()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(EXAMINATION_REQUEST).Assembly);
+			var request = (EXAMINATION_REQUEST)new Apartment().GetInstance(EXAMINATION_REQUEST._Entity, Guid.NewGuid());
+			var form = new IVPreliminaryInputResultForm(request);
+			using (var window = new Form())
+			{
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+
+				form.RefreshData();
+
+				Assert.True(form.Controls.Find("SearchTextBox", true).Single().Enabled);
+				window.Close();
+			}
+		}
+	
+
+		/// <summary>
 		/// The registrars' toolbar button of SickCallModule («Передача вызовов на участок», an icon only) shows its icon.
 		/// </summary>
 		[Fact]

@@ -715,6 +715,46 @@ namespace Client.Tests
 			});
 		}
 
+		// «Обращение за медицинской помощью» (OpenNewEmergencyEventForm) of a stored case: the «Тип поступления» chosen gives
+		// the case the channel of that type still valid on the case's date, not the one removed before it.
+		[Fact]
+		public void TheAdmissionTypeChosenGivesTheCaseItsChannelStillValid()
+		{
+			PriteTra.DataAccess.DataProvider.Current = db.Provider;
+			StoredList("HospitalizationType", 96180, "Плановая", "Экстренная", "Неотложная");
+			// the channels of «Неотложная» (type 2 of the channels)
+			AkuzModuleTests.Saved<CHANNELS_HOSPITALISATION>(CHANNELS_HOSPITALISATION._Entity, c => { c.Name.Value = "Снятый"; c.HospitalisationType.Value = 2; c.DateRemove.Value = new System.DateTime(2026, 1, 1); });
+			var current = AkuzModuleTests.Saved<CHANNELS_HOSPITALISATION>(CHANNELS_HOSPITALISATION._Entity, c => { c.Name.Value = "Действующий"; c.HospitalisationType.Value = 2; });
+			var patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Каналов");
+			var stay = AkuzModuleTests.Saved<EMERGENCY_EVENT>(EMERGENCY_EVENT._Entity, e => { e.AmbulanceCard = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = patient); e.EventDate.Value = new System.DateTime(2026, 3, 5); });
+			var starter = new Starter();
+			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
+			starter.StartComponents();
+			try
+			{
+				var form = new AKUZ.Client.OpenNewEmergencyEventForm
+				{
+					Data = new Apartment().GetInstance(EMERGENCY_EVENT._Entity, stay.PrimaryKey),
+					SchemaComponent = new Schema { CI = starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) }
+				};
+				using (var window = new Form { ClientSize = form.Size })
+				{
+					form.Dock = DockStyle.Fill;
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+					var type = (ComboBox)form.Controls.Find("HospitalizationTypeBox", true)[0];
+					type.SelectedIndex = type.FindStringExact("Неотложная");
+
+					Assert.Equal(current.PrimaryKey, ((EMERGENCY_EVENT)form.Data).ChannelsHospitalisation?.PrimaryKey);
+				}
+			}
+			finally
+			{
+				starter.StopComponents();
+			}
+		}
+
 		/// <summary>The list of the name with its values (ids from id on, codes from 1 on), unless the database has it.</summary>
 		private static void StoredList(string name, int id, params string[] values)
 		{
