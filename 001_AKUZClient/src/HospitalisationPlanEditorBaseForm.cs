@@ -146,16 +146,7 @@ namespace AKUZ.Client
                 // either side of the link.
                 foreach (ROUTE_TO_OPERATION rto in queryResult)
                 {
-                    bool skip = false;
-                    foreach (MEDICAL_RECORD_RELATIONSHIP mrr in rto.Relationships)
-                    {
-                        if (mrr.MedicalRecordLink is CANCEL_OPERATION || mrr.MedicalRecord is CANCEL_OPERATION)
-                        {
-                            skip = true;
-                            break;
-                        }                           
-                    }
-                    if (skip)
+                    if (HasCancelOperation(rto))
                     {
                         continue;
                     }
@@ -283,6 +274,21 @@ namespace AKUZ.Client
                     CommonlistView.Items.Add(item);
                 }           
             }
+
+        /// <summary>
+        /// Whether any relationship of the route points to a CANCEL_OPERATION, on either side of the link.
+        /// </summary>
+        private static bool HasCancelOperation(ROUTE_TO_OPERATION rto)
+        {
+            foreach (MEDICAL_RECORD_RELATIONSHIP mrr in rto.Relationships)
+            {
+                if (mrr.MedicalRecordLink is CANCEL_OPERATION || mrr.MedicalRecord is CANCEL_OPERATION)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
 
         /// <summary>
         /// Opens the details form modally, then rebuilds the summary so the counts reflect any
@@ -586,16 +592,7 @@ namespace AKUZ.Client
                 queryResult.Sort(new LexemList(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaLastName)));
                 foreach (ROUTE_TO_OPERATION rto in queryResult)
                 {
-                    bool skip = false;
-                    foreach (MEDICAL_RECORD_RELATIONSHIP mrr in rto.Relationships)
-                    {
-                        if (mrr.MedicalRecordLink is CANCEL_OPERATION || mrr.MedicalRecord is CANCEL_OPERATION)
-                        {
-                            skip = true;
-                            break;
-                        }
-                    }
-                    if (skip)
+                    if (HasCancelOperation(rto))
                     {
                         continue;
                     }

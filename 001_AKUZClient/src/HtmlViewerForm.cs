@@ -411,9 +411,9 @@ namespace AKUZ.Client
 		    Button forwardbutton = GetButton(tb, ",");
             Stack<string> fwss = forwardbutton.Tag as Stack<string>;
             // The current page is saved to the opposite stack before the popped page replaces it.
-            fwss.Push(GetBrowser(tb).DocumentText);
             // Ссылка на браузер
             WebBrowser wb = GetBrowser(tb);
+            fwss.Push(wb.DocumentText);
             SetBrowserText(tb, wb, ss.Pop());
 		    // Once the back history is used up, the forward history is dropped as well.
 		    if (ss.Count == 0)
@@ -429,9 +429,9 @@ namespace AKUZ.Client
             var tb = ((Control)sender).Parent as TabPage;
 		    Button backbutton = GetButton(tb, ".");
             Stack<string> bwss = backbutton.Tag as Stack<string>;
-            bwss.Push(GetBrowser(tb).DocumentText);
             // Ссылка на браузер
             WebBrowser wb = GetBrowser(tb);
+            bwss.Push(wb.DocumentText);
             SetBrowserText(tb, wb, ss.Pop());
 		    // Once the forward history is used up, the back history is dropped as well.
 		    if (ss.Count == 0)

@@ -1044,8 +1044,6 @@ namespace AKUZ.Client
             ProtocolMenuStrip.Show(p);
         }
 
-        private ContextMenuStrip protocolItemMenu;
-
         private void ProtocolListView_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
@@ -1053,17 +1051,13 @@ namespace AKUZ.Client
                 ListViewItem item = ProtocolListView.HitTest(e.Location).Item;
                 if (item != null && item.Tag != null)
                 {
-                    if (protocolItemMenu != null)
-                    {
-                        protocolItemMenu.Dispose();
-                    }
-                    ContextMenuStrip menu = new ContextMenuStrip(components);
-                    protocolItemMenu = menu;
+                    ContextMenuStrip menu = new ContextMenuStrip();
 
                     ToolStripItem tsi = menu.Items.Add("Печать протокола");
                     tsi.Tag = item.Tag;
                     tsi.Click += new EventHandler(Tsi_Click);
                     Point p = item.ListView.PointToScreen(e.Location);
+                    menu.Closed += (s, a) => BeginInvoke(new Action(menu.Dispose));
                     menu.Show(p);
                 }
             }

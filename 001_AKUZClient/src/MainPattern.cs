@@ -343,6 +343,16 @@ namespace AKUZ.Client
         {
         }
 
+        /// <summary>
+        /// A reanimation card not left before the date: its DateOut is empty or on or after it.
+        /// </summary>
+        protected static Criteria ReanimationCardNotLeftBefore(object date)
+        {
+            return new Criteria(ConditionType.Or)
+                .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(null)))
+                .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(date), CriterionOperator.GreaterOrEqual));
+        }
+
         public object GetArmAttribute(string nameAttribute)
         {
             return ARMMainForm.GetArmAttribute(nameAttribute);

@@ -128,6 +128,15 @@ namespace AKUZ.Client
         /// <param name="baseObject">Отделение, для которого отбираются профили коек</param>
         private void SetBedLinkBoxHiidenFilter(BaseObject baseObject)
         {
+            this.StrtuctureBedLinkBox.HiddenFilter = BedProfileFilter(baseObject);
+        }
+
+        /// <summary>
+        /// The bed profiles of the ward, for the bed list filter and for the auto-pick of the
+        /// receiving ward's only profile.
+        /// </summary>
+        private static CriterionExists BedProfileFilter(BaseObject baseObject)
+        {
             // Offers a bed profile only when a DIVISION_LINK_STRUCTURE_BED row links it to the
             // given ward.
             PriteTra.Expression.CriterionExists CritEx = new PriteTra.Expression.CriterionExists();
@@ -144,13 +153,13 @@ namespace AKUZ.Client
             criteriaDLSB_AB.Path = new Path(DIVISION_LINK_STRUCTURE_BED.sicAmountBeds);
             criteriaDLSB_AB.Condition = new Criterion(AMOUNT_BED.siaDateEnd, new ConstOperand(null));
             criteria.Add(criteriaDLSB_AB);
-            // Same correlation as in the edit handler: the outer STRUCTURE_BED row is matched by
-            // its identifier from one query level up.
+            // Ties the subquery row to the outer STRUCTURE_BED row; OwnerQueryLevel = 1 refers
+            // to the query one level up, so this works as a correlated EXISTS.
             criteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.sipStructureBed, AKUZ.Entities.STRUCTURE_BED.siaStructureBedID),
                 new PriteTra.Expression.Path(AKUZ.Entities.STRUCTURE_BED.siaStructureBedID) { OwnerQueryLevel = 1 }));
             CritEx.Condition = criteria;
 
-            this.StrtuctureBedLinkBox.HiddenFilter = CritEx;
+            return CritEx;
         }
 
         /// <summary>
@@ -167,25 +176,7 @@ namespace AKUZ.Client
             }
             else
             {
-                PriteTra.Expression.CriterionExists CritEx = new CriterionExists();
-                CritEx.EntityName = "AKUZ.DIVISION_LINK_STRUCTURE_BED";
-
-                PriteTra.Expression.Criteria criteria = new Criteria();
-                criteria.Add(new Criterion(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.sipDivision, new BaseObjectOperand(this.Medcardblank.IncomingDivision)));
-                // Keeps only links that have at least one AMOUNT_BED row with no end date, as the
-                // bed list filter does.
-                PriteTra.Expression.CriterionChildExists criteriaDLSB_AB = new CriterionChildExists();
-                criteriaDLSB_AB.EntityName = "AKUZ.AMOUNT_BED";
-                criteriaDLSB_AB.Path = new Path(DIVISION_LINK_STRUCTURE_BED.sicAmountBeds);
-                criteriaDLSB_AB.Condition = new Criterion(AMOUNT_BED.siaDateEnd, new ConstOperand(null));
-                criteria.Add(criteriaDLSB_AB);
-                // Ties the subquery row to the outer STRUCTURE_BED row; OwnerQueryLevel = 1 refers
-                // to the query one level up, so this works as a correlated EXISTS.
-                criteria.Add(new Criterion(new Path(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.sipStructureBed, AKUZ.Entities.STRUCTURE_BED.siaStructureBedID),
-                    new PriteTra.Expression.Path(AKUZ.Entities.STRUCTURE_BED.siaStructureBedID) { OwnerQueryLevel = 1 }));
-                CritEx.Condition = criteria;
-
-                Query qr = new Query("AKUZ.STRUCTURE_BED", CritEx);
+                Query qr = new Query("AKUZ.STRUCTURE_BED", BedProfileFilter(this.Medcardblank.IncomingDivision));
                 // Only two rows are fetched because the code needs to know just whether exactly
                 // one bed profile exists; a second row is enough to rule that out.
                 qr.Top = 2;

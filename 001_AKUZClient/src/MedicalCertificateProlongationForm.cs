@@ -469,15 +469,12 @@ namespace AKUZ.Client
         }
 
 
-        private ContextMenuStrip signMenu;
-
         private void ShowMenu(object sender, EventArgs e, MEDICAL_CERTIFICATE_SIGNATURE signature, Button button)
         {
-            signMenu?.Dispose();
             ContextMenuStrip menu = new ContextMenuStrip();
-            signMenu = menu;
             menu.Items.Add("Посмотреть сертификат", null, (a, b) => { ViewCertificate(a, b, signature); });
             menu.Items.Add("Удалить подпись", null, (c, d) => { DeleteSign(c, d, signature); });
+            menu.Closed += (s, a) => BeginInvoke(new Action(menu.Dispose));
             menu.Show(button, new System.Drawing.Point(0, button.Height));
         }
 
@@ -633,8 +630,6 @@ namespace AKUZ.Client
         {
             if (disposing && components != null)
                 this.components.Dispose();
-            if (disposing)
-                signMenu?.Dispose();
 
             base.Dispose(disposing);
         }

@@ -207,10 +207,7 @@ namespace AKUZ.Client
                 reanimCardsExistCondition.Add(new Criterion(
                     new Path(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn),
                     new ConstOperand(GetArmAttribute("CurrentDate")), CriterionOperator.LessOrEqual));
-                var reanimDateOutCondition = new Criteria(ConditionType.Or);
-                reanimDateOutCondition.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(null)));
-                reanimDateOutCondition.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(GetArmAttribute("CurrentDate")), CriterionOperator.GreaterOrEqual));
-                reanimCardsExistCondition.Add(reanimDateOutCondition);
+                reanimCardsExistCondition.Add(ReanimationCardNotLeftBefore(GetArmAttribute("CurrentDate")));
                 reanimCardsExistCondition.Add(new Criterion(
                     new Path(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision),
                     new BaseObjectOperand(operationDivision)));

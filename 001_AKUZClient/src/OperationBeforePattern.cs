@@ -283,10 +283,7 @@ namespace AKUZ.Client
                 reanimatorChildExists.EntityName = "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD";
                 Criteria reanimatorChildExistsCriter = new Criteria();
                 reanimatorChildExistsCriter.Add(new Criterion(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn, new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
-                Criteria reanimatorDateOutCriter = new Criteria(ConditionType.Or);
-                reanimatorDateOutCriter.Add(new Criterion(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut, new ConstOperand(null)));
-                reanimatorDateOutCriter.Add(new Criterion(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut, new ConstOperand(CurrentDate), CriterionOperator.GreaterOrEqual));
-                reanimatorChildExistsCriter.Add(reanimatorDateOutCriter);
+                reanimatorChildExistsCriter.Add(ReanimationCardNotLeftBefore(CurrentDate));
                 reanimatorChildExistsCriter.Add(new Criterion(MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision, new BaseObjectOperand(CurrentDivision)));
                
                 reanimatorChildExists.Condition = reanimatorChildExistsCriter;

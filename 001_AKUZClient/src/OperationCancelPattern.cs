@@ -284,10 +284,7 @@ namespace AKUZ.Client
                 reanCriteria.Add(new Criterion(
                                     new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn),
                                     new ConstOperand(this.CurrentDate), CriterionOperator.LessOrEqual));
-                Criteria reanDateOutCriteria = new Criteria(ConditionType.Or);
-                reanDateOutCriteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(null)));
-                reanDateOutCriteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(this.CurrentDate), CriterionOperator.GreaterOrEqual));
-                reanCriteria.Add(reanDateOutCriteria);
+                reanCriteria.Add(ReanimationCardNotLeftBefore(this.CurrentDate));
 
                 reanCriteria.Add(new Criterion(
                                     new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision),

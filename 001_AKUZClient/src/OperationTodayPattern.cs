@@ -226,9 +226,7 @@ namespace AKUZ.Client
                         EntityName = "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD",
                         Condition = new Criteria()
                             .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(currentDate), CriterionOperator.LessOrEqual))
-                            .Add(new Criteria(ConditionType.Or)
-                                .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(null)))
-                                .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(currentDate), CriterionOperator.GreaterOrEqual)))
+                            .Add(ReanimationCardNotLeftBefore(currentDate))
                             .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision), new BaseObjectOperand(currentDivision)))
                     });
             }

@@ -186,10 +186,7 @@ namespace AKUZ.Client {
 				child.EntityName = "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD";
 				Criteria reanimationCriteria = new Criteria();
 				reanimationCriteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
-				var reanimationDateOut = new Criteria(ConditionType.Or);
-				reanimationDateOut.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(null)));
-				reanimationDateOut.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(CurrentDate), CriterionOperator.GreaterOrEqual));
-				reanimationCriteria.Add(reanimationDateOut);
+				reanimationCriteria.Add(ReanimationCardNotLeftBefore(CurrentDate));
 				reanimationCriteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision), new BaseObjectOperand(CurrentDivision)));
 				child.Condition = reanimationCriteria;
 				container.Add(child);

@@ -80,11 +80,7 @@ namespace Client.Tests
 		{
 			VisitPurpose();
 			// the list counts its patients by the list Sex (read when the window starts), as the server's lists give it
-			if (new PriteTra.Expression.Query(VCLib.Entities.ENUM_TYPES._Entity, new PriteTra.Expression.Criterion(VCLib.Entities.ENUM_TYPES.siaDescription, new PriteTra.Expression.ConstOperand("Sex"))).Run().Count == 0)
-			{
-				var sex = AkuzModuleTests.Saved<VCLib.Entities.ENUM_TYPES>(VCLib.Entities.ENUM_TYPES._Entity, t => { t.EnumTypeID.Value = 96140; t.Description.Value = "Sex"; });
-				AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 96141; e.EnumTypeID = sex; e.Code.Value = 1; e.Name.Value = "Мужчина"; });
-			}
+			Sexes();
 			using (var window = new AkuzModuleTests.TestMainForm("HospitalARMSClientModule"))
 			{
 				window.Show();
@@ -248,12 +244,11 @@ namespace Client.Tests
 		/// </summary>
 		private static void Sexes()
 		{
-			var types = new PriteTra.Expression.Query(VCLib.Entities.ENUM_TYPES._Entity, new PriteTra.Expression.Criterion(VCLib.Entities.ENUM_TYPES.siaDescription, new PriteTra.Expression.ConstOperand("Sex"))).Run();
-			var sex = types.Count > 0 ? (VCLib.Entities.ENUM_TYPES)types[0] : AkuzModuleTests.Saved<VCLib.Entities.ENUM_TYPES>(VCLib.Entities.ENUM_TYPES._Entity, t => { t.EnumTypeID.Value = 96140; t.Description.Value = "Sex"; });
-			if (types.Count == 0)
-				AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 96141; e.EnumTypeID = sex; e.Code.Value = 1; e.Name.Value = "Мужчина"; });
-			if (new PriteTra.Expression.Query(VCLib.Entities.ENUMS._Entity, new PriteTra.Expression.Criterion(VCLib.Entities.ENUMS.siaEnumID, new PriteTra.Expression.ConstOperand(10302))).Run().Count == 0)
-				AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 10302; e.EnumTypeID = sex; e.Code.Value = 2; e.Name.Value = "Женщина"; e.ShortName.Value = "Ж"; });
+			if (new PriteTra.Expression.Query(VCLib.Entities.ENUM_TYPES._Entity, new PriteTra.Expression.Criterion(VCLib.Entities.ENUM_TYPES.siaDescription, new PriteTra.Expression.ConstOperand("Sex"))).Run().Count > 0)
+				return;
+			var sex = AkuzModuleTests.Saved<VCLib.Entities.ENUM_TYPES>(VCLib.Entities.ENUM_TYPES._Entity, t => { t.EnumTypeID.Value = 96140; t.Description.Value = "Sex"; });
+			AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 96141; e.EnumTypeID = sex; e.Code.Value = 1; e.Name.Value = "Мужчина"; });
+			AkuzModuleTests.Saved<VCLib.Entities.ENUMS>(VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = 10302; e.EnumTypeID = sex; e.Code.Value = 2; e.Name.Value = "Женщина"; e.ShortName.Value = "Ж"; });
 		}
 
 		/// <summary>The visit purpose of code 2, which the module reads at its start.</summary>
