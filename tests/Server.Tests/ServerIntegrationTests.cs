@@ -95,6 +95,8 @@ namespace Server.Tests
 			branch.LpuMain = lpu;
 			branch.Save();
 			var call = HOSPITALISATION_ACTIVE_CALL.GetInstance(true, a);
+			// a new call takes the process's current user, which an earlier test may have left from another test's database
+			call.Users = null;
 			call.Branch = branch;
 			call.ActiveCallStatus.Value = 0;
 			call.Save();
