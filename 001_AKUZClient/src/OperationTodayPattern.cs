@@ -140,7 +140,7 @@ namespace AKUZ.Client
                     if (itemPost != null && BaseObject.Equals(itemPost, currentPost))
                     {
                         // DateIn is always set here, because the query only accepts episodes whose
-                        // admission date is on or after the current date.
+                        // admission date is before the end of the current date.
                         ListViewItem lvi = new ListViewItem(((MEDICAL_EPISODE)item).DateIn.Value.ToString("dd.MM.yyyy"));
                         lvi.Name = "lviOPerationPatientsbuttonView";
                         lvi.Tag = new KeyValuePair<MOVEMENTS_DIVISION_CARD, ROUTE_TO_OPERATION>(item, route_to_oper);
@@ -184,10 +184,10 @@ namespace AKUZ.Client
         private Dictionary<MOVEMENTS_DIVISION_CARD, List<ROUTE_TO_OPERATION>> GetPatients()
         {
             Query getCardsQuery = new Query("AKUZ.MOVEMENTS_DIVISION_CARD");
-            // Only episodes admitted on or after the current date are fetched. The criteria below
+            // Only episodes admitted before the end of the current date are fetched. The criteria below
             // narrow this further by doctor, division or operating room.
             Criteria condition = new Criteria()
-                .Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new ConstOperand(currentDate), CriterionOperator.GreaterOrEqual));
+                .Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new ConstOperand(currentDate.Date.AddDays(1)), CriterionOperator.Less));
             // For a treating doctor, only episodes where the current post has a treat record with
             // no end-of-care date are kept.
             if (isTreatingDoctor)
