@@ -1081,6 +1081,11 @@ namespace AKUZ.Client {
 						} else if (context != "sickCallOperator" && context != "operator") {
 							avis.FetchAttributes = new PathsCollection(DOCTOR_VISIT.sipMedicalExamination);
 							avis.Fetch(false);
+							if (avis.MedicalExamination == null) {
+								MEDICAL_EXAMINATION_MAIN doc = (MEDICAL_EXAMINATION_MAIN)avis.Apartment.GetInstance(MEDICAL_EXAMINATION_MAIN.ObjectDescription, true);
+								avis.MedicalExamination = doc;
+								ENTRY_AMBULANCE.FillExamination(doc, scal, avis.AmbulanceEvent);
+							}
 							formObject = avis.MedicalExamination;
 						}
 
