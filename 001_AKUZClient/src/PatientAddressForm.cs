@@ -429,7 +429,7 @@ namespace AKUZ.Client
                         // district, so an unchanged district is not rewritten or marked modified.
                         if (Address.District == null || !Address.District.EqualsTo(Address.Street.District))
                             Address.District = Address.Street.District;
-                        if (Address.Street.ZIPCode != null)
+                        if (!String.IsNullOrEmpty(Address.Street.ZIPCode.Value))
                         {
                             Address.ZIPCode.Value = Address.Street.ZIPCode.Value;
                             ZIPCodeEditButton.Text = Address.ZIPCode.Value;
