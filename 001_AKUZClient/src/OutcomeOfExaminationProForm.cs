@@ -167,9 +167,9 @@ namespace AKUZ.Client
                 return;
             }
             // The child is built on a clone, so the form's object is not changed until the opened
-            // form returns. The cast requires the object at the path to be an
-            // OUTCOME_OF_TRAUMATOLOGY, or this throws InvalidCastException.
-            OUTCOME_OF_TRAUMATOLOGY outcomeOfExaminationPro = (OUTCOME_OF_TRAUMATOLOGY)OutcomeOfExaminationPro.Clone();
+            // form returns. The clone keeps the examination outcome's own type,
+            // OUTCOME_OF_EXAMINATION_PRO.
+            OUTCOME_OF_EXAMINATION_PRO outcomeOfExaminationPro = (OUTCOME_OF_EXAMINATION_PRO)OutcomeOfExaminationPro.Clone();
 
             ACCOMPANYING_DISEASES accompanyingDiseases = (ACCOMPANYING_DISEASES)outcomeOfExaminationPro.AccompanyingDiseasess.AddNewChild();
             accompanyingDiseases.TypeDisease.Value = 0;
