@@ -221,9 +221,8 @@ namespace AKUZ.Client
 							accompanyingDisease.OutcomeOfInspection = outMovementResult;
 							accompanyingDisease.Post = outMovementResult.Post; 
 							accompanyingDisease.AmbulanceEvent = outMovementResult.AmbulanceEvent;
-							// Falls back to today's date only when the posting date holder itself
-							// is null.
-							accompanyingDisease.PostingDate.Value = outMovementResult.PostingDate == null ? LocalConfiguration.GetDateTime().Date : outMovementResult.PostingDate.Value;
+							// Falls back to today's date when the outcome has no posting date.
+							accompanyingDisease.PostingDate.Value = outMovementResult.PostingDate.IsNull ? LocalConfiguration.GetDateTime().Date : outMovementResult.PostingDate.Value;
 							accompanyingDisease.AmbulanceCard = outMovementResult.AmbulanceCard;
 						}
 						else if (associatedAndComplicationDiseas.Type.Value == 1)

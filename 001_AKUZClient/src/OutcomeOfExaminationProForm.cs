@@ -177,7 +177,7 @@ namespace AKUZ.Client
             accompanyingDiseases.Post = outcomeOfExaminationPro.Post;
             accompanyingDiseases.AmbulanceEvent = outcomeOfExaminationPro.AmbulanceEvent;
             // Falls back to today's local date when the record has no posting date.
-            accompanyingDiseases.PostingDate.Value = outcomeOfExaminationPro.PostingDate == null ? AKUZ.Entities.LocalConfiguration.GetDateTime().Date : outcomeOfExaminationPro.PostingDate.Value;
+            accompanyingDiseases.PostingDate.Value = outcomeOfExaminationPro.PostingDate.IsNull ? AKUZ.Entities.LocalConfiguration.GetDateTime().Date : outcomeOfExaminationPro.PostingDate.Value;
             accompanyingDiseases.AmbulanceCard = outcomeOfExaminationPro.AmbulanceCard;
 
             // The opened form's result is handed back through e.DataObjects for the list view to

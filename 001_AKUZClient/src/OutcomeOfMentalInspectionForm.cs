@@ -260,7 +260,7 @@ namespace AKUZ.Client
                 accompany.Post = OutcomeOfMentalInspection.Post;
                 accompany.AmbulanceEvent = OutcomeOfMentalInspection.AmbulanceEvent;
                 // If the examination has no posting date, today's local date is used.
-                accompany.PostingDate.Value = OutcomeOfMentalInspection.PostingDate != null ? OutcomeOfMentalInspection.PostingDate.Value : LocalConfiguration.GetDateTime().Date;
+                accompany.PostingDate.Value = !OutcomeOfMentalInspection.PostingDate.IsNull ? OutcomeOfMentalInspection.PostingDate.Value : LocalConfiguration.GetDateTime().Date;
                 accompany.AmbulanceCard = OutcomeOfMentalInspection.AmbulanceCard;
 
                 // The row is added only when the form returns an object; a cancelled form may
@@ -395,7 +395,7 @@ namespace AKUZ.Client
 
                     if (item != null && !item.PostingDate.IsNull)
                     {
-                        if (OutcomeOfMentalInspection.PostingDate != null && item.PostingDate.Value > OutcomeOfMentalInspection.PostingDate.Value)
+                        if (!OutcomeOfMentalInspection.PostingDate.IsNull && item.PostingDate.Value > OutcomeOfMentalInspection.PostingDate.Value)
                             continue;
 
                         // True means the nearest earlier record has no end date, so the patient is
@@ -410,7 +410,7 @@ namespace AKUZ.Client
                 {
                     Statuslabel.Font = new System.Drawing.Font(Statuslabel.Font, System.Drawing.FontStyle.Bold);
                     Statuslabel.LinkColor = System.Drawing.Color.OrangeRed;
-                    if (OutcomeOfMentalInspection.PostingDate != null)
+                    if (!OutcomeOfMentalInspection.PostingDate.IsNull)
                         Statuslabel.Text = "По состоянию на " + OutcomeOfMentalInspection.PostingDate.Value.ToShortDateString() + " cостоит на учете";
                     else
                         Statuslabel.Text = "Cостоит на учете";

@@ -285,9 +285,9 @@ namespace AKUZ.Client
             disease.Post = clone.Post;
             disease.AmbulanceEvent = clone.AmbulanceEvent;
             disease.AmbulanceCard = clone.AmbulanceCard;
-            // If the outcome has no posting date object, the current local date is used without
-            // its time part.
-            disease.PostingDate.Value = clone.PostingDate != null ? clone.PostingDate.Value : AKUZ.Entities.LocalConfiguration.GetDateTime().Date;
+            // If the outcome has no posting date, the current local date is used without its
+            // time part.
+            disease.PostingDate.Value = !clone.PostingDate.IsNull ? clone.PostingDate.Value : AKUZ.Entities.LocalConfiguration.GetDateTime().Date;
 
             e.DataObjects.Add(OpenFormProcess.Run(disease, true, null, this, AccompanyDiseasesListView.DataPath));
         }

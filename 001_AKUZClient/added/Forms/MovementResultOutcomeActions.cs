@@ -288,7 +288,7 @@ namespace AKUZ.Client
 			disease.Post = clone.Post;
 			disease.AmbulanceEvent = clone.AmbulanceEvent;
 			disease.AmbulanceCard = clone.AmbulanceCard;
-			disease.PostingDate.Value = clone.PostingDate != null ? clone.PostingDate.Value : LocalConfiguration.GetDateTime().Date;
+			disease.PostingDate.Value = !clone.PostingDate.IsNull ? clone.PostingDate.Value : LocalConfiguration.GetDateTime().Date;
 			return disease;
 		}
 
