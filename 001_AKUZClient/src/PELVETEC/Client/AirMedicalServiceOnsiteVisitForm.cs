@@ -153,8 +153,8 @@ namespace AKUZ.Client
 		#region RefreshData method
 		/// <summary>
 		/// After a reload, startDate takes the loaded record's start time. A later date-only edit
-		/// then keeps that time, not the time the form was opened. endDate gets no such update on
-		/// reload.
+		/// then keeps that time, not the time the form was opened. endDate takes the loaded end
+		/// time the same way.
 		/// </summary>
 		public override void RefreshData()
 		{
@@ -162,6 +162,10 @@ namespace AKUZ.Client
 			if (!AirMedicalServiceOnsiteVisit.RecordDateTime.IsNull)
 			{ 
 			  startDate =  AirMedicalServiceOnsiteVisit.RecordDateTime.Value;
+			}
+			if (!AirMedicalServiceOnsiteVisit.VisitEndTime.IsNull)
+			{
+			  endDate = AirMedicalServiceOnsiteVisit.VisitEndTime.Value;
 			}
         }
         #endregion
@@ -319,7 +323,7 @@ namespace AKUZ.Client
             {
 				// Same rule as the record date: the time of day kept in endDate is put back onto
 				// the newly picked end date. endDate starts at the form's creation time. It
-				// changes only here and when the end is defaulted from the start.
+				// changes here, on reload, on end time edits and when the end is defaulted from the start.
 				AirMedicalServiceOnsiteVisit.VisitEndTime.Value = AirMedicalServiceOnsiteVisit.VisitEndTime.Date.Add(endDate.TimeOfDay);
 				endDate = AirMedicalServiceOnsiteVisit.VisitEndTime.Value;
             }
@@ -331,6 +335,10 @@ namespace AKUZ.Client
         #region VisitEndTimeBox_OnEdited
         private void VisitEndTimeBox_OnEdited(object sender, EventArgs e)
         {
+            if (!AirMedicalServiceOnsiteVisit.VisitEndTime.IsNull)
+            {
+                endDate = AirMedicalServiceOnsiteVisit.VisitEndTime.Value;
+            }
             this.TaskPrepareTextBox.RefreshData();
         }
         #endregion VisitEndTimeBox_OnEdited
@@ -428,6 +436,10 @@ namespace AKUZ.Client
 		#region RecordTimeBox_OnEdited
 		private void RecordTimeBox_OnEdited(object sender, EventArgs e)
         {
+            if (!AirMedicalServiceOnsiteVisit.RecordDateTime.IsNull)
+            {
+                startDate = AirMedicalServiceOnsiteVisit.RecordDateTime.Value;
+            }
             this.TaskPrepareTextBox.RefreshData();
         }
         #endregion RecordTimeBox_OnEdited
