@@ -148,6 +148,9 @@ namespace AKUZ.Client
                                 pb.Count.Value = paidService.ServiceCount.Value;
                                 break;
                         }
+                        MedicalExamination.MergeFrom(exam);
+                        SetDirty();
+                        RefreshData();
                         System.Windows.Forms.MessageBox.Show("Направление на услугу добавлено.", "Действия на приеме");
                     }
 
