@@ -404,7 +404,7 @@ namespace AKUZ.Client
                 criteria.Add(crIn);
 
                 Criteria customCriteria = new Criteria(ConditionType.Or);
-                List<string> customLexems = this.customFiltersControl1.GetLexems("ENTRY_AMBULANCE");
+                List<string> customLexems = this.customFiltersControl1.GetLexems("REPEATED_PRESCRIPTION_RECORD");
                 if (customLexems != null)
                 {
                     if (customLexems.Count > 0)
@@ -518,7 +518,7 @@ namespace AKUZ.Client
                                     }
                                 }
                             }
-                            else if (ea.MedicalExamination.DoctorVisit.OutcomeRecord == null)
+                            else if (ea.MedicalExamination.DoctorVisit == null || ea.MedicalExamination.DoctorVisit.OutcomeRecord == null)
                             {
                                 foreach (MEDICAL_RECORD_RELATIONSHIP link in pr.Relationships)
                                 {
