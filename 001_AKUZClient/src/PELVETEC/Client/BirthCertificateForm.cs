@@ -550,7 +550,7 @@ namespace AKUZ.Client
 					// date; an empty issue date leaves a trailing ";". Example: type "A", series
 					// "12", number "345", issuer "B", date 5 March 2010 gives
 					// "A;12;345;B;05.03.2010".
-					BirthCertificate.RecipientDocument.Value = amb.Patient.DocType.Name.Value + ";" + amb.Patient.DocSeries.Value + ";" + amb.Patient.DocNumber.Value + ";" + amb.Patient.DocIssueOrg.Value + ";" + (!amb.Patient.DocIssueDate.IsNull ? amb.Patient.DocIssueDate.Value.ToString("dd.MM.yyyy") : string.Empty);
+					BirthCertificate.RecipientDocument.Value = (amb.Patient.DocType != null ? amb.Patient.DocType.Name.Value : string.Empty) + ";" + amb.Patient.DocSeries.Value + ";" + amb.Patient.DocNumber.Value + ";" + amb.Patient.DocIssueOrg.Value + ";" + (!amb.Patient.DocIssueDate.IsNull ? amb.Patient.DocIssueDate.Value.ToString("dd.MM.yyyy") : string.Empty);
 					RecipientDocumentTextBox.RefreshData();
 					isMotherSetData();
 				}
@@ -601,11 +601,14 @@ namespace AKUZ.Client
 				
 				// The birth location is always overwritten from the card's actual address, even
 				// when it is empty.
-				BirthCertificate.ChildBirthLocation.Value = amb.Patient.AddressReal.Location.Value;
+				if ( amb.Patient.AddressReal == null )
+					BirthCertificate.ChildBirthLocation.IsNull = true;
+				else
+					BirthCertificate.ChildBirthLocation.Value = amb.Patient.AddressReal.Location.Value;
 				
 				// With no city on the card, city, district and subject keep their earlier values;
 				// district and subject are also each skipped when the city has no Rajon or Region.
-				if ( amb.Patient.AddressReal.City != null ) {
+				if ( amb.Patient.AddressReal != null && amb.Patient.AddressReal.City != null ) {
 					BirthCertificate.ChildBirthAddressCity.Value = amb.Patient.AddressReal.City.Name.Value;
 					
 					if ( amb.Patient.AddressReal.City.Rajon != null )
