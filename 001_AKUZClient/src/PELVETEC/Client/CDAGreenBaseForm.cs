@@ -243,6 +243,7 @@ namespace AKUZ.Client
                 else
                 {
                     Errors.Add("Данный документ не имеет медицинской документации. Просмотр невозможен"); 
+                    SetTextToWebBrowser(Errors);
                 }
 			}
 			catch (Exception ex)
@@ -277,6 +278,9 @@ namespace AKUZ.Client
 							if ((ra1.IsChild == true && ((ra1 as IChildAttributeDescription)?.RelatedObjectDescription.Name == objectDescription.Name)) 
 							    || (ra1.IsLink && (ra1 as IReferenceAttributeDescription)?.RelatedObjectDescription.Name == objectDescription.Name))
 							{
+								// The fragment is appended before the recursive call, so the
+								// outermost object's name comes last in the text.
+								sb?.Append(" в \"" + objectDescription.Description + "\"");
 								if (ra.RelatedObjectDescription.Name != cdaSectionDataName)
 								{
 									FindErrorPath(
@@ -284,9 +288,6 @@ namespace AKUZ.Client
 										cdaSectionDataName,
 										sb);
 								}
-								// The fragment is appended after the recursive call, so the
-								// outermost object's name comes last in the text.
-								sb?.Append(" в \"" + objectDescription.Description + "\"");
 							}
 						}
 					}
@@ -530,7 +531,7 @@ namespace AKUZ.Client
 							PatientCDA.FillCDAPatient(((AMBULANCE_CARD_RECORD)CdaDocument.CardNote).AmbulanceCard.Patient);
 
 							//Если карта вызова была создана по ЭМДу и у неё не пуст лексем превращения и задан исходный объект, то выполняем его заново (вдруг что-то добавили в секции или что-то связанное сменили.)
-							if (!CdaDocument.CardNote.EmdrTemplate.Lexem.IsEmpty && !CdaDocument.CardNote.EmdrBaseObjectName.IsEmpty && !CdaDocument.CardNote.EmdrBaseObjectID.IsEmpty)
+							if (CdaDocument.CardNote.EmdrTemplate != null && !CdaDocument.CardNote.EmdrTemplate.Lexem.IsEmpty && !CdaDocument.CardNote.EmdrBaseObjectName.IsEmpty && !CdaDocument.CardNote.EmdrBaseObjectID.IsEmpty)
 							{
 								Lexem lexem = null;
 								try
