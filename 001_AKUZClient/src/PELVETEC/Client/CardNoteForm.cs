@@ -707,11 +707,16 @@ namespace PELVETEC.Client
             }
             catch (Exception exc)
             {
-                // Only the innermost exception message is shown. The form is refreshed and then
-                // continues to the fetch below, which runs whether or not the save succeeded.
+                // Only the innermost exception message is shown; an exception without a doubly
+                // nested inner exception is passed on to the caller. Otherwise the form is
+                // refreshed and then continues to the fetch below.
                 if (exc.InnerException?.InnerException != null)
                 {
                     MessageBox.Show(exc.InnerException.InnerException.Message);
+                }
+                else
+                {
+                    throw;
                 }
 
                 this.DoRefresh();
@@ -797,11 +802,14 @@ namespace PELVETEC.Client
                         sb.AppendLine(condition.NameEHR.Value);
                     }
                 }
-                // The provider is only ever given error text here, never cleared, so a warning
-                // stays on the control until the provider is reset somewhere else.
+                // The provider is given the warning text, or cleared when nothing is missing.
                 if (sb.Length > 0)
                 {
                     erPr.SetError(control, sb.ToString());
+                }
+                else
+                {
+                    erPr.SetError(control, string.Empty);
                 }
             }
         }
@@ -1206,21 +1214,22 @@ namespace PELVETEC.Client
             {
                 try
                 {
-                    Bitmap signImage = GetSignImageByCertFromTemplate(psr, title, cert);
-                    if (cert != null || signImage != null)
+                    using (Bitmap signImage = GetSignImageByCertFromTemplate(psr, title, cert))
                     {
-                        SignMethods.CheckIfCertificatesDateIsValid(ref cardNotePostingDate, cert);
-                        cns.CardNoteFile.CardNote.CardNoteFile.SetContent(
-                            SignMethods.GetSigningPdf(
-                                psr.SignRole.EhrRus.CodeEHR.Value,
-                                psr.SignRole.EhrRus.NameEHR.Value,
-                                signImage,
-                                cert,
-                                documentContent,
-                                out outerSignature)
-                            );
+                        if (cert != null || signImage != null)
+                        {
+                            SignMethods.CheckIfCertificatesDateIsValid(ref cardNotePostingDate, cert);
+                            cns.CardNoteFile.CardNote.CardNoteFile.SetContent(
+                                SignMethods.GetSigningPdf(
+                                    psr.SignRole.EhrRus.CodeEHR.Value,
+                                    psr.SignRole.EhrRus.NameEHR.Value,
+                                    signImage,
+                                    cert,
+                                    documentContent,
+                                    out outerSignature)
+                                );
+                        }
                     }
-                    signImage?.Dispose();
                 }
                 catch (Exception exc)
                 {
@@ -1459,9 +1468,10 @@ namespace PELVETEC.Client
                     if (doc != null)
                     {
                         result = new Bitmap(doc.SurfaceBounds.Width, doc.SurfaceBounds.Height);
-                        Graphics documentGraphics = Graphics.FromImage(result);
-
-                        ((GraphicObjects.Page)doc.Children[0]).PrintObjects(documentGraphics, 0, 0, false);
+                        using (Graphics documentGraphics = Graphics.FromImage(result))
+                        {
+                            ((GraphicObjects.Page)doc.Children[0]).PrintObjects(documentGraphics, 0, 0, false);
+                        }
                     }
                     else
                     {
