@@ -62,6 +62,7 @@ namespace AKUZ.Client
         {
             // A clone is edited, so the row stays unchanged unless the edit form returns a result.
             CONSILIUM_TRTMPLAN_DATA org = ConsiliumTrtmplanDatasDbcListView.SelectedObject as CONSILIUM_TRTMPLAN_DATA;
+            if (org == null) return;
             CONSILIUM_TRTMPLAN_DATA co = org.Clone() as CONSILIUM_TRTMPLAN_DATA;
             co = OpenFormProcess.Run(co, true, null, this, null) as CONSILIUM_TRTMPLAN_DATA;
             if (co != null)

@@ -226,6 +226,7 @@ namespace AKUZ.Client
             // The edit works on a clone, so cancelling the dialog leaves the list entry untouched;
             // changes reach the entry only through MergeFrom when the dialog returns an object.
             CONSILIUM_DGN_STAGING_SYSTEM oldRecord = ConsiliumDgnStagingSystemsVcLibListView.SelectedObject as CONSILIUM_DGN_STAGING_SYSTEM;
+            if (oldRecord == null) return;
             CONSILIUM_DGN_STAGING_SYSTEM clone = oldRecord.Clone() as CONSILIUM_DGN_STAGING_SYSTEM;
             // A null result from the dialog means no change: the form is not marked dirty and
             // nothing is refreshed.
@@ -250,6 +251,7 @@ namespace AKUZ.Client
         {
             // Same clone, dialog, merge and refresh sequence as the staging-system list.
             CONSILIUM_DGN_DGU0H3GBK1_LINK oldRecord = ConsiliumDgnDgu0h3gbk1LinksVcLibListView.SelectedObject as CONSILIUM_DGN_DGU0H3GBK1_LINK;
+            if (oldRecord == null) return;
             CONSILIUM_DGN_DGU0H3GBK1_LINK clone = oldRecord.Clone() as CONSILIUM_DGN_DGU0H3GBK1_LINK;
             clone = OpenFormProcess.Run(clone, true, null, this, null) as CONSILIUM_DGN_DGU0H3GBK1_LINK;
             if (clone != null)
@@ -268,6 +270,7 @@ namespace AKUZ.Client
         {
             // Same clone, dialog, merge and refresh sequence as the staging-system list.
             CONSILIUM_DGN_NK0444_LINK oldRecord = ConsiliumDgnNk0444LinksVcLibListView.SelectedObject as CONSILIUM_DGN_NK0444_LINK;
+            if (oldRecord == null) return;
             CONSILIUM_DGN_NK0444_LINK clone = oldRecord.Clone() as CONSILIUM_DGN_NK0444_LINK;
             clone = OpenFormProcess.Run(clone, true, null, this, null) as CONSILIUM_DGN_NK0444_LINK;
             if (clone != null)
@@ -285,6 +288,7 @@ namespace AKUZ.Client
         {
             // Same clone, dialog, merge and refresh sequence as the staging-system list.
             CONSILIUM_DGN_RISKGROUP oldRecord = ConsiliumDgnRiskgroupsVcLibListView.SelectedObject as CONSILIUM_DGN_RISKGROUP;
+            if (oldRecord == null) return;
             CONSILIUM_DGN_RISKGROUP clone = oldRecord.Clone() as CONSILIUM_DGN_RISKGROUP;
             clone = OpenFormProcess.Run(clone, true, null, this, null) as CONSILIUM_DGN_RISKGROUP;
             if (clone != null)
@@ -303,6 +307,7 @@ namespace AKUZ.Client
         {
             // Same clone, dialog, merge and refresh sequence as the staging-system list.
             CONSILIUM_DGN_CONF_METHOD oldRecord = ConsiliumDgnConfMethodsVcLibListView.SelectedObject as CONSILIUM_DGN_CONF_METHOD;
+            if (oldRecord == null) return;
             CONSILIUM_DGN_CONF_METHOD clone = oldRecord.Clone() as CONSILIUM_DGN_CONF_METHOD;
             clone = OpenFormProcess.Run(clone, true, null, this, null) as CONSILIUM_DGN_CONF_METHOD;
             if (clone != null)

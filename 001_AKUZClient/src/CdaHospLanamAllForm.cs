@@ -60,6 +60,7 @@ namespace AKUZ.Client
         private void HospLanamAllsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             HOSP_LANAM_ALL savedHospLanamAll = this.HospLanamAllsDbcListView.SelectedObject as HOSP_LANAM_ALL;
+            if (savedHospLanamAll == null) return;
             // The selected row is cloned so the editor works on a copy; if the editor returns
             // null, the stored row stays untouched.
             HOSP_LANAM_ALL hospLanamAll = savedHospLanamAll.Clone() as HOSP_LANAM_ALL;

@@ -29,8 +29,8 @@ namespace AKUZ.Client {
 
 		private void HospVitalparamsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e) {
 			HOSP_VITALPARAM vitalParam = HospVitalparamsDbcListView.SelectedObject as HOSP_VITALPARAM;
-			// Edits go to a clone so the original row stays untouched if the form is cancelled;
-			// this assumes a row is selected, since a null selection is not checked here.
+			if (vitalParam == null) return;
+			// Edits go to a clone so the original row stays untouched if the form is cancelled.
 			HOSP_VITALPARAM newParam = (vitalParam.Clone() as HOSP_VITALPARAM);
 			newParam = OpenFormProcess.Run(newParam, true, null, this) as HOSP_VITALPARAM;
 			// A null result means the user did not confirm, so nothing is merged or marked

@@ -82,6 +82,7 @@ namespace AKUZ.Client
         private void LabodeliNbinfoVitalparamsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             LABODELI_NBINFO_VITALPARAM param = LabodeliNbinfoVitalparamsDbcListView.SelectedObject as LABODELI_NBINFO_VITALPARAM;
+            if (param == null) return;
             // The edit form works on a clone, so cancelling it leaves the list item untouched;
             // only a non-null result is merged back into the original.
             LABODELI_NBINFO_VITALPARAM modified = param.Clone() as LABODELI_NBINFO_VITALPARAM;

@@ -144,6 +144,7 @@ namespace AKUZ.Client
             // The list allows only one selected row, so SelectedObject is the single diagnosis
             // that was double-clicked.
             CDA_CONSULTATION_LINKDOCS_DGN origObject = CdaLinkdocVimisDgnsDbcListViewDbcListView.SelectedObject as CDA_CONSULTATION_LINKDOCS_DGN;
+            if (origObject == null) return;
             // The diagnosis is edited on a clone, so cancelling the edit form leaves the row in
             // the list untouched.
             CDA_CONSULTATION_LINKDOCS_DGN newObject = origObject.Clone() as CDA_CONSULTATION_LINKDOCS_DGN;

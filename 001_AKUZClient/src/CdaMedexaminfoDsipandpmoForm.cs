@@ -103,6 +103,7 @@ namespace AKUZ.Client
         private void ProcServicesDsipsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             PROC_SERVICES_DSIP obj = ProcServicesDsipsDbcListView.SelectedObject as PROC_SERVICES_DSIP;
+            if (obj == null) return;
             // Editing works on a clone, so the listed object is changed only after the dialog
             // returns a result.
             PROC_SERVICES_DSIP objCopy = obj.Clone() as PROC_SERVICES_DSIP;
@@ -124,6 +125,7 @@ namespace AKUZ.Client
         private void CdaMedexaminfoMkbLinksVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_MEDEXAMINFO_MKB_LINK obj = CdaMedexaminfoMkbLinksVcLibListView.SelectedObject as CDA_MEDEXAMINFO_MKB_LINK;
+            if (obj == null) return;
             // The same clone, edit and merge sequence is used for diagnosis links.
             CDA_MEDEXAMINFO_MKB_LINK objCopy = obj.Clone() as CDA_MEDEXAMINFO_MKB_LINK;
             objCopy = OpenFormProcess.Run(objCopy, true, null, this) as CDA_MEDEXAMINFO_MKB_LINK;
@@ -138,6 +140,7 @@ namespace AKUZ.Client
         private void CdaMedexaminfoDirectionsVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_MEDEXAMINFO_DIRECTION obj = CdaMedexaminfoDirectionsVcLibListView.SelectedObject as CDA_MEDEXAMINFO_DIRECTION;
+            if (obj == null) return;
             // The same clone, edit and merge sequence is used for issued referrals.
             CDA_MEDEXAMINFO_DIRECTION objCopy = obj.Clone() as CDA_MEDEXAMINFO_DIRECTION;
             objCopy = OpenFormProcess.Run(objCopy, true, null, this) as CDA_MEDEXAMINFO_DIRECTION;

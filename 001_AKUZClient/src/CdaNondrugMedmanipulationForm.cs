@@ -120,8 +120,8 @@ namespace AKUZ.Client
     private void SumSectionsMedservicesDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
     {
       var obj = SumSectionsMedservicesDbcListView.SelectedObject as NONDRUG_MEDMANIPULATION_MEDSERVICE;
-      // Same clone, edit and merge pattern as for special instructions. This also expects a
-      // selected row.
+      if (obj == null) return;
+      // Same clone, edit and merge pattern as for special instructions.
       var medService = obj.Clone() as NONDRUG_MEDMANIPULATION_MEDSERVICE;
       medService = OpenFormProcess.Run(medService, true, null, this) as NONDRUG_MEDMANIPULATION_MEDSERVICE;
       if (medService != null)

@@ -37,12 +37,12 @@ namespace AKUZ.Client
         }
         /// <summary>
         /// Double-clicking opens a clone of the selected result for editing and merges it back only
-        /// when the dialog returns an object. A double-click with nothing selected leaves dItem
-        /// null, and Clone then throws.
+        /// when the dialog returns an object. A double-click with nothing selected does nothing.
         /// </summary>
         private void CdaOnkoProcResinstrsDbcListView2_MouseDoubleClick( object sender, MouseEventArgs e )
         {
             CDA_ONKO_PROC_RESINSTR dItem = CdaOnkoProcResinstrsDbcListView2.SelectedObject as CDA_ONKO_PROC_RESINSTR;
+            if ( dItem == null ) return;
             CDA_ONKO_PROC_RESINSTR tItem = dItem.Clone() as CDA_ONKO_PROC_RESINSTR;
             tItem = OpenFormProcess.Run( tItem, true, null, this ) as CDA_ONKO_PROC_RESINSTR;
             if ( tItem != null )
@@ -61,6 +61,7 @@ namespace AKUZ.Client
         private void CdaOnkoProcReslabsDbcListView2_MouseDoubleClick( object sender, MouseEventArgs e )
         {
             CDA_ONKO_PROC_RESLAB dItem = CdaOnkoProcReslabsDbcListView2.SelectedObject as CDA_ONKO_PROC_RESLAB;
+            if ( dItem == null ) return;
             CDA_ONKO_PROC_RESLAB tItem = dItem.Clone() as CDA_ONKO_PROC_RESLAB;
             tItem = OpenFormProcess.Run( tItem, true, null, this ) as CDA_ONKO_PROC_RESLAB;
             if ( tItem != null )
@@ -76,6 +77,7 @@ namespace AKUZ.Client
         private void CdaOnkoProcResmorsDbcListView2_MouseDoubleClick( object sender, MouseEventArgs e )
         {
             CDA_ONKO_PROC_RESMOR dItem = CdaOnkoProcResmorsDbcListView2.SelectedObject as CDA_ONKO_PROC_RESMOR;
+            if ( dItem == null ) return;
             CDA_ONKO_PROC_RESMOR tItem = dItem.Clone() as CDA_ONKO_PROC_RESMOR;
             tItem = OpenFormProcess.Run( tItem, true, null, this ) as CDA_ONKO_PROC_RESMOR;
             if ( tItem != null )
@@ -91,6 +93,7 @@ namespace AKUZ.Client
         private void ResconsDbcListView_MouseDoubleClick( object sender, MouseEventArgs e )
         {
             CDA_ONKO_PROC_RESCONS dItem = ResconsDbcListView.SelectedObject as CDA_ONKO_PROC_RESCONS;
+            if ( dItem == null ) return;
             CDA_ONKO_PROC_RESCONS tItem = dItem.Clone() as CDA_ONKO_PROC_RESCONS;
             tItem = OpenFormProcess.Run( tItem, true, null, this ) as CDA_ONKO_PROC_RESCONS;
             if ( tItem != null )

@@ -76,6 +76,7 @@ namespace AKUZ.Client
         {
             // Editing works on a clone, so a cancelled dialog leaves the stored item untouched.
             var orig = this.ProcServicesDsipsDbcListView.SelectedObject as PROC_SERVICES_DSIP;
+            if (orig == null) return;
             var copy = orig.Clone() as PROC_SERVICES_DSIP;
             // A null result means the dialog was cancelled, and nothing is merged.
             copy = OpenFormProcess.Run(copy, true, null, this) as PROC_SERVICES_DSIP;

@@ -80,6 +80,7 @@ namespace AKUZ.Client
             // Editing works on a clone, so a cancelled dialog, which returns null, leaves the
             // stored item unchanged.
             var orig = this.CdaProcVitalparamDsipValuesVcLibListView.SelectedObject as PROC_VITALPARAM_DSIP;
+            if (orig == null) return;
             var copy = orig.Clone() as PROC_VITALPARAM_DSIP;
             copy = OpenFormProcess.Run(copy, true, null, this) as PROC_VITALPARAM_DSIP;
             if (copy != null)

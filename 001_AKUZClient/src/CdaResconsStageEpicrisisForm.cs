@@ -92,6 +92,7 @@ namespace AKUZ.Client
 			// The entry comes from the list's SelectedObject, so the handler works on
 			// whichever single row is selected; MultiSelect is off for every list.
 			CDA_CONS_STAGE_EPICRISIS staff = CdaConsStageEpicrisisVcLibListView.SelectedObject as CDA_CONS_STAGE_EPICRISIS;
+			if (staff == null) return;
 			// Editing is done on a clone so that a cancelled edit leaves the stored entry
 			// untouched.
 			CDA_CONS_STAGE_EPICRISIS newCdaConsStageEpicrisis = staff.Clone() as CDA_CONS_STAGE_EPICRISIS;
@@ -121,6 +122,7 @@ namespace AKUZ.Client
 			// Same clone, edit, merge and refresh sequence as for specialist consultations,
 			// applied to case conference entries.
 			CDA_CONSILIUM_STAGE_EPICRISIS staff = CdaConsiliumStageEpicrisisvcLibListView.SelectedObject as CDA_CONSILIUM_STAGE_EPICRISIS;
+			if (staff == null) return;
 			CDA_CONSILIUM_STAGE_EPICRISIS newCdaConsiliumStageEpicrisis = staff.Clone() as CDA_CONSILIUM_STAGE_EPICRISIS;
 			newCdaConsiliumStageEpicrisis = OpenFormProcess.Run(newCdaConsiliumStageEpicrisis, true,
 														  null, this, null) as CDA_CONSILIUM_STAGE_EPICRISIS;
@@ -141,6 +143,7 @@ namespace AKUZ.Client
 		{
 			// Same clone, edit, merge and refresh sequence, applied to lab result entries.
 			CDA_RESLAB_STAGE_EPICRISIS staff = CdaReslabStageEpicrisisvcLibListView.SelectedObject as CDA_RESLAB_STAGE_EPICRISIS;
+			if (staff == null) return;
 			CDA_RESLAB_STAGE_EPICRISIS newCdaReslabStageEpicrisis = staff.Clone() as CDA_RESLAB_STAGE_EPICRISIS;
 			newCdaReslabStageEpicrisis = OpenFormProcess.Run(newCdaReslabStageEpicrisis, true,
 														  null, this, null) as CDA_RESLAB_STAGE_EPICRISIS;
@@ -162,6 +165,7 @@ namespace AKUZ.Client
 			// Same clone, edit, merge and refresh sequence, applied to instrumental result
 			// entries.
 			CDA_RESINSTR_STAGE_EPICRISIS staff = CdaResinstrStageEpicrisisvcLibListView.SelectedObject as CDA_RESINSTR_STAGE_EPICRISIS;
+			if (staff == null) return;
 			CDA_RESINSTR_STAGE_EPICRISIS newCdaResinstrStageEpicrisis = staff.Clone() as CDA_RESINSTR_STAGE_EPICRISIS;
 			newCdaResinstrStageEpicrisis = OpenFormProcess.Run(newCdaResinstrStageEpicrisis, true,
 															   null, this, null) as CDA_RESINSTR_STAGE_EPICRISIS;
@@ -181,6 +185,7 @@ namespace AKUZ.Client
 			// Same clone, edit, merge and refresh sequence, applied to tissue examination entries;
 			// this handler is wired with the _1 name in InitializeComponent.
 			CDA_GISTRESULT_STAGE_EPICRISIS staff = CdaGistresultStageEpicrisisvcLibListView.SelectedObject as CDA_GISTRESULT_STAGE_EPICRISIS;
+			if (staff == null) return;
 			CDA_GISTRESULT_STAGE_EPICRISIS newCdaGistresultStageEpicrisis = staff.Clone() as CDA_GISTRESULT_STAGE_EPICRISIS;
 			newCdaGistresultStageEpicrisis = OpenFormProcess.Run(newCdaGistresultStageEpicrisis, true,
 															   null, this, null) as CDA_GISTRESULT_STAGE_EPICRISIS;

@@ -63,6 +63,7 @@ namespace AKUZ.Client
         private void CdaHistMaterialPathAutopsyDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_HIST_MATERIAL_PATH_AUTOPSY obj = CdaHistMaterialPathAutopsyDbcListView.SelectedObject as CDA_HIST_MATERIAL_PATH_AUTOPSY;
+            if (obj == null) return;
             CDA_HIST_MATERIAL_PATH_AUTOPSY clone = obj.Clone() as CDA_HIST_MATERIAL_PATH_AUTOPSY;
             clone = OpenFormProcess.Run(clone, true, null, this, null) as CDA_HIST_MATERIAL_PATH_AUTOPSY;
             // A null result means the editor was not confirmed, so the form is not marked dirty.
@@ -78,6 +79,7 @@ namespace AKUZ.Client
         private void CdaAddStudiesPathAutopsyvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_ADD_STUDIES_PATH_AUTOPSY obj = CdaAddStudiesPathAutopsyvcLibListView.SelectedObject as CDA_ADD_STUDIES_PATH_AUTOPSY;
+            if (obj == null) return;
             CDA_ADD_STUDIES_PATH_AUTOPSY clone = obj.Clone() as CDA_ADD_STUDIES_PATH_AUTOPSY;
             clone = OpenFormProcess.Run(clone, true, null, this, null) as CDA_ADD_STUDIES_PATH_AUTOPSY;
             if (clone == null) return;
@@ -89,6 +91,7 @@ namespace AKUZ.Client
         private void CdaHistResultPathAutopsyvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_HIST_RESULT_PATH_AUTOPSY obj = CdaHistResultPathAutopsyvcLibListView.SelectedObject as CDA_HIST_RESULT_PATH_AUTOPSY;
+            if (obj == null) return;
             CDA_HIST_RESULT_PATH_AUTOPSY clone = obj.Clone() as CDA_HIST_RESULT_PATH_AUTOPSY;
             clone = OpenFormProcess.Run(clone, true, null, this, null) as CDA_HIST_RESULT_PATH_AUTOPSY;
             if (clone == null) return;
@@ -101,6 +104,7 @@ namespace AKUZ.Client
         private void CdaAddHistResultPathAutopsyvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_ADD_HIST_RESULT_PATH_AUTOPSY obj = CdaAddHistResultPathAutopsyvcLibListView.SelectedObject as CDA_ADD_HIST_RESULT_PATH_AUTOPSY;
+            if (obj == null) return;
             CDA_ADD_HIST_RESULT_PATH_AUTOPSY clone = obj.Clone() as CDA_ADD_HIST_RESULT_PATH_AUTOPSY;
             clone = OpenFormProcess.Run(clone, true, null, this, null) as CDA_ADD_HIST_RESULT_PATH_AUTOPSY;
             if (clone == null) return;

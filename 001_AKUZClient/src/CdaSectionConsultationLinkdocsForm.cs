@@ -37,6 +37,7 @@ namespace AKUZ.Client
     private void CdaScoporgConsultationsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
     {
       CDA_CONSULTATION_LINKDOCS selected = CdaConsultationLinkdocsDbcListView.SelectedObject as CDA_CONSULTATION_LINKDOCS;
+      if (selected == null) return;
       CDA_CONSULTATION_LINKDOCS newObject = selected.Clone() as CDA_CONSULTATION_LINKDOCS;
       newObject = OpenFormProcess.Run(newObject, true, null, this) as CDA_CONSULTATION_LINKDOCS;
       if (newObject != null)

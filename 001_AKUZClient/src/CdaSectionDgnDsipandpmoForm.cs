@@ -42,6 +42,7 @@ namespace AKUZ.Client
     private void CdaDgnDsipandpmosDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
     {
       CDA_DGN_DSIPANDPMO currentCdaDgnDsipandpmo = this.CdaDgnDsipandpmosDbcListView.SelectedObject as CDA_DGN_DSIPANDPMO;
+      if (currentCdaDgnDsipandpmo == null) return;
 
       CDA_DGN_DSIPANDPMO cdaDsipandpmoDiagnosis = currentCdaDgnDsipandpmo.Clone() as CDA_DGN_DSIPANDPMO;
       

@@ -52,6 +52,7 @@ namespace AKUZ.Client
 		void CdaDgnMedexaminfosDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			CDA_DGN_MEDEXAMINFO sourceObj = CdaDgnMedexaminfosDbcListView.SelectedObject as CDA_DGN_MEDEXAMINFO;
+			if (sourceObj == null) return;
 			CDA_DGN_MEDEXAMINFO newObj = sourceObj.Clone() as CDA_DGN_MEDEXAMINFO;
 			newObj = OpenFormProcess.Run(newObj, true, null, this) as CDA_DGN_MEDEXAMINFO;
 			if (newObj != null)

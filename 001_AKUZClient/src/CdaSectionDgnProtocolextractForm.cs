@@ -58,6 +58,7 @@ namespace AKUZ.Client
         private void CdaDgnProtocolextractsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_DGN_PROTOCOLEXTRACT first = this.CdaDgnProtocolextractsDbcListView.SelectedObject as CDA_DGN_PROTOCOLEXTRACT;
+            if (first == null) return;
             // The diagnosis form edits a copy. The listed object changes only if that form returns
             // a result, so cancelling discards the edits.
             CDA_DGN_PROTOCOLEXTRACT second = first.Clone() as CDA_DGN_PROTOCOLEXTRACT;

@@ -51,6 +51,7 @@ namespace AKUZ.Client
 		private void CdaDgnVmpsmpsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			CDA_DGN_VMPSMP originalDiag = CdaDgnVmpsmpsDbcListView.SelectedObject as CDA_DGN_VMPSMP;
+			if (originalDiag == null) return;
 			// The form edits a clone, so the listed diagnosis stays unchanged until the edit is
 			// accepted.
 			CDA_DGN_VMPSMP diag = originalDiag.Clone() as CDA_DGN_VMPSMP;

@@ -58,6 +58,7 @@ namespace AKUZ.Client
         private void CdaImmDocvisitsDbcListView_DoubleClick(object sender, System.EventArgs e)
         {
             CDA_IMM_DOCVISIT oldCdaImmDocvisit = CdaImmDocvisitsDbcListView.SelectedObject as CDA_IMM_DOCVISIT;
+            if (oldCdaImmDocvisit == null) return;
 
             // Edits go to a copy, so the listed entry stays unchanged unless the editor returns a
             // result.

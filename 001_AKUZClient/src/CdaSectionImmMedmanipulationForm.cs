@@ -84,6 +84,7 @@ namespace AKUZ.Client
         private void CdaImmMedmanipulationsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             var source = this.CdaImmMedmanipulationsDbcListView.SelectedObject as CDA_IMM_MEDMANIPULATION;
+            if (source == null) return;
             // The editor works on a copy, so the listed item stays unchanged unless a result comes
             // back.
             var dest = source.Clone() as CDA_IMM_MEDMANIPULATION;

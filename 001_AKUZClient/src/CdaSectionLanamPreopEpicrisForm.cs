@@ -93,6 +93,7 @@ namespace AKUZ.Client
         private void CdaOcupHazardStageEpicrisisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_OCUP_HAZARD_STAGE_EPICRISIS dataObject = CdaOcupHazardStageEpicrisisvcLibListView.SelectedObject as CDA_OCUP_HAZARD_STAGE_EPICRISIS;
+            if (dataObject == null) return;
             CDA_OCUP_HAZARD_STAGE_EPICRISIS clone = dataObject.Clone() as CDA_OCUP_HAZARD_STAGE_EPICRISIS;
 
             clone = PriteTra.Processes.UI.OpenFormProcess.Run(clone, true, null, this, null) as CDA_OCUP_HAZARD_STAGE_EPICRISIS;
@@ -108,6 +109,7 @@ namespace AKUZ.Client
         private void CdaBadHabitStageEpicrisisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_BAD_HABIT_STAGE_EPICRISIS dataObject = CdaBadHabitStageEpicrisisvcLibListView.SelectedObject as CDA_BAD_HABIT_STAGE_EPICRISIS;
+            if (dataObject == null) return;
             CDA_BAD_HABIT_STAGE_EPICRISIS clone = dataObject.Clone() as CDA_BAD_HABIT_STAGE_EPICRISIS;
 
             clone = PriteTra.Processes.UI.OpenFormProcess.Run(clone, true, null, this, null) as CDA_BAD_HABIT_STAGE_EPICRISIS;
@@ -123,6 +125,7 @@ namespace AKUZ.Client
         private void CdaDisabilityPreopEpicrisVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_DIS_INFO_LANAM_STAGE_EPICRISIS dataObject = CdaDisabilityPreopEpicrisVcLibListView.SelectedObject as CDA_DIS_INFO_LANAM_STAGE_EPICRISIS;
+            if (dataObject == null) return;
             CDA_DIS_INFO_LANAM_STAGE_EPICRISIS clone = dataObject.Clone() as CDA_DIS_INFO_LANAM_STAGE_EPICRISIS;
 
             clone = PriteTra.Processes.UI.OpenFormProcess.Run(clone, true, null, this, null) as CDA_DIS_INFO_LANAM_STAGE_EPICRISIS;

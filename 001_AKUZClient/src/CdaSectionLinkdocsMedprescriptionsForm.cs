@@ -65,6 +65,7 @@ namespace AKUZ.Client
         private void CdaSectionDrugMedprescriptionssDbcListView_MouseDoubleClick_1(object sender, MouseEventArgs e)
         {
             var driver = this.CdaLinkdocsMedprescriptionssDbcListView.SelectedObject as CDA_LINKDOCS_MEDPRESCRIPTIONS;
+            if (driver == null) return;
             // The editor gets a clone, so the row held by the list changes only through the merge
             // below.
             var chEntity = driver.Clone() as CDA_LINKDOCS_MEDPRESCRIPTIONS;

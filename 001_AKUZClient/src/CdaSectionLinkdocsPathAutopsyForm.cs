@@ -53,6 +53,7 @@ namespace AKUZ.Client
         private void CdaLinkdocsSanatoryCardVcLibListView_MouseDoubleClick_1(object sender, MouseEventArgs e)
         {
             CDA_LINKDOCS_PATH_AUTOPSY cdaPatientRecordStatus = this.CdaLinkddocsPathAutopsyVcLibListView.SelectedObject as CDA_LINKDOCS_PATH_AUTOPSY;
+            if (cdaPatientRecordStatus == null) return;
             // The editor works on a clone, so a cancelled edit leaves the listed entry unchanged.
             CDA_LINKDOCS_PATH_AUTOPSY cda = cdaPatientRecordStatus.Clone() as CDA_LINKDOCS_PATH_AUTOPSY;
             cda = OpenFormProcess.Run(cda, true, null, this, null) as CDA_LINKDOCS_PATH_AUTOPSY;

@@ -76,6 +76,7 @@ namespace AKUZ.Client
 		private void CdaLinkdocVimissDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			var CDA_LINKDOC_VIMIS = CdaLinkdocVimissDbcListView.SelectedObject as CDA_LINKDOC_VIMIS;
+			if (CDA_LINKDOC_VIMIS == null) return;
 			// Edits go to a clone so that closing the editor without a result leaves the listed
 			// item untouched.
 			var cloneCDA = CDA_LINKDOC_VIMIS.Clone() as CDA_LINKDOC_VIMIS;

@@ -54,8 +54,9 @@ namespace AKUZ.Client
 
 		private void CdaMedexaminfoDsipandpmosDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
-			// Expects a selected row. MultiSelect is off, so at most one object is selected.
+			// Without a selected row nothing happens. MultiSelect is off, so at most one object is selected.
 			CDA_MEDEXAMINFO_DSIPANDPMO originalObject = this.CdaMedexaminfoDsipandpmosDbcListView.SelectedObject as CDA_MEDEXAMINFO_DSIPANDPMO;
+			if (originalObject == null) return;
 			BaseObject originalObjectBackup = originalObject.Clone();
 			originalObject = OpenFormProcess.Run(originalObject, true, null, this) as CDA_MEDEXAMINFO_DSIPANDPMO;
 			// When the form returns null, the panel is neither marked dirty nor refreshed.

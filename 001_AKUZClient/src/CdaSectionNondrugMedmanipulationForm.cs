@@ -85,6 +85,7 @@ namespace AKUZ.Client
         private void CdaNondrugMedmanipulationsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             var source = this.CdaNondrugMedmanipulationsDbcListView.SelectedObject as CDA_NONDRUG_MEDMANIPULATION;
+            if (source == null) return;
             // Edits happen on a copy, so the listed item changes only if the editor returns a
             // result.
             var dest = source.Clone() as CDA_NONDRUG_MEDMANIPULATION;

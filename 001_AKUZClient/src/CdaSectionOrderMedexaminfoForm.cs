@@ -54,6 +54,7 @@ namespace AKUZ.Client
 		void CdaOrderMedexaminfosDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			CDA_ORDER_MEDEXAMINFO sourceObj = CdaOrderMedexaminfosDbcListView.SelectedObject as CDA_ORDER_MEDEXAMINFO;
+			if (sourceObj == null) return;
 			CDA_ORDER_MEDEXAMINFO newObj = sourceObj.Clone() as CDA_ORDER_MEDEXAMINFO;
 			newObj = OpenFormProcess.Run(newObj, true, null, this) as CDA_ORDER_MEDEXAMINFO;
 			if (newObj != null)

@@ -54,6 +54,7 @@ namespace AKUZ.Client
 		private void CdaOrderVimissDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			var CDA_ORDER_VIMIS = CdaOrderVimissDbcListView.SelectedObject as CDA_ORDER_VIMIS;
+			if (CDA_ORDER_VIMIS == null) return;
 			// The editor works on a clone, so the listed order changes only through MergeFrom
 			// below.
 			var cloneCDA = CDA_ORDER_VIMIS.Clone() as CDA_ORDER_VIMIS;

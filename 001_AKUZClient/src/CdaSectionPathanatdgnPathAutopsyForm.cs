@@ -75,6 +75,7 @@ namespace AKUZ.Client
         private void CdaPathanatdgnMainPathAutopsyDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_PATHANATDGN_MAIN_PATH_AUTOPSY cdaPatientRecordStatus = this.CdaPathanatdgnMainPathAutopsyDbcListView.SelectedObject as CDA_PATHANATDGN_MAIN_PATH_AUTOPSY;
+            if (cdaPatientRecordStatus == null) return;
             CDA_PATHANATDGN_MAIN_PATH_AUTOPSY cda = cdaPatientRecordStatus.Clone() as CDA_PATHANATDGN_MAIN_PATH_AUTOPSY;
             cda = OpenFormProcess.Run(cda, true, null, this, null) as CDA_PATHANATDGN_MAIN_PATH_AUTOPSY;
             // Null leaves both the original entry and the form's modified state untouched.
@@ -91,6 +92,7 @@ namespace AKUZ.Client
         private void CdaPathanatdgnConPathAutopsyvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_PATHANATDGN_CON_PATH_AUTOPSY cdaPatientRecordStatus = this.CdaPathanatdgnConPathAutopsyvcLibListView.SelectedObject as CDA_PATHANATDGN_CON_PATH_AUTOPSY;
+            if (cdaPatientRecordStatus == null) return;
             CDA_PATHANATDGN_CON_PATH_AUTOPSY cda = cdaPatientRecordStatus.Clone() as CDA_PATHANATDGN_CON_PATH_AUTOPSY;
             cda = OpenFormProcess.Run(cda, true, null, this, null) as CDA_PATHANATDGN_CON_PATH_AUTOPSY;
             if (cda == null) return;
@@ -105,6 +107,7 @@ namespace AKUZ.Client
         private void CdaPathanatdgnComlPathAutopsyvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_PATHANATDGN_COML_PATH_AUTOPSY cdaPatientRecordStatus = this.CdaPathanatdgnComlPathAutopsyvcLibListView.SelectedObject as CDA_PATHANATDGN_COML_PATH_AUTOPSY;
+            if (cdaPatientRecordStatus == null) return;
             CDA_PATHANATDGN_COML_PATH_AUTOPSY cda = cdaPatientRecordStatus.Clone() as CDA_PATHANATDGN_COML_PATH_AUTOPSY;
             cda = OpenFormProcess.Run(cda, true, null, this, null) as CDA_PATHANATDGN_COML_PATH_AUTOPSY;
             if (cda == null) return;

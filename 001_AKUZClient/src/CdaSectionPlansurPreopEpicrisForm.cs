@@ -115,6 +115,7 @@ namespace AKUZ.Client
         private void CdaComplPreopEpicrisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             var dataObject = CdaComplPreopEpicrisvcLibListView.SelectedObject as CDA_COMPL_PREOP_EPICRIS;
+            if (dataObject == null) return;
             // The editor works on a clone, so the listed entry stays unchanged while the dialog is
             // open.
             var clone = dataObject.Clone() as CDA_COMPL_PREOP_EPICRIS;
@@ -139,6 +140,7 @@ namespace AKUZ.Client
         private void CdaOperTeamPreopEpicrisVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             var dataObject = CdaOperTeamPreopEpicrisvcLibListView.SelectedObject as CDA_OPER_TEAM_PREOP_EPICRIS;
+            if (dataObject == null) return;
             // The team entry is edited on a clone and merged back only when the dialog returns an
             // object.
             var clone = dataObject.Clone() as CDA_OPER_TEAM_PREOP_EPICRIS;
@@ -157,6 +159,7 @@ namespace AKUZ.Client
         private void CdaMaterialPreopEpicrisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             var dataObject = CdaMaterialPreopEpicrisvcLibListView.SelectedObject as CDA_MATERIAL_PREOP_EPICRIS;
+            if (dataObject == null) return;
             // The material entry is edited on a clone and merged back only when the dialog returns
             // an object.
             var clone = dataObject.Clone() as CDA_MATERIAL_PREOP_EPICRIS;

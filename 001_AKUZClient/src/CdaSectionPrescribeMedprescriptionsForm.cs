@@ -73,6 +73,7 @@ namespace AKUZ.Client
         private void CdaSectionDrugMedprescriptionssDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             var driver = this.CdaSectionDrugMedprescriptionssDbcListView.SelectedObject as CDA_SECTION_DRUG_MEDPRESCRIPTIONS;
+            if (driver == null) return;
             // The editor gets a clone, so the row held by the list changes only through the merge
             // below.
             var chEntity = driver.Clone() as CDA_SECTION_DRUG_MEDPRESCRIPTIONS;

@@ -205,6 +205,7 @@ namespace AKUZ.Client
         private void CdaProcVitalparamDsipsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_PROC_VITALPARAM_DSIP selectedObject = this.CdaProcVitalparamDsipsDbcListView.SelectedObject as CDA_PROC_VITALPARAM_DSIP;
+            if (selectedObject == null) return;
             CDA_PROC_VITALPARAM_DSIP editedObject = selectedObject.Clone() as CDA_PROC_VITALPARAM_DSIP;
             editedObject = OpenFormProcess.Run(editedObject, true, null, this, null) as CDA_PROC_VITALPARAM_DSIP;
             if (editedObject != null)

@@ -54,6 +54,7 @@ namespace AKUZ.Client
 		private void CdaReftreatVimissDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			var CDA_REFTREAT_VIMIS = CdaReftreatVimissDbcListView.SelectedObject as CDA_REFTREAT_VIMIS;
+			if (CDA_REFTREAT_VIMIS == null) return;
 			// The clone isolates edits, so the listed referral changes only when the editor
 			// returns a result.
 			var cloneCDA = CDA_REFTREAT_VIMIS.Clone() as CDA_REFTREAT_VIMIS;

@@ -94,6 +94,7 @@ namespace AKUZ.Client
         private void CdaRegimeDsipandpmosDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_REGIME_DSIPANDPMO selectedObject = this.CdaRegimeDsipandpmosDbcListView.SelectedObject as CDA_REGIME_DSIPANDPMO;
+            if (selectedObject == null) return;
             CDA_REGIME_DSIPANDPMO editedObject = selectedObject.Clone() as CDA_REGIME_DSIPANDPMO;
             editedObject = OpenFormProcess.Run(editedObject, true, null, this, null) as CDA_REGIME_DSIPANDPMO;
             if (editedObject != null)

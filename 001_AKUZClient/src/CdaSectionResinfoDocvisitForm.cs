@@ -175,8 +175,9 @@ namespace AKUZ.Client
 
     private void DepartinfoSumPrescribdrugsVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
     {
-      // Assumes a row is selected; with none, obj is null and Clone throws.
+      // With no row selected nothing happens.
       var obj = DepartinfoSumPrescribdrugsVcLibListView.SelectedObject as DEPARTINFO_SUM_PRESCRIBDRUG;
+      if (obj == null) return;
       // Edits go to a copy and are merged back only when the dialog returns an object, so
       // cancelling keeps the row as it was.
       var newdoc = (DEPARTINFO_SUM_PRESCRIBDRUG)obj.Clone();
@@ -192,6 +193,7 @@ namespace AKUZ.Client
     private void ConsiliumTrtmplanDatasVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
     {
       var obj = ConsiliumTrtmplanDatasVcLibListView.SelectedObject as CONSILIUM_TRTMPLAN_DATA;
+      if (obj == null) return;
       var newdoc = (CONSILIUM_TRTMPLAN_DATA)obj.Clone();
       newdoc = OpenFormProcess.Run(newdoc, true, null, this, null) as CONSILIUM_TRTMPLAN_DATA;
       if (newdoc != null)
@@ -205,6 +207,7 @@ namespace AKUZ.Client
     private void CdaDoctorVisitMkbLinksDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
     {
       var obj = CdaDoctorVisitMkbLinksDbcListView.SelectedObject as CDA_DOCTOR_VISIT_MKB_LINK;
+      if (obj == null) return;
       var newdoc = (CDA_DOCTOR_VISIT_MKB_LINK)obj.Clone();
       newdoc = OpenFormProcess.Run(newdoc, true, null, this, null) as CDA_DOCTOR_VISIT_MKB_LINK;
       if (newdoc != null)

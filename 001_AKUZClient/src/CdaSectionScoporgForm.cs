@@ -33,6 +33,7 @@ namespace AKUZ.Client
     private void CdaScoporgConsultationsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
     {
       CDA_SCOPORG_CONSULTATION selected = CdaScoporgConsultationsDbcListView.SelectedObject as CDA_SCOPORG_CONSULTATION;
+      if (selected == null) return;
       CDA_SCOPORG_CONSULTATION newObject = selected.Clone() as CDA_SCOPORG_CONSULTATION;
       newObject = OpenFormProcess.Run(newObject, true, null, this) as CDA_SCOPORG_CONSULTATION;
       if (newObject != null)

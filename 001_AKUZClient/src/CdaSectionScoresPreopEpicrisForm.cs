@@ -49,6 +49,7 @@ namespace AKUZ.Client {
 		/// </summary>
 		private void CdaScoresPreopEpicrisVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e) {
 			CDA_SCORES_PREOP_EPICRIS source = this.CdaScoresPreopEpicrisVcLibListView.SelectedObject as CDA_SCORES_PREOP_EPICRIS;
+			if (source == null) return;
 			CDA_SCORES_PREOP_EPICRIS target = source.Clone() as CDA_SCORES_PREOP_EPICRIS;
 			target = OpenFormProcess.Run(target, true, null, this, null) as CDA_SCORES_PREOP_EPICRIS;
 			if(target != null) {

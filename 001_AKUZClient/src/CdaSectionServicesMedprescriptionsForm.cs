@@ -63,6 +63,7 @@ namespace AKUZ.Client
         private void CdaServicesPrescribesDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             var driver = this.CdaServicesPrescribesDbcListView.SelectedObject as CDA_SERVICES_PRESCRIBE;
+            if (driver == null) return;
             // The editor gets a clone, so the row held by the list changes only through the merge
             // below.
             var chEntity = driver.Clone() as CDA_SERVICES_PRESCRIBE;

@@ -69,6 +69,7 @@ namespace AKUZ.Client {
 		/// </summary>
 		private void CdaDrugStageEpicrisisVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e) {
 			CDA_DRUG_STAGE_EPICRISIS source = this.CdaDrugStageEpicrisisVcLibListView.SelectedObject as CDA_DRUG_STAGE_EPICRISIS;
+			if (source == null) return;
 			CDA_DRUG_STAGE_EPICRISIS target = source.Clone() as CDA_DRUG_STAGE_EPICRISIS;
 			target = OpenFormProcess.Run(target, true, null, this, null) as CDA_DRUG_STAGE_EPICRISIS;
 			if(target != null) {
@@ -84,6 +85,7 @@ namespace AKUZ.Client {
 		/// </summary>
 		private void CdaNondrugPreopEpicrisvcLibListView_MouseDoubleClick(object sender, MouseEventArgs e) {
 			CDA_NONDRUG_PREOP_EPICRIS source = this.CdaNondrugPreopEpicrisvcLibListView.SelectedObject as CDA_NONDRUG_PREOP_EPICRIS;
+			if (source == null) return;
 			CDA_NONDRUG_PREOP_EPICRIS target = source.Clone() as CDA_NONDRUG_PREOP_EPICRIS;
 			target = OpenFormProcess.Run(target, true, null, this, null) as CDA_NONDRUG_PREOP_EPICRIS;
 			if(target != null) {

@@ -44,6 +44,7 @@ namespace AKUZ.Client
         private void CdaDrugStageEpicrisisVcLibListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CDA_DRUG_STAGE_EPICRISIS item = this.CdaDrugStageEpicrisisVcLibListView.SelectedObject as CDA_DRUG_STAGE_EPICRISIS;
+            if (item == null) return;
 
             // The dialog edits a clone, so the stored item only changes if the form returns an
             // object. Cancelling leaves the item as it was.

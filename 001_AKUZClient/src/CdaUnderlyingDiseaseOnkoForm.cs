@@ -103,9 +103,9 @@ namespace AKUZ.Client
 
     private void CdaUnderlyingDiseaseChildsDbcListView2_MouseDoubleClick(object sender, MouseEventArgs e)
     {
-        // Assumes a row is selected when the double-click arrives; curr is not checked for null
-        // before Clone.
+        // A double-click with no row selected does nothing.
         CDA_UNDERLYING_DISEASE_CHILD curr = CdaUnderlyingDiseaseChildsDbcListView2.SelectedObject as CDA_UNDERLYING_DISEASE_CHILD;
+        if (curr == null) return;
         // Editing goes on a clone so that a cancelled dialog leaves the list item untouched;
         // changes reach the real item only through MergeFrom.
         CDA_UNDERLYING_DISEASE_CHILD bObj = curr.Clone() as CDA_UNDERLYING_DISEASE_CHILD;                       

@@ -79,6 +79,7 @@ namespace AKUZ.Client
             // Edits a clone so a cancelled dialog leaves the listed row untouched; changes are
             // merged back only when the dialog returns a result.
             var data = SumPrescribdrugInstructionsDbcListView.SelectedObject as SUM_PRESCRIBDRUG_INSTRUCTION;
+            if (data == null) return;
             var form_data = data.Clone() as SUM_PRESCRIBDRUG_INSTRUCTION;
             form_data = (OpenFormProcess.Run(form_data, true, null, this) as SUM_PRESCRIBDRUG_INSTRUCTION);
             if (form_data != null)
@@ -95,6 +96,7 @@ namespace AKUZ.Client
         {
             // Same clone-edit-merge pattern as the instruction list.
             var data = ProcSectionsMedservicesDbcListView.SelectedObject as SUM_SECTIONS_MEDSERVICE;
+            if (data == null) return;
             var form_data = data.Clone() as SUM_SECTIONS_MEDSERVICE;
             form_data = (OpenFormProcess.Run(form_data, true,null,this) as SUM_SECTIONS_MEDSERVICE);
             if (form_data != null)

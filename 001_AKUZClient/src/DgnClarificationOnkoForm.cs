@@ -213,6 +213,7 @@ public class DgnClarificationOnkoForm : AKUZDataForm
     private void ConsiliumDgnStagingSystemsVcLibListView_DoubleClick(object sender, EventArgs e)
     {
         CONSILIUM_DGN_STAGING_SYSTEM selected = ConsiliumDgnStagingSystemsVcLibListView.SelectedObject as CONSILIUM_DGN_STAGING_SYSTEM;
+        if (selected == null) return;
         // The dialog edits a clone, so cancelling leaves the list entry untouched. Changes are
         // merged back into the original only when the dialog returns an object.
         CONSILIUM_DGN_STAGING_SYSTEM edited = selected.Clone() as CONSILIUM_DGN_STAGING_SYSTEM;
@@ -232,6 +233,7 @@ public class DgnClarificationOnkoForm : AKUZDataForm
     private void ConsiliumDgnDgu0h3gbk1LinksVcLibListView_DoubleClick(object sender, EventArgs e)
     {
         CONSILIUM_DGN_DGU0H3GBK1_LINK selected = ConsiliumDgnDgu0h3gbk1LinksVcLibListView.SelectedObject as CONSILIUM_DGN_DGU0H3GBK1_LINK;
+        if (selected == null) return;
         CONSILIUM_DGN_DGU0H3GBK1_LINK edited = selected.Clone() as CONSILIUM_DGN_DGU0H3GBK1_LINK;
         edited = OpenFormProcess.Run(edited, true, null, this, null) as CONSILIUM_DGN_DGU0H3GBK1_LINK;
         if (edited != null)
@@ -245,6 +247,7 @@ public class DgnClarificationOnkoForm : AKUZDataForm
     private void ConsiliumDgnNk0444LinksVcLibListView_DoubleClick(object sender, EventArgs e)
     {
         CONSILIUM_DGN_NK0444_LINK selected = ConsiliumDgnNk0444LinksVcLibListView.SelectedObject as CONSILIUM_DGN_NK0444_LINK;
+        if (selected == null) return;
         CONSILIUM_DGN_NK0444_LINK edited = selected.Clone() as CONSILIUM_DGN_NK0444_LINK;
         edited = OpenFormProcess.Run(edited, true, null, this, null) as CONSILIUM_DGN_NK0444_LINK;
         if (edited != null)
@@ -258,6 +261,7 @@ public class DgnClarificationOnkoForm : AKUZDataForm
     private void ConsiliumDgnRiskgroupsVcLibListView_DoubleClick(object sender, EventArgs e)
     {
         CONSILIUM_DGN_RISKGROUP selected = ConsiliumDgnRiskgroupsVcLibListView.SelectedObject as CONSILIUM_DGN_RISKGROUP;
+        if (selected == null) return;
         CONSILIUM_DGN_RISKGROUP edited = selected.Clone() as CONSILIUM_DGN_RISKGROUP;
         edited = OpenFormProcess.Run(edited, true, null, this, null) as CONSILIUM_DGN_RISKGROUP;
         if (edited != null)
@@ -271,6 +275,7 @@ public class DgnClarificationOnkoForm : AKUZDataForm
     private void ConsiliumDgnConfMethodsVcLibListView_DoubleClick(object sender, EventArgs e)
     {
         CONSILIUM_DGN_CONF_METHOD selected = ConsiliumDgnConfMethodsVcLibListView.SelectedObject as CONSILIUM_DGN_CONF_METHOD;
+        if (selected == null) return;
         CONSILIUM_DGN_CONF_METHOD edited = selected.Clone() as CONSILIUM_DGN_CONF_METHOD;
         edited = OpenFormProcess.Run(edited, true, null, this, null) as CONSILIUM_DGN_CONF_METHOD;
         if (edited != null)

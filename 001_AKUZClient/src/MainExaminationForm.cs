@@ -2094,11 +2094,12 @@ namespace AKUZ.Client
 
         /// <summary>
         /// The note is edited as a clone and merged back only when the form returns a result.
-        /// Double-clicking empty space leaves cn_Source null and throws on Clone.
+        /// Double-clicking empty space does nothing.
         /// </summary>
         private void VimisVCLibListView_DoubleClick(object sender, EventArgs e)
         {
             CARD_NOTE cn_Source = VimisVCLibListView.SelectedObject as CARD_NOTE;
+            if (cn_Source == null) return;
             CARD_NOTE cn_Copy = (CARD_NOTE)cn_Source.Clone();
             VCLib.Common.Process process = OpenFormProcess.Create(cn_Copy, true, "doctorform", this);
             if (process.Run()[process] != null)

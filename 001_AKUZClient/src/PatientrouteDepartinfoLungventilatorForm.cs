@@ -50,6 +50,7 @@ namespace AKUZ.Client
 		private void DepartinfoLungventilatorCodingsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			DEPARTINFO_LUNGVENTILATOR_CODING obj = DepartinfoLungventilatorCodingsDbcListView.SelectedObject as DEPARTINFO_LUNGVENTILATOR_CODING;
+			if (obj == null) return;
 			DEPARTINFO_LUNGVENTILATOR_CODING newobj = obj.Clone() as DEPARTINFO_LUNGVENTILATOR_CODING;
 			newobj = OpenFormProcess.Run(newobj, true, null, this, null) as DEPARTINFO_LUNGVENTILATOR_CODING;
 			if (newobj != null)

@@ -69,6 +69,7 @@ namespace AKUZ.Client
         private void HospLanamGeneticdsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             HOSP_LANAM_GENETICD selectedEntity = ((DbcListView)HospLanamGeneticdsDbcListView).SelectedObject as HOSP_LANAM_GENETICD;
+            if (selectedEntity == null) return;
             // The editor gets a clone, so the listed row changes only through the merge below.
             HOSP_LANAM_GENETICD entity = selectedEntity.Clone() as HOSP_LANAM_GENETICD;
             entity = OpenFormProcess.Run(entity, true, null, this) as HOSP_LANAM_GENETICD;

@@ -92,6 +92,7 @@ namespace AKUZ.Client
         private void HospLanamObstetricanamnsDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             HOSP_LANAM_OBSTETRICANAMN selectedEntity = ((DbcListView)HospLanamObstetricanamnsDbcListView).SelectedObject as HOSP_LANAM_OBSTETRICANAMN;
+            if (selectedEntity == null) return;
             // The editor works on a clone, so the row in the list changes only through the merge.
             HOSP_LANAM_OBSTETRICANAMN entity = selectedEntity.Clone() as HOSP_LANAM_OBSTETRICANAMN;
             entity = OpenFormProcess.Run(entity, true, null, this) as HOSP_LANAM_OBSTETRICANAMN;

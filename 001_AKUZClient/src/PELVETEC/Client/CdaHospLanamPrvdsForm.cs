@@ -60,6 +60,8 @@ namespace AKUZ.Client
         private void HospLanamPrvdssDbcListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             HOSP_LANAM_PRVDS selectedEntity = ((DbcListView)HospLanamPrvdssDbcListView).SelectedObject as HOSP_LANAM_PRVDS;
+            if (selectedEntity == null)
+                return;
             // As in the other panels, editing happens on a clone, so the listed entry is altered
             // only by the merge.
             HOSP_LANAM_PRVDS entity = selectedEntity.Clone() as HOSP_LANAM_PRVDS;
