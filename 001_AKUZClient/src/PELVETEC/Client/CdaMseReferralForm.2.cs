@@ -217,12 +217,12 @@ namespace AKUZ.Client
                 // city.
                 if (CdaMseReferral.LegalAddress != null || CdaMseReferral.RealAddress != null)
                 {
-                    if ((CdaMseReferral.LegalAddress.City == null && String.IsNullOrEmpty(CdaMseReferral.LegalAddress.FreeAddressString.Value)) || (CdaMseReferral.RealAddress.City == null && String.IsNullOrEmpty(CdaMseReferral.RealAddress.FreeAddressString.Value)))
+                    if ((CdaMseReferral.LegalAddress != null && CdaMseReferral.LegalAddress.City == null && String.IsNullOrEmpty(CdaMseReferral.LegalAddress.FreeAddressString.Value)) || (CdaMseReferral.RealAddress != null && CdaMseReferral.RealAddress.City == null && String.IsNullOrEmpty(CdaMseReferral.RealAddress.FreeAddressString.Value)))
                     {
                         MessageBox.Show("Необходимо заполнить город!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    else if (CdaMseReferral.LegalAddress.City != null)
+                    else if (CdaMseReferral.LegalAddress != null && CdaMseReferral.LegalAddress.City != null)
                     {
                         if (CdaMseReferral.LegalAddress.City.Region == null)
                         {
@@ -235,7 +235,7 @@ namespace AKUZ.Client
                             return;
                         }
                     }
-                    else if (CdaMseReferral.RealAddress.City != null)
+                    else if (CdaMseReferral.RealAddress != null && CdaMseReferral.RealAddress.City != null)
                     {
                         if (CdaMseReferral.RealAddress.City.Region == null)
                         {
