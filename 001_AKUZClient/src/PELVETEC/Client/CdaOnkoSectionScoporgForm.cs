@@ -37,10 +37,11 @@ namespace AKUZ.Client {
         /// <summary>
         /// Edits a clone so that cancelling the child form leaves the list item untouched; only a
         /// non-null result is merged back and marks the form dirty. A double-click with no selected
-        /// item leaves current null and Clone throws.
+        /// item does nothing.
         /// </summary>
         private void CdaOnkoScoporgServiceLinksDbcListView2_MouseDoubleClick(object sender, MouseEventArgs e) {
             CDA_ONKO_SCOPORG_SERVICE_LINK current = CdaOnkoScoporgServiceLinksDbcListView2.SelectedObject as CDA_ONKO_SCOPORG_SERVICE_LINK;
+            if (current == null) return;
             CDA_ONKO_SCOPORG_SERVICE_LINK cachedCurrent = current.Clone() as CDA_ONKO_SCOPORG_SERVICE_LINK;
             cachedCurrent = PriteTra.Processes.UI.OpenFormProcess.Run(cachedCurrent, true, null, this, null) as CDA_ONKO_SCOPORG_SERVICE_LINK;
             if (cachedCurrent != null) {
