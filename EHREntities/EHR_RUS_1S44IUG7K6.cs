@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRus1s44iug7k6ID = "EhrRus1s44iug7k6ID";
+		public const string aNameEHR = "NameEHR";
 		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
@@ -58,6 +59,11 @@ namespace EHR.Entities
 			get { return (GuidField)Fields[aEhrRus1s44iug7k6ID]; }
 		}
 
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+
 		public EHR_RUS_REF_BOOKS EhrRusRefBooks
 		{
 			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
@@ -79,6 +85,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRus1s44iug7k6ID = new StepString(aEhrRus1s44iug7k6ID);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}

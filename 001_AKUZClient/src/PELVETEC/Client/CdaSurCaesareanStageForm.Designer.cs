@@ -41,7 +41,7 @@ namespace AKUZ.Client
             Connect(StageStatusSignDbcCheckBox);
 
             CdaSurOperationFeaturevcLibListView.SetDataPath(CDA_SUR_CAESAREAN_STAGE.sicCdaSurOperationFeatures);
-            CdaSurOperationFeaturevcLibListView.Attributes = new PathsList { new Path(new ILexem[] { CDA_SUR_OPERATION_FEATURE.sipEhrRus1s44iug7k6, EHR_RUS_4CDUPRR2PT.siaNameEHR }) };
+            CdaSurOperationFeaturevcLibListView.Attributes = new PathsList { new Path(new ILexem[] { CDA_SUR_OPERATION_FEATURE.sipEhrRus1s44iug7k6, EHR_RUS_1S44IUG7K6.siaNameEHR }) };
             CdaSurOperationFeaturevcLibListView.ParentPath = new Path(CDA_SUR_OPERATION_FEATURE.sipEhrRus1s44iug7k6);
             Connect(CdaSurOperationFeaturevcLibListView);
         }
