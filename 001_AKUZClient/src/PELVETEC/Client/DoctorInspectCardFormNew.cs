@@ -177,8 +177,13 @@ namespace AKUZ.Client
         private void TehLabAmbCardButton_Click(object sender, EventArgs e)
         {
             VCLib.Common.Process process = new Process("OpenAmbCardProcessName");
-            // Assumes the patient has a SNILS; the value is stripped of dashes and spaces before
-            // sending.
+            // A patient without a SNILS is reported and no request is sent; the value is stripped
+            // of dashes and spaces before sending.
+            if (Medical_Examination.AmbulanceEvent.AmbulanceCard.Patient.SNILS == null)
+            {
+                System.Windows.Forms.MessageBox.Show("У пациента не указан СНИЛС");
+                return;
+            }
             process.SetParameterValue("SnilsProcessParam", Medical_Examination.AmbulanceEvent.AmbulanceCard.Patient.SNILS.SnilsID.Value.Replace("-", "").Replace(" ", ""));
             VCLib.Common.ProcessOutput poutput = process.Run();
 
@@ -209,6 +214,11 @@ namespace AKUZ.Client
         private void WebiomedButton_Click(object sender, EventArgs e)
         {
             VCLib.Common.Process process = new Process("GetResPatEstimate");
+            if (Medical_Examination.AmbulanceEvent.AmbulanceCard.Patient.SNILS == null)
+            {
+                System.Windows.Forms.MessageBox.Show("У пациента не указан СНИЛС");
+                return;
+            }
             process.SetParameterValue("SnilsProcessParam", Medical_Examination.AmbulanceEvent.AmbulanceCard.Patient.SNILS.SnilsID.Value.Replace("-", "").Replace(" ", ""));
             VCLib.Common.ProcessOutput poutput = null;
 
