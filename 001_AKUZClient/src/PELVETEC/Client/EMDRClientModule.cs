@@ -754,8 +754,10 @@ namespace AKUZ.Client
                     }
                 case "ResendDocumentBackgroundProcess":
                     {
-                        // This case has no try/catch. An exception escapes Prepare, and the flag
-                        // stays set.
+                        // An exception is returned as the process result, so the result case
+                        // clears the flag.
+                        try
+                        {
                         BackgroundCnActionStarted = true;
                         Lexem l = process.GetParameterValue("Filter") as Lexem;
                         StringBuilder babErr = new StringBuilder();
@@ -811,6 +813,11 @@ namespace AKUZ.Client
                         // The counter order here is (errCnt, (knCnt, text)). The result case shows
                         // Key as "resent" and Value.Key as "not resent".
                         processOutput[process] = new KeyValuePair<int, KeyValuePair<int, string>>(errCnt, new KeyValuePair<int, string>(knCnt, babErr.ToString()));
+                        }
+                        catch (Exception ex)
+                        {
+                            processOutput[process] = ex;
+                        }
                         break;
                     }
                 case "DegenerateCdaDocProcessName":
@@ -838,7 +845,7 @@ namespace AKUZ.Client
                         StringBuilder errors = new StringBuilder();
                         foreach (object[] row in rows)
                         {
-                            Guid templateId = (Guid)row[0];
+                            if (!(row[0] is Guid templateId)) continue;
                             KeyValuePair<string, LexemList> entry;
                             if (!templateRecords.TryGetValue(templateId, out entry))
                             {
@@ -1294,7 +1301,7 @@ namespace AKUZ.Client
                             }
                             // Death certificates are the only CDA documents allowed to have no
                             // ambulance card.
-                            if (!(cardNote.CdaDocument is CDA_DEATH_SERTIFICATE) && !(cardNote.CdaDocument is CDA_DEATH_CERTIFICATE_V5)
+                            if (cardNote.CdaDocument != null && !(cardNote.CdaDocument is CDA_DEATH_SERTIFICATE) && !(cardNote.CdaDocument is CDA_DEATH_CERTIFICATE_V5)
                                 && ((AMBULANCE_CARD_RECORD)cardNote).AmbulanceCard == null)
                             {
                                 throw new ClientInformationException("Амбулаторная карта медицинской документации в формате CDA должна быть предзаполнена в лексеме, создание документа " + cardNote.Name.Value + " остановлено!",
@@ -1635,6 +1642,7 @@ namespace AKUZ.Client
                             foreach (EMDR_MESSAGE em in result)
                             {
                                 List<int> msAddrs = null;
+                                handledMsAr.TryGetValue(em.CardNote.MedicalRecordID.Value, out msAddrs);
                                 // Processing messages are always queried. An Error message is
                                 // queried only for the first destination seen per record, so
                                 // repeated failed attempts to one registry produce one request.
@@ -1696,9 +1704,9 @@ namespace AKUZ.Client
                             foreach (KeyValuePair<Guid, Dictionary<Guid, SearchRegistryMessage>> kv in mRpReq)
                             {
                                 // The inner dictionaries are created when the keys are added
-                                // above, so they are never null. Records with no request stay in
-                                // the map.
-                                if (kv.Value == null) emptyHol.Add(kv.Key);
+                                // above, so they are never null. Records with no request are
+                                // removed from the map.
+                                if (kv.Value == null || kv.Value.Count == 0) emptyHol.Add(kv.Key);
                             }
                             foreach (Guid id in emptyHol)
                             {
