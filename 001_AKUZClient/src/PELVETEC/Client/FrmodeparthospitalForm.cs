@@ -77,6 +77,8 @@ namespace AKUZ.Client
 			hospitalSubdivisionsDbcListView2.FormContext = "frmo";
 			homeBedCountPELVETECNumBox.SetDataPath(AKUZ.Entities.FRMO_departHospital.siahomeBedCount);
 			this.Connect(homeBedCountPELVETECNumBox);
+			buildingIdDbcTextBox.SetDataPath(AKUZ.Entities.FRMO_departHospital.siahomeBuildingName);
+			this.Connect(buildingIdDbcTextBox);
 			FrmoMoDepartVCLibLinkBox.SetDataPath(AKUZ.Entities.FRMO_departHospital.sipFrmoMoDepart);
 			this.Connect(FrmoMoDepartVCLibLinkBox);
 		}
