@@ -311,6 +311,10 @@ namespace AKUZ.Client
           Frmomo.deleteDate.Value = LocalConfiguration.GetDateTime().Date;
           Frmomo.ObjectStatus.Value = 3;
         }
+        else
+        {
+          return;
+        }
       }
       else
       {
