@@ -766,7 +766,7 @@ namespace AKUZ.Client
 
         /// <summary>
         /// Reloads all follow-up cards: the list is cleared first, and SetDirty runs only when at
-        /// least one card returns. An "error" output is not shown here, only "message".
+        /// least one card returns. Both "message" and "error" outputs are shown.
         /// </summary>
         private void RefreshDispToolStripButton_Click(object sender, EventArgs e)
         {
@@ -788,6 +788,11 @@ namespace AKUZ.Client
             if (text != null)
             {
                 MessageBox.Show(text, "Федеральный регистр больных ВИЧ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            string text2 = processOutput["error"] as string;
+            if (text2 != null)
+            {
+                MessageBox.Show(text2, "Федеральный регистр больных ВИЧ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -866,6 +871,11 @@ namespace AKUZ.Client
             {
                 MessageBox.Show(text, "Федеральный регистр больных ВИЧ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
+            string text2 = processOutput["error"] as string;
+            if (text2 != null)
+            {
+                MessageBox.Show(text2, "Федеральный регистр больных ВИЧ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
         /// <summary>
@@ -941,6 +951,11 @@ namespace AKUZ.Client
             if (text != null)
             {
                 MessageBox.Show(text, "Федеральный регистр больных ВИЧ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            string text2 = processOutput["error"] as string;
+            if (text2 != null)
+            {
+                MessageBox.Show(text2, "Федеральный регистр больных ВИЧ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -1256,7 +1271,7 @@ namespace AKUZ.Client
 
         /// <summary>
         /// Only unsaved epidemiology data can be removed; stored data is refused. The Edit and
-        /// Delete buttons keep their state afterwards, since RefreshData does not touch them.
+        /// Delete buttons are turned off afterwards, since RefreshData does not touch them.
         /// </summary>
         private void DeleteEpidToolStripButton_Click(object sender, EventArgs e)
         {
@@ -1267,6 +1282,8 @@ namespace AKUZ.Client
             }
             this.FrvichPatient.FrvichRegistrationRecord.FrvichHivEpid = null;
             this.RefreshData();
+            this.EditEpidToolStripButton.Enabled = false;
+            this.DeleteEpidToolStripButton.Enabled = false;
         }
 
         protected override void Dispose(bool disposing)
