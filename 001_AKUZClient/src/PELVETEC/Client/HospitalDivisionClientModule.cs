@@ -343,12 +343,16 @@ namespace AKUZ.Client
                                     // Age is the difference in years between the birthday and
                                     // today's date. For example, a birthday of 1960-05-01 and
                                     // today 2024-03-01 give about 63 or 64, depending on how
-                                    // GetDateTimeDiff counts a year not yet completed. Every link
-                                    // from registration down to the patient must be non-null, or
-                                    // this line throws.
-                                    item.Age.Value = U.GetDateTimeDiff(DatePartEnum.Year, item.MedicalcardRegistration.EmergencyEvent.AmbulanceCard.Patient.Birthday.Date, LocalConfiguration.GetDateTime().Date);
-                                    item.Sex = item.MedicalcardRegistration.EmergencyEvent.AmbulanceCard.Patient.Sex;
-                                    item.FIO.Value = item.MedicalcardRegistration.EmergencyEvent.AmbulanceCard.Patient.cFIO;
+                                    // GetDateTimeDiff counts a year not yet completed. Age, sex
+                                    // and name are set only when every link from registration
+                                    // down to the patient is present.
+                                    if (item.MedicalcardRegistration != null && item.MedicalcardRegistration.EmergencyEvent != null
+                                        && item.MedicalcardRegistration.EmergencyEvent.AmbulanceCard != null && item.MedicalcardRegistration.EmergencyEvent.AmbulanceCard.Patient != null)
+                                    {
+                                        item.Age.Value = U.GetDateTimeDiff(DatePartEnum.Year, item.MedicalcardRegistration.EmergencyEvent.AmbulanceCard.Patient.Birthday.Date, LocalConfiguration.GetDateTime().Date);
+                                        item.Sex = item.MedicalcardRegistration.EmergencyEvent.AmbulanceCard.Patient.Sex;
+                                        item.FIO.Value = item.MedicalcardRegistration.EmergencyEvent.AmbulanceCard.Patient.cFIO;
+                                    }
                                 }
 
                                 form = new ThrombolysisForm();
