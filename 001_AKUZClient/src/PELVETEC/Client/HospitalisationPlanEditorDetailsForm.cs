@@ -400,7 +400,7 @@ namespace AKUZ.Client
         /// </summary>
         private void GridListView_MouseDoubleClick_1(object sender, MouseEventArgs e)
         {
-            if (GridListView.SelectedRows[0].Tag != null)
+            if (GridListView.SelectedRows.Count > 0 && GridListView.SelectedRows[0].Tag != null && GridListView.CurRow.Tag is EVVEVIK_HOSP_REF_LINK_RESEARCH)
             {
                 EVVEVIK_HOSPITALIZATION_REFERRAL evvevik = ((EVVEVIK_HOSP_REF_LINK_RESEARCH)GridListView.CurRow.Tag).EvvevikHospitalizationReferral;
                 EVVEVIK_HOSPITALIZATION_REFERRAL outEvvevik = evvevik.Clone() as EVVEVIK_HOSPITALIZATION_REFERRAL;
@@ -420,7 +420,7 @@ namespace AKUZ.Client
         /// </summary>
         private void InPlaceOperationMenuItem_Click(object sender, EventArgs e)
         {
-            if (GridListView.SelectedRows[0].Tag != null)
+            if (GridListView.SelectedRows.Count > 0 && GridListView.SelectedRows[0].Tag != null)
             {
                 EVVEVIK_HOSP_REF_LINK_RESEARCH linkResearch = GridListView.CurRow.Tag as EVVEVIK_HOSP_REF_LINK_RESEARCH;
                 EVVEVIK_HOSPITALIZATION_REFERRAL evvevik = linkResearch != null ? linkResearch.EvvevikHospitalizationReferral : null;
