@@ -129,6 +129,8 @@ namespace AKUZ.Client
                 {
                     CancelButton.Enabled = false;
                     PrintButton.Enabled = false;
+                    HospDateBox.ForceEditable = false;
+                    HospDateButton.Enabled = false;
                     if (firstRefresh)
                     {
                         firstRefresh = false;
