@@ -175,7 +175,8 @@ namespace AKUZ.Client
 
                         // The patronymic is optional. The filter is added only when its text is
                         // present.
-                        if (((BIN)((EN)clinicalDocument.recordTarget[0].patientRole.patient.name[0]).Items[2]).Text != null)
+                        if (((EN)clinicalDocument.recordTarget[0].patientRole.patient.name[0]).Items.Length > 2 &&
+                            ((BIN)((EN)clinicalDocument.recordTarget[0].patientRole.patient.name[0]).Items[2]).Text != null)
                         {
                             criteria.Add(new Criterion(new Path(PATIENT.siaFatherName), new ConstOperand(((BIN)((EN)clinicalDocument.recordTarget[0].patientRole.patient.name[0]).Items[2]).Text[0])));
                         }
@@ -184,7 +185,8 @@ namespace AKUZ.Client
 
                         // The birth date is expected in the form yyyyMMdd, e.g. "19800215" gives
                         // 15 Feb 1980. Any other form simply drops the birthday filter.
-                        if (DateTime.TryParseExact(clinicalDocument.recordTarget[0].patientRole.patient.birthTime.value, "yyyyMMdd", new CultureInfo("ru-RU"), DateTimeStyles.None, out bd))
+                        if (clinicalDocument.recordTarget[0].patientRole.patient.birthTime != null &&
+                            DateTime.TryParseExact(clinicalDocument.recordTarget[0].patientRole.patient.birthTime.value, "yyyyMMdd", new CultureInfo("ru-RU"), DateTimeStyles.None, out bd))
                         {
                             criteria.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(bd)));
                         }

@@ -639,7 +639,8 @@ namespace AKUZ.Server
                     DateTime birthDate;
                     // The birth date is expected as yyyyMMdd. A value that does not parse leaves
                     // PatientBirthDay unset.
-                    if (DateTime.TryParseExact(newCldoc.recordTarget[0].patientRole.patient.birthTime.value, "yyyyMMdd", new CultureInfo("ru-RU"), DateTimeStyles.None, out birthDate))
+                    if (newCldoc.recordTarget[0].patientRole.patient.birthTime != null &&
+                        DateTime.TryParseExact(newCldoc.recordTarget[0].patientRole.patient.birthTime.value, "yyyyMMdd", new CultureInfo("ru-RU"), DateTimeStyles.None, out birthDate))
                         incomingROUTE_TO_DIAGNOSTICS.PatientBirthDay.Value = birthDate;
                 }
                 #region доп. данные направления (диагнозы и информация о службах оказания медичнских услуг)
