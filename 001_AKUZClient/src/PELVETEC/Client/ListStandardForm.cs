@@ -273,10 +273,10 @@ namespace AKUZ.Client
                     }
                 }
 
-                // More than one in-progress template locks the form. Exactly one or none unlocks
-                // it, but CreateStandardWinUIButton_Click still refuses to create while one is in
-                // progress.
-                if (this.countCurrentStandart > 1) { this.LockForm(); }
+                // More than one in-progress template, or a form opened without an examination,
+                // locks the form. Otherwise it is unlocked, but CreateStandardWinUIButton_Click
+                // still refuses to create while one is in progress.
+                if (this.countCurrentStandart > 1 || this.CurrentExamination == null) { this.LockForm(); }
                 else { this.UnLockForm(); }
 
                 this.AllStandardSmartListView.EndUpdate();
@@ -812,6 +812,7 @@ namespace AKUZ.Client
             {
                 this.OpenStandardWinUIButton.Enabled = false;
                 this.CancelStandardWinUIButton.Enabled = false;
+                this.ReassignStandardWinUIButton.Enabled = false;
             }
         }
 
