@@ -716,7 +716,7 @@ namespace AKUZ.Client
                     // The insurer address comes from the insurance company's structured address
                     // when one exists. Otherwise it falls back to the insurer's free-text address.
                     // If neither exists, no address is set.
-                    if (policy.InsuranceCompany.Address != null)
+                    if (policy.InsuranceCompany != null && policy.InsuranceCompany.Address != null)
                     {
                         sp.OrgAddress = ORG_ADDRESS.GetInstance(true, sp.Apartment);
                         sp.OrgAddress.FillFromAddress(policy.InsuranceCompany.Address);
@@ -730,7 +730,7 @@ namespace AKUZ.Client
                     // The insurance company's insurer takes priority over the policy's own
                     // insurer. The EHR code, name and phones are filled only if the chosen insurer
                     // has a MDN366 entry.
-                    var ic = policy.InsuranceCompany.Insurer ?? policy.Insurer;
+                    var ic = policy.InsuranceCompany?.Insurer ?? policy.Insurer;
                     if (ic != null && ic.EhrRusMdn366 != null)
                     {                       
                         sp.EhrRusMdn366 = ic.EhrRusMdn366;
