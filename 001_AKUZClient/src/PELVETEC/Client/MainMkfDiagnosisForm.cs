@@ -1276,7 +1276,7 @@ namespace AKUZ.Client
             REHABILITATION_TARGET item = RehabTargetListView.SelectedObject as REHABILITATION_TARGET;
             if (item != null)
             {
-                if (item.RecordPost.Equals(currentPost) || IsSystemDoctor)
+                if ((item.RecordPost != null && item.RecordPost.Equals(currentPost)) || IsSystemDoctor)
                 {
                     DelTargetlinkLabel.Enabled = true;
                 }
@@ -1295,7 +1295,7 @@ namespace AKUZ.Client
             MKF_DIAGNOSIS_ELEMENT item = MkfDiagnosisElementsDbcListView2.SelectedObject as MKF_DIAGNOSIS_ELEMENT;
             if (item != null)
             {
-                if (item.RecordPost.Equals(currentPost) || IsSystemDoctor)
+                if ((item.RecordPost != null && item.RecordPost.Equals(currentPost)) || IsSystemDoctor)
                 {
                     DelDomenlinkLabel.Enabled = true;
                 }
@@ -1314,7 +1314,7 @@ namespace AKUZ.Client
             REHABILITATION_TASK item = RehabilitationTasksDbcListView2.SelectedObject as REHABILITATION_TASK;
             if (item != null)
             {
-                if (item.RecordPost.Equals(currentPost) || IsSystemDoctor)
+                if ((item.RecordPost != null && item.RecordPost.Equals(currentPost)) || IsSystemDoctor)
                 {
                     DelTasklinkLabel.Enabled = true;
                 }
