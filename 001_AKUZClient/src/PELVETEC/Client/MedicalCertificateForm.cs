@@ -299,7 +299,7 @@ namespace AKUZ.Client
                     if (bits.Length == 0) return;
                     
                     Query query = new Query(PATIENT._Entity);
-                    query.ReturnAttributes = GetPatientPath();
+                    query.ReturnAttributes = GetPatientPath().Clone();
                     query.ReturnAttributes.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.silDeathInfo, DEATH_INFO.siaDeathDate));
                     Criteria crit = new Criteria();
                     // Hyphens and spaces are stripped only to classify the input. The tokens in
@@ -448,7 +448,10 @@ namespace AKUZ.Client
                 parent = patient.PrimaryKey.ToString();
                 MedicalCertificate.LastName.Value = patient.LastName.Value?.ToUpper();
                 MedicalCertificate.FirstName.Value = patient.FirstName.Value?.ToUpper();
-                MedicalCertificate.OnCareSnils.Value = patient.SNILS.SnilsID.Value;
+                if (patient.SNILS != null)
+                    MedicalCertificate.OnCareSnils.Value = patient.SNILS.SnilsID.Value;
+                else
+                    MedicalCertificate.OnCareSnils.IsNull = true;
                 if (!patient.FatherName.IsNull)
                     MedicalCertificate.FatherName.Value = patient.FatherName.Value?.ToUpper();
                 if (!patient.Birthday.IsNull)
@@ -493,8 +496,8 @@ namespace AKUZ.Client
 
         private PriteTra.Expression.PathsCollection GetPatientPath()
         {
-            // The path collection is built once and then reused. Callers that add to it, such as
-            // the death-date path in SearchCard, change the shared instance.
+            // The path collection is built once and then reused. Callers that need extra paths,
+            // such as the death-date path in SearchCard, copy it first.
             if (patientPaths == null)
             {
                 patientPaths = new PriteTra.Expression.PathsCollection();
