@@ -156,6 +156,7 @@ namespace AKUZ.Client
                 MessageBox.Show(this,
                     "Удаление сохраненных направлений не предусмотрено. Воспользуйтесь кнопкой \"Отменить исследование\".",
                     "Удаление", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                e.Handled = true;
                 return;
             }
 
@@ -301,6 +302,7 @@ namespace AKUZ.Client
                 strb.AppendLine("Создать назначение от его имени?");
                 if (MessageBox.Show(strb.ToString(), "Действия от имени врача", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                     return;
+                newRouteToDiag.Post = lastExamination.Post;
             }
             else
             {
