@@ -602,8 +602,8 @@ namespace AKUZ.Client
             if (HospitalARMSClientModule.IsLoaded())
             {
 
-                temp.RecordTime.Value = CurrentDate;
-                temp.RecordDate.Value = CurrentDateTime;
+                temp.RecordTime.Value = CurrentDateTime;
+                temp.RecordDate.Value = CurrentDate;
             }
             else
             {
