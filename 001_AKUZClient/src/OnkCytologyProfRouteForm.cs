@@ -226,9 +226,9 @@ namespace AKUZ.Client
                 }
                 else
                 {
-                    // This branch assumes a diagnostics route exists when there is no movement
-                    // card; a null one throws.
-                    ONKCytologyProfResult.AmbulanceCard = OnkCytologyProfRoute.RouteToDiagnostics.AmbulanceCard;
+                    // Without a movement card the card comes from the diagnostics route; with
+                    // no route either, the result gets no card.
+                    ONKCytologyProfResult.AmbulanceCard = OnkCytologyProfRoute.RouteToDiagnostics?.AmbulanceCard;
                 }
 				
 				ONKCytologyProfResult = PriteTra.Processes.UI.OpenFormProcess.Run(ONKCytologyProfResult, true, Context, this, new Path(ONK_CYTOLOGY_ROUTE_BASE.silOnkCytologyResult)) as ONK_CYTOLOGY_PROF_RESULT;

@@ -247,7 +247,7 @@ namespace AKUZ.Client {
 				} else {
 					// Without a movement card, the route is expected to come from a diagnostics
 					// referral and reuses its ambulance card.
-					onkProtocol.AmbulanceCard = OnkCytologyRoute.RouteToDiagnostics.AmbulanceCard;
+					onkProtocol.AmbulanceCard = OnkCytologyRoute.RouteToDiagnostics?.AmbulanceCard;
 				}
 				onkProtocol = OpenFormProcess.Run(onkProtocol, true, Context, this, new Path(ONK_CYTOLOGY_ROUTE_BASE.silOnkCytologyResult)) as ONK_CYTOLOGY_RESULT;
 				if (onkProtocol != null) {
@@ -275,7 +275,7 @@ namespace AKUZ.Client {
 		/// fetch.
 		/// </summary>
 		private void setDivisionText() {
-			DivisionLabel.Text = ((ONK_CYTOLOGY_ROUTE_BASE)OnkCytologyRoute).Post.Division.DisplayName;
+			DivisionLabel.Text = ((ONK_CYTOLOGY_ROUTE_BASE)OnkCytologyRoute).Post?.Division?.DisplayName;
 		}
 
 		private void DelButton_Click(object sender, EventArgs e) {
