@@ -122,6 +122,7 @@ namespace AKUZ.Client
             Query query = new Query("AKUZ.DICTIONARY_ANAESTHESIA_DRUG");
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(DICTIONARY_ANAESTHESIA_DRUG.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
+            query.Condition = criteria;
             query.ReturnAttributes.Add(new Path(DICTIONARY_ANAESTHESIA_DRUG.sichDrugsGroup));
             query.ReturnAttributes.Add(new Path(DICTIONARY_ANAESTHESIA_DRUG.siaDrugName));
             query.ReturnAttributes.Add(new Path(DICTIONARY_ANAESTHESIA_DRUG.siaDiluentInml));
