@@ -46,8 +46,8 @@ namespace AKUZ.Client
 
             // This value is set while firstRefresh is still true, so the handler ignores it and
             // the 15-minute scale set two lines below stays in place. Once built, trackBar
-            // position 5 would mean thirty minutes.
-            trackBar.Value = 5;
+            // position 4 means fifteen minutes.
+            trackBar.Value = 4;
             InfoLabel.Text = "Дата: " + _currentDate.ToShortDateString();
             calendar2.TimeScale = CalendarTimeScale.FifteenMinutes;
 
@@ -119,6 +119,7 @@ namespace AKUZ.Client
                     }
                     else
                     {
+                        exists = true;
                         beginTime = s.TimeBegin.Value;
                         endTime = s.TimeEnd.Value;
                     }
@@ -512,7 +513,7 @@ namespace AKUZ.Client
                 if (route_to != null)
                     route_to.PlannedOperation = null;
             }
-            else
+            else if (deleted.EvvevikHospitalizationReferral != null)
             {
                 EVVEVIK_HOSPITALIZATION_REFERRAL referral = GetRoute(2, deleted.EvvevikHospitalizationReferral.EvvevikHospitalizationReferralID.Value) as EVVEVIK_HOSPITALIZATION_REFERRAL;
 
