@@ -195,7 +195,9 @@ namespace AKUZ.Client
                 else
                 {
                     countryLinkBox.SelectedObject = null;
-                    regionLinkBox.SelectedObject = null;
+                    // An address without a settlement keeps the default region, so every refresh
+                    // (also the host form's, when this form is embedded) narrows the lists by it.
+                    regionLinkBox.SelectedObject = Address != null ? LocalConfiguration.DefaultRegion : null;
                     rajonLinkBox.SelectedObject = null;
                 }
 
@@ -650,6 +652,7 @@ namespace AKUZ.Client
             this.FreeAddressTextBox.ParentControl = null;
             this.FreeAddressTextBox.Size = new System.Drawing.Size(207, 20);
             this.FreeAddressTextBox.TabIndex = 23;
+            this.FreeAddressTextBox.OnEdited += new System.EventHandler(this.otherControls_Edited);
             // 
             // label4
             // 
