@@ -353,9 +353,10 @@ namespace AKUZ.Client
                             || payment.PaymentType.Value == (int)PaymentMode.Electronic || payment.PaymentType.Value == (int)PaymentMode.CashAndElectronic)
                         {
                             // Here an expired contract is one whose FinishDate is before the
-                            // current moment; the add-receipt path compares with today's date and
-                            // skips a null FinishDate.
-                            if (payment.PhysicalContract.FinishDate.Value < DateTime.Now)
+                            // current moment; the add-receipt path compares with today's date.
+                            // Both skip a null FinishDate (an open-ended contract).
+                            if (!payment.PhysicalContract.FinishDate.IsNull &&
+                                payment.PhysicalContract.FinishDate.Value < DateTime.Now)
                             {
                                 MessageBox.Show("Договор не активен", "Регистрация чека", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 trySave = false;
