@@ -210,6 +210,11 @@ namespace AKUZ.Client
 			this.SetDirty();
 		}
 
+		private void isViewByRelativeCheckBox_Click(object sender, EventArgs e)
+		{
+			this.SetDirty();
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (components != null))
@@ -328,7 +333,7 @@ namespace AKUZ.Client
 			this.isViewByRelativeCheckBox.TabIndex = 0;
 			this.isViewByRelativeCheckBox.Text = "Разрешение на просмотр истории болезни родственниками пациента";
 			this.isViewByRelativeCheckBox.UseVisualStyleBackColor = true;
-			this.isViewByRelativeCheckBox.Click += new System.EventHandler(this.IsVisitPermissionDbcCheckBox_Click);
+			this.isViewByRelativeCheckBox.Click += new System.EventHandler(this.isViewByRelativeCheckBox_Click);
 			// 
 			// PermissionMovementForm
 			// 
