@@ -364,7 +364,7 @@ namespace AKUZ.Client
                 };
 
                 var visits = query.Run();
-                visits.Sort(new LexemList { new Path(VISIT.siaVisitDate) }, new List<bool>() { false });
+                visits.Sort(new LexemList { new Path(VISIT.siaVisitDate) }, new List<bool>() { true });
                 // Only the first examination met for each ambulance card is kept, so the sort
                 // above decides which visit is shown for a patient with several. AmbulanceCardID
                 // must have a value on every returned visit.
