@@ -188,10 +188,10 @@ namespace AKUZ.Client
                                 continue;
                             TreeNode newNode = new TreeNode(nodeName);
                             newNode.Name = nodeName;
-                            // Find with searchAllChildren set to true searches the whole subtree
-                            // below lastNode, so a group name that already exists deeper in that
-                            // subtree is reused instead of being added again as a direct child.
-                            var finded = lastNode.Nodes.Find(nodeName, true);
+                            // Find with searchAllChildren set to false searches only the direct
+                            // children of lastNode, so a group name that already exists at this
+                            // level is reused instead of being added again as a direct child.
+                            var finded = lastNode.Nodes.Find(nodeName, false);
                             if (finded.Length == 0)
                             {
                                 lastNode.Nodes.Add(newNode);
