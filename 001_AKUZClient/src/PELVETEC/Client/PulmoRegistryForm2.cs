@@ -498,11 +498,13 @@ namespace AKUZ.Client
                     // Values behind the disabled controls are cleared so they are not saved with
                     // the state turned off. ConsultationLpu sits on the registry, not on the card.
                     PulmoRegistry.PulmoAmbulanceMovementCard.GestationalAge.IsNull = true;
+                    PulmoRegistry.PulmoAmbulanceMovementCard.GestationalAgeDays.IsNull = true;
                     PulmoRegistry.PulmoAmbulanceMovementCard.PointSumPregnant.IsNull = true;
                     PulmoRegistry.ConsultationLpu = null;
                     PulmoRegistry.PulmoAmbulanceMovementCard.PregnantRiskAssessment = null;
                     PregnantRiskAssessmentLinkLabel.Text = "заполнить";
                     GestationalAgeNumBox.RefreshData();
+                    GestationalDaysNumBox.RefreshData();
                     PointSumPregnantNumBox.RefreshData();
                     ConsultationLpuLinkBox.RefreshData();
                 }
