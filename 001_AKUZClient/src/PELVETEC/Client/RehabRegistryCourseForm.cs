@@ -294,11 +294,11 @@ namespace AKUZ.Client
 
         private void CancelButton_Click(object sender, EventArgs e)
         {
-            // The flag is set on the live course before the comment dialog opens and is not reset
-            // if that dialog is cancelled; the clone made next already carries it.
-            RehabRegistryCourse.ResponsibleCancel.Value = true;
+            // The flag is set on the clone made next, so it reaches the live course only when
+            // the comment dialog returns a comment and the clone is merged back.
             
             REHAB_REGISTRY_COURSE entity = (REHAB_REGISTRY_COURSE) RehabRegistryCourse.Clone();
+            entity.ResponsibleCancel.Value = true;
             REHAB_REGISTRY_COMMENT comment = entity.RehabRegistryComments.AddNewChild() as REHAB_REGISTRY_COMMENT;
             // Any result other than a comment counts as a cancelled dialog and nothing is merged.
             object result = OpenFormProcess.Run(comment, true, this.Context, this, null);
