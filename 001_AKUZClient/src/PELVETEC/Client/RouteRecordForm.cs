@@ -157,7 +157,7 @@ namespace AKUZ.Client
 			// branch (OwnerQueryLevel = 1 ties it to the outer BRANCH row), belongs to the
 			// performing LPU, has both permission bits 1 << 4 and 1 << 7 set, offers a service
 			// with the same CodeEHR, and whose DatamartPermission differs from 3.
-			if ( RouteRecord is ROUTE_TO_DIAGNOSTICS routeToDiagnostics && routeToDiagnostics.Research?.EhrRus5p7qt9v2nb != null && !routeToDiagnostics.Research.EhrRus5p7qt9v2nb.CodeEHR.IsNull )
+			if ( RouteRecord is ROUTE_TO_DIAGNOSTICS routeToDiagnostics && routeToDiagnostics.PerformerLpu != null && routeToDiagnostics.Research?.EhrRus5p7qt9v2nb != null && !routeToDiagnostics.Research.EhrRus5p7qt9v2nb.CodeEHR.IsNull )
 			{
 				CriterionExists criterionExists =
 					new CriterionExists
@@ -181,7 +181,7 @@ namespace AKUZ.Client
 				// Same filter for a doctor-inspection referral, but over RESOURCE directly and
 				// matched by the speciality's IdEHR instead of a service code. Any other route
 				// type, or a missing code, leaves the result null.
-				if ( RouteRecord is ROUTE_TO_DOCTOR_INSPECTION routeToDoctorInspection && routeToDoctorInspection.Speciality?.EhrRusUk23amlfl7 != null && !routeToDoctorInspection.Speciality.EhrRusUk23amlfl7.IdEHR.IsNull )
+				if ( RouteRecord is ROUTE_TO_DOCTOR_INSPECTION routeToDoctorInspection && routeToDoctorInspection.PerformerLpu != null && routeToDoctorInspection.Speciality?.EhrRusUk23amlfl7 != null && !routeToDoctorInspection.Speciality.EhrRusUk23amlfl7.IdEHR.IsNull )
 				{
 					CriterionExists criterionExists =
 						new CriterionExists
