@@ -276,11 +276,8 @@ namespace AKUZ.Client
 
 		private void Box_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			// The handler acts only while internalRefresh is true, so selection changes made under
-			// that flag drive the cascade from organization to branch, specialty and staff member.
-			if (!this.internalRefresh)
-				return;
-
+			// The handler acts on every selection change and drives the cascade from organization
+			// to branch, specialty and staff member.
 			string senderName = ((ComboBox)sender).Name;
 			switch (senderName)
 			{
@@ -451,7 +448,7 @@ namespace AKUZ.Client
 			// 
 			this.LpuBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			this.LpuBox.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.LpuBox.Enabled = false;
+			this.LpuBox.Enabled = true;
 			this.LpuBox.FormattingEnabled = true;
 			this.LpuBox.Location = new Point(131, 7);
 			this.LpuBox.Name = "LpuBox";
