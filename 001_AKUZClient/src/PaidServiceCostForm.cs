@@ -147,10 +147,10 @@ namespace AKUZ.Client
 					// element is taken as the previous price period to trim, so changing the sort
 					// direction changes which record is shortened.
 					PAID_SERVICE_COST psc = lpsc[lpsc.Count - 1];
-					// Only a period that reaches or passes the new end date is cut; the new one is
+					// Only a period that reaches or passes the new start date is cut; the new one is
 					// not checked for overlap otherwise. Example: new price from 2024-03-01, old
 					// ends 2024-12-31, so the old one becomes 2024-02-29.
-					if (psc.DateEnd.Value >= ServiceCost.DateEnd.Value)
+					if (psc.DateEnd.Value >= ServiceCost.Date.Value)
 						psc.DateEnd.Value = ServiceCost.Date.Value.AddDays(-1.0);
 				}
 			}
