@@ -110,10 +110,10 @@ namespace AKUZ.Client
                 prescriptionRecord.Post = p;
                 prescriptionRecord.RoutingDivision = prescriptionRecord.Post.Division;
                 prescriptionRecord.PerformerLpu = AKUZ.Entities.LocalConfiguration.LpuMain.GetTheSame<LPU_MAIN>(prescriptionRecord.Apartment);
-                // This overwrites the route date set from the event date in the vaccination
-                // branch, so every route carries the current local date, and the posting date
-                // repeats it.
-                prescriptionRecord.RouteDate.Value = AKUZ.Entities.LocalConfiguration.GetDateTime().Date;
+                // The vaccination route keeps the route date set from the event date; every other
+                // route carries the current local date, and the posting date repeats it.
+                if (!(prescriptionRecord is ROUTE_TO_VACCINATION))
+                    prescriptionRecord.RouteDate.Value = AKUZ.Entities.LocalConfiguration.GetDateTime().Date;
                 prescriptionRecord.PostingDate.Value = prescriptionRecord.RouteDate.Value;
                 // One CONSULTATION relationship object is added to both the event service and the
                 // route, which is what ties the two together.
