@@ -391,6 +391,10 @@ namespace AKUZ.Client
 		/// </summary>
 		void RefreshMainPaymentgroupBox()
 		{
+			while (MainPaymentgroupBox.Controls.Count > 0)
+			{
+				MainPaymentgroupBox.Controls[0].Dispose();
+			}
 			MainPaymentgroupBox.Controls.Clear();
 			if (selectedContract == null)
 			{
@@ -467,8 +471,8 @@ namespace AKUZ.Client
 		}
 
 		/// <summary>
-		/// Cancel returns false without saving. OK saves through base.DoSave and returns true, and
-		/// callers go on only on true.
+		/// Cancel returns false without saving. OK saves through base.DoSave and returns its result,
+		/// so callers go on only when the save succeeded.
 		/// </summary>
 		bool ShowSaveDialog()
 		{
@@ -476,8 +480,7 @@ namespace AKUZ.Client
 			{
 				return false;
 			}
-			base.DoSave();
-			return true;
+			return base.DoSave();
 		}
 
 		/// <summary>
@@ -1417,6 +1420,10 @@ namespace AKUZ.Client
 		/// </summary>
 		public bool CreateNewRoute(AKUZ.Entities.EVENT_SERVICE es, AKUZ.Entities.POST p)
 		{
+			if (p == null)
+			{
+				return false;
+			}
 			AKUZ.Entities.ROUTE_RECORD routeRec;
 			if (es.MedicalService is AKUZ.Entities.DENTIST_SERVICE)
 			{
@@ -1943,6 +1950,7 @@ namespace AKUZ.Client
 								else
 								{
 									newService = (AKUZ.Entities.EVENT_SERVICE)ae.EventServices.AddNewChild();
+									eventService.Contract.EventServices.Add(newService);
 								}
 								newService.MedicalService = paremeter.MedicalService.GetTheSame<MEDICAL_SERVICE>(newService.Apartment);
 								newService.Cost.Value = paremeter.Cost.Value;
@@ -1958,6 +1966,10 @@ namespace AKUZ.Client
 						// ServiceCount and EventServiceParameters.
 						eventService.ServiceCount.Value = 1;
 						eventService.EventServiceParameters.RemoveAll();
+						if (isFirst)
+						{
+							CreatePayMentBase(ae, eventService, whoIsPay);
+						}
 					}
 					else
 					{
