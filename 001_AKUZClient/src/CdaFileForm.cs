@@ -68,9 +68,9 @@ namespace AKUZ.Client
                 // survives the deletion.
                 CdaFile.SetContent(File.ReadAllBytes(res), null);
                 //если пришел фаил из сканера то задать расширение
-                if (res.Contains("Scan"))
+                if (Path.GetFileName(res).Contains("Scan"))
                 {
-                    // A path containing "Scan" is treated as scanner output: only its extension is
+                    // A file name containing "Scan" is treated as scanner output: only its extension is
                     // kept and the temp file is removed.
                     CdaFile.Name.Value = "Selnovio" + Path.GetExtension(res);
                     // Waits one second before deleting the scanned file.

@@ -355,10 +355,10 @@ namespace AKUZ.Client
             if (!string.IsNullOrEmpty(fullFileName))
             {
                 dmd.SetContent(File.ReadAllBytes(fullFileName));
-                // A path containing "Scan" gets a fixed name with the source extension, and the
+                // A file name containing "Scan" gets a fixed name with the source extension, and the
                 // source file is deleted after a one-second pause. Other files keep their own name
                 // and stay on disk.
-                if (fullFileName.Contains("Scan"))
+                if (System.IO.Path.GetFileName(fullFileName).Contains("Scan"))
                 {
                     dmd.Name.Value = "Selnovio" + System.IO.Path.GetExtension(fullFileName);
                     Thread.Sleep(1000);

@@ -426,9 +426,9 @@ namespace AKUZ.Client
             if (!string.IsNullOrEmpty(input_method)){
                 // вставка файла вложения
                 dmd.SetContent(System.IO.File.ReadAllBytes(input_method));
-                // A path containing "Scan" is handled as a scan: it gets a fixed base name with
+                // A file name containing "Scan" is handled as a scan: it gets a fixed base name with
                 // the original extension, and the file is deleted after a one-second pause.
-                if  (input_method.Contains("Scan")){
+                if  (System.IO.Path.GetFileName(input_method).Contains("Scan")){
                     dmd.Name.Value = "Nordmed" + System.IO.Path.GetExtension(input_method);
                     System.Threading.Thread.Sleep(1000);
                     System.IO.File.Delete(input_method);
