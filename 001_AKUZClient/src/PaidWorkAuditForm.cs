@@ -300,7 +300,7 @@ namespace AKUZ.Client
             int j1 = 7;
             do
             {
-                grElement = Igridpanel.Header.Cells[0, j1 - 5].Value as GridElement;
+                grElement = Igridpanel.Header.Cells[1, j1 - 5].Value as GridElement;
                 if (grElement != null)
                 {
                     
@@ -443,8 +443,8 @@ namespace AKUZ.Client
             var endDate = element.EndDate;
             // количество рабочих часов за выбранный период
             var wokringHours = 0;
-            // Counts from Date up to but not including EndDate. A one-day period (Date == EndDate)
-            // still counts its day because of the do-while. Sunday adds 0, Saturday 6 and other
+            // Counts from Date through EndDate inclusive. A one-day period (Date == EndDate)
+            // counts its day. Sunday adds 0, Saturday 6 and other
             // days 12. Example: Monday–Sunday gives 5 × 12 + 6 = 66; a single Sunday gives 0,
             // which leaves the norm cell unset.
             do
@@ -460,7 +460,7 @@ namespace AKUZ.Client
                 }
 
                 date = date.AddDays(1);
-            } while (date < endDate);
+            } while (date <= endDate);
 
 
             return wokringHours;
@@ -764,13 +764,14 @@ namespace AKUZ.Client
             myPane.Y2Axis.MajorTic.IsOpposite = false;
             myPane.Y2Axis.MinorTic.IsOpposite = false;
             myPane.Y2Axis.MajorGrid.IsVisible = true;
-            // Each period block gives one point at its start date, and the selected view index is
-            // added as an offset to the block's first column.
+            // Each period block gives one point at its start date, and the selected view is
+            // mapped to an offset from the block's first column.
             foreach (iGColHdr column in Igridpanel.Header.Cells)
             {
-                if (column.Row.Index == 0 && column.Col.Index != 0)
+                if (column.Row.Index == 1 && column.Col.Index != 0)
                 {
                     var columnIndex = column.Col.Index;
+                    var viewOffset = viewGraphComboBox.SelectedIndex == 0 ? 0 : viewGraphComboBox.SelectedIndex + 2;
                     var element = column.Value as GridElement;
                     if (element != null)
                     {
@@ -782,8 +783,8 @@ namespace AKUZ.Client
                                                  (DayOfWeekComboBox.SelectedIndex == 1 && (element.Date.DayOfWeek == DayOfWeek.Sunday || element.Date.DayOfWeek == DayOfWeek.Saturday)))){}
                         else
                         {
-                            mySlot.Add(firstDate, Convert.ToDouble(Igridpanel.Cells[row, columnIndex + viewGraphComboBox.SelectedIndex].Value));
-                            normCase.Add(firstDate, Convert.ToDouble(Igridpanel.Cells[0, columnIndex + viewGraphComboBox.SelectedIndex].Value));
+                            mySlot.Add(firstDate, Convert.ToDouble(Igridpanel.Cells[row, columnIndex + viewOffset].Value));
+                            normCase.Add(firstDate, GetChartValue(Igridpanel.Cells[0, columnIndex + viewOffset].Value));
                         }
                     }
                 }
@@ -795,6 +796,16 @@ namespace AKUZ.Client
             GraphControl.Size = new Size(GraphMainpanel.Width - 10, GraphMainpanel.Height - 10);
             GraphControl.AxisChange();
             GraphControl.Invalidate();
+        }
+
+        /// <summary>
+        /// Totals-row cells may hold "value/mean" text; the part before the slash is used.
+        /// </summary>
+        private static double GetChartValue(object value)
+        {
+            var text = Convert.ToString(value);
+            var slash = text.IndexOf('/');
+            return slash < 0 ? Convert.ToDouble(value) : Convert.ToDouble(text.Substring(0, slash));
         }
 
         /// <summary>
@@ -913,7 +924,7 @@ namespace AKUZ.Client
             double standardDeviation = 0;
             decimal averageValue = 0;
             splitContainer2.Panel1.Controls.Clear();
-            if (weekDictionary != null)
+            if (weekDictionary != null && weekDictionary.Count > 0)
             {
                 standardDeviation = 0;
                 averageValue = CalculateAverageValue(costSortedDictionary, out standardDeviation);
