@@ -307,11 +307,11 @@ namespace AKUZ.Client
 			// 
 			// NOSHTrackBar
 			// 
-			this.NOSHTrackBar.LargeChange = 1;
+			this.NOSHTrackBar.LargeChange = 10;
 			this.NOSHTrackBar.Location = new System.Drawing.Point(270, 136);
 			this.NOSHTrackBar.Name = "NOSHTrackBar";
 			this.NOSHTrackBar.Size = new System.Drawing.Size(302, 45);
-			this.NOSHTrackBar.SmallChange = 10;
+			this.NOSHTrackBar.SmallChange = 1;
 			this.NOSHTrackBar.TabIndex = 12;
 			this.NOSHTrackBar.ValueChanged += new System.EventHandler(this.NOSHTrackBar_LocationChanged);
 			// 
