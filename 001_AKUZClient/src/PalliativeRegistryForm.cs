@@ -365,7 +365,8 @@ DateEndVcLibDateBox.SetDataPath(PALLIATIVE_REGISTRY.siaDateEnd);
                                 // therefore gets the same equipment nodes.
                                 Path meapath = new Path(pcrpath,PALLIATIVE_CARE_RECORD.sipPallieativeRegistry,PALLIATIVE_REGISTRY.sicPalliativeUsedMedicalEquipments,new StepIndex(iend2));
                                 medEquips.Nodes.Add(this.GetTreeNodes(mea,meapath));
-                                TreeNodeList[3].Nodes.Add(this.GetTreeNodes(mea,meapath));
+                                if (iend == 0)
+                                    TreeNodeList[3].Nodes.Add(this.GetTreeNodes(mea,meapath));
                                 iend2++;
                             }
                             treeNode.Nodes.Add(medEquips);
