@@ -463,6 +463,7 @@ namespace AKUZ.Client
                 }
 
             }
+            dl.Dispose();
             return pd;
         }
 
