@@ -650,12 +650,11 @@ namespace AKUZ.Client
 						listViewItem.SubItems.Add(newBase.EventService.ServiceCount.Value.ToString());
 						listViewItem.SubItems.Add(string.Format("{0:C2}", (decimal)newBase.EventService.GetAttribute(EVENT_SERVICE.siaServiceTotalCost)));
 						listViewItem.SubItems.Add(string.Format("{0:C2}", remains));
-						ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem(listViewItem, string.Format("{0:C2}", newBase.Cost.Value));
-						listViewSubItem.Tag = newBase.Cost.Value;
+						ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem(listViewItem, string.Format("{0:C2}", remains));
+						listViewSubItem.Tag = remains;
 						listViewItem.SubItems.Add(listViewSubItem);
-						// Column 4 becomes an editable currency cell, bounded by the remaining
-						// amount and zero, so the cashier cannot enter more than is still owed.
-						this.ServicePaymentlistView.AddCurrencyBoxCell(rowCount - 1, 4, remains, 0m, 0, "{0:C2}");
+						// Column 4 becomes an editable currency cell once the row is placed in the
+						// list view below.
 						// Each row starts with its full remaining amount as the entered sum, so
 						// the total label first shows everything still owed. CanClose saves
 						// whatever cost the Element holds when the form closes.
@@ -680,7 +679,12 @@ namespace AKUZ.Client
 			// build order.
 			foreach (DictionaryEntry dictionaryEntry in sortedList)
 			{
-				this.ServicePaymentlistView.Items.Add((ListViewItem)dictionaryEntry.Value);
+				ListViewItem addedItem = this.ServicePaymentlistView.Items.Add((ListViewItem)dictionaryEntry.Value);
+				// Column 4 is an editable currency cell, bounded by the remaining amount and zero,
+				// so the cashier cannot enter more than is still owed; it starts at that amount,
+				// the sum the row's Element holds.
+				decimal rowRemains = ((PartPaymentForm.Element)addedItem.Tag).cost;
+				this.ServicePaymentlistView.AddCurrencyBoxCell(addedItem.Index, 4, rowRemains, 0m, rowRemains, "{0:C2}");
 			}
 			this.RefreshLimits();
 			// Cleared only at the end, after every control assignment in the refresh.
