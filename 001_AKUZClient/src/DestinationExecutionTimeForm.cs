@@ -685,15 +685,15 @@ namespace AKUZ.Client
                     }
                     this.SetDirty();
                     PatientAppointmentExecutionsDataGrid.RefreshData();
-                    // The row == 0 guard avoids Rows[-1]. Column 4 is the fifth column of the
+                    // The row == 0 guard avoids Rows[-1]. Column 6 is the amount column of the
                     // delivery grid.
                     if (PatientAppointmentExecutionsDataGrid.Rows.Count == 1 || row == 0)
                     {
-                        PatientAppointmentExecutionsDataGrid.CurrentCell = PatientAppointmentExecutionsDataGrid.Rows[0].Cells[4];
+                        PatientAppointmentExecutionsDataGrid.CurrentCell = PatientAppointmentExecutionsDataGrid.Rows[0].Cells[6];
                     }
                     else
                     {
-                        PatientAppointmentExecutionsDataGrid.CurrentCell = PatientAppointmentExecutionsDataGrid.Rows[row - 1].Cells[4];
+                        PatientAppointmentExecutionsDataGrid.CurrentCell = PatientAppointmentExecutionsDataGrid.Rows[row - 1].Cells[6];
                     }
                     // Focus goes back to the mark box so the next scan can follow without a click.
                     MarkTextBox.Focus();

@@ -428,12 +428,12 @@ namespace AKUZ.Client
 						eg.Barcode.Value = code;
 					SetDirty();
 					PatientAppointmentExecutionsDataGrid.RefreshData();
-					// Column 4 is the amount column. When i is 0 the cursor falls back to the
+					// Column 5 is the amount column. When i is 0 the cursor falls back to the
 					// first row.
 					if (PatientAppointmentExecutionsDataGrid.Rows.Count == 1 || i == 0)
-						PatientAppointmentExecutionsDataGrid.CurrentCell = PatientAppointmentExecutionsDataGrid.Rows[0].Cells[4];      // Установка на кол-во
+						PatientAppointmentExecutionsDataGrid.CurrentCell = PatientAppointmentExecutionsDataGrid.Rows[0].Cells[5];      // Установка на кол-во
 					else
-						PatientAppointmentExecutionsDataGrid.CurrentCell = PatientAppointmentExecutionsDataGrid.Rows[i - 1].Cells[4];      // Установка на кол-во редактированного элемента
+						PatientAppointmentExecutionsDataGrid.CurrentCell = PatientAppointmentExecutionsDataGrid.Rows[i - 1].Cells[5];      // Установка на кол-во редактированного элемента
 					MarkTextBox.Focus();
 				}
 				else
