@@ -326,7 +326,7 @@ namespace AKUZ.Client
                                 // the record. The close date is the date of the last child node.
                                 if (tmpn.ActualDate.HasValue)
                                     date = tmpn.ActualDate.Value.ToString("dd.MM.yyyy");
-                                if (tmpn.Nodes != null && tmpn.Nodes.Count > 0)
+                                if (tmpn.Nodes != null && tmpn.Nodes.Count > 0 && tmpn.Nodes[tmpn.Nodes.Count - 1].ActualDate.HasValue)
                                     dateClose = tmpn.Nodes[tmpn.Nodes.Count - 1].ActualDate.Value.ToString("dd.MM.yyyy");
                                 exam = "Исход консультаций";
                                 post = bfIcol2.Post.DisplayName;
