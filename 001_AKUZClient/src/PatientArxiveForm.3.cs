@@ -715,7 +715,8 @@ namespace AKUZ.Client
                         rect.X = rect.X + imageList.ImageSize.Width + 10;
                     }
 
-                    e.Graphics.DrawString(e.Node.Text, drawFont, new SolidBrush(e.Node.ForeColor), rect);
+                    using (var textBrush = new SolidBrush(e.Node.ForeColor))
+                        e.Graphics.DrawString(e.Node.Text, drawFont, textBrush, rect);
                 }
                 else
                 {
@@ -726,7 +727,8 @@ namespace AKUZ.Client
                         rect.Width = rect.Width + imageList.ImageSize.Width + 10;
                     }
 
-                    e.Graphics.FillRectangle(new SolidBrush(ResultsTreeView.BackColor), rect);
+                    using (var backBrush = new SolidBrush(ResultsTreeView.BackColor))
+                        e.Graphics.FillRectangle(backBrush, rect);
 
                     if (e.Node.ImageIndex != -1)
                     {
@@ -738,7 +740,8 @@ namespace AKUZ.Client
                         rect.X = rect.X + imageList.ImageSize.Width + 10;
                     }
 
-                    e.Graphics.DrawString(e.Node.Text, drawFont, new SolidBrush(e.Node.ForeColor), rect);
+                    using (var textBrush = new SolidBrush(e.Node.ForeColor))
+                        e.Graphics.DrawString(e.Node.Text, drawFont, textBrush, rect);
                 }
             }
         }
