@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -73,31 +74,38 @@ namespace AKUZ.Client
         private Rectangle NodeBounds(TreeNode Node)
             {
             //TextBox служит вспомогательным контролом для измерения текста.
-            TextBox textBox = new TextBox();
-
-            //Определяем шрифт для элемента дерева.
-            textBox.Font = ResultsTreeView.Font;
-
-            //Выставляем текст для данного нода.
-            textBox.Text = Node.Text;
-
-            //Объект рисования для получения ширины текста.
-            Graphics g = textBox.CreateGraphics();
-
-            //Определяем ширину нода.
-            int x = (int)g.MeasureString(textBox.Text, textBox.Font).Width + 20;
-
-            //Сравниваем вычисленную ширину с шириной оригинала и выбираем бОльшую.
-            if (x < Node.Bounds.Width)
+            using (TextBox textBox = new TextBox())
                 {
-                x = Node.Bounds.Width;
+                //Определяем шрифт для элемента дерева.
+                textBox.Font = ResultsTreeView.Font;
+
+                //Выставляем текст для данного нода.
+                textBox.Text = Node.Text;
+
+                //Объект рисования для получения ширины текста.
+                Graphics g = textBox.CreateGraphics();
+
+                int x;
+                try
+                    {
+                    //Определяем ширину нода.
+                    x = (int)g.MeasureString(textBox.Text, textBox.Font).Width + 20;
+                    }
+                finally
+                    {
+                    //Освобождаем ресурсы.
+                    g.Dispose();
+                    }
+
+                //Сравниваем вычисленную ширину с шириной оригинала и выбираем бОльшую.
+                if (x < Node.Bounds.Width)
+                    {
+                    x = Node.Bounds.Width;
+                    }
+
+                //Возвращаем прямоугольник, в котором располагается нод.
+                return new Rectangle(Node.Bounds.X, Node.Bounds.Y, x, Node.Bounds.Height);
                 }
-
-            //Освобождаем ресурсы.
-            g.Dispose();
-
-            //Возвращаем прямоугольник, в котором располагается нод.
-            return new Rectangle(Node.Bounds.X, Node.Bounds.Y, x, Node.Bounds.Height);
             }
 
         /// <summary>
@@ -402,7 +410,7 @@ namespace AKUZ.Client
                 HtmlDocument newDoc = new mshtml.HTMLDocumentClass();
                 newDoc.write(new object[] {htmlWithOutHead});
 
-                foreach (HtmlElement element in newDoc.getElementsByTagName("div"))
+                foreach (HtmlElement element in newDoc.getElementsByTagName("div").Cast<HtmlElement>().ToList())
                     {
                     // Divs whose id contains "result_file" are made visible and restyled for
                     // printing, so attached results survive the cleanup.
@@ -432,17 +440,17 @@ namespace AKUZ.Client
 
                 // Input fields and links are removed entirely, so the returned text holds no
                 // controls.
-                foreach (HtmlElement element in newDoc.getElementsByTagName("input"))
+                foreach (HtmlElement element in newDoc.getElementsByTagName("input").Cast<HtmlElement>().ToList())
                     {
                     element.outerHTML = String.Empty;
                     }
 
-                foreach (HtmlElement element in newDoc.getElementsByTagName("a"))
+                foreach (HtmlElement element in newDoc.getElementsByTagName("a").Cast<HtmlElement>().ToList())
                     {
                     element.outerHTML = String.Empty;
                     }
 
-                foreach (HtmlElement element in newDoc.getElementsByTagName("span"))
+                foreach (HtmlElement element in newDoc.getElementsByTagName("span").Cast<HtmlElement>().ToList())
                     {
                     if (element.className == "ultranonprint")
                         element.outerHTML = String.Empty;
