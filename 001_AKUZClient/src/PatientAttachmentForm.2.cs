@@ -269,13 +269,13 @@ namespace AKUZ.Client
 			patient.Fetch(false);
 			AKUZ.Entities.AMBULANCE_CARD registration = (AKUZ.Entities.AMBULANCE_CARD)patient.GetAttribute(AKUZ.Entities.PATIENT.sipAmbulanceCard);
 			// Falls back to the first ambulance card when the patient has no main card. If the
-			// patient has no cards at all, registration stays null and is still passed on.
+			// patient has no cards at all, registration stays null and the editor is not opened.
 			if (registration == null)
 				if (patient.AmbulanceCards.Count > 0)
 					registration = (AKUZ.Entities.AMBULANCE_CARD)patient.AmbulanceCards[0];
 			// A non-null result means the registry form was confirmed; only then is the card
 			// reloaded and the changes copied back.
-			if (OpenFormProcess.Run(registration, true, "registry", this, new Path(AKUZ.Entities.PATIENT.sipAmbulanceCard)) != null)
+			if (registration != null && OpenFormProcess.Run(registration, true, "registry", this, new Path(AKUZ.Entities.PATIENT.sipAmbulanceCard)) != null)
 			{
 				PathsCollection FetchAttributes = new PathsCollection();
 				FillRegistrationPathsCollection(FetchAttributes);
