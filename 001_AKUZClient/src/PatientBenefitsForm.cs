@@ -260,6 +260,10 @@ namespace AKUZ.Client
 			{
 				components.Dispose();
 			}
+			if (disposing && (warning != null))
+			{
+				warning.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 		#endregion Disposing
