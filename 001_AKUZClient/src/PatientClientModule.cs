@@ -1109,25 +1109,31 @@ namespace AKUZ.Client
 			string contr = ConfigurationManager.AppSettings["LabelPrinterName"];
             try
             {
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * from Win32_Printer");
-                if (!String.IsNullOrEmpty(contr))
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * from Win32_Printer"))
+                using (ManagementObjectCollection printers = String.IsNullOrEmpty(contr) ? null : searcher.Get())
                 {
-                    foreach (ManagementObject printer in searcher.Get())
+                    if (!String.IsNullOrEmpty(contr))
                     {
-                        // The match is a case-sensitive substring test, so a configured name that
-                        // is only part of an installed printer's name still matches, and the
-                        // configured value, not the full printer name, is stored.
-                        if (printer.GetPropertyValue("Name").ToString().Contains(contr))
+                        foreach (ManagementObject printer in printers)
                         {
-                            BandPrinterName = contr;
-                            return true;
+                            using (printer)
+                            {
+                                // The match is a case-sensitive substring test, so a configured name that
+                                // is only part of an installed printer's name still matches, and the
+                                // configured value, not the full printer name, is stored.
+                                if (printer.GetPropertyValue("Name").ToString().Contains(contr))
+                                {
+                                    BandPrinterName = contr;
+                                    return true;
+                                }
+                            }
                         }
+
                     }
 
+                    BandPrinterName = String.Empty;
+                    return false;
                 }
-
-                BandPrinterName = String.Empty;
-                return false;
             }
             catch
             {
