@@ -154,7 +154,7 @@ namespace AKUZ.Client
 		public override PathsCollection GetRequiredAttributes(RequiredAttributeContext context)
 		{
 			// Sex, blood and Rh names are needed by RefreshData and IsValid to build the old and
-			// new value text. Sex ShortName is needed because the new value uses it.
+			// new value text. Sex ShortName is requested as well.
 			PathsCollection paths = base.GetRequiredAttributes(context);
 			paths.Add(PATIENT_FIELD_EDIT_REASON.sipPatient, PATIENT.sipSex, ENUMS.siaName);
             paths.Add(PATIENT_FIELD_EDIT_REASON.sipPatient, PATIENT.sipSex, ENUMS.siaShortName);
@@ -283,18 +283,18 @@ namespace AKUZ.Client
 						break;
 					case "SNILSpanel":
 					case "SNILSMVDpanel":
-						FieldEditReason.OldValue.Value = FieldEditReason.Patient.SNILS.Snils.Value;
+						FieldEditReason.OldValue.Value = FieldEditReason.Patient.SNILS != null ? FieldEditReason.Patient.SNILS.Snils.Value : string.Empty;
 						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.Snils;
 						break;
 					case "Sexpanel":
 					case "SexMVDpanel":
-						FieldEditReason.OldValue.Value = FieldEditReason.Patient.Sex.Name.Value;
+						FieldEditReason.OldValue.Value = FieldEditReason.Patient.Sex != null ? FieldEditReason.Patient.Sex.Name.Value : string.Empty;
 						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.Sex;
 						break;
 					case "BirthDaypanel":
 					case "BirthDayMVDpanel":
-						// Birthday is read without a null check, so an empty birthday fails here.
-						// SNILS, sex and ENP are also read without checks.
+						// An empty birthday does not fail here: Value gives DateTime.MinValue, whose
+						// text the revert in PatientForm parses back. ENP is read without a check.
 						FieldEditReason.OldValue.Value = FieldEditReason.Patient.Birthday.Value.ToShortDateString();
 						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.Birthday;
 						break;
@@ -389,8 +389,7 @@ namespace AKUZ.Client
 		/// <returns>Возвращает true - если все атрибуты в состоянии допустимом для сохранения</returns>
 		public override bool IsValid()
 		{
-			if (!base.IsValid()
-			|| !this.NewCheckExistNewPatientInfo(this.FieldEditReason))
+			if (!base.IsValid())
 				return false;
 
 			switch (this._fieldName)
@@ -436,7 +435,7 @@ namespace AKUZ.Client
 					break;
 				case "Sexpanel":
 				case "SexMVDpanel":
-					FieldEditReason.NewValue.Value = FieldEditReason.Patient.Sex.ShortName.Value;
+					FieldEditReason.NewValue.Value = FieldEditReason.Patient.Sex.Name.Value;
 					break;
 				case "BirthDaypanel":
 				case "BirthDayMVDpanel":
@@ -455,12 +454,12 @@ namespace AKUZ.Client
 					FieldEditReason.NewValue.Value = FieldEditReason.Patient.LastName.Value;
 					break;
 				case "BloodGrouppanel":
-					// Blood group and Rh are dereferenced without a null check, unlike in
-					// RefreshData. Leaving the combo box empty would fail here.
-					FieldEditReason.NewValue.Value = FieldEditReason.Patient.BloodGroup.Name.Value;
+					// Blood group and Rh are checked for null as in RefreshData. An empty combo
+					// box gives an empty new value.
+					FieldEditReason.NewValue.Value = FieldEditReason.Patient.BloodGroup != null ? FieldEditReason.Patient.BloodGroup.Name.Value : string.Empty;
 					break;
 				case "Rhpanel":
-					FieldEditReason.NewValue.Value = FieldEditReason.Patient.Rhesus_factor.Name.Value;
+					FieldEditReason.NewValue.Value = FieldEditReason.Patient.Rhesus_factor != null ? FieldEditReason.Patient.Rhesus_factor.Name.Value : string.Empty;
 					break;
 				case "Kellanopanel":
 					FieldEditReason.NewValue.Value = FieldEditReason.Patient.CellanoGroup.ToString(null, null);
@@ -540,10 +539,12 @@ namespace AKUZ.Client
 					}
 					break;
 			}
+			if (!this.NewCheckExistNewPatientInfo(this.FieldEditReason))
+				return false;
 			// This compares the new value with the old one as strings after the switch has filled
 			// NewValue. Where the old value was built from a different property than the new one,
-			// the texts can differ even when the attribute did not change. For sex, the old value
-			// comes from Name and the new one from ShortName.
+			// the texts can differ even when the attribute did not change. For sex, both values
+			// come from Name.
 			if (this.FieldEditReason.NewValue.Value == this.FieldEditReason.OldValue.Value)
 			{
 				MessageBox.Show("Атрибут не изменен. Для выхода нажмите Отмена.");
@@ -562,9 +563,8 @@ namespace AKUZ.Client
 					return true;
 				}
 
-				// NewCheckExistNewPatientInfo runs before the switch in IsValid sets NewValue. On
-				// the first save it therefore compares the old value with whatever NewValue held
-				// before, not with the value just typed.
+				// NewCheckExistNewPatientInfo runs after the switch in IsValid sets NewValue, so
+				// it compares the old value with the value just typed.
 				if ((editReason.OldValue.IsEmpty && !string.IsNullOrEmpty(editReason.NewValue.Value))
 				|| (editReason.OldValue.Value != editReason.NewValue.Value))
 				{
