@@ -170,10 +170,11 @@ namespace AKUZ.Client
 						new ConstOperand(Patient.Birthday.Value)
 						));
 					// Unlike the other two searches, this one also filters by the SNILS already on
-					// the card, or by an empty string when none is set.
+					// the card, or, when none is set, excludes records with an empty SNILS.
 					criteria.Add(new Criterion(
 						HEARING_AID_REGISTER_RECORD.siasnils,
-						new ConstOperand(Patient.SNILS.Snils.IsEmpty ? string.Empty : Patient.SNILS.Snils.Value)
+						new ConstOperand(Patient.SNILS.Snils.IsEmpty ? string.Empty : Patient.SNILS.Snils.Value),
+						Patient.SNILS.Snils.IsEmpty
 						));
 
 					// Выполняем поиск
@@ -238,6 +239,7 @@ namespace AKUZ.Client
 						FedBenefitLabel.RefreshData();
 						SetDirty();
 					}
+					dialogForm.Dispose();
 					#endregion
 				}
 				else
@@ -286,6 +288,7 @@ namespace AKUZ.Client
 						FedBenefitLabel.RefreshData();
 						SetDirty();
 					}
+					dialogForm.Dispose();
 					#endregion
 				}
 				#endregion
@@ -342,6 +345,7 @@ namespace AKUZ.Client
 						FedBenefitLabel.RefreshData();
 						SetDirty();
 					}
+					dialogForm.Dispose();
 				}
 				#endregion
 			}
