@@ -117,7 +117,7 @@ namespace AKUZ.Client
 				Process processHL7PIX = new Process("HL7PIX_findCandidatesOnlySNILS");
 				// The SNILS is sent as digits only, with hyphens and spaces removed. For example,
 				// "123-456-789 00" becomes "12345678900".
-				processHL7PIX.Object = Patient.SNILS.Snils.Value.Replace("-", "").Replace(" ", "");
+				processHL7PIX.Object = Patient.SNILS == null ? string.Empty : Patient.SNILS.Snils.Value.Replace("-", "").Replace(" ", "");
 				processHL7PIX.SetParameterValue("p_pk", Patient.PrimaryKeyAsString);
 				processHL7PIX.SetParameterValue("lpu", this.CurrentLpuMain.Code.Value);
 				ProcessOutput processResults = processHL7PIX.Run();
@@ -440,7 +440,7 @@ namespace AKUZ.Client
 				atrCr.Add(new Criterion(new Path(Entities.PATIENT.siaInn), new ConstOperand(Patient.Inn.Value)));
 			}
 
-			if (atrCr.Count == 0)
+			if (atrCr.Count == 1)
 				return true;
 
 			patientByReq.Condition = atrCr;
@@ -694,10 +694,6 @@ namespace AKUZ.Client
 				fieldEditReason.AttributeName.Value = previousReason.AttributeName.Value;
 				if (!previousReason.OldValue.IsEmpty) fieldEditReason.OldValue.Value = previousReason.OldValue.Value;
 				if (!previousReason.NewValue.IsEmpty) fieldEditReason.NewValue.Value = previousReason.NewValue.Value;
-
-				// This keeps one entry per attribute. A second edit of the same field replaces the
-				// earlier entry with a copy that carries its date, user, reason and old value.
-				this.changesList[index] = fieldEditReason;
 			}
 
 			fieldEditForm.DataObject = fieldEditReason;
@@ -710,6 +706,12 @@ namespace AKUZ.Client
                 if (!fieldIsEdited)
                 {
                     this.changesList.Add(fieldEditReason);
+                }
+                else
+                {
+                    // This keeps one entry per attribute. A second edit of the same field replaces the
+                    // earlier entry with a copy that carries its date, user, reason and old value.
+                    this.changesList[index] = fieldEditReason;
                 }
 				
 				((BaseObject)this.Patient).MergeFrom(patientClone, MergeOverwriteMode.Overwrite);
