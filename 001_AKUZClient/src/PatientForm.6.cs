@@ -139,13 +139,14 @@ namespace AKUZ.Client
                     query.Top = 1;
                     criteria = new Criteria(ConditionType.And);
                     criteria.Add(new Criterion(new Path(PATIENT.sipSNILS, SNILS.siaSnilsID), new ConstOperand(snilsResult)));
+                    criteria.Add(new Criterion(PATIENT.siaPatientID, new ConstOperand(Patient.PatientID.Value), true));
                     query.Condition = criteria;
                     query.ReturnAttributes = new PathsCollection();
                     query.ReturnAttributes.Add(PATIENT.siacFIO);
                     result = query.Run();
                     // This query looks for another patient that already has the received number,
                     // so one number is not assigned to two patients.
-                    if (result.Count > 1)
+                    if (result.Count > 0)
                     {
                         AKUZ.Entities.PATIENT pt = (PATIENT) result[0];
                         MessageBox.Show(string.Format("Номер СНИЛС не может быть актуализирован в связи с дубликатом СНИЛС у пациента : {0}",pt.cFIO));
@@ -568,6 +569,7 @@ namespace AKUZ.Client
             if (CurrentLpuMain == null || CurrentLpuMain.EhrRusMdr308 == null || CurrentLpuMain.EhrRusMdr308.oid.IsEmpty)
             {
                 MessageBox.Show("В текущей МО не установлено соответствие со справочником ФРМО. Реестр медицинских организаций.", "Ошибка");
+                return;
             }
 
             search = (PATIENT_RRP_SEARCH)PATIENT_RRP_SEARCH.GetInstance("AKUZ.PATIENT_RRP_SEARCH", true);
