@@ -136,7 +136,8 @@ namespace AKUZ.Client
 				// First route: the insurer reached through the insurance company, used only when
 				// that company's code is not "99". Second route: the insurer set directly on the
 				// policy.
-				if (((ORGANIZATION) policy.InsuranceCompany).Code.Value != "99" &&
+				if (policy.InsuranceCompany != null &&
+				    ((ORGANIZATION) policy.InsuranceCompany).Code.Value != "99" &&
 				    (policy.InsuranceCompany.Insurer?.SmoCod != null &&
 				     policy.InsuranceCompany.Insurer.SmoCod.Value == PatientIdentityRequest.InsuranceOrganizationCode.Value)) return true;
 
@@ -197,8 +198,8 @@ namespace AKUZ.Client
 				}
 			}
 
-			// _policyFound is not reset here, so once set it stays true even if a later check
-			// finds no match.
+			// Without a match the button offers to create a new policy.
+			_policyFound = false;
 			PolicyStatus.Text = "НЕ НАЙДЕН ПОЛИС ПО ПОЛУЧЕННЫМ ДАННЫМ";
 			PolicyStatus.ForeColor = Color.Red;
 			PolicyButton.Text = "Добавить";
@@ -377,9 +378,10 @@ namespace AKUZ.Client
 
 
 						PatientIdentityRequest.Patient.Policys.Add(policy);
-						// The patient's ENP is set from the united policy number even when that
-						// field is empty.
-						PatientIdentityRequest.Patient.ENP.Value = PatientIdentityRequest.UnitedPolicyNumber.Value;
+						// The patient's ENP is set from the united policy number when that
+						// field is not empty.
+						if (!PatientIdentityRequest.UnitedPolicyNumber.IsEmpty)
+							PatientIdentityRequest.Patient.ENP.Value = PatientIdentityRequest.UnitedPolicyNumber.Value;
 
 						_policyFound = true;
 						// Marks the form changed so the added policy and ENP are saved with the
