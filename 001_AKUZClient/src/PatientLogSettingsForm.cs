@@ -342,7 +342,7 @@ namespace AKUZ.Client
                 // expressions. Its hint says it must yield true to exclude the object, or false,
                 // and false is the default.
                 form.ValueMode = false;
-                PathToPatientLexemBox.LexemBoxEntity = PatientLogSettings.EntName.FullName;
+                ResultLexemBox.LexemBoxEntity = PatientLogSettings.EntName.FullName;
                 form.Initialize(PatientLogSettings.EntName.FullName);
 
                 object value;
