@@ -341,6 +341,7 @@ namespace AKUZ.Client
 				};
 			// A new menu is built on every refresh, so it shows exactly one add item per typed
 			// device link.
+			ContextMenuStrip oldCms = AddLinkLabel.ContextMenuStrip;
 			ContextMenuStrip cms = new ContextMenuStrip();
 
 			foreach (PATIENT_MONITORING_PROGRAM_DEVICE_LINK pmpdl in PatientMonitoringProgram.PatientMonitoringProgramDeviceLinks)
@@ -353,9 +354,16 @@ namespace AKUZ.Client
 					addMeasureContextMenu.Click += AddMeasureContextMenuButton_Click;
 					cms.Items.Add(addMeasureContextMenu);
 				}
-				// This is assigned inside the loop, so with no device links the label keeps its
-				// previous menu, or none. AddLinkLabel_MouseClick would then fail on a null menu.
-				AddLinkLabel.ContextMenuStrip = cms;
+			}
+			// Assigned after the loop, so with no device links the label gets an empty menu.
+			AddLinkLabel.ContextMenuStrip = cms;
+			if (oldCms != null && oldCms != cms)
+			{
+				// The old menu may still be raising an item click, so it is released later.
+				if (IsHandleCreated)
+					BeginInvoke(new MethodInvoker(oldCms.Dispose));
+				else
+					oldCms.Dispose();
 			}
 		}
 
