@@ -114,15 +114,15 @@ namespace AKUZ.Client
 					zedGraphControl1.GraphPane.XAxis.Scale.Max = new XDate(firstDate.AddMonths(1).AddSeconds(-((TimeSpan)(firstDate.AddMonths(1) - firstDate)).TotalSeconds * 0.1));
 
 					zedGraphControl1.ScrollMaxX = new XDate(lastDate.AddSeconds(((TimeSpan)(firstDate.AddMonths(1) - firstDate)).TotalSeconds * 0.1));
-					zedGraphControl1.ScrollMinX = new XDate(firstDate.AddSeconds(((TimeSpan)(firstDate.AddMonths(1) - firstDate)).TotalSeconds * 0.1));
+					zedGraphControl1.ScrollMinX = new XDate(firstDate.AddSeconds(-((TimeSpan)(firstDate.AddMonths(1) - firstDate)).TotalSeconds * 0.1));
 				}
 				else
 				{
 					zedGraphControl1.GraphPane.XAxis.Scale.Max = new XDate(lastDate);
 					zedGraphControl1.GraphPane.XAxis.Scale.Min = new XDate(lastDate.AddMonths(-1));
 
-					zedGraphControl1.ScrollMaxX = new XDate(lastDate.AddSeconds(((TimeSpan)(lastDate - lastDate.AddMonths(1))).TotalSeconds * 0.1));
-					zedGraphControl1.ScrollMinX = new XDate(firstDate.AddSeconds(-((TimeSpan)(lastDate - lastDate.AddMonths(1))).TotalSeconds * 0.1));
+					zedGraphControl1.ScrollMaxX = new XDate(lastDate.AddSeconds(((TimeSpan)(lastDate - lastDate.AddMonths(-1))).TotalSeconds * 0.1));
+					zedGraphControl1.ScrollMinX = new XDate(firstDate.AddSeconds(-((TimeSpan)(lastDate - lastDate.AddMonths(-1))).TotalSeconds * 0.1));
 				}
 			}
 			else if (DayRadioButton.Checked)
@@ -130,8 +130,8 @@ namespace AKUZ.Client
 				// Day margins are 10% of a day, 2.4 hours.
 				if (firstDate > lastDate.AddDays(-1))
 				{
-					zedGraphControl1.GraphPane.XAxis.Scale.Min = new XDate(firstDate.AddSeconds(((TimeSpan)(firstDate.AddDays(1) - firstDate)).TotalSeconds * 0.1));
-					zedGraphControl1.GraphPane.XAxis.Scale.Max = new XDate(firstDate.AddDays(1).AddSeconds(((TimeSpan)(firstDate.AddDays(1) - firstDate)).TotalSeconds * 0.1));
+					zedGraphControl1.GraphPane.XAxis.Scale.Min = new XDate(firstDate.AddSeconds(-((TimeSpan)(firstDate.AddDays(1) - firstDate)).TotalSeconds * 0.1));
+					zedGraphControl1.GraphPane.XAxis.Scale.Max = new XDate(firstDate.AddDays(1).AddSeconds(-((TimeSpan)(firstDate.AddDays(1) - firstDate)).TotalSeconds * 0.1));
 
 					zedGraphControl1.ScrollMaxX = new XDate(lastDate.AddSeconds(((TimeSpan)(firstDate.AddDays(1) - firstDate)).TotalSeconds * 0.1));
 					zedGraphControl1.ScrollMinX = new XDate(firstDate.AddSeconds(-((TimeSpan)(firstDate.AddDays(1) - firstDate)).TotalSeconds * 0.1));
