@@ -671,7 +671,7 @@ namespace AKUZ.Client
                                 PERSONAL_GLUCOMETR_MEASURING measurings = measuring as PERSONAL_GLUCOMETR_MEASURING;
                                 if (measurings != null && !DaysRadioButton.Checked)
                                 {
-                                    var l_item = new ListViewItem(new string[] { measurings.MeasuringDateTime.Date.ToString("yyyy-MM-dd"), measurings.MeasuringDateTime.Value.ToString("HH:mm"), measurings.GlucoseMeasureValue.Value.ToString("N3"), measurings.GlucoseMeasureValue.Value.ToString("N2"), measurings.GlucoseMeasureValue.Value.ToString("N2"), "1" });
+                                    var l_item = new ListViewItem(new string[] { measurings.MeasuringDateTime.Date.ToString("yyyy-MM-dd"), measurings.MeasuringDateTime.Value.ToString("HH:mm"), measurings.GlucoseMeasureValue.Value.ToString("N2"), measurings.GlucoseMeasureValue.Value.ToString("N2"), measurings.GlucoseMeasureValue.Value.ToString("N2"), "1" });
                                     l_item.ForeColor = Color.Gray;
                                     l_item.Tag = item;
                                     gluc_items.Add(l_item);

@@ -153,7 +153,7 @@ namespace AKUZ.Client
                                 PERSONAL_GLUCOMETR_MEASURING gluc = item as PERSONAL_GLUCOMETR_MEASURING;
                                 if (gluc != null && !DaysRadioButton.Checked)
                                 {
-                                    ListViewItem lvi_gluc = new ListViewItem(new string[] { gluc.MeasuringDateTime.Date.ToString("yyyy-MM-dd"), gluc.MeasuringDateTime.Value.ToString("HH:mm"), gluc.GlucoseMeasureValue.Value.ToString("N3"), gluc.GlucoseMeasureValue.Value.ToString("N2"), gluc.GlucoseMeasureValue.Value.ToString("N2"), "1" });
+                                    ListViewItem lvi_gluc = new ListViewItem(new string[] { gluc.MeasuringDateTime.Date.ToString("yyyy-MM-dd"), gluc.MeasuringDateTime.Value.ToString("HH:mm"), gluc.GlucoseMeasureValue.Value.ToString("N2"), gluc.GlucoseMeasureValue.Value.ToString("N2"), gluc.GlucoseMeasureValue.Value.ToString("N2"), "1" });
                                     lvi_gluc.ForeColor = System.Drawing.Color.Gray;
                                     lvi_gluc.Tag = sm;
                                     gluc_items.Add(lvi_gluc);
