@@ -48,10 +48,14 @@ namespace AKUZ.Client
         public override void RefreshData()
         {
             // The designer makes the date box read-only. It is unlocked only while the date is
-            // empty, before the base refresh runs, and nothing here locks it again.
+            // empty, before the base refresh runs, and locked again once a date exists.
             if (PatientRegimen.DateIn.IsNull)
             {
                 DateInVCLibDateBox.ForceReadOnly = false;
+            }
+            else
+            {
+                DateInVCLibDateBox.ForceReadOnly = true;
             }
             base.RefreshData();
         }
