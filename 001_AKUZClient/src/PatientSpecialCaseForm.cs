@@ -46,12 +46,17 @@ namespace AKUZ.Client
                 InternalRefresh = true;
 
                 base.RefreshData();
-                // An identified patient leaves the colour and lock as they are; they are only
-                // reset when the unidentified flag is cleared.
+                // An identified patient gets the editable colour and the form's lock state; an
+                // unidentified one gets the grey read-only state.
                 if (Patient.UnidentifiedPatient)
                 {
                     SpecialCaseDbcBitCheckedListBox.BackColor = System.Drawing.Color.LightGray;
                     SpecialCaseDbcBitCheckedListBox.ForceReadOnly = true;
+                }
+                else
+                {
+                    SpecialCaseDbcBitCheckedListBox.ForceReadOnly = ForceReadOnly;
+                    SpecialCaseDbcBitCheckedListBox.BackColor = System.Drawing.Color.White;
                 }
             }
             finally
