@@ -133,25 +133,25 @@ namespace AKUZ.Client
 						case "DRUG":
 							{
 								message = "Медикаментозное лечение";
-								innerSection = clonePatientrouteDepartinfoSum.GetInnerSection("AKUZ.CDA_DEPARTINFO_SUM_DRUG", false);
+								innerSection = PatientrouteDepartinfoSum.GetInnerSection("AKUZ.CDA_DEPARTINFO_SUM_DRUG", false);
 								break;
 							}
 						case "NONDRUG":
 							{
 								message = "Немедикаментозное лечение";
-								innerSection = clonePatientrouteDepartinfoSum.GetInnerSection("AKUZ.CDA_DEPARTINFO_SUM_NONDRUG", false);
+								innerSection = PatientrouteDepartinfoSum.GetInnerSection("AKUZ.CDA_DEPARTINFO_SUM_NONDRUG", false);
 								break;
 							}
 						case "POLT":
 							{
 								message = "Противоопухолевая лекарственная терапия";
-								innerSection = clonePatientrouteDepartinfoSum.GetInnerSection("AKUZ.CDA_DEPARTINFO_SUM_POLT", false);
+								innerSection = PatientrouteDepartinfoSum.GetInnerSection("AKUZ.CDA_DEPARTINFO_SUM_POLT", false);
 								break;
 							}
 						case "RADIOTHERAPY":
 							{
 								message = "Лучевая терапия";
-								innerSection = clonePatientrouteDepartinfoSum.GetInnerSection("AKUZ.CDA_DEPARTINFO_SUM_RADIOTHERAPY", false);
+								innerSection = PatientrouteDepartinfoSum.GetInnerSection("AKUZ.CDA_DEPARTINFO_SUM_RADIOTHERAPY", false);
 								break;
 							}
 					}
