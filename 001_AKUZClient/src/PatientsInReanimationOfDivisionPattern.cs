@@ -319,7 +319,7 @@ namespace AKUZ.Client
                     currentLvi.SubItems.Add(diagText);
                 }
                 //Операция при нахождении пациента в реанимации
-                if (dcCard.DateOut.IsNull)
+                if (dcCard.DateOut.IsNull || dcCard.DateOut.Value >= CurrentDate)
                 {
                     ROUTE_TO_OPERATION operation = GetLastOperation(card);
                     if (operation == null)
