@@ -301,6 +301,7 @@ namespace AKUZ.Client {
             query.ReturnAttributes.Add(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.siaNumber);
             query.ReturnAttributes.Add(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceEvents);
             query.ReturnAttributes.Add(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaAge);
+            query.ReturnAttributes.Add(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday);
             query.ReturnAttributes.Add(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siacFIO);
             query.ReturnAttributes.Add(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sicPhoneNumbers, PHONE_NUMBER.siaNumber);
             query.ReturnAttributes.Add(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sicPhoneNumbers, PHONE_NUMBER.sichPhoneType);
