@@ -454,7 +454,7 @@ namespace AKUZ.Client {
 				                // can be told apart from one already present.
 				                DIVISION division = cardClone.DivisionTo;
 				                VCLib.Common.Process process =
-				                    PriteTra.Processes.UI.OpenFormProcess.Create(cardClone, readOnly: true, contextPrefix: "NurseWorkSpace", owner: this.ARMMainForm);
+				                    PriteTra.Processes.UI.OpenFormProcess.Create(cardClone, readOnly: false, contextPrefix: "NurseWorkSpace", owner: this.ARMMainForm);
 				                process.SetParameterValue("ActualDate", CurrentDate);
 				                cardClone = process.Run()[process] as MOVEMENTS_DIVISION_CARD;
 				                
