@@ -553,7 +553,7 @@ namespace AKUZ.Client
 			QueryResult qr = q.Run();
 			if (qr.Count == 0)
 			{
-				if (MessageBox.Show("Создать карту лояльности?", "Кассовые операции", MessageBoxButtons.OK) == DialogResult.OK)
+				if (MessageBox.Show("Создать карту лояльности?", "Кассовые операции", MessageBoxButtons.OKCancel) == DialogResult.OK)
 				{
 					LOYALITY_CARD loyalitycard = contract.Apartment.GetInstance("AKUZ.LOYALITY_CARD",true) as LOYALITY_CARD; 
 					contract.AmbulanceEvent = contract.AmbulanceEvent;
@@ -711,7 +711,7 @@ namespace AKUZ.Client
 				}
 			}
 			CostContractLabel.Text = string.Format("{0:C2}", costservise);
-			if (currentpolicy != null)
+			if (currentpolicy != null && payment.PhysicalContract.WhoIsPayer.Value == (int)WhoIsPayer.Limit)
 			{
 					LimitRemainsLabel.Text = string.Format("{0:C2}", (decimal)(currentpolicy.GetAttribute(new Path(DMS_POLICY.siaLimitRemains))));				
 			}
@@ -746,7 +746,7 @@ namespace AKUZ.Client
 							MessageBox.Show("Нельзя отменять оплату оказанной услуге");
 							lvi.Checked = true;
 						}
-						if (elem.cost > 0)
+						else if (elem.cost > 0)
 						{
 							elem.cost = 0 - elem.cost;
 						}
