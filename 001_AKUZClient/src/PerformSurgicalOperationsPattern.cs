@@ -327,7 +327,7 @@ namespace AKUZ.Client
             {
                 foreach (var item in operation.Movement.MovementsDivisionCards)
                 {
-                    if (item.DateIn.Value <= dateTime && item.RealDateIn.Value <= dateTime)
+                    if (item.DateIn.Value <= dateTime && !item.RealDateIn.IsNull && item.RealDateIn.Value <= dateTime)
                     {
                         if (item.DateOut.IsNull || item.DateOut.Value >= dateTime)
                         {
