@@ -193,10 +193,9 @@ namespace AKUZ.Client
                 path = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(path), reportsConfig.TemplatePath.Value);
                 break;
             }
-			// Printing is refused only when both range bounds are missing; a single missing bound
-			// passes this check.
+			// Printing is refused when either range bound is missing.
 			if (LocalConfiguration.LpuSettings.PerinatalDeathCertificateNumberBegin.IsNull
-				&& LocalConfiguration.LpuSettings.PerinatalDeathCertificateNumberEnd.IsNull)
+				|| LocalConfiguration.LpuSettings.PerinatalDeathCertificateNumberEnd.IsNull)
 			{
 				MessageBox.Show(this, "В настройках МО не указан диапазон номеров свидетельств о смерти!",
                     "Печать свидетельства о смерти.", MessageBoxButtons.OK,
@@ -407,8 +406,7 @@ namespace AKUZ.Client
 					MessageBox.Show(this, "Не удалось проставить номер свидетельства о смерти! Обратитесь к Администратору!", "Печать свидетельства о смерти.", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return;
 				}
-				// The range checks parse the serial and both bounds as Int32; the end bound is
-				// used even when only the start is configured.
+				// The range checks parse the serial and both bounds as Int32.
 				if (Int32.Parse(evidenceSerialNumber) > Int32.Parse(LocalConfiguration.LpuSettings.PerinatalDeathCertificateNumberEnd.Value))
 				{
 					MessageBox.Show(this, "Закончился диапазон выписки свидетельств о смерти!", "Печать свидетельства о смерти.", MessageBoxButtons.OK, MessageBoxIcon.Information);
