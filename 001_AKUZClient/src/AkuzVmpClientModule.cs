@@ -416,8 +416,8 @@ namespace AKUZ.Client
 						if (mo != null && !String.IsNullOrEmpty(mo))
 						{
 							// Codes longer than six characters are cut to their first six to match
-							// LpuCode. Codes of six characters or fewer are reported as incorrect.
-							if (mo.Length > 6)
+							// LpuCode. Codes of fewer than six characters are reported as incorrect.
+							if (mo.Length >= 6)
 							{
 								Criteria crit = new Criteria();
 								// Only organisations active today count: added on or before today,

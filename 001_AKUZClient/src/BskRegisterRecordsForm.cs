@@ -835,10 +835,10 @@ namespace AKUZ.Client
                         String lpuCode = полис["LpuCode"] as String;
                         if (lpuCode != null && !String.IsNullOrEmpty(lpuCode))
                         {
-                            // Codes of 6 characters or fewer are rejected. Longer codes are cut to
+                            // Codes of fewer than 6 characters are rejected. Longer codes are cut to
                             // their first 6 characters for the clinic lookup; for example,
                             // "1234567890" is looked up as "123456".
-                            if (lpuCode.Length > 6)
+                            if (lpuCode.Length >= 6)
                             {
                                 // Получим МО по коду
                                 Criteria criteria = GetLpuCriteria();

@@ -591,8 +591,8 @@ namespace AKUZ.Client
                     if ( lpuCode != null && !string.IsNullOrEmpty(lpuCode) )
                     {
                         // Only the first six characters of the returned code are matched against
-                        // clinic codes. Codes of six characters or fewer are rejected as invalid.
-                        if ( lpuCode.Length > 6 )
+                        // clinic codes. Codes of fewer than six characters are rejected as invalid.
+                        if ( lpuCode.Length >= 6 )
                         {
                             var lpuCodeCriterion = new PriteTra.Expression.Criterion(LPU_MAIN.siaLpuCode, new PriteTra.Expression.ConstOperand(lpuCode.Substring(0, 6)));
                             var query = new PriteTra.Expression.Query("AKUZ.LPU_MAIN", lpuCodeCriterion);

@@ -66,11 +66,11 @@ namespace AKUZ.Client
 								sb.AppendLine();
 								sb.AppendLine();
 								string lpuCode = hashtable["LpuCode"] as string;
-								// Only codes longer than six characters are looked up, by their
+								// Only codes of at least six characters are looked up, by their
 								// first six characters; for example "1234567890" is searched as
 								// "123456". A shorter code, or a missing registration date, adds
 								// no attachment line.
-								if (((lpuCode != null) && !string.IsNullOrEmpty(lpuCode)) && (lpuCode.Length > 6)) {
+								if (((lpuCode != null) && !string.IsNullOrEmpty(lpuCode)) && (lpuCode.Length >= 6)) {
 									object regDateObj = hashtable["RegistrationDate"];
 									if (regDateObj is DateTime) {
 										DateTime regDate = (DateTime)regDateObj;

@@ -222,10 +222,10 @@ namespace AKUZ.Client
                         string mcod = item["LpuCode"] as string;
                         if (mcod != null && !String.IsNullOrEmpty(mcod))
                         {
-                            if (mcod.Length > 6)
+                            if (mcod.Length >= 6)
                             {
                                 // The organisation is looked up by the first six characters of the
-                                // returned code, and only codes longer than six characters get
+                                // returned code, and only codes of at least six characters get
                                 // this far; for example "1234567" is looked up as "123456".
                                 Criterion cr = new Criterion(LPU_MAIN.siaLpuCode, new ConstOperand(mcod.Substring(0, 6)));
                                 Query query = new Query("AKUZ.LPU_MAIN", cr);
@@ -320,19 +320,19 @@ namespace AKUZ.Client
                 }
                 else
                 {
-                    // Top is 2, so the search can tell a single match from several without loading
-                    // every match.
                     CriteriaForSearching(winds, criteria);
-                    query.Condition = criteria;
-                    query.Top = 2;
-                    if (textbox == SearchMotherDbcTextBox)
-                    {
-                        GetMotherInfo(textbox, query);
-                    }
-                    if (textbox == SearchTextBox)
-                    {
-                        GetRecipient(textbox, query);
-                    }
+                }
+                // Top is 2, so the search can tell a single match from several without loading
+                // every match.
+                query.Condition = criteria;
+                query.Top = 2;
+                if (textbox == SearchMotherDbcTextBox)
+                {
+                    GetMotherInfo(textbox, query);
+                }
+                if (textbox == SearchTextBox)
+                {
+                    GetRecipient(textbox, query);
                 }
             }
         }

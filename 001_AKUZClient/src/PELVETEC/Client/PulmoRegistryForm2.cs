@@ -901,8 +901,8 @@ namespace AKUZ.Client
                     {
                         // Only the first six characters of the returned code are matched against
                         // LPU_MAIN.siaLpuCode; e.g. "1234567890" is looked up as "123456". A code
-                        // of six characters or fewer is reported as incorrect.
-                        if (mcode.Length > 6)
+                        // of fewer than six characters is reported as incorrect.
+                        if (mcode.Length >= 6)
                         {
                             Criterion criterion = new Criterion(LPU_MAIN.siaLpuCode, new ConstOperand(mcode.Substring(0, 6)));
                             Query query = new Query("AKUZ.LPU_MAIN", criterion);
