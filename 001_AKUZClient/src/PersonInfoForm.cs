@@ -658,7 +658,7 @@ namespace AKUZ.Client
 			}
 
 			if (MessageBox.Show("ФИО: " + patient.cFIO + "\r\nДата рождения: " + patient.Birthday.Value.ToLongDateString() +
-				"\r\nАдрес:\r\n" + patient.AddressReal.GetAttributeAsString(PATIENT_ADDRESS.siaAddress) +
+				"\r\nАдрес:\r\n" + patient.GetAttributeAsString(new Path(PATIENT.sipAddressReal, PATIENT_ADDRESS.siaAddress)) +
 				(!BaseObject.Equals(patient.AddressReal, patient.AddressLegal) ? "\r\nАдрес по прописке:\r\n" + patient.GetAttributeAsString(new Path(PATIENT.sipAddressLegal, PATIENT_ADDRESS.siaAddress)) : string.Empty) +
 				"\r\n\r\nУ выбранного пациента нет амбулаторной карты в данной МО.\r\nСоздать амбулаторную карту?", "Поиск амбулаторной карты",
 				MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -984,6 +984,8 @@ namespace AKUZ.Client
 		private void ClearButton_Click(object sender, EventArgs e)
 		{
 			ResetControls();
+			deathInfoErrorProvider.SetError(FIOTextBox, String.Empty);
+			CheckedAttachemnt = false;
 			PersonInfo.PersonID.Value = null;
 			Patient = null;
 			SearchPatientButton.Visible = true;
