@@ -172,8 +172,13 @@ namespace AKUZ.Client
 			base.RefreshData();
 
 			// Each stored schedule ticks the box for its time of day: 1 is morning, 2 is
-			// afternoon, 4 is evening. Boxes are only ever set, never cleared here, so a value
-			// with no schedule keeps whatever state the box already had.
+			// afternoon, 4 is evening. All boxes are cleared first, so a value with no schedule
+			// shows unticked.
+			this.internalChangeChecket = true;
+			this.checkBox1.Checked = false;
+			this.checkBox2.Checked = false;
+			this.checkBox3.Checked = false;
+			this.internalChangeChecket = false;
 			foreach (PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE schedule in PersonalGlucometr.PatientMonitoringProgramMeasuringSchedules)
 			{
 				if (schedule.DayTime.Value == 1)
