@@ -163,8 +163,14 @@ namespace AKUZ.Client
 			MetricsCountAKUZNumBox.ForceReadOnly = ((MONITORING_PROGRAM_TEMPLATE_DEVICE_LINK)PersonalGlucometr).MonitoringProgramTemplateMeasuringSchedules.Count > 0;
 			base.RefreshData();
 
-			// This loop only ever ticks boxes, never clears them. Each tick is wrapped in the
-			// guard flag.
+			internalChangeChecket = true;
+			checkBox1.Checked = false;
+			checkBox2.Checked = false;
+			checkBox3.Checked = false;
+			internalChangeChecket = false;
+
+			// The boxes are cleared above; this loop ticks those whose row exists. Each tick is
+			// wrapped in the guard flag.
 			foreach (MONITORING_PROGRAM_TEMPLATE_MEASURING_SCHEDULE item in ((MONITORING_PROGRAM_TEMPLATE_DEVICE_LINK)PersonalGlucometr).MonitoringProgramTemplateMeasuringSchedules)
 			{
 				if (item.DayTime.Value == MorningDayTime)
