@@ -86,8 +86,8 @@ namespace AKUZ.Client
             {
                 // A null result (nothing found) leaves the device untouched.
                 PersonalMedicalDevice.MergeFrom(device, MergeOverwriteMode.Overwrite, null);
-                // base.RefreshData skips the override, so the button text is not updated here.
-                base.RefreshData();
+                // RefreshData also updates the button text for the merged ResourceID.
+                RefreshData();
                 // Merged values are not saved yet; marking the form dirty keeps them from being
                 // lost.
                 SetDirty();
