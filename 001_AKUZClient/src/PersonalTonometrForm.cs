@@ -193,11 +193,15 @@ namespace AKUZ.Client
             // be typed. This is set before base.RefreshData so the box redraws already locked.
             MetricsCountAKUZNumBox.ForceReadOnly = PersonalTonometr.PatientMonitoringProgramMeasuringSchedules.Count > 0;
             base.RefreshData();
+            internalChangeChecket = true;
+            checkBox1.Checked = false;
+            checkBox2.Checked = false;
+            checkBox3.Checked = false;
+            internalChangeChecket = false;
             foreach (PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE pmgp in PersonalTonometr.PatientMonitoringProgramMeasuringSchedules)
             {
                 // DayTime codes 1, 2 and 4 map to checkBox1, checkBox2 and checkBox3. Boxes are
-                // only ticked here, never cleared, so a box stays ticked from earlier state if its
-                // row is gone.
+                // cleared above and ticked here only for windows whose row exists.
                 if (pmgp.DayTime.Value == 1)
                 {
                     internalChangeChecket = true;
