@@ -92,9 +92,13 @@ namespace AKUZ.Client
 
         private void ContactAKUZMaskedTextBox_OnEdited(object sender, EventArgs e)
         {
-            // An empty unmasked field switches to the mask on the first edit, so new numbers are
-            // typed in the standard form.
-            if (ContactAKUZMaskedTextBox.Mask == String.Empty && PhoneNumber.Number.IsEmpty)
+            // An empty unmasked field switches to the mask on the first edit unless a non-phone type
+            // is chosen, so new numbers are typed in the standard form.
+            if (ContactAKUZMaskedTextBox.Mask == String.Empty && PhoneNumber.Number.IsEmpty &&
+                (PhoneNumber.PhoneType.IsNull ||
+                PhoneNumber.PhoneType.Value == PhoneType.Mobile ||
+                PhoneNumber.PhoneType.Value == PhoneType.Home ||
+                PhoneNumber.PhoneType.Value == PhoneType.Work))
                 ContactAKUZMaskedTextBox.Mask = PHONE_MASK;
         }
 
