@@ -315,7 +315,10 @@ namespace AKUZ.Client
                     ListViewItem item = new ListViewItem(referral.Key);
                     // The tag carries the whole pair of service name and booked places.
                     item.Tag = referral;
-                    item.SubItems.Add(serviceShedule[referral.Key]);
+                    string shedule;
+                    if (!serviceShedule.TryGetValue(referral.Key, out shedule))
+                        shedule = "Не оказывается сегодня";
+                    item.SubItems.Add(shedule);
                     int totalPackets = 0;
                     int notCancelPackets = 0;
                     int cancelPackets = 0;
