@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using PriteTra.UI;
 using PriteTra.Common;
 using PriteTra.Exceptions;
@@ -139,7 +140,7 @@ namespace AKUZ.Client
 			Font MainFont = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
 			iGCellStyle cellStyle = new iGCellStyle();
 			cellStyle.Font = MainFont;
-			// The first four columns share one style and font. Columns 1 and 2 are then switched
+			// The first four columns share one style and font. Columns 0, 1 and 2 are then switched
 			// to custom sorting handled by MainGridPanel_CustomSort_1.
 			for (int col = 0; col < 4; col++)
 			{
@@ -148,6 +149,7 @@ namespace AKUZ.Client
 				this.MainGridPanel.Cols[col].Width = 100;
 				this.MainGridPanel.Cols[col].SortType = iGSortType.ByValue;
 			}
+			this.MainGridPanel.Cols[0].SortType = iGSortType.Custom;
 			this.MainGridPanel.Cols[1].SortType = iGSortType.Custom;
 			this.MainGridPanel.Cols[2].SortType = iGSortType.Custom;
 			this.MainGridPanel.DefaultRow.Height = this.MainGridPanel.GetPreferredRowHeight(true, true);
@@ -258,13 +260,13 @@ namespace AKUZ.Client
 					{
 						// An open step counts as due when the day's date plus the local clock's
 						// hour and minute is not earlier than the workstation's CurrentDateTime.
-						// For an open, not-overdue step this reads PossibleTimes[0], so a day that
-						// got no free time throws here.
+						// For an open, not-overdue step the nearest time is shown from
+						// PossibleTimes[0] when the day got a free time.
 						if (day.Date.AddHours(LocalConfiguration.GetDateTime().Hour).AddMinutes(LocalConfiguration.GetDateTime().Minute)
 						>= (DateTime)ArmExtension.GetSelectedArm().GetArmAttribute("CurrentDateTime"))
 						{
 							MainGridPanel.Cells[row, colStatus].Value = "Не записан";
-							MainGridPanel.Cells[row, colAction].Value = "Ближайшее время " + oneStep.PossibleTimes[0].Time.Hours.ToString("00") +
+							MainGridPanel.Cells[row, colAction].Value = oneStep.PossibleTimes.Count == 0 ? "" : "Ближайшее время " + oneStep.PossibleTimes[0].Time.Hours.ToString("00") +
 								":" + oneStep.PossibleTimes[0].Time.Minutes.ToString("00") + " прибор " + oneStep.PossibleTimes[0].Device.Name.Value;
 						}
 						else
@@ -369,12 +371,18 @@ namespace AKUZ.Client
 
 		private void MainGridPanel_CustomSort_1(object sender, iGCustomSortEventArgs e)
 		{
-			// Column 1 holds the step number as text; this parses it as a date.
+			// Column 0 holds the date as dd.MM.yyyy text; column 1 holds the step number as text.
+			if (e.ColIndex == 0)
+			{
+				DateTime d1 = DateTime.ParseExact(e.Value1.ToString(), "dd.MM.yyyy", CultureInfo.InvariantCulture);
+				DateTime d2 = DateTime.ParseExact(e.Value2.ToString(), "dd.MM.yyyy", CultureInfo.InvariantCulture);
+				e.Result = d1.CompareTo(d2);
+			}
 			if (e.ColIndex == 1)
 			{
-				DateTime d1 = Convert.ToDateTime(e.Value1);
-				DateTime d2 = Convert.ToDateTime(e.Value2);
-				e.Result = d1.CompareTo(d2);
+				int n1 = Convert.ToInt32(e.Value1);
+				int n2 = Convert.ToInt32(e.Value2);
+				e.Result = n1.CompareTo(n2);
 			}
 			if (e.ColIndex == 2)
 			{
@@ -431,16 +439,15 @@ namespace AKUZ.Client
 				new LexemList() { new Path(Entities.PHYSIOTHERAPY_PRESCRIBED_PROCEDURE.sipPhysiotherapyDayplan, Entities.PHYSIOTHERAPY_DAYPLAN.siaRecordDate) });
 			foreach (PHYSIOTHERAPY_PRESCRIBED_PROCEDURE procedure1 in referral.PrescribedProcedures)
 			{
-				OneDay day = shedule.Days.FirstOrDefault(x => DateTime.Equals(x.Date, procedure1.PhysiotherapyDayplan.RecordDate.Date));
+				OneDay day = shedule.Days.FirstOrDefault(x => procedure1.PhysiotherapyDayplan != null && DateTime.Equals(x.Date, procedure1.PhysiotherapyDayplan.RecordDate.Date));
 				if (day == null)
 					continue;
 				procedure1.PhysiotherapyOccupiedPlaces.Sort(new LexemList() { new Path(Entities.PHYSIOTHERAPY_OCCUPIED_PLACE.siaRecordTime) });
 				foreach (PHYSIOTHERAPY_OCCUPIED_PLACE place in procedure1.PhysiotherapyOccupiedPlaces)
 				{
 					// A place whose Step matches takes that step only when its Status is 0 or 1,
-					// and the loop stops there. A place with a different Step still fills the
-					// first empty step it meets, so one place can be shown on a step other than
-					// its own.
+					// and the loop stops there. A place whose Step matches no step of the day
+					// fills the first empty step it meets, and the loop stops there.
 					foreach (OneDay.OneStep oneStep in day.Steps)
 					{
 						if (place.Step.Value == oneStep.Step)
@@ -453,9 +460,10 @@ namespace AKUZ.Client
 						}
 						else
 						{
-							if (oneStep.Place == null)
+							if (oneStep.Place == null && !day.Steps.Any(s => s.Step == place.Step.Value))
 							{
 								oneStep.Place = place;
+								break;
 							}
 						}
 					}
