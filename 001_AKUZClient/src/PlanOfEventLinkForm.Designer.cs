@@ -81,13 +81,15 @@ namespace AKUZ.Client
             if (planOfEventTalon != null)
             {
                 DateTime? selectedTalonDate = planOfEventTalon.GetAttribute(vcDateBoxTT.DataPath) as DateTime?;
-                if (planOfEventTalon != null)
+                DateTime? editedStart = planOfEventTalon.DateStart.IsNull ? selectedTalonDate : planOfEventTalon.DateStart.Value;
+                DateTime? editedEnd = planOfEventTalon.DateEnd.IsNull ? selectedTalonDate : planOfEventTalon.DateEnd.Value;
+                if (selectedTalonDate.HasValue)
                 {
                     foreach (PLAN_OF_EVENT_TALON talon in this.PlanOfEventLink.PlanOfEventTalons)
                     {
                         if (!BaseObject.Equals(talon, planOfEventTalon))
                         {
-                            if (!(talon.DateEnd.Value < selectedTalonDate || selectedTalonDate < talon.DateStart.Value))
+                            if (!(talon.DateEnd.Value < editedStart || editedEnd < talon.DateStart.Value))
                             {
                                 MessageBox.Show("Даты не должны накладыватся друг на друга!", "Наложение дат", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 vcDateBoxTT.textBox1.Text = string.Empty;
