@@ -300,9 +300,9 @@ namespace AKUZ.Client
                         }
                     }
 
-                    // An empty link collection adds the placeholder here, so the columns that
-                    // follow keep their places.
-                    if (item.HospitalisationRefferalLinkResearchs.Count == 0)
+                    // When no link supplied the operation, the placeholder is added here, so the
+                    // columns that follow keep their places.
+                    if (itemSlistView.SubItems.Count == 2)
                     {
                         itemListView.SubItems.Add("---");
                         itemSlistView.SubItems.Add("---");
@@ -330,7 +330,7 @@ namespace AKUZ.Client
                         }
                     }
 
-                    if (item.HospitalisationRefferalLinkResearchs.Count == 0)
+                    if (itemSlistView.SubItems.Count == 3)
                     {
                         itemSlistView.SubItems.Add("---");
                     }
