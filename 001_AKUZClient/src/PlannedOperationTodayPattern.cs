@@ -258,7 +258,7 @@ namespace AKUZ.Client
                         item.SubItems.Add(mdc.Chamber.Value);
                     }
 
-                    if (mdc.Mkb == null)
+                    if (mdc.Mkb.IsEmpty == true)
                     {
                         item.SubItems.Add("Не установлен");
                     }
