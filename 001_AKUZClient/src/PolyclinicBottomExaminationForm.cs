@@ -348,8 +348,9 @@ namespace AKUZ.Client
             if (main != null)
             {
                 // Diagnosis fields stay editable only while the clinical diagnosis date is empty.
-                mkbCodeLinkBox.Enabled = DiagnosisTextBox.Enabled = DiagnosisDescrTextBox.Enabled = AddFromAnamnesisWinUIButton.Enabled =
+                mkbCodeLinkBox.Enabled = DiagnosisTextBox.Enabled = DiagnosisDescrTextBox.Enabled =
                     main.MedicalExaminationData.SetDTClinicalDiagnosis.IsNull;
+                AddFromAnamnesisWinUIButton.Enabled = main.MedicalExaminationData.SetDTClinicalDiagnosis.IsNull && !ForceReadOnly;
             }
             else
             {
@@ -714,9 +715,9 @@ namespace AKUZ.Client
                     if (di.DispanserisationEnd == null || di.DispanserisationEnd.PostingDate.Date > MedicalExamination.ExaminationDate.Date)
                     {
                         // Reached only when the outer check passed; with an end record present,
-                        // the end date is both after the examination date and not after it, so
-                        // only records with no end record are added here.
-                        if (di.DispanserisationEnd == null || !(di.DispanserisationEnd.PostingDate.Date > MedicalExamination.ExaminationDate.Date) && !(di.DispanserisationEnd.PostingDate.Date > CurrentDateTime))
+                        // the record is added when its end date is after the examination date
+                        // and not after the current date.
+                        if (di.DispanserisationEnd == null || (di.DispanserisationEnd.PostingDate.Date > MedicalExamination.ExaminationDate.Date) && !(di.DispanserisationEnd.PostingDate.Date > CurrentDateTime))
                         {
                             allDispInits.Add(di);
                         }
