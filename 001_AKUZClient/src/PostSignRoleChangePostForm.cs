@@ -120,6 +120,7 @@ namespace AKUZ.Client
 
             // The current user's post is preselected only when GetPostSignRoleProcess returns a
             // result for the given role key.
+            post = null;
             if (LocalConfiguration.CurrentPost != null)
             {
                 VCLib.Common.Process proc = new VCLib.Common.Process( "GetPostSignRoleProcess", LocalConfiguration.CurrentPost);
