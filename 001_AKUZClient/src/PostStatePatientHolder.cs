@@ -85,7 +85,7 @@ namespace AKUZ.Client
                             // resource ID no longer matches the requested post. The lookup already
                             // includes PostID in the key, so the second test only fires if the
                             // stored entry is inconsistent with its key.
-                            if ((arg != null && (bool)arg) || cachedPolyclinicPostCondenseInfo[key].CurrentPost.ResourceID.Value != postID)
+                            if ((arg != null && (bool)arg) || cachedPolyclinicPostCondenseInfo[key].CurrentPost == null || cachedPolyclinicPostCondenseInfo[key].CurrentPost.ResourceID.Value != postID)
                             {
                                 cachedPolyclinicPostCondenseInfo.Remove(key);
                                 cachedPolyclinicPostCondenseInfo.Add(key, new PolyclinicPostCondenseInfo(postID, currentDate, profile));
