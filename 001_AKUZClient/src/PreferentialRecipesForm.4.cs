@@ -446,8 +446,8 @@ namespace AKUZ.Client
 
         private void PreparatCheckBox_CheckStateChanged(object sender, EventArgs e)
         {
-            // Only the checking of a box reloads here. Unchecking does nothing in this handler,
-            // though the MouseDown handler still runs on a click.
+            // Checking a box reloads the name, resets the extra filters and reloads the list here.
+            // Unchecking only reloads the list, though the MouseDown handler still runs on a click.
             if (this.PreparatCheckBox.Checked)
             {
                 if (this.Patient != null)
@@ -457,6 +457,10 @@ namespace AKUZ.Client
                     this.PatientLabel.Text = this.Patient.cFIO;
                 }
                 RefreshComboBox();
+                GetAmbulanceCard();
+            }
+            else
+            {
                 GetAmbulanceCard();
             }
         }
@@ -474,6 +478,10 @@ namespace AKUZ.Client
                 RefreshComboBox();
                 GetAmbulanceCard();
             }
+            else
+            {
+                GetAmbulanceCard();
+            }
         }
 
         private void BenefitsCheckBox_CheckStateChanged(object sender, EventArgs e)
@@ -489,6 +497,10 @@ namespace AKUZ.Client
                 RefreshComboBox();
                 GetAmbulanceCard();
             }
+            else
+            {
+                GetAmbulanceCard();
+            }
         }
 
         private void MKBCheckBox_CheckStateChanged(object sender, EventArgs e)
@@ -502,6 +514,10 @@ namespace AKUZ.Client
                     this.PatientLabel.Text = this.Patient.cFIO;
                 }
                 RefreshComboBox();
+                GetAmbulanceCard();
+            }
+            else
+            {
                 GetAmbulanceCard();
             }
         }
