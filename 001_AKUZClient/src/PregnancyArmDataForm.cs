@@ -21,7 +21,7 @@ namespace AKUZ.Client
     {
         /// <summary>
         /// Set only in OnLoad and only when Event is a PREGNANCY_EVENT. Otherwise it stays null,
-        /// and CanClose and the pregnancy number check in IsValid dereference it.
+        /// and CanClose and IsValid skip the pregnancy-specific handling.
         /// </summary>
         private PREGNANT_DISPANSERISATION pregnantDispanserisation;
 
@@ -203,6 +203,8 @@ namespace AKUZ.Client
             // close leaves the user's entries untouched.
             if (IsValid() && base.CanClose(discardData))
             {
+                if (pregnantDispanserisation == null)
+                    return true;
                 // A null or zero HIV status makes the epidemiological number, date and therapy
                 // meaningless, so they are cleared.
                 if (pregnantDispanserisation.HIVStatus.IsNull || pregnantDispanserisation.HIVStatus.Value == 0)
@@ -308,17 +310,17 @@ namespace AKUZ.Client
                     return false;
                 }
 
-                // Unlike the check above, this one has no null guard on pregnantDispanserisation.
-                if (pregnantDispanserisation.PregnancyNumber.IsNull)
+                // Like the check above, this one is skipped when pregnantDispanserisation is null.
+                if (pregnantDispanserisation != null && pregnantDispanserisation.PregnancyNumber.IsNull)
                 {
                     MessageBox.Show("Заполните порядковый номер беременности",
                          "Не заполнены обязательные поля", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
+                return true;
             }
-            // When base validation fails, this method still returns true. Only the two pregnancy
-            // checks here can make it return false.
-            return true;
+            // When base validation fails, this method returns false.
+            return false;
         }
 
         /// <summary>
