@@ -338,6 +338,7 @@ namespace AKUZ.Client
 						ppi.PreviousPregnanciesLinkComplications.RemoveAll();
 						ppi.PreviousPregnanicesNewbornInformations.RemoveAll();
 						this.PregnantDispanserisation.PreviousPregnanciesInformations.Remove(ppi);
+						SetDirty();
 						FillPreviousPregnanciesListView(this.PreviousPregnanciesListView, this.PregnantDispanserisation);
 					}
 				}
@@ -359,6 +360,7 @@ namespace AKUZ.Client
 			{
 				BAD_HABIT bh = ed_ap.Apartment.GetInstance("AKUZ.BAD_HABIT", true) as BAD_HABIT;
 				bh.RecordDate.Value = AKUZ.Entities.LocalConfiguration.GetDateTime();
+				bh.PostingDate.Value = this.CurrentDate;
 				bh.Users = AKUZ.Entities.LocalConfiguration.CurrentUser;
 				bh.AmbulanceEvent = ed_ap.AmbulanceEvent;
 				bh.AmbulanceCard = ed_ap.AmbulanceCard;
@@ -381,6 +383,7 @@ namespace AKUZ.Client
 			{
 				OCCUPATIONAL_HAZARD hr = ed_ap.Apartment.GetInstance("AKUZ.OCCUPATIONAL_HAZARD", true) as OCCUPATIONAL_HAZARD;
 				hr.RecordDate.Value = AKUZ.Entities.LocalConfiguration.GetDateTime();
+				hr.PostingDate.Value = this.CurrentDate;
 				hr.Users = AKUZ.Entities.LocalConfiguration.CurrentUser;
 				hr.AmbulanceEvent = ed_ap.AmbulanceEvent;
 				hr.AmbulanceCard = ed_ap.AmbulanceCard;
