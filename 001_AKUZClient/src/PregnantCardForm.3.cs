@@ -190,6 +190,7 @@ namespace AKUZ.Client
                     PREGNANT_ANAMNESIS_ALLERGEN_LINK p = (PREGNANT_ANAMNESIS_ALLERGEN_LINK)paa.PregnantAnamnesisAllergenLinks.AddNewChild();
                     p.DirectoryOfAllergens = alergen.DirectoryOfAllergens;
                 }
+                this.SetDirty();
                 AllergicVCLibListView.RefreshData();
             }
         }
