@@ -465,6 +465,7 @@ namespace AKUZ.Client
             if (objct != null)
             {
                 PregnantCard.MergeFrom(clone);
+                SetDirty();
                 // This calls the base refresh, so the tab removal and button states in the
                 // override are not re-applied here.
                 base.RefreshData();
