@@ -13,6 +13,8 @@ namespace AKUZ.Client
 {
     public partial class PregnantDispanserisationDataFormPattern
     {
+        private bool bloodGroupDateSetOnEdit;
+
         private void FatherWeightAkuzNumBox_TextChanged(object sender, System.EventArgs e)
         {
             if (!PregnantDispanserisation.WomensConsultation.FatherHeight.IsNull && PregnantDispanserisation.WomensConsultation.FatherHeight.Value != 0)
@@ -184,6 +186,7 @@ namespace AKUZ.Client
                 EditBloodGroupButton.BackgroundImage = ArmExtension.GetImageFromSvg("Resources.OperationBlock.chevron-left", 20, 20);
                 toolTip1.SetToolTip(EditBloodGroupButton, "Отменить изменения");
 
+                bloodGroupDateSetOnEdit = PregnantDispanserisation.WomensConsultation.BloodGroupDate.IsNull;
                 if (PregnantDispanserisation.WomensConsultation.BloodGroupDate.IsNull)
                 {
                     PregnantDispanserisation.WomensConsultation.BloodGroupDate.Value = CurrentDate;
@@ -224,9 +227,21 @@ namespace AKUZ.Client
                 BloodGroupComboBox.SelectedItem = UnchangedBloodGroup;
                 RhComboBox.SelectedItem = UnchangedRh;
 
-                PregnantDispanserisation.WomensConsultation.BloodGroupDate.IsNull = true;
+                if (bloodGroupDateSetOnEdit)
+                {
+                    PregnantDispanserisation.WomensConsultation.BloodGroupDate.IsNull = true;
+                    bloodGroupDateSetOnEdit = false;
+                }
                 FatherBloodGroupDateBox.RefreshData();
 
+                if (BloodGroupEditReason != null)
+                {
+                    PregnantDispanserisation.PatientBase.PatientFieldEditReasons.Remove(BloodGroupEditReason);
+                }
+                if (RhEditReason != null)
+                {
+                    PregnantDispanserisation.PatientBase.PatientFieldEditReasons.Remove(RhEditReason);
+                }
                 BloodGroupEditReason = null;
                 RhEditReason = null;
 
@@ -440,7 +455,7 @@ namespace AKUZ.Client
 
         private void DeletePreviousPregnancies_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("Удаление информации о предыдущих беременностях", "Вы уверены что хотите удалить эти данные?",
+            if (MessageBox.Show("Вы уверены что хотите удалить эти данные?", "Удаление информации о предыдущих беременностях",
                 System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
             {
                 if (PreviousPregnanciesListView.SelectedObject is PREVIOUS_PREGNANCIES_INFORMATION currentPregnantInformaion)
