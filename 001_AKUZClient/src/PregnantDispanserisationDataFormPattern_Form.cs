@@ -205,7 +205,7 @@ namespace AKUZ.Client
         {
             // Both checks run before base validation. The first missing field shows its own
             // warning and stops further checks.
-            if (PregnantDispanserisation.WomensConsultation.EstimatedConceptionDateByUSI.IsNull)
+            if (PregnantDispanserisation.WomensConsultation.LastMenstruationDate.IsNull && PregnantDispanserisation.WomensConsultation.EstimatedConceptionDateByUSI.IsNull)
             {
                 MessageBox.Show("Заполните дату последней менструации, либо дату и срок по УЗИ", "Не заполнены обязательные поля", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
