@@ -78,7 +78,7 @@ namespace AKUZ.Client
             // GetRequiredAttributes fetches that path. On a mismatch the doctor link, name and
             // specialty are cleared together so the text never names a doctor from another
             // facility.
-            if (PregnantRecomendations.Post != null && PregnantRecomendations.LpuMain.LpuID.Value != PregnantRecomendations.Post.Division.Branch.LpuMain.LpuID.Value)
+            if (PregnantRecomendations.Post != null && (PregnantRecomendations.LpuMain == null || PregnantRecomendations.LpuMain.LpuID.Value != PregnantRecomendations.Post.Division.Branch.LpuMain.LpuID.Value))
             {
                 PregnantRecomendations.Post = null;
                 PregnantRecomendations.DoctorFIO.IsNull = true;
@@ -88,7 +88,7 @@ namespace AKUZ.Client
             // When the facility has settings, the name and specialty come only from the staff list
             // and are locked against typing. Without settings they are typed by hand and the
             // picker button is disabled.
-            if (PregnantRecomendations.LpuMain.LpuSettings != null)
+            if (PregnantRecomendations.LpuMain != null && PregnantRecomendations.LpuMain.LpuSettings != null)
             {
                 DoctorSpecialtyDbcTextBox.ForceReadOnly = true;
                 DoctorFIODbcTextBox.ForceReadOnly = true;
