@@ -675,7 +675,7 @@ namespace AKUZ.Client
             // NephrectomyDbcCheckBox
             // 
             this.NephrectomyDbcCheckBox.AutoSize = true;
-            this.NephrectomyDbcCheckBox.Location = new System.Drawing.Point(225, 271);
+            this.NephrectomyDbcCheckBox.Location = new System.Drawing.Point(734, 77);
             this.NephrectomyDbcCheckBox.Name = "NephrectomyDbcCheckBox";
             this.NephrectomyDbcCheckBox.Size = new System.Drawing.Size(103, 19);
             this.NephrectomyDbcCheckBox.TabIndex = 99;
