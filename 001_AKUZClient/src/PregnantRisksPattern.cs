@@ -135,6 +135,10 @@ namespace AKUZ.Client
         {
             SuspendLayout();
             panel1.Controls.Clear();
+            if( risksForm != null )
+            {
+                risksForm.Dispose();
+            }
             panel1.SuspendLayout();
             risksForm = new PregnantRiskAnketaForm( RemoveRisksForm, false );
             risksForm.Dock = DockStyle.Fill;
