@@ -183,6 +183,7 @@ namespace AKUZ.Client
                         HOSPITAL_STANDART.siaName)
                 };
                 PregnancyObj.Fetch();
+                firstRefresh = false;
             }
 
             ArmDataForm.SetInfoPanel(PregnancyEvent);
@@ -296,6 +297,10 @@ namespace AKUZ.Client
 
                 // Clears the old list view first so that each selection shows exactly one route
                 // list.
+                for (int i = groupBox1.Controls.Count - 1; i >= 0; i--)
+                {
+                    groupBox1.Controls[i].Dispose();
+                }
                 groupBox1.Controls.Clear();
                 groupBox1.Controls.Add(GetAppliedListView(mainStandart));
             }
@@ -384,10 +389,9 @@ namespace AKUZ.Client
                         TreeNode mainSchemaNode = new TreeNode(hsah.HospitalStandart.Name.Value);
                         mainSchemaNode.Tag = hsah;
 
-                        // Once a scheme has been chosen, the last top-level node built is
-                        // reselected after the rebuild; this is not necessarily the node that was
-                        // chosen before.
-                        if (chosenStandart != null)
+                        // Once a scheme has been chosen, the node of that scheme is reselected
+                        // after the rebuild.
+                        if (chosenStandart != null && chosenStandart.Equals(hsah))
                         {
                             node = mainSchemaNode;
                         }
@@ -407,6 +411,10 @@ namespace AKUZ.Client
                             {
                                 TreeNode collectionInnerNode = new TreeNode(innerHsah.HospitalStandart.Name.Value);
                                 collectionInnerNode.Tag = innerHsah;
+                                if (chosenStandart != null && chosenStandart.Equals(innerHsah))
+                                {
+                                    node = collectionInnerNode;
+                                }
 
                                 mainSchemaNode.Nodes.Add(collectionInnerNode);
                             }
@@ -448,6 +456,10 @@ namespace AKUZ.Client
 
             HOSPITAL_STANDART_APPLICATION_HISTORY innerHsah = null;
 
+            for (int i = panel4.Controls.Count - 1; i >= 0; i--)
+            {
+                panel4.Controls[i].Dispose();
+            }
             panel4.Controls.Clear();
 
             // Linked schemes are sorted ascending by start offset and then added in reverse,
@@ -933,11 +945,6 @@ namespace AKUZ.Client
 
                 ROUTE_RECORD rr = null;
 
-                // The new route link is added to the history before the referral is generated, so
-                // an early return on failure leaves that link in the collection without a record.
-                var hspl = (HOSPITAL_STANDART_ROUTE_LINK)hsah.HospitalStandartRouteLinks.AddNewChild();
-                hspl.StandartLinkRoute = sLR;
-
                 int diagDay = sLR.DayAfterDiagnosisIdentification.Value;
                 switch (sLR.RouteType.Value)
                 {
@@ -963,7 +970,6 @@ namespace AKUZ.Client
                                     return;
                                 }
 
-                                hspl.AmbulanceCardRecord = rr;
                             }
                             break;
                         }
@@ -977,10 +983,19 @@ namespace AKUZ.Client
                                 return;
                             }
 
-                            hspl.AmbulanceCardRecord = rr;
                             break;
                         }
                 }
+
+                // The new route link is added to the history only after a referral was generated.
+                if (rr == null)
+                {
+                    return;
+                }
+
+                var hspl = (HOSPITAL_STANDART_ROUTE_LINK)hsah.HospitalStandartRouteLinks.AddNewChild();
+                hspl.StandartLinkRoute = sLR;
+                hspl.AmbulanceCardRecord = rr;
 
                 // When the appointment selector is enabled, the referral is saved only if the user
                 // confirms the form; otherwise it is merged at once.
