@@ -73,7 +73,7 @@ namespace AKUZ.Client
 		{
 			LexemList criterionTerms = new LexemList();
 			foreach (PREGNANT_VACCINATIONS_INFO info in this.PregnantVaccinationsInfo.MotherhoodEvent.PregnantVaccinationsInfos)
-				if (!BaseObject.Equals(this.PregnantVaccinationsInfo, info))
+				if (!BaseObject.Equals(this.PregnantVaccinationsInfo, info) && info.VaccineLibrary != null)
 					criterionTerms.Add(new ConstOperand(info.VaccineLibrary.VaccineLibraryID.Value));
 
 			// With no other recorded vaccines the filter is cleared, so the full list shows
