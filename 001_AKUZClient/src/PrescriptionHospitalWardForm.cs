@@ -106,6 +106,11 @@ namespace AKUZ.Client
 				new StepAs("AKUZ.ROUTE_TO_DIAGNOSTICS"),
 				AKUZ.Entities.ROUTE_TO_DIAGNOSTICS.sipResearch,
 				PriteTra.Common.BaseObject.SSDisplayName));
+			eevent.FetchAttributes.Add(new PriteTra.Expression.Path(
+				AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords,
+				new StepAs("AKUZ.ROUTE_TO_DIAGNOSTICS"),
+				AKUZ.Entities.ROUTE_TO_DIAGNOSTICS.sipResearch,
+				AKUZ.Entities.MEDICAL_SERVICE.siaName));
 
 			eevent.FetchAttributes.Add(new PriteTra.Expression.Path(
 				AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords,
