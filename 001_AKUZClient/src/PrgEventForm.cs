@@ -77,8 +77,9 @@ namespace AKUZ.Client
 
             // Ordinary users cannot edit saved visits that have a close date. Local admin and
             // supervisor modules lift this lock.
-            if(!LocalAdminClientModule.IsLoaded &&
-                !SupervisorClientModule.IsLoaded && !Event.IsNew && !Event.CloseDate.IsNull)
+            bool closedLock = !LocalAdminClientModule.IsLoaded &&
+                !SupervisorClientModule.IsLoaded && !Event.IsNew && !Event.CloseDate.IsNull;
+            if(closedLock)
             {
                 this.DirectorDORDERELComboBox.Enabled = false;
                 this.DirectionDateDTP.ForceReadOnly = true;
@@ -122,7 +123,7 @@ namespace AKUZ.Client
             {
                 _internalRefresh = false;
                 this.DirectionDateDTP.ForceReadOnly = 
-                    this.DirectorDORDERELComboBox.SelectedIndex == -1 || Event.Direction == null;
+                    this.DirectorDORDERELComboBox.SelectedIndex == -1 || Event.Direction == null || closedLock;
                 this.LpuLinkBox.ForceReadOnly = this.DirectionDateDTP.ForceReadOnly;
                 this.DirectionButton.Enabled = !this.DirectionDateDTP.ForceReadOnly;
             }
