@@ -124,6 +124,7 @@ namespace AKUZ.Client
         private BaseObject CurrentObject;
         private Dictionary<string, object> parametrs = new Dictionary<string, object>();
         private int preSelectComboBoxItemIndex;
+        private List<CheckBox> generatedCheckBoxes = new List<CheckBox>();
         /// <summary>
         /// Control initialization
         /// </summary>
@@ -165,11 +166,16 @@ namespace AKUZ.Client
             tableLayoutPanelReport.Hide();
             tableLayoutPanelReport.SuspendLayout();
             tableLayoutPanelReport.Controls.Clear();
+            foreach (var old in generatedCheckBoxes)
+                old.Dispose();
+            generatedCheckBoxes.Clear();
             tableLayoutPanelReport.RowCount = 0;
             tableLayoutPanelReport.RowStyles.Clear();
             tableLayoutPanelReport.ColumnCount = 2;
-            if (ContextcomboBox.SelectedIndex > -1)
+            if (ContextcomboBox.SelectedIndex > -1 && ContextcomboBox.SelectedItem is ComboItem
+                && ((ComboItem)ContextcomboBox.SelectedItem).Tag is ComboItem)
             {
+                Printbutton.Enabled = true;
 
                 var item = ((ComboItem)ContextcomboBox.SelectedItem).Tag as ComboItem;
                 var currentContext = item.DisplayString;
@@ -198,6 +204,7 @@ namespace AKUZ.Client
                     CheckBox cb = new CheckBox();
                     cb.Text = item1.Name;
                     cb.Tag = item1;
+                    generatedCheckBoxes.Add(cb);
                     cb.AutoSize = true;
                    
                     if (k < commandChilds)
