@@ -486,7 +486,7 @@ namespace AKUZ.Client
             foreach (EXAMINATION_CUSTOM shablon in GetShablonFiles())
             {
                 anyDoc = true;
-                string text = shablon.WebServiceName.Value;
+                string text = shablon.Name.Value;
                 if (shablon.ExaminationFile != null && !shablon.WebServiceName.IsEmpty)
                 {
                     text = shablon.WebServiceName.Value;
@@ -603,7 +603,6 @@ namespace AKUZ.Client
             // item and the extra templates.
             if (Context == "PrintState_Individual")
             {
-                GeneratePreliminaryMenuStatus0();
                 GeneratePreliminaryMenuStatus12();
                 GeneratePreliminaryMenuStatus4();
                 return;
@@ -738,7 +737,7 @@ namespace AKUZ.Client
                     break;
 
                 case "mPeriodicalCalc1Group":
-                    file.Name.Value = "Калькуляция по факторам.doc";
+                    file.Name.Value = "Калькуляция по услугам.doc";
                     file.FileDescription.Value = "Калькуляция по услугам_" + LocalConfiguration.GetDateTime().ToShortDateString() + ".doc";
                     break;
 
