@@ -27,6 +27,17 @@ namespace PriteTra.UI
             }
         }
 
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+
+            if (EditingControlDataGridView != null)
+            {
+                EditingControlValueChanged = true;
+                EditingControlDataGridView.NotifyCurrentCellDirty(true);
+            }
+        }
+
         private bool embeddedEditing = false;
         #region IEmbeddedControl Members
 
@@ -180,11 +191,11 @@ namespace PriteTra.UI
         }
 
         /// <summary>
-        /// Returns the stored value as set by the grid, not the current text.
+        /// Returns the current text of the box.
         /// </summary>
         public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context)
         {
-            return EditingControlFormattedValue;
+            return Text;
         }
 
         public void PrepareEditingControlForEdit(bool selectAll)
