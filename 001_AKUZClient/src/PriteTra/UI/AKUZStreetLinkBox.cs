@@ -28,9 +28,9 @@ namespace PriteTra.UI
         {
             Expression.Lexem resultFilter = base.getFilter();
             // When adding streets is off and the chosen city lies in the default region, streets
-            // with a non-null code are filtered out; this casts the city selection without a null
-            // check.
-            if (!AKUZ.Entities.LocalConfiguration.LpuSettings.AllowAddStreet && PriteTra.Common.BaseObject.Equals(AKUZ.Entities.LocalConfiguration.DefaultRegion, ((AKUZ.Entities.CITY)cityDependedControl.SelectedObject).Region))
+            // with a non-null code are filtered out; with no city chosen this filter is not
+            // applied.
+            if (!AKUZ.Entities.LocalConfiguration.LpuSettings.AllowAddStreet && cityDependedControl != null && cityDependedControl.SelectedObject != null && PriteTra.Common.BaseObject.Equals(AKUZ.Entities.LocalConfiguration.DefaultRegion, ((AKUZ.Entities.CITY)cityDependedControl.SelectedObject).Region))
             {
                 // The filter is combined with any base filter through Criteria rather than
                 // replacing it.
