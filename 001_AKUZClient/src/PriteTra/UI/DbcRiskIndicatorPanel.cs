@@ -209,8 +209,8 @@ namespace PriteTra.UI
             if (CurrentBaseObject != null)
             {
                 GetRiskIndicators();
-                InternalRefreshData();
             }
+            InternalRefreshData();
 
             if (_dbcConnected) _dc.RefreshData();
         }
@@ -376,6 +376,11 @@ namespace PriteTra.UI
             if (firstRefresh || (ParentControl is BaseDataForm && (((BaseDataForm)ParentControl).IsDoRefresh || ((BaseDataForm)ParentControl).IsDoSave)))
             {
                 firstRefresh = false;
+                _description.RemoveAll();
+                for (int c = Controls.Count - 1; c >= 0; --c)
+                {
+                    Controls[c].Dispose();
+                }
                 Controls.Clear();
                 bool NeedManyControls = false;
                 bool value;
