@@ -114,7 +114,7 @@ namespace PriteTra.UI.FilterEditor.Blocks
                 else
                 {
                     param = data.Command;
-                    description = GetArmAttribute.ARMAtributeType.GetParamByName(Name).Description;
+                    description = GetArmAttribute.ARMAtributeType.GetParamByName(param).Description;
                 }
                 BlockCommonRoutines.NewStateReaction(data.LexemPanel);
             }
