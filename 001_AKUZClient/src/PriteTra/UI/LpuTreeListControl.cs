@@ -85,6 +85,18 @@ namespace PriteTra.UI
             // "1201"; the node itself is excluded by ID on the next criterion.
             condition.Add(new Criterion(RAJONRT.siaCode, new ConstOperand(rajonrt.Code.Value + "%"), CriterionOperator.Like));
             condition.Add(new Criterion(RAJONRT.siaRajonrtID, new ConstOperand(rajonrt.RajonrtID.Value), true));
+            // Only direct sub-districts are kept: no other sub-district of this node may have a
+            // code that prefixes theirs.
+            CriterionExists inner = new CriterionExists();
+            inner.Not = true;
+            inner.EntityName = "AKUZ.RAJONRT";
+            Criteria innerCondition = new Criteria();
+            innerCondition.Add(new Criterion(RAJONRT.siaRajonrtID, new Path(RAJONRT.siaRajonrtID) { OwnerQueryLevel = 1 }, true));
+            innerCondition.Add(new Criterion(RAJONRT.siaRajonrtID, new ConstOperand(rajonrt.RajonrtID.Value), true));
+            innerCondition.Add(new Criterion(RAJONRT.siaCode, new ConstOperand(rajonrt.Code.Value + "%"), CriterionOperator.Like));
+            innerCondition.Add(new Criterion(new Path(RAJONRT.siaCode) { OwnerQueryLevel = 1 }, new Path(RAJONRT.siaCode), CriterionOperator.StartsWith));
+            inner.Condition = innerCondition;
+            condition.Add(inner);
             Query query = new Query("AKUZ.RAJONRT", condition);
             query.ReturnAttributes.Add(RAJONRT.siaCode);
             query.ReturnAttributes.Add(RAJONRT.siaName);
