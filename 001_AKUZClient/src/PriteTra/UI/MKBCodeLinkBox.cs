@@ -176,7 +176,17 @@ namespace PriteTra.UI
                             this.InternalSelectObject(qr[0], false);
                             this.dc.DataObject = qr[0] as BaseObject;
                         }
+                        else
+                        {
+                            this.InternalSelectObject(null, false);
+                            this.dc.DataObject = null;
+                        }
                     }
+                }
+                else
+                {
+                    this.InternalSelectObject(null, false);
+                    this.dc.DataObject = null;
                 }
 
                 if (this.dc.DataObject != null)
