@@ -122,7 +122,7 @@ namespace PriteTra.UI
                         }
                         e.Condition.Add(
                         new Criterion(
-                            AKUZ.Entities.MKB.siaName,
+                            EHR.Entities.EHR_RUS_LBGV6F9S92.siaNameEHR,
                             new ConstOperand(searchString.ToString()),
                             CriterionOperator.Like));
                     }
@@ -318,6 +318,11 @@ namespace PriteTra.UI
                             dc.DataObject = qr[0];
                         }
                     }
+                }
+                else
+                {
+                    base.InternalSelectObject(null, false);
+                    dc.DataObject = null;
                 }
                 // The tooltip is cleared above and set again only when an entry is bound. It shows
                 // the code when no TooltipLexem is set.
