@@ -138,9 +138,9 @@ namespace AKUZ.Client
       }
       else
       {       
-        // This compares against the bare "не установлен", while the group label default carries
-        // the "а" suffix, so that default text falls through to setting the subgroup to 5.
-        if (string.IsNullOrEmpty(sub) || sub == NotEstablished)
+        // This compares against the group label default, which carries the "а" suffix, so that
+        // default text clears the subgroup.
+        if (string.IsNullOrEmpty(sub) || sub == NotEstablished + "а")
         {
           PsychoDispanserisationMovenment.DnSubGroup.IsNull = true;
         }
