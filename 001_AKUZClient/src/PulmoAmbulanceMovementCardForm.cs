@@ -210,8 +210,9 @@ namespace AKUZ.Client
 		{
 			if (!PulmoAmbulanceMovementCard.Weight.IsNull)
 				obj.Weight.Value = PulmoAmbulanceMovementCard.Weight.Value;
+			// The card holds the height in metres, the assessment in centimetres.
 			if (!PulmoAmbulanceMovementCard.Heght.IsNull)
-				obj.Weight.Value = PulmoAmbulanceMovementCard.Heght.Value;
+				obj.Height.Value = PulmoAmbulanceMovementCard.Heght.Value*100;
 			// Age is the difference in years from the birthday to the date from the local
 			// configuration. For example, a birthday of 1960-06-15 and a current date of
 			// 2020-03-01 give the value the year-difference helper returns.
