@@ -282,13 +282,13 @@ namespace AKUZ.Client
         /// </summary>
         private void SelectLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // Collects the IDs of registry CTs that have no hospital card. These IDs are then
+            // Collects the IDs of registry CTs that already have a hospital card. These IDs are then
             // excluded by the NottInList criterion, so those records do not appear in the list.
             LexemList ll = new LexemList();
             foreach (PULMO_RECORD pulmoRecord in PulmoHospitalMovementCard.PulmoRegistry.PulmoRecords)
             {
                 PULMO_COMPUTER_TOMOGRAPHY xChest = pulmoRecord as PULMO_COMPUTER_TOMOGRAPHY;
-                if (xChest != null && xChest.PulmoHospitalMovementCard == null)
+                if (xChest != null && xChest.PulmoHospitalMovementCard != null)
                 {
                     ll.Add(new ConstOperand(xChest.PulmoRecordID.Value));
                 }
