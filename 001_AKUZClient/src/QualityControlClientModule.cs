@@ -83,8 +83,8 @@ namespace AKUZ.Client
 			else if (processName == "QualityControlByWorkers")
 			{
 				process.SendOnServer = false;
-				FindAllWorkersForm wizardResultInputForm = new FindAllWorkersForm();
-				wizardResultInputForm.ShowDialog();
+				using (FindAllWorkersForm wizardResultInputForm = new FindAllWorkersForm())
+					wizardResultInputForm.ShowDialog();
 				return;
 			}
 
