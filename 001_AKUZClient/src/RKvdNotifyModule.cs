@@ -235,6 +235,7 @@ namespace AKUZ.Client
                 ExportToRSPKForm reportForm = new ExportToRSPKForm();
                 // The export dialog is shown directly and is not opened through a form process.
                 reportForm.ShowDialog();
+                reportForm.Dispose();
                 return;
             }
 
