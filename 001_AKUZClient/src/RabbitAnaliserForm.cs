@@ -202,9 +202,9 @@ namespace AKUZ.Client
             q.EntityName = "AKUZ.IHE_CLINICALDOCUMENT_EVENT";
             Criteria criteria = new Criteria(ConditionType.And);
             // The range is compared using the Date part of each picker, from midnight of the first
-            // day to midnight of the last day.
+            // day to the end of the last day.
             criteria.Add( new Criterion( IHE_CLINICALDOCUMENT_EVENT.siaEventTime, new ConstOperand( dateTimePicker1.Value.Date ), CriterionOperator.GreaterOrEqual ) );
-            criteria.Add( new Criterion( IHE_CLINICALDOCUMENT_EVENT.siaEventTime, new ConstOperand( dateTimePicker2.Value.Date ), CriterionOperator.LessOrEqual ) );
+            criteria.Add( new Criterion( IHE_CLINICALDOCUMENT_EVENT.siaEventTime, new ConstOperand( dateTimePicker2.Value.Date.AddDays( 1 ).AddTicks( -1 ) ), CriterionOperator.LessOrEqual ) );
             criteria.Add( new Criterion( IHE_CLINICALDOCUMENT_EVENT.sipSentEntityType, new BaseObjectOperand( EntitylinkBox.SelectedObject ) ) );
             q.Condition = criteria;
             q.Value = new Count();
@@ -225,7 +225,7 @@ namespace AKUZ.Client
                 Query query = new Query( "AKUZ.IHE_CLINICALDOCUMENT_EVENT" );
                 criteria = new Criteria( ConditionType.And );
                 criteria.Add( new Criterion( IHE_CLINICALDOCUMENT_EVENT.siaEventTime, new ConstOperand( dateTimePicker1.Value.Date ), CriterionOperator.GreaterOrEqual ) );
-                criteria.Add( new Criterion( IHE_CLINICALDOCUMENT_EVENT.siaEventTime, new ConstOperand( dateTimePicker2.Value.Date ), CriterionOperator.LessOrEqual ) );
+                criteria.Add( new Criterion( IHE_CLINICALDOCUMENT_EVENT.siaEventTime, new ConstOperand( dateTimePicker2.Value.Date.AddDays( 1 ).AddTicks( -1 ) ), CriterionOperator.LessOrEqual ) );
                 criteria.Add( new Criterion( IHE_CLINICALDOCUMENT_EVENT.sipSentEntityType, new BaseObjectOperand( EntitylinkBox.SelectedObject ) ) );
                 query.Condition = criteria;
                 query.Top = 10000;
@@ -291,7 +291,7 @@ namespace AKUZ.Client
         {
             // Same starting range as in RefreshErrorGraph. Y starts at 100000000 so the first
             // daily count becomes the minimum.
-            var minscaleX = ( XDate )new DateTime(2024, 1, 1);
+            var minscaleX = ( XDate )DateTime.MaxValue;
             var maxscaleX = ( XDate )DateTime.MinValue;
             int minscaleY = 100000000;
             int maxscaleY = 0;
@@ -495,9 +495,9 @@ namespace AKUZ.Client
                                     string[] errors = splitArr[ 1 ].Split( ',' );
                                     // With exactly two comma-separated parts, the text after the
                                     // first ':' in each part is taken. If the tail has any other
-                                    // number of comma parts, the record is filed under "Не
-                                    // установлено", which is added to the MO list.
-                                    if ( errors.Length == 2 )
+                                    // number of comma parts, or a part has no ':', the record is
+                                    // filed under "Не установлено", which is added to the MO list.
+                                    if ( errors.Length == 2 && errors[ 0 ].Contains( ':' ) && errors[ 1 ].Contains( ':' ) )
                                     {
                                         // Only the text between the first and second ':' is kept.
                                         // Any further ':' in the part cuts the value short.
@@ -585,7 +585,7 @@ namespace AKUZ.Client
                                 if ( splitArr.Length == 2 )
                                 {
                                     string[] errors = splitArr[ 1 ].Split( ',' );
-                                    if ( errors.Length == 2 )
+                                    if ( errors.Length == 2 && errors[ 0 ].Contains( ':' ) && errors[ 1 ].Contains( ':' ) )
                                     {
                                         mo = errors[ 0 ].Split( ':' )[ 1 ].Trim();
                                         if ( !MO2comboBox.Items.Contains( mo ) )
@@ -649,14 +649,17 @@ namespace AKUZ.Client
             if ( curve.Color == Color.Green )
                 return "На отправку";
 
-            if ( curve.Color == Color.Yellow )
-                return "Получен";
+            if ( curve.Color == Color.Black )
+                return "Отправлено";
         
             if ( curve.Color == Color.Blue )
                 return "Получен повторно";
 
             if ( curve.Color == Color.Red)
-                return "Ошибка";
+                return "Ошибка отправки";
+
+            if ( curve.Color == Color.Purple )
+                return "Ошибка получения";
 
             return string.Empty;
 
@@ -688,22 +691,22 @@ namespace AKUZ.Client
             // Any control other than zedGraphControl2 is treated as the receiving chart.
             if ( contol == zedGraphControl2 )
             {
-                // SelectedItem is read without a null check, so both boxes must hold a selection
-                // before this runs. AnalisePhase2 sets index 0 on both.
+                // The error type box must hold a selection before this runs; an MO box without a
+                // selection is read as "Все". AnalisePhase2 sets index 0 on both.
                 errortype = ErrorType1comboBox.SelectedItem.ToString();
-                mo = MO1comboBox.SelectedItem.ToString();
+                mo = MO1comboBox.SelectedItem != null ? MO1comboBox.SelectedItem.ToString() : "Все";
                 errorPakets = errorsP;
             }
             else
             {
                 errortype = ErrorType2comboBox.SelectedItem.ToString();
-                mo = MO2comboBox.SelectedItem.ToString();
+                mo = MO2comboBox.SelectedItem != null ? MO2comboBox.SelectedItem.ToString() : "Все";
                 errorPakets = errorsD;
             }
-            // The X range starts from 1 Jan 2024 as the minimum and DateTime.MinValue as the
-            // maximum. The minimum moves only for days before that date, and the maximum moves to
+            // The X range starts from DateTime.MaxValue as the minimum and DateTime.MinValue as the
+            // maximum. The minimum moves to the earliest day seen, and the maximum moves to
             // the latest day seen.
-            XDate minscale1X = ( XDate )new DateTime(2024, 1, 1);
+            XDate minscale1X = ( XDate )DateTime.MaxValue;
             XDate maxscale1X = ( XDate )DateTime.MinValue;
             int minscaleY = 100000000;
             int maxscaleY = 0;
@@ -853,7 +856,7 @@ namespace AKUZ.Client
             // Ranges shorter than five days are widened by 10 days on the right so that a few
             // points are not squeezed against the edge. Example: records on 3 and 5 March give an
             // axis maximum of 15 March.
-            if ( minscale1X.DateTime == maxscale1X.DateTime || ( maxscale1X.DateTime < ( minscale1X.DateTime.AddDays( 5 ) ) ) )
+            if ( minscale1X.DateTime == maxscale1X.DateTime || ( maxscale1X.DateTime - minscale1X.DateTime ).TotalDays < 5 )
             {
                 contol.GraphPane.XAxis.Scale.Max = new ZedGraph.XDate( ( maxscale1X.DateTime.AddDays( 10 ) ) );
             }
@@ -870,13 +873,13 @@ namespace AKUZ.Client
             contol.AxisChange();
             contol.IsShowPointValues = true;
             // Curves are drawn in grey, starting at 100 and lightening by 10 for each further
-            // curve, in the dictionary's enumeration order.
+            // curve, going back to 100 past 255, in the dictionary's enumeration order.
             int col = 100;
             
             foreach(var point in curv)
             {
                 LineItem send = contol.GraphPane.AddCurve( point.Key, point.Value, Color.FromArgb(col, col, col), SymbolType.Diamond );
-                col += 10;
+                col = col + 10 > 255 ? 100 : col + 10;
                 send.IsVisible = true;
             }
             contol.Invalidate();
