@@ -68,9 +68,10 @@ namespace AKUZ.Client
 					{
 						Lexem filter = XmlHRSerializer.ReadString(quota.EntryFilter.Value) as Lexem;
 						filters.Add(new VCLib.SDProcessing.Types.Tuple<Lexem, string>(filter, quota.Name.Value));
-						// The attribute set is replaced for each filtered rule, so after the loop
-						// it holds only the attributes of the last one.
-						entry.FetchAttributes = new PathsCollection();
+						// The attribute set is replaced at the first filtered rule and then
+						// accumulates the attributes of every filtered rule.
+						if (filters.Count == 1)
+							entry.FetchAttributes = new PathsCollection();
 						entry.FetchAttributes.Add(filter.GetRequiredAttributes());
 					}
 				}
@@ -121,7 +122,7 @@ namespace AKUZ.Client
 
 			if (resource is POST)
 			{
-				quotacriteria.Add(new Criterion(new Path(new StepAs("AKUZ.POST"), RESOURCE.sipSpeciality), new BaseObjectOperand(((POST)resource).Speciality)));
+				quotacriteria.Add(new Criterion(new Path(QUOTA_RULE.sipResource, new StepAs("AKUZ.POST"), RESOURCE.sipSpeciality), new BaseObjectOperand(((POST)resource).Speciality)));
 			}
 			criteria.Add(quotacriteria);
 
