@@ -203,7 +203,12 @@ namespace AKUZ.Client
 					string key = stringCardNumber + " - " + item.EventBase.AmbulanceCard.Patient.FIO.Value;
 					if (IBEventMemoRecords.ContainsKey(key))
 					{
-						IBEventMemoRecords[key].Messages.Add(item.CreateDateTime.Value, medMessage);
+						DateTime messageKey = item.CreateDateTime.Value;
+						while (IBEventMemoRecords[key].Messages.ContainsKey(messageKey))
+						{
+							messageKey = messageKey.AddTicks(1);
+						}
+						IBEventMemoRecords[key].Messages.Add(messageKey, medMessage);
 						if (!medMessage.AlsoView)
 						{
 							IBEventMemoRecords[key].AddUnreadMessage();
@@ -306,7 +311,7 @@ namespace AKUZ.Client
 		/// </summary>
 		private void GetMessage()
 		{
-			NotePanel.Controls.Clear();
+			DisposeChildControls(NotePanel);
 			HeightForMessage = 10;
 			foreach (var memoRecord in EventMemoRecords.Messages)
 			{
@@ -509,6 +514,22 @@ namespace AKUZ.Client
 			ScrollToBottom(NotePanel);
 		}
 
+		private static void DisposeChildControls(Control parent)
+		{
+			while (parent.Controls.Count > 0)
+			{
+				Control child = parent.Controls[0];
+				DisposeChildControls(child);
+				Font font = child.Font;
+				bool ownFont = !ReferenceEquals(font, parent.Font);
+				child.Dispose();
+				if (ownFont)
+				{
+					font.Dispose();
+				}
+			}
+		}
+
 		public void ScrollToBottom(Panel p)
 		{
 			//We use a Control as a 'Dummy' control that we can tell to scroll to.
@@ -529,7 +550,7 @@ namespace AKUZ.Client
 			file.FetchAttributes.Add(FILE.siaName);
 			file.FetchAttributes.Add(FILE.siaContent);
 			file.Fetch(false);
-			string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), ((VCLib.Entities.FILE)file).Name.Value);
+			string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetFileName(((VCLib.Entities.FILE)file).Name.Value));
 			System.IO.File.WriteAllBytes(path, (byte[])((VCLib.Entities.FILE)file).Content.Value);
 			VCLib.WinForms.Controls.Mci.Close();
 			VCLib.WinForms.Controls.Mci.Open();
@@ -636,7 +657,10 @@ namespace AKUZ.Client
 				new System.Drawing.Drawing2D.GraphicsPath())
 			{
 				Rectangle test = new Rectangle(panel.Width / 2 - 4, panel.Height / 2 - 4, 8, 8);
-				e.Graphics.FillEllipse(new SolidBrush(Color.FromArgb(0, 120, 212)), test);
+				using (SolidBrush brush = new SolidBrush(Color.FromArgb(0, 120, 212)))
+				{
+					e.Graphics.FillEllipse(brush, test);
+				}
 			}
 		}
 
