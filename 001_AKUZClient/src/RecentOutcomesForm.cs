@@ -176,7 +176,7 @@ namespace AKUZ.Client
 				// Without an ambulance card there is nothing to list, so only the "no cases" label
 				// is shown.
 				EventTypeChoicePanel.Visible = false;
-				ButtonsPanel.Controls.Clear();
+				ClearButtons();
 				ButtonsPanel.Visible = false;
 				NoOutcomesLabel.Visible = true;
 			}
@@ -214,6 +214,19 @@ namespace AKUZ.Client
 
 		public bool ContinuePregnancyData = false;
 		public bool DiscardData;
+		private void ClearButtons()
+		{
+			var old = new Control[ButtonsPanel.Controls.Count];
+			ButtonsPanel.Controls.CopyTo(old, 0);
+			ButtonsPanel.Controls.Clear();
+			foreach (var c in old)
+			{
+				var font = c is WinUIButton ? c.Font : null;
+				toolTip1.SetToolTip(c, null);
+				c.Dispose();
+				font?.Dispose();
+			}
+		}
 		private void SetButtonsPanel(bool refreshQueryResult = true)
 		{
 			var medicalExaminationDataList = new List<MEDICAL_EXAMINATION_DATA>();
@@ -228,7 +241,7 @@ namespace AKUZ.Client
 			//ищем беременность
 
 			events = refreshQueryResult ? isIndependent ? events : ArmExtension.RecentOutcomesQueryResult(this.AmbulanceCard, CurrentDate, CurrentPost) : events;
-			ButtonsPanel.Controls.Clear();
+			ClearButtons();
 			ButtonsPanel.Visible = true;
 			NoOutcomesLabel.Visible = false;
 
@@ -280,7 +293,6 @@ namespace AKUZ.Client
 			Query schetSiaQuery = new Query("AKUZ.SCHET_SLUCH");
 			schetSiaQuery.Condition = new Criteria(new Criterion(SCHET_SLUCH.siaEvent,
 				new ConstOperand(IsEpisodeInSchetSiaDict.Keys), CriterionOperator.In));
-			schetSiaQuery.Top = 1;
 			schetSiaQuery.ReturnAttributes = new PathsCollection(SCHET_SLUCH.siaEvent);
 			
 			var epochlist = schetSiaQuery.Run();
