@@ -447,8 +447,9 @@ namespace AKUZ.Client
             {
                 
                 // Clearing the drug also resets the medical-device flag to false. DrugFormCode is
-                // not cleared on this path.
+                // cleared as well.
                 Recipe.Doses.IsNull = true;
+                Recipe.DrugFormCode.IsNull = true;
                 Recipe.Dose.IsNull = true;
                 Recipe.DoseCount.IsNull = true;
                 Recipe.Volume.IsNull = true;

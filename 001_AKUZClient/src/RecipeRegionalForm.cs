@@ -537,6 +537,7 @@ namespace AKUZ.Client
             {
                 Recipe.DopFin.Value = false;
                 Recipe.Doses.IsNull = true;
+                Recipe.DrugFormCode.IsNull = true;
                 Recipe.Dose.IsNull = true;
                 Recipe.DoseCount.IsNull = true;
                 Recipe.Volume.IsNull = true;
