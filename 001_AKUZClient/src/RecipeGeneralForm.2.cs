@@ -518,7 +518,7 @@ namespace AKUZ.Client
                                 // The step is one unit out of a pack. For example, a pack of 4
                                 // gives 0.25. new decimal(1,0,0,false,1) is 0.1, so a pack of 20
                                 // (0.05) falls back to a step of 1.
-                                var increment = (1.0M / packQuantity);
+                                var increment = packQuantity == 0 ? 1 : (1.0M / packQuantity);
                                 UnitCountUpDown.Increment = increment < new decimal(1, 0, 0, false, 1) ? 1 : increment;
                             }
                         }
