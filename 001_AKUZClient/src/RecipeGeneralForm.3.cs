@@ -219,10 +219,13 @@ namespace AKUZ.Client
             }
         }
 
+        private bool trnListOpened;
+
         private void TrnLinkBox_OnSelecting(object sender, EventArgs e)
         {
             // Передача значения аптеки
             RecipeGeneralPreviewForm.pharm = Recipe.Pharmacy;
+            trnListOpened = true;
             Criteria c;
           
             // A request catalog entry takes precedence over the item chosen in DrugFormLinkBox.
@@ -403,12 +406,14 @@ namespace AKUZ.Client
         {
             // The pharmacy was stored when the trade name list was opened. If it is set, it is
             // written back to the recipe after a trade name is chosen.
-            if (RecipeGeneralPreviewForm.pharm != null)
+            if (trnListOpened && RecipeGeneralPreviewForm.pharm != null)
             {
                 Recipe.Pharmacy = RecipeGeneralPreviewForm.pharm;
+                RecipeGeneralPreviewForm.pharm = null;
                 NeedMoreData();
                 PharmacyLinkBox.RefreshData();
             }
+            trnListOpened = false;
         }
     }
 }
