@@ -97,7 +97,7 @@ namespace AKUZ.Client
                     break;
 
                 case 3:
-                    if (!Recipe.WeekDose.IsNull && Recipe.WeekDose.Value > 0)
+                    if (!Recipe.WeekDose.IsNull && Recipe.WeekDose.Value > 0 && !Recipe.Weeks.IsNull && Recipe.Weeks.Value > 0)
                     {
                         // The weekly amount is spread over the days of the period: WeekQuantify 7,
                         // WeekDose 2 and Weeks 1 give 7*2/7 = 2 per day.
@@ -167,7 +167,7 @@ namespace AKUZ.Client
                 else if (sender == null && Recipe.TakingDuration.IsNotNull)
                     Recipe.UnitsCount.Value =
                         (int)
-                        (Math.Floor((Recipe.TakingDuration.Value/daysDose))+1)*
+                        (Math.Floor((Recipe.TakingDuration.Value/daysDose))+(Recipe.TakingDuration.Value%daysDose > 0M ? 1 : 0))*
                         unitsDose;
 
                 TakingDurationDbcNumBox.RefreshData();
