@@ -73,7 +73,7 @@ namespace AKUZ.Client
                     // The insurance number is preferred over the tax number, and either one is
                     // preferred over name plus birth date; only one branch feeds the query.
                     if (this.Patient.SNILS != null && this.Patient.SNILS.Snils.WasEdited
-                        && this.Patient.SNILS.Snils.Value.Trim().Length > 0 && U.IsSnilsValid(this.Patient.SNILS.Snils.Value, out s, false))
+                        && !string.IsNullOrWhiteSpace(this.Patient.SNILS.Snils.Value) && U.IsSnilsValid(this.Patient.SNILS.Snils.Value, out s, false))
                     {
                         criteria.Add(new Criterion(new Path(new Lexem[] { PATIENT.sipSNILS, SNILS.siaSnils }), new ConstOperand(this.Patient.SNILS.Snils.Value)));
                         // Set for both the insurance and the tax branch: a match on either unique
@@ -98,10 +98,10 @@ namespace AKUZ.Client
                         criteria.Add(new Criterion(new Path(PATIENT.siaFatherName), new ConstOperand(this.Patient.FatherName.IsEmpty ? String.Empty : this.Patient.FatherName.Value)));
                     }
                     // The self-exclusion criterion is always present, so a count of 0 cannot occur
-                    // here; a count of 3 means neither the insurance nor the tax branch was taken
+                    // here; a count of 4 means neither the insurance nor the tax branch was taken
                     // and the birth date was null, leaving only the self-exclusion plus names,
                     // which is not specific enough to search on.
-                    if (criteria.Count == 0 || criteria.Count == 3)
+                    if (criteria.Count == 0 || criteria.Count == 4)
                         return true;
 
                     q.Condition = criteria;
@@ -211,7 +211,7 @@ namespace AKUZ.Client
                         this.Patient.Fetch(false);
                         foreach (PATIENT_PARENTS parent in this.Patient.PatientParents)
                         {
-                            if (parent.Snils != null && parent.Snils.Value == this.Patient.SNILS.Snils.Value)
+                            if (parent.Snils != null && !string.IsNullOrEmpty(this.Patient.SNILS.Snils.Value) && parent.Snils.Value == this.Patient.SNILS.Snils.Value)
                             {
                                 MessageBox.Show(this, "Найден одинаковый СНИЛС у родственников пациента. Создание дубликатов запрещено",
                                        "Поиск дубликатов СНИЛС", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -289,7 +289,7 @@ namespace AKUZ.Client
                             criteria.Add(new Criterion(new Path(PATIENT.siaFirstName), new ConstOperand(this.Patient.FirstName.IsEmpty ? String.Empty : this.Patient.FirstName.Value)));
                             criteria.Add(new Criterion(new Path(PATIENT.siaFatherName), new ConstOperand(this.Patient.FatherName.IsEmpty ? String.Empty : this.Patient.FatherName.Value)));
                         }
-                        if (criteria.Count == 0 || criteria.Count == 3)
+                        if (criteria.Count == 0 || criteria.Count == 4)
                             return true;
 
                         q.Condition = criteria;
@@ -381,7 +381,7 @@ namespace AKUZ.Client
                             this.Patient.Fetch(false);
                             foreach (PATIENT_PARENTS parent in this.Patient.PatientParents)
                             {
-                                if (parent.Snils != null && parent.Snils.Value == this.Patient.SNILS.Snils.Value)
+                                if (parent.Snils != null && !string.IsNullOrEmpty(this.Patient.SNILS.Snils.Value) && parent.Snils.Value == this.Patient.SNILS.Snils.Value)
                                 {
                                     MessageBox.Show(this, "Найден одинаковый СНИЛС у родственников пациента. Создание дубликатов запрещено",
                                            "Поиск дубликатов СНИЛС", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
