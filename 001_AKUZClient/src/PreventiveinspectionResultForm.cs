@@ -140,12 +140,12 @@ namespace AKUZ.Client
             {
                 SetBrowserText(s1);
                 ForwardButton.Enabled = false;
-            }
-            // Handlers are attached even when s1 is empty; the page then still holds the links of
-            // the previous report.
-            foreach (HtmlElement link in wb1.Document.Links)
-            {
-                link.Click += new HtmlElementEventHandler(Document_Click);
+                // Handlers are attached only to the new page; when s1 is empty the page still holds
+                // the links of the previous report, which already have handlers.
+                foreach (HtmlElement link in wb1.Document.Links)
+                {
+                    link.Click += new HtmlElementEventHandler(Document_Click);
+                }
             }
         }
 
