@@ -74,7 +74,7 @@ namespace AKUZ.Client
                     new Path(PALLIATIVE_REGISTRY_MANIPULATION.sichCloseReason),
                     new Null()));
                 eAdmin.Condition = subcAdmin;
-                // Keeps manipulations whose state is not choice 2, or those for which the subquery
+                // Keeps manipulations whose state is not choice 2 and for which the subquery
                 // below finds a match. The Criterion flag set to true is read as a negation, the
                 // same way it is used at the siaAgreed-free criteria further down.
                 c.Add(new Criterion(
