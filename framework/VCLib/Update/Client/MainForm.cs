@@ -123,15 +123,16 @@ namespace VCLib.Update.Client
 					File.Copy(Path.Combine(Source, relative), target, true);
 					Report("Обновление: " + relative, (i + 1) * 100 / changed.Count, relative);
 				}
-				Report(changed.Count == 0 ? "Обновлений нет." : "Обновлено файлов: " + changed.Count + ".", 100, null);
+				// The start button first: a window may be closed as soon as it shows the closing status.
 				Invoke(new MethodInvoker(() => startButton.Enabled = true));
+				Report(changed.Count == 0 ? "Обновлений нет." : "Обновлено файлов: " + changed.Count + ".", 100, null);
 				if (Setting("Start") != "false")
 					Invoke(new MethodInvoker(StartProgram));
 			}
 			catch (Exception ex)
 			{
-				Report("Ошибка: " + ex.Message, 0, ex.ToString());
 				Invoke(new MethodInvoker(() => startButton.Enabled = true));
+				Report("Ошибка: " + ex.Message, 0, ex.ToString());
 			}
 		}
 
