@@ -83,6 +83,40 @@ namespace Client.Tests
 			Assert.Equal(day, stored.DateOut.Value);
 		}
 
+		// A record of a patient whose two closed cases were both sent in the register's bills: the choice of the case
+		// (RecentOutcomesForm, as ArmExtension opens it) greys both out, so neither takes a repeat visit.
+		[Fact]
+		public void EveryBilledCaseIsGreyedOutInTheChoiceOfTheCase()
+		{
+			var today = DateTime.Today;
+			var post = AkuzModuleTests.Saved<POST>(POST._Entity, p => { p.Division = db.Post.Division; p.Speciality = AkuzModuleTests.Saved<SPECIALITY>(SPECIALITY._Entity, s => s.Name.Value = "Терапия"); });
+			var card = AkuzModuleTests.Saved<AMBULANCE_CARD>(AMBULANCE_CARD._Entity, c => c.Patient = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p => p.LastName.Value = "Счетов"));
+			var cases = new List<BaseObject>();
+			for (var day = 1; day <= 2; day++)
+			{
+				var visit = AkuzModuleTests.Saved<AMBULANCE_EVENT>(AMBULANCE_EVENT._Entity, a => a.AmbulanceCard = card);
+				var outcome = AkuzModuleTests.Saved<OUTCOME_OF_INSPECTION>(OUTCOME_OF_INSPECTION._Entity, o => { o.AmbulanceCard = card; o.AmbulanceEvent = visit; o.Post = post; o.PostingDate.Value = today.AddDays(-day); o.MKBCode.Value = "J06.9"; });
+				var examination = AkuzModuleTests.Saved<MEDICAL_EXAMINATION>(MEDICAL_EXAMINATION._Entity, m => { m.AmbulanceCard = card; m.AmbulanceEvent = visit; m.ExaminationDate.Value = today.AddDays(-day); });
+				cases.Add(AkuzModuleTests.Saved<MEDICAL_EXAMINATION_DATA>(MEDICAL_EXAMINATION_DATA._Entity, d => { d.AmbulanceEvent = visit; d.SetAttribute(MEDICAL_EPISODE.sipPost, post); d.OutcomeRecord = outcome; d.LastMedicalExamination = examination; d.DateIn.Value = today.AddDays(-day); }));
+				AkuzModuleTests.Saved<SCHET_SLUCH>(SCHET_SLUCH._Entity, s => s.Event.Value = outcome.MedicalRecordID.Value);
+			}
+			using (var window = new AkuzModuleTests.TestMainForm("PolyclinicARMsClientModule", new[] { typeof(LpuSettingsHolder) }))
+			{
+				window.Show();
+				var form = new AKUZ.Client.RecentOutcomesForm(cases.Select(c => new Apartment().GetInstance(MEDICAL_EXAMINATION_DATA._Entity, c.PrimaryKey)).ToList()) { DataObject = card, CurrentDate = today, CurrentPost = post };
+				List<Button> buttons = null;
+				AkuzModuleTests.WhenModal(dialog =>
+				{
+					// the first button makes a new case
+					buttons = form.Controls.Find("ButtonsPanel", true).Single().Controls.OfType<Button>().Where(b => b.Name != "button0").ToList();
+					dialog.DialogResult = DialogResult.Cancel;
+				});
+				PriteTra.Processes.UI.OpenFormProcess.Create(form, true, "DistrictDoctorPolyclinicWorkspace", null).Run();
+				Assert.Equal(2, buttons.Count);
+				Assert.All(buttons, b => Assert.Null(b.Tag));
+			}
+		}
+
 		/// <summary>
 		/// The workspace of the district doctor with the row chosen: its action button runs the action.
 		/// </summary>

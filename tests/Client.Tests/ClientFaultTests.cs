@@ -317,6 +317,94 @@ namespace Client.Tests
 		}
 
 		/// <summary>
+		/// «Заполнить» on a pulmonary follow-up card (PulmoAmbulanceMovementCardForm) with 80 kg and 1.75 m opens the new
+		/// thrombolysis assessment with the weight 80 and the height in centimetres, 175 (the height took the weight's place).
+		/// </summary>
+		[Fact]
+		public void TheCardsFillGivesTheAssessmentItsWeightAndHeight()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var card = (PULMO_AMBULANCE_MOVEMENT_CARD)apartment.GetInstance(PULMO_AMBULANCE_MOVEMENT_CARD._Entity, true);
+			card.PulmoRegistry = (PULMO_REGISTRY)apartment.GetInstance(PULMO_REGISTRY._Entity, Guid.NewGuid());
+			card.Weight.Value = 80m;
+			card.Heght.Value = 1.75m;
+			var runner = VCLib.Common.Process.Runner;
+			var forms = new CancelledForms();
+			VCLib.Common.Process.Runner = forms;
+			try
+			{
+				using (var window = new Form())
+				{
+					var form = new PulmoAmbulanceMovementCardForm { Data = card };
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+					var fill = (LinkLabel)form.Controls.Find("FillLinkLabel", true).Single();
+
+					typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(fill, new object[] { new LinkLabelLinkClickedEventArgs(fill.Links[0]) });
+
+					var assessment = Assert.IsType<THROMBOLYSIS>(forms.Opened.Single());
+					Assert.Equal(80m, assessment.Weight.Value);
+					Assert.Equal(175m, assessment.Height.Value);
+					window.Close();
+				}
+			}
+			finally
+			{
+				VCLib.Common.Process.Runner = runner;
+			}
+		}
+
+		/// <summary>
+		/// Частичная оплата (PartPaymentForm) of a service of 1 000,00 with 300,00 paid: the row's «Внесено в кассу» shows
+		/// the 700,00 still owed, the sum the receipt's total shows and OK saves (the cell showed 0,00).
+		/// </summary>
+		[Fact]
+		public void APartPaymentRowShowsTheRemainingAmountItSaves()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var category = (COST_CATEGORY)apartment.GetInstance(COST_CATEGORY._Entity, true);
+			var price = (PAID_SERVICE_COST)apartment.GetInstance(PAID_SERVICE_COST._Entity, true);
+			price.CostCategory = category;
+			price.Date.Value = DateTime.Today.AddYears(-1);
+			price.DateEnd.Value = DateTime.Today.AddYears(1);
+			price.AllowInstallmentPlan.Value = true;
+			var medical = (MEDICAL_SERVICE)apartment.GetInstance(MEDICAL_SERVICE._Entity, true);
+			medical.Name.Value = "Массаж";
+			medical.PaidServiceCosts.Add(price);
+			var contract = (PHYSICAL_CONTRACT)apartment.GetInstance(PHYSICAL_CONTRACT._Entity, true);
+			contract.WhoIsPayer.Value = 0;
+			contract.CostCategory = category;
+			var service = (EVENT_SERVICE)contract.EventServices.AddNewChild();
+			service.MedicalService = medical;
+			service.ServiceCount.Value = 1;
+			service.Cost.Value = 1000m;
+			service.Coefficient.Value = 0m;
+			var paid = (PAYMENT_BASE)apartment.GetInstance("AKUZ.PAYMENT_PHYSICAL", true);
+			paid.Cost.Value = 300m;
+			paid.PreviusSummaryCost.Value = 0m;
+			service.PaymentBases.Add(paid);
+			var payment = (CONTRACT_PAYMENT)contract.ContractPayments.AddNewChild();
+			payment.CreateDate.Value = DateTime.Today;
+			using (var window = new Form())
+			{
+				var form = new PartPaymentForm(payment);
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				var row = ((ListView)form.Controls.Find("ServicePaymentlistView", true).Single()).Items.Cast<ListViewItem>().Single();
+
+				var owed = string.Format("{0:C2}", 700m);
+				Assert.Equal(owed, row.SubItems[4].Text);
+				Assert.Equal(owed, form.Controls.Find("CostContractLabel", true).Single().Text);
+				window.Close();
+			}
+		}
+
+		/// <summary>
 		/// Выписка рецептов (CommercialRecipeFormListMass) with two new recipe forms, the second without drugs: Сохранить
 		/// refuses the batch, and the first form, not saved, stays new, so the next press saves it.
 		/// </summary>

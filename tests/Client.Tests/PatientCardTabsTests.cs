@@ -51,7 +51,7 @@ namespace Client.Tests
 			Assert.Same(card, ((RegistryAmbulanceCardForm)tab).ParentControl);
 		}
 
-		private static PatientForm BoundPatientForm(PATIENT patient)
+		internal static PatientForm BoundPatientForm(PATIENT patient)
 		{
 			var form = InDesign(() => new PatientForm());
 			typeof(PatientForm).GetMethod("CustomInitControls", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);

@@ -924,5 +924,148 @@ namespace Client.Tests
 			card.Number.Value = "H3-0001";
 			Assert.Equal("H3-0001", card.DisplayName);
 		}
+
+		// Регистратура › Новый пациент with a SNILS record still without its number and a relative without a SNILS: leaving
+		// the birthday box runs the duplicate check, where two empty numbers are no duplicate of the relative's.
+		[Fact]
+		public void ANewPatientWithoutASnilsIsNoDuplicateOfARelativeWithoutOne()
+		{
+			var patient = (PATIENT)BaseObject.GetInstance(PATIENT._Entity, true);
+			patient.LastName.Value = "Безснилсов";
+			patient.FirstName.Value = "Кирилл";
+			patient.Birthday.Value = new DateTime(1980, 3, 4);
+			patient.SNILS = (SNILS)patient.Apartment.GetInstance(SNILS._Entity, true);
+			patient.PatientParents.AddNewChild();
+			var form = PatientCardTabsTests.BoundPatientForm(patient);
+			var messages = InAShownWindow(form, () => typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(form.Controls.Find("BirthDayDateBox", true).Single(), new object[] { EventArgs.Empty }));
+			Assert.DoesNotContain(messages, m => m.Contains("одинаковый СНИЛС"));
+		}
+
+		// Регион 11, a stored card › «СМЭВ» (its SNILS request sent earlier): the number that the request brings back is
+		// another patient's, so it is refused with that patient's name and this patient does not get it.
+		[Fact]
+		public void ASnilsFromTheSmevThatAnotherPatientHoldsIsRefused()
+		{
+			AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p =>
+			{
+				p.LastName.Value = "Снилсов";
+				var held = (SNILS)p.Apartment.GetInstance(SNILS._Entity, true);
+				held.Snils.Value = "123-456-789 64";
+				p.SNILS = held;
+			});
+			var asking = AkuzModuleTests.Saved<PATIENT>(PATIENT._Entity, p =>
+			{
+				p.LastName.Value = "Запросов";
+				var own = (SNILS)p.Apartment.GetInstance(SNILS._Entity, true);
+				own.Snils.Value = "111-222-333 44";
+				p.SNILS = own;
+				p.RequestSnilsId.Value = Guid.NewGuid();
+			});
+			var patient = (PATIENT)new Apartment().GetInstance(PATIENT._Entity, asking.PrimaryKey);
+			var form = PatientCardTabsTests.BoundPatientForm(patient);
+			var button = (Button)form.Controls.Find("RequestSMEVButton", true).Single();
+			// the region 11 enables it
+			button.Enabled = true;
+			var runner = Process.Runner;
+			Process.Runner = new AnsweringRunner("ReceiptSnilsProcessFindName", "12345678964");
+			try
+			{
+				Assert.Contains(InAShownWindow(form, button.PerformClick), m => m.Contains("дубликатом СНИЛС у пациента"));
+			}
+			finally
+			{
+				Process.Runner = runner;
+			}
+			Assert.Equal("111-222-333 44", patient.SNILS.Snils.Value);
+		}
+
+		// The card › «Полисы» › «АБ» (the policy check in the region's register): a policy of a clinic with the six-character
+		// code that the register keeps shows the patient's attachment to that clinic.
+		[Fact]
+		public void APolicysSixCharacterClinicCodeShowsTheAttachment()
+		{
+			AkuzModuleTests.Saved<LPU_MAIN>(LPU_MAIN._Entity, l => { l.Name.Value = "ГП № 6"; l.LpuCode.Value = "690006"; });
+			var patient = (PATIENT)BaseObject.GetInstance(PATIENT._Entity, true);
+			patient.LastName.Value = "Полисов";
+			patient.Birthday.Value = new DateTime(1975, 6, 7);
+			patient.DocType = (VCLib.Entities.ENUMS)patient.Apartment.GetInstance(VCLib.Entities.ENUMS._Entity, true);
+			var form = PatientCardTabsTests.BoundPatientForm(patient);
+			var button = (Button)form.Controls.Find("button1", true).Single();
+			var found = new List<System.Collections.Hashtable> { new System.Collections.Hashtable
+			{
+				{ "DataType", "PolicyHistory" }, { "Number", "6900000000000006" }, { "LpuCode", "690006" }, { "RegistrationDate", new DateTime(2025, 2, 3) },
+			} };
+			string shown = null;
+			var user = new Timer { Interval = 300 };
+			user.Tick += (s, e) =>
+			{
+				var dialog = Application.OpenForms.OfType<AKUZ.Client.TextShowForm>().FirstOrDefault();
+				if (dialog == null)
+					return;
+				user.Stop();
+				shown = dialog.Controls.OfType<TextBox>().Single().Text;
+				dialog.DialogResult = DialogResult.No;
+			};
+			var runner = Process.Runner;
+			Process.Runner = new AnsweringRunner(PELVETEC.Processes.ImportPatientPolisysProcess.Name, found);
+			try
+			{
+				InAShownWindow(form, () =>
+				{
+					var tab = (TabPage)button.Parent.Parent;
+					((TabControl)tab.Parent).SelectedTab = tab;
+					user.Start();
+					button.PerformClick();
+				});
+			}
+			finally
+			{
+				user.Dispose();
+				Process.Runner = runner;
+			}
+			Assert.Contains("к МО: ГП № 6, код: 690006", shown);
+		}
+
+		/// <summary>
+		/// The form in a window shown, where the user does what is given; gives the message boxes shown meanwhile (closed).
+		/// Outside the client's main window the form's load may report an error of its own, so a test looks for its message.
+		/// </summary>
+		private static List<string> InAShownWindow(Control form, Action user)
+		{
+			using (var window = new Form { Size = new System.Drawing.Size(1100, 800) })
+			using (var watch = new AkuzModuleTests.DialogWatch())
+			{
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				user();
+				return watch.Messages;
+			}
+		}
+
+		/// <summary>
+		/// Answers the process of the name given as its server's holder does (the answer under the process); the other
+		/// processes are not run further.
+		/// </summary>
+		private sealed class AnsweringRunner : VCLib.Common.IProcessRunner
+		{
+			private readonly string name;
+			private readonly object answer;
+
+			public AnsweringRunner(string name, object answer)
+			{
+				this.name = name;
+				this.answer = answer;
+			}
+
+			public VCLib.Common.ProcessOutput Run(Process process)
+			{
+				var output = new VCLib.Common.ProcessOutput();
+				if (process.Name == name)
+					output[process] = answer;
+				return output;
+			}
+		}
 	}
 }
