@@ -48,11 +48,6 @@ namespace AKUZ.Client
 
         private bool firstRefresh = true;
         private List<PAYMENT_GUARANTEE> existGuarantee = new List<PAYMENT_GUARANTEE>();
-        /// <summary>
-        /// Maps event service ID to that service's links to this letter. It is filled once, on the
-        /// first refresh.
-        /// </summary>
-        private Dictionary<Guid,List<PAYMENT_GUARANTEE>> existServices = new Dictionary<Guid, List<PAYMENT_GUARANTEE>>();
 
         #endregion
 
@@ -227,52 +222,7 @@ namespace AKUZ.Client
                 }
                 SetDirty();
             }
-            if (Guarantee.PhysicalContract != null)
-            {
-                foreach (PAYMENT_GUARANTEE linked in Guarantee.GuaranteeLinkMedservices)
-                {
-                    List<PAYMENT_GUARANTEE> paymentGuarantees;
-                    // Groups this letter's links by event service ID, giving one grid row per
-                    // event service.
-                    if (existServices.TryGetValue(linked.EventService.EventServiceID.Value, out paymentGuarantees))
-                    {
-                        paymentGuarantees.Add(linked);
-                    }
-                    else
-                    {
-                        existServices.Add(linked.EventService.EventServiceID.Value,new List<PAYMENT_GUARANTEE>{linked});
-                    }
-                }
-                foreach (KeyValuePair<Guid, List<PAYMENT_GUARANTEE>> item in existServices)
-                {
-                    var payments = item.Value;
-                    // ArrayList.Adapter lets the non-generic BaseObjectComparer sort the generic
-                    // list in place. The row then shows only the link that sorts first by posting
-                    // date.
-                    ArrayList.Adapter(payments).Sort(new BaseObjectComparer(PAYMENT_BASE.siaPostingDate, true));
-                    PAYMENT_GUARANTEE first = payments[0];
-                    int index = ServicesGridView.Rows.Add();
-                    var row = ServicesGridView.Rows[index];
-                    
-                    row.Tag = first;
-                    ServicesGridView.Columns[0].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-                    //Column4
-                    row.Cells[1].Value = first.Count.Value;
-                    var str = new System.Text.StringBuilder();
-                    str.AppendLine(first.MedicalService.Name.Value);
-                    if (!first.ParametersList.IsEmpty)
-                    {
-                        var xmlSerializer = new XmlSerializer(typeof(ParametersList<string, string>));
-                        var sr = new StringReader(first.ParametersList.Value);
-                        var pl = (ParametersList<string, string>) xmlSerializer.Deserialize(sr);
-                        foreach (KeyValuePair<string, string> item1 in pl)
-                        {
-                            str.AppendLine("-" + item1.Value);
-                        }
-                    }
-                    row.Cells[0].Value = str.ToString();
-                }
-            }
+            RefreshServicesGridView();
         }
 
         [XmlRoot("Dictionary")]
@@ -556,8 +506,8 @@ namespace AKUZ.Client
         }
 
         /// <summary>
-        /// Rebuilds the grid grouped by event service, one row per event service as in the first
-        /// fill in GetNewEventServices. Each row is tagged with the first
+        /// Rebuilds the grid grouped by event service, one row per event service; GetNewEventServices
+        /// calls it for the first fill. Each row is tagged with the first
         /// link by posting date, and the Delete key acts on that link only.
         /// </summary>
         private void RefreshServicesGridView()
@@ -584,6 +534,9 @@ namespace AKUZ.Client
                     foreach (var p in payments)
                     {
                         var payments1 = p.Value;
+                        // ArrayList.Adapter lets the non-generic BaseObjectComparer sort the generic
+                        // list in place. The row then shows only the link that sorts first by posting
+                        // date.
                         ArrayList.Adapter(payments1).Sort(new BaseObjectComparer(PAYMENT_BASE.siaPostingDate, true));
                         var pg = payments1[0];
                         int index = ServicesGridView.Rows.Add();

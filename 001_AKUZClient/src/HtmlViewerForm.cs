@@ -414,13 +414,11 @@ namespace AKUZ.Client
             // Ссылка на браузер
             WebBrowser wb = GetBrowser(tb);
             fwss.Push(wb.DocumentText);
-            SetBrowserText(tb, wb, ss.Pop());
-		    // Once the back history is used up, the forward history is dropped as well.
-		    if (ss.Count == 0)
-		    {
-		      fwss.Clear();
-		      forwardbutton.Enabled = false;
-		    }
+            string page = ss.Pop();
+		    // Once the back history is used up, the forward history is dropped as well, before
+		    // SetBrowserText sets the buttons from the stacks.
+		    if (ss.Count == 0) fwss.Clear();
+            SetBrowserText(tb, wb, page);
 		}
 
 		void Forwardbutton_Click(object sender, EventArgs e)
@@ -432,13 +430,11 @@ namespace AKUZ.Client
             // Ссылка на браузер
             WebBrowser wb = GetBrowser(tb);
             bwss.Push(wb.DocumentText);
-            SetBrowserText(tb, wb, ss.Pop());
-		    // Once the forward history is used up, the back history is dropped as well.
-		    if (ss.Count == 0)
-		    {
-		      bwss.Clear();
-		      backbutton.Enabled = false;
-		    }
+            string page = ss.Pop();
+		    // Once the forward history is used up, the back history is dropped as well, before
+		    // SetBrowserText sets the buttons from the stacks.
+		    if (ss.Count == 0) bwss.Clear();
+            SetBrowserText(tb, wb, page);
 		}
 	}
 }

@@ -344,13 +344,16 @@ namespace AKUZ.Client
         }
 
         /// <summary>
-        /// A reanimation card not left before the date: its DateOut is empty or on or after it.
+        /// A reanimation card present on the date: its DateIn is on or before it and its DateOut is
+        /// empty or on or after it.
         /// </summary>
-        protected static Criteria ReanimationCardNotLeftBefore(object date)
+        protected static Criteria ReanimationCardPresentOn(object date)
         {
-            return new Criteria(ConditionType.Or)
-                .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(null)))
-                .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(date), CriterionOperator.GreaterOrEqual));
+            return new Criteria()
+                .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(date), CriterionOperator.LessOrEqual))
+                .Add(new Criteria(ConditionType.Or)
+                    .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(null)))
+                    .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(date), CriterionOperator.GreaterOrEqual)));
         }
 
         public object GetArmAttribute(string nameAttribute)

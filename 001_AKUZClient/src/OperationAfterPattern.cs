@@ -204,10 +204,7 @@ namespace AKUZ.Client
                 reanimCardsExist.Path = new Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards);
                 reanimCardsExist.EntityName = "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD";
                 var reanimCardsExistCondition = new Criteria();
-                reanimCardsExistCondition.Add(new Criterion(
-                    new Path(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn),
-                    new ConstOperand(GetArmAttribute("CurrentDate")), CriterionOperator.LessOrEqual));
-                reanimCardsExistCondition.Add(ReanimationCardNotLeftBefore(GetArmAttribute("CurrentDate")));
+                reanimCardsExistCondition.Add(ReanimationCardPresentOn(GetArmAttribute("CurrentDate")));
                 reanimCardsExistCondition.Add(new Criterion(
                     new Path(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision),
                     new BaseObjectOperand(operationDivision)));

@@ -282,8 +282,7 @@ namespace AKUZ.Client
                 reanimatorChildExists.Path = new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards);
                 reanimatorChildExists.EntityName = "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD";
                 Criteria reanimatorChildExistsCriter = new Criteria();
-                reanimatorChildExistsCriter.Add(new Criterion(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn, new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
-                reanimatorChildExistsCriter.Add(ReanimationCardNotLeftBefore(CurrentDate));
+                reanimatorChildExistsCriter.Add(ReanimationCardPresentOn(CurrentDate));
                 reanimatorChildExistsCriter.Add(new Criterion(MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision, new BaseObjectOperand(CurrentDivision)));
                
                 reanimatorChildExists.Condition = reanimatorChildExistsCriter;

@@ -281,10 +281,7 @@ namespace AKUZ.Client
                 reanCriterion.EntityName = "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD";
                 Criteria reanCriteria = new Criteria();
 
-                reanCriteria.Add(new Criterion(
-                                    new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn),
-                                    new ConstOperand(this.CurrentDate), CriterionOperator.LessOrEqual));
-                reanCriteria.Add(ReanimationCardNotLeftBefore(this.CurrentDate));
+                reanCriteria.Add(ReanimationCardPresentOn(this.CurrentDate));
 
                 reanCriteria.Add(new Criterion(
                                     new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision),

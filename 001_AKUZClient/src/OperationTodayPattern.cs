@@ -225,8 +225,7 @@ namespace AKUZ.Client
                         Path = new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards),
                         EntityName = "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD",
                         Condition = new Criteria()
-                            .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(currentDate), CriterionOperator.LessOrEqual))
-                            .Add(ReanimationCardNotLeftBefore(currentDate))
+                            .Add(ReanimationCardPresentOn(currentDate))
                             .Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision), new BaseObjectOperand(currentDivision)))
                     });
             }

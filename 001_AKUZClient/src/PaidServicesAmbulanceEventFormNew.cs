@@ -395,7 +395,6 @@ namespace AKUZ.Client
 			{
 				MainPaymentgroupBox.Controls[0].Dispose();
 			}
-			MainPaymentgroupBox.Controls.Clear();
 			if (selectedContract == null)
 			{
 				return;

@@ -766,12 +766,12 @@ namespace AKUZ.Client
             myPane.Y2Axis.MajorGrid.IsVisible = true;
             // Each period block gives one point at its start date, and the selected view is
             // mapped to an offset from the block's first column.
+            var viewOffset = viewGraphComboBox.SelectedIndex == 0 ? 0 : viewGraphComboBox.SelectedIndex + 2;
             foreach (iGColHdr column in Igridpanel.Header.Cells)
             {
                 if (column.Row.Index == 1 && column.Col.Index != 0)
                 {
                     var columnIndex = column.Col.Index;
-                    var viewOffset = viewGraphComboBox.SelectedIndex == 0 ? 0 : viewGraphComboBox.SelectedIndex + 2;
                     var element = column.Value as GridElement;
                     if (element != null)
                     {

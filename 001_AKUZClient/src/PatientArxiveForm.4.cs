@@ -82,19 +82,12 @@ namespace AKUZ.Client
                 //Выставляем текст для данного нода.
                 textBox.Text = Node.Text;
 
-                //Объект рисования для получения ширины текста.
-                Graphics g = textBox.CreateGraphics();
-
                 int x;
-                try
+                //Объект рисования для получения ширины текста.
+                using (Graphics g = textBox.CreateGraphics())
                     {
                     //Определяем ширину нода.
                     x = (int)g.MeasureString(textBox.Text, textBox.Font).Width + 20;
-                    }
-                finally
-                    {
-                    //Освобождаем ресурсы.
-                    g.Dispose();
                     }
 
                 //Сравниваем вычисленную ширину с шириной оригинала и выбираем бОльшую.

@@ -1110,25 +1110,26 @@ namespace AKUZ.Client
             try
             {
                 using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * from Win32_Printer"))
-                using (ManagementObjectCollection printers = String.IsNullOrEmpty(contr) ? null : searcher.Get())
                 {
                     if (!String.IsNullOrEmpty(contr))
                     {
-                        foreach (ManagementObject printer in printers)
+                        using (ManagementObjectCollection printers = searcher.Get())
                         {
-                            using (printer)
+                            foreach (ManagementObject printer in printers)
                             {
-                                // The match is a case-sensitive substring test, so a configured name that
-                                // is only part of an installed printer's name still matches, and the
-                                // configured value, not the full printer name, is stored.
-                                if (printer.GetPropertyValue("Name").ToString().Contains(contr))
+                                using (printer)
                                 {
-                                    BandPrinterName = contr;
-                                    return true;
+                                    // The match is a case-sensitive substring test, so a configured name that
+                                    // is only part of an installed printer's name still matches, and the
+                                    // configured value, not the full printer name, is stored.
+                                    if (printer.GetPropertyValue("Name").ToString().Contains(contr))
+                                    {
+                                        BandPrinterName = contr;
+                                        return true;
+                                    }
                                 }
                             }
                         }
-
                     }
 
                     BandPrinterName = String.Empty;

@@ -357,7 +357,7 @@ namespace AKUZ.Client
 			}
 			// Assigned after the loop, so with no device links the label gets an empty menu.
 			AddLinkLabel.ContextMenuStrip = cms;
-			if (oldCms != null && oldCms != cms)
+			if (oldCms != null)
 			{
 				// The old menu may still be raising an item click, so it is released later.
 				if (IsHandleCreated)

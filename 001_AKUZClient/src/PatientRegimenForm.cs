@@ -49,14 +49,7 @@ namespace AKUZ.Client
         {
             // The designer makes the date box read-only. It is unlocked only while the date is
             // empty, before the base refresh runs, and locked again once a date exists.
-            if (PatientRegimen.DateIn.IsNull)
-            {
-                DateInVCLibDateBox.ForceReadOnly = false;
-            }
-            else
-            {
-                DateInVCLibDateBox.ForceReadOnly = true;
-            }
+            DateInVCLibDateBox.ForceReadOnly = !PatientRegimen.DateIn.IsNull;
             base.RefreshData();
         }
 

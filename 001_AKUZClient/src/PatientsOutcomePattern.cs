@@ -185,8 +185,7 @@ namespace AKUZ.Client {
 				child.Path = new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards);
 				child.EntityName = "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD";
 				Criteria reanimationCriteria = new Criteria();
-				reanimationCriteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
-				reanimationCriteria.Add(ReanimationCardNotLeftBefore(CurrentDate));
+				reanimationCriteria.Add(ReanimationCardPresentOn(CurrentDate));
 				reanimationCriteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision), new BaseObjectOperand(CurrentDivision)));
 				child.Condition = reanimationCriteria;
 				container.Add(child);

@@ -78,9 +78,7 @@ namespace AKUZ.Client
         {
             // Choosing a phone type applies the mask at once, even if the stored number does not
             // fit it.
-            if (PhoneNumber.PhoneType.Value == PhoneType.Mobile ||
-                PhoneNumber.PhoneType.Value == PhoneType.Home ||
-                PhoneNumber.PhoneType.Value == PhoneType.Work)
+            if (IsPhoneType())
             {
                 ContactAKUZMaskedTextBox.Mask = PHONE_MASK;
             }
@@ -90,15 +88,22 @@ namespace AKUZ.Client
             }
         }
 
+        /// <summary>
+        /// Mobile, home and work numbers are phone types; the other contact types are not.
+        /// </summary>
+        private bool IsPhoneType()
+        {
+            return PhoneNumber.PhoneType.Value == PhoneType.Mobile ||
+                PhoneNumber.PhoneType.Value == PhoneType.Home ||
+                PhoneNumber.PhoneType.Value == PhoneType.Work;
+        }
+
         private void ContactAKUZMaskedTextBox_OnEdited(object sender, EventArgs e)
         {
             // An empty unmasked field switches to the mask on the first edit unless a non-phone type
             // is chosen, so new numbers are typed in the standard form.
             if (ContactAKUZMaskedTextBox.Mask == String.Empty && PhoneNumber.Number.IsEmpty &&
-                (PhoneNumber.PhoneType.IsNull ||
-                PhoneNumber.PhoneType.Value == PhoneType.Mobile ||
-                PhoneNumber.PhoneType.Value == PhoneType.Home ||
-                PhoneNumber.PhoneType.Value == PhoneType.Work))
+                (PhoneNumber.PhoneType.IsNull || IsPhoneType()))
                 ContactAKUZMaskedTextBox.Mask = PHONE_MASK;
         }
 
@@ -108,9 +113,7 @@ namespace AKUZ.Client
             // the field.
             if (!PhoneNumber.Number.IsEmpty && ContactAKUZMaskedTextBox.Mask == String.Empty)
             {
-                if (PhoneNumber.PhoneType.Value == PhoneType.Mobile ||
-                PhoneNumber.PhoneType.Value == PhoneType.Home ||
-                PhoneNumber.PhoneType.Value == PhoneType.Work)
+                if (IsPhoneType())
                 {
                     string normalizedNumber = NormalizePhoneNumber(PhoneNumber.Number.Value);
 

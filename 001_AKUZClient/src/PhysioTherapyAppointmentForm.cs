@@ -439,7 +439,9 @@ namespace AKUZ.Client
 				new LexemList() { new Path(Entities.PHYSIOTHERAPY_PRESCRIBED_PROCEDURE.sipPhysiotherapyDayplan, Entities.PHYSIOTHERAPY_DAYPLAN.siaRecordDate) });
 			foreach (PHYSIOTHERAPY_PRESCRIBED_PROCEDURE procedure1 in referral.PrescribedProcedures)
 			{
-				OneDay day = shedule.Days.FirstOrDefault(x => procedure1.PhysiotherapyDayplan != null && DateTime.Equals(x.Date, procedure1.PhysiotherapyDayplan.RecordDate.Date));
+				if (procedure1.PhysiotherapyDayplan == null)
+					continue;
+				OneDay day = shedule.Days.FirstOrDefault(x => DateTime.Equals(x.Date, procedure1.PhysiotherapyDayplan.RecordDate.Date));
 				if (day == null)
 					continue;
 				procedure1.PhysiotherapyOccupiedPlaces.Sort(new LexemList() { new Path(Entities.PHYSIOTHERAPY_OCCUPIED_PLACE.siaRecordTime) });
@@ -448,6 +450,7 @@ namespace AKUZ.Client
 					// A place whose Step matches takes that step only when its Status is 0 or 1,
 					// and the loop stops there. A place whose Step matches no step of the day
 					// fills the first empty step it meets, and the loop stops there.
+					bool stepOfDay = day.Steps.Any(s => s.Step == place.Step.Value);
 					foreach (OneDay.OneStep oneStep in day.Steps)
 					{
 						if (place.Step.Value == oneStep.Step)
@@ -460,7 +463,7 @@ namespace AKUZ.Client
 						}
 						else
 						{
-							if (oneStep.Place == null && !day.Steps.Any(s => s.Step == place.Step.Value))
+							if (oneStep.Place == null && !stepOfDay)
 							{
 								oneStep.Place = place;
 								break;

@@ -446,8 +446,8 @@ namespace AKUZ.Client
 
         private void PreparatCheckBox_CheckStateChanged(object sender, EventArgs e)
         {
-            // Checking a box reloads the name, resets the extra filters and reloads the list here.
-            // Unchecking only reloads the list, though the MouseDown handler still runs on a click.
+            // Checking a box reloads the name and resets the extra filters; either way the list is
+            // reloaded here, though the MouseDown handler still runs on a click.
             if (this.PreparatCheckBox.Checked)
             {
                 if (this.Patient != null)
@@ -457,12 +457,8 @@ namespace AKUZ.Client
                     this.PatientLabel.Text = this.Patient.cFIO;
                 }
                 RefreshComboBox();
-                GetAmbulanceCard();
             }
-            else
-            {
-                GetAmbulanceCard();
-            }
+            GetAmbulanceCard();
         }
 
         private void DateCheckBox_CheckStateChanged(object sender, EventArgs e)
@@ -476,12 +472,8 @@ namespace AKUZ.Client
                     this.PatientLabel.Text = this.Patient.cFIO;
                 }
                 RefreshComboBox();
-                GetAmbulanceCard();
             }
-            else
-            {
-                GetAmbulanceCard();
-            }
+            GetAmbulanceCard();
         }
 
         private void BenefitsCheckBox_CheckStateChanged(object sender, EventArgs e)
@@ -495,12 +487,8 @@ namespace AKUZ.Client
                     this.PatientLabel.Text = this.Patient.cFIO;
                 }
                 RefreshComboBox();
-                GetAmbulanceCard();
             }
-            else
-            {
-                GetAmbulanceCard();
-            }
+            GetAmbulanceCard();
         }
 
         private void MKBCheckBox_CheckStateChanged(object sender, EventArgs e)
@@ -514,12 +502,8 @@ namespace AKUZ.Client
                     this.PatientLabel.Text = this.Patient.cFIO;
                 }
                 RefreshComboBox();
-                GetAmbulanceCard();
             }
-            else
-            {
-                GetAmbulanceCard();
-            }
+            GetAmbulanceCard();
         }
 
         /// <summary>

@@ -999,7 +999,7 @@ namespace AKUZ.Client
 
                 // When the appointment selector is enabled, the referral is saved only if the user
                 // confirms the form; otherwise it is merged at once.
-                if (DoctorClientModule.UseBestAppointmentsForm && rr != null)
+                if (DoctorClientModule.UseBestAppointmentsForm)
                 {
                     AppointmentSelectorForm form = new AppointmentSelectorForm(
                         me.MedicalRecordID.Value, me.AmbulanceEvent, CurrentDivision, me.Post,

@@ -1641,13 +1641,13 @@ namespace AKUZ.Client
                             Dictionary<Guid, List<int>> handledMsAr = new Dictionary<Guid, List<int>>(mRpReq.Count);
                             foreach (EMDR_MESSAGE em in result)
                             {
-                                List<int> msAddrs = null;
+                                List<int> msAddrs;
                                 handledMsAr.TryGetValue(em.CardNote.MedicalRecordID.Value, out msAddrs);
                                 // Processing messages are always queried. An Error message is
                                 // queried only for the first destination seen per record, so
                                 // repeated failed attempts to one registry produce one request.
                                 if (em.RegistrationState.Value == (int)EMDR_MESSAGE.MessageRegistrationState.Processing
-                                    || (!handledMsAr.TryGetValue(em.CardNote.MedicalRecordID.Value, out msAddrs) ||
+                                    || (msAddrs == null ||
                                         !msAddrs.Contains(em.WhereToSend.Value))
                                     && em.RegistrationState.Value == (int)EMDR_MESSAGE.MessageRegistrationState.Error)
                                 {

@@ -660,6 +660,14 @@ namespace AKUZ.Client
                 base.SetDirty();
                 this.AddressesVCLibListView.RefreshData();
             }
+            ShowLoadMessages(processOutput);
+        }
+
+        /// <summary>
+        /// Shows a load process's "message" output, then its "error" output, each when present.
+        /// </summary>
+        private static void ShowLoadMessages(ProcessOutput processOutput)
+        {
             string text = processOutput["message"] as string;
             if (text != null)
             {
@@ -784,16 +792,7 @@ namespace AKUZ.Client
                 base.SetDirty();
                 this.DispsVCLibListView.RefreshData();
             }
-            string text = processOutput["message"] as string;
-            if (text != null)
-            {
-                MessageBox.Show(text, "Федеральный регистр больных ВИЧ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            }
-            string text2 = processOutput["error"] as string;
-            if (text2 != null)
-            {
-                MessageBox.Show(text2, "Федеральный регистр больных ВИЧ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-            }
+            ShowLoadMessages(processOutput);
         }
 
         /// <summary>
@@ -866,16 +865,7 @@ namespace AKUZ.Client
                 base.SetDirty();
                 this.FrvichHivAvrtsVCLibListView.RefreshData();
             }
-            string text = processOutput["message"] as string;
-            if (text != null)
-            {
-                MessageBox.Show(text, "Федеральный регистр больных ВИЧ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            }
-            string text2 = processOutput["error"] as string;
-            if (text2 != null)
-            {
-                MessageBox.Show(text2, "Федеральный регистр больных ВИЧ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-            }
+            ShowLoadMessages(processOutput);
         }
 
         /// <summary>
@@ -947,16 +937,7 @@ namespace AKUZ.Client
                 base.SetDirty();
                 this.FrvichHivRecipesVCLibListView.RefreshData();
             }
-            string text = processOutput["message"] as string;
-            if (text != null)
-            {
-                MessageBox.Show(text, "Федеральный регистр больных ВИЧ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            }
-            string text2 = processOutput["error"] as string;
-            if (text2 != null)
-            {
-                MessageBox.Show(text2, "Федеральный регистр больных ВИЧ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-            }
+            ShowLoadMessages(processOutput);
         }
 
         /// <summary>
