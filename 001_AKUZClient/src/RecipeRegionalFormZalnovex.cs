@@ -1128,9 +1128,9 @@ namespace AKUZ.Client
             !this.Recipe.UnitsCount.IsNull && this.Recipe.Benefits != null && this.Recipe.Benefits.BenefitType != null &&
             (object)this.Recipe.Benefits.BenefitType != (object)enums["BenefitType", 4, null])
         {
-          // The request type is enum 7 when the benefit type is 7 and enum 1 otherwise. This must
-          // match the type used in MnnLinkBox_OnSelecting, so that stock is counted against the
-          // same requests the list offered.
+          // The request type is enum 7 when the benefit type is 7 and enum 1 otherwise, or enum 2
+          // for a trade-name choice. This must match the type used in the matching OnSelecting
+          // handler, so that stock is counted against the same requests the list offered.
           int requestType = BaseObject.Equals(this.Recipe.Benefits.BenefitType,
                                           enums["BenefitType", 7, null])
                           ? enums["BenefitType", 7, null].Code.Value
@@ -1138,6 +1138,8 @@ namespace AKUZ.Client
 
           if (this.Recipe.Trn != null)
           {
+            if (!BaseObject.Equals(this.Recipe.Benefits.BenefitType, enums["BenefitType", 7, null]))
+              requestType = enums["BenefitType", 2, null].Code.Value;
             // GetRest is run again here instead of reusing the Rest loaded at selection time, so
             // the check uses the current stock. The LPU comes from the doctor's post, while the
             // selection handlers use the card LPU.
