@@ -458,6 +458,7 @@ namespace AKUZ.Client
             // mapping here.
             if (isValid)
             {
+                tipe = codIsxodacomboBox.SelectedItem.ToString();
                 if (i == 4)
                     i = 6;
                 else if (i == 5)
@@ -660,6 +661,7 @@ namespace AKUZ.Client
             this.codIsxodacomboBox.Name = "codIsxodacomboBox";
             this.codIsxodacomboBox.Size = new System.Drawing.Size(279, 21);
             this.codIsxodacomboBox.TabIndex = 4;
+            this.codIsxodacomboBox.SelectedIndexChanged += new System.EventHandler(this.codIsxodacomboBox_SelectedIndexChanged);
             // 
             // maskedTextBox
             // 
