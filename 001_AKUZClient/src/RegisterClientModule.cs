@@ -238,7 +238,7 @@ namespace AKUZ.Client
                 case "ImportDLOAccessedPostProcess":
                     {
                         // In access mode 2 the LPU code is attached before sending. In any other
-                        // mode the user is only warned, and SendOnServer is left unchanged here.
+                        // mode the user is warned and the process stays on the client.
                         if (AKUZ.Entities.LocalConfiguration.LpuSettings.DLOAccessMode.Value == 2) //код учреждения
                         {
                             // Without the supervisor module the current institution's own LPU code
@@ -296,6 +296,7 @@ namespace AKUZ.Client
                         else
                         {
                             System.Windows.Forms.MessageBox.Show("Процесс не автоматизирован.", "Замечание", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                            process.SendOnServer = false;
                         }
                         break;
                     }
