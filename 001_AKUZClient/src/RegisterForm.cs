@@ -153,6 +153,7 @@ namespace AKUZ.Client
                 saveFileButton.Enabled = true;
                 printButton.Enabled = true;
                 panel1.Enabled = true;
+                panel2.Enabled = true;
 
                 // The ratio can be edited only for ambulance-call registers that are not yet
                 // accepted. GetDbf later uses whether Ratio is null to pick the file letter.
