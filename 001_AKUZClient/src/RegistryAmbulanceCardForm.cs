@@ -207,7 +207,7 @@ SetEventsListViewFilter();
                 switch (result)
                 {
                     case DialogResult.Yes:
-                        DeleteReasonForm f = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry);
+                        using (DeleteReasonForm f = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry))
                         if (f.ShowDialog() == DialogResult.OK)
                         {
                             PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(Entry, true, 1, null, f.ReasonTextBox.Text, f.TypeDeleteReason).Run();
@@ -597,7 +597,7 @@ SetEventsListViewFilter();
                     }
                     // The reason text and type from the dialog go with the deletion. Closing the
                     // dialog any other way deletes nothing.
-                    DeleteReasonForm f = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry);
+                    using (DeleteReasonForm f = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry))
                     if (f.ShowDialog() == DialogResult.OK)
                     {
                         PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(
@@ -745,13 +745,13 @@ SetEventsListViewFilter();
         {
             switch (keyData) {
                 case Keys.F4:
-                    this.NewConscript();
+                    if (toolStripMenuItem2.Available) this.NewConscript();
                     break;
                 case Keys.F5:
-                    this.NewMotherhoodEvent();
+                    if (toolStripMenuItem5.Available) this.NewMotherhoodEvent();
                     break;
                 case Keys.F6:
-                    this.NewExamination();
+                    if (toolStripMenuItem3.Available) this.NewExamination();
                     break;
                 case Keys.F7:
                     if (RemoteEntryClientModule.IsLoaded)
@@ -761,7 +761,7 @@ SetEventsListViewFilter();
                     RecordToState();
                     break;
                 case Keys.F9:
-                    this.NewTraumatology();
+                    if (toolStripMenuItem4.Available) this.NewTraumatology();
                     break;
                 case Keys.F10:
                     this.NewEmergencyCall();
