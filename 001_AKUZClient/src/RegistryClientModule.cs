@@ -360,7 +360,9 @@ namespace AKUZ.Client
 
                             string[] note = form.ResultObject.Item1.GetString("note", true).Split(';');
                             string lrn = note.Length == 0 ? string.Empty : note[0];
-                            localRemoteEntry.RegType.Value = Int32.Parse(lrn);
+                            int regType;
+                            if (Int32.TryParse(lrn, out regType))
+                                localRemoteEntry.RegType.Value = regType;
                             localRemoteEntry.TicketID.Value = form.ResultObject.Item1.GetGuid("id");
 
                             processOutput["ResultObject"] = 
@@ -810,7 +812,7 @@ namespace AKUZ.Client
                     }
                     
                     List<LOCAL_REMOTE_ENTRY> localRemoteEntries = process.GetDataValue("LocalRemoteEntries") as List<LOCAL_REMOTE_ENTRY>;
-                    if (localRemoteEntries != null)
+                    if (localRemoteEntries != null && registry != null)
                         foreach (var localRemoteEntry in localRemoteEntries)
                         {
                             localRemoteEntry.Registry = null;
