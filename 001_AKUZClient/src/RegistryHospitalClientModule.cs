@@ -212,6 +212,7 @@ namespace AKUZ.Client
                                     // Closing the reason dialog without OK aborts the delete.
                                     process.StopProcessing = true;
                                 }
+                                form.Dispose();
                             }
                         }
                         break;
