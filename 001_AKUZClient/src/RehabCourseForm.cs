@@ -81,9 +81,9 @@ namespace AKUZ.Client
                         StringBuilder sb = new StringBuilder();
                         sb.AppendLine("Дата направления: " + hospitalReferral.ReferralDate.ToShortDateString());
                         sb.AppendLine("Диагноз: " + hospitalReferral.Diagnosis?.Value);
-                        // Lpu is dereferenced without a null check, unlike Branch, Division and
-                        // StructureBed, so a referral with no medical organization throws here.
-                        sb.AppendLine("Направлен в МО: " + hospitalReferral.Lpu.Name.Value);
+                        // Lpu, like Branch, Division and StructureBed, is read null-safely, so a
+                        // referral with no medical organization shows an empty name.
+                        sb.AppendLine("Направлен в МО: " + hospitalReferral.Lpu?.Name.Value);
                         sb.AppendLine("Филиал: " + hospitalReferral.Branch?.Name.Value);
                         sb.AppendLine("Отделение: " + hospitalReferral.Division?.Name.Value);
                         sb.AppendLine("Профиль койки: " + hospitalReferral.StructureBed?.Name.Value);
@@ -227,6 +227,7 @@ namespace AKUZ.Client
             attrs.Add(new Path(AKUZ.Entities.REHAB_COURSE.sicRehabFiles, VCLib.Entities.FILE.siaFolder));
             attrs.Add(new Path(AKUZ.Entities.REHAB_COURSE.silEventRehabilitationCard, AKUZ.Entities.EVENT_REHABILITATION_CARD.sichOutcomeStatus));
             attrs.Add(new Path(AKUZ.Entities.REHAB_COURSE.silEventRehabilitationCard, AKUZ.Entities.EVENT_REHABILITATION_CARD.sipEventBase, AKUZ.Entities.EVENT_BASE.siaCloseDate));
+            attrs.Add(new Path(AKUZ.Entities.REHAB_COURSE.silEventRehabilitationCard, AKUZ.Entities.EVENT_REHABILITATION_CARD.sipEventBase, AKUZ.Entities.EVENT_BASE.siaEventID));
 
             attrs.Add(new Path(AKUZ.Entities.REHAB_COURSE.silEventRehabilitationCard, AKUZ.Entities.EVENT_REHABILITATION_CARD.silFirstPhaseRehabilitation, AKUZ.Entities.PHASE_REHABILITATION.silMkfDiagnosis, AKUZ.Entities.MKF_DIAGNOSIS.sichMkfDiagnosisState));
             attrs.Add(new Path(AKUZ.Entities.REHAB_COURSE.silEventRehabilitationCard, AKUZ.Entities.EVENT_REHABILITATION_CARD.silSecondPhaseRehabilitation, AKUZ.Entities.PHASE_REHABILITATION.silMkfDiagnosis, AKUZ.Entities.MKF_DIAGNOSIS.sichMkfDiagnosisState));
