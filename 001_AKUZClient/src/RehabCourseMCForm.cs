@@ -223,6 +223,7 @@ namespace AKUZ.Client
                     SB.Append("\nСтатус: ");
                     if (_Ref.RekEvent != null && _Ref.RekEvent.RekExpertises.Count > 0)
                     {
+                        ProtocolMCButton.Enabled = true;
                         // Only the first REK_EXPERTISE_REHAB in the collection decides the status.
                         // Every branch that reaches it ends the loop, and expertises of other
                         // types are skipped.
@@ -315,6 +316,8 @@ namespace AKUZ.Client
                 // This path runs only when there is no card. It casts Referral to
                 // AMBULANCE_CARD_RECORD, so it requires a referral of that kind that has a card
                 // and a patient.
+                if (_Rehab.Referral == null)
+                    return;
                 _RehabCard = EVENT_REHABILITATION_CARD.GetInstance(true, _Rehab.Apartment);
                 _Exam = EXAMINATION_BASE.GetInstance(true, _Rehab.Apartment);
                 _Exam.EventDate.Value = LocalConfiguration.GetDateTime();
@@ -365,8 +368,10 @@ namespace AKUZ.Client
             REHAB_COURSE _Rehab = (REHAB_COURSE)RehabCourse.Clone();
             REK_REFFERAL _RekRef = _Rehab.Referral as REK_REFFERAL;
             string directionType = "HospitalRefferalNewRehabFilter";
+            if (_RekRef == null)
+                return;
             // The last argument is true for a referral that is already saved. If Referral is not a
-            // REK_REFFERAL, _RekRef is null and the IsNew access throws.
+            // REK_REFFERAL, there is nothing to open.
             _RekRef = OpenFormProcess.Run(_RekRef, true, directionType, this, null, !_RekRef.IsNew) as REK_REFFERAL;
             //если вызов формы вернул ненулевой объект, то вызываем обновление данных
             if (_RekRef != null)
@@ -383,9 +388,9 @@ namespace AKUZ.Client
         {
             REHAB_COURSE _Rehab = (REHAB_COURSE)RehabCourse.Clone();
             REK_REFFERAL _RekRef = _Rehab.Referral as REK_REFFERAL;
-            // This handler assumes a REK_REFFERAL with a RekEvent. RefreshData disables the button
+            // This handler acts only on a REK_REFFERAL with a RekEvent. RefreshData disables the button
             // only when there is no expertise, not in every case.
-            if (_RekRef.RekEvent.RekExpertises.Count > 0)
+            if (_RekRef != null && _RekRef.RekEvent != null && _RekRef.RekEvent.RekExpertises.Count > 0)
             {
                 foreach (BaseObject item in _RekRef.RekEvent.RekExpertises)
                 {
