@@ -205,8 +205,8 @@ namespace AKUZ.Client
     }
 
     /// <summary>
-    /// Rebuilds all rows from RehabRegistry.RehabCourses. It runs on load and after a new course is
-    /// created.
+    /// Rebuilds all rows from RehabRegistry.RehabCourses. It runs on load, after a new course is
+    /// created and after a course is edited.
     /// </summary>
     void FillNetGrid()
     {
@@ -217,8 +217,8 @@ namespace AKUZ.Client
       var r = 0;
       // Each course fills at most one grid row, and r counts only rows that were filled. A course
       // whose referral is neither a hospitalization referral nor an REK referral still adds a row
-      // but does not advance r, so the next course overwrites that row and an empty row is left at
-      // the end.
+      // but does not advance r, so the next course overwrites that row and unfilled rows are
+      // trimmed after the loop.
       foreach (REHAB_COURSE course in RehabRegistry.RehabCourses)
       {
         REHAB_FILE file = null;
@@ -243,12 +243,12 @@ namespace AKUZ.Client
         }
         else if (!file.BeginDate.IsNull)
         {
-            MainGridPanel.Cells[r, c].Value = new ListViewItem(file.BeginDate.ToShortDateString());
+            MainGridPanel.Cells[r, c].Value = file.BeginDate.ToShortDateString();
 
         }
         else
         {
-            MainGridPanel.Cells[r, c].Value = new ListViewItem();
+            MainGridPanel.Cells[r, c].Value = "";
         }
 
         // Hospitalization referrals fill all nine columns. The else branch handles REK referrals,
@@ -366,6 +366,7 @@ namespace AKUZ.Client
         }
       }
 
+      MainGridPanel.Rows.Count = r;
       MainGridPanel.EndUpdate();
       // Refilling ends with RefreshData, so the Context-based button state and the Phase 3
       // visibility are applied again after each refill.
@@ -484,7 +485,7 @@ namespace AKUZ.Client
           {
             course.MergeFrom(res);
             SetDirty();
-            RefreshData();
+            FillNetGrid();
           }
         }
       }
@@ -546,9 +547,9 @@ namespace AKUZ.Client
                             ["HospitalizationType", (int)HOSPITALIZATION_REFERRAL.HospitalizationType_.PLANNED,registry.Apartment];
 
 
-            // Unlike the phase 3 handler, LpuMain is assigned without GetTheSame into the clone's
+            // As in the phase 3 handler, LpuMain is assigned with GetTheSame into the clone's
             // apartment.
-            course.LpuMain = examination.AmbulanceEvent.AmbulanceCard.CardLpu;
+            course.LpuMain = examination.AmbulanceEvent.AmbulanceCard.CardLpu.GetTheSame(registry.Apartment);
             course.Referral = referral;
             course.CourseOpeningDate.Value = examination.ExaminationDate.Value;
             course.RehabilitationPhase.Value = (byte)REHAB_COURSE._RehabilitationPhase._2;
