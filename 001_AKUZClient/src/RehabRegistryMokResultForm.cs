@@ -126,6 +126,7 @@ namespace AKUZ.Client
         private void SubmitButton_Click(object sender, EventArgs e)
         {
             // Referral unlocks the care level; choosing a level then unlocks the branch.
+            CurationLevelDbcComboBoxTbl.ForceReadOnly = false;
             CurationLevelDbcComboBoxTbl.Enabled = true;
             CancelButton.Enabled = false;
         }
