@@ -217,7 +217,7 @@ namespace AKUZ.Client
                 hr.Lpu = mokRes.LpuMain;
 
                 // Adding the new referral to the ambulance event's records gives it an owner.
-                reg.AmbulanceEvent.AmbulanceRecords.Add(hr);
+                reg.AmbulanceEvent?.AmbulanceRecords.Add(hr);
             }
 
             hr = OpenFormProcess.Run(hr, true, null, this, null) as HOSPITALIZATION_REFERRAL;
