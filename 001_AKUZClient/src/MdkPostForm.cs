@@ -130,16 +130,16 @@ namespace AKUZ.Client
 		}
 
 		/// <summary>
-		/// Walks the control tree and sets ForceReadOnly on data-bound controls. For any other
-		/// control, the Enabled property of this form is changed, not that of the control.
+		/// Walks the control tree and sets ForceReadOnly on data-bound controls. Any other control
+		/// below the form, except the parts of a data control, is disabled.
 		/// </summary>
 		private void SetReadOnly(Control control, bool onlyRead)
 		{
 			IDataControl dataControl = control as IDataControl;
 			if (dataControl != null)
 				dataControl.ForceReadOnly = onlyRead;
-			else
-				base.Enabled = !onlyRead;
+			else if (control != this && !(control.Parent is IDataControl))
+				control.Enabled = !onlyRead;
 			foreach (Control innerControl in control.Controls)
 				SetReadOnly(innerControl, onlyRead);
 		}

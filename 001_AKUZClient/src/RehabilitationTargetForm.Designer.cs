@@ -149,8 +149,8 @@ namespace AKUZ.Client
 			{
 				dbc.ForceReadOnly = onlyRead;
 			}
-			else
-				this.Enabled = !onlyRead;
+			else if (control != this && !(control.Parent is PriteTra.UI.Common.IDataControl))
+				control.Enabled = !onlyRead;
 
 			foreach (System.Windows.Forms.Control child in control.Controls)
 			{
