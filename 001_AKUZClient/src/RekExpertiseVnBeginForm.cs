@@ -183,7 +183,7 @@ namespace AKUZ.Client
                     {
                         RekExpertiseVnBegin.Conclusion.Value = RekExpertiseVnBegin.ResultDescription.Value;
                     }
-                    else if (RekExpertiseVnBegin.ResultDescription.Value.Equals(RekExpertiseVnBegin.Conclusion.Value))
+                    else if (!RekExpertiseVnBegin.ResultDescription.Value.Equals(RekExpertiseVnBegin.Conclusion.Value))
                     {
                         RekExpertiseVnBegin.Conclusion.Value = RekExpertiseVnBegin.ResultDescription.Value;
                         this.SetDirty();
