@@ -100,8 +100,8 @@ namespace AKUZ.Client
 							}
 						else {
 							MessageBox.Show("Измените Выбор МО");
-							// Declining leaves the form invalid until a later МО selection finds
-							// no existing record and resets the flag.
+							// Declining leaves the form invalid until a later МО selection resets
+							// the flag.
 							valid=false;
 							}
 						}
@@ -303,8 +303,10 @@ namespace AKUZ.Client
 						}
 					else
 						{
+						valid=true;
 						DataObject = qr[0];
 						DoRefresh();
+						GrafSelectorcomboBox_SelectedIndexChanged(this, EventArgs.Empty);
 						}
 					}
 				else
