@@ -32,9 +32,8 @@ namespace AKUZ.Client
         {
             get
             {
-                // This text is shared by several actions, so it alone does not identify this form
-                // in a menu.
-                return "Создание записи";
+                // This text names the repeated-examination form so it can be told apart in a menu.
+                return "Повторный осмотр";
             }
         }
 

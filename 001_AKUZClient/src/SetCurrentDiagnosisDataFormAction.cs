@@ -35,9 +35,8 @@ namespace AKUZ.Client
         {
             get
             {
-                // Several actions show this same text, so menus can only tell them apart by
-                // context.
-                return "Создание записи";
+                // This text names the current diagnosis form so it can be told apart in a menu.
+                return "Установка текущего диагноза";
             }
         }
 

@@ -22,9 +22,8 @@ namespace AKUZ.Client
         {
             get
             {
-                // The same name is shared with other actions, so it does not identify the sick
-                // leave form on its own.
-                return "Создание записи";
+                // This text names the sick leave form so it can be told apart in a menu.
+                return "Листок нетрудоспособности";
             }
         }
 

@@ -27,9 +27,8 @@ namespace AKUZ.Client
         {
             get
             {
-                // This text is shared by several actions, so it does not name the vision form on
-                // its own.
-                return "Создание записи";
+                // This text names the vision form so it can be told apart in a menu.
+                return "Диагностика зрения";
             }
         }
 
