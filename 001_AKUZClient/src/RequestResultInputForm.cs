@@ -329,8 +329,7 @@ namespace AKUZ.Client
             AKUZ.Entities.EXAM_RESULT_LINK_RECOMENDATION cELR = (Entities.EXAM_RESULT_LINK_RECOMENDATION)clone.ExamResultLinkRecomendations.AddNewChild();
             // Type 2 matches the filter of NewRecomendationListView.
             cELR.RecomendationType.Value = 2;
-            PriteTra.Processes.UI.OpenFormProcess.Run((object)cELR, true, "RequestRecomendation", (object)this, new Path(new ILexem[] { AKUZ.Entities.EXAMINATION_REQUEST.silExamRequestResult, AKUZ.Entities.EXAM_REQUEST_RESULT.sicExamResultLinkRecomendations }));
-            if (clone != null)
+            if (PriteTra.Processes.UI.OpenFormProcess.Run((object)cELR, true, "RequestRecomendation", (object)this, new Path(new ILexem[] { AKUZ.Entities.EXAMINATION_REQUEST.silExamRequestResult, AKUZ.Entities.EXAM_REQUEST_RESULT.sicExamResultLinkRecomendations })) is AKUZ.Entities.EXAM_RESULT_LINK_RECOMENDATION)
             {
                 RequestResult.ExamRequestResult.MergeFrom((BaseObject)clone, MergeOverwriteMode.Overwrite, (PathsCollection)null);
                 SetDirty();
@@ -375,8 +374,7 @@ namespace AKUZ.Client
             // form.
             AKUZ.Entities.EXAMINATION_REQUEST clone = (EXAMINATION_REQUEST)RequestResult.Clone();
 
-            OpenFormProcess.Run(clone.ExamRequestResult, true, viewSelector, this, new Path((Step)AKUZ.Entities.EXAMINATION_REQUEST.silExamRequestResult));
-            if (clone != null)
+            if (OpenFormProcess.Run(clone.ExamRequestResult, true, viewSelector, this, new Path((Step)AKUZ.Entities.EXAMINATION_REQUEST.silExamRequestResult)) is AKUZ.Entities.EXAM_REQUEST_RESULT)
             {
                 // Union merges the clone back into the request. This differs from the Overwrite
                 // merge used for recommendations and signing data.
