@@ -163,11 +163,20 @@ namespace AKUZ.Client
 			Criterion baseCriterion = new Criterion(new Path((Step)CARD_NOTE.sipRequestRunType), new BaseObjectOperand(fileCopy.RequestRunType, null));
 			Query query = new Query("AKUZ.CARD_NOTE", baseCriterion);
 			query.ReturnAttributes = new PathsCollection(new Path((ILexem)CARD_NOTE.silCardNoteFile, Step.All));
+			query.ReturnAttributes.Add(new Path((Step)CARD_NOTE.siaName));
 			PriteTra.Common.QueryResult queryResult = query.Run();
 			CARD_NOTE cardNote;
-			// At most one card note per request run type is looked up here; when none exists a new
-			// one is built from the file copy, otherwise the first query result is reused.
-			if (queryResult.Count == 0)
+			// The card note named after this file is looked up among the request run type's notes;
+			// when none exists a new one is built from the file copy, otherwise it is reused.
+			int matchIndex = -1;
+			for (int i = 0; i < queryResult.Count && matchIndex < 0; i++)
+			{
+				if (object.Equals(((CARD_NOTE)queryResult[i]).Name.Value, fileCopy.Name.Value))
+				{
+					matchIndex = i;
+				}
+			}
+			if (matchIndex < 0)
 			{
 				cardNote = (CARD_NOTE)fileCopy.RequestRunType.CardNotes.AddNewChild();
 				cardNote.Name.Value = fileCopy.Name.Value;
@@ -200,7 +209,7 @@ namespace AKUZ.Client
 			}
 			else
 			{
-				cardNote = (CARD_NOTE)queryResult[0];
+				cardNote = (CARD_NOTE)queryResult[matchIndex];
 			}
 			// The card note form opens read-only unless the request status is 1; statuses 2 and 3
 			// still allow viewing but not editing.
@@ -208,7 +217,11 @@ namespace AKUZ.Client
 			cardNote = (OpenFormProcess.Run(cardNote, modal: true, "request_run_type", this, new Path((Step)REQUEST_RUN_TYPE.sicCardNotes), readOnlyParent) as CARD_NOTE);
 			if (cardNote != null)
 			{
-				bool allSigned = true;
+				bool allSigned = cardNote.CardNoteFile.CardNoteSignatures.Count > 0;
+				if (!allSigned)
+				{
+					MessageBox.Show("Документ не подписан.");
+				}
 				foreach (CARD_NOTE_SIGNATURE cardNoteSignature in cardNote.CardNoteFile.CardNoteSignatures)
 				{
 					SignCheckResult signCheckResult;
@@ -233,8 +246,7 @@ namespace AKUZ.Client
 						continue;
 					}
 					// The first invalid or missing signature stops the loop and blocks merging; an
-					// empty signature list leaves allSigned true, so the file is still marked
-					// signed.
+					// empty signature list also blocks merging.
 					if (signCheckResult == SignCheckResult.Incorrect)
 					{
 						MessageBox.Show("Подпись недействительна");
