@@ -61,6 +61,7 @@ namespace AKUZ.Client
 					width = newWidth;
 				}
 			}
+			g.Dispose();
 			comboBox.DropDownWidth = width;
 		}
 
