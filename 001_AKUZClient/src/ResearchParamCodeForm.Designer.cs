@@ -54,18 +54,18 @@ namespace AKUZ.Client
 			// CodeDbcTextBox
 			// 
 			this.CodeDbcTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.CodeDbcTextBox.Location = new System.Drawing.Point(134, 30);
+			this.CodeDbcTextBox.Location = new System.Drawing.Point(134, 56);
 			this.CodeDbcTextBox.Name = "CodeDbcTextBox";
 			this.CodeDbcTextBox.Size = new System.Drawing.Size(224, 20);
-			this.CodeDbcTextBox.TabIndex = 1;
+			this.CodeDbcTextBox.TabIndex = 2;
 			// 
 			// CodeSystemDbcTextBox
 			// 
 			this.CodeSystemDbcTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.CodeSystemDbcTextBox.Location = new System.Drawing.Point(134, 56);
+			this.CodeSystemDbcTextBox.Location = new System.Drawing.Point(134, 30);
 			this.CodeSystemDbcTextBox.Name = "CodeSystemDbcTextBox";
 			this.CodeSystemDbcTextBox.Size = new System.Drawing.Size(224, 20);
-			this.CodeSystemDbcTextBox.TabIndex = 2;
+			this.CodeSystemDbcTextBox.TabIndex = 1;
 			// 
 			// CodeSystemNameDbcTextBox
 			// 
