@@ -176,7 +176,7 @@ namespace AKUZ.Client
             parameters.AutoSelectNewObject = true;
             parameters.Caption = "Выберите отделение";
             parameters.SaveListState = false;
-            parameters.FetchAttributes = this.ResourceListView.GetRequiredAttributes(null).GetCollection(new Path(RESOURCE_GROUP.sicResourceGroupDivisionLinks, RESOURCE_GROUP_DIVISION_LINK.sipDivision));
+            parameters.FetchAttributes = this.DivisionsVCLibListView.GetRequiredAttributes(null).GetCollection(new Path(RESOURCE_GROUP.sicResourceGroupDivisionLinks, RESOURCE_GROUP_DIVISION_LINK.sipDivision));
             
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(DIVISION.sipBranch, BRANCH.sipLpuMain),
