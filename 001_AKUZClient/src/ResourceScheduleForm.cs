@@ -745,6 +745,7 @@ namespace AKUZ.Client
                     box.Height = box.Items.Count * (box.ItemHeight + 4);
 
                     PopupWindow win = new PopupWindow(box);
+                    win.Closed += delegate { EntryPlaceTimesvcLibDataGrid.BeginInvoke(new MethodInvoker(win.Dispose)); };
 
                     // Show takes a point relative to the grid, so the mouse position is converted
                     // to grid coordinates first.
