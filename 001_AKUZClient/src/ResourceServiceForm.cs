@@ -140,10 +140,10 @@ namespace AKUZ.Client
             {
                 if (previousReward != null)
                 {
-                    // A new period may start on the same day as the previous one but not earlier;
+                    // A new period must start later than the previous one;
                     // on rejection the clone is dropped, so neither the new entry nor the change
                     // to the previous period reaches the edited object.
-                    if (newReward.DateBegin.Value < previousReward.DateBegin.Value)
+                    if (newReward.DateBegin.Value <= previousReward.DateBegin.Value)
                     {
                         MessageBox.Show("Нельзя использовать дату начала ранее предыдущего периода." +
                             "Операция прервана", "Ошибка");
