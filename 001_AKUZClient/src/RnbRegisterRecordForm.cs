@@ -170,8 +170,8 @@ namespace AKUZ.Client
 			base.Initialize();
 
 			// Both handlers are called with null arguments to bring control enablement, medical
-			// board fields and the death certificate panel into line with the loaded data; they
-			// use neither argument.
+			// board fields and the death certificate panel into line with the loaded data; the
+			// first clears dependent values only when a sender is given, the second uses neither argument.
 			DnEstablishmentDateVCLibDateBox_OnEdited(null, null);
 			DnStopReasonComboBoxTbl_OnEdited(null, null);
 
@@ -279,9 +279,12 @@ namespace AKUZ.Client
 				DnStopReasonComboBoxTbl.Enabled = false;
 				VisitsControlGroupBox.Enabled = false;
 
-				RnbRegisterRecord.DnDeregistrationDate.IsNull = true;
-				RnbRegisterRecord.DnStopReason.IsNull = true;
-				RnbRegisterRecord.RnbRegisterVisits.RemoveAll();
+				if (sender != null)
+				{
+					RnbRegisterRecord.DnDeregistrationDate.IsNull = true;
+					RnbRegisterRecord.DnStopReason.IsNull = true;
+					RnbRegisterRecord.RnbRegisterVisits.RemoveAll();
+				}
 			}
 			else
 			{
@@ -312,10 +315,12 @@ namespace AKUZ.Client
 			cancelStatControl = OpenFormProcess.Run(cancelStatControl, true, owner: this, path: RNB_REGISTER_RECORD.silRnbCancelStatcontrol) as RNB_CANCEL_STATCONTROL;
 			if (cancelStatControl != null)
 			{
+				bool isNewCancel = RnbRegisterRecord.RnbCancelStatcontrol == null;
 				RnbRegisterRecord.MergeFrom(clone);
-				// The current post is recorded as the one who deregistered, the same rule the
-				// deregistration date handler uses.
-				RnbRegisterRecord.DeregisterPost = LocalConfiguration.CurrentPost;
+				// When the cancellation is newly attached, the current post is recorded as the one
+				// who deregistered, the same rule the deregistration date handler uses.
+				if (isNewCancel)
+					RnbRegisterRecord.DeregisterPost = LocalConfiguration.CurrentPost;
 
 				SetDirty();
 				RefreshData();
