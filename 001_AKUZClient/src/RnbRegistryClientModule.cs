@@ -164,13 +164,13 @@ namespace AKUZ.Client
                 }
                 else if (SubLpusInfoDic?.Count > 0)
                 {
-                    var entityCriteria = new Criteria(ConditionType.And);
+                    var entityCriteria = new Criteria(ConditionType.Or);
                     // SubLpusInfoDic maps a clinic id to a flag: ids flagged true are matched
                     // through the author's post division branch, ids flagged false through the
                     // record's own LpuMain.
                     var branchIds = SubLpusInfoDic.CustomWhere(x => x.Value).CustomSelect(x => x.Key).CustomToLexemList();
                     var lpuIds = SubLpusInfoDic.CustomWhere(x => !x.Value).CustomSelect(x => x.Key).CustomToLexemList();
-                    // An empty id list adds no criterion, so if both lists are empty the And group
+                    // An empty id list adds no criterion, so if both lists are empty the Or group
                     // has no conditions and only GetCondition's own checks restrict the list.
                     if (branchIds.Count > 0)
                     {
@@ -458,6 +458,7 @@ namespace AKUZ.Client
 
                         rnbRegisterRecord.Save();
                     }
+                    id.Dispose();
                     break;
             }
         }
