@@ -93,10 +93,10 @@ namespace AKUZ.Client
                             // BaseObject.Equals.
                             if (BaseObject.Equals(keyvalue.Key, BuffSelectedObject))
                             {
-                                this.SelectedObject = keyvalue.Key;
+                                this.SelectedObject = keyvalue;
                                 this.BuffSelectedObject = keyvalue.Key;
                                 item.Selected = true;                               
-                                this.ARMMainForm.SetInfoPanel(this.SelectedObject);
+                                this.ARMMainForm.SetInfoPanel(keyvalue.Value);
                                 // needGetData is false because the rows were just loaded.
                                 this.RefreshPattern(false, true);
                                 this.NetGrid.Select();
@@ -219,7 +219,7 @@ namespace AKUZ.Client
 
                     newItem.Tag = new KeyValuePair<MOVEMENTS_DIVISION_CARD, ROUTE_TO_DOCTOR_INSPECTION>(wardPatientCard, r2d);
 
-                    this.GenerateIndicators(newItem.Tag as BaseObject);
+                    this.GenerateIndicators(r2d);
                     this.NetGrid.AddRowNetGrid(newItem, null, -1);
                 }
             }
