@@ -100,7 +100,7 @@ namespace AKUZ.Client
                         if (cr != null && BaseObject.Equals(cr.AmbulanceEvent, BuffSelectedObject))
                         {
                             SelectedObject = cr;
-                            BuffSelectedObject = cr;
+                            BuffSelectedObject = cr.AmbulanceEvent;
                             row.Selected = true;
                             ARMMainForm.SetInfoPanel(SelectedObject);
                             // Passes false for needGetData so the list just loaded is not fetched
