@@ -56,7 +56,7 @@ namespace AKUZ.Client
                     if (!csLAster.Question8.IsNull && csLAster.Question8.Value > 0)
                     {
                         ContinuationQuestion8DbcBitCheckedListBox.ForceReadOnly = false;
-                        ContinuationQuestion8DbcBitCheckedListBox.Enabled = false;
+                        ContinuationQuestion8DbcBitCheckedListBox.Enabled = true;
                         checkBoxQuestion8.Checked = true;
                     }
                     else
