@@ -28,6 +28,7 @@ namespace AKUZ.Client
                 // This stays null until a referral is actually added. The null value is what tells
                 // the report below that nothing was created.
                 List<EXAMINATION_ROUTE_NEXT> examinationRouteNextsTypeLinkAdd = null;
+                List<EXAMINATION_ROUTE_NEXT> examinationRouteNextsLinked = new List<EXAMINATION_ROUTE_NEXT>();
                 foreach (var important_examination in examinationEvent.ExaminationRouteNexts)
                 {
                     var item = important_examination as EXAMINATION_ROUTE_NEXT;
@@ -42,6 +43,7 @@ namespace AKUZ.Client
                             ((item.Speciality != null) && item.Speciality.Equals(itemTypeLink.Speciality)))
                         {
                             isLink = true;
+                            examinationRouteNextsLinked.Add(item);
                             break;
                         }
                     }
@@ -84,11 +86,11 @@ namespace AKUZ.Client
                     foreach (var important_examination in examinationEvent.ExaminationRouteNexts)
                     {
                         var item = important_examination as EXAMINATION_ROUTE_NEXT;
-                        result = false;
+                        result = examinationRouteNextsLinked.Contains(item);
                         foreach (EXAMINATION_ROUTE_NEXT importantExaminationRouteNextTypeLink in examinationRouteNextsTypeLinkAdd)
                         {
-                            // The inner loop keeps scanning after a match; result only records
-                            // whether the item appears anywhere in the added list.
+                            // The inner loop keeps scanning after a match; result records whether
+                            // the item was already linked or appears anywhere in the added list.
                             if (item.Equals(importantExaminationRouteNextTypeLink))
                             { result = true; }
                         }
@@ -99,11 +101,13 @@ namespace AKUZ.Client
                                 sb = new StringBuilder();
                                 sb.AppendLine("Не все направления на второй этап диспансеризации созданы.");
                             }
-                            // Only route items with no referral created in this click are listed,
-                            // including those already linked before it. MedicalService is
-                            // dereferenced here, so a route item matched only by speciality must
-                            // still carry a service.
-                            sb.AppendFormat("Услуга: {0}: {1}\n",item.MedicalService.Code.Value, item.MedicalService.Name.Value);
+                            // Only route items with no referral, either linked before this click
+                            // or created in it, are listed. A route item without a service is
+                            // listed by its speciality.
+                            if (item.MedicalService != null)
+                                sb.AppendFormat("Услуга: {0}: {1}\n",item.MedicalService.Code.Value, item.MedicalService.Name.Value);
+                            else
+                                sb.AppendFormat("Специальность: {0}\n", item.Speciality?.Name.Value);
                         }
                     }
                     if (sb==null)
