@@ -279,9 +279,9 @@ namespace AKUZ.Client
         // Обновление данных
         public override void RefreshData()
         {
-            if (this.firstRefresh)
+            if (this.firstRefresh && !this.RouteMapSport.SportDegree.IsNull)
             {
-                // The tab choice is made once, on the first refresh only, because removing a page
+                // The tab choice is made once, on the first refresh with a degree set, because removing a page
                 // cannot be undone by a later refresh. A degree of 1 or above 6 keeps the extended
                 // anthropometry page; any other value keeps the standard page. Both pages are
                 // bound to the same record fields, so only the set of fields shown differs.
