@@ -541,11 +541,9 @@ namespace AKUZ.Client
                         ROUTE_POINT_DICTIONARY.siaDescription));
                 toolTip.SetToolTip(Infolabel, stringForToolTip);
                 // With no template links there is nothing to generate, so the button is hidden. It
-                // is never made visible again in this class, even when another object is loaded
-                // later.
-                if (((ChildList)dcp.DataObject.GetAttribute(new Path(BASE_ROUTE_POINT.sipRoutePointDictionary,
-                                                    ROUTE_POINT_DICTIONARY.sicRouteTemplateLinks))).Count == 0)
-                    GenerateDocButton.Visible = false;
+                // is shown again when another object with template links is loaded.
+                GenerateDocButton.Visible = ((ChildList)dcp.DataObject.GetAttribute(new Path(BASE_ROUTE_POINT.sipRoutePointDictionary,
+                                                    ROUTE_POINT_DICTIONARY.sicRouteTemplateLinks))).Count != 0;
 
                 internalBaseObject = dcp.DataObject;
             }
@@ -641,9 +639,9 @@ namespace AKUZ.Client
                     document.Name.Value = shablonLink.Name.Value + System.IO.Path.GetExtension(shablonLink.Name.Value);
                 }
             }
-            MessageBox.Show("Данные подписаны");
             // One Save persists every document created in the loops above.
             point.Save();
+            MessageBox.Show("Данные подписаны");
         }
 
         protected override void LoadControlsData()
