@@ -157,7 +157,7 @@ namespace AKUZ.Client
 					}
 				}
 			}
-			if (panel.RowCount > 0)
+			if (count > 0)
 			{
 				// A 10-pixel spacer goes in the row after the last stage.
 				panel.Controls.Add(new Panel() { Height = 10 }, 0, count);
