@@ -46,7 +46,7 @@ namespace AKUZ.Client
 			                                      new Criteria(ConditionType.And,
 			                                                   new Criterion(RESEARCH.sipPerformerLpu, null),
 			                                                   new Criterion(RESEARCH.siaIsCommonService)));
-			criteria.Add(serviceFilter);
+			criteria = new Criteria(ConditionType.And, criteria, serviceFilter);
 			// The exchange point and default point attributes are fetched with the service because
 			// the edit handler reads them right after selection.
 			ResearchLinkBox.FetchAttributes = new PathsCollection
