@@ -170,7 +170,7 @@ namespace AKUZ.Client
 				else
 				{
 					RouteTemplatesSet.LpuMain = null;
-					RouteTemplatesDbcListView.RefreshData();
+					RefreshData();
 				}
 			}
 		}
