@@ -156,7 +156,10 @@ namespace AKUZ.Client
 
                         RouteToDiagnosticsTemplate innerroute = CreateTemplate(route.IncludeItems[i]);
                         if (innerroute==null)
+                        {
+                            IncludeItemsListView.Items.Clear();
                             return false;
+                        }
 
                         template.InnerList.Add(innerroute);
                     }
@@ -476,9 +479,16 @@ namespace AKUZ.Client
             if (IncludeItemsListView.SelectedItems.Count == 1)
             {
                 int index = (int)IncludeItemsListView.SelectedItems[0].Tag;
-                // The child edits the same template object it was given; only a non-discarded
+                // The child edits a copy of the template; only a non-discarded
                 // close writes the result back into the list.
-                RouteToDiagnostickStandartForm f = new RouteToDiagnostickStandartForm(Template.InnerList[index]);
+                RouteToDiagnosticsTemplate source = Template.InnerList[index];
+                RouteToDiagnostickStandartForm f = new RouteToDiagnostickStandartForm(new RouteToDiagnosticsTemplate
+                {
+                    Service = source.Service,
+                    Comment = source.Comment,
+                    TemplateContext = source.TemplateContext,
+                    InnerList = source.InnerList == null ? null : new List<RouteToDiagnosticsTemplate>(source.InnerList)
+                });
                 f.SchemaComponent = PriteTra.UI.Common.UIHelper.GetSchemaComponent(this);
                 f.SetDisable();
 
