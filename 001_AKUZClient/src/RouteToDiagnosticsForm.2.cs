@@ -168,7 +168,7 @@ namespace AKUZ.Client
 
             // The exchange point can be picked only when the referral has more than one to choose
             // from.
-            PointExchangeLinkBox.ForceReadOnly = !RouteToDiagnostics.HasManyExchangePoints();
+            PointExchangeLinkBox.ForceReadOnly = !RouteToDiagnostics.HasManyExchangePoints() || IsLockedByContext();
 
             refreshAddInfo();
 
@@ -263,9 +263,10 @@ namespace AKUZ.Client
                 ResearchGroupBox.Enabled = false;
                 RoutingDivisionLinkBox.ForceReadOnly = true;
                 EntryPostLinkBox.ForceReadOnly = true;
-                PointExchangeLinkBox.ForceReadOnly = !RouteToDiagnostics.HasManyExchangePoints();
+                PointExchangeLinkBox.ForceReadOnly = !RouteToDiagnostics.HasManyExchangePoints() || IsLockedByContext();
                 RequiredEntryDbcCheckBox.Visible = false;
-                SetEnabledEntry(true);
+                SetEnabledEntry(!isIntoxicationRoute);
+                EntryButton.Enabled &= !IsLockedByContext();
             }
             else
             {
@@ -539,6 +540,11 @@ namespace AKUZ.Client
             {
                 EntryButton.Enabled = enabled;
             }
+        }
+
+        private bool IsLockedByContext()
+        {
+            return Context == "ReadOnly" || Context == "ONKO" || Context == "routesSet" || Context == "incoming";
         }
     }
 }
