@@ -29,7 +29,7 @@ namespace AKUZ.Client
                 ENTRY_TO_MEDSERVICE existingEntry = RouteToDiagnostics.GetAttribute(PRESCRIPTION_RECORD.sipEntryAmbulance) as ENTRY_TO_MEDSERVICE;
                 if (existingEntry != null)
                 {
-                    DeleteReasonForm deleteReasonForm = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry);
+                    using (DeleteReasonForm deleteReasonForm = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry))
                     if (deleteReasonForm.ShowDialog() == DialogResult.OK)
                     {
                         // Deletes the booked entry. The NotDeleteAmbulanceRecord flag asks the
