@@ -74,7 +74,7 @@ namespace AKUZ.Client
             {
                 // This reads evvevik.RouteToDiagnostics, which the cardio and Holter branches leave to
                 // the DevicesHolder calls to set.
-                if (evvevik.RouteToDiagnostics.Research.ResearchSampless.Count > 0)
+                if (evvevik.RouteToDiagnostics.Research != null && evvevik.RouteToDiagnostics.Research.ResearchSampless.Count > 0)
                 {
                     // Start from every sample the selected research accepts; each linked research
                     // below narrows this to the samples it also accepts.
