@@ -266,9 +266,9 @@ namespace AKUZ.Client
                     qc.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.REK_EXPERTISE.sipRekEvent, AKUZ.Entities.REK_EVENT.sipAmbulanceCard), new PriteTra.Expression.BaseObjectOperand(this.RouteToDiagnostics.AmbulanceEvent.AmbulanceCard)));
                     qc.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.REK_EXPERTISE_DOC.sichExpertiseResult), new PriteTra.Expression.ChoiceOperand(0, AKUZ.Entities.REK_EXPERTISE_DOC._Entity, "ExpertiseResult")));
                     // Only decisions for this ambulance card are listed, with expertise result
-                    // choice 0 and an event start date no later than the route date minus 12
+                    // choice 0 and an event start date no earlier than the route date minus 12
                     // months.
-                    qc.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.REK_EXPERTISE.sipRekEvent, AKUZ.Entities.REK_EVENT.siaEventBeginDate), new PriteTra.Expression.DateAdd(VCLib.SDProcessing.DatePartEnum.Month, new PriteTra.Expression.ConstOperand(-12), new PriteTra.Expression.ConstOperand(RouteToDiagnostics.RouteDate.Value)), PriteTra.Expression.CriterionOperator.LessOrEqual));
+                    qc.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.REK_EXPERTISE.sipRekEvent, AKUZ.Entities.REK_EVENT.siaEventBeginDate), new PriteTra.Expression.DateAdd(VCLib.SDProcessing.DatePartEnum.Month, new PriteTra.Expression.ConstOperand(-12), new PriteTra.Expression.ConstOperand(RouteToDiagnostics.RouteDate.Value)), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
                     criteria.HiddenFilterLexem = qc;
                     criteria.MultiSelect = false;
                     criteria.SaveListState = false;
