@@ -1076,16 +1076,15 @@ namespace AKUZ.Client
                 return;
             }
 
-            // Nothing is sent unless the referral has changes and the user agrees to save them; an
-            // unchanged record does nothing.
+            // A referral with changes must be saved first; if the user declines or the data is
+            // invalid, nothing is done.
             if (RouteToDoctorInspection.IsModified(true) || _IsDirty)
             {
                 if (MessageBox.Show(this, "Для продолжения необходимо сохранить сведения о направлении.\n\rСохранить данные?",
-                                    "Сохранение данных", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                {
-                    if (IsValid())
-                    {
-                        Save();
+                                    "Сохранение данных", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes || !IsValid())
+                    return;
+                Save();
+            }
                         switch (RouteToDoctorInspection.ProcessingState.Value)
                         {
                             case ProcessingStateQueued:
@@ -1185,9 +1184,6 @@ namespace AKUZ.Client
                                 RefreshData();
                                 break;
                         }
-                    }
-                }
-            }
         }
 
         /// <summary>
