@@ -32,9 +32,8 @@ namespace AKUZ.Client
         {
             get
             {
-                // This display text is specific to this action, unlike the shared "Создание
-                // записи" used by others.
-                return "Создание осмотра кардиолога";
+                // This display text is specific to this action.
+                return "Маршрутный лист к врачу";
             }
         }
 
