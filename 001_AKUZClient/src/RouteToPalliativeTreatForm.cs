@@ -73,11 +73,13 @@ namespace AKUZ.Client
             }
             // Accept/refuse buttons appear only for referrals to destination 0 and only when the
             // client module is in hospice mode; they start hidden in the designer.
-            if (!RouteToPalliativeTreat.PalliativeRouteTo.IsNull && RouteToPalliativeTreat.PalliativeRouteTo.Value == 0 && PalliativeClientModule.IsHospis)
-            {
-                NotButton.Visible = true;
-                AgreeButton.Visible = true;
-            }
+            bool _canDecide = !RouteToPalliativeTreat.PalliativeRouteTo.IsNull && RouteToPalliativeTreat.PalliativeRouteTo.Value == 0 && PalliativeClientModule.IsHospis;
+            NotButton.Visible = _canDecide;
+            AgreeButton.Visible = _canDecide;
+            AgreeButton.Enabled = true;
+            NotButton.Enabled = true;
+            AgreeButton.Image = null;
+            NotButton.Image = null;
             
             // Once a decision is recorded, both buttons are shown but disabled whatever the
             // destination or mode, and only the chosen one carries an icon.
