@@ -318,6 +318,8 @@ namespace AKUZ.Client
             X_RAY_RESEARCH_SAMPLES item = ((DbcListView2)sender).SelectedObject as X_RAY_RESEARCH_SAMPLES;
             if (item != null)
             {
+                if (XRAYPARAMS == null)
+                    XRAYPARAMS = new XRayParams(RouteToDiagnostics, UIHelper.GetComponent<EnumHolder>(this, PriteTra.Entities.BaseEnumHolder.Key));
                 XRAYPARAMS.SetEditParams(item);
                 UpdateXRayReseachers();
                 RefreshData();
