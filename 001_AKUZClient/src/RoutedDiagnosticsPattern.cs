@@ -223,15 +223,15 @@ namespace AKUZ.Client
             Criteria critAnd1 = new Criteria();
             critAnd1.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaTicketDateTime), new ConstOperand(null)));
             // Records without a ticket time are selected by route date, those with one by ticket
-            // time. Both use a window that includes CurrentDate minus 30 days and excludes
+            // time. Both use a window that includes CurrentDate minus 30 days and also includes
             // CurrentDate itself. If CurrentDate is the 31st, the window runs from the 1st up to,
-            // but not including, the 31st.
+            // and including, the 31st.
             critAnd1.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(CurrentDate.AddDays(-30)), CriterionOperator.GreaterOrEqual));
-            critAnd1.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(CurrentDate), CriterionOperator.Less));
+            critAnd1.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(CurrentDate.AddDays(1)), CriterionOperator.Less));
             critOr1.Add(critAnd1);
             critAnd1 = new Criteria();
             critAnd1.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaTicketDateTime), new ConstOperand(CurrentDate.AddDays(-30)), CriterionOperator.GreaterOrEqual));
-            critAnd1.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaTicketDateTime), new ConstOperand(CurrentDate), CriterionOperator.Less));
+            critAnd1.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaTicketDateTime), new ConstOperand(CurrentDate.AddDays(1)), CriterionOperator.Less));
             critOr1.Add(critAnd1);
             subCriteria1.Add(critOr1);
 
@@ -306,7 +306,7 @@ namespace AKUZ.Client
                 ListViewItem item = new ListViewItem(curRouteToDiagnostics.RouteDate.Value.ToString("dd.MM.yyyy"));
 
                 if (!curRouteToDiagnostics.TicketDateTime.IsNull)  
-                    item.SubItems.Add(curRouteToDiagnostics.TicketDateTime.Value.ToString("dd:MM:yyyy HH:mm"));
+                    item.SubItems.Add(curRouteToDiagnostics.TicketDateTime.Value.ToString("dd.MM.yyyy HH:mm"));
                 else
                     item.SubItems.Add("---");
 
