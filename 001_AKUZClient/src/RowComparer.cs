@@ -12,9 +12,9 @@ namespace AKUZ.Client
   public class RowComparer : IComparer
   {
     /// <summary>
-    /// Static, so every instance shares the order of the most recently constructed comparer.
+    /// Per instance, so each comparer keeps the order it was constructed with.
     /// </summary>
-    private static int  sortOrderModifier = 1;
+    private int  sortOrderModifier = 1;
 
     public RowComparer(SortOrder sortOrder)
     {
