@@ -239,6 +239,7 @@ namespace AKUZ.Client
                                             {
                                                 Process process = new Process("NotificationResult", nCCMP.NotificationHospitalisationResult);
                                                 process.Run();
+                                                needSave = false;
                                             }
                                             MessageBox.Show("Уведомление успешно связано!", "Действия в приемном покое");
                                             // Merge-saves the notification so the link to the
@@ -291,6 +292,7 @@ namespace AKUZ.Client
                                                     {
                                                         Process process = new Process("NotificationResult", nCCMP.NotificationHospitalisationResult);
                                                         process.Run();
+                                                        needSave = false;
                                                     }
                                                     MessageBox.Show("Уведомление успешно связано!", "Действия в приемном покое");
                                                 }
