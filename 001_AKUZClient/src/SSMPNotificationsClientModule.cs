@@ -70,7 +70,7 @@ namespace AKUZ.Client
                                          HiddenFilterLexem = new Criteria
                                                                  {
                                                                      lpuCriteria,
-                                                                     new Criteria(ConditionType.And)
+                                                                     new Criteria(ConditionType.Or)
                                                                          {
                                                                              new Criterion(
                                                                                  NOTIFICATION_ABOUT_HOSPITAL
@@ -123,6 +123,8 @@ namespace AKUZ.Client
                                                                                        (int)
                                                                                        eNotificationTypeHospitalisationResult
                                                                                            .Confirmed)),
+                                                                               new Criteria(ConditionType.Or)
+                                                                               {
                                                                                new Criterion(
                                                                                    NOTIFICATION_ABOUT_HOSPITAL
                 .silNotificationEndHospitalization,
@@ -135,6 +137,7 @@ namespace AKUZ.Client
                                                                                    new ConstOperand(
                                                                                        (ConstOperand)null),
                                                                                    true)
+                                                                               }
                                                                            }
                                                                    }
                                        };
