@@ -136,9 +136,9 @@ namespace AKUZ.Client
                     error = "Не правильно указано число дней";
                     break;
                 }
-                // The settings lookup is skipped up to 56 days, since 56 is the default limit of 8
-                // weeks times 7 and at least 7 days is always allowed.
-                if (scheduleAutoGeneration.AutoGenDeys.Value > 56)
+                // The settings lookup is skipped up to 7 days, since at least 7 days is always
+                // allowed.
+                if (scheduleAutoGeneration.AutoGenDeys.Value > 7)
                 {
                     int weeks = 8;
                     string param;
