@@ -245,7 +245,7 @@ namespace AKUZ.Client
             ((ChildList)Schet.Fields[AKUZ.Entities.SCHET.sicSchetBuilders].Value).Clear();
             MoFilterComboBox.Items.Clear();
             Schet.Fields[AKUZ.Entities.SCHET.siaMoFilterName].IsNull = true;
-            if (!Schet.Fields[AKUZ.Entities.SCHET.sicSchetBuilders].IsNull)
+            if (!Schet.Fields[AKUZ.Entities.SCHET.sipWarrantyProgram].IsNull)
             {
                 // One editable filter tab and one read-only tab are built per group of the chosen
                 // warranty program. Builders are rebuilt from scratch, so filters typed earlier
