@@ -607,13 +607,13 @@ namespace AKUZ.Client
 
                      case "AKUZ.HSCHET_56":
                      case "AKUZ.SCHET_56":
-                        // An invoice of entity 56 opens with the 69 table names, not with names
-                        // ending in 56.
-                        form = new Schet03Form("AKUZ.SCHET_69",
+                        // An invoice of entity 56 opens with the table names ending in 56; no case
+                        // entity of 56 exists, so its cases are listed as the base case entity.
+                        form = new Schet03Form("AKUZ.SCHET_56",
                            "AKUZ.SCHET_Z_SL",
-                           "AKUZ.SCHET_ZAP_69",
-                           "AKUZ.SCHET_SLUCH_69",
-                           "AKUZ.SCHET_USL_69",
+                           "AKUZ.SCHET_ZAP_56",
+                           "AKUZ.SCHET_SLUCH",
+                           "AKUZ.SCHET_USL_56",
                            formsHelper);
                         break;
 
