@@ -422,7 +422,12 @@ namespace AKUZ.Client
 							new ConstOperand( qResult[0].PrimaryKey ) );
 						ps.SaveListState = false;
 						ps.MultiSelect = false;
-						OpenListProcess.OpenListModal( ps );
+						BaseObject mr = (BaseObject)OpenListProcess.OpenListModal( ps );
+
+						if ( mr != null )
+						{
+							OpenFormProcess.OpenModal( mr );
+						}
 					}
 				}
 			}
