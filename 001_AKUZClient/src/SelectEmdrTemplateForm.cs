@@ -82,17 +82,17 @@ namespace AKUZ.Client
 
                 if (SortOrder == SortOrder.Ascending)
                 {
-                    if (item1.ForeColor.Equals(Color.Gray))
+                    if (item1.ForeColor.Equals(Color.Gray) && !item2.ForeColor.Equals(Color.Gray))
                         return 1;
-                    if (item2.ForeColor.Equals(Color.Gray))
+                    if (item2.ForeColor.Equals(Color.Gray) && !item1.ForeColor.Equals(Color.Gray))
                         return -1;
                     return string.Compare(item1.SubItems[Column].Text, item2.SubItems[Column].Text);
                 }
                 else
                 {
-                    if (item1.ForeColor.Equals(Color.Gray))
+                    if (item1.ForeColor.Equals(Color.Gray) && !item2.ForeColor.Equals(Color.Gray))
                         return 1;
-                    if (item2.ForeColor.Equals(Color.Gray))
+                    if (item2.ForeColor.Equals(Color.Gray) && !item1.ForeColor.Equals(Color.Gray))
                         return -1;
                     return string.Compare(item1.SubItems[Column].Text, item2.SubItems[Column].Text) * -1;
                 }
@@ -219,8 +219,7 @@ namespace AKUZ.Client
                         else
                         {
                             object show = tmpl.CompiledShowLexem.Evaluate(ObjFromConvert, null);
-                            if ( show is bool && ( (bool)show ) )
-                                Templates[tmpl] = new KeyValuePair<bool, bool>(true, Templates[tmpl].Value);
+                            Templates[tmpl] = new KeyValuePair<bool, bool>(show is bool && ( (bool)show ), Templates[tmpl].Value);
                         }
                     }
                     catch (Exception e)
