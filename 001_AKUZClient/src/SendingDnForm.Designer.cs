@@ -124,7 +124,7 @@ namespace AKUZ.Client
             this.ErrorStrDbcTextBox.Location = new System.Drawing.Point(6, 21);
             this.ErrorStrDbcTextBox.Multiline = true;
             this.ErrorStrDbcTextBox.Name = "ErrorStrDbcTextBox";
-            this.ErrorStrDbcTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Horizontal;
+            this.ErrorStrDbcTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.ErrorStrDbcTextBox.Size = new System.Drawing.Size(466, 99);
             this.ErrorStrDbcTextBox.TabIndex = 0;
             // 
