@@ -493,9 +493,12 @@ namespace AKUZ.Client
                         // then the first match by name, which may not be the added service if
                         // other names contain its name.
                         SearchtextBox.Text = Service.Name.Value;
-                        // Assumes the filtered refresh found at least one row.
-                        ServiceView.Items[0].Selected = true;
-                        ServiceView.Items[0].Focused = true;
+                        // The filtered refresh may find no row.
+                        if (ServiceView.Items.Count > 0)
+                        {
+                            ServiceView.Items[0].Selected = true;
+                            ServiceView.Items[0].Focused = true;
+                        }
                     }
                 }
             }
@@ -587,7 +590,8 @@ namespace AKUZ.Client
 				}
 				// The latest shared price and the latest clinic price are found first, by one row
 				// each ordered on Date. They are looked up before the edit form opens, so a price
-				// saved by that form cannot be picked up here.
+				// saved by that form cannot be picked up here. For another clinic's new price, that
+				// clinic's previous price is looked up after the form, skipping the new one.
 				if (ServiceView.SelectedItems.Count == 1)
 				{
 					COST_CATEGORY category = (CostCategorycomboBox.SelectedItem as ComboItem).Tag as COST_CATEGORY;
@@ -644,6 +648,26 @@ namespace AKUZ.Client
 						}
                         else
                         {
+                            if (!newCost.LpuMain.Equals(LocalConfiguration.LpuMain))
+                            {
+                                currentLPUCost = null;
+                                currentCostQuery = new Query("AKUZ.PAID_SERVICE_COST");
+                                currentCostCriteria = new Criteria();
+                                currentCostCriteria.Add(new Criterion(PAID_SERVICE_COST.sipCostCategory, new BaseObjectOperand(category)));
+                                currentCostCriteria.Add(new Criterion(PAID_SERVICE_COST.sipMedicalService, new BaseObjectOperand(service)));
+                                currentCostCriteria.Add(new Criterion(PAID_SERVICE_COST.sipLpuMain, new BaseObjectOperand(newCost.LpuMain)));
+                                currentCostQuery.Condition = currentCostCriteria;
+                                currentCostQuery.Top = 2;
+                                currentCostQuery.AddLexemToOrderBy(new Path(PAID_SERVICE_COST.siaDate), true);
+                                foreach (PAID_SERVICE_COST otherCost in currentCostQuery.Run())
+                                {
+                                    if (!otherCost.Equals(newCost))
+                                    {
+                                        currentLPUCost = otherCost;
+                                        break;
+                                    }
+                                }
+                            }
                             if (currentLPUCost != null)
                             {
                                 currentLPUCost.DateEnd.Value = newCost.Date.Value.AddDays(-1);
@@ -652,6 +676,8 @@ namespace AKUZ.Client
                         }
 						// Setting the text reloads the filtered list, and row 0 is selected so the
 						// price lists refill.
+						if (SearchtextBox.Text == service.Name.Value)
+							NewRefreshPriceListView(SearchtextBox.Text);
 						SearchtextBox.Text = service.Name.Value; 
                         if (ServiceView.Items.Count > 0)
                         {
@@ -663,6 +689,10 @@ namespace AKUZ.Client
 			}
 			else if (e.KeyCode == Keys.Delete)
 			{
+				if (origView.Name == "ServerCostView" && !SupervisorClientModule.IsLoaded)
+				{
+					return;
+				}
 				// Needs exactly one price row and one service row. The text is reset even when the
 				// user cancels the deletion.
 				if (origView.SelectedItems.Count == 1 && ServiceView.SelectedItems.Count == 1)
@@ -675,6 +705,10 @@ namespace AKUZ.Client
 						{
 							currentCost.Delete();
 						}
+					}
+					if (SearchtextBox.Text == service.Name.Value)
+					{
+						NewRefreshPriceListView(SearchtextBox.Text);
 					}
 					SearchtextBox.Text = service.Name.Value;
                     if (ServiceView.Items.Count > 0)
@@ -813,13 +847,17 @@ namespace AKUZ.Client
         }
         
         /// <summary>
-        /// Wired to both price lists, but it opens only the row selected in the clinic list.
+        /// Wired to both price lists; it opens the row selected in the list that was clicked. Shared
+        /// prices open only for a supervisor, who alone may write them.
         /// </summary>
         private void LPUCostView_DoubleClick(object sender, EventArgs e)
         {
-            if (LPUCostView.SelectedItems.Count == 1)
+            ListView view = sender as ListView;
+            if (view.Name == "ServerCostView" && !SupervisorClientModule.IsLoaded)
+                return;
+            if (view.SelectedItems.Count == 1)
             {
-                OpenFormProcess.Run((PAID_SERVICE_COST)LPUCostView.SelectedItems[0].Tag, true, "LpuServices", true);
+                OpenFormProcess.Run((PAID_SERVICE_COST)view.SelectedItems[0].Tag, true, "LpuServices", true);
             }
         }
 
