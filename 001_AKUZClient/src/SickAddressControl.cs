@@ -361,7 +361,10 @@ namespace AKUZ.Client
                 SearchAddressComboBox.SetText(SearchAddressComboBox.SelectedItem.Value);
             }
 
-            SickCallAddress = null;
+            if (!Locked)
+            {
+                SickCallAddress = null;
+            }
         }
 
 		private void SearchAddressComboBox_SelectedIndexChanged(object sender, EventArgs e)

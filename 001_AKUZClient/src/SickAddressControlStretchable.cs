@@ -342,13 +342,15 @@ namespace AKUZ.Client
 		#endregion Event handlers
 
 		/// <summary>
-		/// Any selection change invalidates the cached address.
+		/// A selection change invalidates the cached address, except while SetSickCallAddress fills
+		/// the control (Locked).
 		/// </summary>
 		private void SearchAddressComboBox_SelectedItemChanged(object sender, EventArgs e)
 		{
 			if (this.SearchAddressComboBox.SelectedItem != null)
 				this.SearchAddressComboBox.SetText(this.SearchAddressComboBox.SelectedItem.Value);
-			this.SickCallAddress = null;
+			if (!this.Locked)
+				this.SickCallAddress = null;
 		}
 
 
