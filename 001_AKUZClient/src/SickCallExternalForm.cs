@@ -302,6 +302,11 @@ namespace AKUZ.Client
 				return;
 			}
 
+			if (this.ForceReadOnly)
+			{
+				return;
+			}
+
 			// Order matters. The district is set from the patient's registration first, then
 			// RefreshStates recomputes it from the visit address and call date and may replace it
 			// or clear it to null.
