@@ -329,8 +329,10 @@ namespace AKUZ.Client
 
                             if (ambulanceCard.Patient != null)
                             { reportItem.SubItems.Add(ambulanceCard.Patient.cFIO); }
+                            else
+                            { reportItem.SubItems.Add("---"); }
 
-                            reportItem.SubItems.Add(ambulanceCard.Patient.Birthday.Value.ToString("dd.MM.yyyy"));
+                            reportItem.SubItems.Add(ambulanceCard.Patient != null ? ambulanceCard.Patient.Birthday.Value.ToString("dd.MM.yyyy") : "---");
 
                             // Status precedence is confirmed, then cancelled, then examination
                             // recorded (awaiting confirmation), then awaiting visit. A confirmed
@@ -357,6 +359,7 @@ namespace AKUZ.Client
                             // column.
                             bool mobilePhoneIsNotSet = true;
 
+                            if (ambulanceCard.Patient != null)
                             foreach (PHONE_NUMBER number in ambulanceCard.Patient.PhoneNumbers)
                             {
                                 if (number.PhoneType.Value == PhoneNumberType.Mobile)
@@ -505,7 +508,7 @@ namespace AKUZ.Client
             if (accept != null)
             {
                 // Cancelled calls cannot be opened in the diary.
-                if (accept.SickCallBase.SickCallCancel != null)
+                if (accept.SickCallBase?.SickCallCancel != null)
                 {
                     MessageBox.Show("Вызов уже был отменен!", "Подтверждение вызова", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -539,13 +542,16 @@ namespace AKUZ.Client
                     if (ambulanceEvent != null)
                     {
                         armObject.SickCallBase = armObject.SickCallBase;
-                        armObject.SickCallBase.SickCallConfirm = armObject.SickCallBase.SickCallConfirm;
-                        armObject.SickCallBase.SickCallConfirm.SickCallBase = armObject.SickCallBase.SickCallConfirm.SickCallBase;
-                        armObject.SickCallBase.SickCallConfirm.SickCallBase.SickCallAcceptLink = armObject.SickCallBase.SickCallConfirm.SickCallBase.SickCallAcceptLink;
-                        armObject.SickCallBase.SickCallConfirm.SickCallBase.SickCallAcceptLink.AmbulanceEvent = armObject.SickCallBase.SickCallConfirm.SickCallBase.SickCallAcceptLink.AmbulanceEvent;
+                        if (armObject.SickCallBase?.SickCallConfirm != null)
+                        {
+                            armObject.SickCallBase.SickCallConfirm = armObject.SickCallBase.SickCallConfirm;
+                            armObject.SickCallBase.SickCallConfirm.SickCallBase = armObject.SickCallBase.SickCallConfirm.SickCallBase;
+                            armObject.SickCallBase.SickCallConfirm.SickCallBase.SickCallAcceptLink = armObject.SickCallBase.SickCallConfirm.SickCallBase.SickCallAcceptLink;
+                            armObject.SickCallBase.SickCallConfirm.SickCallBase.SickCallAcceptLink.AmbulanceEvent = armObject.SickCallBase.SickCallConfirm.SickCallBase.SickCallAcceptLink.AmbulanceEvent;
 
-                        // The confirmation is saved before the event, both in merge mode.
-                        ArmExtension.ArmSave(armObject.SickCallBase.SickCallConfirm, ArmExtension.ArmSaveMode.Merge);
+                            // The confirmation, when present, is saved before the event, both in merge mode.
+                            ArmExtension.ArmSave(armObject.SickCallBase.SickCallConfirm, ArmExtension.ArmSaveMode.Merge);
+                        }
 
                         ArmExtension.ArmSave(ambulanceEvent, ArmExtension.ArmSaveMode.Merge);
 
