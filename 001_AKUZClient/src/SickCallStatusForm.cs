@@ -494,7 +494,7 @@ namespace AKUZ.Client {
             // A call already handed to a district asks for confirmation that names the accept date
             // and district number; any answer other than Yes stops here before any object is
             // created.
-            if (SickCallBase.SickCallAcceptLink != null)
+            if (SickCallBase.SickCallAcceptLink != null && SickCallBase.SickCallAcceptLink.SickCallAccept != null)
             {
                 if (MessageBox.Show(this, string.Format(
                     "ВНИМАНИЕ! Этот вызов {0:dd.MM.yyyy} был передан на участок №{1}. Вы действительно хотите отменить вызов?",
