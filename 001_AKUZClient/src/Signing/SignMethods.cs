@@ -112,6 +112,8 @@ namespace AKUZ.Client.Signing
             // Получаем все имеющиеся сертификаты
             var collections  = local.Certificates;
             collections.AddRange(my.Certificates);
+            local.Close();
+            my.Close();
 
             // Получаем выбранный пользователем сертификат
             collections = X509Certificate2UI.SelectFromCollection(collections, "Выберите сертификат для подписи", "", X509SelectionFlag.SingleSelection);
@@ -195,7 +197,7 @@ namespace AKUZ.Client.Signing
 
                 stp.Close();
                 reader.Close();
-                return os.GetBuffer();
+                return os.ToArray();
             }
         }
 
@@ -396,7 +398,8 @@ namespace AKUZ.Client.Signing
 
         public static void ShowCert(byte[] detachedSign, byte[] signedContent)
         {
-            SignedCms oSignedCms = new SignedCms(new ContentInfo(detachedSign), true);
+            SignedCms oSignedCms = new SignedCms(new ContentInfo(signedContent), true);
+            oSignedCms.Decode(detachedSign);
             oSignedCms.CheckSignature(true);
             if (oSignedCms.Certificates.Count > 0)
                 ShowCertificate(oSignedCms.Certificates[0]);
@@ -476,7 +479,7 @@ namespace AKUZ.Client.Signing
                         X509Chain chain = new X509Chain();
                         chain.ChainPolicy.RevocationMode = X509RevocationMode.Online;
                         chain.ChainPolicy.RevocationFlag = X509RevocationFlag.EntireChain;
-                        chain.ChainPolicy.UrlRetrievalTimeout = new TimeSpan(1000);
+                        chain.ChainPolicy.UrlRetrievalTimeout = TimeSpan.FromMilliseconds(1000);
                         chain.ChainPolicy.VerificationTime = tmpSignerInfo.SigningDate;
                         tmpSignerInfo.Valid = chain.Build(tmpSignerInfo.Certificate);
                     }
@@ -674,6 +677,8 @@ namespace AKUZ.Client.Signing
                         }
                     }
                 }
+                if (res == SignCheckResult.Incorrect)
+                    break;
             }
             return res;
         }
