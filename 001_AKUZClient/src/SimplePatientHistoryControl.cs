@@ -101,6 +101,8 @@ namespace AKUZ.Client
             Application.DoEvents();
 
             RecordsTreeView.BeginUpdate();
+            try
+            {
             // Case numbers follow the order of the combo box items: specialist visits first, then
             // diagnoses.
             switch (ViewFiltercomboBox.SelectedIndex)
@@ -112,10 +114,14 @@ namespace AKUZ.Client
                     LoadCardByMKBElementsTreeView(_ambulanceCard);
                     break;
             }
+            }
+            finally
+            {
             ViewFiltercomboBox.Enabled = true;
             toolStripMenuItem1.Enabled = true;
             RecordsTreeView.EndUpdate();
             vcPageControl1.ActivatePage(0);
+            }
         }
 
         /// <summary>
@@ -354,7 +360,7 @@ namespace AKUZ.Client
                     // Reuses the category node from the consultation pass when one exists,
                     // otherwise creates it. A category with only procedures gets its own node
                     // here.
-                    TreeNode[] findeMkbNode = rootNode.Nodes.Find(pair.Key, true);
+                    TreeNode[] findeMkbNode = String.IsNullOrEmpty(pair.Key) ? new TreeNode[0] : rootNode.Nodes.Find(pair.Key, true);
                     TreeNode mkbNode = null;
                     // The found branch never already holds a procedures node, because the
                     // consultation pass never names a node this way and each key is visited once.
