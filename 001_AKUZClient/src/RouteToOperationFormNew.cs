@@ -327,16 +327,14 @@ namespace AKUZ.Client
             {
                 Epicrisbutton.BackColor = Color.Aquamarine;
                 Epicrisbutton.Text = "Предоперационный эпикриз";
-                // An existing pre-operative summary also enables DeleteProtocolbutton. That
-                // handler only deletes a linked surgical operation, so it does nothing when just a
-                // summary exists.
-                DeleteProtocolbutton.Enabled = true;
+                DeletePredbutton.Enabled = true;
 
             }
             else
             {
                 Epicrisbutton.BackColor = Color.Yellow;
                 Epicrisbutton.Text = "Предоперационный эпикриз";
+                DeletePredbutton.Enabled = false;
             }
             // Without a routing division, the operation and its date cannot be chosen. The service
             // filters, OnSelecting among them, read the division's ID.
@@ -1191,7 +1189,7 @@ namespace AKUZ.Client
                 return;
             }
             // проверки данных
-            if (RouteToOperation.RouteDate == null)
+            if (RouteToOperation.RouteDate.IsNull)
             {
                 MessageBox.Show("Не устанвлена дата направления");
                 return;
@@ -1209,7 +1207,7 @@ namespace AKUZ.Client
             {
                 var movement = newrouteToOperation.Movement;
                 // The division card of the current admission is matched by episode ID. If none
-                // matches, the fetch below fails.
+                // matches, the user is told and nothing is created.
                 foreach (MOVEMENTS_DIVISION_CARD item in movement.MovementsDivisionCards)
                 {
                     if (item.MedicalEpisodeID.Value == cardClone.MedicalEpisodeID.Value)
@@ -1217,6 +1215,12 @@ namespace AKUZ.Client
                         currentEpicrisisDivisionCard = item;
                         break;
                     }
+                }
+
+                if (currentEpicrisisDivisionCard == null)
+                {
+                    MessageBox.Show("Нельзя проводить основные действия не госпитализировав больного в отделение");
+                    return;
                 }
 
                  currentEpicrisisDivisionCard.FetchAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sicHospitalSummaryEpicriss));

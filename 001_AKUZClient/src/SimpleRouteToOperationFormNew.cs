@@ -354,12 +354,13 @@ namespace AKUZ.Client
             {
                 Epicrisbutton.BackColor = Color.Aquamarine;
                 Epicrisbutton.Text = "Предоперационный эпикриз";
-                DeleteProtocolbutton.Enabled = true;
+                DeletePredbutton.Enabled = true;
             }
             else
             {
                 Epicrisbutton.BackColor = Color.Yellow;
                 Epicrisbutton.Text = "Предоперационный эпикриз";
+                DeletePredbutton.Enabled = false;
             }
 
             // Order matters here. This block first unlocks the service and date boxes when a
@@ -747,7 +748,7 @@ BRANCH.sipLpuMain));
                 routeToOperation.Movement.AmbulanceRecords.Add(process);
                 process.Movement = routeToOperation.Movement;
                 process.AmbulanceCard = routeToOperation.AmbulanceCard;
-                process.AmbulanceEvent = process.AmbulanceEvent;
+                process.AmbulanceEvent = routeToOperation.AmbulanceEvent;
                 var newProcess = OpenFormProcess.Create(process, true, this.Context,this,null);
                 if (cardClone != null)
                 {
@@ -1176,7 +1177,7 @@ BRANCH.sipLpuMain));
 
             // Both the route date and a diagnosis with its MKB code are required, because they are
             // copied into the epicrisis diagnosis below.
-            if (this.RouteToOperation.RouteDate == null)
+            if (this.RouteToOperation.RouteDate.IsNull)
             {
                 MessageBox.Show("Не установлена дата направления");
                 return;
@@ -1195,7 +1196,7 @@ BRANCH.sipLpuMain));
             if (ep == null)
             {
                 // The division card is matched to the current card by episode ID. If no card
-                // matches, divCard stays null and the fetch below fails.
+                // matches, the user is told and nothing is created.
                 MOVEMENTS_DIVISION_CARD divCard = null;
                 foreach (MOVEMENTS_DIVISION_CARD item in routeToOperation.Movement.MovementsDivisionCards)
                 {
@@ -1204,6 +1205,12 @@ BRANCH.sipLpuMain));
                         divCard = item;
                         break;
                     }
+                }
+
+                if (divCard == null)
+                {
+                    MessageBox.Show("Нельзя проводить основные действия не госпитализировав больного в отделение");
+                    return;
                 }
 
                 divCard.FetchAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement,
