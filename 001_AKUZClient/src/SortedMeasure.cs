@@ -133,9 +133,9 @@ namespace AKUZ.Client
         public static void CreateMeasuringList(SortedList<DateTime, List<SortedMeasure>> TimedMeasurings, DateTime Begin, DateTime End)
         {
             TimedMeasurings.Clear();
-            // Begin's time of day carries through every step, but keys use d.Date, so a Begin
-            // after midnight can skip End's day. Add throws if Begin..End ever repeats a date.
-            for (DateTime d = Begin; d <= End; d = d.AddDays(1))
+            // Begin's time of day carries through every step; the loop compares dates only, so
+            // End's day is always included. Add throws if Begin..End ever repeats a date.
+            for (DateTime d = Begin; d.Date <= End.Date; d = d.AddDays(1))
             {
                 TimedMeasurings.Add(d.Date,
                     new List<SortedMeasure>(4) { new SortedMeasure(etiming.MORN, d),
