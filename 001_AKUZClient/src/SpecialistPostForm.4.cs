@@ -121,7 +121,7 @@ namespace AKUZ.Client {
                 true, PostsListView.FormContext, this,
                 new Path(PostsListView.DataPath, POST_ROOM.sipPost));
                 if (post != null) {
-                    e.DataObjects.Add(post);
+                    e.DataObjects.Add((POST_ROOM)(PostsListView.SelectedObject));
                 }
             }
         }
@@ -432,6 +432,7 @@ namespace AKUZ.Client {
             if (e.DataObjects.Count > 0) {
                 foreach (RESOURCE_EXCHANGE_POINT_LINK x in e.DataObjects)
                     Resource.ResourceExchangePointLinks.Remove(x);
+                SetDirty();
                 ExchangePointsListView.RefreshData();
             }
             // Handled stops the list view from running its own delete in addition to this one.
