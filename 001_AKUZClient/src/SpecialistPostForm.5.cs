@@ -317,6 +317,11 @@ namespace AKUZ.Client
                 new Path(new ILexem[]{POST.sipWorker, WORKER.siaInn}),
             };
             p.Fetch(false);
+            if (p.Worker.Snils.Value == null)
+            {
+                MessageBox.Show("У сотрудника не указан СНИЛС");
+                return;
+            }
             // Spaces and dashes are stripped so the registry gets SNILS as digits only, for
             // example "123-456-789 01" becomes "12345678901".
             Process process = new Process("FrmrLoad", p.Worker.Snils.Value.Replace(" ", "").Replace("-", ""));
