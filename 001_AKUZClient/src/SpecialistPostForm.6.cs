@@ -79,7 +79,7 @@ namespace AKUZ.Client
                             true, false) as EHR_RUS_7PJSAM6GJM
                         : null;
 
-                message += $"Должности работников: {(sipPostValue == null || sipPostValue.federal_code.IsNull ? "Пусто" : sipSpec.NameEHR.Value)} \n";
+                message += $"Должности работников: {(sipSpec == null ? "Пусто" : sipSpec.NameEHR.Value)} \n";
             }
 
             // cert and prof may be null; a missing one counts as an empty specialty and differs
