@@ -514,6 +514,7 @@ namespace AKUZ.Client {
                 }
             }
             var counter = 0;
+            var linkedPatients = new List<EXAMINATION_PATIENT>();
             foreach (EXAMINATION_PATIENT ep in ExaminationOrg.ExaminationPatients) {
                 // Rows that already have a case are skipped, so running this again creates only
                 // the missing cases.
@@ -558,6 +559,7 @@ namespace AKUZ.Client {
                 }
                 var examPro = (EXAMINATION_PRO)ExaminationOrg.Apartment.GetInstance("AKUZ.EXAMINATION_PRO", true);
                 ep.ExaminationPro = examPro;
+                linkedPatients.Add(ep);
                 ac.AmbulanceEvents.Add(examPro);
                 examPro.EventPerpose = this.GetComponent<EnumHolder>(BaseEnumHolder.Key)["DirectionPerpose", 5, examPro.Apartment];
                 examPro.EventDate.Value = LocalConfiguration.GetDateTime().Date;
@@ -696,10 +698,14 @@ namespace AKUZ.Client {
                     p.Run();
                 } catch (Exception ex) {
                     ExceptionHandler.Catch(ex);
+                    foreach (EXAMINATION_PATIENT linked in linkedPatients) {
+                        linked.ExaminationPro = null;
+                    }
+                    counter = 0;
                 }
             }
-            // The counter counts cases prepared in the loop. It is shown even if the save above
-            // failed and was only reported.
+            // The counter counts cases prepared in the loop; a failed save above resets it to
+            // zero and undoes the rows' links to the unsaved cases.
             MessageBox.Show("Количество созданных обращений: " + counter.ToString());
             RefreshData();
         }

@@ -343,6 +343,7 @@ namespace AKUZ.Client
 
 			VCLib.Common.Process all_save_processes = null;
 			List<string> errors = new List<string>();
+			var linked_patients = new List<AKUZ.Entities.SPORTS_EXAMINATION_PATIENT>();
 			foreach (AKUZ.Entities.SPORTS_EXAMINATION_PATIENT sports_patient in this.SportsExaminationList.SportsExaminationPatients)
 			{
 				// An athlete with no matched patient is collected as an error and skipped here.
@@ -383,7 +384,7 @@ namespace AKUZ.Client
 					{
 						msg.AppendLine(string.Format("- {0}", item));
 						count++;
-						if (count > 5)
+						if (count > 5 && errors.Count > 6)
 						{
 							// The loop breaks after the sixth line, so this count is whatever was
 							// not printed; with 10 errors, six are listed and the tail reads "и
@@ -463,6 +464,7 @@ namespace AKUZ.Client
 				// object from another apartment directly is avoided.
 				direction.AmbulanceCard = amb_card.GetTheSame(direction.Apartment);
 				sports_patient.SportsExaminationAddInfo = direction.SportsExaminationAddInfo;
+				linked_patients.Add(sports_patient);
 
 				// The visit's links are rebuilt from scratch using the examination type's bundles.
 				direction.ExaminationTypeLinks.RemoveAll();
@@ -497,7 +499,8 @@ namespace AKUZ.Client
 				}
 
 				// All visits are chained into one process so they are saved in a single run. If
-				// that run throws, the exception is handled and the count below is still shown.
+				// that run throws, the exception is handled, the add-info links are undone and
+				// the count below is shown as zero.
 				if (all_save_processes == null)
 				{
 					all_save_processes = SaveProcess.Create(direction);
@@ -506,8 +509,7 @@ namespace AKUZ.Client
 				{
 					all_save_processes.Add(SaveProcess.Create(direction));
 				}
-				// Counts visits prepared for saving, not visits confirmed saved; a failed save
-				// does not lower it.
+				// Counts visits prepared for saving; a failed save resets it to zero.
 				c++;
 				#endregion // создание обращений
 			}
@@ -520,6 +522,11 @@ namespace AKUZ.Client
 				catch (System.Exception exp)
 				{
 					ExceptionHandler.Catch(exp);
+					foreach (var linked_patient in linked_patients)
+					{
+						linked_patient.SportsExaminationAddInfo = null;
+					}
+					c = 0;
 				}
 			}
 
@@ -553,6 +560,7 @@ namespace AKUZ.Client
 					return;
 				}
 				this.SportsExaminationList.SportsExaminationPatients.Remove(this.SportsExaminationPatientsDbcListView2.SelectedObject);
+				this.SetDirty();
 				this.RefreshData();
 			}
 		}
