@@ -236,10 +236,16 @@ namespace AKUZ.Client
                 Caption = "Выберите пункт ДМК",
                 FetchAttributes = DairyCenterDbcListView.GetRequiredAttributes(null).GetCollection(new Path(STATE.sicStateDairyCenters, STATE_DAIRY_CENTER.sipDairyCenter))
             };
-            // The picker is filtered only when the area already has dairy-kitchen points. The
-            // filter then allows points with no clinic or with the local clinic, and hides points
-            // already attached. With none attached, no filter is set and every point can be
-            // chosen.
+            // The picker always allows only points with no clinic or with the local clinic. When
+            // the area already has dairy-kitchen points, points already attached are hidden too.
+            Criteria filter = new Criteria
+            {
+                new Criteria(ConditionType.Or)
+                {
+                    new Criterion(new Path(DAIRY_CENTER.sipLpuMain), new BaseObjectOperand("AKUZ.LPU_MAIN", null, null)),
+                    new Criterion(new Path(DAIRY_CENTER.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain))
+                }
+            };
             if (State.StateDairyCenters.Count > 0)
             {
                 LexemList ll = new LexemList(State.StateDairyCenters.Count);
@@ -247,16 +253,9 @@ namespace AKUZ.Client
                 {
                     ll.Add(new ConstOperand(i.DairyCenter.PrimaryKey));
                 }
-                o.HiddenFilterLexem = new Criteria
-                {
-                    new Criteria(ConditionType.Or)
-                    {
-                        new Criterion(new Path(DAIRY_CENTER.sipLpuMain), new BaseObjectOperand("AKUZ.LPU_MAIN", null, null)),
-                        new Criterion(new Path(DAIRY_CENTER.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain))
-                    },
-                    new Criterion(new Path(DAIRY_CENTER.siaDairyCenterID), ll, CriterionOperator.NotIn, true)
-                };
+                filter.Add(new Criterion(new Path(DAIRY_CENTER.siaDairyCenterID), ll, CriterionOperator.NotIn, true));
             }
+            o.HiddenFilterLexem = filter;
             // Cancelling the picker returns null, and then nothing is added to the collection or
             // to e.DataObjects.
             DAIRY_CENTER dc = OpenListProcess.OpenListModal(o) as DAIRY_CENTER;
