@@ -77,7 +77,7 @@ namespace AKUZ.Client {
                 {
                     Root3ComboBox.ForceReadOnly = true;
                 }
-                if( !StateOfTooth.Tooth.DirectoryOfTeeth.NumberOfRoots.IsNull &&
+                if( !StateOfTooth.Tooth.DirectoryOfTeeth.NumberTops.IsNull &&
                     StateOfTooth.Tooth.DirectoryOfTeeth.NumberTops.Value == 0 )
                 {
                     Part5ComboBox.ForceReadOnly = true;
