@@ -171,6 +171,7 @@ namespace AKUZ.Client {
                         RegistrationChangeForm f = new RegistrationChangeForm(objList, state);
 
                         f.ShowDialog();
+                        f.Dispose();
                         break;
                     }
                 case "OpenSexAgeReport1": {
