@@ -413,6 +413,7 @@ namespace AKUZ.Client
                                     // is deleted without a reason.
                                     process.StopProcessing = true;
                                 }
+                                fm.Dispose();
                             }
                         }
                     }
