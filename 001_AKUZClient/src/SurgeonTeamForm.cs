@@ -90,14 +90,15 @@ namespace AKUZ.Client
 		private void GetPostID()
 		{
 			// Maps each attached staff resource ID to its room link, so that a pick can look up
-			// the usual role and the filter can list the IDs. Add throws if the same resource
-			// appears twice among the room's matching links.
+			// the usual role and the filter can list the IDs. If the same resource appears twice
+			// among the room's matching links, the first link is kept.
 			postId = new Dictionary<int, OPERATION_TEAM_LINK_POST>();
 			foreach (OPERATION_TEAM_LINK_POST team in Operation.OperationRoom.OperationTeamLinkPosts)
 			{
 				// Only posts whose resource belongs to the operation's own division are kept, so
 				// room staff from other divisions count as "not attached".
-				if (BaseObject.Equals(team.Post.Division, Operation.Division))
+				if (BaseObject.Equals(team.Post.Division, Operation.Division)
+					&& !postId.ContainsKey(team.Post.ResourceID.Value))
                     postId.Add(team.Post.ResourceID.Value, team);
 			}
 		}
