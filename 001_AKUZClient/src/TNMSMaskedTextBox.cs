@@ -169,6 +169,7 @@ namespace AKUZ.Client
                     {
                         mkbValue = value;
                     }
+                    parseParts(val.ToString());
                     if (isValidValueTNM())
                     {
                         text = val.ToString();
@@ -239,6 +240,11 @@ namespace AKUZ.Client
                             value = VCLib.SDProcessing.U.RusToLat(value, false, false).Replace('l', 'I');
                             if (!(value.StartsWith("I") || value.StartsWith("0") || value.StartsWith("T") || value.StartsWith("N") || value.StartsWith("M")))
                             {
+                                isShowList = false;
+                            }
+                            else if ((value.IndexOf('N') >= 0 && value.IndexOf('N') < value.IndexOf('T')) || (value.IndexOf('M') >= 0 && (value.IndexOf('M') < value.IndexOf('T') || value.IndexOf('M') < value.IndexOf('N'))))
+                            {
+                                // Parts out of order cannot be split.
                                 isShowList = false;
                             }
                             else
@@ -343,10 +349,11 @@ namespace AKUZ.Client
         /// </summary>
         protected override void OnEnter(EventArgs e)
         {
-            string mkb = DataObject.GetAttribute(mkbDataPath) as String ?? String.Empty;
-            if (String.IsNullOrEmpty(mkbValue) || !mkbValue.Equals(mkb))
+            string mkb = DataObject != null ? DataObject.GetAttribute(mkbDataPath) as String ?? String.Empty : String.Empty;
+            if (DataObject != null && (String.IsNullOrEmpty(mkbValue) || !mkbValue.Equals(mkb)))
             {
                 mkbValue = mkb;
+                parseParts(this.Text);
                 if (!isValidValueTNM())
                 {
                    this.Text = String.Empty;
@@ -359,6 +366,30 @@ namespace AKUZ.Client
                 this.ShowDropDown();
             }
             base.OnEnter(e);
+        }
+
+        /// <summary>
+        /// Splits text into tnms the way typing does and sets state past the last part unless that
+        /// part is still a prefix of an allowed value.
+        /// </summary>
+        private void parseParts(string text)
+        {
+            text = String.IsNullOrEmpty(text) ? String.Empty : VCLib.SDProcessing.U.RusToLat(text, false, false).Replace('l', 'I');
+            int[] pos = { text.StartsWith("I") || text.StartsWith("0") ? 0 : -1, text.IndexOf('T'), text.IndexOf('N'), text.IndexOf('M') };
+            state = _state.S;
+            for (int i = 0; i < pos.Length; i++)
+            {
+                int end = text.Length;
+                for (int j = pos.Length - 1; j > i; j--)
+                    if (pos[j] > pos[i]) end = pos[j];
+                tnms[(_state)i] = pos[i] >= 0 ? text.Substring(pos[i], end - pos[i]) : String.Empty;
+                if (pos[i] >= 0) state = (_state)i;
+            }
+            TNMSValuesHolder tholder = UIHelper.GetComponent<TNMSValuesHolder>(this, TNMSValuesHolder.Key);
+            List<string> allowed = state == _state.S ? tholder.Stages(mkbValue) : state == _state.T ? tholder.Tumors(mkbValue) : state == _state.N ? tholder.Noduses(mkbValue) : tholder.Metastasises(mkbValue);
+            string part = tnms[state];
+            if (text.Length > 0 && (allowed.Contains(part) || !allowed.Exists(v => v.StartsWith(part))))
+                state++;
         }
 
         /// <summary>
