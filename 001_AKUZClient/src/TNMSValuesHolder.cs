@@ -149,13 +149,13 @@ namespace AKUZ.Client
             // output are then added to their caches.
             var output = TNMSValuesProcess.RunGetFromMKBProcess(mkb);
             if (output["TumorValues"] is List<string> tumorValues)
-                Tumor.Add(mkb, tumorValues);
+                Tumor[mkb] = tumorValues;
             if (output["NodusValues"] is List<string> nodusValues)
-                Nodus.Add(mkb, nodusValues);
+                Nodus[mkb] = nodusValues;
             if (output["MetastasisValues"] is List<string> metastasisValues)
-                Metastasis.Add(mkb, metastasisValues);
+                Metastasis[mkb] = metastasisValues;
             if (output["StageValues"] is List<string> stageValues)
-                Stage.Add(mkb, stageValues);
+                Stage[mkb] = stageValues;
             // Returns null when the output has no list for the requested kind. Nothing is cached
             // for that kind, so the next request for it loads again.
             return output[processName] as List<string>;
