@@ -105,11 +105,26 @@ namespace AKUZ.Client
 
 				if (dialog.ShowDialog() == DialogResult.OK)
 				{
+					// The whole file is read into memory at once.
+					byte[] content;
+					try
+					{
+						content = File.ReadAllBytes(dialog.FileName);
+					}
+					catch (IOException ex)
+					{
+						MessageBox.Show(ex.Message, dialog.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						return;
+					}
+					catch (UnauthorizedAccessException ex)
+					{
+						MessageBox.Show(ex.Message, dialog.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						return;
+					}
 					// Path.GetFileName returns null only for null input, so Name never receives
 					// null here.
 					TelemedDoc.Name.Value = Path.GetFileName(dialog.FileName) ?? "";
-					// The whole file is read into memory at once.
-					TelemedDoc.SetContent(File.ReadAllBytes(dialog.FileName), null);
+					TelemedDoc.SetContent(content, null);
 
 					// Refreshing enables Open and Delete for the new content. SetDirty then marks
 					// the record for saving.
