@@ -92,10 +92,13 @@ namespace AKUZ.Client
             // With no end date, validity is taken as the recipe date plus the day count from the
             // period case; e.g. a THIRTY_DAYS recipe dated on the 1st stays listed until the 31st.
             // Periods not named in the case get 365 days.
-            rec5.Add(new Criterion(new DateAdd(DatePartEnum.Day,
+            Criteria rec6 = new Criteria();
+            rec6.Add(new Criterion(new Path(RECIPE_BASE.siaIntakeEndDate), new ConstOperand(null)));
+            rec6.Add(new Criterion(new DateAdd(DatePartEnum.Day,
                                                new Cast(new LexemList { caseCriterion1, new ConstOperand("Int32") }),
                                                new Path(RECIPE_BASE.siaRecipeDate)),
                                    new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.GreaterOrEqual));
+            rec5.Add(rec6);
             rec1.Add(rec5);
             validRecipesParameters.HiddenFilterLexem = rec1;
             ValidRecipesStandardListForm.Filterable = true;
