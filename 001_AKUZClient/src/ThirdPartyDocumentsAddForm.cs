@@ -100,6 +100,7 @@ namespace AKUZ.Client
 				base.ForceReadOnly = true;
 
                 ComboItem ci = new ComboItem((ThirdDocument.DocumentType.Value).ToString(), null);
+                comboBox1.Items.Clear();
                 comboBox1.Items.Add(ci);
                 // Setting SelectedIndex raises comboBox1_SelectedIndexChanged.
                 comboBox1.SelectedIndex = 0;
@@ -139,7 +140,9 @@ namespace AKUZ.Client
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-                // Every selection writes type 3, whichever item was chosen.
+                // Outside the "ReadOnly" context every selection writes type 3, whichever item was chosen.
+                if (Context == "ReadOnly")
+                    return;
                 ThirdDocument.DocumentType.Value = 3;
         }
 
