@@ -186,7 +186,8 @@ namespace AKUZ.Client
 
         private void RefreshTicketsTableLayout()
         {
-            TicketsTableLayout.Controls.Clear();
+            while (TicketsTableLayout.Controls.Count > 0)
+                TicketsTableLayout.Controls[0].Dispose();
             if (this.WorkScheduleItem.Tickets.Count > 0)
             {
                 foreach (AKUZ.Entities.TICKET ticket in this.WorkScheduleItem.Tickets)
