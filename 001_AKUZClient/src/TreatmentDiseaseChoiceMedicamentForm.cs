@@ -395,6 +395,16 @@ namespace AKUZ.Client
                             }
                         }
                     }
+                else if (Dict.TryGetValue(c, out d))
+                    {
+                    foreach (KeyValuePair<TREATMENT_TEMPLATE_MEDICAMENT_GROUP, List<TREATMENT_DISEASE_LINK_MEDICAMENT>> p in d)
+                        {
+                        if (!p.Key.Comment.IsNull)
+                            {
+                            sb.AppendLine($"Группа({p.Key.Name.Value}): {p.Key.Comment.Value}");
+                            }
+                        }
+                    }
                 }
             else
                 {
