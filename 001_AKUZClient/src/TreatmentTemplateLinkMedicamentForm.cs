@@ -126,7 +126,12 @@ namespace AKUZ.Client
 						pathForIndications = new Path(C_MNN.sicIndicationss);
 						entityForSelected = "PHARM.C_MNN";
 						// This needs CMnn to be set on the link. With method 1 and no CMnn chosen,
-						// the dereference fails before any query runs.
+						// the user is told and no query runs.
+						if (TreatmentTemplateLinkMedicament.CMnn == null)
+						{
+							MessageBox.Show("Не указано МНН!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Information);
+							return;
+						}
 						criterionEquals = new Criterion(new Path(C_MNN.siaCMnnID), new ConstOperand(TreatmentTemplateLinkMedicament.CMnn.CMnnID.Value));
 						break;
 
@@ -134,8 +139,13 @@ namespace AKUZ.Client
 						pathForContraindications = new Path(C_TRN.sicContraindicationss);
 						pathForIndications = new Path(C_TRN.sicIndicationss);
 						entityForSelected = "PHARM.C_TRN";
-						// For method 2, CTrn must be set on the link. The same failure happens
-						// without it.
+						// For method 2, CTrn must be set on the link. The user is told the same
+						// way without it.
+						if (TreatmentTemplateLinkMedicament.CTrn == null)
+						{
+							MessageBox.Show("Не указано торговое наименование!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Information);
+							return;
+						}
 						criterionEquals = new Criterion(new Path(C_TRN.siaCTrnID), new ConstOperand(TreatmentTemplateLinkMedicament.CTrn.CTrnID.Value));
 						break;
 				}
@@ -202,12 +212,12 @@ namespace AKUZ.Client
 										new Path(CONTRAINDICATIONS.sipMedicalFactors, MEDICAL_FACTORS.siaName),
 										listContra, CriterionOperator.NotIn, true));
 								}
-								// Every template factor name is excluded from the results. Only
-								// reference factors whose names are not yet template factors are
-								// returned, and that holds even when no links exist yet.
+								// Results are limited to template factor names. Only reference
+								// factors whose names match template factors are returned, and
+								// that holds even when no links exist yet.
 								c3.Add(new Criterion(
 									new Path(CONTRAINDICATIONS.sipMedicalFactors, MEDICAL_FACTORS.siaName),
-									ll, CriterionOperator.NotIn));
+									ll, CriterionOperator.In));
 
 								cchexists.Condition = c3;
 								c2.Add(cchexists);
@@ -257,7 +267,7 @@ namespace AKUZ.Client
 
 											c6.Add(new Criterion(
 												new Path(INDICATIONS.sipMedicalFactors, MEDICAL_FACTORS.siaName),
-												ll, CriterionOperator.NotIn));
+												ll, CriterionOperator.In));
 
 											cchexists2.Condition = c6;
 											c5.Add(cchexists2);
