@@ -86,6 +86,17 @@ namespace AKUZ.Client
             p.MultiSelect = true;
             p.FetchAttributes = new PathsCollection( AKUZ.Entities.TREATMENT_TEMPLATE_LINK_MEDICAMENT.siaDispName );
             Criteria hiddenFilterLexem = new Criteria();
+
+            // ID медикаментов, уже связанных с группами шаблона
+            LexemList idSource = new LexemList();
+            foreach( AKUZ.Entities.TREATMENT_TEMPLATE_MEDICAMENT_LINK_GROUP ttmlg in TreatmentTemplateMedicamentGroup.TreatmentTemplateMedicamentLinkGroups )
+                idSource.Add( new ConstOperand( ttmlg.TreatmentTemplateLinkMedicament.TreatmentTemplateLinkMedicamentID.Value ) );
+            foreach( AKUZ.Entities.TREATMENT_TEMPLATE_MEDICAMENT_GROUP ttmg in TreatmentTemplateMedicamentGroup.TreatmentDiseaseTemplate.TreatmentTemplateMedicamentGroups )
+                foreach( AKUZ.Entities.TREATMENT_TEMPLATE_MEDICAMENT_LINK_GROUP ttmlg in ttmg.TreatmentTemplateMedicamentLinkGroups )
+                    idSource.Add( new ConstOperand( ttmlg.TreatmentTemplateLinkMedicament.TreatmentTemplateLinkMedicamentID.Value ) );
+            if( idSource.Count > 0 )
+                hiddenFilterLexem.Add( new Criterion( AKUZ.Entities.TREATMENT_TEMPLATE_LINK_MEDICAMENT.siaTreatmentTemplateLinkMedicamentID, idSource, CriterionOperator.NotIn, true ) );
+
             // Only medicaments of the same disease template as this group can be chosen.
             hiddenFilterLexem.Add( new Criterion( AKUZ.Entities.TREATMENT_TEMPLATE_LINK_MEDICAMENT.sipTreatmentDiseaseTemplate, new BaseObjectOperand( TreatmentTemplateMedicamentGroup.TreatmentDiseaseTemplate ) ) );
             p.HiddenFilterLexem = hiddenFilterLexem;
