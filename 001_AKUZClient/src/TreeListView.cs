@@ -75,7 +75,7 @@ namespace AKUZ.Client
                         int xItemEndPosition = xItemStartPosition + 16;
 
                         // check if click is on the expand/collapse sign
-                        if ((e.X >= xItemStartPosition && e.X <= xItemEndPosition) || e.Clicks > 1)
+                        if ((e.X >= xItemStartPosition && e.X <= xItemEndPosition) ? e.Clicks == 1 : e.Clicks > 1)
                         {
                             ExpandCollapse(lvi);
                         }
@@ -126,6 +126,8 @@ namespace AKUZ.Client
                             // Each child is found by its own current index, so only rows actually
                             // shown are removed and the parent's index is not needed. The child
                             // list itself is not changed while it is looped over.
+                            if (item.Count > 0 && !item.Collapsed)
+                                ExpandCollapse(item);
                             this.Items.RemoveAt(item.Index);
                         }
                     }
@@ -178,8 +180,7 @@ namespace AKUZ.Client
                                     ExpandCollapse(lvi);
                                 else
                                 {
-                                    // Count is above zero here, so the enumerator is not null and
-                                    // MoveNext finds the first child.
+                                    // Count is above zero here, so MoveNext finds the first child.
                                     IEnumerator<TreeListViewItem> iEnumerator= lvi.GetEnumerator();
                                     iEnumerator.MoveNext();
                                     TreeListViewItem item = iEnumerator.Current;
