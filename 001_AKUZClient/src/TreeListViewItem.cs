@@ -94,12 +94,11 @@ namespace AKUZ.Client
 
         public IEnumerator<TreeListViewItem> GetEnumerator()
         {
-            // When no child was ever added this returns null, not an empty enumerator, so foreach
-            // over a childless item throws. Callers check Count first.
+            // When no child was ever added this returns an empty enumerator.
             if (_ListViewItems != null)
                 return _ListViewItems.GetEnumerator();
             else
-                return null;
+                return new List<TreeListViewItem>().GetEnumerator();
         }
 
         #endregion
@@ -111,7 +110,7 @@ namespace AKUZ.Client
             if (_ListViewItems != null)
                 return _ListViewItems.GetEnumerator();
             else
-                return null;
+                return new List<TreeListViewItem>().GetEnumerator();
         }
 
         #endregion
