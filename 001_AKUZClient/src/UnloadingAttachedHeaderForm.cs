@@ -115,14 +115,16 @@ namespace AKUZ.Client
 		/// </summary>
 		private void CreateXMLSMOButton_Click(object sender, EventArgs e)
 		{
-			FolderBrowserDialog fbd = new FolderBrowserDialog();
-			fbd.Description = "Сохранение пакета СМО " + UnloadingAttachedHeader.InsuranceCompany.Name.Value;
-			if (fbd.ShowDialog(this) == DialogResult.OK)
+			using (FolderBrowserDialog fbd = new FolderBrowserDialog())
 			{
-				Process process = new Process("UnloadingPatientsCreateXMLProcessName", UnloadingAttachedHeader.UnloadingAttachedHeaderID.Value);
-				FileZip fzf = (FileZip)process.Run()[process];
-				System.IO.File.WriteAllBytes(System.IO.Path.Combine(fbd.SelectedPath, fzf.Name), fzf.GetContent());
-				MessageBox.Show(String.Format("XML-файл по {0} с выгрузкой пациентов сформирован. ", UnloadingAttachedHeader.InsuranceCompany.Name.Value), "Сообщение сервера", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				fbd.Description = "Сохранение пакета СМО " + UnloadingAttachedHeader.InsuranceCompany.Name.Value;
+				if (fbd.ShowDialog(this) == DialogResult.OK)
+				{
+					Process process = new Process("UnloadingPatientsCreateXMLProcessName", UnloadingAttachedHeader.UnloadingAttachedHeaderID.Value);
+					FileZip fzf = (FileZip)process.Run()[process];
+					System.IO.File.WriteAllBytes(System.IO.Path.Combine(fbd.SelectedPath, fzf.Name), fzf.GetContent());
+					MessageBox.Show(String.Format("XML-файл по {0} с выгрузкой пациентов сформирован. ", UnloadingAttachedHeader.InsuranceCompany.Name.Value), "Сообщение сервера", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				}
 			}
 		}
 
