@@ -113,7 +113,7 @@ namespace AKUZ.Client
                 {
                     MOLinkBox.ForceReadOnly = true;
                 if (!Users.IsNew)
-                    MOLinkBox.SelectedObject = Users.Branch.LpuMain;
+                    MOLinkBox.SelectedObject = Users.Branch?.LpuMain;
                 else
                     MOLinkBox.SelectedObject = LocalConfiguration.LpuMain;
                 }
@@ -121,7 +121,7 @@ namespace AKUZ.Client
                 {
                     MOLinkBox.ForceReadOnly = false;
                     if (!Users.IsNew)
-                        MOLinkBox.SelectedObject = Users.Branch.LpuMain;
+                        MOLinkBox.SelectedObject = Users.Branch?.LpuMain;
                 }
 
                 if (MOLinkBox.SelectedObject != null)
