@@ -327,7 +327,7 @@ namespace AKUZ.Client
                         {
                             PriteTra.Expression.ILexem lexem;
                             //по номеру амбулаторной карты
-                            if (Regex.IsMatch(searchTextOut, "[0-9]") && aet(searchTextOut, out lexem)) //указание только номера, без указания букв ЛПУ
+                            if (Regex.IsMatch(words[0], "[0-9]") && aet(words[0], out lexem)) //указание только номера, без указания букв ЛПУ
                             {
                                 var criteria1 = new PriteTra.Expression.Criteria();
                                 criteria1.Add(lexem);
@@ -452,9 +452,9 @@ namespace AKUZ.Client
 
         private static void SetBirthdateCriteria(DateTime? date1,DateTime? date2,PriteTra.Expression.Criteria cr)
         {
-            // Without date2 the birthday must match exactly. With it, the range is inclusive on
-            // both ends, so a year search from 01.01.1980 to 01.01.1981 also matches 1 January of
-            // the following year.
+            // Without date2 the birthday must match exactly. With it, the range runs from date1
+            // up to date2 excluded, so a year search from 01.01.1980 to 01.01.1981 covers only
+            // 1980.
             if (date2 == null)
                 cr.Add(new PriteTra.Expression.Criterion(PATIENT.siaBirthday, new PriteTra.Expression.ConstOperand(date1)));
             else
@@ -462,7 +462,7 @@ namespace AKUZ.Client
                 cr.Add(new PriteTra.Expression.Criterion(PATIENT.siaBirthday, new PriteTra.Expression.ConstOperand(date1),
                     PriteTra.Expression.CriterionOperator.GreaterOrEqual));
                 cr.Add(new PriteTra.Expression.Criterion(PATIENT.siaBirthday, new PriteTra.Expression.ConstOperand(date2),
-                    PriteTra.Expression.CriterionOperator.LessOrEqual));
+                    PriteTra.Expression.CriterionOperator.Less));
             }
         }
 
