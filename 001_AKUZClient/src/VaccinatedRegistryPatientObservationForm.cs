@@ -262,8 +262,8 @@ namespace AKUZ.Client
         }
 
         /// <summary>
-        /// Set by the CheckedChanged handler on its first run and never set back to true, so only
-        /// the first run after construction skips clearing. That first run is taken to be the
+        /// Set by the CheckedChanged handler on its first run without focus on the checkbox and
+        /// never set back to true, so only that run skips clearing. That run is taken to be the
         /// checkbox being loaded from the stored record, not a user action. If any other event
         /// raises CheckedChanged first, a later load of a record with "no complaints" set would
         /// wipe its symptom data.
@@ -282,7 +282,7 @@ namespace AKUZ.Client
 
             // The first run still falls through to the read-only and enabled settings below. That
             // way a record loaded with the flag already set opens locked without losing its data.
-            if (firstRefresh)
+            if (firstRefresh && !NoComplaintsCheckBox.Focused)
             {
                 firstRefresh = false;
             }
