@@ -432,10 +432,10 @@ namespace AKUZ.Client
                     }
                 }
                 autoVll.Clear();
+                VaccinationDataGrid.RefreshData();
             }
 
-            // With no vaccine types linked to the drug, nothing is proposed and the grid is not
-            // refreshed.
+            // With no vaccine types linked to the drug, nothing is proposed.
             if (VaccinationAccept.VaccineDrug.VaccineTypeLinkDrugs.Count > 0)
             {
                 // This replaces the fetch list, then loads the library data of the drug's types:
