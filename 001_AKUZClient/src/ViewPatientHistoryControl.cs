@@ -195,6 +195,8 @@ namespace AKUZ.Client
 			// Redraw is suspended while possibly many nodes are added, and EndUpdate below resumes
 			// it.
 			this.RecordsTreeView.BeginUpdate();
+			try
+			{
 			switch (this.ViewFiltercomboBox.SelectedIndex)
 			{
 				case 0:
@@ -206,10 +208,14 @@ namespace AKUZ.Client
 					LoadCardByMKBElementsTreeView((AMBULANCE_CARD)DataObject);
 					break;
 			}
+			}
+			finally
+			{
 			this.ViewFiltercomboBox.Enabled = true;
 			this.toolStripMenuItem1.Enabled = true;
 			this.RecordsTreeView.EndUpdate();
 			this.vcPageControl1.ActivatePage(0);
+			}
 		}
 
 		private void LoadCardElementsTreeView(AMBULANCE_CARD card)
@@ -511,7 +517,7 @@ namespace AKUZ.Client
 					// A diagnosis node created in the consultations pass carries Name = key, so it
 					// is reused here. Consultations and procedures for one diagnosis then sit
 					// under the same node.
-					TreeNode[] foundDiaNode = rootNode.Nodes.Find(item.Key, true);
+					TreeNode[] foundDiaNode = string.IsNullOrEmpty(item.Key) ? new TreeNode[0] : rootNode.Nodes.Find(item.Key, true);
 					TreeNode diaNode = null;
 					TreeNode diagnosticNode = null;
 					if (foundDiaNode.Length == 0)
