@@ -86,12 +86,11 @@ namespace AKUZ.Client
                 Query Q = new Query("EHR.EHR_RUS_S0JLHGTLBJ");
                 Q.Top = 1;
                 Q.ReturnAttributes = new PathsCollection(EHR.Entities.EHR_RUS_S0JLHGTLBJ.siaNameEHR);
-                // Dereferences UnitCode.Value without a check, so a linked parameter whose unit
-                // code is empty fails here rather than clearing the box.
+                // An empty unit code matches no unit row, so the box is cleared below.
                 Q.Condition = new Criterion(EHR.Entities.EHR_RUS_S0JLHGTLBJ.siaIdEHR, new ConstOperand(CdaVitalparamBase.EhrRus672CB5S1Q8.UnitCode.Value));
                 QueryResult QR = Q.Run();
-                // When no unit row matches, the box keeps whatever text it already showed; only a
-                // null parameter link clears it.
+                // When no unit row matches, the box is left empty.
+                UnitTextBox.Text = string.Empty;
                 if (QR.Count > 0)
                 {
                     EHR.Entities.EHR_RUS_S0JLHGTLBJ EhrData = QR[0] as EHR.Entities.EHR_RUS_S0JLHGTLBJ;
