@@ -113,6 +113,7 @@ namespace AKUZ.Client
                 if (MessageBox.Show("Вы действительно хотите удалить уточнение диагноза?", "Удаление", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
                     VimisInnerDiagnosis.VimisDiagClarification = null;
+                    SetDirty();
                 }
             }
         }
