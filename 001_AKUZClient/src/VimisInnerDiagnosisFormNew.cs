@@ -109,6 +109,7 @@ namespace AKUZ.Client
             if (firstRefresh)
             {
                 RefreshControls();
+                prevEhrRusMkb308 = VimisInnerDiagnosis.EhrRusMkb308;
                 firstRefresh = false;
             }
         }
@@ -227,8 +228,8 @@ namespace AKUZ.Client
                     else
                     {
                         // Declining the removal restores the previous diagnosis instead of leaving
-                        // a clarification of the wrong type attached; prevEhrRusMkb308 is null
-                        // until the first edit, so an early refusal clears the diagnosis.
+                        // a clarification of the wrong type attached; before the first edit
+                        // prevEhrRusMkb308 holds the diagnosis loaded with the record.
                         VimisInnerDiagnosis.EhrRusMkb308 = prevEhrRusMkb308;
                         EhrRusMkb308MKB3CodeLinkBox.RefreshData();
                     }
