@@ -199,7 +199,7 @@ namespace AKUZ.Client
         {
             try
             {
-                MKB mkb = ((PriteTra.UI.LinkBox)(sender as MKBLinkBox)).SelectedObject as MKB;
+                MKB mkb = ((PriteTra.UI.LinkBox)sender).SelectedObject as MKB;
                 
                 if (mkb != null)
                 { 
