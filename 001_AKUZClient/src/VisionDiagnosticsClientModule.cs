@@ -115,6 +115,8 @@ namespace AKUZ.Client
                 if (vd.FieldOfVision != null)
                 {
                     ZedGraphControl zgc = new ZedGraphControl();
+                    try
+                    {
                     // The chart is built in a fixed order: first the frame and norm, then the
                     // measured values, then the blind spots. Outlines for only the requested eye
                     // go onto this single control.
@@ -124,7 +126,7 @@ namespace AKUZ.Client
                     // is left null.
                     if (vd.FieldOfVision.Scotomas.Count > 0)
                         DrawScotomaOnGraph(vd.FieldOfVision, (os ? null : zgc), (os ? zgc : null), os);
-                    Image imageFromGraph = zgc.GetImage();
+                    using (Image imageFromGraph = zgc.GetImage())
                     // Convert image to bytes
                     using (MemoryStream ms = new MemoryStream())
                     {
@@ -133,7 +135,11 @@ namespace AKUZ.Client
                         // "Image".
                         image = Convert.ToBase64String(ms.ToArray());
                     }
-                    zgc.Dispose();
+                    }
+                    finally
+                    {
+                        zgc.Dispose();
+                    }
                 }
                 processOutput["Image"] = image;
             }
@@ -461,6 +467,12 @@ namespace AKUZ.Client
                 }
             }
             int count = 0;
+            int lastOdCount = 0, lastOsCount = 0, index = 0;
+            foreach (SCOTOMA s in fov.Scotomas)
+            {
+                index++;
+                if (s.Eye.Value == 0) lastOsCount = index; else lastOdCount = index;
+            }
             // If no measured curve exists yet, the norm labels are used as the set to show or
             // hide. After the blind spots are drawn, that set is put back on the chart.
             TextObj[] currentListText = (odLine?.Tag as TextObj[]) ?? ListNormalTextOD;
@@ -469,11 +481,11 @@ namespace AKUZ.Client
             // call can hide a label again.
             foreach (TextObj t in currentListText)
             {
-                t.IsVisible = true;
+                if (t != null) t.IsVisible = true;
             }
             foreach (TextObj t in currentListTextOS)
             {
-                t.IsVisible = true;
+                if (t != null) t.IsVisible = true;
             }
             #region Заполнение скотом
 
@@ -482,9 +494,9 @@ namespace AKUZ.Client
                 // An Eye value of 0 means the left eye. That value decides which control the
                 // outline is drawn on and how X is mirrored.
                 bool os = scotoma.Eye.Value == 0;
-                // The count goes up before the eye filter, so skipped blind spots still count. It
-                // equals the number of blind spots only on the last one, and that is when the
-                // chart is refreshed.
+                // The count goes up before the eye filter, so skipped blind spots still count. When
+                // it reaches the position of the last blind spot for that eye, the chart is
+                // refreshed.
                 count++;
                 // If left is null, both eyes are drawn. If it has a value, only blind spots for
                 // that eye are drawn.
@@ -505,25 +517,25 @@ namespace AKUZ.Client
                         firstPoint = clockPoint;
 
                     TextObj textObj = os ? currentListTextOS[6] : currentListText[6];
-                    bool visibleOs = left == false &&(odLine != null && (scotoma.DegreeBegin0.Value < fov.FieldVision_0_L.Value - 5));
+                    bool visibleOs = left == false &&(odLine != null && (scotoma.DegreeBegin0.Value < fov.FieldVision_0_R.Value - 5));
                     bool visibleOd = left == null && (os || (odLine != null && (scotoma.DegreeBegin0.Value < fov.FieldVision_0_R.Value - 5)));
                     bool visible = left == true && ((osLine != null && os && (scotoma.DegreeBegin0.Value < fov.FieldVision_0_L.Value - 5)) || (osLine == null && os && scotoma.DegreeBegin0.Value < 50));
                     textObj.IsVisible = visible || visibleOd || visibleOs;
                 }
                 if (!scotoma.DegreeBegin45.IsNull)
                 {
-                    // Math.Sin and Math.Cos take radians, and 45 is passed here as it stands. The
+                    // Math.Sin and Math.Cos take radians, so 45 degrees is passed as Math.PI / 4. The
                     // same factor is used for all diagonal points, so the X/Y ratio stays the same
                     // across them.
-                    double x = scotoma.DegreeBegin45.Value * Math.Sin(45);
-                    double y = scotoma.DegreeBegin45.Value*Math.Cos(45);
+                    double x = scotoma.DegreeBegin45.Value * Math.Sin(Math.PI / 4);
+                    double y = scotoma.DegreeBegin45.Value*Math.Cos(Math.PI / 4);
                     PointPair clockPoint = new PointPair(os ? x*-1 : x, y, 1, scotoma.DegreeBegin45.Value.ToString());
                     lineData.Add(clockPoint);
                     if (firstPoint == null)
                         firstPoint = clockPoint;
 
                     TextObj textObj = os ? currentListTextOS[7] : currentListText[7];
-                    bool visibleOs = left == false && (odLine != null && (scotoma.DegreeBegin45.Value < fov.FieldVision_45_L.Value - 5));
+                    bool visibleOs = left == false && (odLine != null && (scotoma.DegreeBegin45.Value < fov.FieldVision_45_R.Value - 5));
                     bool visibleOd = left == null && (os || (odLine != null && (scotoma.DegreeBegin45.Value < fov.FieldVision_45_R.Value - 5)));
                     bool visible = left == true && ((osLine != null && os && (scotoma.DegreeBegin45.Value < fov.FieldVision_45_L.Value - 5)) || (osLine == null && os && scotoma.DegreeBegin45.Value < 55));
                     textObj.IsVisible = visible || visibleOd || visibleOs;
@@ -535,21 +547,21 @@ namespace AKUZ.Client
                     if (firstPoint == null)
                         firstPoint = clockPoint;
                     TextObj textObj = os ? currentListTextOS[0] : currentListText[0];
-                    bool visibleOs = left == false && (odLine != null && (scotoma.DegreeBegin90.Value < fov.FieldVision_90_L.Value - 5));
+                    bool visibleOs = left == false && (odLine != null && (scotoma.DegreeBegin90.Value < fov.FieldVision_90_R.Value - 5));
                     bool visibleOd = left == null && (os || (odLine != null && (scotoma.DegreeBegin90.Value < fov.FieldVision_90_R.Value - 5)));
                     bool visible = left == true && ((osLine != null && os && (scotoma.DegreeBegin90.Value < fov.FieldVision_90_L.Value - 5)) || (osLine == null && os && scotoma.DegreeBegin90.Value < 40));
                     textObj.IsVisible = visible || visibleOd || visibleOs;
                 }
                 if (!scotoma.DegreeBegin135.IsNull)
                 {
-                    double x = scotoma.DegreeBegin135.Value * Math.Sin(45);
-                    double y = scotoma.DegreeBegin135.Value * Math.Cos(45);
+                    double x = scotoma.DegreeBegin135.Value * Math.Sin(Math.PI / 4);
+                    double y = scotoma.DegreeBegin135.Value * Math.Cos(Math.PI / 4);
                     PointPair clockPoint = new PointPair(os ? x : x * -1, y, 1, scotoma.DegreeBegin135.Value.ToString());
                     lineData.Add(clockPoint);
                     if (firstPoint == null)
                         firstPoint = clockPoint;
                     TextObj textObj = os ? currentListTextOS[1] : currentListText[1];
-                    bool visibleOs = left == false && (odLine != null && (scotoma.DegreeBegin135.Value < fov.FieldVision_135_L.Value - 5));
+                    bool visibleOs = left == false && (odLine != null && (scotoma.DegreeBegin135.Value < fov.FieldVision_135_R.Value - 5));
                     bool visibleOd = left == null && (os || (odLine != null && (scotoma.DegreeBegin135.Value < fov.FieldVision_135_R.Value - 5)));
                     bool visible = left == true  && ((osLine != null && os && (scotoma.DegreeBegin135.Value < fov.FieldVision_135_L.Value - 5)) || (osLine == null && os && scotoma.DegreeBegin135.Value < 55));
                     textObj.IsVisible = visible || visibleOd || visibleOs;
@@ -561,21 +573,21 @@ namespace AKUZ.Client
                     if (firstPoint == null)
                         firstPoint = clockPoint;
                     TextObj textObj = os ? currentListTextOS[2] : currentListText[2];
-                    bool visibleOs = left == false && (odLine != null && (scotoma.DegreeBegin180.Value < fov.FieldVision_180_L.Value - 5));
+                    bool visibleOs = left == false && (odLine != null && (scotoma.DegreeBegin180.Value < fov.FieldVision_180_R.Value - 5));
                     bool visibleOd = left == null && (os || (odLine != null && (scotoma.DegreeBegin180.Value < fov.FieldVision_180_R.Value - 5)));
                     bool visible = left == true  && ((osLine != null && os && (scotoma.DegreeBegin180.Value < fov.FieldVision_180_L.Value - 5)) || (osLine == null && os && scotoma.DegreeBegin180.Value < 85));
                     textObj.IsVisible = visible || visibleOd || visibleOs;
                 }
                 if (!scotoma.DegreeBegin225.IsNull)
                 {
-                    double x = scotoma.DegreeBegin225.Value * Math.Sin(45);
-                    double y = scotoma.DegreeBegin225.Value*Math.Cos(45);
+                    double x = scotoma.DegreeBegin225.Value * Math.Sin(Math.PI / 4);
+                    double y = scotoma.DegreeBegin225.Value*Math.Cos(Math.PI / 4);
                     PointPair clockPoint = new PointPair(os ? x : x*-1, (double)y*-1, 1, scotoma.DegreeBegin225.Value.ToString());
                     lineData.Add(clockPoint);
                     if (firstPoint == null)
                         firstPoint = clockPoint;
                     TextObj textObj = os ? currentListTextOS[3] : currentListText[3];
-                    bool visibleOs = left == false && (odLine != null && (scotoma.DegreeBegin225.Value < fov.FieldVision_225_L.Value - 5));
+                    bool visibleOs = left == false && (odLine != null && (scotoma.DegreeBegin225.Value < fov.FieldVision_225_R.Value - 5));
                     bool visibleOd = left == null && (os || (odLine != null && (scotoma.DegreeBegin225.Value < fov.FieldVision_225_R.Value - 5)));
                     bool visible = left == true  && ((osLine != null && os && (scotoma.DegreeBegin225.Value < fov.FieldVision_225_L.Value - 5)) || (osLine == null && os && scotoma.DegreeBegin225.Value < 85));
                     textObj.IsVisible = visible || visibleOd || visibleOs;
@@ -594,14 +606,14 @@ namespace AKUZ.Client
                 }
                 if (!scotoma.DegreeBegin315.IsNull)
                 {
-                    double x = scotoma.DegreeBegin315.Value * Math.Sin(45);
-                    double y = scotoma.DegreeBegin315.Value * Math.Cos(45);
+                    double x = scotoma.DegreeBegin315.Value * Math.Sin(Math.PI / 4);
+                    double y = scotoma.DegreeBegin315.Value * Math.Cos(Math.PI / 4);
                     PointPair clockPoint = new PointPair(os ? x*-1 : x, y*-1, 1, scotoma.DegreeBegin315.Value.ToString());
                     lineData.Add(clockPoint);
                     if (firstPoint == null)
                         firstPoint = clockPoint;
                     TextObj textObj = os ? currentListTextOS[5] : currentListText[5];
-                    bool visibleOs = left == false &&((odLine != null && os && scotoma.DegreeBegin315.Value >= fov.FieldVision_315_L.Value - 5)||(osLine == null && os && scotoma.DegreeBegin315.Value >= 40));
+                    bool visibleOs = left == false &&((odLine != null && !os && scotoma.DegreeBegin315.Value >= fov.FieldVision_315_R.Value - 5)||(odLine == null && !os && scotoma.DegreeBegin315.Value >= 40));
                     bool visibleOd = left == null;
                     bool visible = left == true &&((osLine != null && os && scotoma.DegreeBegin315.Value >= fov.FieldVision_315_L.Value - 5) || (osLine == null && os && scotoma.DegreeBegin315.Value >= 40));
                     textObj.IsVisible = visible || visibleOd || visibleOs;
@@ -621,14 +633,14 @@ namespace AKUZ.Client
                 }
                 if (!scotoma.DegreeEnd315.IsNull)
                 {
-                    double x = scotoma.DegreeEnd315.Value*Math.Sin(45);
-                    double y = scotoma.DegreeEnd315.Value*Math.Cos(45);
+                    double x = scotoma.DegreeEnd315.Value*Math.Sin(Math.PI / 4);
+                    double y = scotoma.DegreeEnd315.Value*Math.Cos(Math.PI / 4);
                     PointPair clockPoint = new PointPair(os ? x*-1 : x, y*-1, 1, scotoma.DegreeEnd315.Value.ToString());
                     lineData.Add(clockPoint);
                     if (firstPoint == null)
                         firstPoint = clockPoint;
                     TextObj textObj = os ? currentListTextOS[5] : currentListText[5];
-                    bool visibleOs = left == false && ((odLine != null && os && scotoma.DegreeEnd315.Value >= fov.FieldVision_315_L.Value - 5) || (osLine == null && os && scotoma.DegreeEnd315.Value >= 40));
+                    bool visibleOs = left == false && ((odLine != null && !os && scotoma.DegreeEnd315.Value >= fov.FieldVision_315_R.Value - 5) || (odLine == null && !os && scotoma.DegreeEnd315.Value >= 40));
                     bool visibleOd = left == null;
                     bool visible = left == true && ((osLine != null && os && scotoma.DegreeEnd315.Value >= fov.FieldVision_315_L.Value - 5) || (osLine == null && os && scotoma.DegreeEnd315.Value >= 40));
                     textObj.IsVisible = visible || visibleOd || visibleOs;
@@ -640,21 +652,21 @@ namespace AKUZ.Client
                     if (firstPoint == null)
                         firstPoint = clockPoint;
                     TextObj textObj = os ? currentListTextOS[4] : currentListText[4];
-                    bool visibleOs = left == false && ((odLine != null && os && scotoma.DegreeEnd270.Value >= fov.FieldVision_270_L.Value - 5) || (osLine == null && os && scotoma.DegreeEnd270.Value >= 55));
+                    bool visibleOs = left == false && ((odLine != null && !os && scotoma.DegreeEnd270.Value >= fov.FieldVision_270_R.Value - 5) || (odLine == null && !os && scotoma.DegreeEnd270.Value >= 55));
                     bool visibleOd = left == null;
                     bool visible = left == true && ((osLine != null && os && scotoma.DegreeEnd270.Value >= fov.FieldVision_270_L.Value - 5) || (osLine == null && os && scotoma.DegreeEnd270.Value >= 55));
                     textObj.IsVisible = visible || visibleOd|| visibleOs;
                 }
                 if (!scotoma.DegreeEnd225.IsNull)
                 {
-                    double x = scotoma.DegreeEnd225.Value * Math.Sin(45);
-                    double y = scotoma.DegreeEnd225.Value * Math.Cos(45);
+                    double x = scotoma.DegreeEnd225.Value * Math.Sin(Math.PI / 4);
+                    double y = scotoma.DegreeEnd225.Value * Math.Cos(Math.PI / 4);
                     PointPair clockPoint = new PointPair(os ? x : x*-1, (double)y*-1, 1, scotoma.DegreeEnd225.Value.ToString());
                     lineData.Add(clockPoint);
                     if (firstPoint == null)
                         firstPoint = clockPoint;
                     TextObj textObj = os ? currentListTextOS[3] : currentListText[3];
-                    bool visibleOs = left == false && ((odLine != null && os && scotoma.DegreeEnd225.Value < fov.FieldVision_225_L.Value - 5));
+                    bool visibleOs = left == false && ((odLine != null && !os && scotoma.DegreeEnd225.Value < fov.FieldVision_225_R.Value - 5));
                     bool visibleOd = left == null && (os || (odLine != null && scotoma.DegreeEnd225.Value < fov.FieldVision_225_R.Value - 5));
                     bool visible = left == true && ((osLine != null && os && (scotoma.DegreeEnd225.Value < fov.FieldVision_225_L.Value - 5)) || (osLine == null && os && scotoma.DegreeEnd225.Value < 85));
                     textObj.IsVisible = visible || visibleOd || visibleOs;
@@ -667,21 +679,21 @@ namespace AKUZ.Client
                     if (firstPoint == null)
                         firstPoint = clockPoint;
                     TextObj textObj = os ? currentListTextOS[2] : currentListText[2];
-                    bool visibleOs = left == false && ((odLine != null && os && scotoma.DegreeEnd180.Value < fov.FieldVision_180_L.Value - 5));
+                    bool visibleOs = left == false && ((odLine != null && !os && scotoma.DegreeEnd180.Value < fov.FieldVision_180_R.Value - 5));
                     bool visibleOd = left == null && (os || (odLine != null && scotoma.DegreeEnd180.Value < fov.FieldVision_180_R.Value - 5));
                     bool visible = left == true && ((osLine != null && os && (scotoma.DegreeEnd180.Value < fov.FieldVision_180_L.Value - 5)) || (osLine == null && os && scotoma.DegreeEnd180.Value < 85));
                     textObj.IsVisible = visible || visibleOd || visibleOs;
                 }
                 if (!scotoma.DegreeEnd135.IsNull)
                 {
-                    double x = scotoma.DegreeEnd135.Value * Math.Sin(45);
-                    double y = scotoma.DegreeEnd135.Value * Math.Cos(45);
+                    double x = scotoma.DegreeEnd135.Value * Math.Sin(Math.PI / 4);
+                    double y = scotoma.DegreeEnd135.Value * Math.Cos(Math.PI / 4);
                     PointPair clockPoint = new PointPair(os? x : x * -1, y, 1, scotoma.DegreeEnd135.Value.ToString());
                     lineData.Add(clockPoint);
                     if (firstPoint == null)
                         firstPoint = clockPoint;
                     TextObj textObj = os ? currentListTextOS[1] : currentListText[1];
-                    bool visibleOs = left == false && ((odLine != null && os && scotoma.DegreeEnd135.Value < fov.FieldVision_135_L.Value - 5));
+                    bool visibleOs = left == false && ((odLine != null && !os && scotoma.DegreeEnd135.Value < fov.FieldVision_135_R.Value - 5));
                     bool visibleOd = left == null && (os || (odLine != null && scotoma.DegreeEnd135.Value < fov.FieldVision_135_R.Value - 5));
                     bool visible = left == true && ((osLine != null && os && (scotoma.DegreeEnd135.Value < fov.FieldVision_135_L.Value - 5)) || (osLine == null && os && scotoma.DegreeEnd135.Value < 55));
                     textObj.IsVisible = visible || visibleOd || visibleOs;
@@ -693,21 +705,21 @@ namespace AKUZ.Client
                     if (firstPoint == null)
                         firstPoint = clockPoint;
                     TextObj textObj = os ? currentListTextOS[0] : currentListText[0];
-                    bool visibleOs = left == false && ((odLine != null && os && scotoma.DegreeEnd90.Value < fov.FieldVision_90_L.Value - 5));
+                    bool visibleOs = left == false && ((odLine != null && !os && scotoma.DegreeEnd90.Value < fov.FieldVision_90_R.Value - 5));
                     bool visibleOd = left == null && (os || (odLine != null && scotoma.DegreeEnd90.Value < fov.FieldVision_90_R.Value - 5));
                     bool visible = left == true && ((osLine != null && os && (scotoma.DegreeEnd90.Value < fov.FieldVision_90_L.Value - 5)) || (osLine == null && os && scotoma.DegreeEnd90.Value < 40));
                     textObj.IsVisible = visible || visibleOd || visibleOs;
                 }
                 if (!scotoma.DegreeEnd45.IsNull)
                 {
-                    double x = scotoma.DegreeEnd45.Value * Math.Sin(45);
-                    double y = scotoma.DegreeEnd45.Value * Math.Cos(45);
+                    double x = scotoma.DegreeEnd45.Value * Math.Sin(Math.PI / 4);
+                    double y = scotoma.DegreeEnd45.Value * Math.Cos(Math.PI / 4);
                     PointPair clockPoint = new PointPair(os ? x * -1 : x, y, 1, scotoma.DegreeEnd45.Value.ToString());
                     lineData.Add(clockPoint);
                     if (firstPoint == null)
                         firstPoint = clockPoint;
                     TextObj textObj = os ? currentListTextOS[7] : currentListText[7];
-                    bool visibleOs = left == false && ((odLine != null && os && scotoma.DegreeEnd45.Value < fov.FieldVision_45_L.Value - 5));
+                    bool visibleOs = left == false && ((odLine != null && !os && scotoma.DegreeEnd45.Value < fov.FieldVision_45_R.Value - 5));
                     bool visibleOd = left == null && (os || (odLine != null && scotoma.DegreeEnd45.Value < fov.FieldVision_45_R.Value - 5));
                     bool visible = left == true && ((osLine != null && os && (scotoma.DegreeEnd45.Value < fov.FieldVision_45_L.Value - 5)) || (osLine == null && os && scotoma.DegreeEnd45.Value < 55));
                     textObj.IsVisible = visible || visibleOd || visibleOs;
@@ -719,7 +731,7 @@ namespace AKUZ.Client
                     if (firstPoint == null)
                         firstPoint = clockPoint;
                     TextObj textObj = os ? currentListTextOS[6] : currentListText[6];
-                    bool visibleOs = left == false && ((odLine != null && os && scotoma.DegreeEnd0.Value < fov.FieldVision_0_L.Value - 5));
+                    bool visibleOs = left == false && ((odLine != null && !os && scotoma.DegreeEnd0.Value < fov.FieldVision_0_R.Value - 5));
                     bool visibleOd = left == null && (os || (odLine != null && scotoma.DegreeEnd0.Value < fov.FieldVision_0_R.Value - 5));
                     bool visible = left == true && ((osLine != null && os && (scotoma.DegreeEnd0.Value < fov.FieldVision_0_L.Value - 5)) || (osLine == null && os && scotoma.DegreeEnd0.Value < 50));
                     textObj.IsVisible = visible || visibleOd || visibleOs;
@@ -745,7 +757,7 @@ namespace AKUZ.Client
                 }
                 // The outline goes to the control for its eye. If that control is null,
                 // AddNewLineInGraph would fail.
-                AddNewLineInGraph((scotoma.Eye.Value == 0) ? zgcOs : zgcOd, lineData, LineTipe.Scotoma, scotoma.Eye.Value == 0, count == fov.Scotomas.Count);
+                AddNewLineInGraph((scotoma.Eye.Value == 0) ? zgcOs : zgcOd, lineData, LineTipe.Scotoma, scotoma.Eye.Value == 0, count == (scotoma.Eye.Value == 0 ? lastOsCount : lastOdCount));
             }
             // Deletable labels are removed before the current set is added again, so the labels
             // are not doubled.
@@ -861,8 +873,8 @@ namespace AKUZ.Client
                     createNew = dataList.Count >= 3;
                     colorLine = Color.MediumPurple;
                     // Only the curve drawn with refresh=true gets the legend text.
-                    // DrawScotomaOnGraph passes true only for the last blind spot, so the legend
-                    // shows one entry.
+                    // DrawScotomaOnGraph passes true only for the last blind spot of each eye, so
+                    // each chart's legend shows one entry.
                     legend = refresh ? "Скотома": "";
                     break;
             }
