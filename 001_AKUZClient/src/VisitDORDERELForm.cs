@@ -178,7 +178,7 @@ namespace AKUZ.Client
 					ServicesListView.RefreshData();
 				}
 				// The linked examination date follows the visit date as well.
-				if (!Visit.VisitDate.IsNull)
+				if (!Visit.VisitDate.IsNull && Visit.MedicalExamination != null)
 					Visit.MedicalExamination.ExaminationDate.Value = Visit.VisitDate.Value;
 			}
 			catch (Exception ex)
@@ -220,7 +220,8 @@ namespace AKUZ.Client
 					ServicesListView.RefreshData();
 				}
 
-				Visit.MedicalExamination.Post = Visit.Post;
+				if (Visit.MedicalExamination != null)
+					Visit.MedicalExamination.Post = Visit.Post;
 				// The unit count is recalculated only when the service fields go from locked to
 				// editable, so a value the user already typed is not overwritten.
 				bool prevReadOnly = UetNumBox.ForceReadOnly;
@@ -563,6 +564,11 @@ namespace AKUZ.Client
 				List<AMBULANCE_SURGICAL_OPERATION> list;
 				if (listASO.TryGetValue((MEDICAL_SERVICE) dr.Research, out list) && ContainsDiagnosticResult(list, dr))
 					continue;
+				if (Visit.VisitDate.IsNull)
+				{
+					MessageBox.Show(this, "Не выбрана дата посещения", "Добавление услуг", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					return;
+				}
 				AMBULANCE_SURGICAL_OPERATION newAso = (AMBULANCE_SURGICAL_OPERATION)(currentEvent.Apartment.GetInstance("AKUZ.AMBULANCE_SURGICAL_OPERATION", true));
 				newAso.AmbulanceEvent = currentEvent;
 				newAso.AmbulanceCard = currentEvent.AmbulanceCard;
