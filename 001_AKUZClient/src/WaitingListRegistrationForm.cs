@@ -703,7 +703,7 @@ namespace AKUZ.Client
         /// </summary>
         void RecolorEventListView()
         {
-            if (WaitingList.HasEntry)
+            if (WaitingList.HasEntry && EntryEvent != null)
             {
                 foreach (ListViewItem item in EventsListView.Items)
                 {
@@ -972,6 +972,10 @@ namespace AKUZ.Client
 
         private void EntryListView_OnAdd(object sender, DbcListViewCancelEventArgs e)
         {
+            if (!IsEventSelected)
+            {
+                return;
+            }
             AddEntry(SelectedEvent);
         }
 
@@ -996,7 +1000,7 @@ namespace AKUZ.Client
                 string patientName = $"{(patient.LastName.IsNull ? String.Empty : patient.LastName.Value)} {(patient.FirstName.IsNull ? String.Empty : patient.FirstName.Value)} {(patient.FatherName.IsNull ? String.Empty : patient.FatherName.Value)}";
                 string weekPeriod = $"с {WaitingList?.DateFrom.Value.ToShortDateString()} по {WaitingList?.DateTo.Value.Date.ToShortDateString()}\r\nв период с {WaitingList?.TimeFrom.Value.ToShortTimeString()} по {WaitingList?.TimeTo.Value.ToShortTimeString()}";
                 if (DialogResult.Yes !=
-                    MessageBox.Show($"Будет произведена автоматическая запись пациента \r\n\t{patientName}\r\nк врачу с графиком работы {weekPeriod}\r\ncпециальности {WaitingList.Speciality.DisplayName}.\r\nПродолжить?",
+                    MessageBox.Show($"Будет произведена автоматическая запись пациента \r\n\t{patientName}\r\nк врачу с графиком работы {weekPeriod}\r\ncпециальности {(WaitingList.Resource?.Speciality ?? WaitingList.Speciality)?.DisplayName}.\r\nПродолжить?",
                         "Автоматическая запись пациента к врачу", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
                     WaitingList.EnableAutoRec.Value = false;
