@@ -117,6 +117,7 @@ namespace AKUZ.Client
 
             //Заполняем грид по программе, ищем соответствующие ей фильтры для МО если нет, то создаем новую строку с пустым лексемом для актуализации
             //перекрашиваем "none-filter" строку в светло-желтый, а соответствие "none-filter" строки и "filter" строки в зеленый
+            if (WarrantyProgramMoFilter.WarrantyProgram != null)
             foreach (WARRANTY_PROGRAM_GROUP wpg in WarrantyProgramMoFilter.WarrantyProgram.WarrantyProgramGroups)
             {
                 DataGridViewRow filterRow;
