@@ -172,6 +172,7 @@ namespace AKUZ.Client
 			this.PasswordTextBox.Name = "PasswordTextBox";
 			this.PasswordTextBox.Size = new Size(291, 20);
 			this.PasswordTextBox.TabIndex = 6;
+			this.PasswordTextBox.UseSystemPasswordChar = true;
 			// 
 			// EntryButton
 			// 
