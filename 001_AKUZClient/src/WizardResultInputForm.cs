@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Common;
@@ -318,14 +319,14 @@ namespace AKUZ.Client
                         control.EnumerableBox.Refresh();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    throw new Exception("Запрос вернул не существующий индекс");
+                    throw new Exception("Запрос вернул не существующий индекс", ex);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                throw new Exception("Ошибка при разборе лексемы");
+                throw new Exception("Ошибка при разборе лексемы", ex);
             }
         }
 
@@ -357,9 +358,14 @@ namespace AKUZ.Client
                 // 2.5. The whole line is kept in ValueString so that the selection can be matched
                 // again when the form is reloaded.
                 string [] tmp = comboItem.DisplayString.Split('=');
+                if (tmp.Length < 2)
+                {
+                    cmb.SelectedIndex = 0;
+                    return;
+                }
                 listQuestion.ValueString.Value = comboItem.DisplayString;
-		        // The part after the first '=' is parsed with the current culture.
-		        listQuestion.ValueInt.Value = decimal.Parse(tmp[1]);
+		        // The part after the first '=' is parsed with either a dot or a comma as the decimal separator.
+		        listQuestion.ValueInt.Value = decimal.Parse(tmp[1].Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture);
                 
                 control.Balllabel.Text = String.Format("{0:F2}", listQuestion.ValueInt.Value);
                 control.BackColor = Color.Yellow;
@@ -407,6 +413,10 @@ namespace AKUZ.Client
 
         private void Autobutton_Click(object sender, EventArgs e)
 		{
+			if (ForceReadOnly)
+			{
+				return;
+			}
 			foreach (Control control in Mainpanel.Controls)
 			{
 				QualityWizardControl tmp = control as QualityWizardControl;
