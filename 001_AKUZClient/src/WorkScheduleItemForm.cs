@@ -195,18 +195,18 @@ namespace AKUZ.Client
                                 // then rejects. Example: break at 12:30, end 14:00 gives a 90
                                 // minute break ending 14:00.
                                 int ftMinutes = (int)(WorkScheduleItem.TimeEnd.Value.TimeOfDay - ticket.TicketTime.Value.TimeOfDay).TotalMinutes;
-                                sft.EndTime.Value = sft.BeginTime.Value.AddMinutes(Math.Abs(ftMinutes));
+                                sft.EndTime.Value = sft.BeginTime.Value.AddMinutes(ftMinutes < 0 ? ftMinutes + 1440 : ftMinutes);
                             }
                         }
                         else // не последний в коллекции
                         {
                             // A break lasts until the next ticket in time order, which is why the
                             // tickets are sorted first. Example: break at 11:00, next ticket at
-                            // 11:20 gives an 11:00–11:20 break. Math.Abs keeps the length positive
+                            // 11:20 gives an 11:00–11:20 break. A day is added to the length
                             // when the next time of day is earlier, as happens when the day runs
                             // past midnight.
                             int ftMinutes = (int)(((TICKET)WorkScheduleItem.Tickets[i + 1]).TicketTime.Value.TimeOfDay - ticket.TicketTime.Value.TimeOfDay).TotalMinutes;
-                            sft.EndTime.Value = sft.BeginTime.Value.AddMinutes(Math.Abs(ftMinutes));
+                            sft.EndTime.Value = sft.BeginTime.Value.AddMinutes(ftMinutes < 0 ? ftMinutes + 1440 : ftMinutes);
                         }
                     }
 
