@@ -479,9 +479,8 @@ namespace AKUZ.Client {
 		}
 
 		private void UpdateTicketsData() {
-			// A zero repeat length is sent to SetTicketCounts, which still works because the
-			// repeat part of the slot cost becomes zero.
-			if(ScheduleItem.SecondaryMoment.IsNull) {
+			// A zero repeat length is treated the same as a missing one.
+			if(ScheduleItem.SecondaryMoment.IsNull || ScheduleItem.SecondaryMoment.Value == 0) {
 				UpdateSecondaryRatio();
 			}
 			else {
