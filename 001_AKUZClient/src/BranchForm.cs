@@ -625,6 +625,7 @@ namespace AKUZ.Client {
         private void SetPhoto() {
             if (PhotoPictureBox.Image != null) {
                 PhotoPictureBox.Image.Dispose();
+                PhotoPictureBox.Image = null;
             }
             if (Branch.Photo.IsNull) {
                 PhotoPictureBox.Image = null;

@@ -510,6 +510,7 @@ namespace AKUZ.Client
             // The old image is disposed before it is replaced so its GDI resources are released.
             if (PhotoPictureBox.Image != null)
                 PhotoPictureBox.Image.Dispose();
+            PhotoPictureBox.Image = null;
             if (Patient.Photo.IsNull)
             {
                 PhotoPictureBox.Image = null;

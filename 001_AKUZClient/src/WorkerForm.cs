@@ -123,6 +123,7 @@ namespace AKUZ.Client
       if (PhotoPictureBox.Image != null)
       {
         PhotoPictureBox.Image.Dispose();
+        PhotoPictureBox.Image = null;
       }
       if (Worker.Photo.IsNull)
       {
