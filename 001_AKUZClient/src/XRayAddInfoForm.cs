@@ -217,6 +217,8 @@ namespace AKUZ.Client
 
         private void AddNewXRayAddParams()
         {
+            if (this.ForceReadOnly)
+                return;
             // The dictionary filter is built from the imaging type's display string, so no rows
             // can be picked until a type is chosen.
             if (XRayAddInfo.XRayType.IsNull)
@@ -346,7 +348,7 @@ namespace AKUZ.Client
                 // This mirrors the lookup in NewXRayAddParams, so an organ picked in the grid also
                 // sets its area. Without a matching name the area keeps its previous value and the
                 // form is not marked dirty.
-                if (xRayAddParams.DiagnosticsDictionary.ParentID.Name.Value.Equals(ExaminationAreaDescription.GetString(i)))
+                if (xRayAddParams.DiagnosticsDictionary != null && xRayAddParams.DiagnosticsDictionary.ParentID.Name.Value.Equals(ExaminationAreaDescription.GetString(i)))
                 {
                     xRayAddParams.ExaminationArea.Value = i;
                     SetDirty();
