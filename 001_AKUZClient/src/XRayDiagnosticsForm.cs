@@ -225,8 +225,8 @@ namespace AKUZ.Client
 		{
 			try
 			{
-                // Remembers the last entered date module-wide; getHidServicesFilter later writes
-                // it into records. Errors go to ExceptionHandler instead of escaping the event.
+                // Remembers the last entered date module-wide; other forms give it to the records
+                // they create. Errors go to ExceptionHandler instead of escaping the event.
                 if (!DiagnosticsResults.PostingDate.IsNull)
                     XRayDiagnosticsClientModule.CurrentInputDate = DiagnosticsResults.PostingDate.Value;
 			}
@@ -504,9 +504,10 @@ namespace AKUZ.Client
             }
 
             DateTime serviceDate = LocalConfiguration.GetDateTime().Date;
-            // This writes the remembered date into the record's PostingDate, overwriting any value
-            // already there.
-            if (XRayDiagnosticsClientModule.CurrentInputDate != DateTime.MinValue)
+            // This writes the remembered date into the record's PostingDate only when the record
+            // has no date yet.
+            if (XRayDiagnosticsClientModule.CurrentInputDate != DateTime.MinValue
+                && diagnostics_results.PostingDate.IsNull)
                 diagnostics_results.PostingDate.Value = XRayDiagnosticsClientModule.CurrentInputDate;
             if (!diagnostics_results.PostingDate.IsNull)
                 serviceDate = diagnostics_results.PostingDate.Value;
