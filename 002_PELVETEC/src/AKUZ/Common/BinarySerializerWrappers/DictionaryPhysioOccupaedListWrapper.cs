@@ -113,9 +113,13 @@ namespace AKUZ.Common.BinarySerializerWrappers
                                 // PHYSIOTHERAPY_OCCUPIED_PLACE.
                                 value.Add((PHYSIOTHERAPY_OCCUPIED_PLACE)apartment[new KernelId(reader).PrimaryKeyField]);
                             }
+                            else
+                                value.Add(null);
                         }
                         dict.Add(key, value);
                     }
+                    else
+                        dict.Add(key, null);
                 }
                 return dict;
             }
