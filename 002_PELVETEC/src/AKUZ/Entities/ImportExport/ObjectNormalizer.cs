@@ -134,8 +134,14 @@ namespace AKUZ.Entities.ImportExport
 		private static string NormalizeString(string lookup)
 		{
 			StringBuilder sb = new StringBuilder(lookup.Length);
-			foreach (char c in lookup)
+			for (int i = 0; i < lookup.Length; i++)
 			{
+				char c = lookup[i];
+				if (char.IsHighSurrogate(c) && (i + 1 < lookup.Length) && char.IsLowSurrogate(lookup[i + 1]))
+				{
+					sb.Append(c).Append(lookup[++i]);
+					continue;
+				}
 				if (((c == 0x9) || (c == 0xA) || (c == 0xD) ||
 						((c >= 0x20) && (c <= 0xD7FF)) ||
 						((c >= 0xE000) && (c <= 0xFFFD)) ||
