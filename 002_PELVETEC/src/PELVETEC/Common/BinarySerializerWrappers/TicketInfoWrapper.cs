@@ -44,6 +44,7 @@ namespace AKUZ.Common.BinarySerializerWrappers
 				}
 				else
 				{
+					writer.Write((byte)0);
 					IBinarySerializableWrapper wrapper = new PersonInfoFullWrapper();
 					wrapper.Pack(writer, o.personInfo);
 					if (o.ersNumber != null)
@@ -97,6 +98,7 @@ namespace AKUZ.Common.BinarySerializerWrappers
 				else
 				{
 					IBinarySerializableWrapper wrapper = new PersonInfoFullWrapper();
+					o = new ticketInfo();
 					o.personInfo = (personInfoFull)wrapper.UnPack(reader);
 					if (reader.ReadBoolean())
 					{
