@@ -78,9 +78,18 @@ namespace PELVETEC.Common {
 		}
 
 		public static IDataReader GetReader(string dataSource, string commandText) {
-			using (var conn = CreateConnection(dataSource)) {
+			var conn = CreateConnection(dataSource);
+			try {
 				conn.Open();
-				return ExecuteReader(commandText, conn);
+				// The command is not disposed: disposing it detaches the live reader, which then
+				// no longer closes the connection.
+				var cmd = new TCommand();
+				cmd.CommandText = commandText.Contains(" ") ? commandText : "select * from " + commandText;
+				cmd.Connection = conn;
+				return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+			} catch {
+				conn.Dispose();
+				throw;
 			}
 		}
 
