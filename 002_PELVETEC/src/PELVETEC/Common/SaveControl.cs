@@ -164,10 +164,12 @@ namespace PELVETEC.Common {
 			if (process != null && collectors.Count > 0) {
 				// LogBegin reads the results field, so the field is pointed at each collector's
 				// counts in turn.
+				var pending = results;
 				foreach(var pair in collectors) {
 					results = pair.Value;
 					LogBegin(pair.Key.LogWriter);
 				}
+				results = pending;
 				// Copied because the finally block clears collectors before the completion log is
 				// written.
 				var completed = new List<KeyValuePair<ImportCollector, SortedList<string, SaveResult>>>(collectors);
@@ -189,6 +191,7 @@ namespace PELVETEC.Common {
 					results = pair.Value;
 					LogComplete(pair.Key.LogWriter);
 				}
+				results = pending;
 			}
 		}
 
