@@ -277,6 +277,7 @@ namespace AKUZ.Entities
 			                              = Dvigatelnaya_aktivnost.Value
 			                              = LFK.Value
 			                              = Ezhenedelnaya_uborka.Value
+			                              = Ogranichenie_strizhki_nogtei.Value
 			                              = Ogranichenie_pri_myte.Value
 			                              = Ogranichenie_pri_odevanii_razdevanii.Value
 			                              = Ogranichenie_pri_peremeshchenii_po_domu.Value
