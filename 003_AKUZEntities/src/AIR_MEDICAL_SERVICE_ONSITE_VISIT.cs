@@ -205,18 +205,17 @@ namespace AKUZ.Entities
         /// <summary>
         /// Fills the computed BrigadePreparationTime as "hours:minutes", from the consultation's
         /// RecordDateTime to this visit's RecordDateTime. For example, consultation at 10:00 and
-        /// visit at 12:30 give "2:30". Without a RecordDateTime the value is set to an empty
+        /// visit at 12:30 give "2:30". Without either RecordDateTime the value is set to an empty
         /// string. All other attributes are left to the base.
         /// </summary>
         protected override void CalculateAttribute(IObjectField of, StepString step)
         {
             if (of.Description.Name == aBrigadePreparationTime)
-                if (!RecordDateTime.IsNull)
+                if (!RecordDateTime.IsNull && AirMedicalServiceConsultation != null && !AirMedicalServiceConsultation.RecordDateTime.IsNull)
                 {
-                    // Expects AirMedicalServiceConsultation to be set and to have a RecordDateTime
-                    // whenever this record's RecordDateTime is set.
+                    // Computed only when the consultation is set and has a RecordDateTime.
                     TimeSpan brigadePrepartionTime = RecordDateTime.Value - AirMedicalServiceConsultation.RecordDateTime.Value;
-                    of.Value = brigadePrepartionTime.Hours + ":" + brigadePrepartionTime.Minutes;
+                    of.Value = (int)brigadePrepartionTime.TotalHours + ":" + brigadePrepartionTime.Minutes.ToString("00");
                 }
                 else
                     of.Value = string.Empty;
