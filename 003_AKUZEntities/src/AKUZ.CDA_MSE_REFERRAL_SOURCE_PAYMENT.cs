@@ -294,7 +294,7 @@ namespace AKUZ.Entities
                     result[this, siaInsuranceCompanyID] = "Обязательное поле";
                 }
 
-                if (InsuranceCompanyName.IsNull)
+                if (InsuranceCompanyName.IsEmpty)
                 {
                     result[this, siaInsuranceCompanyName] = "Обязательное поле";
                 }
