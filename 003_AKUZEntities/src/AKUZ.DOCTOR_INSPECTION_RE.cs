@@ -118,7 +118,7 @@ namespace AKUZ.Entities
                 coll.Add(new Path(sipPost, RESOURCE.sipSpeciality));
                 coll.Add(new Path(sipDoctorInspection, DOCTOR_INSPECTION.sicDoctorInspectionRes, sipPost, RESOURCE.sipSpeciality));
                 coll.Add(new Path(sipDoctorInspection, DOCTOR_INSPECTION.sicDoctorInspectionRes, siaVisitDate));
-                coll.Add(new Path(sipDoctorInspection, DOCTOR_INSPECTION.sicDoctorInspectionRes, sipPost, RESOURCE.sipSpeciality));
+                coll.Add(new Path(sipDoctorInspection, sipPost, RESOURCE.sipSpeciality));
                 requiredForValidation.Add(coll);
             }
 
