@@ -613,7 +613,7 @@ namespace AKUZ.Entities{
 			// A zero fedPositionId is treated like a missing one and leaves the field unchanged,
 			// so 0 never reaches the card from import.
 			if (!obj.IsNullOrEmpty(afedPositionId) && obj.GetInt(afedPositionId) != 0) this.SetAttribute(siafedPositionId, obj.GetInt(afedPositionId));
-			this.SetAttribute(siaseniority, obj.GetInt(aseniority));
+			if (!obj.IsNullOrEmpty(aseniority)) this.SetAttribute(siaseniority, obj.GetInt(aseniority));
 			
 			// The import replaces the service list rather than merging it. Existing children are
 			// removed first, so a source with no services leaves the card with none. Each new
