@@ -843,7 +843,6 @@ namespace AKUZ.Entities
 
         protected override void CalculateAttribute(PriteTra.Common.IObjectField of, PriteTra.Expression.StepString step)
         {
-            base.CalculateAttribute(of, step);
             // GroupsCount is the current number of comment groups, so three groups give 3 and an
             // empty collection gives 0.
             if (of.Description.Name == aGroupsCount)
