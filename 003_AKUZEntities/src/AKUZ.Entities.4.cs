@@ -342,6 +342,7 @@ namespace AKUZ.Entities
             {
                 DOCTOR_VISIT ret = null;
                 foreach (DOCTOR_VISIT dv in ExaminationBase.DoctorVisits)
+                    if (dv.Post != null)
                     foreach (RESOURCE_SERVICE rs in dv.Post.ResourceServices)
                         if (ExecutionDate.IsNull && BaseObject.Equals(rs.MedicalService, MedicalService) ||
                             !ExecutionDate.IsNull && BaseObject.Equals(rs.MedicalService, MedicalService) &&
@@ -517,7 +518,7 @@ namespace AKUZ.Entities
                     // With both a speciality and a service set, a visit must satisfy both. The
                     // service-only pass below may still add visits whose post is of another
                     // speciality.
-                    if (BaseObject.Equals(dv.Post.Speciality, Speciality))
+                    if (dv.Post != null && BaseObject.Equals(dv.Post.Speciality, Speciality))
                     {
                         if (MedicalService == null)
                         {
@@ -541,6 +542,7 @@ namespace AKUZ.Entities
             {
                 foreach (DOCTOR_VISIT dv in ExaminationBase.DoctorVisits)
                 {
+                    if (dv.Post == null) continue;
                     foreach (RESOURCE_SERVICE rs in dv.Post.ResourceServices)
                         if (BaseObject.Equals(rs.MedicalService, MedicalService) && !ret.Contains(dv)) ret.Add(dv);
                 }
