@@ -365,7 +365,8 @@ namespace AKUZ.Entities {
                                 calcName = (" " 
                                             + (calcName + " Каждую минуту"));
                             }
-                            else if (((this.Interval.Value % 10) == 1)) {
+                            else if ((((this.Interval.Value % 10) == 1) 
+                                        && ((this.Interval.Value % 100) != 11))) {
                                 calcName = string.Format(" {0} Каждую {1} минуту", calcName, this.Interval.Value);
                             }
                             else if ((((this.Interval.Value % 10) > 1) 
@@ -455,14 +456,15 @@ namespace AKUZ.Entities {
         /// <summary>
         /// Returns the part of cName after the time. If the name has a dot, it keeps the text from
         /// the first dot and drops every ". ": " С 08:00 до 23:00. 3 раза ежедневно" becomes "3
-        /// раза ежедневно". Without a dot, every occurrence of the first 15 characters is removed:
+        /// раза ежедневно". Without a dot, every occurrence of the first 15 characters (10 for
+        /// minute schedules, or the whole name if it is shorter) is removed:
         /// " В 08:00 1 раз ежедневно" becomes "ежедневно".
         /// </summary>
         public string GetPartOfAppointment() {
             string d = this.GetAttributeAsString(APPOINTMENTS_FREQUENCY_DICTIONARY.siacName);
             d = ((d.Contains(".")) 
                         ? d.Substring(d.IndexOf('.')).Replace(". ", "") 
-                        : d.Replace(d.Substring(0, 15), ""));
+                        : d.Replace(d.Substring(0, Math.Min(((this.IntervalType.Value == 4) ? 10 : 15), d.Length)), ""));
             return d;
         }
         
@@ -476,6 +478,7 @@ namespace AKUZ.Entities {
         public static DateTime CalculateIntervalDate(DateTime dtc, APPOINTMENTS_FREQUENCY_DICTIONARY afd, int dayex, out int day) {
             // Only the weekday schedule moves the date. Every other type returns dtc unchanged.
             if (((afd.IntervalType.Value == 2) 
+                        && ((afd.DaysOfWeek.Value & 127) != 0) 
                         && (((afd.DaysOfWeek.Value & APPOINTMENTS_FREQUENCY_DICTIONARY.GetDayOfWeak(dtc)) == 0)))) {
                 int v = 0;
                 // Each skipped day is also counted into dayex, so the offset stays in step with
@@ -508,7 +511,7 @@ namespace AKUZ.Entities {
                         dayplus = (dayplus + 1);
                         v = APPOINTMENTS_FREQUENCY_DICTIONARY.GetDayOfWeak(dtc.AddDays(dayplus));
                     }
-                    while (((afd.DaysOfWeek.Value & v) == 0));
+                    while ((((afd.DaysOfWeek.Value & v) == 0) && (dayplus < 7)));
                     dayex = (dayex + dayplus);
                     break;
                 case 3:
