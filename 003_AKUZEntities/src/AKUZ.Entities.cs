@@ -859,7 +859,12 @@ namespace AKUZ.Entities
       // The whole number is doubled, not each digit, so carries spread into neighbouring digits.
       // The largest value is 99999999 * 2 = 199999998, which still fits in int. Leading zeros lost
       // by the parse do not change the digit sum.
-      SummValue = (int.Parse(SummValue) * 2).ToString();
+      int SummNumber;
+      if (!int.TryParse(SummValue, out SummNumber))
+      {
+        return false;
+      }
+      SummValue = (SummNumber * 2).ToString();
       for (int i = NumberSymbs.Length - 3; i >= 0; i -= 2)
       {
         XString += NumberSymbs[i].ToString();
