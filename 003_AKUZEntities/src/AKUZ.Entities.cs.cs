@@ -520,6 +520,7 @@ namespace AKUZ.Entities {
                     // Keeps the largest DayAfterDiagnosisIdentification over the route links of
                     // HospitalStandart, not MainHospitalStandart. For example, links with 5, 12
                     // and 3 give 12. Duplicates and link order do not change the result.
+                    if ((this.HospitalStandart != null))
                     foreach (STANDART_LINK_ROUTE routeLink in this.HospitalStandart.StandartLinkRoutes) {
                         maxAfterDiagnosisIdentification = ((maxAfterDiagnosisIdentification < routeLink.DayAfterDiagnosisIdentification.Value) 
                                     ? routeLink.DayAfterDiagnosisIdentification.Value
