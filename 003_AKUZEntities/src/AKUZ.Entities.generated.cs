@@ -982,12 +982,11 @@ namespace AKUZ.Entities {
 			// SectionNumber is declared as a virtual attribute, so its text comes only from this
 			// method and is not read from stored data.
 			if(of.Description.Name == aSectionNumber) {
-				// The number is the count of all routes under the parent record, not this route's
-				// own position. With three routes under the same parent, each one shows "№ 3". The
-				// parent link must be set first, otherwise reading HospPatientroutes throws
-				// NullReferenceException.
+				// The number is this route's own position, counted from 1, among the routes under
+				// the parent record. The parent link must be set first, otherwise reading
+				// HospPatientroutes throws NullReferenceException.
 				of.Value = string.Format("Сведения о пребывании пациента по отделениям № {0}", 
-					CdaHospPatientroute.HospPatientroutes.Count);
+					CdaHospPatientroute.HospPatientroutes.IndexOf(this) + 1);
 			}
 		}
 

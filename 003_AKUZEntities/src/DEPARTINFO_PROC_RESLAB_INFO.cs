@@ -120,11 +120,11 @@ namespace AKUZ.Entities
 			// remains.
 			base.CalculateAttribute(of, step);
 
-			// The number is the parent's entry count at calculation time. For example, a parent
-			// with 3 entries gives "Информация об исследованных материалах №3". If
+			// The number is this entry's own position in the parent's list, counted from 1. For
+			// example, the third of 3 entries gives "Информация об исследованных материалах №3". If
 			// DepartinfoProcReslab is unset, this throws NullReferenceException.
 			if (of.Description.Name == aSectionName)
-				of.Value = string.Format(@"Информация об исследованных материалах №{0}", this.DepartinfoProcReslab.DepartinfoProcReslabInfos.Count);
+				of.Value = string.Format(@"Информация об исследованных материалах №{0}", this.DepartinfoProcReslab.DepartinfoProcReslabInfos.IndexOf(this) + 1);
 		}
         #endregion
         #region GetInstance

@@ -116,12 +116,12 @@ namespace AKUZ.Entities
 			// remains.
 			base.CalculateAttribute(of, step);
 
-			// The number is the parent's DepartinfoSumDrugs count at calculation time. For
-			// example, a parent holding 2 sections gives "Назначенные препараты № 2". If
+			// The number is this section's own position in the parent's DepartinfoSumDrugs, counted
+			// from 1. For example, the second section gives "Назначенные препараты № 2". If
 			// CdaDepartinfoSumDrug is unset, this throws NullReferenceException. This format has a
 			// space after the sign; the lab entry name does not.
 			if (of.Description.Name == aSectionName)
-				of.Value = string.Format(@"Назначенные препараты № {0}", this.CdaDepartinfoSumDrug.DepartinfoSumDrugs.Count);
+				of.Value = string.Format(@"Назначенные препараты № {0}", this.CdaDepartinfoSumDrug.DepartinfoSumDrugs.IndexOf(this) + 1);
 		}
         #endregion
         #region GetInstance

@@ -117,11 +117,11 @@ namespace AKUZ.Entities
 			// remains.
 			base.CalculateAttribute(of, step);
 
-			// The number is the parent's DepartinfoSumNondrugs count at calculation time. For
-			// example, a parent holding 4 sections gives "Немедикаментозное лечение № 4". If
+			// The number is this section's own position in the parent's DepartinfoSumNondrugs,
+			// counted from 1. For example, the fourth section gives "Немедикаментозное лечение № 4". If
 			// CdaDepartinfoSumNondrug is unset, this throws NullReferenceException.
 			if (of.Description.Name == aSectionName)
-				of.Value = string.Format(@"Немедикаментозное лечение № {0}", this.CdaDepartinfoSumNondrug.DepartinfoSumNondrugs.Count);
+				of.Value = string.Format(@"Немедикаментозное лечение № {0}", this.CdaDepartinfoSumNondrug.DepartinfoSumNondrugs.IndexOf(this) + 1);
 		}
         #endregion
         #region GetInstance

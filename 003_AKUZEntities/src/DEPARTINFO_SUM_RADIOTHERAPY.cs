@@ -139,11 +139,11 @@ namespace AKUZ.Entities
 			base.CalculateAttribute(of, step);
 			// Attributes are matched by name; every other attribute keeps the base result.
 			if (((PriteTra.Description.IAttribute)of.Description).Name == aSectionName) {
-				// The number is the parent's current section count, not this section's own
-				// position. With three sections in the parent the text is "Лучевая терапия № 3".
+				// The number is this section's own position in the parent, counted from 1. The
+				// third section gives "Лучевая терапия № 3".
 				// CdaDepartinfoSumRadiotherapy must be set; a null parent throws
 				// NullReferenceException.
-				of.Value = string.Format("Лучевая терапия № {0}", this.CdaDepartinfoSumRadiotherapy.DepartinfoSumRadiotherapys.Count);
+				of.Value = string.Format("Лучевая терапия № {0}", this.CdaDepartinfoSumRadiotherapy.DepartinfoSumRadiotherapys.IndexOf(this) + 1);
 
 			}
 		}
