@@ -304,6 +304,7 @@ namespace AKUZ.Entities{
 			if (this.CdaSectionImmNewborn != null) valErrs.Join(this.CdaSectionImmNewborn.Validate(context));
 			if (this.CdaSectionServicesNewborn != null) valErrs.Join(this.CdaSectionServicesNewborn.Validate(context));
 			if (this.CdaSectionRegimeNewborn != null) valErrs.Join(this.CdaSectionRegimeNewborn.Validate(context));
+			if (this.CdaSectionProcedureNewborn != null) valErrs.Join(this.CdaSectionProcedureNewborn.Validate(context));
 			if (this.CdaSectionProcNewborn != null) valErrs.Join(this.CdaSectionProcNewborn.Validate(context));
 			if (this.CdaSumNewbornRenmezo != null) valErrs.Join(this.CdaSumNewbornRenmezo.Validate(context));
 			if (this.CdaSectionOperationNewborn != null) valErrs.Join(this.CdaSectionOperationNewborn.Validate(context));
