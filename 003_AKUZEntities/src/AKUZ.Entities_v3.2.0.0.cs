@@ -784,7 +784,7 @@ namespace AKUZ.Entities {
         /// </summary>
         protected override ValidateErrorsCollection InternalValidate(ValidationContext context) {
             var result = base.InternalValidate(context);
-            if (NumberTr == null)
+            if (NumberTr.IsNull)
                 result[this, siaNumberTr] = "Обязательное поле";
             if (PresenceUseArt == null)
                 result[this, siaPresenceUseArt] = "Обязательное поле";
