@@ -553,7 +553,7 @@ namespace AKUZ.Entities
 				// Both address errors are written under the same path, sicFrmoHelipadAddressess.
 				if(!isReanimobileAddressExist)
 				{
-					errors[this, sicFrmoHelipadAddressess] = "Необходимо указать адрес для размещения реанимобиля";
+					errors[this, sicFrmoHelipadAddressess] = (isHelipadAddressExist ? "" : "Необходимо указать адрес для вертолетной площадки. ") + "Необходимо указать адрес для размещения реанимобиля";
 				}   
 				if(this.reanimationHelipadCount.IsNull)
 				{
