@@ -500,7 +500,7 @@ namespace AKUZ.Client
             // Offered only when the case has no card. The new card is linked to the case's patient
             // and gets a number in the institution's configured format and today's date as its
             // creation date.
-            if (RekEvent.AmbulanceCard == null && MessageBox.Show("Отсутствует амбулаторная карта.Создать?", "Администрирование работы КЭК") == DialogResult.OK)
+            if (RekEvent.AmbulanceCard == null && MessageBox.Show("Отсутствует амбулаторная карта.Создать?", "Администрирование работы КЭК", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 AMBULANCE_CARD newCard = (AMBULANCE_CARD)RekEvent.Apartment.GetInstance(AMBULANCE_CARD._Entity, true);
                 newCard.Patient = RekEvent.Patient;
@@ -536,7 +536,7 @@ namespace AKUZ.Client
             if (ambulanceEvent != null)
             {
                 if (MessageBox.Show("Найден открытый случай обращения от " + ambulanceEvent.CreationDateTime.Value.ToShortDateString()
-                    + "использовать его?", "Администрирование работы КЭК") == DialogResult.OK)
+                    + "использовать его?", "Администрирование работы КЭК", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     RekEvent.EventBase = ambulanceEvent;
                 }
