@@ -303,7 +303,7 @@ namespace AKUZ.Client
                 // The check dereferences Movement.EmergencyEvent, which GetRequiredAttributes
                 // fetches. Only the date part is compared, so a reading earlier on the admission
                 // day itself still passes.
-                if (TemperatureList.PostingDate.Date < TemperatureList.Movement.EmergencyEvent.EventDate.Date)
+                if (TemperatureList.Movement != null && TemperatureList.PostingDate.Date < TemperatureList.Movement.EmergencyEvent.EventDate.Date)
                 {
                     MessageBox.Show("Дата сбора данных меньше даты госпитализации",
                         "Ошибка",
