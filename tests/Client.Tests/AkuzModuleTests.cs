@@ -565,6 +565,40 @@ namespace Client.Tests
 			Assert.Equal("A01.1;", codes);
 		}
 
+		// «Ресурс - Мед.услуга» (ResourceServiceForm) of a service whose one reward starts today: Добавить on the rewards gives
+		// a new reward starting today, which is refused with the message, and the reward stays open (it was closed the day
+		// before its own start).
+		[Fact]
+		public void ARewardStartingOnThePreviousRewardsDayIsRefusedAndLeavesThePreviousOpen()
+		{
+			var today = LocalConfiguration.GetDateTime().Date;
+			var stored = Saved<RESOURCE_SERVICE>(RESOURCE_SERVICE._Entity, r =>
+			{
+				r.Resource = (RESOURCE)r.Apartment.GetInstance(POST._Entity, db.Post.PrimaryKey);
+				((FINANCE_REWARD)r.FinanceRewards.AddNewChild()).DateBegin.Value = today;
+			});
+			List<string> ends = null;
+			List<string> messages;
+			using (var window = new TestMainForm("AdministrationClientModule", AdministrationModules))
+			{
+				window.Show();
+				WhenModal(dialog =>
+				{
+					var form = dialog.Controls[0].Controls.OfType<AKUZ.Client.ResourceServiceForm>().Single();
+					// the new reward's form is accepted as it opens (its start is today)
+					WhenModal(d => d.Controls[0].Controls.OfType<AKUZ.Client.FinanceRewardForm>().Any(), d => d.AcceptButton.PerformClick());
+					((VCLibListView)form.Controls.Find("RewardsListView", true).Single()).AddObject();
+					ends = ((RESOURCE_SERVICE)form.DataObject).FinanceRewards.Cast<FINANCE_REWARD>().Select(f => f.DateEnd.IsNull ? "open" : f.DateEnd.Value.ToShortDateString()).ToList();
+					dialog.DialogResult = DialogResult.Cancel;
+				});
+				PriteTra.Processes.UI.OpenFormProcess.Run(new Apartment().GetInstance(RESOURCE_SERVICE._Entity, stored.PrimaryKey).Clone(), true, null, null);
+				messages = window.Watch.Messages.ToList();
+				window.Watch.Messages.Clear();
+			}
+			Assert.Contains("Нельзя использовать дату начала ранее предыдущего периода", Assert.Single(messages));
+			Assert.Equal(new[] { "open" }, ends);
+		}
+
 		/// <summary>Records the processes run (not run further).</summary>
 		private sealed class Recorder : IProcessRunner
 		{

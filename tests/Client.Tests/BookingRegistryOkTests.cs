@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Common;
@@ -8,6 +10,7 @@ using PriteTra.Expression;
 using PriteTra.Server;
 using VCLib.Common;
 using Xunit;
+using DataObject = VCLib.SDProcessing.DataObject;
 using Process = VCLib.Common.Process;
 using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
@@ -87,6 +90,62 @@ namespace Client.Tests
 			Assert.Equal("терапия", ((REGISTRY_RESOURCE_GROUP)Assert.IsType<REGISTRY>(shown).RegistryResourceGroups.Cast<BaseObject>().Single()).Name.Value);
 			Assert.Same(shown, result);
 			Assert.Empty(new Query(REGISTRY._Entity).Run());
+		}
+
+		// Направление в другую МО with the patient flow service (ZalnovexPatientFlowService): «Записать» opens the branch's
+		// schedule (SelectRemoteEntryTicketForm); a free primary ticket, whose note has an empty type field, closes it with
+		// OK, and the process gives the entry of the chosen ticket (Int32.Parse of the empty type threw FormatException).
+		[Fact]
+		public void ChoosingAPrimaryTicketWithAnEmptyNoteGivesItsRemoteEntry()
+		{
+			var today = LocalConfiguration.GetDateTime().Date;
+			var schedule = DataObject.GetNewInstance("schedule");
+			var doctor = schedule.SetList("doctors").Add("doctor");
+			doctor.SetString("doctorName", "Doktorov");
+			var day = doctor.SetList("dates").Add("date");
+			day.SetDateTime("cellDate", today);
+			var ticket = day.SetList("cells").Add("cell");
+			ticket.SetString("note", "");
+			ticket.SetDateTime("cellStartDateTime", today.AddHours(10));
+			var id = Guid.NewGuid();
+			ticket.SetGuid("id", id);
+			var choose = new Process("SelectRemoteEntryTicketProcess", new Apartment().GetInstance(REMOTE_ENTRY._Entity, true));
+			choose.SetDataValue("branch", new VCLib.SDProcessing.Types.Tuple<string, string, string>("1", "Поликлиника, ГКБ № 1", "1.2.643.5.1.13.1"));
+			choose.SetDataValue("specs", new List<RegistryData.SpecialityMedService> { new RegistryData.SpecialityMedService { Code = "76", Name = "терапия" } });
+			ProcessOutput output;
+			using (var window = new AkuzModuleTests.TestMainForm("RegistryClientModule", new[] { typeof(LpuSettingsHolder) }))
+			{
+				window.Show();
+				PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = new RegistryOutpatientTests.AnsweringRunner("PFS_GetSchedule", DataObject.Serialize(schedule));
+				// the registrar chooses the speciality, the doctor and today's ticket
+				var user = new Timer { Interval = 300 };
+				user.Tick += (s, e) =>
+				{
+					var form = Application.OpenForms.OfType<AKUZ.Client.SelectRemoteEntryTicketForm>().SingleOrDefault();
+					if (form == null)
+						return;
+					user.Stop();
+					((ComboBox)form.Controls.Find("SpecialitiesСomboBox", true).Single()).SelectedIndex = 0;
+					((ComboBox)form.Controls.Find("SpecComboBox", true).Single()).SelectedIndex = 0;
+					Application.DoEvents();
+					var tickets = (ListView)form.Controls.Find("TicketsListView", true).Single();
+					tickets.Items[0].Selected = true;
+					typeof(ListView).GetMethod("OnItemActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tickets, new object[] { EventArgs.Empty });
+					if (form.Visible)
+						form.Close();
+				};
+				user.Start();
+				try
+				{
+					output = choose.Run();
+				}
+				finally
+				{
+					user.Dispose();
+					PriteTra.Client.ClientModules.ClientModulesProcessor.Current.Server = null;
+				}
+			}
+			Assert.Equal(id, Assert.IsType<LOCAL_REMOTE_ENTRY>(Assert.Single((BaseObject[])output["remoteEntries"])).TicketID.Value);
 		}
 	}
 }

@@ -82,6 +82,36 @@ namespace Client.Tests
 				Assert.NotNull(form.Controls["InfoLabel"]);
 		}
 
+		/// <summary>
+		/// A stored home call opened from the calls' journal (SickCallStatusForm), its address on a street of one of the
+		/// institution's districts, house «5»: the address box shows the house (the street found in the list dropped
+		/// the address, and the house box stayed empty).
+		/// </summary>
+		[Fact]
+		public void TheCallsStatusFormShowsTheHouseOfTheCallsAddress()
+		{
+			var street = AkuzModuleTests.Saved<STREET>(STREET._Entity, s => { s.StreetType.Value = "ул"; s.Name.Value = "Садовая"; });
+			var state = AkuzModuleTests.Saved<STATE>(STATE._Entity, s => { s.StateNumber.Value = 1; s.Division = LocalConfiguration.CurrentPost.Division; });
+			AkuzModuleTests.Saved<STATE_ADDRESS>(STATE_ADDRESS._Entity, a => { a.State = state; a.Street = street; a.KladrCode.Value = "69000001000000100"; });
+			var call = AkuzModuleTests.Saved<SICK_CALL_HOME>(SICK_CALL_HOME._Entity, c =>
+			{
+				c.SickCallAddress = (PATIENT_ADDRESS)c.Apartment.GetInstance(PATIENT_ADDRESS._Entity, true);
+				c.SickCallAddress.Street = street;
+				c.SickCallAddress.House.Value = "5";
+			});
+			var form = new AKUZ.Client.SickCallStatusForm();
+			using (var window = new Form())
+			{
+				form.Data = call;
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				var house = form.Controls.Find("HouseTextBox", true).Single().Text;
+				window.Close();
+				Assert.Equal("5", house);
+			}
+		}
+
 		private sealed class RecordingRunner : VCLib.Common.IProcessRunner
 		{
 			private readonly List<Process> opened;

@@ -1027,6 +1027,21 @@ namespace Client.Tests
 			Assert.Contains("к МО: ГП № 6, код: 690006", shown);
 		}
 
+		// A narcology register record (RnbRegisterRecordForm) stored with a deregistration date, no observation start
+		// date and one visit keeps the date and the visit when it is opened (the form's Initialize cleared both).
+		[Fact]
+		public void ARegisterRecordWithoutAnObservationStartKeepsItsDeregistrationDateAndVisitWhenOpened()
+		{
+			var record = AkuzModuleTests.Saved<RNB_REGISTER_RECORD>(RNB_REGISTER_RECORD._Entity, r =>
+			{
+				r.DnDeregistrationDate.Value = new DateTime(2026, 3, 2);
+				r.RnbRegisterVisits.AddNewChild();
+			});
+			InAShownWindow(new AKUZ.Client.RnbRegisterRecordForm { Data = record }, () => { });
+			Assert.False(record.DnDeregistrationDate.IsNull);
+			Assert.Single(record.RnbRegisterVisits);
+		}
+
 		/// <summary>
 		/// The form in a window shown, where the user does what is given; gives the message boxes shown meanwhile (closed).
 		/// Outside the client's main window the form's load may report an error of its own, so a test looks for its message.
@@ -1048,7 +1063,7 @@ namespace Client.Tests
 		/// Answers the process of the name given as its server's holder does (the answer under the process); the other
 		/// processes are not run further.
 		/// </summary>
-		private sealed class AnsweringRunner : VCLib.Common.IProcessRunner
+		internal sealed class AnsweringRunner : VCLib.Common.IProcessRunner
 		{
 			private readonly string name;
 			private readonly object answer;

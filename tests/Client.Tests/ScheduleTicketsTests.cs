@@ -253,6 +253,33 @@ namespace Client.Tests
 			Assert.Equal(new[] { "1:entry:" + name + " | 2:-:", "1:-: | 2:entry:" + name }, shown);
 		}
 
+		// A night shift's day form (WorkScheduleItemForm) rebuilds its breaks from the tickets: a break ticket at 23:50 followed
+		// by a ticket at 00:10 gives a break that ends at 00:10 (the length was taken as |00:10 − 23:50|, so it ended at
+		// 23:30 the next day).
+		[Fact]
+		public void ABreakBeforeMidnightEndsAtTheNextTicketAfterMidnight()
+		{
+			var day = new DateTime(2026, 12, 23);
+			var stored = StoredDay(day, item =>
+			{
+				item.TimeBegin.Value = day.AddHours(22);
+				item.TimeEnd.Value = day.AddDays(1).AddHours(2);
+				var pause = (TICKET)item.Apartment.GetInstance(WORKBREAK_TICKET._Entity, true);
+				pause.Category.Value = 1;
+				pause.Number.Value = 1;
+				pause.TicketTime.Value = day.AddHours(23).AddMinutes(50);
+				item.Tickets.Add(pause);
+				var next = (TICKET)item.Apartment.GetInstance(PRIMARY_TICKET._Entity, true);
+				next.Category.Value = 1;
+				next.Number.Value = 2;
+				next.TicketTime.Value = day.AddDays(1).AddMinutes(10);
+				item.Tickets.Add(next);
+			});
+			DateTime? end = null;
+			InTheDaysForm(stored, form => end = ((SCHEDULE_FREETIME)((WORK_SCHEDULE_ITEM)form.DataObject).ScheduleFreetimes.Cast<BaseObject>().Single()).EndTime.Value);
+			Assert.Equal(day.AddDays(1).AddMinutes(10), end);
+		}
+
 		/// <summary>A stored week of db.Post with one day of the date (09:00–12:00), filled further by fill.</summary>
 		private WORK_SCHEDULE StoredDay(DateTime day, Action<WORK_SCHEDULE_ITEM> fill)
 		{

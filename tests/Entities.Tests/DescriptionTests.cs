@@ -124,6 +124,21 @@ namespace Entities.Tests
 			Assert.Equal(507, (int)ticket.GetAttribute(AKUZ.Entities.TICKET.siaDisplayNumber));
 		}
 
+		// The air ambulance's onsite visit form shows the brigade's preparation time, from the consultation to the visit,
+		// in whole hours and two-digit minutes.
+		[Fact]
+		public void AnOnsiteVisitADayAndAnHourAfterItsConsultationTookTwentyFiveHoursToPrepare()
+		{
+			var set = EntityAssemblies.Load();
+			ObjectDescriptionBuilder.AddAssembly(set, typeof(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT).Assembly);
+			var a = new PriteTra.Common.Apartment();
+			var visit = (AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT)a.GetInstance(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT._Entity, true);
+			visit.AirMedicalServiceConsultation = (AKUZ.Entities.AIR_MEDICAL_SERVICE_CONSULTATION)a.GetInstance(AKUZ.Entities.AIR_MEDICAL_SERVICE_CONSULTATION._Entity, true);
+			visit.AirMedicalServiceConsultation.RecordDateTime.Value = new System.DateTime(2026, 1, 1, 10, 0, 0);
+			visit.RecordDateTime.Value = new System.DateTime(2026, 1, 2, 11, 5, 0);
+			Assert.Equal("25:05", (string)visit.GetAttribute(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.siaBrigadePreparationTime));
+		}
+
 		// The doctor's visit form reads the examination's visit (Исход: «Нет осмотра!»): the entity calculates it from
 		// the event's visits; a stored column that nothing writes held null.
 		[Fact]

@@ -1,5 +1,7 @@
+using AKUZ.Entities;
 using OBSC.Entities;
 using PriteTra;
+using PriteTra.Description;
 using Xunit;
 
 namespace Entities.Tests
@@ -21,6 +23,20 @@ namespace Entities.Tests
 
 			param.NameEn.Value = "Weight";
 			Assert.Equal(0, param.Validate(new ValidationContext()).Count);
+		}
+
+		// The policy form's OK validates the OMS policy: a unified-number policy (form 2) whose number has a letter is
+		// refused on its number as a wrong checksum (the check threw FormatException).
+		[Fact]
+		public void AUnifiedPolicyNumberWithALetterIsRefusedOnItsNumber()
+		{
+			var set = EntityAssemblies.Load();
+			ObjectDescriptionBuilder.AddAssembly(set, typeof(OMS_POLICY).Assembly);
+			var policy = OMS_POLICY.GetInstance();
+			policy.PolicyForm.Value = OMS_POLICY._PolicyForm._2;
+			policy.Number.Value = "A000000000000000";
+			var errors = policy.Validate(new ValidationContext());
+			Assert.Equal("Неверно введен номер полиса. Неверная контрольная сумма. Проверьте правильность ввода.", errors[policy, POLICY.aNumber]);
 		}
 	}
 }

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using AKUZ.Entities;
 using AKUZ.MessageObjects;
 using PriteTra.Common;
@@ -234,6 +235,26 @@ namespace Server.Tests
 			// the form reads the error of a row under the row's id: none
 			Assert.Null(output[heat.HistoryEatTableID.Value]);
 			Assert.Equal(diet.PrimaryKey, server.Scalar("SELECT tableoffeed FROM akuz.t_history_eat_table WHERE movement = @p0 AND division = @p1 AND date = @p2", movement.PrimaryKey, ward.PrimaryKey, date));
+		}
+
+		// UpdateDestinationsThread's daily renewal of the standing prescriptions: one on a weekday schedule saved with no
+		// day ticked gets its next dose a week after the last one (the search for an allowed day ran out of dates).
+		[Fact]
+		public void UpdateDestinationUntilCancellationPlansAWeekdayScheduleWithNoDaysAWeekOn()
+		{
+			var a = new Apartment();
+			var hospitalEvent = Saved<EMERGENCY_EVENT>(a, EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { })));
+			var movement = Saved<MEDICALCARD_REGISTRATION>(a, MEDICALCARD_REGISTRATION._Entity, r => r.EmergencyEvent = hospitalEvent);
+			Saved<MOVEMENTS_DIVISION_CARD>(a, MOVEMENTS_DIVISION_CARD._Entity, m => { m.Movement = movement; m.Division = HospitalWard(a, "MV5", 5); m.DateIn.Value = DateTime.Today.AddDays(-10); m.RealDateIn.Value = DateTime.Today.AddDays(-10); });
+			var weekdays = Saved<APPOINTMENTS_FREQUENCY_DICTIONARY>(a, APPOINTMENTS_FREQUENCY_DICTIONARY._Entity, f => { f.IntervalType.Value = 2; f.Amount.Value = 1; f.TimeStart.Value = DateTime.Today.AddHours(9); f.TimeEnd.Value = DateTime.Today.AddHours(10); });
+			var destination = Saved<HOSPITAL_DESTINATION>(a, HOSPITAL_DESTINATION._Entity, d => { d.AmbulanceEvent = hospitalEvent; d.Movement = movement; d.IsUntilCancellation.Value = true; d.AppointmentsFrequencyDictionary = weekdays; });
+			var last = DateTime.Today.AddDays(-6).AddHours(9);
+			Saved<DESTINATION_EXECUTE_ELEMENT>(a, DESTINATION_EXECUTE_ELEMENT._Entity, e => { e.HospitalDestination = destination; e.DeclareDateTime.Value = last; });
+
+			var run = Task.Run(() => new Process("UpdateDestinationUntilCancellation").Run());
+
+			Assert.True(run.Wait(TimeSpan.FromSeconds(60)), "UpdateDestinationUntilCancellation did not return");
+			Assert.Equal(1L, server.Scalar("SELECT count(*) FROM akuz.t_destination_execute_element WHERE hospitaldestination = @p0 AND declaredatetime = @p1", destination.PrimaryKey, last.AddDays(7)));
 		}
 
 		/// <summary>
