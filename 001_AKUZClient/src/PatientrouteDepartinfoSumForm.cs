@@ -82,12 +82,12 @@ namespace AKUZ.Client
 			GlassButton button = sender as GlassButton;
 			if (button != null)
 			{
-				// Edits go to a clone, so closing the section form without a result leaves the
-				// bound object unchanged.
-				PATIENTROUTE_DEPARTINFO_SUM clonePatientrouteDepartinfoSum = PatientrouteDepartinfoSum.Clone() as PATIENTROUTE_DEPARTINFO_SUM;
 				SUM_INNER_SECTION innerSection = null;
 				if (button.Name.Contains("Add"))
 				{
+					// Edits go to a clone, so closing the section form without a result leaves the
+					// bound object unchanged.
+					PATIENTROUTE_DEPARTINFO_SUM clonePatientrouteDepartinfoSum = PatientrouteDepartinfoSum.Clone() as PATIENTROUTE_DEPARTINFO_SUM;
 					// Substring(3) strips "Add" and Substring(6) below strips "Delete", so
 					// "AddPOLT" gives "POLT". A new section needs matching button names and case
 					// labels.

@@ -1134,12 +1134,12 @@ namespace AKUZ.Client
           int requestType = BaseObject.Equals(this.Recipe.Benefits.BenefitType,
                                           enums["BenefitType", 7, null])
                           ? enums["BenefitType", 7, null].Code.Value
+                          : this.Recipe.Trn != null
+                          ? enums["BenefitType", 2, null].Code.Value
                           : enums["BenefitType", 1, null].Code.Value;
 
           if (this.Recipe.Trn != null)
           {
-            if (!BaseObject.Equals(this.Recipe.Benefits.BenefitType, enums["BenefitType", 7, null]))
-              requestType = enums["BenefitType", 2, null].Code.Value;
             // GetRest is run again here instead of reusing the Rest loaded at selection time, so
             // the check uses the current stock. The LPU comes from the doctor's post, while the
             // selection handlers use the card LPU.

@@ -580,14 +580,14 @@ namespace AKUZ.Client
         private void CostView_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			ListView origView = sender as ListView;
+			if (origView.Name == "ServerCostView" && !SupervisorClientModule.IsLoaded)
+			{
+				//Запись на сервера может производить только суппервизер
+				return;
+			}
 			if (e.KeyCode == Keys.Insert)
 			{
 				//Ins дополняет выбранные позиции прайс-листа новой позицией (список только для чтения)
-				if ((sender as ListView).Name == "ServerCostView" && !SupervisorClientModule.IsLoaded)
-				{
-					//Запись на сервера может производить только суппервизер
-					return;
-				}
 				// The latest shared price and the latest clinic price are found first, by one row
 				// each ordered on Date. They are looked up before the edit form opens, so a price
 				// saved by that form cannot be picked up here. For another clinic's new price, that
@@ -689,10 +689,6 @@ namespace AKUZ.Client
 			}
 			else if (e.KeyCode == Keys.Delete)
 			{
-				if (origView.Name == "ServerCostView" && !SupervisorClientModule.IsLoaded)
-				{
-					return;
-				}
 				// Needs exactly one price row and one service row. The text is reset even when the
 				// user cancels the deletion.
 				if (origView.SelectedItems.Count == 1 && ServiceView.SelectedItems.Count == 1)

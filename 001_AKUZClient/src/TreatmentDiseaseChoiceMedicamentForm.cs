@@ -387,15 +387,10 @@ namespace AKUZ.Client
                                 }
                             tableLayoutPanel.Controls.Add(cb, i, 2);
                             i++;
-
-                            if (!p.Key.Comment.IsNull)
-                                {
-                                sb.AppendLine($"Группа({p.Key.Name.Value}): {p.Key.Comment.Value}");
-                                }
                             }
                         }
                     }
-                else if (Dict.TryGetValue(c, out d))
+                if (Dict.TryGetValue(c, out d))
                     {
                     foreach (KeyValuePair<TREATMENT_TEMPLATE_MEDICAMENT_GROUP, List<TREATMENT_DISEASE_LINK_MEDICAMENT>> p in d)
                         {

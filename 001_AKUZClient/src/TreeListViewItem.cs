@@ -107,10 +107,7 @@ namespace AKUZ.Client
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
         {
-            if (_ListViewItems != null)
-                return _ListViewItems.GetEnumerator();
-            else
-                return new List<TreeListViewItem>().GetEnumerator();
+            return GetEnumerator();
         }
 
         #endregion

@@ -803,14 +803,7 @@ namespace PELVETEC.Client
                     }
                 }
                 // The provider is given the warning text, or cleared when nothing is missing.
-                if (sb.Length > 0)
-                {
-                    erPr.SetError(control, sb.ToString());
-                }
-                else
-                {
-                    erPr.SetError(control, string.Empty);
-                }
+                erPr.SetError(control, sb.ToString());
             }
         }
 

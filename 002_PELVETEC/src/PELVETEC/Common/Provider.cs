@@ -68,13 +68,18 @@ namespace PELVETEC.Common {
 		}
 
 		public static TReader ExecuteReader(string commandText, TConnection conn) {
-			using (var cmd = new TCommand()) {
-				// Text without a space is taken as a bare table name, so "clients" becomes "select
-				// * from clients".
-				cmd.CommandText = commandText.Contains(" ") ? commandText : "select * from " + commandText;
-				cmd.Connection = conn;
+			using (var cmd = NewCommand(commandText, conn)) {
 				return (TReader)cmd.ExecuteReader();
 			}
+		}
+
+		private static TCommand NewCommand(string commandText, TConnection conn) {
+			var cmd = new TCommand();
+			// Text without a space is taken as a bare table name, so "clients" becomes "select
+			// * from clients".
+			cmd.CommandText = commandText.Contains(" ") ? commandText : "select * from " + commandText;
+			cmd.Connection = conn;
+			return cmd;
 		}
 
 		public static IDataReader GetReader(string dataSource, string commandText) {
@@ -83,10 +88,7 @@ namespace PELVETEC.Common {
 				conn.Open();
 				// The command is not disposed: disposing it detaches the live reader, which then
 				// no longer closes the connection.
-				var cmd = new TCommand();
-				cmd.CommandText = commandText.Contains(" ") ? commandText : "select * from " + commandText;
-				cmd.Connection = conn;
-				return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+				return NewCommand(commandText, conn).ExecuteReader(CommandBehavior.CloseConnection);
 			} catch {
 				conn.Dispose();
 				throw;
