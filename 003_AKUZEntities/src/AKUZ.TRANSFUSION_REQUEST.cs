@@ -260,6 +260,11 @@ namespace AKUZ.Entities
 				paths.Add(sichRequestType);
 				paths.Add(siaTaskType);
 				paths.Add(sichState);
+				paths.Add(siaDiagnosis);
+				paths.Add(siaColloidsTransfusions);
+				paths.Add(siaTransfusionAnamnes);
+				paths.Add(siaOperationDate);
+				paths.Add(siaOperationTime);
 				// The item and reagent paths come from the child entities' own required
 				// attributes, so changes there carry over here.
 				paths.GetCollection(sicBloodRequestItems).Add(BaseObject.GetRequiredAttributes(BLOOD_REQUEST_ITEM._Entity, context));
