@@ -179,8 +179,11 @@ namespace AKUZ.Entities
 					visit.FetchAttributes.Add(new PriteTra.Expression.Path(AIR_MEDICAL_SERVICE_ONSITE_VISIT.sipAirMedicalServiceEmergencyVehicle, AIR_MEDICAL_SERVICE_EMERGENCY_VEHICLE.sichVehicleType));
 					visit.Fetch();
 					// VehicleType _0 maps to the ground text and every other value maps to the air
-					// text. The vehicle reference is dereferenced with no null check.
-					of.Value = visit.AirMedicalServiceEmergencyVehicle.VehicleType.Value == AIR_MEDICAL_SERVICE_EMERGENCY_VEHICLE._VehicleType._0 ? @"Выезд наземным транспортом" : @"Выезд авиатранспортом";
+					// text. A visit with no vehicle gets a null RecordType.
+					if (visit.AirMedicalServiceEmergencyVehicle != null)
+						of.Value = visit.AirMedicalServiceEmergencyVehicle.VehicleType.Value == AIR_MEDICAL_SERVICE_EMERGENCY_VEHICLE._VehicleType._0 ? @"Выезд наземным транспортом" : @"Выезд авиатранспортом";
+					else
+						of.Value = null;
 					return;
 				}
 			}
