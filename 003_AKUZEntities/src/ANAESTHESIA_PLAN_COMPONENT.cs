@@ -200,13 +200,13 @@ namespace AKUZ.Entities
                     string minRate = "-";
                     if (this.DictionaryAnaesthesiaDrug != null && !this.DictionaryAnaesthesiaDrug.MinRateRange.IsEmpty)
                     {
-                        // Convert.ToDecimal turns a null result, meaning evaluation failed, into
-                        // 0, so the text becomes "0.00" and not "-". A non-numeric result throws
-                        // FormatException, and that is not caught here.
-                        var minRateValue = Convert.ToDecimal(EvaluteLexem(this.DictionaryAnaesthesiaDrug.MinRateRange.Value));
+                        // A null result, meaning evaluation failed, leaves the text as "-". A
+                        // non-numeric result throws FormatException, and that is not caught here.
+                        var minRateValue = EvaluteLexem(this.DictionaryAnaesthesiaDrug.MinRateRange.Value);
                         // Fixed two decimals in the current culture, for example 12.5 becomes
                         // "12.50", or "12,50" under a culture that uses a comma.
-                        minRate = minRateValue.ToString("F2");
+                        if (minRateValue != null)
+                            minRate = Convert.ToDecimal(minRateValue).ToString("F2");
                     }
                     of.Value = minRate;
                     break;
@@ -215,8 +215,9 @@ namespace AKUZ.Entities
                     string maxRate = "-";
                     if (this.DictionaryAnaesthesiaDrug != null && !this.DictionaryAnaesthesiaDrug.MaxRateRange.IsEmpty)
                     {
-                        var maxRateValue = Convert.ToDecimal(EvaluteLexem(this.DictionaryAnaesthesiaDrug.MaxRateRange.Value));
-                        maxRate = maxRateValue.ToString("F2");
+                        var maxRateValue = EvaluteLexem(this.DictionaryAnaesthesiaDrug.MaxRateRange.Value);
+                        if (maxRateValue != null)
+                            maxRate = Convert.ToDecimal(maxRateValue).ToString("F2");
                     }
                     of.Value = maxRate;
                     break;
@@ -260,7 +261,7 @@ namespace AKUZ.Entities
 			catch (Exception)
 			{ 
 				// Any evaluation error becomes null; the callers above turn it into "-" for the
-				// dose range and into 0 for the rates.
+				// dose range and for the rates.
 				return null;
 			}
 		}
