@@ -525,7 +525,7 @@ namespace AKUZ.Entities
         this.Validate(context, sicCdaExecutorAkeneos, vec);
       }
 
-      if (this.CdaReferenceToAnalyserAkeneos.Count == 0 || this.ReferenceToConsumableAkeneos.Count == 0)
+      if (this.CdaReferenceToAnalyserAkeneos.Count == 0 && this.ReferenceToConsumableAkeneos.Count == 0)
       {
         vec[this, sicCdaReferenceToAnalyserAkeneos] = "Обязательное поле";
         vec[this, sicReferenceToConsumableAkeneos] = "Обязательное поле";
