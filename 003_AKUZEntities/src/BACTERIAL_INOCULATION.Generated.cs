@@ -149,8 +149,8 @@ namespace AKUZ.Entities {
             if (this.MotherhoodEvent == null) {
                 res[this, PREGNANT_RECORD.sipMotherhoodEvent] = "Обязательное поле";
             }
-            if ((InoculationType == null)) {
-                res[this, siaResult] = "Обязательное поле";
+            if (InoculationType.IsNull) {
+                res[this, sichInoculationType] = "Обязательное поле";
             }
             return res;
         }
