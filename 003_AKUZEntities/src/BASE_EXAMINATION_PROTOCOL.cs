@@ -288,9 +288,10 @@ namespace AKUZ.Entities
 			base.Initialize();
 			
 			// Keeps only the date part: a reading taken at 14:35 gives that day at 00:00.
-			// PostingTime below takes its own reading and keeps the time.
-			this.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
-			this.PostingTime.Value = LocalConfiguration.GetDateTime();
+			// PostingTime below uses the same reading and keeps the time.
+			DateTime now = LocalConfiguration.GetDateTime();
+			this.PostingDate.Value = now.Date;
+			this.PostingTime.Value = now;
 			// Post and user come from the current session at creation. The field keeps the
 			// reference taken here, so later changes to the session's current post or user do not
 			// reach an object already made.

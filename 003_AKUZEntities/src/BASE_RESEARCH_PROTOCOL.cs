@@ -289,9 +289,10 @@ namespace AKUZ.Entities
 			base.Initialize();
 			
 			// Keeps only the date part: a reading taken at 09:10 gives that day at 00:00. The next
-			// line takes its own reading and keeps the time.
-			this.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
-			this.PostingTime.Value = LocalConfiguration.GetDateTime();
+			// line uses the same reading and keeps the time.
+			DateTime now = LocalConfiguration.GetDateTime();
+			this.PostingDate.Value = now.Date;
+			this.PostingTime.Value = now;
 			// Post and user are taken from the current session at creation. The fields keep these
 			// references, so later session changes do not alter an existing protocol.
 			this.Post = LocalConfiguration.CurrentPost;

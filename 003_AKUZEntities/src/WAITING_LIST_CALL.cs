@@ -156,8 +156,9 @@ namespace AKUZ.Entities
 		protected override void Initialize()
 		{
 			this.Users = LocalConfiguration.CurrentUser;
-			this.Date.Value = LocalConfiguration.GetDateTime().Date;
-			this.Time.Value = LocalConfiguration.GetDateTime();
+			DateTime now = LocalConfiguration.GetDateTime();
+			this.Date.Value = now.Date;
+			this.Time.Value = now;
 			base.Initialize();
 		}
 		
