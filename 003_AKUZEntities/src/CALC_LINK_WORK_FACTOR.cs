@@ -205,6 +205,7 @@ namespace AKUZ.Entities
 				// priced at its CurrentCost.
 				case aCalculateCurrentCost:
 					decimal calc = 0;
+					if (CustomIsNeed.Value)
 					foreach (BASE_EXAMINATION_WORK_FACTOR_RESEARCH_SPECIALITY  basePosts in  BaseExaminationWorkFactor.BaseExaminationWorkFactorResearchSpecialitys)
 					{
 						foreach (CALC_LINK_MEDICAL_SERVICE  row in GroupValuation.CalcLinkMedicalServices)
