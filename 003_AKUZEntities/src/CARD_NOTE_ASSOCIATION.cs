@@ -301,7 +301,7 @@ namespace AKUZ.Entities
 						{
 							// The role prefix is added only when the post, its role record and the
 							// role name are all present.
-							if ((noteSig != null) && (noteSig.Post?.EhrRusLS9R0Q4VR4.NameEHR.Value != null))
+							if ((noteSig != null) && (noteSig.Post?.EhrRusLS9R0Q4VR4?.NameEHR.Value != null))
 							{
 								// Example entry: role "Врач", name parts "Иванов", "Иван",
 								// "Иванович" give "Врач: Иванов Иван Иванович; ".
