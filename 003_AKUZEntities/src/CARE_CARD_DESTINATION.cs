@@ -120,8 +120,8 @@ namespace AKUZ.Entities
 		{
 			PathsCollection pc = new PathsCollection();
 			pc.Add(new Path(siaDrugVolume));
-			// A three-step path: trade name, then its CMnn, then CMnn's NameEng.
-			pc.Add(new Path(sipCTrn, C_TRN.sipCMnn, C_MNN.siaNameEng));
+			// A three-step path: trade name, then its CMnn, then CMnn's NameRus.
+			pc.Add(new Path(sipCTrn, C_TRN.sipCMnn, C_MNN.siaNameRus));
 			// The computed name is requested alongside the stored fields.
 			pc.Add(new Path(siaDrugFullNameString));
 			pc.Add(new Path(sipDrugEhrRus9a9g09e8kl));

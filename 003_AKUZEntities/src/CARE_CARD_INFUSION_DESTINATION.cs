@@ -233,7 +233,7 @@ namespace AKUZ.Entities
 				new Path(CARE_CARD_INFUSION_ADDED.siaDrugFullNameString),
 				new Path(CARE_CARD_INFUSION_ADDED.siaVolume),
 				new Path(CARE_CARD_INFUSION_ADDED.sipEhrRus9a9g09e8kl),
-				new Path(CARE_CARD_INFUSION_ADDED.sipCTrn, PHARM.Entities.C_TRN.sipCMnn, PHARM.Entities.C_MNN.siaNameEng)
+				new Path(CARE_CARD_INFUSION_ADDED.sipCTrn, PHARM.Entities.C_TRN.sipCMnn, PHARM.Entities.C_MNN.siaNameRus)
 			);
 			// Puts the child-row paths beneath the CareCardInfusionAddeds step, so they are
 			// evaluated for each added substance rather than on the infusion itself.
