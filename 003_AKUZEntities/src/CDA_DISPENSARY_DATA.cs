@@ -290,9 +290,9 @@ namespace AKUZ.Entities
 			// error then belongs to that exact field.
 			if (this.EhrRusUjga66rppk == null)
 				errs[this, sipEhrRusUjga66rppk] = "Обязательное поле";
-			if (this.DateNext == null)
+			if (DateNext.IsNull)
 				errs[this, siaDateNext] = "Обязательное поле";
-			if (this.DateEnd == null)
+			if (DateEnd.IsNull)
 				errs[this, siaDateEnd] = "Обязательное поле";
 			if (this.EhrRusC43004 == null)
 				errs[this, sipEhrRusC43004] = "Обязательное поле";
