@@ -217,7 +217,7 @@ namespace AKUZ.Entities
             ValidateErrorsCollection res = base.InternalValidate(context);
             // These two checks mirror the paths added in GetRequiredAttributes, so change both
             // places together.
-            if (this.DocNumb == null)
+            if (this.DocNumb.Value == null)
                 res[this, siaDocNumb] = "Обязательное поле";
             if (this.EhrRusSem6v1p9kj == null)
                 res[this, sipEhrRusSem6v1p9kj] = "Обязательное поле";
