@@ -572,6 +572,7 @@ namespace AKUZ.Entities
             IsCardiogenicShockExists.Value = false;
             IsNecrosisLevelEvelated.Value = false;
             IsCoronaryBypassGraftingExists.Value = false;
+            IsPercutaneousCoronaryBypassSurExists.Value = false;
             IsChronicKidneyDisExists.Value = false;
         }
 
