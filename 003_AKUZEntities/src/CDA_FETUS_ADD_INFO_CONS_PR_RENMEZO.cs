@@ -151,11 +151,11 @@ namespace AKUZ.Entities
 			// All-or-none rule: when none of the three is set, no error is added. When any one is
 			// set, each null one gets "Обязательное поле". Example: a date and a description with
 			// no outcome pointer give one error, keyed by sipEhrRusHvp675.
-			if (this.EhrRusHvp675 != null || this.PregnancyOutcomeDate != null || this.PregnancyOutcomeDesc != null)
+			if (this.EhrRusHvp675 != null || !this.PregnancyOutcomeDate.IsNull || !this.PregnancyOutcomeDesc.IsNull)
 			{
 				if (this.EhrRusHvp675 == null) voc[this, sipEhrRusHvp675] = "Обязательное поле";       
-				if (this.PregnancyOutcomeDate == null) voc[this, siaPregnancyOutcomeDate] = "Обязательное поле";
-				if (this.PregnancyOutcomeDesc == null) voc[this, siaPregnancyOutcomeDesc] = "Обязательное поле";
+				if (this.PregnancyOutcomeDate.IsNull) voc[this, siaPregnancyOutcomeDate] = "Обязательное поле";
+				if (this.PregnancyOutcomeDesc.IsNull) voc[this, siaPregnancyOutcomeDesc] = "Обязательное поле";
 			}
 			
 			return voc;
