@@ -509,7 +509,7 @@ namespace AKUZ.Entities {
             // As with the payment check, only a missing reference is reported; the content of the
             // linked record is not checked here.
             if ((CardNote.CdaDocumentedEventInfo == null)) {
-                parentErrors[this, CARD_NOTE.silCdaDocumentedEventInfo] = "Необходимо заполнить сведения о документируемом событии в разделе \"Дополнительная информация\"";
+                parentErrors[CardNote, CARD_NOTE.silCdaDocumentedEventInfo] = "Необходимо заполнить сведения о документируемом событии в разделе \"Дополнительная информация\"";
             }
             // Sections are read by path through GetAttribute, so no cast to the section type
             // happens here. These three paths must match the ones added in GetRequiredAttributes.
