@@ -149,7 +149,7 @@ namespace AKUZ.Entities {
 			// The score record is checked only when it is linked, so a newborn with no scores
 			// raises no error here.
 			if (LabodeliNbinfoScores != null) {
-				LabodeliNbinfoScores.Validate(context);
+				Validate(context, silLabodeliNbinfoScores, errors);
 			}
 
 			return errors;
