@@ -270,9 +270,11 @@ namespace AKUZ.Entities
 					CDA_SAMPLE_ROAD.siaBeginDate, 
 					// направление сравнения 
 					true));
-				// Takes the first road after sorting. At least one road must match. With none, the
-				// list is empty and indexing throws ArgumentOutOfRangeException.
-				of.Value = lstSamples[0].BeginDate.Value;
+				// Takes the first road after sorting. With no matching road, the value is null.
+				if (lstSamples.Count > 0)
+					of.Value = lstSamples[0].BeginDate.Value;
+				else
+					of.Value = null;
 			}
 			else
 				base.CalculateAttribute(of, step);
