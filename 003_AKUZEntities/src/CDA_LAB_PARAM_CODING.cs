@@ -234,20 +234,21 @@ namespace AKUZ.Entities
 		{
 			ValidateErrorsCollection result = base.InternalValidate(context);
 			
-			if (siaReferenceInterval != null || 
-				sipEhrRusS0JLHGTLBJ != null || 
-				sipEhrRusS0JLHGTLBJOnko != null
+			// When any of the three is filled, all three are required.
+			if (!ReferenceInterval.IsNull || 
+				EhrRusS0JLHGTLBJ != null || 
+				EhrRusS0JLHGTLBJOnko != null
 				)
 			{
-				if (siaReferenceInterval == null)
+				if (ReferenceInterval.IsNull)
 				{
 					result[this, siaReferenceInterval] = "Обязательное поле";
 				}
-				if (sipEhrRusS0JLHGTLBJ == null)
+				if (EhrRusS0JLHGTLBJ == null)
 				{
 					result[this, sipEhrRusS0JLHGTLBJ] = "Обязательное поле";
 				}
-				if (sipEhrRusS0JLHGTLBJOnko == null)
+				if (EhrRusS0JLHGTLBJOnko == null)
 				{
 					result[this, sipEhrRusS0JLHGTLBJOnko] = "Обязательное поле";
 				}
