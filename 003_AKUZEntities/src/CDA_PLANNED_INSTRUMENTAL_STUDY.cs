@@ -223,7 +223,7 @@ namespace AKUZ.Entities
                 // literal. The literal must match the entity name of the objects held in that
                 // list.
                 result.GetCollection(sicCdaPlannedInstrFslis).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_PLANNED_INSTR_FSLI", context));
-                result.GetCollection(sicCdaPlannedInstrNmss).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_PLANNED_LAB_EXAM_NMS", context));
+                result.GetCollection(sicCdaPlannedInstrNmss).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_PLANNED_INSTR_NMS", context));
             }
             return result;
         }
