@@ -55,7 +55,7 @@ namespace AKUZ.Entities
                 if (Post.PostType.EhrRusMdp365 == null)
                     errorMsg = string.Format("У {0} не заполнен справочник MDP365.", Post.Worker.FIO.Value);
                 if (Post.EhrRusCncm76clke == null)
-                    errorMsg = string.Format("У {0} не заполнен справочник CNCM76CLKE.", Post.Worker.FIO.Value);
+                    errorMsg += (string.IsNullOrEmpty(errorMsg) ? string.Empty : " ") + string.Format("У {0} не заполнен справочник CNCM76CLKE.", Post.Worker.FIO.Value);
                 if (!string.IsNullOrEmpty(errorMsg))
                     ve[this, sipPost] = errorMsg;
 
