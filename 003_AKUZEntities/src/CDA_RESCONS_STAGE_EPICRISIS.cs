@@ -168,19 +168,15 @@ namespace AKUZ.Entities
 			if (CdaConsStageEpicrisiss.Count > 0) 
 				Validate(context,sicCdaConsStageEpicrisiss, e);
 
-			e = base.InternalValidate(context);
 			if (CdaConsiliumStageEpicrisiss.Count > 0) 
 				Validate(context,sicCdaConsiliumStageEpicrisiss, e);
 
-			e = base.InternalValidate(context);
 			if (CdaReslabStageEpicrisiss.Count > 0) 
 				Validate(context,sicCdaReslabStageEpicrisiss, e);
 
-			e = base.InternalValidate(context);
 			if (CdaResinstrStageEpicrisiss.Count > 0) 
 				Validate(context,sicCdaResinstrStageEpicrisiss, e);
 
-			e = base.InternalValidate(context);
 			if (CdaGistresultStageEpicrisiss.Count > 0) 
 				Validate(context,sicCdaGistresultStageEpicrisiss, e);
 
