@@ -52,7 +52,7 @@ namespace AKUZ.Entities
 		} //_Prioritet
 
 		/// <summary>
-		/// Stored values of the ResearchType choice field. InternalValidate branches on _0.
+		/// Stored values of the ResearchType choice field. InternalValidate branches on _1.
 		/// </summary>
 		public static class _ResearchType
 		{
@@ -207,8 +207,8 @@ namespace AKUZ.Entities
 			// Post, PostType and Worker without null checks and assume those are set.
 			if (e.Count==0)
 			{
-				// Only type _0 checks the reference book on Research; other types skip it.
-				if(ResearchType.Value == _ResearchType._0 && Research.EhrRusQbreemvdru==null)
+				// Only type _1 checks the reference book on Research; other types skip it.
+				if(ResearchType.Value == _ResearchType._1 && Research.EhrRusQbreemvdru==null)
 					e[this, sipResearch] = "У исследования не заполнен Федеральный справочник инструментальных диагностических исследований.";
 				if(Post.PostType.EhrRusMdp365==null)
 					e[this, sipPost] =  $"Не заполнен справочник \"Номенклатура должностей мед. работников и фарм. работников\" у {Post.Worker.FIO.Value}";
