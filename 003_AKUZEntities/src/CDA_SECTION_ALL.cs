@@ -221,8 +221,12 @@ namespace AKUZ.Entities {
 						var all = materinityEpicris.GetAttribute(CDA_MATERINITY_EPICRIS.silCdaSectionAll) as CDA_SECTION_ALL;
 						if (all == null || ! CDA_SECTION_ALL.Equals(all, this)) {
 							foreach (CDA_PATHOLOGICAL_REACTION reaction in CdaPathologicalReactions) {
-								// Each reaction must have EhrRusRs675 with a NameEHR value, or
-								// this throws. Contains is an ordinal, case-sensitive match.
+								// A reaction without EhrRusRs675 gets a required-field error of its
+								// own. Contains is an ordinal, case-sensitive match.
+								if (reaction.EhrRusRs675 == null) {
+									errors[reaction, CDA_PATHOLOGICAL_REACTION.sipEhrRusRs675] = @"Обязательное поле";
+									continue;
+								}
 								if (!reaction.EhrRusRs675.NameEHR.Value.Contains("Лекарственная")) {
 									errors[this, sicCdaPathologicalReactions] = @"Возможна только лекарственная аллергия";
 									break;
