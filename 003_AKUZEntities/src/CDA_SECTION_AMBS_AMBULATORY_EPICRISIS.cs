@@ -328,8 +328,8 @@ namespace AKUZ.Entities
 			{
 				required.GetCollection(sicCdaSectionLinkDiagnosiss).Add(BaseObject.GetRequiredAttributes(CDA_SECTION_LINK_DIAGNOSIS._Entity, context));
 				// InternalValidate reads the name through each diagnosis link and lowercases it,
-				// so this path must be present. A link without a kind or without a name would
-				// throw there.
+				// so this path must be present. A link without a kind or without a name is
+				// reported there as an error.
 				required.Add(new Path(sicCdaSectionLinkDiagnosiss, CDA_SECTION_LINK_DIAGNOSIS.sipEhrRusApke6ar2v5, EHR_RUS_APKE6AR2V5.siaNameEHR));
 				// The parent is needed because the diagnosis rules below run only when it is set.
 				required.Add(sipCdaAmbulatorySummaryDocument);
@@ -362,7 +362,8 @@ namespace AKUZ.Entities
 						// Lowercasing makes the match case-insensitive, and Contains accepts any
 						// name that holds the word, so "Предварительный диагноз" passes. Only
 						// names are checked, so two links of the same kind also pass.
-						string name = ((CDA_SECTION_LINK_DIAGNOSIS)f).EhrRusApke6ar2v5.NameEHR.Value.ToLower();
+						var kind = ((CDA_SECTION_LINK_DIAGNOSIS)f).EhrRusApke6ar2v5;
+						string name = kind == null ? string.Empty : kind.NameEHR.Value.ToLower();
 
 						if (!name.Contains("предварительный") && !name.Contains("заключительный"))
 						{
