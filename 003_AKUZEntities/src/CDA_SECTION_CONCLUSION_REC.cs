@@ -160,7 +160,7 @@ namespace AKUZ.Entities
 		{
 			var result = base.InternalValidate(context);
 
-			if (	DateSecondRec == null 														)	result[this,siaDateSecondRec] 												= "Обязательное поле";
+			if (	DateSecondRec.IsNull 														)	result[this,siaDateSecondRec] 												= "Обязательное поле";
 			if	(EhrRusVrs365 == null 																)	result[this,sipEhrRusVrs365] 													= "Обязательное поле";
 			// There is no else branch, so an empty pathology list produces no error.
 			if 	(CdaDetectedPathologiesRecs.Count > 0										){	Validate(context,sicCdaDetectedPathologiesRecs,result) ;		}
