@@ -434,7 +434,7 @@ namespace AKUZ.Entities
                 retVal.GetCollection(sicCardioLocalizationEdemas).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CARDIO_LOCALIZATION_EDEMA", context));
                 retVal.GetCollection(sicCardioSkinAssessments).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CARDIO_SKIN_ASSESSMENT", context));
                 retVal.GetCollection(sicCardioBreathAssessments).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CARDIO_BREATH_ASSESSMENT", context));
-                retVal.GetCollection(sicCardioAssessmentHeartSoundss).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CARDIO_SKIN_ASSESSMENT", context));
+                retVal.GetCollection(sicCardioAssessmentHeartSoundss).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CARDIO_ASSESSMENT_HEART_SOUNDS", context));
                 retVal.GetCollection(sicCardioDescHeartMurmurs).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CARDIO_DESC_HEART_MURMUR", context));
                 retVal.GetCollection(sicCardioPulseDescs).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CARDIO_PULSE_DESC", context));
                 retVal.GetCollection(sicCardioTongueDescs).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CARDIO_TONGUE_DESC", context));
