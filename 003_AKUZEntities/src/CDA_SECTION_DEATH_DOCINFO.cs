@@ -243,8 +243,8 @@ namespace AKUZ.Entities
                 #region Проверка свидетельства до регистрации по документ N440
 
                 // For IdEHR 3 or 4 the series, number and date of the preliminary certificate are
-                // all required.
-                if (EhrRus45DUSF0KQ4.IdEHR.Value == 3 || EhrRus45DUSF0KQ4.IdEHR.Value == 4)
+                // all required. With no kind linked the check is skipped, as in the V5 section.
+                if (EhrRus45DUSF0KQ4 != null && (EhrRus45DUSF0KQ4.IdEHR.Value == 3 || EhrRus45DUSF0KQ4.IdEHR.Value == 4))
                 {
                     // If any one of the three is missing, all three are marked, not just the empty
                     // ones.
