@@ -224,7 +224,7 @@ namespace AKUZ.Entities {
                 }
                 
                 if(GetAttribute(sipCdaFinalDgnRenmezo) == null) {
-                    res_[this, sicCdaDgnAkeneos] = "Необходимо указать хотя бы один заключительный диагноз";
+                    res_[this, sicCdaDgnAkeneos] = (GetAttribute(sipCdaDgnRenmezo) == null ? "Необходимо указать хотя бы один преварительный диагноз; " : "") + "Необходимо указать хотя бы один заключительный диагноз";
                 }
             }
             
