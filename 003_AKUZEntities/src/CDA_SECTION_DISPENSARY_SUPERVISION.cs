@@ -196,7 +196,7 @@ namespace AKUZ.Entities
 			ValidateErrorsCollection validateErrors = base.InternalValidate(context);
 
 //begin user code InternalValidate
-			if (NumberDoc == null) {
+			if (NumberDoc.IsNull) {
 				validateErrors[this,siaNumberDoc] = "Обязательное поле";
 			}
 			// At least one dispensary record is required. With none, the collection gets a
