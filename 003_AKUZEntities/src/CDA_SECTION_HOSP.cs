@@ -272,6 +272,13 @@ namespace AKUZ.Entities
                         // B:[1] passes, while A:[1,3,3] fails.
                         foreach (CDA_SECTION_LINK_DIAGNOSIS obj1 in CdaSectionLinkDiagnosiss)
                         {
+                            // A link without its type or kind is reported on that link and left out of the groups.
+                            if (obj1.EhrRusApke6ar2v5 == null)
+                                err[obj1, CDA_SECTION_LINK_DIAGNOSIS.sipEhrRusApke6ar2v5] = "Обязательное поле";
+                            if (obj1.EhrRusMk291qg5ln == null)
+                                err[obj1, CDA_SECTION_LINK_DIAGNOSIS.sipEhrRusMk291qg5ln] = "Обязательное поле";
+                            if (obj1.EhrRusApke6ar2v5 == null || obj1.EhrRusMk291qg5ln == null)
+                                continue;
                             List<int> lstIdEHR;
                             if (!dictTypeDiagnosticGroups.TryGetValue(obj1.EhrRusApke6ar2v5.NameEHR.Value, out lstIdEHR))
                             {
