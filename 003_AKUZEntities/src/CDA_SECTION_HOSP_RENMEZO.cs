@@ -231,10 +231,10 @@ public class CDA_SECTION_HOSP_RENMEZO : AKUZDataObject
     }
     else
     {
-      // Without the maternity link, a filled DeathDateTime adds an error keyed to the EhrRusPrk373
-      // path, and ExtractDate is not checked on this path. Example: both links are null and
-      // DeathDateTime is empty, which gives only the missing-link error.
-      if(!this.DeathDateTime.IsNull)
+      // Without the maternity link, a filled DeathDateTime with an empty EhrRusPrk373 link adds an
+      // error keyed to the EhrRusPrk373 path, and ExtractDate is not checked on this path. Example:
+      // both links are null and DeathDateTime is empty, which gives only the missing-link error.
+      if(!this.DeathDateTime.IsNull && this.EhrRusPrk373 == null)
       {
         errors[this, sipEhrRusPrk373] = "Обязательное поле";
       }
