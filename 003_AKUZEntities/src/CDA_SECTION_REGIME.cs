@@ -241,7 +241,7 @@ namespace AKUZ.Entities
                 // it points back to this section, validation falls through to the branches below.
                 if (section == null || !BaseObject.Equals(this, section))
                 {
-                    if (RecommendedTreatment.IsNull || OtherRecommendations.IsNull)
+                    if (RecommendedTreatment.IsNull && OtherRecommendations.IsNull)
                     {
                         const string msg = @"Рекомендованное лечение или прочие рекомендации обязательны к заполнению";
                         errors[this, siaRecommendedTreatment] = msg;
