@@ -214,7 +214,9 @@ namespace AKUZ.Entities
 		{
 			ValidateErrorsCollection el = base.InternalValidate( context);
 
-			if (this == null && this.CdaConsultationInDispensaryProtocol == null) el[this, sipCdaConsultationInDispensaryProtocol] = "Отсутствует привязка к документу";
+			// A V4 section (CDA_SECTION_RESCONS_CONS_PROT_V4) belongs to its V4 protocol instead.
+			CDA_SECTION_RESCONS_CONS_PROT_V4 v4 = this as CDA_SECTION_RESCONS_CONS_PROT_V4;
+			if (this.CdaConsultationInDispensaryProtocol == null && (v4 == null || v4.CdaConsultationProtocolV4 == null)) el[this, sipCdaConsultationInDispensaryProtocol] = "Отсутствует привязка к документу";
 
 			return el;
 		}
