@@ -205,6 +205,9 @@ namespace AKUZ.Entities
             if (this.CdaSurFedSurCodes.Count > 0) this.Validate(context, sicCdaSurFedSurCodes, bag);
             if (this.CdaSurOnkoClarifications.Count > 0) this.Validate(context, sicCdaSurOnkoClarifications, bag);
             if (this.CdaSurAnasthesias.Count > 0) this.Validate(context, sicCdaSurAnasthesias, bag);
+            if (this.CdaSurBiomaterialDescs.Count > 0) this.Validate(context, sicCdaSurBiomaterialDescs, bag);
+            if (this.CdaSurIntraoperativeCompls.Count > 0) this.Validate(context, sicCdaSurIntraoperativeCompls, bag);
+            if (this.CdaSurIntraoperativeComplTreatments.Count > 0) this.Validate(context, sicCdaSurIntraoperativeComplTreatments, bag);
             if (this.CdaSurAccessTypes.Count > 0) this.Validate(context, sicCdaSurAccessTypes, bag);
             if (this.CdaSurUterineTypes.Count > 0) this.Validate(context, sicCdaSurUterineTypes, bag);
             if (this.CdaSurSutureTypes.Count > 0) this.Validate(context, sicCdaSurSutureTypes, bag);
