@@ -196,6 +196,7 @@ namespace AKUZ.Entities
                 // service.
                 pathsCollection.Add(new Path(sipCdaSectionServicesRenmezo, CDA_SECTION_SERVICES_RENMEZO.sipCdaOnkoDispanserisationInit));
                 pathsCollection.Add(new Path(sipCdaSectionServicesRenmezo, CDA_SECTION_SERVICES_RENMEZO.sipCdaMatherinityHospDischargeEpicrisisRenmezo));
+                pathsCollection.Add(new Path(sipCdaSectionServicesRenmezo, CDA_SECTION_SERVICES_RENMEZO.sipCdaCytologicalExaminationProtocol));
                 pathsCollection.Add(new Path(sipCdaSectionServicesRenmezo, CDA_SECTION_SERVICES_RENMEZO.sipCdaConsultationProtocolV4));
                 pathsCollection.Add(new Path(sipCdaSectionServicesRenmezo, CDA_SECTION_SERVICES_RENMEZO.sipCdaInstrumentalResearchDocumentV3));
             }
