@@ -164,7 +164,7 @@ namespace AKUZ.Entities
 			// Base errors are collected first, and the checks below add to the same collection.
 			ValidateErrorsCollection vec = base.InternalValidate(context);
 
-			if (DoctorComm == null)
+			if (DoctorComm.IsEmpty)
 			{
 				vec[this, siaDoctorComm] = "Обязательное поле";
 			}
