@@ -867,6 +867,7 @@ namespace AKUZ.Entities
                 lResult.Add(new Path(sichNoAddressReason));
                 lResult.Add(new Path(siaNoInsuranceData));
                 lResult.Add(new Path(sichNoInsuranceReason));
+                lResult.Add(new Path(siaMedicalInsurance));
                 lResult.Add(new Path( AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient,
                     PATIENT.sipOmsPolicy, POLICY.siaNumber));
                 lResult.Add(new Path( AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient,
