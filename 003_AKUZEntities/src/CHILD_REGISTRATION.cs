@@ -379,7 +379,7 @@ namespace AKUZ.Entities
 				bcn.BirthHeight.Value = cr.Height.Value;
 			// Weight is copied even when empty. It is one of the fields required in validation.
 			bcn.BirthMass.Value = cr.Weight.Value;
-			if (!(cr.ChildNumber == null))
+			if (!(cr.ChildNumber.IsNull))
 				bcn.ChildCountInDelivery.Value = cr.ChildNumber.Value;
 			if (!(cr.PregnantTerm.IsNull))
 				bcn.TermOfDelivery.Value = cr.PregnantTerm.Value;
@@ -649,6 +649,8 @@ namespace AKUZ.Entities
 						nd = (NEWBORN_DEVELOPMENT_HISTORY)item;
 				}
 			}
+			if (nd != null)
+			{
 			// The framework loads these paths on the next Fetch. Everything read from nd below
 			// must be listed before that call.
 			nd.FetchAttributes.Add(NEWBORN_DEVELOPMENT_HISTORY.siaLastName);
@@ -689,8 +691,11 @@ namespace AKUZ.Entities
 			pdc.LastName.Value = nd.LastName?.Value;
 			pdc.FirstName.Value = nd.FirstName?.Value;
 			pdc.FatherName.Value = nd.FatherName?.Value;
+			}
 			// The year of birth is taken from DataBurn alone. The time part plays no role.
 			pdc.BirthYear.Value = Convert.ToInt32(cr.DataBurn.Year);
+			if (nd != null)
+			{
 			if (!(nd.AmbulanceCard.Patient.DocIssueDate.IsNull))
 				pdc.MomsDocIssueDate.Value = nd.AmbulanceCard.Patient.DocIssueDate.Value;
 			if (!(nd.AmbulanceCard.Patient.DocIssueOrg.IsNull))
@@ -700,6 +705,7 @@ namespace AKUZ.Entities
 			pdc.MomsDocSeries.Value = nd.AmbulanceCard.Patient.DocSeries.Value;
 			pdc.MomsDocNumber.Value = nd.AmbulanceCard.Patient.DocNumber.Value;
 			pdc.MomsDocType = nd.AmbulanceCard.Patient.DocType;
+			}
 			// Education is not copied as a raw value. Its string form on the mother's card is
 			// mapped to the reference entry for the certificate's Education attribute.
 			if (!(cr.MedicalcardRegistration.EmergencyEvent.Education.IsNull))
