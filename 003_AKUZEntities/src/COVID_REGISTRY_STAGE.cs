@@ -515,7 +515,8 @@ namespace AKUZ.Entities
             if (context is ValidationContext)
             {
                 // These paths mirror what InternalValidate reads: ivl, ekmo and orit of each
-                // daily, the IdEHR of stage_type and disease_outcome, psm_exam_refusing and Ppd.
+                // daily, the IdEHR of stage_type and disease_outcome, psm_exam_refusing, Ppd,
+                // diagnosis_hasnt_complication, diagnosis_complication and CompDiagnosisNosology.
                 // Keep the two methods in step when a check changes.
                 result.Add(new Path(sicDailies, COVID_REGISTRY_STAGE_DAILY.sichivl));
                 result.Add(new Path(sicDailies, COVID_REGISTRY_STAGE_DAILY.sichekmo));
@@ -524,6 +525,9 @@ namespace AKUZ.Entities
                 result.Add(new Path(sipdisease_outcome, EHR_RUS_361IUF0GP3.siaIdEHR));
                 result.Add(siapsm_exam_refusing);
                 result.Add(silPpd);
+                result.Add(siadiagnosis_hasnt_complication);
+                result.Add(siadiagnosis_complication);
+                result.Add(sipCompDiagnosisNosology);
                 // Exams and InstrExams are validated as children in InternalValidate, so the
                 // required attributes of their own entity types are added under those collections.
                 result.GetCollection(sicExams).Add(BaseObject.GetRequiredAttributes("AKUZ.COVID_REGISTRY_STAGE_EXAM", context));
