@@ -310,10 +310,14 @@ namespace AKUZ.Entities
             {
                 Validate(context, sicProcGistresult5ghj6na301Links, Errors);
             }
-            // Medical services are mandatory. Here only their presence is checked.
+            // Medical services are mandatory. Their entries are validated only when at least one exists.
             if ((ProcSectionsMedservices.Count == 0))
             {
                 Errors[this, sicProcSectionsMedservices] = "Обязательное поле";
+            }
+            else
+            {
+                Validate(context, sicProcSectionsMedservices, Errors);
             }
             return Errors;
         }
