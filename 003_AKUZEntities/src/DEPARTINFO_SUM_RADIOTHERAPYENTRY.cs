@@ -1246,9 +1246,9 @@ namespace AKUZ.Entities
                 foreach(DEPARTINFO_SURGERY_CODING_POST dscp in this.DepartinfoSurgeryCodingPosts)
                 {
                     // CodeEHR is compared by exact, case-sensitive string equality, so a role code
-                    // stored as "surgeon" or " SURGEON" does not count as a surgeon. Every post is
-                    // expected to carry an EhrRusRl682 link here, because CodeEHR is read from it
-                    // directly.
+                    // stored as "surgeon" or " SURGEON" does not count as a surgeon. A post with no
+                    // EhrRusRl682 link yet counts as neither role.
+                    if(dscp.EhrRusRl682 == null) { continue; }
                     if(dscp.EhrRusRl682.CodeEHR.Value == "SURGEON")
                     {
                         surgeryExist = true;
