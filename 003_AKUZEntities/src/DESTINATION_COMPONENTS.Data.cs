@@ -291,7 +291,7 @@ namespace AKUZ.Entities
 								// ignored.
 								if (di.Type.Value == 1)
 								{
-									if (Equals(di.PreparatTrn, fd.CTrn) || Equals(fd.CMnn, di.PreparatMNN))
+									if ((di.PreparatTrn != null && Equals(di.PreparatTrn, fd.CTrn)) || (di.PreparatMNN != null && Equals(fd.CMnn, di.PreparatMNN)))
 									{
 										return "RED";
 									}
@@ -305,7 +305,7 @@ namespace AKUZ.Entities
 								DRUG_INTERACTION di = (DRUG_INTERACTION)item;
 								if (di.Type.Value == 1)
 								{
-									if (Equals(di.PreparatTrn, fd.CTrn) || Equals(fd.CMnn, di.PreparatMNN))
+									if ((di.PreparatTrn != null && Equals(di.PreparatTrn, fd.CTrn)) || (di.PreparatMNN != null && Equals(fd.CMnn, di.PreparatMNN)))
 									{
 										return "RED";
 									}
