@@ -440,7 +440,7 @@ namespace AKUZ.Entities
                     servLinkList = new List<EVVEVIK_HOSP_REF_LINK_RESEARCH>();
                 }
 
-                if (operLink != null)
+                if (operLink != null && !operLink.PlannedDate.IsNull)
                 {
                     ROUTE_TO_OPERATION ato = (ROUTE_TO_OPERATION)ev.Apartment.GetInstance("AKUZ.ROUTE_TO_OPERATION", true);
                     // The planned operation here comes from the EVVEVIK referral itself.
