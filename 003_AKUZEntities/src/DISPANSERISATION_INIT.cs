@@ -320,7 +320,7 @@ namespace AKUZ.Entities
             {
                 // Whenever DispanserisationEnd is set, its CheckUpGroup name replaces the
                 // CurrentCheckUpGroup name.
-                string value = CurrentCheckUpGroup.Name.Value;
+                string value = CurrentCheckUpGroup != null ? CurrentCheckUpGroup.Name.Value : null;
                 if (DispanserisationEnd != null)
                 {
                     value = DispanserisationEnd.CheckUpGroup.Name.Value;
