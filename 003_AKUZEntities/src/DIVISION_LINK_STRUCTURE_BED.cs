@@ -200,14 +200,13 @@ namespace AKUZ.Entities
                 foreach (AMOUNT_BED b in AmountBeds)
                 {
                     // Without a date, today's date is used and DateEnd is included, so a record
-                    // ending today still counts. The explicit-date branch does not behave this
-                    // way.
+                    // ending today still counts. The explicit-date branch includes DateEnd as
+                    // well.
                     if (dt != DateTime.MinValue)
                     {
-                        // Explicit date: the range is half-open and DateEnd is excluded, so a
-                        // record ending on the given date is skipped. The time part of dt is
-                        // compared as well.
-                        if ((dt >= b.DateBegin.Value) && (b.DateEnd.IsNull || (dt < b.DateEnd.Value)))
+                        // Explicit date: DateEnd is included, so a record ending on the given
+                        // date still counts. The time part of dt is compared as well.
+                        if ((dt >= b.DateBegin.Value) && (b.DateEnd.IsNull || (dt <= b.DateEnd.Value)))
                             bib = b;
                     }
                     else if ((b.DateEnd.IsNull || (b.DateEnd.Value >= LocalConfiguration.GetDateTime().Date)) && (b.DateBegin.Value <= LocalConfiguration.GetDateTime().Date))
