@@ -245,12 +245,12 @@ namespace AKUZ.Entities
 
     /// <summary>
     /// A demand without RequestCatalog fails validation, and the error is recorded under the
-    /// DrugRequest path.
+    /// RequestCatalog path.
     /// </summary>
     protected override ValidateErrorsCollection InternalValidate(ValidationContext context) {
       ValidateErrorsCollection errors = base.InternalValidate(context);
       if (RequestCatalog == null) {
-        errors[this, sipDrugRequest] = "Обязательное поле";
+        errors[this, sipRequestCatalog] = "Обязательное поле";
       }
       return errors;
     }
