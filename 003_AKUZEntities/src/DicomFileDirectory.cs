@@ -191,6 +191,7 @@ namespace AKUZ.Entities
 
 			public void Reset()
 			{
+				_inputStream?.Dispose();
 				_inputStream = new ZipInputStream(File.OpenRead(_filePath));
 				_current = null;
 				_memoryStream.SetLength(0);
