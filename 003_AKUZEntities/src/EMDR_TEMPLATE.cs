@@ -410,9 +410,9 @@ namespace AKUZ.Entities
 		public bool ContextCheck(string checkingCtx)
 		{
 			// A "*" anywhere in the stored list, even inside a longer entry, admits every context,
-			// so this check must stay ahead of the split loop. Context.Value is dereferenced
-			// directly, so a null stored value throws here rather than returning false; Initialize
-			// sets it to "*" for new objects.
+			// so this check must stay ahead of the split loop. A null stored value returns false;
+			// Initialize sets it to "*" for new objects.
+			if (Context.Value == null) return false;
 			if (Context.Value.Contains(AllContexts)) return true;
 			// An empty Context yields one empty entry, which matches only an empty checkingCtx.
 			foreach (var ctx in Context.Value.Split(';'))
