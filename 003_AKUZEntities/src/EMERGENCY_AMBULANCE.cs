@@ -2637,7 +2637,7 @@ namespace AKUZ.Entities
 		}
 		/// <summary>
 		/// Lazily loads the fallback city once per process and caches it in static fields, so every
-		/// record created afterwards shares the same lookup result and the same CITY instance.
+		/// record created afterwards shares the same lookup result; each address gets its own copy.
 		/// </summary>
 		private static CITY Kazan
 		{
@@ -2693,10 +2693,9 @@ namespace AKUZ.Entities
 			}
 			else
 			{ 
-				// No clone here: every address that falls back to this branch refers to the one
-				// cached Kazan instance. Changes made through a.City in this branch, including the
-				// fetch set-up below, reach that shared object.
-				a.City = Kazan; 
+				// The cached Kazan instance is cloned, so the fetch set-up below and later changes
+				// through a.City act on this address's copy and not on the shared object.
+				a.City = Kazan == null ? null : (CITY)Kazan.Clone(); 
 			}
 			// City can be null here when no user city is configured and the Kazan lookup found
 			// nothing. Fetch must not be called on a null city.

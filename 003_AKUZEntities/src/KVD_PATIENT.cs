@@ -570,10 +570,10 @@ namespace AKUZ.Entities
             }
             else
             {
-                // Not cloned. Every call resets the fetch attributes of the shared cached instance
-                // and refetches it, and every default address built this way holds that same
-                // object. This is null if Kazan was not found, leaving the address without a city.
-                pa.City = Kazan;
+                // Cloned, as the configured city, so the fetch set-up below acts on this address's
+                // copy and not on the shared cached instance. This is null if Kazan was not found,
+                // leaving the address without a city.
+                pa.City = Kazan == null ? null : (CITY)Kazan.Clone();
             }
 
             if (pa.City != null)
