@@ -129,7 +129,7 @@ public partial class ENTRY_TO_MEDSERVICE : ENTRY_AMBULANCE
     protected override void CalculateAttribute(IObjectField of, StepString step)
     {
         if (of.Description.Name == aEntryDescription)
-            of.Value = String.Concat("Прием ", EntryDate.Value.Date.ToString(), " в ", TimeOrTurn.Value, ".", Resource.DisplayName);
+            of.Value = String.Concat("Прием ", EntryDate.Value.Date.ToShortDateString(), " в ", TimeOrTurn.Value, ".", Resource.DisplayName);
         else
             base.CalculateAttribute(of, step);
     }
