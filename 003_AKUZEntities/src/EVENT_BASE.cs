@@ -428,8 +428,8 @@ namespace AKUZ.Entities
 	        // or future EventDate skips them.
 	        if( !EventDate.IsNull && !(EventDate.Date > LocalConfiguration.GetDateTime().Date) )
 	        {
-	            // With a dated referral, only the referral comparison runs. CloseDate is compared
-	            // with EventDate only when there is no referral or its date is empty.
+	            // With a dated referral, the referral comparison runs. CloseDate is compared
+	            // with EventDate in every case.
 	            if (Direction != null && !Direction.DirectionDate.IsNull)
 	            {
 	                // Dates only: a visit on the same day as the referral passes whatever the
@@ -439,7 +439,7 @@ namespace AKUZ.Entities
 	                    vec[this, siaEventDate]= "Дата обращения не может быть раньше даты направления";
 	                }
 	            }
-	            else if( this.CloseDate.IsNull == false && CloseDate.Value < EventDate.Value )
+	            if( this.CloseDate.IsNull == false && CloseDate.Value < EventDate.Value )
 	            {
 	                // This comparison includes the time of day. For example, a visit at 10:00
 	                // closed at 09:00 the same day is rejected.
