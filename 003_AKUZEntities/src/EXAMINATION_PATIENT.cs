@@ -256,7 +256,7 @@ namespace AKUZ.Entities
 			}
 			bool LastNameFlag = false;
 
-			foreach  (char ch in ((StringField)LastName).Value.ToCharArray()) 
+			foreach  (char ch in (((StringField)LastName).Value ?? "").ToCharArray()) 
 			{
 				if (!list.Contains(ch))
 				{
@@ -264,7 +264,7 @@ namespace AKUZ.Entities
 					break;
 				}
 			}
-			if (LastNameFlag || ((StringField)LastName).Value == "")
+			if (LastNameFlag || string.IsNullOrEmpty(((StringField)LastName).Value))
 			{
 				res[this, siaLastName] = "Неверно указана фамилия пациента";
 				// Both name checks share this flag. Clearing it here stops a bad last name from
@@ -272,7 +272,7 @@ namespace AKUZ.Entities
 				LastNameFlag = false;
 			}
 
-			foreach  (char ch in ((StringField)FirstName).Value.ToCharArray()) 
+			foreach  (char ch in (((StringField)FirstName).Value ?? "").ToCharArray()) 
 			{
 				if (!list.Contains(ch))
 				{
@@ -280,7 +280,7 @@ namespace AKUZ.Entities
 					break;
 				}
 			}
-			if (LastNameFlag || ((StringField)FirstName).Value == "")
+			if (LastNameFlag || string.IsNullOrEmpty(((StringField)FirstName).Value))
 			{
 				res[this, siaFirstName] = "Неверно указано имя пациента";
 				LastNameFlag = false;
