@@ -107,15 +107,21 @@ namespace AKUZ.Entities {
 		/// Cache for the parsed Lexem, filled on the first read of LexemValue.
 		/// </summary>
 		private ILexem lexem;
+		/// <summary>
+		/// Text from which the cached lexem was parsed.
+		/// </summary>
+		private string lexemText;
 		public ILexem LexemValue {
 			get {
 				// Emptiness is checked before the cache, so a cleared Lexem reads as null even
 				// after a value was cached.
 				if (this.Lexem.IsEmpty)  return null;
-				// The text is parsed once per instance; later changes to Lexem.Value do not
-				// replace the cached object. For example, read LexemValue, set new text, then read
-				// again: the first parsed object comes back.
-				if (this.lexem == null) this.lexem = (ILexem)XmlHRSerializer.ReadString(this.Lexem.Value);
+				// The text is parsed again whenever Lexem.Value differs from the text that was
+				// last parsed, so the cached object always matches the stored text.
+				if (this.lexem == null || this.lexemText != this.Lexem.Value) {
+					this.lexem = (ILexem)XmlHRSerializer.ReadString(this.Lexem.Value);
+					this.lexemText = this.Lexem.Value;
+				}
 				return this.lexem;
 			}
 		}

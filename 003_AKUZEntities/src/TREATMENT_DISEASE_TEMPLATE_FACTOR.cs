@@ -113,6 +113,10 @@ namespace AKUZ.Entities
 		/// </summary>
 		private ILexem lexem = null;
 		/// <summary>
+		/// Text from which the cached lexem was parsed.
+		/// </summary>
+		private string lexemText;
+		/// <summary>
 		/// Получить объект лексемы сформированной по строке в поле Lexem
 		/// </summary>
 		public ILexem LexemValue
@@ -123,10 +127,13 @@ namespace AKUZ.Entities
 				if (Lexem.IsEmpty)
 					return null;
 
-				// Parsed by XmlHRSerializer on the first read only; later reads return this same
-				// object.
-				if(lexem == null)
+				// Parsed by XmlHRSerializer again whenever Lexem.Value differs from the text last
+				// parsed, so the cached object always matches the stored text.
+				if(lexem == null || lexemText != Lexem.Value)
+				{
 						lexem = (ILexem) XmlHRSerializer.ReadString(Lexem.Value);
+						lexemText = Lexem.Value;
+				}
 
 				return lexem;
 			}
