@@ -1619,12 +1619,10 @@ namespace AKUZ.Entities
 				// error here.
 				if (!cadastralNumber.IsEmpty)
 				{
-					// The pattern is not anchored, so the match may sit anywhere in the value and
-					// extra text before or after it still passes. \S accepts any non-whitespace
-					// character, not only digits. For example, "12:34:567890:1" and
-					// "ab:cd:efghij:k" both pass, and so does "x12:34:567890:12y". Only a value
-					// with no such run at all gets "Неверный формат".
-					if (!Regex.IsMatch(cadastralNumber.Value, @"\S{2}:\S{2}:\S{6}:\S{1}"))
+					// The pattern is anchored, so the whole value must match, and each part must
+					// consist of digits only. For example, "12:34:567890:1" and "12:34:567890:12"
+					// pass, while "ab:cd:efghij:k" and "x12:34:567890:12y" get "Неверный формат".
+					if (!Regex.IsMatch(cadastralNumber.Value, @"^\d{2}:\d{2}:\d{6}:\d+$"))
 					{
 						errors[this, siacadastralNumber] = "Неверный формат";
 					}
