@@ -233,7 +233,7 @@ namespace AKUZ.Entities
 				errs[this, sialongtitude] = "Значения от " + minValue_longtitude + " до " + maxValue_longtitude + " включительно"; // longtitude
 			// An empty cadastral number is accepted, and only a non-empty value is format-checked.
 			if (! (this.cadastralNumber.IsEmpty))
-				if (! System.Text.RegularExpressions.Regex.IsMatch(this.cadastralNumber.Value, @"\S{2}:\S{2}:\S{6}:\S{2}"))
+				if (! System.Text.RegularExpressions.Regex.IsMatch(this.cadastralNumber.Value, @"\A[^\s:]{2}:[^\s:]{2}:[^\s:]{6}:[^\s:]{2,}\z"))
 					errs[this, siacadastralNumber] = "Неверный формат"; // cadastralNumber
 			// Errors from the linked address are merged into this collection, so one Validate call
 			// reports both objects.

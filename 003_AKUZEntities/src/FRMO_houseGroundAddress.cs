@@ -133,9 +133,9 @@ public class FRMO_houseGroundAddress : AKUZDataObject
 	  {
 		result[this, sialongtitude] = "Значения от -180 до 180 включительно";
 	  }
-	  // An empty cadastral number is not format-checked. The value must contain two, two, six and
-	  // one non-space characters joined by colons, e.g. "77:01:000401:1".
-	  if (!cadastralNumber.IsEmpty && !System.Text.RegularExpressions.Regex.IsMatch(cadastralNumber.Value, @"\S{2}:\S{2}:\S{6}:\S{1}"))
+	  // An empty cadastral number is not format-checked. The whole value must be two, two, six and
+	  // one or more non-space characters joined by colons, e.g. "77:01:000401:1".
+	  if (!cadastralNumber.IsEmpty && !System.Text.RegularExpressions.Regex.IsMatch(cadastralNumber.Value, @"\A[^\s:]{2}:[^\s:]{2}:[^\s:]{6}:[^\s:]+\z"))
 	  {
 		result[this, siacadastralNumber] = "Неверный формат";
 	  }
