@@ -1560,7 +1560,7 @@ namespace AKUZ.Entities
 						{
 							errors[this, siaregDate] = "Обязательное поле";
 						}
-						if(parentId == null && FrmoRegOrgAddress == null)
+						if(parentId.IsNull && FrmoRegOrgAddress == null)
 						{
 							errors[this, silFrmoRegOrgAddress] = "Обязательное поле";
 						}
@@ -1631,7 +1631,7 @@ namespace AKUZ.Entities
 								errors[this, siacertNumber] = "Обязательное поле";
 							}
 						}
-						if(parentId == null && orgType != null && orgType.IdEHR.Value == 2)
+						if(parentId.IsNull && regOrgName.IsNull && orgType != null && orgType.IdEHR.Value == 2)
 						{
 							errors[this, siaregOrgName] = "Обязательное поле";
 						}
