@@ -232,9 +232,9 @@ namespace AKUZ.Entities
             if (!cadastralNumber.IsEmpty)
             {
                 // The cadastral number is optional, so only a non-empty value is checked. The
-                // shape is two, two, six and one non-whitespace characters separated by colons,
-                // e.g. 47:14:120300:8.
-                if (!Regex.IsMatch(cadastralNumber.Value, @"\S{2}:\S{2}:\S{6}:\S{1}"))
+                // shape is two, two, six and one or more non-whitespace characters separated by
+                // colons, with nothing before or after, e.g. 47:14:120300:8.
+                if (!Regex.IsMatch(cadastralNumber.Value, @"\A[^\s:]{2}:[^\s:]{2}:[^\s:]{6}:[^\s:]+\z"))
                     result[this, siacadastralNumber] = "Неверный формат";
             }
 
