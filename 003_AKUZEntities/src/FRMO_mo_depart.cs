@@ -506,11 +506,6 @@ namespace AKUZ.Entities
 		        {
 		            result[this, sildepartReg] = "Обязательное поле";
 		        }
-		        // This check runs for every department type, whatever departTypeId holds.
-		        if (medicalSubjectId.IsNull)
-		        {
-		            result[this, sichmedicalSubjectId] = "Обязательное поле";
-		        }
                 // Unlike forms and services, at least one building is required for every
                 // department type.
                 if (FrmoDepartBuildingss.Count == 0)
