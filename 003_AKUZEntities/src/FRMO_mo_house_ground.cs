@@ -218,9 +218,9 @@ namespace AKUZ.Entities
 				{
 					res[this, silhouseGroundAddress] = "Обязательное поле";;
 				}
-				// Checked only for a non-empty phone. The pattern requires the value to start with
+				// Checked only for a non-empty phone. The pattern requires the value to be exactly
 				// ten digits, e.g. 0123456789 passes.
-				if(!this.contactPhone.IsNull && !Regex.IsMatch(this.contactPhone.Value, @"^\d{10}"))
+				if(!this.contactPhone.IsNull && !Regex.IsMatch(this.contactPhone.Value, @"^\d{10}$"))
 				{
 					res[this, siacontactPhone] = "Телефон состоит из 10 символов";;
 				}
