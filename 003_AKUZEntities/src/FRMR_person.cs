@@ -699,7 +699,7 @@ namespace AKUZ.Entities
                 MarkRequired(this, siadisabledGroupId, errors);
             }
 
-            if (!student.IsNull && snils.IsNull ||
+            if (!student.IsNull && student.Value && snils.IsNull ||
                 (!mr.IsNull && !citizenShipId.IsNull && citizenShipId.Value == 3 && FrmrPersonDocuments.IsNull))
                 errors[this, sicFrmrPersonDocuments] = "Обязательное поле";
             else
@@ -950,7 +950,7 @@ namespace AKUZ.Entities
 
             public int GetHashCode(FRMR_person obj)
             {
-                return obj.snils.GetHashCode();
+                return (obj.snils.Value ?? string.Empty).GetHashCode();
             }
         }
 
