@@ -199,7 +199,7 @@ namespace AKUZ.Entities
 				MarkRequired(sichformEducation);
 				MarkRequired(siabudget);
 				if (specId.IsNotNull)
-					errors[this, siahasDiploma] = "Для обучающегося поле не используется";
+					errors[this, siaspecId] = "Для обучающегося поле не используется";
 				// A student record needs at least one course; an empty FrmrCourses list is
 				// reported against the list itself.
 				if (FrmrCourses.Count == 0)
