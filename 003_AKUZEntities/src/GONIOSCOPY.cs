@@ -421,6 +421,14 @@ namespace AKUZ.Entities
 			{
 				rs[this, siaPigmentation_Und_L] = CE002_000843621MaxValueErrMsg;
 			}
+			if (!AngleOfSharpness_Lat_R.IsNull && AngleOfSharpness_Lat_R.Value > CE002_000843621MaxValue)
+			{
+				rs[this, siaAngleOfSharpness_Lat_R] = CE002_000843621MaxValueErrMsg;
+			}
+			if (!AngleOfSharpness_Lat_L.IsNull && AngleOfSharpness_Lat_L.Value > CE002_000843621MaxValue)
+			{
+				rs[this, siaAngleOfSharpness_Lat_L] = CE002_000843621MaxValueErrMsg;
+			}
 
 
 
