@@ -965,7 +965,7 @@ namespace AKUZ.Entities {
             // Example: name a.pdf with bytes 01 02 03 gives
             // <FILE><NAME>a.pdf</NAME><CONTENT>AQID</CONTENT></FILE>. Content must be a byte
             // array, because Convert.ToBase64String throws on null.
-            string item = string.Format("<FILE><NAME>{0}</NAME><CONTENT>{1}</CONTENT></FILE>", dmd.Name.Value, Convert.ToBase64String((byte[])dmd.Content.Value));
+            string item = string.Format("<FILE><NAME>{0}</NAME><CONTENT>{1}</CONTENT></FILE>", System.Security.SecurityElement.Escape(Convert.ToString(dmd.Name.Value)), Convert.ToBase64String((byte[])dmd.Content.Value));
             if (s == string.Empty)
               s = item;
             else
