@@ -815,7 +815,7 @@ namespace AKUZ.Entities
     /// <summary>
     /// Writes the region code for a choice index from 1 to 18. These are the same indexes as in
     /// _Region and the same pairs as in CalculateAttribute. Any other index clears RegionCode,
-    /// which then makes Region null.
+    /// which then makes the Region attribute null (Region reads it as 0).
     /// </summary>
     public void SetRegionCode(int choiceIndex)
     {
@@ -849,7 +849,12 @@ namespace AKUZ.Entities
     /// </summary>
     public int Region
     {
-      get { return (int)GetAttribute(sichRegion); }
+      get
+      {
+        // An empty or unlisted code leaves the attribute null, which reads as 0 (no region).
+        object value = GetAttribute(sichRegion);
+        return value is int ? (int)value : 0;
+      }
     }
 
     protected override ValidateErrorsCollection InternalValidate(ValidationContext context)
