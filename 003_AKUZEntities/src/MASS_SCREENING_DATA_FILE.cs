@@ -468,14 +468,14 @@ namespace AKUZ.Entities
 				prgDiagnostics = PRG_DIAGNOSTICS.GetInstance(true);
 				prgDiagnostics.Research = this.Archive.Research.GetTheSame(prgDiagnostics.Apartment);
 				prgDiagnostics.PrgDevice = this.Archive.PrgDevice.GetTheSame(prgDiagnostics.Apartment);
-				prgDiagnostics.PrgContingent = AmbulanceCard.Patient.PrgContingent?.GetTheSame(prgDiagnostics.Apartment) ?? defaultContingent;
+				prgDiagnostics.PrgContingent = AmbulanceCard.Patient.PrgContingent?.GetTheSame(prgDiagnostics.Apartment) ?? defaultContingent.GetTheSame(prgDiagnostics.Apartment);
 				ambulanceCard = AmbulanceCard.GetTheSame(prgDiagnostics.Apartment);
 				prgDiagnostics.AmbulanceCard = ambulanceCard;
 			}
-			// Risk group, decision and the default contingent are assigned as passed in both
-			// branches, not mapped with GetTheSame.
-			prgDiagnostics.PrgRiskGroupDictionary = defaultRiskGroup;
-			prgDiagnostics.PrgDecision = defaultPrgDecision;
+			// Risk group, decision and the default contingent are assigned as passed in the same
+			// apartment, and mapped with GetTheSame otherwise.
+			prgDiagnostics.PrgRiskGroupDictionary = inSameApartment ? defaultRiskGroup : defaultRiskGroup.GetTheSame(prgDiagnostics.Apartment);
+			prgDiagnostics.PrgDecision = inSameApartment ? defaultPrgDecision : defaultPrgDecision.GetTheSame(prgDiagnostics.Apartment);
 
 			// The event is created in the protocol's apartment and linked to the same card as the
 			// protocol, which is added to its AmbulanceRecords. Nothing is saved here, and this
