@@ -196,7 +196,7 @@ namespace AKUZ.Entities
                 // Dropping the last character removes the trailing ";". For example, tasks "Gait"
                 // and "Speech" build "Gait;Speech;" (12 chars), stored as "Gait;Speech". With no
                 // tasks, or only null entries, the fixed no-tasks text is stored instead.
-                if (sb.Length > 2)
+                if (sb.Length > 0)
                     of.Value = sb.ToString().Substring(0, sb.Length-1);
                 else
                     of.Value = "Нет назначенных задач"; 
