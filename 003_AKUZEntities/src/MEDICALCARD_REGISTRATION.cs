@@ -598,7 +598,7 @@ namespace AKUZ.Entities
 
             // This is also a date-only comparison, so an admission on the same day as the visit
             // passes. It reports under the same attribute as the closing-date check above.
-            if (!EmergencyEvent.EventDate.IsNull && !MovementTimeDate.IsNull)
+            if (EmergencyEvent != null && !EmergencyEvent.EventDate.IsNull && !MovementTimeDate.IsNull)
             {
                 if (EmergencyEvent.EventDate.Date > MovementTimeDate.Date)
                     errors[this, siaMovementTimeDate] = "Дата фактического поступления должна быть больше или равна дате обращения!";
@@ -607,7 +607,7 @@ namespace AKUZ.Entities
             // Direction is cast to DIRECTION so it matches the path through
             // StepAs("AKUZ.DIRECTION") declared in GetRequiredAttributes. The check below runs
             // only when a direction, its channel and the channel's type are all set.
-            var rDuration = (DIRECTION)EmergencyEvent.Direction;
+            var rDuration = EmergencyEvent != null ? (DIRECTION)EmergencyEvent.Direction : null;
             if (rDuration != null
                 && rDuration.ChannelsHospitalisation != null
                 && !(rDuration.ChannelsHospitalisation.HospitalisationType).IsNull)
