@@ -1347,7 +1347,7 @@ namespace AKUZ.Entities
             {
                 if (!sd.ContainsFssData.Value || sd.Fields[MEDICAL_CERTIFICATE_SERVDATA.siaSnils].WasEdited)
                 {
-                    sd.SentSNILS.Value = sd.Snils.Value.Replace("-", string.Empty).Replace(" ", string.Empty);
+                    sd.SentSNILS.Value = sd.Snils.Value?.Replace("-", string.Empty).Replace(" ", string.Empty);
                 }
                 if (!sd.ContainsFssData.Value || sd.Fields[MEDICAL_CERTIFICATE_SERVDATA.sipServReason].WasEdited)
                 {
@@ -1634,11 +1634,19 @@ namespace AKUZ.Entities
                         {
                             Validate(context, sicMedicalCertificateServdatas, errors);
                             if (isJsn)
+                            {
+                                var hasJsnServ = false;
                                 foreach (MEDICAL_CERTIFICATE_SERVDATA serv in MedicalCertificateServdatas)
                                 {
                                     if (!serv.TreatmentType.IsNull && serv.TreatmentType.Value == Entities._TreatmentType._2)
+                                    {
+                                        hasJsnServ = true;
                                         break;
+                                    }
                                 }
+                                if (!hasJsnServ)
+                                    errors[this, sicMedicalCertificateServdatas] = "Обязательное поле";
+                            }
                         }
                     }
 
@@ -1714,7 +1722,7 @@ namespace AKUZ.Entities
                 {
                     // The check compares dates only, so a close later on the same day as the
                     // opening passes.
-                    if (MedicalCertificateClose?.DateClose.IsNull == false && MedicalCertificateClose.DateClose.Date < (DateTime)GetAttribute(siaOpenDate))
+                    if (MedicalCertificateClose?.DateClose.IsNull == false && MedicalCertificateClose.DateClose.Date < ((DateTime)GetAttribute(siaOpenDate)).Date)
                         errors[MedicalCertificateClose, MEDICAL_CERTIFICATE_CLOSE.siaDateClose] = "Дата закрытия должна быть позже даты открытия";
 
 
