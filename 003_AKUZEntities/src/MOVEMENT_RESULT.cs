@@ -1413,7 +1413,7 @@ namespace AKUZ.Entities
             }
             // Region 2 requires TreatmentOutcome and TreatmentResult. GetRequiredAttributes adds
             // the same two paths for that region.
-            if ( LocalConfiguration.LpuSettings.Region == 2 )
+            if ( LocalConfiguration.LpuSettings != null && LocalConfiguration.LpuSettings.Region == 2 )
             {
                 if (TreatmentOutcome == null)
                 {                    
@@ -1644,8 +1644,8 @@ namespace AKUZ.Entities
             int res;
             if (dateOut.HasValue && dateIn.HasValue)
             {
-                // A pair of equal values counts as 1 day.
-                if (dateOut.Value == dateIn.Value)
+                // A pair on the same calendar date counts as 1 day.
+                if (dateOut.Value.Date == dateIn.Value.Date)
                 {
                     res = 1;
                 }
