@@ -362,8 +362,9 @@ namespace AKUZ.Entities {
 					// 1 March, the last one on 10 March and routes on 5 and 20 March, m becomes 20
 					// March.
 					if (rpr.RouteDate.Value > m) {
-						if (rpr.RouteDate.Value > m_e.ExaminationDate.Value) {
+						if (m_e == null || rpr.RouteDate.Value > m_e.ExaminationDate.Value) {
 							m = rpr.RouteDate.Value;
+							result = true;
 						}
 					}
 				}
