@@ -226,6 +226,7 @@ namespace AKUZ.Entities {
             }
             if (!ExaminationDate.IsNull) {
                 foreach (MEDICAL_EXAMINATION_RE mer in MedicalExaminationRes) {
+                    if (mer.ExaminationDate.IsNull) continue;
 
                     // A repeated examination dated before the initial one is an error. The loop
                     // stops at the first error found.
