@@ -635,7 +635,7 @@ namespace AKUZ.Entities
 
 									if (!obj.NumberMake.IsNull)
 									{
-										reseptionScheme = string.Format("Повторять - {0} день(дней).", obj.NumberMake.Value);
+										reseptionScheme += string.Format("Повторять - {0} день(дней).", obj.NumberMake.Value);
 									}
 									string reseptionPeriod = string.Empty;
 									// ReceptionPeriod is a bit set: 1 morning, 2 day, 4 evening, 8
