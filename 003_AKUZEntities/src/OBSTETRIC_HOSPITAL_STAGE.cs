@@ -359,9 +359,9 @@ namespace AKUZ.Entities
 			// patient attribute means adding its path to this collection before the Fetch.
 			currPatient.FetchAttributes = pc;
 			Patient.Fetch(false);
-			// Unlike the two addresses, SNILS is read without ?., so this step requires the
-			// patient card to have a SNILS object.
-			PatientSnils.Value = Patient.SNILS.Snils.Value;
+			// Like the two addresses, SNILS is read with ?., so PatientSnils stays null when the
+			// patient card has no SNILS object.
+			PatientSnils.Value = Patient.SNILS?.Snils.Value;
 			PostingDate.Value = currentDate;
 			FIO.Value = Patient.FIO.Value;
 			Birthday.Value = Patient.Birthday.Value;
