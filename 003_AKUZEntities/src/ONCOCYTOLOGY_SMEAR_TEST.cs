@@ -165,7 +165,7 @@ namespace AKUZ.Entities
             result[this, sipMotherhoodEvent] = "Обязательное поле";
           }
           
-          if (Result == null)
+          if (Result.IsEmpty)
           {
             result[this, siaResult] = "Обязательное поле";
           }
