@@ -191,13 +191,13 @@ namespace AKUZ.Entities {
                     of.Value = totalCost;
                     break;
                 case aDiscountSize:
-                    // The discount is Cost × Coefficient per service line, and ServiceCount is not
-                    // applied. For example, 1000.00 × 0.15 = 150.00. Lines with an empty cost or
+                    // The discount is ServiceCount × Cost × Coefficient per service line. For
+                    // example, 3 × 1000.00 × 0.15 = 450.00. Lines with an empty cost or
                     // coefficient add nothing.
                     var discountSize = 0m;
                     foreach (EVENT_SERVICE item in this.EventServices) {
                         if (((ObjectField_)item.Cost).IsNull || ((ObjectField_)item.Coefficient).IsNull) { continue; }
-                        discountSize += Math.Round(item.Cost.Value * item.Coefficient.Value, 2);
+                        discountSize += Math.Round(item.ServiceCount.Value * item.Cost.Value * item.Coefficient.Value, 2);
                     }
                     of.Value = discountSize;
                     break;
