@@ -675,7 +675,8 @@ namespace AKUZ.Entities
 			var err = base.InternalValidate(context);
 			// Close reasons are checked only when three things hold: the patient has a registry
 			// record, that record is already stored (not new), and this referral is in state 2.
-			if (Patient.PalliativeRegistry != null
+			if (Patient != null
+				&& Patient.PalliativeRegistry != null
 				&& !Patient.PalliativeRegistry.IsNew
 				&& State.Value == _State._2)
 			{
