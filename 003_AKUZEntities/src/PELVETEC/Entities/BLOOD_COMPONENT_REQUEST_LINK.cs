@@ -538,7 +538,7 @@ namespace AKUZ.Entities
             // A null status date is left out of the packet rather than written as an empty value.
             if (!StatusDate.IsNull)
             {
-                dataObject.SetDateTime(chStatus, this.StatusDate.Value);
+                dataObject.SetDateTime(aStatusDate, this.StatusDate.Value);
             }
             // A null status is likewise omitted. When set, its value is one of the codes in
             // _Status, for example 114 for issued or 120 for returned.
