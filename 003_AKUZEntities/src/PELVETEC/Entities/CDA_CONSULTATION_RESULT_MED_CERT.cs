@@ -142,7 +142,9 @@ namespace AKUZ.Entities {
         ValidateErrorsCollection result = base.InternalValidate(context);
         // The error is set on this result's Post path, so it appears against the position rather
         // than the section.
-        if (Post.EhrRus7pjsam6gjm == null) {
+        if (Post == null)
+          result[this, CDA_CONSULTATION_RESULT_MED_CERT.sipPost] = "Обязательное поле";
+        else if (Post.EhrRus7pjsam6gjm == null) {
           result[this, CDA_CONSULTATION_RESULT_MED_CERT.sipPost] = "У данного сотрудника не установлено значение из справочника \"Должности работников организаций медицинского и фармацевтического профиля\"";
         }
         return result;
