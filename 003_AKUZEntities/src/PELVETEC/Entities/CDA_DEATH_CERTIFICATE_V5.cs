@@ -336,7 +336,7 @@ namespace AKUZ.Entities {
             #region CardNote
             if (this.CardNote.Post?.EhrRusIq1cpdehrk == null)
             {
-                ret[this, sipAuthenticator] = "Не заполнен справочник \"Должность ФРМСС\" в должности автора документа.";
+                ret[this.CardNote, MEDICAL_RECORD.sipPost] = "Не заполнен справочник \"Должность ФРМСС\" в должности автора документа.";
             }
 
             // This error is attached to the card record's ambulance card path, not to the
@@ -351,7 +351,7 @@ namespace AKUZ.Entities {
             #region Документ, удостоверяющий личность умершего
             // When the patient's document type code is 99, neither the identity document nor its
             // issue date is checked.
-            if (this.CardNote.AmbulanceCard.Patient.DocType.Code.Value != 99)
+            if (this.CardNote.AmbulanceCard?.Patient?.DocType?.Code.Value != 99)
             {
                 if (this.CdaDeathCertificateV5IdentityDoc == null)
                 {
