@@ -196,7 +196,7 @@ namespace AKUZ.Entities
                     // example, the third entry (index 2) gets 3. It is recalculated on each fetch,
                     // so removing or reordering entries renumbers the rest. A study absent from
                     // the list gets 0, since IndexOf returns -1.
-                    of.Value = (this.CdaSectionReslabMatherinityRenmezo.CdaLabResearchMatherinityAkeneos.IndexOf(this) + 1);
+                    of.Value = (this.CdaSectionReslabMatherinityRenmezo == null ? 0 : this.CdaSectionReslabMatherinityRenmezo.CdaLabResearchMatherinityAkeneos.IndexOf(this) + 1);
                     break;
 
                 default:
