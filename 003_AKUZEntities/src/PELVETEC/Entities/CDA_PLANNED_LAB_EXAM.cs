@@ -250,7 +250,7 @@ namespace AKUZ.Entities
         {
             ValidateErrorsCollection errors = base.InternalValidate(context);
 
-            if (siaMethodDesc == null)
+            if (MethodDesc.IsEmpty)
             {
                 errors[this, siaMethodDesc] = "Обязательное поле";
             }
