@@ -250,7 +250,7 @@ namespace AKUZ.Entities
         {
             ValidateErrorsCollection errors = base.InternalValidate(context);
 
-            if (siaDescriptionResearch == null)
+            if (DescriptionResearch.IsEmpty)
             {
                 errors[this, siaDescriptionResearch] = "Обязательное поле";
             }
