@@ -202,11 +202,11 @@ public const string _Entity = "AKUZ.CDA_SECTION_PATHANATDGN_PATH_AUTOPSY";
             {
                 Validate(context, sicCdaPathanatdgnMainPathAutopsys, result);
             }
-            if (CdaPathanatdgnConPathAutopsys.Count == 0)
+            if (CdaPathanatdgnConPathAutopsys.Count > 0)
             {
                 Validate(context, sicCdaPathanatdgnConPathAutopsys, result);
             }
-            if (CdaPathanatdgnComlPathAutopsys.Count == 0)
+            if (CdaPathanatdgnComlPathAutopsys.Count > 0)
             {
                 Validate(context, sicCdaPathanatdgnComlPathAutopsys, result);
             }
