@@ -222,7 +222,7 @@ namespace AKUZ.Entities
         paths.Add(new Path(sipMedicalExamination, MEDICAL_EXAMINATION.sicCouncilPosts, COUNCIL_POST.sipPost, POST.sipEhrRus7pjsam6gjm));
         paths.Add(new Path(sipMedicalExamination, MEDICAL_EXAMINATION.sicCouncilPosts, COUNCIL_POST.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.sipEhrRusMdr308));
         paths.Add(new Path(sipMedicalExamination, MEDICAL_EXAMINATION.sicCouncilPosts, COUNCIL_POST.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaNameFull));
-        paths.Add(new Path(sipMedicalExamination, MEDICAL_EXAMINATION.sicCouncilPosts, COUNCIL_POST.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaNameFull));
+        paths.Add(new Path(sipMedicalExamination, MEDICAL_EXAMINATION.sicCouncilPosts, COUNCIL_POST.sipPost, POST.sipWorker, WORKER.siaFIO));
         // OGRN, name and INN of the card's LPU, reached through the card note.
         paths.Add(new Path(sipCardNote, AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaOGRNCode));
         paths.Add(new Path(sipCardNote, AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaName));
