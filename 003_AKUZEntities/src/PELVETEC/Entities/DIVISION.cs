@@ -504,7 +504,7 @@ namespace AKUZ.Entities
 							else
 								structureId = (Guid)param1;
 						}
-						param1 = step.GetParameter(1).Evaluate(this);
+						param1 = step.ParametersCount > 1 ? step.GetParameter(1).Evaluate(this) : null;
 						if (param1 != null)
 						{
 							if (param1 is IObjectField)
