@@ -137,6 +137,10 @@ namespace AKUZ.Entities
 		/// Cached service name for the current NOMUSL. Null means it has not been looked up yet.
 		/// </summary>
 		private string mesName = null;
+		/// <summary>
+		/// NOMUSL value that mesName was looked up for.
+		/// </summary>
+		private object mesNameCode = null;
 		#endregion Вычисляемые
 
 		public	new const string ObjectDescription = "Элемент счета-реестра дополнительные услуги";
@@ -212,10 +216,11 @@ namespace AKUZ.Entities
 		{
 			get
 			{
-				// The query runs at most once until the next reset. Changing NOMUSL without a
-				// reset keeps the old name.
-				if(mesName == null)
+				// The query runs at most once per NOMUSL value until the next reset. Changing
+				// NOMUSL makes the name be looked up again.
+				if(mesName == null || !object.Equals(mesNameCode, NOMUSL.Value))
 				{
+					mesNameCode = NOMUSL.Value;
 					QueryValue qv = new QueryValue();
 					qv.EntityName = "AKUZ.MEDICAL_SERVICE";
 					// The match is on MEDICAL_SERVICE.EconomicCode equal to NOMUSL, and the value
@@ -233,7 +238,7 @@ namespace AKUZ.Entities
 					else
 					{
 						// With no match, this fixed text is cached. The result then reads like
-						// "A01 услуга не найдена", and no new lookup runs until reset.
+						// "A01 услуга не найдена", and no new lookup runs until reset or a change of NOMUSL.
 						mesName = "услуга не найдена";
 					}
 				}
