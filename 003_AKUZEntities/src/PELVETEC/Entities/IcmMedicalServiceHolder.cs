@@ -47,7 +47,7 @@ namespace AKUZ.Entities
             if (process.Name == LoadIcmsServicesProcess)
             {
                 // The process object is the list of codes still missing from the cache.
-                LexemList icms = (LexemList)process.Object;
+                List<string> icms = (List<string>)process.Object;
 
                 QueryValue qv = new QueryValue("AKUZ.MEDICAL_SERVICE", 
                     new Criterion(
