@@ -326,15 +326,16 @@ namespace AKUZ.Entities
                     {
                         #region Региональная части
                         // BeginDate must fall in the posting month or the month after it.
-                        if (BeginDate.Value.Month != PostingDate.Value.Month && BeginDate.Value.Month != PostingDate.Value.AddMonths(1).Month)
+                        if ((BeginDate.Value.Year != PostingDate.Value.Year || BeginDate.Value.Month != PostingDate.Value.Month) &&
+                            (BeginDate.Value.Year != PostingDate.Value.AddMonths(1).Year || BeginDate.Value.Month != PostingDate.Value.AddMonths(1).Month))
                         {
                             errors[this, MILK_RECIPE.siaBeginDate] = "Неправильно указана дата начала!";
                         }
                         // Age milestones at 6 months, 12 months and 3 years. A recipe may not end
                         // on or after the third birthday.
-                        DateTime firstDate = AmbulanceCard.Patient.Birthday.Value.AddMonths(6);
-                        DateTime secondDate = AmbulanceCard.Patient.Birthday.Value.AddMonths(12);
-                        DateTime thirthDate = AmbulanceCard.Patient.Birthday.Value.AddYears(3);
+                        DateTime firstDate = AmbulanceCard != null ? AmbulanceCard.Patient.Birthday.Value.AddMonths(6) : DateTime.MaxValue;
+                        DateTime secondDate = AmbulanceCard != null ? AmbulanceCard.Patient.Birthday.Value.AddMonths(12) : DateTime.MaxValue;
+                        DateTime thirthDate = AmbulanceCard != null ? AmbulanceCard.Patient.Birthday.Value.AddYears(3) : DateTime.MaxValue;
 
                         if (AmbulanceCard != null && EndDate.Value >= thirthDate)
                         {
