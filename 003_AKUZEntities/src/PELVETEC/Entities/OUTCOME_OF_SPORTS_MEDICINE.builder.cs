@@ -176,8 +176,9 @@ namespace AKUZ.Entities
 		{
 			var requiredPaths = base.GetRequiredAttributes(context);
 			requiredPaths.Add(new Path(new StepAs(_Entity), sichInjuryCause));
-			// Added for every context, whatever bits InjuryCause holds.
-			requiredPaths.Add(new Path(new StepAs(_Entity), siaInjuryCauseAnother));            
+			// Loaded for validation only: InternalValidate asks for it when the top cause bit is set.
+			if (context is ValidationContext)
+				requiredPaths.Add(new Path(new StepAs(_Entity), siaInjuryCauseAnother));            
 			return requiredPaths;
 		}
 		#endregion
