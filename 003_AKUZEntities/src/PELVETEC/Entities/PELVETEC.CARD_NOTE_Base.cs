@@ -835,6 +835,7 @@ namespace AKUZ.Entities
             // finds a role. That runs a process for each such row. Rows of types other than 0 and
             // 1 always get null there, so they never block. That branch does not leave the loop
             // early.
+            if (CardNoteFile != null)
             foreach (CARD_NOTE_SIGNATURE row in CardNoteFile.CardNoteSignatures)
             {
               if (row.SignType.Value == 0)
