@@ -136,7 +136,7 @@ namespace AKUZ.Entities
       if (Description.Name != "AKUZ.CDA_RECIPE")
       {
         // Обязательность СНИЛС пациента
-        if (AmbulanceCard?.Patient?.SNILS == null || string.IsNullOrEmpty(AmbulanceCard?.Patient?.SNILS.Snils.Value.Replace('-', ' ').Trim()))
+        if (AmbulanceCard?.Patient?.SNILS == null || AmbulanceCard.Patient.SNILS.Snils.IsNull || string.IsNullOrEmpty(AmbulanceCard?.Patient?.SNILS.Snils.Value.Replace('-', ' ').Trim()))
         {
             // The error is raised only when the REMD type's PATIENT_INFO is exactly this text.
             if (EmdrDocType?.EhrRusS2DLJAP3QT?.PATIENT_INFO.Value == "Обязательны с указанием СНИЛС")
