@@ -393,7 +393,7 @@ namespace AKUZ.Entities
                                 else
                                 {
                                     of.Value = this.OperationRoom.PlannedOperations[i];
-                                    of.Value = this.OperationRoom.PlannedOperations[c + 1];
+                                    return;
                                 }
                             }
                             // Once this operation has been found, the outer loop stops. Later
