@@ -23,6 +23,11 @@ namespace AKUZ.Entities
 		/// Формообразующая лексема для атрибута Initial Lexem
 		/// </summary>
 		private ILexem initLexem;
+
+		/// <summary>
+		/// Текст, из которого получена закэшированная лексема initLexem
+		/// </summary>
+		private string initLexemText;
 #region Constants
 
 		/// <summary>
@@ -214,14 +219,15 @@ namespace AKUZ.Entities
             	// parsed. This check runs before the cache is consulted.
             	if (InitLexem.IsEmpty)
 				    return null;
-                // After the first successful parse, the cached lexem is returned even if InitLexem
-                // is later set to other text.
-                if(initLexem == null )
+                // After a successful parse, the cached lexem is returned while InitLexem keeps the
+                // same text; other text is parsed again.
+                if(initLexem == null || initLexemText != InitLexem.Value)
                 {
                     // The text is read by XmlHRSerializer. The cast throws InvalidCastException if
                     // the text does not describe an ILexem. If anything throws, nothing is cached,
                     // and the next read tries again.
                     initLexem = (ILexem)XmlHRSerializer.ReadString(InitLexem.Value);
+                    initLexemText = InitLexem.Value;
                 }
                 return initLexem;
             }
