@@ -1718,9 +1718,9 @@ namespace AKUZ.Entities
       ObservPsychiatrist.Value = false;
       SocialDanger.Value = false;
       NoSosnanie.Value = false;
-      // Pediculosis is assigned twice in this method, and the record starts with 2 from this later
-      // line.
-      Pediculosis.Value = 2;
+      // Pediculosis is assigned twice in this method, and the record starts with 0, Нет, from this
+      // later line.
+      Pediculosis.Value = 0;
       // The screening choices start on their own "Нет"-type entry. Their numbers differ per list:
       // 2 is Нет for PouringBlood, Syffilis, Hiv and Gonorrhoea, and Не получил профилактику for
       // BiteTick.
