@@ -610,7 +610,7 @@ namespace AKUZ.Entities
 				// For example, oid digits 123, 7 March and counter 42 give "00123" + "0307" +
 				// "0000042" = "0012303070000042". Sixteen digits always fit in Int64, but the oid
 				// part must hold digits only or Convert.ToInt64 throws.
-				string number = ss.Remove(0, ss.Length - iLength).ToString() + DateTime.Now.ToString("MMdd") + snum.Remove(0, snum.Length - 7).ToString();
+				string number = ss.Remove(0, ss.Length - iLength).ToString() + LocalConfiguration.GetDateTime().ToString("MMdd") + snum.Remove(0, snum.Length - 7).ToString();
 				r.Number.Value = Convert.ToInt64(number);
 				r.StringNumber.Value = number;
 			}
