@@ -189,7 +189,7 @@ namespace AKUZ.Entities
 
             // Both checks run independently, so a closing review missing both fields reports two
             // errors.
-            if (IsDnClosing)
+            if (RekEvent != null && RekEvent.RekRefferal != null && IsDnClosing)
             {
                 if (MentalCheckUpStatusEnd == null)
                     verr[this, sipMentalCheckUpStatusEnd] = "Обязательное поле";
