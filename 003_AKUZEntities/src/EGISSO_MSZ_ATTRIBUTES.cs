@@ -132,14 +132,18 @@ namespace AKUZ.Entities
 				if(this.Val.IsEmpty)
 					return null;
 
-				// Val is parsed with XmlHRSerializer only on the first non-empty read. After that
-				// the cached lexem is returned, and a later change to Val is not re-read.
-				if(this.lexem == null)
+				// Val is parsed with XmlHRSerializer on the first non-empty read and again whenever
+				// Val differs from the text last parsed; otherwise the cached lexem is returned.
+				if(this.lexem == null || this.lexemText != this.Val.Value)
+				{
 					this.lexem = PriteTra.Expression.XmlHRSerializer.ReadString(this.Val.Value);
+					this.lexemText = this.Val.Value;
+				}
 
 				return this.lexem;
 			}
 		}private		ILexem lexem;
+		private string lexemText;
 		#endregion
 		
 		#region Fields lexem

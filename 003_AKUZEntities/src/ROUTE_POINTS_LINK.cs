@@ -46,6 +46,7 @@ namespace AKUZ.Entities
         /// first read with a non-empty Lexem.
         /// </summary>
         private ILexem condition;
+        private string conditionSource;
 
         #region public ROUTE_POINTS_LINK() : base(_Entity)
 
@@ -198,11 +199,15 @@ namespace AKUZ.Entities
                 // An empty Lexem always yields null, even when an earlier non-empty value was
                 // already parsed and cached.
                 if (Lexem.IsEmpty) return null;
-                // The expression is parsed from the Lexem XML only on the first read and then
-                // reused. A later change to a non-empty Lexem does not re-parse while the cached
-                // value is set. The result is cast to ILexem, so stored XML that reads back as
+                // The expression is parsed from the Lexem XML on the first read and whenever the
+                // Lexem value has changed since the last parse; otherwise the cached value is
+                // reused. The result is cast to ILexem, so stored XML that reads back as
                 // another type throws here.
-                if (condition == null) condition = (ILexem)PriteTra.Expression.XmlHRSerializer.ReadString(Lexem.Value);
+                if (condition == null || conditionSource != Lexem.Value)
+                {
+                    condition = (ILexem)PriteTra.Expression.XmlHRSerializer.ReadString(Lexem.Value);
+                    conditionSource = Lexem.Value;
+                }
                 return condition;
             }
         }
