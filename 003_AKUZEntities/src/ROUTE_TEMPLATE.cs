@@ -175,6 +175,7 @@ namespace AKUZ.Entities {
                 res.Add(new PriteTra.Expression.PathsCollection {
                     sipPointExchangeClinicaldocument,
                     new PriteTra.Expression.Path(sipMedicalService, new PriteTra.Expression.StepAs("AKUZ.RESEARCH") ,MEDICAL_SERVICE.sicMedicalServicePointExchangeLinks, MEDICAL_SERVICE_POINT_EXCHANGE_LINK.sipPointExchangeClinicaldocument, POINT_EXCHANGE_CLINICALDOCUMENT.sipLpuMain),
+                    new PriteTra.Expression.Path(sipMedicalService, new PriteTra.Expression.StepAs("AKUZ.DENTIST_SERVICE") ,MEDICAL_SERVICE.sicMedicalServicePointExchangeLinks, MEDICAL_SERVICE_POINT_EXCHANGE_LINK.sipPointExchangeClinicaldocument, POINT_EXCHANGE_CLINICALDOCUMENT.sipLpuMain),
                     sipPerformerLpu
                 });
             }
