@@ -336,7 +336,7 @@ namespace AKUZ.Entities
 			{
 				string areaCode = string.Empty;
 				// Without an ambulance card the area code is left empty.
-				if (AmbulanceEvent.AmbulanceCard != null)
+				if (AmbulanceEvent != null && AmbulanceEvent.AmbulanceCard != null)
 				{
 					areaCode = AmbulanceEvent.AmbulanceCard.CardLpu.Code.Value;
 				}
