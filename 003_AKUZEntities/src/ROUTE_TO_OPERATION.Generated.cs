@@ -438,9 +438,9 @@ namespace AKUZ.Entities
     				}
     				of.Value = actualInformation.ToString();
     				break;
-    			// Checks run in a fixed order: finished (5), postponed (4), cancelled (3),
-    			// scheduled (2), preoperative care started (1), otherwise 0. The first match wins,
-    			// so a referral that is both postponed and cancelled reports 4.
+    			// Checks run in a fixed order: finished (5), postponed (3), cancelled (2),
+    			// scheduled (1), preoperative care started (0), otherwise 0. The first match wins,
+    			// so a referral that is both postponed and cancelled reports 3.
     			case chOperationStatus:
     				if (IsFinished())
     				{
@@ -452,25 +452,25 @@ namespace AKUZ.Entities
     				    // IsFinished, which has already requested Relationships.
     				    if (IsHold())
     					{
-    						of.Value = 4;
+    						of.Value = _OperationStatus.HOLD;
     					}
     					else
     					{
     						if (IsCancelled())
     						{
-    							of.Value = 3;
+    							of.Value = _OperationStatus.Cancelled;
     						}
     						else
     						{
     							if (IsPlanned())
     							{
-    								of.Value = 2;
+    								of.Value = _OperationStatus.Planned;
     							}
     							else
     							{
     								if (ExistFirstAnesthesistExamination())
     								{
-    									of.Value = 1;
+    									of.Value = _OperationStatus.PreОperationPreparations;
     								}
     								else
     								{
