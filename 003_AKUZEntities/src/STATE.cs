@@ -653,10 +653,14 @@ namespace AKUZ.Entities
 			else
 			{
 				// First alternative: left's leading digits, then its last digit up to 9, e.g.
-				// 1[2-9] for 12-34.
-				for(int i = 0; i < leftI.Length - 1; i++)
-					start.Append(string.Format("{0}", leftI[i]));
-				Write(leftI[leftI.Length - 1], 9, start, interval);
+				// 1[2-9] for 12-34. An even-only range whose left ends in 9 has no number here, so
+				// the alternative is left out.
+				if(interval != Interval.Even || leftI[leftI.Length - 1] != 9)
+				{
+					for(int i = 0; i < leftI.Length - 1; i++)
+						start.Append(string.Format("{0}", leftI[i]));
+					Write(leftI[leftI.Length - 1], 9, start, interval);
+				}
 				// Three-digit right bounds add the remaining tens above left. For 50-155 this adds
 				// [6-9][0-9], and later 1[0-4][0-9], giving
 				// \b(5[0-9]|[6-9][0-9]|1[0-4][0-9]|15[0-5])\b.
@@ -739,16 +743,20 @@ namespace AKUZ.Entities
 					}
 				}
 				// Last alternative: right's leading digits, then its last digit from 0 upward. A
-				// last digit of 0 is written as a literal 0.
-				start.Append("|");
-				for(int i = 0; i < rightI.Length - 1; i++)
-					start.Append(string.Format("{0}", rightI[i]));
-				if(rightI[rightI.Length - 1] == 0)
-					start.Append("0");
-				else if(rightI[rightI.Length - 1] == 1)
-					WriteRangeN(0, 1, start, interval);
-				else
-					WriteRange(0, rightI[rightI.Length - 1], start, interval);
+				// last digit of 0 is written as a literal 0, and an odd-only range leaves it out.
+				if(rightI[rightI.Length - 1] != 0 || interval != Interval.Odd)
+				{
+					start.Append("|");
+					for(int i = 0; i < rightI.Length - 1; i++)
+						start.Append(string.Format("{0}", rightI[i]));
+					if(rightI[rightI.Length - 1] == 0)
+						start.Append("0");
+					else if(rightI[rightI.Length - 1] == 1)
+						WriteRangeN(0, 1, start, interval);
+					else
+						WriteRange(0, rightI[rightI.Length - 1], start, interval);
+				}
+				start.Replace("(|", "(");
 			}
 			start.Append(")\\b");
 			return start.ToString();
