@@ -1673,9 +1673,13 @@ namespace AKUZ.Entities
 			{
 				ehrfilter.Add( new Criterion( EHR_RUS_I0CIP7LQ2K.siaIdEHR, new ConstOperand( 33 ) ) ); // 16 лет
 			}
+			else
+			{
+				return null;
+			}
 			
-			// At 18 years or older no code criterion was added, so the query is filtered by
-			// reference book only and returns that book's first row.
+			// At 18 years or older no age group applies, so null is returned above without
+			// running the query.
 			query.Condition = ehrfilter;
 			QueryResult queryResult = query.Run();
 			// An empty result gives null, so callers must handle a card with no age group found.
