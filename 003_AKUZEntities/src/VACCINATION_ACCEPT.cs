@@ -269,6 +269,8 @@ namespace AKUZ.Entities
 					break;
 				}
 			}
+			if (ob == null)
+				throw new InvalidOperationException("У пациента нет амбулаторной карты в МО пользователя");
 			// The transfer row is filled before AmbulanceCard and Post change, so it keeps the
 			// previous card ID, user and post.
 			var transf = (VACCINATION_ACCEPT_TRANSFER)VaccinationAcceptTransfers.AddNewChild();
