@@ -538,6 +538,7 @@ namespace AKUZ.Entities
                 paths.Add(new Path(new ILexem[] { sipinformation_flu_id, EHR.Entities.EHR_RUS_JU7B0P2S8B.siaIdEHR }));
                 // Needed for the 5/6/7 status check in InternalValidate.
                 paths.Add(new Path(new ILexem[] { sipcitizenship_status, EHR.Entities.EHR_RUS_IN5PIUE8S5.siaIdEHR }));
+                paths.Add(siplastVisitPurpose);
                 // Needed for the "not 1" citizenship check in InternalValidate.
                 paths.Add(new Path(new ILexem[] { sipcitizenship, EHR.Entities.EHR_RUS_CTZ557.siaIdEHR }));
             }
