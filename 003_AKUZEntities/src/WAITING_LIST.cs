@@ -485,6 +485,7 @@ namespace AKUZ.Entities
 			else if (context is PriteTra.StyleContext)
 			{
 				result.Add(siaCreationDateTime);
+				result.Add(sichStatus);
 				result.Add(sipEntryAmbulance);
 				result.Add(new PriteTra.Expression.Path(sipActiveEntryAmbulance, ENTRY_BASE.siaEntryBaseID));
 			}
