@@ -505,9 +505,9 @@ namespace AKUZ.Entities
 					
 					of.Value = 0;
 					
-					if (LastMenstruationDate.IsNull) break;
+					if (FirstUSIDate.IsNull || PregnancyTermWeek.IsNull) break;
 					
-					of.Value = (int) ((LocalConfiguration.GetDateTime() - LastMenstruationDate.Value).Days / 7);
+					of.Value = (int) (((LocalConfiguration.GetDateTime() - FirstUSIDate.Value).Days + Convert.ToInt32(PregnancyTermWeek.Value) * 7 + (PregnancyTermDays.IsNull ? 0 : Convert.ToInt32(PregnancyTermDays.Value))) / 7);
 				}
 				return;
 
@@ -520,9 +520,9 @@ namespace AKUZ.Entities
 					
 					of.Value = 0;
 					
-					if (LastMenstruationDate.IsNull) break;
+					if (FirstUSIDate.IsNull || PregnancyTermWeek.IsNull) break;
 					
-					of.Value = (int) ((LocalConfiguration.GetDateTime() - LastMenstruationDate.Value).Days % 7);
+					of.Value = (int) (((LocalConfiguration.GetDateTime() - FirstUSIDate.Value).Days + Convert.ToInt32(PregnancyTermWeek.Value) * 7 + (PregnancyTermDays.IsNull ? 0 : Convert.ToInt32(PregnancyTermDays.Value))) % 7);
 				}
 				return;
 				#endregion
@@ -595,10 +595,10 @@ namespace AKUZ.Entities
 				}
 				
 				// Neither text built gives "???". Only the menstruation text gives that text
-				// alone. A USI text is shown first, with the menstruation text in parentheses
+				// alone. A USI text is shown first, with any menstruation text in parentheses
 				// after it.
 				term = (spTermByUSI.Equals(string.Empty)) ? (spTermByMenses.Equals(string.Empty)) ? "???" : spTermByMenses
-                                                          : spTermByUSI + " (" + spTermByMenses + ")";
+                                                          : (spTermByMenses.Equals(string.Empty)) ? spTermByUSI : spTermByUSI + " (" + spTermByMenses + ")";
 			}
 			else
 			{
