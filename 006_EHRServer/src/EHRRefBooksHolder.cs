@@ -104,7 +104,7 @@ namespace EHR.Server
 					info = $"{item.Name.Value}" + $"Code: {item.Code.Value}";
 
 					// Версия справочника должна содержать точку
-					if (!item.CurrVersion.Value.Contains("."))
+					if (item.CurrVersion.IsNull || !item.CurrVersion.Value.Contains("."))
 					{
 						TraceWrapper.WriteLine("При старте холдера EHRRefBooksHolder обнаружен справочник " + info + " с некорректной версией");
 						continue;
@@ -395,10 +395,11 @@ namespace EHR.Server
 										}
 									}
 									HashSet<EhrRefBooksWithGuid> ehrRefBooksUpdatedList = new HashSet<EhrRefBooksWithGuid>();
+									bool updated = false;
 
 									foreach (EhrRefBooksWithGuid val in ehrRefBooks)
 									{
-										if (string.IsNullOrEmpty(val.CDADocumentType))
+										if (!updated && string.IsNullOrEmpty(val.CDADocumentType) && val.GuidOfEhr == masterObject.PrimaryKeyAsString)
 										{
 											if (val.CodeSystem != masterObject.OID.Value)
 												val.CodeSystem = masterObject.OID.Value;
@@ -412,9 +413,20 @@ namespace EHR.Server
 											if (val.CurrVersion != masterObject.CurrVersion.Value)
 												val.CurrVersion = masterObject.CurrVersion.Value;
 
-											ehrRefBooksUpdatedList.Add(val);
-											break;
+											updated = true;
 										}
+										ehrRefBooksUpdatedList.Add(val);
+									}
+									if (!updated)
+									{
+										ehrRefBooksUpdatedList.Add(new EhrRefBooksWithGuid
+										{
+											GuidOfEhr = masterObject.PrimaryKeyAsString,
+											Code = masterObject.Code.Value,
+											CodeSystem = masterObject.OID.Value,
+											CurrVersion = masterObject.CurrVersion.Value,
+											CodeSystemName = masterObject.Name.Value
+										});
 									}
 									_refBooks[masterObject.Code.Value] = ehrRefBooksUpdatedList;
 								}
