@@ -153,11 +153,16 @@ namespace EHR.Server
             }
 
             /// <summary>
-            /// A non-int code is cast to string, so a null or other type here throws rather than
-            /// returning false.
+            /// A non-int code is cast to string, so another type here throws rather than
+            /// returning false; a null code is never cached and returns false.
             /// </summary>
             internal bool TryGetValue(object code, out EHRDataObject er)
             {
+                if (code == null)
+                {
+                    er = null;
+                    return false;
+                }
                 if (code is int)
                 {
                     var idEhr = (int)code;
@@ -177,7 +182,7 @@ namespace EHR.Server
                     var idEhr = (int)code;
                     idEHRs.Add(idEhr, er);
                 }
-                else
+                else if (code != null)
                 {
                     codeEHRs.Add((string)code, er);
                 }
@@ -262,12 +267,15 @@ namespace EHR.Server
                 {
                     if (nameAttr != null)
                     {
-                        if (!ehrs.TryGetValue(code, out ehr))
+                        lock (ehrs.codeEHRs)
                         {
-                            ehr = QueryEHRCode(entity, ehrRusRefBooksID, nameAttr, code);
-                            // A null result from QueryEHRCode is cached too, so a missing code is
-                            // not queried again.
-                            ehrs.Add(code, ehr);
+                            if (!ehrs.TryGetValue(code, out ehr))
+                            {
+                                ehr = QueryEHRCode(entity, ehrRusRefBooksID, nameAttr, code);
+                                // A null result from QueryEHRCode is cached too, so a missing code is
+                                // not queried again.
+                                ehrs.Add(code, ehr);
+                            }
                         }
                         processOutput[process] = ehr;
                         return;
@@ -320,9 +328,8 @@ namespace EHR.Server
             {
                 return new EHRs(qr, isIdEHR, isCodeEHR);
             }
-            // An empty book yields default(EHRs) with null maps and null qr, so it is not reloaded
-            // by the check above and later code lookups on it would throw.
-            return default(EHRs);
+            // An empty book yields empty maps and a null qr, so a later full-book request reloads it.
+            return new EHRs((EHRDataObject)null, null);
         }
 
         /// <summary>
