@@ -105,9 +105,9 @@ namespace EHR.Server
             }
             catch (Exception e)
             {
-                // On failure the dictionaries may stay null or half filled and the holder still
-                // starts.
+                // On failure the error is traced and rethrown so the holder does not start.
                 TraceWrapper.WriteLine("Ошибка старта холдера GetEhrItemsHolder! " + e.Message);
+                throw;
             }
             finally
             {
@@ -240,14 +240,21 @@ namespace EHR.Server
                 vers = GetLatestDownloadedVersionDictionaryByOid(oid);
             }
             
-            // This read takes no reader lock while writers may add to the same nested
-            // dictionaries.
-            if (innerHashtable.TryGetValue(oid, out SortedList<Version, Dictionary<string, Dictionary<string, EHRDataObject>>> oidDict)
-            && oidDict.TryGetValue(vers, out Dictionary<string, Dictionary<string, EHRDataObject>> versDict)
-            && versDict.TryGetValue(column, out Dictionary<string, EHRDataObject> colDict)
-            && colDict.TryGetValue(value, out EHRDataObject cachedEhr))
+            // This read takes the reader lock, which the writers of the nested dictionaries exclude.
+            AcquireReaderLock();
+            try
             {
-                resItem = cachedEhr;
+                if (innerHashtable.TryGetValue(oid, out SortedList<Version, Dictionary<string, Dictionary<string, EHRDataObject>>> oidDict)
+                && oidDict.TryGetValue(vers, out Dictionary<string, Dictionary<string, EHRDataObject>> versDict)
+                && versDict.TryGetValue(column, out Dictionary<string, EHRDataObject> colDict)
+                && colDict.TryGetValue(value, out EHRDataObject cachedEhr))
+                {
+                    resItem = cachedEhr;
+                }
+            }
+            finally
+            {
+                ReleaseReaderLock();
             }
 
             if (resItem == null)
