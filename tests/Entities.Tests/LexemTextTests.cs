@@ -67,5 +67,26 @@ namespace Entities.Tests
 			Assert.Equal("Sex", paths.GetCollection(new StepString("Patient")).Single().Name);
 			Assert.Equal(3, LexemProcessor.ParseToPath("A.B.C").Count);
 		}
+
+		// A district's houses «н(1-20), ч(29-40)» are the odd ones up to 19 and the even ones from 30: its address
+		// criteria, evaluated on a patient's address, take neither 20 nor 29 (both were taken).
+		[Fact]
+		public void ADistrictsOddAndEvenHouseRangesTakeNoHouseOfTheOtherParity()
+		{
+			var set = EntityAssemblies.Load();
+			PriteTra.Description.ObjectDescriptionBuilder.AddAssembly(set, typeof(AKUZ.Entities.STATE).Assembly);
+			var apartment = new Apartment();
+			var state = AKUZ.Entities.STATE.GetInstance(true, apartment);
+			var address = (AKUZ.Entities.STATE_ADDRESS)state.StateAddresss.AddNewChild();
+			((AKUZ.Entities.STATE_ADDRESS_HOUSE)address.StateAddressHouses.AddNewChild()).House.Value = "н(1-20), ч(29-40)";
+			var criteria = state.GetAddressCriteria(null);
+			var home = AKUZ.Entities.PATIENT_ADDRESS.GetInstance(true, apartment);
+			home.House.Value = "19";
+			Assert.True(criteria.IsMetBy(home));
+			home.House.Value = "20";
+			Assert.False(criteria.IsMetBy(home));
+			home.House.Value = "29";
+			Assert.False(criteria.IsMetBy(home));
+		}
 	}
 }

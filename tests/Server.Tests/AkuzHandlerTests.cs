@@ -631,6 +631,25 @@ namespace Server.Tests
 			Assert.Equal("KT-1", server.Scalar("SELECT kt FROM akuz.t_sick_call_cancel WHERE sickcallbase = @p0", original.PrimaryKey));
 		}
 
+		[Fact]
+		public void AnExaminationOfAPatientOfEighteenOrMoreHasNoChildsAgeGroup()
+		{
+			var a = new Apartment();
+			var ageGroups = VCLib.Entities.ENTITIES.GetInstance(BaseObject.GetObjectDescription(EHR.Entities.EHR_RUS_I0CIP7LQ2K._Entity).Index, a);
+			var book = Saved<EHR.Entities.EHR_RUS_REF_BOOKS>(a, EHR.Entities.EHR_RUS_REF_BOOKS._Entity, b => { b.Code.Value = "I0CIP7LQ2K"; b.Name.Value = "Возрастная группа"; b.OID.Value = "1.2.643.5.1.13.13.99.2.185"; b.CurrVersion.Value = "1.1"; b.Deleted.Value = false; b.Entities = ageGroups; });
+			Saved<EHR.Entities.EHR_REFERENCE>(a, EHR.Entities.EHR_REFERENCE._Entity, r => { r.Entities = VCLib.Entities.ENTITIES.GetInstance(BaseObject.GetObjectDescription(UNDERAGE_EXAMINATION._Entity).Index, a); r.AttributeName.Value = UNDERAGE_EXAMINATION.pAgeGroup; r.EhrRusRefBooks = book; r.EhrEntity = ageGroups; });
+			Saved<EHR.Entities.EHR_RUS_I0CIP7LQ2K>(a, EHR.Entities.EHR_RUS_I0CIP7LQ2K._Entity, e => { e.EhrRusRefBooks = book; e.IdEHR.Value = 33; });
+			var examination = UNDERAGE_EXAMINATION.GetInstance(true, a);
+			examination.AmbulanceEvent = AMBULANCE_EVENT.GetInstance(true, a);
+			examination.AmbulanceEvent.EventDate.Value = new DateTime(2026, 3, 10);
+			examination.AmbulanceEvent.AmbulanceCard = AMBULANCE_CARD.GetInstance(true, a);
+			examination.AmbulanceEvent.AmbulanceCard.Patient = PATIENT.GetInstance(true, a);
+			examination.AmbulanceEvent.AmbulanceCard.Patient.Birthday.Value = new DateTime(2007, 3, 10);
+
+			// the examination form (DoctorClientModule) and the MDC2 exchange take the group of the age at the event's date
+			Assert.Null(UNDERAGE_EXAMINATION.GetAgeGroup(examination));
+		}
+
 		private static SICK_CALL_EMERGENCY StoredCall(Apartment apartment, CALL_INFO callInfo, string kt)
 		{
 			var call = (SICK_CALL_EMERGENCY)apartment.GetInstance(SICK_CALL_EMERGENCY._Entity, true);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Threading.Tasks;
+using EHR.Entities;
 using PriteTra.Common;
 using VCLib.Common;
 using VCLib.Entities;
@@ -74,6 +75,32 @@ namespace Server.Tests
 			var error = Assert.ThrowsAny<Exception>(() => LoadBook("1.2").Run());
 
 			Assert.Contains("Данная версия справочника уже загружена", error.ToString());
+		}
+
+		[Fact]
+		public void ACodeOfAnEhrBookListedWhileItHadNoEntriesIsAnsweredAsNone()
+		{
+			var a = new Apartment();
+			var ageGroups = ENTITIES.GetInstance(BaseObject.GetObjectDescription(EHR_RUS_I0CIP7LQ2K._Entity).Index, a);
+			var book = EHR_RUS_REF_BOOKS.GetInstance(true, a);
+			book.Code.Value = "I0CIP7LQ2K";
+			book.Name.Value = "Возрастная группа";
+			book.OID.Value = "1.2.643.5.1.13.13.99.2.185";
+			book.CurrVersion.Value = "1.1";
+			book.Deleted.Value = false;
+			book.Entities = ageGroups;
+			book.Save();
+			var reference = EHR_REFERENCE.GetInstance(true, a);
+			reference.Entities = ENTITIES.GetInstance(BaseObject.GetObjectDescription("AKUZ.UNDERAGE_EXAMINATION").Index, a);
+			reference.AttributeName.Value = "AgeGroup";
+			reference.EhrRusRefBooks = book;
+			reference.EhrEntity = ageGroups;
+			reference.Save();
+
+			// a form lists the book before its entries are loaded, then a code of it is asked
+			GetEhrProcess.GetEhrs("AKUZ.UNDERAGE_EXAMINATION", "AgeGroup");
+
+			Assert.Null(GetEhrProcess.GetEhr("AKUZ.UNDERAGE_EXAMINATION", "AgeGroup", 33));
 		}
 
 		[Fact]

@@ -63,6 +63,35 @@ namespace Server.Tests
 		}
 
 		[Fact]
+		public void AnEditedOlderVersionOfAnEhrReferenceBookLeavesTheNewerVersionTheLatest()
+		{
+			RemotingClient.Connect("127.0.0.1", server.Port);
+			var apartment = new Apartment();
+			var code = "T" + Guid.NewGuid().ToString("N").Substring(0, 9).ToUpperInvariant();
+			Func<string, EHR_RUS_REF_BOOKS> saved = version =>
+			{
+				var book = EHR_RUS_REF_BOOKS.GetInstance(true, apartment);
+				book.Code.Value = code;
+				book.Name.Value = "Страховые медицинские организации";
+				book.OID.Value = "1.2.643.5.1.13.13.99.2.183";
+				book.CurrVersion.Value = version;
+				book.Deleted.Value = false;
+				book.Entities = ENTITIES.GetInstance(BaseObject.GetObjectDescription(EHR_RUS_MDN366._Entity).Index, apartment);
+				book.Save();
+				return book;
+			};
+			var older = saved("2.14");
+			saved("2.15");
+
+			older.Name.Value = "СМО";
+			older.Save();
+
+			var latest = new Process("GetRefBookLatestVersionProcess");
+			latest.SetParameterValue("CodeEHR", code);
+			Assert.Equal("2.15", latest.Run()[latest]);
+		}
+
+		[Fact]
 		public void ClientSaveReachesTheServersNotifyInOneTransaction()
 		{
 			RemotingClient.Connect("127.0.0.1", server.Port);
