@@ -649,6 +649,8 @@ namespace AKUZ.Entities
 						nd = (NEWBORN_DEVELOPMENT_HISTORY)item;
 				}
 			}
+			// The year of birth is taken from DataBurn alone. The time part plays no role.
+			pdc.BirthYear.Value = Convert.ToInt32(cr.DataBurn.Year);
 			if (nd != null)
 			{
 			// The framework loads these paths on the next Fetch. Everything read from nd below
@@ -691,11 +693,6 @@ namespace AKUZ.Entities
 			pdc.LastName.Value = nd.LastName?.Value;
 			pdc.FirstName.Value = nd.FirstName?.Value;
 			pdc.FatherName.Value = nd.FatherName?.Value;
-			}
-			// The year of birth is taken from DataBurn alone. The time part plays no role.
-			pdc.BirthYear.Value = Convert.ToInt32(cr.DataBurn.Year);
-			if (nd != null)
-			{
 			if (!(nd.AmbulanceCard.Patient.DocIssueDate.IsNull))
 				pdc.MomsDocIssueDate.Value = nd.AmbulanceCard.Patient.DocIssueDate.Value;
 			if (!(nd.AmbulanceCard.Patient.DocIssueOrg.IsNull))

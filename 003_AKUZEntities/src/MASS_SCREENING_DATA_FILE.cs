@@ -453,8 +453,8 @@ namespace AKUZ.Entities
 
 			// With inSameApartment, the protocol is built in this object's apartment and
 			// references are assigned as they are. Otherwise the protocol comes from GetInstance
-			// without an apartment, and research, device, patient contingent and card are mapped
-			// into its apartment with GetTheSame.
+			// without an apartment, and research, device, patient contingent, card, risk group and
+			// decision are mapped into its apartment with GetTheSame.
 			if (inSameApartment) {
 				prgDiagnostics = PRG_DIAGNOSTICS.GetInstance(true, this.Apartment);
 				prgDiagnostics.Research = this.Archive.Research;
@@ -463,6 +463,8 @@ namespace AKUZ.Entities
 				prgDiagnostics.PrgContingent = AmbulanceCard.Patient.PrgContingent ?? defaultContingent;
 				ambulanceCard = AmbulanceCard;
 				prgDiagnostics.AmbulanceCard = ambulanceCard;
+				prgDiagnostics.PrgRiskGroupDictionary = defaultRiskGroup;
+				prgDiagnostics.PrgDecision = defaultPrgDecision;
 			}
 			else {
 				prgDiagnostics = PRG_DIAGNOSTICS.GetInstance(true);
@@ -471,11 +473,9 @@ namespace AKUZ.Entities
 				prgDiagnostics.PrgContingent = AmbulanceCard.Patient.PrgContingent?.GetTheSame(prgDiagnostics.Apartment) ?? defaultContingent.GetTheSame(prgDiagnostics.Apartment);
 				ambulanceCard = AmbulanceCard.GetTheSame(prgDiagnostics.Apartment);
 				prgDiagnostics.AmbulanceCard = ambulanceCard;
+				prgDiagnostics.PrgRiskGroupDictionary = defaultRiskGroup.GetTheSame(prgDiagnostics.Apartment);
+				prgDiagnostics.PrgDecision = defaultPrgDecision.GetTheSame(prgDiagnostics.Apartment);
 			}
-			// Risk group, decision and the default contingent are assigned as passed in the same
-			// apartment, and mapped with GetTheSame otherwise.
-			prgDiagnostics.PrgRiskGroupDictionary = inSameApartment ? defaultRiskGroup : defaultRiskGroup.GetTheSame(prgDiagnostics.Apartment);
-			prgDiagnostics.PrgDecision = inSameApartment ? defaultPrgDecision : defaultPrgDecision.GetTheSame(prgDiagnostics.Apartment);
 
 			// The event is created in the protocol's apartment and linked to the same card as the
 			// protocol, which is added to its AmbulanceRecords. Nothing is saved here, and this

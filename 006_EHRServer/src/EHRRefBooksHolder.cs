@@ -112,12 +112,9 @@ namespace EHR.Server
 
 					if (selectedEhrRefBooks.TryGetValue(item.Code.Value, out EHR_RUS_REF_BOOKS existedRefBook))
 					{
-						if (!item.CurrVersion.IsNull)
+						if (Version.Parse(item.CurrVersion.Value) > Version.Parse(existedRefBook.CurrVersion.Value))
 						{
-							if (existedRefBook.CurrVersion.IsNull || Version.Parse(item.CurrVersion.Value) > Version.Parse(existedRefBook.CurrVersion.Value))
-							{
-								selectedEhrRefBooks[item.Code.Value] = item;
-							}
+							selectedEhrRefBooks[item.Code.Value] = item;
 						}
 					}
 					else
@@ -394,12 +391,11 @@ namespace EHR.Server
 											_ehrRusTree.Add(masterObject.Entities.FullName);
 										}
 									}
-									HashSet<EhrRefBooksWithGuid> ehrRefBooksUpdatedList = new HashSet<EhrRefBooksWithGuid>();
 									bool updated = false;
 
 									foreach (EhrRefBooksWithGuid val in ehrRefBooks)
 									{
-										if (!updated && string.IsNullOrEmpty(val.CDADocumentType) && val.GuidOfEhr == masterObject.PrimaryKeyAsString)
+										if (string.IsNullOrEmpty(val.CDADocumentType) && val.GuidOfEhr == masterObject.PrimaryKeyAsString)
 										{
 											if (val.CodeSystem != masterObject.OID.Value)
 												val.CodeSystem = masterObject.OID.Value;
@@ -414,12 +410,12 @@ namespace EHR.Server
 												val.CurrVersion = masterObject.CurrVersion.Value;
 
 											updated = true;
+											break;
 										}
-										ehrRefBooksUpdatedList.Add(val);
 									}
 									if (!updated)
 									{
-										ehrRefBooksUpdatedList.Add(new EhrRefBooksWithGuid
+										ehrRefBooks.Add(new EhrRefBooksWithGuid
 										{
 											GuidOfEhr = masterObject.PrimaryKeyAsString,
 											Code = masterObject.Code.Value,
@@ -428,7 +424,6 @@ namespace EHR.Server
 											CodeSystemName = masterObject.Name.Value
 										});
 									}
-									_refBooks[masterObject.Code.Value] = ehrRefBooksUpdatedList;
 								}
 								finally
 								{

@@ -282,7 +282,7 @@ namespace EHR.Server
                     }
                     // A cache created for single codes has no qr; the first full-book request
                     // replaces it with a complete load, dropping the single entries.
-                    if (ehrs.qr == null && ehrs.idEHRs != null && ehrs.codeEHRs != null)
+                    if (ehrs.qr == null)
                     {
                         var newEhrs = QueryEHR(entity, ehrRusRefBooksID);
                         _ehrs[ehrRusRefBooksID] = newEhrs;
