@@ -111,12 +111,7 @@ namespace AKUZ.Client
 					{
 						content = File.ReadAllBytes(dialog.FileName);
 					}
-					catch (IOException ex)
-					{
-						MessageBox.Show(ex.Message, dialog.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
-						return;
-					}
-					catch (UnauthorizedAccessException ex)
+					catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
 					{
 						MessageBox.Show(ex.Message, dialog.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
 						return;
