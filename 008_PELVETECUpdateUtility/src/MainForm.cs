@@ -124,8 +124,8 @@ namespace PELVETEC.UpdateUtility
                     using (StreamWriter sw = new StreamWriter (
                                Path.Combine (Application.StartupPath, "unhandle.log"), true))
                     {
-                        sw.WriteLine ("Exception stack trace: {0}", e.ToString());
-                        // The null check guards this line only.
+                        sw.WriteLine ("Exception stack trace: {0}", ex == null ? "<NULL>" : ex.StackTrace);
+                        // A null check guards this line too.
                         sw.WriteLine ("Exception object: {0}", e.ExceptionObject == null ? "<NULL>" : 
                              e.ExceptionObject.ToString ());
                         sw.WriteLine ("IsTerminating: {0}", e.IsTerminating);
