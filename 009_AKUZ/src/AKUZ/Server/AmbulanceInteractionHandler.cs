@@ -197,8 +197,8 @@ namespace AKUZ.Server
                         }
 
                         // A cancel with no data of its own is treated as a server-side cancel
-                        // caused by a repeat call. The SendTime set here is overwritten below by
-                        // the initial request's send time.
+                        // caused by a repeat call. The SendTime set here is kept as the
+                        // cancellation time.
                         if (!call_Info.Data.IsNull) {
                             CancelInfoRequest cancelRequest = (CancelInfoRequest)SelnovioService.Deserialize(typeof(CancelInfoRequest), call_Info.Data.Value);
                             calling.CancelPerson = cancelRequest.CancelPerson;
@@ -232,9 +232,11 @@ namespace AKUZ.Server
                     calling.SelnovioNumber = call_Info.Number.Value;
                     // The typed *2 fields take priority; the string fields are converted only when
                     // the typed value is absent. The same rule applies to CallTime and ShiftTime.
-                    calling.SendTime = request.SendTime2.HasValue
-                        ? request.SendTime2.Value
-                        : Calling.ConvertToDate(request.SendTime);
+                    if (calling.CallType != CallType.Cancel) {
+                        calling.SendTime = request.SendTime2.HasValue
+                            ? request.SendTime2.Value
+                            : Calling.ConvertToDate(request.SendTime);
+                    }
                     calling.CallTime = request.CallTime2.HasValue
                         ? request.CallTime2.Value
                         : Calling.ConvertToDate(request.CallTime);
