@@ -643,8 +643,10 @@ namespace AKUZ.Server
 
             // This local date plays the role that DATE_PRIKR plays in the monthly build. The
             // stored row already has a date, so that date cannot serve as the "nothing chosen yet"
-            // marker here.
+            // marker here. doctorSet does the same for FAM_DOCT: the first open post fills the
+            // doctor fields, whatever doctor the stored row holds.
             DateTime latestRegistration = DateTime.MinValue;
+            bool doctorSet = false;
 
             foreach (REGISTRATION registration in amc.Patient.Registrations)
             {
@@ -686,8 +688,9 @@ namespace AKUZ.Server
                                 foreach (STATE_POST sp in registration.State.StatePosts.Value)
                                 {
                                     POST p = sp.Resource as POST;
-                                    if (p != null && !patient.FAM_DOCT.IsNull && p.DateEnd.IsNull)
+                                    if (p != null && !doctorSet && p.DateEnd.IsNull)
                                     {
+                                        doctorSet = true;
                                         patient.FAM_DOCT.Value = p.Worker.LastName.Value;
                                         patient.IM_DOCT.Value = p.Worker.FirstName.Value;
                                         if (!p.Worker.FatherName.IsNull)
@@ -801,12 +804,13 @@ namespace AKUZ.Server
                         // that remains.
                         fileZip.Name = $"{nameFile}.zip";
 
+                        string tempFile = null;
                         try
                         {
                             // With a null XmlResolver, external references in the procedure's XML
                             // are not resolved while loading.
                             XmlDocument xmlDocument = new XmlDocument { XmlResolver = null };
-                            string tempFile = System.IO.Path.GetTempFileName();
+                            tempFile = System.IO.Path.GetTempFileName();
 
                             using (System.IO.StringReader sr = new System.IO.StringReader(xmlString))
                             {
@@ -830,7 +834,14 @@ namespace AKUZ.Server
                             System.IO.File.Delete(tempFile);
                             fileZip.Files.Add(fileToWinCode);
                         }
-                        catch { /* Ни чего не делаем при данной ошибки! */ }
+                        catch
+                        {
+                            if (tempFile != null)
+                            {
+                                System.IO.File.Delete(tempFile);
+                            }
+                            throw;
+                        }
                     }
 
                     // The archive is returned even when it holds no files.
