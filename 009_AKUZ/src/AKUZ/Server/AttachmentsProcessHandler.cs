@@ -483,7 +483,7 @@ namespace AKUZ.Server
 			public string GetXml()
 			{
 				string xml = null;
-				if (XmlDoc.OuterXml != null)
+				if (!string.IsNullOrEmpty(XmlDoc.OuterXml))
 				{
 					xml = XmlDoc.OuterXml;
 				}
