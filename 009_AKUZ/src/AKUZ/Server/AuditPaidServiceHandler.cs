@@ -589,9 +589,10 @@ namespace AKUZ.Server
                     if (payment != null)
                     {
                         PaidServiceAuditElement element = new PaidServiceAuditElement();
+                        element.Adate = new DateTime(1900, 1, 1);
                         // The day is the result date when it lies in the range, otherwise the
-                        // first type-2 record date in the range. If neither matches, Adate keeps
-                        // its default value. The inclusive upper bound here compares date parts,
+                        // first type-2 record date in the range. If neither matches, Adate stays
+                        // 1 January 1900. The inclusive upper bound here compares date parts,
                         // while the query excludes endDate.
                         if (eventS.EventServiceResult != null && startDate <= eventS.EventServiceResult.Date.Date &&
                                     eventS.EventServiceResult.Date.Date <= endDate)
