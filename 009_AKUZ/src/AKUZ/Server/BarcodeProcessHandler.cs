@@ -215,8 +215,10 @@ namespace AKUZ.Server
                 processOutput["error"] = ex.Message;
                 return;
             }
-            if (patient != null)
+            if (patient != null && param == null)
                 processOutput[process] = patient;
+            else if (patient != null && param != null)
+                processOutput[process] = new object[] { patient, param };
 			else
 				processOutput[process] = param;
         }
