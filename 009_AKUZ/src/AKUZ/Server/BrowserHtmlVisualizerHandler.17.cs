@@ -288,10 +288,10 @@ namespace AKUZ.Server
 								lastExamination.ExaminationTime.Value.AddMinutes(1) :
 								lastExamination.ExaminationDate.Value.AddMinutes(1);
 
-							// With no intervals every outcome is kept. Otherwise the same
+							// With no intervals or no flag every outcome is kept. Otherwise the same
 							// inside/outside split as the pregnancy examinations applies, tested
 							// at the derived outcome time.
-							if (postDateIntervals == null || (!(bool)responsiblePostRecords && !isRecordFromResponsiblePost(postDateIntervals, outcome.Post, setTime)))
+							if (postDateIntervals == null || responsiblePostRecords == null || (!(bool)responsiblePostRecords && !isRecordFromResponsiblePost(postDateIntervals, outcome.Post, setTime)))
 							{
 								SetInDictionary(outcome, documents, setTime);
 							}
@@ -309,8 +309,8 @@ namespace AKUZ.Server
 					{
 						DateTime time = occasion.ActualDate.Value;
 						// Only occasions of type 3 dated on or after the event start are shown,
-						// and only when records outside the responsible post are requested.
-						if (!(bool)responsiblePostRecords && occasion.OccasionType.Value == 3 && time >= ambulanceEvent.EventDate.Value)
+						// and not when only the responsible post's records are requested.
+						if (responsiblePostRecords != true && occasion.OccasionType.Value == 3 && time >= ambulanceEvent.EventDate.Value)
 						{
 							List<BaseObject> value;
 							if (documents.TryGetValue(time, out value))
