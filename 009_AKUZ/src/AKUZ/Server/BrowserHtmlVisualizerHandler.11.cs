@@ -342,8 +342,8 @@ namespace AKUZ.Server
                         string vaccinationName = String.Empty;
 
                         // Without linked vaccine groups, the vaccination type is shown. Otherwise
-                        // the vaccine short names are joined with no separator, e.g. "AB" + "CD"
-                        // gives "ABCD". The entries are not numbered.
+                        // the vaccine short names are joined with ", ", e.g. "AB" + "CD"
+                        // gives "AB, CD". The entries are not numbered.
                         if (vaccination.RtvLinkVgs.Count == 0)
                         {
                             vaccinationName = vaccination.VaccinationType.ToString(null, null);
@@ -354,7 +354,7 @@ namespace AKUZ.Server
                             {
                                 RTV_LINK_VG vgCur = (RTV_LINK_VG)vg;
 
-                                vaccinationName += vgCur.VaccineLibrary.ShortName.Value;
+                                vaccinationName += (vaccinationName.Length > 0 ? ", " : string.Empty) + vgCur.VaccineLibrary.ShortName.Value;
 
 
                             }

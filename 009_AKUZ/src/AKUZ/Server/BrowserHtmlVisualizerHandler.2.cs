@@ -45,6 +45,7 @@ namespace AKUZ.Server
                 {
                     if (card_note.EmdrDocType != null && !card_note.EmdrDocType.Template.IsEmpty)
                     {
+                        sbResult.AppendLine(string.Format("<div class=\"{0}\" id=\"examination-{1}\">", UseNewDoctorDiaryForm & ExaminationContentVisible ? "printstyle" : "nonprintstyle", examination.MedicalRecordID.Value));
                         sbResult.AppendLine("<table class=\"tableObject\" border=\"1\">");
                         sbResult.AppendLine("<tr id=\"header\">");
                         sbResult.AppendLine("<td class=\"ultranonprint\" style=\"width: 20%; padding-top: 5; padding-left: 5;\">");
@@ -419,7 +420,7 @@ namespace AKUZ.Server
                         examination.Movement.MovementsDivisionCards.Sort(new LexemList(MOVEMENTS_DIVISION_CARD.siaRealDateIn));
                         foreach (MOVEMENTS_DIVISION_CARD element in examination.Movement.MovementsDivisionCards)
                         {
-                            if (element != null && !((MEDICAL_EPISODE)element).SetDTClinicalDiagnosis.IsNull && ((MEDICAL_EPISODE)element).Mkb.Value == examination.Mkb.Value && element.RealDateIn.Value <= examination.ExaminationTime.Value)
+                            if (element != null && !examination.ExaminationTime.IsNull && !((MEDICAL_EPISODE)element).SetDTClinicalDiagnosis.IsNull && ((MEDICAL_EPISODE)element).Mkb.Value == examination.Mkb.Value && element.RealDateIn.Value <= examination.ExaminationTime.Value)
                             {
                                 if (element.RealDateOut.IsNull || element.RealDateOut.Value >= examination.ExaminationTime.Value)
                                 {
@@ -932,7 +933,7 @@ namespace AKUZ.Server
                                                 foreach (BaseObject rtv in vacc.RtvLinkVgs)
                                                 {
                                                     RTV_LINK_VG link = (RTV_LINK_VG)rtv;
-                                                    name += link.VaccineLibrary.ShortName.Value;
+                                                    name += (name.Length > 0 ? ", " : string.Empty) + link.VaccineLibrary.ShortName.Value;
                                                 }
                                             }
                                             sbVaccine.AppendLine(tab + name + ";<br>");
@@ -1207,7 +1208,7 @@ namespace AKUZ.Server
                 {
                     POST head = ((RESOURCE)examination.Post).Division.Post;
                     EMERGENCY_EVENT ev = examination.AmbulanceEvent as EMERGENCY_EVENT;
-                    if (ev != null && ev.AdmissionDivision != null && examination.MedicalExaminationType.Value == 3)
+                    if (ev != null && ev.AdmissionDivision != null && !examination.MedicalExaminationType.IsNull && examination.MedicalExaminationType.Value == 3)
                     {
                         if (ev.AdmissionDivision.Post != null)
                         {

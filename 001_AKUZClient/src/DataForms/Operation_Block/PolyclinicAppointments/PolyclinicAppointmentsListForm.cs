@@ -347,15 +347,15 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                     ROUTE_TO_VACCINATION diag = record as ROUTE_TO_VACCINATION;
                     string vaccineSuccession = string.Empty;
                     // When no vaccine links exist, the vaccination type text is used. Otherwise
-                    // the short names of all linked vaccines are joined with no separator; for
-                    // example, links "A" and "B" give "AB".
+                    // the short names of all linked vaccines are joined with ", "; for
+                    // example, links "A" and "B" give "A, B".
                     if (diag.RtvLinkVgs.Count == 0)
                         vaccineSuccession = diag.VaccinationType.ToString(null, null);
                     else
                         foreach (BaseObject item in diag.RtvLinkVgs)
                         {
                             RTV_LINK_VG o = (RTV_LINK_VG)item;
-                            vaccineSuccession += o.VaccineLibrary.ShortName.Value;
+                            vaccineSuccession += (vaccineSuccession.Length > 0 ? ", " : string.Empty) + o.VaccineLibrary.ShortName.Value;
                         }
                     // If both sources are empty, the description stays empty. The row still
                     // appears, because the route date cell is always filled.
