@@ -337,7 +337,7 @@ namespace AKUZ.Server
         {
             StringBuilder b = new StringBuilder();
             b.Append("<div>");
-            b.AppendLine("<strong>" + result.Research.Code.Value + " " + result.Research.Name.Value + "</strong>" + " от " + result.PostingDate.Value.ToShortDateString() + " - ");
+            b.AppendLine("<strong>" + result.Research.Code.Value + " " + result.Research.Name.Value + "</strong>" + " от " + (result.PostingDate.IsNull ? result.RecordTime.Value.ToShortDateString() : result.PostingDate.Value.ToShortDateString()) + " - ");
 
             if (!result.ResultDescription.IsNull)
             {
