@@ -136,8 +136,10 @@ namespace AKUZ.Server
 
                 sb.AppendLine("<br><strong>Заключение/Рекомендации: </strong>" + decision + ".");
             }
-            catch
-            {}
+            catch (Exception ex)
+            {
+                TraceWrapper.WriteLine(ex.ToString(), "BrowserHtmlVisualizerHandler", VCLib.Common.Logging.LogLevel.Error);
+            }
             sb.AppendLine("</div>");
             sb.AppendLine("</td>");
             sb.AppendLine("</tr>");
