@@ -118,6 +118,7 @@ namespace AKUZ.Server
                     // so the card shows "1 часов 30 минут". The whole hours come from
                     // Math.Truncate when the line is printed.
                     durationMinutes = Math.Round((durationHours - Math.Truncate(durationHours)) * 0.6 * 100);
+                    if (durationMinutes == 60) { durationHours = Math.Truncate(durationHours) + 1; durationMinutes = 0; }
                 }
                 catch
                 {
@@ -135,6 +136,7 @@ namespace AKUZ.Server
                 {
                     durationHours = anesthesiaCard.AnesthesiaDuration.Value / (double)3600;
                     durationMinutes = Math.Round((durationHours - Math.Truncate(durationHours)) * 0.6 * 100);
+                    if (durationMinutes == 60) { durationHours = Math.Truncate(durationHours) + 1; durationMinutes = 0; }
                 }
                 catch
                 {
