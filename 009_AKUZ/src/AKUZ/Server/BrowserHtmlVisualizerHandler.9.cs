@@ -295,14 +295,19 @@ namespace AKUZ.Server
                             {
                                 Result.AppendLine("&nbsp;");
                             }
-
-                            if (!task.RehabilitationTarget.Comments.IsNull)
-                            {
-                                Result.AppendLine("<br>Комментарий: " + WebUtility.HtmlEncode(task.RehabilitationTarget.Comments.Value));
-                            }
-
-                            Result.AppendLine("</td>");
                         }
+                        else
+                        {
+                            Result.AppendLine("<td style=\"border: 1 solid black\">&nbsp;</td>");
+                            Result.AppendLine("<td style=\"border: 1 solid black\">");
+                        }
+
+                        if (!task.RehabilitationTarget.Comments.IsNull)
+                        {
+                            Result.AppendLine("<br>Комментарий: " + WebUtility.HtmlEncode(task.RehabilitationTarget.Comments.Value));
+                        }
+
+                        Result.AppendLine("</td>");
                     }
                     else
                     {
@@ -600,6 +605,11 @@ namespace AKUZ.Server
                                 {
                                     Result.AppendLine("&nbsp;");
                                 }
+                            }
+                            else
+                            {
+                                Result.AppendLine("<td style=\"border: 1 solid black;\">&nbsp;</td>");
+                                Result.AppendLine("<td style=\"border: 1 solid black;\">");
                             }
                             if (!task.RehabilitationTarget.Comments.IsNull)
                             {
@@ -905,6 +915,11 @@ namespace AKUZ.Server
                                 {
                                     Result.AppendLine("&nbsp;");
                                 }
+                            }
+                            else
+                            {
+                                Result.AppendLine("<td style=\"border: 1 solid black;\">&nbsp;</td>");
+                                Result.AppendLine("<td style=\"border: 1 solid black;\">");
                             }
 
                             if (!task.RehabilitationTarget.Comments.IsNull)
