@@ -338,7 +338,11 @@ namespace AKUZ.Server {
             registrationQuery.ReturnAttributes.Add(new Path(new ILexem[] { REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.siaDateBegin }));
             registrationQuery.ReturnAttributes.Add(new Path(new ILexem[] { REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.siaDateEnd }));
             registrationQuery.Top = 1;
-            REGISTRATION registration = (REGISTRATION) registrationQuery.Run()[0];
+            QueryResult registrations = registrationQuery.Run();
+            if (registrations.Count == 0) {
+                return MsgService.GetErrorDataObject("Не найдено прикрепление.");
+            }
+            REGISTRATION registration = (REGISTRATION) registrations[0];
             foreach (STATE_POST state_post in registration.State.StatePosts) {
                 if (!state_post.DateBegin.IsNull && (state_post.DateBegin.Value <= now) && (state_post.DateEnd.IsNull || (state_post.DateEnd.Value >= now)) && (state_post.Resource is POST)) {
                     POST post = (POST) state_post.Resource;
@@ -796,9 +800,9 @@ namespace AKUZ.Server {
                     };
                     Criteria criteria = new Criteria();
                     criteria.Add(new Criterion(AMBULANCE_CARD.siaAmbulanceCardID, new ConstOperand(acId)));
-                    criteria.Add(new Criterion(PATIENT.sichSpecialCase, new ChoiceOperand(0x40, "AKUZ.PATIENT", "SpecialCase"), true));
-                    criteria.Add(new Criterion(PATIENT.sichSpecialCase, new ChoiceOperand(2, "AKUZ.PATIENT", "SpecialCase"), true));
-                    criteria.Add(new Criterion(PATIENT.sichSpecialCase, new ChoiceOperand(4, "AKUZ.PATIENT", "SpecialCase"), true));
+                    criteria.Add(new Criterion(new Path(new ILexem[] { AMBULANCE_CARD.sipPatient, PATIENT.sichSpecialCase }), new ChoiceOperand(0x40, "AKUZ.PATIENT", "SpecialCase"), true));
+                    criteria.Add(new Criterion(new Path(new ILexem[] { AMBULANCE_CARD.sipPatient, PATIENT.sichSpecialCase }), new ChoiceOperand(2, "AKUZ.PATIENT", "SpecialCase"), true));
+                    criteria.Add(new Criterion(new Path(new ILexem[] { AMBULANCE_CARD.sipPatient, PATIENT.sichSpecialCase }), new ChoiceOperand(4, "AKUZ.PATIENT", "SpecialCase"), true));
                     cardQuery.Condition = criteria;
                     LexemList cardValues = new LexemList(6);
                     cardValues.Add(AMBULANCE_CARD.siaAmbulanceCardID);
@@ -1670,7 +1674,7 @@ namespace AKUZ.Server {
                 dataObject.SetString("FatherName", patient.FatherName.Value);
             }
             dataObject.SetDateTime("Birthday", patient.Birthday.Value);
-            string snils = patient.SNILS.SnilsID.Value.Trim();
+            string snils = patient.SNILS == null ? string.Empty : patient.SNILS.SnilsID.Value.Trim();
             if (snils.Length > 0) {
                 dataObject.SetString("SNILS", snils);
             }
@@ -1774,7 +1778,7 @@ namespace AKUZ.Server {
                         if (street.Code.Value == realStreet){
                             patient.AddressReal.Street = street;
                         }
-                        else{
+                        if (street.Code.Value == legalStreet){
                             patient.AddressLegal.Street = street;
                         }
                     }
