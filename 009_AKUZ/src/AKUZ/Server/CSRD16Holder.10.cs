@@ -36,9 +36,7 @@ namespace AKUZ.Server
 
             foreach (BRANCH branch in lpuSettings.LpuMain.Branchs)
             {
-                // Branch codes are compared without regard to case here. recordWaitingList
-                // compares them with ==, so a code differing only in case passes this check but
-                // fails there.
+                // Branch codes are compared without regard to case here, as in recordWaitingList.
                 if (StringComparer.OrdinalIgnoreCase.Compare(branch.BranchCode.Value, branch_code) == 0)
                 {
                     // Branches whose settings lack bit 8 are left with an empty branch id, so the
@@ -297,7 +295,7 @@ namespace AKUZ.Server
                 {
                     return MsgService.GetErrorDataObject("Не найдено ЛПУ.");
                 }
-                BRANCH branch = lpu_settings.LpuMain.Branchs.OfType<BRANCH>().Where(p => p.BranchCode.Value == (string)dataObject.GetString("branch_code")).FirstOrDefault();
+                BRANCH branch = lpu_settings.LpuMain.Branchs.OfType<BRANCH>().Where(p => string.Equals(p.BranchCode.Value, dataObject.GetString("branch_code"), StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
                 if (branch == null)
                 {
                     return MsgService.GetErrorDataObject("Не найден филиал ЛПУ.");
