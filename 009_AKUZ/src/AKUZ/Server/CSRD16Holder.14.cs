@@ -202,17 +202,15 @@ namespace AKUZ.Server
                 if (costResult.Count != costCodes.Count)
                 {
                     DataObjectList recs = result.SetList("records");
-                    foreach (PAID_SERVICE_COST pscost in costResult)
+                    foreach (Guid reqCostID in reqRecords.Keys)
                     {
-                        Guid tiketID;
-                        // Entries are added only for costs that are not in the request. Costs from
-                        // costResult always come from the request, so this list normally stays
-                        // empty.
-                        if (!reqRecords.TryGetValue(pscost.PaidServiceCostID.Value, out tiketID))
+                        // Entries are added for requested costs that were not found in the
+                        // catalogue.
+                        if (!costResult.OfType<PAID_SERVICE_COST>().Any(p => p.PaidServiceCostID.Value == reqCostID))
                         {
                             DataObject resRecord = recs.Add("record");
                             resRecord.SetInt("rec_result", (int)ENTRY_BASE.EntryResult.CostChanged);
-                            resRecord.SetGuid("cost_id", pscost.PaidServiceCostID.Value);
+                            resRecord.SetGuid("cost_id", reqCostID);
                             resRecord.SetString("error", "По данной услуге нет информации");
                         };
                     }
