@@ -167,9 +167,9 @@ namespace AKUZ.Server
                 }
                 AKUZ.Entities.EVENT_SERVICE eventService = (AKUZ.Entities.EVENT_SERVICE)queryResult[0];
                 bool isCantBeDeleted = false;
-                // The contract payment, result and medservice checks run only inside the payment
-                // loop. A service with no payment bases is therefore never blocked, even if it has
-                // a result or medservice entries.
+                // The contract payment check runs inside the payment loop; the result and
+                // medservice checks also run after it, so a service with no payment bases is
+                // still blocked if it has a result or medservice entries.
                 foreach (AKUZ.Entities.PAYMENT_BASE p in eventService.PaymentBases)
                 {
                     if (p.ContractPayment != null)
@@ -188,6 +188,10 @@ namespace AKUZ.Server
                         break;
                     }
                 }
+                if (eventService.EventServiceResult != null || eventService.EntryToMedservices.Count > 0)
+                {
+                    isCantBeDeleted = true;
+                }
                 // A service marked as not deletable is still removed when it has a base service,
                 // that is, when it is itself an included service.
                 if (isCantBeDeleted == true && eventService.BaseEventService == null)
@@ -201,14 +205,14 @@ namespace AKUZ.Server
                 var contract = eventService.Contract as  AKUZ.Entities.PHYSICAL_CONTRACT;
                 // Included services are detached from both the visit list and the contract list
                 // before the parent is deleted, so neither list keeps references to removed items.
-                // The casts assume the service has a physical contract.
+                // The contract list is only touched when the service has a physical contract.
                 foreach (AKUZ.Entities.EVENT_SERVICE es in eventService.IncludedEventServices)
                 {
                     evt.EventServices.GetRealList().Remove(es);
-                    ((AKUZ.Entities.PAID_SERVICE_CONTRACT)contract).EventServices.GetRealList().Remove(es);
+                    ((AKUZ.Entities.PAID_SERVICE_CONTRACT)contract)?.EventServices.GetRealList().Remove(es);
                 }
                 eventService.IncludedEventServices.RemoveAll();
-                ((AKUZ.Entities.PAID_SERVICE_CONTRACT)contract).EventServices.GetRealList().Remove(eventService);
+                ((AKUZ.Entities.PAID_SERVICE_CONTRACT)contract)?.EventServices.GetRealList().Remove(eventService);
                 Process deleteProcess = new Process("BLANK_PROCESS");
                 deleteProcess.Add(DeleteProcess.Create(eventService));
                 deleteProcess.Run();
@@ -276,7 +280,7 @@ namespace AKUZ.Server
                 // If that value is null or not a time of day (a queue turn, say), a whole day is
                 // added instead, so the entry counts as past only after its day ends. Example:
                 // date 10 March, turn "14:30" gives 10 March 14:30; turn "7" gives 11 March 00:00.
-                if(entry.TimeOrTurn.IsNull == false && TimeSpan.TryParse(entry.TimeOrTurn.Value, out var t))
+                if(entry.TimeOrTurn.IsNull == false && TimeSpan.TryParse(entry.TimeOrTurn.Value, out var t) && t.Days == 0)
                 {
                     datetime = datetime.Add(t);
                 }
