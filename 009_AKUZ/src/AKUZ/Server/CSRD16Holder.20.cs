@@ -204,7 +204,7 @@ namespace AKUZ.Server
             query.ReturnAttributes.Add(new Path(STATE.sicStatePosts, STATE_POST.sipResource, new StepAs("AKUZ.POST"), POST.sipWorker, WORKER.siaSnils));
             query.ReturnAttributes.Add(new Path(STATE.sicStatePosts, STATE_POST.sipSister, WORKER.siaSnils));
             Criteria where = new Criteria();
-            where.Add(new Criterion(new Path(STATE.siaStateNumber), new ConstOperand(stateNum), true));
+            where.Add(new Criterion(new Path(STATE.siaStateNumber), new ConstOperand(stateNum)));
             where.Add(new Criterion(new Path(STATE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaCode), new ConstOperand(lpuCode)));
             where.Add(new Criterion(new Path(STATE.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode), new ConstOperand(branchCode)));
             where.Add(new Criterion(new Path(STATE.sichStateProfile), new ConstOperand(99), true));
