@@ -228,9 +228,9 @@ namespace AKUZ.Server
       {
         DataObject service_record = result_services.Add("service");
         DataObjectList result_costs = null;
-        // Code, name, type and pay type are written only when ServiceCosts is not empty. Otherwise
+        // Code, name, type and pay type are written only when PaidServiceCosts is not empty. Otherwise
         // the service element stays empty.
-        if (service.ServiceCosts.Count > 0)
+        if (service.PaidServiceCosts.Count > 0)
         {
           foreach (PAID_SERVICE_COST cost in service.PaidServiceCosts)
           {
