@@ -198,16 +198,13 @@ namespace AKUZ.Server
                 // registration is reported, but the status change is not undone here.
                 ClinicExaminationItem.TimeStart.Value = ticket.TicketTime.Value;
                 ClinicExaminationItem.Status.Value = (int)CLINIC_EXAMINATION_ITEM.Statuses.RecordTime;
-                // AcceptDate and Email are overwritten only when they already hold a value; empty
-                // ones stay empty.
-                if (ClinicExaminationItem.AcceptDate.HasValue)
+                // AcceptDate is filled only when it is still empty; a date already set is kept.
+                // Email is always taken from the request.
+                if (!ClinicExaminationItem.AcceptDate.HasValue)
                 {
                     ClinicExaminationItem.AcceptDate.Value = LocalConfiguration.GetDateTime().Date;
                 }
-                if (ClinicExaminationItem.Email.HasValue)
-                {
-                    ClinicExaminationItem.Email.Value = processObject.GetString("email");
-                }
+                ClinicExaminationItem.Email.Value = processObject.GetString("email");
                 CLINIC_EXAMINATION_ENTRY clinicExaminationEntry = (CLINIC_EXAMINATION_ENTRY)ticket.Apartment.GetInstance("AKUZ.CLINIC_EXAMINATION_ENTRY", true);
                 clinicExaminationEntry.ClinicExaminationItem = ClinicExaminationItem;
                 // Entry place 2 marks the entry's origin, and it is set before registration uses
