@@ -233,10 +233,12 @@ namespace AKUZ.Server
 
             // Only row 0 is read. Every field read below depends on that row.
             QueryValueResult qvr = q.Run();
+            if (qvr.Count == 0)
+                return Services.MsgService.GetErrorDataObject("Запись не найдена.", 200);
 
             result.SetString("medical_service", qvr[0, 0] != null ? (string)qvr[0, 0] : string.Empty);
             result.SetString("place", qvr[0, 1] != null ? (string)qvr[0, 1] : string.Empty);
-            // Entry date, entry id and ticket type are cast without a null check, unlike the other
+            // Entry date and entry id are cast without a null check, unlike the other
             // fields.
             result.SetDateTime("entry_date", (DateTime)qvr[0, 2]);
             result.SetString("time_or_turn", qvr[0, 3] != null ? (string)qvr[0, 3] : string.Empty);
@@ -250,7 +252,7 @@ namespace AKUZ.Server
             result.SetGuid("postid", qvr[0, 5] != null ? (Guid)qvr[0, 5] : Guid.Empty);
             result.SetInt("entry_type", qvr[0, 13] != null ? (int)qvr[0, 13] : 0);
             result.SetGuid("entry_id", (Guid)qvr[0, 14]);
-            result.SetInt("ticket_type", (int)qvr[0, 15]);
+            result.SetInt("ticket_type", qvr[0, 15] != null ? (int)qvr[0, 15] : 0);
 
             // The post worker's name is used first, then the room name. If the resource gives
             // neither, worker_fio is not set at all.
