@@ -135,9 +135,9 @@ namespace AKUZ.Server
                 }
                 so.SetString("lpuName", sickCall.State.LpuMain.DisplayName);
                 so.SetString("lpuCode", sickCall.State.LpuMain.Code.Value);
-                // Branch fields are written only when the state has a division. Clients must
-                // tolerate their absence.
-                if (sickCall.State.Division != null)
+                // Branch fields are written only when the state has a division with a branch.
+                // Clients must tolerate their absence.
+                if (sickCall.State.Division != null && sickCall.State.Division.Branch != null)
                 {
                     so.SetString("branchName", sickCall.State.Division.Branch.DisplayName);
                     so.SetString("branchCode", sickCall.State.Division.Branch.BranchCode.Value);
