@@ -255,9 +255,9 @@ namespace AKUZ.Server
                     TimeSpan tmp;
                     // TimeOrTurn may hold a time of day or a queue number; only values
                     // TimeSpan.TryParse accepts, such as "09:30", move entryDate forward. A turn
-                    // number like "5" would parse as five days, and an unparsable value leaves the
-                    // bare entry date.
-                    if (TimeSpan.TryParse(en.TimeOrTurn.IsNull ? string.Empty : en.TimeOrTurn.Value, out tmp))
+                    // number like "5", which parses as five days, and an unparsable value both leave
+                    // the bare entry date.
+                    if (TimeSpan.TryParse(en.TimeOrTurn.IsNull ? string.Empty : en.TimeOrTurn.Value, out tmp) && tmp.Days == 0)
                     {
                         entryDate = entryDate.Add(tmp);
                     }
@@ -301,7 +301,8 @@ namespace AKUZ.Server
                             // Besides the speciality, the entry's resource must belong to the
                             // requested branch and LPU; district matches check the same pair on
                             // the state instead.
-                            if (en.Resource.Speciality.SpecialityID.Value.CompareTo(filterGuid) == 0 &&
+                            if (en.Resource.Speciality != null &&
+                                        en.Resource.Speciality.SpecialityID.Value.CompareTo(filterGuid) == 0 &&
                                         en.Resource.Division.Branch.BranchCode.Value == branchCodeFilter &&
                                         en.Resource.Division.Branch.LpuMain.Code.Value == lpuCodeFilter)
                             {
