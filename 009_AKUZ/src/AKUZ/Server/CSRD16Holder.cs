@@ -640,11 +640,11 @@ namespace AKUZ.Server
                     foreach (REGISTRATION reg in regsForSickCall[patient])
                     {
                         DataObject regNode = regs.Add("reg");
-                        regNode.SetString("patientAddress", ((BaseObject)patient.AddressReal).DisplayName);
+                        regNode.SetString("patientAddress", patient.AddressReal == null ? string.Empty : ((BaseObject)patient.AddressReal).DisplayName);
                         regNode.SetGuid("patientId", patient.PatientID.Value);
                         regNode.SetString("state", ((BaseObject)(reg.State)).DisplayName);
                         regNode.SetString("lpuCode", reg.State.LpuMain.Code.Value);
-                        regNode.SetString("lpuName", string.Format("{0}{1}", ((BaseObject)(reg.State.LpuMain)).DisplayName, reg.State.Division == null ? string.Empty : string.Format(" ({0})", ((BaseObject)(reg.State.Division.Branch)).DisplayName)));
+                        regNode.SetString("lpuName", string.Format("{0}{1}", ((BaseObject)(reg.State.LpuMain)).DisplayName, reg.State.Division == null || reg.State.Division.Branch == null ? string.Empty : string.Format(" ({0})", ((BaseObject)(reg.State.Division.Branch)).DisplayName)));
                     }
                 }
             }
