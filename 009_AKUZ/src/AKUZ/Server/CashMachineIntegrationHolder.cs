@@ -212,13 +212,14 @@ namespace AKUZ.Server
                     }
                     try
                     {
-                        // A publish failure is only logged, so the caller never sees it and the
-                        // payment state is left unchanged.
+                        // A publish failure is logged and passed on to the caller, which marks the
+                        // payment state.
                         channel.BasicPublish(string.Empty, exchangekey, props, body);
                     }
                     catch (Exception ex)
                     {
                         TraceWrapper.WriteLine("RabbitSendContract: " + ex.Message, Log, LogLevel.Error);
+                        throw;
                     }
                 }
             }
