@@ -126,6 +126,24 @@ namespace AKUZ.Server
                     CopyAttributes(word, linkNew);
                     serviceNew.MedicalServiceWords.Add(linkNew);
                 }
+                foreach (SERVICE_COST cost in (ChildList)service.GetAttribute(MEDICAL_SERVICE.sicServiceCosts))
+                {
+                    SERVICE_COST costNew = (SERVICE_COST)apartment.GetInstance(cost.Description.Name);
+                    CopyAttributes(cost, costNew);
+                    serviceNew.ServiceCosts.Add(costNew);
+                }
+                foreach (PAID_SERVICE_COST paidCost in (ChildList)service.GetAttribute(MEDICAL_SERVICE.sicPaidServiceCosts))
+                {
+                    PAID_SERVICE_COST paidCostNew = (PAID_SERVICE_COST)apartment.GetInstance(paidCost.Description.Name);
+                    CopyAttributes(paidCost, paidCostNew);
+                    serviceNew.PaidServiceCosts.Add(paidCostNew);
+                }
+                foreach (MEDICAL_SERVICE_POINT_EXCHANGE_LINK exLink in (ChildList)service.GetAttribute(MEDICAL_SERVICE.sicMedicalServicePointExchangeLinks))
+                {
+                    MEDICAL_SERVICE_POINT_EXCHANGE_LINK exLinkNew = (MEDICAL_SERVICE_POINT_EXCHANGE_LINK)apartment.GetInstance(exLink.Description.Name);
+                    CopyAttributes(exLink, exLinkNew);
+                    serviceNew.MedicalServicePointExchangeLinks.Add(exLinkNew);
+                }
                 foreach (MEDICAL_SERVICE_LINK_MEDICAMENT medicament in (ChildList)service.GetAttribute(MEDICAL_SERVICE.sicMedicalServiceLinkMedicaments))
                 {
                     // Copies only medicament links with no facility or the local one; links
@@ -178,6 +196,12 @@ namespace AKUZ.Server
                         RESEARCH_SAMPLES oldresSamples = (RESEARCH_SAMPLES)apartment.GetInstance(resSamples.Description.Name);
                         CopyAttributes(resSamples, oldresSamples);
                         ((RESEARCH)serviceNew).ResearchSampless.Add(oldresSamples);
+                    }
+                    foreach (DEFAULT_EXCHANGE_POINT exPoint in (ChildList)research.GetAttribute(RESEARCH.sicDefaultExchangePoints))
+                    {
+                        DEFAULT_EXCHANGE_POINT exPointNew = (DEFAULT_EXCHANGE_POINT)apartment.GetInstance(exPoint.Description.Name);
+                        CopyAttributes(exPoint, exPointNew);
+                        ((RESEARCH)serviceNew).DefaultExchangePoints.Add(exPointNew);
                     }
                 }
 
