@@ -654,7 +654,7 @@ namespace AKUZ.Server
     }
 
     /// <summary>
-    /// Returns null when Execute throws. The exception is logged with the URL and is not rethrown.
+    /// When Execute throws, the exception is logged with the URL and rethrown.
     /// Throws when no client was built at start.
     /// </summary>
     private RestResponse? DoRequest(string url, string authorization, Method method, string message)
@@ -682,8 +682,8 @@ namespace AKUZ.Server
         catch (Exception ex)
         {
           TraceWrapper.WriteLine($"Exception:{ex} Request:{url}", "CovidVaccinedRegistryHolder.SendVaccineRegistry");
+          throw;
         }
-        return null;
       }
       else
       {
@@ -1135,10 +1135,10 @@ namespace AKUZ.Server
             {
               datObjEx.SetBool("had_covid", REG_REG_OBJ.HadCovid.Value);
               datObjEx.SetBool("contact_patient", REG_REG_OBJ.DiseasedContacts.Value);
-              // Admission is read with no null check here, so a registry record is expected to
-              // have it set.
-              datObjEx.SetInt("admission", REG_REG_OBJ.Admission.IdEHR.Value);
-              switch (REG_REG_OBJ.Admission.IdEHR.Value)
+              // Admission may be unset. In that case neither it nor its dates are sent.
+              if (REG_REG_OBJ.Admission != null)
+                datObjEx.SetInt("admission", REG_REG_OBJ.Admission.IdEHR.Value);
+              switch (REG_REG_OBJ.Admission?.IdEHR.Value)
               {
                 case 2://Пребывание в стационаре
                   {
@@ -1564,7 +1564,7 @@ namespace AKUZ.Server
           act.SetInt("act_id", vact.EhrRus4dn5e8msug.IdEHR.Value);
         }
 
-        var sub_add = sub_symp.SetList("sub_acts");
+        var sub_add = sub_symp.SetList("sub_adds");
         foreach (BaseObject vebCmp in v_obs.VaccinatedRegistryObsComplaintLinks)
         {
           VACCINATED_REGISTRY_OBS_COMPLAINT_LINK cact = (VACCINATED_REGISTRY_OBS_COMPLAINT_LINK)vebCmp;
