@@ -154,8 +154,9 @@ namespace AKUZ.Server
 
                     // The archive date starts as today's date. It stays today only if the fixed
                     // string fails to parse under the server culture.
-                    DateTime tArhiv = DateTime.Now;
-                    DateTime.TryParse("01.01.2013", out tArhiv);
+                    DateTime tArhiv;
+                    if (!DateTime.TryParse("01.01.2013", out tArhiv))
+                        tArhiv = DateTime.Now;
 
                     // Each entry gives one row in the main file and one row per linked MKB code in
                     // the links file.
@@ -248,6 +249,8 @@ namespace AKUZ.Server
 
                 String tempDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString());
                 System.IO.Directory.CreateDirectory(tempDir);
+                try
+                {
                 
                 String mes = System.IO.Path.Combine(tempDir, "mes.dbf");
                 String mesd = System.IO.Path.Combine(tempDir, "mesd.dbf");
@@ -265,8 +268,8 @@ namespace AKUZ.Server
                 LexemList ll_mes = new LexemList();
                 ll_mes.Add(MES.siaCode);
                 qr_mes.Sort(ll_mes);
-                // If any query or write before the try block throws, the temp folder is not
-                // removed.
+                // If any query or write throws, the finally block still removes the temp
+                // folder.
                 Collect_MES_MKB(qr_mes, mes, mes_kb);
 
                 QueryResult qr_mesd = GetQueryResult_ForMES(false, true).Run();
@@ -291,18 +294,18 @@ namespace AKUZ.Server
                 Collect_MES_MKB(qr_mesd_close, mesd_close, mes_kbd_close);
 
                 String outMfz = null;
-                try
-                {
                     outMfz = System.IO.Path.Combine(tempDir, "mes2013.zip");
                     
                     // The "a" command adds every listed file to the archive at outMfz.
                     String pargs = String.Format("a \"{0}\" \"{1}\" \"{2}\" \"{3}\" \"{4}\" \"{5}\" \"{6}\" \"{7}\" \"{8}\" ",
                         outMfz, mes, mes_kb, mesd, mes_kbd, mes_close, mes_kb_close, mesd_close, mes_kbd_close);
                     
-                    System.Diagnostics.Process proc = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(path7z, pargs));
-                    // The exit code is not checked. If the archive was not created, ReadAllBytes
-                    // throws, and the finally block still cleans up.
-                    proc.WaitForExit();
+                    using (System.Diagnostics.Process proc = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(path7z, pargs)))
+                    {
+                        // The exit code is not checked. If the archive was not created, ReadAllBytes
+                        // throws, and the finally block still cleans up.
+                        proc.WaitForExit();
+                    }
 
                     Byte[] data = System.IO.File.ReadAllBytes(outMfz);
                     processOutput[process] = data;
