@@ -275,13 +275,14 @@ namespace AKUZ.Server
                         file.Name = string.Format("{0}.zip", name);
 
                         var xml = ((IDataRecord)reader).GetValue(1) as string;
+                        string tempFile = null;
                         try
                         {
                             var doc = new XmlDocument();
                             // The XML is parsed and written to a temporary file with an indented
                             // layout in Windows-1251. Its bytes become the file content, so the
                             // declaration matches that encoding.
-                            var tempFile = System.IO.Path.GetTempFileName();
+                            tempFile = System.IO.Path.GetTempFileName();
                             
                             using (var sr = new StringReader(xml))
                             {
@@ -312,6 +313,11 @@ namespace AKUZ.Server
                         }
                         catch
                         {
+                            if (tempFile != null)
+                            {
+                                File.Delete(tempFile);
+                            }
+                            throw;
                         }
                     }
 
@@ -429,10 +435,11 @@ namespace AKUZ.Server
                                 {
 
                                     var xml = ((IDataRecord)reader).GetValue(1) as string;
+                                    string tempFile = null;
                                     try
                                     {
                                         var doc = new XmlDocument();
-                                        var tempFile = System.IO.Path.GetTempFileName();
+                                        tempFile = System.IO.Path.GetTempFileName();
                                         using (var sr = new StringReader(xml))
                                         {
                                             doc.Load(sr);
@@ -452,13 +459,18 @@ namespace AKUZ.Server
                                     }
                                     catch
                                     {
+                                        if (tempFile != null)
+                                        {
+                                            File.Delete(tempFile);
+                                        }
+                                        throw;
                                     }
                                 }
                             }
                             // The name is DN, the insurer code, an underscore, the disposal year
                             // and a counter number. The counter comes from the same daily
                             // "4filename_yyMMdd" key that ProcessingList uses.
-                            var filename = string.Format("DN{0}_{1}{2}.xml", currentPackage.InsuranceCompany.Value, currentPackage.YearDisp.Value,
+                            var filename = string.Format("DN{0}_{1}{2}.xml", (currentPackage ?? evvevik_package).InsuranceCompany.Value, (currentPackage ?? evvevik_package).YearDisp.Value,
                                 GEN_NUMBERS.GenerateNumber("AKUZ.DISPANSERISATION_INIT",
                                 string.Format("4filename_{0:yyMMdd}", LocalConfiguration.GetDateTime())));
                             // The consumer must take the last element as the UTF-8 name and all
@@ -511,10 +523,11 @@ namespace AKUZ.Server
                                     file.Name = string.Format("{0}.zip", name);
 
                                     var xml = ((IDataRecord)reader).GetValue(1) as string;
+                                    string tempFile = null;
                                     try
                                     {
                                         var doc = new XmlDocument();
-                                        var tempFile = System.IO.Path.GetTempFileName();
+                                        tempFile = System.IO.Path.GetTempFileName();
 
                                         using (var sr = new StringReader(xml))
                                         {
@@ -543,6 +556,11 @@ namespace AKUZ.Server
                                     }
                                     catch
                                     {
+                                        if (tempFile != null)
+                                        {
+                                            File.Delete(tempFile);
+                                        }
+                                        throw;
                                     }
                                 }
                             }
@@ -887,7 +905,8 @@ namespace AKUZ.Server
                             // One sub-package per insurer code. The first patient with a given
                             // code creates it and queues its insert ahead of the patient's own
                             // insert.
-                            if (!dict_pack.TryGetValue(patient.SMO.Value, out subPackage))
+                            var smoKey = patient.SMO.Value ?? string.Empty;
+                            if (!dict_pack.TryGetValue(smoKey, out subPackage))
                             {
                                 subPackage = BaseObject.GetInstance("AKUZ.EVVEVIK_DISP_PACKAGE", true) as EVVEVIK_DISP_PACKAGE;
                                 subPackage.EvvevikDispPackage = objPack;
@@ -897,15 +916,15 @@ namespace AKUZ.Server
                                 subPackage.VERSION.Value = objPack.VERSION.Value;
                                 ins.Add(KernelInsertProcess.Create(subPackage));
 
-                                dict_pack.Add(patient.SMO.Value, subPackage);
-                                dict_count.Add(patient.SMO.Value, 0);
+                                dict_pack.Add(smoKey, subPackage);
+                                dict_count.Add(smoKey, 0);
                             }
 
                             patient.EvvevikDispPackage = subPackage;
                             // The running count per insurer is written on every patient. For
                             // example, insurers A, A, B give sub-package A a count of 2 and
                             // sub-package B a count of 1.
-                            subPackage.QuantumPatients.Value = ++dict_count[patient.SMO.Value];
+                            subPackage.QuantumPatients.Value = ++dict_count[smoKey];
                         }
                         // With routing turned off, patients stay attached to the main package.
                         ins.Add(KernelInsertProcess.Create(patient));
@@ -1045,7 +1064,7 @@ namespace AKUZ.Server
                 // "12345678900".
                 patient.SNILS.Value = ambulance_card.Patient.SNILS?.Snils.Value.Replace("-", "").Replace(" ", "");
 
-                var phoneNumbers = ambulance_card.Patient.GetAttribute(PATIENT.siaPhoneNumbersString).ToString();
+                var phoneNumbers = ambulance_card.Patient.GetAttribute(PATIENT.siaPhoneNumbersString)?.ToString();
                 if (phoneNumbers != null)
                 {
                     patient.TEL.Value = (phoneNumbers.Length > 128) ? phoneNumbers.ToString().Substring(0, 128) : phoneNumbers.ToString();
@@ -1284,14 +1303,14 @@ namespace AKUZ.Server
                 patient.DOCNUM.Value = presense.DispanserisationInit.AmbulanceCard.Patient.DocNumber?.Value;
                 patient.SNILS.Value = presense.DispanserisationInit.AmbulanceCard.Patient.SNILS?.Snils.Value.Replace("-", "").Replace(" ", "");
 
-                var phoneNumbers = presense.DispanserisationInit.AmbulanceCard.Patient.GetAttribute(PATIENT.siaPhoneNumbersString).ToString();
+                var phoneNumbers = presense.DispanserisationInit.AmbulanceCard.Patient.GetAttribute(PATIENT.siaPhoneNumbersString)?.ToString();
                 if (phoneNumbers != null && phoneNumbers.Length > 128)
                 {
                     patient.TEL.Value = phoneNumbers.ToString().Substring(0, 128);
                 }
                 else
                 {
-                    patient.TEL.Value = phoneNumbers.ToString();
+                    patient.TEL.Value = phoneNumbers;
                 }
                 patient.MR.Value = presense.DispanserisationInit.AmbulanceCard.Patient.PlaceOfBirth?.Value;
                 if (presense.DispanserisationInit.AmbulanceCard.Patient.Registration != null
