@@ -155,6 +155,7 @@ namespace AKUZ.Server {
                     }
 
                     List<string> invalidCodes = new List<string>();
+                    string factorCodesError = string.Empty;
                     foreach (string factorCode in cells[4].Split(new string[] {";"}, StringSplitOptions.RemoveEmptyEntries)) {
                         if (factors.TryGetValue(factorCode, out EXAMINATION_FACTOR factor)) {
                             EXAMINATION_PATIENT_BASE_EXAMINATION_WORK_FACTOR patientHarmFactor = (EXAMINATION_PATIENT_BASE_EXAMINATION_WORK_FACTOR) patient.ExaminationPatientBaseExaminationWorkFactors.AddNewChild();
@@ -167,7 +168,8 @@ namespace AKUZ.Server {
                     if (invalidCodes.Count > 0) {
                         // Unknown codes do not stop the row; they are collected and reported
                         // together as one error against the patient's factor list.
-                        relatedObjectErrors[patient, EXAMINATION_PATIENT.sicExaminationPatientBaseExaminationWorkFactors] = $"Неверно указан перечень вредных факторов - {string.Join("; ", invalidCodes)}.";
+                        factorCodesError = $"Неверно указан перечень вредных факторов - {string.Join("; ", invalidCodes)}.";
+                        relatedObjectErrors[patient, EXAMINATION_PATIENT.sicExaminationPatientBaseExaminationWorkFactors] = factorCodesError;
                         invalidCodes.Clear();
                     }
 
@@ -184,8 +186,8 @@ namespace AKUZ.Server {
                     }
                     if (invalidCodes.Count > 0) {
                         // Uses the same error key as the factor list, so when both lists hold
-                        // invalid codes this message replaces the factor one.
-                        relatedObjectErrors[patient, EXAMINATION_PATIENT.sicExaminationPatientBaseExaminationWorkFactors] = $"Неверно указан перечень работ - {string.Join(";", invalidCodes)}.";
+                        // invalid codes this message is appended to the factor one.
+                        relatedObjectErrors[patient, EXAMINATION_PATIENT.sicExaminationPatientBaseExaminationWorkFactors] = (factorCodesError.Length > 0 ? factorCodesError + " " : string.Empty) + $"Неверно указан перечень работ - {string.Join(";", invalidCodes)}.";
                         invalidCodes.Clear();
                     }
 
