@@ -551,11 +551,12 @@ namespace AKUZ.Server
                     }
                     finally
                     {
-                        // Only the directory removal is attempted here. When an exception skips
-                        // the file cleanup above, the leftover files make it fail, and that
-                        // failure is swallowed.
+                        // Files left behind when an exception skips the cleanup above are
+                        // removed here before the directory. Any failure is swallowed.
                         try
                         {
+                            foreach (string fl in Directory.GetFiles(path))
+                                File.Delete(fl);
                             Directory.Delete(path);
                         }
                         catch { }
@@ -1235,10 +1236,8 @@ namespace AKUZ.Server
 
                                 string[] accNo = new string[4];
                                 // A registry reuses the number of an existing registry in the same
-                                // account and group. Otherwise it takes a number read from the
-                                // account's grouped numbers after the sort. The increment after
-                                // the read never takes effect, so no new number is derived from
-                                // it.
+                                // account and group. Otherwise it takes the number following the
+                                // first of the account's grouped numbers after the sort.
                                 if (qvRes.Count > 0)
                                 {
                                     accNo[0] = "1";
@@ -1261,7 +1260,7 @@ namespace AKUZ.Server
                                     if (qv.Count > 0 && (qv[0, 0] is int))
                                     {
                                         int accVal = (int)qv[0, 0];
-                                        accNo[1] = (accVal++).ToString();
+                                        accNo[1] = (++accVal).ToString();
                                     }
                                 }
 
@@ -1404,7 +1403,7 @@ namespace AKUZ.Server
                                                     if (qv[0, 0] is int)
                                                     {
                                                         int accVal = (int)qv[0, 0];
-                                                        accNo[1] = (accVal++).ToString();
+                                                        accNo[1] = (++accVal).ToString();
                                                     }
                                                 }
                                                 else if (!selRee.ReeNumber.IsNull)
@@ -1496,7 +1495,7 @@ namespace AKUZ.Server
         }
 
         /// <summary>
-        /// Signals the event for id and clears the holder names. The entry must already exist,
+        /// Clears the holder names, then signals the event for id. The entry must already exist,
         /// which holds because Prepare always calls WaitOne for the same id first. Otherwise the
         /// indexer would throw.
         /// </summary>
@@ -1504,9 +1503,9 @@ namespace AKUZ.Server
         {
             lock (autoResetEvents)
             {
-                autoResetEvents[id].evnt.Set();
                 autoResetEvents[id].ProcName = "";
                 autoResetEvents[id].UserName = "";
+                autoResetEvents[id].evnt.Set();
             }
         }
 
