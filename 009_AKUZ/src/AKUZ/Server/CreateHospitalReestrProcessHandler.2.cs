@@ -83,15 +83,14 @@ namespace AKUZ.Server
 
                             // The cells of a row are read until the first null cell. A gap in the
                             // middle of a row therefore cuts the record short.
-                            while ((val = excelReader.GetString(ch)) != null)
+                            while (ch < excelReader.FieldCount && (val = excelReader.GetString(ch)) != null)
                             {
                                 record.Add(excelReader.GetString(ch));
                                 ch++;
                             }
-                            // Only rows with at least eight cells and an integer in the first cell
-                            // are considered. This TryParse overwrites ch, which is no longer
-                            // needed as a counter.
-                            if (ch >= 8 && int.TryParse(record[0], out ch)!=false)
+                            // Only rows with at least eight cells are considered. The TryParse
+                            // calls below overwrite ch, which is no longer needed as a counter.
+                            if (ch >= 8)
                             {
                                 if (record[0] == "Наименование отделения")
                                     break;
@@ -862,21 +861,20 @@ namespace AKUZ.Server
                                     HOSPITAL_REESTR_ITEM itemInMain = GetLastRegisterItem(item, ino.ToArray());
                                     // Only items whose comparer result is true are linked to the
                                     // correction register and to their item in the main register.
-                                    // Every item takes P_NOM from itemInMain and is added to
-                                    // registrCorr either way, so a null itemInMain fails here and
-                                    // is reported through the catch below.
+                                    // Only these items take P_NOM from itemInMain and are added to
+                                    // registrCorr.
                                     if (comparer.Compare(itemInMain, item))
                                     {
                                         item.HospitalReestr = registrCorr.GetTheSame(item.Apartment);
                                         item.HospitalReestrMain = registrMain;
                                         item.HospitalReestrItemInMain = itemInMain.GetTheSame(item.Apartment);
                                         item.HospitalReestrItemInMain.HospitalReestr = registrMain;
+                                        // The correction item keeps the ordinal number of its
+                                        // main-register item, so P_NOM stays stable between a main
+                                        // register and its corrections.
+                                        item.P_NOM.Value = itemInMain.P_NOM.Value;
+                                        registrCorr.HospitalReestrItems.Add(item);
                                     }
-                                    // The correction item keeps the ordinal number of its
-                                    // main-register item, so P_NOM stays stable between a main
-                                    // register and its corrections.
-                                    item.P_NOM.Value = itemInMain.P_NOM.Value;
-                                    registrCorr.HospitalReestrItems.Add(item);
                                 }
 
                                 // A correction register is saved only when it holds at least one
