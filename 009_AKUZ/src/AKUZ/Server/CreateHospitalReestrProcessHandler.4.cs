@@ -207,7 +207,7 @@ namespace AKUZ.Server
                                     case 306:
                                         throw new Exception("Не указан период ксг " + codes[1]);
                                     default:
-                                        break;
+                                        throw new Exception("Неизвестный код ошибки сервиса: " + code);
                                 }
                             }
                             catch (Exception err)

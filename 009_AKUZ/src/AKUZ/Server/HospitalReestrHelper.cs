@@ -1351,8 +1351,7 @@ namespace AKUZ.Server
                         }
                         // An error response carries a code shaped as "number_detail", for example
                         // "101_X". Known numbers become a descriptive exception. A malformed code
-                        // also throws. Unknown numbers fall through and the response is read as
-                        // data.
+                        // or an unknown number also throws.
                         if (msgRes.ResultName == "error")
                         {
                             // Тут можно проверить, что за ошибка, по коду 
@@ -1392,7 +1391,7 @@ namespace AKUZ.Server
                                     case 301://301 Сервис не распонал Код МО: {0}
                                         throw new Exception("Сервис не распонал Код МО: " + codes[1]);
                                     default:
-                                        break;
+                                        throw new Exception("Неизвестный код ошибки сервиса: " + value);
                                 }
                             }
                             catch (Exception ex)
