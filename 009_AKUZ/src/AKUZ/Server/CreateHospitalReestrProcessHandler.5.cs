@@ -178,9 +178,12 @@ namespace AKUZ.Server
                             if (item.HospitalReestrItemIno.N_DOC.Value.Length > 8)
                                 item.HospitalReestrItemIno.N_DOC.Value = item.HospitalReestrItemIno.N_DOC.Value.Substring(0, 8);
 
-                            // int.Parse throws on an alias that is not numeric, unlike the
-                            // TryParse calls used elsewhere.
-                            item.HospitalReestrItemIno.C_DOC.Value = int.Parse(p.DocType.Alias.Value);
+                            // An alias that is not numeric is logged as an incorrect format, like
+                            // the TryParse calls used elsewhere.
+                            if (int.TryParse(p.DocType.Alias.Value, out n))
+                                item.HospitalReestrItemIno.C_DOC.Value = n;
+                            else
+                                AppendErrString(item.NOIS.Value, item.DATIN.Value, p.DocType.Alias.Description.Description, p.DocType.Alias.Value, ErrsEnum.INCORRECT_FORMAT);
                         }
                     }
                 }
