@@ -698,7 +698,7 @@ namespace AKUZ.Server
                     barcodeBits.Set(index++, bwA == 1);
 
                     // ОКАТО.
-                    if (OKATO != null && OKATO.Length < 5) throw new Exception("Неправильный код ОКАТО");
+                    if (OKATO == null || OKATO.Length < 5) throw new Exception("Неправильный код ОКАТО");
                     if (OKATO.Length > 5) OKATO = OKATO.Substring(0, 5);
                     byte[] okato = DefaultEncoding.GetBytes(OKATO);
                     for (int i = 0; i < 5; i++)
@@ -815,7 +815,7 @@ namespace AKUZ.Server
                     int recipeDate_yy = int.Parse(recipeDate.ToString("yy"));
                     int recipeDate_MM = recipeDate.Month;
                     int recipeDate_dd = recipeDate.Day;
-                    if (OKATO != null && OKATO.Length < 5) throw new Exception("Неправильный код ОКАТО");
+                    if (OKATO == null || OKATO.Length < 5) throw new Exception("Неправильный код ОКАТО");
                     if (OKATO.Length > 5) OKATO = OKATO.Substring(0, 5);
                     if (fam.Length > 30) fam = fam.Substring(0, 30);
                     if (fam.Length < 30) fam = fam.PadRight(30, ' ');
@@ -856,7 +856,7 @@ namespace AKUZ.Server
                     int recipeDate_yy = int.Parse(recipeDate.ToString("yy"));
                     int recipeDate_MM = recipeDate.Month;
                     int recipeDate_dd = recipeDate.Day;
-                    if (OKATO != null && OKATO.Length < 5) throw new Exception("Неправильный код ОКАТО");
+                    if (OKATO == null || OKATO.Length < 5) throw new Exception("Неправильный код ОКАТО");
                     if (OKATO.Length > 5) OKATO = OKATO.Substring(0, 5);
                     if (fam.Length > 30) fam = fam.Substring(0, 30);
                     if (fam.Length < 30) fam = fam.PadRight(30, ' ');
@@ -894,7 +894,7 @@ namespace AKUZ.Server
                     int recipeDate_yy = int.Parse(recipeDate.ToString("yy"));
                     int recipeDate_MM = recipeDate.Month;
                     int recipeDate_dd = recipeDate.Day;
-                    if (OKATO != null && OKATO.Length < 5) throw new Exception("Неправильный код ОКАТО");
+                    if (OKATO == null || OKATO.Length < 5) throw new Exception("Неправильный код ОКАТО");
                     if (OKATO.Length > 5) OKATO = OKATO.Substring(0, 5);
                     if (fam.Length > 30) fam = fam.Substring(0, 30);
                     if (fam.Length < 30) fam = fam.PadRight(30, ' ');
@@ -933,7 +933,7 @@ namespace AKUZ.Server
                     int recipeDate_yy = int.Parse(recipeDate.ToString("yy"));
                     int recipeDate_MM = recipeDate.Month;
                     int recipeDate_dd = recipeDate.Day;
-                    if (OKATO != null && OKATO.Length < 5) throw new Exception("Неправильный код ОКАТО");
+                    if (OKATO == null || OKATO.Length < 5) throw new Exception("Неправильный код ОКАТО");
                     if (OKATO.Length > 5) OKATO = OKATO.Substring(0, 5);
                     if (fam.Length > 30) fam = fam.Substring(0, 30);
                     if (fam.Length < 30) fam = fam.PadRight(30, ' ');
