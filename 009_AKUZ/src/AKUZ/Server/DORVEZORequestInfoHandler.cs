@@ -29,10 +29,10 @@ namespace AKUZ.Server
                     VCLib.SDProcessing.DataObject req = null;
                     req = VCLib.SDProcessing.DataObject.GetNewInstance("DorvezoRequst");
                     // A patient counts as over 75 only when born on or before today's date 75
-                    // years ago, so someone whose 75th birthday is today gets isOver75 = 0; the
+                    // years ago, so someone whose 75th birthday is today gets isOver75 = 1; the
                     // same test picks the survey type below. Birthday must have a value or this
                     // throws.
-                    req.SetInt("isOver75", patient.Birthday.Value > DateTime.Today.AddYears(-75) ? 1 : 0);
+                    req.SetInt("isOver75", patient.Birthday.Value > DateTime.Today.AddYears(-75) ? 0 : 1);
                     req.SetGuid("patient_id", patient.PatientID.Value);
                     var answ = Services.MsgService.CallInCentralServer("process_central_server", req, false);
                     // An "error" reply is turned into an exception carrying the server's
