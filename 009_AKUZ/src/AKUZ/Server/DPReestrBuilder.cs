@@ -258,6 +258,7 @@ namespace AKUZ.Server
 			// Clearing here makes the first GetInspections call for this item load the inspections
 			// of this examination and no earlier one.
 			DiList.Clear();
+			diListLoaded = false;
 			PATIENT p = item.ExaminationBase.AmbulanceCard.Patient;
 			item.FAM.Value = p.LastName.Value;
 			item.NAME.Value = p.FirstName.Value;
@@ -466,6 +467,8 @@ namespace AKUZ.Server
 		/// and FillVisit. It only has meaning within one FillItem call.
 		/// </summary>
 		private List<DOCTOR_INSPECTION> DiList;
+
+		private bool diListLoaded;
 		
 		/// <summary>
 		/// "педиатр" is not a specialty code. It matches any of the codes "039", "038" or "102".
@@ -473,8 +476,11 @@ namespace AKUZ.Server
 		/// </summary>
 		private IEnumerable<DOCTOR_INSPECTION> GetInspections(DP_REESTR_ITEM item, string code)
 		{
-			if (DiList.Count == 0)
+			if (!diListLoaded)
+			{
 				DiList.AddRange(item.ExaminationBase.DoctorInspections.Cast<DOCTOR_INSPECTION>());
+				diListLoaded = true;
+			}
 			if (code.Equals("педиатр"))
 				return DiList.Where(di1 =>
 					di1.Post.Speciality.Code.Value.Equals("039") ||
@@ -539,9 +545,9 @@ namespace AKUZ.Server
 							errBuilder.AppendLine();
 						}
 					}
-					else if (dis.Count() > 1)
+					else if (di.DoctorInspectionRes.Count > 1)
 					{
-						errBuilder.AppendFormat("Недопустимое количество повторных осмотров специалистом: '{0}'.", dis.First().Post.Speciality.Name.Value);
+						errBuilder.AppendFormat("Недопустимое количество повторных осмотров специалистом: '{0}'.", di.Post.Speciality.Name.Value);
 						errBuilder.AppendLine();
 					}
 					else
@@ -566,7 +572,7 @@ namespace AKUZ.Server
 				if (dis.Count() > 1)
 				{
 					errBuilder.AppendFormat("Недопустимое количество осмотров специалистом: '{0}', наименование: {1}.",
-						dis.First().Post.Speciality.Name.Value, dis.First().Post.Speciality.Name.Value);
+						dis.First().Post.Speciality.Code.Value, dis.First().Post.Speciality.Name.Value);
 					errBuilder.AppendLine();
 				}
 				else if (!specCode.Equals("049"))
