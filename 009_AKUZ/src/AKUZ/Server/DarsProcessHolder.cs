@@ -254,17 +254,22 @@ namespace AKUZ.Server
                                 }
 
                                 // renew is shared by every message in this batch. After one 401
-                                // all messages are sent again from the start with a fresh token,
+                                // the messages not yet handled are sent again with a fresh token,
                                 // and a second 401 on any message is treated as a plain failure.
                                 bool renew = false;
+                                HashSet<AKUZ.Entities.MESSAGE_TO_DARS> handled = new HashSet<AKUZ.Entities.MESSAGE_TO_DARS>();
                                 while (true)
                                 {
                                     // restart is set only by the first 401. The foreach is left,
-                                    // and the whole list is sent again, including messages already
-                                    // sent in the pass that was cut off.
+                                    // and the list is walked again, skipping messages already
+                                    // handled in the pass that was cut off.
                                     bool restart = false;
                                     foreach (AKUZ.Entities.MESSAGE_TO_DARS message in messages)
                                     {
+                                        if (handled.Contains(message))
+                                        {
+                                            continue;
+                                        }
                                         var address = message.Adress.Value;
                                         // Cancel messages are stored with request type Patch, but
                                         // they are sent with HTTP POST to the address kept in the
@@ -282,6 +287,7 @@ namespace AKUZ.Server
                                             restart = true;
                                             break;
                                         }
+                                        handled.Add(message);
                                         if (restResponse == null || restResponse.ResponseStatus == ResponseStatus.TimedOut || restResponse.StatusCode != System.Net.HttpStatusCode.OK)
                                         {
                                             message.Status.Value = AKUZ.Entities.MESSAGE_STATUS.NotSend;
@@ -503,12 +509,12 @@ namespace AKUZ.Server
                                             outPrescription.lastName = rb.AmbulanceEvent.AmbulanceCard.Patient.LastName.Value;
                                             outPrescription.fatherName = rb.AmbulanceEvent.AmbulanceCard.Patient.FatherName.Value;
                                             outPrescription.birthday = rb.AmbulanceEvent.AmbulanceCard.Patient.Birthday.Value.ToString("ddMMyyyy");
-                                            // childMonths is filled only when the patient is more
+                                            // childMonths is filled only when the patient is less
                                             // than one year old on today's local date. For
-                                            // example, a patient born 10.01.2023 checked on
+                                            // example, a patient born 10.01.2024 checked on
                                             // 15.03.2024 gets the month difference between those
-                                            // dates. A younger patient gets no value.
-                                            if(rb.AmbulanceEvent.AmbulanceCard.Patient.Birthday.Value.AddYears(1) < LocalConfiguration.GetDateTime().Date)
+                                            // dates. An older patient gets no value.
+                                            if(rb.AmbulanceEvent.AmbulanceCard.Patient.Birthday.Value.AddYears(1) > LocalConfiguration.GetDateTime().Date)
                                             {
                                                 outPrescription.childMonths = SD_U.GetDateTimeDiff(VCLib.SDProcessing.DatePartEnum.Month, rb.AmbulanceEvent.AmbulanceCard.Patient.Birthday.Value, LocalConfiguration.GetDateTime().Date);
                                             }

@@ -51,7 +51,7 @@ namespace AKUZ.MessageObjects.DarsModels
 
 		public string birthday { get; set; }
 
-		/// <summary>The patient's age in months; set for a patient older than one year.</summary>
+		/// <summary>The patient's age in months; set for a patient younger than one year.</summary>
 		public int? childMonths { get; set; }
 
 		public Sex sex { get; set; }
