@@ -86,8 +86,8 @@ namespace AKUZ.Server.Data
 			base(bytes)
 		{
 			// The reading layout cannot inspect the data to learn its shape, so the caller's ft
-			// decides it. SevenNosologies selects the 104-bit unrz string in block 11. Federal
-			// adds 3 padding bits, and every other source gets none. If ft does not match how the
+			// decides it. SevenNosologies selects the 104-bit unrz string in block 11 and gets no
+			// padding; every other source adds 3 padding bits. If ft does not match how the
 			// code was written, every block from 11 onward is misaligned.
 			Blocks = new Block []
 			{
@@ -113,7 +113,7 @@ namespace AKUZ.Server.Data
 				new Int32Block (17,   0,   4, "Month"                                                                                   ),
 				new Int32Block (18,   0,   5, "Day"                                                                                     ),
 				new Int32Block (19,   0,   1, "Признак наличия протокола ВК"                                                           ),
-				new Int32Block (20,   0,   ft == SourceFinance.Federal ? 3 : 0, "Дополнение нулями"                                    ),
+				new Int32Block (20,   0,   ft == SourceFinance.SevenNosologies ? 0 : 3, "Дополнение нулями"                            ),
 				new Int32Block (21,   0,   8, "Версия"                                                                                  )
 			};
 			// This places blocks 12 onward from the actual width of block 11 and the chosen
