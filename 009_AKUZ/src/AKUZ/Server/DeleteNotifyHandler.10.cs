@@ -207,7 +207,7 @@ namespace AKUZ.Server
         }
         void BASE_EXAMINATION_WORK_FACTOR_Notify(Process process)
         {
-            AKUZ.Entities.EXAMINATION_CUSTOM examinationCustom = (AKUZ.Entities.EXAMINATION_CUSTOM)process.Object;
+            AKUZ.Entities.EXAMINATION_CUSTOM examinationCustom = process.Object as AKUZ.Entities.EXAMINATION_CUSTOM;
 
             // The object is cast from the process to EXAMINATION_CUSTOM, although the handler is
             // named for BASE_EXAMINATION_WORK_FACTOR.
