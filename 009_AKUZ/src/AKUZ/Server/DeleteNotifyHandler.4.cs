@@ -33,9 +33,9 @@ namespace AKUZ.Server
                 // An open-ended period counts as running up to today's local date, so deleting a
                 // current period checks every movement posted since it began.
                 DateTime dateEnd = !amt.DateEnd.IsNull ? amt.DateEnd.Value : LocalConfiguration.GetDateTime().Date;
-                // A period whose end is not after its start is never checked, so it can always be
+                // A period whose end is before its start is never checked, so it can always be
                 // deleted.
-                if (dateEnd > dateBegin)
+                if (dateEnd >= dateBegin)
                 {
                     Criteria criteria = new Criteria();
                     criteria.Add(new Criterion(new Path(MOVEMENTS_CARD.sipMovementsDivision, MOVEMENTS_DIVISION.sipDivision), new BaseObjectOperand(amt.DivisionLinkStructureBed.Division)));
