@@ -201,7 +201,10 @@ namespace AKUZ.Server
                     criteria.Add(new Criterion(new Path(INDIVIDUAL_VALUATION.sipExaminationBase), new BaseObjectOperand(aEvent)));
                     query.Condition = criteria;
                     foreach (INDIVIDUAL_VALUATION item in query.Run())
+                    {
                         item.ExaminationBase = default(AMBULANCE_EVENT);
+                        process.Add(KernelUpdateProcess.Create(item));
+                    }
                 }
                 Query questionQuery = new Query("AKUZ.PATIENT_FIELD_EDIT_REASON");
                 Criteria descriptionCriteria = new Criteria();
