@@ -136,7 +136,7 @@ namespace AKUZ.Server
 
             // When the ambulance event is left with no inspections, records, appointments or
             // services, the now-empty event is deleted too, after the service.
-            if (eventService.AmbulanceEvent.DoctorInspections.Count == 0 && eventService.AmbulanceEvent.AmbulanceRecords.Count == 0 && eventService.AmbulanceEvent.EntryAmbulances.Count == 0 && eventService.AmbulanceEvent.EventServices.Count == 0)
+            if (eventService.AmbulanceEvent.DoctorInspections.Count == 0 && eventService.AmbulanceEvent.AmbulanceRecords.Count == 0 && eventService.AmbulanceEvent.EntryAmbulances.Count == 0 && eventService.AmbulanceEvent.EventServices.Cast<BaseObject>().Count(s => !BaseObject.Equals(s, eventService)) == 0)
             {
                 Process deleteProcess = DeleteProcess.Create(eventService.AmbulanceEvent.GetTheSame<AMBULANCE_EVENT>());
                 deleteProcess.SetDependencyOn("KERNEL_DELETE", eventService);
