@@ -54,7 +54,7 @@ namespace AKUZ.Server
             schetZap.FetchAttributes.Add(new Path(SCHET_ZAP.sicSchetSluchs, SCHET_SLUCH.sicSchetUsls, SCHET_USL.silSchetOnkUsls));
             // The lek-sluch children exist only on the DV_SCHET_SLUCH_16 subtype stored in the
             // shared table. The step-as cast is needed so the path resolves on the derived type.
-            schetZap.FetchAttributes.Add(new Path(new StepAs("AKUZ.DV_SCHET_SLUCH_16"), DV_SCHET_SLUCH_16.sicSchetLss)); //Fix for single table inheritance FetchAttributes
+            schetZap.FetchAttributes.Add(new Path(SCHET_ZAP.sicSchetSluchs, new StepAs("AKUZ.DV_SCHET_SLUCH_16"), DV_SCHET_SLUCH_16.sicSchetLss)); //Fix for single table inheritance FetchAttributes
             schetZap.Fetch();
 
             // Same rule at record level: records belonging to an accepted invoice cannot be
