@@ -242,10 +242,9 @@ namespace AKUZ.Server
 					// N010OnkIgh, so the reference that matches the type must be set on every
 					// B_DIAG.
 					schet_b_diag.DIAG_CODE.Value = b_diag.DIAG_TIP.Value == 1 ? b_diag.N007OnkMrf.ID_Mrf.Value : b_diag.N010OnkIgh.ID_Igh.Value;
-					// This checks that either result reference is set, but the branch is still
-					// chosen by DIAG_TIP, so a type 1 row reads only N008OnkMrfRt and any other
-					// type reads only N011OnkIghRt.
-					if (b_diag.N008OnkMrfRt != null || b_diag.N011OnkIghRt != null)
+					// This checks the result reference that matches DIAG_TIP, so a type 1 row reads
+					// only N008OnkMrfRt and any other type reads only N011OnkIghRt.
+					if (b_diag.DIAG_TIP.Value == 1 ? b_diag.N008OnkMrfRt != null : b_diag.N011OnkIghRt != null)
 					{
 						schet_b_diag.DIAG_RSLT.Value = b_diag.DIAG_TIP.Value == 1 ? b_diag.N008OnkMrfRt.ID_R_M.Value : b_diag.N011OnkIghRt.ID_R_I.Value;
 					}

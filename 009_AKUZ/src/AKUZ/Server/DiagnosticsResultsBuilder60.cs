@@ -192,10 +192,9 @@ namespace AKUZ.Server {
 					sbd.DIAG_CODE.Value = bdiag.DIAG_TIP.Value == 1 ? 
 						bdiag.N007OnkMrf.ID_Mrf.Value :
 						bdiag.N010OnkIgh.ID_Igh.Value;
-					// The guard passes when either result reference is set, but the branch is
-					// still picked by DIAG_TIP, so the reference matching DIAG_TIP must be the one
-					// present.
-					if (bdiag.N008OnkMrfRt != null || bdiag.N011OnkIghRt != null) {
+					// The guard checks the result reference that DIAG_TIP picks, the same one the
+					// branch reads.
+					if (bdiag.DIAG_TIP.Value == 1 ? bdiag.N008OnkMrfRt != null : bdiag.N011OnkIghRt != null) {
 						sbd.DIAG_RSLT.Value = bdiag.DIAG_TIP.Value == 1 ?
 							bdiag.N008OnkMrfRt.ID_R_M.Value :
 							bdiag.N011OnkIghRt.ID_R_I.Value;

@@ -320,11 +320,10 @@ namespace AKUZ.Server
                         // DIAG_TIP 1 reads the N007 reference and any other value reads N010. The
                         // reference that matches the type must be present or this line throws.
                         sBDiag.DIAG_CODE.Value = b_diag.DIAG_TIP.Value == 1 ? b_diag.N007OnkMrf.ID_Mrf.Value : b_diag.N010OnkIgh.ID_Igh.Value;
-                        if (b_diag.N008OnkMrfRt != null || b_diag.N011OnkIghRt != null)
+                        if (b_diag.DIAG_TIP.Value == 1 ? b_diag.N008OnkMrfRt != null : b_diag.N011OnkIghRt != null)
                         {
-                            // The guard accepts either result reference, but only the one matching
-                            // DIAG_TIP is read. The matching one must therefore be set whenever
-                            // either is set.
+                            // The guard checks only the result reference matching DIAG_TIP, the
+                            // one that is read.
                             sBDiag.DIAG_RSLT.Value = b_diag.DIAG_TIP.Value == 1 ? b_diag.N008OnkMrfRt.ID_R_M.Value : b_diag.N011OnkIghRt.ID_R_I.Value;
                         }
                         sBDiag.DIAG_TIP.Value = b_diag.DIAG_TIP.Value;

@@ -324,10 +324,9 @@ namespace AKUZ.Server
                         // N010 code. The reference for the chosen type must be set, or this
                         // throws.
                         sBd.DIAG_CODE.Value = bd.DIAG_TIP.Value == 1 ? bd.N007OnkMrf.ID_Mrf.Value : bd.N010OnkIgh.ID_Igh.Value;
-                        // The result is written when either result reference exists, but DIAG_TIP
-                        // still picks which one is read, so a type that does not match the set
-                        // reference throws.
-                        if (bd.N008OnkMrfRt != null || bd.N011OnkIghRt != null)
+                        // The result is written when the result reference picked by DIAG_TIP
+                        // exists, and it is read from that reference.
+                        if (bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt != null : bd.N011OnkIghRt != null)
                         {
                             sBd.DIAG_RSLT.Value = bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt.ID_R_M.Value : bd.N011OnkIghRt.ID_R_I.Value;
                         }

@@ -240,9 +240,8 @@ namespace AKUZ.Server
             SCHET_B_DIAG schetBDiag = (SCHET_B_DIAG)sluch92.Apartment.GetInstance("AKUZ.SCHET_B_DIAG", true);
             // DIAG_TIP 1 reads the N007/N008 codes; any other type reads N010/N011.
             schetBDiag.DIAG_CODE.Value = bDiag.DIAG_TIP.Value == 1 ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
-            // The result is written if either result reference exists. The branch is still chosen
-            // by DIAG_TIP, not by which reference is present.
-            if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
+            // The result is written if the result reference chosen by DIAG_TIP exists.
+            if (bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null)
               schetBDiag.DIAG_RSLT.Value = bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
             schetBDiag.DIAG_TIP.Value = bDiag.DIAG_TIP.Value;
             if (!bDiag.DIAG_DATE.IsNull)

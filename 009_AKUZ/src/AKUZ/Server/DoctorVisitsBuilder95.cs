@@ -333,9 +333,9 @@ namespace AKUZ.Server
                         // this line throws.
                         schetBDiag.DIAG_CODE.Value = bDiag.DIAG_TIP.Value == 1 ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
 
-                        // The check passes when either result reference exists, but the type still
-                        // picks which one is read. A result of the other kind alone throws here.
-                        if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
+                        // The type picks which result reference is checked and read. A result of
+                        // the other kind alone is not written.
+                        if (bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null)
                         {
                             schetBDiag.DIAG_RSLT.Value = bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
                         }

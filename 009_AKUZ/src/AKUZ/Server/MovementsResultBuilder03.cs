@@ -619,9 +619,9 @@ namespace AKUZ.Server
                     SCHET_B_DIAG sBDiag = (SCHET_B_DIAG)ss.Apartment.GetInstance("AKUZ.SCHET_B_DIAG", true);
                     // DIAG_TIP 1 takes the morphology lists (N007 and N008). Any other type takes
                     // the immunohistochemistry lists (N010 and N011). The result is read from the
-                    // list matching the type, even when only the other list is filled.
+                    // list matching the type, only when that list is filled.
                     sBDiag.DIAG_CODE.Value = (bDiag.DIAG_TIP.Value == 1) ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
-                    if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
+                    if (bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null)
                     {
                         sBDiag.DIAG_RSLT.Value = (bDiag.DIAG_TIP.Value == 1) ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
                     }

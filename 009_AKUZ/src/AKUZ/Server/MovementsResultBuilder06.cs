@@ -507,9 +507,9 @@ namespace AKUZ.Server
                     // DIAG_TIP 1 takes the code and result from the morphology lookups; any other
                     // type takes them from the immunohistochemistry lookups.
                     sdiag.DIAG_CODE.Value = bDiag.DIAG_TIP.Value == 1 ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
-                    // A result is written when either result reference is set, but the branch
-                    // chosen by DIAG_TIP then reads its own reference.
-                    if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
+                    // A result is written when the result reference chosen by DIAG_TIP is set,
+                    // and it is read from that reference.
+                    if (bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null)
                     {
                         sdiag.DIAG_RSLT.Value = bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
                     }

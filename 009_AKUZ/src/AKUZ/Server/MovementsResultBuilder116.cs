@@ -850,10 +850,10 @@ namespace AKUZ.Server
 				B_DIAG bDiag = (B_DIAG)bObj;
 				SCHET_B_DIAG schetBDiag = (SCHET_B_DIAG)schetOnkSl.Apartment.GetInstance("AKUZ.SCHET_B_DIAG", true);
                 // Diagnostic type 1 takes the morphology code and result; any other type takes the
-                // marker code and result. The matching reference must be set, because only the
-                // pair's null check is done.
+                // marker code and result. The code reference must be set; the result is read
+                // only when the matching result reference is set.
                 schetBDiag.DIAG_CODE.Value = (bDiag.DIAG_TIP.Value == 1) ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
-				if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
+				if (bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null)
 				{
                     schetBDiag.DIAG_RSLT.Value = (bDiag.DIAG_TIP.Value == 1) ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
 				}

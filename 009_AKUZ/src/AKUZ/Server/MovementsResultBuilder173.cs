@@ -642,7 +642,7 @@ namespace AKUZ.Server
 					// them from N010/N011.
 					sd.DIAG_CODE.Value = bdiag.DIAG_TIP.Value == 1 ? bdiag.N007OnkMrf.ID_Mrf.Value : bdiag.N010OnkIgh.ID_Igh.Value;
 
-					if (bdiag.N008OnkMrfRt != null || bdiag.N011OnkIghRt != null)
+					if (bdiag.DIAG_TIP.Value == 1 ? bdiag.N008OnkMrfRt != null : bdiag.N011OnkIghRt != null)
 					{
 						sd.DIAG_RSLT.Value = bdiag.DIAG_TIP.Value == 1 ? bdiag.N008OnkMrfRt.ID_R_M.Value : bdiag.N011OnkIghRt.ID_R_I.Value;
 					}

@@ -471,9 +471,9 @@ namespace AKUZ.Server
                     // marker reference. The chosen reference must be set, or this line throws.
                     sBDiag.DIAG_CODE.Value = bDiag.DIAG_TIP.Value == 1 ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
                     
-                    // The guard only checks that one result reference is present. The branch
-                    // picked by DIAG_TIP can still hit the other one, which may be null.
-                    if(bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
+                    // The guard checks the result reference picked by DIAG_TIP, the one the
+                    // branch reads.
+                    if(bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null)
                         sBDiag.DIAG_RSLT.Value = bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
                     
                     sBDiag.DIAG_TIP.Value = bDiag.DIAG_TIP.Value;

@@ -582,7 +582,7 @@ namespace AKUZ.Server
                         // DIAG_TIP c1 takes the morphology code and result. Any other type takes
                         // the immunohistochemistry code and result.
                         sbDiag.DIAG_CODE.Value = bDiag.DIAG_TIP.Value == (int)DIAG_TIP.ENUM.Values.c1 ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
-                        if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
+                        if (bDiag.DIAG_TIP.Value == (int)DIAG_TIP.ENUM.Values.c1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null)
                         {
                             sbDiag.DIAG_RSLT.Value = bDiag.DIAG_TIP.Value == (int)DIAG_TIP.ENUM.Values.c1 ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
                         }

@@ -1082,8 +1082,8 @@ namespace AKUZ.Server
                     // Diagnostic type 1 takes the morphology codes; any other type takes the
                     // marker codes.
                     sbd.DIAG_CODE.Value = (b.DIAG_TIP.Value == 1) ? b.N007OnkMrf.ID_Mrf.Value : b.N010OnkIgh.ID_Igh.Value;
-                    // The result is written when either result reference is present.
-                    if (b.N008OnkMrfRt != null || b.N011OnkIghRt != null)
+                    // The result is written when the result reference of the type is present.
+                    if (b.DIAG_TIP.Value == 1 ? b.N008OnkMrfRt != null : b.N011OnkIghRt != null)
                         sbd.DIAG_RSLT.Value = (b.DIAG_TIP.Value == 1) ? b.N008OnkMrfRt.ID_R_M.Value : b.N011OnkIghRt.ID_R_I.Value;
                     sbd.DIAG_TIP.Value = b.DIAG_TIP.Value;
                     if(!b.DIAG_DATE.IsNull)

@@ -444,9 +444,9 @@ namespace AKUZ.Server
                     // DIAG_TIP 1 reads the morphology reference; any other type reads the marker
                     // (IGH) reference. The reference matching the type must be filled in.
                     sbd.DIAG_CODE.Value = (bd.DIAG_TIP.Value == 1) ? bd.N007OnkMrf.ID_Mrf.Value : bd.N010OnkIgh.ID_Igh.Value;
-                    // The result is written when either result reference exists, but it is read
-                    // from the reference that matches DIAG_TIP.
-                    if (bd.N008OnkMrfRt != null || bd.N011OnkIghRt != null)
+                    // The result is written when the result reference that matches DIAG_TIP
+                    // exists, and it is read from that reference.
+                    if (bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt != null : bd.N011OnkIghRt != null)
                     {
                         sbd.DIAG_RSLT.Value = (bd.DIAG_TIP.Value == 1) ? bd.N008OnkMrfRt.ID_R_M.Value : bd.N011OnkIghRt.ID_R_I.Value;
                     }

@@ -722,9 +722,9 @@ namespace AKUZ.Server
 					// DIAG_TIP 1 selects the morphology reference. Any other type selects the
 					// marker reference for both the code and the result.
 					schetBDiag.DIAG_CODE.Value = (bDiag.DIAG_TIP.Value == 1) ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
-					// The guard passes when either result reference is set, but the value is still
-					// picked by DIAG_TIP.
-					if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
+					// The guard checks the result reference picked by DIAG_TIP, the one the value
+					// is read from.
+					if (bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null)
 						schetBDiag.DIAG_RSLT.Value = (bDiag.DIAG_TIP.Value == 1) ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
 					
 					schetBDiag.DIAG_TIP.Value = bDiag.DIAG_TIP.Value;

@@ -711,9 +711,9 @@ namespace AKUZ.Server
                     // DIAG_TIP 1 reads the morphology reference and any other value reads the
                     // marker reference; the matching one must be non-null or this throws.
                     bDiagLocal.DIAG_CODE.Value = diag.DIAG_TIP.Value == 1 ? diag.N007OnkMrf.ID_Mrf.Value : diag.N010OnkIgh.ID_Igh.Value;
-                    // The guard allows either result reference, but the read uses DIAG_TIP, so a
-                    // set result of the other kind still throws.
-                    if (diag.N008OnkMrfRt != null || diag.N011OnkIghRt != null)
+                    // The guard and the read both use DIAG_TIP, so a set result of the other
+                    // kind alone is not written.
+                    if (diag.DIAG_TIP.Value == 1 ? diag.N008OnkMrfRt != null : diag.N011OnkIghRt != null)
                     {
                         bDiagLocal.DIAG_RSLT.Value = diag.DIAG_TIP.Value == 1 ? diag.N008OnkMrfRt.ID_R_M.Value : diag.N011OnkIghRt.ID_R_I.Value;
                     }

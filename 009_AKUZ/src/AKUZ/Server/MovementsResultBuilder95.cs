@@ -899,9 +899,9 @@ namespace AKUZ.Server
                     // marker reference. The matching reference must be present for the record's
                     // type.
                     schetBDiag.DIAG_CODE.Value = bDiag1.DIAG_TIP.Value == 1 ? bDiag1.N007OnkMrf.ID_Mrf.Value : bDiag1.N010OnkIgh.ID_Igh.Value;
-                    // The result is read by DIAG_TIP from whichever reference the type selects.
-                    // Having only the reference of the other type still enters this branch.
-                    if (bDiag1.N008OnkMrfRt != null || bDiag1.N011OnkIghRt != null)
+                    // The result is read by DIAG_TIP from whichever reference the type selects,
+                    // and only when that reference is present.
+                    if (bDiag1.DIAG_TIP.Value == 1 ? bDiag1.N008OnkMrfRt != null : bDiag1.N011OnkIghRt != null)
                     {
                         schetBDiag.DIAG_RSLT.Value = bDiag1.DIAG_TIP.Value == 1 ? bDiag1.N008OnkMrfRt.ID_R_M.Value : bDiag1.N011OnkIghRt.ID_R_I.Value;
                     }
