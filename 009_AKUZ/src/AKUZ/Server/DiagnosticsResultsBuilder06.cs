@@ -254,10 +254,9 @@ namespace AKUZ.Server
                     schetBDiag.DIAG_CODE.Value = bDiag.DIAG_TIP.Value == 1
                                                         ? bDiag.N007OnkMrf.ID_Mrf.Value
                                                         : bDiag.N010OnkIgh.ID_Igh.Value;
-                    // The guard passes when either result reference is set, but the branch still
-                    // picks by DIAG_TIP, so a row with DIAG_TIP 1 and only N011OnkIghRt set will
-                    // dereference a null N008OnkMrfRt.
-                    if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
+                    // The guard checks the result reference that DIAG_TIP selects, so DIAG_RSLT
+                    // stays unset when that reference is missing.
+                    if (bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null)
                     {
                         schetBDiag.DIAG_RSLT.Value = bDiag.DIAG_TIP.Value == 1
                                                 ? bDiag.N008OnkMrfRt.ID_R_M.Value
