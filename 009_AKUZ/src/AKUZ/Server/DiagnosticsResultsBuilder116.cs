@@ -228,10 +228,10 @@ internal class DiagnosticsResultsBuilder116 : SchetBuilder116
                 schetBDiag.DIAG_CODE.Value = bDiag.DIAG_TIP.Value == 1 ?
                     bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
 
-                // The result code is read only when one of the two result references is set, but
-                // it is still chosen by DIAG_TIP, so the reference matching the type is the one
+                // The result code is read only when the result reference matching DIAG_TIP is
+                // set, and it is chosen by DIAG_TIP, so the reference matching the type is the one
                 // that is dereferenced.
-                if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
+                if (bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null)
                     schetBDiag.DIAG_RSLT.Value = bDiag.DIAG_TIP.Value == 1 ?
                      bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
 
