@@ -199,10 +199,9 @@ namespace AKUZ.Server
                     // takes it from N010OnkIgh. The branch that is picked must have its reference
                     // set, because it is dereferenced here without a null check.
                     schetBDiag.DIAG_CODE.Value = bDiag.DIAG_TIP.Value == 1 ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
-                    // This guard passes when either result reference is set, but the branch that
-                    // reads it is still chosen by DIAG_TIP. For example, a type 1 row that has
-                    // only N011OnkIghRt still reads N008OnkMrfRt.
-                    if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
+                    // This guard checks the result reference that matches DIAG_TIP. For example, a
+                    // type 1 row that has only N011OnkIghRt leaves DIAG_RSLT unassigned.
+                    if (bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null)
                         schetBDiag.DIAG_RSLT.Value = bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
                     schetBDiag.DIAG_TIP.Value = bDiag.DIAG_TIP.Value;
                     if (!bDiag.DIAG_DATE.IsNull)
