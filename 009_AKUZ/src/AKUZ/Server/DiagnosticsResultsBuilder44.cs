@@ -288,11 +288,10 @@ namespace AKUZ.Server
                     // N010OnkIgh; the chosen reference must be set, as it is dereferenced without
                     // a null check.
                     bd.DIAG_CODE.Value = dg.DIAG_TIP.Value == 1 ? dg.N007OnkMrf.ID_Mrf.Value : dg.N010OnkIgh.ID_Igh.Value;
-                    if (dg.N008OnkMrfRt != null || dg.N011OnkIghRt != null)
+                    if (dg.DIAG_TIP.Value == 1 ? dg.N008OnkMrfRt != null : dg.N011OnkIghRt != null)
                     {
-                        // The guard passes when either result reference is set, but the branch
-                        // again follows DIAG_TIP, so it reads the one matching the type; with
-                        // DIAG_TIP 1 and only N011OnkIghRt set, N008OnkMrfRt is read while null.
+                        // The guard and the branch both follow DIAG_TIP, so the result is read
+                        // only from the reference matching the type, and only when it is set.
                         bd.DIAG_RSLT.Value = dg.DIAG_TIP.Value == 1 ? dg.N008OnkMrfRt.ID_R_M.Value : dg.N011OnkIghRt.ID_R_I.Value;
                     }
                     bd.DIAG_TIP.Value = dg.DIAG_TIP.Value;
