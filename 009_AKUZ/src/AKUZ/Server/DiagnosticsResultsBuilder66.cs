@@ -299,9 +299,9 @@ namespace AKUZ.Server
                     sBdiag.DIAG_CODE.Value = bDiag.DIAG_TIP.Value == 1
                         ? bDiag.N007OnkMrf.ID_Mrf.Value
                         : bDiag.N010OnkIgh.ID_Igh.Value;
-                    // The result is filled when either result reference is present, but it is then
-                    // read from the one chosen by DIAG_TIP.
-                    if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
+                    // The result is filled when the result reference chosen by DIAG_TIP is
+                    // present.
+                    if (bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null)
                     {
                         sBdiag.DIAG_RSLT.Value = bDiag.DIAG_TIP.Value == 1
                             ? bDiag.N008OnkMrfRt.ID_R_M.Value
