@@ -229,8 +229,8 @@ namespace AKUZ.Server
                     // (N007/N008). Any other value takes them from the immunohistochemistry ones
                     // (N010/N011).
                     sd.DIAG_CODE.Value = (diag.DIAG_TIP.Value == 1) ? diag.N007OnkMrf.ID_Mrf.Value : diag.N010OnkIgh.ID_Igh.Value;
-                    // The result is written only when at least one result reference is present.
-                    if (diag.N008OnkMrfRt != null || diag.N011OnkIghRt != null)
+                    // The result is written only when the result reference for the diagnostic type is present.
+                    if ((diag.DIAG_TIP.Value == 1) ? diag.N008OnkMrfRt != null : diag.N011OnkIghRt != null)
                         sd.DIAG_RSLT.Value = (diag.DIAG_TIP.Value == 1) ? diag.N008OnkMrfRt.ID_R_M.Value : diag.N011OnkIghRt.ID_R_I.Value;
                     sd.DIAG_TIP.Value = diag.DIAG_TIP.Value;
                     if (!diag.DIAG_DATE.IsNull)
