@@ -200,10 +200,9 @@ namespace AKUZ.Server
 					// DIAG_TIP 1 takes the code from N007OnkMrf; any other value takes it from
 					// N010OnkIgh, so that reference must be set or this line fails on null.
 					schetBDiag.DIAG_CODE.Value = etBDiag.DIAG_TIP.Value == 1 ? etBDiag.N007OnkMrf.ID_Mrf.Value : etBDiag.N010OnkIgh.ID_Igh.Value;
-					// Either result reference being set is enough to enter, but the branch then
-					// reads the one matching DIAG_TIP, so a record with only the other one set
-					// fails here.
-					if (etBDiag.N008OnkMrfRt != null || etBDiag.N011OnkIghRt != null) 
+					// The result is written only when the reference matching DIAG_TIP is set; the
+					// branch then reads that same reference.
+					if (etBDiag.DIAG_TIP.Value == 1 ? etBDiag.N008OnkMrfRt != null : etBDiag.N011OnkIghRt != null) 
 						schetBDiag.DIAG_RSLT.Value = etBDiag.DIAG_TIP.Value == 1 ? etBDiag.N008OnkMrfRt.ID_R_M.Value : etBDiag.N011OnkIghRt.ID_R_I.Value;
 					schetBDiag.DIAG_TIP.Value = etBDiag.DIAG_TIP.Value;
 					if (!etBDiag.DIAG_DATE.IsNull) 
