@@ -226,9 +226,9 @@ namespace AKUZ.Server
                     // Diagnostic type 1 takes its code from the N007 entry. Every other type takes
                     // it from the N010 entry.
                     sDiag.DIAG_CODE.Value = (bDiag.DIAG_TIP.Value == (int)DIAG_TIP.ENUM.Values.c1 ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value);
-                    // A result is written when either result link is present, and the diagnostic
-                    // type again picks which of the two it is read from.
-                    if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
+                    // The diagnostic type again picks which of the two result links is read, and a
+                    // result is written only when that link is present.
+                    if (bDiag.DIAG_TIP.Value == (int)DIAG_TIP.ENUM.Values.c1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null)
                     {
                         sDiag.DIAG_RSLT.Value = (bDiag.DIAG_TIP.Value == (int)DIAG_TIP.ENUM.Values.c1 ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value);
                     }
