@@ -230,9 +230,7 @@ namespace AKUZ.Server
                                         patient = pats.FirstOrDefault(p => p.PatientID.Value.Equals(doe.PatientID.Value));
                                     }
                                     // Records whose patient is not among the loaded rows are
-                                    // marked as failed. Records whose doctor is not found get no
-                                    // state change here, so they stay at state 0 and are picked up
-                                    // again on the next cycle.
+                                    // marked as failed, and so are records whose doctor is not found.
                                     if (patient != null && patient != null)
                                     {
                                         if (SearchPatient(procSave, patient, doe))
@@ -291,6 +289,10 @@ namespace AKUZ.Server
                                                                                 doe.SendState.Value = 1;
                                                                                 procSave.Add(KernelUpdateProcess.Create(doe));
                                                                             }
+                                                                            else
+                                                                            {
+                                                                                SaveError(procSave, doe, string.Format("Не найден объект для сохранения идентификатора обмена. Сервис вернул: {0}", doe.JsonResponse.Value));
+                                                                            }
                                                                         }
                                                                         else
                                                                         {
@@ -314,6 +316,14 @@ namespace AKUZ.Server
                                                         }
                                                     }
                                                 }
+                                                else
+                                                {
+                                                    SaveError(procSave, doe, "Не найден врач.");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                SaveError(procSave, doe, "Не найден врач.");
                                             }
 
                                         }
@@ -339,6 +349,15 @@ namespace AKUZ.Server
                             // patient GUIDs, card ids and states. An exception before this point
                             // loses the whole batch of changes, and those records stay at state 0.
                             procSave.Run();
+                        }
+                        else
+                        {
+                            var procError = new Process("BLANK_PROCESS");
+                            foreach (DISPANSARY_OBSERVATION_EXCHANGE doe in resultExchange)
+                            {
+                                SaveError(procError, doe, doe.PatientID.IsNull ? "Не найден идентификтор пациента." : "Не найден врач.");
+                            }
+                            procError.Run();
                         }
                     }
                     
@@ -505,9 +524,11 @@ namespace AKUZ.Server
                 // Only certificates that pass standard validation are accepted. Any SSL policy
                 // error fails the request.
                 clientOptions.RemoteCertificateValidationCallback += (sender, certificate, chain, sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None; // для https
-                var client = new RestClient(clientOptions);
-
-                var response = client.Execute(request);
+                RestResponse response;
+                using (var client = new RestClient(clientOptions))
+                {
+                    response = client.Execute(request);
+                }
                 if (response != null)
                 {
                     switch (response.StatusCode)
