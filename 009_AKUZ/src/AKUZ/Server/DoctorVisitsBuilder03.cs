@@ -532,9 +532,9 @@ namespace AKUZ.Server
                         // the type.
                         sbd.DIAG_CODE.Value = bd.DIAG_TIP.Value == 1 ? bd.N007OnkMrf.ID_Mrf.Value : bd.N010OnkIgh.ID_Igh.Value;
 
-                        // A result is written when either result reference exists. The one
-                        // actually read is still chosen by DIAG_TIP.
-                        if (bd.N008OnkMrfRt != null || bd.N011OnkIghRt != null)
+                        // A result is written when the result reference matching DIAG_TIP
+                        // exists. The one actually read is still chosen by DIAG_TIP.
+                        if (bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt != null : bd.N011OnkIghRt != null)
                             sbd.DIAG_RSLT.Value = bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt.ID_R_M.Value : bd.N011OnkIghRt.ID_R_I.Value;
 
                         sbd.DIAG_TIP.Value = bd.DIAG_TIP.Value;
@@ -831,9 +831,11 @@ namespace AKUZ.Server
                     sluchList.Sort(new BaseObjectComparer(SCHET_SLUCH.siaDATE_2));
                     SCHET_SLUCH_03 mainSluch = sluchList[sluchList.Count - 1];
                     // After the sort, the first element has the smallest DATE_2, not necessarily
-                    // the smallest DATE_1. The surviving start date is taken from that element
-                    // only.
-                    mainSluch.DATE_1.Value = sluchList[0].DATE_1.Value;
+                    // the smallest DATE_1. The surviving start date is the smallest DATE_1 of
+                    // the whole group.
+                    foreach (SCHET_SLUCH_03 s1 in sluchList)
+                        if (s1.DATE_1.Value < mainSluch.DATE_1.Value)
+                            mainSluch.DATE_1.Value = s1.DATE_1.Value;
 
                     // Every case except the surviving last one is folded into it and then
                     // detached.
