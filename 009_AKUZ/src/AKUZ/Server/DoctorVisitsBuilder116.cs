@@ -323,10 +323,10 @@ namespace AKUZ.Server
                         {
                             SCHET_B_DIAG item = (SCHET_B_DIAG)s.Apartment.GetInstance("AKUZ.SCHET_B_DIAG", true);
                             // A type of 1 takes the morphology codes. Any other type takes the
-                            // marker codes. The result field is filled only when at least one
-                            // result reference is present.
+                            // marker codes. The result field is filled only when the result
+                            // reference of that type is present.
                             item.DIAG_CODE.Value = bd.DIAG_TIP.Value == 1 ? bd.N007OnkMrf.ID_Mrf.Value : bd.N010OnkIgh.ID_Igh.Value;
-                            if (bd.N008OnkMrfRt != null || bd.N011OnkIghRt != null)
+                            if (bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt != null : bd.N011OnkIghRt != null)
                             {
                                 item.DIAG_RSLT.Value = bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt.ID_R_M.Value : bd.N011OnkIghRt.ID_R_I.Value;
                             }
