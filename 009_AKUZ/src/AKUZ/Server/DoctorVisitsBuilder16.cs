@@ -110,7 +110,7 @@ namespace AKUZ.Server
 			DOCTOR_VISIT dv = (DOCTOR_VISIT)bo;
 			SCHET_ZAP_16 zap = (SCHET_ZAP_16)sz;
 
-			zap.SOC.Value = dv.AmbulanceEvent.AmbulanceCard.Patient.SocialStatus.Code.Value;			
+			if (dv.AmbulanceEvent.AmbulanceCard.Patient.SocialStatus != null) zap.SOC.Value = dv.AmbulanceEvent.AmbulanceCard.Patient.SocialStatus.Code.Value;			
 			zap.ADDRESS.Value = dv.GetAttributeAsString(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressReal, PATIENT_ADDRESS.siaCityAddress));
 		}
 
@@ -265,7 +265,7 @@ namespace AKUZ.Server
 				// date.
 				foreach (DOCTOR_INSPECTION_RE re in ((DOCTOR_INSPECTION)dv).DoctorInspectionRes)
 				{
-					if (!re.Quantity.IsNull && dv.VisitDate.Value >= beginDate)
+					if (!re.Quantity.IsNull && re.VisitDate.Value >= beginDate)
 					{
 						FillStomatUsl(sl, re, "AKUZ.SCHET_USL_16", _builder);
 						// This adds to the value set above only if the main visit took the dental
