@@ -225,10 +225,9 @@ namespace AKUZ.Server
 
                         // DIAG_TIP 1 takes its code and result from the N007/N008 reference
                         // entries, and any other type takes them from N010/N011. The result is
-                        // written when either reference is present, yet it is read from the one
-                        // matching the type.
+                        // written only when the reference matching the type is present.
                         sbd.DIAG_CODE.Value = bd.DIAG_TIP.Value == 1 ? bd.N007OnkMrf.ID_Mrf.Value : bd.N010OnkIgh.ID_Igh.Value;
-                        if (bd.N008OnkMrfRt != null || bd.N011OnkIghRt != null)
+                        if (bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt != null : bd.N011OnkIghRt != null)
                             sbd.DIAG_RSLT.Value = bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt.ID_R_M.Value : bd.N011OnkIghRt.ID_R_I.Value;
                         sbd.DIAG_TIP.Value = bd.DIAG_TIP.Value;
 
