@@ -397,10 +397,10 @@ namespace AKUZ.Server
                         B_DIAG bdBo = (B_DIAG)bd;
                         SCHET_B_DIAG sbd = (SCHET_B_DIAG)s.Apartment.GetInstance("AKUZ.SCHET_B_DIAG", true);
                         // DIAG_TIP 1 takes the N007 and N008 codes, and any other type takes N010
-                        // and N011. The result is set only when one of the two result references
+                        // and N011. The result is set only when that type's result reference
                         // exists.
                         sbd.DIAG_CODE.Value = bdBo.DIAG_TIP.Value == 1 ? bdBo.N007OnkMrf.ID_Mrf.Value : bdBo.N010OnkIgh.ID_Igh.Value;
-                        if (bdBo.N008OnkMrfRt != null || bdBo.N011OnkIghRt != null)
+                        if (bdBo.DIAG_TIP.Value == 1 ? bdBo.N008OnkMrfRt != null : bdBo.N011OnkIghRt != null)
                         {
                             sbd.DIAG_RSLT.Value = bdBo.DIAG_TIP.Value == 1 ? bdBo.N008OnkMrfRt.ID_R_M.Value : bdBo.N011OnkIghRt.ID_R_I.Value;
                         }
