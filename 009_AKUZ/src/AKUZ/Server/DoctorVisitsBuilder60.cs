@@ -229,9 +229,9 @@ namespace AKUZ.Server
                         // DIAG_TIP 1 takes the code from the N007 reference and any other type
                         // takes it from N010. The reference that matches the type must be set.
                         sbd.DIAG_CODE.Value = bd.DIAG_TIP.Value == 1 ? bd.N007OnkMrf.ID_Mrf.Value : bd.N010OnkIgh.ID_Igh.Value;
-                        // The result is written when either result reference is set, but it is
-                        // read from the one that matches DIAG_TIP.
-                        if (bd.N008OnkMrfRt != null || bd.N011OnkIghRt != null)
+                        // The result is written only when the result reference that matches
+                        // DIAG_TIP is set, and it is read from that reference.
+                        if (bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt != null : bd.N011OnkIghRt != null)
                             sbd.DIAG_RSLT.Value = bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt.ID_R_M.Value : bd.N011OnkIghRt.ID_R_I.Value;
                         sbd.DIAG_TIP.Value = bd.DIAG_TIP.Value;
                         if (!bd.DIAG_DATE.IsNull) sbd.DIAG_DATE.Value = bd.DIAG_DATE.Value;
