@@ -515,9 +515,9 @@ namespace AKUZ.Server
                         // must be present.
                         ssbd.DIAG_CODE.Value = bd.DIAG_TIP.Value == 1 ? bd.N007OnkMrf.ID_Mrf.Value : bd.N010OnkIgh.ID_Igh.Value;
 
-                        // The result is set when either result reference exists, but it is read
-                        // from the one matching DIAG_TIP, so that one must be present.
-                        if (bd.N008OnkMrfRt != null || bd.N011OnkIghRt != null)
+                        // The result is set when the result reference matching DIAG_TIP exists,
+                        // and it is read from that one.
+                        if (bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt != null : bd.N011OnkIghRt != null)
                             ssbd.DIAG_RSLT.Value = bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt.ID_R_M.Value : bd.N011OnkIghRt.ID_R_I.Value;
 
                         ssbd.DIAG_TIP.Value = bd.DIAG_TIP.Value;
@@ -1286,9 +1286,9 @@ namespace AKUZ.Server
                 su66.PERVP.Value = dv.VisitMark.Value;
 
                 int razdel_usl;
-                // The section number is taken from the case's PODR; text that is not numeric only
+                // The section number is taken from the service's PODR; text that is not numeric only
                 // raises an error.
-                if (int.TryParse(sluch.PODR.Value, out razdel_usl))
+                if (int.TryParse(su66.PODR.Value, out razdel_usl))
                 {
                     su66.RAZDEL_USL.Value = razdel_usl;
                 }

@@ -161,9 +161,9 @@ class PrgDiagnosticsBuilder66 : SchetBuilder66
             if (!sluch.DET.IsNull)
                 su66.DET.Value = sluch.DET.Value;
             su66.PODR.Value = ((RESOURCE)diag.Post).Division.CodeMz.Value!;
-            // RAZDEL_USL is parsed from the case PODR; an unset or non-numeric value records an
+            // RAZDEL_USL is parsed from the service PODR; an unset or non-numeric value records an
             // error rather than throwing.
-            if (int.TryParse(sluch.PODR.Value, out var val))
+            if (int.TryParse(su66.PODR.Value, out var val))
                 su66.RAZDEL_USL.Value = val;
             else
                 errBuilder.AppendLine("Не указан код раздела услуги.");
