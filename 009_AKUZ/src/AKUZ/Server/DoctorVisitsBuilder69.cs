@@ -200,15 +200,15 @@ namespace AKUZ.Server
                     for (int i = 0; i < list.Count - 1; i++) {
                         var sl = list.Values[i];
 
-                        // For each moved service, the ED_COL of its case is added to the
+                        // The ED_COL of each earlier case is added once to the
                         // survivor's. A null survivor value takes the first non-null one instead
                         // of adding to it.
+                        if (!((ObjectField_)sl.ED_COL).IsNull) {
+                            if (((ObjectField_)zs.ED_COL).IsNull)
+                                zs.ED_COL.Value = sl.ED_COL.Value;
+                            else zs.ED_COL.Value += sl.ED_COL.Value;
+                        }
                         foreach (SCHET_USL su in sl.SchetUsls) {
-                            if (!((ObjectField_)su.SchetSluch.ED_COL).IsNull) {
-                                if (((ObjectField_)zs.ED_COL).IsNull)
-                                    zs.ED_COL.Value = su.SchetSluch.ED_COL.Value;
-                                else zs.ED_COL.Value += su.SchetSluch.ED_COL.Value;
-                            }
                             zs.SchetUsls.Add(su);
                         }
                         foreach (SCHET_NAPR napr in sl.SchetNaprs)
