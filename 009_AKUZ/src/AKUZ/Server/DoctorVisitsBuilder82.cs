@@ -170,11 +170,11 @@ namespace AKUZ.Server {
                         B_DIAG bd = (B_DIAG)bo_;
                         SCHET_B_DIAG sd = (SCHET_B_DIAG)s.Apartment.GetInstance(SCHET_B_DIAG._Entity, true);
                         // DIAG_TIP 1 reads the code and result from the N007/N008 pair, and any
-                        // other type reads them from N010/N011. The result is written when either
-                        // result reference exists, and it is read from the one that matches the
-                        // type.
+                        // other type reads them from N010/N011. The result is written only when the
+                        // result reference that matches the type exists, and it is read from that
+                        // reference.
                         sd.DIAG_CODE.Value = bd.DIAG_TIP.Value == 1 ? bd.N007OnkMrf.ID_Mrf.Value : bd.N010OnkIgh.ID_Igh.Value;
-                        if (bd.N008OnkMrfRt != null || bd.N011OnkIghRt != null) {
+                        if (bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt != null : bd.N011OnkIghRt != null) {
                             sd.DIAG_RSLT.Value = bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt.ID_R_M.Value : bd.N011OnkIghRt.ID_R_I.Value;
                         }
                         sd.DIAG_TIP.Value = bd.DIAG_TIP.Value;
