@@ -319,9 +319,9 @@ namespace AKUZ.Server
                         // N010. The reference for the chosen type must be present, because it is
                         // dereferenced without a check.
                         sbd.DIAG_CODE.Value = bd.DIAG_TIP.Value == 1 ? bd.N007OnkMrf.ID_Mrf.Value : bd.N010OnkIgh.ID_Igh.Value;
-                        // The result is read from the reference matching DIAG_TIP. The guard only
-                        // checks that one of the two is present.
-                        if (bd.N008OnkMrfRt != null || bd.N011OnkIghRt != null)
+                        // The result is read from the reference matching DIAG_TIP. The guard
+                        // checks that this reference is present.
+                        if (bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt != null : bd.N011OnkIghRt != null)
                         {
                             sbd.DIAG_RSLT.Value = bd.DIAG_TIP.Value == 1 ? bd.N008OnkMrfRt.ID_R_M.Value : bd.N011OnkIghRt.ID_R_I.Value;
                         }
