@@ -130,8 +130,8 @@ internal class EMDRBirthCertificateHolder : HolderBase {
                       #endregion Свидетельство о рождении
 
                       #region Маршрутный лист на неонатальный скрининг
-                      // There is no null check before this loop, so NeonatalScreeningRoutes must
-                      // be present whenever Patient is present.
+                      // Screening routes are read only when NeonatalScreeningRoutes is present.
+                      if (bd.NeonatalScreeningRoutes != null)
                       foreach (var screenElem in bd.NeonatalScreeningRoutes)
                       {
                         var ns = (AKUZ.Entities.NEONATAL_SCREENING_REFERRAL)res.Apartment.GetInstance("AKUZ.NEONATAL_SCREENING_REFERRAL", true);
