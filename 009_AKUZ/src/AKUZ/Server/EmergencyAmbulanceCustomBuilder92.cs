@@ -329,8 +329,8 @@ namespace AKUZ.Server
                 errBuilder.Append("Не указан старший бригады. ");
             }
 
-            // LpuMain is dereferenced without a null check.
-            if (!ea.LpuMain.LpuCode.IsNull)
+            // A missing LpuMain is reported the same way as a missing code.
+            if (!(ea.LpuMain is null) && !ea.LpuMain.LpuCode.IsNull)
             {
                 sluch92.LPU.Value = ea.LpuMain.LpuCode.Value;
             }
@@ -460,7 +460,10 @@ namespace AKUZ.Server
                     {
                         snils = staffOne.Snils.Value;
                         if (!U.IsSnilsValid(snils, out string err, true))
+                        {
                             errBuilder.Append("Ошибка валидации снилс - " + err + ". ");
+                            snils = null;
+                        }
                         else
                             su.CODE_MD.Value = snils;
                     }
