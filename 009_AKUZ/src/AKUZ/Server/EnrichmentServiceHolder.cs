@@ -223,9 +223,8 @@ namespace AKUZ.Server
 		/// <param name="response">Ответ</param>
 		void WriteToLog(RestRequest req, RestResponse response)
 		{
-			// ESLogMessages must parse as an integer, otherwise int.Parse throws and the request's
-			// result is lost. Zero turns logging off.
-			if (int.Parse(GetParameterValue("ESLogMessages")) != 0)
+			// A missing or non-integer ESLogMessages turns logging off, as does zero.
+			if (int.TryParse(GetParameterValue("ESLogMessages"), out int logMessages) && logMessages != 0)
 			{
 				TraceWrapper.WriteLine("Логирование запроса к сервису обогащения:");
 				foreach (var par in req.Parameters)
@@ -236,10 +235,11 @@ namespace AKUZ.Server
 					TraceWrapper.WriteLine(par.ToString());
 				}
 				TraceWrapper.WriteLine("Логирование ответа от сервиса обогащения:");
-				foreach (var par in response.Headers)
-				{
-					TraceWrapper.WriteLine(par.ToString());
-				}
+				if (response.Headers != null)
+					foreach (var par in response.Headers)
+					{
+						TraceWrapper.WriteLine(par.ToString());
+					}
 				if (response.Content != null)
 					TraceWrapper.WriteLine(response.Content);
 			}
@@ -315,6 +315,7 @@ namespace AKUZ.Server
 
 					// The Resource-URI header identifies the pending result, which is later
 					// fetched through GETEnrichmentServiceProc.
+					if (response.Headers != null)
 					foreach (var par in response.Headers)
 					{
 						if (par.Name == "Resource-URI")
@@ -407,6 +408,7 @@ namespace AKUZ.Server
 					response = restClient.Execute(req);
 					WriteToLog(req, response);
 
+					if (response.Headers != null)
 					foreach (var par in response.Headers)
 					{
 						if (par.Name == "Resource-URI")
@@ -458,6 +460,7 @@ namespace AKUZ.Server
 					response = restClient.Execute(req);
 					WriteToLog(req, response);
 
+					if (response.Headers != null)
 					foreach (var par in response.Headers)
 					{
 						if (par.Name == "Resource-URI")
