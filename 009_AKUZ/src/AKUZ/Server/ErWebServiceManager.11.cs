@@ -236,7 +236,7 @@ namespace AKUZ.Server
                     Caption = "UpdateAppointmentStatus", 
                     Text = string.Format("Обработано {0} посещений.", res.Count), 
                     Buttons = PriteTra.Common.UI.MessageBoxButtons.OK, 
-                    Icon = PriteTra.Common.UI.MessageBoxIcon.Error 
+                    Icon = PriteTra.Common.UI.MessageBoxIcon.Information 
                 });
         }
     }
