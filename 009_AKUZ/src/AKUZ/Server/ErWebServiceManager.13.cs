@@ -285,7 +285,7 @@ namespace AKUZ.Server
 
 			if (!string.IsNullOrEmpty(appData.FirstName))
 			{
-				sickCall.ApplicantLastName.Value = appData.FirstName;
+				sickCall.ApplicantFirstName.Value = appData.FirstName;
 			}
 
 			if (!string.IsNullOrEmpty(appData.FatherName))
