@@ -15,7 +15,7 @@ namespace AKUZ.Server
         /// </summary>
         internal static Criteria GetWSICriteria(Guid patientID, DateTime dateEnd, Lexem wsiPath, RegistrationsData registrationsData = null)
         {
-            Criteria criteria = new(ConditionType.And);
+            Criteria criteria = new(ConditionType.Or);
             Criteria criteria1 = new Criteria();
             // The subquery looks for a STATE_POST on the slot's resource that covers the work
             // date. Not = true makes this condition hold only when no such posting exists.
@@ -41,7 +41,7 @@ namespace AKUZ.Server
             criteria3.Add(new Criterion(operand1, operand2, CriterionOperator.IntervalClosed));
             criterionExists.Condition = criteria2;
             criteria1.Add(criterionExists);
-            Criteria criteria4 = new Criteria(ConditionType.And);
+            Criteria criteria4 = new Criteria(ConditionType.Or);
             Criteria criteria5 = criteria4;
             MathOperator mathOperator = new()
             {
@@ -52,9 +52,11 @@ namespace AKUZ.Server
             // This compares the resource permission, masked by choice 32, against choice 32. It
             // passes the extra true flag, while the call in criteria7 does not.
             criteria5.Add(new Criterion(mathOperator, new ChoiceOperand(32, "AKUZ.RESOURCE", "Permission"), true));
+            // criteria4 is an Or: the permission bit is unset, or (criteria6) it is set and the
+            // patient is attached to the resource's LpuMain.
             // The same test guards each of the three blocks. When registrationsData is supplied
-            // but States is null or empty, all three are skipped and only the no-active-posting
-            // check in criteria1 remains.
+            // but States is null or empty, all three are skipped and only criteria1 remains: no
+            // active posting and the permission bit unset.
             if (registrationsData == null || registrationsData.States?.Count > 0)
             {
                 Criteria criteria6 = new Criteria();
@@ -315,7 +317,7 @@ namespace AKUZ.Server
                 criteria21.Add(new Criterion(mathOperator, new ChoiceOperand(32, "AKUZ.RESOURCE", "Permission")));
                 criteria.Add(criteria21);
             }
-            // The top-level Criteria was created with ConditionType.And. Up to three blocks are
+            // The top-level Criteria was created with ConditionType.Or. Up to three blocks are
             // added to it, after criteria1, depending on the guards above.
             return criteria;
         }
