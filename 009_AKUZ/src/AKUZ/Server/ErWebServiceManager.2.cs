@@ -104,7 +104,7 @@ namespace AKUZ.Server
 					Condition = new Criteria()
 					{
 						new Criterion(
-							new Path(RESOURCE_SERVICE.sichPermission),
+							new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, "AKUZ.RESOURCE_SERVICE", "Permission") },
 							new ChoiceOperand(1, "AKUZ.RESOURCE_SERVICE", "Permission")
 						),
 						new Criterion(
@@ -136,7 +136,7 @@ namespace AKUZ.Server
 					Condition = new Criteria()
 					{
 						new Criterion(
-							new Path(RESOURCE_SERVICE.sichPermission),
+							new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, "AKUZ.RESOURCE_SERVICE", "Permission") },
 							new ChoiceOperand(1, "AKUZ.RESOURCE_SERVICE", "Permission")
 						),
 						new Criterion(
@@ -173,7 +173,7 @@ namespace AKUZ.Server
 			crt.Add(c);
 
 			// Исключаем ЛПУ, тип которых не соответствует возрасту пациента
-			crt.Add(new Criterion(BRANCH.sichLpuType, new ConstOperand(sessionData.PatientBirthday.AddYears(18) < today ? 1 : 3), true));
+			crt.Add(new Criterion(BRANCH.sichLpuType, new ConstOperand(sessionData.PatientBirthday.AddYears(18) <= today ? 1 : 3), true));
 
 			// Rows are branches. The outer criteria hold the EXISTS over schedule items plus the
 			// age-based LPU type filter.
@@ -257,7 +257,8 @@ namespace AKUZ.Server
 
 			// moID is accepted in two forms: a Guid is compared with the branch reference
 			// directly, and anything else is compared with the branch's EHR code as a string.
-			if (U.GuidTryParse(moID, out Guid branchId))
+			bool moIsGuid = U.GuidTryParse(moID, out Guid branchId);
+			if (moIsGuid)
 			{
 				// ... в заданном МО
 				cwsi.Condition.Add(
@@ -354,8 +355,10 @@ namespace AKUZ.Server
 			{
 				// ... в заданном МО
 				new Criterion(
-					new Path(new ILexem[] { WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch }),
-					new ConstOperand(branchId)
+					new Path(moIsGuid
+						? new ILexem[] { WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch }
+						: new ILexem[] { WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipEhrRusBr9ap1s2qb, EHR_RUS_BR9AP1S2QB.siaCodeEHR }),
+					moIsGuid ? new ConstOperand(branchId) : new ConstOperand(moID)
 				),
 				// Разрешенные к показу расписания
 				new Criterion(
@@ -382,7 +385,7 @@ namespace AKUZ.Server
 					Condition = new Criteria()
 					{
 						new Criterion(
-							new Path(RESOURCE_SERVICE.sichPermission),
+							new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, "AKUZ.RESOURCE_SERVICE", "Permission") },
 							new ChoiceOperand(1, "AKUZ.RESOURCE_SERVICE", "Permission")
 						),
 						new Criterion(
@@ -398,9 +401,8 @@ namespace AKUZ.Server
 			};
 
 			// Top = 1 is enough because only the existence of a matching schedule item matters.
-			// The branch filter uses branchId as parsed above; when moID was not a Guid, branchId
-			// is Guid.Empty, so this check and the dispensary check below match by Guid.Empty, not
-			// by the EHR code used for the specialty list.
+			// The branch filter matches moID in the same form as the specialty list, by Guid or by
+			// EHR code, here and in the dispensary check below.
 			QueryResult qr = new Query("AKUZ.WORK_SCHEDULE_ITEM", c) { Top = 1 }.Run();
 			covidAvailable = qr.Count > 0;
 
@@ -409,8 +411,10 @@ namespace AKUZ.Server
 			{
 				// ... в заданном МО
 				new Criterion(
-					new Path(new ILexem[] { WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch }),
-					new ConstOperand(branchId)
+					new Path(moIsGuid
+						? new ILexem[] { WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch }
+						: new ILexem[] { WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipEhrRusBr9ap1s2qb, EHR_RUS_BR9AP1S2QB.siaCodeEHR }),
+					moIsGuid ? new ConstOperand(branchId) : new ConstOperand(moID)
 				),
 				// Разрешенные к показу расписания
 				new Criterion(
@@ -437,7 +441,7 @@ namespace AKUZ.Server
 					Condition = new Criteria()
 					{
 						new Criterion(
-							new Path(RESOURCE_SERVICE.sichPermission),
+							new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, "AKUZ.RESOURCE_SERVICE", "Permission") },
 							new ChoiceOperand(1, "AKUZ.RESOURCE_SERVICE", "Permission")
 						),
 						new Criterion(

@@ -282,7 +282,7 @@ namespace AKUZ.Server
 						RESOURCE.sipDivision,
 						DIVISION.sipBranch,
 						BRANCH.sichLpuType),
-					new ConstOperand(birthday.Value.AddYears(18) < sd1 ? 1 : 3),
+					new ConstOperand(birthday.Value.AddYears(18) <= sd1 ? 1 : 3),
 					true));
 			}
 
@@ -298,7 +298,7 @@ namespace AKUZ.Server
 					Condition = new Criteria
 					{
 						new Criterion(
-							new Path(RESOURCE_SERVICE.sichPermission),
+							new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, "AKUZ.RESOURCE_SERVICE", "Permission") },
 							new ChoiceOperand(1, "AKUZ.RESOURCE_SERVICE", "Permission")),
 						new Criterion(
 							new Path(RESOURCE_SERVICE.sipMedicalService, PriteTra.Common.BaseObject.SSObjectTypeID),
@@ -321,7 +321,7 @@ namespace AKUZ.Server
 					Condition = new Criteria
 					{
 						new Criterion(
-							new Path(RESOURCE_SERVICE.sichPermission),
+							new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, "AKUZ.RESOURCE_SERVICE", "Permission") },
 							new ChoiceOperand(1, "AKUZ.RESOURCE_SERVICE", "Permission")),
 						new Criterion(
 							new Path(RESOURCE_SERVICE.sipMedicalService, PriteTra.Common.BaseObject.SSObjectTypeID),

@@ -106,7 +106,7 @@ namespace AKUZ.Server
                 exists2.Path = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                 exists2.EntityName = RESOURCE_SERVICE._Entity;
                 Criteria c = new Criteria();
-                c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
+                c.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) }, new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                 c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                 c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode), new ConstOperand(CovidMedicalServiceCode)));
                 exists2.Condition = c;
@@ -118,8 +118,7 @@ namespace AKUZ.Server
                 exists2.Path = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                 exists2.EntityName = RESOURCE_SERVICE._Entity;
                 Criteria c = new Criteria();
-                // Unlike the COVID case, this matches any permission value with bit 1 set, not
-                // exactly 1.
+                // As in the other cases, this matches any permission value with bit 1 set.
                 c.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) },
                     new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                 c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
@@ -135,7 +134,7 @@ namespace AKUZ.Server
                     exists2.Path = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                     exists2.EntityName = RESOURCE_SERVICE._Entity;
                     Criteria c = new Criteria();
-                    c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
+                    c.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) }, new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                     c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                     c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode), new ConstOperand(DispMedicalServiceCode)));
                     exists2.Condition = c;
@@ -157,7 +156,7 @@ namespace AKUZ.Server
                     exists2.Path = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                     exists2.EntityName = RESOURCE_SERVICE._Entity;
                     Criteria c = new Criteria();
-                    c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
+                    c.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) }, new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                     c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                     c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode), new ConstOperand(CovidMedicalServiceCode)));
                     exists2.Condition = c;
@@ -187,9 +186,9 @@ namespace AKUZ.Server
             // One of Patient or PatientData is non-null because of the session check above.
             // Birthday.Value still throws if a registered patient has no birthday.
             DateTime pdate = sessionData.Patient != null ? sessionData.Patient.Birthday.Value : sessionData.PatientData.Birth_Date;
-            // Branches of type 1 are excluded for adults and type 3 for minors. A patient exactly
-            // 18 on the start date still counts as a minor because the comparison is strict.
-            branchC.Add(new Criterion(BRANCH.sichLpuType, new ConstOperand(pdate.AddYears(18) < startTime ? 1 : 3), true));
+            // Branches of type 1 are excluded for adults and type 3 for minors. A patient who turns
+            // 18 on the start date counts as an adult.
+            branchC.Add(new Criterion(BRANCH.sichLpuType, new ConstOperand(pdate.AddYears(18) <= startTime ? 1 : 3), true));
 
             Query branchQuery = new Query(BRANCH._Entity, branchC);
             branchQuery.ReturnAttributes.Add(BRANCH.siaName);
