@@ -156,8 +156,8 @@ namespace AKUZ.Server
                 critResServ.Path = WORK_SCHEDULE_ITEM.sipWorkSchedule.Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                 critResServ.EntityName = RESOURCE_SERVICE._Entity;
                 Criteria challServ = new Criteria();
-                // Here the service permission is tested as a bit mask, while the booking-type
-                // branches below compare it for equality with 1.
+                // Here and in the booking-type branches below the service permission is tested
+                // as a bit mask.
                 challServ.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = RESOURCE_SERVICE.sichPermission.Path(), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) }, new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                 challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                 challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(MEDICAL_SERVICE.sipVaccinalTypeFer3), new ConstOperand(sd.VaccinationID.Value)));
@@ -175,7 +175,7 @@ namespace AKUZ.Server
                     critResServ.Path = WORK_SCHEDULE_ITEM.sipWorkSchedule.Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                     critResServ.EntityName = RESOURCE_SERVICE._Entity;
                     Criteria challServ = new Criteria();
-                    challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
+                    challServ.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = RESOURCE_SERVICE.sichPermission.Path(), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) }, new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                     challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                     challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(MEDICAL_SERVICE.siaCode), new ConstOperand(DispMedicalServiceCode)));
                     critResServ.Condition = challServ;
@@ -191,7 +191,7 @@ namespace AKUZ.Server
                     critResServ.Path = WORK_SCHEDULE_ITEM.sipWorkSchedule.Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                     critResServ.EntityName = RESOURCE_SERVICE._Entity;
                     Criteria challServ = new Criteria();
-                    challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
+                    challServ.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = RESOURCE_SERVICE.sichPermission.Path(), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) }, new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                     challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                     challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(MEDICAL_SERVICE.siaCode), new ConstOperand(CovidMedicalServiceCode)));
                     critResServ.Condition = challServ;
@@ -208,7 +208,7 @@ namespace AKUZ.Server
                 	critResServ.Path = WORK_SCHEDULE_ITEM.sipWorkSchedule.Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                 	critResServ.EntityName = RESOURCE_SERVICE._Entity;
                 	Criteria challServ = new Criteria();
-                	challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
+                	challServ.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = RESOURCE_SERVICE.sichPermission.Path(), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) }, new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                 	challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                 	challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(MEDICAL_SERVICE.siaCode), new ConstOperand(CovidMedicalServiceCode)));
                 	critResServ.Condition = challServ;

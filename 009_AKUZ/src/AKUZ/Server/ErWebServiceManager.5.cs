@@ -233,7 +233,7 @@ namespace AKUZ.Server
                     var c2 = new PriteTra.Expression.Criteria();
 
                     c2.Add(new PriteTra.Expression.Criterion(
-                                new PriteTra.Expression.Path(RESOURCE_SERVICE.sichPermission),
+                                new PriteTra.Expression.MathOperator { Sign = "&", Operand1 = new PriteTra.Expression.Path(RESOURCE_SERVICE.sichPermission), Operand2 = new PriteTra.Expression.ChoiceOperand(1, "AKUZ.RESOURCE_SERVICE", "Permission") },
                                 new PriteTra.Expression.ChoiceOperand(1,
                                         "AKUZ.RESOURCE_SERVICE", "Permission")));
 
@@ -334,8 +334,8 @@ namespace AKUZ.Server
             }
 
             // Age is measured at the clamped start date, not at today. A patient whose 18th
-            // birthday falls on or after dtmStart counts as under 18 and is matched against
-            // LpuType 3; older patients are matched against 1.
+            // birthday falls after dtmStart counts as under 18 and is matched against
+            // LpuType 3; others, including one who turns 18 on dtmStart, are matched against 1.
             if(sd.Patient != null && !(sd.Patient.Birthday.IsNull))
             {
                 c.Add
@@ -343,7 +343,7 @@ namespace AKUZ.Server
                         new PriteTra.Expression.Criterion
                         (
                             new PriteTra.Expression.Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sichLpuType),
-                            new PriteTra.Expression.ConstOperand(sd.Patient.Birthday.Value.AddYears(18) < dtmStart ? 1 : 3),
+                            new PriteTra.Expression.ConstOperand(sd.Patient.Birthday.Value.AddYears(18) <= dtmStart ? 1 : 3),
                             true)
                         );
             }

@@ -164,9 +164,9 @@ namespace AKUZ.Server
                 },
                 new ChoiceOperand((int)Permission.Datamart, RESOURCE._Entity, "Permission")));
 
-            // Only resource services whose own permission equals AVAILABLE are taken.
+            // Only resource services whose own permission has the AVAILABLE bit set are taken.
             conditionInfSer.Add(new Criterion(
-                new Path(RESOURCE_SERVICE.sichPermission),
+                new MathOperator() { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(AKUZ.Entities.ResourceServicePermission.AVAILABLE, RESOURCE_SERVICE._Entity, "Permission") },
                 new ChoiceOperand(AKUZ.Entities.ResourceServicePermission.AVAILABLE, RESOURCE_SERVICE._Entity, "Permission")));
 
             // Services with no linked profile entry are excluded, since the id and profile fields

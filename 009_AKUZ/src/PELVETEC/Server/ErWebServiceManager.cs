@@ -102,7 +102,7 @@ namespace AKUZ.Server
                 serviceExists.EntityName = RESOURCE_SERVICE._Entity;
                 Criteria servicesCriteria = new Criteria();
                 servicesCriteria.Add(new Criterion(
-                    new Path(RESOURCE_SERVICE.sichPermission),
+                    new MathOperator() { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) },
                     new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                 servicesCriteria.Add(new Criterion(
                     new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID),
@@ -120,7 +120,7 @@ namespace AKUZ.Server
                 serviceExists.EntityName = RESOURCE_SERVICE._Entity;
                 Criteria servicesCriteria = new Criteria();
                 servicesCriteria.Add(new Criterion(
-                    new Path(RESOURCE_SERVICE.sichPermission),
+                    new MathOperator() { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission) },
                     new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.chPermission)));
                 servicesCriteria.Add(new Criterion(
                     new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID),
