@@ -164,7 +164,7 @@ namespace AKUZ.Server
                     WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
                 child.EntityName = "AKUZ.RESOURCE_SERVICE";
                 var childCr = new Criteria();
-                childCr.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1,
+                childCr.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, "AKUZ.RESOURCE_SERVICE", "Permission") }, new ChoiceOperand(1,
                     "AKUZ.RESOURCE_SERVICE", "Permission")));
                 // Only the first requested service is used. If it has an inner ID, it is matched
                 // against the local service code; if not, it is matched against the federal
@@ -312,7 +312,8 @@ namespace AKUZ.Server
                 child.Condition = childCr;
                 wbCriteria.Add(child);
             }
-            else if (sessionData.PatientData == null && request.Referral_Id == null && request.Cards_Id == null)
+            else if (sessionData.PatientData == null && sessionData.Patient != null &&
+                     request.Referral_Id == null && request.Cards_Id == null)
             {
                 // пропускаем фильтрацию, если направление(карта) указано (за направлением(картой) может следить МО для расписания, которое клиент не видит)
                 if (sessionData.Registrations == null)
@@ -378,22 +379,24 @@ namespace AKUZ.Server
             // Выполняем запрос
             QueryValueResult queryResult = query.Run();
 
-            //Сортируем по дата время
-            queryResult.Sort(new[] { 1 });
+            // Sorted by resource and then date and time, so the rows of one resource's day come
+            // together and its quota is worked out once; the result is put back in time order below.
+            queryResult.Sort(new[] { 2, 1 });
 
             DateTime lastDate = DateTime.MinValue;
+            int? lastResourceID = null;
             bool hasQuota = true;
             foreach (object[] record in (List<object[]>)queryResult)
             {
                 DateTime recordDT = (DateTime)record[1], recordD = recordDT.Date;
 
-                // The first row of each new day works out the quota for that day, and the result
-                // covers every later row of the same day. The check uses the first row's resource,
-                // even if other rows on that day have a different resource.
-                if (!DateTime.Equals(lastDate, recordD))
+                // The quota is worked out again whenever the day or the resource changes from the
+                // previous row, and the result covers following rows of the same day and resource.
+                if (!DateTime.Equals(lastDate, recordD) || lastResourceID != (int)record[2])
                 {
                     lastDate = recordD;
                     int resourceID = (int)record[2];
+                    lastResourceID = resourceID;
                     // Column 3 is handed to the quota call as-is, while columns 4, 6 and 7 are
                     // passed positionally as that call's branch, visit place and resource Guid
                     // arguments, even though column 4 counts entries, column 6 counts tickets and
@@ -414,6 +417,7 @@ namespace AKUZ.Server
                 if (hasQuota)
                     result.Add(record);
             }
+            result.Sort((x, y) => ((DateTime)x[1]).CompareTo((DateTime)y[1]));
 
             // An empty result is reported as a failure, not as a successful empty list.
             if (result.Count == 0)
