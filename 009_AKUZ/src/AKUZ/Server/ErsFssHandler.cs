@@ -421,7 +421,7 @@ namespace AKUZ.Server
                                                         {
                                                             var currentVisitInfo = (CHILDBIRTH_CERTIFICATE_VISIT_INFO)talonInfo1Obj.ChildbirthCertificateVisitInfos[i];
                                                             var currentDateTime = currentVisitInfo.VisitInfoDate.Value;
-                                                            if (currentDateTime.Equals(noVisitInfoElement.noVisitInfoDate))
+                                                            if (currentDateTime.Equals(DateTime.Parse(noVisitInfoElement.noVisitInfoDate)))
                                                             {
                                                                 // WasEdited marks the child collection as changed,
                                                                 // so the save also writes the edited child rows.
@@ -525,7 +525,7 @@ namespace AKUZ.Server
                                             talonInfoObj.ChildbirthCertificateClose = CHILDBIRTH_CERTIFICATE_CLOSE.GetInstance(true, talonInfoObj.Apartment);
                                             talonInfoObj.ChildbirthCertificateClose.CloseReason.Value = 0;
                                         }
-                                        else if (talonInfoObj.ChildbirthCertificateClose != null)
+                                        else if (talonInfoObj.ChildbirthCertificateClose != null && talonInfoObj.ErsState.Value != 3)
                                         {
                                             talonInfoObj.ChildbirthCertificateClose = null;
                                         }
@@ -792,9 +792,9 @@ namespace AKUZ.Server
                         serializeAnwser(fssResult, answerString);
                         trySaveFssInfo(certificateId, certificateFromId, numberStr, ogrn,
                             sendType, sendStatus, startDateTime, answerString.ToString(),
-                            FssMessageInspector.FssMessage, fssResponse.requestId,
-                            (int)fssResponse.requestStatus, fssInfoId, isBill,
-                            fssResponse.requestStatus == dicRequestStatus.PROCESSING_ERROR ? fssResponse.processingResult?.results[0].message : null);
+                            FssMessageInspector.FssMessage, fssResponse?.requestId,
+                            (int?)fssResponse?.requestStatus, fssInfoId, isBill,
+                            fssResponse?.requestStatus == dicRequestStatus.PROCESSING_ERROR ? fssResponse.processingResult?.results[0].message : null);
                         // The caption is the display text of the send type choice on the exchange
                         // record.
                         var ownerType = BaseObject.GetAttributeDescription("AKUZ.CHILDBIRTH_CERTIFICATE_FSS_INFO",
