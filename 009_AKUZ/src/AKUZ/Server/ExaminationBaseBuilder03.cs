@@ -194,6 +194,7 @@ namespace AKUZ.Server
 							// winner, but a later visit winner leaves an earlier result in place;
 							// the visit branch below is checked first.
 							maxP_OTKDiagnosticsResults = dResult;
+							maxP_OTKVisit = null;
 						}
 					}
 					else if (examLink.Status.Value == (int)ExaminationTypeLinkStatus.PerformedEarlier)
@@ -261,11 +262,11 @@ namespace AKUZ.Server
 				// services done within this examination.
 				if (examLink.Status.Value != (int)ExaminationTypeLinkStatus.PerformedEarlier)
 				{
-					if (su03.DATE_IN.Value < dateIN)
+					if (!su03.DATE_IN.IsNull && su03.DATE_IN.Value < dateIN)
 					{
 						dateIN = su03.DATE_IN.Value;
 					}
-					if (su03.DATE_OUT.Value > dateOUT)
+					if (!su03.DATE_OUT.IsNull && su03.DATE_OUT.Value > dateOUT)
 					{
 						dateOUT = su03.DATE_OUT.Value;
 					}
@@ -388,7 +389,7 @@ namespace AKUZ.Server
 							newNaz.NAZ_N.Value = NAZ_N++;
 							int NAZ_R = prOutcome.NAZR.Value;
 							newNaz.NAZ_R.Value = NAZ_R;
-							if (maxP_OTKVisit.OutcomeRecord.Post.V021Speciality != null) newNaz.NAZ_IDDOKT.Value = maxP_OTKVisit.OutcomeRecord.Post.V021Speciality.Id.Value.ToString();
+							if (maxP_OTKVisit.OutcomeRecord.Post.Worker != null) newNaz.NAZ_IDDOKT.Value = maxP_OTKVisit.OutcomeRecord.Post.Worker.Snils.Value;
 							switch (NAZ_R)
 							{
 								case (int)PrescriptionOfOutcome_NAZR.Consultation:
@@ -809,17 +810,17 @@ namespace AKUZ.Server
 						su03.LPU.Value = examLink.PerformerPost.Division.Branch.LpuMain.LpuCode.Value;
 					}
 
-					if (!examLink.PerformerPost.Worker.Snils.IsNull)
+					if (examLink.PerformerPost.Worker != null && !examLink.PerformerPost.Worker.Snils.IsNull)
 					{
 						su03.CODE_MD.Value = examLink.PerformerPost.Worker.Snils.Value;
 					}
 
-					if (!examLink.PerformerPost.V021Speciality.Id.IsNull)
+					if (examLink.PerformerPost.V021Speciality != null && !examLink.PerformerPost.V021Speciality.Id.IsNull)
 					{
 						su03.PRVS.Value = examLink.PerformerPost.V021Speciality.Id.Value;
 					}
 
-					if (!examLink.PerformerPost.V002Profile.Id.IsNull)
+					if (examLink.PerformerPost.V002Profile != null && !examLink.PerformerPost.V002Profile.Id.IsNull)
 					{
 						su03.PROFIL.Value = examLink.PerformerPost.V002Profile.Id.Value;
 					}

@@ -186,6 +186,7 @@ namespace AKUZ.Server
                             {
                                 usl_main = usl;
                                 dr_main = dr;
+                                visit_main = null;
                             }
                         }
                         // A diagnostic done at a different LPU from the card's own is billed under
@@ -251,10 +252,10 @@ namespace AKUZ.Server
                 // Дата начала случая - минимальная из всех
                 if (etl.Status.Value != ExaminationTypeLinkStatus.PerformedEarlier)
                 {
-                    if (usl.DATE_IN.Value < minDate)
+                    if (!usl.DATE_IN.IsNull && usl.DATE_IN.Value < minDate)
                         minDate = usl.DATE_IN.Value;
                     // Дата окончания случая - максимальная из всех
-                    if (usl.DATE_OUT.Value > maxDate)
+                    if (!usl.DATE_OUT.IsNull && usl.DATE_OUT.Value > maxDate)
                         maxDate = usl.DATE_OUT.Value;
                 }
 
@@ -624,11 +625,11 @@ namespace AKUZ.Server
                     // that owns the performer post's department.
                     if (suu.LPU.IsNull)
                         suu.LPU.Value = ((RESOURCE)etl.PerformerPost).Division.Branch.LpuMain.LpuCode.Value;
-                    if (!etl.PerformerPost.Worker.Snils.IsNull)
+                    if (etl.PerformerPost.Worker != null && !etl.PerformerPost.Worker.Snils.IsNull)
                         suu.CODE_MD.Value = etl.PerformerPost.Worker.Snils.Value;
-                    if (!etl.PerformerPost.V021Speciality.Id.IsNull)
+                    if (etl.PerformerPost.V021Speciality != null && !etl.PerformerPost.V021Speciality.Id.IsNull)
                         suu.PRVS.Value = etl.PerformerPost.V021Speciality.Id.Value;
-                    if (!etl.PerformerPost.V002Profile.Id.IsNull)
+                    if (etl.PerformerPost.V002Profile != null && !etl.PerformerPost.V002Profile.Id.IsNull)
                         suu.PROFIL.Value = etl.PerformerPost.V002Profile.Id.Value;
                 }
                 // An LPU still empty after both sources adds an error, and the line is kept.

@@ -157,6 +157,7 @@ namespace AKUZ.Server
                         {
                             uslForSluch = uslForUmp;
                             diagnResForSluch = diagnRes;
+                            visitForSluch = null;
                         }
                     }
                     else
@@ -210,13 +211,12 @@ namespace AKUZ.Server
                 uslForUmp.CODE_USL.Value = meduslCode;
 
                 // Items done earlier do not widen the case period. Declined items do count, using
-                // their execution date. A line with no date still reads here, because its DATE_IN
-                // was never set.
+                // their execution date. A line with no date is left out.
                 if (etl.Status.Value != ExaminationTypeLinkStatus.PerformedEarlier)
                 {
-                    if (uslForUmp.DATE_IN.Value < minStart)
+                    if (!uslForUmp.DATE_IN.IsNull && uslForUmp.DATE_IN.Value < minStart)
                         minStart = uslForUmp.DATE_IN.Value;
-                    if (uslForUmp.DATE_OUT.Value > maxEnd)
+                    if (!uslForUmp.DATE_OUT.IsNull && uslForUmp.DATE_OUT.Value > maxEnd)
                         maxEnd = uslForUmp.DATE_OUT.Value;
                 }
                 if (errBuilder.Length > 0)
@@ -594,11 +594,11 @@ namespace AKUZ.Server
                 {
                     if (uslForUmp.LPU.IsNull)
                         uslForUmp.LPU.Value = etl.PerformerPost.Division.Branch.LpuMain.LpuCode.Value;
-                    if (!etl.PerformerPost.Worker.Snils.IsNull)
+                    if (etl.PerformerPost.Worker != null && !etl.PerformerPost.Worker.Snils.IsNull)
                         uslForUmp.CODE_MD.Value = etl.PerformerPost.Worker.Snils.Value;
-                    if (!etl.PerformerPost.V021Speciality.Id.IsNull)
+                    if (etl.PerformerPost.V021Speciality != null && !etl.PerformerPost.V021Speciality.Id.IsNull)
                         uslForUmp.PRVS.Value = etl.PerformerPost.V021Speciality.Id.Value;
-                    if (!etl.PerformerPost.V002Profile.Id.IsNull)
+                    if (etl.PerformerPost.V002Profile != null && !etl.PerformerPost.V002Profile.Id.IsNull)
                         uslForUmp.PROFIL.Value = etl.PerformerPost.V002Profile.Id.Value;
                 }
                 // A line for an item done earlier needs a clinic; when neither the performer

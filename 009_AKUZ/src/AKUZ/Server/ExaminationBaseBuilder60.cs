@@ -187,9 +187,8 @@ namespace AKUZ.Server
 
                         // The main service is the one whose code equals CODE_MES1. On ties the
                         // latest DATE_OUT wins, and an equal date keeps the earlier one. A visit
-                        // winner sets visitMain and a diagnostic winner sets drMain; neither is
-                        // cleared when the other kind wins later, which is why the visit branch is
-                        // tested first below.
+                        // winner sets visitMain and a diagnostic winner sets drMain and clears
+                        // visitMain; the visit branch is tested first below.
                         if (code == schetSluch.CODE_MES1.Value && (uslMain == null || uslMain.DATE_OUT.Value < su.DATE_OUT.Value))
                         {
                             uslMain = su;
@@ -206,6 +205,7 @@ namespace AKUZ.Server
                             {
                                 uslMain = su;
                                 drMain = currentDR;
+                                visitMain = null;
                             }
                         }
 
@@ -296,13 +296,12 @@ namespace AKUZ.Server
                     su.VID_VME.Value = code;
 
                 // Cancelled links still produce lines, but their dates do not widen the case
-                // period DATE_1..DATE_2. A line whose dates were never set reads them as their
-                // defaults here.
+                // period DATE_1..DATE_2. A line whose dates were never set is left out here.
                 if (etl.Status.Value != (int)ExaminationTypeLinkStatus.PerformedEarlier)
                 {
-                    if (su.DATE_IN.Value < minUslDate)
+                    if (!su.DATE_IN.IsNull && su.DATE_IN.Value < minUslDate)
                         minUslDate = su.DATE_IN.Value;
-                    if (su.DATE_OUT.Value > maxUslDate)
+                    if (!su.DATE_OUT.IsNull && su.DATE_OUT.Value > maxUslDate)
                         maxUslDate = su.DATE_OUT.Value;
                 }
 
@@ -396,8 +395,8 @@ namespace AKUZ.Server
                             {
                                 case (int)PrescriptionOfOutcome_NAZR.Consultation:
                                 case (int)PrescriptionOfOutcome_NAZR.ConsultationOtherMO:
-                                    if (visitMain.OutcomeRecord.Post.V021Speciality != null)
-                                        su_naz.NAZ_IDDOKT.Value = visitMain.OutcomeRecord.Post.V021Speciality.Id.Value.ToString();
+                                    if (visitMain.OutcomeRecord.Post.Worker != null)
+                                        su_naz.NAZ_IDDOKT.Value = visitMain.OutcomeRecord.Post.Worker.Snils.Value;
 
                                     // NAZ_SP reads from V015 or V021 depending on the configured
                                     // speciality version. With any other value, or a missing
@@ -711,11 +710,11 @@ namespace AKUZ.Server
                 {
                     if (itsSu.LPU.IsNull)
                         itsSu.LPU.Value = pet.PerformerPost.Division.Branch.LpuMain.LpuCode.Value;
-                    if (!pet.PerformerPost.Worker.Snils.IsNull)
+                    if (pet.PerformerPost.Worker != null && !pet.PerformerPost.Worker.Snils.IsNull)
                         itsSu.CODE_MD.Value = pet.PerformerPost.Worker.Snils.Value;
-                    if (!pet.PerformerPost.V021Speciality.Id.IsNull)
+                    if (pet.PerformerPost.V021Speciality != null && !pet.PerformerPost.V021Speciality.Id.IsNull)
                         itsSu.PRVS.Value = pet.PerformerPost.V021Speciality.Id.Value;
-                    if (!pet.PerformerPost.V002Profile.Id.IsNull)
+                    if (pet.PerformerPost.V002Profile != null && !pet.PerformerPost.V002Profile.Id.IsNull)
                         itsSu.PROFIL.Value = pet.PerformerPost.V002Profile.Id.Value;
                 }
 
