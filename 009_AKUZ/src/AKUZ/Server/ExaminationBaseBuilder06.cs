@@ -201,6 +201,7 @@ namespace AKUZ.Server
 						{
 							sssl = sussl;
 							research = sr;
+							visit = null;
 						}
 
 					}
@@ -261,15 +262,15 @@ namespace AKUZ.Server
 				//->-> (*)CODE_USL
 				sussl.CODE_USL.Value = codeUsl;
 
-				// Status 2 records do not widen the case period. When a date is missing, DATE_IN
-				// and DATE_OUT are still read and compared whatever value they hold.
+				// Status 2 records do not widen the case period. A missing date is left out of
+				// the comparison.
 				if (etl.Status.Value != 2)
                 {
-					if (sussl.DATE_IN.Value < minDate)
+					if (!sussl.DATE_IN.IsNull && sussl.DATE_IN.Value < minDate)
 					{
 						minDate = sussl.DATE_IN.Value;
 					}
-					if (sussl.DATE_OUT.Value > maxDate)
+					if (!sussl.DATE_OUT.IsNull && sussl.DATE_OUT.Value > maxDate)
 					{
 						maxDate = sussl.DATE_OUT.Value;
 					}
@@ -808,13 +809,13 @@ namespace AKUZ.Server
 						sut.LPU.Value = etl.PerformerPost.Division.Branch.LpuMain.LpuCode.Value;
 					}
 
-					// Division, Branch, Worker, V021Speciality and V002Profile are dereferenced
-					// unguarded once PerformerPost is non-null.
-					if (!etl.PerformerPost.Worker.Snils.IsNull)
+					// Division and Branch are dereferenced unguarded once PerformerPost is non-null;
+					// Worker, V021Speciality and V002Profile are copied only when present.
+					if (etl.PerformerPost.Worker != null && !etl.PerformerPost.Worker.Snils.IsNull)
 						sut.CODE_MD.Value = etl.PerformerPost.Worker.Snils.Value;
-					if (!etl.PerformerPost.V021Speciality.Id.IsNull)
+					if (etl.PerformerPost.V021Speciality != null && !etl.PerformerPost.V021Speciality.Id.IsNull)
 						sut.PRVS.Value = etl.PerformerPost.V021Speciality.Id.Value;
-					if (!etl.PerformerPost.V002Profile.Id.IsNull)
+					if (etl.PerformerPost.V002Profile != null && !etl.PerformerPost.V002Profile.Id.IsNull)
 						sut.PROFIL.Value = etl.PerformerPost.V002Profile.Id.Value;
 				}
 
