@@ -226,6 +226,7 @@ namespace AKUZ.Server
                             {
                                 resSUsl = schetUsl;
                                 bsForPG = bService;
+                                bvForPG = null;
                             }
                         }
                         if (bService.ResearchLpu != null &&
@@ -250,6 +251,8 @@ namespace AKUZ.Server
                             if (resSUsl == null || resSUsl.DATE_OUT.Value < schetUsl.DATE_OUT.Value)
                             {
                                 resSUsl = schetUsl;
+                                bvForPG = null;
+                                bsForPG = null;
                             }
                         }
                     }
@@ -301,8 +304,8 @@ namespace AKUZ.Server
                 schetUsl.CODE_USL.Value = economicCode;
                 if (etl.Status.Value != (int)ExaminationTypeLinkStatus.PerformedEarlier)
                 {
-                    if (schetUsl.DATE_IN.Value < minDateIn) minDateIn = schetUsl.DATE_IN.Value;
-                    if (schetUsl.DATE_OUT.Value > maxDateOut) maxDateOut = schetUsl.DATE_OUT.Value;
+                    if (!schetUsl.DATE_IN.IsNull && schetUsl.DATE_IN.Value < minDateIn) minDateIn = schetUsl.DATE_IN.Value;
+                    if (!schetUsl.DATE_OUT.IsNull && schetUsl.DATE_OUT.Value > maxDateOut) maxDateOut = schetUsl.DATE_OUT.Value;
                 }
                 if (sb.Length > 0)
                 {
@@ -403,7 +406,7 @@ namespace AKUZ.Server
                             {
                                 var schetB_diag = (SCHET_B_DIAG)onkSl.Apartment.GetInstance("AKUZ.SCHET_B_DIAG", true);
                                 schetB_diag.DIAG_CODE.Value = bDiag.DIAG_TIP.Value == DIAG_TIP.ENUM.Values.c1 ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
-                                if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
+                                if (bDiag.DIAG_TIP.Value == DIAG_TIP.ENUM.Values.c1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null)
                                 {
                                     schetB_diag.DIAG_RSLT.Value = bDiag.DIAG_TIP.Value == DIAG_TIP.ENUM.Values.c1 ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
                                 }
@@ -1118,15 +1121,15 @@ namespace AKUZ.Server
                     {
                         su116.LPU.Value = etl.PerformerPost.Division.Branch.LpuMain.LpuCode.Value;
                     }
-                    if (!etl.PerformerPost.Worker.Snils.IsNull)
+                    if (etl.PerformerPost.Worker != null && !etl.PerformerPost.Worker.Snils.IsNull)
                     {
                         su116.CODE_MD.Value = etl.PerformerPost.Worker.Snils.Value;
                     }
-                    if (!etl.PerformerPost.V021Speciality.Id.IsNull)
+                    if (etl.PerformerPost.V021Speciality != null && !etl.PerformerPost.V021Speciality.Id.IsNull)
                     {
                         su116.PRVS.Value = etl.PerformerPost.V021Speciality.Id.Value;
                     }
-                    if (!etl.PerformerPost.V002Profile.Id.IsNull)
+                    if (etl.PerformerPost.V002Profile != null && !etl.PerformerPost.V002Profile.Id.IsNull)
                     {
                         su116.PROFIL.Value = etl.PerformerPost.V002Profile.Id.Value;
                     }
