@@ -70,7 +70,10 @@ namespace AKUZ.Server
 
             var xb = (EXAMINATION_BASE)bo;
             var ofns16 = (SCHET_ZAP_16)sz;
-            ofns16.SOC.Value = xb.AmbulanceCard.Patient.SocialStatus.Code.Value;
+            if ( xb.AmbulanceCard.Patient.SocialStatus != null )
+            {
+                ofns16.SOC.Value = xb.AmbulanceCard.Patient.SocialStatus.Code.Value;
+            }
             ofns16.ADDRESS.Value = xb.GetAttributeAsString( new Path( EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressReal, PATIENT_ADDRESS.siaCityAddress ) );
         }
 
@@ -205,12 +208,12 @@ namespace AKUZ.Server
                 // period, so DATE_1 and DATE_2 come only from other statuses.
                 if ( link.Status.Value != (int)ExaminationTypeLinkStatus.PerformedEarlier )
                 {
-                    if ( su.DATE_IN.Value < date_1 )
+                    if ( !su.DATE_IN.IsNull && su.DATE_IN.Value < date_1 )
                     {
                         date_1 = su.DATE_IN.Value;
                     }
 
-                    if ( su.DATE_OUT.Value > date_2 )
+                    if ( !su.DATE_OUT.IsNull && su.DATE_OUT.Value > date_2 )
                     {
                         date_2 = su.DATE_OUT.Value;
                     }

@@ -173,9 +173,10 @@ namespace AKUZ.Server
             base.FillZap(errBilder, sz, policy, bo);
             MOVEMENT_RESULT mr = (MOVEMENT_RESULT)bo;
             SCHET_ZAP_16 szz = (SCHET_ZAP_16)sz;
-            // The social status is read through the object graph. It is loaded by the path that
-            // RequiredAttributes declares.
-            szz.SOC.Value = mr.AmbulanceEvent.AmbulanceCard.Patient.SocialStatus.Code.Value;
+            // The social status is loaded by the path that RequiredAttributes declares; a patient
+            // with no social status leaves SOC empty.
+            if (mr.AmbulanceEvent.AmbulanceCard.Patient.SocialStatus != null)
+                szz.SOC.Value = mr.AmbulanceEvent.AmbulanceCard.Patient.SocialStatus.Code.Value;
             szz.ADDRESS.Value = mr.GetAttributeAsString(
                 new Path(
                     AMBULANCE_CARD_RECORD.sipAmbulanceEvent,

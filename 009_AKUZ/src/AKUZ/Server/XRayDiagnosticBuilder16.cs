@@ -26,9 +26,10 @@ namespace AKUZ.Server
 			base.FillZap(errBilder, sz, policy, bo);
 			DIAGNOSTICS_RESULTS ds = (DIAGNOSTICS_RESULTS)bo;
 			SCHET_ZAP_16 szv = (SCHET_ZAP_16)sz;
-			// This assumes the patient's social status and its code are loaded; RequiredAttributes
-			// adds that path.
-			szv.SOC.Value = ds.AmbulanceEvent.AmbulanceCard.Patient.SocialStatus.Code.Value;
+			// RequiredAttributes loads the patient's social status and its code; a patient with
+			// no social status leaves SOC empty.
+			if (ds.AmbulanceEvent.AmbulanceCard.Patient.SocialStatus != null)
+				szv.SOC.Value = ds.AmbulanceEvent.AmbulanceCard.Patient.SocialStatus.Code.Value;
 			szv.ADDRESS.Value = ds.GetAttributeAsString(Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent +
 				Entities.EVENT_BASE.sipAmbulanceCard + Entities.AMBULANCE_CARD.sipPatient +
 				Entities.PATIENT.sipAddressReal + Entities.PATIENT_ADDRESS.siaCityAddress);
