@@ -191,13 +191,14 @@ namespace AKUZ.Server
 						su = (SCHET_USL_173)SchetBuilder.FillUsl(s_sluch, SCHET_USL_173._Entity, dr, _dr_builder);
 						// Same selection as for visits. A diagnostics result found later with a
 						// later DATE_OUT replaces a visit as the closing line, and doktor_visit
-						// then stays as it was.
+						// is then cleared.
 						if (usl_code == s_sluch.CODE_MES1.Value)
 						{
 							if ((first_doktor_su == null) || first_doktor_su.DATE_OUT.Value < su.DATE_OUT.Value)
 							{
 								first_doktor_su = su;
 								diagn_result = dr;
+								doktor_visit = null;
 							}
 						}
 						if (dr.ResearchLpu != null)
@@ -278,11 +279,11 @@ namespace AKUZ.Server
 				// DATE_1 and DATE_2. Refused services do count, by their execution date.
 				if (etl.Status.Value != (int)ExaminationTypeLinkStatus.PerformedEarlier)
 				{
-					if (su.DATE_IN.Value < min_date)
+					if (!su.DATE_IN.IsNull && su.DATE_IN.Value < min_date)
 					{
 						min_date = su.DATE_IN.Value;
 					}
-					if (su.DATE_OUT.Value > max_date)
+					if (!su.DATE_OUT.IsNull && su.DATE_OUT.Value > max_date)
 					{
 						max_date = su.DATE_OUT.Value;
 					}
@@ -387,11 +388,11 @@ namespace AKUZ.Server
 							t_sn.NAZ_N.Value = naz_n++;
 							int naz_r = parf_rec.NAZR.Value;
 							t_sn.NAZ_R.Value = naz_r;
-							// Every referral carries the closing doctor's V021 specialty id, not
-							// the specialty of the referral's target.
-							if (doktor_visit.OutcomeRecord.Post.V021Speciality != null)
+							// Every referral carries the closing doctor's SNILS, not that of the
+							// referral's target.
+							if (doktor_visit.OutcomeRecord.Post.Worker != null)
 							{
-								t_sn.NAZ_IDDOKT.Value = doktor_visit.OutcomeRecord.Post.V021Speciality.Id.Value.ToString();
+								t_sn.NAZ_IDDOKT.Value = doktor_visit.OutcomeRecord.Post.Worker.Snils.Value;
 							}
 							switch (naz_r)
 							{
@@ -880,15 +881,15 @@ namespace AKUZ.Server
 					{
 						su173.LPU.Value = etl.PerformerPost.Division.Branch.LpuMain.LpuCode.Value;
 					}
-					if (!etl.PerformerPost.Worker.Snils.IsNull)
+					if ((etl.PerformerPost.Worker != null) && !etl.PerformerPost.Worker.Snils.IsNull)
 					{
 						su173.CODE_MD.Value = etl.PerformerPost.Worker.Snils.Value;
 					}
-					if (!etl.PerformerPost.V021Speciality.Id.IsNull)
+					if ((etl.PerformerPost.V021Speciality != null) && !etl.PerformerPost.V021Speciality.Id.IsNull)
 					{
 						su173.PRVS.Value = etl.PerformerPost.V021Speciality.Id.Value;
 					}
-					if (!etl.PerformerPost.V002Profile.Id.IsNull)
+					if ((etl.PerformerPost.V002Profile != null) && !etl.PerformerPost.V002Profile.Id.IsNull)
 					{
 						su173.PROFIL.Value = etl.PerformerPost.V002Profile.Id.Value;
 					}
