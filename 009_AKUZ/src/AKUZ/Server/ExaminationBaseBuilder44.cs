@@ -204,6 +204,7 @@ namespace AKUZ.Server
                             {
                                 p_usl = (SCHET_USL_44)usl;
                                 p_dr = dr;
+                                p_dv = null;
                             }
                         }
                         // A diagnostic result performed at another facility takes that facility's
@@ -282,11 +283,11 @@ namespace AKUZ.Server
                 // and DATE_2.
                 if (etl.Status.Value != 2)
                 {
-                    if (((SCHET_USL_44)usl).DATE_IN.Value < p_DATE_1)
+                    if (!((SCHET_USL_44)usl).DATE_IN.IsNull && ((SCHET_USL_44)usl).DATE_IN.Value < p_DATE_1)
                     {
                         p_DATE_1 = ((SCHET_USL_44)usl).DATE_IN.Value;
                     }
-                    if (((SCHET_USL_44)usl).DATE_OUT.Value > p_DATE_2)
+                    if (!((SCHET_USL_44)usl).DATE_OUT.IsNull && ((SCHET_USL_44)usl).DATE_OUT.Value > p_DATE_2)
                     {
                         p_DATE_2 = ((SCHET_USL_44)usl).DATE_OUT.Value;
                     }
@@ -423,9 +424,9 @@ namespace AKUZ.Server
                             Int32 NAZR = poo.NAZR.Value;
                             ExaminationBaseBuilder116.SetUMString(sls44.NAZR, NAZR.ToString());
                             naz.NAZ_R.Value = NAZR;
-                            if (p_dv.OutcomeRecord.Post.V021Speciality != null)
+                            if (p_dv.OutcomeRecord.Post.Worker != null)
                             {
-                                naz.NAZ_IDDOKT.Value = p_dv.OutcomeRecord.Post.V021Speciality.Id.Value.ToString();
+                                naz.NAZ_IDDOKT.Value = p_dv.OutcomeRecord.Post.Worker.Snils.Value;
                             }
                             // The prescription kind NAZR selects which directory field is filled:
                             // 1 and 2 specialty, 3 research method, 4 and 5 medical care profile,
@@ -838,15 +839,15 @@ namespace AKUZ.Server
                     {
                         su44.LPU.Value = etl.PerformerPost.Division.Branch.LpuMain.LpuCode.Value;
                     }
-                    if (!etl.PerformerPost.Worker.Snils.IsNull)
+                    if (etl.PerformerPost.Worker != null && !etl.PerformerPost.Worker.Snils.IsNull)
                     {
                         su44.CODE_MD.Value = etl.PerformerPost.Worker.Snils.Value;
                     }
-                    if (!etl.PerformerPost.V021Speciality.Id.IsNull)
+                    if (etl.PerformerPost.V021Speciality != null && !etl.PerformerPost.V021Speciality.Id.IsNull)
                     {
                         su44.PRVS.Value = etl.PerformerPost.V021Speciality.Id.Value;
                     }
-                    if (!etl.PerformerPost.V002Profile.Id.IsNull)
+                    if (etl.PerformerPost.V002Profile != null && !etl.PerformerPost.V002Profile.Id.IsNull)
                     {
                         su44.PROFIL.Value = etl.PerformerPost.V002Profile.Id.Value;
                     }
