@@ -462,12 +462,12 @@ namespace AKUZ.Server
                         if (cardNoteIds2 != null) schetUsl2.SEMDIDS.Value = cardNoteIds2;
 
                         // Lab results compete in the same way, but against CODE_MES1. The winner
-                        // clears nothing, so lastDoctorVisit or lastDiagnosticsResult remains from
-                        // earlier links.
+                        // clears lastDoctorVisit, so the case outcome comes from this lab result.
                         if (codeUsl == schetSluch.CODE_MES1.Value && (schetUsl == null || schetUsl.DATE_OUT.Value < schetUsl2.DATE_OUT.Value))
                         {
                             schetUsl = schetUsl2;
                             lastDiagnosticsResult = cBunchService;
+                            lastDoctorVisit = null;
                         }
 
                         // When the research was done by another LPU, the service carries that LPU
@@ -528,8 +528,8 @@ namespace AKUZ.Server
                 // on day 5 plus an earlier service on day 1 gives DATE_1 = day 5.
                 if (etl.Status.Value != 2) //Не включается в реестр
                 {
-                    if (schetUsl2.DATE_IN.Value < minDate) minDate = schetUsl2.DATE_IN.Value;
-                    if (schetUsl2.DATE_OUT.Value > maxDate) maxDate = schetUsl2.DATE_OUT.Value;
+                    if (!schetUsl2.DATE_IN.IsNull && schetUsl2.DATE_IN.Value < minDate) minDate = schetUsl2.DATE_IN.Value;
+                    if (!schetUsl2.DATE_OUT.IsNull && schetUsl2.DATE_OUT.Value > maxDate) maxDate = schetUsl2.DATE_OUT.Value;
                 }
 
 
@@ -603,7 +603,7 @@ namespace AKUZ.Server
                                 //ID_Mrf или ID_Igh
                                 schetBDiag.DIAG_CODE.Value = bDiag.DIAG_TIP.Value == 1 ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
 
-                                if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null) schetBDiag.DIAG_RSLT.Value = bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
+                                if (bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt != null : bDiag.N011OnkIghRt != null) schetBDiag.DIAG_RSLT.Value = bDiag.DIAG_TIP.Value == 1 ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
 
                                 schetBDiag.DIAG_TIP.Value = bDiag.DIAG_TIP.Value;
                                 if (!bDiag.DIAG_DATE.IsNull) schetBDiag.DIAG_DATE.Value = bDiag.DIAG_DATE.Value;
@@ -1097,9 +1097,9 @@ namespace AKUZ.Server
                     // Doctor, speciality and profile are copied when present.
                     if (schetUsl2.LPU.IsNull) schetUsl2.LPU.Value = etl.PerformerPost.Division.Branch.LpuMain.LpuCode.Value;
 
-                    if (!etl.PerformerPost.Worker.Snils.IsNull) schetUsl2.CODE_MD.Value = etl.PerformerPost.Worker.Snils.Value;
-                    if (!etl.PerformerPost.V021Speciality.Id.IsNull) schetUsl2.PRVS.Value = etl.PerformerPost.V021Speciality.Id.Value;
-                    if (!etl.PerformerPost.V002Profile.Id.IsNull) schetUsl2.PROFIL.Value = etl.PerformerPost.V002Profile.Id.Value;
+                    if (etl.PerformerPost.Worker != null && !etl.PerformerPost.Worker.Snils.IsNull) schetUsl2.CODE_MD.Value = etl.PerformerPost.Worker.Snils.Value;
+                    if (etl.PerformerPost.V021Speciality != null && !etl.PerformerPost.V021Speciality.Id.IsNull) schetUsl2.PRVS.Value = etl.PerformerPost.V021Speciality.Id.Value;
+                    if (etl.PerformerPost.V002Profile != null && !etl.PerformerPost.V002Profile.Id.IsNull) schetUsl2.PROFIL.Value = etl.PerformerPost.V002Profile.Id.Value;
                 }
 
 
