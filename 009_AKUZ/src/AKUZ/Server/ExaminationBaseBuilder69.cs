@@ -180,7 +180,7 @@ namespace AKUZ.Server
                                 ouU = ou;
                                 // Only one of lOuD and outR is set for the winning line, and the
                                 // branch taken after the loop depends on which one. A visit that
-                                // is later replaced by a test still leaves lOuD set, and lOuD is
+                                // is later replaced by a test has lOuD cleared, and lOuD is
                                 // checked first.
                                 lOuD = dV;
                             }
@@ -204,6 +204,7 @@ namespace AKUZ.Server
                             {
                                 ouU = ou;
                                 outR = dR;
+                                lOuD = null;
                             }
 
                         }
@@ -229,8 +230,7 @@ namespace AKUZ.Server
                     ou.LPU.Value = sluch.LPU.Value;
 
                     // Without an execution date DATE_IN and DATE_OUT are left unset, and the line
-                    // still takes part in the first/last date calculation below with whatever
-                    // defaults they hold.
+                    // is left out of the first/last date calculation below.
                     if (!etl.ExecutionDate.IsNull)
                     {
                         ou.DATE_IN.Value = etl.ExecutionDate.Value;
@@ -269,11 +269,11 @@ namespace AKUZ.Server
                 // DATE_1 and DATE_2 too.
                 if (etl.Status.Value != ExaminationTypeLinkStatus.PerformedEarlier)//трём все результаты кроме пилюль с отказом
                 {
-                    if (ou.DATE_IN.Value < firstUslDate)
+                    if (!ou.DATE_IN.IsNull && ou.DATE_IN.Value < firstUslDate)
                     {
                         firstUslDate = ou.DATE_IN.Value;
                     }
-                    if (ou.DATE_OUT.Value > lastUslDate)
+                    if (!ou.DATE_OUT.IsNull && ou.DATE_OUT.Value > lastUslDate)
                     {
                         lastUslDate = ou.DATE_OUT.Value;
                     }
@@ -745,17 +745,17 @@ namespace AKUZ.Server
                         su69.LPU.Value = eTypeLink.PerformerPost.Division.Branch.LpuMain.LpuCode.Value;
                     }
 
-                    if (!eTypeLink.PerformerPost.Worker.Snils.IsNull)
+                    if (eTypeLink.PerformerPost.Worker != null && !eTypeLink.PerformerPost.Worker.Snils.IsNull)
                     {
                         su69.CODE_MD.Value = eTypeLink.PerformerPost.Worker.Snils.Value;
                     }
 
-                    if (!eTypeLink.PerformerPost.V021Speciality.Id.IsNull)
+                    if (eTypeLink.PerformerPost.V021Speciality != null && !eTypeLink.PerformerPost.V021Speciality.Id.IsNull)
                     {
                         su69.PRVS.Value = eTypeLink.PerformerPost.V021Speciality.Id.Value;
                     }
 
-                    if (!eTypeLink.PerformerPost.V002Profile.Id.IsNull)
+                    if (eTypeLink.PerformerPost.V002Profile != null && !eTypeLink.PerformerPost.V002Profile.Id.IsNull)
                     {
                         su69.PROFIL.Value = eTypeLink.PerformerPost.V002Profile.Id.Value;
                     }
