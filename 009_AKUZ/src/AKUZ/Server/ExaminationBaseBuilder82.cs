@@ -88,9 +88,8 @@ namespace AKUZ.Server {
 
 			SCHET_USL_82 closeUsl = null;
 			// Only one of the visit and the diagnostics result is recorded when a closing service
-			// is picked, and the visit is checked first after the loop. Because either branch can
-			// replace closeUsl without clearing the other, a stale visit can outlive a later
-			// diagnostics winner.
+			// is picked, and the visit is checked first after the loop. Whichever branch replaces
+			// closeUsl clears the other, so only the latest winner is kept.
 			DOCTOR_VISIT closingСonclusionOfCommission = null;
 			DIAGNOSTICS_RESULTS diagnosticsResults = null;
 			DateTime minDateIn = DateTime.MaxValue;
@@ -137,6 +136,7 @@ namespace AKUZ.Server {
 						if (code_use == sluch_82.CODE_MES1.Value && (null == closeUsl || closeUsl.DATE_OUT.Value < usl.DATE_OUT.Value)) {
 							closeUsl = usl;
 							closingСonclusionOfCommission = visit;
+							diagnosticsResults = null;
 						}
 
 					} else if (null != diagnosticsResult) {
@@ -145,6 +145,7 @@ namespace AKUZ.Server {
 						if (code_use == sluch_82.CODE_MES1.Value && (null == closeUsl || closeUsl.DATE_OUT.Value < usl.DATE_OUT.Value)) {
 							closeUsl = usl;
 							diagnosticsResults = diagnosticsResult;
+							closingСonclusionOfCommission = null;
 						}
 						// A result from a clinic other than the card's clinic is billed under that
 						// clinic's code and tagged as done elsewhere.
@@ -197,10 +198,10 @@ namespace AKUZ.Server {
 					// Status 2 lines with no visit or result come from the link itself and are not
 					// counted in the case dates. All other statuses, including refusals and
 					// "earlier" lines, widen DATE_1 and DATE_2.
-					if (usl.DATE_IN.Value < minDateIn) {
+					if (false == usl.DATE_IN.IsNull && usl.DATE_IN.Value < minDateIn) {
 						minDateIn = usl.DATE_IN.Value;
 					}
-					if (usl.DATE_OUT.Value > maxDateOut) {
+					if (false == usl.DATE_OUT.IsNull && usl.DATE_OUT.Value > maxDateOut) {
 						maxDateOut = usl.DATE_OUT.Value;
 					}
 				}
@@ -210,7 +211,7 @@ namespace AKUZ.Server {
 					if (true == usl.Error.IsEmpty) {
 						usl.Error.Value = strBilder.ToString();
 					} else {
-						usl.Error.Value = Environment.NewLine + strBilder.ToString();
+						usl.Error.Value += Environment.NewLine + strBilder.ToString();
 					}
 				}
 			}
@@ -282,7 +283,9 @@ namespace AKUZ.Server {
 									}
 									break;
 								case 3:
-									naz.NAZ_V.Value = po.V029ResearchMethod.IDMET.Value;
+									if (null != po.V029ResearchMethod) {
+										naz.NAZ_V.Value = po.V029ResearchMethod.IDMET.Value;
+									}
 									break;
 								case 4:
 								case 5:
@@ -503,13 +506,13 @@ namespace AKUZ.Server {
 						usl.LPU.Value = exLink.PerformerPost.Division.Branch.LpuMain.LpuCode.Value;
 					}
 
-					if (false == exLink.PerformerPost.Worker.Snils.IsNull) {
+					if (null != exLink.PerformerPost.Worker && false == exLink.PerformerPost.Worker.Snils.IsNull) {
 						usl.CODE_MD.Value = exLink.PerformerPost.Worker.Snils.Value;
 					}
-					if (false == exLink.PerformerPost.V021Speciality.Id.IsNull) {
+					if (null != exLink.PerformerPost.V021Speciality && false == exLink.PerformerPost.V021Speciality.Id.IsNull) {
 						usl.PRVS.Value = exLink.PerformerPost.V021Speciality.Id.Value;
 					}
-					if (false == exLink.PerformerPost.V002Profile.Id.IsNull) {
+					if (null != exLink.PerformerPost.V002Profile && false == exLink.PerformerPost.V002Profile.Id.IsNull) {
 						usl.PROFIL.Value = exLink.PerformerPost.V002Profile.Id.Value;
 					}
 				}
