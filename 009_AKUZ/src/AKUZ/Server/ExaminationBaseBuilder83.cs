@@ -213,6 +213,7 @@ namespace AKUZ.Server
 								{
 									shortest_usl = usl_83;
 									diagnostics_results = diagnosis;
+									doctor_visit = null;
 								}
 							}
 						}
@@ -269,10 +270,9 @@ namespace AKUZ.Server
 						usl_83.VID_VME.Value = linkObj.MedicalService.EconomicCode.Value;
 					}
 
-					// Status 2 lines stay out of the DATE_1/DATE_2 range. A bare line with no
-					// ExecutionDate keeps default dates. With DateTime's default of MinValue,
-					// DATE_1 could fall to MinValue.
-					if (linkObj.Status.Value != 2) 
+					// Status 2 lines stay out of the DATE_1/DATE_2 range. A line with no
+					// start date also stays out of it.
+					if (linkObj.Status.Value != 2 && !usl_83.DATE_IN.IsNull) 
 					{
 						// определить общую дату приема и реального выполнения
 						if (usl_83.DATE_IN.Value < dataStart)
