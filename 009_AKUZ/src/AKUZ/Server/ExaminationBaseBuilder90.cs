@@ -201,6 +201,7 @@ namespace AKUZ.Server
                                 {
                                     lastUsl = usl;
                                     lastDr = dr;
+                                    lastVisit = null;
                                 }
                             }
 
@@ -218,6 +219,8 @@ namespace AKUZ.Server
                             if (eco_code == ss.CODE_MES1.Value && (lastUsl == null || lastUsl.DATE_OUT.Value < usl.DATE_OUT.Value))
                             {
                                 lastUsl = usl;
+                                lastVisit = null;
+                                lastDr = null;
                             }
 
                         }
@@ -277,10 +280,10 @@ namespace AKUZ.Server
                     // Every other kept service does.
                     if (etl.Status.Value != 2)
                     {
-                        if (usl.DATE_IN.Value < minDate)
+                        if (!usl.DATE_IN.IsNull && usl.DATE_IN.Value < minDate)
                             minDate = usl.DATE_IN.Value;
 
-                        if (usl.DATE_OUT.Value > maxDate)
+                        if (!usl.DATE_OUT.IsNull && usl.DATE_OUT.Value > maxDate)
                             maxDate = usl.DATE_OUT.Value;
                     }
 
@@ -289,7 +292,7 @@ namespace AKUZ.Server
                         if (usl.Error.IsEmpty)
                             usl.Error.Value = sb.ToString();
                         else
-                            usl.Error.Value = Environment.NewLine + sb.ToString();
+                            usl.Error.Value += Environment.NewLine + sb.ToString();
                     }
                 }
             }
@@ -369,10 +372,10 @@ namespace AKUZ.Server
                             int nazr = po.NAZR.Value;
                             sn.NAZ_R.Value = nazr;
 
-                            // Every referral gets the speciality of the post on the outcome
+                            // Every referral gets the doctor of the post on the outcome
                             // record, not that of the referral itself.
-                            if (ooi.Post.V021Speciality != null)
-                                sn.NAZ_IDDOKT.Value = ooi.Post.V021Speciality.Id.Value.ToString();
+                            if (ooi.Post.Worker != null)
+                                sn.NAZ_IDDOKT.Value = ooi.Post.Worker.Snils.Value;
 
                             // NAZR selects which referral field is filled. Kinds 1 and 2 take a
                             // specialist code, 3 a research method, 4 and 5 NAZ_PMP, and 6 NAZ_PK.
@@ -833,13 +836,13 @@ namespace AKUZ.Server
 
                     // Doctor, speciality and profile are copied only when present, so a partly
                     // filled post leaves the other fields as they were.
-                    if (!etl.PerformerPost.Worker.Snils.IsNull)
+                    if (etl.PerformerPost.Worker != null && !etl.PerformerPost.Worker.Snils.IsNull)
                         su90.CODE_MD.Value = etl.PerformerPost.Worker.Snils.Value;
 
-                    if (!etl.PerformerPost.V021Speciality.Id.IsNull)
+                    if (etl.PerformerPost.V021Speciality != null && !etl.PerformerPost.V021Speciality.Id.IsNull)
                         su90.PRVS.Value = etl.PerformerPost.V021Speciality.Id.Value;
 
-                    if (!etl.PerformerPost.V002Profile.Id.IsNull)
+                    if (etl.PerformerPost.V002Profile != null && !etl.PerformerPost.V002Profile.Id.IsNull)
                         su90.PROFIL.Value = etl.PerformerPost.V002Profile.Id.Value;
                 }
 
