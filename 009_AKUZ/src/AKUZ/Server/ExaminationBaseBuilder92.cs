@@ -206,10 +206,10 @@ namespace AKUZ.Server
                                 if (visitUsl == null || visitUsl.DATE_OUT.Value < su.DATE_OUT.Value)
                                 {
                                     visitUsl = su;
-                                    // Only visit or dr is set next to visitUsl, not both cleared,
-                                    // so a later winner of another kind can leave the earlier one
-                                    // set. The visit branch after the loop is checked before dr.
+                                    // The record of the other kind is cleared next to visitUsl,
+                                    // so only the winner's record is read after the loop.
                                     visit = dVisit;
+                                    dr = null;
                                 }
                             }
                         }
@@ -222,6 +222,7 @@ namespace AKUZ.Server
                                 {
                                     visitUsl = su;
                                     dr = diaResult;
+                                    visit = null;
                                 }
                             }
                             // The research LPU overrides the line's LPU only when it differs from
@@ -243,6 +244,8 @@ namespace AKUZ.Server
                                     // dr. RSLT then stays unset after the loop and the
                                     // missing-result message is reported.
                                     visitUsl = su;
+                                    visit = null;
+                                    dr = null;
                                 }
                             }
                         }
@@ -307,12 +310,11 @@ namespace AKUZ.Server
                     //Для выполненных ранее минимальные и максимальные даты не проставляю
                     if (etl.Status.Value != 2)
                     {
-                        // A line with no DATE_IN or DATE_OUT reads its default value here. That
-                        // can pull the minimum or maximum date to that default.
-                        if (su.DATE_IN.Value < minDate)
+                        // A line with no DATE_IN or DATE_OUT is left out here.
+                        if (!su.DATE_IN.IsNull && su.DATE_IN.Value < minDate)
                             minDate = su.DATE_IN.Value;
 
-                        if (su.DATE_OUT.Value > maxDate)
+                        if (!su.DATE_OUT.IsNull && su.DATE_OUT.Value > maxDate)
                             maxDate = su.DATE_OUT.Value;
                     }
 
@@ -410,11 +412,11 @@ namespace AKUZ.Server
                             int r = pr.NAZR.Value;
                             naz.NAZ_R.Value = r;
 
-                            // oi.Post is read with no null check. Only the V021 speciality is
-                            // checked for null.
-                            if (oi.Post.V021Speciality != null)
+                            // oi.Post is read with no null check. Only the worker and its SNILS
+                            // are checked.
+                            if (oi.Post.Worker != null && !oi.Post.Worker.Snils.IsNull)
                             {
-                                naz.NAZ_IDDOKT.Value = oi.Post.V021Speciality.Id.Value.ToString();
+                                naz.NAZ_IDDOKT.Value = oi.Post.Worker.Snils.Value;
                             }
 
                             // NAZ_R picks which prescription fields are filled. 1–2 use specialist
@@ -909,7 +911,7 @@ namespace AKUZ.Server
                 {
                     if (su92.LPU.IsNull)
                         su92.LPU.Value = etl.PerformerPost.Division.Branch.LpuMain.LpuCode.Value;
-                    if (!etl.PerformerPost.Worker.Snils.IsNull)
+                    if (etl.PerformerPost.Worker != null && !etl.PerformerPost.Worker.Snils.IsNull)
                         su92.CODE_MD.Value = etl.PerformerPost.Worker.Snils.Value;
                     if (etl.PerformerPost.V021Speciality != null && !etl.PerformerPost.V021Speciality.Id.IsNull)
                         su92.PRVS.Value = etl.PerformerPost.V021Speciality.Id.Value;
