@@ -185,6 +185,7 @@ namespace AKUZ.Server
                         {
                             luch = uslu;
                             drStar = dr;
+                            dvStar = null;
                         }
 
                         // LPU is overwritten only when the research was done in another
@@ -199,12 +200,13 @@ namespace AKUZ.Server
                     {
                         uslu = (SCHET_USL_95)SchetBuilder.FillUsl(s, SCHET_USL_95._Entity, ptr, this._ptr_builder);
 
-                        // A procedure can become the key service, but it sets neither dvStar nor
-                        // drStar, so RSLT and ISHOD then stay unset and the "result not given"
-                        // error follows.
+                        // A procedure can become the key service and clears dvStar and drStar, so
+                        // RSLT and ISHOD then stay unset and the "result not given" error follows.
                         if (codeUsl1_1 == s.CODE_MES1.Value && (luch == null || luch.DATE_OUT.Value < uslu.DATE_OUT.Value))
                         {
                             luch = uslu;
+                            dvStar = null;
+                            drStar = null;
                         }
                     }
                     else if (etl.Status.Value == (int)ExaminationTypeLinkStatus.PerformedEarlier)
@@ -267,8 +269,8 @@ namespace AKUZ.Server
                 // covers only what this organisation did or recorded as refused.
                 if (etl.Status.Value != (int)ExaminationTypeLinkStatus.PerformedEarlier)
                 {
-                    if (uslu.DATE_IN.Value < dtIn) dtIn = uslu.DATE_IN.Value;
-                    if (uslu.DATE_OUT.Value > dtOut) dtOut = uslu.DATE_OUT.Value;
+                    if (!uslu.DATE_IN.IsNull && uslu.DATE_IN.Value < dtIn) dtIn = uslu.DATE_IN.Value;
+                    if (!uslu.DATE_OUT.IsNull && uslu.DATE_OUT.Value > dtOut) dtOut = uslu.DATE_OUT.Value;
                 }
 
                 if (usluErrorBilder.Length > 0)
@@ -394,9 +396,9 @@ namespace AKUZ.Server
 
                             // oi.Post is dereferenced without a null check, so a null post on the
                             // outcome record throws here.
-                            if (oi.Post.V021Speciality != null)
+                            if (oi.Post.Worker != null && !oi.Post.Worker.Snils.IsNull)
                             {
-                                n.NAZ_IDDOKT.Value = oi.Post.V021Speciality.Id.Value.ToString();
+                                n.NAZ_IDDOKT.Value = oi.Post.Worker.Snils.Value;
                             }
 
                             switch (nazr)
@@ -758,17 +760,17 @@ namespace AKUZ.Server
                         sps.LPU.Value = etl.PerformerPost.Division.Branch.LpuMain.LpuCode.Value;
                     }
 
-                    if (!etl.PerformerPost.Worker.Snils.IsNull)
+                    if (etl.PerformerPost.Worker != null && !etl.PerformerPost.Worker.Snils.IsNull)
                     {
                         sps.CODE_MD.Value = etl.PerformerPost.Worker.Snils.Value;
                     }
 
-                    if (!etl.PerformerPost.V021Speciality.Id.IsNull)
+                    if (etl.PerformerPost.V021Speciality != null && !etl.PerformerPost.V021Speciality.Id.IsNull)
                     {
                         sps.PRVS.Value = etl.PerformerPost.V021Speciality.Id.Value;
                     }
 
-                    if (!etl.PerformerPost.V002Profile.Id.IsNull)
+                    if (etl.PerformerPost.V002Profile != null && !etl.PerformerPost.V002Profile.Id.IsNull)
                     {
                         sps.PROFIL.Value = etl.PerformerPost.V002Profile.Id.Value;
                     }
