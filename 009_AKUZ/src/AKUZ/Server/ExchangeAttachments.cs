@@ -645,7 +645,7 @@ Foreach(patientRegs))
 						string smoCod = null;
 						// The insurer reached through the insurance company wins; the policy's own
 						// insurer is used only when that one is missing.
-						if (((POLICY)policy).InsuranceCompany.Insurer != null)
+						if (((POLICY)policy).InsuranceCompany != null && ((POLICY)policy).InsuranceCompany.Insurer != null)
 						{
 							smoCod = ((POLICY)policy).InsuranceCompany.Insurer.SmoCod.Value;
 						}
@@ -742,6 +742,8 @@ Foreach(patientRegs))
 							if (sreg.StatePost != null && sreg.StatePost.ResponsiblePost != null)
 							{
 								WORKER worker = sreg.StatePost.ResponsiblePost.Worker;
+								if (worker != null)
+								{
 
 								//СНИЛС врача с которым пациент прикреплен
 								values[(int)FieldsAttPac.LPUSS] = worker.Snils.Value;
@@ -754,6 +756,7 @@ Foreach(patientRegs))
 
 								//Отчество врача
 								values[(int)FieldsAttPac.OT_DOC] = worker.FatherName.IsNull ? string.Empty : worker.FatherName.Value;
+								}
 
 								// LPUDU is filled only for change records, taken from the begin
 								// date of the post.
@@ -778,6 +781,8 @@ Foreach(patientRegs))
 							values[(int)FieldsAttPac.LPUKOD] = sreg.State.TFOMSCode.Value;
 						}
 
+						if (p.AddressLegal != null)
+						{
 						// OKATO is taken from the most specific address level that has one:
 						// street, then district, then city, then the city's rajon.
 						if (p.AddressLegal.Street != null && !p.AddressLegal.Street.Okato.IsEmpty)
@@ -828,6 +833,7 @@ Foreach(patientRegs))
 						if (!p.AddressLegal.Flat.IsEmpty)
 						{
 							values[(int)FieldsAttPac.KV] = p.AddressLegal.Flat.Value;
+						}
 						}
 						#endregion
 						dbf.WriteRecord(values);
