@@ -335,7 +335,8 @@ namespace AKUZ.Server
                 { WorkingDirectory = workDir };
                 // Blocks until the archiver exits, so the archive is complete before it is read.
                 // The exit code is not checked, and a missing archive makes ReadAllBytes throw.
-                System.Diagnostics.Process.Start(psi).WaitForExit();
+                using (System.Diagnostics.Process packerProcess = System.Diagnostics.Process.Start(psi))
+                    packerProcess.WaitForExit();
                 return System.IO.File.ReadAllBytes(file);
             }
             finally
