@@ -63,10 +63,9 @@ namespace AKUZ.Server
 				// will not be loaded by the query.
 				qr.ReturnAttributes = RequiredAttributes;
 				qr.TempTableMode = true;
-				// The table goes to the shared temp root under a fixed name, not to the per-call
-				// directory, so an earlier file with the same name is deleted first and two calls
-				// at once would write to the same file.
-				string filePath = Path.GetTempPath() + "\\h_pac.dbf";
+				// The table goes to the per-call directory under a fixed name, and an earlier file
+				// with the same name is deleted first.
+				string filePath = Path.Combine(directoryName, "h_pac.dbf");
 				if (File.Exists(filePath))
 				{
 					File.Delete(filePath);
@@ -87,15 +86,15 @@ namespace AKUZ.Server
 
 				var fileNames = new List<string>();
 
-				// Only the bare file name is passed for the table; the pack call is given the temp
-				// root as its working directory, where the table was written.
+				// Only the bare file name is passed for the table; the pack call is given the
+				// per-call directory as its working directory, where the table was written.
 				fileNames.Add(Path.GetFileName(filePath));
 				fileNames.Add(copyrightFilePath);
 
 				var sevenZipPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "7za.exe");
-				var rar = EntityDbfCreator.Pack(sevenZipPath, fileNames.ToArray(), Guid.NewGuid().ToString(), Path.GetTempPath());
-				// The table lies outside the per-call directory, so the finally block does not
-				// remove it and it has to be deleted here.
+				var rar = EntityDbfCreator.Pack(sevenZipPath, fileNames.ToArray(), Guid.NewGuid().ToString(), directoryName);
+				// The table is deleted here once packed; the finally block removes the rest of
+				// the per-call directory.
 				File.Delete(filePath);
 				return rar;
 			}
