@@ -470,6 +470,12 @@ namespace AKUZ.Server
 							v[(int)FieldsPAC_RF.datr] = reg.RegistrationDate.Date;
 							v[(int)FieldsPAC_RF.osob_sl] = sz;
 
+							if (!reg.AttachNumber.IsNull)
+								v[(int)FieldsPAC_RF.n_attach] = reg.AttachNumber.Value;
+
+							if (!reg.AttachDate.IsNull)
+								v[(int)FieldsPAC_RF.d_attach] = reg.AttachDate.Date;
+
 							pacrf.WriteRecord(v);
 						}
 					}
@@ -592,7 +598,7 @@ namespace AKUZ.Server
 						v[(int)FieldsPAC_RT.datr] = reg.RegistrationDate.Date;
 						v[(int)FieldsPAC_RT.osob_sl] = sz;
 
-						// The attachment fields exist only in PAC_RT. A null attachment number or
+						// The attachment fields are filled in both files. A null attachment number or
 						// date leaves its column empty.
 						if (!reg.AttachNumber.IsNull)
 							v[(int)FieldsPAC_RT.n_attach] = reg.AttachNumber.Value;
