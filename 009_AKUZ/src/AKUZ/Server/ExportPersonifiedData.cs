@@ -240,6 +240,7 @@ namespace AKUZ.Server
 			new DBFField("LGOT_R", NativeDbType.Logical, 1)
 		};
 		private static DBFWriter WriterPOS = null;
+		private static readonly object RunLock = new object();
 
 		/// <summary>
 		/// This overload sends the export through the table-based OleDb pipeline. It resets the
@@ -269,6 +270,7 @@ namespace AKUZ.Server
 			Directory.CreateDirectory(tempDir);
 			try
 			{
+				lock (RunLock)
 				{
 					{
 						{
@@ -356,7 +358,7 @@ namespace AKUZ.Server
 
 								// The four writers are static fields used by the CollectCommands*
 								// helpers, so they must all be open before CollectCommandsPAC
-								// runs. This also makes concurrent calls to this method unsafe.
+								// runs. Concurrent calls to this method are serialised by RunLock.
 								using (WriterPAC = new DBFWriter(System.IO.Path.Combine(tempDir, "b_pac.dbf")))
 								{
 									WriterPAC.Fields = FieldsOfPAC;
@@ -713,9 +715,9 @@ namespace AKUZ.Server
 
 		private static void CollectCommandsPAC(PriteTra.Common.QueryResult qr, ComponentInfo _enumHolder)
 		{
-			// One PAC row is written per event, not per card, so a card with several events in the
-			// period gives several identical patient rows. The B_PAC table class below
-			// deduplicates by card ID; this path does not.
+			// One PAC row is written per card; a card with several events in the period is
+			// written only for its first event, as the B_PAC table class below also does.
+			SortedList<Guid, AMBULANCE_CARD> writtenCards = new SortedList<Guid, AMBULANCE_CARD>();
 			foreach (AMBULANCE_EVENT e in qr)
 			{
 				Guid n = e.AmbulanceCard.AmbulanceCardID.Value;
@@ -865,7 +867,11 @@ namespace AKUZ.Server
 						}
 					}
 				}
-				WriterPAC.WriteRecord(data);
+				if (!writtenCards.ContainsKey(n))
+				{
+					writtenCards.Add(n, ac);
+					WriterPAC.WriteRecord(data);
+				}
 
 				// Each inspection gets its parent event assigned before the SPO and MKB writers
 				// run, because they read the card LPU and number through di.AmbulanceEvent.
@@ -1026,9 +1032,9 @@ namespace AKUZ.Server
 			data[(int)FieldsPOS.TALON] = DBFNumbersHelper.GetDBFTalonNum(di.Number.Value);
 			data[(int)FieldsPOS.KOD] = DBFNumbersHelper.GetDBFCardNumber(di.AmbulanceEvent.AmbulanceCard.Number.Value);
 			data[(int)FieldsPOS.DATR] = dv.VisitDate.IsNull ? (DateTime?)null : dv.VisitDate.Value;
-			// int.Parse throws on a non-numeric or empty post code, which aborts the whole export;
-			// the SPO and MKB writers use TryParse for the same field and leave it empty instead.
-			data[(int)FieldsPOS.KOD_V] = int.Parse(dv.Post.Code.Value);
+			// As in the SPO and MKB writers, a non-numeric or empty post code leaves KOD_V empty.
+			int post;
+			data[(int)FieldsPOS.KOD_V] = int.TryParse(dv.Post.Code.Value, out post) ? (object)post : null;
 			data[(int)FieldsPOS.KODV] = dv.Post.Speciality.Code.Value;
 			string cel = dv.GetAttributeAsString(new Path(DOCTOR_VISIT.sipVisitPurpose, VISIT_PURPOSE.siaCode));
 			// VID is 1 when the purpose is missing and CEL is derived from the services; otherwise
@@ -1081,10 +1087,9 @@ namespace AKUZ.Server
 					ib.Add("KOD", DBFNumbersHelper.GetDBFCardNumber(dv.AmbulanceEvent.AmbulanceCard.Number.Value));
 					ib.Add("KOD_V", oi.Post.Code.Value);
 					ib.Add("MKB", oi.MKBCode.Value);
-					// This class variant indexes MKBCode.Value[0] without an empty check, so an
-					// empty diagnosis code throws here. The static CollectCommandsMKB guards
-					// against that case.
-					if (oi.MKBCode.Value[0] != 'Z')
+					// As in the static CollectCommandsMKB, an empty diagnosis code leaves HARAK
+					// and VID unset.
+					if ((!oi.MKBCode.IsEmpty) && (oi.MKBCode.Value[0] != 'Z'))
 					{
 						string harak = oi.GetAttributeAsString(new Path(OUTCOME_OF_INSPECTION.sipSicknessMode, VCLib.Entities.ENUMS.siaCode));
 						if (string.IsNullOrEmpty(harak))
