@@ -394,7 +394,7 @@ namespace AKUZ.Server
                                 var doc = GetDoc(patientOld.GetAttribute(PATIENT.sipDocType.Name + "." + ENUMS.siaCode.Name));
                                 vals1[(int)tr1Names.TYPE_DOC] = doc[0];
                                 vals1[(int)tr1Names.NAME_DOC] = Left((string)doc[1],40);
-                                vals1[(int)tr1Names.ADRES] = Left(GetAddres(patientOld.AddressLegal), 200);
+                                vals1[(int)tr1Names.ADRES] = patientOld.AddressLegal != null ? Left(GetAddres(patientOld.AddressLegal), 200) : null;
                                 vals1[(int)tr1Names.DOM] = Left(patientOld.GetAttributeAsString(PATIENT.sipAddressLegal.Name + "." + PATIENT_ADDRESS.siaHouse.Name),7);
                                 vals1[(int)tr1Names.KOR] = Left(patientOld.GetAttributeAsString(PATIENT.sipAddressLegal.Name + "." + PATIENT_ADDRESS.siaBlock.Name),5);
                                 vals1[(int)tr1Names.STR] = null;
