@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Globalization;
 using System.Text;
 using AKUZ.Entities;
 using PriteTra.Common;
@@ -327,9 +328,9 @@ namespace AKUZ.Server
                     int n;
                     decimal k;
 
-                    // The coefficient is parsed with the current culture, so the decimal separator
-                    // depends on the server settings.
-                    if (parts.Length == 2 && int.TryParse(parts[0], out n) && decimal.TryParse(parts[1], out k))
+                    // The coefficient is parsed with a dot separator first, then with the current
+                    // culture.
+                    if (parts.Length == 2 && int.TryParse(parts[0], out n) && (decimal.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out k) || decimal.TryParse(parts[1], out k)))
                     {
                         sluchKslp.N.Value = parts[0];
                         sluchKslp.K.Value = k;
