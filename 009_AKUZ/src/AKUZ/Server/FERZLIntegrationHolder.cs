@@ -184,7 +184,7 @@ namespace AKUZ.Server
                                     attachObject.SetString("attachMethod", currAttach.attachMethod);
                                     attachObject.SetString("areaType", currAttach.areaType);
                                     if (!string.IsNullOrEmpty(currAttach.areaId))
-                                        attachObject.SetString("areaType", currAttach.areaId);
+                                        attachObject.SetString("areaId", currAttach.areaId);
                                     if (!string.IsNullOrEmpty(currAttach.moId))
                                         attachObject.SetString("moId", currAttach.moId);
                                     attachObject.SetString("moCode", currAttach.moCode);
@@ -273,7 +273,7 @@ namespace AKUZ.Server
                         var result = (Services.FERZLIntegration.MpiPersonInfoService.getPersonDataResponse1)null;
                         if (result.getPersonDataResponse!=null)
                         {
-                            if (result.getPersonDataResponse.errors != null)
+                            if (result.getPersonDataResponse.errors != null && result.getPersonDataResponse.errors.Length > 0)
                             {
                                 var exStr = new StringBuilder();
                                 foreach (var responseErrorData in result.getPersonDataResponse.errors)
@@ -552,7 +552,7 @@ namespace AKUZ.Server
                                             str = str + " Значение: " + responseErrorData.value;
                                         exStr.AppendLine(str);
                                     }
-                                    ExceptionProcessing($"Возникла ошибка при отправке запроса getNRData: {exStr}", result);
+                                    ExceptionProcessing($"Возникла ошибка при отправке запроса getNRData: {exStr}", body, result);
                                 }
                                 else
                                 {
