@@ -33,7 +33,7 @@ namespace AKUZ.Server
 			// Условие по периоду
 			var recOrPeriodCriteria = new Criteria(ConditionType.Or);
 
-			// Only referrals with no end date and a route date strictly later than today minus
+			// Referrals with no end date and a route date strictly later than today minus
 			// ActualReferralMonths pass. For example, today 15 May with 3 months keeps route dates
 			// after 15 Feb. The comparison uses the date part of now, so the cut-off does not move
 			// during the day.
@@ -49,9 +49,14 @@ namespace AKUZ.Server
 				new ConstOperand(date.AddMonths(-ActualReferralMonths)),
 				CriterionOperator.Greater));
 
-			// The Or group holds just this one And group, so these period conditions apply
-			// together as a block.
+			// Within the Or group this And group applies as a block; referrals whose explicit
+			// end date is today or later pass as well.
 			recOrPeriodCriteria.Add(periodCriteria);
+			recOrPeriodCriteria.Add(new Criterion(
+				new Path(
+					ROUTE_RECORD.siaReferral_End_Date),
+				new ConstOperand(date),
+				CriterionOperator.GreaterOrEqual));
 
 			symBlockCrit.Add(recOrPeriodCriteria);
 
@@ -153,8 +158,8 @@ namespace AKUZ.Server
 					// A referral without a target branch exports a null to_mo_id.
 					dm_referral.to_mo_id = routeRecord.To_Branch?.PrimaryKeyAsString;
 
-					// RouteDate is read without a null check. The period filter only admits rows
-					// where it is compared, so it is expected to be set.
+					// RouteDate is read without a null check, so every referral is expected to
+					// carry one.
 					dm_referral.start_date = routeRecord.RouteDate.Value;
 					// With no explicit end date, the referral stays valid for ActualReferralMonths
 					// after the route date. For example, 20 Jan plus 3 months gives 20 Apr.
@@ -183,9 +188,8 @@ namespace AKUZ.Server
 						dm_referral.type = DM_Referral._Type.RESEARCH;
 						dm_referral.referral_type_code = REFERRAL_TYPE_DICT.RESEARCH.REFERRAL_CODE;
 						dm_referral.referral_type_name = REFERRAL_TYPE_DICT.RESEARCH.REFERRAL_NAME;
-						// The diagnostics number is read without a null check, unlike the
-						// inspection number below. An empty Number here would throw.
-						dm_referral.number = diag.Number.Value.ToString();
+						// An empty diagnostics number is exported as null rather than failing.
+						dm_referral.number = diag.Number.IsNull ? null : diag.Number.Value.ToString();
 						dm_referral.to_profile_code = diag.GetAttributeAsString(new Path(
 							ROUTE_TO_DIAGNOSTICS.sipResearch,
 							MEDICAL_SERVICE.sipEhrRusBo2nf8pt7n, EHR_RUS_BO2NF8PT7N.siaIdEHR));
