@@ -143,6 +143,7 @@ namespace AKUZ.Server
             string list = this.CI.GetParameterValue("SendLpuCodes");
             // An empty parameter gives one empty code; a missing one leaves the list null, which
             // turns appointment sending off.
+            SendToGarneNorLpu = null;
             if (list != null)
             {
                 // Codes are split on "|" without trimming, so "001| 002" gives a second code with
@@ -150,8 +151,8 @@ namespace AKUZ.Server
                 string[] lpuCodes = list.Split('|');
                 foreach (string lc in lpuCodes)
                 {
-                    // The list is created only once and never cleared, so a restart of the
-                    // component adds the codes again as duplicates.
+                    // The list is created afresh on each start, so a restart of the
+                    // component reads the codes again.
                     if (SendToGarneNorLpu == null)
                     {
                         SendToGarneNorLpu = new ArrayList();
@@ -487,9 +488,8 @@ namespace AKUZ.Server
                                             odBefore.SetDateTime("OperationDate", DateTime.Parse(oldDate.ToString()));
                                             odBefore.SetString("OrganizationCode", process.GetDataValue("oldCode").ToString());
                                             // Here "HospitalizationType" takes the type of the
-                                            // source division, while MovementAdd sends the type of
-                                            // the target division.
-                                            odBefore.SetInt("HospitalizationType", Int32.Parse(process.GetDataValue("MovementsDivisionType").ToString()));                                           
+                                            // target division, as MovementAdd sends it.
+                                            odBefore.SetInt("HospitalizationType", Int32.Parse(process.GetDataValue("DivisionType").ToString()));
                                             MovementDelete(odBefore, process.GetDataValue("oldDivision").ToString(), process.GetDataValue("LpuCode").ToString());
                                         }
                                     }
@@ -803,7 +803,7 @@ namespace AKUZ.Server
                 EnumHolder holder = _enumHolder.Get<EnumHolder>();
                 if (!(mc.MovementsDivision.Division.DivisionType.EqualsTo(holder["DivisionType", 6])))
                 {
-                    if ((mc.Division == null) ||
+                    if ((mc.Division != null) &&
                                         (!(mc.Division.DivisionType.EqualsTo(holder["DivisionType", 6]))))
                     {
                         VCLib.SDProcessing.DataObject od = VCLib.SDProcessing.DataObject.GetNewInstance("HospitalizationMoving");
@@ -1538,7 +1538,7 @@ namespace AKUZ.Server
                 String responseErrorText = response.Content;
                 if (string.IsNullOrEmpty(responseErrorText))
                 {
-                    responseErrorText = string.IsNullOrEmpty(response.ErrorMessage) ? response.ErrorException.ToString() : response.ErrorMessage;
+                    responseErrorText = !string.IsNullOrEmpty(response.ErrorMessage) ? response.ErrorException.ToString() : response.ErrorMessage;
                 }
                 if (string.IsNullOrEmpty(responseErrorText))
                 {
