@@ -78,7 +78,7 @@ namespace AKUZ.Server
 
                 int imagepos = 0;
 
-                if (s == "1")
+                if (s == "1" && m.Success)
                 {
 
                     int DataIndex = DataREType1.GroupNumberFromName("DataY");
@@ -169,7 +169,7 @@ namespace AKUZ.Server
                                 using (MemoryStream str = new MemoryStream())
                                 {
                                     Chart1.SaveImage(str, ChartImageFormat.Png);
-                                    img = "<img alt=\"График\" src=\"data:image/png;base64," + Convert.ToBase64String(str.GetBuffer()) + "\"/>";
+                                    img = "<img alt=\"График\" src=\"data:image/png;base64," + Convert.ToBase64String(str.ToArray()) + "\"/>";
                                 }
                             }
                     }
