@@ -98,6 +98,14 @@ namespace AKUZ.Server.Handlers
                             new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut)
                         };
 
+                        // The event lock keeps two cancels of one event apart; the card lock, the same
+                        // key the return case uses, guards the card's XML. Both are taken before the XML
+                        // is read.
+                        PIX_Locker.Wait(emergencyEvent.EventID.Value.ToString());
+                        PIX_Locker.Wait(movementDivisionCard.KernelId.PrimaryKeyField.Value.ToString());
+
+                        try
+                        {
                         movementDivisionCard.Fetch(false);
 
                         // Works on a copy holding just the XML attribute, so the XML can be
@@ -123,13 +131,7 @@ namespace AKUZ.Server.Handlers
                         newCanselXml.LoadXml(mdc.CancelledDestinations.Value);
 
                         var emergencyPost = (POST)process.GetParameterValue("Post");
-                        // The lock key is the event id here, while the return case keys on
-                        // MedicalEpisodeID; the two operations exclude each other only when those
-                        // values match as strings.
-                        PIX_Locker.Wait(emergencyEvent.EventID.Value.ToString());
 
-                        try
-                        {
                             // Every save is collected into one composite process and run once at
                             // the end, so nothing is written unless something was found to cancel.
                             var process1 = BlankProcess.Create();
@@ -321,8 +323,9 @@ namespace AKUZ.Server.Handlers
 
                         finally
                         {
-                            // Must use the same key as the Wait above, or later requests for this
-                            // event will block.
+                            // Must use the same keys as the Waits above, or later requests for this
+                            // card or event will block.
+                            PIX_Locker.Set(movementDivisionCard.KernelId.PrimaryKeyField.Value.ToString());
                             PIX_Locker.Set(emergencyEvent.EventID.Value.ToString());
                         }
 
@@ -337,14 +340,13 @@ namespace AKUZ.Server.Handlers
                             new Path(MOVEMENTS_DIVISION_CARD.siaCancelledDestinations),
                         };
 
-                        movementDivisionCard.Fetch(false);
-
-                        // Locked on the medical episode id, a different key from the event id used
-                        // by the cancel case.
-                        PIX_Locker.Wait(movementDivisionCard.MedicalEpisodeID.Value.ToString());
+                        // Locked on the movements division card, the same key as the cancel case.
+                        PIX_Locker.Wait(movementDivisionCard.KernelId.PrimaryKeyField.Value.ToString());
 
                         try
                         {
+                            movementDivisionCard.Fetch(false);
+
                             var process1 = BlankProcess.Create();
 
                             int affectedEntities = 0;
@@ -484,7 +486,7 @@ namespace AKUZ.Server.Handlers
                         finally
                         {
                             // Must use the same key as the Wait above.
-                            PIX_Locker.Set(movementDivisionCard.MedicalEpisodeID.Value.ToString());
+                            PIX_Locker.Set(movementDivisionCard.KernelId.PrimaryKeyField.Value.ToString());
                         }
                         break;
                     }
