@@ -22,6 +22,7 @@ namespace AKUZ.Server.Handlers.Netrica
         private void HospitalEventsSend(LPU_SETTINGS ls)
         {
             bool ispercentcounter = true;
+            int offset = 0;
             int counter = 0;
             if (!report.ContainsKey(IdLPU))
                 report.Add(IdLPU, new lpureport());
@@ -32,9 +33,9 @@ namespace AKUZ.Server.Handlers.Netrica
             {
                 Query q = new Query();
                 q.Top = 300;
-                // Offset moves in steps of the page size. With counter = 2 the page starts at row
-                // 600 and holds at most rows 600 to 899.
-                q.Offset = counter * 300;
+                // Offset skips only the rows left unsent on earlier pages, since sent rows drop
+                // out of the filter.
+                q.Offset = offset;
                 q.EntityName = "AKUZ.EMERGENCY_EVENT";
                 q.ReturnAttributes.Add(GetHospitalEventPaths());
                 Criteria criteria = new Criteria();
@@ -71,6 +72,7 @@ namespace AKUZ.Server.Handlers.Netrica
                 object personpk = null;
                 var res = q.Run();
                 var resscount = res.Count;
+                int sent = 0;
                 ispercentcounter = res.Count > 0;
                 TraceWrapper.WriteLine(string.Format("Подготовлено к отправке в Нетрику случаев госпитализации: {0}:{1} обьектов", ls.LpuMain.Name, resscount), "NetricaExchangeHandler S", LogLevel.Info);
                 foreach (EMERGENCY_EVENT issued in res)
@@ -94,8 +96,8 @@ namespace AKUZ.Server.Handlers.Netrica
                         {
                             if (log.Length > 0)
                             {
-                                TraceWrapper.WriteLine(log.ToString(), "NetricaExchangeHandler S", LogLevel.Info);
                                 log.AppendLine("Оправка СМО пропущена");
+                                TraceWrapper.WriteLine(log.ToString(), "NetricaExchangeHandler S", LogLevel.Info);
                             }
                             report[IdLPU].trySendBaseObjects++;
                             continue;
@@ -159,7 +161,9 @@ namespace AKUZ.Server.Handlers.Netrica
                     log_issued.Save();
                     report[IdLPU].trySendBaseObjects++;
                     report[IdLPU].successSendObjects++;
+                    sent++;
                 }
+                offset += itstest ? resscount : resscount - sent;
                 // Records the last page index handled for this clinic's report.
                 report[IdLPU].lapCounter = counter;
                 counter++;
@@ -175,6 +179,7 @@ namespace AKUZ.Server.Handlers.Netrica
         private void AmulanceEventsSend(LPU_SETTINGS ls)
         {
             bool ispercentcounter = true;
+            int offset = 0;
             int counter = 0;
             if (!report.ContainsKey(IdLPU))
                 report.Add(IdLPU, new lpureport());
@@ -184,7 +189,7 @@ namespace AKUZ.Server.Handlers.Netrica
                 Query q = new Query("AKUZ.DOCTOR_INSPECTION");
                 q.TempTableMode = true;
                 q.Top = 300;
-                q.Offset = counter * 300;
+                q.Offset = offset;
                 q.ReturnAttributes.Add(GetDoctorInspectionPaths());
                 Criteria criteria = new Criteria();
                 if (itstest) criteria.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.siaEventID), new ConstOperand(testId)));
@@ -228,6 +233,7 @@ namespace AKUZ.Server.Handlers.Netrica
                 object personpk = null;
                 var res = q.Run();
                 ispercentcounter = res.Count > 0;
+                int sent = 0;
                 foreach (DOCTOR_INSPECTION issued in res)
                 {
                     Patient pat = issued.AmbulanceEvent.AmbulanceCard.Patient;
@@ -242,8 +248,8 @@ namespace AKUZ.Server.Handlers.Netrica
                         {
                             if (log.Length > 0)
                             {
-                                TraceWrapper.WriteLine(log.ToString(), "NetricaExchangeHandler P", LogLevel.Info);
                                 log.AppendLine("Оправка СМО пропущена");
+                                TraceWrapper.WriteLine(log.ToString(), "NetricaExchangeHandler P", LogLevel.Info);
                             }
                             report[IdLPU].trySendBaseObjects++;
                             continue;
@@ -306,11 +312,13 @@ namespace AKUZ.Server.Handlers.Netrica
                     TraceWrapper.WriteLine($"Успешно отправлен закрытый СМО: {issued.PrimaryKeyAsString}", "NetricaExchangeHandler P", LogLevel.Info);
                     report[IdLPU].trySendBaseObjects++;
                     report[IdLPU].successSendObjects++;
+                    sent++;
                     // Pauses 100 ms after each accepted visit. That adds up to 30 s for a full
                     // page of 300.
                     Thread.Sleep(100);
                     this.monitor.CompliteInc();
                 }
+                offset += itstest ? res.Count : res.Count - sent;
                 report[IdLPU].lapCounter = counter;
                 counter++;
                 // The expected task count grows one page ahead of the current page, so progress
@@ -329,6 +337,7 @@ namespace AKUZ.Server.Handlers.Netrica
         private void MedicalCheckupEventsSend(LPU_SETTINGS ls)
         {
             bool ispercentcounter = true;
+            int offset = 0;
             int counter = 0;
             if (!report.ContainsKey(IdLPU)) report.Add(IdLPU, new lpureport());
             do
@@ -336,7 +345,7 @@ namespace AKUZ.Server.Handlers.Netrica
                 Query q = new Query("AKUZ.EXAMINATION_BASE");
                 q.TempTableMode = true;
                 q.Top = 300;
-                q.Offset = counter * 300;
+                q.Offset = offset;
                 q.ReturnAttributes.Add(GetMedicalCheckupPaths());
                 Criteria criteria = new Criteria();
                 if (itstest) criteria.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceEvent, EVENT_BASE.siaEventID), new ConstOperand(testId)));
@@ -369,6 +378,7 @@ namespace AKUZ.Server.Handlers.Netrica
                 ispercentcounter = res.Count > 0;
                 TraceWrapper.WriteLine(string.Format("Подготовлено к отправке в Нетрику EXAMINATION_BASE: {0}:{1} обьектов", ls.LpuMain.Name, cnt), "NetricaExchangeHandler D", LogLevel.Info);
                 object personpk = null;
+                int sent = 0;
                 foreach (EXAMINATION_BASE issued in res)
                 {
                     // This checks the examination's own close date. The query filter looked at the
@@ -389,8 +399,8 @@ namespace AKUZ.Server.Handlers.Netrica
                         {
                             if (log.Length > 0)
                             {
-                                TraceWrapper.WriteLine(log.ToString(), "NetricaExchangeHandler D", LogLevel.Info);
                                 log.AppendLine("Оправка СПО пропущена");
+                                TraceWrapper.WriteLine(log.ToString(), "NetricaExchangeHandler D", LogLevel.Info);
                             }
                             report[IdLPU].trySendBaseObjects++;
                             continue;
@@ -445,9 +455,11 @@ namespace AKUZ.Server.Handlers.Netrica
                     TraceWrapper.WriteLine($"Успешно отправлен СПО: {issued.PrimaryKeyAsString}", "NetricaExchangeHandler D", LogLevel.Info);
                     report[IdLPU].trySendBaseObjects++;
                     report[IdLPU].successSendObjects++;
+                    sent++;
                     // Advances the shared progress monitor. The inpatient sender never does this.
                     this.monitor.CompliteInc();
                 }
+                offset += itstest ? cnt : cnt - sent;
                 report[IdLPU].lapCounter = counter;
                 counter++;
             }
