@@ -125,7 +125,7 @@ namespace AKUZ.Server.Handlers.Netrica
             }
             catch
             {
-        
+                strErrors.AppendLine(str + "Ошибка создания обьекта caseDto");
                 return result;
             }
             if (strErrors.Length > 0)
