@@ -1,10 +1,11 @@
 using System;
 using N3.EMK.Dto;
+using N3.EMK.Dto.MedRec;
 
 namespace N3.EMK.Dto.Step
 {
 	/// <summary>
-	/// Stand-in for N3.EMK's step of an outpatient case (a visit): dates, payment, place and purpose codes, doctor.
+	/// Stand-in for N3.EMK's step of an outpatient case (a visit): dates, payment, place and purpose codes, doctor, records.
 	/// </summary>
 	[System.Runtime.Serialization.DataContract]
 	public class StepAmb
@@ -24,5 +25,7 @@ namespace N3.EMK.Dto.Step
 		[System.Runtime.Serialization.DataMember] public byte? IdVisitPurpose { get; set; }
 
 		[System.Runtime.Serialization.DataMember] public MedicalStaff Doctor { get; set; }
+
+		[System.Runtime.Serialization.DataMember] public MedRecord[] MedRecords { get; set; }
 	}
 }

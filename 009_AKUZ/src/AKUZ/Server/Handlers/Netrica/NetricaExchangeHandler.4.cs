@@ -136,11 +136,11 @@ namespace AKUZ.Server.Handlers.Netrica
                     strErrors.AppendLine(errorText + "Не удалось получить информацию о последнем визите к врачу");
                     return null;
                 }
-                // These two checks only record the error and do not return. The .Value reads below
-                // still run on a null date.
+                // A missing close date is recorded and stops the case before the .Value reads below.
                 if (lastInspection.VisitDate.IsNull)
                 {
                     strErrors.AppendLine(errorText + "Не установлен CloseDate");
+                    return null;
                 }
                 if (inspection.VisitDate.IsNull)
                 {
@@ -483,8 +483,8 @@ namespace AKUZ.Server.Handlers.Netrica
                             departmentHead.Person = person;
 
                             referral.DepartmentHead = departmentHead;
-                            // Referrals are collected into medRecords, but this list is not
-                            // attached to the returned step.
+                            // Referrals are collected into medRecords, which is attached to the
+                            // returned step.
                             medRecords.Add(referral);
                         }
                         else
@@ -493,6 +493,10 @@ namespace AKUZ.Server.Handlers.Netrica
                         }
 
                     }
+                }
+                if (medRecords.Count > 0)
+                {
+                    step.MedRecords = medRecords.ToArray();
                 }
                 return step;
             }
