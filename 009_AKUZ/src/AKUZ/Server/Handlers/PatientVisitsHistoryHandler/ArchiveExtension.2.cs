@@ -152,15 +152,15 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler {
                             // mkbname is the grouping key. The truemkbString result is the display
                             // text passed along with it.
                             string mkbname = mkbString(res.Mkb.Value, res.Diagnosis?.Value);
-                            parent.FullName = truemkbString(res.Mkb.Value, res.Diagnosis?.Value);
                             parent = GetEventMKB(missingRecords, mkbname, record, truemkbString(res.Mkb.Value, res.Diagnosis?.Value));
+                            parent.FullName = truemkbString(res.Mkb.Value, res.Diagnosis?.Value);
                             GetDiagnosticsResults(missingRecords, record, mkbname, truemkbString(res.Mkb.Value, res.Diagnosis?.Value));
                             // Emergency events are added once, without walking their
                             // re-examinations. Other events add one event node and one diagnostics
                             // pass for each re-examination.
                             if(!(record.AmbulanceEvent is EMERGENCY_EVENT)) {
                                 foreach(MEDICAL_EXAMINATION_RE mer in record.MedicalExaminationRes) {
-                                    parent = GetEventMKB(missingRecords, mkbname, record, truemkbString(res.Mkb.Value, res.Diagnosis?.Value));
+                                    parent = GetEventMKB(missingRecords, mkbname, mer, truemkbString(res.Mkb.Value, res.Diagnosis?.Value));
                                     GetDiagnosticsResults(missingRecords, mer, mkbname, truemkbString(res.Mkb.Value, res.Diagnosis?.Value));
                                 }
                             }
@@ -205,8 +205,8 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler {
                 // Only the last child is searched, which comes from the latest card and source
                 // added.
                 int index = mkb.Nodes.Count - 1;
-                PatientVisitsHistory parent = mkb.Nodes[index];
-                int maxIndex = parent.Nodes.Count - 1;
+                PatientVisitsHistory parent = index >= 0 ? mkb.Nodes[index] : null;
+                int maxIndex = parent == null ? -1 : parent.Nodes.Count - 1;
                 KernelId? lastEmergencyCall = null;
                 // Walks the last child's nodes from the end. The first examination-type entry
                 // found is the latest examination, and it wins at once.
