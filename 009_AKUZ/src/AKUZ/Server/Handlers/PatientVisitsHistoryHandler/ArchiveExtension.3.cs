@@ -403,10 +403,9 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                 }
                 else
                 {
-                    // EMERGENCY_AMBULANCE records reach this branch but are not
-                    // EMERGENCY_CALL_EVENT, so they fall through to the default date below unless
-                    // the types are related.
-                    EMERGENCY_CALL_EVENT ccall = read as EMERGENCY_CALL_EVENT;
+                    // EMERGENCY_AMBULANCE records reach this branch and are dated by their
+                    // emergency call event.
+                    EMERGENCY_CALL_EVENT ccall = (read is EMERGENCY_AMBULANCE) ? read.GetAttribute(EMERGENCY_AMBULANCE.sipEmergencyCallEvent) as EMERGENCY_CALL_EVENT : read as EMERGENCY_CALL_EVENT;
                     if (ccall != null)
                     {
                         if (!ccall.EventDate.IsNull)
