@@ -152,8 +152,9 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
 
             var onkInfoCriteria = new Criteria();
             // Cancer notifications are matched to the card through their event rather than the
-            // record's own card link, and have no event-inclusion filter.
+            // record's own card link, and use the same event-inclusion filter.
             onkInfoCriteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard), card));
+            onkInfoCriteria.Add(ifEventIncluded(AKUZ.Entities.ONK_FIRST_PATIENT_DIAG_NOTIFICATION._Entity));
             onkInfoQuery.ReturnAttributes.GetCollection(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent)).Add(commonEventPathsCollection);
             onkInfoQuery.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.siaPostingDate));
 
@@ -189,8 +190,9 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
             {
                 // Any record type not matched below keeps the current time as its sort key and
                 // therefore sorts after every past-dated record of its own group.
-                DateTime x_patient_exam_date = DateTime.Now;
-                DateTime y_patient_exam_date = DateTime.Now;
+                DateTime now = DateTime.Now;
+                DateTime x_patient_exam_date = now;
+                DateTime y_patient_exam_date = now;
 
                 if (x is MEDICAL_EXAMINATION || x is MEDICAL_EXAMINATION_RE || x is DOCTOR_WARD_EXAMINATION)
                 {
@@ -373,15 +375,16 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                     // whether the whole chain is shown.
                     if (diapasonEnable)
                     {
-                        var movement = medical_examination as MEDICAL_EXAMINATION_MAIN ?? (medical_examination as MEDICAL_EXAMINATION_RE).MedicalExaminationMain;
+                        var movement = medical_examination as MEDICAL_EXAMINATION_MAIN ?? (medical_examination as MEDICAL_EXAMINATION_RE)?.MedicalExaminationMain;
+                        if (movement == null)
+                            continue;
                         recordDate = movement.ExaminationDate.Value;
-                        // Both bounds here are strict, so a main examination dated exactly on
-                        // datebegin or dateEnd fails this check and falls through to the
-                        // last-examination test below.
-                        if (recordDate.Date > datebegin)
+                        // Both bounds here are inclusive, so a main examination dated exactly on
+                        // datebegin or dateEnd passes this check.
+                        if (recordDate.Date >= datebegin)
                         {
                             recordDate = movement.ExaminationDate.Value;
-                            if (recordDate.Date < dateEnd)
+                            if (recordDate.Date <= dateEnd)
                             {
                                 current_emergency_event = GetEvent(nodes, medical_examination.AmbulanceEvent);
                                 // Inpatient and outpatient examinations are attached by different
@@ -406,8 +409,8 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                             // The assignments inside the condition only overwrite recordDate,
                             // which nothing reads after this point. The comparisons are what
                             // decide the result.
-                            if (recordDate.Date > datebegin && recordDate.Date < dateEnd ||
-                                ((recordDate = medical_examination.ExaminationDate.Value).Date < datebegin && (recordDate = lastMedExam.ExaminationDate.Value).Date > dateEnd))
+                            if (recordDate.Date >= datebegin && recordDate.Date <= dateEnd ||
+                                ((recordDate = movement.ExaminationDate.Value).Date < datebegin && (recordDate = lastMedExam.ExaminationDate.Value).Date > dateEnd))
                             {
                                 current_emergency_event = GetEvent(nodes, medical_examination.AmbulanceEvent);
                                 if (medical_examination.AmbulanceEvent is EMERGENCY_EVENT)
@@ -436,7 +439,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                     HOSPITAL_SUMMARY_EPICRIS hospital_summary_epicrisis = record as HOSPITAL_SUMMARY_EPICRIS;
                     if (hospital_summary_epicrisis != null)//эпикриз
                     {
-                        // Unlike examinations, the other record kinds use inclusive bounds on the
+                        // Like examinations, the other record kinds use inclusive bounds on the
                         // calendar date.
                         if (diapasonEnable)
                             if (justDate < datebegin || justDate > dateEnd)
@@ -524,9 +527,8 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                                 ONK_FIRST_PATIENT_DIAG_NOTIFICATION onk_info = record as ONK_FIRST_PATIENT_DIAG_NOTIFICATION;
                                 if (onk_info != null) //Извещение об установлении ЗНО 
                                 {
-                                    // For cancer notifications this is the only filter on the
-                                    // event, because their query has no event-inclusion criterion
-                                    // and filters on the card through the event.
+                                    // Cancer notifications are filtered by event in their query
+                                    // and by date here.
                                     if (diapasonEnable)
                                         if (justDate < datebegin || justDate > dateEnd)
                                             continue;
@@ -552,11 +554,10 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                                         var movRes = movement_result.DatOut.Value;
                                         // Department discharges replace justDate with the
                                         // discharge date, time included. The range test compares
-                                        // that full value, so a discharge later on the dateEnd day
-                                        // falls outside the range.
+                                        // only its calendar date.
                                         justDate = movRes;
                                         if (diapasonEnable)
-                                            if (justDate < datebegin || justDate > dateEnd)
+                                            if (justDate.Date < datebegin || justDate.Date > dateEnd)
                                                 continue;
 
                                         current_emergency_event = GetEvent(nodes, movement_result.AmbulanceEvent);
