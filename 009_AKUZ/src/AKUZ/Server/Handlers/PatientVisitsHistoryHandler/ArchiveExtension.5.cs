@@ -220,6 +220,8 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                     // The last division card is fetched with its division name before the label is
                     // built; the prefix uses the event date, not the card's DateIn, so it matches
                     // a node only when the two dates agree.
+                    if (ee.MedicalcardRegistration == null)
+                        return parentNode;
                     var mdc = (MOVEMENTS_DIVISION_CARD)ee.MedicalcardRegistration.GetAttribute(MOVEMENT.sipLastMovementsDivisionCard);
                     mdc.FetchAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipDivision, DIVISION.siaName));
                     mdc.Fetch(false);
@@ -235,7 +237,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                 else
                 {
                     // Outpatient notifications are attached to the visit node of the event's date:
-                    // a primary visit two levels down first, then a repeat visit three levels
+                    // a primary visit two levels down first, then a repeat visit two or three levels
                     // down. This mirrors the post, primary and repeat nesting built by GetAEPost,
                     // GetAEMain and GetAERe.
                     divName = "Первичное посещение от " + cn.AmbulanceEvent.EventDate.ToShortDateString();
@@ -250,11 +252,17 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                         divName = "Повторное посещение от " + cn.AmbulanceEvent.EventDate.ToShortDateString();
                         foreach (PatientVisitsHistory dn in parentNode.Nodes)
                             foreach (PatientVisitsHistory dn2 in dn.Nodes)
+                            {
+                                if (dn2.Name.StartsWith(divName))
+                                {
+                                    div = dn2;
+                                }
                                 foreach (PatientVisitsHistory dn3 in dn2.Nodes)
                                     if (dn3.Name.StartsWith(divName))
                                     {
                                         div = dn3;
                                     }
+                            }
                     }
                 }                
 
