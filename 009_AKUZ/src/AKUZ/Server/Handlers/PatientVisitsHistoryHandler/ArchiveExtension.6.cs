@@ -307,8 +307,9 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
             // Any other type is keyed by the current time, so it sorts after dated records.
             records.Sort((BaseObject x, BaseObject y) => {
                 // Serves as the key when the record matches none of the types below.
-                DateTime xDate = DateTime.Now;
-                DateTime yDate = DateTime.Now;
+                DateTime now = DateTime.Now;
+                DateTime xDate = now;
+                DateTime yDate = now;
                 MEDICAL_EXAMINATION examination = x as MEDICAL_EXAMINATION;
                 DateTime xEventDate;
                 DateTime yEventDate;
@@ -322,7 +323,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                 else
                 {
                     SURGICAL_OPERATION operation = x as SURGICAL_OPERATION;
-                    if (operation != null)
+                    if (operation != null && ((AMBULANCE_CARD_RECORD)operation).AmbulanceEvent != null)
                     {
                         xEventDate = ((EVENT_BASE)operation.AmbulanceEvent).EventDate.Value;
                         xDate = xEventDate;
@@ -359,7 +360,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                                         // A discharge is keyed by its out date, so within one case
                                         // it sorts by discharge time rather than by the case
                                         // start.
-                                        xDate = movement.DatOut.Value;
+                                        xDate = ((PriteTra.Common.Fields.ObjectField_)movement.DatOut).IsNull ? ((MEDICAL_RECORD)movement).RecordDate.Value : movement.DatOut.Value;
                                     }
                                 }
                             }
@@ -375,7 +376,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                 else
                 {
                     SURGICAL_OPERATION operation2 = y as SURGICAL_OPERATION;
-                    if (operation2 != null)
+                    if (operation2 != null && ((AMBULANCE_CARD_RECORD)operation2).AmbulanceEvent != null)
                     {
                         yEventDate = ((EVENT_BASE)operation2.AmbulanceEvent).EventDate.Value;
                         yDate = yEventDate;
@@ -409,7 +410,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                                     MOVEMENT_RESULT movement2 = y as MOVEMENT_RESULT;
                                     if (movement2 != null)
                                     {
-                                        yDate = movement2.DatOut.Value;
+                                        yDate = ((PriteTra.Common.Fields.ObjectField_)movement2.DatOut).IsNull ? ((MEDICAL_RECORD)movement2).RecordDate.Value : movement2.DatOut.Value;
                                     }
                                 }
                             }
@@ -617,7 +618,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                             // The node name comes from the event and the card attached to the
                             // discharge record itself.
                             nodeName = GetEmergencyEventNodeName(((AMBULANCE_CARD_RECORD)movementResult).AmbulanceEvent, ((AMBULANCE_CARD_RECORD)movementResult).AmbulanceCard.CardLpu);
-                            DateTime outDate = movementResult.DatOut.Value;
+                            DateTime outDate = date;
                             visiteDate = outDate.Date;
                             isEmergency = true;
                         }
@@ -676,7 +677,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                                     }
                                     if (diagnosticsResult != null)
                                     {
-                                        DateTime date = ((AMBULANCE_CARD_RECORD)diagnosticsResult).PostingDate.Value;
+                                        DateTime date = ((PriteTra.Common.Fields.ObjectField_)((AMBULANCE_CARD_RECORD)diagnosticsResult).PostingDate).IsNull ? ((MEDICAL_RECORD)diagnosticsResult).RecordDate.Value : ((AMBULANCE_CARD_RECORD)diagnosticsResult).PostingDate.Value;
                                         childNode = new PatientVisitsHistory(date.ToShortDateString() + " (" + ((MEDICAL_SERVICE)diagnosticsResult.Research).Name.Value + ")");
                                         if (!((PriteTra.Common.Fields.ObjectField_)((AMBULANCE_CARD_RECORD)diagnosticsResult).PostingDate).IsNull)
                                         {
@@ -803,7 +804,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                                         }
                                         childNode = new PatientVisitsHistory("Извещение об установлении ЗНО от " + notificationDate.ToShortDateString())
                                         {
-                                            ActualDate = ((AMBULANCE_CARD_RECORD)oncologyNotification).PostingDate.Value.Date,
+                                            ActualDate = notificationDate,
                                             ForeColor = Color.Black.ToArgb(),
                                             Tag = medicalRecord.KernelId,
                                             Nodes = new List<PatientVisitsHistory>()
@@ -812,9 +813,9 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                                     }
                                     if (movementResult != null)
                                     {
-                                        DateTime date = movementResult.DatOut.Value;
+                                        DateTime date = ((PriteTra.Common.Fields.ObjectField_)movementResult.DatOut).IsNull ? ((MEDICAL_RECORD)movementResult).RecordDate.Value : movementResult.DatOut.Value;
                                         childNode = new PatientVisitsHistory("Выписка отделения " + date.ToShortDateString());
-                                        childNode.ActualDate = movementResult.DatOut.Value.Date;
+                                        childNode.ActualDate = date.Date;
                                         childNode.ForeColor = Color.Black.ToArgb();
                                         childNode.Tag = medicalRecord.KernelId;
                                         childNode.Nodes = new List<PatientVisitsHistory>();
@@ -875,6 +876,18 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                                         }
                                         childNode = new PatientVisitsHistory(researchDate.ToShortDateString() + " (" + ((MEDICAL_SERVICE)diagnosticsResult.Research).Name.Value + ")");
                                         childNode.ActualDate = new DateTime?(researchDate);
+                                    }
+                                    if (oncologyNotification != null)
+                                    {
+                                        DateTime date = ((MEDICAL_RECORD)oncologyNotification).RecordDate.Value;
+                                        DateTime notificationDate = date.Date;
+                                        if (!((PriteTra.Common.Fields.ObjectField_)((AMBULANCE_CARD_RECORD)oncologyNotification).PostingDate).IsNull)
+                                        {
+                                            date = ((AMBULANCE_CARD_RECORD)oncologyNotification).PostingDate.Value;
+                                            notificationDate = date.Date;
+                                        }
+                                        childNode = new PatientVisitsHistory(notificationDate.ToShortDateString() + " (Извещение)");
+                                        childNode.ActualDate = new DateTime?(notificationDate);
                                     }
                                     childNode.ForeColor = Color.Black.ToArgb();
                                     childNode.Tag = medicalRecord.KernelId;
@@ -979,7 +992,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                                         }
                                         childNode = new PatientVisitsHistory("Извещение об установлении ЗНО от " + notificationDate.ToShortDateString())
                                         {
-                                            ActualDate = ((AMBULANCE_CARD_RECORD)oncologyNotification).PostingDate.Value.Date,
+                                            ActualDate = notificationDate,
                                             ForeColor = Color.Black.ToArgb(),
                                             Tag = medicalRecord.KernelId,
                                             Nodes = new List<PatientVisitsHistory>()
@@ -988,9 +1001,9 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                                     }
                                     if (movementResult != null)
                                     {
-                                        DateTime date = movementResult.DatOut.Value;
+                                        DateTime date = ((PriteTra.Common.Fields.ObjectField_)movementResult.DatOut).IsNull ? ((MEDICAL_RECORD)movementResult).RecordDate.Value : movementResult.DatOut.Value;
                                         childNode = new PatientVisitsHistory("Выписка отделения " + date.ToShortDateString());
-                                        childNode.ActualDate = movementResult.DatOut.Value.Date;
+                                        childNode.ActualDate = date.Date;
                                         childNode.ForeColor = Color.Black.ToArgb();
                                         childNode.Tag = medicalRecord.KernelId;
                                         childNode.Nodes = new List<PatientVisitsHistory>();
