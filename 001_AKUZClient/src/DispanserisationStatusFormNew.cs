@@ -526,7 +526,7 @@ namespace AKUZ.Client
                 OUTCOME_OF_INSPECTION lastOutcome = pair.Value[0];
                 OUTCOME_OF_INSPECTION dateOutcome = pair.Value[pair.Value.Count - 1];
                 DateTime lastOutcomeDate = dateOutcome.PostingDate.IsNull ? dateOutcome.RecordDate.Value : dateOutcome.PostingDate.Value;
-                if (lastOutcomeDate > new DateTime(currentYear, 12, 31))
+                if (lastOutcomeDate >= new DateTime(currentYear + 1, 1, 1))
                 {
                     continue;
                 }
@@ -543,7 +543,7 @@ namespace AKUZ.Client
                         for (int i = 0; i < pair.Value.Count; i++)
                         {
                             DateTime stepTime = pair.Value[i].PostingDate.IsNull ? pair.Value[i].RecordDate.Value : pair.Value[i].PostingDate.Value;
-                            if (!(new DateTime(currentYear, 1, 1) < stepTime && stepTime < new DateTime(currentYear, 12, 31)))
+                            if (!(new DateTime(currentYear, 1, 1) <= stepTime && stepTime < new DateTime(currentYear + 1, 1, 1)))
                                 break;
                             temp = pair.Value[i];
                         }
@@ -565,7 +565,7 @@ namespace AKUZ.Client
                         for (int i = 0; i < pair.Value.Count; i++)
                         {
                             DateTime stepTime = pair.Value[i].PostingDate.IsNull ? pair.Value[i].RecordDate.Value : pair.Value[i].PostingDate.Value;
-                            if (new DateTime(currentYear, 1, 1) < stepTime && stepTime < new DateTime(currentYear, 12, 31))
+                            if (new DateTime(currentYear, 1, 1) <= stepTime && stepTime < new DateTime(currentYear + 1, 1, 1))
                             {
                                 temp = pair.Value[i];
                                 index = i;
@@ -624,7 +624,7 @@ namespace AKUZ.Client
                     for (int i = 0; i < pair.Value.Count; i++)
                     {
                         DateTime stepTime = pair.Value[i].PostingDate.IsNull ? pair.Value[i].RecordDate.Value : pair.Value[i].PostingDate.Value;
-                        if (!(new DateTime(currentYear, 1, 1) < stepTime && stepTime < new DateTime(currentYear, 12, 31)))
+                        if (!(new DateTime(currentYear, 1, 1) <= stepTime && stepTime < new DateTime(currentYear + 1, 1, 1)))
                             break;
                         temp = pair.Value[i];
                     }

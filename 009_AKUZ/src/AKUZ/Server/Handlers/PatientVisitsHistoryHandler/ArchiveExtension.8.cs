@@ -56,7 +56,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                 // outcome; a diagnosis whose newest outcome falls after 31 December of the year is
                 // left out of every group. The list must not be empty, since the last index is
                 // read unconditionally.
-                if (((lastRecord.PostingDate.IsNull) ? lastRecord.RecordDate.Value : lastRecord.PostingDate.Value) > new DateTime(currentYear, 12, 31))
+                if (((lastRecord.PostingDate.IsNull) ? lastRecord.RecordDate.Value : lastRecord.PostingDate.Value) >= new DateTime(currentYear + 1, 1, 1))
                     continue;
                 var outcomeRecord = vals.Value[vals.Value.Count - 1];
                 if (outcomeRecord.SicknessMode != null)
@@ -72,10 +72,9 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                         for (int i = 0; i < vals.Value.Count; i++)
                         {
                             var sicknessDate = vals.Value[i].PostingDate.IsNull ? vals.Value[i].RecordDate.Value : vals.Value[i].PostingDate.Value;
-                            // Both bounds are strict, so an outcome dated exactly 1 January or 31
-                            // December (or later that day, since the time part is kept) does not
-                            // count as inside the year.
-                            if (new DateTime(currentYear, 1, 1) < sicknessDate && sicknessDate < new DateTime(currentYear, 12, 31))
+                            // The year runs from 1 January 00:00 up to, not including, 1 January
+                            // of the next year, so 31 December counts as inside it.
+                            if (new DateTime(currentYear, 1, 1) <= sicknessDate && sicknessDate < new DateTime(currentYear + 1, 1, 1))
                                 records = vals.Value[i];
                             else
                                 break;
@@ -92,7 +91,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                         for (int i = 0; i < vals.Value.Count; i++)
                         {
                             var sicknessDate = vals.Value[i].PostingDate.IsNull ? vals.Value[i].RecordDate.Value : vals.Value[i].PostingDate.Value;
-                            if (new DateTime(currentYear, 1, 1) < sicknessDate && sicknessDate < new DateTime(currentYear, 12, 31))
+                            if (new DateTime(currentYear, 1, 1) <= sicknessDate && sicknessDate < new DateTime(currentYear + 1, 1, 1))
                             {
                                 records = vals.Value[i];
                                 searchindex = i;
@@ -132,7 +131,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                     for (int i = 0; i < vals.Value.Count; i++)
                     {
                         var sicknessDate = vals.Value[i].PostingDate.IsNull ? vals.Value[i].RecordDate.Value : vals.Value[i].PostingDate.Value;
-                        if (new DateTime(currentYear, 1, 1) < sicknessDate && sicknessDate < new DateTime(currentYear, 12, 31))
+                        if (new DateTime(currentYear, 1, 1) <= sicknessDate && sicknessDate < new DateTime(currentYear + 1, 1, 1))
                             records = vals.Value[i];
                         else
                             break;
