@@ -25,8 +25,9 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
 		{
 			// Any record of a type not listed below keeps the current time as its date, so it
 			// sorts after every dated record in the past.
-			DateTime xDate = DateTime.Now;
-			DateTime yDate = DateTime.Now;
+			DateTime now = DateTime.Now;
+			DateTime xDate = now;
+			DateTime yDate = now;
 
 			if (x is MEDICAL_EXAMINATION xExamination)
 			{
