@@ -96,6 +96,8 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
 
             foreach (var item in overallNodes)
             {
+                if (item.ActualDate == null)
+                    continue;
                 yearsNode = AddNodeInYearDict(yearsNode, item.ActualDate.Value.Year, item);
             }
 
