@@ -90,8 +90,8 @@ namespace AKUZ.Server
                 && bo_Patient.SNILS.Snils.Value.Contains('-'))
             {
                 List<zapDate> lzd;
-                // The first record for a SNILS is stamped with the posting date, and later ones
-                // with the event close date. Both serve as the cutoff when the benefit category is
+                // Every record for a SNILS is stamped with its posting date, which serves as the
+                // cutoff when the benefit category is
                 // chosen.
                 if (!snilses.TryGetValue(bo_Patient.SNILS.Snils.Value, out lzd))
                 {
@@ -101,7 +101,7 @@ namespace AKUZ.Server
                 }
                 else
                 {
-                    lzd.Add(new zapDate(szap, bo_Event.CloseDate.Value));
+                    lzd.Add(new zapDate(szap, (DateTime)bo.GetAttribute(DatePath)));
                 }
             }
 
