@@ -219,6 +219,8 @@ namespace AKUZ.Server.Holders
 					}
 					// This needs at least one execution in objcoll. The invoice reached through
 					// the first execution is reused for the whole set.
+					if (objcoll.Count == 0)
+						break;
 					INVOICE_WRITE_OFF_ON_PATIENT invoice = (INVOICE_WRITE_OFF_ON_PATIENT)objcoll[0].GetAttribute(new Path(PATIENT_DRUG_DELIVERY.sipInvoiceItem, INVOICE_ITEM.sipStorageInvoice));
 					if (invoice != null)
 					{
