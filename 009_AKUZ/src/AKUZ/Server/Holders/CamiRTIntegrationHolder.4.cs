@@ -241,7 +241,7 @@ namespace AKUZ.Server.Holders
                     {
                         Use = Identifier.IdentifierUse.Official,
                         System = "urn:ietf:rfc:3986",
-                        Value = _urnUuid + (prgDevice.EhrRusBr9ap1s2qb.CodeEHR.Value)
+                        Value = _urnOid + (prgDevice.EhrRusBr9ap1s2qb.CodeEHR.Value)
                     }
                 }
                 : new ResourceReference
