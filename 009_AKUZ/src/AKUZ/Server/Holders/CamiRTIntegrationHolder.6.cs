@@ -220,9 +220,9 @@ namespace AKUZ.Server.Holders
                         // Добавление контента
                         WriteCamiHolderInformation($"Добавление контента для {studyId}", "CamiRTIntegrationHolder.GetDiagnosticReportLoopThread");
                         // FirstOrDefault returns null when there is no DiagnosticReport entry.
-                        // Reading .Resource on that null result throws before the "as" cast runs.
+                        // In that case attachments is null.
                         var attachments = (bundle.Entry.FirstOrDefault(x => x.Resource.TypeName.Equals("DiagnosticReport"))
-                            .Resource as Hl7.Fhir.Model.DiagnosticReport)?.PresentedForm;
+                            ?.Resource as Hl7.Fhir.Model.DiagnosticReport)?.PresentedForm;
                         List<AKUZ.Entities.DIAGNOSTICS_RESULTS_FILE> diagnosticFilesToRemove = new List<AKUZ.Entities.DIAGNOSTICS_RESULTS_FILE>();
                         // Files from an earlier save of this same sample are collected and then
                         // removed, so a repeated save replaces the sample's files instead of
@@ -247,9 +247,8 @@ namespace AKUZ.Server.Holders
                             xRayResearch.DiagnosticsResultsFiles.Remove(toRemove);
                         }
                         // If the bundle has no DiagnosticReport entry, or the report has no
-                        // PresentedForm, attachments is null and this loop throws. In that case
-                        // nothing is saved for the sample and the bundle status is left unchanged.
-                        foreach (var attachment in attachments)
+                        // PresentedForm, attachments is null and no files are added.
+                        foreach (var attachment in attachments ?? new List<Hl7.Fhir.Model.Attachment>())
                         {
                             var diagnosticResultsFile = (DIAGNOSTICS_RESULTS_FILE)xRayResearch.DiagnosticsResultsFiles.AddNewChild();
                             diagnosticResultsFile.DiagnosticsResult = xRayResearch;
