@@ -598,10 +598,10 @@ namespace AKUZ.Server.Holders
                 {
                     var username = GetParameterValue("Username");
                     var password = GetParameterValue("Password");
-                    // The credentials are substituted into the JSON template as plain string
-                    // replacements of the placeholder words.
-                    var authorizationContent = _authorizationContent.Replace("usernameplace", username)
-                                                                    .Replace("passwordplace", password);
+                    // The credentials are substituted into the JSON template in place of the
+                    // placeholder words, with backslashes and quotes escaped.
+                    var authorizationContent = _authorizationContent.Replace("usernameplace", (username ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\""))
+                                                                    .Replace("passwordplace", (password ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\""));
                     var authorizationResult = Authorize(_httpClient, urlAuthorize, authorizationContent);
                     // A failed login is returned to the caller as it is, so the caller sees the
                     // login status instead of a send status.
@@ -677,7 +677,8 @@ namespace AKUZ.Server.Holders
             webRequest.ContentType = "application/json";
             var username = GetParameterValue("Username");
             var password = GetParameterValue("Password");
-            var content = _authorizationContent.Replace("usernameplace", username).Replace("passwordplace", password);
+            var content = _authorizationContent.Replace("usernameplace", (username ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\""))
+                                              .Replace("passwordplace", (password ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\""));
             var encodedContent = Encoding.UTF8.GetBytes(content);
             webRequest.ContentLength = encodedContent.Length;
             using (var stream = webRequest.GetRequestStream())
