@@ -331,7 +331,7 @@ namespace AKUZ.Server.Holders.FRMR
             if (!((ObjectField_)prof.unionRepublicId).IsNull)
             {
                 obj.SetInt("unionRepublicId", prof.unionRepublicId.Value);
-                obj.SetString("unionRepublicName", prof.GetAttributeAsString(new Path(new ILexem[] { FRMR_person_education_prof.sipoksm, EHR.Entities.EHR_RUS_SRS456.siaNameEHR })));
+                obj.SetString("unionRepublicName", prof.GetAttributeAsString(new Path(new ILexem[] { FRMR_person_education_prof.sipunionRepublic, EHR.Entities.EHR_RUS_SRS456.siaNameEHR })));
             }
             if (!((ObjectField_)prof.hasForeignCert).IsNull)
                 obj.SetInt("hasForeignCert", prof.hasForeignCert.Value);
@@ -442,7 +442,7 @@ namespace AKUZ.Server.Holders.FRMR
             if (!((ObjectField_)postgraduate.unionRepublicId).IsNull)
             {
                 obj.SetInt("unionRepublicId", postgraduate.unionRepublicId.Value);
-                obj.SetString("unionRepublicName", postgraduate.GetAttributeAsString(new Path(new ILexem[] { FRMR_person_education_prof.sipoksm, EHR.Entities.EHR_RUS_SRS456.siaNameEHR })));
+                obj.SetString("unionRepublicName", postgraduate.GetAttributeAsString(new Path(new ILexem[] { FRMR_person_education_postgraduate.sipunionRepublic, EHR.Entities.EHR_RUS_SRS456.siaNameEHR })));
             }
             if (!((ObjectField_)postgraduate.hasForeignCert).IsNull)
                 obj.SetInt("hasForeignCert", postgraduate.hasForeignCert.Value);
@@ -564,7 +564,7 @@ namespace AKUZ.Server.Holders.FRMR
                 serviceObj.SetString("name", service.GetAttributeAsString(new Path(new ILexem[] { FRMR_service.sipEhrRusB3VF35HG9R, EHR.Entities.EHR_RUS_B3VF35HG9R.siaNameEHR })));
             }
             obj.SetInt("positionTypeId", card.positionTypeId.Value);
-            obj.SetString("positionTypeName", card.GetAttributeAsString(new Path(new ILexem[] { FRMR_person_card.sipfedPosition, EHR.Entities.EHR_RUS_MPP330.siaNameEHR })));
+            obj.SetString("positionTypeName", card.GetAttributeAsString(new Path(new ILexem[] { FRMR_person_card.sippositionType, EHR.Entities.EHR_RUS_MPP330.siaNameEHR })));
             obj.SetInt("postId", card.postId.Value);
             obj.SetString("postName", card.GetAttributeAsString(new Path(new ILexem[] { FRMR_person_card.sippost, EHR.Entities.EHR_RUS_UK23AMLFL7.siaNameEHR })));
             // rate is written as a decimal, so fractional rates keep their precision.
