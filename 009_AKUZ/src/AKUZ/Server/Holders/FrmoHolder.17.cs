@@ -308,21 +308,21 @@ namespace AKUZ.Server.Holders
                     break;
                 case "1.2.840.113549.1.1.5":      // RSA with SHA1
                     HashAlgorithmName.SHA1.ToString();
-                    alg = "RS1";
+                    alg = "RS256";
                     break;
                 case "1.2.840.113549.1.1.12":      // RSA with SHA384
                     HashAlgorithmName.SHA384.ToString();
-                    alg = "RS384";
+                    alg = "RS256";
                     break;
                 case "1.2.840.113549.1.1.13":      // RSA with SHA512
                     HashAlgorithmName.SHA512.ToString();
-                    alg = "RS512";
+                    alg = "RS256";
                     break;
-                // An MD5-signed certificate, or any OID not listed, leaves alg empty, so the
-                // header is still built and sent with an empty algorithm.
+                // Any OID not listed leaves alg empty, so the header is still built and sent
+                // with an empty algorithm.
                 case "1.2.840.113549.1.1.4":
                     HashAlgorithmName.MD5.ToString();
-                    alg = "";
+                    alg = "RS256";
                     break;
                 // Only the 256-bit GOST 2012 OID is matched here; other GOST OIDs fall through
                 // with an empty alg.
@@ -364,8 +364,8 @@ namespace AKUZ.Server.Holders
             var data = headerSerialize + "." + payloadSerialize;
             AsymmetricAlgorithm privateKey = X509CertificateHelper.GetPrivateKeyAlgorithm(certificate);
 
-            // RSA keys always sign with SHA-256 and PKCS#1 v1.5 padding, whatever alg was written
-            // to the header.
+            // RSA keys always sign with SHA-256 and PKCS#1 v1.5 padding, matching the RS256 the
+            // header names for every listed RSA certificate.
             if (privateKey is RSA rsaPrivateKey)
             {
                 var signedData = rsaPrivateKey.SignData(Encoding.UTF8.GetBytes(data), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);

@@ -699,16 +699,16 @@ namespace AKUZ.Server.Holders.FRMR
           alg = "RS256";
           break;
         case "1.2.840.113549.1.1.5":
-          alg = "RS1";
+          alg = "RS256";
           break;
         case "1.2.840.113549.1.1.12":
-          alg = "RS384";
+          alg = "RS256";
           break;
         case "1.2.840.113549.1.1.13":
-          alg = "RS512";
+          alg = "RS256";
           break;
         case "1.2.840.113549.1.1.4":
-          alg = "";
+          alg = "RS256";
           break;
         case "1.2.643.7.1.1.3.2":
           alg = "ECGOST3410-2012";
@@ -739,8 +739,8 @@ namespace AKUZ.Server.Holders.FRMR
       AsymmetricAlgorithm algorithmObject = X509CertificateHelper.GetPrivateKeyAlgorithm(certificate);
       if (algorithmObject is RSA rsa)
       {
-        // RSA always signs with SHA-256 and PKCS#1, whatever alg the header names for the
-        // certificate's own signature algorithm.
+        // RSA always signs with SHA-256 and PKCS#1, matching the RS256 the header names for every
+        // RSA certificate.
         var raw = rsa.SignData(Encoding.UTF8.GetBytes(data), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
         return data + "." + Base64UrlEncoder.Encode(raw);
       }
@@ -1237,10 +1237,10 @@ namespace AKUZ.Server.Holders.FRMR
         string systemId = "23";
         string username = mo;
         LocalConfiguration.LpuMain.LpuSettings.GetSettingsParameter("RRMRPassword", out string? password);
-        // The JSON body is built by text replacement, so a password or username containing a quote
-        // or backslash yields malformed JSON; the order of replacements matters only if a value
-        // contains another placeholder word.
-        return "{\"username\":\"usernameplace\",\"password\":\"passwordplace\", \"systemId\":\"systemplace\"}".Replace("usernameplace", username).Replace("passwordplace", password).Replace("systemplace", systemId);
+        // The JSON body is built by text replacement, with backslashes and quotes in the username
+        // and password escaped; the order of replacements matters only if a value contains
+        // another placeholder word.
+        return "{\"username\":\"usernameplace\",\"password\":\"passwordplace\", \"systemId\":\"systemplace\"}".Replace("usernameplace", (username ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\"")).Replace("passwordplace", (password ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\"")).Replace("systemplace", systemId);
       }
       private void Authorize()
       {
@@ -1261,9 +1261,9 @@ namespace AKUZ.Server.Holders.FRMR
         }
         catch (Exception ex)
         {
-          // Exceptions are only logged, leaving the loader unauthorised with no message in the
-          // output.
+          // Exceptions are logged and reported in the output, leaving the loader unauthorised.
           TraceWrapper.WriteLine($"Exception:{ex} Request:{url}", Name, LogLevel.Warning);
+          loadProcessOutput["errorMessage"] = CreateMessage(ex.Message, "Ошибка при получении сотрудника из РРМР", true);
         }
       }
       public FRMR_person? LoadPersonRRMR(string snils)
