@@ -317,8 +317,7 @@ public partial class FrmoHolder : VCLib.Common.HolderBase
             }
         }
 
-        // The attributes set here are set again by the departReg block further down, which also
-        // adds each room a second time.
+        // The departReg block further down is skipped once departReg has been set up here.
         if (data.GetDataObject("departReg") != null)
         {
             if (depart.departReg == null)
@@ -572,10 +571,9 @@ public partial class FrmoHolder : VCLib.Common.HolderBase
             }
         }
 
-        // When departReg is present this block runs a second time, after the hospital block;
-        // departReg is reused from the first pass, and every room in the list is added again as a
-        // new child, so each room appears twice under depart.departReg.rooms.
-        if (data.GetDataObject("departReg") != null)
+        // The block above always sets depart.departReg when departReg is present, so this block
+        // never runs and rooms are not added a second time under depart.departReg.rooms.
+        if (data.GetDataObject("departReg") != null && depart.departReg == null)
         {
             if (depart.departReg == null)
             {
