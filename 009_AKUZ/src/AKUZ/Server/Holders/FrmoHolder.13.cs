@@ -97,7 +97,7 @@ namespace AKUZ.Server.Holders
             building.SetAttribute( FRMO_building.sialastTechnicalSurveyYear , data.GetString("lastTechnicalSurveyYear"));
             building.SetAttribute( FRMO_building.sialastTechnicalSurveyAct , data.GetString("lastTechnicalSurveyAct"));
             if (!data.IsNullOrEmpty("reconstructionYear"))
-                building.SetAttribute( FRMO_building.siadepreciationFactor , data.GetDecimal("reconstructionYear"));
+                building.SetAttribute( FRMO_building.siareconstructionYear , data.GetDecimal("reconstructionYear"));
             if (!data.IsNullOrEmpty("reconstructionArea"))
                 building.SetAttribute( FRMO_building.siareconstructionArea , data.GetDecimal("reconstructionArea"));
             building.SetAttribute( FRMO_building.siatroubleActDetails , data.GetString("troubleActDetails"));
@@ -354,7 +354,7 @@ namespace AKUZ.Server.Holders
             if (!data.IsNullOrEmpty("helipadCount"))
                 airAmbulance.SetAttribute(FRMO_airAmbulance.siahelipadCount, data.GetInt("helipadCount"));
             if (!data.IsNullOrEmpty("helipadNightStart"))
-                airAmbulance.SetAttribute(FRMO_airAmbulance.siafarHelipadNightStart, data.GetInt("helipadNightStart"));
+                airAmbulance.SetAttribute(FRMO_airAmbulance.siahelipadNightStart, data.GetInt("helipadNightStart"));
             if (!data.IsNullOrEmpty("weightRestrictions"))
                 airAmbulance.SetAttribute(FRMO_airAmbulance.siaweightRestrictions, data.GetInt("weightRestrictions"));
             if (!data.IsNullOrEmpty("farHelipadCount"))
