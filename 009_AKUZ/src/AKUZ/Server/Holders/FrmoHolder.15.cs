@@ -109,7 +109,7 @@ namespace AKUZ.Server.Holders
             // The new-model, e-prescription, telemedicine, elvovexId and north-area flags are written
             // only when the department type id is not 6. For type 6 these keys are absent from the
             // body, not sent as false.
-            if (depart.departTypeId.IdEHR.Value != 6)
+            if (depart.departTypeId == null || depart.departTypeId.IdEHR.Value != 6)
             {
                 {
                     requestBody.SetBool("isNewModel", depart.isNewModel.Value);
