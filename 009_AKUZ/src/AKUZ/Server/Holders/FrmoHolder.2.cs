@@ -40,6 +40,7 @@ namespace AKUZ.Server.Holders
 		{
 			record.FetchAttributes = FetchTelemedicine();
 			record.Fetch();
+			var previousSuccess = processOutput["success"];
 			if (record.ObjectStatus.Value == 5)
 			{
 				// Пропуск обработки
@@ -58,10 +59,11 @@ namespace AKUZ.Server.Holders
 			else if (record.ObjectStatus.Value == 3)
 			{
 				CreateRequest(record, "telemedicine", processOutput, record.telemedicineId.Value, Method.Delete);
+				return;
 			}
 			// CreateRequest writes to the "success" key only when the request did not fail, and
-			// the record is marked as sent only then.
-			if (processOutput["success"] != null)
+			// the record is marked as sent only when this call wrote a new entry there.
+			if (!ReferenceEquals(processOutput["success"], previousSuccess))
 			{
 				record.ObjectStatus.Value = 4;
 				SaveAndSendParameter(record);
@@ -75,6 +77,7 @@ namespace AKUZ.Server.Holders
 		{
 			record.FetchAttributes = FetchEoDepart();
 			record.Fetch();
+			var previousSuccess = processOutput["success"];
 			if (record.ObjectStatus.Value == 5)
 			{
 				// Пропуск обработки
@@ -91,8 +94,9 @@ namespace AKUZ.Server.Holders
 			else if (record.ObjectStatus.Value == 3)
 			{
 				CreateRequest(record, "eoDepart", processOutput, record.eoDepartOid.Value, Method.Delete);
+				return;
 			}
-			if (processOutput["success"] != null)
+			if (!ReferenceEquals(processOutput["success"], previousSuccess))
 			{
 				record.ObjectStatus.Value = 4;
 				SaveAndSendParameter(record);
