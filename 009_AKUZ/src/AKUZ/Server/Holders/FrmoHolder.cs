@@ -507,6 +507,7 @@ namespace AKUZ.Server.Holders
         {
             record.FetchAttributes = FetchAirAmbulance();
             record.Fetch();
+            var previousSuccess = processOutput["success"];
             if (record.ObjectStatus.Value != 5)
             {
                 if (record.ObjectStatus.Value == 1)
@@ -522,10 +523,11 @@ namespace AKUZ.Server.Holders
                 else if (record.ObjectStatus.Value == 3)
                 {
                     CreateRequest(record, "airAmbulance", processOutput, record.airAmbulanceId.Value, RestSharp.Method.Delete, null);
+                    return;
                 }
-                // Success is read from the shared processOutput. A "success" entry left by an
-                // earlier call in the same process would mark this record as sent too.
-                if (processOutput["success"] != null)
+                // Success is read from the shared processOutput, so only a "success" entry written
+                // by this call marks the record as sent; a deleted record is not saved again.
+                if (!ReferenceEquals(processOutput["success"], previousSuccess))
                 {
                     // Status 4 is set only on success, so a failed record keeps its status and is
                     // sent again the next time.
@@ -538,6 +540,7 @@ namespace AKUZ.Server.Holders
         {
             record.FetchAttributes = FetchTerritorialDepart();
             record.Fetch();
+            var previousSuccess = processOutput["success"];
             if (record.ObjectStatus.Value != 5)
             {
                 if (record.ObjectStatus.Value == 1)
@@ -551,8 +554,9 @@ namespace AKUZ.Server.Holders
                 else if (record.ObjectStatus.Value == 3)
                 {
                     CreateRequest(record, "territorialDepart", processOutput, record.moTerritorialDepartId.Value, RestSharp.Method.Delete, null);
+                    return;
                 }
-                if (processOutput["success"] != null)
+                if (!ReferenceEquals(processOutput["success"], previousSuccess))
                 {
                     record.ObjectStatus.Value = 4;
                     SaveAndSendParameter(record);
@@ -563,6 +567,7 @@ namespace AKUZ.Server.Holders
         {
             record.FetchAttributes = FetchServicesInfo();
             record.Fetch();
+            var previousSuccess = processOutput["success"];
             if (record.ObjectStatus.Value != 5)
             {
                 if (record.ObjectStatus.Value == 1)
@@ -578,13 +583,14 @@ namespace AKUZ.Server.Holders
                 else if (record.ObjectStatus.Value == 3)
                 {
                     CreateRequest(record, "servicesInfo", processOutput, record.guid.Value, RestSharp.Method.Delete, null);
+                    return;
                 }
-                // Unlike the other Send methods, this one checks for the absence of errorMessage
-                // rather than the presence of success. It also sets status 4 without saving or
-                // calling SaveAndSendParameter, so the new status stays in memory only.
-                if (processOutput["errorMessage"] == null)
+                // Status 4 is set and saved only when this call's request succeeded; a deleted
+                // record is not saved again.
+                if (!ReferenceEquals(processOutput["success"], previousSuccess))
                 {
                     record.ObjectStatus.Value = 4;
+                    SaveAndSendParameter(record);
                 }
             }
         }
@@ -612,6 +618,7 @@ namespace AKUZ.Server.Holders
         {
             record.FetchAttributes = FetchDepart();
             record.Fetch();
+            var previousSuccess = processOutput["success"];
             if (record.ObjectStatus.Value != 5)
             {
                 if (record.ObjectStatus.Value == 1)
@@ -626,8 +633,9 @@ namespace AKUZ.Server.Holders
                 else if (record.ObjectStatus.Value == 3)
                 {
                     CreateRequest(record, "depart", processOutput, record.OID.Value, RestSharp.Method.Delete, null);
+                    return;
                 }
-                if (processOutput["success"] != null)
+                if (!ReferenceEquals(processOutput["success"], previousSuccess))
                 {
                     record.ObjectStatus.Value = 4;
                     SaveAndSendParameter(record);
@@ -638,6 +646,7 @@ namespace AKUZ.Server.Holders
         {
             record.FetchAttributes = FetchBuildings();
             record.Fetch();
+            var previousSuccess = processOutput["success"];
             if (record.ObjectStatus.Value != 5)
             {
                 if (record.ObjectStatus.Value == 1)
@@ -651,8 +660,9 @@ namespace AKUZ.Server.Holders
                 else if (record.ObjectStatus.Value == 3)
                 {
                     CreateRequest(record, "building", processOutput, record.id.Value, RestSharp.Method.Delete, null);
+                    return;
                 }
-                if (processOutput["success"] != null)
+                if (!ReferenceEquals(processOutput["success"], previousSuccess))
                 {
                     record.ObjectStatus.Value = 4;
                     SaveAndSendParameter(record);
@@ -663,6 +673,7 @@ namespace AKUZ.Server.Holders
         {
             record.FetchAttributes = FetchMobileDepart();
             record.Fetch();
+            var previousSuccess = processOutput["success"];
                 // The steps and status rules here are the same as in the other Send methods. Only
                 // the body builder and the identifier field differ.
                 if (record.ObjectStatus.Value != 5)
@@ -678,8 +689,9 @@ namespace AKUZ.Server.Holders
                     else if (record.ObjectStatus.Value == 3)
                     {
                         CreateRequest(record, "mobileDeparts", processOutput, record.mobileDepartId.Value, RestSharp.Method.Delete, null);
+                        return;
                     }
-                    if (processOutput["success"] != null)
+                    if (!ReferenceEquals(processOutput["success"], previousSuccess))
                     {
                         record.ObjectStatus.Value = 4;
                         SaveAndSendParameter(record);
@@ -690,6 +702,7 @@ namespace AKUZ.Server.Holders
         {
             record.FetchAttributes = FetchEquipment();
             record.Fetch();
+            var previousSuccess = processOutput["success"];
             if (record.ObjectStatus.Value != 5)
             {
                 if (record.ObjectStatus.Value == 1)
@@ -703,8 +716,9 @@ namespace AKUZ.Server.Holders
                 else if (record.ObjectStatus.Value == 3)
                 {
                     CreateRequest(record, "equipment", processOutput, record.equipmentId.Value, RestSharp.Method.Delete, null);
+                    return;
                 }
-                if (processOutput["success"] != null)
+                if (!ReferenceEquals(processOutput["success"], previousSuccess))
                 {
                     record.ObjectStatus.Value = 4;
                     SaveAndSendParameter(record);
@@ -715,6 +729,7 @@ namespace AKUZ.Server.Holders
         {
             record.FetchAttributes = FetchHouseGrounds();
             record.Fetch();
+            var previousSuccess = processOutput["success"];
             if (record.ObjectStatus.Value != 5)
             {
                 if (record.ObjectStatus.Value == 1)
@@ -728,8 +743,9 @@ namespace AKUZ.Server.Holders
                 else if (record.ObjectStatus.Value == 3)
                 {
                     CreateRequest(record, "houseGround", processOutput, record.houseGroundId.Value, RestSharp.Method.Delete, null);
+                    return;
                 }
-                if (processOutput["success"] != null)
+                if (!ReferenceEquals(processOutput["success"], previousSuccess))
                 {
                     record.ObjectStatus.Value = 4;
                     SaveAndSendParameter(record);
@@ -740,6 +756,7 @@ namespace AKUZ.Server.Holders
         {
             record.FetchAttributes = FetchSites();
             record.Fetch();
+            var previousSuccess = processOutput["success"];
             if (record.ObjectStatus.Value != 5)
             {
                 if (record.ObjectStatus.Value == 1)
@@ -753,8 +770,9 @@ namespace AKUZ.Server.Holders
                 else if (record.ObjectStatus.Value == 3)
                 {
                     CreateRequest(record, "sites", processOutput, record.uSiteNameId.Value, RestSharp.Method.Delete, null);
+                    return;
                 }
-                if (processOutput["success"] != null)
+                if (!ReferenceEquals(processOutput["success"], previousSuccess))
                 {
                     record.ObjectStatus.Value = 4;
                     SaveAndSendParameter(record);
@@ -765,6 +783,7 @@ namespace AKUZ.Server.Holders
         {
             record.FetchAttributes = FetchStaff();
             record.Fetch();
+            var previousSuccess = processOutput["success"];
             if (record.ObjectStatus.Value != 5)
             {
                 if (record.ObjectStatus.Value == 1)
@@ -778,8 +797,9 @@ namespace AKUZ.Server.Holders
                 else if (record.ObjectStatus.Value == 3)
                 {
                     CreateRequest(record, "staff", processOutput, record.staffId.Value, RestSharp.Method.Delete, null);
+                    return;
                 }
-                if (processOutput["success"] != null)
+                if (!ReferenceEquals(processOutput["success"], previousSuccess))
                 {
                     record.ObjectStatus.Value = 4;
                     SaveAndSendParameter(record);
