@@ -339,7 +339,7 @@ namespace AKUZ.Server.Holders
                         // equals the patient's street name; its level 10 entry whose number equals
                         // the house gives the house identifier. An entry with a different street
                         // name is skipped whole.
-                        if (result != null && result[0].Contains("hierarchy") && result[0].GetList("hierarchy") != null)
+                        if (result != null && result.Count > 0 && result[0].Contains("hierarchy") && result[0].GetList("hierarchy") != null)
                         {
                             var fullMatchHouseGuid = Guid.Empty;
                             var fullMatchStreetGuid = Guid.Empty;
@@ -466,6 +466,11 @@ namespace AKUZ.Server.Holders
             }
             DataObjectList addresses = null;
             string address = null;
+            if (fetch)
+            {
+                patientAddress.FetchAttributes = PATIENT_ADDRESS.GetAdressPC();
+                patientAddress.Fetch(false);
+            }
             var streetName = patientAddress.GetAttributeAsString(new Path(PATIENT_ADDRESS.sipStreet, STREET.siaName));
             var streetType = patientAddress.GetAttributeAsString(new Path(PATIENT_ADDRESS.sipStreet, STREET.siaStreetType));
             var cityName = patientAddress.GetAttributeAsString(new Path(PATIENT_ADDRESS.sipCity, CITY.siaName));
@@ -475,12 +480,6 @@ namespace AKUZ.Server.Holders
             var flat = patientAddress.GetAttributeAsString(new Path(PATIENT_ADDRESS.siaFlat));
             var block = patientAddress.GetAttributeAsString(new Path(PATIENT_ADDRESS.siaBlock));
             var freeAddress = patientAddress.GetAttributeAsString(new Path(PATIENT_ADDRESS.siaFreeAddressString));
-
-            if (fetch)
-            {
-                patientAddress.FetchAttributes = PATIENT_ADDRESS.GetAdressPC();
-                patientAddress.Fetch(false);
-            }
 
 
 
@@ -501,7 +500,7 @@ namespace AKUZ.Server.Holders
             {
                 address = freeAddress;
             }
-            else
+            else if (!thread)
             {
                 throw new ClientInformationException("Адрес пациента не заполнен. Заполните адрес и повторите запрос.", "Ошибка выполнения операции", MessageBoxIcon.Error);
             }
@@ -523,9 +522,8 @@ namespace AKUZ.Server.Holders
                             // Backslashes are turned into slashes before the text is placed inside
                             // the JSON body.
                             address = address.Replace(@"\", "/");
-                            // The address is put into the JSON body as it is, with no escaping of
-                            // quotes.
-                            var body = $"{{ \"query\": \"{address}\"}}";
+                            // The address is put into the JSON body as a serialized JSON string.
+                            var body = $"{{ \"query\": {JsonConvert.SerializeObject(address)}}}";
                             string token = CI.GetParameterValue("APIKey");
                             if (string.IsNullOrEmpty(token))
                             {
