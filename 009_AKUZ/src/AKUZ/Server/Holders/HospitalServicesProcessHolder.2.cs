@@ -1357,7 +1357,7 @@ namespace AKUZ.Server.Holders
                     // different division means a card was left outside the route.
                     if (data.McOut != null && data.Movements.Count > 0 && (data.McOut.MovementType.Value == 3 || data.McOut.MovementType.Value == 6 || data.McOut.MovementType.Value == 7))
                         if (data.Movements[data.Movements.Count - 1].id_from != null
-                            && !AKUZ.Entities.DIVISION.Equals(data.McOut.MovementsDivision.Division, data.Movements[data.Movements.Count - 1].id_from.Division))
+                            && !AKUZ.Entities.DIVISION.Equals(data.McOut.MovementsDivision.Division, data.Movements[data.Movements.Count - 1].id_from.MovementsDivision.Division))
                         {
                             string en = string.Format("На пациента: {0:0} присутствует лишнее движение. Отделение {1}, действие: {2}", data.McIn.MedicalcardRegistration.MedCardNumber.Value,
                                                 data.Movements[data.Movements.Count - 1].id_from.MovementsDivision.Division.Code.Value, data.Movements[data.Movements.Count - 1].id_from.MovementType.ToString(null, null));
