@@ -193,11 +193,10 @@ namespace AKUZ.Server {
 
 					string workDir = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "arj32.exe");
 					string args = "x -y " + fn;
-					ExecProcess(patch, workDir, args, process);
-
 					string filePath = System.IO.Path.Combine(patch, "replySMO.dbf");
 
 					try {
+						ExecProcess(patch, workDir, args, process);
 						if (System.IO.File.Exists(filePath)) {
 							using (DBFReader r = new DBFReader(filePath)) {
 								if (r.RecordCount > 0) {
@@ -825,6 +824,9 @@ namespace AKUZ.Server {
 					}
 					finally {
 						try {
+							foreach (string f in Directory.GetFiles(patch)) {
+								File.Delete(f);
+							}
 							Directory.Delete(patch);
 						}
 						catch { }
@@ -1244,10 +1246,10 @@ namespace AKUZ.Server {
 
 										if (cloneSer != null) {
 											foreach (AMBSER ser in ambR.AmbSers) {
-												if ((ser.Visit != null && ser.Visit.VisitID.Value == cloneSer.Visit.VisitID.Value)
-													|| (ser.PrgDiagnostics != null &&
+												if ((ser.Visit != null && cloneSer.Visit != null && ser.Visit.VisitID.Value == cloneSer.Visit.VisitID.Value)
+													|| (ser.PrgDiagnostics != null && cloneSer.PrgDiagnostics != null &&
 														ser.PrgDiagnostics.MedicalRecordID.Value == cloneSer.PrgDiagnostics.MedicalRecordID.Value)
-													|| (ser.DiagnosticsResults != null && 
+													|| (ser.DiagnosticsResults != null && cloneSer.DiagnosticsResults != null && 
 														ser.DiagnosticsResults.MedicalRecordID.Value == cloneSer.DiagnosticsResults.MedicalRecordID.Value)) {
 													
 													processOutput["NewAmbSer"] = ser.GetTheSame();
@@ -1316,9 +1318,9 @@ namespace AKUZ.Server {
         /// </summary>
         static void Set(string id) {
             lock (autoResetEvents) {
-                autoResetEvents[id].evnt.Set();
                 autoResetEvents[id].ProcName = "";
                 autoResetEvents[id].UserName = "";
+                autoResetEvents[id].evnt.Set();
             }
         }
 
