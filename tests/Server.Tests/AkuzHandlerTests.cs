@@ -73,6 +73,21 @@ namespace Server.Tests
 		}
 
 		[Fact]
+		public void DeleteNotifyHandlerDeletesAWorkThatNeedsAnExamination()
+		{
+			var work = EXAMINATION_WORK.GetInstance(true, new Apartment());
+			work.Code.Value = "EW1";
+			work.Name.Value = "Работа на высоте";
+			SaveProcess.Run(work);
+
+			// DeleteNotifyHandler.Notify (Before, "Delete") sends the root AKUZ.BASE_EXAMINATION_WORK_FACTOR to BASE_EXAMINATION_WORK_FACTOR_Notify,
+			// which also serves EXAMINATION_CUSTOM
+			DeleteProcess.Run(EXAMINATION_WORK.GetInstance(work.PrimaryKey, new Apartment()));
+
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_base_examination_work_factor WHERE baseexaminationworkfactorid = @p0", work.PrimaryKey));
+		}
+
+		[Fact]
 		public void SaveNotifyHandlerStampsTheEditorOfAChangedHospitalStandard()
 		{
 			var a = new Apartment();

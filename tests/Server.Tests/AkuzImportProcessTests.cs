@@ -205,6 +205,57 @@ namespace Server.Tests
 		}
 
 		[Fact]
+		public void SevenFormControlPassesAPatientTransferredOnceAndDischargedFromTheReceivingDivision()
+		{
+			var a = new Apartment();
+			var therapy = HospitalWard(a, "MV6", 10);
+			therapy.Code.Value = "61";
+			therapy.Save();
+			Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, s => { s.LpuMain = therapy.Branch.LpuMain; s.LpuMainCode.Value = "MV6"; });
+			var surgery = Saved<DIVISION>(a, DIVISION._Entity, d => { d.Branch = therapy.Branch; d.Name.Value = "Хирургия"; d.Code.Value = "62"; d.IsRequestInHospital.Value = true; });
+			var bed = Saved<STRUCTURE_BED>(a, STRUCTURE_BED._Entity, s => s.Code.Value = 3);
+			var day = DateTime.Today.AddDays(-1);
+			var registration = Saved<MEDICALCARD_REGISTRATION>(a, MEDICALCARD_REGISTRATION._Entity, r =>
+			{
+				r.EmergencyEvent = Saved<EMERGENCY_EVENT>(a, EMERGENCY_EVENT._Entity, e => e.AmbulanceCard = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p =>
+				{
+					p.LastName.Value = "Переведённый";
+					p.Birthday.Value = new DateTime(1970, 1, 1);
+					p.AddressLegal = Saved<PATIENT_ADDRESS>(a, PATIENT_ADDRESS._Entity, d => d.Location.Value = 0);
+				})));
+				r.MedCardNumber.Value = 61;
+				r.MovementDate.Value = day;
+				r.Division = therapy;
+			});
+			Login("nurse6", therapy);
+			var open = new Process("GetMovementsLpu", day);
+			open.SetParameterValue("Rebuild", false);
+			var movementsLpu = (MOVEMENTS_LPU)open.Run()[open];
+			// the day's cards: admitted to therapy and transferred to surgery, taken in by surgery and discharged from it
+			Func<DIVISION, int, DIVISION, MOVEMENTS_CARD> card = (held, type, named) => Saved<MOVEMENTS_CARD>(a, MOVEMENTS_CARD._Entity, c =>
+			{
+				c.MovementsDivision = (MOVEMENTS_DIVISION)a.GetInstance(MOVEMENTS_DIVISION._Entity, server.Scalar("SELECT movementsdivisionid FROM akuz.t_movements_division WHERE movementslpu = @p0 AND division = @p1", movementsLpu.PrimaryKey, held.PrimaryKey));
+				c.MedicalcardRegistration = registration;
+				c.MovementType.Value = type;
+				c.Division = named;
+				c.StructureBed = bed;
+			});
+			card(therapy, 0, null);
+			card(therapy, 2, surgery);
+			card(surgery, 1, therapy);
+			var discharge = card(surgery, 3, null);
+
+			// MovementControlWizardForm's check of the day
+			var control = new Process("SevenFormControl", MOVEMENTS_LPU.GetInstance(movementsLpu.PrimaryKey, new Apartment()));
+			control.SetParameterValue("ControlPostingDate", false);
+			var report = control.Run()[control];
+
+			// no report of errors: the day passed, the discharge is the step after the transfer
+			Assert.Empty(report == null ? new string[0] : VCLib.SDProcessing.DataObject.Deserialize((byte[])report).GetList("ErrorList").Cast<VCLib.SDProcessing.DataObject>().Select(e => e.GetString("ErrorDescription")));
+			Assert.Equal(2, server.Scalar("SELECT stepsnumber FROM akuz.t_movements_card WHERE movementscardid = @p0", discharge.PrimaryKey));
+		}
+
+		[Fact]
 		public void SaveEatTablesSavesTheDietRowsOfTheDivision()
 		{
 			var a = new Apartment();

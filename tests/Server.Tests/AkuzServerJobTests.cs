@@ -239,6 +239,41 @@ namespace Server.Tests
 			Assert.Equal(0L, server.Scalar(billed, schet.PrimaryKey, afterPeriod.PrimaryKey));
 		}
 
+		[Fact]
+		public void CreateSchetReestrHandlerStoresTheCaseOfACancerDiagnosticWhoseMorphologyRowHasOnlyAMarkerResult()
+		{
+			var a = new Apartment();
+			AMBULANCE_CARD card;
+			// the invoice's group is one of diagnostic results of research DR-3 by their posting date
+			var ofTheResearch = new Criteria();
+			ofTheResearch.Add(new Criterion(new Path(DIAGNOSTICS_RESULTS.sipResearch, RESEARCH.siaCode), "DR-3"));
+			var schet = AmbulanceInvoice(a, 3, g => { g.Entity = (VCLib.Entities.ENTITIES)a.GetInstance(VCLib.Entities.ENTITIES._Entity, BaseObject.GetObjectDescription(DIAGNOSTICS_RESULTS._Entity).Index); g.DatePath.Value = "PostingDate"; g.CriteriaExist.Value = new XmlHRSerializer().WriteXml(ofTheResearch); }, out card);
+			var result = Saved<DIAGNOSTICS_RESULTS>(a, DIAGNOSTICS_RESULTS._Entity, r =>
+			{
+				r.AmbulanceCard = card;
+				r.AmbulanceEvent = Saved<AMBULANCE_EVENT>(a, AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = card);
+				r.Post = Saved<POST>(a, POST._Entity, p => { p.Division = Saved<DIVISION>(a, DIVISION._Entity, d => d.CodeMz.Value = "301"); p.Worker = Saved<WORKER>(a, WORKER._Entity, w => w.Snils.Value = "12345678903"); });
+				r.Research = Saved<RESEARCH>(a, RESEARCH._Entity, s => { s.Code.Value = "DR-3"; s.InternalCode.Value = "A08.20.004"; });
+				r.PostingDate.Value = new DateTime(2026, 3, 10);
+				r.Quantity.Value = 1;
+				r.Mkb.Value = "C50.1";
+			});
+			// the oncology case of the result: a morphology row (DIAG_TIP 1) whose only result is a marker's (N011)
+			Saved<ONK_TREATMENT_CASE>(a, ONK_TREATMENT_CASE._Entity, o =>
+			{
+				o.DiagnosticsResults = result;
+				var diag = (B_DIAG)o.BDiags.AddNewChild();
+				diag.DIAG_TIP.Value = B_DIAG._DIAG_TIP._1;
+				diag.N007OnkMrf = Saved<N007_OnkMrf>(a, N007_OnkMrf._Entity, n => n.ID_Mrf.Value = 1);
+				diag.N011OnkIghRt = Saved<N011_OnkIghRt>(a, N011_OnkIghRt._Entity, n => n.ID_R_I.Value = 2);
+			});
+
+			var output = new Process("CreateSchetReestrProcessHandler", schet) { NeedReturn = false }.Run();
+
+			Assert.Equal(true, output[string.Empty]);
+			Assert.Equal(1L, server.Scalar("SELECT count(*) FROM akuz.t_schet_zap z JOIN akuz.t_schet_sluch s ON s.schetzap = z.schetzapid WHERE z.schet = @p0 AND s.event = @p1", schet.PrimaryKey, result.PrimaryKey));
+		}
+
 		/// <summary>
 		/// Invoice n of March 2026 of region 03, as Schet03Form sends it: a new LPU "SR{n}" (a patient's card "SC-{n}" there) and one
 		/// builder of its programme's group of emergency calls (item "SMP{n}"), the group filled by fillGroup.

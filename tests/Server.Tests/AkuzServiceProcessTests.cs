@@ -92,6 +92,58 @@ namespace Server.Tests
 		}
 
 		[Fact]
+		public void PatientUpdateFillsTheEmptyDoctorOfAnAttachedListRowFromTheDistrictsOpenPost()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => { l.Code.Value = "AU2"; l.TFomsCode.Value = "440104"; });
+			Saved<LPU_SETTINGS>(a, LPU_SETTINGS._Entity, s => { s.LpuMain = lpu; s.LpuMainCode.Value = "AU2"; });
+			var division = Saved<DIVISION>(a, DIVISION._Entity, d => d.Branch = Saved<BRANCH>(a, BRANCH._Entity, b => { b.LpuMain = lpu; b.BranchCode.Value = "1"; }));
+			Saved<USERS>(a, USERS._Entity, u => { u.Identity = Saved<VCLib.Entities.IDENTITY>(a, VCLib.Entities.IDENTITY._Entity, i => i.IdentityName.Value = "updater2"); u.Post = Saved<POST>(a, POST._Entity, p => p.Division = division); });
+			new Process("RefreshLpuSettingsHolder").Run();
+			var company = Saved<INSURANCE_COMPANY>(a, INSURANCE_COMPANY._Entity, o => { o.Code.Value = "46"; o.Insurer = Saved<INSURER>(a, INSURER._Entity, i => i.SmoCod.Value = "46001"); });
+			var enumId = 920000;
+			var patient = Saved<PATIENT>(a, PATIENT._Entity, p =>
+			{
+				p.LastName.Value = "Участковый";
+				p.FirstName.Value = "Олег";
+				p.Birthday.Value = new DateTime(1975, 6, 7);
+				p.Sex = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = ++enumId; e.Code.Value = 1; });
+				p.DocType = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = ++enumId; e.Code.Value = 14; e.Alias.Value = "14"; });
+				p.DocSeries.Value = "4503";
+				p.DocNumber.Value = "765432";
+				p.AddressReal = Saved<PATIENT_ADDRESS>(a, PATIENT_ADDRESS._Entity, d => { d.City = Saved<CITY>(a, CITY._Entity, c => c.Name.Value = "Участковск"); d.House.Value = "3"; });
+			});
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Patient = patient; c.CardLpu = lpu; c.Number.Value = "AU-2"; });
+			var policy = Guid.NewGuid();
+			server.Scalar("INSERT INTO akuz.t_policy (policyid, type_, patient, insurancecompany, number, issuedate) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", policy, BaseObject.GetObjectDescription(OMS_POLICY._Entity).Index, patient.PrimaryKey, company.PrimaryKey, "4600112233", new DateTime(2020, 1, 1));
+			server.Scalar("INSERT INTO akuz.t_oms_policy (policyid, policyform) VALUES (@p0, @p1)", policy, 1);
+			// the patient's district and its doctor's post, still open
+			var doctor = Saved<POST>(a, POST._Entity, p =>
+			{
+				p.Division = division;
+				p.Worker = Saved<WORKER>(a, WORKER._Entity, w => { w.LastName.Value = "Терапевтова"; w.FirstName.Value = "Анна"; w.Snils.Value = "11223344595"; });
+				p.PostType = Saved<POST_TYPE>(a, POST_TYPE._Entity, t => { t.Name.Value = "врач-терапевт участковый"; t.PostTypeGroup = Saved<VCLib.Entities.ENUMS>(a, VCLib.Entities.ENUMS._Entity, e => { e.EnumID.Value = ++enumId; e.Code.Value = 3; }); });
+			});
+			var district = Saved<STATE>(a, STATE._Entity, s => { s.LpuMain = lpu; s.Division = division; s.StateNumber.Value = 12; s.StateProfile.Value = 1; });
+			Saved<STATE_POST>(a, STATE_POST._Entity, s => { s.State = district; s.Resource = doctor; });
+			Saved<REGISTRATION>(a, REGISTRATION._Entity, r => { r.Patient = patient; r.LpuMain = lpu; r.State = district; r.Status.Value = 1; r.AttachmentStatus.Value = 1; r.Profile.Value = 1; r.Cause.Value = 1; r.RegistrationDate.Value = new DateTime(2025, 5, 1); });
+			var header = Saved<UNLOADING_ATTACHED_HEADER>(a, UNLOADING_ATTACHED_HEADER._Entity, h => { h.YEAR.Value = 2026; h.MONTH.Value = 4; h.InsuranceCompany = company; });
+			// a row with no doctor yet
+			var row = Saved<UNLOADING_ATTACHED_DATA>(a, UNLOADING_ATTACHED_DATA._Entity, d => { d.UnloadingAttachedHeader = header; d.EmcID.Value = (Guid)card.PrimaryKey; d.FAM.Value = "Участковый"; });
+			var client = new VCLib.Client.ClientHost();
+			client.Connect("127.0.0.1", server.Port, "updater2");
+			client.Start();
+
+			// UnloadingAttachedDataForm's "Обновить из АК" sends a copy of its row
+			var process = new Process("PatientUpdateProcessName", new Apartment().GetInstance(UNLOADING_ATTACHED_DATA._Entity, row.PrimaryKey).Clone());
+			var output = process.Run();
+
+			Assert.Null(output["warrning"]);
+			const string data = "SELECT {0} FROM akuz.t_unloading_attached_data WHERE id = @p0";
+			Assert.Equal("Терапевтова|Анна|11223344595|врач-терапевт участковый|1", server.Scalar(string.Format(data, "concat_ws('|', fam_doct, im_doct, snils_doct, post_doct, type_doct)"), row.PrimaryKey));
+		}
+
+		[Fact]
 		public void AnAttachedListGoesToTheInsurerAsAPackageAndTakesBackTheErrorsOfItsAct()
 		{
 			var a = new Apartment();

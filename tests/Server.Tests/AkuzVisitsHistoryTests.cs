@@ -91,6 +91,39 @@ namespace Server.Tests
 		}
 
 		[Fact]
+		public void PatientVisitsHistoryHandlerShowsADaysVisitByDateWhenTheRangeIsThatOneDay()
+		{
+			var visit = Saved<AMBULANCE_EVENT>(e => { e.AmbulanceCard = card; e.EventDate.Value = new DateTime(2026, 3, 2); });
+			var first = Saved<MEDICAL_EXAMINATION_MAIN>(m => { Record(m, visit, new DateTime(2026, 3, 2)); m.ExaminationDate.Value = new DateTime(2026, 3, 2); m.Mkb.Value = "J06.9"; });
+
+			// the form's range from the visit's day to the same day
+			var year = Assert.Single(History("GetHistoryofVisitsByDate", new DateTime(2026, 3, 2)).Nodes);
+			var reception = Assert.Single(Assert.Single(year.Nodes).Nodes);
+			Assert.Equal("Прием Терапевт", reception.Name);
+			Assert.Equal(first.PrimaryKey, Assert.Single(reception.Nodes).Tag.Value.ObjectId);
+		}
+
+		[Fact]
+		public void PatientVisitsHistoryHandlerPutsACancerNotificationUnderItsHospitalisationNotYetRegistered()
+		{
+			// a notification is made on a client with 001's LpuSettingsHolder: it reads the settings of its user's clinic
+			Saved<LPU_SETTINGS>(s => { s.LpuMain = lpu; s.LpuMainCode.Value = lpu.Code.Value; });
+			Saved<USERS>(u => { u.Identity = Saved<VCLib.Entities.IDENTITY>(i => i.IdentityName.Value = "oncologist" + lpu.Code.Value); u.Post = doctor; });
+			var client = new VCLib.Client.ClientHost();
+			client.Connect("127.0.0.1", server.Port, "oncologist" + lpu.Code.Value);
+			client.Starter.AddComponent(LpuSettingsHolder.Key, typeof(LpuSettingsHolder));
+			client.Start();
+			var stay = Saved<EMERGENCY_EVENT>(e => { e.AmbulanceCard = card; e.EventDate.Value = new DateTime(2026, 3, 2); e.Post = doctor; });
+			var notification = Saved<ONK_FIRST_PATIENT_DIAG_NOTIFICATION>(n => Record(n, stay, new DateTime(2026, 3, 4)));
+
+			var eventNode = Assert.Single(Assert.Single(History("GetHistoryofVisitsByDate").Nodes).Nodes);
+			Assert.Equal(stay.PrimaryKey, eventNode.Tag.Value.ObjectId);
+			var node = Assert.Single(eventNode.Nodes);
+			Assert.Equal("Извещение об установлении ЗНО от " + new DateTime(2026, 3, 4).ToShortDateString(), node.Name);
+			Assert.Equal(notification.PrimaryKey, node.Tag.Value.ObjectId);
+		}
+
+		[Fact]
 		public void PatientVisitsHistoryHandlerSortsTheYearsFinalDiagnosesAndLogsOnlyTheFirstRequest()
 		{
 			var visit = Saved<AMBULANCE_EVENT>(e => { e.AmbulanceCard = card; e.EventDate.Value = new DateTime(2026, 3, 2); });
@@ -115,6 +148,17 @@ namespace Server.Tests
 			// nor is a second first read of the same day
 			FinalDiagnoses("GetListOfFinalDiagnosis");
 			Assert.Equal(1L, server.Scalar(logged, patient.PatientID.Value));
+		}
+
+		[Fact]
+		public void PatientVisitsHistoryHandlerCountsTheFinalDiagnosesOfTheYearsFirstAndLastDay()
+		{
+			var visit = Saved<AMBULANCE_EVENT>(e => { e.AmbulanceCard = card; e.EventDate.Value = new DateTime(2026, 1, 1); });
+			var newYear = Saved<OUTCOME_OF_INSPECTION>(o => { Record(o, visit, new DateTime(2026, 1, 1)); o.MKBCode.Value = "J06.9"; o.SicknessMode = Mode(1); });
+			var newYearsEve = Saved<OUTCOME_OF_INSPECTION>(o => { Record(o, visit, new DateTime(2026, 12, 31)); o.MKBCode.Value = "J20"; o.SicknessMode = Mode(1); });
+
+			var acute = FinalDiagnoses("GetListOfFinalDiagnosis")["Acuted"];
+			Assert.Equal(new[] { newYear.PrimaryKey, newYearsEve.PrimaryKey }.OrderBy(k => k), acute.Select(o => o.PrimaryKey).OrderBy(k => k));
 		}
 
 		[Fact]
@@ -145,6 +189,19 @@ namespace Server.Tests
 			process.SetParameterValue("ExcludedEventID", Guid.Empty);
 			process.SetParameterValue("IncludedEventID", Guid.Empty);
 			process.SetParameterValue("LpuID", lpu.LpuID.Value);
+			return (PatientVisitsHistory)process.Run()["PatientHistory"];
+		}
+
+		private PatientVisitsHistory History(string name, DateTime day)
+		{
+			// the same with the range check box on and both pickers on one day
+			var process = new Process(name);
+			process.SetParameterValue("PatientID", patient.PatientID.Value);
+			process.SetParameterValue("ExcludedEventID", Guid.Empty);
+			process.SetParameterValue("IncludedEventID", Guid.Empty);
+			process.SetParameterValue("LpuID", lpu.LpuID.Value);
+			process.SetParameterValue("DateBegin", day.Date);
+			process.SetParameterValue("DateEnd", day.Date);
 			return (PatientVisitsHistory)process.Run()["PatientHistory"];
 		}
 
