@@ -129,10 +129,29 @@ namespace AKUZ.Server.Holders
             paths.Add(new Path(MOVEMENTS_LPU.siaSoprCount));
             paths.Add(new Path(MOVEMENTS_LPU.siaRepairBeds));
             paths.Add(new Path(MOVEMENTS_LPU.siaBedsCount));
-            // The copy keeps only the listed totals. The loop below adds each division's values on
-            // top of whatever the copy already holds and does not zero them first. So if the
-            // copied totals are non-zero, summing the divisions again counts them twice.
+            // The copy keeps only the listed totals. They are zeroed first, and the loop below
+            // adds each division's values onto them.
             MOVEMENTS_LPU mainMLPU = mlu.GetTheSame<MOVEMENTS_LPU>(paths, null);
+            mainMLPU.DayBegin.Value = 0;
+            mainMLPU.DayEnd.Value = 0;
+            mainMLPU.DeadOutcome.Value = 0;
+            mainMLPU.DayEndMan.Value = 0;
+            mainMLPU.DayEndWoman.Value = 0;
+            mainMLPU.CameChildren.Value = 0;
+            mainMLPU.CameFromDayHospital.Value = 0;
+            mainMLPU.CameFromHospitalWard.Value = 0;
+            mainMLPU.CameFromTheDivision.Value = 0;
+            mainMLPU.CameGranny.Value = 0;
+            mainMLPU.CameTatar.Value = 0;
+            mainMLPU.WithAccompanying.Value = 0;
+            mainMLPU.CameVillager.Value = 0;
+            mainMLPU.OutcomeToDayHospital.Value = 0;
+            mainMLPU.OutcomeToDivision.Value = 0;
+            mainMLPU.Outcome.Value = 0;
+            mainMLPU.OutcomeToOtherLpu.Value = 0;
+            mainMLPU.RepairBeds.Value = 0;
+            mainMLPU.SoprCount.Value = 0;
+            mainMLPU.BedsCount.Value = 0;
 
             foreach (BaseObject bos in mlu.MovementsDivisions)
             {
