@@ -478,8 +478,8 @@ namespace AKUZ.Server.Holders
                                             seven.Division = division;
                                             seven.MovementsDivision = mdExist_X;
                                         }
-                                        // ws counts the report profiles that match a current bed
-                                        // profile, including newly added ones. ns counts the bed
+                                        // ws counts all report profiles of the department,
+                                        // including newly added ones. ns counts the bed
                                         // profiles that have beds on the given date.
                                         int ws = 0;
                                         {
@@ -523,6 +523,7 @@ namespace AKUZ.Server.Holders
                                                     }
                                                 }
                                             }
+                                            ws = seven.MovementsSevenProfiles.Count;
                                             // The cleanup pass runs only when ws is greater than
                                             // ns. Profiles are removed only if they no longer
                                             // match any bed profile with beds on that date.
@@ -755,6 +756,7 @@ namespace AKUZ.Server.Holders
                             existsCriteria.Add(new Criterion(new DatePart(DatePartEnum.Month, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime)), new DatePart(DatePartEnum.Month, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime) { OwnerQueryLevel = 1 }), CriterionOperator.Equal));
                             existsCriteria.Add(new Criterion(new DatePart(DatePartEnum.Day, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime)), new DatePart(DatePartEnum.Day, new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime) { OwnerQueryLevel = 1 }), CriterionOperator.Equal));
                             existsCriteria.Add(new Criterion(new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.sipHospitalDestination), new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.sipHospitalDestination) { OwnerQueryLevel = 1 }));
+                            existsCriteria.Add(new Criterion(new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime), new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime) { OwnerQueryLevel = 1 }, CriterionOperator.Greater));
 
                             criterionExists.Condition = existsCriteria;
 
