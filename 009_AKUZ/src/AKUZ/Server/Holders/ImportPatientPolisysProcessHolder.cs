@@ -254,7 +254,17 @@ namespace AKUZ.Server.Holders
 			CheckPolicyService.CheckOMSPolicyServiceClient service = new CheckPolicyService.CheckOMSPolicyServiceClient();
 			service.Open();
 
-			service.Operation(ref opName, null, ref xml2);
+			try
+			{
+				service.Operation(ref opName, null, ref xml2);
+			}
+			finally
+			{
+				if (service.State == CommunicationState.Faulted)
+					service.Abort();
+				else
+					service.Close();
+			}
 
 			if (opName == "GetPolicys")
 			{
@@ -497,7 +507,18 @@ namespace AKUZ.Server.Holders
 			request.Name = opName;
 			request.XML = xml;
 
-			MsgResponse response = serv.Operation(request);
+			MsgResponse response;
+			try
+			{
+				response = serv.Operation(request);
+			}
+			finally
+			{
+				if (serv.State == CommunicationState.Faulted)
+					serv.Abort();
+				else
+					serv.Close();
+			}
 
 			if (opName == "GetPolicys")
 			{
@@ -1290,6 +1311,9 @@ namespace AKUZ.Server.Holders
 					// finally.
 					WaitHandle.WaitAll(manualResetEvents);
 
+					foreach (ManualResetEvent resetEvent in manualResetEvents)
+						resetEvent.Close();
+
 					// The output is the number of child processes added, which is one save for
 					// each patient with results.
 					processOutput[process] = process.Count;
@@ -1384,7 +1408,7 @@ namespace AKUZ.Server.Holders
 					}
 
 					query.ReturnAttributes = ReturnAttributes;
-					Criteria componentCondition1 = new Criteria(ConditionType.And);
+					Criteria componentCondition1 = new Criteria(ConditionType.Or);
 					componentCondition1.Add(new Criterion(PATIENT.siaLastCheckPolicysTime, new ConstOperand(null)));
 					componentCondition1.Add(new Criterion(PATIENT.siaLastCheckPolicysTime, new ConstOperand(DateTime.Today.AddMonths(-1)), CriterionOperator.Less));
 
@@ -1432,6 +1456,14 @@ namespace AKUZ.Server.Holders
 					}
 
 					WaitHandle.WaitAll(manualResetEvents);
+
+					foreach (ManualResetEvent resetEvent in manualResetEvents)
+						resetEvent.Close();
+
+					// A page where no lookup succeeded saves nothing, so the same patients would
+					// come back on the next query; stop instead of looping over them.
+					if (repProcess.Count == 0)
+						break;
 
 					repProcess.Run();
 				}
