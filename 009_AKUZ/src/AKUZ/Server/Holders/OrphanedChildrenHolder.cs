@@ -547,7 +547,7 @@ namespace AKUZ.Server.Holders
             /// step sets this request to Sent or Error and inserts the next step as a new request
             /// in the same process, so the state change and the next step are saved by one Run
             /// call. Only MainActionType.None is handled; other action types and unknown request
-            /// types change nothing.
+            /// types are stored as Error.
             /// </summary>
             private void ProcessingRequest(ORP_CHILD_REQUEST request)
             {
@@ -872,11 +872,10 @@ namespace AKUZ.Server.Holders
                                                 request.State.Value = (int)State.Error;
                                                 request.ErrorDescription.Value = cr.card.message;
                                             }
-                                            // Only the card id is checked here, not uniqNum. So a
-                                            // response with only uniqNum and no message is stored
-                                            // as Error, although the examination was already
-                                            // updated above.
-                                            if (string.IsNullOrEmpty(cr.card.id) && string.IsNullOrEmpty(cr.card.message))
+                                            // A response with neither a card id nor uniqNum and no
+                                            // message carries nothing usable, so it is stored as
+                                            // Error.
+                                            if (string.IsNullOrEmpty(cr.card.id) && string.IsNullOrEmpty(cr.card.uniqNum) && string.IsNullOrEmpty(cr.card.message))
                                             {
                                                 request.State.Value = (int)State.Error;
                                                 request.ErrorDescription.Value = "В ответе от сервиса, в результате выполнения метода CreateDSCard, отсутствуют сведения об идентификаторе карты и нет сообщения об ошибке";
@@ -929,12 +928,23 @@ namespace AKUZ.Server.Holders
                                 editCardProcess.Run();
                                 break;
                             default:
+                                SetUnsupportedError(request);
                                 break;
                         }
                         break;
                     default:
+                        SetUnsupportedError(request);
                         break;
                 }
+            }
+
+            private void SetUnsupportedError(ORP_CHILD_REQUEST request)
+            {
+                Process unsupportedProcess = new Process("BLANK_PROCESS");
+                request.State.Value = (int)State.Error;
+                request.ErrorDescription.Value = "Тип запроса или тип действия не поддерживается";
+                unsupportedProcess.Add(KernelUpdateProcess.Create(request));
+                unsupportedProcess.Run();
             }
             #endregion
         }
