@@ -72,7 +72,7 @@ namespace AKUZ.Server.Holders.PmpIntegrations
                 var service = mLineThread.Getservice(1) as SysDnService;
 
                 var url = $"{service.BaseUrl}/Patients('{patientId}')/GetCardLink";
-                var client = new RestClient(url);
+                using var client = new RestClient(url);
 
                 try
                 {
@@ -936,17 +936,20 @@ namespace AKUZ.Server.Holders.PmpIntegrations
 
             public string GetToken(string doctorId)
             {
-                if (!tokens.TryGetValue(doctorId, out DnToken token))
+                lock (tokens)
                 {
-                    token = new DnToken(CreateToken(doctorId));
-                    tokens.Add(doctorId, token);
+                    if (!tokens.TryGetValue(doctorId, out DnToken token))
+                    {
+                        token = new DnToken(CreateToken(doctorId));
+                        tokens.Add(doctorId, token);
+                    }
+                    else if (token.IsExpired)
+                    {
+                        token = new DnToken(CreateToken(doctorId));
+                        tokens[doctorId] = token;
+                    }
+                    return token.token;
                 }
-                else if (token.IsExpired)
-                {
-                    token = new DnToken(CreateToken(doctorId));
-                    tokens[doctorId] = token;
-                }
-                return token.token;
             }
 
 
@@ -983,6 +986,10 @@ namespace AKUZ.Server.Holders.PmpIntegrations
                 catch (Exception)
                 {
                     throw;
+                }
+                finally
+                {
+                    client.Dispose();
                 }
 
             }
@@ -1022,7 +1029,7 @@ namespace AKUZ.Server.Holders.PmpIntegrations
             private string CreateToken(string doctorId)
             {
                 string url = baseUrl + "/SingleUsingToken";
-                RestClient client = new RestClient(url);
+                using RestClient client = new RestClient(url);
                 var request1 = CreateRequest(null, Method.Get);
                 var response1 = client.Execute(request1);
 
@@ -1036,7 +1043,7 @@ namespace AKUZ.Server.Holders.PmpIntegrations
                 string tempToken = jobj.GetString("token");
 
                 url = baseUrl + "/SingleUsingTokenLogin";
-                RestClient client2 = new RestClient(url);
+                using RestClient client2 = new RestClient(url);
                 var jObj = DataObject.GetNewInstance("x");
 
                 jObj.SetString("doctorId", doctorId);
@@ -1107,6 +1114,8 @@ namespace AKUZ.Server.Holders.PmpIntegrations
 
                 var indivMeasurementLevels = root.SetList("individualMeasurementLevels");
                 var tonometr = device as PERSONAL_TONOMETR;
+                if (tonometr == null)
+                    return root.SerializeToJson(false);
 
                 if (!tonometr.TargetSys.IsNull || !tonometr.MinSys.IsNull || !tonometr.MaxSys.IsNull)
                 {
