@@ -21,6 +21,7 @@ internal class QueryConsumerHolder : HolderBase
     public static readonly ComponentKey Key = new("AKUZ", "QueryConsumerHolder");
 
     private QueryConsumer1? _consumer;
+    private readonly List<QueryConsumer1> _consumers = new();
 
     public QueryConsumerHolder()
     {
@@ -71,9 +72,10 @@ internal class QueryConsumerHolder : HolderBase
                 // are processed in parallel.
                 factory.ConsumerDispatchConcurrency = (int)factoryDef.consumerCount; // Обработка сообщения в отдельном потоке
 
-                // Each queue definition overwrites _consumer, so with several definitions only the
-                // last one is stopped in OnStop.
+                // Each queue definition overwrites _consumer; every consumer is also kept in
+                // _consumers so OnStop stops them all.
                 _consumer = new QueryConsumer1(this, factoryDef.queueName, factory);
+                _consumers.Add(_consumer);
                 _consumer.Start(factoryDef.prefetchCount, factoryDef.consumerCount);
             }
         }
@@ -82,7 +84,11 @@ internal class QueryConsumerHolder : HolderBase
 
     protected override void OnStop()
     {
-        _consumer?.Stop();
+        foreach (var consumer in _consumers)
+        {
+            consumer.Stop();
+        }
+        _consumers.Clear();
         _consumer = null;
         base.OnStop();
     }
