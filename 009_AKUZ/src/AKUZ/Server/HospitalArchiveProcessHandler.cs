@@ -154,6 +154,7 @@ namespace AKUZ.Server
                 Process saveProcess = SaveProcess.Create(mcap);
 
                 //Создание сущности архивной медкарты
+                List<MEDICALCARD_ARCHIVE> archives = new List<MEDICALCARD_ARCHIVE>();
                 foreach (MEDICALCARD_ARCHIVE_MOVEMENT_LINK movementLink in mcap.MedicalcardArchiveMovementLinks)
                 {
                     MEDICALCARD_ARCHIVE mca = (MEDICALCARD_ARCHIVE)BaseObject.GetInstance("AKUZ.MEDICALCARD_ARCHIVE");
@@ -211,12 +212,17 @@ namespace AKUZ.Server
 
                     // Queued only; nothing is written until saveProcess.Run below.
                     saveProcess.Add(SaveProcess.Create(mca));
+                    archives.Add(mca);
                 }
                 saveProcess.Run();
 
                 //Нотификация
                 IValueAttributeDescription key = ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.MEDICALCARD_ARCHIVE").PrimaryKey;
-                KernelObject ko = new KernelObject(key) { mcap.PrimaryKey };
+                KernelObject ko = new KernelObject(key);
+                foreach (MEDICALCARD_ARCHIVE archive in archives)
+                {
+                    ko.Add(archive.PrimaryKey);
+                }
                 KernelObjects kos = new KernelObjects { { key.Owner.Name, ko } };
                 KernelProcess notifyKernel = new KernelProcess { { BaseObjectProcess.KERNEL_INSERT, kos } };
                 Process notifyProcess = NotifyObjectsChangedProcess.Create(notifyKernel);
