@@ -490,7 +490,7 @@ namespace AKUZ.Server
                             }
                             else
                             {
-                                AppendErrString(sCASEHN, item.ENTRDT.Value, "AKUZ.OMS_POLICY\\" + opb.InsuranceCompany.Description.Description, opb.InsuranceCompany.Code.Description.Description, opb.InsuranceCompany.Code.Value, ErrsEnum.INCORRECT_FORMAT, sCreatorUser);
+                                AppendErrString(sCASEHN, item.ENTRDT.Value, "AKUZ.OMS_POLICY\\" + opb.InsuranceCompany.Description.Description, opb.InsuranceCompany.Code.Description.Description, ((ORGANIZATION)opb.InsuranceCompany.MainInsuranceCompany).Code.Value, ErrsEnum.INCORRECT_FORMAT, sCreatorUser);
                             }
                         }
                         else
@@ -725,7 +725,12 @@ namespace AKUZ.Server
                 if (p.PatientAddInfo.EXT.Value == 1)
                     btf.RTERR.Value = 1165; //RTERR[1165]: не имеет регистрации по месту жительства	
                 else if (p.PatientAddInfo.EXT.Value == 2)
-                    btf.RTERR.Value = p.PatientAddInfo.Sptf.Code.Value;
+                {
+                    if (p.PatientAddInfo.Sptf != null)
+                        btf.RTERR.Value = p.PatientAddInfo.Sptf.Code.Value;
+                    else
+                        AppendErrString(sCASEHN, item.ENTRDT.Value, "AKUZ.PATIENT\\Дополнительная информация о пациенте", "Sptf", "Sptf", "Код территории проживания не может быть пустым (SPTF)", sCreatorUser);
+                }
 
                 // TYPEDOC 3 is set only after PatientParents has been fetched and found non-empty,
                 // so index 0 exists here.
@@ -827,17 +832,17 @@ namespace AKUZ.Server
                             btf.CITY.Value = btf.CITY.Value.Substring(0, 40);
                         }
                         btf.HOUSE.Value = pa.House.Value;
-                        if (btf.HOUSE.Value.Length > 5)
+                        if (btf.HOUSE.Value != null && btf.HOUSE.Value.Length > 5)
                         {
                             btf.HOUSE.Value = btf.HOUSE.Value.Substring(0, 5);
                         }
                         btf.BUILDING.Value = pa.Block.Value;
-                        if (btf.BUILDING.Value.Length > 5)
+                        if (btf.BUILDING.Value != null && btf.BUILDING.Value.Length > 5)
                         {
                             btf.BUILDING.Value = btf.BUILDING.Value.Substring(0, 5);
                         }
                         btf.APART.Value = pa.Flat.Value;
-                        if (btf.APART.Value.Length > 5)
+                        if (btf.APART.Value != null && btf.APART.Value.Length > 5)
                         {
                             btf.APART.Value = btf.APART.Value.Substring(0, 5);
                         }
