@@ -222,7 +222,7 @@ namespace AKUZ.Server
                 Criteria crSnils2 = new Criteria();
                 // The SNILS is stored with separators, so the parsed number is formatted to match.
                 // For example, 12345678901 becomes "123-456-789 01".
-                crSnils2.Add(new Criterion(new Path(PATIENT.sipSNILS, SNILS.siaSnilsID), new ConstOperand(string.Format("{0:###-###-### ##}", snilsInt64))));
+                crSnils2.Add(new Criterion(new Path(PATIENT.sipSNILS, SNILS.siaSnilsID), new ConstOperand(string.Format("{0:000-000-000 00}", snilsInt64))));
                 crSnils2.Add(new Criterion(PATIENT.siaBirthday, new ConstOperand(request.slotInfo.patientInfo.birthDate.Date)));
                 crSnils2.Add(new Criterion(PATIENT.siaFIO, new ConstOperand(string.Format("{1}%{0}{2}%{0}{3}%", '\u00A0', ownerFam, ownerIm, ownerOt)), CriterionOperator.Like));
                 crSnils.Add(crSnils2);
@@ -363,14 +363,14 @@ namespace AKUZ.Server
                 // The screening item is re-bound into the new entry's apartment. Its status is
                 // then changed on the original instance, which is the one saved below.
                 entry2.ClinicExaminationItem = examinationItem.GetTheSame<AKUZ.Entities.CLINIC_EXAMINATION_ITEM>(entry2.Apartment);
-                // The item status is changed before Run and saved after it whatever Run returns.
+                // The item status is changed before Run and saved after it only when Run succeeds.
                 // DeleteRecord sets it back to 1 when the entry is cancelled.
                 examinationItem.Status.Value = 6;
 
                 bool res1 = RegistrationEntryProcess.Run(((TICKET)qr[0]).WorkScheduleItem.WorkSchedule.Resource, entry2, ((TICKET)(qr[0])), null);
-                examinationItem.Save();
                 if (res1)
                 {
+                    examinationItem.Save();
                     var ansHash = RegistrationEntryProcess.GetLastInfo() as IDictionary;
                     if (ansHash != null)
                     {
@@ -766,7 +766,7 @@ namespace AKUZ.Server
                                     processOutput[process] = null;
                                     processOutput["error"] = q;
                                 }
-                                else if (rms.ResponseContent.content != null)
+                                else if (rms.ResponseContent.status != null)
                                 {
                                     TraceWrapper.WriteLine(rms.ResponseContent.status.description, process.Name, LogLevel.Error);
                                     processOutput[process] = null;
