@@ -143,7 +143,8 @@ namespace AKUZ.Server
 						CommandText = "SELECT KOD, FAM_R, NAME_R, OTCH_R, TIPD_R, NOMDOK_R FROM A_ROD",
 						Connection = conn
 					};
-					var rdr = (TReader)c.ExecuteReader();
+					using (c)
+					using (var rdr = (TReader)c.ExecuteReader())
 					while (rdr.Read())
 					{
 						var kod = rdr[0].ToString().Trim();
@@ -206,7 +207,7 @@ namespace AKUZ.Server
 						CommandText = "SELECT KOD, KODADR, KOD_UL, HOUSE, HOUSELET, BLOCK, FLAT, FLATLET, S.NAME AS STREET FROM A_ADR2 A LEFT JOIN S_ULIC S ON A.KOD_UL = S.CODE",
 						Connection = conn
 					};
-					var rdr = (TReader)c.ExecuteReader();
+					using (var rdr = (TReader)c.ExecuteReader())
 					while (rdr.Read())
 					{
 						var kod = rdr[0].ToString().Trim();
@@ -266,7 +267,7 @@ namespace AKUZ.Server
 					};
 
 					// A row is skipped when either SMO or KOD is empty after trimming.
-					var rdr = (TReader)c.ExecuteReader();
+					using (var rdr = (TReader)c.ExecuteReader())
 					while (rdr.Read())
 					{
 						var smo = rdr[3].ToString().Trim();
@@ -335,7 +336,8 @@ namespace AKUZ.Server
 						CommandText = "SELECT kod, grup, mkb, datn, datk, vid, proc, stat, kod_v from a_inv",
 						Connection = conn
 					};
-					var rdr = cmd.ExecuteReader();
+					using (cmd)
+					using (var rdr = cmd.ExecuteReader())
 					while (rdr.Read())
 					{
 						var kod = rdr[0].ToString().Trim();
@@ -385,7 +387,7 @@ namespace AKUZ.Server
 						CommandText = "SELECT kod, vno, kno, stt, prog from a_nog",
 						Connection = conn
 					};
-					var rdr = cmd.ExecuteReader();
+					using (var rdr = cmd.ExecuteReader())
 					while (rdr.Read())
 					{
 						var kod = rdr[0].ToString().Trim();
@@ -433,7 +435,7 @@ namespace AKUZ.Server
 						CommandText = "SELECT kod, per_l, punkt, gr, ndok, mkb from A_LGOT",
 						Connection = conn
 					};
-					OleDbDataReader rdr = cmd.ExecuteReader();
+					using (OleDbDataReader rdr = cmd.ExecuteReader())
 					while (rdr.Read())
 					{
 						var kod = rdr[0].ToString().Trim();
@@ -534,7 +536,8 @@ namespace AKUZ.Server
 					var a_grz_dict = A_GRZ.Create(conn);
 					var result = new Dictionary<String, List<A_SPO>>();
 					var cmd = new OleDbCommand(@"SELECT KOD, TALON, KOD_V, DATN, DATK, CEL, ISHOD, GRUP, VID_O, DAT_NP, NOM_NP, LPU_IN FROM A_SPO", conn);
-					var rdr = cmd.ExecuteReader();
+					using (cmd)
+					using (var rdr = cmd.ExecuteReader())
 					while (rdr.Read())
 					{
 						var kod = rdr["KOD"].ToString().Trim();
@@ -620,7 +623,8 @@ namespace AKUZ.Server
 				{
 					var result = new Dictionary<String, List<AS_POS>>();
 					var cmd = new OleDbCommand(@"SELECT TALON, DATR, KOD_V, CEL, VID, GDE, PERV, DATK, OPLATA, VID_O, RES_G FROM AS_POS", conn);
-					var rdr = cmd.ExecuteReader();
+					using (cmd)
+					using (var rdr = cmd.ExecuteReader())
 					while (rdr.Read())
 					{
 						var talon = rdr["TALON"].ToString().Trim();
