@@ -24,8 +24,8 @@ namespace AKUZ.Server
 				public static IDictionary<string, List<AS_MKB>> Create(OleDbConnection conn)
 				{
 					Dictionary<string, List<AS_MKB>> dict = new Dictionary<string, List<AS_MKB>>();
-					OleDbCommand command = new OleDbCommand(@"SELECT TALON, KOD_V, MKB, VID, HARAK, AKTIV, TRAVM, PROF, DN, TMO, MKBVP, STADIA, REZ_DD FROM AS_MKB", conn);
-					OleDbDataReader reader = command.ExecuteReader();
+					using (OleDbCommand command = new OleDbCommand(@"SELECT TALON, KOD_V, MKB, VID, HARAK, AKTIV, TRAVM, PROF, DN, TMO, MKBVP, STADIA, REZ_DD FROM AS_MKB", conn))
+					using (OleDbDataReader reader = command.ExecuteReader())
 
 					while (reader.Read())
 					{
@@ -178,8 +178,8 @@ namespace AKUZ.Server
 					Dictionary<string, List<AS_REC>> dict = new Dictionary<string, List<AS_REC>>();
 					// The inner join with A_PAC drops any prescription whose KOD has no patient
 					// row. NAME and OTCH are read into the im and ot fields.
-					OleDbCommand command = new OleDbCommand(@"SELECT TALON, MKB, KOD_V, VID, GR, SERIA, NOMER, PREP, PREP9, C_MNN, C_TRN, C_LF, DOZ_LS, C_DLS, KV_ALL, SKID, DATK, DTD, SIGNA, SROK, UD, V_LF, C_VLF, M_LF, C_MLF, N_DOZA, KODAPT, FAM, NAME, OTCH, DROD FROM AS_REC R INNER JOIN A_PAC P ON R.KOD = P.KOD", conn);
-					OleDbDataReader reader = command.ExecuteReader();
+					using (OleDbCommand command = new OleDbCommand(@"SELECT TALON, MKB, KOD_V, VID, GR, SERIA, NOMER, PREP, PREP9, C_MNN, C_TRN, C_LF, DOZ_LS, C_DLS, KV_ALL, SKID, DATK, DTD, SIGNA, SROK, UD, V_LF, C_VLF, M_LF, C_MLF, N_DOZA, KODAPT, FAM, NAME, OTCH, DROD FROM AS_REC R INNER JOIN A_PAC P ON R.KOD = P.KOD", conn))
+					using (OleDbDataReader reader = command.ExecuteReader())
 
 					while (reader.Read())
 					{
@@ -260,6 +260,14 @@ namespace AKUZ.Server
 					return dict;
 				}
 
+				private static decimal? ParseDecimal(string text)
+				{
+					decimal parsed;
+					if (decimal.TryParse(text, out parsed))
+						return parsed;
+					return null;
+				}
+
 				/// <summary>
 				/// Compares this prescription with a drug form field by field. A null key, or a key
 				/// without DF, never matches. Each optional DF value (volume, weight, and their
@@ -273,9 +281,9 @@ namespace AKUZ.Server
 
 					bool bEquals = false;
 
-					// The && chain stops at the first mismatch, so decimal.Parse runs only on rows
+					// The && chain stops at the first mismatch, so the numbers are parsed only on rows
 					// that passed every earlier test. An empty or non-numeric N_DOZA, V_LF or M_LF
-					// then throws FormatException instead of returning false. The parse uses the
+					// then does not match. The parse uses the
 					// current culture's decimal separator. Dose and DTD are compared without Trim,
 					// unlike the code fields.
 					if (other.DF != null
@@ -283,9 +291,9 @@ namespace AKUZ.Server
 						&& other.DF.Dose.Value == this.doz_ls
 						&& other.DF.DoseView.Code.Value.ToString() == this.c_dls.Trim()
 						&& other.DF.DoseCount.Value.ToString() == this.dtd
-						&& other.DF.Doses.Value == decimal.Parse(this.n_doza)
-						&& (other.DF.Volume.IsNull || (!other.DF.Volume.IsNull && other.DF.Volume.Value == decimal.Parse(this.v_lf)))
-						&& (other.DF.Weigth.IsNull || (!other.DF.Weigth.IsNull && other.DF.Weigth.Value == decimal.Parse(this.m_lf)))
+						&& other.DF.Doses.Value == ParseDecimal(this.n_doza)
+						&& (other.DF.Volume.IsNull || (!other.DF.Volume.IsNull && other.DF.Volume.Value == ParseDecimal(this.v_lf)))
+						&& (other.DF.Weigth.IsNull || (!other.DF.Weigth.IsNull && other.DF.Weigth.Value == ParseDecimal(this.m_lf)))
 						&& (other.DF.VolumeView == null || (other.DF.VolumeView != null && other.DF.VolumeView.Code.Value.ToString() == this.c_vlf.Trim()))
 						&& (other.DF.WeightView == null || (other.DF.WeightView != null && other.DF.WeightView.Code.Value.ToString() == this.c_mlf.Trim())))
 					{
@@ -332,8 +340,8 @@ namespace AKUZ.Server
 				public static IDictionary<string, List<AS_DINA>> Create(OleDbConnection conn)
 				{
 					Dictionary<string, List<AS_DINA>> dict = new Dictionary<string, List<AS_DINA>>();
-					OleDbCommand command = new OleDbCommand(@"SELECT TALON, MKB, DATR, KATEG, D_GR, KOD_V FROM AS_DINA", conn);
-					OleDbDataReader reader = command.ExecuteReader();
+					using (OleDbCommand command = new OleDbCommand(@"SELECT TALON, MKB, DATR, KATEG, D_GR, KOD_V FROM AS_DINA", conn))
+					using (OleDbDataReader reader = command.ExecuteReader())
 
 					while (reader.Read())
 					{
@@ -408,7 +416,7 @@ namespace AKUZ.Server
 					Dictionary<string, List<AS_PUSL>> dict = new Dictionary<string, List<AS_PUSL>>();
 					// Only the service codes listed in the IN clause are imported. Rows with any
 					// other USL never reach the dictionary.
-					OleDbCommand command = new OleDbCommand(@"
+					using (OleDbCommand command = new OleDbCommand(@"
 SELECT 
     P.KOD KOD, P.USL USL, P.DATR DATR, P.KOD_V KOD_V, PA.FAM FAM, 
     PA.NAME NAME, PA.OTCH OTCH, PA.DROD DROD, P.NOM_NP NOM_NP 
@@ -417,8 +425,8 @@ FROM
     INNER JOIN A_PAC PA ON PA.KOD = P.KOD
 Where 
     P.USL in ('X0001','X0003','X0012','X0013','X0014','X0015','X0016','X0017','X0018','X0019','X0020','X0021','X0022')
-", conn);
-					OleDbDataReader reader = command.ExecuteReader();
+", conn))
+					using (OleDbDataReader reader = command.ExecuteReader())
 
 					while (reader.Read())
 					{
@@ -484,8 +492,8 @@ Where
 				public static IDictionary<string, List<AS_USL>> Create(OleDbConnection conn)
 				{
 					Dictionary<string, List<AS_USL>> dict = new Dictionary<string, List<AS_USL>>();
-					OleDbCommand command = new OleDbCommand(@"SELECT TALON, DATR, KOD_V, USL, OPER, OPLATA, KOL, VID_O FROM AS_USL", conn);
-					OleDbDataReader reader = command.ExecuteReader();
+					using (OleDbCommand command = new OleDbCommand(@"SELECT TALON, DATR, KOD_V, USL, OPER, OPLATA, KOL, VID_O FROM AS_USL", conn))
+					using (OleDbDataReader reader = command.ExecuteReader())
 
 					while (reader.Read())
 					{
@@ -578,7 +586,7 @@ Where
 				public static IDictionary<string, List<AS_NETR>> Create(OleDbConnection conn)
 				{
 					Dictionary<string, List<AS_NETR>> dict = new Dictionary<string, List<AS_NETR>>();
-					OleDbCommand command = new OleDbCommand(@"
+					using (OleDbCommand command = new OleDbCommand(@"
 SELECT  N.TALON TALON, 
         N.KOD_V KOD_V, 
         N.DAT1 DAT1, 
@@ -596,8 +604,8 @@ SELECT  N.TALON TALON,
         P.DATR DATR
 FROM AS_NETR N
 	INNER JOIN A_PAC P on P.KOD=N.KOD
-", conn);
-					OleDbDataReader reader = command.ExecuteReader();
+", conn))
+					using (OleDbDataReader reader = command.ExecuteReader())
 
 					while (reader.Read())
 					{
@@ -670,8 +678,8 @@ FROM AS_NETR N
 				public static IDictionary<string, List<A_GRZ>> Create(OleDbConnection conn)
 				{
 					Dictionary<string, List<A_GRZ>> dict = new Dictionary<string, List<A_GRZ>>();
-					OleDbCommand command = new OleDbCommand(@"SELECT TALON, DATR, GRUP, KOD_V FROM A_GRZ", conn);
-					OleDbDataReader reader = command.ExecuteReader();
+					using (OleDbCommand command = new OleDbCommand(@"SELECT TALON, DATR, GRUP, KOD_V FROM A_GRZ", conn))
+					using (OleDbDataReader reader = command.ExecuteReader())
 
 					while (reader.Read())
 					{
@@ -717,9 +725,9 @@ FROM AS_NETR N
 				{
 					if (obj is DrugKey)
 					{
-						// A key with a null form is never equal to another DrugKey. The other
-						// key's DF is dereferenced without a null check.
-						if (df != null)
+						// A key with a null form is never equal to another DrugKey, whichever
+						// side of the comparison it is on.
+						if (df != null && ((DrugKey)obj).DF != null)
 						{
 							return df.PrimaryKey.Equals(((DrugKey)obj).DF.PrimaryKey);
 						}
