@@ -83,6 +83,8 @@ namespace AKUZ.Server
 			process.SetProcesStatus(0, "Подготовка к импорту");
 			// Set in finally releases the next waiting import even when the import throws.
 			autoResetEvent.WaitOne();
+			OleDbConnection myConnection = null;
+			OleDbConnection myConnectionSps = null;
 			try
 			{
 				// A folder passed with the process overrides the configured one; SRV holds the
@@ -92,8 +94,8 @@ namespace AKUZ.Server
 				string connStr = System.IO.Path.Combine(brPath, "SRV");
 				string connStrSps = System.IO.Path.Combine(brPath, @"WS\DATA");
 
-				OleDbConnection myConnection = new OleDbConnection(@"Provider=VFPOLEDB;Data Source=" + connStr);
-				OleDbConnection myConnectionSps = new OleDbConnection(@"Provider=VFPOLEDB;Data Source=" + connStrSps);
+				myConnection = new OleDbConnection(@"Provider=VFPOLEDB;Data Source=" + connStr);
+				myConnectionSps = new OleDbConnection(@"Provider=VFPOLEDB;Data Source=" + connStrSps);
 				myConnection.Open();
 				myConnectionSps.Open();
 
@@ -116,6 +118,10 @@ namespace AKUZ.Server
 			}
 			finally
 			{
+				if (myConnection != null)
+					myConnection.Close();
+				if (myConnectionSps != null)
+					myConnectionSps.Close();
 				autoResetEvent.Set();
 			}
 		}
@@ -123,9 +129,8 @@ namespace AKUZ.Server
 		private partial class Import<TCommand, TReader> where TCommand : System.Data.Common.DbCommand, new() where TReader : System.Data.Common.DbDataReader
 		{
 			/// <summary>
-			/// Static, so every Import instance shares the holder last assigned; the field
-			/// initializers below read it before the constructor body runs, so a holder must
-			/// already be set from a previous instance.
+			/// Static, so every Import instance shares the holder last assigned; the constructor
+			/// sets it before building the benefit storages that read it.
 			/// </summary>
 			private static EnumHolder _eh;
 			BaseObjectStorage<string, POST> posts;
@@ -141,21 +146,11 @@ namespace AKUZ.Server
 			Hashtable drugForms = new Hashtable();
 			BaseObjectStorage<string, MKB> mkb = BaseObjectStorage<string, MKB>.Create(MKB.siaMCBCode, null,
 				ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.MKB"));
-			BaseObjectStorage<string, BENEFITS> federalBenefits = BaseObjectStorage<string, BENEFITS>.Create(BENEFITS.siaBenefitCode, null,
-				new Criterion(BENEFITS.sipBenefitViews, new BaseObjectOperand(_eh["BenefitViews", BenefitViews.Федеральная], null)),
-				null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.BENEFITS"));
-			BaseObjectStorage<string, BENEFITS> rcontBenefits = BaseObjectStorage<string, BENEFITS>.Create(BENEFITS.siaBenefitCode, null,
-				new Criterion(BENEFITS.sipBenefitViews, new BaseObjectOperand(_eh["BenefitViews", BenefitViews.Региональный], null)),
-				null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.BENEFITS"));
-			BaseObjectStorage<string, BENEFITS> rsicnessBenefits = BaseObjectStorage<string, BENEFITS>.Create(BENEFITS.siaBenefitCode, null,
-				new Criterion(BENEFITS.sipBenefitViews, new BaseObjectOperand(_eh["BenefitViews", BenefitViews.ПоКодамЗаболеваний], null)),
-				null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.BENEFITS"));
-			BaseObjectStorage<string, BENEFITS> rberemBenefits = BaseObjectStorage<string, BENEFITS>.Create(BENEFITS.siaBenefitCode, null,
-				new Criterion(BENEFITS.sipBenefitViews, new BaseObjectOperand(_eh["BenefitViews", BenefitViews.Категории], null)),
-				null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.BENEFITS"));
-			BaseObjectStorage<string, BENEFITS> r7nozolBenefits = BaseObjectStorage<string, BENEFITS>.Create(BENEFITS.siaBenefitCode, null,
-				new Criterion(BENEFITS.sipBenefitViews, new BaseObjectOperand(_eh["BenefitViews", BenefitViews.Нозологии], null)),
-				null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.BENEFITS"));
+			BaseObjectStorage<string, BENEFITS> federalBenefits;
+			BaseObjectStorage<string, BENEFITS> rcontBenefits;
+			BaseObjectStorage<string, BENEFITS> rsicnessBenefits;
+			BaseObjectStorage<string, BENEFITS> rberemBenefits;
+			BaseObjectStorage<string, BENEFITS> r7nozolBenefits;
 			BaseObjectStorage<int, MNN> mnnStorage = BaseObjectStorage<int, MNN>.Create(MNN.siaCode, null,
 				ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.MNN"));
 			BaseObjectStorage<string, RESEARCH> researchStorage = BaseObjectStorage<string, RESEARCH>.Create(MEDICAL_SERVICE.siaCode, null,
@@ -164,6 +159,21 @@ namespace AKUZ.Server
 			public Import(ComponentInfo _enumHolder)
 			{
 				_eh = _enumHolder.Get<EnumHolder>();
+				federalBenefits = BaseObjectStorage<string, BENEFITS>.Create(BENEFITS.siaBenefitCode, null,
+					new Criterion(BENEFITS.sipBenefitViews, new BaseObjectOperand(_eh["BenefitViews", BenefitViews.Федеральная], null)),
+					null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.BENEFITS"));
+				rcontBenefits = BaseObjectStorage<string, BENEFITS>.Create(BENEFITS.siaBenefitCode, null,
+					new Criterion(BENEFITS.sipBenefitViews, new BaseObjectOperand(_eh["BenefitViews", BenefitViews.Региональный], null)),
+					null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.BENEFITS"));
+				rsicnessBenefits = BaseObjectStorage<string, BENEFITS>.Create(BENEFITS.siaBenefitCode, null,
+					new Criterion(BENEFITS.sipBenefitViews, new BaseObjectOperand(_eh["BenefitViews", BenefitViews.ПоКодамЗаболеваний], null)),
+					null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.BENEFITS"));
+				rberemBenefits = BaseObjectStorage<string, BENEFITS>.Create(BENEFITS.siaBenefitCode, null,
+					new Criterion(BENEFITS.sipBenefitViews, new BaseObjectOperand(_eh["BenefitViews", BenefitViews.Категории], null)),
+					null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.BENEFITS"));
+				r7nozolBenefits = BaseObjectStorage<string, BENEFITS>.Create(BENEFITS.siaBenefitCode, null,
+					new Criterion(BENEFITS.sipBenefitViews, new BaseObjectOperand(_eh["BenefitViews", BenefitViews.Нозологии], null)),
+					null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.BENEFITS"));
 				// Загрузка должностей.
 				Criteria costFilter = new Criteria();
 				// Posts without a code are excluded because the storage is keyed by code.
@@ -286,10 +296,15 @@ namespace AKUZ.Server
 					{
 						AMBULANCE_EVENT ev = null;
 
-						// Only the opening date goes through DateTime.Parse, so a malformed DATI
-						// stops the whole run rather than being logged; a missing or bad closing
-						// date instead collapses the window to the opening day.
-						DateTime vrachOpenDate = DateTime.Parse(as_netr.dati);
+						// A malformed opening date or birth date is logged and the record skipped;
+						// a missing or bad closing date instead collapses the window to the opening day.
+						DateTime vrachOpenDate;
+						DateTime birthDate;
+						if (DateTime.TryParse(as_netr.dati, out vrachOpenDate) == false || DateTime.TryParse(as_netr.drod, out birthDate) == false)
+						{
+							AddToErrorLog(String.Format("Больничный лист №{0}", as_netr.talon), "Неправильно указана дата открытия листа или дата рождения");
+							continue;
+						}
 						DateTime vrachCloseDate;
 						if (DateTime.TryParse(as_netr.dato, out vrachCloseDate) == false)
 						{
@@ -300,7 +315,7 @@ namespace AKUZ.Server
 						crit.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, TREATMENT_EVENT.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaLastName), new ConstOperand(as_netr.fam)));
 						crit.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, TREATMENT_EVENT.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFirstName), new ConstOperand(as_netr.name)));
 						crit.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, TREATMENT_EVENT.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFatherName), new ConstOperand(as_netr.otch)));
-						crit.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, TREATMENT_EVENT.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(DateTime.Parse(as_netr.drod))));
+						crit.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, TREATMENT_EVENT.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(birthDate)));
 						// Visits are matched by full name, birth date and a visit date inside the
 						// sick-leave interval (both ends inclusive); the first match wins when
 						// several visits qualify.
@@ -329,7 +344,7 @@ namespace AKUZ.Server
 							crit.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaLastName), new ConstOperand(as_netr.fam)));
 							crit.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFirstName), new ConstOperand(as_netr.name)));
 							crit.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFatherName), new ConstOperand(as_netr.otch)));
-							crit.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(DateTime.Parse(as_netr.drod))));
+							crit.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(birthDate)));
 							q = new Query(AMBULANCE_CARD._Entity, crit);
 							result = q.Run();
 							if (result.Count > 0)
