@@ -83,6 +83,8 @@ namespace AKUZ.Server
 
                     OleDbConnection serverConn = new OleDbConnection("Provider=VFPOLEDB;Data Source=" + serverDir);
                     OleDbConnection clientConn = new OleDbConnection("Provider=VFPOLEDB;Data Source=" + clientDir);
+                    try
+                    {
 
                     serverConn.Open();
                     clientConn.Open();
@@ -92,10 +94,16 @@ namespace AKUZ.Server
                     var import = new Import<OleDbCommand, OleDbDataReader>();
                     import.Run(process, serverConn, clientConn, _enumHolder);
 
-                    // Connections are closed only on success; if Run throws, they stay open until
-                    // collected, while the lock is still released.
+                    // Connections are closed here on success; if Run throws, the finally below
+                    // disposes them before the lock is released.
                     serverConn.Close();
                     clientConn.Close();
+                    }
+                    finally
+                    {
+                        serverConn.Dispose();
+                        clientConn.Dispose();
+                    }
 
                     process.SetProcesStatus(100, "Процесс завершен");
                 }
@@ -115,10 +123,17 @@ namespace AKUZ.Server
                     string serverDir = System.IO.Path.Combine(vpolFolder, "SRV");
 
                     OleDbConnection serverConn = new OleDbConnection("Provider=VFPOLEDB;Data Source=" + serverDir);
-                    serverConn.Open();
+                    try
+                    {
+                        serverConn.Open();
 
-                    // The server connection opened here is never closed in this branch.
-                    ImportLostDiagnoses.Run(process, serverConn, _enumHolder);
+                        // The server connection opened here is disposed once recovery ends.
+                        ImportLostDiagnoses.Run(process, serverConn, _enumHolder);
+                    }
+                    finally
+                    {
+                        serverConn.Dispose();
+                    }
 
                     process.SetProcesStatus(100, "Процесс завершен");
                 }
@@ -216,10 +231,13 @@ namespace AKUZ.Server
                 var reader = cmd.ExecuteReader();
                 while (reader.Read())
                 {
-                    // DateTime.Parse uses the current culture; an empty or unparseable birth date
-                    // aborts the whole run with an exception.
+                    // DateTime.TryParse uses the current culture; a row with an empty or
+                    // unparseable birth date is skipped.
+                    DateTime drod;
+                    if (!DateTime.TryParse(reader["drod"].ToString().Trim(), out drod))
+                        continue;
                     string hash = patientHash(reader["fam"].ToString().Trim(), reader["Name"].ToString().Trim(), reader["otch"].ToString().Trim(),
-                        DateTime.Parse(reader["drod"].ToString().Trim()));
+                        drod);
 
                     AS_MKB mkb = new AS_MKB(reader["mkb"].ToString().Trim(), reader["harak"].ToString().Trim(), reader["aktiv"].ToString().Trim(), reader["Travm"].ToString().Trim(), reader["datn"].ToString().Trim(), reader["kod_v"].ToString().Trim(), reader["vid"].ToString().Trim(), reader["kateg"].ToString().Trim(), reader["d_gr"].ToString().Trim());
 
@@ -230,6 +248,8 @@ namespace AKUZ.Server
 
                     diagnoses[hash].Add(mkb);
                 }
+                reader.Close();
+                cmd.Dispose();
 
                 // When several cards map to the same key, the last one returned wins.
                 SortedList<string, AMBULANCE_CARD> aCards = new SortedList<string, AMBULANCE_CARD>();
@@ -344,9 +364,9 @@ namespace AKUZ.Server
 
                                     // An existing outcome counts as a match only when staff code,
                                     // diagnosis code and posting date are all equal. The staff
-                                    // code is compared without zero padding, and an unparseable
-                                    // datn throws here.
-                                    if (oi.Post.Code.Value == diagnose.kod_v && oi.MKBCode.Value == diagnose.mkb && oi.PostingDate.Value == DateTime.Parse(diagnose.datn))
+                                    // code is compared as is and zero-padded to three characters,
+                                    // and an unparseable datn throws here.
+                                    if ((oi.Post.Code.Value == diagnose.kod_v || oi.Post.Code.Value == diagnose.kod_v.PadLeft(3, '0')) && oi.MKBCode.Value == diagnose.mkb && oi.PostingDate.Value == DateTime.Parse(diagnose.datn))
                                     {
                                         existInSrm = true;
                                         break;
@@ -539,6 +559,7 @@ namespace AKUZ.Server
                             
                             wpbData.Rows.Add(wpbCode, wpbName);
                         }
+                        reader.Close();
 
                         // Industries are matched by code; Objects of this import is reused below
                         // to link workplaces to their industry.
@@ -584,6 +605,7 @@ namespace AKUZ.Server
 
                             wpData.Rows.Add(wpCode, wpName, wpWpc);
                         }
+                        reader.Close();
 
                         RefreshImport<string, AKUZ.Entities.WORKPLACE> wpImport = new RefreshImport<string, AKUZ.Entities.WORKPLACE>(wpData, new AKUZ.Common.LinkItem(AKUZ.Entities.WORKPLACE.siaCode, "Code"), null,
                                                                         ObjectDescriptionHelper.CurrentSet.GetObjectDescription(AKUZ.Entities.WORKPLACE._Entity)
@@ -618,6 +640,7 @@ namespace AKUZ.Server
                             string number = reader[0].ToString();
                             statesData.Rows.Add(number);
                         }
+                        reader.Close();
 
                         RefreshImport<int, AKUZ.Entities.STATE> statesImport = new RefreshImport<int, AKUZ.Entities.STATE>(statesData, new AKUZ.Common.LinkItem(AKUZ.Entities.STATE.siaStateNumber, "Number"), null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(STATE._Entity));
                         statesImport.Import(collector);
@@ -674,6 +697,7 @@ namespace AKUZ.Server
                                 divisionData.Rows.Add(divisionCode, divisionName, divisionView, 1);
                             }
                         }
+                        reader.Close();
                     }
 
                     IObjectDescription divisionDescription = BaseObject.GetObjectDescription(DIVISION._Entity);
@@ -706,6 +730,7 @@ namespace AKUZ.Server
                         {
                             snilsData.Rows.Add(reader[0].ToString());
                         }
+                        reader.Close();
 
                         IObjectDescription snilsDescription = BaseObject.GetObjectDescription("AKUZ.SNILS");
 
@@ -765,6 +790,7 @@ namespace AKUZ.Server
 
                             workersData.Rows.Add(uniqueId, lastName, firstName, fatherName, isRedundant, snils);
                         }
+                        reader.Close();
 
                         IObjectDescription workerDescription = BaseObject.GetObjectDescription(WORKER._Entity);
 
@@ -832,6 +858,7 @@ namespace AKUZ.Server
                                 postData1.Rows.Add(postCode, postRate, postLastName, postFirstName, postFatherName, postPostTypeCode, postSpecialityCode, postDivisionCode, new DateTime(2008, 1, 1));
                             }
                         }
+                        reader.Close();
 
                         DictionaryStorage postTypeStorage = DictionaryStorage.Create(POST_TYPE._Entity,
                                                                                     new Path(
