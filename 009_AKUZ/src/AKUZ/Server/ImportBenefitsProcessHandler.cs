@@ -38,24 +38,29 @@ namespace AKUZ.Server {
 				string dir = Path.GetTempPath();
 				string zipFile = Path.Combine(dir, Guid.NewGuid().ToString() + ".zip");
 
-				// Removes files from a previous run so a archive lacking one of them cannot leave
-				// stale data to be read.
-				new List<string> { VERSION_FILE, PATIENT_FILE, BENEFIT_FILE, ATTRIBS_FILE }.ForEach(file_ => {
-					if ( File.Exists(Path.Combine(dir, file_)) ) File.Delete(Path.Combine(dir, file_));
-				});
-
 				File.WriteAllBytes(zipFile, bytes);
 
 				string exe7zip = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "7za.exe");
 
 				var args = String.Format("x -y -o\"{0}\" \"{1}\"", dir, zipFile);
-				// Taken after the cleanup and zip write but before extraction; released in finally
+				XmlTextReader reader = null;
+				// Taken after the zip write but before the cleanup and extraction; released in finally
 				// even if parsing or a procedure fails.
 				autoResetEvent.WaitOne();
 				try {
-					System.Diagnostics.Process.Start(exe7zip, args).WaitForExit();
+					// Removes files from a previous run so a archive lacking one of them cannot leave
+					// stale data to be read.
+					new List<string> { VERSION_FILE, PATIENT_FILE, BENEFIT_FILE, ATTRIBS_FILE }.ForEach(file_ => {
+						if ( File.Exists(Path.Combine(dir, file_)) ) File.Delete(Path.Combine(dir, file_));
+					});
 
-					XmlTextReader reader = new XmlTextReader(Path.Combine(dir, VERSION_FILE));
+					using ( var p7zip = System.Diagnostics.Process.Start(exe7zip, args) ) {
+						p7zip.WaitForExit();
+						if ( p7zip.ExitCode > 1 )
+							throw new Exception(String.Format("Ошибка распаковки архива ({0})", p7zip.ExitCode));
+					}
+
+					reader = new XmlTextReader(Path.Combine(dir, VERSION_FILE));
 					reader.XmlResolver = null;
 					while ( reader.Read() ) {
 						if ( reader.Name == "Record" ) {
@@ -84,7 +89,7 @@ namespace AKUZ.Server {
 						reader = new XmlTextReader(Path.Combine(dir, PATIENT_FILE));
 						reader.XmlResolver = null;
 						while ( reader.Read() ) {
-							if ( reader.Name == "Record" ) {
+							if ( reader.NodeType == XmlNodeType.Element && reader.Name == "Record" ) {
 								Hashtable param = new Hashtable();
 								param.Add("Snils", reader["ss"]);
 								param.Add("FirstName", reader["im"]);
@@ -102,7 +107,7 @@ namespace AKUZ.Server {
 						reader = new XmlTextReader(Path.Combine(dir, BENEFIT_FILE));
 						reader.XmlResolver = null;
 						while ( reader.Read() ) {
-							if ( reader.Name == "Record" ) {
+							if ( reader.NodeType == XmlNodeType.Element && reader.Name == "Record" ) {
 								Hashtable param = new Hashtable();
 								param.Add("Snils", reader["ss"]);
 								param.Add("Name", reader["name_dl"]);
@@ -116,7 +121,7 @@ namespace AKUZ.Server {
 						reader = new XmlTextReader(Path.Combine(dir, ATTRIBS_FILE));
 						reader.XmlResolver = null;
 						while ( reader.Read() ) {
-							if ( reader.Name == "Record" ) {
+							if ( reader.NodeType == XmlNodeType.Element && reader.Name == "Record" ) {
 								Hashtable param = new Hashtable();
 								param.Add("Snils", reader["ss"]);
 								param.Add("Version", Int32.Parse(reader["n_reg"]));
@@ -138,7 +143,12 @@ namespace AKUZ.Server {
 						ExecStoredProcedureProcess.Run("sp_SetSNILS");
 					}
 				} finally {
-					autoResetEvent.Set();
+					try {
+						if ( reader != null ) reader.Close();
+						if ( File.Exists(zipFile) ) File.Delete(zipFile);
+					} finally {
+						autoResetEvent.Set();
+					}
 				}
 			}
 		}
