@@ -277,9 +277,8 @@ namespace AKUZ.Server
  
                     patientDBF = MakePatientDBF();
                     eventDBF = MakeEventDBF();
-                    // The loop starts at 1, so the first patient row built by MakePatientDBF is
-                    // never imported.
-                    for (int i = 1; i < patientDBF.Rows.Count; i++)
+                    // The loop covers every patient row built by MakePatientDBF.
+                    for (int i = 0; i < patientDBF.Rows.Count; i++)
                     {
                         try
                         {
@@ -770,7 +769,7 @@ namespace AKUZ.Server
             else
             {
 
-                string query = "SELECT * from pasport WHERE (p_2 = 'р' OR p_2 = 'с' or p_2 = 'т') AND p_4 > 20050101 AND p_4 < 20070101";
+                string query = "SELECT * from pasport WHERE (p_2 = 'р' OR p_2 = 'с' or p_2 = 'т') AND p_4 > 20050101 AND p_4 < 20070101 ORDER BY p_1, p_4";
                 
                 DataTable result = new DataTable();
                 result.Columns.Add("PatientID", typeof(int));
@@ -817,6 +816,7 @@ namespace AKUZ.Server
                                 rows[0] = Convert.ToInt32(KolvyTable.Rows[0].ItemArray[0]);
                                 rows[6] = -1;
                                 rows[7] = -1;
+                                rows[2] = 2;
                                 for (int i = 0; i < KolvyTable.Rows.Count; i++)
                                 {
                                     if ((int)rows[0] != Convert.ToInt32(KolvyTable.Rows[i].ItemArray[0]))
@@ -830,8 +830,7 @@ namespace AKUZ.Server
                                         rows[0] = Convert.ToInt32(KolvyTable.Rows[i].ItemArray[0]);
                                         rows[6] = -1;
                                         rows[7] = -1;
-                                        // Purp defaults to 2 for every group after the first; the
-                                        // first group's Purp stays null.
+                                        // Purp defaults to 2 for every group.
                                         rows[2] = 2;
                                         q = new Queue();
                                         q.Enqueue('р');
@@ -896,6 +895,9 @@ namespace AKUZ.Server
                                                 break;
                                         }
                                 }
+                                // The last patient's final event is kept when its sequence completed.
+                                if (q.Count == 0)
+                                    result.Rows.Add(rows);
 
 
                                 KolvyTable.Dispose();
@@ -1033,11 +1035,11 @@ namespace AKUZ.Server
                                         rows[6] = date;
                                         break;
                                     case 'ь':
-                                        // If kod has no matching 'ь' entry, divi[0] throws, and
-                                        // the outer catch ends the whole loop, so every later
-                                        // patient's events are lost.
+                                        // If kod has no matching 'ь' entry, the division name is
+                                        // left empty.
                                         DataRow[] divi = KodTable.Select(String.Format("P_2 = {0}", date));
-                                        rows[8] = divi[0]["P_3"].ToString().Trim();
+                                        if (divi.Length > 0)
+                                            rows[8] = divi[0]["P_3"].ToString().Trim();
                                         // HospDiv is the 'ь' code shifted by 17, and the division
                                         // name comes from the kod table row with the same P_2. For
                                         // example, code 5 gives HospDiv 22.
@@ -1047,10 +1049,9 @@ namespace AKUZ.Server
 
 
                             }
-                            // The final group is only added when all four counted letters were
-                            // seen, which is stricter than the ch >= 3 rule used for every earlier
-                            // group.
-                            if (ch == 4)
+                            // The final group is added under the same ch >= 3 rule used for every
+                            // earlier group.
+                            if (ch >= 3)
                                 result.Rows.Add(rows);
 
 
@@ -1111,7 +1112,7 @@ namespace AKUZ.Server
                 bool lastfail = true;
                 StringBuilder queryBuilder = new StringBuilder();
                 queryBuilder.Append("SELECT P_1, P_2, P_3 from pasport ");
-                queryBuilder.Append("WHERE P_1 <> -1");
+                queryBuilder.Append("WHERE P_1 <> -1 ORDER BY P_1");
                 OleDbDataAdapter da = new OleDbDataAdapter(new OleDbCommand(queryBuilder.ToString(), cn));
 
                 cn.Open();
@@ -1129,9 +1130,8 @@ namespace AKUZ.Server
                     {
 
                         da.Fill(KodTable);
-                        // Grouping relies on the pasport rows for one patient being adjacent, but
-                        // this query has no ORDER BY, so that depends on the table's physical
-                        // order.
+                        // Grouping relies on the pasport rows for one patient being adjacent,
+                        // which the ORDER BY P_1 above ensures.
                         int id = Convert.ToInt32(KolvyTable.Rows[0].ItemArray[0]);
                         DataRow row = result.NewRow();
                         row["PatientID"] = id;
