@@ -39,7 +39,8 @@ namespace AKUZ.Server
             {
                 if (process.Name == "ImportDrugsProcess")
                 {
-                    String tempFolder = System.IO.Path.GetTempPath();
+                    String tempFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString());
+                    Directory.CreateDirectory(tempFolder);
                     string zipPath = System.IO.Path.Combine(tempFolder, Guid.NewGuid().ToString() + ".zip");
                     var fileBytes = process.GetParameterValue("regfile") as Byte[];
                     File.WriteAllBytes(zipPath, fileBytes);
@@ -87,35 +88,41 @@ namespace AKUZ.Server
                     if (File.Exists(mnnPath))
                     {
                         XmlTextReader reader = new XmlTextReader(mnnPath);
-                        reader.XmlResolver = null;
-                        while (reader.Read())
+                        try
                         {
-                            if (reader.Name == "Record")
+                            reader.XmlResolver = null;
+                            while (reader.Read())
                             {
-                                MNN mnn;
-                                var codeStr = reader["c_mnn"];
-                                if (mnnStorage.ContainsKey(codeStr))
-                                    mnn = (MNN)mnnStorage[codeStr];
-                                else
+                                if (reader.Name == "Record")
                                 {
-                                    mnn = (MNN)PriteTra.Common.BaseObject.GetInstance("AKUZ.MNN");
+                                    MNN mnn;
+                                    var codeStr = reader["c_mnn"];
+                                    if (mnnStorage.ContainsKey(codeStr))
+                                        mnn = (MNN)mnnStorage[codeStr];
+                                    else
+                                    {
+                                        mnn = (MNN)PriteTra.Common.BaseObject.GetInstance("AKUZ.MNN");
 
-                                    mnn.Code.Value = Int32.Parse(codeStr);
+                                        mnn.Code.Value = Int32.Parse(codeStr);
+                                    }
+                                    mnn.Name.Value = reader["name_mnn_r"];
+                                    mnn.NameLat.Value = reader["name_mnn_l"];
+                                    DateTime date;
+                                    if (DateTime.TryParse(reader["date_b"], out date) && date >= new DateTime(2000, 1, 1))
+                                        mnn.DateAdd.Value = date;
+                                    if (DateTime.TryParse(reader["date_e"], out date) && date >= new DateTime(2000, 1, 1))
+                                        mnn.DateRemove.Value = date;
+                                    Int32 benefitCode;
+                                    if (Int32.TryParse(reader["c_katl"], out benefitCode))
+                                        mnn.BenefitCode.Value = benefitCode;
+                                    mnn.Save();
                                 }
-                                mnn.Name.Value = reader["name_mnn_r"];
-                                mnn.NameLat.Value = reader["name_mnn_l"];
-                                DateTime date;
-                                if (DateTime.TryParse(reader["date_b"], out date) && date >= new DateTime(2000, 1, 1))
-                                    mnn.DateAdd.Value = date;
-                                if (DateTime.TryParse(reader["date_e"], out date) && date >= new DateTime(2000, 1, 1))
-                                    mnn.DateRemove.Value = date;
-                                Int32 benefitCode;
-                                if (Int32.TryParse(reader["c_katl"], out benefitCode))
-                                    mnn.BenefitCode.Value = benefitCode;
-                                mnn.Save();
                             }
                         }
-                        reader.Close();
+                        finally
+                        {
+                            reader.Close();
+                        }
                     }
                     #endregion
 
@@ -230,6 +237,10 @@ namespace AKUZ.Server
                     var drugFormsPath = System.IO.Path.Combine(tempFolder, "DrugForms.xml");
                     if (File.Exists(drugFormsPath))
                     {
+                        mnnStorage = BaseObjectStorage<string, MNN>.Create(
+                        MNN.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.MNN"));
+                        trnStorage = BaseObjectStorage<string, TRN>.Create(
+                        TRN.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.TRN"));
                         XmlTextReader reader = new XmlTextReader(drugFormsPath);
                         reader.XmlResolver = null;
                         while (reader.Read())
@@ -359,6 +370,7 @@ namespace AKUZ.Server
                     }
 
                     #endregion
+                    Directory.Delete(tempFolder, true);
                 }
                 if (process.Name == "ImportDrugRequest")
                 {
@@ -368,6 +380,7 @@ namespace AKUZ.Server
                     string exeArgsStr = String.Concat("e -y -o\"", Path.GetTempPath(), "\" \"", rarFileName, "\"");
                     string path2 = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "7za.exe");
                     System.Diagnostics.Process.Start(path2, exeArgsStr).WaitForExit();
+                    File.Delete(rarFileName);
                     BaseObjectStorage<int, DOSE_VIEW> doseViewStorage = BaseObjectStorage<int, DOSE_VIEW>.Create(
                     DOSE_VIEW.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("PHARM.DOSE_VIEW"));
                     BaseObjectStorage<int, MEDICATION_FORMS> medicationFormStorage = BaseObjectStorage<int, MEDICATION_FORMS>.Create(
@@ -544,7 +557,9 @@ namespace AKUZ.Server
             drugForm.Dose.Value = reader["d_ls"];
             drugForm.DoseCount.Value = Int32.Parse(reader["n_fv"]);
             drugForm.MedicationForms = mfStorage[Int32.Parse(reader["c_lf"])];
-            drugForm.Mnn = mnnStorage[reader["c_mnn"]];
+            MNN mnn;
+            mnnStorage.TryGetValue(reader["c_mnn"], out mnn);
+            drugForm.Mnn = mnn;
             drugForm.DoseView = dvStorage[Int32.Parse(reader["c_dls"])];
             drugForm.Doses.Value = Decimal.Parse(reader["n_doza"]);
             if (Int32.Parse(reader["c_vlf"]) != 1)
