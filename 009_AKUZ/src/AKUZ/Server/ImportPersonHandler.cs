@@ -608,8 +608,21 @@ namespace AKUZ.Server
                                             }
                                             String uid = xmlReader.GetAttribute("uid");
                                             String sCode = xmlReader.GetAttribute("r");
-                                            // A school element without a uid yields a null key,
-                                            // and ContainsKey would then throw.
+                                            // A school element without a uid is reported and
+                                            // skipped, so ContainsKey never gets a null key.
+                                            if (uid == null)
+                                            {
+                                                String tmp = "Узел <school> не содержит атрибута \"uid\". Файл: " + fileName;
+                                                if (checklog == null)
+                                                {
+                                                    process.Abort(tmp);
+                                                }
+                                                else
+                                                {
+                                                    checklog.WriteLine(tmp);
+                                                }
+                                                break;
+                                            }
                                             if (!schoolCodes.ContainsKey(uid))
                                             {
                                                 schoolCodes.Add(uid, sCode);
@@ -683,8 +696,8 @@ namespace AKUZ.Server
                             checklog.WriteLine(tmp);
                         }
                     }
-                    POLITICAL_DISTRICT pol;
-                    if(!polList.TryGetValue(schoolKVP.Value, out pol))
+                    POLITICAL_DISTRICT pol = null;
+                    if(schoolKVP.Value == null || !polList.TryGetValue(schoolKVP.Value, out pol))
                     {
                         String tmp = "Не найден район с кодом: " + schoolKVP.Value + ". Файл: " + fileName;
                         if (checklog == null)
