@@ -37,12 +37,17 @@ namespace AKUZ.Server
 		#region Methods
 
 		/// <summary>
-		/// Reads the list without the lock; relies on WaitOne having already added the entry for
+		/// Reads the list under the lock; relies on WaitOne having already added the entry for
 		/// this id.
 		/// </summary>
 		private void Set(string id)
 		{
-			autoResetEvents[id].Set();
+			AutoResetEvent are;
+			lock (autoResetEvents)
+			{
+				are = autoResetEvents[id];
+			}
+			are.Set();
 		}
 
 		/// <summary>
@@ -160,14 +165,14 @@ namespace AKUZ.Server
 								sqlcon.Open();
 								using (SqlCommand sqldbfe = new SqlCommand(hmq.ToString(), sqlcon))
 								{
-									DbfExport DBFexport = new DbfExport(Path.Combine(ImportConfiguration.ACDictionariesFolder, "S_USERS.DBF"));
+									DbfExport DBFexport = new DbfExport(Path.Combine(((string)process.Object) ?? ImportConfiguration.ACDictionariesFolder, "S_USERS.DBF"));
 									DBFexport.Run(sqldbfe); //----ЭКСПОРТ В DBF СПРАВОЧНИКА ПОЛЬЗОВАТЕЛЕЙ SQL!!!
 								}
 							}
 
 							// Reads back the file written just above, so the export must finish
-							// first. process.Object, when given, redirects this read to another
-							// folder while the export still writes to ACDictionariesFolder.
+							// first. process.Object, when given, redirects both the export and
+							// this read to that folder instead of ACDictionariesFolder.
 							DataTable userTable = Provider<DbfProvider, OdbcConnection, OdbcCommand, OdbcDataReader>.GetTable(((string)process.Object) ?? ImportConfiguration.ACDictionariesFolder, "S_USERS.dbf");
 							CustomRefreshImport<string, WORKER> importUser = new CustomRefreshImport<string, WORKER>(userTable, new LinkItem(WORKER.siaUniqueId, "UNIQUEID"));
 							importUser.Add(new LinkItem(WORKER.siaFatherName, "FATHERNAME"));
