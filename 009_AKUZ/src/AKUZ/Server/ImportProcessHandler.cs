@@ -159,6 +159,19 @@ namespace AKUZ.Server
         public override void PostExecute(Process process, ProcessOutput processOutput)
         {
             ImportCollector collector = (ImportCollector)process.GetParameterValue("Collector") ?? new ImportCollector();
+            // The triggers disabled in Execute are enabled again once the queued inserts and updates
+            // have run, whether or not anything changed.
+            if (process.Name == "ImportMKBProcess")
+            {
+                CancellationToken ctn;
+                IDbTransaction trans = PriteTra.Server.Processing.ServerProcessor.GetTransaction(out ctn);
+                IDbCommand com = PriteTra.Parsing.Parser.Current.GetCommand();
+                com.Transaction = trans;
+                com.Connection = trans.Connection;
+                com.CommandText = "alter table AKUZ.T_MKB enable trigger all";
+                com.CommandType = CommandType.Text;
+                SqlLogFile.ExecuteAndLog(com, SqlCommandType.NonQuery, ctn);
+            }
             // The tree is recalculated only when the import queued at least one child process.
             if (process.Name == "ImportMKBProcess" && process.Count > 0)
             {
