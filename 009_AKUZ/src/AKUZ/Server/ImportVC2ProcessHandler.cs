@@ -317,6 +317,15 @@ namespace AKUZ.Server
 
                     RefreshImport<string, WORKER> workerJob;
 
+                    // Workers stored by an earlier run, keyed by full name, with their UniqueID.
+                    SortedList<string, string> storedUids = new SortedList<string, string>();
+                    foreach (KeyValuePair<string, WORKER> pair in BaseObjectStorage<string, WORKER>.Create(WORKER.siaUniqueId))
+                    {
+                        string nameKey = pair.Value.LastName.Value + "|" + pair.Value.FirstName.Value + "|" + pair.Value.FatherName.Value;
+                        if (!storedUids.ContainsKey(nameKey))
+                            storedUids.Add(nameKey, pair.Key);
+                    }
+
                     using (SqlCommand cmd = new SqlCommand(ImportWorkersQuery, conn))
                     {
                         cmd.CommandType = CommandType.Text;
@@ -324,14 +333,17 @@ namespace AKUZ.Server
                         SqlDataReader sqlr = cmd.ExecuteReader();
                         while (sqlr.Read())
                         {
-                            // A new number is drawn for every row, so the UniqueID key never
-                            // matches a worker stored by an earlier run.
-                            int wct = GEN_NUMBERS.GenerateNumber("AKUZ.WORKER", "UID");
-
-                            string uid = wct.ToString();
                             string lname = sqlr[1].ToString().Trim();
                             string fname = sqlr[0].ToString().Trim();
                             string pname = sqlr[2].ToString().Trim();
+                            // A worker stored by an earlier run keeps its UniqueID; a new number is
+                            // drawn only for a name not stored yet.
+                            string uid;
+                            if (!storedUids.TryGetValue(lname + "|" + fname + "|" + pname, out uid))
+                            {
+                                int wct = GEN_NUMBERS.GenerateNumber("AKUZ.WORKER", "UID");
+                                uid = wct.ToString();
+                            }
                             bool redundant = false;
 
                             workerData.Rows.Add(new object[] { uid, lname, fname, pname, redundant });
@@ -629,7 +641,7 @@ namespace AKUZ.Server
 
                                         AMBULANCE_CARD card = (AMBULANCE_CARD)p.Apartment.GetInstance("AKUZ.AMBULANCE_CARD", true);
                                         card.Number.Value = GEN_NUMBERS.GenerateFormatNumber("AKUZ.AMBULANCE_CARD", LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
-                                            LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, new object[] { LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value });
+                                            LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, new object[] { LocalConfiguration.GetDateTime(), LocalConfiguration.LpuMain.Code.Value });
                                         card.CreationDateTime.Value = DateTime.Now;
                                         card.Patient = p;
                                         card.CardLpu = LocalConfiguration.LpuMain;
@@ -1044,6 +1056,10 @@ namespace AKUZ.Server
                                                 OUTCOM_OF_INSPECTION oof = (OUTCOM_OF_INSPECTION)av.Apartment.GetInstance("AKUZ.OUTCOM_OF_INSPECTION", true);
                                                 av.OutcomeRecord = oof;
 
+                                                ae.DoctorInspections.Add(av);
+                                                av.AmbulanceEvent = ae;
+                                                ae.AmbulanceCard = card;
+
                                                 oof.AmbulanceEvent = ae;
                                                 oof.AmbulanceCard = av.AmbulanceEvent.AmbulanceCard;
                                                 oof.PostingDate.Value = av.GetLastDoctorVisit().VisitDate.Value;
@@ -1058,11 +1074,8 @@ namespace AKUZ.Server
                                                 // visitDate is valid here, because unparsable dates
                                                 // were skipped above.
                                                 ae.CloseDate.Value = visitDate;
-                                                ae.DoctorInspections.Add(av);
-                                                av.AmbulanceEvent = ae;
 
                                                 card.AmbulanceEvents.Add(ae);
-                                                ae.AmbulanceCard = card;
                                             }
                                         }
 
@@ -1078,6 +1091,10 @@ namespace AKUZ.Server
                                                 saveProcess.Add(ExecStoredProcedureProcess.Create("sp_SaveSNILS", new System.Collections.Hashtable { { "SNILS", p.SNILS.SnilsID.Value } }));
                                             saveProcess.SetParameterValue("DisableHistoryWriting", true);
                                             saveProcess.Run();
+                                            // A SNILS stored by this save is reused by a later
+                                            // patient with the same number, not stored again.
+                                            if (newSnils && p.SNILS != null)
+                                                snilsStorage.Add(snils, p.SNILS);
                                         }
                                         catch (Exception ex)
                                         {
