@@ -314,10 +314,10 @@ namespace AKUZ.Server
 							continue;
 						}
 						Criteria cr = new Criteria(ConditionType.And);
-						// The patient is found by exact full name only, and the first ambulance
-						// card is taken when several match. Birthday is checked above but is not
-						// used for matching.
+						// The patient is found by exact full name and birthday, and the row is
+						// skipped when the cards found belong to more than one patient.
 						cr.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFIO), new ConstOperand(dr["PacientFIO"].ToString().Trim())));
+						cr.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(birthday.Date)));
 						Query qq = new Query(AMBULANCE_CARD._Entity, cr);
 						qq.ReturnAttributes.Add(new Path(AMBULANCE_CARD.siaNumber));
 						qq.TempTableMode = true;
@@ -328,6 +328,14 @@ namespace AKUZ.Server
 							continue;
 						}
 						AMBULANCE_CARD ac = (AMBULANCE_CARD)qRes[0];
+						bool severalPatients = false;
+						foreach (AMBULANCE_CARD c in qRes)
+							severalPatients |= !BaseObject.Equals(c.Patient, ac.Patient);
+						if (severalPatients)
+						{
+							AddToErrorLog("РЕЦЕПТ №" + dr["Number"].ToString(), "Найдено несколько пациентов с таким ФИО");
+							continue;
+						}
 
 						Query queryDoctors=new Query(POST._Entity, new Criterion(POST.siaCode, new ConstOperand(dr["doctorcode"].ToString().Trim())));
 						PriteTra.Common.QueryResult qResult = queryDoctors.Run();
