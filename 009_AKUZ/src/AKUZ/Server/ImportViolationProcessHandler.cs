@@ -67,6 +67,10 @@ namespace AKUZ.Server
                             // renumbering commit or roll back together.
                             process.NeedTransaction = true;
                         }
+                        else
+                        {
+                            System.IO.File.Delete(tempFileName);
+                        }
                     }
                 }
             }
