@@ -875,7 +875,7 @@ namespace AKUZ.Client
         {
             foreach (CALC_LINK_MEDICAL_SERVICE item in (ChildList)ivaluation.GetAttribute(INDIVIDUAL_VALUATION.sicCalculateMedicalServiceList))
             {
-                if (exBase.ExaminationType.BundleMedicalExaminations.Count > 0)
+                if (exBase.ExaminationType != null && exBase.ExaminationType.BundleMedicalExaminations.Count > 0)
                 {
                     foreach (BUNDLE_MEDICAL_EXAMINATION pack in exBase.ExaminationType.BundleMedicalExaminations)
                     {

@@ -310,6 +310,7 @@ namespace AKUZ.Server
                 processOutput[process] = er;
                 processOutput.Add("NoAutoMateWorkers", notMattedWorkers);
                 processOutput.Add("AutoMateWorkers", AutoMateWorkers);
+                processOutput.Add("ImportErrors", error.ToString());
             }
             else if (process.Name == "CreateWorkersEventsProcess") 
             { //создаем талоны
@@ -368,6 +369,11 @@ namespace AKUZ.Server
                         if (ivaluation.ExaminationBase != null)
                         {
                             CreateEventsCount++;
+                            continue;
+                        }
+
+                        if (ivaluation.Patient == null)
+                        {
                             continue;
                         }
 
@@ -669,17 +675,18 @@ namespace AKUZ.Server
 
                                         foreach (EVENT_SERVICE eventService in physicalContract.EventServices)
                                         {
-                                            // Entries are removed from the front while more than
+                                            // Physical-person entries are removed while more than
                                             // one remains. The one left is set to zero cost.
                                             if (eventService.PaymentBases.Count > 1)
                                             {
                                                 do
                                                 {
-                                                    var payment = eventService.PaymentBases[0] as PAYMENT_BASE;
-                                                    if (payment is PAYMENT_PHYSICAL)
+                                                    var payment = eventService.PaymentBases.OfType<PAYMENT_PHYSICAL>().FirstOrDefault();
+                                                    if (payment == null)
                                                     {
-                                                        eventService.PaymentBases.Remove(payment);
+                                                        break;
                                                     }
+                                                    eventService.PaymentBases.Remove(payment);
                                                 } while (eventService.PaymentBases.Count > 1);
                                                 ((PAYMENT_BASE)eventService.PaymentBases[0]).Cost.Value = 0;
                                             }
@@ -785,7 +792,7 @@ namespace AKUZ.Server
         {
             foreach (CALC_LINK_MEDICAL_SERVICE link in (ChildList)ivaluation.GetAttribute(INDIVIDUAL_VALUATION.sicCalculateMedicalServiceList))
             {
-                if (exBase.ExaminationType.BundleMedicalExaminations.Count > 0)
+                if (exBase.ExaminationType != null && exBase.ExaminationType.BundleMedicalExaminations.Count > 0)
                 {
                     foreach (var bb in exBase.ExaminationType.BundleMedicalExaminations)
                     {
