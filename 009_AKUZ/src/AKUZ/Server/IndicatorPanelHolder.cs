@@ -338,10 +338,9 @@ namespace AKUZ.Server
                             // new codes are bound.
                             if (!codeCtlMap.ContainsKey(etlink.VisitPlace.Code.Value))
                             {
-                                // When the LPU has no web host, ctlId stays Guid.Empty and the
-                                // indexer on the next line throws.
-                                ewhMap.TryGetValue(etlink.VisitPlace.Branch.LpuMain.LpuID.Value, out Guid ctlId);
-                                var ctl = _ctls[ctlId];
+                                // When the LPU has no web host, the visit place is left unbound.
+                                if (!ewhMap.TryGetValue(etlink.VisitPlace.Branch.LpuMain.LpuID.Value, out Guid ctlId) || !_ctls.TryGetValue(ctlId, out var ctl))
+                                    continue;
                                 ctl.IndicatorPanels.Add(new EqueueTablo(et));
                                 var ctls = new List<Ctl> { ctl };
                                 codeCtlMap.Add(etlink.VisitPlace.Code.Value, ctls);
@@ -658,10 +657,10 @@ namespace AKUZ.Server
                         if (pu.Value.ContainsKey(session.Id))
                             throw new Exception(String.Format("Подключение невозможно, т.к. вы уже подключены к месту приема: {0}", pu.Key));
 
-                        // Reconnecting to the same code discards the whole user map of that code,
-                        // including other users' entries.
+                        // Connecting to a code that already has users joins the existing user map
+                        // of that code.
                         if (pu.Key == vp.Code.Value)
-                            oldVisitPlace = pu.Key;
+                            userCtlss = pu.Value;
                     }
                     if (oldVisitPlace != null)
                         pbUsers.Remove(oldVisitPlace);
@@ -1083,7 +1082,7 @@ namespace AKUZ.Server
         /// </summary>
         private static Response SwitchPanel(string url, EqueueTabloSwitchRequest request)
         {
-            var client = new RestClient(new RestClientOptions(url + "/api/SwitchPanel"));
+            using var client = new RestClient(new RestClientOptions(url + "/api/SwitchPanel"));
             var restRequest = new RestRequest(string.Empty, Method.Post);
             restRequest.AddHeader("Content-Type", "application/json");
             var requestBody = Newtonsoft.Json.JsonConvert.SerializeObject(request);
@@ -1096,7 +1095,7 @@ namespace AKUZ.Server
 
         private static Response Initialize(string url, InitializeRequest request)
         {
-            var client = new RestClient(new RestClientOptions(url + "/api/Initialize"));
+            using var client = new RestClient(new RestClientOptions(url + "/api/Initialize"));
             var restRequest = new RestRequest(string.Empty, Method.Post);
             restRequest.AddHeader("Content-Type", "application/json");
             var requestBody = Newtonsoft.Json.JsonConvert.SerializeObject(request);
@@ -1109,7 +1108,7 @@ namespace AKUZ.Server
 
         private static Response SetSchedule(string url, EqueueTabloScheduleRequest request)
         {
-            var client = new RestClient(new RestClientOptions(url + "/api/SetSchedule"));
+            using var client = new RestClient(new RestClientOptions(url + "/api/SetSchedule"));
             var restRequest = new RestRequest(string.Empty, Method.Post);
             restRequest.AddHeader("Content-Type", "application/json");
             var requestBody = Newtonsoft.Json.JsonConvert.SerializeObject(request);
@@ -1119,12 +1118,14 @@ namespace AKUZ.Server
 
             restRequest.AddParameter("application/json", requestBody, RestSharp.ParameterType.RequestBody);
             var response = client.Execute(restRequest);
+            if (string.IsNullOrEmpty(response.Content))
+                return new Response() { Result = 1, ErrorDescription = response.ErrorMessage ?? "Пустой контент в ответе сервиса" };
             return Newtonsoft.Json.JsonConvert.DeserializeObject<Response>(response.Content);
         }
 
         private static Response SetPanel(string url, SetRequest request)
         {
-            var client = new RestClient(new RestClientOptions(url + "/api/SetPanel"));
+            using var client = new RestClient(new RestClientOptions(url + "/api/SetPanel"));
             var restRequest = new RestRequest(string.Empty, Method.Post);
             restRequest.AddHeader("Content-Type", "application/json");
             var requestBody = Newtonsoft.Json.JsonConvert.SerializeObject(request);
@@ -1143,7 +1144,7 @@ namespace AKUZ.Server
 
         private static StatusResponse GetStatus(string url)
         {
-            var client = new RestClient(new RestClientOptions(url + "/api/GetStatus"));
+            using var client = new RestClient(new RestClientOptions(url + "/api/GetStatus"));
             var restRequest = new RestRequest(string.Empty, Method.Get);
             var response = client.Execute(restRequest);
             if (!string.IsNullOrEmpty(response.Content))
