@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using AKUZ.Entities;
 using PriteTra.Common;
@@ -53,7 +54,7 @@ namespace AKUZ.Server
 			IDictionary<Guid, IPRA_PARSE_LPU_RULE> ht = GetInnerHashtable(data, false);
 			PathsCollection requiredAttrs = new PathsCollection();
 			List<object[]> rules = new List<object[]>();
-			foreach (var item in ht.Values)
+			foreach (var item in ht.Values.OrderBy(r => r.RuleOrder.Value))
 			{
 				ILexem rule = (ILexem)XmlHRSerializer.ReadString(item.ParseRule.Value);
 				rules.Add(new object[] { rule, item.Organization.PrimaryKey });
