@@ -293,7 +293,7 @@ namespace AKUZ.Server
 
 						if (!string.IsNullOrEmpty(mkb))
 						{
-							result = this.Response(token, "/search?doc_id=" + snils + "&query=" + mkb, "GetArticlesSelection");
+							result = this.Response(token, "/search?doc_id=" + snils + "&query=" + HttpUtility.UrlEncode(mkb), "GetArticlesSelection");
 							if (!string.IsNullOrEmpty(result))
 							{
 								List<string[]> list = Parse(result);
@@ -344,10 +344,10 @@ namespace AKUZ.Server
 							return;
 						}
 
-						json.Replace("\u0022Предыдущие авторы\u0022", "previous_authors");
-						json.Replace("\u0022Копирайт\u0022", "сopyright");
-						json.Replace("\u0022Под редакцией\u0022", "edited_by");
-						json.Replace("\u0022Авторы\u0022", "authors");
+						json = json.Replace("\u0022Предыдущие авторы\u0022", "previous_authors");
+						json = json.Replace("\u0022Копирайт\u0022", "сopyright");
+						json = json.Replace("\u0022Под редакцией\u0022", "edited_by");
+						json = json.Replace("\u0022Авторы\u0022", "authors");
 
 						if (json.Contains("message"))
 						{
@@ -365,18 +365,14 @@ namespace AKUZ.Server
 						if (!string.IsNullOrEmpty(article.item.title_eng))
 						{
 							nullData.SetString("title", article.item.title_eng);
-							htmlArticle = articleshablon.Replace("sections_title", article.item.sections_title_eng);
-							htmlArticle = htmlArticle.Replace("title", article.item.title_eng);
-							htmlArticle = htmlArticle.Replace("sections", article.item.sections_eng);
-							htmlArticle = htmlArticle.Replace("published_at", article.item.published_at);
+							htmlArticle = string.Format(articleshablon.Replace("sections_title", "{1}").Replace("title", "{0}").Replace("sections", "{2}").Replace("published_at", "{3}"),
+								article.item.title_eng, article.item.sections_title_eng, article.item.sections_eng, article.item.published_at);
 						}
 						else
 						{
 							nullData.SetString("title", article.item.title);
-							htmlArticle = articleshablon.Replace("sections_title", article.item.sections_title);
-							htmlArticle = htmlArticle.Replace("title", article.item.title);
-							htmlArticle = htmlArticle.Replace("sections", article.item.sections);
-							htmlArticle = htmlArticle.Replace("published_at", article.item.published_at);
+							htmlArticle = string.Format(articleshablon.Replace("sections_title", "{1}").Replace("title", "{0}").Replace("sections", "{2}").Replace("published_at", "{3}"),
+								article.item.title, article.item.sections_title, article.item.sections, article.item.published_at);
 						}
 
 						this.NormalizeLinks(ref htmlArticle);
@@ -424,7 +420,7 @@ namespace AKUZ.Server
 						if (i.Name == "src")
 						{
 							string s = "<object classid=\"CLSID:6BF52A52-394A-11d3-B153-00C04F79FAA6\" id=\"player\" width=\"475\" height=\"408\"><param name=\"url\" value=\"" + i.Value + "\"/><param name=\"src\" value=\"" + "\"/><param name=\"showcontrols\" value=\"true\"/><param name=\"autostart\" value=\"true\"/></object>";
-							v.Add(item.ToString(), s);
+							v.Add(item.ToStringOrigin(), s);
 						}
 					}
 				}
