@@ -77,11 +77,9 @@ namespace AKUZ.Server
                 : base(holder, queueName, connectionFactory, errorExchange)
             {
                 _processName = processName;
-                // The exception object is built but not thrown, so a consumer with any other
-                // process name is still created and acknowledges its messages through the default
-                // branch of Process.
+                // A consumer with any other process name is rejected when it is created.
                 if (_processName != lisProcName && _processName != rLisProcName)
-                    new ClientInformationException(string.Format("Указанный процесс({0}) не может быть обработан данным холдером!", _processName), "Ошибка выполнения операции", MessageBoxIcon.Error);
+                    throw new ClientInformationException(string.Format("Указанный процесс({0}) не может быть обработан данным холдером!", _processName), "Ошибка выполнения операции", MessageBoxIcon.Error);
             }
 
             /// <summary>
@@ -1246,7 +1244,7 @@ namespace AKUZ.Server
                                             case "3-4":
                                             case "3-5":
                                                 if (pocd_observation.text != null && pocd_observation.text.Text != null)
-                                                    main.ResultDescription.Value = (main.ResultDescription.IsNull || main.ResultDescription.Value.Contains(GetStringFromArray(pocd_observation.text.Text, ""))) ? GetStringFromArray(pocd_observation.text.Text, "") : main.ResultDescription.Value + "\r\n" + GetStringFromArray(pocd_observation.text.Text, "");
+                                                    main.ResultDescription.Value = main.ResultDescription.IsNull ? GetStringFromArray(pocd_observation.text.Text, "") : (main.ResultDescription.Value.Contains(GetStringFromArray(pocd_observation.text.Text, "")) ? main.ResultDescription.Value : main.ResultDescription.Value + "\r\n" + GetStringFromArray(pocd_observation.text.Text, ""));
                                                 break;
                                             case "3-6":
                                                 if (pocd_observation.text != null && pocd_observation.text.Text != null)
@@ -1414,7 +1412,7 @@ namespace AKUZ.Server
                                                     it1.section.text.Text[0],
                                                     codeINTERNAL
                                                     );
-                                                // Earlier files with the same name are removed. When
+                                                // Files stored before this import with the same name are removed. When
                                                 // the suffix came from 3-6, any file whose name
                                                 // contains it is removed as well. After a removal,
                                                 // i-- compensates for the shift, so the next file is
@@ -1423,7 +1421,7 @@ namespace AKUZ.Server
                                                 {
                                                     DIAGNOSTICS_RESULTS_FILE item2 =
                                                         (DIAGNOSTICS_RESULTS_FILE)newMain.DiagnosticsResultsFiles[i];
-                                                    if (item2.Name.Value == fileName || (codeINTERNAL != step.ToString() && item2.Name.Value.Contains(codeINTERNAL)))
+                                                    if (!item2.IsNew && (item2.Name.Value == fileName || (codeINTERNAL != step.ToString() && item2.Name.Value.Contains(codeINTERNAL))))
                                                     {
                                                         newMain.DiagnosticsResultsFiles.Remove(item2);
                                                         i--;
@@ -1686,7 +1684,7 @@ namespace AKUZ.Server
                 foreach (POCD_MT000040Component5 item in section.component)
                 {
                     // Sections without text are skipped, because their name is the matching key.
-                    if (item.section.text == null || item.section.text.Text.Length == 0)
+                    if (item.section.text == null || item.section.text.Text == null || item.section.text.Text.Length == 0)
                         continue;
                     ANALYSIS child;
                     var key = item.section.text.Text[0].ToLower().Trim();
