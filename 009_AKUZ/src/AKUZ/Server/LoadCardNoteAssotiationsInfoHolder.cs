@@ -363,9 +363,9 @@ namespace AKUZ.Server
                         if (AssotiatedDocsLoadLog.Enabled)
                             TraceWrapper.WriteLine($"Засыпаю на {timeout}; Query Top = {top}; Query Count = {itemsCount}; MaxMessagesInQueue = {querySize}; ThreadCount = {threadCount}; IDs = {_primaryKeys.Count}", Name);
 
-                        // A result no larger than the requested top is treated as the backlog
+                        // A result smaller than the requested top is treated as the backlog
                         // being drained, so polling slows to once a minute.
-                        if (itemsCount <= top)
+                        if (itemsCount < top)
                         {
                             timeout = TimeSpan.FromMinutes(1);
                             CurrentTimeToLoad = null;
