@@ -16,8 +16,7 @@ namespace AKUZ.Server
     internal class LoadIndicatorCriteriesProcessHandler : BaseHandler
     {
         /// <summary>
-        /// Shared by all instances and starting signalled, it lets only one import run at a time
-        /// because every run extracts into the same temp folder.
+        /// Shared by all instances and starting signalled, it lets only one import run at a time.
         /// </summary>
         static AutoResetEvent autoResetEvent = new AutoResetEvent(true);
         public override List<ProcessKey> GetProcessKeys()
@@ -32,22 +31,31 @@ namespace AKUZ.Server
             // Every path that gets past this wait releases the lock in the finally block,
             // including runs for other process names.
             autoResetEvent.WaitOne();
+            string workDirPath = null;
             try
             {
                 if (process.Name == "LoadIndicatorCriteriesProcess")
                 {
                     var rrFile = process.GetParameterValue("RRFile") as INDICATOR_FILE;
-                    var tempDirPath = System.IO.Path.GetTempPath();
+                    var tempDirPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString());
+                    workDirPath = tempDirPath;
+                    System.IO.Directory.CreateDirectory(tempDirPath);
                     // A GUID file name keeps concurrent temp archives from colliding.
                     var zipFilePath = System.IO.Path.Combine(tempDirPath, System.Guid.NewGuid().ToString() + ".zip");
                     File.WriteAllBytes(zipFilePath, (byte[])process.Object);
                     
                     var extractorPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "7za.exe");
-                    // Extracts with paths stripped and overwrite on, straight into the temp
-                    // folder, where the FoxPro provider below reads M_MKRIT. The exit code is not
-                    // checked, so a failed extraction only shows up when the query fails.
-                    var zipper = System.Diagnostics.Process.Start(extractorPath, "e -y -o\"" + tempDirPath + "\" \"" + zipFilePath + "\"");
-                    zipper.WaitForExit();
+                    // Extracts with paths stripped and overwrite on, straight into this run's temp
+                    // folder, where the FoxPro provider below reads M_MKRIT. A non-zero exit code
+                    // fails the import.
+                    using (var zipper = System.Diagnostics.Process.Start(extractorPath, "e -y -o\"" + tempDirPath + "\" \"" + zipFilePath + "\""))
+                    {
+                        zipper.WaitForExit();
+                        if (zipper.ExitCode != 0)
+                        {
+                            throw new System.Exception("Не удалось распаковать архив");
+                        }
+                    }
 
                     // The created storage is not assigned here, so its use, if any, is through
                     // side effects of Create.
@@ -108,7 +116,26 @@ namespace AKUZ.Server
             }
             finally
             {
+                DeleteWorkDirectory(workDirPath);
                 autoResetEvent.Set();
+            }
+        }
+
+        private static void DeleteWorkDirectory(string path)
+        {
+            if (path == null)
+            {
+                return;
+            }
+            try
+            {
+                System.IO.Directory.Delete(path, true);
+            }
+            catch (System.IO.IOException)
+            {
+            }
+            catch (System.UnauthorizedAccessException)
+            {
             }
         }
     }
