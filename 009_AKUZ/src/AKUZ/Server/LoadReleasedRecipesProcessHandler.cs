@@ -137,7 +137,7 @@ namespace AKUZ.Server
                         // A record lacking DAT_INF aborts the import with an error, after the
                         // records before it have already been saved.
                         var datInf = reader["DAT_INF"];
-                        if (datInf != null)
+                        if (datInf != null && datInf != DBNull.Value)
                         {
                             instance.DAT_INF.Value = (DateTime)datInf;
                         }
