@@ -114,7 +114,7 @@ namespace AKUZ.Server
                         AKUZ.Entities.AMBULANCE_CARD card = (AKUZ.Entities.AMBULANCE_CARD)result[0];
 
                         // This lookup only checks that the post exists. The post assigned further
-                        // down comes from the Posts storage using the untrimmed DocCode.
+                        // down comes from the Posts storage using the same trimmed DocCode.
                         Query postQuery = new Query("AKUZ.POST", new Criterion(AKUZ.Entities.POST.siaCode, new ConstOperand(reader["doccode"].ToString().Trim())));
                         QueryResult postResult = postQuery.Run();
                         if (postResult.Count == 0)
@@ -189,7 +189,7 @@ namespace AKUZ.Server
                             continue;
                         }
 
-                        string doctorCode = reader["DocCode"].ToString();
+                        string doctorCode = reader["DocCode"].ToString().Trim();
                         if (Posts.ContainsKey(doctorCode))
                         {
                             di.Post = Posts[doctorCode];
@@ -232,6 +232,14 @@ namespace AKUZ.Server
                             outcomePoly = er["OutcomePoly", 11, null];
                         }
 
+                        // The links run both ways, event to inspection and card to event, before
+                        // the save, so that te.Save() stores the whole graph from the event.
+                        te.DoctorInspections.Add(di);
+                        di.AmbulanceEvent = te;
+
+                        card.AmbulanceEvents.Add(te);
+                        te.AmbulanceCard = card;
+
                         AKUZ.Entities.OUTCOM_OF_INSPECTION oi = (AKUZ.Entities.OUTCOM_OF_INSPECTION)di.Apartment.GetInstance("AKUZ.OUTCOM_OF_INSPECTION", true);
                         di.OutcomeRecord = oi;
 
@@ -252,15 +260,6 @@ namespace AKUZ.Server
                             oi.SicknessMode = er["SicknessMode", condition, oi.Apartment];
 
                         oi.Post = di.Post;
-
-
-                        // The links run both ways, event to inspection and card to event, before
-                        // the save, so that te.Save() stores the whole graph from the event.
-                        te.DoctorInspections.Add(di);
-                        di.AmbulanceEvent = te;
-
-                        card.AmbulanceEvents.Add(te);
-                        te.AmbulanceCard = card;
 
                         try
                         {
