@@ -675,6 +675,7 @@ namespace AKUZ.Server
             card.FetchAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipPolicyOMS, POLICY.siaNumber));
             card.FetchAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipPolicyOMS, POLICY.siaSerial));
             card.FetchAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipPolicyOMS, OMS_POLICY.sichPolicyForm));
+            card.FetchAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipPolicyOMS, OMS_POLICY.siaIssueDate));
             card.FetchAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipSocialStatus, SOCIAL_STATUS.siaCode));
             card.FetchAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPatientJobs, PATIENT_JOB.siaBeginDate));
             card.FetchAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPatientJobs, PATIENT_JOB.siaEndDate));
@@ -850,7 +851,7 @@ namespace AKUZ.Server
             lrd.FatherName.Value = card.Patient.FatherName.Value;
             lrd.Birthday.Value = card.Patient.Birthday.Value;
             lrd.PatientAddress = card.Patient.AddressReal;
-            lrd.AddressStr.Value = card.Patient.AddressReal.GetAttributeAsString(PATIENT_ADDRESS.siaAddress);
+            lrd.AddressStr.Value = card.Patient.AddressReal?.GetAttributeAsString(PATIENT_ADDRESS.siaAddress);
 
             // A SNILS of 14 spaces counts as empty, and so does a missing chain, which is replaced
             // with the same 14 spaces. Only a real value is copied.
