@@ -291,8 +291,7 @@ namespace AKUZ.Server
 
                         // Service nodes are processed in ascending date order, so a referral dated
                         // earlier is created before a later result for the same service. Two
-                        // PATIENT_SERVICE nodes with the identical DATE make Add throw, and the
-                        // whole patient lands in the error list.
+                        // PATIENT_SERVICE nodes with the identical DATE are both kept.
                         SortedList<DateTime, XmlNode> serviceNodes = new SortedList<DateTime, XmlNode>(serviceComparer);
                         foreach (XmlNode serviceNode in patient.SelectNodes("PATIENT_SERVICE"))
                         {
@@ -796,11 +795,9 @@ namespace AKUZ.Server
             public Int32 Compare(DateTime x, DateTime y)
             {
                 Int32 result = DateTime.Compare(x, y);
-                // Two distinct dates that compare equal are ordered as x after y, so such a pair
-                // never returns 0. With DateTime this cannot happen (equal Compare means equal
-                // values), so duplicate service dates still reach the SortedList with a 0 result
-                // and its Add throws ArgumentException.
-                if (result == 0 && x != y)
+                // Equal dates are ordered as x after y, so the comparer never returns 0 and
+                // duplicate service dates can be added to the SortedList.
+                if (result == 0)
                 {
                     return 1;
                 }
@@ -877,13 +874,20 @@ namespace AKUZ.Server
             // The media type is found by scanning the registry MIME database for an entry whose
             // Extension equals the given one, compared case-sensitively; with no match mediaType
             // stays unset.
-            foreach (string subkey1 in root.OpenSubKey("MIME\\Database\\Content Type").GetSubKeyNames())
+            using (RegistryKey contentTypeKey = root.OpenSubKey("MIME\\Database\\Content Type"))
             {
-                string extension = (string)root.OpenSubKey("MIME\\Database\\Content Type\\" + subkey1).GetValue("Extension", null);
-                if (!String.IsNullOrEmpty(extension) && String.Compare(extension, fileExtension) == 0)
+                foreach (string subkey1 in contentTypeKey.GetSubKeyNames())
                 {
-                    component.text.mediaType = subkey1;
-                    break;
+                    string extension;
+                    using (RegistryKey typeKey = root.OpenSubKey("MIME\\Database\\Content Type\\" + subkey1))
+                    {
+                        extension = (string)typeKey.GetValue("Extension", null);
+                    }
+                    if (!String.IsNullOrEmpty(extension) && String.Compare(extension, fileExtension) == 0)
+                    {
+                        component.text.mediaType = subkey1;
+                        break;
+                    }
                 }
             }
             StringBuilder result = new StringBuilder();
