@@ -84,6 +84,7 @@ namespace AKUZ.Server
         {
             base.OnStop();
             mseUnblockingDocumentThread = null;
+            researchesByMkb.Clear();
             vitalParamTypes.Clear();
             citizenships.Clear();
             locationType.Clear();
@@ -122,7 +123,11 @@ namespace AKUZ.Server
                             UserName = AKUZ.Entities.LocalConfiguration.CurrentUser.DisplayName,
                             Datetime = AKUZ.Entities.LocalConfiguration.GetDateTime()
                         };
-                        lockedDocuments.TryAdd(docIDForGetUserBlockingDocument, blockingData);
+                        if (!lockedDocuments.TryAdd(docIDForGetUserBlockingDocument, blockingData)
+                            && lockedDocuments.TryGetValue(docIDForGetUserBlockingDocument, out blockingData))
+                        {
+                            processOutput[process] = blockingData.UserName;
+                        }
                     }
                     break;
                 case "CdaMseReferralUpdateTimeLifeProcessName":
@@ -134,8 +139,9 @@ namespace AKUZ.Server
                     {
                         // blockingDataForUpdate is a copy of the stored struct, so changing it
                         // alone would not touch the dictionary entry.
-                        blockingDataForUpdate.Datetime = AKUZ.Entities.LocalConfiguration.GetDateTime();
-                        lockedDocuments.AddOrUpdate(docIDForUpdateTimeLife, blockingDataForUpdate, (k, v) => blockingDataForUpdate);
+                        BlockingData refreshedData = blockingDataForUpdate;
+                        refreshedData.Datetime = AKUZ.Entities.LocalConfiguration.GetDateTime();
+                        lockedDocuments.TryUpdate(docIDForUpdateTimeLife, refreshedData, blockingDataForUpdate);
                     }
                     break;
                 case "CdaMseReferralDocumentUnlockingProcessName":
@@ -332,7 +338,7 @@ namespace AKUZ.Server
 
         /// <summary>
         /// Value type: a copy read from lockedDocuments must be written back to take effect, which
-        /// is why the refresh step calls AddOrUpdate.
+        /// is why the refresh step calls TryUpdate.
         /// </summary>
         private struct BlockingData
         {
