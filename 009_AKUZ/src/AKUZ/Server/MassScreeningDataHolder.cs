@@ -63,7 +63,7 @@ namespace AKUZ.Server
         {
             // Starts from the base list so the processes the base class handles are kept alongside
             // the two added here.
-            List<ProcessKey> processKeys = base.GetNotifyKeys();
+            List<ProcessKey> processKeys = base.GetProcessKeys();
             // The process name is matched verbatim in Prepare, so both strings must stay
             // identical.
             processKeys.Add(new ProcessKey("MSDP.PardeDicomFile"));
