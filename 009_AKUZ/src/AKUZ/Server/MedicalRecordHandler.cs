@@ -36,8 +36,10 @@ namespace AKUZ.Server
                 if (mRecord.IsNew)
                 {
                     // дату и время осмотра по умолчанию
-                    mRecord.RecordDate.Value = DateTime.Today;
-                    mRecord.RecordTime.Value = DateTime.Now;
+                    if (mRecord.RecordDate.IsNull)
+                        mRecord.RecordDate.Value = DateTime.Today;
+                    if (mRecord.RecordTime.IsNull)
+                        mRecord.RecordTime.Value = DateTime.Now;
 
                     // текущий пользователь по умолчанию
                     if (mRecord.Users == null)
