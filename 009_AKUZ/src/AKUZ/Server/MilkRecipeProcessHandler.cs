@@ -157,9 +157,21 @@ namespace AKUZ.Server
                             }
                         }
                         AllowanceChildServiceClient asc = new AllowanceChildServiceClient();
-                        asc.Open();
-                        // The client is opened here and is not closed anywhere in this method.
-                        GetAllowanceChildResponse resp = asc.GetFamilyAllowance(req);
+                        GetAllowanceChildResponse resp;
+                        // The client is opened here and is closed, or aborted when faulted, once
+                        // the call returns or fails.
+                        try
+                        {
+                            asc.Open();
+                            resp = asc.GetFamilyAllowance(req);
+                        }
+                        finally
+                        {
+                            if (asc.State == CommunicationState.Faulted)
+                                asc.Abort();
+                            else
+                                asc.Close();
+                        }
                         // When the response or its result is null, no output keys are set and the
                         // caller gets no message.
                         if (resp != null && resp.Result != null)
