@@ -665,7 +665,15 @@ namespace AKUZ.Server
 								ACCOMPANYING_SERVICE as1 = (ACCOMPANYING_SERVICE)bo2;
 								if (!as1.MedicalService.EconomicCode.IsEmpty && (as1.MedicalService.PayType.Value & 1) != 0)
 								{
-									tempusl = (SCHET_USL_116)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_116", httemp, _hosprecordBuilder);
+									_hosprecordBuilder.SkipDrugDeliveries = true;
+									try
+									{
+										tempusl = (SCHET_USL_116)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_116", httemp, _hosprecordBuilder);
+									}
+									finally
+									{
+										_hosprecordBuilder.SkipDrugDeliveries = false;
+									}
 									tempusl.CODE_USL.Value = as1.MedicalService.EconomicCode.Value;
 									tempusl.ServiceId.Value = as1.AccompanyingServiceID.Value;
 								}
@@ -1121,6 +1129,8 @@ namespace AKUZ.Server
 		/// </summary>
 		private class HospitalRecordUslBuilder116 : SchetUslBuilder
 		{
+			internal Boolean SkipDrugDeliveries;
+
 			internal HospitalRecordUslBuilder116(ISchetBuilder schetBuilder)
 				: base(schetBuilder)
 			{
@@ -1177,7 +1187,7 @@ namespace AKUZ.Server
 				schetUsl116.KOL_USL.Value = hs.Quantity.Value;
 				// Each drug delivery with a numeric registration code becomes a case-level drug
 				// row. Deliveries with other codes are skipped.
-				if (hs.PatientAppointmentExecutions.Count > 0)
+				if (!SkipDrugDeliveries && hs.PatientAppointmentExecutions.Count > 0)
 				{
 					foreach (PATIENT_APPOINTMENT_EXECUTION pae in hs.PatientAppointmentExecutions)
 					{
