@@ -606,7 +606,10 @@ namespace AKUZ.Server
 					schetOnkSl.ONK_M.Value = movementResult.OnkTreatmentCase.N005OnkM.ID_M.Value;
 				}
 
-				schetOnkSl.MTSTZ.Value = 1;
+				if (movementResult.OnkTreatmentCase.MTSTZ.Value)
+				{
+					schetOnkSl.MTSTZ.Value = 1;
+				}
 
 				if (!movementResult.OnkTreatmentCase.SOD.IsNull)
 				{
