@@ -580,10 +580,10 @@ namespace AKUZ.Server
 					B_DIAG bd = (B_DIAG)rbd;
 					SCHET_B_DIAG sbd = (SCHET_B_DIAG)s.Apartment.GetInstance("AKUZ.SCHET_B_DIAG", true);
 					// DIAG_TIP 1 reads the morphology tables. Any other value reads the
-					// immunohistochemistry tables. The result is written when either result
-					// reference is set, but only the one that matches the type is read.
+					// immunohistochemistry tables. The result is written only when the result
+					// reference that matches the type is set.
 					sbd.DIAG_CODE.Value = (bd.DIAG_TIP.Value == 1) ? bd.N007OnkMrf.ID_Mrf.Value : bd.N010OnkIgh.ID_Igh.Value;
-					if (bd.N008OnkMrfRt!=null || bd.N011OnkIghRt!=null)
+					if ((bd.DIAG_TIP.Value == 1) ? bd.N008OnkMrfRt != null : bd.N011OnkIghRt != null)
 					sbd.DIAG_RSLT.Value = (bd.DIAG_TIP.Value == 1) ? bd.N008OnkMrfRt.ID_R_M.Value : bd.N011OnkIghRt.ID_R_I.Value;
 					sbd.DIAG_TIP.Value = bd.DIAG_TIP.Value;
 					if (!bd.DIAG_DATE.IsNull)
