@@ -306,7 +306,7 @@ namespace AKUZ.Server
                 // Card note identifiers are gathered only on the mother's record. They are written
                 // only when at least one was found.
                 string cardNoteIds = null;
-                DoctorVisitsBuilder66.FillCardNotesId(ref cardNoteIds, ee.CardNotes);
+                if (ee != null) DoctorVisitsBuilder66.FillCardNotesId(ref cardNoteIds, ee.CardNotes);
                 if (cardNoteIds != null)
                 {
                     s.SEMDIDS.Value = cardNoteIds;
@@ -618,7 +618,7 @@ namespace AKUZ.Server
                 // every result yields the same text. For example, scales 3, 12 and 7 give
                 // "7,3;8,12;9,7".
                 SCHET_SLUCH_66_ONMK_SL onmkSl = (SCHET_SLUCH_66_ONMK_SL)(sluch.Apartment.GetInstance("AKUZ.SCHET_SLUCH_66_ONMK_SL", true));
-                if (ee.PrepareDataHospitalisation != null)
+                if (ee != null && ee.PrepareDataHospitalisation != null)
                 {
                     PREPARE_DATA_HOSPITALISATION pdh = ee.PrepareDataHospitalisation;
                     if (!pdh.HuntHessScale.IsNull)
