@@ -246,6 +246,8 @@ namespace AKUZ.Server
 				sls.RSLT.Value = mr.TreatmentResult.IDRMP.Value;
 
 
+			SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_69", mr, _movementsBuilder);
+
 			foreach (HOSPITAL_RECORD hr in mr.HospitalRecords)
 			{
 				// Only additional services with payment kind 2, and all surgical operations,
