@@ -167,9 +167,9 @@ namespace AKUZ.Server.NET_Framework.Handlers
 
                         var toFederalCriteria = new PriteTra.Expression.Criteria();
                         toFederalCriteria.Add(new Criterion(EMDR_MESSAGE.sichRegistrationState, new ConstOperand(1)));//в ожидании
-                        // Only messages sent within the last two days qualify; older pending
-                        // messages are never picked by this loop.
-                        toFederalCriteria.Add(new Criterion(EMDR_MESSAGE.siaSendingDate, new ConstOperand(DateTime.Now.AddDays(-2)), CriterionOperator.Greater));
+                        // Only messages sent more than two days ago qualify; newer pending
+                        // messages are left until their answer window has passed.
+                        toFederalCriteria.Add(new Criterion(EMDR_MESSAGE.siaSendingDate, new ConstOperand(DateTime.Now.AddDays(-2)), CriterionOperator.Less));
 
                         var condition = new PriteTra.Expression.Criteria();
                         condition.Add(toFederalCriteria);
@@ -213,10 +213,10 @@ namespace AKUZ.Server.NET_Framework.Handlers
                                      Name, PriteTra.Common.CommonConsts.exAdapterLogLevel);
                         }
 
-                        // A result that fits within Top means there was no backlog beyond what was
+                        // A result that fills Top means there may be a backlog beyond what was
                         // fetched, and the next pass runs after one minute instead of the
                         // configured timeout.
-                        if (count <= maxQueueSizeToMentAddCnt)
+                        if (count >= maxQueueSizeToMentAddCnt)
                         {
                             timeout = TimeSpan.FromMinutes(1);
                             CurrentTimeToSendForREMD = null;
