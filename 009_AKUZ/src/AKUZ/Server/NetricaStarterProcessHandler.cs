@@ -58,8 +58,8 @@ namespace AKUZ.Server
 
 				var hendler = new NetricaExchangeHandler(_enumHolder, process);
 
-				// Any exception from BeginWork is swallowed here after stopping the exchange, so
-				// the caller of Prepare never sees the failure.
+				// Any exception from BeginWork stops the exchange here and is then passed on to
+				// the caller of Prepare.
 				try
 				{
 					hendler.BeginWork(_lpuSettingsHolder);
@@ -67,6 +67,7 @@ namespace AKUZ.Server
 				catch
 				{
 					hendler.Stop();
+					throw;
 				}
 				finally
 				{
