@@ -33,8 +33,9 @@ namespace AKUZ.Server
         /// Republishes a doctor's schedule on the portal, one work day at a time. It first deletes
         /// the day and then, if the day is open and has free system tickets, posts those tickets as
         /// time periods. When web booking is off it only deletes the days and re-saves the items.
-        /// With no schedule ids given, it covers this resource's schedules beginning within the
-        /// next 7 days. res becomes true once at least one day has been posted.
+        /// With no schedule ids given, it covers this resource's schedules beginning up to
+        /// 7 days ahead, skipping their days before today. res becomes true once at least one
+        /// day has been posted.
         /// </summary>
         internal static void UpdateRules(Process process, RESOURCE resource, Guid[] workScheduleIDs,
             SessionInfo si, OBMEREXServiceProcess.ObmerexToken token,
@@ -128,6 +129,10 @@ namespace AKUZ.Server
                         // The day is always cleared first, so a day that is now closed or has no
                         // free tickets ends up empty on the portal. A failing delete throws and
                         // stops the whole update.
+                        // A schedule begun earlier still holds today's and coming days; only its
+                        // past days are left alone.
+                        if ((workScheduleIDs == null || workScheduleIDs.Length == 0) && item.WorkDate.Value < DateTime.Now.Date)
+                            continue;
                         DeleteRule(si, token, resource.FerResourceID.Value, item.WorkDate.Value);
 
                         if (item.Actual.Value && !item.TimeBegin.IsNull && !item.TimeEnd.IsNull)
@@ -167,8 +172,11 @@ namespace AKUZ.Server
                             }
                             it.timePeriod = list.ToArray();
 
-                            CreateRule(si, token, resource, it);
-                            res = true;
+                            if (list.Count > 0)
+                            {
+                                CreateRule(si, token, resource, it);
+                                res = true;
+                            }
                         }
                     }
                 }
@@ -222,6 +230,10 @@ namespace AKUZ.Server
                                         iWorkScheduleItem, countWorkScheduleItem));
                             }
 
+                            // A schedule begun earlier still holds today's and coming days; only its
+                            // past days are left alone.
+                            if ((workScheduleIDs == null || workScheduleIDs.Length == 0) && item.WorkDate.Value < DateTime.Now.Date)
+                                continue;
                             DeleteRule(si, token, resource.FerResourceID.Value, item.WorkDate.Value);
 
                             // All touched items are saved together in one process after every
@@ -250,9 +262,10 @@ namespace AKUZ.Server
             string method = "CreateRule";
             DateTime reqTime = DateTime.Now;
             string request = null;
+            PeltaNo.AppointmentService.SOAPServicePortTypeClient client = null;
             try
             {
-                PeltaNo.AppointmentService.SOAPServicePortTypeClient client = new PeltaNo.AppointmentService.SOAPServicePortTypeClient();
+                client = new PeltaNo.AppointmentService.SOAPServicePortTypeClient();
                 client.ClientCredentials.UserName.UserName = token.User;
                 client.ClientCredentials.UserName.Password = token.Pass;
                 postTimesRequest req = new postTimesRequest();
@@ -269,6 +282,11 @@ namespace AKUZ.Server
                 AddLog(si, method, reqTime, DateTime.Now, request, exc.ToString(), (int)LogLevel.Error);
                 throw;
             }
+            finally
+            {
+                if (client != null)
+                    client.Dispose();
+            }
         }
 
         /// <summary>
@@ -281,9 +299,10 @@ namespace AKUZ.Server
             string method = "DeleteRule";
             DateTime reqTime = DateTime.Now;
             string request = null;
+            PeltaNo.AppointmentService.SOAPServicePortTypeClient client = null;
             try
             {
-                PeltaNo.AppointmentService.SOAPServicePortTypeClient client = new PeltaNo.AppointmentService.SOAPServicePortTypeClient();
+                client = new PeltaNo.AppointmentService.SOAPServicePortTypeClient();
                 client.ClientCredentials.UserName.UserName = token.User;
                 client.ClientCredentials.UserName.Password = token.Pass;
                 deleteTimesRequest req = new deleteTimesRequest();
@@ -299,6 +318,11 @@ namespace AKUZ.Server
             {
                 AddLog(si, method, reqTime, DateTime.Now, locationID, exc.ToString(), (int)LogLevel.Error);
                 throw;
+            }
+            finally
+            {
+                if (client != null)
+                    client.Dispose();
             }
         }
 
