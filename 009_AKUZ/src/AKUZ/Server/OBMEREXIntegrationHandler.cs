@@ -69,6 +69,7 @@ namespace AKUZ.Server
             public EventWaitHandle resetEvent;
             public string index;
             public OBMEREXServiceProcess.ObmerexToken token;
+            public int[] savedCount;
         }
 
         /// <summary>
@@ -275,17 +276,19 @@ namespace AKUZ.Server
             error = null;
             try
             {
-                PeltaNo.PlaceService.SOAPServicePortTypeClient client = new PeltaNo.PlaceService.SOAPServicePortTypeClient();
-                client.ClientCredentials.UserName.UserName = token.User;
-                client.ClientCredentials.UserName.Password = token.Pass;
-                PeltaNo.PlaceService.getPlaceRequest req = new PeltaNo.PlaceService.getPlaceRequest();
-                req.clinic = clinic;
-                PeltaNo.PlaceService.getPlaceResponse resp = client.getPlace(req);
-                string response = Newtonsoft.Json.JsonConvert.SerializeObject(resp, Newtonsoft.Json.Formatting.None);
-                // Logs the clinic id itself as the request. The catch branch logs 'request', which
-                // is never assigned here and is therefore null.
-                AddLog(si, method, reqTime, DateTime.Now, clinic.ToString(), response, (int)LogLevel.Info);
-                return resp;
+                using (PeltaNo.PlaceService.SOAPServicePortTypeClient client = new PeltaNo.PlaceService.SOAPServicePortTypeClient())
+                {
+                    client.ClientCredentials.UserName.UserName = token.User;
+                    client.ClientCredentials.UserName.Password = token.Pass;
+                    PeltaNo.PlaceService.getPlaceRequest req = new PeltaNo.PlaceService.getPlaceRequest();
+                    req.clinic = clinic;
+                    PeltaNo.PlaceService.getPlaceResponse resp = client.getPlace(req);
+                    string response = Newtonsoft.Json.JsonConvert.SerializeObject(resp, Newtonsoft.Json.Formatting.None);
+                    // Logs the clinic id itself as the request. The catch branch logs 'request', which
+                    // is never assigned here and is therefore null.
+                    AddLog(si, method, reqTime, DateTime.Now, clinic.ToString(), response, (int)LogLevel.Info);
+                    return resp;
+                }
             }
             catch (Exception exc)
             {
@@ -372,15 +375,17 @@ namespace AKUZ.Server
             error = null;
             try
             {
-                PeltaNo.DepartmentService.SOAPServicePortTypeClient client = new PeltaNo.DepartmentService.SOAPServicePortTypeClient();
-                client.ClientCredentials.UserName.UserName = token.User;
-                client.ClientCredentials.UserName.Password = token.Pass;
-                PeltaNo.DepartmentService.getDepartmentRequest req = new PeltaNo.DepartmentService.getDepartmentRequest();
-                req.departmentId = dep;
-                PeltaNo.DepartmentService.getDepartmentResponse resp = client.getDepartment(req);
-                string response = Newtonsoft.Json.JsonConvert.SerializeObject(resp, Newtonsoft.Json.Formatting.None);
-                AddLog(si, method, reqTime, DateTime.Now, dep, response, (int)LogLevel.Info);
-                return resp;
+                using (PeltaNo.DepartmentService.SOAPServicePortTypeClient client = new PeltaNo.DepartmentService.SOAPServicePortTypeClient())
+                {
+                    client.ClientCredentials.UserName.UserName = token.User;
+                    client.ClientCredentials.UserName.Password = token.Pass;
+                    PeltaNo.DepartmentService.getDepartmentRequest req = new PeltaNo.DepartmentService.getDepartmentRequest();
+                    req.departmentId = dep;
+                    PeltaNo.DepartmentService.getDepartmentResponse resp = client.getDepartment(req);
+                    string response = Newtonsoft.Json.JsonConvert.SerializeObject(resp, Newtonsoft.Json.Formatting.None);
+                    AddLog(si, method, reqTime, DateTime.Now, dep, response, (int)LogLevel.Info);
+                    return resp;
+                }
             }
             catch (Exception exc)
             {
@@ -584,8 +589,8 @@ namespace AKUZ.Server
                 OBMEREXServiceProcess.ObmerexToken token = new OBMEREXServiceProcess.ObmerexToken(user, pass);
 
                 // Stops when a batch returns fewer than READ_COUNT rows. A patient that fails to
-                // get a UniqueId keeps matching the query, so a batch made up only of failures
-                // repeats the same rows every time.
+                // get a UniqueId keeps matching the query, so the loop also stops after a batch in
+                // which no patient received a UniqueId.
                 while (count == READ_COUNT)
                 {
                     Query query = new Query(PATIENT._Entity);
@@ -614,6 +619,7 @@ namespace AKUZ.Server
                         resetEventArray[i] = new ManualResetEvent(true);
                     }
                     int index = 0, countThread = 0;
+                    int[] savedCount = new int[1];
                     // Worker threads append SaveProcess children to this process under lockObj.
                     // Everything is saved in one Run after all threads of the batch have finished.
                     Process masterPrcess = new Process("BLANK_PROCESS"); //будем создавать пациентов
@@ -634,6 +640,7 @@ namespace AKUZ.Server
                         data.resetEvent = resetEvent;
                         data.index = string.Format("{0}\t{1}", index, countThread);
                         data.token = token;
+                        data.savedCount = savedCount;
 
                         Thread thread = new Thread(ThreadMethod);
                         thread.Start(data);
@@ -652,7 +659,11 @@ namespace AKUZ.Server
                     // Waits for the batch's last threads before saving. Without this wait, Run
                     // could miss patients still in flight.
                     WaitHandle.WaitAll(resetEventArray);
+                    foreach (ManualResetEvent ev in resetEventArray)
+                        ev.Close();
                     masterPrcess.Run();
+                    if (savedCount[0] == 0)
+                        break;
                 }
                 AddLog(new SessionInfo(), "CreateAllPatient", start, DateTime.Now, "CreateAllPatient", null, (int)LogLevel.Info);
 
@@ -691,6 +702,8 @@ namespace AKUZ.Server
                 {
                     data.process.Add(SaveProcess.Create(data.patient));
                 }
+                if (uniqueId != null && data.savedCount != null)
+                    Interlocked.Increment(ref data.savedCount[0]);
             }
             catch
             {
@@ -933,7 +946,7 @@ namespace AKUZ.Server
             {
                 TraceWrapper.WriteLine(
                     "Ошибка при выполнении запроса на создание направления с идентификатором пациента: " + patientUid +
-                    ", датой: " + refDate.ToShortTimeString() +
+                    ", датой: " + refDate.ToShortDateString() +
                     ", идентификатор МО отправиля: " + referralOrgId +
                     ", идентификатор МО получателя: " + receivingOrgId +
                     ". Ошибка: " + e.Message,
