@@ -187,13 +187,18 @@ namespace AKUZ.Server
                         {
                             string patiendSearch = patientSearch(process, token, rr);
                             string ehrID = null;
-                            // A null search result means the remote service found no patient, or
-                            // that the search failed and aborted the process. In both cases the
-                            // code goes on to register the patient, open a health record and add a
-                            // diagnosis record before posting the referral.
+                            // A null search result means the remote service found no patient; a
+                            // failed search aborts the process and throws. The code then goes on to
+                            // register the patient, open a health record and add a diagnosis
+                            // record before posting the referral.
                             if (patiendSearch == null)
                             {
                                 patiendSearch = patientAdd(process, token, rr);
+                                if (patiendSearch == null)
+                                {
+                                    process.Abort("Ошибка:Онкор не вернул идентификатор пациента. Запрос:/patient/add");
+                                    return;
+                                }
                                 ehrID = ehrAdd(process, token, patiendSearch);
                                 ehrRecordAdd(process, token, ehrID, patiendSearch, rr);
                             }
@@ -643,6 +648,7 @@ namespace AKUZ.Server
             catch (Exception ex)
             {
                 process.Abort(ex.Message);
+                throw;
             }
 
             return result;
@@ -728,6 +734,7 @@ namespace AKUZ.Server
             catch (Exception ex)
             {
                 process.Abort(ex.Message);
+                throw;
             }
 
             return null;
@@ -764,6 +771,7 @@ namespace AKUZ.Server
             catch (Exception ex)
             {
                 process.Abort(ex.Message);
+                throw;
             }
 
             return result;
