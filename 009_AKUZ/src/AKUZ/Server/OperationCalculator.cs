@@ -144,8 +144,10 @@ namespace AKUZ.Server
                         if (!dates.TryGetValue(s, out wt))
                         {
                             // With no special date and no weekly record for this weekday, times[d]
-                            // is null, and the Span access below throws.
+                            // is null, and the day is skipped.
                             wt = times[d];
+                            if (wt == null)
+                                continue;
                         }
                         // Future days, and today when the current time is before the opening, get
                         // the full work time. Today after closing is skipped. Today inside working
@@ -656,7 +658,7 @@ namespace AKUZ.Server
                     {
                         VCLib.SDProcessing.DataObject dao7 = dal6.Add("Operation");
                         TimeSpan wtime = ((DateTime)operation.OperationTime).TimeOfDay;
-                        dao7.SetString("TimeBegin", wtime.Hours.ToString() + ":" + wtime.Minutes.ToString());
+                        dao7.SetString("TimeBegin", wtime.Hours.ToString() + ":" + wtime.Minutes.ToString("00"));
                         dao7.SetString("ServiceName", operation.MedicalService.Name.Value);
                         dao7.SetString("StructureBed", operation.StructureBed.Name.Value);
                         dao7.SetInt("ContinueTime", (int)operation.ContinueTime);
@@ -779,7 +781,7 @@ namespace AKUZ.Server
                     // Zero means it has not started.
                     TimeSpan opActualBt = opCS != null && opCS.StageType.Value == (int)OperationStageType.OperationOpened
                         ? opCS.BeginTime.Value.TimeOfDay : TimeSpan.Zero;
-                    string opTacualBegin = opActualBt.TotalMinutes == 0D ? "--:--" : opA.OperationTime.Value.ToString("HH:mm");
+                    string opTacualBegin = opActualBt.TotalMinutes == 0D ? "--:--" : opCS.BeginTime.Value.ToString("HH:mm");
                     doCO2.SetString("TimeBeginFact", opTacualBegin);
                     string opC1Begin = opB == null ? "--:--" : opB.OperationTime.Value.ToString("HH:mm");
                     doCO2.SetString("TimeBeginNext", opC1Begin);
@@ -813,15 +815,14 @@ namespace AKUZ.Server
                         n = 1;
                     else if (opCS.StageType.Value == (int)OperationStageType.OperationOpened)
                     {
-                        // These checks run in order and later ones overwrite earlier ones, so the
-                        // start comparison (4..6) always decides the result when a start time is
-                        // known. For example, a start at 09:10 against a plan of 09:00 gives 6
-                        // even if the run is too long.
+                        // These checks run in order and the first one that applies decides the
+                        // result, so a missing start and an overrun take priority over the start
+                        // comparison (4..6).
                         if (opActualBt.TotalMinutes == 0D) n = 2;
-                        if (cDateTime - opActualBt > opTp) n = 3;
-                        if (opActualBt < opT) n = 4;
-                        if (opActualBt == opT) n = 5;
-                        if (opActualBt > opT) n = 6;
+                        else if (cDateTime - opActualBt > opTp) n = 3;
+                        else if (opActualBt < opT) n = 4;
+                        else if (opActualBt == opT) n = 5;
+                        else if (opActualBt > opT) n = 6;
                     }
                     doCO2.SetInt("OperationState", n);
                 }
@@ -837,6 +838,8 @@ namespace AKUZ.Server
         {
             OPERATION_ROOM opRoom = GetOperationRoomById(opRoomID);
             WorkTime wt = GetOpRoomWorkTime(curDate, opRoom);
+            if (wt == null)
+                wt = new WorkTime(TimeSpan.Zero, TimeSpan.Zero);
             List<PLANNED_OPERATION> pops = GetOpRoomPops(curDate, opRoom);
             // SortedList throws when two operations share the same start time.
             SortedList<DateTime, PLANNED_OPERATION> slops = SortPopsByTime(pops);
@@ -1502,7 +1505,7 @@ namespace AKUZ.Server
                     );
                 OpService opService = opServices.GetOpService(key);
 
-                if (opService.Cleaning > opReferral.PostCleanPeriod)
+                if (opReferral.Service == null || opService.Cleaning > opReferral.PostCleanPeriod)
                 {
                     opReferral.ServiceKey = key;
                     opReferral.Service = opService;
@@ -1660,6 +1663,7 @@ namespace AKUZ.Server
                     dayPlan = divPlan.DayOperationPlans.AddNewChild() as DAY_OPERATION_PLAN;
                     dayPlan.OperationRoom = opRoom.OpRoom.OperationRoom;
                     dayPlan.OperationBlock = opRoom.OpRoom.OperationRoom.OperationBlock;
+                    dayPlans.Add(opRoom.Id, dayPlan);
                 }
                 TimeSpan tp = opRoom.TimeBegin;
                 foreach (OpReferral opRef in sortedReferrals1)
@@ -2397,7 +2401,7 @@ namespace AKUZ.Server
             query.Condition = new PriteTra.Expression.Criteria
             {
                 new PriteTra.Expression.Criterion(EVVEVIK_HOSP_REF_LINK_RESEARCH.siaEvvevikHospRefLinkResearchID, new ConstOperand(ObjectID)),
-                new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral, new ConstOperand(null))
+                new Criterion(new Path(EVVEVIK_HOSP_REF_LINK_RESEARCH.sipEvvevikHospitalizationReferral, EVVEVIK_HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral), new ConstOperand(null))
             };
             query.ReturnAttributes = new PathsCollection
             {
