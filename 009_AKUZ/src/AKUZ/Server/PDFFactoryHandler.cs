@@ -104,8 +104,14 @@ namespace AKUZ.Server
 						lFile.FetchAttributes.Add(FILE.siaContent);
 						lFile.Fetch();
 
-						// Unlike the XML cases, this one has no null check: the whole content is
-						// treated as a PDF, and any conversion failure yields null.
+						if (lFile.Content.IsNull)
+						{
+							processOutput[process] = null;
+							return;
+						}
+
+						// The whole content is treated as a PDF, and any conversion failure
+						// yields null.
 						using (MemoryStream ms = new MemoryStream((byte[]) lFile.Content.Value))
 						{
                             try
