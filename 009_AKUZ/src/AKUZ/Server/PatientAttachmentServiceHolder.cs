@@ -696,7 +696,7 @@ namespace AKUZ.Server
                                                         // last one wins.
                                                         foreach (PATIENT patientEntity in queryResult)
                                                         {
-                                                            if (patientEntity.DocNumber.Value == docNumber || patientEntity.PolicyOmsNumber.Value == ans_ReQ.InsurancePolicy.PolicyNumber)
+                                                            if ((!string.IsNullOrEmpty(docNumber) && patientEntity.DocNumber.Value == docNumber) || (!string.IsNullOrEmpty(ans_ReQ.InsurancePolicy.PolicyNumber) && patientEntity.PolicyOmsNumber.Value == ans_ReQ.InsurancePolicy.PolicyNumber))
                                                             {
                                                                 entity.Patient = (PATIENT)entity.Apartment.GetInstance(PATIENT._Entity, patientEntity.PatientID);
                                                             }
