@@ -79,9 +79,9 @@ namespace AKUZ.Server
 				record.Fetch();
 				List<PatientLogPrepared> settings;
 				PatientLogPrepared ppatientLogPos = new PatientLogPrepared(record);
-				// An existing list for this entity name only gets the setting appended; the
-				// derived-type walk below is then skipped for it.
-				if (logSettings.TryGetValue(ppatientLogPos.EntName.FullName, out settings))
+				// An existing list for this entity name only gets a plain setting appended; base
+				// entity settings always go through the derived-type walk below.
+				if (!ppatientLogPos.isBaseEntity && logSettings.TryGetValue(ppatientLogPos.EntName.FullName, out settings))
 				{
 					settings.Add(ppatientLogPos);
 					continue;
@@ -110,8 +110,9 @@ namespace AKUZ.Server
 
 		/// <summary>
 		/// Recursive walk over iod and all its derived descriptions. An existing list receives the
-		/// original pos. A new list gets a copy whose EntName points to the derived entity, so each
-		/// logged entry names its real type.
+		/// original pos. A new list under pos's own entity gets pos itself; one under a derived
+		/// entity gets a copy whose EntName points to that entity, so each logged entry names its
+		/// real type.
 		/// </summary>
 		private void AddToLog(IObjectDescription iod, PatientLogPrepared pos, Dictionary<string, List<PatientLogPrepared>> logSettings)
 		{
@@ -127,6 +128,10 @@ namespace AKUZ.Server
 				PatientLogPrepared ppp = new PatientLogPrepared(pos);
 				ppp.EntName = entity;
 				logSettings.Add(iod.Name, new List<PatientLogPrepared> { ppp });
+			}
+			else
+			{
+				logSettings.Add(iod.Name, new List<PatientLogPrepared> { pos });
 			}
 			foreach (IObjectDescription objectDescription in ObjectDescriptionHelper.CurrentSet.DerivedDescriptions[iod])
 			{
@@ -253,11 +258,11 @@ namespace AKUZ.Server
 						case KernelDeleteProcess.KERNEL_DELETE:
 							switch (process.Object)
 							{
-								// Deleting a settings record drops its prepared copy from the
+								// Deleting a settings record drops its prepared copies from the
 								// cache. Matching compares persisted objects by settings ID and
-								// looks only in the list under the settings' own entity name.
+								// looks in every list of the cache.
 								case PATIENT_LOG_SETTINGS settings:
-									var rwg = PIX_Locker.Wait(settings.PrimaryKeyAsString);
+									AcquireWriterLock();
 									try
 									{
 										settings.FetchAttributes.Add(Step.All);
@@ -265,7 +270,7 @@ namespace AKUZ.Server
 										// A forced fetch reloads EntName and the added parameters
 										// for the record being deleted.
 										settings.Fetch(true);
-										if (logSettings.TryGetValue(settings.EntName.FullName, out var posis))
+										foreach (List<PatientLogPrepared> posis in logSettings.Values)
 										{
 											PatientLogPrepared plp_rm = null;
 											foreach (PatientLogPrepared posi in posis)
@@ -284,7 +289,7 @@ namespace AKUZ.Server
 									}
 									finally
 									{
-										PIX_Locker.Set(rwg);
+										ReleaseWriterLock();
 									}
 									break;
 								case BaseObject bo2:
