@@ -195,9 +195,9 @@ namespace AKUZ.Server
 
                                 // Sorted by declare time with the flag set for the single key;
                                 // element zero is then used as the end date. An order with no
-                                // execute elements throws here.
+                                // execute elements leaves the end date unset.
                                 destination.DestinationExecuteElements.Sort(new LexemList(DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime), new bool[] { true });
-                                DESTINATION_EXECUTE_ELEMENT lastElement = (DESTINATION_EXECUTE_ELEMENT)destination.DestinationExecuteElements[0];
+                                DESTINATION_EXECUTE_ELEMENT lastElement = destination.DestinationExecuteElements.Count > 0 ? (DESTINATION_EXECUTE_ELEMENT)destination.DestinationExecuteElements[0] : null;
 
 
                                 foreach (HOSPITAL_DESTINATION_LEK_COMPONENT element in destination.HospitalDestinationLekComponents)
@@ -213,7 +213,8 @@ namespace AKUZ.Server
                                         item.Patient = element.HospitalDestination.AmbulanceEvent.AmbulanceCard.Patient;
                                         item.EhrRus9a9g09e8kl = element.EhrRus9a9g09e8kl;
                                         item.DateBegin.Value = destination.PostingDate.Value;
-                                        item.DateEnd.Value = lastElement.DeclareDateTime.Value;
+                                        if (lastElement != null)
+                                            item.DateEnd.Value = lastElement.DeclareDateTime.Value;
                                         item.Signa.Value = element.HospitalDestination.Signa.Value;
                                         item.Entities = VCLibDataObject.GetEntity("AKUZ.HOSPITAL_DESTINATION_LEK_COMPONENT");
                                         item.ObjId.Value = element.HospitalDestinationLekComponentID.Value;
@@ -268,17 +269,17 @@ namespace AKUZ.Server
                                     destination.FetchAttributes = new PathsCollection();
                                     destination.FetchAttributes.Add(HOSPITAL_DESTINATION.sicHospitalDestinationLekComponents);
                                     destination.Fetch();
-                                    // Order components are collected only on delete, so an order
-                                    // update changes no list rows.
-                                    if (process.Name == "KERNEL_DELETE")
+                                    // Order components are collected on delete, or on an update
+                                    // that sets the cancel date/time; other order updates change no list rows.
+                                    if (process.Name == "KERNEL_DELETE" || (process.Name == "KERNEL_UPDATE" && destination.CancelDateTime.WasEdited && !destination.CancelDateTime.IsNull))
                                     {
                                         foreach (HOSPITAL_DESTINATION_LEK_COMPONENT element in destination.HospitalDestinationLekComponents)
                                         {
                                             lexemList.Add(new ConstOperand(element.HospitalDestinationLekComponentID.Value));
 
-                                            // Inside the delete-only branch this update test never
-                                            // holds, so dates stays empty and matched rows are
-                                            // always deleted.
+                                            // On an update that sets the cancel date/time, matched
+                                            // rows get that end date; on delete dates stays empty and
+                                            // matched rows are deleted.
                                             if (process.Name == "KERNEL_UPDATE" && destination.CancelDateTime.WasEdited && !destination.CancelDateTime.IsNull)
                                                 dates.Add(element.HospitalDestinationLekComponentID.Value, destination.CancelDateTime.Value);
                                         }
