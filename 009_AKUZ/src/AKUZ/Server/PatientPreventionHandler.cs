@@ -94,7 +94,7 @@ namespace AKUZ.Server
             criteria.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID), new ConstOperand(PatientID)));
             Criteria outerCriteria = new Criteria(ConditionType.And);
             criteria.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(new DateTime(year,1,1)), CriterionOperator.GreaterOrEqual));
-            criteria.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(new DateTime(year + 1, 1, 1)), CriterionOperator.LessOrEqual));
+            criteria.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(new DateTime(year + 1, 1, 1)), CriterionOperator.Less));
 
             criteria.Add(outerCriteria);
             patientQuery.Condition = criteria;
@@ -554,9 +554,15 @@ namespace AKUZ.Server
                     current.EventName = dv.EventsType.ToString();
                     current.SortingDate = dv.RecordDate.Value;
                     current.PlanDate = dv.RecordDate.Value.ToShortDateString();
-                    current.FactStartDate = dv.DataBegin.Value.ToShortDateString();
-                    current.FactEndDate = dv.DateEnd.Value.ToShortDateString();
-                    current.FactEndDate = dv.DateEnd.Value.ToShortDateString();
+                    if (!dv.DataBegin.IsNull)
+                    {
+                        current.FactStartDate = dv.DataBegin.Value.ToShortDateString();
+                    }
+                    if (!dv.DateEnd.IsNull)
+                    {
+                        current.FactEndDate = dv.DateEnd.Value.ToShortDateString();
+                        current.FactEndDate = dv.DateEnd.Value.ToShortDateString();
+                    }
                     if (dv.IsComplete.Value)
                     {
                         current.ResultInfo = "Мероприятие выполнено";
@@ -567,7 +573,7 @@ namespace AKUZ.Server
             patientQuery = new Query("AKUZ.CLINIC_EXAMINATION_ITEM");
             criteria = new Criteria();
             criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient), new BaseObjectOperand(patientsQr[0])));
-            criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.siaDatePlannedDisp), new ConstOperand(new DateTime(year + 1, 1, 1)), CriterionOperator.LessOrEqual));
+            criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.siaDatePlannedDisp), new ConstOperand(new DateTime(year + 1, 1, 1)), CriterionOperator.Less));
             criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.siaDatePlannedDisp), new ConstOperand(new DateTime(year, 1, 1)), CriterionOperator.GreaterOrEqual));
 
             patientQuery.ReturnAttributes.Add(new PriteTra.Expression.Path(CLINIC_EXAMINATION_ITEM.sipBranch, BRANCH.sichBranchSettings));
@@ -614,7 +620,7 @@ namespace AKUZ.Server
                     current.EventName = currentDispCard.ExaminationBase.ExaminationType.Name.Value;
                     if (currentDispCard.ExaminationBase.V017DispResult != null)
                     {
-                        if (currentDispCard.ExaminationBase.CloseDate != null)
+                        if (!currentDispCard.ExaminationBase.CloseDate.IsNull)
                         {
                             current.FactEndDate = currentDispCard.ExaminationBase.CloseDate.Value.ToString();
                         }
@@ -648,7 +654,7 @@ namespace AKUZ.Server
             patientQuery = new Query("AKUZ.ROUTE_TO_DIAGNOSTICS");
             criteria = new Criteria();
             criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID), new ConstOperand(PatientID)));
-            criteria.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(new DateTime(year + 1, 1, 1)), CriterionOperator.LessOrEqual));
+            criteria.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(new DateTime(year + 1, 1, 1)), CriterionOperator.Less));
             criteria.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(new DateTime(year, 1, 1)), CriterionOperator.GreaterOrEqual));
             // Only routes for research with this service code are treated as HIV screening.
             criteria.Add(new Criterion(new Path(ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaCode), new ConstOperand("A26.06.049.001")));
