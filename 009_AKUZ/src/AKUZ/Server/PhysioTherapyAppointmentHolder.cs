@@ -97,7 +97,7 @@ namespace AKUZ.Server
                     for (int j=0; j<d.BusyTimes.Count;j++)
                     {
                         // ExtraTimes entries whose Status equals 1 stay where they are.
-                        if (d.ExtraTimes.Count > 0 && d.ExtraTimes[i].OccupaedPlace.Status.Value != 1)
+                        if (i < d.ExtraTimes.Count && d.ExtraTimes[i].OccupaedPlace.Status.Value != 1)
                         {
                             d.BusyTimes.Sort(delegate (ServiceShedule.DateShedule.DeviceShedule.BusyTime c1, ServiceShedule.DateShedule.DeviceShedule.BusyTime c2) { return c1.From.CompareTo(c2.From); });
 
@@ -146,13 +146,12 @@ namespace AKUZ.Server
             foreach (ServiceShedule.DateShedule.DeviceShedule.BusyTime bt in InExtraTime)
             {
                 
-                // Bookings set aside before the move are added back if missing and then removed.
-                // After this loop none of them is left in ds[0].BusyTimes.
+                // Bookings set aside before the move are added back if missing.
+                // After this loop all of them are in ds[0].BusyTimes.
                 if (!ds[0].BusyTimes.Contains(bt))
                 {
                     ds[0].BusyTimes.Add(bt);
                 }
-                ds[0].BusyTimes.Remove(bt);
             }
 
             // Updates are queued during the reshuffle but written only when NeedSave is true.
@@ -373,9 +372,8 @@ namespace AKUZ.Server
                     busyTimes.Sort(delegate (ServiceShedule.DateShedule.DeviceShedule.BusyTime c1, ServiceShedule.DateShedule.DeviceShedule.BusyTime c2) { return c1.From.CompareTo(c2.From); });
                     for (int mainScheduleCycle = 0; mainScheduleCycle < busyTimes.Count; mainScheduleCycle++)
                     {
-                        // Unlike descending mode, ascending mode does not skip entries whose
-                        // Status equals 1.
-                        if (AscendingRegenerateCheck(ascendingRegenerate, busyTimes[orderedTimeIndex]))
+                        // As in descending mode, entries whose Status equals 1 are never moved.
+                        if (AscendingRegenerateCheck(ascendingRegenerate, busyTimes[orderedTimeIndex]) && busyTimes[orderedTimeIndex].OccupaedPlace.Status.Value != 1)
                         {
                             if (mainScheduleCycle < busyTimes.Count - 1)
                             {
@@ -750,15 +748,24 @@ namespace AKUZ.Server
                             if (refferal.AppointmentsFrequencyDictionary.IntervalType.Value == (int)Appointment_Enums.IntervalType.day)
                             {
                                 // On a partly booked day, the day interval type advances by
-                                // Interval, not Interval + 1 as on the other two paths. days_week
-                                // does not advance at all here.
-                                procedureDay = procedureDay.AddDays(refferal.AppointmentsFrequencyDictionary.Interval.Value);
+                                // Interval + 1 as on the other two paths. days_week moves on to
+                                // the next allowed weekday.
+                                procedureDay = procedureDay.AddDays(refferal.AppointmentsFrequencyDictionary.Interval.Value + 1);
                             }
                             else
                             {
                                 if (refferal.AppointmentsFrequencyDictionary.IntervalType.Value == (int)Appointment_Enums.IntervalType.week)
                                 {
                                     procedureDay = procedureDay.AddDays(7 * refferal.AppointmentsFrequencyDictionary.Interval.Value);
+                                }
+                                else if (refferal.AppointmentsFrequencyDictionary.IntervalType.Value == (int)Appointment_Enums.IntervalType.days_week)
+                                {
+                                    int dayOfWeakFlag = 0;
+                                    do
+                                    {
+                                        procedureDay = procedureDay.AddDays(1);
+                                        dayOfWeakFlag = refferal.AppointmentsFrequencyDictionary.DaysOfWeek.Value & APPOINTMENTS_FREQUENCY_DICTIONARY.GetDayOfWeak(procedureDay);
+                                    } while (dayOfWeakFlag == 0);
                                 }
                             }
                         }
@@ -783,6 +790,9 @@ namespace AKUZ.Server
                                     break;
                                 case (int)Appointment_Enums.IntervalType.hour:
                                     procedureHour = procedureHour.Add(new TimeSpan(refferal.AppointmentsFrequencyDictionary.Interval.Value, 0, 0));
+                                    break;
+                                case (int)Appointment_Enums.IntervalType.minute:
+                                    procedureHour = procedureHour.Add(new TimeSpan(0, refferal.AppointmentsFrequencyDictionary.Interval.Value, 0));
                                     break;
                             }
                             vremya.Add(procedureHour);
@@ -815,6 +825,7 @@ namespace AKUZ.Server
                             break;
 
                         case (int)Appointment_Enums.IntervalType.hour:
+                        case (int)Appointment_Enums.IntervalType.minute:
                             procedureDay = procedureDay.AddDays(1);
                             break;
                     }
@@ -834,6 +845,7 @@ namespace AKUZ.Server
                         if (tr.RecordTime.Value.TimeOfDay == vremya[c] || (Math.Abs((tr.RecordTime.Value.TimeOfDay - vremya[c]).TotalHours) <= 1))
                         {
                             vremya.Remove(vremya[c]);
+                            c--;
                         }
                     }
                 }
@@ -912,7 +924,7 @@ namespace AKUZ.Server
             else
             {
                 List<DateTime> neededDates = GetRescheduledTime(Referral, dateFrom, prgDeviceLinks);
-                if (neededDates == null)
+                if (neededDates == null || neededDates.Count != Referral.ProcedureCount.Value)
                 {
                     processOutput[process] = false;
                 }
@@ -1863,10 +1875,9 @@ namespace AKUZ.Server
                     step = 7 * refferal.AppointmentsFrequencyDictionary.Interval.Value;
                     break;
                 case (int)Appointment_Enums.IntervalType.days_week:
-                    // For days_week the step is the DaysOfWeek bitmask value itself, not a day
-                    // count. The GetDayOfWeak check below rejects the dates this step reaches that
-                    // are not in the mask.
-                    step = refferal.AppointmentsFrequencyDictionary.DaysOfWeek.Value;
+                    // For days_week the step is one day. The GetDayOfWeak check below rejects the
+                    // dates this step reaches that are not in the mask.
+                    step = 1;
                     dayOfWeek = true;
                     break;
                 case (int)Appointment_Enums.IntervalType.hour:
