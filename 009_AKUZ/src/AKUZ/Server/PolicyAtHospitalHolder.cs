@@ -145,13 +145,15 @@ namespace AKUZ.Server
                 POLICY_AT_HOSPITAL policyAtHospital = innerHashtable[key];
                 string lastname = policyAtHospital.Lastname.Value;
                 List<Guid> lastNameList;
+                foreach (List<Guid> surnameKeys in List.Values)
+                    surnameKeys.Remove(key);
                 if (!List.TryGetValue(policyAtHospital.Lastname.Value, out lastNameList))
                 {
                     lastNameList = new List<Guid>();
                     List.Add(lastname, lastNameList);
                 }
-                // The Contains check keeps a resave from adding the same key twice. If a surname
-                // was changed, the key stays listed under the old surname as well.
+                // The Contains check keeps a resave from adding the same key twice. The key is first
+                // removed from every surname list, so a changed surname leaves no old entry.
                 if (!lastNameList.Contains(key))
                     lastNameList.Add(key);
             }
@@ -240,10 +242,10 @@ namespace AKUZ.Server
                             // A policy with no stored birth date matches any birth date.
                             if (policy.Dateborn.IsNull || dateborn == policy.Dateborn.Value)
                             {
-                                // The comparison is strict at both ends. A check made exactly on
-                                // DateBegin fails, and so does one made on DateEnd itself. A null
+                                // The comparison includes DateBegin and is strict at DateEnd, so a
+                                // check made on DateEnd itself fails. A null
                                 // DateEnd means the policy has no end.
-                                if (policyNumber == policy.Number.Value && onDate > policy.DateBegin.Value)
+                                if (policyNumber == policy.Number.Value && onDate >= policy.DateBegin.Value)
                                 {
                                     if (policy.DateEnd.IsNull || onDate < policy.DateEnd.Value)
                                         return string.Format("{0} - {1} {2}", policy.DateBegin.ToShortDateString(), policy.DateEnd.IsNull ? " ..." : policy.DateEnd.ToShortDateString(), policy.LpuMain.Name.Value);
@@ -311,9 +313,7 @@ namespace AKUZ.Server
             ZalnovexServices.clGetInsPrkStateV2_Out clOut = null;
             try
             {
-                ZalnovexServices.ServiceSoapClient client = new ZalnovexServices.ServiceSoapClient("ServiceSoap");
-                client.Open();
-                clOut = client.GetInsPrkState(clIn);
+                clOut = CallGetInsPrkState("ServiceSoap", clIn);
             }
             catch (Exception e)
             {
@@ -321,9 +321,7 @@ namespace AKUZ.Server
                 TraceWrapper.WriteLine(string.Format("Ошибка при обращении к сервису 'ServiceSoap': {0}.", e.ToString()));
                 try
                 {
-                    ZalnovexServices.ServiceSoapClient client = new ZalnovexServices.ServiceSoapClient("ServiceSoap2");
-                    client.Open();
-                    clOut = client.GetInsPrkState(clIn);
+                    clOut = CallGetInsPrkState("ServiceSoap2", clIn);
                 }
                 catch(Exception e1)
                 {
@@ -372,6 +370,27 @@ namespace AKUZ.Server
             processOutput["p_disp"] = clOut.p_disp;
             processOutput["p_proph"] = clOut.p_proph;
             processOutput["p_healthc"] = clOut.p_healthc;
+        }
+
+        private static ZalnovexServices.clGetInsPrkStateV2_Out CallGetInsPrkState(string endpoint, ZalnovexServices.clGetInsPrkStateV2_In clIn)
+        {
+            ZalnovexServices.ServiceSoapClient client = new ZalnovexServices.ServiceSoapClient(endpoint);
+            try
+            {
+                client.Open();
+                return client.GetInsPrkState(clIn);
+            }
+            finally
+            {
+                try
+                {
+                    client.Close();
+                }
+                catch
+                {
+                    client.Abort();
+                }
+            }
         }
 
         #region xml
