@@ -127,14 +127,14 @@ namespace AKUZ.Server
                     // being added to the form body.
                     requestStr.Append("username=" + HttpUtility.UrlEncode((string)process.GetParameterValue("username")));
                     requestStr.Append("&password=" + HttpUtility.UrlEncode((string)process.GetParameterValue("password")));
-                    requestStr.Append("&snils_patient=" + patient.SNILS.SnilsID.Value);
+                    requestStr.Append("&snils_patient=" + patient.SNILS.Snils.Value);
                     requestStr.Append("&family_name=" + HttpUtility.UrlEncode(patient.LastName.Value));
                     requestStr.Append("&given_names=" + HttpUtility.UrlEncode(!patient.FatherName.IsNull ? $"{patient.FirstName.Value} {patient.FatherName.Value}" : patient.FirstName.Value));
                     // Sex code 1 is sent as "M". Any other code is sent as "F".
                     requestStr.Append("&gender=" + (patient.Sex.Code.Value == 1 ? "M" : "F"));
                     requestStr.Append("&date_of_birth=" + patient.Birthday.Value.ToString("dd.MM.yyyy"));
-                    requestStr.Append("&address=" + patient.AddressReal.GetAttributeAsString(PATIENT_ADDRESS.siaAddress));
-                    if (patient.AddressReal.City != null)
+                    requestStr.Append("&address=" + patient.AddressReal?.GetAttributeAsString(PATIENT_ADDRESS.siaAddress));
+                    if (patient.AddressReal?.City != null)
                     {
                         requestStr.Append("&city=" + patient.AddressReal.City.Name.Value);
                         requestStr.Append("&zipcode=" + patient.AddressReal.City.ZIPCode?.Value);
@@ -398,7 +398,7 @@ namespace AKUZ.Server
                                             orderCounter++;
                                         }
                                         ORU_R01_OBSERVATION observation = order.AddOBSERVATION();
-                                            observation.OBX.SetIDOBX.Value = "1";
+                                        observation.OBX.SetIDOBX.Value = order.Structures.OfType<ORU_R01_OBSERVATION>().Count().ToString();
                                         observation.OBX.ValueType.Value = "ST";
                                         observation.OBX.ObservationIdentifier.Text.Value = messagePortavitaParametr.Name.Value;
                                         observation.OBX.ObservationIdentifier.AlternateText.Value = messagePortavitaParametr.Code.Value;
