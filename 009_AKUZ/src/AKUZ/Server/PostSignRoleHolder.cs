@@ -66,7 +66,8 @@ namespace AKUZ.Server
                             {
                                 // The whole post entry is dropped rather than patched, and the
                                 // next lookup reloads all its bindings from the database.
-                                postRoles.Remove(psRole.Post.ResourceID.Value);
+                                lock (postRoles)
+                                    postRoles.Remove(psRole.Post.ResourceID.Value);
                                 // Only an update records a change time; insert and delete just
                                 // drop the post's cache.
                                 if ("KERNEL_UPDATE".Equals(process.Name))
@@ -93,7 +94,8 @@ namespace AKUZ.Server
                                 Guid uGuid = PIX_Locker.Wait(postGuid);
                                 try
                                 {
-                                    postRoles.Remove(post.ResourceID.Value);
+                                    lock (postRoles)
+                                        postRoles.Remove(post.ResourceID.Value);
                                     foreach (POST_SIGN_ROLE item in post.PostSignRoles)
                                         this.UpdateInfos(item);
                                 }
@@ -116,7 +118,8 @@ namespace AKUZ.Server
                                     {
                                         foreach (POST item in wrkr.Posts)
                                         {
-                                            postRoles.Remove(item.ResourceID.Value);
+                                            lock (postRoles)
+                                                postRoles.Remove(item.ResourceID.Value);
                                             foreach (POST_SIGN_ROLE wrkrPsRole in item.PostSignRoles)
                                                 this.UpdateInfos(wrkrPsRole);
                                         }
@@ -141,7 +144,8 @@ namespace AKUZ.Server
             // The key is DataName followed directly by the binding ID, with no separator; the
             // lookup in Prepare builds it the same way.
             string key = psRole.DataName + psRole.PostSignRoleID.Value.ToString();
-            updateInfos[key] = updTime;
+            lock (updateInfos)
+                updateInfos[key] = updTime;
             //Записываем в холдер ID процесса и время обновления
             VCLib.Common.Process setProcess = new VCLib.Common.Process("TimeStampHolderSet");
             setProcess.SetParameterValue("Key", new string[] { key });
@@ -155,13 +159,15 @@ namespace AKUZ.Server
         {
             base.OnStart(data);
             // Only the bindings cache is cleared; recorded update times survive a stop and start.
-            postRoles.Clear();
+            lock (postRoles)
+                postRoles.Clear();
         }
 
         protected override void OnStop()
         {
             base.OnStop();
-            postRoles.Clear();
+            lock (postRoles)
+                postRoles.Clear();
         }
 
         /*~~ Работа с процессами ~~*/
@@ -197,14 +203,16 @@ namespace AKUZ.Server
                     Dictionary<string, POST_SIGN_ROLE> postCollection;
                     // A cached post answers from memory only; a key it lacks yields null without
                     // querying again.
-                    if (postRoles.TryGetValue(post.ResourceID.Value, out postCollection))
+                    bool found;
+                    lock (postRoles)
+                        found = postRoles.TryGetValue(post.ResourceID.Value, out postCollection);
+                    if (found)
                         postCollection.TryGetValue(currkey, out psRole);
                     else
                     {
-                        // The empty collection is registered before the query, so a post with no
+                        // The collection is registered once the query has filled it, so a post with no
                         // bindings is still cached and is not queried again until invalidated.
                         postCollection = new Dictionary<string, POST_SIGN_ROLE>();
-                        postRoles.Add(post.ResourceID.Value, postCollection);
                         using (ApartmentContext cx = new ApartmentContext(false))
                         {
                             Query query = new Query("AKUZ.POST_SIGN_ROLE", new Criterion(new Path(POST_SIGN_ROLE.sipPost), new BaseObjectOperand(post, null)));
@@ -238,14 +246,17 @@ namespace AKUZ.Server
                                 }
                             }
                         }
+                        lock (postRoles)
+                            postRoles.Add(post.ResourceID.Value, postCollection);
                     }
                     if (psRole != null)
                     {
                         DateTime updTime;
                         // UpdateTime is returned only when this binding was stamped by a change
                         // notification since the holder object was created.
-                        if (updateInfos.TryGetValue(psRole.DataName + psRole.PostSignRoleID.Value.ToString(), out updTime))
-                            processOutput["UpdateTime"] = updTime;
+                        lock (updateInfos)
+                            if (updateInfos.TryGetValue(psRole.DataName + psRole.PostSignRoleID.Value.ToString(), out updTime))
+                                processOutput["UpdateTime"] = updTime;
                         processOutput["POST_SIGN_ROLE"] = psRole;
                     }
                     else
