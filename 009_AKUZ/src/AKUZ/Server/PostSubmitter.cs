@@ -158,6 +158,7 @@ namespace AKUZ.Server
 
             webRequest.Headers.Add("Accept-Language", "en-US");
             webRequest.Headers.Add("Accept-Encoding", "gzip, deflate");
+            webRequest.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
 
             if( m_type == PostTypeEnum.Post )
             {
@@ -200,11 +201,11 @@ namespace AKUZ.Server
             {
                 baseRequest.Append("&");
             }
-            baseRequest.Append(key);
+            baseRequest.Append(System.Web.HttpUtility.UrlEncode( key ));
             baseRequest.Append("=");
-            // Keys are appended unencoded. UrlPathEncode escapes spaces as %20 but leaves '&' and
-            // '=' alone, so such values can split into extra fields.
-            baseRequest.Append(System.Web.HttpUtility.UrlPathEncode( dataItem ));
+            // Keys and values are form-encoded, so '&', '=' and '+' are escaped and cannot
+            // split into extra fields.
+            baseRequest.Append(System.Web.HttpUtility.UrlEncode( dataItem ));
         }
 	}
 }
