@@ -239,7 +239,7 @@ namespace AKUZ.Server
 		/// </summary>
 		private T? ConnectToWebService<T>(string url)
 		{
-			WebClient webClient = new WebClient();
+			using WebClient webClient = new WebClient();
 			webClient.Encoding = Encoding.UTF8;
 			// The body is read outside the try block, so the log line can show whatever was
 			// received before deserialization failed.
