@@ -174,13 +174,18 @@ namespace AKUZ.Server
 			q.ReturnAttributes.Add(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaTicketCount));//Кол-во записей в расписании
 			q.ReturnAttributes.Add(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate));//Дата
 			QueryResult qr = q.Run();
+			Dictionary<Guid, TICKET> foundTickets = new Dictionary<Guid, TICKET>();
+			foreach (TICKET t in qr)
+				foundTickets[t.TicketID.Value] = t;
 			int tCont = 0;
-			foreach (TICKET ticket in qr)
+			foreach (Guid ticketID in tickets)
 			{
-				// The resources array is read by position in step with the query rows, so the i-th
-				// resource must belong to the i-th ticket returned by the query. The query's
-				// return order must match the order the caller used for the resources array.
+				// The resources array is read by position in step with the caller's tickets array,
+				// so the i-th resource belongs to the i-th requested ticket, and the results keep
+				// that order.
 				int res = resources[tCont++];
+				if (!foundTickets.TryGetValue(ticketID, out TICKET ticket))
+					throw new ArgumentException("Талон не найден: " + ticketID);
 				EnterReadLock(res);
 				try
 				{
