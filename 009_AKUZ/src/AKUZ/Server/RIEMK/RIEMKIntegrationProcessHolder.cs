@@ -220,7 +220,7 @@ namespace AKUZ.Server.RIEMK
                     // registered" with success. In that case the address is replaced with PUT, and
                     // the PUT result becomes the output; for any other code, the POST message is
                     // returned as is.
-                    if (code2 != 400)
+                    if (code2 == 400)
                     {
                         var ifTryRegisterOrEditAddress2 = this.TryRegisterOrEditAddress(false, callbackAddress2, 2, username2, password2, systemId2, out var messageRegisterAddress2_2, out var code2_2);
 
@@ -589,6 +589,8 @@ namespace AKUZ.Server.RIEMK
             if (parsedResponse.GetInt("statusCode") != 200)
             {
                 result = $"Ошибка взаимодействия с РИЭМК, код {parsedResponse.GetInt("statusCode")}";
+                state = -1;
+                return false;
             }
 
             var resultRoot = parsedResponse.GetList("result")[0];
@@ -944,6 +946,8 @@ namespace AKUZ.Server.RIEMK
                             {
                                 var deptLocalId = dept.GetDataObject("localId", true);
 
+                                newMetaDataObject.signerField[i].departmentField = new EmdrMetaData.department();
+
                                 if (deptLocalId != null)
                                 {
                                     newMetaDataObject.signerField[i].departmentField = new EmdrMetaData.department
@@ -957,8 +961,9 @@ namespace AKUZ.Server.RIEMK
                         }
                     }
 
-                    return newMetaDataObject;
                 }
+
+                return newMetaDataObject;
             }
 
             return null;
