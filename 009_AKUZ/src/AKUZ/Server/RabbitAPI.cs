@@ -139,9 +139,10 @@ namespace AKUZ.Server
                     // The key is found by comparing LpuSettingsID values rather than by dictionary
                     // lookup, so a settings object fetched in another context still matches the
                     // cached one.
-                    foreach (var key in innerDict.Keys)
-                        if (Equals(key.LpuSettingsID.Value, recipe.LpuSettings.LpuSettingsID.Value))
-                            requestedLS = key;
+                    lock (innerDict)
+                        foreach (var key in innerDict.Keys)
+                            if (Equals(key.LpuSettingsID.Value, recipe.LpuSettings.LpuSettingsID.Value))
+                                requestedLS = key;
                     if (requestedLS == null)
                     {
                         using (new ApartmentContext())
@@ -184,10 +185,10 @@ namespace AKUZ.Server
                             QueryValueResult maxResult = qv.Run();
                             long maxNum = 0;
                             // No recipe numbered inside the range yet means the first number
-                            // handed out is the range start itself; otherwise it is one above the
+                            // handed out is the range start itself (1 for a start of 0); otherwise it is one above the
                             // largest stored number, e.g. 1000 gives 1001.
                             if (maxResult.Count == 0 || maxResult[0][0] == null)
-                                maxNum = requestedLS.RecipeNumberBegin.Value;
+                                maxNum = Math.Max(requestedLS.RecipeNumberBegin.Value, 1);
                             else
                                 maxNum = (long)maxResult[0][0] + 1;
                             if (maxNum <= 0)
@@ -199,7 +200,8 @@ namespace AKUZ.Server
                             // The number is cached only after both checks pass, so a failed first
                             // request leaves no entry and the next request queries the database
                             // again.
-                            innerDict.Add(requestedLS, maxNum);
+                            lock (innerDict)
+                                innerDict.Add(requestedLS, maxNum);
                             processOutput["Number"] = maxNum;
                         }
                         else
@@ -231,7 +233,10 @@ namespace AKUZ.Server
                 // When the settings are not in the cache while generation type is 0, nothing is
                 // assigned here and newRecipeNumber stays 0, which the check below turns into an
                 // error.
-                if (innerDict.TryGetValue(ls, out maxNum))
+                bool cached;
+                lock (innerDict)
+                    cached = innerDict.TryGetValue(ls, out maxNum);
+                if (cached)
                 {
                     // The cache holds the last number handed out, so the next one is that value
                     // plus one; with a cached 1049 and a range ending at 1050 this returns 1050,
@@ -240,7 +245,8 @@ namespace AKUZ.Server
                     if (newRecipeNumber > ls.RecipeNumberEnd.Value)
                         throw new VCLib.Exceptions.ClientInformationException("Нет свободных номеров в диапазоне",
                             "Ошибка выполнения операции", PriteTra.Common.UI.MessageBoxIcon.Warning);
-                    innerDict[ls] = newRecipeNumber;
+                    lock (innerDict)
+                        innerDict[ls] = newRecipeNumber;
                 }
             }
             else
@@ -294,7 +300,10 @@ namespace AKUZ.Server
                             Guid pix = PIX_Locker.Wait(ls.LpuSettingsID.Value);
                             try
                             {
-                                if (innerDict.ContainsKey(ls))
+                                bool cached;
+                                lock (innerDict)
+                                    cached = innerDict.ContainsKey(ls);
+                                if (cached)
                                 {
                                     // Any edit to range, serial or generation type fields, or a
                                     // deletion, drops the cached counter so the next request
@@ -308,7 +317,8 @@ namespace AKUZ.Server
                                         || ls.RecipeNumberGenerationType.WasEdited
                                         || ls.RecipeFormSerial.WasEdited)
 
-                                        innerDict.Remove(ls);
+                                        lock (innerDict)
+                                            innerDict.Remove(ls);
                                 }
                             }
                             finally

@@ -613,10 +613,10 @@ namespace AKUZ.Server
             string[] datas = settings.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string data in datas)
             {
-                string[] array = data.Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] array = data.Split(new string[] { "=" }, 2, StringSplitOptions.RemoveEmptyEntries);
                 // Keys are trimmed and lower-cased, so matching is case-insensitive. Values keep
-                // their case. Splitting on "=" keeps only the text before any second "=" in a
-                // value. A key without a value maps to an empty string, and a repeated key keeps
+                // their case. Only the first "=" splits, so a value may itself contain "=".
+                // A key without a value maps to an empty string, and a repeated key keeps
                 // the last value.
                 result[array[0].Trim().ToLower()] = array.Length > 1 ? array[1].Trim() : String.Empty;
             }

@@ -1637,11 +1637,11 @@ namespace AKUZ.Server
                 Dictionary<string, string> result = new Dictionary<string, string>();
                 // Parses a server string such as "server=h;user=u;password=p". Keys are trimmed
                 // and lowercased, and a later duplicate key overwrites an earlier one. An entry
-                // without "=" leaves kv with one element, and kv[1] throws. Only the text between
-                // the first and second "=" is kept as the value.
+                // without "=" leaves kv with one element, and kv[1] throws. Only the first "="
+                // splits, so the value may itself contain "=".
                 foreach (string var in settings.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries))
                 {
-                    string[] kv = var.Split(new[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] kv = var.Split(new[] { "=" }, 2, StringSplitOptions.RemoveEmptyEntries);
                     result[kv[0].Trim().ToLower()] = kv[1].Trim();
                 }
 
