@@ -486,8 +486,8 @@ namespace AKUZ.Server
 
 		private bool PatientVisitInformation(BasicGetResult e)
 		{
-			// This method clears the bypass only in the two branches' finally blocks. An unknown
-			// message type leaves it set.
+			// The two branches clear the bypass in their finally blocks. For any other message
+			// type it is cleared before returning.
 			SecurityManager.BypassSecurity = true;
 			string messageType = e.BasicProperties.Type;
 
@@ -518,7 +518,7 @@ namespace AKUZ.Server
 					}
 					else
 					{
-						response.SetString("result", string.Format($"Не найдено посещение с таким VisitID: {visitID}"));
+						response.SetString("result", $"Не найдено посещение с таким VisitID: {visitID}");
 						response.SetInt("ErrorCode", -1);
 					}
 				}
@@ -621,6 +621,7 @@ namespace AKUZ.Server
 
 				Publish(response, lpuCode);
 			}
+			SecurityManager.BypassSecurity = false;
 			return true;
 		}
 
@@ -1407,7 +1408,7 @@ namespace AKUZ.Server
 						criteria.Add(new Criterion(new Path(CITY.sipRajon, RAJON.siaName), new ConstOperand(ia.RajonName)));
 					}
 
-					if (ia.RegionCode != null)
+					if (ia.RegionCode != null || ia.RegionName != null)
 					{
 						if (ia.RegionCode != null)
 						{
