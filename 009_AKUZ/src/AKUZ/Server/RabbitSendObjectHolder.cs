@@ -147,10 +147,10 @@ namespace AKUZ.Server
 			ConnectionFactory connectionFactory = new ConnectionFactory();
 			foreach (string entry in settings.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries))
 			{
-				// Because empty pieces are dropped, an entry whose value contains '=' (such as a
-				// password) gives more than two parts and is silently ignored. So is an entry with
-				// an empty value, like "user=".
-				string[] parameters = entry.Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
+				// Only the first '=' separates the key from the value, so a value (such as a
+				// password) may itself contain '='. An entry with an empty value, like "user=",
+				// is silently ignored.
+				string[] parameters = entry.Split(new string[] { "=" }, 2, StringSplitOptions.RemoveEmptyEntries);
 				if (parameters.Length == 2)
 				{
 					// Keys are matched without regard to case. Unknown keys are ignored.
