@@ -51,6 +51,7 @@ namespace AKUZ.Server {
 
         public override void Prepare(VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput) {
             string FileName = null;
+            Application appExlBase = null;
             try {
                 if(process.Name == "CreateRegisterAct" && process.Object is REGISTER_ACT) {
                     BaseObjectStorage<string, INSURANCE_COMPANY> companys = BaseObjectStorage<string, INSURANCE_COMPANY>.Create(ORGANIZATION.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.INSURANCE_COMPANY"));
@@ -60,7 +61,7 @@ namespace AKUZ.Server {
                     System.IO.FileStream file = new System.IO.FileStream(FileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
                     file.Write(mainObj.ActFile.Value, 0, mainObj.ActFile.Value.Length);
                     file.Close();
-                    Application appExlBase = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                    appExlBase = new Microsoft.Office.Interop.Excel.ApplicationClass();
                     // Opened read-only. The source is closed later without saving.
                     var workBookBase = appExlBase.Workbooks.Open(FileName, Type.Missing, true, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, false);
                     Sheets sheetsBaseObj = workBookBase.Worksheets;
@@ -239,6 +240,7 @@ namespace AKUZ.Server {
                     oWBResult.Close(XlSaveAction.xlSaveChanges, Type.Missing, Type.Missing);
                     workBookBase.Close(XlSaveAction.xlDoNotSaveChanges, Type.Missing, Type.Missing);
                     appExlBase.Quit();
+                    appExlBase = null;
                     ArrayList cmeks=new ArrayList(150);
                     int cnt=0;
                     int countP=0;
@@ -389,6 +391,10 @@ namespace AKUZ.Server {
             } finally {
                 // Both temp files are removed even when the process throws. File.Delete does not
                 // throw when a file is absent.
+                if(appExlBase != null) {
+                    appExlBase.DisplayAlerts = false;
+                    appExlBase.Quit();
+                }
                 if(FileName != null) {
                     System.IO.File.Delete(FileName);
                     System.IO.File.Delete(FileName + ".xls");
