@@ -373,7 +373,7 @@ namespace AKUZ.Server
                             // limit.
                             var sqlResult = GetRemoteUserQuotaData(resourceId, workDate, remoteDirection.RemoteUser.RemoteUserID.Value, 0, countLimit, 0, 0, queueLimit, 0, count4H, 0);
 
-                            if (sqlResult.Number2 <= 0)
+                            if (sqlResult.Number2 <= 0 && item[1] == null)
                             {
                                 ticketErrors[(Guid)item[0]] = 4;
                             }
