@@ -223,7 +223,7 @@ namespace AKUZ.Server
                         {
                             reception.BeginTime = reception.BeginTime + TimeSpan.FromHours(24);
                         }
-                        else if (i == workScheduleItem.Tickets.Count - 1)
+                        if (i == workScheduleItem.Tickets.Count - 1)
                         {
                             // For the last ticket the length runs to the end of the shift. An end
                             // earlier than the begin means the shift crosses midnight. Example:
@@ -320,7 +320,7 @@ namespace AKUZ.Server
                             }
                             else
                             {
-                                ticket.TimeLength.Value = (int)(workScheduleItem.TimeEnd.Value.TimeOfDay - info.Begin).TotalMinutes;
+                                ticket.TimeLength.Value = (int)(param.WorkEnd.Value - info.Begin).TotalMinutes;
                             }
 
                             // The age value is taken from the LPU type of the branch that owns the
@@ -359,11 +359,11 @@ namespace AKUZ.Server
                                 if (i < workScheduleItem.Tickets.Count - 1)
                                 {
                                     var nextTicket = (AKUZ.Entities.TICKET)workScheduleItem.Tickets[i + 1];
-                                    ticket.TimeLength.Value = (int)(nextTicket.TicketTime.Value.TimeOfDay - ticket.TicketTime.Value.TimeOfDay).TotalMinutes;
+                                    ticket.TimeLength.Value = (int)(nextTicket.TicketTime.Value - ticket.TicketTime.Value).TotalMinutes;
                                 }
                                 else
                                 {
-                                    ticket.TimeLength.Value = (int)(workScheduleItem.TimeEnd.Value.TimeOfDay - ticket.TicketTime.Value.TimeOfDay).TotalMinutes;
+                                    ticket.TimeLength.Value = (int)(workScheduleItem.WorkDate.Date.Add(param.WorkEnd.Value) - ticket.TicketTime.Value).TotalMinutes;
                                 }
                             }
                         }
