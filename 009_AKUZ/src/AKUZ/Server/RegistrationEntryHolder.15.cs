@@ -202,8 +202,8 @@ namespace AKUZ.Server
                 queryWLCondition.Add(new Criterion(new Path(WAITING_LIST.sichStatus),
                     new ChoiceOperand(WAITING_LIST._Status._0, "AKUZ.WAITING_LIST", "Status")));
 
-                queryWLCondition.Add(new Criterion(new Path(WAITING_LIST.siaDateFrom), new ConstOperand(toDate.Date), CriterionOperator.GreaterOrEqual));
-                queryWLCondition.Add(new Criterion(new Path(WAITING_LIST.siaDateTo), new ConstOperand(fromDate.Date), CriterionOperator.LessOrEqual));
+                queryWLCondition.Add(new Criterion(new Path(WAITING_LIST.siaDateFrom), new ConstOperand(toDate.Date), CriterionOperator.LessOrEqual));
+                queryWLCondition.Add(new Criterion(new Path(WAITING_LIST.siaDateTo), new ConstOperand(fromDate.Date), CriterionOperator.GreaterOrEqual));
 
                 queryWL.Condition = queryWLCondition;
                 queryWL.ReturnAttributes = new PathsCollection(new PathsList(new Path(WAITING_LIST.siaCreationDateTime),
