@@ -403,7 +403,7 @@ namespace AKUZ.Server
                             // An examination that owns documents is never deleted here.
                             if (ex == null || ex.ExaminationOwnedDocss.Count == 0)
                             {
-                                if (ame.DoctorInspections.Count == 0 && ame.AmbulanceRecords.Count == 0 && (ame.AmbulanceRecords.Count == 0 || deleteAmbulanceRecord)
+                                if (ame.DoctorInspections.Count == 0 && (ame.AmbulanceRecords.Count == 0 || (deleteAmbulanceRecord && ame.AmbulanceRecords.Count == 1))
                                     && ame.EventServices.Count == 0 && ame.Recipes.Count == 0)
                                 {
                                     EMERGENCY_CALL_EVENT ece = ame as EMERGENCY_CALL_EVENT;
@@ -418,7 +418,7 @@ namespace AKUZ.Server
                                             // The event is deleted only if no other ambulance
                                             // entry still points to it. The first criterion
                                             // excludes the entry being cancelled.
-                                            crs.Add(new Criterion(ENTRY_BASE.siaEntryBaseID, new ConstOperand(entry.PrimaryKey), true));
+                                            crs.Add(new Criterion(ENTRY_BASE.siaEntryBaseID, new ConstOperand(currEntry.PrimaryKey), true));
                                             crs.Add(new Criterion(ENTRY_AMBULANCE.sipAmbulanceEvent, new BaseObjectOperand(ame)));
                                             Query q = new Query("AKUZ.ENTRY_AMBULANCE", crs)
                                             {
