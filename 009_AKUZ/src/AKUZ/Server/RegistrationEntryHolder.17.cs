@@ -52,7 +52,7 @@ namespace AKUZ.Server
                 request.Accept = "application/json";
                 request.ContentType = "application/json";
                 // Only the request is needed here. The response body is not read.
-                request.GetResponse();
+                request.GetResponse().Dispose();
             }
             catch(Exception ex)
             {
