@@ -13,8 +13,9 @@ namespace AKUZ.Server
     internal partial class RegistrationEntryHolder : VCLib.Common.HolderBase
     {
         /// <param name="resID">Если указан, то квоты для указанного ресурса</param>
-        void FillQuotas(int? resID)
+        void FillQuotas(int? resID, bool withGroupOwners = true)
         {
+            var groupOwners = new HashSet<int>();
             // The write lock is taken only for a single-resource reload. A full load with null
             // runs without any per-resource lock.
             if (resID != null) EnterWriteLock(resID.Value);
@@ -65,6 +66,13 @@ namespace AKUZ.Server
                 Dictionary<Guid, Guid> id_divgroups = null;
                 foreach (RESOURCE_QUOTA res_quota in quota_resultList)
                 {
+                    if (resID != null && res_quota.ResourceQuotaLink.Resource.ResourceID.Value != resID.Value)
+                    {
+                        // A quota of another resource whose group holds this resource. That
+                        // resource is reloaded whole below, under its own lock.
+                        groupOwners.Add(res_quota.ResourceQuotaLink.Resource.ResourceID.Value);
+                        continue;
+                    }
                     // This is the first row for a new resource. Its cached quotas and group
                     // lookups are reset in place rather than replaced, so existing references stay
                     // valid.
@@ -193,6 +201,9 @@ namespace AKUZ.Server
                 // The lock is released only for the same non-null resID that acquired it.
                 if (resID != null) ExitWriteLock(resID.Value);
             }
+            if (withGroupOwners)
+                foreach (var ownerID in groupOwners)
+                    FillQuotas(ownerID, false);
         }
 
         /// <summary>
