@@ -96,6 +96,7 @@ namespace AKUZ.Server
 
                 bool skip = false;
                 var process1 = new Process("BLANK_PROCESS");
+                var atomicProcess = process1;
                 bool containsGroupEntry = false;
                 foreach (TICKET ticket in queryResult)
                 {
@@ -186,7 +187,7 @@ namespace AKUZ.Server
                                 // existing ticket passes 7.
                                 int ticketByUserCnt = ticket1.IsNew ? ticket1.WorkScheduleItem.TicketCount.Value + 1 : ticket1.WorkScheduleItem.TicketCount.Value;
                                 int entriesByUserCnt = ticket1.WorkScheduleItem.EntriesCount.Value;
-                                var resourceQuotaData = GetResourceQuotaData(resource.ResourceID.Value, ticket1.WorkScheduleItem.WorkDate.Value, channel, entriesByUserCnt, 0, 0, ticketByUserCnt, fundingSource);
+                                var resourceQuotaData = GetResourceQuotaData((resource ?? ticket1.WorkScheduleItem.WorkSchedule.Resource).ResourceID.Value, ticket1.WorkScheduleItem.WorkDate.Value, channel, entriesByUserCnt, 0, 0, ticketByUserCnt, fundingSource);
                                 var avKind = GetAvaliableQuota(resourceQuotaData, entryKind, fundingSource);
                                 if (avKind <= 0)
                                 {
@@ -205,7 +206,7 @@ namespace AKUZ.Server
                     {
                         // The group is looked up only when the referring record has a Post. Later,
                         // only group[0] is written to the log and passed to CheckQuotaRule.
-                        group = GetGroup2(resource.ResourceID.Value, ((RESOURCE)((MEDICAL_RECORD)entry.AmbulanceRecord).Post).ResourceID.Value);
+                        group = GetGroup2((resource ?? ticket1.WorkScheduleItem.WorkSchedule.Resource).ResourceID.Value, ((RESOURCE)((MEDICAL_RECORD)entry.AmbulanceRecord).Post).ResourceID.Value);
                         post = ((MEDICAL_RECORD)entry.AmbulanceRecord).Post;
                         if (post != null)
                         {
@@ -231,9 +232,11 @@ namespace AKUZ.Server
 
                     if (isAtomic)
                     {
-                        // Atomic mode adds to one shared process. Non-atomic mode replaces
+                        // Atomic mode gathers this entry's steps in its own process, which joins
+                        // the shared one once the entry passes its checks. Non-atomic mode replaces
                         // process1 with a fresh save for each entry, and the log, history and
                         // notification steps below attach to that save.
+                        process1 = new Process("BLANK_PROCESS");
                         process1.Add(SaveProcess.Create(ticket1));
                     }
                     else
@@ -390,8 +393,8 @@ namespace AKUZ.Server
                     var lpuSettings = _lpuSettingsHolder.Get<LpuSettingsHolder>().GetValue(ticket1.WorkScheduleItem.WorkSchedule.Resource.Division.Branch.LpuMain.Code.Value, false);
                     DateTime dt = LocalConfiguration.GetDateTime();
                     // The rule-based quota check runs after all the steps have been queued. A
-                    // failure here still only skips this entry: in atomic mode the steps already
-                    // added to the shared process stay in it, and in non-atomic mode the per-entry
+                    // failure here still only skips this entry: its queued steps never join the
+                    // shared process in atomic mode, and in non-atomic mode the per-entry
                     // process is simply never run.
                     if (entry.EntryDate.Value >= dt.Date.AddDays(ticket1.WorkScheduleItem.WorkSchedule.Resource.NonQuotaDays.Value))
                     {
@@ -402,6 +405,11 @@ namespace AKUZ.Server
                             skip = true;
                             continue;
                         }
+                    }
+
+                    if (isAtomic)
+                    {
+                        atomicProcess.Add(process1);
                     }
 
                     // In non-atomic mode a failed save is recorded on the entry as Undefined with
@@ -444,7 +452,7 @@ namespace AKUZ.Server
                     {
                         return;
                     }
-                    process1.Run();
+                    atomicProcess.Run();
                 }
             }
             finally
