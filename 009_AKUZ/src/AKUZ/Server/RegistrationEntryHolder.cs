@@ -241,10 +241,10 @@ namespace AKUZ.Server
 
         /// <summary>
         /// Two stages cooperate through a value stored on the head process under RefreshKey. At
-        /// StartProcessing the affected resource id is captured before the change is applied; at
-        /// CompleteProcessing the cache for that resource is rebuilt once. Because the value lives
-        /// on the head process, a batch that touches many quota rows refreshes only the first
-        /// resource it records, since later rows see the key already set.
+        /// StartProcessing the affected resource id is added to a set before the change is applied;
+        /// at CompleteProcessing the cache for every recorded resource is rebuilt. Because the value
+        /// lives on the head process, a batch that touches many quota rows collects all their
+        /// resources in the same set.
         /// </summary>
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
@@ -292,7 +292,8 @@ namespace AKUZ.Server
                 else if (entity.DataName != AKUZ.Entities.QUOTA_RULE._Entity)
                 {
                     var headProcess = process.GetHeadProcess();
-                    if (headProcess.GetDataValue(RefreshKey) == null)
+                    var refreshValue = headProcess.GetDataValue(RefreshKey);
+                    if (refreshValue == null || refreshValue is HashSet<int>)
                     {
                         if (!GetParameterValueBool("DisableResourceQuota"))
                         {
@@ -307,14 +308,16 @@ namespace AKUZ.Server
                                 // deleted. After a delete the path can no longer be fetched, so it
                                 // cannot be resolved at completion.
                                 int P = (int)entity.GetAttribute(quotaPath);
-                                headProcess.SetDataValue(RefreshKey, P);
+                                var resIds = refreshValue as HashSet<int> ?? new HashSet<int>();
+                                resIds.Add(P);
+                                headProcess.SetDataValue(RefreshKey, resIds);
                             }
                         }
                         else
                         {
                             // With resource quotas disabled, the key is set to a string instead of
-                            // an int. The completion stage then skips the refresh, because the "is
-                            // int" test fails, while later rows in the same head process still see
+                            // a set. The completion stage then skips the refresh, because the "is
+                            // HashSet" test fails, while later rows in the same head process still see
                             // the key as taken.
                             headProcess.SetDataValue(RefreshKey, RefreshKey);
                         }
@@ -328,7 +331,7 @@ namespace AKUZ.Server
                 using (new ApartmentContext(false))
                 {
                     var headProcess = process.GetHeadProcess();
-                    if (headProcess.GetDataValue(RefreshKey) is int resId)
+                    if (headProcess.GetDataValue(RefreshKey) is HashSet<int> resIds)
                     {
                         if (!GetParameterValueBool("DisableResourceQuota"))
                         {
@@ -340,7 +343,10 @@ namespace AKUZ.Server
                                 AcquireWriterLock();
                                 try
                                 {
-                                    FillQuotas(resId);
+                                    foreach (var resId in resIds)
+                                    {
+                                        FillQuotas(resId);
+                                    }
                                 }
                                 finally
                                 {
