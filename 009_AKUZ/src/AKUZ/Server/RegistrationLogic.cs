@@ -339,7 +339,11 @@ namespace AKUZ.Server
                         OBMEREXIntegrationHandler.DeleteSlot(sessionInfo, new OBMEREXServiceProcess.ObmerexToken(commonSlotData.ObmerexUser, commonSlotData.ObmerexPass), commonSlotData.SlotID);
                         OBMEREXIntegrationHandler.CreateSlot(sessionInfo, commonSlotData, entryDate);
                         lmpEntry.Ticket.FerSlotID.Value = commonSlotData.SlotID;
-                        PriteTra.Processes.LowLevel.KernelUpdateProcess.Create(lmpEntry.Ticket);
+                        // The stored ticket is updated through a fresh instance, as below, so the
+                        // entry's ticket with its other pending changes is not written here.
+                        AKUZ.Entities.TICKET t = (AKUZ.Entities.TICKET)BaseObject.GetInstance(lmpEntry.Ticket.DataIndex, lmpEntry.Ticket.TicketID.Value);
+                        t.FerSlotID.Value = commonSlotData.SlotID;
+                        PriteTra.Processes.LowLevel.KernelUpdateProcess.Create(t).Run();
                     }
                     else
                     {
@@ -396,6 +400,9 @@ namespace AKUZ.Server
                         {
                             OBMEREXIntegrationHandler.DeleteSlot(sessionInfo, new OBMEREXServiceProcess.ObmerexToken(commonSlotData.ObmerexUser, commonSlotData.ObmerexPass), commonSlotData.SlotID);
                             OBMEREXIntegrationHandler.CreateSlot(sessionInfo, commonSlotData, entryDate);
+                            AKUZ.Entities.TICKET t = (AKUZ.Entities.TICKET)BaseObject.GetInstance(re.Ticket.DataIndex, re.Ticket.TicketID.Value);
+                            t.FerSlotID.Value = commonSlotData.SlotID;
+                            PriteTra.Processes.LowLevel.KernelUpdateProcess.Create(t).Run();
                         }
                         else
                         {
