@@ -229,6 +229,7 @@ namespace AKUZ.Server
             foreach (LPU_SETTINGS ls in _lpuSettingsHolder.Get<LpuSettingsHolder>().GetValues())
             {
                 LPU_MAIN lpu = ls.LpuMain;
+                if (lpu == null) continue;
                 DataObject objLpu= DataObject.GetNewInstance("GetLpuBranches");
                 objLpu.SetString("lpu_code", lpu.Code.Value);
                 DataObject lpuResult = GetLpuBranches(objLpu);
