@@ -343,11 +343,9 @@ namespace AKUZ.Server
                     entryObj.SetInt("Status", kvp.Value);
                     foreach (REMOTE_ENTRY remoteEntry in remoteDirection.RemoteEntrys)
                     {
-                        // The first entry without a ticket (a waiting-list entry) is paired with
-                        // the current result, whatever its key. So with several results, the same
-                        // waiting-list entry can be attached to a ticket result that comes after
-                        // it in the list.
-                        if (remoteEntry.Ticket == null)
+                        // An entry without a ticket (a waiting-list entry) is keyed by its own
+                        // EntryBaseID in the results, a ticket entry by its ticket ID.
+                        if (remoteEntry.Ticket == null && remoteEntry.EntryBaseID.Value.Equals(kvp.Key))
                         {
                             entryObj.SetGuid("EntryBaseID", remoteEntry.EntryBaseID.Value);
                             string message = null;
@@ -361,7 +359,7 @@ namespace AKUZ.Server
                                 break;
                             }
                         }
-                        else if (remoteEntry.Ticket.TicketID.Value.Equals(kvp.Key))
+                        else if (remoteEntry.Ticket != null && remoteEntry.Ticket.TicketID.Value.Equals(kvp.Key))
                         {
                             entryObj.SetGuid("EntryBaseID", remoteEntry.EntryBaseID.Value);
                             string message = null;
