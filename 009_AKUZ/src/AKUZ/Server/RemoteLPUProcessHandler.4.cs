@@ -192,7 +192,7 @@ namespace AKUZ.Server
                     localRemoteDir.SetString("Snils", remoteDir.GetAttributeAsString(REMOTE_DIRECTION.siaSnils));
                     localRemoteDir.SetString("Patient", remoteDir.GetAttributeAsString(REMOTE_DIRECTION.siaPatient));
                     localRemoteDir.SetDateTime("Birthday", remoteDir.Birthday.Value);
-                    localRemoteDir.SetString("Employment", (directorEnum.Code.IsNull || remoteDir.Employment.IsNull ? string.Empty : remoteDir.Employment.ToString()));
+                    localRemoteDir.SetString("Employment", (remoteDir.Employment.IsNull ? string.Empty : remoteDir.Employment.ToString()));
                     localRemoteDir.SetString("PhoneNumber", remoteDir.GetAttributeAsString(REMOTE_DIRECTION.siaPhoneNumber));
                     localRemoteDir.SetString("PolicyForm", remoteDir.PolicyForm.ToString());
                     localRemoteDir.SetString("Sex", (remoteDir.Sex == null ? string.Empty : remoteDir.Sex.Name.Value));
