@@ -241,7 +241,7 @@ namespace AKUZ.Server
         {
             string LpuCode = processObject.GetString("lpu_code");
             
-            string[] parts = processObject.GetString("acs").Split(';');
+            string[] parts = processObject.GetString("acs").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             Guid[] AcIDs = new Guid[parts.Length];
             for (int i = 0; i < parts.Length; i++)
                 AcIDs[i] = new Guid(parts[i]);
