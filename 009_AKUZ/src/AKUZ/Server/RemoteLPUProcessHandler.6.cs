@@ -131,7 +131,7 @@ namespace AKUZ.Server
             }
             // The street must be present because HomeVisit copies this address into the call, and
             // the duplicate check matches on street name.
-            if (card.Patient.AddressReal.Street is null)
+            if (card.Patient.AddressReal is null || card.Patient.AddressReal.Street is null)
             {
                 errorObject = MsgService.GetErrorDataObject("В адресе проживания пациента не указана улица. Обратитесь в регистратуру.");
                 return null;
