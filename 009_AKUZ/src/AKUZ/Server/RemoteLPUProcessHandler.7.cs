@@ -43,7 +43,7 @@ namespace AKUZ.Server
          Guid[] idList = new Guid[lpuList.Count];
          for (int i = 0; i < lpuList.Count; i++)
          {
-            if (((CachedDataHolder<string, LPU_SETTINGS>)_lpuSettingsHolder.Get<LpuSettingsHolder>()).TryGetValue(lpuList[i].GetString("lpu_code"), out LPU_SETTINGS settings))
+            if (((CachedDataHolder<string, LPU_SETTINGS>)_lpuSettingsHolder.Get<LpuSettingsHolder>()).TryGetValue(lpuList[i].GetString("lpu_code"), out LPU_SETTINGS settings) && !(settings.LpuMain is null))
             {
                idList[i] = settings.LpuMain.LpuID.Value;
             }
