@@ -228,6 +228,19 @@ namespace AKUZ.Server
                     Value = new Count()
                 };
                 ll.Add(pQuery);
+
+                pQuery = new QueryValue()
+                {
+                    EntityName = TICKET._Entity,
+                    Condition = new Criteria
+                    {
+                        new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.PRIMARY_TICKET"), CriterionOperator.InheritedFrom),
+                        new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkScheduleItemID), new Path(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID) {OwnerQueryLevel = 1}),
+                        new Criterion(new Path(TICKET.sipEntryBase), new ConstOperand(null))
+                    },
+                    Value = new Count()
+                };
+                ll.Add(pQuery);
             }
             // NonQuotaDays is always last, so its index depends on whether the channel columns are
             // present.
@@ -630,12 +643,12 @@ namespace AKUZ.Server
                     int tmpAvailable = (int)result[6];
                     int maxQuota = (int)result[7];
                     int minQuota = (int)result[8];
-                    int nonQuotaDays = (int)result[9];
+                    int nonQuotaDays = (int)result[10];
 
                     // These are the free places on the day: all primary tickets minus the primary
                     // tickets already taken. For example, 12 primary tickets with 3 adult and 2
                     // child bookings gives 7.
-                    int calcQuota = tmpAvailable - t2ep - t1ep;
+                    int calcQuota = (int)result[9];
                     QuotaData quotaData = null;
 
                     // Days nearer than nonQuotaDays skip quota limits, and those days show every
