@@ -293,8 +293,8 @@ namespace AKUZ.Server
 					cc = strTo.Split(new char[] { '.' });
 					string to = cc[0].Trim();
 					string toSub = cc.Length > 1 ? cc[1]?.Trim() : null;
-					char fch = from[0];
-					char tch = to[0];
+					char fch = from.Length > 0 ? from[0] : '\0';
+					char tch = to.Length > 0 ? to[0] : '\0';
 					if (fch == tch && icd.Contains(fch))
 					{
 						if (int.TryParse(from.Substring(1), out int nFrom) && int.TryParse(to.Substring(1), out int nTo) && 
