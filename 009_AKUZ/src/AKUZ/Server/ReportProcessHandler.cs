@@ -346,7 +346,7 @@ namespace AKUZ.Server
                                         // next one is attached, so a subtotal never mixes
                                         // divisions.
                                         MainLine.GetChildsValues();
-                                        lines2.Add(MainLine);
+                                        lines2.Insert(PLine.Division != Division && i == table.Count - 1 ? lines2.Count - 1 : lines2.Count, MainLine);
                                         MainLine = new Line();
                                     }
                                     else
