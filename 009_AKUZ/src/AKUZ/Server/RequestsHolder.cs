@@ -280,15 +280,15 @@ namespace AKUZ.Server
                                     {
                                         foreach (BaseObject obj in result)
                                         {
-                                            // The nested finally turns the bypass off after each
-                                            // object, so it is on again here for every iteration.
+                                            // The nested finally turns the bypass back on after each
+                                            // object, so it stays on for the save and later run types.
                                             SecurityManager.BypassSecurity = true;
                                             try
                                             {
                                                 String error;
                                                 Dictionary<String, byte[]> bills = GetBill(requestRunType.RequestRecieved.LpuMain, requestTypeProcess, obj, out error, _lpuSettingsHolder);
                                                 // Any error text, a null result or an empty result
-                                                // is treated as failure. ERROR is then overwritten
+                                                // is treated as failure. ERROR is then kept
                                                 // by the status logic after this block.
                                                 if (!String.IsNullOrEmpty(error) || bills == null || bills.Count == 0)
                                                 {
@@ -322,7 +322,7 @@ namespace AKUZ.Server
                                             }
                                             finally
                                             {
-                                                SecurityManager.BypassSecurity = false;
+                                                SecurityManager.BypassSecurity = true;
                                             }
                                         }
                                     }
@@ -361,10 +361,13 @@ namespace AKUZ.Server
                                     file.SetContent(rep.Content);
                                 }
                             }
-                            // This runs for every request type, so a status set earlier, including
-                            // ERROR, is replaced here. SERVICE types finish at once; others wait
+                            // This runs for every request type; an ERROR set earlier is kept, any
+                            // other status is replaced here. SERVICE types finish at once; others wait
                             // for a signature or for manual handling.
-                            if (requestType.ProcessType.Value == (Int32)REQUEST_TYPE.ChProcessType.SERVICE)
+                            if (requestRunType.Status.Value == (Int32)REQUEST_RUN_TYPE.ChStatus.ERROR)
+                            {
+                            }
+                            else if (requestType.ProcessType.Value == (Int32)REQUEST_TYPE.ChProcessType.SERVICE)
                                 requestRunType.Status.Value = (Int32)REQUEST_RUN_TYPE.ChStatus.DONE;
                             else
                             {
@@ -514,7 +517,7 @@ namespace AKUZ.Server
                         CriterionChildExists cce = new CriterionChildExists();
                         cce.EntityName = REQUEST_RUN_TYPE._Entity;
                         cce.Path = new Path(REQUEST_RECIEVED.sicRequestRunTypes);
-                        cce.Condition = new Criterion(REQUEST_RUN_TYPE.sichStatus, new ConstOperand((Int32)REQUEST_RUN_TYPE.ChStatus.WAIT_HANDS), true);
+                        cce.Condition = new Criterion(REQUEST_RUN_TYPE.sichStatus, new ConstOperand((Int32)REQUEST_RUN_TYPE.ChStatus.WAIT_HANDS));
                         // Not turns the child-exists check into "no run type has status
                         // WAIT_HANDS". Run types in IN_PROCESS, WAIT_SIGN or ERROR do not block
                         // publishing.
@@ -543,9 +546,9 @@ namespace AKUZ.Server
                             // DONE, so it is selected again on every pass.
                             if (rr.RequestRunTypes.Count > 0)
                             {
-                                // SendResults logs publish failures and does not rethrow, so the
-                                // request is marked DONE even when nothing reached the queue and
-                                // it is not retried.
+                                // SendResults logs publish failures and rethrows, so the request
+                                // is marked DONE only when the message reached the queue and is
+                                // otherwise selected again on a later pass.
                                 SendResults(rr, _rabbitMQPublishHolder);
 
                                 rr.Status.Value = (Int32)REQUEST_RECIEVED.ChStatus.DONE;
@@ -1026,7 +1029,7 @@ namespace AKUZ.Server
 
         /// <summary>
         /// Builds the request_result message with each run type's files and publishes it. Publish
-        /// errors are logged with the full message and not rethrown.
+        /// errors are logged with the full message and rethrown.
         /// </summary>
         static void SendResults(REQUEST_RECIEVED rr, ComponentInfo _rabbitMQPublishHolder)
         {
@@ -1101,6 +1104,7 @@ namespace AKUZ.Server
             catch (Exception e)
             {
                 TraceWrapper.WriteLine("SendResults.Publish | Message: " + dataObj.Xml + " | Exception: " + e.ToString());
+                throw;
             }
         }
     }
