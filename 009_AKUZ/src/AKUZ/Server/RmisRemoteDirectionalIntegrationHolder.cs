@@ -516,6 +516,7 @@ namespace AKUZ.Server
                         newPatient.patient.middleName = (string)temp;
                     }
                     newPatient.patient.birthDate = patientDataObject.GetDateTime("BirthDay");
+                    newPatient.patient.birthDateSpecified = true;
                     newPatient.patient.gender = patientDataObject.GetString("Sex");
                     // Every new patient gets a fresh random identifier, so two different messages
                     // for an unregistered patient register the patient twice if the search does
