@@ -125,7 +125,7 @@ namespace AKUZ.Server
         }
         public bool SendMessage(string sReceieveNo, string sMsgContent)
         {
-            string sSend = "";
+            string sSend = smsDecodedsms(sReceieveNo, sMsgContent);
             sp.DiscardInBuffer();
             sp.DiscardOutBuffer();
 
@@ -135,7 +135,7 @@ namespace AKUZ.Server
             sms.ValidityPeriod = new TimeSpan(4, 0, 0, 0); // Validity Period (4 days)
             sms.Message = sMsgContent;      // SMS Message data value
             // The length sent with AT+CMGS is half the hex length minus one, the service-centre
-            // octet. With sSend empty here, t comes out as -1 and only the terminator is written.
+            // octet.
             int t;
             t = sSend.Length;
             t /= 2;
