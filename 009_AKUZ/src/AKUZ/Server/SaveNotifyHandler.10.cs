@@ -167,13 +167,33 @@ namespace AKUZ.Server
 			TRAUMATOLOGY_CONSULTATION_EVENT ev = (TRAUMATOLOGY_CONSULTATION_EVENT)obj;
 			if (ev.EventDate.WasEdited || ev.TimeEvent.WasEdited)
 			{
+				if (!ev.IsNew)
+				{
+					ev.FetchAttributes = new PathsCollection();
+					ev.FetchAttributes.Add(TRAUMATOLOGY_CONSULTATION_EVENT.siaTimeEvent);
+					ev.FetchAttributes.Add(TRAUMATOLOGY_CONSULTATION_EVENT.siaEventDate);
+					ev.Fetch();
+				}
 				// The time field keeps the full moment: the event date plus the time of day
 				// already entered.
-				ev.TimeEvent.Value = ev.EventDate.Date.Add(ev.TimeEvent.Value.TimeOfDay);
+				if (!ev.TimeEvent.IsNull && !ev.EventDate.IsNull)
+				{
+					ev.TimeEvent.Value = ev.EventDate.Date.Add(ev.TimeEvent.Value.TimeOfDay);
+				}
 			}
 			if (ev.DateTravm.WasEdited || ev.TimeTravm.WasEdited)
 			{
-				ev.TimeTravm.Value = ev.DateTravm.Date.Add(ev.TimeTravm.Value.TimeOfDay);
+				if (!ev.IsNew)
+				{
+					ev.FetchAttributes = new PathsCollection();
+					ev.FetchAttributes.Add(TRAUMATOLOGY_CONSULTATION_EVENT.siaTimeTravm);
+					ev.FetchAttributes.Add(TRAUMATOLOGY_CONSULTATION_EVENT.siaDateTravm);
+					ev.Fetch();
+				}
+				if (!ev.TimeTravm.IsNull && !ev.DateTravm.IsNull)
+				{
+					ev.TimeTravm.Value = ev.DateTravm.Date.Add(ev.TimeTravm.Value.TimeOfDay);
+				}
 			}
 		}
 
