@@ -312,7 +312,7 @@ namespace AKUZ.Server
                     new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), motherhood_EVENT.AmbulanceCard.CardLpu),
                     new Criterion(new Path(EVENT_BASE.siaEventID), motherhood_EVENT.EventID.Value, CriterionOperator.NotEqual),
                     new Criterion(new Path(MOTHERHOOD_EVENT.siaPassportNumber), motherhood_EVENT.PassportNumber.Value),
-                    new Criterion(new Path(EVENT_BASE.siaEventDate), dt, CriterionOperator.Greater),
+                    new Criterion(new Path(EVENT_BASE.siaEventDate), dt, CriterionOperator.GreaterOrEqual),
                     new Criterion(new Path(EVENT_BASE.siaEventDate), dt.AddYears(1), CriterionOperator.Less)
                 ));
                 // One match is enough to refuse the save, so at most one row is read.
