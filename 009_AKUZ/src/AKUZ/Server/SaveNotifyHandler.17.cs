@@ -152,7 +152,7 @@ namespace AKUZ.Server
 						// card.
 						if (event_change && !EVENT_BASE.Equals(saved.AmbulanceEvent, card_record.AmbulanceEvent) && card_record.AmbulanceEvent != null)
 						{
-							if (!AMBULANCE_CARD.Equals(saved.AmbulanceCard, card_record.AmbulanceEvent?.AmbulanceCard))
+							if (card_record.AmbulanceEvent.AmbulanceCard != null && !AMBULANCE_CARD.Equals(saved.AmbulanceCard, card_record.AmbulanceEvent?.AmbulanceCard))
 							{
 								if (!AMBULANCE_CARD.Equals(card_record.AmbulanceEvent.AmbulanceCard.CardLpu, card_record.AmbulanceCard.CardLpu))
 								{
@@ -1026,6 +1026,12 @@ namespace AKUZ.Server
 				Query register_query = new Query("AKUZ.HEARING_AID_REGISTER_RECORD") { ReturnAttributes = new PathsCollection() };
 				register_query.ReturnAttributes.Add(HEARING_AID_REGISTER_RECORD.siadate_rb);
 				register_query.ReturnAttributes.Add(HEARING_AID_REGISTER_RECORD.siadate_re);
+
+				if (hearing_diagnostics.AmbulanceCard.Patient.SNILS == null)
+				{
+					process.Abort("Пациент не найден в регистре льготников!");
+					break;
+				}
 				register_query.Condition = new Criterion(HEARING_AID_REGISTER_RECORD.siasnils, new ConstOperand(hearing_diagnostics.AmbulanceCard.Patient.SNILS.Snils.Value));
 
 				var register_result = register_query.Run();
@@ -1818,11 +1824,12 @@ namespace AKUZ.Server
 					diagnosticsResults.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.AMBULANCE_CARD_RECORD"), AMBULANCE_CARD_RECORD.sipMovement));
 					diagnosticsResults.Fetch(false);
 
-					// Abort does not leave the method, so a null event still reaches EventID below
-					// when there are relationships.
+					// Abort does not leave the method by itself, so the handler returns right
+					// after it.
 					if (diagnosticsResults.AmbulanceEvent == null)
 					{
 						process.Abort("Невозможно сохранить результат исследования без случая обращения.");
+						return;
 					}
 
 					if (diagnosticsResults.Relationships.Count > 0)
