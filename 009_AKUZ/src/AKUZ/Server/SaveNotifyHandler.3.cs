@@ -387,7 +387,10 @@ namespace AKUZ.Server
                     {
                         recProduct.SetInt("ProductID", unit.Milk.Number.Value);
                     }
-                    recProduct.SetInt("SaleQuantity", ((MILK_COUPON)mr.MilkCoupons[0]).SaleQuantity.Value);
+                    if (mr.MilkCoupons.Count > 0)
+                    {
+                        recProduct.SetInt("SaleQuantity", ((MILK_COUPON)mr.MilkCoupons[0]).SaleQuantity.Value);
+                    }
                     recProduct.SetDateTime("BeginDate", mr.BeginDate.Value);
                     recProduct.SetDateTime("EndDate", mr.EndDate.Value);
                 }
