@@ -57,6 +57,7 @@ namespace AKUZ.Server
                         // window below is built, so the 14-day window is measured from the
                         // acceptance date. Moving this line down would shift the window.
                         entryBase.EntryDate.Value = sickCallAcceptLink.SickCallAccept.AcceptDate.Value;
+                        entryAmbulance.ExtraEntryDate.Value = entryAmbulance.EntryDate.Value;
 
                         // Without a patient on the call, no episode is linked or created.
                         if (sickCallAcceptLink.SickCallBase.Patient != null)
