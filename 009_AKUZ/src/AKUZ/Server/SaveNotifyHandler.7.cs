@@ -80,10 +80,10 @@ namespace AKUZ.Server
                         child_registration.FetchAttributes.Add(CHILD_REGISTRATION.siaDataBurn);
                         child_registration.Fetch(false);
                     }
-                    if (!child_registration.TimeBurn.IsNull)
+                    if (!child_registration.TimeBurn.IsNull && !child_registration.DataBurn.IsNull)
                     {
-                        // Joins the birth date with the time of day from TimeBurn; DataBurn is
-                        // used even when null, so it must be set whenever TimeBurn is.
+                        // Joins the birth date with the time of day from TimeBurn; both must be
+                        // set, otherwise TimeBurn is kept as edited.
                         child_registration.TimeBurn.Value = child_registration.DataBurn.Date.Add(child_registration.TimeBurn.Value.TimeOfDay);
                     }
                 }
