@@ -106,6 +106,22 @@ namespace Server.Tests
 		}
 
 		[Fact]
+		public void SaveNotifyHandlerRefusesAMotherhoodCertificateNumberTakenOnTheYearsFirstDay()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "M12");
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.CardLpu = lpu; c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { }); });
+			Saved<MOTHERHOOD_EVENT>(a, MOTHERHOOD_EVENT._Entity, e => { e.AmbulanceCard = card; e.EventDate.Value = new DateTime(2026, 1, 1); e.PassportNumber.Value = "MC-12"; });
+
+			var later = Saved<MOTHERHOOD_EVENT>(a, MOTHERHOOD_EVENT._Entity, e => { e.AmbulanceCard = card; e.EventDate.Value = new DateTime(2026, 3, 2); e.PassportNumber.Value = "MC-13"; });
+
+			// an edited certificate number is checked over the event's calendar year, 1 January included
+			later.PassportNumber.Value = "MC-12";
+			Assert.ThrowsAny<Exception>(() => SaveProcess.Run(later));
+			Assert.Equal(1L, server.Scalar("SELECT count(*) FROM akuz.t_motherhood_event WHERE passportnumber = @p0", "MC-12"));
+		}
+
+		[Fact]
 		public void LaboratoryProcessHandlerDeletesAnAnalysisWithItsParts()
 		{
 			var apartment = new Apartment();
