@@ -651,7 +651,6 @@ namespace AKUZ.Server
                 //Очистка
                 lock (pbUsers)
                 {
-                    string oldVisitPlace = null;
                     foreach (var pu in pbUsers)
                     {
                         if (pu.Value.ContainsKey(session.Id))
@@ -662,8 +661,6 @@ namespace AKUZ.Server
                         if (pu.Key == vp.Code.Value)
                             userCtlss = pu.Value;
                     }
-                    if (oldVisitPlace != null)
-                        pbUsers.Remove(oldVisitPlace);
 
                     if (userCtlss == null)
                     {

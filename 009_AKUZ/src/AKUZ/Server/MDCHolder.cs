@@ -879,7 +879,7 @@ namespace AKUZ.Server
                 foreach (string subkey1 in contentTypeKey.GetSubKeyNames())
                 {
                     string extension;
-                    using (RegistryKey typeKey = root.OpenSubKey("MIME\\Database\\Content Type\\" + subkey1))
+                    using (RegistryKey typeKey = contentTypeKey.OpenSubKey(subkey1))
                     {
                         extension = (string)typeKey.GetValue("Extension", null);
                     }
