@@ -397,21 +397,12 @@ namespace AKUZ.Server
                             throw new Exception("Ошибка резервирования записи в ЕГИС: Не установлены настройки ресурса");
 
                         if (commonSlotData.SlotID != null)
-                        {
                             OBMEREXIntegrationHandler.DeleteSlot(sessionInfo, new OBMEREXServiceProcess.ObmerexToken(commonSlotData.ObmerexUser, commonSlotData.ObmerexPass), commonSlotData.SlotID);
-                            OBMEREXIntegrationHandler.CreateSlot(sessionInfo, commonSlotData, entryDate);
-                            AKUZ.Entities.TICKET t = (AKUZ.Entities.TICKET)BaseObject.GetInstance(re.Ticket.DataIndex, re.Ticket.TicketID.Value);
-                            t.FerSlotID.Value = commonSlotData.SlotID;
-                            PriteTra.Processes.LowLevel.KernelUpdateProcess.Create(t).Run();
-                        }
-                        else
-                        {
-                            OBMEREXIntegrationHandler.CreateSlot(sessionInfo, commonSlotData, entryDate);
-                            //Необходимо качнуть актуальный TICKET и выолнить апдейт, так как запущено в контексте обработки объекта Ticket 
-                            AKUZ.Entities.TICKET t = (AKUZ.Entities.TICKET)BaseObject.GetInstance(re.Ticket.DataIndex, re.Ticket.TicketID.Value);
-                            t.FerSlotID.Value = commonSlotData.SlotID;
-                            PriteTra.Processes.LowLevel.KernelUpdateProcess.Create(t).Run();
-                        }
+                        OBMEREXIntegrationHandler.CreateSlot(sessionInfo, commonSlotData, entryDate);
+                        //Необходимо качнуть актуальный TICKET и выолнить апдейт, так как запущено в контексте обработки объекта Ticket 
+                        AKUZ.Entities.TICKET t = (AKUZ.Entities.TICKET)BaseObject.GetInstance(re.Ticket.DataIndex, re.Ticket.TicketID.Value);
+                        t.FerSlotID.Value = commonSlotData.SlotID;
+                        PriteTra.Processes.LowLevel.KernelUpdateProcess.Create(t).Run();
                     }
                 }
                 #endregion
