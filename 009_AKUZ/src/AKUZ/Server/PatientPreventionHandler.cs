@@ -561,7 +561,6 @@ namespace AKUZ.Server
                     if (!dv.DateEnd.IsNull)
                     {
                         current.FactEndDate = dv.DateEnd.Value.ToShortDateString();
-                        current.FactEndDate = dv.DateEnd.Value.ToShortDateString();
                     }
                     if (dv.IsComplete.Value)
                     {

@@ -481,7 +481,6 @@ namespace AKUZ.Server.Holders
                                         // ws counts all report profiles of the department,
                                         // including newly added ones. ns counts the bed
                                         // profiles that have beds on the given date.
-                                        int ws = 0;
                                         {
                                             int ns = 0;
 
@@ -503,7 +502,6 @@ namespace AKUZ.Server.Holders
                                                             if (profile.StructureBed.EqualsTo(structureBed))
                                                             {
                                                                 seven_Profile = profile;
-                                                                ws++;
                                                                 break;
                                                             }
                                                         }
@@ -518,12 +516,11 @@ namespace AKUZ.Server.Holders
                                                             seven_Profile.MaleBed.Value = forOne.MaleBed.Value;
                                                             seven_Profile.FemaleBed.Value = forOne.FemaleBed.Value;
                                                             seven_Profile.StructureBed = structureBed;
-                                                            ws++;
                                                         }
                                                     }
                                                 }
                                             }
-                                            ws = seven.MovementsSevenProfiles.Count;
+                                            int ws = seven.MovementsSevenProfiles.Count;
                                             // The cleanup pass runs only when ws is greater than
                                             // ns. Profiles are removed only if they no longer
                                             // match any bed profile with beds on that date.
