@@ -17,7 +17,7 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRusM9ju40c9ncID = "EhrRusM9ju40c9ncID";
 		public const string aCodeEHR = "CodeEHR";
-		// Added (issue 7): the name the tumour form copies into its topography text.
+		// Added: the name the tumour form copies into its topography text.
 		public const string aNameEHR = "NameEHR";
 		#endregion
 

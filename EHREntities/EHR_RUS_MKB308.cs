@@ -18,7 +18,7 @@ namespace EHR.Entities
 		public const string aEhrRusMkb308ID = "EhrRusMkb308ID";
 		public const string aIdEHR = "IdEHR";
 		public const string aNameEHR = "NameEHR";
-		// Added (issue 7): the MKB-10 code of the row, as the code boxes and forms spell it (siaMKB_CODE, MKB_CODE).
+		// Added: the MKB-10 code of the row, as the code boxes and forms spell it (siaMKB_CODE, MKB_CODE).
 		public const string aMKB_CODE = "MKB_CODE";
 		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
@@ -96,7 +96,7 @@ namespace EHR.Entities
 		}
 
 		/// <summary>
-		/// Added (issue 7): the row with the MKB-10 code (the first one found when several versions of the book hold it);
+		/// Added: the row with the MKB-10 code (the first one found when several versions of the book hold it);
 		/// null for an empty code or none found.
 		/// </summary>
 		public static EHR_RUS_MKB308 GetObjectByMKBCode(string code)

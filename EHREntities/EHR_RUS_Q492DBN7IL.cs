@@ -17,7 +17,7 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRusQ492dbn7ilID = "EhrRusQ492dbn7ilID";
 		public const string aNameEHR = "NameEHR";
-		// Added (issue 7): the diagnosis code the COVID code box writes (spelled as in EHR_RUS_MKB308), and the flags and nosology id the registry stage form filters on.
+		// Added: the diagnosis code the COVID code box writes (spelled as in EHR_RUS_MKB308), and the flags and nosology id the registry stage form filters on.
 		public const string aMKB_CODE = "MKB_CODE";
 		public const string amain = "main";
 		public const string acomplication = "complication";

@@ -6,7 +6,7 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.UI;
 
-// Added (issue 7): the bound text box of SickCallEmergencyForm's ambulance doctor (PassDoctorTextBox); no file declares
+// Added: the bound text box of SickCallEmergencyForm's ambulance doctor (PassDoctorTextBox); no file declares
 // it. Written from the form: a DbcTextBox that suggests the values its attribute already has in the stored objects of
 // the bound entity, limited by QueryValueCondition (the form takes the calls of the last year). The values are read
 // once, when the box first gets the focus, and kept.

@@ -1,6 +1,6 @@
 using System;
 
-// Added (issue 7): the key of PostStatePatientHolder's cache of post summaries (PolyclinicPostCondenseInfo); no file
+// Added: the key of PostStatePatientHolder's cache of post summaries (PolyclinicPostCondenseInfo); no file
 // declares it. Written from the holder: an entry is kept per date, post (resource id) and workspace profile.
 namespace AKUZ.Client
 {

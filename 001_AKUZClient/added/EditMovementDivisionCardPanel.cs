@@ -1,4 +1,4 @@
-// Added (issue 7): EditMovementDivisionCardPanel, one card of EditMovementDivisionCardForm's list of division
+// Added: EditMovementDivisionCardPanel, one card of EditMovementDivisionCardForm's list of division
 // movement cards, which no file declares; written from that form's calls.
 using System;
 using System.Drawing;

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-// Added (issue 7): a row of SelectFirstPointForm's list of first route points; no file declares it. Written from the
+// Added: a row of SelectFirstPointForm's list of first route points; no file declares it. Written from the
 // form: a framed panel whose label (Namelabel) shows the point's name and carries the point in Tag; the form sets the
 // row's height from the label's text and colours the label on hover.
 namespace AKUZ.Client

@@ -1,4 +1,4 @@
-// Added (issue 7): HospitalRecipeSerialize, the XML form of a hospital destination recipe (HospitalRecipe) that a
+// Added: HospitalRecipeSerialize, the XML form of a hospital destination recipe (HospitalRecipe) that a
 // hospital standard keeps and ApplyHospitalStandartForm reads back with XmlSerializer; no file declares it. Written
 // from its callers: HospitalRecipe.GetSerializeObject writes it and SetValuesFromSerializeObject reads it (the
 // member names are the ones they use, after the form's controls).

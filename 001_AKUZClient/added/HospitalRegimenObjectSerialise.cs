@@ -1,4 +1,4 @@
-// Added (issue 7): HospitalRegimenObjectSerialise, the XML form of a regimen with its diet table in a hospital
+// Added: HospitalRegimenObjectSerialise, the XML form of a regimen with its diet table in a hospital
 // standard (beside HospitalRouteToDiagnostickObjectSerialise); no file declares it. Written from its callers:
 // HospitalStandartXMLOperator writes it, ApplyHospitalStandartForm reads it back with XmlSerializer.
 using System;

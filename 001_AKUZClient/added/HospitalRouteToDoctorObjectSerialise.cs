@@ -1,4 +1,4 @@
-// Added (issue 7): HospitalRouteToDoctorObjectSerialise, the XML form of a route to a doctor in a hospital standard
+// Added: HospitalRouteToDoctorObjectSerialise, the XML form of a route to a doctor in a hospital standard
 // (beside HospitalRouteToDiagnostickObjectSerialise); no file declares it. Written from its callers:
 // HospitalStandartXMLOperator writes it, ApplyHospitalStandartForm reads it back with XmlSerializer.
 using System;

@@ -1,4 +1,4 @@
-// Added (issue 7): a sub-form of DbcTableLayoutPanel that takes more than one grid row (AnalysisSpecForm is one); no
+// Added: a sub-form of DbcTableLayoutPanel that takes more than one grid row (AnalysisSpecForm is one); no
 // file declares it. Written from DbcTableLayoutPanel, which spans the control over RowSpan rows and counts the extra
 // rows when it splits the sub-forms into columns.
 namespace AKUZ.Client

@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Windows.Forms;
 
-// Added (issue 7): the column sorter that MainMkfDiagnosisForm gives its list view (new ListViewColumnSorter(listView),
+// Added: the column sorter that MainMkfDiagnosisForm gives its list view (new ListViewColumnSorter(listView),
 // then SortColumn, Order and ListViewItemSorter); no file declares a sorter that takes the list view (the forms'
 // nested sorters of the same name take none). Compares as those do: the sort column's sub-item texts without regard
 // to case, negated for Descending, all equal for None. Given the list view, it also sorts by a clicked column:

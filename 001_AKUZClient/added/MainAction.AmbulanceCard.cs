@@ -1,4 +1,4 @@
-// Added (issue 36): what the polyclinic workspaces' actions read of the row chosen in their pattern. A row is an
+// Added: what the polyclinic workspaces' actions read of the row chosen in their pattern. A row is an
 // entry, an examination or another record of a case, a case, a patient or a card; each leads to its card (the case: SelectedEvent).
 using AKUZ.Entities;
 using PriteTra.Common;

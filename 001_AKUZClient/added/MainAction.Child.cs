@@ -1,4 +1,4 @@
-// Added (issue 36): the newborn whose documents the newborn actions make (AddNewbornPassportAction,
+// Added: the newborn whose documents the newborn actions make (AddNewbornPassportAction,
 // AddBirthCertificateAction, AddPerinatalDeathCertificateAction); a new child registration (ChildRegistrationAction,
 // NewbornRegistrationAction).
 using AKUZ.Entities;

@@ -1,4 +1,4 @@
-// Added: what the division doctor's actions share (issue 36): a division card edited on a clone in a form of the
+// Added: what the division doctor's actions share: a division card edited on a clone in a form of the
 // workspace; the chart's sick-leave certificates.
 using AKUZ.Entities;
 

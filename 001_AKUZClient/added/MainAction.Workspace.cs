@@ -1,4 +1,4 @@
-// Added (issue 36): what the operation, protocol and diagnostics actions share: the route to an operation of the
+// Added: what the operation, protocol and diagnostics actions share: the route to an operation of the
 // selected row, the post and time of the workspace (its ARM attributes), and a copy edited in a form taken back.
 using System;
 using AKUZ.Entities;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-// Added (issue 7): a chat of ReadingNotesForm (the memo records of one patient's card, keyed "card number - name");
+// Added: a chat of ReadingNotesForm (the memo records of one patient's card, keyed "card number - name");
 // no file declares it. Written from the form: the chat's name, its messages in time order, and how many of them
 // the current post has not read.
 namespace AKUZ.Client

@@ -1,6 +1,6 @@
 using AKUZ.Entities;
 
-// Added (issue 7): a message of a MedChat (ReadingNotesForm); no file declares it. Written from the form: the memo
+// Added: a message of a MedChat (ReadingNotesForm); no file declares it. Written from the form: the memo
 // record, the current post's recipient entry while that entry is unread (the form marks it read when the chat is
 // opened), and whether the post has already seen it.
 namespace AKUZ.Client

@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using AKUZ.Entities;
 
-// Added (issue 7): the move form of MainOMSRegistryForm2 ("Перенос времени приема"); no file declares it. Written from
+// Added: the move form of MainOMSRegistryForm2 ("Перенос времени приема"); no file declares it. Written from
 // the registry form: while it is open (mtef), a click on a schedule slot moves the entry it holds (_ebase) to that slot
 // and the registry closes it. It shows which entry is being moved.
 namespace AKUZ.Client

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Processes.UI;
 
-// Added (issue 7): the doctor's-notes indicator of ARMMainForm (Start with the current post or nurse, Recipient, Dispose);
+// Added: the doctor's-notes indicator of ARMMainForm (Start with the current post or nurse, Recipient, Dispose);
 // no file declares it. Written from its pair ReadingNotesForm and from NotificationButton: it listens to the online
 // update key that ReadingNotesForm uses ("notificationNoteControl/{post's ResourceID}"), marks that new notes came,
 // and a click opens ReadingNotesForm for the post and tells the update manager the update was seen.

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 
-// Added (issue 7): the ARM action that opens the reports of the selected object (HospitalArmCreator adds it to the
+// Added: the ARM action that opens the reports of the selected object (HospitalArmCreator adds it to the
 // actions group; ReportsEmergenceEventAction is the same action for the emergency event, with its own name and
 // icon); no file declares it. As the other actions, it is described by its static Name, GroupName and Icon.
 namespace AKUZ.Client

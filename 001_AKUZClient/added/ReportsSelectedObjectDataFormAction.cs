@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 
-// Added (issue 7): the data-form action that opens the reports of the form's object (CreateArmDataForm adds it to
+// Added: the data-form action that opens the reports of the form's object (CreateArmDataForm adds it to
 // the forms' groups; ReportsMovementDivisionCardDataFormAction is the same action for the movement card, with its own
 // name and icon); no file declares it. As the other actions, it is described by its static Name, GroupName and Icon.
 namespace AKUZ.Client

@@ -1,6 +1,6 @@
 using AKUZ.Entities;
 
-// Added (issue 7): a route of an ambulance event with its outcome, the row of the route reports of
+// Added: a route of an ambulance event with its outcome, the row of the route reports of
 // AppointmentFormNew and EventHtmlReportGenerator; no file declares it. Written from those callers: the route
 // (a ROUTE_TO_DIAGNOSTICS, read also as ROUTE_TO_DOCTOR_INSPECTION) and the record linked to it as its result
 // (DIAGNOSTICS_RESULTS or CANCEL_DIAGNOSTICS, through MEDICAL_RECORD_RELATIONSHIP.MedicalRecordLink), either null.

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-// Added (issue 7): the scanner mode of OperationRoomWorkPlaceForm; no file declares it. Written from the form: shown
+// Added: the scanner mode of OperationRoomWorkPlaceForm; no file declares it. Written from the form: shown
 // as a dialog while the operating room works with a barcode scanner (a scanner types the code as keys and ends it with
 // Enter), it raises RecieveSignalEvent with each scanned code (the work place takes 13 characters as a patient code
 // and 10 as a stage code). Escape or closing ends the mode.

@@ -1,4 +1,4 @@
-// Added (issue 7): SchetFormsHelper, what SchetReestrClientModule gives the invoice (register) forms it opens
+// Added: SchetFormsHelper, what SchetReestrClientModule gives the invoice (register) forms it opens
 // (Schet03Form, SchetSluch66Form, CorrSluchForm and the regional Schet*Form): whether the invoice is an archived
 // one; no file declares it. Written from its callers.
 using AKUZ.Entities;

@@ -1,4 +1,4 @@
-// Added (issue 7): SheduleControl, the week planner of HospitalDestinationCreatorForm, which HospitalRecipe reads
+// Added: SheduleControl, the week planner of HospitalDestinationCreatorForm, which HospitalRecipe reads
 // (form.Sheduler.Rows[0].Items, each a SheduleControl.WeekPlannerItem with ExecuteTime); no file declares it.
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-// Added (issue 7): the filter row above CdaDicLaboratoryGrupperForm's list of GroupElementPanel rows; no file declares
+// Added: the filter row above CdaDicLaboratoryGrupperForm's list of GroupElementPanel rows; no file declares
 // it. Written from the form and laid out as GroupElementPanel's columns: a choice per column (parameter, equipment,
 // sample: "---" or a value the rows show) and one for the action ("---", "Исключить", "Добавить"); the form fills the
 // lists and filters the rows when a choice changes.

@@ -1,4 +1,4 @@
-// Added (issue 7): AKUZ.Entities.RegistryData, the request of a registry (schedule) view that the client's
+// Added: AKUZ.Entities.RegistryData, the request of a registry (schedule) view that the client's
 // registry forms (DoRegistryForm, MainOMSRegistryForm2, LocalRemoteDirectionNewForm, FindPaidAmbulanceCardForm ...)
 // build and the server's GetRegistryHandler answers; it also crosses to a remote clinic's server as a DataObject
 // (GetDataObject / GetRegistryData, process "GetRemoteRegistryData"). No file declares it; written from its

@@ -13,7 +13,7 @@ using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 namespace Client.Tests
 {
 	/// <summary>
-	/// The division doctor's workspace actions (issue 36), each clicked as a button of the program's ARM form with a patient
+	/// The division doctor's workspace actions, each clicked as a button of the program's ARM form with a patient
 	/// selected, for the user at a post of AkuzModuleTests' institution; a message box shown fails the test.
 	/// </summary>
 	public sealed class ActionsDivisionDoctorTests : IClassFixture<AkuzModuleTests.Database>, IDisposable

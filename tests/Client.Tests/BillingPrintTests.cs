@@ -13,7 +13,7 @@ using Process = VCLib.Common.Process;
 namespace Client.Tests
 {
 	/// <summary>
-	/// Billing and group print as a user meets them (issue 27, items 7 and 12), each for the user at a post of
+	/// Billing and group print as a user meets them, each for the user at a post of
 	/// AkuzModuleTests' institution.
 	/// </summary>
 	public sealed class BillingPrintTests : IClassFixture<AkuzModuleTests.Database>, IDisposable

@@ -16,7 +16,7 @@ using Process = VCLib.Common.Process;
 namespace Client.Tests
 {
 	/// <summary>
-	/// Insurance programs and the registers of their invoices (issue 27, item 7) as a user of the feature
+	/// Insurance programs and the registers of their invoices as a user of the feature
 	/// WarrantyProgram meets them.
 	/// </summary>
 	public sealed class BillingProgramTests : IClassFixture<AkuzModuleTests.Database>

@@ -19,7 +19,7 @@ namespace Client.Tests
 {
 	/// <summary>
 	/// The booking screen (DoRegistryForm, Регистратура › Просмотр расписания): choosing a speciality lists its
-	/// specialists (issue 26: a registrar books a patient).
+	/// specialists (a registrar books a patient).
 	/// </summary>
 	public class BookingRegistryListsTests
 	{
@@ -61,7 +61,7 @@ namespace Client.Tests
 
 		// The booking screen (DoRegistryForm, a data form with no caption of its own, captioned by its object) is
 		// captioned by its REGISTRY as the shipped MainOMSRegistryForm2 captions that screen, «Запись на прием»
-		// (issue 35: the dialog showed «REGISTRY»).
+		// (the dialog showed «REGISTRY»).
 		[Fact]
 		public void TheBookingScreensRegistryIsCaptionedAsTheShippedScreen()
 		{

@@ -14,7 +14,7 @@ using Xunit;
 namespace Client.Tests
 {
 	/// <summary>
-	/// Faults seen running the client as a user (issue 7): the patient form opened for a patient found, and a dialog
+	/// Faults seen running the client as a user: the patient form opened for a patient found, and a dialog
 	/// with two date boxes.
 	/// </summary>
 	public class ClientFaultTests

@@ -10,7 +10,7 @@ namespace Client.Tests
 {
 	/// <summary>
 	/// Паспорт МО › <МО> › Установки: the default event type (LPU_SETTINGS.DefaultEventType), which the modules read as
-	/// the entity id of the ambulance event they make (issues 26 item 14, 27).
+	/// the entity id of the ambulance event they make.
 	/// </summary>
 	public class DefaultEventTypeSettingsTests
 	{

@@ -14,7 +14,7 @@ namespace Client.Tests
 {
 	/// <summary>
 	/// Диагностика › Назначенные исследования › «Создать» opens the card search dialog (AmbulanceCardEditForm) in a
-	/// modal dialog (issue 26, item 14).
+	/// modal dialog.
 	/// </summary>
 	public sealed class DiagnosticsCardSearchTests : IClassFixture<AkuzModuleTests.Database>, IDisposable
 	{

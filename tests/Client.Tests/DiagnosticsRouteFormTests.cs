@@ -3,7 +3,7 @@ using Xunit;
 namespace Client.Tests
 {
 	/// <summary>
-	/// Диагностика › Назначенные исследования › Создать (issue 26, item 14): the case form of the route
+	/// Диагностика › Назначенные исследования › Создать: the case form of the route
 	/// (EventRouteToDiagnosticsForm) asks its module for the AKUZ parameters' holder.
 	/// </summary>
 	public class DiagnosticsRouteFormTests

@@ -16,7 +16,7 @@ using Process = VCLib.Common.Process;
 namespace Client.Tests
 {
 	/// <summary>
-	/// The administrator's first data on a new installation (issue 26): the institution's form of a user of no institution,
+	/// The administrator's first data on a new installation: the institution's form of a user of no institution,
 	/// the users' list and its form.
 	/// </summary>
 	public class FirstDataTests
@@ -170,7 +170,7 @@ namespace Client.Tests
 			Assert.Equal("Ivanov Ivan Ivanovich", post.GetAttribute(new PriteTra.Expression.Path(POST.sipWorker, BaseObject.SSDisplayName)));
 		}
 
-		// Names as the code gives them (issue 35): a post by its worker's name (the card's «Специалист», «Врач: » + the
+		// Names as the code gives them: a post by its worker's name (the card's «Специалист», «Врач: » + the
 		// post), a district by its number (StateForm's name box) and the post's schedule form captioned «Расписание
 		// ресурса» (SCHEDULE_ITEM's message), not «Должность 1», «Участок <key>», «RESOURCE_SCHEDULE».
 		[Fact]

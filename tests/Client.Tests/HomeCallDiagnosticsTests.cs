@@ -19,7 +19,7 @@ using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 namespace Client.Tests
 {
 	/// <summary>
-	/// The home calls' journal and the diagnostics routes made from their lists' «Создать» (issue 26, items 11 and 14).
+	/// The home calls' journal and the diagnostics routes made from their lists' «Создать».
 	/// </summary>
 	public sealed class HomeCallDiagnosticsTests : IClassFixture<AkuzModuleTests.Database>, IDisposable
 	{

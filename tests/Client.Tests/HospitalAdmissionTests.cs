@@ -15,7 +15,7 @@ using Process = VCLib.Common.Process;
 namespace Client.Tests
 {
 	/// <summary>
-	/// The admission department's path to a patient in a division (issue 27): Стационар › Приемный покой ›
+	/// The admission department's path to a patient in a division: Стационар › Приемный покой ›
 	/// «Поступившие в приемное отделение» opens a chart (MEDICALCARD_REGISTRATION) in the admission module's
 	/// context, for which HospitalWardClientModule gives its form (MedicalcardRegistrationForm, «Поступил в реанимацию»).
 	/// </summary>

@@ -11,7 +11,7 @@ using Process = VCLib.Common.Process;
 namespace Client.Tests
 {
 	/// <summary>
-	/// The open of a hospital stay's division card (issue 27): HospitalOperatorClientModule and
+	/// The open of a hospital stay's division card: HospitalOperatorClientModule and
 	/// FastHospitalOperatorClientModule both give a MOVEMENT_RESULT its form, and the user sees one form.
 	/// </summary>
 	public class HospitalOpenFormTests

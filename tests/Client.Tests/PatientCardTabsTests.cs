@@ -14,7 +14,7 @@ namespace Client.Tests
 {
 	/// <summary>
 	/// The patient card of the registry (Регистратура › Поиск карты › the card): its «Обращения пациента» tab, where a
-	/// visit is booked for the patient (issue 26: a registrar books a patient).
+	/// visit is booked for the patient (a registrar books a patient).
 	/// </summary>
 	public class PatientCardTabsTests
 	{

@@ -17,7 +17,7 @@ using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 namespace Client.Tests
 {
 	/// <summary>
-	/// Faults of the registry and outpatient jobs seen running the client as a user (issue 26): the patient card, the
+	/// Faults of the registry and outpatient jobs seen running the client as a user: the patient card, the
 	/// schedule's filter, the pre-entry list, the home call and the doctor's entry list.
 	/// </summary>
 	public sealed class RegistryOutpatientTests : IClassFixture<AkuzModuleTests.Database>, IDisposable
@@ -409,7 +409,7 @@ namespace Client.Tests
 		}
 
 		// The entry's examination (ENTRY_AMBULANCE.MedicalExamination, by which the visit's «Случаи» tree shows a booking as
-		// served) is the one stored for the entry, whose EntryAmbulance is the entry (issue 89: nothing set the entry's own link).
+		// served) is the one stored for the entry, whose EntryAmbulance is the entry (nothing set the entry's own link).
 		[Fact]
 		public void AnEntrysExaminationIsTheOneMadeForIt()
 		{
@@ -893,7 +893,7 @@ namespace Client.Tests
 		}
 
 		// Осмотр врача after «Сведения о случае» › OK, whose stored copy of the case is merged back (DoctorInspectCardFormNew):
-		// Услуги › Insert › OK lists the first service and stores it alone, not the visit's new examination (issue 75).
+		// Услуги › Insert › OK lists the first service and stores it alone, not the visit's new examination.
 		[Fact]
 		public void TheFirstServiceAfterTheCaseFormsOkIsListedAndStoredAlone()
 		{

@@ -14,7 +14,7 @@ using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 namespace Client.Tests
 {
 	/// <summary>
-	/// The doctor's schedule, its tickets and the booking (issue 26, item 9).
+	/// The doctor's schedule, its tickets and the booking.
 	/// </summary>
 	public class ScheduleTicketsTests : IClassFixture<AkuzModuleTests.Database>
 	{

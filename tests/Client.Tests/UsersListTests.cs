@@ -13,7 +13,7 @@ using Xunit;
 namespace Client.Tests
 {
 	/// <summary>
-	/// The administrator's lists of the first data (issue 26): the users' list and the list a post is chosen from.
+	/// The administrator's lists of the first data: the users' list and the list a post is chosen from.
 	/// </summary>
 	public sealed class UsersListTests : IClassFixture<AkuzModuleTests.Database>
 	{

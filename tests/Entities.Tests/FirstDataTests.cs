@@ -14,7 +14,7 @@ using Process = VCLib.Common.Process;
 namespace Entities.Tests
 {
 	/// <summary>
-	/// The first data of a new installation (issue 26): the institution with its settings made in the institutions' list,
+	/// The first data of a new installation: the institution with its settings made in the institutions' list,
 	/// the settings as the modules read them, the lists' values offered in a box.
 	/// </summary>
 	[Collection(DatabaseCollection.Name)]

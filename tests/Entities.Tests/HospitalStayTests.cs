@@ -9,7 +9,7 @@ using Xunit;
 namespace Entities.Tests
 {
 	/// <summary>
-	/// A hospital stay's division cards (issue 27): a card added to the registration's list belongs to that registration.
+	/// A hospital stay's division cards: a card added to the registration's list belongs to that registration.
 	/// </summary>
 	[Collection(DatabaseCollection.Name)]
 	public class HospitalStayTests

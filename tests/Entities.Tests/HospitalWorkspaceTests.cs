@@ -8,7 +8,7 @@ using Xunit;
 namespace Entities.Tests
 {
 	/// <summary>
-	/// The hospital doctor's workspace (issue 27): a row of a division card shows the patient's age on the workspace's date
+	/// The hospital doctor's workspace: a row of a division card shows the patient's age on the workspace's date
 	/// and the case's history number (ИБ).
 	/// </summary>
 	public class HospitalWorkspaceTests

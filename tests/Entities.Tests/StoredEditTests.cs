@@ -9,7 +9,7 @@ using Process = VCLib.Common.Process;
 namespace Entities.Tests
 {
 	/// <summary>
-	/// Edits of stored objects (issue 26): a card's patient edited in the card form, an institution edited in its form.
+	/// Edits of stored objects: a card's patient edited in the card form, an institution edited in its form.
 	/// </summary>
 	[Collection(DatabaseCollection.Name)]
 	public class StoredEditTests

@@ -361,7 +361,7 @@ namespace Server.Tests
 		}
 
 		// «Запись на прием к врачу» › «Перезаписать на другое время» moves a booked entry and keeps the ticket it leaves,
-		// free for another patient; «Перезаписать с удалением талона» (DeleteTicket) deletes that ticket (issue 92)
+		// free for another patient; «Перезаписать с удалением талона» (DeleteTicket) deletes that ticket
 		[Theory]
 		[InlineData(false)]
 		[InlineData(true)]

@@ -9,7 +9,7 @@ namespace Server.Tests
 {
 	/// <summary>
 	/// The booking screen (DoRegistryForm, Регистратура › Просмотр расписания) lists a day's tickets to book a patient on
-	/// (issue 26).
+	///.
 	/// </summary>
 	public class BookingTicketsTests : IClassFixture<AkuzServerFixture>
 	{

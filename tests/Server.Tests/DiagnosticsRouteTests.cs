@@ -6,7 +6,7 @@ using Xunit;
 namespace Server.Tests
 {
 	/// <summary>
-	/// Диагностика › Назначенные исследования › Создать (issue 26, item 14): what the case and route forms ask of the
+	/// Диагностика › Назначенные исследования › Создать: what the case and route forms ask of the
 	/// server program, asked as the client asks it.
 	/// </summary>
 	public class DiagnosticsRouteTests : IClassFixture<AkuzServerFixture>

@@ -3,7 +3,7 @@ using Xunit;
 namespace Server.Tests
 {
 	/// <summary>
-	/// The lists of a new installation (issue 26): the server's DeploySchema loads the list values the tree gives.
+	/// The lists of a new installation: the server's DeploySchema loads the list values the tree gives.
 	/// </summary>
 	public partial class AkuzClientProcessTests
 	{

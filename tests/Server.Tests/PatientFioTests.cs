@@ -4,7 +4,7 @@ using Xunit;
 namespace Server.Tests
 {
 	/// <summary>
-	/// The patient's stored full name, which the card search compares (issue 26): filled from the name parts on a
+	/// The patient's stored full name, which the card search compares: filled from the name parts on a
 	/// deployed database.
 	/// </summary>
 	public class PatientFioTests : IClassFixture<AkuzServerFixture>

@@ -8,7 +8,7 @@ namespace Server.Tests
 {
 	/// <summary>
 	/// The booking screen (DoRegistryForm, Регистратура › Просмотр расписания) lists a generated week's post under its
-	/// speciality (issue 26: a registrar books a patient).
+	/// speciality (a registrar books a patient).
 	/// </summary>
 	public class ScheduleBookingTests : IClassFixture<AkuzServerFixture>
 	{

@@ -7,7 +7,7 @@ namespace Server.Tests
 {
 	/// <summary>
 	/// The registry's booking screen (DoRegistryForm, Регистратура › Просмотр расписания) reads the clinic's generated
-	/// weeks by speciality through GetRegistryProcess (issue 26, item 9).
+	/// weeks by speciality through GetRegistryProcess.
 	/// </summary>
 	public class ScheduleRegistryTests : IClassFixture<AkuzServerFixture>
 	{

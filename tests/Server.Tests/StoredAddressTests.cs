@@ -6,7 +6,7 @@ using Xunit;
 namespace Server.Tests
 {
 	/// <summary>
-	/// A stored patient's address edited in the card form (issue 26): stored as a new address, as the server program
+	/// A stored patient's address edited in the card form: stored as a new address, as the server program
 	/// forbids the update of a stored one.
 	/// </summary>
 	public class StoredAddressTests : IClassFixture<AkuzServerFixture>

@@ -4,7 +4,7 @@ using Xunit;
 namespace Server.Tests
 {
 	/// <summary>
-	/// The worker's stored full name, which the post form's worker box searches and the registry shows (issue 26):
+	/// The worker's stored full name, which the post form's worker box searches and the registry shows:
 	/// filled from the name parts on a deployed database; so is a home call's patient name.
 	/// </summary>
 	public class WorkerFioTests : IClassFixture<AkuzServerFixture>

@@ -1,4 +1,4 @@
-// Added (issue 7): BedSettings, the profile of a bed that the division and bed forms (ARMDivisionPropertyForm,
+// Added: BedSettings, the profile of a bed that the division and bed forms (ARMDivisionPropertyForm,
 // AddSetOfBedsForm, BedsSettingsControl, DivisionMovenmentForm, MovementsDivisionCardForm) group and choose beds by;
 // no file declares it. Written from its callers.
 using System;

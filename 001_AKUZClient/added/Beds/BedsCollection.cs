@@ -1,4 +1,4 @@
-// Added (issue 7): BedsCollection, a group of beds of one profile that the division forms list and AddSetOfBedsForm
+// Added: BedsCollection, a group of beds of one profile that the division forms list and AddSetOfBedsForm
 // fills (how many beds of which settings to add to a structure bed); no file declares it. Written from its callers.
 using System.Collections.Generic;
 using AKUZ.Entities;

@@ -1,4 +1,4 @@
-// Added (issue 7): AKUZ.Client.DbcRecipientXMLTextBox, the box ObstetricNewbornInformationForm binds to the string
+// Added: AKUZ.Client.DbcRecipientXMLTextBox, the box ObstetricNewbornInformationForm binds to the string
 // attributes Gynecologist, Neonatologist and the lecturers of OBSTETRIC_NEWBORN_INFORMATION. No file declares it and
 // nothing in the tree reads or writes the XML its name speaks of, so it is a plain bound text box over the string.
 using PriteTra.UI;

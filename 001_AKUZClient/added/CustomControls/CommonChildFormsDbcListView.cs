@@ -1,4 +1,4 @@
-// Added (issue 7): the base of the child-list views of the CDA section forms (CDA*DbcListView: each names only the
+// Added: the base of the child-list views of the CDA section forms (CDA*DbcListView: each names only the
 // child list it shows, through ActiveStepName). No file declares it; written from those subclasses.
 using PriteTra.Expression;
 using PriteTra.UI;

@@ -1,4 +1,4 @@
-// Added (issue 7): Mdr308Control, the medical-organisation picker of the federal register forms (FrbtRecordForm,
+// Added: Mdr308Control, the medical-organisation picker of the federal register forms (FrbtRecordForm,
 // FrbtRegistrationRecordForm, the FRBT_TUB_DISP_* and FRVICH forms); no file declares it. Written from its callers:
 // they bind MoIdAsMdr308VCLibLinkBox to the link to the organisation book (EHR_RUS_MDR308, sip...MoIdAsMdr308) and
 // MoIdDbcTextBox to the organisation's OID text (sia...MoId), and connect both to their form.

@@ -1,4 +1,4 @@
-// Added (issue 7): PmpDeviceControl, which PersonalTonometrForm and PersonalGlucometrForm bind to their current
+// Added: PmpDeviceControl, which PersonalTonometrForm and PersonalGlucometrForm bind to their current
 // object (a PATIENT_MONITORING_PROGRAM_DEVICE_LINK) and no file declares; written from its callers.
 using System;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Added (issue 7): ToothPart, the part of a tooth that the dental chart controls (PartsOfToothControl, ToothControl)
+// Added: ToothPart, the part of a tooth that the dental chart controls (PartsOfToothControl, ToothControl)
 // draw and take states for; no file declares it. Written from its callers: PartsOfToothControl casts the index of
 // its five surface paths (top, left, right, bot, mid) to it, so those five are 0 to 4.
 namespace AKUZ.Client.CustomControls

@@ -1,4 +1,4 @@
-// Added (issue 7): ARMDivisionPropertyCalendarForm, the day picker that ARMDivisionPropertyForm opens over the days
+// Added: ARMDivisionPropertyCalendarForm, the day picker that ARMDivisionPropertyForm opens over the days
 // with free beds (the keys of its free-bed tables) and reads back (DiscardData, SelectedDate); no file declares it.
 // Written from its caller.
 using System;

@@ -1,4 +1,4 @@
-// Added (issue 7): AddDiscountForm, which EditGroupServicesForm opens over the services of a valuation with their
+// Added: AddDiscountForm, which EditGroupServicesForm opens over the services of a valuation with their
 // group discounts (DiscountElement) and whose result (the list) it copies back; no file declares it. Written from its
 // caller.
 using System.Collections.Generic;

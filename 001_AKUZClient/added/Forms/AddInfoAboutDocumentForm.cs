@@ -1,4 +1,4 @@
-// Added (issue 7): AddInfoAboutDocumentForm, which IssuedDocumentsClientModule opens for its context AddInfoAboutDocumentForm.AdditionalContext and no
+// Added: AddInfoAboutDocumentForm, which IssuedDocumentsClientModule opens for its context AddInfoAboutDocumentForm.AdditionalContext and no
 // file declares; written in its plainest working form from its caller.
 using VCLib.Client;
 

@@ -1,4 +1,4 @@
-// Added (issue 7): AffterOperationEffectForm, which FastHospitalOperatorClientModule,
+// Added: AffterOperationEffectForm, which FastHospitalOperatorClientModule,
 // HospitalDivisionClientModule, HospitalOperatorClientModule create and no file declares, written in its plainest
 // working form from its callers.
 using System;

@@ -1,4 +1,4 @@
-// Added (issue 7): AllowAccessServerDataForm, the consent window that DispanserisationStatusFormNew shows before it
+// Added: AllowAccessServerDataForm, the consent window that DispanserisationStatusFormNew shows before it
 // receives a patient's data from the server (it goes on only after "OK"); no file declares it. Written from its
 // caller, which passes the patient, the worker, the user and the date.
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Added (issue 7): AmbulanceDirectionToHospitalisationForm, which AKUZ.Client, DiagnosticsClientModule,
+// Added: AmbulanceDirectionToHospitalisationForm, which AKUZ.Client, DiagnosticsClientModule,
 // DoctorClientModule.5, OperatorClientModule, PRGClientModule, PolyclinicARMsClientModule, RegistryClientModule,
 // XRayDiagnosticsClientModule create and no file declares, written in its plainest working form from its callers.
 using System;

@@ -1,4 +1,4 @@
-// Added (issue 7): AmbulanceEventForm, which AirMedicalServiceOperatorClientModule, DoctorClientModule.5,
+// Added: AmbulanceEventForm, which AirMedicalServiceOperatorClientModule, DoctorClientModule.5,
 // OperatorClientModule create and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): AmbulanceRecordsListEditForm, which DoctorClientModule.5 creates and no file declares, written
+// Added: AmbulanceRecordsListEditForm, which DoctorClientModule.5 creates and no file declares, written
 // in its plainest working form from its callers.
 using System;
 using VCLib.Client;

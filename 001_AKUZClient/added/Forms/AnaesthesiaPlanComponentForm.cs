@@ -1,4 +1,4 @@
-// Added (issue 7): AnaesthesiaPlanComponentForm, which OperationBlockClientModule creates and no file declares,
+// Added: AnaesthesiaPlanComponentForm, which OperationBlockClientModule creates and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): AnalysisTemplateForm, which LaboratoryClientModule creates and no file declares, written in its
+// Added: AnalysisTemplateForm, which LaboratoryClientModule creates and no file declares, written in its
 // plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): AppointmentFormNewV2, which MainExaminationForm opens over a clone of the examination's event with
+// Added: AppointmentFormNewV2, which MainExaminationForm opens over a clone of the examination's event with
 // the examination's date, post, movement and division card; no file declares it. The newer version of
 // AppointmentFormNew (the same tree of the event's prescriptions and results), with that context: written from its
 // caller.

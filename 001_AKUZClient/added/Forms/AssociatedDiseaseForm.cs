@@ -1,4 +1,4 @@
-// Added (issue 7): AssociatedDiseaseForm, which DoctorClientModule, ExaminationClientModule, OperatorClientModule
+// Added: AssociatedDiseaseForm, which DoctorClientModule, ExaminationClientModule, OperatorClientModule
 // create and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): CallInfoForm, which SickCallModule, SupervisorClientModule create and no file declares, written
+// Added: CallInfoForm, which SickCallModule, SupervisorClientModule create and no file declares, written
 // in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): CancelForm, the reason dialog that ListStandardForm opens before it cancels a treatment template
+// Added: CancelForm, the reason dialog that ListStandardForm opens before it cancels a treatment template
 // (it reads Discard and CancelReason); no file declares it. Written from its caller.
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Added (issue 7): CancelMonitoringProgramForm, which DiagnosticianClientModule creates and no file declares,
+// Added: CancelMonitoringProgramForm, which DiagnosticianClientModule creates and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

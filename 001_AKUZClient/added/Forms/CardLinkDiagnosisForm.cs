@@ -1,4 +1,4 @@
-// Added (issue 7): CardLinkDiagnosisForm, which HospitalARMSClientModule opens and no file declares; written in
+// Added: CardLinkDiagnosisForm, which HospitalARMSClientModule opens and no file declares; written in
 // its plainest working form from its callers.
 using System;
 using System.Collections.Generic;

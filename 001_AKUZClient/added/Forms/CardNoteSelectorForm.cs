@@ -1,4 +1,4 @@
-// Added (issue 7): CardNoteSelectorForm, which PaidServicesAmbulanceEventFormNew creates and no file declares,
+// Added: CardNoteSelectorForm, which PaidServicesAmbulanceEventFormNew creates and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): CdaSectionTreatmentInfoForm, which CDADocumentClientModule.2 creates and no file declares,
+// Added: CdaSectionTreatmentInfoForm, which CDADocumentClientModule.2 creates and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): ChangeFileDescriptionForm, which PrintViolationForm opens and no file declares; written in its
+// Added: ChangeFileDescriptionForm, which PrintViolationForm opens and no file declares; written in its
 // plainest working form from its callers.
 using System;
 using System.Collections.Generic;

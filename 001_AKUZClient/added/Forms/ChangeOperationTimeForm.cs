@@ -1,4 +1,4 @@
-// Added (issue 7): ChangeOperationTimeForm, the dialog in which DivisionDayOperationPlanForm and
+// Added: ChangeOperationTimeForm, the dialog in which DivisionDayOperationPlanForm and
 // OperationRoomEditorPlanForm change the length of a planned operation and of the cleaning after it (they set and
 // read the two pickers; the dialog's result is the form itself); no file declares it. Written from its callers.
 using System.Windows.Forms;

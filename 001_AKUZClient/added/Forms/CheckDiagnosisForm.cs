@@ -1,4 +1,4 @@
-// Added (issue 7): CheckDiagnosisForm, the window in which HospitalSummaryEpicrisForm picks diagnoses of the stay
+// Added: CheckDiagnosisForm, the window in which HospitalSummaryEpicrisForm picks diagnoses of the stay
 // for the summary (it passes the codes with their texts and reads MKB after "OK"); no file declares it. Written from
 // its caller.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Added (issue 7): ChildRegistrationForm, which DoctorHospitalClientModule, FastHospitalOperatorClientModule,
+// Added: ChildRegistrationForm, which DoctorHospitalClientModule, FastHospitalOperatorClientModule,
 // HospitalARMSClientModule, HospitalOperatorClientModule create and no file declares, written in its plainest
 // working form from its callers.
 using System;

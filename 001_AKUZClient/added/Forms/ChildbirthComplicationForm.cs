@@ -1,4 +1,4 @@
-// Added (issue 7): ChildbirthComplicationForm, which HospitalARMSClientModule, PolyclinicARMsClientModule create
+// Added: ChildbirthComplicationForm, which HospitalARMSClientModule, PolyclinicARMsClientModule create
 // and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): ChooseObjectForm, the window in which BranchForm picks a row of a table that the server sent
+// Added: ChooseObjectForm, the window in which BranchForm picks a row of a table that the server sent
 // (organisations and departments of the regional portal; it reads Result after "OK"); no file declares it. Written
 // from its caller.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Added (issue 7): CityForm, which DictionariesClientModule creates and no file declares, written in its plainest
+// Added: CityForm, which DictionariesClientModule creates and no file declares, written in its plainest
 // working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): ClinicalRecommendationForm, which DoctorClientModule.5, SupervisorClientModule create and no
+// Added: ClinicalRecommendationForm, which DoctorClientModule.5, SupervisorClientModule create and no
 // file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

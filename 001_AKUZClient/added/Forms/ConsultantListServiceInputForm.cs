@@ -1,4 +1,4 @@
-// Added (issue 7): ConsultantListServiceInputForm, which DoctorClientModule.5, RegistryClientModule create and no
+// Added: ConsultantListServiceInputForm, which DoctorClientModule.5, RegistryClientModule create and no
 // file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): ContractBaseForm, which OMSContractForm creates and no file declares, written in its plainest
+// Added: ContractBaseForm, which OMSContractForm creates and no file declares, written in its plainest
 // working form from its callers.
 using System;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Added (issue 7): DateAddForm, the window of HospitalListDestCorrectForm(New) that asks from which day a new
+// Added: DateAddForm, the window of HospitalListDestCorrectForm(New) that asks from which day a new
 // destination starts (it reads DateAdd after "OK"); no file declares it. Written from its callers.
 using System;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Added (issue 7): DeathDocumentRecipientForm, which MedicalCertificateOfDeathClientModule creates and no file
+// Added: DeathDocumentRecipientForm, which MedicalCertificateOfDeathClientModule creates and no file
 // declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

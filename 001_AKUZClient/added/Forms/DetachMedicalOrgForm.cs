@@ -1,4 +1,4 @@
-// Added (issue 7): DetachMedicalOrgForm, which PatientAttachmentClientModule creates and no file declares, written
+// Added: DetachMedicalOrgForm, which PatientAttachmentClientModule creates and no file declares, written
 // in its plainest working form from its callers.
 using System;
 using VCLib.Client;

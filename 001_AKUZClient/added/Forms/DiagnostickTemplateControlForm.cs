@@ -1,4 +1,4 @@
-// Added (issue 7): DiagnostickTemplateControlForm, which RouteToDiagnostickStandartForm opens modal over the additional
+// Added: DiagnostickTemplateControlForm, which RouteToDiagnostickStandartForm opens modal over the additional
 // data of a research in a referral template (TemplateContext, a serialized DataObject) and reads back (DiscardData,
 // Template); no file declares it. Written in its plainest working form from its caller.
 using System.Collections.Generic;

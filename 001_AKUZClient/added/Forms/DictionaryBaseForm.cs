@@ -1,4 +1,4 @@
-// Added (issue 7): DictionaryBaseForm, the form of a plain dictionary entry (DICTIONARY_BASE: code and name) that
+// Added: DictionaryBaseForm, the form of a plain dictionary entry (DICTIONARY_BASE: code and name) that
 // RKvdNotifyModule opens for SOCIAL_STATUS and KVD_PROFESSION, and the panel that the KVD dictionary forms
 // (KvdChildInstitutionForm, KvdLpuForm, KvdSocialGroupForm, VaccineTypeForm ...) embed for the code and name of their
 // own entry; no file declares it. Written from its callers.

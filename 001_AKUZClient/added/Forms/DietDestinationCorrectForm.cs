@@ -1,4 +1,4 @@
-// Added (issue 7): DietDestinationCorrectForm, the window in which HospitalListDestCorrectFormNew and
+// Added: DietDestinationCorrectForm, the window in which HospitalListDestCorrectFormNew and
 // StandartAppointmentDictionaryForm set how a diet is given (they read DateAdd, EatNumber and DayNumber after "OK");
 // no file declares it. Written from its callers.
 using System;

@@ -1,4 +1,4 @@
-// Added (issue 7): DirectionToHospitalisationForm, which DoctorHospitalClientModule, HospitalWardClientModule open
+// Added: DirectionToHospitalisationForm, which DoctorHospitalClientModule, HospitalWardClientModule open
 // and no file declares; written in its plainest working form from its callers.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Added (issue 7): DirectionToMilkRecipeOperatorForm, which DirectionToMilkRecipeClientModule creates and no file
+// Added: DirectionToMilkRecipeOperatorForm, which DirectionToMilkRecipeClientModule creates and no file
 // declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): DivisionChamberForm, which AdministrationClientModule, FastHospitalOperatorClientModule create
+// Added: DivisionChamberForm, which AdministrationClientModule, FastHospitalOperatorClientModule create
 // and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

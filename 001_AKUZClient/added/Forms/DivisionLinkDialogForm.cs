@@ -1,4 +1,4 @@
-// Added (issue 7): the list dialog that FindDivisionOnLpuForm and FindDivisionOnStructureBedForm share (both written
+// Added: the list dialog that FindDivisionOnLpuForm and FindDivisionOnStructureBedForm share (both written
 // from HospitalizationReferalFormUZ, which opens them modal). The dispatch's answer (EVVEVIKResultList) is kept, not
 // shown: no file shows its rows' fields.
 using System;

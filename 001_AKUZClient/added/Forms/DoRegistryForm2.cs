@@ -1,4 +1,4 @@
-// Added (issue 7): DoRegistryForm2, the waiting-list booking form that DoRegistryForm, WaitingListFindCardForm and
+// Added: DoRegistryForm2, the waiting-list booking form that DoRegistryForm, WaitingListFindCardForm and
 // RegistryClientModule open and no file declares; written in its plainest working form from its callers. Opened for a
 // card (DoRegistryForm's "to the waiting list", the card's waiting lists' add), it makes a new waiting-list request
 // (WAITING_LIST) of the card on the branch, speciality and resource chosen there; opened for an entry booked from a

@@ -1,4 +1,4 @@
-// Added (issue 7): DrugFormMnnPreviewFormZalnovex, the preview panel of the MNN picker of RecipeRegionalFormZalnovex
+// Added: DrugFormMnnPreviewFormZalnovex, the preview panel of the MNN picker of RecipeRegionalFormZalnovex
 // (MnnLinkBox.ListParams.PreviewForm; its static parameters are set before the picker opens); no file declares it.
 // Written from its caller after its trade-name sibling DrugFormPreviewFormZalnovex, for a grouped drug form
 // (AKUZ.GROUPED_DRUG_FORM, whose GetRest takes the MNN code).

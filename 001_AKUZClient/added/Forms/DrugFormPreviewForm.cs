@@ -1,4 +1,4 @@
-// Added (issue 7): DrugFormPreviewForm, the preview form that RecipeForm, RecipeRegionalForm give their list (ListParams.PreviewForm = typeof(DrugFormPreviewForm)); no file
+// Added: DrugFormPreviewForm, the preview form that RecipeForm, RecipeRegionalForm give their list (ListParams.PreviewForm = typeof(DrugFormPreviewForm)); no file
 // declares it. Written in its plainest working form from its callers.
 using VCLib.Client;
 

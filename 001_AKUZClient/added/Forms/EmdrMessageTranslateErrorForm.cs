@@ -1,4 +1,4 @@
-// Added (issue 7): EmdrMessageTranslateErrorForm, which EMDRClientModule creates and no file declares, written in
+// Added: EmdrMessageTranslateErrorForm, which EMDRClientModule creates and no file declares, written in
 // its plainest working form from its callers.
 using System;
 using VCLib.Client;

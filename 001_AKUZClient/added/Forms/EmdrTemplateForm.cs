@@ -1,4 +1,4 @@
-// Added (issue 7): EmdrTemplateForm, which EMDRClientModule.6, SupervisorClientModule create and no file declares,
+// Added: EmdrTemplateForm, which EMDRClientModule.6, SupervisorClientModule create and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): EmergencyEventForm, which AdmissionClientModule, ClinicalAmbulanceClientModule open and no file
+// Added: EmergencyEventForm, which AdmissionClientModule, ClinicalAmbulanceClientModule open and no file
 // declares; written in its plainest working form from its callers.
 using System;
 using System.Collections.Generic;

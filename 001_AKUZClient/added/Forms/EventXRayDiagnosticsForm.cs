@@ -1,4 +1,4 @@
-// Added (issue 7): EventXRayDiagnosticsForm, which OperatorClientModule, ProsthesisClientModule,
+// Added: EventXRayDiagnosticsForm, which OperatorClientModule, ProsthesisClientModule,
 // XRayDiagnosticsClientModule create and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

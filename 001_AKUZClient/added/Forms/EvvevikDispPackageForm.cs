@@ -1,4 +1,4 @@
-// Added (issue 7): EvvevikDispPackageForm, which DispancerDirectionEVVEVIKClientModule opens and no file declares;
+// Added: EvvevikDispPackageForm, which DispancerDirectionEVVEVIKClientModule opens and no file declares;
 // written in its plainest working form from its callers.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Added (issue 7): EvvevikDispPatientForm, which DispancerDirectionEVVEVIKClientModule, StatePassportClientModule
+// Added: EvvevikDispPatientForm, which DispancerDirectionEVVEVIKClientModule, StatePassportClientModule
 // open and no file declares; written in its plainest working form from its callers.
 using System;
 using System.Collections.Generic;

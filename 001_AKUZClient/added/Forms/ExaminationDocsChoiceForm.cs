@@ -1,4 +1,4 @@
-// Added (issue 7): ExaminationDocsChoiceForm, which DoctorClientModule.5 creates and no file declares, written in
+// Added: ExaminationDocsChoiceForm, which DoctorClientModule.5 creates and no file declares, written in
 // its plainest working form from its callers.
 using System;
 using VCLib.Client;

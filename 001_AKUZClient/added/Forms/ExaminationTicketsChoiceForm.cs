@@ -1,4 +1,4 @@
-// Added (issue 7): ExaminationTicketsChoiceForm, which ExaminationEventTabForm opens and whose nested records
+// Added: ExaminationTicketsChoiceForm, which ExaminationEventTabForm opens and whose nested records
 // (LinkInfo, ResourceInfo, ScheduleItemInfo, TicketInfo, MedicalServiceInfo) the appointment, routes-set and
 // entries forms share; no file declares it. Written from its callers and from the schedule data that the server's
 // "GetMainDoctorsScheduleForExamination" step returns (ServicesProcessHandler: resourcesList / scheduleItems /

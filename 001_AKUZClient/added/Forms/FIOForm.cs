@@ -1,4 +1,4 @@
-// Added (issue 7): FIOForm, the name window of DMSPolicyForm and PulmoRegistryForm2 (they fill LastName, FirstName,
+// Added: FIOForm, the name window of DMSPolicyForm and PulmoRegistryForm2 (they fill LastName, FirstName,
 // FatherName and take them back after "OK"); no file declares it. Written from its callers.
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Added (issue 7): FastHospitalisationCreaterForm, the first step of the fast hospitalisation that
+// Added: FastHospitalisationCreaterForm, the first step of the fast hospitalisation that
 // FastHospitalisationClientModule opens modal again and again while it returns an ambulance card; no file declares it.
 // Written in its plainest working form from its caller.
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Added (issue 7): FilesForm, which DoctorClientModule, EMDRClientModule, RehabRegistryClientModule create and no
+// Added: FilesForm, which DoctorClientModule, EMDRClientModule, RehabRegistryClientModule create and no
 // file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

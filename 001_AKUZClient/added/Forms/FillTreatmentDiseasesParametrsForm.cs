@@ -1,4 +1,4 @@
-// Added (issue 7): FillTreatmentDiseasesParametrsForm, which TreatmentHelperClientModule creates and no file
+// Added: FillTreatmentDiseasesParametrsForm, which TreatmentHelperClientModule creates and no file
 // declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

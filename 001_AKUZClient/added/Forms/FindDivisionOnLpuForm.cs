@@ -1,4 +1,4 @@
-// Added (issue 7): FindDivisionOnLpuForm, which HospitalizationReferalFormUZ opens modal to pick the division and bed
+// Added: FindDivisionOnLpuForm, which HospitalizationReferalFormUZ opens modal to pick the division and bed
 // profile of a referral inside the LPU, and reads back as a DIVISION_LINK_STRUCTURE_BED; no file declares it. Written
 // in its plainest working form from its caller.
 using System;

@@ -1,4 +1,4 @@
-// Added (issue 7): FindDivisionOnStructureBedForm, which HospitalizationReferalFormUZ opens modal to pick the division of a
+// Added: FindDivisionOnStructureBedForm, which HospitalizationReferalFormUZ opens modal to pick the division of a
 // referral's bed profile, and reads back as a DIVISION; no file declares it. Written
 // in its plainest working form from its caller.
 using System;

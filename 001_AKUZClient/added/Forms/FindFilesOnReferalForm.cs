@@ -1,4 +1,4 @@
-// Added (issue 7): FindFilesOnReferalForm, which HospitalizationReferralForm and HospitalizationReferralFastForm open
+// Added: FindFilesOnReferalForm, which HospitalizationReferralForm and HospitalizationReferralFastForm open
 // over the dispatch service's answer about a referral's files (a DataObject); no file declares it. Written in its
 // plainest working form from its callers: no file shows the answer's fields, so it is shown as it is.
 using System.Collections.Generic;

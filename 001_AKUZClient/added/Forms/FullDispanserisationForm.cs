@@ -1,4 +1,4 @@
-// Added (issue 7): FullDispanserisationForm, which StatePassportClientModule creates and no file declares, written
+// Added: FullDispanserisationForm, which StatePassportClientModule creates and no file declares, written
 // in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): GetDateForm, the date window that MovementControlWizardForm, HospitalReestrForm and RegisterForm
+// Added: GetDateForm, the date window that MovementControlWizardForm, HospitalReestrForm and RegisterForm
 // show (they set Text, LabelText and Date and read Date after "OK"); no file declares it. Written from its callers.
 using System;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Added (issue 7): HospitalBMainForm, which EburgRegisterClientModule creates and no file declares, written in its
+// Added: HospitalBMainForm, which EburgRegisterClientModule creates and no file declares, written in its
 // plainest working form from its callers.
 using System;
 using VCLib.Client;

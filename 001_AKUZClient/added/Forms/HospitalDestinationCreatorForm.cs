@@ -1,4 +1,4 @@
-// Added (issue 7): HospitalDestinationCreatorForm, which ApplyHospitalStandartForm and PharmacologistClientModule
+// Added: HospitalDestinationCreatorForm, which ApplyHospitalStandartForm and PharmacologistClientModule
 // open modal for a HospitalRecipe and HospitalRecipe.SetValuesFromForm reads back; no file declares it. Written in
 // its plainest working form from those callers.
 using System;

@@ -1,4 +1,4 @@
-// Added (issue 7): HospitalListDestExecuteForm, which HospitalARMSClientModule, NurseHospitalClientModule create
+// Added: HospitalListDestExecuteForm, which HospitalARMSClientModule, NurseHospitalClientModule create
 // and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): HospitalOutcomeOfInspectionForm, which OperatorClientModule creates and no file declares,
+// Added: HospitalOutcomeOfInspectionForm, which OperatorClientModule creates and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

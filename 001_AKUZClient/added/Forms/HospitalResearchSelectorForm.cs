@@ -1,4 +1,4 @@
-// Added (issue 7): HospitalResearchSelectorForm, which DiagnosticsClientModule opens and no file declares; written
+// Added: HospitalResearchSelectorForm, which DiagnosticsClientModule opens and no file declares; written
 // in its plainest working form from its callers.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Added (issue 7): HospitalisationDateSelectForm, which HospitalizationReferralForm opens modal to pick the date of
+// Added: HospitalisationDateSelectForm, which HospitalizationReferralForm opens modal to pick the date of
 // hospitalisation in a division and bed profile, and reads back as a DateTime (null: none chosen); no file declares
 // it. Written in its plainest working form from its caller.
 using System;

@@ -1,4 +1,4 @@
-// Added (issue 7): HospitalisationRefferalBlankForm, the blank of a hospitalisation referral that
+// Added: HospitalisationRefferalBlankForm, the blank of a hospitalisation referral that
 // HospitalizationReferalFormUZ shows (ShowDialog) after saving, with Referral set, and reads needRefresh of; no file
 // declares it. Written in its plainest working form from its caller.
 using System.Linq;

@@ -1,4 +1,4 @@
-// Added (issue 7): HospitalizationRefferalNewForm, which DoctorClientModule, HospitalWardClientModule,
+// Added: HospitalizationRefferalNewForm, which DoctorClientModule, HospitalWardClientModule,
 // OperatorClientModule, RegistryClientModule open and no file declares; written in its plainest working form from
 // its callers.
 using System;

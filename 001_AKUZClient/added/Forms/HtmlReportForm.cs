@@ -1,4 +1,4 @@
-// Added (issue 7): HtmlReportForm, which DoctorClientModule, StatePassportClientModule create and no file
+// Added: HtmlReportForm, which DoctorClientModule, StatePassportClientModule create and no file
 // declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): IdustrialMedicalExaminationForm, which DoctorClientModule.5 creates and no file declares,
+// Added: IdustrialMedicalExaminationForm, which DoctorClientModule.5 creates and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

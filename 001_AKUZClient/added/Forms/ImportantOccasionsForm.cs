@@ -1,4 +1,4 @@
-// Added (issue 7): ImportantOccasionsForm, which HospitalARMSClientModule, PolyclinicARMsClientModule create and
+// Added: ImportantOccasionsForm, which HospitalARMSClientModule, PolyclinicARMsClientModule create and
 // no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): InputERSTalonsForm, which ChildbirthCertFssIntegrationClientModule creates and no file
+// Added: InputERSTalonsForm, which ChildbirthCertFssIntegrationClientModule creates and no file
 // declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

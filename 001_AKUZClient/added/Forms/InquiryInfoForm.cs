@@ -1,4 +1,4 @@
-// Added (issue 7): InquiryInfoForm, which TableOfInquiriesClientModule creates and no file declares, written in
+// Added: InquiryInfoForm, which TableOfInquiriesClientModule creates and no file declares, written in
 // its plainest working form from its callers.
 using System;
 using VCLib.Client;

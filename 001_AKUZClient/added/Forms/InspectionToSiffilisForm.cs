@@ -1,4 +1,4 @@
-// Added (issue 7): InspectionToSiffilisForm, which DoctorHospitalClientModule, HospitalWardClientModule create and
+// Added: InspectionToSiffilisForm, which DoctorHospitalClientModule, HospitalWardClientModule create and
 // no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

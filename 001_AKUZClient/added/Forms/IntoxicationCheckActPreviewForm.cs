@@ -1,4 +1,4 @@
-// Added (issue 7): IntoxicationCheckActPreviewForm, the preview form that NarcologyClientModule give their list (ListParams.PreviewForm = typeof(IntoxicationCheckActPreviewForm)); no file
+// Added: IntoxicationCheckActPreviewForm, the preview form that NarcologyClientModule give their list (ListParams.PreviewForm = typeof(IntoxicationCheckActPreviewForm)); no file
 // declares it. Written in its plainest working form from its callers.
 using VCLib.Client;
 

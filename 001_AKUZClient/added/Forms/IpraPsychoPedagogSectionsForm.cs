@@ -1,4 +1,4 @@
-// Added (issue 7): IpraPsychoPedagogSectionsForm, which IpraMainForm.Designer, IpraUserClientModule create and no
+// Added: IpraPsychoPedagogSectionsForm, which IpraMainForm.Designer, IpraUserClientModule create and no
 // file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): LanletiaForm, which DoctorClientModule.5 opens and no file declares; written in its plainest
+// Added: LanletiaForm, which DoctorClientModule.5 opens and no file declares; written in its plainest
 // working form from its callers.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Added (issue 7): LocalDivisionDayPlanGeneratorForm, which HospitalisationPlanEditorBaseForm opens modal to create
+// Added: LocalDivisionDayPlanGeneratorForm, which HospitalisationPlanEditorBaseForm opens modal to create
 // the operation plan of a division's day (filling DivisionlinkBox and dateTimePicker); no file declares it. Written in
 // its plainest working form from its caller.
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Added (issue 7): LoyalityCardLexemForm, which DiscountClientModule creates and no file declares, written in its
+// Added: LoyalityCardLexemForm, which DiscountClientModule creates and no file declares, written in its
 // plainest working form from its callers.
 using System;
 using VCLib.Client;

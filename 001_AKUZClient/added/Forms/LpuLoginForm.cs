@@ -1,4 +1,4 @@
-// Added (issue 7): LpuLoginForm, which RemoteAccountModule creates and no file declares, written in its plainest
+// Added: LpuLoginForm, which RemoteAccountModule creates and no file declares, written in its plainest
 // working form from its callers.
 using System;
 using VCLib.Client;

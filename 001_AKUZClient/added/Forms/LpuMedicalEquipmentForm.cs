@@ -1,4 +1,4 @@
-// Added (issue 7): LpuMedicalEquipmentForm, which PalliativeClientModule creates and no file declares, written in
+// Added: LpuMedicalEquipmentForm, which PalliativeClientModule creates and no file declares, written in
 // its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): MainImportWorkersForm, which ExamComissionClientRegistryModule creates and no file declares,
+// Added: MainImportWorkersForm, which ExamComissionClientRegistryModule creates and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

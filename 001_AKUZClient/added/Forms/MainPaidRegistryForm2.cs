@@ -1,4 +1,4 @@
-// Added (issue 7): MainPaidRegistryForm2, the booking form of paid services that RegistryClientModule opens instead of
+// Added: MainPaidRegistryForm2, the booking form of paid services that RegistryClientModule opens instead of
 // DoRegistryForm when the paid services module asks for the new form (UseNewDoRegistryForm); no file declares it.
 // Written in its plainest working form from its caller: the booking form (DoRegistryForm) of the entry, opened on the
 // clinic, branch, speciality, service and resources given; it takes the pay kind from the entry's contract.

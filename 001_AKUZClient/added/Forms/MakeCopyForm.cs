@@ -1,4 +1,4 @@
-// Added (issue 7): MakeCopyForm, which IssuedDocumentsClientModule opens for its context MakeCopyForm.AdditionalContext and no
+// Added: MakeCopyForm, which IssuedDocumentsClientModule opens for its context MakeCopyForm.AdditionalContext and no
 // file declares; written in its plainest working form from its caller.
 using VCLib.Client;
 

@@ -1,4 +1,4 @@
-// Added (issue 7): MakePermissionForm, which TableOfInquiriesClientModule creates and no file declares, written in
+// Added: MakePermissionForm, which TableOfInquiriesClientModule creates and no file declares, written in
 // its plainest working form from its callers.
 using System;
 using System.Windows.Forms;

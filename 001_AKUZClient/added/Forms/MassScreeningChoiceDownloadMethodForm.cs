@@ -1,4 +1,4 @@
-// Added (issue 7): MassScreeningChoiceDownloadMethodForm, the window in which MassScreeningClientModule asks where
+// Added: MassScreeningChoiceDownloadMethodForm, the window in which MassScreeningClientModule asks where
 // the screening images are loaded from (it switches on Method: an archive file or a folder; anything else stops);
 // no file declares it. Written from its caller.
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Added (issue 7): MedicalCardForm, which DoctorClientModule.5, HospitalWardClientModule,
+// Added: MedicalCardForm, which DoctorClientModule.5, HospitalWardClientModule,
 // NurseHospitalClientModule, RegistryClientModule open and no file declares; written in its plainest working form
 // from its callers.
 using System;

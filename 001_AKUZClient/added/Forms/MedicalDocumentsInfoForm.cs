@@ -1,4 +1,4 @@
-// Added (issue 7): MedicalDocumentsInfoForm, which IssuedDocumentsClientModule creates and no file declares,
+// Added: MedicalDocumentsInfoForm, which IssuedDocumentsClientModule creates and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): MedicalcardArchivePrepareForm, which HospitalArchiveOperatorClientModule,
+// Added: MedicalcardArchivePrepareForm, which HospitalArchiveOperatorClientModule,
 // HospitalArchivePrepareClientModule create and no file declares, written in its plainest working form from its
 // callers.
 using System;

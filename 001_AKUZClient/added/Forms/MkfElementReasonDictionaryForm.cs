@@ -1,4 +1,4 @@
-// Added (issue 7): MkfElementReasonDictionaryForm, which DoctorClientModule, SupervisorClientModule create and no
+// Added: MkfElementReasonDictionaryForm, which DoctorClientModule, SupervisorClientModule create and no
 // file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): MovementResultKslpForm, which HospitalOperatorClientModule creates and no file declares,
+// Added: MovementResultKslpForm, which HospitalOperatorClientModule creates and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

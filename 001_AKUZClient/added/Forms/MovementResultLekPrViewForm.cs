@@ -1,4 +1,4 @@
-// Added (issue 7): MovementResultLekPrViewForm, which DiagnosticsClientModule, DoctorClientModule,
+// Added: MovementResultLekPrViewForm, which DiagnosticsClientModule, DoctorClientModule,
 // OperatorClientModule create and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): MovementResultLs116Form, which HospitalOperatorClientModule creates and no file declares,
+// Added: MovementResultLs116Form, which HospitalOperatorClientModule creates and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): NewbornDevelopmentHistoryForm, which FastHospitalOperatorClientModule,
+// Added: NewbornDevelopmentHistoryForm, which FastHospitalOperatorClientModule,
 // HospitalDivisionClientModule, HospitalOperatorClientModule create and no file declares, written in its plainest
 // working form from its callers.
 using System;

@@ -1,4 +1,4 @@
-// Added (issue 7): OnkAnatomicalExaminationProtocolViewForm, the preview form that OncologyClientModule give their list (ListParams.PreviewForm = typeof(OnkAnatomicalExaminationProtocolViewForm)); no file
+// Added: OnkAnatomicalExaminationProtocolViewForm, the preview form that OncologyClientModule give their list (ListParams.PreviewForm = typeof(OnkAnatomicalExaminationProtocolViewForm)); no file
 // declares it. Written in its plainest working form from its callers.
 using VCLib.Client;
 

@@ -1,4 +1,4 @@
-// Added (issue 7): OnkoServiceForm, which DiagnosticsClientModule, DoctorClientModule,
+// Added: OnkoServiceForm, which DiagnosticsClientModule, DoctorClientModule,
 // FastHospitalOperatorClientModule, HospitalDivisionClientModule, HospitalOperatorClientModule,
 // OperatorClientModule create and no file declares, written in its plainest working form from its callers.
 using System;

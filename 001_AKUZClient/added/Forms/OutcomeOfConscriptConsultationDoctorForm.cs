@@ -1,4 +1,4 @@
-// Added (issue 7): OutcomeOfConscriptConsultationDoctorForm, which DoctorClientModule, OperatorClientModule,
+// Added: OutcomeOfConscriptConsultationDoctorForm, which DoctorClientModule, OperatorClientModule,
 // PolyclinicARMsClientModule create and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

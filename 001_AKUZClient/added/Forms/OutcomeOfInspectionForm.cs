@@ -1,4 +1,4 @@
-// Added (issue 7): OutcomeOfInspectionForm, which OperatorClientModule creates and no file declares, written in
+// Added: OutcomeOfInspectionForm, which OperatorClientModule creates and no file declares, written in
 // its plainest working form from its callers.
 using System;
 using VCLib.Client;

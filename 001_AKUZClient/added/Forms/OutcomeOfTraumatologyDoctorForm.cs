@@ -1,4 +1,4 @@
-// Added (issue 7): OutcomeOfTraumatologyDoctorForm, which DoctorClientModule, OperatorClientModule,
+// Added: OutcomeOfTraumatologyDoctorForm, which DoctorClientModule, OperatorClientModule,
 // PolyclinicARMsClientModule create and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): PalaceAndChamberForm, which TableOfInquiriesClientModule creates and no file declares, written
+// Added: PalaceAndChamberForm, which TableOfInquiriesClientModule creates and no file declares, written
 // in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): PalliativeServiceForm, which PalliativeClientModule creates and no file declares, written in
+// Added: PalliativeServiceForm, which PalliativeClientModule creates and no file declares, written in
 // its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): PatientBenefitsDirectionForm, which PatientDirectionsForm.Designer, RouteToRegistryClientModule
+// Added: PatientBenefitsDirectionForm, which PatientDirectionsForm.Designer, RouteToRegistryClientModule
 // create and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): PatientControlInDivisionForm, which NurseHospitalClientModule creates and no file declares,
+// Added: PatientControlInDivisionForm, which NurseHospitalClientModule creates and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): PatientForm's binding of its personal data boxes to the patient, which no piece of PatientForm
+// Added: PatientForm's binding of its personal data boxes to the patient, which no piece of PatientForm
 // holds (its designer part gives the boxes no path and connects none, so the form opened for a patient showed
 // empty boxes): the paths of the PATIENT attributes the boxes are named after (citizenship: the link EhrRusO00015; the
 // "MVD" twins of the second tab: the same attributes as the first tab's boxes).

@@ -1,4 +1,4 @@
-// Added (issue 7): PatientHospitalInfoForm, the patient panel of the hospital forms (admission, medical card
+// Added: PatientHospitalInfoForm, the patient panel of the hospital forms (admission, medical card
 // registration, ward consultations, MainHospitalForm); no file declares it. Written from its callers.
 using AKUZ.Entities;
 

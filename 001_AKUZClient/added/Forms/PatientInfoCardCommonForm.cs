@@ -1,4 +1,4 @@
-// Added (issue 7): PatientInfoCardCommonForm, the patient panel of the ambulance card form and the telemedicine
+// Added: PatientInfoCardCommonForm, the patient panel of the ambulance card form and the telemedicine
 // entry form (bound to the card itself: SetDataPath(Step.CurrentObject)); no file declares it. Written from its
 // callers.
 using AKUZ.Entities;

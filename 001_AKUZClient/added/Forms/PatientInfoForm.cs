@@ -1,4 +1,4 @@
-// Added (issue 7): PatientInfoForm of AKUZ.Client, the patient panel that about twenty data forms embed (designer
+// Added: PatientInfoForm of AKUZ.Client, the patient panel that about twenty data forms embed (designer
 // fields patientInfoForm1, bound with SetDataPath to an ambulance card or an event); no file declares it. Written
 // from its callers. (018's VMP.Client.PatientInfoForm is another form: it edits a VMP PATIENT_INFO.)
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Added (issue 7): PhysPersonsReportForm, which DORDERELReportsClientModule creates and no file declares, written
+// Added: PhysPersonsReportForm, which DORDERELReportsClientModule creates and no file declares, written
 // in its plainest working form from its callers.
 using System;
 using VCLib.Client;

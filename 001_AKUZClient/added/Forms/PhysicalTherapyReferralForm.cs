@@ -1,4 +1,4 @@
-// Added (issue 7): PhysicalTherapyReferralForm, which HospitalARMSClientModule,
+// Added: PhysicalTherapyReferralForm, which HospitalARMSClientModule,
 // PhysioTherapyAppointmentForm.Designer create and no file declares, written in its plainest working form from its
 // callers.
 using System;

@@ -1,4 +1,4 @@
-// Added (issue 7): the base of the plain choice dialogs written for forms that 001's callers open modal through
+// Added: the base of the plain choice dialogs written for forms that 001's callers open modal through
 // OpenFormProcess and read back (DiscardData, the returned Data, a chosen value); no shipped class fits them.
 using System;
 using System.Drawing;

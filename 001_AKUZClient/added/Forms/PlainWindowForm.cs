@@ -1,4 +1,4 @@
-// Added (issue 7): the base of the plain windows written for forms that 001's callers show with ShowDialog and read
+// Added: the base of the plain windows written for forms that 001's callers show with ShowDialog and read
 // back after "OK" (GetDateForm, FIOForm, SelectPeriodForm ...); no shipped class fits them.
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Added (issue 7): PolyclinicOutcomeNewForm, which DoctorClientModule, HospitalARMSClientModule,
+// Added: PolyclinicOutcomeNewForm, which DoctorClientModule, HospitalARMSClientModule,
 // OperatorClientModule, PolyclinicARMsClientModule open and no file declares; written in its plainest working form
 // from its callers.
 using System;

@@ -1,4 +1,4 @@
-// Added (issue 7): PregnantMonitoringRecommendationForm, which PolyclinicARMsClientModule opens and no file
+// Added: PregnantMonitoringRecommendationForm, which PolyclinicARMsClientModule opens and no file
 // declares; written in its plainest working form from its callers.
 using System;
 using System.Collections.Generic;

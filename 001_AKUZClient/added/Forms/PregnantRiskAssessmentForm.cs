@@ -1,4 +1,4 @@
-// Added (issue 7): PregnantRiskAssessmentForm, which MotherhoodClientModule, PulmoClientModule create and no file
+// Added: PregnantRiskAssessmentForm, which MotherhoodClientModule, PulmoClientModule create and no file
 // declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): ProcedureTreatmentRecordForm, which DoctorClientModule, HospitalWardClientModule,
+// Added: ProcedureTreatmentRecordForm, which DoctorClientModule, HospitalWardClientModule,
 // OperatorClientModule create and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

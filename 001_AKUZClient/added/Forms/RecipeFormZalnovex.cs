@@ -1,4 +1,4 @@
-// Added (issue 7): RecipeFormZalnovex, the federal recipe body of RecipeHeaderForm in the Zalnovex region (the
+// Added: RecipeFormZalnovex, the federal recipe body of RecipeHeaderForm in the Zalnovex region (the
 // sibling of RecipeRegionalFormZalnovex), which no file declares. RecipeRegionalFormZalnovex takes its pharmacy
 // filter from it (GetPharmacyFilter). Written in its plainest working form from those callers.
 using PriteTra.Common;

@@ -1,4 +1,4 @@
-// Added (issue 7): ReferralSimpleForm, which DoctorClientModule.5, RegistryClientModule open and no file declares;
+// Added: ReferralSimpleForm, which DoctorClientModule.5, RegistryClientModule open and no file declares;
 // written in its plainest working form from its callers.
 using System;
 using System.Collections.Generic;

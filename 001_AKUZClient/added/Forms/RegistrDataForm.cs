@@ -1,4 +1,4 @@
-// Added (issue 7): RegistrDataForm, which DoctorInspectCardFormNew.20 opens and no file declares; written in its
+// Added: RegistrDataForm, which DoctorInspectCardFormNew.20 opens and no file declares; written in its
 // plainest working form from its callers.
 using System;
 using System.Collections.Generic;

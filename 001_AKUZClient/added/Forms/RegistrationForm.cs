@@ -1,4 +1,4 @@
-// Added (issue 7): RegistrationForm, which PatientClientModule, PatientForm.Designer create and no file declares,
+// Added: RegistrationForm, which PatientClientModule, PatientForm.Designer create and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using System.Windows.Forms;

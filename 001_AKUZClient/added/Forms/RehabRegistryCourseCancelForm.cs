@@ -1,4 +1,4 @@
-// Added (issue 7): RehabRegistryCourseCancelForm, which RehabRegistryClientModule creates and no file declares,
+// Added: RehabRegistryCourseCancelForm, which RehabRegistryClientModule creates and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): RehabilitationConsiliumDecisionForm, which ConsiliumDecisionForm, RehabRegistryClientModule
+// Added: RehabilitationConsiliumDecisionForm, which ConsiliumDecisionForm, RehabRegistryClientModule
 // create and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): RehabilitationPrognosisDictionaryForm, which DoctorClientModule, SupervisorClientModule create
+// Added: RehabilitationPrognosisDictionaryForm, which DoctorClientModule, SupervisorClientModule create
 // and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): RouteMapF131uV2Form, which DoctorClientModule.5, OperatorClientModule,
+// Added: RouteMapF131uV2Form, which DoctorClientModule.5, OperatorClientModule,
 // PolyclinicARMsClientModule create and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): RoutePointTemplateForm, which ControlledRouteClientModule creates and no file declares, written
+// Added: RoutePointTemplateForm, which ControlledRouteClientModule creates and no file declares, written
 // in its plainest working form from its callers.
 using System;
 using VCLib.Client;

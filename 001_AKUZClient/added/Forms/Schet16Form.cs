@@ -1,4 +1,4 @@
-// Added (issue 7): Schet16Form, the invoice (register) form that SchetReestrClientModule opens for AKUZ.SCHET_16 / HSCHET_16; no file
+// Added: Schet16Form, the invoice (register) form that SchetReestrClientModule opens for AKUZ.SCHET_16 / HSCHET_16; no file
 // declares it. Written from its caller and its shipped sibling Schet03Form, which the module opens alike with the entities of a region.
 namespace AKUZ.Client
 {

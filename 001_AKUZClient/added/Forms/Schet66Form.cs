@@ -1,4 +1,4 @@
-// Added (issue 7): Schet66Form, the invoice (register) form that SchetReestrClientModule opens for AKUZ.SCHET_66 / HSCHET_66; no file
+// Added: Schet66Form, the invoice (register) form that SchetReestrClientModule opens for AKUZ.SCHET_66 / HSCHET_66; no file
 // declares it. Written from its caller and its shipped sibling Schet03Form, which the module opens alike with the entities of a region.
 namespace AKUZ.Client
 {

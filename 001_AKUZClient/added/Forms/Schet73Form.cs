@@ -1,4 +1,4 @@
-// Added (issue 7): Schet73Form, the invoice (register) form that SchetReestrClientModule opens for AKUZ.SCHET_73 (and the 44 and 173
+// Added: Schet73Form, the invoice (register) form that SchetReestrClientModule opens for AKUZ.SCHET_73 (and the 44 and 173
 // variants, where a switch chooses between it and Schet03Form with the same entities); no file declares it. Written from its caller
 // and its shipped sibling Schet03Form.
 namespace AKUZ.Client

@@ -1,4 +1,4 @@
-// Added (issue 7): SchetUsl116Form, the invoice (register) form that SchetReestrClientModule opens for AKUZ.HSCHET_USL_116; no file
+// Added: SchetUsl116Form, the invoice (register) form that SchetReestrClientModule opens for AKUZ.HSCHET_USL_116; no file
 // declares it. Written in its plainest working form from its caller.
 using VCLib.Client;
 

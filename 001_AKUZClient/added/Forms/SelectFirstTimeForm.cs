@@ -1,4 +1,4 @@
-// Added (issue 7): SelectFirstTimeForm, the dialog in which OperationPlanForm asks the time the first operation of
+// Added: SelectFirstTimeForm, the dialog in which OperationPlanForm asks the time the first operation of
 // the day starts at (it reads HourTimePicker; the dialog's result is the form itself); no file declares it. Written
 // from its caller.
 using System;

@@ -1,4 +1,4 @@
-// Added (issue 7): SelectPeriodForm, the period window of ImportClientModule (it reads the first day selected in
+// Added: SelectPeriodForm, the period window of ImportClientModule (it reads the first day selected in
 // CalendarDateBegin and CalendarDateEnd after "OK"); no file declares it. Written from its caller.
 using System.Drawing;
 using System.Windows.Forms;

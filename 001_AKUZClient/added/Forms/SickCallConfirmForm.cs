@@ -1,4 +1,4 @@
-// Added (issue 7): SickCallConfirmForm, which SickCallModule creates and no file declares, written in its plainest
+// Added: SickCallConfirmForm, which SickCallModule creates and no file declares, written in its plainest
 // working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): SickCallHomeForm, which SickCallModule and DoctorClientModule create for a home sick call and
+// Added: SickCallHomeForm, which SickCallModule and DoctorClientModule create for a home sick call and
 // whose state filters SickCallAcceptForm, SickCallEmergencyForm and SickCallExternalForm use; no file declares it.
 // Written in its plainest working form from its callers; the filters as the state pickers beside it build them
 // (InputStateForm, RegistrationFilterForm: valid on the date; SickCallEmergencyForm: the states serving a house).

@@ -1,4 +1,4 @@
-// Added (issue 7): SkipDCReasonForm, which PatientClientModule creates and no file declares, written in its
+// Added: SkipDCReasonForm, which PatientClientModule creates and no file declares, written in its
 // plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): SpecialDrugPharmacyForm, which AdministrationClientModule creates and no file declares, written
+// Added: SpecialDrugPharmacyForm, which AdministrationClientModule creates and no file declares, written
 // in its plainest working form from its callers.
 using System;
 using VCLib.Client;

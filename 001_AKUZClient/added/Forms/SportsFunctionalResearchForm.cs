@@ -1,4 +1,4 @@
-// Added (issue 7): SportsFunctionalResearchForm, which AKUZ.Client, AmbCardRecordClientModule,
+// Added: SportsFunctionalResearchForm, which AKUZ.Client, AmbCardRecordClientModule,
 // DoctorClientModule.5, OperatorClientModule create and no file declares, written in its plainest working form
 // from its callers.
 using System;

@@ -1,4 +1,4 @@
-// Added (issue 7): SurgicalOperationExtensionLinkForm, which FastHospitalOperatorClientModule,
+// Added: SurgicalOperationExtensionLinkForm, which FastHospitalOperatorClientModule,
 // HospitalDivisionClientModule create and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

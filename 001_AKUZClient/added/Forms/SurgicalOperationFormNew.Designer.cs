@@ -3,7 +3,7 @@
 // made, tab pages go into their tab control, the other controls into captioned rows (AddedFormLayout) of the tab page
 // declared before them (those declared after tabPage1, which CustomInitControls removes, into tabPage0's); handlers
 // named after a control are wired to it, and the team boxes to OPLinkBox_OnEdited/OnSelecting, which tell their
-// control by name. Layout is ours; the captions are the wording of the shipped forms and of the attributes (issue 48).
+// control by name. Layout is ours; the captions are the wording of the shipped forms and of the attributes.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Added (issue 7): TeleconsultationCallsSignalForm, which TelemedicineOperatorClientModule creates and no file
+// Added: TeleconsultationCallsSignalForm, which TelemedicineOperatorClientModule creates and no file
 // declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): TeleconsultationRequestForm, which DoctorClientModule.5, TelemedicineOperatorClientModule
+// Added: TeleconsultationRequestForm, which DoctorClientModule.5, TelemedicineOperatorClientModule
 // create and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): TextInputForm, which IpraUserClientModule opens (as TextInputForm and TextInputForm1) and no file
+// Added: TextInputForm, which IpraUserClientModule opens (as TextInputForm and TextInputForm1) and no file
 // declares, written in its plainest working form from its callers.
 using System.Windows.Forms;
 

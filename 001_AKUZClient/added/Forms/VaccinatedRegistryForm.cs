@@ -1,4 +1,4 @@
-// Added (issue 7): VaccinatedRegistryForm, which VaccinationClientModule creates and no file declares, written in
+// Added: VaccinatedRegistryForm, which VaccinationClientModule creates and no file declares, written in
 // its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): VaccinationEventForm, which DoctorClientModule.5, OperatorClientModule create and no file
+// Added: VaccinationEventForm, which DoctorClientModule.5, OperatorClientModule create and no file
 // declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

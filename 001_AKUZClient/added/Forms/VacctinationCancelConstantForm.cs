@@ -1,4 +1,4 @@
-// Added (issue 7): VacctinationCancelConstantForm, which TreatmentRoomClientModule, VaccinationClientModule create
+// Added: VacctinationCancelConstantForm, which TreatmentRoomClientModule, VaccinationClientModule create
 // and no file declares, written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): ViewAnythingForm, the viewer DoctorInspectCardFormNew opens (ShowDialog) over the patient, the
+// Added: ViewAnythingForm, the viewer DoctorInspectCardFormNew opens (ShowDialog) over the patient, the
 // event and the card of an examination; no file declares it. Written in its plainest working form from its caller.
 using System.Linq;
 using System.Windows.Forms;

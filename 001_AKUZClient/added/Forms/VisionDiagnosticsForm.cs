@@ -1,4 +1,4 @@
-// Added (issue 7): VisionDiagnosticsForm, which VisionDiagnosticsClientModule creates and no file declares,
+// Added: VisionDiagnosticsForm, which VisionDiagnosticsClientModule creates and no file declares,
 // written in its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): WarrantyProgramItemForm, which SupervisorClientModule creates and no file declares, written in
+// Added: WarrantyProgramItemForm, which SupervisorClientModule creates and no file declares, written in
 // its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): WorkScheduleForm, which RegistryManagerClientModule creates and no file declares, written in
+// Added: WorkScheduleForm, which RegistryManagerClientModule creates and no file declares, written in
 // its plainest working form from its callers.
 using System;
 using VCLib.Client;

@@ -1,4 +1,4 @@
-// Added (issue 7): IRecipePrintHandler, what the recipe forms (RecipeForm, RecipeRegionalForm, CommercialRecipeForm,
+// Added: IRecipePrintHandler, what the recipe forms (RecipeForm, RecipeRegionalForm, CommercialRecipeForm,
 // RecipeGeneralForm ...) give the recipe print holder (RecipePrintHolder: processes ClientRecipeCompleteProcess and
 // ClientPrintRecipeProcess take it as their object); no file declares it. Written from its callers.
 using AKUZ.Entities;

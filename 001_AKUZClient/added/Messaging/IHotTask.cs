@@ -1,4 +1,4 @@
-// Added (issue 7): IHotTask, a task of the hot-task list (HotTasksForm; EmergencyHotTask is the emergency call one,
+// Added: IHotTask, a task of the hot-task list (HotTasksForm; EmergencyHotTask is the emergency call one,
 // made by SickCallModule); no file declares it. Written from its callers.
 using System.Collections.Generic;
 

@@ -1,4 +1,4 @@
-// Added (issue 7): the handler of HotTasksForm.OnRemoveItem (SickCallModule drops the task); no file declares it.
+// Added: the handler of HotTasksForm.OnRemoveItem (SickCallModule drops the task); no file declares it.
 // Written from HotTasksForm.RemoveItem, which invokes it with the click's event args and the task's id.
 using System;
 

@@ -1,4 +1,4 @@
-// Added (issue 7): the handler of HotTasksForm.OnRunItem (SickCallModule opens the task's call); no file declares it.
+// Added: the handler of HotTasksForm.OnRunItem (SickCallModule opens the task's call); no file declares it.
 // Written from HotTasksForm.RunItem, which invokes it with the click's event args and the task's id.
 using System;
 

@@ -1,4 +1,4 @@
-// Added (issue 7): TaskLine, a line of text of a hot task (IHotTask) that HotTasksForm draws; no file declares it.
+// Added: TaskLine, a line of text of a hot task (IHotTask) that HotTasksForm draws; no file declares it.
 // Written from its callers (SickCallModule fills them, HotTasksForm draws them).
 using System.Drawing;
 

@@ -1,4 +1,4 @@
-// Added (issue 7): IView, the registry window that DoRegistry.Presenter drives (it listens to the choices made in
+// Added: IView, the registry window that DoRegistry.Presenter drives (it listens to the choices made in
 // the window and gives it the lists its model got from the server); no file declares it. Written from its caller.
 using System;
 using System.Collections.Generic;

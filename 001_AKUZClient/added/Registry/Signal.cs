@@ -1,4 +1,4 @@
-// Added (issue 7): Signal, the notice that the registry presenter's model (DoRegistry.Presenter.Model) raises when
+// Added: Signal, the notice that the registry presenter's model (DoRegistry.Presenter.Model) raises when
 // one of its lists changed; no file declares it. Written from its caller.
 namespace AKUZ.Client.DoRegistry
 {

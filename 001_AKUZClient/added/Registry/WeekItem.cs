@@ -1,4 +1,4 @@
-// Added (issue 7): WeekItem, the week that the schedule and registry forms (LpuWorkScheduleForm, DoRegistryForm,
+// Added: WeekItem, the week that the schedule and registry forms (LpuWorkScheduleForm, DoRegistryForm,
 // MainOMSRegistryForm2) offer in their week list; no file declares it. Written from its callers.
 using System;
 using System.Globalization;

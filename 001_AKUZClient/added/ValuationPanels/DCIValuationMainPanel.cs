@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-// Added (issue 7): the block of one assignment group in ExecuteDestinationsCommonForm; no file declares it. Written
+// Added: the block of one assignment group in ExecuteDestinationsCommonForm; no file declares it. Written
 // from the form: a header with the group's name (FIOlabel) and the expand/collapse button (Uncollapsebutton, its
 // Parent.Parent is the block), Patientspanel with the group's rows (DCPatientInfoPanel), and whether the block is
 // collapsed (the form keeps it: 36 pixels collapsed; expanded 44 plus 34 per row).

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-// Added (issue 7): a row of DCIValuationMainPanel.Patientspanel in ExecuteDestinationsCommonForm; no file declares it.
+// Added: a row of DCIValuationMainPanel.Patientspanel in ExecuteDestinationsCommonForm; no file declares it.
 // Written from the form: the assignment's name (FIOlabel), the assignment in Tag, and a button whose text the form
 // sets to "done(refused) of all" and that opens the assignment's items.
 namespace AKUZ.Client

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-// Added (issue 7): the block of one imported worker in ImportWorkerForm and NewWorkerToPatientImportForm; no file
+// Added: the block of one imported worker in ImportWorkerForm and NewWorkerToPatientImportForm; no file
 // declares it. Written from those forms: a header (FIOlabel with the worker's name and birth date, MoreInfobutton) and
 // Patientspanel, which holds the worker's candidate patients (PatientInfoPanel rows, or a PatientCollapsePanel). The
 // forms find the block from a button by its parents (header button: Parent.Parent; row button: Parent.Parent.Parent),

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-// Added (issue 7): the collapsed row of IValuationMainPanel.Patientspanel (ImportWorkerForm,
+// Added: the collapsed row of IValuationMainPanel.Patientspanel (ImportWorkerForm,
 // NewWorkerToPatientImportForm): how many patients were found (CountPatientlabel), a button to show them
 // (Uncollapsebutton) and one to add a patient (AddPatientbutton); each button's Parent is the row. No file declares it.
 namespace AKUZ.Client

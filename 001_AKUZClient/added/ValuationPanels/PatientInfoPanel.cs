@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-// Added (issue 7): a candidate patient's row in IValuationMainPanel.Patientspanel (ImportWorkerForm,
+// Added: a candidate patient's row in IValuationMainPanel.Patientspanel (ImportWorkerForm,
 // NewWorkerToPatientImportForm); no file declares it. Written from those forms: the patient's name and birth date
 // (FIOlabel), the patient in Tag, the buttons to open the patient, to take it as the worker's patient and to drop it
 // (each button's Parent is the row); the forms colour the row (BackColor) by whether it is the linked patient.

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-// Added (issue 7): a form shown as a custom tab of the patient card (AmbulanceCardForm.AddTab; RegistryAmbulanceCardForm
+// Added: a form shown as a custom tab of the patient card (AmbulanceCardForm.AddTab; RegistryAmbulanceCardForm
 // is one); no file declares it. Written from AmbulanceCardForm, which tells the tab's form when its tab is being
 // selected (PatientFormTabControl_Selecting), so that the form can refuse or prepare.
 namespace AKUZ.Client.Controls.Interfaces

@@ -1,4 +1,4 @@
-// Added (issue 7): the constants that 001's child-list views name (AKUZConstants.EntityPath.<owner>.<child entity>).
+// Added: the constants that 001's child-list views name (AKUZConstants.EntityPath.<owner>.<child entity>).
 // No file declares it; written from the callers (the CDA*DbcListView classes of the specialist examination section).
 namespace AKUZ.Common
 {

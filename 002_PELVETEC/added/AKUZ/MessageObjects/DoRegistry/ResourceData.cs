@@ -1,4 +1,4 @@
-// Added (issue 7): a message of the registry (DoRegistry) exchange: the client (MainOMSRegistryForm2,
+// Added: a message of the registry (DoRegistry) exchange: the client (MainOMSRegistryForm2,
 // SpecialityEditorForm, DoRegistry.Presenter) sends a Request with the process "GetDoRegistryResponse" and the
 // server (RegistrationEntryHolder.GetDoRegistryResponse) answers with a Response. No file declares it; written from
 // both sides' use. Member names as the callers spell them.
