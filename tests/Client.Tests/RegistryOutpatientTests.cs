@@ -421,7 +421,7 @@ namespace Client.Tests
 		}
 
 		// After Добавить посещение first the case's records, read by the visit form on opening, hold the form's examination,
-		// so that the «Случаи» tree gives it no root node of its own beside its served booking (.19.cs:97; issue 89).
+		// so that the «Случаи» tree gives it no root node of its own beside its served booking (.19.cs:97).
 		[Fact]
 		public void AnExaminationStoredByAddedVisitIsAmongTheCasesRecords()
 		{

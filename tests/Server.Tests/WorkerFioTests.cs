@@ -24,7 +24,7 @@ namespace Server.Tests
 			Assert.Equal("Doktorov Ivan Petrovich", fixture.Scalar("SELECT fio FROM akuz.t_worker WHERE workerid = @p0", id));
 		}
 
-		// A call's FIOPatient, which SickCallAcceptForm lists under «ФИО пациента» (issue 35: the home calls' journal
+		// A call's FIOPatient, which SickCallAcceptForm lists under «ФИО пациента» (the home calls' journal
 		// showed it blank), is made of the call's name parts.
 		[Fact]
 		public void AStoredCallsPatientNameIsMadeOfItsNameParts()
