@@ -372,8 +372,8 @@ namespace AKUZ.Client
 
 								// Both end dates must be either empty or not earlier than
 								// BeginDate; each inner group is an OR of null and GE, and the
-								// outer group joins the two.
-								Criteria d = new Criteria(ConditionType.Or);
+								// outer group requires both.
+								Criteria d = new Criteria(ConditionType.And);
 
 								Criteria f1 = new Criteria(ConditionType.Or);
 								f1.Add(new Criterion(new Path(REG_LGOTA_LIST.siaEndLgota), new ConstOperand(null)));

@@ -159,6 +159,7 @@ namespace AKUZ.Client
             List<ProcessKey> keys = base.GetNotifyKeys();
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_MAP_SPORT._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_MEDICAL_EVENT._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DIRECTION_BASE._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORT_EXAMINATION_BASE._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_MAP_SPORT._Entity));

@@ -192,9 +192,9 @@ namespace AKUZ.Client
             PregnancyCountNumBox.Enabled = !AbortOperation.IsFirstPregnant.Value;
             if (!PregnancyCountNumBox.Enabled)
             {
-                // When the count box is disabled, its text is cleared so that no stale number
-                // stays on screen.
-                PregnancyCountNumBox.Text = null;
+                // When the count box is disabled, the count is cleared on the operation, so that no
+                // stale number stays on screen or is saved.
+                AbortOperation.PregnancyCount.SetNull();
                 PregnancyCountNumBox.RefreshData();
             }
         }

@@ -125,7 +125,7 @@ namespace AKUZ.Client
 				Criteria cr = new Criteria();
         		// Keeps referrals whose planned operation is not in this department (third
         		// argument of the criterion) or that have no planned operation yet.
-        		Criteria operFromAnotherDiv = new Criteria(ConditionType.And);
+        		Criteria operFromAnotherDiv = new Criteria(ConditionType.Or);
         		operFromAnotherDiv.Add(new Criterion(new Path(new ILexem[]{Entities.ROUTE_TO_OPERATION.silPlannedOperation,Entities.PLANNED_OPERATION.sipDivision}),
         		                                     new BaseObjectOperand(_myDivision), true));
                 operFromAnotherDiv.Add(new Criterion(new Path(Entities.ROUTE_TO_OPERATION.silPlannedOperation),new ConstOperand(null)));

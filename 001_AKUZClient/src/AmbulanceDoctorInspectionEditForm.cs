@@ -810,9 +810,9 @@ namespace AKUZ.Client
 					}
 					return true;
 				case Keys.Down | Keys.Control:
-					// The upper bound is the number of payment type values loaded in the
+					// The upper bound is the last of the payment type values loaded in the
 					// constructor, taken from the enum holder, not the combo box item count.
-					if (this.PaymentTypeComboBox.SelectedIndex < PaymentTypeCount)
+					if (this.PaymentTypeComboBox.SelectedIndex < PaymentTypeCount - 1)
 					{
 						this.PaymentTypeComboBox.SelectedIndex++;
 					}

@@ -1010,7 +1010,7 @@ namespace AKUZ.Client
                 else
                 {
                     conditionForAge.Add(new Criterion(HOSPITAL_STANDART.sichStandartAgeCategory,
-                        new ConstOperand((int)StandartAgeCategoryType.ВСЕ_ВОЗРАСТА)));
+                        new ConstOperand((int)StandartAgeCategoryType.ДЕТИ)));
                 }
                 conditions.Add(conditionForAge);
                 Criteria conditionLpuMain = new Criteria(ConditionType.Or);

@@ -244,7 +244,7 @@ namespace AKUZ.Client
                                             ob = output["RETURNED_USER_VALUE_SET_OBJECT_RESULT"];
                                             if (ob != null)
                                             {
-                                                ROUTE_TO_DIAGNOSTICS rtd = ob as ROUTE_TO_DIAGNOSTICS;
+                                                ROUTE_TO_DOCTOR_INSPECTION rtd = ob as ROUTE_TO_DOCTOR_INSPECTION;
                                                 if (rtd != null)
                                                 {
                                                     //тут ob - измененный пользоватем объект, его надо смержить с имеющимся объектом node.RelatedObject

@@ -61,11 +61,10 @@ namespace AKUZ.Client
                     Criteria Criteria = new Criteria();
                     Criteria.Add(new Criterion(new Path(EVENT_BASE.siaNumber), new ConstOperand(ecNumber)));
                     Criteria.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaCode), new ConstOperand(ecCode)));
-                    // The event date must fall between 1 January and 31 December of the decoded
-                    // year; both bounds are midnight, so an event timed later on 31 December is
-                    // outside the range.
+                    // The event date must fall within the decoded year: from midnight of 1 January
+                    // up to, but not including, midnight of 1 January of the next year.
                     Criteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(Convert.ToInt32(ecCardYear), 1, 1)), CriterionOperator.GreaterOrEqual));
-                    Criteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(Convert.ToInt32(ecCardYear), 12, 31)), CriterionOperator.LessOrEqual));
+                    Criteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(Convert.ToInt32(ecCardYear) + 1, 1, 1)), CriterionOperator.Less));
                     q.Condition = Criteria;
                     // Only the first match is taken, and only the full barcode attribute is
                     // requested for the returned object.
@@ -90,7 +89,7 @@ namespace AKUZ.Client
                     // rather than the movement itself.
                     criteria.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaCode), new ConstOperand(ecCode)));
                     criteria.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(Convert.ToInt32(ecCardYear), 1, 1)), CriterionOperator.GreaterOrEqual));
-                    criteria.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(Convert.ToInt32(ecCardYear), 12, 31)), CriterionOperator.LessOrEqual));
+                    criteria.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(Convert.ToInt32(ecCardYear) + 1, 1, 1)), CriterionOperator.Less));
                     query.Condition = criteria;
                     query.Top = 1;
                     query.ReturnAttributes = new PathsCollection();

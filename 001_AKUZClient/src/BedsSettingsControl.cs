@@ -97,14 +97,14 @@ namespace AKUZ.Client
                 YoungAgeTypeWinUIRadioButton.Checked = true;
             }
 
-            if (!bedSettings.IsOxygen)
+            if (bedSettings.IsOxygen)
             {
-                IsNotOxygenWinUIRadioButton.Checked = true;
+                IsOxygenWinUIRadioButton.Checked = true;
             }
 
-            if (!bedSettings.IsRehab)
+            if (bedSettings.IsRehab)
             {
-                IsNotRahabWinUIRadioButton.Checked = true;
+                IsRehabWinUIRadioButton.Checked = true;
             }
 
             // Locking disables the admission type, gender and age panels, so their buttons raise

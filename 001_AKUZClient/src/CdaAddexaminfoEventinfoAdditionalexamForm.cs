@@ -102,7 +102,7 @@ namespace AKUZ.Client
 			this.EhrRus4dtee5d9qgVCLibLinkBox.HiddenFilter = new Criterion(
 				EHR_RUS_4DTEE5D9QG.siaIdEHR,
 				values,
-				CriterionOperator.Equal);
+				CriterionOperator.In);
 		}
 		#endregion
 		// Весь раздел кода: VCLibLinkBox - EhrRus4DteE5D9qG:

@@ -16,7 +16,7 @@ namespace AKUZ.Client
         /// </summary>
         protected override void CustomInitControls()
         {
-            IdentityCardTypeIdVCLibLinkBox.SetDataPath(AKUZ.Entities.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC.sipIdentityCardTypeId);
+            IdentityCardTypeIdVCLibLinkBox.SetDataPath(AKUZ.Entities.CDA_DEATH_CERTIFICATE_V5_IDENTITY_DOC.sipIdentityCardTypeId);
             // An extra attribute that the card type link box fetches along with the selected
             // entry.
             PathsCollection fetchAttributes = new PathsCollection();
@@ -24,19 +24,19 @@ namespace AKUZ.Client
             IdentityCardTypeIdVCLibLinkBox.FetchAttributes = fetchAttributes;
             this.Connect(IdentityCardTypeIdVCLibLinkBox);
 
-            SeriesDbcTextBox.SetDataPath(AKUZ.Entities.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC.siaSeries);
+            SeriesDbcTextBox.SetDataPath(AKUZ.Entities.CDA_DEATH_CERTIFICATE_V5_IDENTITY_DOC.siaSeries);
             this.Connect(SeriesDbcTextBox);
 
-            NumberDbcTextBox.SetDataPath(AKUZ.Entities.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC.siaNumber);
+            NumberDbcTextBox.SetDataPath(AKUZ.Entities.CDA_DEATH_CERTIFICATE_V5_IDENTITY_DOC.siaNumber);
             this.Connect(NumberDbcTextBox);
 
-            IssueOrgNameDbcTextBox.SetDataPath(AKUZ.Entities.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC.siaIssueOrgName);
+            IssueOrgNameDbcTextBox.SetDataPath(AKUZ.Entities.CDA_DEATH_CERTIFICATE_V5_IDENTITY_DOC.siaIssueOrgName);
             this.Connect(IssueOrgNameDbcTextBox);
 
-            IssueOrgCodeDbcTextBox.SetDataPath(AKUZ.Entities.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC.siaIssueOrgCode);
+            IssueOrgCodeDbcTextBox.SetDataPath(AKUZ.Entities.CDA_DEATH_CERTIFICATE_V5_IDENTITY_DOC.siaIssueOrgCode);
             this.Connect(IssueOrgCodeDbcTextBox);
 
-            IssueDateVCLibDateBox.SetDataPath(AKUZ.Entities.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC.siaIssueDate);
+            IssueDateVCLibDateBox.SetDataPath(AKUZ.Entities.CDA_DEATH_CERTIFICATE_V5_IDENTITY_DOC.siaIssueDate);
             this.Connect(IssueDateVCLibDateBox);
         }
     }

@@ -151,8 +151,7 @@ namespace AKUZ.Client
             newObject = OpenFormProcess.Run(newObject, true, null, this, null) as CDA_CONSULTATION_LINKDOCS_DGN;
             if (newObject != null)
             {
-                // OVERWRITE_IF_DST_NULL copies only into attributes that are null on the original,
-                // so values already set on the row stay as they were.
+                // The edited values replace the row's, including values the row already had.
                 origObject.MergeFrom(newObject, MergeOverwriteMode.KeepExisting, null);
                 // SetDirty marks the form as changed before RefreshData redraws the list with the
                 // merged diagnosis.

@@ -527,7 +527,7 @@ namespace EHR.Server
 
                         string code_fxe = (string)process.Object;
                         var version_fxe = (string)process.GetParameterValue("version");
-                        var filePath_fxe = CI.Provider.GetComponentInfo(EHRRefBooksHolder.Key).GetParameterValue("FilePath") + "\\" + code_fxe + ".xml";
+                        var filePath_fxe = CombineInFolder(CI.Provider.GetComponentInfo(EHRRefBooksHolder.Key).GetParameterValue("FilePath"), code_fxe + ".xml");
                         var oid_fxe = (string)process.GetParameterValue("OID");
                         GetXmlFromNodes(process, oid_fxe, version_fxe, filePath_fxe);
                         break;

@@ -504,5 +504,281 @@ namespace Client.Tests
 				Assert.NotNull(button.Image);
 			}
 		}
+
+		/// <summary>
+		/// The bed settings (BedsSettingsControl) opened on a bed with oxygen and rehabilitation show «Да» checked in both
+		/// groups (the designer's «Нет» stayed checked).
+		/// </summary>
+		[Fact]
+		public void TheBedSettingsShowOxygenAndRehabilitationThatAreOn()
+		{
+			var form = new BedsSettingsControl(new BedSettings { HospitalizationType = 1, AgeType = 1, GenderType = 1, IsOxygen = true, IsRehab = true });
+			using (var window = new Form())
+			{
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				Func<string, bool> isChecked = name => ((RadioButton)form.Controls.Find(name, true).Single()).Checked;
+
+				Assert.True(isChecked("IsOxygenWinUIRadioButton"));
+				Assert.True(isChecked("IsRehabWinUIRadioButton"));
+				window.Close();
+			}
+		}
+
+		/// <summary>
+		/// The activity lookup of an outpatient examination's record (CdaAddexaminfoEventinfoAdditionalexamForm) offers an
+		/// entry whose IdEHR is one of 1, 35 and 36 (its filter compared IdEHR with the whole list and offered none).
+		/// </summary>
+		[Fact]
+		public void TheActivityLookupOffersAnEntryOfItsThreeCodes()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var entry = EHR.Entities.EHR_RUS_4DTEE5D9QG.GetInstance(true, new Apartment());
+			entry.IdEHR.Value = 35;
+			var form = new CdaAddexaminfoEventinfoAdditionalexamForm();
+			var box = (VCLibLinkBox)form.Controls.Find("EhrRus4dtee5d9qgVCLibLinkBox", true).Single();
+
+			typeof(CdaAddexaminfoEventinfoAdditionalexamForm).GetMethod("EhrRus4dtee5d9qgVCLibLinkBox_OnSelecting", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(form, new object[] { box, EventArgs.Empty });
+
+			Assert.True(((PriteTra.Expression.Criterion)box.HiddenFilter).IsMetBy(entry));
+		}
+
+		/// <summary>
+		/// Ctrl+Down on a doctor inspection (AmbulanceDoctorInspectionEditForm) whose last payment type is selected keeps it
+		/// selected (the box was set past its last item and threw).
+		/// </summary>
+		[Fact]
+		public void CtrlDownOnTheLastPaymentTypeKeepsIt()
+		{
+			var form = (AmbulanceDoctorInspectionEditForm)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(AmbulanceDoctorInspectionEditForm));
+			var box = new DbcComboBoxTbl();
+			box.Items.AddRange(new object[] { "ОМС", "Платно" });
+			box.SelectedIndex = 1;
+			form.PaymentTypeComboBox = box;
+			typeof(AmbulanceDoctorInspectionEditForm).GetField("PaymentTypeCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 2);
+
+			typeof(AmbulanceDoctorInspectionEditForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new Message(), Keys.Down | Keys.Control });
+
+			Assert.Equal(1, box.SelectedIndex);
+		}
+
+		/// <summary>Keeps the query a form runs and stops it there, as no register is at hand.</summary>
+		private class QueryCatcher : PriteTra.DataAccess.IDataProvider
+		{
+			public PriteTra.Expression.Query Query;
+
+			public void Fetch(BaseObject obj, PriteTra.Expression.PathsCollection paths, bool refetch)
+			{
+			}
+
+			public void Save(System.Collections.Generic.IList<BaseObject> saved, System.Collections.Generic.IList<BaseObject> deleted)
+			{
+				throw new NotSupportedException();
+			}
+
+			public QueryResult Run(PriteTra.Expression.Query query)
+			{
+				Query = query;
+				throw new OperationCanceledException();
+			}
+
+			public object NewKey(IObjectDescription description)
+			{
+				throw new NotSupportedException();
+			}
+		}
+
+		/// <summary>
+		/// The «tbc» category chosen on a new milk referral (DirectionToMilkRecipeForm) from 01.03.2026: its register query
+		/// passes no row whose benefit ended on 01.02.2026, even with no document end date (either end date was enough).
+		/// </summary>
+		[Fact]
+		public void TheMilkCategoryCheckPassesNoRowWhoseBenefitEnded()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var recipe = (DIRECTION_TO_MILK_RECIPE)apartment.GetInstance(DIRECTION_TO_MILK_RECIPE._Entity, true);
+			recipe.AmbulanceCard = (AMBULANCE_CARD)apartment.GetInstance(AMBULANCE_CARD._Entity, true);
+			recipe.AmbulanceCard.Patient = (PATIENT)apartment.GetInstance(PATIENT._Entity, true);
+			recipe.AmbulanceCard.Patient.SNILS = (SNILS)apartment.GetInstance(SNILS._Entity, true);
+			recipe.AmbulanceCard.Patient.SNILS.Snils.Value = "11223344595";
+			recipe.BeginDate.Value = new DateTime(2026, 3, 1);
+			recipe.Category.Value = (int)milk_direction_category.tbc;
+			var row = REG_LGOTA_LIST.GetInstance(true, apartment);
+			row.Snils.Value = "11223344595";
+			row.CatLgota.Value = 1;
+			row.EndLgota.Value = new DateTime(2026, 2, 1);
+			var catcher = new QueryCatcher();
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			PriteTra.DataAccess.DataProvider.Current = catcher;
+			try
+			{
+				var form = new DirectionToMilkRecipeForm { Data = recipe };
+				Assert.Throws<TargetInvocationException>(() => typeof(DirectionToMilkRecipeForm).GetMethod("CategoryDbcComboBoxTbl_OnEdited", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(form, new object[] { form, EventArgs.Empty }));
+			}
+			finally
+			{
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+
+			Assert.False(((PriteTra.Expression.Criteria)catcher.Query.Condition).IsMetBy(row));
+		}
+
+		/// <summary>
+		/// A sports event (SPORTS_MEDICAL_EVENT) opened in the sports medicine context gets its own form from
+		/// SportsMedicineClientModule (the module was never told of the open).
+		/// </summary>
+		[Fact]
+		public void ASportsEventOpenedInSportsMedicineGetsItsForm()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var starter = new PriteTra.Server.Starter();
+			starter.AddComponent(new VCLib.Common.ComponentKey("AKUZ", "SportsMedicineClientModule"), typeof(SchemaClientStarter).Assembly.GetType("AKUZ.Client.SportsMedicineClientModule", true));
+			var processor = new PriteTra.Client.ClientModules.ClientModulesProcessor(null);
+			var runner = VCLib.Common.Process.Runner;
+			processor.Load(starter, new CommandCollection(), null);
+			try
+			{
+				var open = new VCLib.Common.Process("COMMAND_OPEN_FORM", new Apartment().GetInstance(SPORTS_MEDICAL_EVENT._Entity, true));
+				open.SetParameterValue("Context", "SportsMedicine");
+
+				processor.Run(open);
+
+				Assert.Contains(open.SubProcesses, p => p.Object is SportsMedicalEventForm);
+			}
+			finally
+			{
+				processor.Unload();
+				VCLib.Common.Process.Runner = runner;
+			}
+		}
+
+		/// <summary>
+		/// «Первая беременность» ticked on an abortion (AbortMovenmentForm) whose pregnancy number was 3 clears the number
+		/// on the operation (only the box's text was cleared, and the 3 was saved).
+		/// </summary>
+		[Fact]
+		public void TheFirstPregnancyTickClearsThePregnancyNumber()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var operation = (ABORT_OPERATION)new Apartment().GetInstance(ABORT_OPERATION._Entity, true);
+			operation.PregnancyCount.Value = 3;
+			operation.IsFirstPregnant.Value = true;
+			var form = new AbortMovenmentForm { Data = operation };
+
+			typeof(AbortMovenmentForm).GetMethod("IsFirstPregnantCheckBox_OnEdited", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(form, new object[] { form, EventArgs.Empty });
+
+			Assert.True(operation.PregnancyCount.IsNull);
+		}
+
+		/// <summary>Answers every form opened with OK, after edit has changed the object it was opened for.</summary>
+		private sealed class EditedForms : VCLib.Common.IProcessRunner
+		{
+			private readonly Action<object> edit;
+
+			public EditedForms(Action<object> edit)
+			{
+				this.edit = edit;
+			}
+
+			public VCLib.Common.ProcessOutput Run(VCLib.Common.Process process)
+			{
+				edit(process.Object);
+				var output = new VCLib.Common.ProcessOutput();
+				output[process] = process.Object;
+				return output;
+			}
+		}
+
+		/// <summary>
+		/// A diagnosis of a VIMIS document (CdaLinkdocVimisForm) double-clicked, its description changed and OK pressed:
+		/// the row takes the new description (the old one, already set, was kept).
+		/// </summary>
+		[Fact]
+		public void AnEditedDiagnosisOfAVimisDocumentTakesItsNewDescription()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var document = CDA_LINKDOC_VIMIS.GetInstance(true, apartment);
+			var diagnosis = CDA_CONSULTATION_LINKDOCS_DGN.GetInstance(true, apartment);
+			diagnosis.MkbDesc.Value = "Гипертензия";
+			var runner = VCLib.Common.Process.Runner;
+			VCLib.Common.Process.Runner = new EditedForms(o => ((CDA_CONSULTATION_LINKDOCS_DGN)o).MkbDesc.Value = "Гипертоническая болезнь");
+			try
+			{
+				var form = new CdaLinkdocVimisForm { Data = document };
+				var list = (VCLibListView)form.Controls.Find("CdaLinkdocVimisDgnsDbcListViewDbcListView", true).Single();
+				list.SelectedObject = diagnosis;
+
+				typeof(CdaLinkdocVimisForm).GetMethod("CdaLinkdocVimisDgnsDbcListViewDbcListView_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(form, new object[] { list, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+
+				Assert.Equal("Гипертоническая болезнь", diagnosis.MkbDesc.Value);
+			}
+			finally
+			{
+				VCLib.Common.Process.Runner = runner;
+			}
+		}
+
+		/// <summary>
+		/// The МКБ-10 code C50.1 picked on an oncology consilium's result (CdaOnkoProcResconsForm) fills its diagnosis with
+		/// the code's name (the diagnosis was emptied).
+		/// </summary>
+		[Fact]
+		public void TheCodePickedOnAnOncologyConsiliumFillsItsDiagnosis()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var result = (CDA_ONKO_PROC_RESCONS)apartment.GetInstance(CDA_ONKO_PROC_RESCONS._Entity, true);
+			var mkb = (MKB)apartment.GetInstance(MKB._Entity, true);
+			mkb.MCBCode.Value = "C50.1";
+			mkb.Name.Value = "Центральная часть молочной железы";
+			using (var window = new Form())
+			{
+				var form = new CdaOnkoProcResconsForm { Data = result };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				var box = (MKBCodeLinkBox)form.Controls.Find("MkbCodeDbcTextBox", true).Single();
+
+				typeof(MKBCodeLinkBox).GetMethod("SelectObject", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(BaseObject), typeof(bool) }, null)
+					.Invoke(box, new object[] { mkb, false });
+
+				Assert.Equal("C50.1", result.MkbCode.Value);
+				Assert.Equal("Центральная часть молочной железы", result.Diagnosis.Value);
+				window.Close();
+			}
+		}
+
+		/// <summary>
+		/// A prognostic scale (CdaPrognosticScaleRenmezoForm) calculated on 01.03.2026 at 09:00 shows 09:00 in its time box,
+		/// and 14:45 typed there sets the calculation to 14:45 of that day (the box was bound to nothing).
+		/// </summary>
+		[Fact]
+		public void TheTimeTypedOnAPrognosticScaleSetsItsCalculationTime()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var scale = (CDA_PROGNOSTIC_SCALE_RENMEZO)new Apartment().GetInstance(CDA_PROGNOSTIC_SCALE_RENMEZO._Entity, true);
+			scale.PrognosticScaleDateTime.Value = new DateTime(2026, 3, 1, 9, 0, 0);
+			using (var window = new Form())
+			{
+				var form = new CdaPrognosticScaleRenmezoForm { Data = scale };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				var time = (VCLibDateBox)form.Controls.Find("PrognosticScaleTimeVCLibDateBox", true).Single();
+				Assert.Equal("09:00", time.Text);
+
+				time.Text = "14:45";
+
+				Assert.Equal(new DateTime(2026, 3, 1, 14, 45, 0), scale.PrognosticScaleDateTime.Value);
+				window.Close();
+			}
+		}
 	}
 }

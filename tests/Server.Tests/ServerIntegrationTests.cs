@@ -16,8 +16,8 @@ using Process = VCLib.Common.Process;
 namespace Server.Tests
 {
 	/// <summary>
-	/// The server program with 009's components, its web services hosted (WebServicePort) and an NSI book folder
-	/// without books (appSettings NsiFolder, EhrRusUserID).
+	/// The server program with 009's components, its web services hosted (WebServicePort), an NSI book folder
+	/// without books (appSettings NsiFolder, EhrRusUserID) and a folder for the books' XML (EHRRefBooksHolder.FilePath).
 	/// </summary>
 	public sealed class ServerIntegrationFixture : IDisposable
 	{
@@ -29,6 +29,8 @@ namespace Server.Tests
 			listener.Stop();
 			NsiFolder = Path.Combine(Path.GetTempPath(), "akuz_nsi_" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(NsiFolder);
+			XmlFolder = Path.Combine(Path.GetTempPath(), "akuz_xml_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(XmlFolder);
 			// the server reads these appSettings from its .config only: added for the start, then given back
 			var config = Path.Combine(Path.GetDirectoryName(typeof(ServerIntegrationFixture).Assembly.Location), "AKUZ.Server.exe.config");
 			var shipped = File.ReadAllText(config);
@@ -36,7 +38,7 @@ namespace Server.Tests
 				.Replace("<add key=\"LocalHospital\" value=\"\" />", "<add key=\"LocalHospital\" value=\"true\" />"));
 			try
 			{
-				Server = new AkuzServerFixture("WebServicePort=" + WebServicePort);
+				Server = new AkuzServerFixture("WebServicePort=" + WebServicePort + " EHR.EHRRefBooksHolder.FilePath=" + XmlFolder);
 			}
 			finally
 			{
@@ -50,10 +52,13 @@ namespace Server.Tests
 
 		public string NsiFolder { get; private set; }
 
+		public string XmlFolder { get; private set; }
+
 		public void Dispose()
 		{
 			Server.Dispose();
 			Directory.Delete(NsiFolder, true);
+			Directory.Delete(XmlFolder, true);
 		}
 	}
 
@@ -191,6 +196,21 @@ namespace Server.Tests
 			new Process("RecipientConnect").Run();
 
 			Assert.Contains("Событие E140", fixture.Server.Log);
+		}
+
+		[Fact]
+		public void XmlOfAnEhrBookWhoseCodeLeavesTheBooksHoldersFolderIsRefused()
+		{
+			File.WriteAllText(Path.Combine(fixture.NsiFolder, "1.2.643.5.1.13.13.99.2.902_1.0.csv"), "NameEHR\nАльфа\n");
+			File.WriteAllText(Path.Combine(fixture.NsiFolder, "1.2.643.5.1.13.13.99.2.902_1.0.csv.info"), "VCXML|Книга");
+			RemotingClient.Connect("127.0.0.1", fixture.Server.Port);
+			var load = new Process("GetXmlRefbook", "../VCXML");
+			load.SetParameterValue("version", "1.0");
+			load.SetParameterValue("OID", "1.2.643.5.1.13.13.99.2.902");
+
+			var error = Assert.ThrowsAny<Exception>(() => load.Run());
+
+			Assert.Contains("Недопустимое имя файла справочника", error.ToString());
 		}
 
 		private static string Post(string url, string action, string body)

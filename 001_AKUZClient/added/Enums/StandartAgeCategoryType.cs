@@ -8,6 +8,9 @@ namespace AKUZ.Client
 		/// <summary>Взрослый (_StandartAgeCategory._0).</summary>
 		ВЗРОСЛЫЕ = 0,
 
+		/// <summary>Ребенок (_StandartAgeCategory._1).</summary>
+		ДЕТИ = 1,
+
 		/// <summary>Взрослый и ребенок (_StandartAgeCategory._2).</summary>
 		ВСЕ_ВОЗРАСТА = 2,
 	}

@@ -277,7 +277,8 @@ namespace AKUZ.Client.Barcode
                     }
                     else
                         Array.Clear(_readBuffer, 0, _readBuffer.Length);
-                    _offset = 0;
+                    // The next read is appended behind the moved leftover.
+                    _offset = Math.Max(_offset + read - (userSuffixPosition + _userSuffix.Length), 0);
                 }
                 else
                     _offset += read;

@@ -943,10 +943,10 @@ namespace AKUZ.Server
 										SignedCms cms = new SignedCms();
 										try
 										{
-											// CheckSignature(true) verifies the signature only and
-											// skips validation of the certificate chain.
+											// CheckSignature(false) verifies the signature and
+											// validates the signer's certificate chain.
 											cms.Decode(result.SignedFile.Content);
-											cms.CheckSignature(true);
+											cms.CheckSignature(false);
 										}
 										catch (Exception)
 										{

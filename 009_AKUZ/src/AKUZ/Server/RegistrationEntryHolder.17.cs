@@ -44,7 +44,7 @@ namespace AKUZ.Server
                 dataForHash = System.Text.Encoding.UTF8.GetBytes(auth);
                 var hash = BitConverter.ToString(sha1.ComputeHash(dataForHash)).Replace("-", "").ToLowerInvariant();
 
-                var request = (HttpWebRequest)WebRequest.Create(string.Format(@"http://api.tatar.ru/app_dev.php/api/v1/services/mis/inform-cancel/{0}.json", entryLoc));
+                var request = (HttpWebRequest)WebRequest.Create(string.Format(@"https://api.tatar.ru/app_dev.php/api/v1/services/mis/inform-cancel/{0}.json", entryLoc));
 
                 request.Headers.Add("x-authorization-token", "AUTH_TOKEN_PLACEHOLDER");
                 request.Headers.Add("x-request-signature", hash);
