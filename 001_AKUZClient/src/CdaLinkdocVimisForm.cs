@@ -152,7 +152,7 @@ namespace AKUZ.Client
             if (newObject != null)
             {
                 // The edited values replace the row's, including values the row already had.
-                origObject.MergeFrom(newObject, MergeOverwriteMode.KeepExisting, null);
+                origObject.MergeFrom(newObject, MergeOverwriteMode.Overwrite, null);
                 // SetDirty marks the form as changed before RefreshData redraws the list with the
                 // merged diagnosis.
                 SetDirty();

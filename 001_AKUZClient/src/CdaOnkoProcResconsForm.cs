@@ -89,12 +89,12 @@ namespace AKUZ.Client
         /// </summary>
         private void MkbCodeDbcTextBox_OnEdited(object sender, EventArgs e)
         {
-            EHR_RUS_MKB308 object_r = MkbCodeDbcTextBox.DataObject as EHR_RUS_MKB308;
+            MKB object_r = MkbCodeDbcTextBox.DataObject as MKB;
             if (object_r != null)
             {
                 // Copies the chosen code's name into the diagnosis field so the text always
                 // matches the code just picked; the user can still edit it afterwards.
-                CdaOnkoProcRescons.Diagnosis.Value = object_r.NameEHR.Value;
+                CdaOnkoProcRescons.Diagnosis.Value = object_r.Name.Value;
             }
             else
             {

@@ -25,9 +25,11 @@ namespace AKUZ.Client
             ResultDescDbcTextBox.SetDataPath(CDA_PROGNOSTIC_SCALE_RENMEZO.siaResultDesc);
             this.Connect(ResultDescDbcTextBox);
 
-            // Only the date box is bound here; the separate time box is left unbound.
+            // The date box and the time box both edit the one date-and-time attribute.
             PrognosticScaleDateVCLibDateBox.SetDataPath(CDA_PROGNOSTIC_SCALE_RENMEZO.siaPrognosticScaleDateTime);
             this.Connect(PrognosticScaleDateVCLibDateBox);
+            PrognosticScaleTimeVCLibDateBox.SetDataPath(CDA_PROGNOSTIC_SCALE_RENMEZO.siaPrognosticScaleDateTime);
+            this.Connect(PrognosticScaleTimeVCLibDateBox);
 
             EhrRusBl1q5ar6fuVCLibLinkBox.SetDataPath(CDA_PROGNOSTIC_SCALE_RENMEZO.sipEhrRusBl1q5ar6fu);
             this.Connect(EhrRusBl1q5ar6fuVCLibLinkBox);

@@ -452,13 +452,14 @@ namespace AKUZ.Client
                         monthStartPreferedCrit, WITH_ERRORS, "ListCardNotesForm",
                         ListCardNotesForm.ListCardNotesFormMode.ErrorFolder, ListCardNotesForm.ListCardNotesFormType.remd);
 
-                    // This folder shows only system-error records. Those same records are excluded
-                    // from filterlex and vimisFilterlex when SystemErrorFolder is set.
+                    // This folder shows only system-error records, of this organisation and region and
+                    // under the same signature filter as the other status folders. Those same records
+                    // are excluded from filterlex and vimisFilterlex when SystemErrorFolder is set.
                     if (SupervisorClientModule.IsLoaded && SystemErrorFolder)
                     {
-                        folderCrit = new Criteria()
+                        folderCrit = new Criteria(signFolderCrit)
                         {
-                            new Criterion(new MathOperator()
+                            isEMDA ? (ICriterion)filterGraph3s : new Criterion(new MathOperator()
                                             {
                                                 Sign = "&",
                                                 Operand1 = CARD_NOTE.sichWhereToSend,

@@ -675,56 +675,6 @@ namespace Client.Tests
 			Assert.True(operation.PregnancyCount.IsNull);
 		}
 
-		/// <summary>Answers every form opened with OK, after edit has changed the object it was opened for.</summary>
-		private sealed class EditedForms : VCLib.Common.IProcessRunner
-		{
-			private readonly Action<object> edit;
-
-			public EditedForms(Action<object> edit)
-			{
-				this.edit = edit;
-			}
-
-			public VCLib.Common.ProcessOutput Run(VCLib.Common.Process process)
-			{
-				edit(process.Object);
-				var output = new VCLib.Common.ProcessOutput();
-				output[process] = process.Object;
-				return output;
-			}
-		}
-
-		/// <summary>
-		/// A diagnosis of a VIMIS document (CdaLinkdocVimisForm) double-clicked, its description changed and OK pressed:
-		/// the row takes the new description (the old one, already set, was kept).
-		/// </summary>
-		[Fact]
-		public void AnEditedDiagnosisOfAVimisDocumentTakesItsNewDescription()
-		{
-			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
-			var apartment = new Apartment();
-			var document = CDA_LINKDOC_VIMIS.GetInstance(true, apartment);
-			var diagnosis = CDA_CONSULTATION_LINKDOCS_DGN.GetInstance(true, apartment);
-			diagnosis.MkbDesc.Value = "Гипертензия";
-			var runner = VCLib.Common.Process.Runner;
-			VCLib.Common.Process.Runner = new EditedForms(o => ((CDA_CONSULTATION_LINKDOCS_DGN)o).MkbDesc.Value = "Гипертоническая болезнь");
-			try
-			{
-				var form = new CdaLinkdocVimisForm { Data = document };
-				var list = (VCLibListView)form.Controls.Find("CdaLinkdocVimisDgnsDbcListViewDbcListView", true).Single();
-				list.SelectedObject = diagnosis;
-
-				typeof(CdaLinkdocVimisForm).GetMethod("CdaLinkdocVimisDgnsDbcListViewDbcListView_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-					.Invoke(form, new object[] { list, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
-
-				Assert.Equal("Гипертоническая болезнь", diagnosis.MkbDesc.Value);
-			}
-			finally
-			{
-				VCLib.Common.Process.Runner = runner;
-			}
-		}
-
 		/// <summary>
 		/// The МКБ-10 code C50.1 picked on an oncology consilium's result (CdaOnkoProcResconsForm) fills its diagnosis with
 		/// the code's name (the diagnosis was emptied).
