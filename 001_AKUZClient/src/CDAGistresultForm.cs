@@ -52,11 +52,11 @@ namespace AKUZ.Client
 
         private void mkbCodeLinkBox1_OnEdited(object sender, EventArgs e)
         {
-            EHR_RUS_MKB308 mkb308 = (EHR_RUS_MKB308)mkbCodeLinkBox1.SelectedObject;
+            MKB mkb308 = (MKB)mkbCodeLinkBox1.SelectedObject;
             // A cleared code clears the description; a non-null selection overwrites it.
             if (mkb308 != null)
             {
-                CdaGistresult.MkbDesc.Value = mkb308.NameEHR.Value;
+                CdaGistresult.MkbDesc.Value = mkb308.Name.Value;
                 // The box is read-only and bound to MkbDesc, so it shows the new text only after
                 // an explicit refresh.
                 DiagnosisMkbTextBox.RefreshData();

@@ -197,12 +197,12 @@ namespace AKUZ.Client
         {
             // The cast yields null both when the box is empty and when it holds an object of
             // another type; either case clears the description.
-            var ehrRusMkb308 = SusDgnMkbLinkBox.DataObject as EHR_RUS_MKB308;
+            var ehrRusMkb308 = SusDgnMkbLinkBox.DataObject as MKB;
             if (ehrRusMkb308 != null)
             {
                 // The description is copied from the selected code's name, so the text box always
                 // follows the code after each edit; any text typed in it by hand is replaced.
-                CdaDgnConcomPathAutopsy.SusDgnDesc.Value = ehrRusMkb308.NameEHR.Value;
+                CdaDgnConcomPathAutopsy.SusDgnDesc.Value = ehrRusMkb308.Name.Value;
             }
             else
             {

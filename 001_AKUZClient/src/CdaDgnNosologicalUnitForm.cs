@@ -144,9 +144,9 @@ namespace AKUZ.Client
         /// </summary>
         private void MkbLinkBox_OnEdited(object sender, EventArgs e)
         {
-            EHR_RUS_MKB308 EhrRusMkb308 = mkbCodeLinkBox.DataObject as EHR_RUS_MKB308;
+            MKB EhrRusMkb308 = mkbCodeLinkBox.DataObject as MKB;
             if (EhrRusMkb308 != null)
-                CdaDgnNosologicalUnit.MkbDesc.Value = EhrRusMkb308.NameEHR.Value;
+                CdaDgnNosologicalUnit.MkbDesc.Value = EhrRusMkb308.Name.Value;
             else
                 CdaDgnNosologicalUnit.MkbDesc.IsNull = true;
 

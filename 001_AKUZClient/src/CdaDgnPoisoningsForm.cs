@@ -45,10 +45,10 @@ namespace AKUZ.Client
         /// </summary>
         private void DgnMkbCodeLinkBox_OnEdited(object sender, EventArgs e)
         {
-            var mkbObj = this.MkbCodeLinkBox.DataObject as EHR_RUS_MKB308;
-            // Copies the chosen code's NameEHR into MkbDesc; when the box holds no EHR_RUS_MKB308,
+            var mkbObj = this.MkbCodeLinkBox.DataObject as MKB;
+            // Copies the chosen code's Name into MkbDesc; when the box holds no MKB,
             // the description is set to null rather than left stale.
-            if (mkbObj != null) CdaDgnPoisonings.MkbDesc.Value = mkbObj.NameEHR.Value;
+            if (mkbObj != null) CdaDgnPoisonings.MkbDesc.Value = mkbObj.Name.Value;
             else CdaDgnPoisonings.MkbDesc.IsNull = true;
             // The description box is read-only and is not refreshed by the entity change itself,
             // so it must be reloaded here.

@@ -85,12 +85,12 @@ namespace AKUZ.Client
 		{
 			// The "as" cast yields null both when the box is cleared and when it holds some other
 			// type, and both cases clear the description.
-			EHR_RUS_MKB308 mkb = mkbCodeLinkBox1.DataObject as EHR_RUS_MKB308;
+			MKB mkb = mkbCodeLinkBox1.DataObject as MKB;
 			if (mkb != null)
 			{
-				// The description is copied from the selected code's NameEHR, so it follows the
+				// The description is copied from the selected code's Name, so it follows the
 				// code on every edit and overwrites anything typed into the text box.
-				CdaPastIllnessCodingRec.MKBDesc.Value = mkb.NameEHR.Value;
+				CdaPastIllnessCodingRec.MKBDesc.Value = mkb.Name.Value;
 			}
 			else
 			{

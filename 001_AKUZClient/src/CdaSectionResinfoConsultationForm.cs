@@ -69,13 +69,13 @@ namespace AKUZ.Client
 		///------------------------------------------------------------------
 		private void mkbCodeLinkBox_OnEdited( object sender, EventArgs e )
 		{
-			// Only an EHR_RUS_MKB308 record yields a description; anything else, including a
+			// Only an MKB record yields a description; anything else, including a
 			// cleared box, sets the description to null rather than leaving the text of the
 			// previous code.
-			EHR_RUS_MKB308 ehrRusMkb = mkbCodeLinkBox.DataObject as EHR_RUS_MKB308;
+			MKB ehrRusMkb = mkbCodeLinkBox.DataObject as MKB;
 			if( ehrRusMkb != null )
 			{
-				CdaSectionResinfoConsultation.MKBDesc.Value = ehrRusMkb.NameEHR.Value;
+				CdaSectionResinfoConsultation.MKBDesc.Value = ehrRusMkb.Name.Value;
 			}
 			else
 			{
@@ -90,12 +90,12 @@ namespace AKUZ.Client
 		///------------------------------------------------------------------
 		private void PatMkbCodeLinkBox_OnEdited( object sender, EventArgs e )
 		{
-			// Same rule as the diagnosis code: a chosen EHR_RUS_MKB308 record fills the pathology
+			// Same rule as the diagnosis code: a chosen MKB record fills the pathology
 			// description, and anything else nulls it.
-			EHR_RUS_MKB308 ehrRusMkb = PatMkbCodeLinkBox.DataObject as EHR_RUS_MKB308;
+			MKB ehrRusMkb = PatMkbCodeLinkBox.DataObject as MKB;
 			if( ehrRusMkb != null )
 			{
-				CdaSectionResinfoConsultation.PatMKBDesc.Value = ehrRusMkb.NameEHR.Value;
+				CdaSectionResinfoConsultation.PatMKBDesc.Value = ehrRusMkb.Name.Value;
 			}
 			else
 			{

@@ -36,11 +36,11 @@ namespace AKUZ.Client
         private void MkbCodeLinkBox_OnEdited(object sender, System.EventArgs e)
         {
                         //Установка ссылочного поля
-            EHR_RUS_MKB308 mkb = MkbCodeLinkBox.DataObject as EHR_RUS_MKB308;
+            MKB mkb = MkbCodeLinkBox.DataObject as MKB;
             // A null description is kept when no code is picked, so an old description never stays
             // beside a cleared code.
             if (mkb != null)
-                CdaSignstudGistresultMkbLink.MkbDesc.Value = mkb.NameEHR.Value;
+                CdaSignstudGistresultMkbLink.MkbDesc.Value = mkb.Name.Value;
             else
                 CdaSignstudGistresultMkbLink.MkbDesc.IsNull = true;
             // The text box does not see model changes by itself; without this refresh it shows the

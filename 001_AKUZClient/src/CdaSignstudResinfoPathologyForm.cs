@@ -43,10 +43,10 @@ namespace AKUZ.Client
             // A null DataObject means no code is chosen (or the entry does not resolve to a
             // classification record), so the description is cleared below instead of keeping a
             // stale one.
-            EHR_RUS_MKB308 mkb = MkbCodeLinkBox.DataObject as EHR_RUS_MKB308;
+            MKB mkb = MkbCodeLinkBox.DataObject as MKB;
             if (mkb != null)
             {
-                CdaSignstudResinfoPathology.MkbDesc.Value = mkb.NameEHR.Value;
+                CdaSignstudResinfoPathology.MkbDesc.Value = mkb.Name.Value;
             }
             else
             {

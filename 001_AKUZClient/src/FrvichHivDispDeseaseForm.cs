@@ -83,10 +83,10 @@ namespace AKUZ.Client
         FrvichHivDispDesease.PrevDeseaseDate.Value = FrvichHivDispDesease.DeseaseDate.Value;              
         // The diagnosis name text box is not data-bound, so it is filled by hand from the linked
         // code when the form first loads.
-        EHR_RUS_MKB308 mkb308 = (EHR_RUS_MKB308)this.DiseaseMkbCodeLinkBox.SelectedObject;
+        MKB mkb308 = (MKB)this.DiseaseMkbCodeLinkBox.SelectedObject;
         if (mkb308 != null)
         {
-          DiseaseTextBox.Text = mkb308.NameEHR.Value;
+          DiseaseTextBox.Text = mkb308.Name.Value;
         }
         firstRefresh = false;
       }
@@ -128,10 +128,10 @@ namespace AKUZ.Client
     {
       // When the code is cleared, the name is cleared too, so a stale name is never shown beside
       // an empty code.
-      EHR_RUS_MKB308 mkb308 = (EHR_RUS_MKB308)this.DiseaseMkbCodeLinkBox.SelectedObject;
+      MKB mkb308 = (MKB)this.DiseaseMkbCodeLinkBox.SelectedObject;
       if (mkb308 != null)
       {
-        DiseaseTextBox.Text = mkb308.NameEHR.Value;
+        DiseaseTextBox.Text = mkb308.Name.Value;
       }
       else
       {

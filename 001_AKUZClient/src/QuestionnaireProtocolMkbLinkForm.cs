@@ -42,11 +42,11 @@ namespace AKUZ.Client
 
         private void MkbCodeLinkBox_OnEdited(object sender, EventArgs e)
         {
-            EHR_RUS_MKB308 mkb308 = MkbCodeLinkBox.DataObject as EHR_RUS_MKB308;
-            // Any data object that is not an EHR_RUS_MKB308, including none at all, clears the
+            MKB mkb308 = MkbCodeLinkBox.DataObject as MKB;
+            // Any data object that is not an MKB, including none at all, clears the
             // description instead of keeping the text from the last chosen code.
             if (mkb308 != null)
-                QuestionnaireProtocolMkbLink.MkbDescription.Value = mkb308.NameEHR.Value;
+                QuestionnaireProtocolMkbLink.MkbDescription.Value = mkb308.Name.Value;
             else
                 QuestionnaireProtocolMkbLink.MkbDescription.IsNull = true;
 

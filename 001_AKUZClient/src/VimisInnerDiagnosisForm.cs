@@ -122,10 +122,10 @@ namespace AKUZ.Client
         {
             // Choosing a disease code overwrites the clinical description with that code's name,
             // so any text typed by hand is lost; clearing the code clears the description too.
-            EHR_RUS_MKB308 ehrRusMKB308 = mkbCodeLinkBox.DataObject as EHR_RUS_MKB308;
+            MKB ehrRusMKB308 = mkbCodeLinkBox.DataObject as MKB;
             if (ehrRusMKB308 != null)
             {
-                VimisInnerDiagnosis.DiagnosisDescription.Value = ehrRusMKB308.NameEHR.Value;
+                VimisInnerDiagnosis.DiagnosisDescription.Value = ehrRusMKB308.Name.Value;
             }
             else
             {
