@@ -75,7 +75,7 @@ namespace AKUZ.Client
 				newCdaLabIndicatorBloodRenmezo = OpenFormProcess.Run(newCdaLabIndicatorBloodRenmezo, true, this.Context, this, new Path(AKUZ.Entities.CDA_LAB_GROUP_MATHERINITY_RENMEZO.silCdaLabIndicatorBloodRenmezo)) as AKUZ.Entities.CDA_LAB_INDICATOR_BLOOD_RENMEZO;
 				if (newCdaLabIndicatorBloodRenmezo != null)
 				{
-					CdaLabGroupMatherinityRenmezo.CdaLabIndicatorBloodRenmezo.MergeFrom(newCdaLabIndicatorBloodRenmezo, PriteTra.Common.MergeOverwriteMode.KeepExisting);
+					CdaLabGroupMatherinityRenmezo.CdaLabIndicatorBloodRenmezo.MergeFrom(newCdaLabIndicatorBloodRenmezo, PriteTra.Common.MergeOverwriteMode.Overwrite);
 					SetDirty();
 					RefreshData();
 				}

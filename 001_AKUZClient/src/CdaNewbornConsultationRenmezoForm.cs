@@ -186,7 +186,7 @@ namespace AKUZ.Client
 			{
 				// The merge targets the existing child instance rather than replacing the
 				// reference, so anything else holding that instance sees the edits.
-				this.CdaNewbornRenmezo.CdaVitalparamNewbornRenmezo.MergeFrom(_clone, MergeOverwriteMode.KeepExisting, null);
+				this.CdaNewbornRenmezo.CdaVitalparamNewbornRenmezo.MergeFrom(_clone, MergeOverwriteMode.Overwrite, null);
 
 				this.SetDirty();
 				this.RefreshData();
@@ -234,7 +234,7 @@ namespace AKUZ.Client
 
 			if (_clone != null)
 			{
-				this.CdaNewbornRenmezo.CdaScoresLabodeliNewbornRenmezo.MergeFrom(_clone, MergeOverwriteMode.KeepExisting, null);
+				this.CdaNewbornRenmezo.CdaScoresLabodeliNewbornRenmezo.MergeFrom(_clone, MergeOverwriteMode.Overwrite, null);
 
 				this.SetDirty();
 				this.RefreshData();

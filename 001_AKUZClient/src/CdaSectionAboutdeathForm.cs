@@ -176,7 +176,7 @@ namespace AKUZ.Client
 
 			if (OpenFormProcess.Run(newAboutdeathLinkDiagnosis, true, this.Context, this) is ABOUTDEATH_LINK_DIAGNOSIS)
 			{
-				// MergeOverwriteMode.ObjectIsNull copies values from the clone into this section,
+				// MergeOverwriteMode.Overwrite copies values from the clone into this section,
 				// carrying over the new child objects, before the list is refreshed.
 				CdaSectionAboutdeath.MergeFrom(newAboutdeath, MergeOverwriteMode.Overwrite, null);
 				SetDirty();

@@ -94,9 +94,9 @@ namespace AKUZ.Client
                         path_child = OpenFormProcess.Run(path_child, true, null, this, null) as CDA_PATHANATDGN_CHILD;
                         if (path_child != null)
                         {
-                            // MergeOverwriteMode.Gaps is passed, so the merge is meant to fill
-                            // only fields that are empty on the live object.
-                            CdaSectionAutopsyresinfoPathAutopsy.MergeFrom(path_autopsy, MergeOverwriteMode.KeepExisting, null);
+                            // MergeOverwriteMode.Overwrite is passed, so the subsection's edited values
+                            // replace the ones on the live object.
+                            CdaSectionAutopsyresinfoPathAutopsy.MergeFrom(path_autopsy, MergeOverwriteMode.Overwrite, null);
                         }  
                     }
                 }

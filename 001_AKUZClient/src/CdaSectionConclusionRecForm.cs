@@ -148,8 +148,8 @@ namespace AKUZ.Client
         newInstance = OpenFormProcess.Run(newInstance, true, null, this, null) as AKUZ.Entities.CDA_SECTION_PRESCRIBED_DRUGS_REC;
         if(newInstance != null)
         {
-          // OverwriteWithNotNull copies only non-null values from the clone. The new subsection
-          // arrives this way, and fields the clone holds as null do not wipe live ones.
+          // Overwrite copies the clone's values into the live record. The new subsection
+          // arrives this way.
           CdaSectionConclusionRec.MergeFrom(temp, MergeOverwriteMode.Overwrite);
           // The record is marked dirty only after a confirmed dialog, so cancelling leaves the
           // form unchanged.
@@ -165,8 +165,7 @@ namespace AKUZ.Client
         temp = OpenFormProcess.Run(temp, true, null, this, null) as AKUZ.Entities.CDA_SECTION_PRESCRIBED_DRUGS_REC;
         if(temp != null)
         {
-          // Because of OverwriteWithNotNull, a field cleared to null in the dialog is not cleared
-          // here; the live value remains.
+          // Because of Overwrite, a field cleared to null in the dialog is cleared here as well.
           CdaSectionConclusionRec.CdaSectionPrescribedDrugsRec.MergeFrom(temp, MergeOverwriteMode.Overwrite);
           SetDirty();
           RefreshData();
@@ -210,8 +209,8 @@ namespace AKUZ.Client
       }
       else
       {
-        // Same rule: edits apply only after confirmation, and null fields do not overwrite
-        // existing values.
+        // Same rule: edits apply only after confirmation, and fields cleared in the dialog are
+        // cleared here as well.
         AKUZ.Entities.CDA_SECTION_SURVEY_PLAN temp = (AKUZ.Entities.CDA_SECTION_SURVEY_PLAN) CdaSectionConclusionRec.CdaSectionSurveyPlan.Clone();
         temp = OpenFormProcess.Run(temp, true, null, this, null) as AKUZ.Entities.CDA_SECTION_SURVEY_PLAN;
         if(temp != null)
@@ -257,8 +256,8 @@ namespace AKUZ.Client
       }
       else
       {
-        // Same rule: edits apply only after confirmation, and null fields do not overwrite
-        // existing values.
+        // Same rule: edits apply only after confirmation, and fields cleared in the dialog are
+        // cleared here as well.
         AKUZ.Entities.CDA_TREATMENT_PLAN temp = (AKUZ.Entities.CDA_TREATMENT_PLAN) CdaSectionConclusionRec.CdaTreatmentPlan.Clone();
         temp = OpenFormProcess.Run(temp, true, null, this, null) as AKUZ.Entities.CDA_TREATMENT_PLAN;
         if(temp != null)
@@ -304,8 +303,8 @@ namespace AKUZ.Client
       }
       else
       {
-        // Same rule: edits apply only after confirmation, and null fields do not overwrite
-        // existing values.
+        // Same rule: edits apply only after confirmation, and fields cleared in the dialog are
+        // cleared here as well.
         AKUZ.Entities.CDA_SECTION_REGIME_RECOMMENDATIONS temp = (AKUZ.Entities.CDA_SECTION_REGIME_RECOMMENDATIONS) CdaSectionConclusionRec.CdaSectionRegimeRecommendations.Clone();
         temp = OpenFormProcess.Run(temp, true, null, this, null) as AKUZ.Entities.CDA_SECTION_REGIME_RECOMMENDATIONS;
         if(temp != null)

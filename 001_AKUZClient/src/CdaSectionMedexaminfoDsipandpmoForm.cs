@@ -58,11 +58,12 @@ namespace AKUZ.Client
 			CDA_MEDEXAMINFO_DSIPANDPMO originalObject = this.CdaMedexaminfoDsipandpmosDbcListView.SelectedObject as CDA_MEDEXAMINFO_DSIPANDPMO;
 			if (originalObject == null) return;
 			BaseObject originalObjectBackup = originalObject.Clone();
-			originalObject = OpenFormProcess.Run(originalObject, true, null, this) as CDA_MEDEXAMINFO_DSIPANDPMO;
-			// When the form returns null, the panel is neither marked dirty nor refreshed.
-			if (originalObject != null)
+			CDA_MEDEXAMINFO_DSIPANDPMO editedObject = OpenFormProcess.Run(originalObjectBackup, true, null, this) as CDA_MEDEXAMINFO_DSIPANDPMO;
+			// The form edits the copy. When it returns null, the row keeps its values and the panel is neither
+			// marked dirty nor refreshed.
+			if (editedObject != null)
 			{
-				originalObject.MergeFrom(originalObject, MergeOverwriteMode.Overwrite, null); 
+				originalObject.MergeFrom(editedObject, MergeOverwriteMode.Overwrite, null); 
 				SetDirty();
 				RefreshData();
 			}

@@ -59,7 +59,7 @@ namespace AKUZ.Client
 			newObj = OpenFormProcess.Run(newObj, true, null, this) as CDA_ORDER_MEDEXAMINFO;
 			if (newObj != null)
 			{
-				sourceObj.MergeFrom(newObj, MergeOverwriteMode.KeepExisting);
+				sourceObj.MergeFrom(newObj, MergeOverwriteMode.Overwrite);
 				SetDirty();
 				RefreshData();
 			}

@@ -122,6 +122,10 @@ namespace AKUZ.Client
                 SetDataPath(CDA_SIGNSTUD_RESINFO.siaDocLinkExtension);
             this.Connect(this.DocLinkExtensionDbcTextBox);
 
+            this.ProtocolDbcTextBox.
+                SetDataPath(CDA_INSTRUMENTAL_RESEARCH_KAS_RENMEZO.siaProtocol);
+            this.Connect(this.ProtocolDbcTextBox);
+
             this.ConclusionDbcTextBox.
                 SetDataPath(CDA_INSTRUMENTAL_RESEARCH_KAS_RENMEZO.siaConclusion);
             this.Connect(this.ConclusionDbcTextBox);

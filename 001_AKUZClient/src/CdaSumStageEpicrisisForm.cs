@@ -53,7 +53,7 @@ namespace AKUZ.Client
 
             if (clonedItem != null)
             {
-                item.MergeFrom(clonedItem, MergeOverwriteMode.KeepExisting);
+                item.MergeFrom(clonedItem, MergeOverwriteMode.Overwrite);
                 // Marks the panel changed before redrawing so the merged values both show and
                 // count as unsaved.
                 this.SetDirty();

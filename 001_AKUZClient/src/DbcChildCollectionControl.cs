@@ -353,10 +353,11 @@ namespace AKUZ.Client
                 // Overrides the designer's height of 8.
                 this.toolBox.ItemHeight = 16;
                 this.toolBox.ExpandAll();
+                // Cleared before the selection, whose AfterSelect refreshes again as a later refresh.
+                firstRefresh = false;
                 // firsttn is the first leaf built by GetTreeNodes, so the first kind present is
                 // opened at start.
                 if (firsttn != null) this.toolBox.SelectedNode = firsttn;
-                firstRefresh = false;
             }
             if (this.toolBox.SelectedNode != null)
             {

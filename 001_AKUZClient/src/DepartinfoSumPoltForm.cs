@@ -109,7 +109,7 @@ namespace AKUZ.Client
 			specInstruktionMerge = OpenFormProcess.Run(specInstruktionMerge, true, null, this, null) as AKUZ.Entities.SUM_SECTIONS_SPECINSTRUCTION;
 			if (specInstruktionMerge != null)
 			{
-				// Edits are copied back into the existing list item with MergeNotEmptyOnly, so the
+				// Edits are copied back into the existing list item, cleared values too, so the
 				// collection keeps the same object rather than gaining a replacement.
 				specInstruktion.MergeFrom(specInstruktionMerge, MergeOverwriteMode.Overwrite);
 				// The merge changes the entity directly and not through a bound control, so the

@@ -208,7 +208,7 @@ namespace AKUZ.Client
                     ResearchLinkBox.HiddenFilter = hiddenConditions;
                 }
                 else
-                    hiddenConditions.Add(new Criterion(MEDICAL_SERVICE.siaMedicalServiceID, new ConstOperand((ConstOperand)null)));
+                    hiddenConditions.Add(new Criterion(MEDICAL_SERVICE.siaMedicalServiceID, new ConstOperand((ConstOperand)null), true));
 				ResearchLinkBox.HiddenFilter = hiddenConditions;
 
 

@@ -104,19 +104,19 @@ namespace AKUZ.Client
         /// <returns></returns>
         private List<DISCOUNT_SHARE> GetShareDiscount()
         {
-            // Returns the group discounts of the current main facility whose begin date is
-            // strictly before today and whose end date is either empty or strictly after today. A
-            // share beginning today or ending today is therefore left out.
+            // Returns the group discounts of the current main facility whose begin date is on or
+            // before today and whose end date is either empty or on or after today, so a share
+            // beginning or ending today is in force that day.
             List<DISCOUNT_SHARE> discountShares = new List<DISCOUNT_SHARE>();
             
             Query q = new Query("AKUZ.DISCOUNT_SHARE");
             Criteria cr = new Criteria();
             cr.Add(new Criterion(new Path(DISCOUNT_SHARE.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
-            cr.Add(new Criterion(new Path(DISCOUNT_SHARE.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Less));
+            cr.Add(new Criterion(new Path(DISCOUNT_SHARE.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
                          
             Criteria nestedcrit = new Criteria(ConditionType.Or);
             nestedcrit.Add(new Criterion(DISCOUNT_SHARE.siaDateEnd, new ConstOperand(null)));
-            nestedcrit.Add(new Criterion(DISCOUNT_SHARE.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
+            nestedcrit.Add(new Criterion(DISCOUNT_SHARE.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                 
             cr.Add(nestedcrit);
 

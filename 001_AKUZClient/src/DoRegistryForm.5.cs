@@ -67,9 +67,8 @@ namespace AKUZ.Client
                             REMOTE_ENTRY cloneRemoteEntry = re.GetClone();
 
                             WAITING_LIST wl = (WAITING_LIST)cloneRemoteEntry.Apartment.GetInstance("AKUZ.WAITING_LIST", true);
-                            // The mapping is inverted: when EntryByCall is true the place is
-                            // REG_AMB, otherwise CALL.
-                            wl.EntryPlace.Value = EntryByCall ? (int)ENTRY_BASE.OperatorEntryPlace.Registry : (int)ENTRY_BASE.OperatorEntryPlace.Callcenter;
+                            // When EntryByCall is true the place is CALL, otherwise REG_AMB.
+                            wl.EntryPlace.Value = EntryByCall ? (int)ENTRY_BASE.OperatorEntryPlace.Callcenter : (int)ENTRY_BASE.OperatorEntryPlace.Registry;
                             // The specialty is created in the clone's apartment from the group ID,
                             // which must be a valid Guid string, or the Guid constructor throws.
                             wl.Speciality = (SPECIALITY)cloneRemoteEntry.Apartment.GetInstance("AKUZ.SPECIALITY", new Guid(rg.RegistryResourceGroupID.Value));

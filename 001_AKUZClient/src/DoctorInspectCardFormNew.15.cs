@@ -1053,16 +1053,16 @@ namespace AKUZ.Client
                                                     {
                                                         if (!dir2Def.IsNew)
                                                         {
-                                                            // The entry is removed first; a referral that
-                                                            // already has a result under relationship type 2
-                                                            // then stops the deletion.
-                                                            deleteEntry(dir2Def, true);
-
+                                                            // A referral that already has a result under
+                                                            // relationship type 2 stops the deletion before its
+                                                            // entry is removed.
                                                             if (dir2Def.GetRelationMedicalRecord<MEDICAL_RECORD>(2) != null)
                                                             {
                                                                 MessageBox.Show("Направление содержит результат, удаление запрещено!", "Удаление", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                                 return;
                                                             }
+
+                                                            deleteEntry(dir2Def, true);
 
                                                             // Existing cancellations of a doctor referral are
                                                             // edited in place the same way as diagnostics

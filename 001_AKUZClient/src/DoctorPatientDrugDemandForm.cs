@@ -326,12 +326,12 @@ namespace AKUZ.Client
             frCrit.Add(cFR3);
 
             CriterionChildExists frExists2 = new CriterionChildExists();
-            // This keeps only a register record for which no record of the same SNILS has a
-            // matching version. It is compared against the record one level up.
+            // This keeps only the latest register record: none of the same SNILS has a higher
+            // version than the record one level up.
             frExists2.Not = true;
             frExists2.Path = new Path(FR_RECORD.sipSnils, SNILS.sicFrRecords);
             frExists2.EntityName = "AKUZ.FR_RECORD";
-            frExists2.Condition = new Criterion(FR_RECORD.siaVersion, new Path(FR_RECORD.siaVersion) { OwnerQueryLevel = 1 }, CriterionOperator.Equal);
+            frExists2.Condition = new Criterion(FR_RECORD.siaVersion, new Path(FR_RECORD.siaVersion) { OwnerQueryLevel = 1 }, CriterionOperator.Greater);
 
             frCrit.Add(frExists2);
 

@@ -281,7 +281,6 @@ namespace AKUZ.Client
                             crit1.Add(filterlex);
                         else
                             crit1.Add(filterGraph3s);
-                        crit1.Add(filterlex);
                         crit1.Add(lpuMainCrit);
                         // This is the same null test on the error message as in the admin inbox,
                         // with the extra flag. That makes the folder the complementary set,

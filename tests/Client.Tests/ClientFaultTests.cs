@@ -730,5 +730,204 @@ namespace Client.Tests
 				window.Close();
 			}
 		}
+
+		/// <summary>Stands for the user in the dialog a section form opens: changes its object, then confirms or cancels.</summary>
+		private class SectionDialog : VCLib.Common.IProcessRunner
+		{
+			private readonly Action<BaseObject> edit;
+			private readonly bool confirm;
+
+			public SectionDialog(Action<BaseObject> edit, bool confirm)
+			{
+				this.edit = edit;
+				this.confirm = confirm;
+			}
+
+			public VCLib.Common.ProcessOutput Run(VCLib.Common.Process process)
+			{
+				edit((BaseObject)process.Object);
+				var output = new VCLib.Common.ProcessOutput();
+				output[process] = confirm ? process.Object : null;
+				return output;
+			}
+		}
+
+		/// <summary>Opens the section on a form, selects the row in its list and double-clicks it, the dialog played by dialog.</summary>
+		private static void DoubleClickSectionRow(AKUZDataForm form, BaseObject section, string listName, BaseObject row, string handler, SectionDialog dialog)
+		{
+			var runner = VCLib.Common.Process.Runner;
+			using (var window = new Form())
+			{
+				form.Data = section;
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				var list = (VCLibListView)form.Controls.Find(listName, true).Single();
+				list.SelectedObject = row;
+				VCLib.Common.Process.Runner = dialog;
+				try
+				{
+					form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(form, new object[] { list, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+				}
+				finally
+				{
+					VCLib.Common.Process.Runner = runner;
+				}
+				window.Close();
+			}
+		}
+
+		/// <summary>
+		/// A diagnosis of a medical examination (CdaSectionDgnMedexaminfoForm) described «Гипертоническая болезнь», opened by a
+		/// double click and confirmed as «Ишемическая болезнь сердца», is so described (the merge filled only empty fields and
+		/// the old description stayed; the same on the pathology diagnosis of an autopsy, CdaSectionAutopsyresinfoPathAutopsyForm).
+		/// </summary>
+		[Fact]
+		public void TheDescriptionChangedOnAnExaminationsDiagnosisIsKept()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var section = (CDA_SECTION_DGN_MEDEXAMINFO)apartment.GetInstance(CDA_SECTION_DGN_MEDEXAMINFO._Entity, true);
+			var diagnosis = (CDA_DGN_MEDEXAMINFO)apartment.GetInstance(CDA_DGN_MEDEXAMINFO._Entity, true);
+			diagnosis.MkbDescription.Value = "Гипертоническая болезнь";
+			section.CdaDgnMedexaminfos.Add(diagnosis);
+
+			DoubleClickSectionRow(new CdaSectionDgnMedexaminfoForm(), section, "CdaDgnMedexaminfosDbcListView", diagnosis, "CdaDgnMedexaminfosDbcListView_MouseDoubleClick",
+				new SectionDialog(obj => ((CDA_DGN_MEDEXAMINFO)obj).MkbDescription.Value = "Ишемическая болезнь сердца", true));
+
+			Assert.Equal("Ишемическая болезнь сердца", diagnosis.MkbDescription.Value);
+		}
+
+		/// <summary>
+		/// A finding of a dispensary examination (CdaSectionMedexaminfoDsipandpmoForm) held on 01.03.2026, opened by a double
+		/// click, its date changed to 05.03.2026 and the dialog cancelled, is still held on 01.03.2026 (the dialog edited the
+		/// row itself and merged it into itself).
+		/// </summary>
+		[Fact]
+		public void ACancelledEditOfAnExaminationsFindingLeavesItsDate()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var section = (CDA_SECTION_MEDEXAMINFO_DSIPANDPMO)apartment.GetInstance(CDA_SECTION_MEDEXAMINFO_DSIPANDPMO._Entity, true);
+			var finding = (CDA_MEDEXAMINFO_DSIPANDPMO)apartment.GetInstance(CDA_MEDEXAMINFO_DSIPANDPMO._Entity, true);
+			finding.ConductDate.Value = new DateTime(2026, 3, 1);
+			section.CdaMedexaminfoDsipandpmos.Add(finding);
+
+			DoubleClickSectionRow(new CdaSectionMedexaminfoDsipandpmoForm(), section, "CdaMedexaminfoDsipandpmosDbcListView", finding, "CdaMedexaminfoDsipandpmosDbcListView_MouseDoubleClick",
+				new SectionDialog(obj => ((CDA_MEDEXAMINFO_DSIPANDPMO)obj).ConductDate.Value = new DateTime(2026, 3, 5), false));
+
+			Assert.Equal(new DateTime(2026, 3, 1), finding.ConductDate.Value);
+		}
+
+		/// <summary>
+		/// A study result (CdaSignstudResinfoForm) whose protocol reads «Эхо-КГ без патологии» shows it in the protocol box,
+		/// and «ЭКГ: ритм синусовый» typed there becomes its protocol (the box was bound to nothing).
+		/// </summary>
+		[Fact]
+		public void TheProtocolOfAStudyResultShowsInItsBoxAndTakesTheTextTyped()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var result = (CDA_SIGNSTUD_RESINFO)new Apartment().GetInstance(CDA_SIGNSTUD_RESINFO._Entity, true);
+			result.Protocol.Value = "Эхо-КГ без патологии";
+			using (var window = new Form())
+			{
+				var form = new CdaSignstudResinfoForm { Data = result };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				var box = (DbcTextBox)form.Controls.Find("ProtocolDbcTextBox", true).Single();
+				Assert.Equal("Эхо-КГ без патологии", box.Text);
+
+				box.Text = "ЭКГ: ритм синусовый";
+
+				Assert.Equal("ЭКГ: ритм синусовый", result.Protocol.Value);
+				window.Close();
+			}
+		}
+
+		/// <summary>
+		/// A patient's medical records (HospitalRecordsListEditForm) opened on a movement holding one newborn care record
+		/// show that kind once in the kinds tree (the first refresh ran again from the tree's selection and added it twice).
+		/// </summary>
+		[Fact]
+		public void TheMedicalRecordsTreeShowsEachKindOnce()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var movement = (MOVEMENT)apartment.GetInstance(MOVEMENT._Entity, true);
+			movement.HospitalRecords.Add(apartment.GetInstance(NEWBORN_CARE._Entity, true));
+			using (var window = new Form())
+			{
+				var form = new HospitalRecordsListEditForm { Data = movement };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				var tree = (TreeView)form.Controls.Find("toolBox", true).Single();
+
+				Assert.Equal(1, tree.Nodes.Count);
+				window.Close();
+			}
+		}
+
+		/// <summary>
+		/// The test picker of a referral's test (DiagnosticResearchsForm) whose listed test «ЭКГ» has no samples offers
+		/// another test, «Эхо-КГ» (its filter asked for a test without an ID and offered none).
+		/// </summary>
+		[Fact]
+		public void TheTestPickerOfAReferralWithoutSamplesOffersAnotherTest()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var route = (ROUTE_TO_DIAGNOSTICS)apartment.GetInstance(ROUTE_TO_DIAGNOSTICS._Entity, true);
+			route.AmbulanceEvent = (AMBULANCE_EVENT)apartment.GetInstance(AMBULANCE_EVENT._Entity, true);
+			route.AmbulanceEvent.AmbulanceCard = (AMBULANCE_CARD)apartment.GetInstance(AMBULANCE_CARD._Entity, true);
+			route.AmbulanceEvent.AmbulanceCard.CardLpu = (LPU_MAIN)apartment.GetInstance(LPU_MAIN._Entity, true);
+			var entry = (DIAGNOSTIC_RESEARCHS)route.DiagnosticResearchs.AddNewChild();
+			entry.Research = (RESEARCH)apartment.GetInstance(RESEARCH._Entity, true);
+			entry.Research.Name.Value = "ЭКГ";
+			var echo = (RESEARCH)apartment.GetInstance(RESEARCH._Entity, true);
+			echo.Name.Value = "Эхо-КГ";
+			var form = new DiagnosticResearchsForm { Data = entry };
+			var box = (MedicalServiceLinkBox)form.Controls.Find("ResearchLinkBox", true).Single();
+
+			typeof(DiagnosticResearchsForm).GetMethod("ResearchLinkBox_OnSelecting", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(form, new object[] { box, EventArgs.Empty });
+
+			Assert.True(((PriteTra.Expression.Criteria)box.HiddenFilter).IsMetBy(echo));
+		}
+
+		/// <summary>
+		/// A group discount of the institution that begins and ends today is asked for by a patient's discount list
+		/// (DiscountCardControl) (its query took only shares begun before today and ending after it).
+		/// </summary>
+		[Fact]
+		public void TheDiscountListTakesAGroupDiscountOfToday()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var lpu = (LPU_MAIN)apartment.GetInstance(LPU_MAIN._Entity, true);
+			var card = (AMBULANCE_CARD)apartment.GetInstance(AMBULANCE_CARD._Entity, true);
+			var share = (DISCOUNT_SHARE)apartment.GetInstance(DISCOUNT_SHARE._Entity, true);
+			share.LpuMain = lpu;
+			share.DateBegin.Value = PriteTra.Common.LocalConfiguration.GetDateTime().Date;
+			share.DateEnd.Value = PriteTra.Common.LocalConfiguration.GetDateTime().Date;
+			var catcher = new QueryCatcher();
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			PriteTra.DataAccess.DataProvider.Current = catcher;
+			AKUZ.Entities.LocalConfiguration.LpuMain = lpu;
+			try
+			{
+				var form = new DiscountCardControl { Data = card };
+				Assert.Throws<OperationCanceledException>(() => form.RefreshData());
+			}
+			finally
+			{
+				AKUZ.Entities.LocalConfiguration.LpuMain = null;
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+
+			Assert.True(((PriteTra.Expression.Criteria)catcher.Query.Condition).IsMetBy(share));
+		}
 	}
 }
