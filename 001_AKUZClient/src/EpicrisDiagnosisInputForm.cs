@@ -392,8 +392,9 @@ namespace AKUZ.Client
         {
             STRUCTURE_BED structureBed = EpicrisDiagnos.HospitalSummaryEpicris.Movement.StructureBed;
 
-            // The codes below are built from CodeMz, so without it there is nothing to search for.
-            if (structureBed.CodeMz == null)
+            // The codes below are built from CodeMz, so without a bed profile or its code there
+            // is nothing to search for.
+            if (structureBed == null || structureBed.CodeMz == null)
             {
                 MessageBox.Show("Не введен код отделения по справочнику МЗ", "Информация", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;

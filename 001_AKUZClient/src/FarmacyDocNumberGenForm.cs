@@ -97,6 +97,8 @@ namespace AKUZ.Client
 
                     crit.Add(new Criterion(new Path(Entities.FARMACY_DOCUMENT.siaDateCreate), new ConstOperand(d1), CriterionOperator.GreaterOrEqual));
                     crit.Add(new Criterion(new Path(Entities.FARMACY_DOCUMENT.siaDateCreate), new ConstOperand(d1.AddYears(1)), CriterionOperator.Less));
+                    // The document itself is not counted, so a saved one keeps its own number.
+                    crit.Add(new Criterion(new Path(Entities.FARMACY_DOCUMENT.siaFarmacyDocumentID), new ConstOperand(this.FarmacyDocument.FarmacyDocumentID.Value), CriterionOperator.NotEqual));
 
 
                     Query query = new Query("AKUZ.FARMACY_DOCUMENT", crit);

@@ -498,7 +498,7 @@ namespace AKUZ.Client
                              searchWords[0][0] == 'b' || searchWords[0][0] == 'i' || searchWords[0][0] == 'I') &&
                             (searchWords[0][1] == '\u0411' || searchWords[0][1] == '<' || searchWords[0][1] == '\u0431' ||
                              searchWords[0][1] == ',' || searchWords[0][1] == 'b' || searchWords[0][1] == 'B') &&
-                            System.Text.RegularExpressions.Regex.IsMatch(trimmedText.Substring(2), @"^([0-9]+)$"))
+                            System.Text.RegularExpressions.Regex.IsMatch(trimmedText.Substring(2), @"^([0-9]+)$") && int.TryParse(trimmedText.Substring(2), out id))
                         {
                             Criteria s = new Criteria();
                             CriterionChildExists childEmegEx = new CriterionChildExists();
@@ -515,7 +515,7 @@ namespace AKUZ.Client
 
                             temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(startDate), CriterionOperator.GreaterOrEqual));
                             temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(endDate), CriterionOperator.Less));
-                            temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber), new ConstOperand(int.Parse(trimmedText.Substring(2)))));
+                            temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber), new ConstOperand(id)));
 
                             childEmegEx.Condition = temp1;
                             s.Add(childEmegEx);
@@ -525,13 +525,13 @@ namespace AKUZ.Client
 
                             c.Add(childAmbEx);
                         }
-                        else if (stac && System.Text.RegularExpressions.Regex.IsMatch(trimmedText, "^[0-9]") ||
+                        else if (stac && int.TryParse(trimmedText, out id) ||
                             !stac && System.Text.RegularExpressions.Regex.IsMatch(searchText, "[0-9]") && TryGetSearchFilterByNumber(trimmedText, out lexfilter))
                         {
                             Criteria s = new Criteria();
                             // With stac set, the number is a registration medical-card number for
-                            // the current year. It goes through int.Parse, so text with a leading
-                            // digit but other characters after it throws.
+                            // the current year. Only a word that reads as a whole number gets
+                            // here; other words fall through to the surname search.
                             if (stac)
                             {
                                 CriterionChildExists childAmbEventEx = new CriterionChildExists();

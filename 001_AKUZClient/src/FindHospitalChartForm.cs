@@ -326,7 +326,7 @@ namespace AKUZ.Client
                                                              CriterionOperator.Like));
                             }
                         }
-                        if (words.Length == 3)
+                        if (words.Length >= 3)
                         {
                             if (int.TryParse(words[2], out number))
                             {
@@ -430,10 +430,10 @@ namespace AKUZ.Client
                 var startDate = DateTime.Parse("01-01-" + number.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                 var endDate = DateTime.Parse("01-01-" + (startDate.Year + 1).ToString(), System.Globalization.CultureInfo.InvariantCulture);
                 c.Add(new Criterion(
-                    new Path(PATIENT.siaBirthday),
+                    new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday),
                     new ConstOperand(startDate),
                     CriterionOperator.GreaterOrEqual));
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday),
+                c.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday),
                                      new ConstOperand(endDate),
                                      CriterionOperator.Less));
             }

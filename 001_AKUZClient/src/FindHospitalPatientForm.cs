@@ -207,7 +207,7 @@ namespace AKUZ.Client
                     return true;
                 }
             }
-            else if (tabControl1.SelectedTab == tabPage3)
+            else if (tabControl1.SelectedTab == tabPage3 && keyData == Keys.Enter)
             {
                 SearchCard(true);
                 return true;
@@ -905,10 +905,10 @@ namespace AKUZ.Client
                 AMBULANCE_CARD card = (AMBULANCE_CARD)BaseObject.GetInstance("AKUZ.AMBULANCE_CARD", true);
                 PATIENT patient = (PATIENT)card.Apartment.GetInstance("AKUZ.PATIENT", true);
                 patient.DocType = ((PriteTra.Entities.BaseEnumHolder)UIHelper.GetComponent<EnumHolder>(this, PriteTra.Entities.BaseEnumHolder.Key))["DocType", 2, patient.Apartment];
-                // Uses the last searched text, not what is currently typed.
-                if (searchText.Length > 0)
+                // Uses the text typed in the search box, searched or not.
+                if (SearchTextBox.Text.Length > 0)
                 {
-                    string[] parts = searchText.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] parts = SearchTextBox.Text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
                     int n;
                     // Numeric words are skipped, so "Ivanov 1985" fills only the last name. A

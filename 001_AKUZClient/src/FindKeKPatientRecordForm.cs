@@ -129,7 +129,7 @@ namespace AKUZ.Client
                         // The old row is removed and a new one is appended, so the edited entry
                         // moves to the end of the list.
                         ExaminationlistView.Items.Remove(lvItem);
-                        GenerateListViewItem(valuation);
+                        GenerateListViewItem((KEK_EVENT)lvItem.Tag);
                     }
             }
         }
@@ -187,7 +187,7 @@ namespace AKUZ.Client
                         // The old row is removed and a new one is appended, so the edited entry
                         // moves to the end of the list.
                         ExaminationlistView.Items.Remove(lvItem);
-                        GenerateListViewItem(valuation);
+                        GenerateListViewItem((KEK_EVENT)lvItem.Tag);
                     }
             }
         }

@@ -49,10 +49,10 @@ namespace AKUZ.Client
                 {
                     PHYSICAL_CONTRACT contract = PriceViewerForm.GetPhysicalContract(ambulanceevent, template);
 
-                    contract.CostCategory = costcategory;
-
                     if (contract != null)
                     {
+                        contract.CostCategory = costcategory;
+
                         foreach (var item in services)
                         {
                             var service = item.Key;

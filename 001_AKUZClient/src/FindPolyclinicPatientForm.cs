@@ -716,8 +716,8 @@ namespace AKUZ.Client {
 				PATIENT patient = (PATIENT)card.Apartment.GetInstance("AKUZ.PATIENT", true);
 				// New patients default to document type 2 from the enum holder.
 				patient.DocType = UIHelper.GetComponent<AKUZ.Entities.EnumHolder>(this, PriteTra.Entities.BaseEnumHolder.Key)["DocType", 2, patient.Apartment];
-				if(this.searchText.Length > 0) {
-					string[] FIO = searchText.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+				if(SearchTextBox.Text.Length > 0) {
+					string[] FIO = SearchTextBox.Text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 					int i;
 					// Numeric words (a year or a date) are skipped and not used as name parts.
 					if(!int.TryParse(FIO[0], out i)) {

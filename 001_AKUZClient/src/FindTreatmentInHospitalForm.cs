@@ -223,7 +223,7 @@ namespace AKUZ.Client
                                 if (int.TryParse(words[1], out number))// Проверка, что введён год рождения
                                 { SetBirthdateCriteria(number, c1); }
                                 else
-                                { c1.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO), new ConstOperand(string.Format("{1}%{0}{2}%{0}%", '\u00A0', words[0], words[1])), CriterionOperator.Like)); }
+                                { c1.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO), new ConstOperand(string.Format("{1}%{0}{2}%{0}%", '\u00A0', words[0], words[1])), CriterionOperator.Like)); }
                             }
                             if (words.Length == 3)
                                 if (int.TryParse(words[2], out number))
@@ -278,8 +278,8 @@ namespace AKUZ.Client
             // following calendar year, e.g. 1985 gives the range 01.01.1985 up to, but not
             // including, 01.01.1986.
             DateTime dPeriodEnd = DateTime.Parse("01-01-" + (dPeriodBeg.Year + 1).ToString(), System.Globalization.CultureInfo.InvariantCulture);
-            c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(dPeriodBeg), CriterionOperator.GreaterOrEqual));
-            c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(dPeriodEnd), CriterionOperator.Less));
+            c.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(dPeriodBeg), CriterionOperator.GreaterOrEqual));
+            c.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(dPeriodEnd), CriterionOperator.Less));
         }
 
 		private void textBox1_KeyDown(object sender, KeyEventArgs e)

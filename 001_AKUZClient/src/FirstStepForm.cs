@@ -849,7 +849,7 @@ namespace AKUZ.Client
                     polis.IssueDate.Value = this.referral.ReferralDate.Value;
                     polis.Insurer = this.referral.Insurer.GetTheSame(polis.Apartment);
                     polis.Number.Value = this.referral.PolisNumber.Value;
-                    polis.Number.Value = this.referral.PolisSerial.Value;
+                    polis.Serial.Value = this.referral.PolisSerial.Value;
                     polis.PolicyForm.Value = this.referral.PolicyForm.Value;
                     auxCard = OpenFormProcess.OpenModal(auxCard, this.newCardFormContext) as AMBULANCE_CARD;
                     if (auxCard != null)

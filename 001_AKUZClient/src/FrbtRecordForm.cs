@@ -257,10 +257,8 @@ namespace AKUZ.Client
 
         private void RefreshAddressesToolStripButton_Click(object sender, EventArgs e)
         {
-            // The local list is cleared before the request. If the register returns no addresses,
-            // the list stays empty and the form is not marked dirty.
-            FrbtRecord.FrbtPatientAddresss.RemoveAll();
-
+            // The local list is replaced only when the register returns addresses. An error or an
+            // empty answer leaves it as it was and the form is not marked dirty.
             var process = new VCLib.Common.Process("LoadFRBTRecordAddressesProcess");
             // The lookup key is the patient card number. It must already have a value, because
             // .Value is read directly.
@@ -272,6 +270,7 @@ namespace AKUZ.Client
             // answer does not prompt for an update.
             if (createdObject != null && createdObject.Count > 0)
             {
+                FrbtRecord.FrbtPatientAddresss.RemoveAll();
                 foreach (var record in createdObject)
                 {
                     FrbtRecord.FrbtPatientAddresss.AddChild(record);

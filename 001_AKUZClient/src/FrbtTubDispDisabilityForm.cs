@@ -42,6 +42,15 @@ namespace AKUZ.Client
 
         protected override void CustomInitControls()
         {
+            this.DisabilityRaldaViaLinkBox.SetDataPath(FRBT_TUB_DISP_DISABILITY.sipDisabilityGroupId);
+            this.Connect(this.DisabilityRaldaViaLinkBox);
+
+            this.TubCauseDbcComboBoxTbl.SetDataPath(FRBT_TUB_DISP_DISABILITY.sichTubCause);
+            this.Connect(this.TubCauseDbcComboBoxTbl);
+
+            this.InTubDeptIdDbcComboBoxTbl.SetDataPath(FRBT_TUB_DISP_DISABILITY.sichTubDeptId);
+            this.Connect(this.InTubDeptIdDbcComboBoxTbl);
+
             // The facility picker holds two inner controls, a link box and a text box, each bound
             // to its own path of the same record; both need binding for the facility to be read
             // and written.

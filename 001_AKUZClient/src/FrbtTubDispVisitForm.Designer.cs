@@ -76,7 +76,7 @@ namespace AKUZ.Client
 		/// </summary>
 		protected override void CustomInitControls()
 		{
-			InDateVCLibDateBox.SetDataPath(AKUZ.Entities.FRBT_TUB_DISP_VISIT.siaDatePlan);
+			InDateVCLibDateBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.FRBT_TUB_DISP_VISIT.sipFrbtTubDispRecord, AKUZ.Entities.FRBT_TUB_DISP_RECORD.siaInDate));
 
 			#region ConnectionsBlock
 

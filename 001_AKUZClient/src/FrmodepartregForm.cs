@@ -48,6 +48,9 @@ namespace AKUZ.Client
 		/// </summary>
 		protected override void CustomInitControls()
 		{
+			visitPerShiftAKUZNumBox.SetDataPath(FRMO_departReg.siavisitorsCount);
+			Connect(visitPerShiftAKUZNumBox);
+
 			visitHomeDbcCheckBox.SetDataPath(FRMO_departReg.siavisitHome);
 			Connect(visitHomeDbcCheckBox);
 

@@ -29,7 +29,7 @@ namespace AKUZ.Client
             roomNameDbcTextBox.SetDataPath(FRMO_rooms.siaroomName);
             Connect(roomNameDbcTextBox);
 
-            // The designer limits this box to 0 through 100, so larger areas cannot be entered.
+            // The designer's 0 through 100 is checked only with CheckRange, which is off, so any area is written.
             roomAreaAKUZNumBox.SetDataPath(FRMO_rooms.siaroomArea);
             Connect(roomAreaAKUZNumBox);
 

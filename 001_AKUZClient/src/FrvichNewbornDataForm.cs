@@ -164,7 +164,7 @@ namespace AKUZ.Client {
 			// apartment so the editor always receives an object to fill.
 			if (momRegAddress == null) {
 				//Создадим новый адрес
-				momRegAddress = (FRVICH_ADDRESS)newFrvichNewbornData.Apartment.GetInstance("AKUZ.FRVICH_ADDRESS", true);
+				newFrvichNewbornData.MomRegAddress = momRegAddress = (FRVICH_ADDRESS)newFrvichNewbornData.Apartment.GetInstance("AKUZ.FRVICH_ADDRESS", true);
 			}
 
 			// A null result from the editor is treated as cancel: the clone, including any address
@@ -186,7 +186,7 @@ namespace AKUZ.Client {
 			FRVICH_ADDRESS momLocAddress = newFrvichNewbornData.MomLocAddress;
 			if (momLocAddress == null) {
 				//Создадим новый адрес
-				momLocAddress = (FRVICH_ADDRESS)newFrvichNewbornData.Apartment.GetInstance("AKUZ.FRVICH_ADDRESS", true);
+				newFrvichNewbornData.MomLocAddress = momLocAddress = (FRVICH_ADDRESS)newFrvichNewbornData.Apartment.GetInstance("AKUZ.FRVICH_ADDRESS", true);
 			}
 
 			momLocAddress = OpenFormProcess.Run(momLocAddress, true, null, this, new Path(FRVICH_NEWBORN_DATA.sipMomLocAddress)) as FRVICH_ADDRESS;

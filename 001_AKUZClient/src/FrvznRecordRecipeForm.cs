@@ -80,6 +80,13 @@ namespace AKUZ.Client
         /// </summary>
         protected override void CustomInitControls()
         {
+            // ФИО and УНРЗ of the register record the recipe belongs to.
+            dbcTextBox1.SetDataPath(new Path(FRVZN_RECORD_RECIPE.sipFrvznRecord, FRVZN_RECORD.sipFrvznPatient, FRVZN_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siacFIO));
+            Connect(dbcTextBox1);
+
+            dbcTextBox2.SetDataPath(new Path(FRVZN_RECORD_RECIPE.sipFrvznRecord, FRVZN_RECORD.siaRegistryNumber));
+            Connect(dbcTextBox2);
+
             RecipeSerialDbcTextBox.SetDataPath(FRVZN_RECORD_RECIPE.siaRecipeSerial);
             Connect(RecipeSerialDbcTextBox);
 

@@ -86,7 +86,7 @@ namespace AKUZ.Client
             {
                 var pregExamination = MedicalExamination as MEDICAL_EXAMINATION_MAIN;
 
-                if (pregExamination != null && !Equals(pregExamination.MedicalExaminationData.CurrentDispanserisationInit, pregExamination.MedicalExaminationData.CurrentDispanserisationInit))
+                if (pregExamination != null && !Equals(pregExamination.MedicalExaminationData.CurrentDispanserisationInit, MedicalExamination.AmbulanceEvent.GetAttribute(PREGNANCY_EVENT.sipPregnantDispanserisation)))
                 {
                     canChangeDiagnosis = false;
                 }

@@ -1475,15 +1475,14 @@ namespace AKUZ.Client
                     {
                         case (int)AppointmentFrequencyType.Day:
                             // The frequency dictionary takes precedence over Periodicity. For the
-                            // Day type the offset is multiplied by Interval on every step. With
-                            // Interval 1 the dates are consecutive. With Interval 2 the offsets
-                            // run 0, 2, 6, 14.
-                            dd = (dd + 1) * dest.AppointmentsFrequencyDictionary.Interval.Value;
+                            // Day type the offset steps by Interval days. With Interval 1 the
+                            // dates are consecutive. With Interval 2 the offsets run 0, 2, 4, 6.
+                            dd += dest.AppointmentsFrequencyDictionary.Interval.Value;
                             break;
                         case (int)AppointmentFrequencyType.Week:
                             // Week type with Interval 1 gives offsets 0, 7, 14, … Larger intervals
-                            // multiply the running offset in the same way as the Day case.
-                            dd = (dd + 7) * dest.AppointmentsFrequencyDictionary.Interval.Value;
+                            // step by 7 × Interval days, so Interval 2 gives 0, 14, 28.
+                            dd += 7 * dest.AppointmentsFrequencyDictionary.Interval.Value;
                             break;
                         case (int)AppointmentFrequencyType.Month:
                             // The Month type is driven by the DaysOfWeek mask, just like the

@@ -210,9 +210,9 @@ namespace AKUZ.Client
                     emergencyEventOpenForm.SetParameterValue("Division", GetArmAttribute("CurrentDivision"));
                     emergencyEventOpenForm.Run();
 
-                    // Only a notice that still has no result is filled in here. A notice with a
-                    // result is left untouched by this handler.
-                    if (emergencyEvent.NotificationAboutHospital != null && emergencyEvent.NotificationAboutHospital.NotificationHospitalisationResult == null)
+                    // A notice is filled in here whether or not it has a result: SaveNotifyCCMP
+                    // keeps a result of the same type and replaces one of the other type.
+                    if (emergencyEvent.NotificationAboutHospital != null)
                     {
                         // Uses the same two conditions that SaveNotifyCCMP branches on, checked on
                         // the event as currently loaded, before that method re-fetches it.

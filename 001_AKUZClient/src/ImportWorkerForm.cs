@@ -347,6 +347,7 @@ namespace AKUZ.Client
                 if (!FindAmbulanceCardForm2.CheckPatientFIO(patient, out error))
                 {
                     MessageBox.Show(this, error, "Создание нового пациента", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MainLayoutPanel.ResumeLayout();
                     return;
                 }
 
@@ -602,8 +603,8 @@ namespace AKUZ.Client
             IValuationMainPanel iviMainPanel = (IValuationMainPanel)((Button)sender).Parent.Parent.Parent;
             KeyValuePair<INDIVIDUAL_VALUATION, List<PATIENT>> worker = (KeyValuePair<INDIVIDUAL_VALUATION, List<PATIENT>>)iviMainPanel.Tag;
             Point position = MainLayoutPanel.AutoScrollPosition;
-            // Layout is resumed only on the confirmed unlink path; on any other path the panel
-            // stays suspended.
+            // Layout is resumed on every path, so a declined unlink or another candidate's
+            // button leaves the panel laid out.
             MainLayoutPanel.SuspendLayout();
 
             // Only the patient linked to the worker can be unlinked; for other candidates the
@@ -617,10 +618,10 @@ namespace AKUZ.Client
                     Save();
                     RedrawPatientInfoPanel(iviMainPanel, ref worker);
                     RestorePosition(position);
-
-                    MainLayoutPanel.ResumeLayout();
                 }
             }
+
+            MainLayoutPanel.ResumeLayout();
         }
 
         private void Collapsebutton_Click(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -929,5 +930,769 @@ namespace Client.Tests
 
 			Assert.True(((PriteTra.Expression.Criteria)catcher.Query.Condition).IsMetBy(share));
 		}
+	
+
+		/// <summary>
+		/// «Диагностический МЭС» on an epicrisis diagnosis (EpicrisDiagnosisInputForm) whose patient's movement has no bed
+		/// profile tells that the department's code is not entered (the missing profile's code was read and threw a
+		/// NullReferenceException).
+		/// </summary>
+		[Fact]
+		public void TheDiagnosticStandardButtonWithoutABedProfileTellsTheCodeIsMissing()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var diagnosis = (EPICRIS_DIAGNOSIS)apartment.GetInstance(EPICRIS_DIAGNOSIS._Entity, true);
+			diagnosis.Mkb.Value = "J18.9";
+			diagnosis.HospitalSummaryEpicris = (HOSPITAL_SUMMARY_EPICRIS)apartment.GetInstance(HOSPITAL_SUMMARY_EPICRIS._Entity, true);
+			diagnosis.HospitalSummaryEpicris.Movement = (MOVEMENT)apartment.GetInstance(MOVEMENT._Entity, true);
+			var form = new EpicrisDiagnosisInputForm { Data = diagnosis };
+			using (var watch = new AkuzModuleTests.DialogWatch())
+			{
+				typeof(EpicrisDiagnosisInputForm).GetMethod("DiagnosticMESButton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(form, new object[] { form, EventArgs.Empty });
+
+				Assert.Contains("Не введен код отделения по справочнику МЗ", watch.Messages.Single());
+			}
+		}
+
+		/// <summary>
+		/// Checking a saved pharmacy document (FarmacyDocNumberGenForm) numbered «15» of 10.03.2026 asks whether another
+		/// document of 2026 has that number, and not the document itself (its own row made the number not unique).
+		/// </summary>
+		[Fact]
+		public void ASavedPharmacyDocumentsNumberIsNotCheckedAgainstItself()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var post = (POST)apartment.GetInstance(POST._Entity, true);
+			Func<FARMACY_DOCUMENT> document = () =>
+			{
+				var d = (FARMACY_DOCUMENT)apartment.GetInstance(FARMACY_DOCUMENT._Entity, Guid.NewGuid());
+				d.DocNumber.Value = 15;
+				d.DateCreate.Value = new DateTime(2026, 3, 10);
+				d.Post = post;
+				return d;
+			};
+			var saved = document();
+			var other = document();
+			var catcher = new QueryCatcher();
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			PriteTra.DataAccess.DataProvider.Current = catcher;
+			try
+			{
+				var form = new FarmacyDocNumberGenForm { Data = saved };
+				Assert.Throws<OperationCanceledException>(() => form.IsValid());
+			}
+			finally
+			{
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+
+			var condition = (PriteTra.Expression.Criteria)catcher.Query.Condition;
+			Assert.True(condition.IsMetBy(other));
+			Assert.False(condition.IsMetBy(saved));
+		}
+
+		/// <summary>
+		/// «125а» typed in the hospital card search (FindAmbulanceCardForm) is searched for (int.Parse read it as a card
+		/// number and threw a FormatException).
+		/// </summary>
+		[Fact]
+		public void TheHospitalCardSearchSearchesAWordOfDigitsAndLetters()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var catcher = new QueryCatcher();
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			PriteTra.DataAccess.DataProvider.Current = catcher;
+			try
+			{
+				using (var form = new FindAmbulanceCardForm())
+				{
+					form.Controls.Find("SearchTextBox", true).Single().Text = "125а";
+
+					var search = Assert.Throws<TargetInvocationException>(() => typeof(FindAmbulanceCardForm).GetMethod("SearchCard", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(form, new object[] { true }));
+					Assert.IsType<OperationCanceledException>(search.InnerException);
+				}
+			}
+			finally
+			{
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+
+			Assert.NotNull(catcher.Query);
+		}
+	
+
+		/// <summary>
+		/// «Иванов Иван Иванович 1980» searched in the hospital chart search (FindHospitalChartForm) asks for the chart of
+		/// Иванов Иван Иванович born in 1980 and not for that of Иванов Пётр Сергеевич born in 1975 (a fourth word left the
+		/// name and year out and only the surname was asked for; a birth year was asked of the chart, not of its patient).
+		/// </summary>
+		[Fact]
+		public void TheHospitalChartSearchByFullNameAndBirthYearAsksForThatPatient()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var lpu = (LPU_MAIN)apartment.GetInstance(LPU_MAIN._Entity, true);
+			Func<string, DateTime, MOVEMENT> chart = (fio, birthday) =>
+			{
+				var movement = (MOVEMENT)apartment.GetInstance(MOVEMENT._Entity, true);
+				movement.MedCardNumber.Value = 125;
+				movement.MovementType = (VCLib.Entities.ENTITIES)apartment.GetInstance("VCLib.ENTITIES", 1019);
+				movement.Division = (DIVISION)apartment.GetInstance(DIVISION._Entity, Guid.NewGuid());
+				movement.Division.Branch = (BRANCH)apartment.GetInstance(BRANCH._Entity, Guid.NewGuid());
+				movement.Division.Branch.LpuMain = lpu;
+				movement.EmergencyEvent = (EMERGENCY_EVENT)apartment.GetInstance(EMERGENCY_EVENT._Entity, true);
+				movement.EmergencyEvent.EventDate.Value = PriteTra.Common.LocalConfiguration.GetDateTime().Date;
+				movement.EmergencyEvent.EventType = (VCLib.Entities.ENTITIES)apartment.GetInstance("VCLib.ENTITIES", 584);
+				movement.EmergencyEvent.AmbulanceCard = (AMBULANCE_CARD)apartment.GetInstance(AMBULANCE_CARD._Entity, true);
+				movement.EmergencyEvent.AmbulanceCard.Patient = (PATIENT)apartment.GetInstance(PATIENT._Entity, true);
+				movement.EmergencyEvent.AmbulanceCard.Patient.FIO.Value = fio;
+				movement.EmergencyEvent.AmbulanceCard.Patient.Birthday.Value = birthday;
+				return movement;
+			};
+			var ivan = chart("Иванов\u00A0Иван\u00A0Иванович", new DateTime(1980, 6, 12));
+			var petr = chart("Иванов\u00A0Пётр\u00A0Сергеевич", new DateTime(1975, 2, 3));
+			var catcher = new QueryCatcher();
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			AKUZ.Entities.LocalConfiguration.LpuMain = lpu;
+			try
+			{
+				// the client's main window, whose machine settings give the scanner's port
+				using (new VCLib.Client.UserInterface.MainForm("Tests", new string[0]))
+				using (var window = new Form())
+				{
+					var form = new FindHospitalChartForm();
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+					form.Controls.Find("SearchTextBox", true).Single().Text = "Иванов Иван Иванович 1980";
+					PriteTra.DataAccess.DataProvider.Current = catcher;
+					Assert.Throws<TargetInvocationException>(() => typeof(FindHospitalChartForm).GetMethod("SearchCard", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(form, new object[] { true }));
+					PriteTra.DataAccess.DataProvider.Current = provider;
+					window.Close();
+				}
+			}
+			finally
+			{
+				AKUZ.Entities.LocalConfiguration.LpuMain = null;
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+
+			var condition = (PriteTra.Expression.Criteria)catcher.Query.Condition;
+			Assert.True(condition.IsMetBy(ivan));
+			Assert.False(condition.IsMetBy(petr));
+		}
+
+		/// <summary>
+		/// «5» typed into the admission date on the «Дата поступления» tab of the hospital patient search
+		/// (FindHospitalPatientForm) goes on to the date box and runs no search (each key ran a search and was eaten).
+		/// </summary>
+		[Fact]
+		public void ADigitTypedIntoTheAdmissionDateReachesTheDateBox()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var form = new FindHospitalPatientForm();
+			var tabs = (TabControl)form.Controls.Find("tabControl1", true).Single();
+			tabs.SelectedTab = (TabPage)form.Controls.Find("tabPage3", true).Single();
+			var catcher = new QueryCatcher();
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			PriteTra.DataAccess.DataProvider.Current = catcher;
+			bool eaten;
+			try
+			{
+				eaten = (bool)typeof(FindHospitalPatientForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(form, new object[] { new Message(), Keys.D5 });
+			}
+			finally
+			{
+				PriteTra.DataAccess.DataProvider.Current = provider;
+				form.Dispose();
+			}
+
+			Assert.False(eaten);
+			Assert.Null(catcher.Query);
+		}
+
+		/// <summary>Answers each query with no rows and keeps what is saved, as a register with nothing in it.</summary>
+		private class SavesKept : PriteTra.DataAccess.IDataProvider
+		{
+			public readonly System.Collections.Generic.List<BaseObject> Saved = new System.Collections.Generic.List<BaseObject>();
+
+			public void Fetch(BaseObject obj, PriteTra.Expression.PathsCollection paths, bool refetch)
+			{
+			}
+
+			public void Save(System.Collections.Generic.IList<BaseObject> saved, System.Collections.Generic.IList<BaseObject> deleted)
+			{
+				Saved.AddRange(saved);
+			}
+
+			public QueryResult Run(PriteTra.Expression.Query query)
+			{
+				return new QueryResult();
+			}
+
+			public object NewKey(IObjectDescription description)
+			{
+				return Guid.NewGuid();
+			}
+		}
+
+		/// <summary>
+		/// A record of the KEK journal (FindKeKPatientRecordForm) numbered «12», opened by Enter, renumbered «12/1» and saved,
+		/// then opened again, renumbered «12/2» and saved, is itself numbered «12/2» (its row held the edited copy after the
+		/// first save, and the second edit went into that copy).
+		/// </summary>
+		[Fact]
+		public void TheSecondEditOfAKekRecordIsSavedOnTheRecord()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var record = (KEK_EVENT)apartment.GetInstance(KEK_EVENT._Entity, true);
+			record.Number.Value = "12";
+			record.KekEvchristicsSubDic = (KEK_EVCHRISTICS_SUB_DIC)apartment.GetInstance(KEK_EVCHRISTICS_SUB_DIC._Entity, Guid.NewGuid());
+			var store = new SavesKept();
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			var runner = VCLib.Common.Process.Runner;
+			var numbers = new System.Collections.Generic.Queue<string>(new[] { "12/1", "12/2" });
+			// the question «Изменения в журнале необходимо сохранить» answered OK
+			var boxes = new Timer { Interval = 200 };
+			boxes.Tick += (s, e) => Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+			PriteTra.DataAccess.DataProvider.Current = store;
+			boxes.Start();
+			try
+			{
+				using (var window = new Form())
+				{
+					var form = new FindKeKPatientRecordForm();
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+					var list = (ListView)form.Controls.Find("ExaminationlistView", true).Single();
+					typeof(FindKeKPatientRecordForm).GetMethod("GenerateListViewItem", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { record });
+					VCLib.Common.Process.Runner = new SectionDialog(obj => ((KEK_EVENT)obj).Number.Value = numbers.Dequeue(), true);
+					for (var edit = 0; edit < 2; edit++)
+					{
+						list.Items[0].Selected = true;
+						typeof(FindKeKPatientRecordForm).GetMethod("ExaminationlistView_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+							.Invoke(form, new object[] { list, new KeyEventArgs(Keys.Return) });
+					}
+					window.Close();
+				}
+			}
+			finally
+			{
+				boxes.Dispose();
+				VCLib.Common.Process.Runner = runner;
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+
+			Assert.Empty(numbers);
+			Assert.Equal("12/2", record.Number.Value);
+		}
+
+		/// <summary>The module a form works for, holding only the lists' holder.</summary>
+		private sealed class ListsModule : VCLib.ISchemaComponent
+		{
+			public VCLib.Common.ComponentInfo CI { get; set; }
+		}
+
+		/// <summary>
+		/// «Сидоров Пётр» typed into the polyclinic patient search (FindPolyclinicPatientForm) and «Новый» clicked with no
+		/// search run opens a new card of the patient Сидоров Пётр (the new patient took the text last searched, here none).
+		/// </summary>
+		[Fact]
+		public void ANewPatientTakesTheNameTypedBeforeAnySearch()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			var runner = VCLib.Common.Process.Runner;
+			PriteTra.DataAccess.DataProvider.Current = new SavesKept();
+			var starter = new PriteTra.Server.Starter();
+			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
+			starter.StartComponents();
+			AMBULANCE_CARD opened = null;
+			try
+			{
+				using (var form = new FindPolyclinicPatientForm { SchemaComponent = new ListsModule { CI = starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) } })
+				{
+					form.Controls.Find("SearchTextBox", true).Single().Text = "Сидоров Пётр";
+					VCLib.Common.Process.Runner = new SectionDialog(obj => opened = (AMBULANCE_CARD)obj, false);
+
+					typeof(FindPolyclinicPatientForm).GetMethod("CreateNewPatient", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(form, new object[] { form, EventArgs.Empty });
+				}
+			}
+			finally
+			{
+				VCLib.Common.Process.Runner = runner;
+				starter.StopComponents();
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+
+			Assert.Equal("Сидоров", opened.Patient.LastName.Value);
+			Assert.Equal("Пётр", opened.Patient.FirstName.Value);
+		}
+	
+
+		/// <summary>This year's hospital treatment of a patient of the institution, as the treatment search sees it.</summary>
+		private static AMBULANCE_EVENT Treatment(LPU_MAIN lpu, string fio, DateTime birthday)
+		{
+			var evt = (AMBULANCE_EVENT)lpu.Apartment.GetInstance(AMBULANCE_EVENT._Entity, true);
+			evt.EventDate.Value = PriteTra.Common.LocalConfiguration.GetDateTime().Date;
+			evt.EventType = (VCLib.Entities.ENTITIES)lpu.Apartment.GetInstance("VCLib.ENTITIES", 584);
+			evt.AmbulanceCard = (AMBULANCE_CARD)lpu.Apartment.GetInstance(AMBULANCE_CARD._Entity, true);
+			evt.AmbulanceCard.CardLpu = lpu;
+			evt.AmbulanceCard.Patient = (PATIENT)lpu.Apartment.GetInstance(PATIENT._Entity, true);
+			evt.AmbulanceCard.Patient.FIO.Value = fio;
+			evt.AmbulanceCard.Patient.Birthday.Value = birthday;
+			return evt;
+		}
+
+		/// <summary>The condition of the query the hospital treatment search (FindTreatmentInHospitalForm) runs for text.</summary>
+		private static PriteTra.Expression.Criteria TreatmentSearch(LPU_MAIN lpu, string text)
+		{
+			var catcher = new QueryCatcher();
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			AKUZ.Entities.LocalConfiguration.LpuMain = lpu;
+			try
+			{
+				using (var window = new Form())
+				{
+					var form = new FindTreatmentInHospitalForm();
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+					form.Controls.Find("SearchTextBox", true).Single().Text = text;
+					PriteTra.DataAccess.DataProvider.Current = catcher;
+					Assert.Throws<TargetInvocationException>(() => typeof(FindTreatmentInHospitalForm).GetMethod("SearchCard", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(form, new object[] { true }));
+					PriteTra.DataAccess.DataProvider.Current = provider;
+					window.Close();
+				}
+			}
+			finally
+			{
+				AKUZ.Entities.LocalConfiguration.LpuMain = null;
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+			return (PriteTra.Expression.Criteria)catcher.Query.Condition;
+		}
+
+		/// <summary>
+		/// «Иванов Иван» searched in the hospital treatment search (FindTreatmentInHospitalForm) asks for this year's
+		/// treatment of Иванов Иван Иванович and not for that of Иванов Пётр Сергеевич (the name was asked of the event
+		/// through a movement's link and could not match).
+		/// </summary>
+		[Fact]
+		public void TheTreatmentSearchBySurnameAndNameAsksForThatPatient()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var lpu = (LPU_MAIN)new Apartment().GetInstance(LPU_MAIN._Entity, true);
+			var ivan = Treatment(lpu, "Иванов\u00A0Иван\u00A0Иванович", new DateTime(1980, 6, 12));
+			var petr = Treatment(lpu, "Иванов\u00A0Пётр\u00A0Сергеевич", new DateTime(1980, 6, 12));
+
+			var condition = TreatmentSearch(lpu, "Иванов Иван");
+
+			Assert.True(condition.IsMetBy(ivan));
+			Assert.False(condition.IsMetBy(petr));
+		}
+
+		/// <summary>
+		/// «Иванов 1980» searched in the hospital treatment search (FindTreatmentInHospitalForm) asks for this year's
+		/// treatment of the Иванов born in 1980 and not for that of the one born in 1975 (the birthday was asked of the
+		/// event itself, which has none).
+		/// </summary>
+		[Fact]
+		public void TheTreatmentSearchBySurnameAndBirthYearAsksForThatPatient()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var lpu = (LPU_MAIN)new Apartment().GetInstance(LPU_MAIN._Entity, true);
+			var ivan = Treatment(lpu, "Иванов\u00A0Иван\u00A0Иванович", new DateTime(1980, 6, 12));
+			var petr = Treatment(lpu, "Иванов\u00A0Пётр\u00A0Сергеевич", new DateTime(1975, 2, 3));
+
+			var condition = TreatmentSearch(lpu, "Иванов 1980");
+
+			Assert.True(condition.IsMetBy(ivan));
+			Assert.False(condition.IsMetBy(petr));
+		}
+
+		/// <summary>
+		/// «Новый пациент» on the admission's first step (FirstStepForm) opened from a referral with the policy АБ 123456
+		/// opens the new patient's card with a policy of number 123456 and series АБ (the series took the number's place).
+		/// </summary>
+		[Fact]
+		public void ANewPatientFromAReferralGetsItsPolicyNumberAndSeries()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var referral = (EVVEVIK_HOSPITALIZATION_REFERRAL)BaseObject.GetInstance(EVVEVIK_HOSPITALIZATION_REFERRAL._Entity, true);
+			referral.LastName.Value = "Иванов";
+			referral.FirstName.Value = "Иван";
+			referral.FatherName.Value = "Иванович";
+			referral.Birthday.Value = new DateTime(1980, 6, 12);
+			referral.ReferralDate.Value = new DateTime(2026, 3, 2);
+			referral.Insurer = (INSURER)referral.Apartment.GetInstance(INSURER._Entity, Guid.NewGuid());
+			referral.PolisNumber.Value = "123456";
+			referral.PolisSerial.Value = "АБ";
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			var runner = VCLib.Common.Process.Runner;
+			var forms = new CancelledForms();
+			PriteTra.DataAccess.DataProvider.Current = new SavesKept();
+			var starter = new PriteTra.Server.Starter();
+			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
+			starter.StartComponents();
+			try
+			{
+				var form = new FirstStepForm("NewCard", EMERGENCY_EVENT._Entity, "Event", referral)
+				{
+					SchemaComponent = new ListsModule { CI = starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) }
+				};
+				VCLib.Common.Process.Runner = forms;
+
+				form.CreateNewPatient();
+			}
+			finally
+			{
+				VCLib.Common.Process.Runner = runner;
+				starter.StopComponents();
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+
+			var card = Assert.IsType<AMBULANCE_CARD>(forms.Opened.Single());
+			var policy = (POLICY)card.Patient.Policys.Cast<BaseObject>().Single();
+			Assert.Equal("123456", policy.Number.Value);
+			Assert.Equal("АБ", policy.Serial.Value);
+		}
+
+		/// <summary>
+		/// «Обновить» of the addresses of a tuberculosis register record (FrbtRecordForm) holding the address typed in,
+		/// when the register gives no addresses, keeps that address (the list was emptied before the register answered).
+		/// </summary>
+		[Fact]
+		public void TheRegistersEmptyAnswerKeepsTheRecordsAddresses()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var record = (FRBT_RECORD)new Apartment().GetInstance(FRBT_RECORD._Entity, true);
+			record.PatientCard.Value = "125";
+			var address = (FRBT_PATIENT_ADDRESS)record.FrbtPatientAddresss.AddNewChild();
+			address.Phone.Value = "+7 912 345-67-89";
+			var runner = VCLib.Common.Process.Runner;
+			try
+			{
+				using (var window = new Form())
+				{
+					var form = new FrbtRecordForm { Data = record };
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+					VCLib.Common.Process.Runner = new CancelledForms();
+
+					typeof(FrbtRecordForm).GetMethod("RefreshAddressesToolStripButton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(form, new object[] { form, EventArgs.Empty });
+
+					Assert.Same(address, record.FrbtPatientAddresss.Cast<BaseObject>().Single());
+					window.Close();
+				}
+			}
+			finally
+			{
+				VCLib.Common.Process.Runner = runner;
+			}
+		}
+
+		/// <summary>
+		/// A disability record of tuberculosis follow-up (FrbtTubDispDisabilityForm) whose cause is coded 1 shows it in
+		/// its box, and the department chosen there becomes the record's (both boxes were bound to nothing).
+		/// </summary>
+		[Fact]
+		public void ATuberculosisDisabilityShowsItsCauseAndTakesItsDepartment()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var disability = (FRBT_TUB_DISP_DISABILITY)new Apartment().GetInstance(FRBT_TUB_DISP_DISABILITY._Entity, true);
+			disability.TubCause.Value = FRBT_TUB_DISP_DISABILITY._TubCause._1;
+			using (var window = new Form())
+			{
+				var form = new FrbtTubDispDisabilityForm { Data = disability };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				var cause = (DbcComboBoxTbl)form.Controls.Find("TubCauseDbcComboBoxTbl", true).Single();
+				var department = (DbcComboBoxTbl)form.Controls.Find("InTubDeptIdDbcComboBoxTbl", true).Single();
+				Assert.Equal(FRBT_TUB_DISP_DISABILITY._TubCause._1, ((DbcComboBoxItem)cause.SelectedItem).Object);
+
+				department.SelectedItem = department.Items.Cast<DbcComboBoxItem>().Single(i => Equals(i.Object, FRBT_TUB_DISP_DISABILITY._TubDeptId._3));
+
+				Assert.Equal(FRBT_TUB_DISP_DISABILITY._TubDeptId._3, disability.TubDeptId.Value);
+				window.Close();
+			}
+		}
+	
+
+		/// <summary>
+		/// A visit (FrbtTubDispVisitForm) planned for 15.03.2026 in a dispensary record created on 01.02.2026 shows
+		/// 01.02.2026 as «Дата создания записи» and 15.03.2026 as the planned date (the creation box showed the planned
+		/// date and wrote into it).
+		/// </summary>
+		[Fact]
+		public void ATuberculosisVisitShowsItsRecordsCreationDateApartFromItsPlannedDate()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var record = (FRBT_TUB_DISP_RECORD)new Apartment().GetInstance(FRBT_TUB_DISP_RECORD._Entity, true);
+			record.InDate.Value = new DateTime(2026, 2, 1);
+			var visit = (FRBT_TUB_DISP_VISIT)record.FrbtTubDispVisits.AddNewChild();
+			visit.DatePlan.Value = new DateTime(2026, 3, 15);
+			using (var window = new Form())
+			{
+				var form = new FrbtTubDispVisitForm { Data = visit };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				Func<string, string> text = name => form.Controls.Find(name, true).Single().Text;
+
+				Assert.Equal("01.02.2026", text("InDateVCLibDateBox"));
+				Assert.Equal("15.03.2026", text("DatePlanVCLibDateBox"));
+				window.Close();
+			}
+		}
+
+		/// <summary>
+		/// An outpatient unit (FrmodepartregForm) with 250 planned visits per shift shows 250 in «Кол-во плановых
+		/// посещений в смену», and 320 typed there becomes its count (the box was bound to nothing).
+		/// </summary>
+		[Fact]
+		public void TheOutpatientUnitShowsAndTakesItsVisitsPerShift()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var unit = (FRMO_departReg)new Apartment().GetInstance(FRMO_departReg._Entity, true);
+			unit.visitorsCount.Value = 250;
+			using (var window = new Form())
+			{
+				var form = new FrmodepartregForm { Data = unit };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				var box = form.Controls.Find("visitPerShiftAKUZNumBox", true).Single();
+				Assert.Equal("250", box.Text);
+
+				box.Text = "320";
+
+				Assert.Equal(320, unit.visitorsCount.Value);
+				window.Close();
+			}
+		}
+
+		/// <summary>
+		/// A recipe (FrvznRecordRecipeForm) of the register record 7700000123 of the patient Петров Пётр Иванович shows
+		/// the patient's name and the record's number on its first tab, and 7700000456 typed as УНРЗ becomes the
+		/// record's number (both boxes were bound to nothing).
+		/// </summary>
+		[Fact]
+		public void ARecipeShowsItsPatientsNameAndRegisterNumber()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var patient = (PATIENT)apartment.GetInstance(PATIENT._Entity, true);
+			patient.LastName.Value = "Петров";
+			patient.FirstName.Value = "Пётр";
+			patient.FatherName.Value = "Иванович";
+			var card = (AMBULANCE_CARD)apartment.GetInstance(AMBULANCE_CARD._Entity, true);
+			card.Patient = patient;
+			var frvznPatient = (FRVZN_PATIENT)apartment.GetInstance(FRVZN_PATIENT._Entity, true);
+			frvznPatient.AmbulanceCard = card;
+			var record = (FRVZN_RECORD)apartment.GetInstance(FRVZN_RECORD._Entity, true);
+			record.FrvznPatient = frvznPatient;
+			record.RegistryNumber.Value = "7700000123";
+			var recipe = (FRVZN_RECORD_RECIPE)apartment.GetInstance(FRVZN_RECORD_RECIPE._Entity, true);
+			recipe.FrvznRecord = record;
+			using (var window = new Form())
+			{
+				var form = new FrvznRecordRecipeForm { Data = recipe };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				var number = form.Controls.Find("dbcTextBox2", true).Single();
+				Assert.Contains("Петров", form.Controls.Find("dbcTextBox1", true).Single().Text);
+				Assert.Equal("7700000123", number.Text);
+
+				number.Text = "7700000456";
+
+				Assert.Equal("7700000456", record.RegistryNumber.Value);
+				window.Close();
+			}
+		}
+
+		/// <summary>
+		/// The mother's registration address of a newborn (FrvichNewbornDataForm) that had none, filled as «Ленина, 5» and
+		/// confirmed, is the newborn record's address (the new address was never linked, so it was lost; the same for
+		/// the address of residence).
+		/// </summary>
+		[Fact]
+		public void ANewbornsFirstRegistrationAddressIsKept()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var newborn = (FRVICH_NEWBORN_DATA)new Apartment().GetInstance(FRVICH_NEWBORN_DATA._Entity, true);
+			var form = new FrvichNewbornDataForm { Data = newborn };
+			var runner = VCLib.Common.Process.Runner;
+			VCLib.Common.Process.Runner = new SectionDialog(obj =>
+			{
+				((FRVICH_ADDRESS)obj).StreetName.Value = "Ленина";
+				((FRVICH_ADDRESS)obj).House.Value = "5";
+			}, true);
+			try
+			{
+				typeof(FrvichNewbornDataForm).GetMethod("MomRegAddressButton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(form, new object[] { form, EventArgs.Empty });
+			}
+			finally
+			{
+				VCLib.Common.Process.Runner = runner;
+			}
+
+			Assert.NotNull(newborn.MomRegAddress);
+			Assert.Equal("Ленина", newborn.MomRegAddress.StreetName.Value);
+			Assert.Equal("5", newborn.MomRegAddress.House.Value);
+		}
+	
+
+		/// <summary>
+		/// A prescription on the hospital list (HospitalListDestCorrectForm) scheduled four times from 02.03.2026 by a
+		/// frequency «every 2 days» is due on 02.03, 04.03, 06.03 and 08.03 (the step was multiplied each time: 02.03,
+		/// 04.03, 08.03, 16.03).
+		/// </summary>
+		[Fact]
+		public void APrescriptionEveryTwoDaysIsDueEverySecondDay()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var prescription = (DESTINATION)apartment.GetInstance(DESTINATION._Entity, true);
+			prescription.Frequency.Value = 1;
+			prescription.AppointmentsFrequencyDictionary = (APPOINTMENTS_FREQUENCY_DICTIONARY)apartment.GetInstance(APPOINTMENTS_FREQUENCY_DICTIONARY._Entity, true);
+			prescription.AppointmentsFrequencyDictionary.IntervalType.Value = (int)AppointmentFrequencyType.Day;
+			prescription.AppointmentsFrequencyDictionary.Interval.Value = 2;
+			var form = (HospitalListDestCorrectForm)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(HospitalListDestCorrectForm));
+
+			typeof(HospitalListDestCorrectForm).GetMethod("GenerateDays", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(form, new object[] { prescription, new DateTime(2026, 3, 2), 4 });
+
+			Assert.Equal(new[] { 2, 4, 6, 8 }.Select(day => new DateTime(2026, 3, day)),
+				prescription.DestinationExecutionDates.Cast<DESTINATION_EXECUTION_DATE>().Select(date => date.DateExecution.Value));
+		}
+
+		/// <summary>
+		/// Plays the processes of a double click on an admitted patient: the patient's form closes as it opened, a save
+		/// gives the object back, and the notice's sending stops there, as no emergency service is at hand.
+		/// </summary>
+		private class NoticeSending : VCLib.Common.IProcessRunner
+		{
+			public object Sent;
+
+			public VCLib.Common.ProcessOutput Run(VCLib.Common.Process process)
+			{
+				if (process.Name == "NotificationResult")
+				{
+					Sent = process.Object;
+					throw new OperationCanceledException();
+				}
+				var output = new VCLib.Common.ProcessOutput();
+				output[process.Guid.ToString() + VCLib.Common.Process.ProcessObjectKeySuffix] = process.Object;
+				return output;
+			}
+		}
+
+		/// <summary>
+		/// A double click on an admission (HospitalisationPatientPattern) whose emergency notice reports the patient as
+		/// registered, after the patient was taken over, sends the notice's result as hospitalised (the click left a
+		/// notice with any result as it was).
+		/// </summary>
+		[Fact]
+		public void ADoubleClickOnATakenOverPatientSendsTheRegisteredNoticeAsHospitalised()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var admission = (EMERGENCY_EVENT)apartment.GetInstance(EMERGENCY_EVENT._Entity, true);
+			admission.TakeOverHospitalisation = (TAKE_OVER_HOSPITALISATION)apartment.GetInstance(TAKE_OVER_HOSPITALISATION._Entity, true);
+			admission.NotificationAboutHospital = (NOTIFICATION_ABOUT_HOSPITAL)apartment.GetInstance(NOTIFICATION_ABOUT_HOSPITAL._Entity, true);
+			admission.NotificationAboutHospital.NotificationHospitalisationResult = (NOTIFICATION_RESULT_HOSPITALISATION)apartment.GetInstance(NOTIFICATION_RESULT_HOSPITALISATION._Entity, true);
+			admission.NotificationAboutHospital.NotificationHospitalisationResult.Hospitalization.Value = (int)AKUZ.Entities.AKUZBusinessLogic.TypeHospitalization.Зарегистрирован;
+			var arm = (ARMMainForm)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ARMMainForm));
+			arm.ArmData = new Dictionary<string, object>();
+			arm.SelectedObject = admission;
+			var pattern = (HospitalisationPatientPattern)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(HospitalisationPatientPattern));
+			pattern.ARMMainForm = arm;
+			var sending = new NoticeSending();
+			var runner = VCLib.Common.Process.Runner;
+			VCLib.Common.Process.Runner = sending;
+			try
+			{
+				Assert.Throws<TargetInvocationException>(() => typeof(HospitalisationPatientPattern).GetMethod("scallableListView1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(pattern, new object[] { pattern, EventArgs.Empty }));
+			}
+			finally
+			{
+				VCLib.Common.Process.Runner = runner;
+			}
+
+			var sent = Assert.IsType<NOTIFICATION_RESULT_HOSPITALISATION>(sending.Sent);
+			Assert.Equal((int)AKUZ.Entities.AKUZBusinessLogic.TypeHospitalization.Госпитализирован, sent.Hospitalization.Value);
+		}
+
+		/// <summary>
+		/// «Добавить пациента» on an imported worker (ImportWorkerForm) named «Ivanов Иван», refused by the name check,
+		/// leaves the workers' list laid out again (it stayed suspended, and nothing in it was redrawn).
+		/// </summary>
+		[Fact]
+		public void AWorkersNameRefusedByTheCheckLeavesTheListLaidOut()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var request = (EXAMINATION_REQUEST)apartment.GetInstance(EXAMINATION_REQUEST._Entity, Guid.NewGuid());
+			var worker = (INDIVIDUAL_VALUATION)apartment.GetInstance(INDIVIDUAL_VALUATION._Entity, true);
+			worker.FIO.Value = "Ivanов Иван";
+			worker.BirthDate.Value = new DateTime(1985, 4, 20);
+			var block = new IValuationMainPanel { Tag = new KeyValuePair<INDIVIDUAL_VALUATION, List<PATIENT>>(worker, new List<PATIENT>()) };
+			var row = new PatientCollapsePanel();
+			block.Patientspanel.Controls.Add(row);
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			PriteTra.DataAccess.DataProvider.Current = new SavesKept();
+			var starter = new PriteTra.Server.Starter();
+			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
+			starter.StartComponents();
+			// the name check's warning answered OK
+			var boxes = new Timer { Interval = 200 };
+			boxes.Tick += (s, e) => Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+			boxes.Start();
+			try
+			{
+				using (var window = new Form())
+				{
+					var form = new ImportWorkerForm { Data = request, SchemaComponent = new ListsModule { CI = starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) } };
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+					var list = (TableLayoutPanel)form.Controls.Find("MainLayoutPanel", true).Single();
+					list.Controls.Add(block);
+
+					typeof(ImportWorkerForm).GetMethod("AddPatientbutton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(form, new object[] { row.AddPatientbutton, EventArgs.Empty });
+
+					var laidOut = false;
+					list.Layout += (s, e) => laidOut = true;
+					list.PerformLayout();
+					Assert.True(laidOut);
+					window.Close();
+				}
+			}
+			finally
+			{
+				boxes.Dispose();
+				starter.StopComponents();
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+		}
+	
 	}
 }
