@@ -930,7 +930,6 @@ namespace Client.Tests
 
 			Assert.True(((PriteTra.Expression.Criteria)catcher.Query.Condition).IsMetBy(share));
 		}
-	
 
 		/// <summary>
 		/// «Диагностический МЭС» on an epicrisis diagnosis (EpicrisDiagnosisInputForm) whose patient's movement has no bed
@@ -1023,7 +1022,6 @@ namespace Client.Tests
 
 			Assert.NotNull(catcher.Query);
 		}
-	
 
 		/// <summary>
 		/// «Иванов Иван Иванович 1980» searched in the hospital chart search (FindHospitalChartForm) asks for the chart of
@@ -1117,18 +1115,15 @@ namespace Client.Tests
 			Assert.Null(catcher.Query);
 		}
 
-		/// <summary>Answers each query with no rows and keeps what is saved, as a register with nothing in it.</summary>
-		private class SavesKept : PriteTra.DataAccess.IDataProvider
+		/// <summary>Answers each query with no rows and takes each save, as a store with nothing in it.</summary>
+		private class EmptyStore : PriteTra.DataAccess.IDataProvider
 		{
-			public readonly System.Collections.Generic.List<BaseObject> Saved = new System.Collections.Generic.List<BaseObject>();
-
 			public void Fetch(BaseObject obj, PriteTra.Expression.PathsCollection paths, bool refetch)
 			{
 			}
 
-			public void Save(System.Collections.Generic.IList<BaseObject> saved, System.Collections.Generic.IList<BaseObject> deleted)
+			public void Save(IList<BaseObject> saved, IList<BaseObject> deleted)
 			{
-				Saved.AddRange(saved);
 			}
 
 			public QueryResult Run(PriteTra.Expression.Query query)
@@ -1155,14 +1150,13 @@ namespace Client.Tests
 			var record = (KEK_EVENT)apartment.GetInstance(KEK_EVENT._Entity, true);
 			record.Number.Value = "12";
 			record.KekEvchristicsSubDic = (KEK_EVCHRISTICS_SUB_DIC)apartment.GetInstance(KEK_EVCHRISTICS_SUB_DIC._Entity, Guid.NewGuid());
-			var store = new SavesKept();
 			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
 			var runner = VCLib.Common.Process.Runner;
-			var numbers = new System.Collections.Generic.Queue<string>(new[] { "12/1", "12/2" });
+			var numbers = new Queue<string>(new[] { "12/1", "12/2" });
 			// the question «Изменения в журнале необходимо сохранить» answered OK
 			var boxes = new Timer { Interval = 200 };
 			boxes.Tick += (s, e) => Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.OK);
-			PriteTra.DataAccess.DataProvider.Current = store;
+			PriteTra.DataAccess.DataProvider.Current = new EmptyStore();
 			boxes.Start();
 			try
 			{
@@ -1195,12 +1189,6 @@ namespace Client.Tests
 			Assert.Equal("12/2", record.Number.Value);
 		}
 
-		/// <summary>The module a form works for, holding only the lists' holder.</summary>
-		private sealed class ListsModule : VCLib.ISchemaComponent
-		{
-			public VCLib.Common.ComponentInfo CI { get; set; }
-		}
-
 		/// <summary>
 		/// «Сидоров Пётр» typed into the polyclinic patient search (FindPolyclinicPatientForm) and «Новый» clicked with no
 		/// search run opens a new card of the patient Сидоров Пётр (the new patient took the text last searched, here none).
@@ -1211,14 +1199,14 @@ namespace Client.Tests
 			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
 			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
 			var runner = VCLib.Common.Process.Runner;
-			PriteTra.DataAccess.DataProvider.Current = new SavesKept();
+			PriteTra.DataAccess.DataProvider.Current = new EmptyStore();
 			var starter = new PriteTra.Server.Starter();
 			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
 			starter.StartComponents();
 			AMBULANCE_CARD opened = null;
 			try
 			{
-				using (var form = new FindPolyclinicPatientForm { SchemaComponent = new ListsModule { CI = starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) } })
+				using (var form = new FindPolyclinicPatientForm { SchemaComponent = new HospitalAdmissionTests.Schema { CI = starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) } })
 				{
 					form.Controls.Find("SearchTextBox", true).Single().Text = "Сидоров Пётр";
 					VCLib.Common.Process.Runner = new SectionDialog(obj => opened = (AMBULANCE_CARD)obj, false);
@@ -1237,7 +1225,6 @@ namespace Client.Tests
 			Assert.Equal("Сидоров", opened.Patient.LastName.Value);
 			Assert.Equal("Пётр", opened.Patient.FirstName.Value);
 		}
-	
 
 		/// <summary>This year's hospital treatment of a patient of the institution, as the treatment search sees it.</summary>
 		private static AMBULANCE_EVENT Treatment(LPU_MAIN lpu, string fio, DateTime birthday)
@@ -1341,7 +1328,7 @@ namespace Client.Tests
 			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
 			var runner = VCLib.Common.Process.Runner;
 			var forms = new CancelledForms();
-			PriteTra.DataAccess.DataProvider.Current = new SavesKept();
+			PriteTra.DataAccess.DataProvider.Current = new EmptyStore();
 			var starter = new PriteTra.Server.Starter();
 			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
 			starter.StartComponents();
@@ -1349,7 +1336,7 @@ namespace Client.Tests
 			{
 				var form = new FirstStepForm("NewCard", EMERGENCY_EVENT._Entity, "Event", referral)
 				{
-					SchemaComponent = new ListsModule { CI = starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) }
+					SchemaComponent = new HospitalAdmissionTests.Schema { CI = starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) }
 				};
 				VCLib.Common.Process.Runner = forms;
 
@@ -1430,7 +1417,6 @@ namespace Client.Tests
 				window.Close();
 			}
 		}
-	
 
 		/// <summary>
 		/// A visit (FrbtTubDispVisitForm) planned for 15.03.2026 in a dispensary record created on 01.02.2026 shows
@@ -1556,7 +1542,6 @@ namespace Client.Tests
 			Assert.Equal("Ленина", newborn.MomRegAddress.StreetName.Value);
 			Assert.Equal("5", newborn.MomRegAddress.House.Value);
 		}
-	
 
 		/// <summary>
 		/// A prescription on the hospital list (HospitalListDestCorrectForm) scheduled four times from 02.03.2026 by a
@@ -1657,19 +1642,17 @@ namespace Client.Tests
 			var row = new PatientCollapsePanel();
 			block.Patientspanel.Controls.Add(row);
 			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
-			PriteTra.DataAccess.DataProvider.Current = new SavesKept();
+			PriteTra.DataAccess.DataProvider.Current = new EmptyStore();
 			var starter = new PriteTra.Server.Starter();
 			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
 			starter.StartComponents();
-			// the name check's warning answered OK
-			var boxes = new Timer { Interval = 200 };
-			boxes.Tick += (s, e) => Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.OK);
-			boxes.Start();
 			try
 			{
+				// the name check's warning closed
+				using (new AkuzModuleTests.DialogWatch())
 				using (var window = new Form())
 				{
-					var form = new ImportWorkerForm { Data = request, SchemaComponent = new ListsModule { CI = starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) } };
+					var form = new ImportWorkerForm { Data = request, SchemaComponent = new HospitalAdmissionTests.Schema { CI = starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) } };
 					window.Controls.Add(form);
 					window.Show();
 					Application.DoEvents();
@@ -1688,11 +1671,9 @@ namespace Client.Tests
 			}
 			finally
 			{
-				boxes.Dispose();
 				starter.StopComponents();
 				PriteTra.DataAccess.DataProvider.Current = provider;
 			}
 		}
-	
 	}
 }

@@ -65,8 +65,8 @@ namespace Client.Tests
 			}
 		}
 
-		/// <summary>A chart form's module, as far as the doctor's chart reads it: the lists' holder.</summary>
-		private sealed class Schema : VCLib.ISchemaComponent
+		/// <summary>A form's module, as far as a chart or a search form reads it: the lists' holder.</summary>
+		internal sealed class Schema : VCLib.ISchemaComponent
 		{
 			public ComponentInfo CI { get; set; }
 		}
