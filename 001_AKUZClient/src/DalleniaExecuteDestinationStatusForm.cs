@@ -206,11 +206,11 @@ public partial class DalleniaExecuteDestinationStatusForm : AKUZDataForm
                     if (padebc.HospitalDestinationLekComponent.Procedure == null)
                     {
                         hasChanges = true;
-                        // Each call drops the previous rows and reloads them. The process gets no
-                        // barcode-specific value, so every drug row receives the same stock list,
-                        // narrowed only by the SGTIN when one is given.
+                        // Each call drops the previous rows and reloads them. The process runs on
+                        // the status and returns the order's stock, narrowed by the SGTIN when one
+                        // is given; each drug row keeps the stock of its drug.
                         padebc.PatientAppointmentExecutionWithoutStorages.RemoveAll();
-                        Process getRemains = new Process("GetStorageRemainsFromDalleniaProcess");
+                        Process getRemains = new Process("GetStorageRemainsFromDalleniaProcess", DestStatus);
                         getRemains.SetParameterValue("BGPathCollection", this.remainsAdapter.GetRequiredAttributes(null));
                         if (!String.IsNullOrEmpty(sgtin))
                         {
@@ -222,6 +222,14 @@ public partial class DalleniaExecuteDestinationStatusForm : AKUZDataForm
                             // reports all such rows instead of one box per item.
                             if (item.BillOfGoods != null)
                             {
+                                // A trade-name component takes stock of its trade name; one with only
+                                // an international name takes stock of that name.
+                                HOSPITAL_DESTINATION_LEK_COMPONENT component = padebc.HospitalDestinationLekComponent;
+                                PHARM.Entities.C_TRN trn = item.BillOfGoods.CTrn;
+                                if (component.CTrn != null ? !BaseObject.Equals(trn, component.CTrn) : component.CMnn != null && (trn == null || !BaseObject.Equals(trn.CMnn, component.CMnn)))
+                                {
+                                    continue;
+                                }
                                 PATIENT_APPOINTMENT_EXECUTION_WITHOUT_STORAGE pad = (PATIENT_APPOINTMENT_EXECUTION_WITHOUT_STORAGE)padebc.PatientAppointmentExecutionWithoutStorages.AddNewChild();
                                 pad.RemainsFromDallenia = item;
                                 // Amount starts at zero; staff enter what was issued, and that is

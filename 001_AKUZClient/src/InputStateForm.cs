@@ -63,10 +63,10 @@ namespace AKUZ.Client
 				DateTime dt = LocalConfiguration.GetDateTime().Date;
 				if (!this.Reg.RegistrationDate.IsNull) { dt = this.Reg.RegistrationDate.Date; }
 
-				// ISNULL(ActualDate, dt) = dt keeps states with no actual date or an actual date
-				// equal to dt.
+				// ISNULL(ActualDate, dt) >= dt keeps states with no actual date or an actual date
+				// on or after dt.
 				crit.Add(new Criterion(new IsNull(new LexemList(STATE.siaActualDate, new ConstOperand(dt))),
-					new ConstOperand(dt), CriterionOperator.Equal));
+					new ConstOperand(dt), CriterionOperator.GreaterOrEqual));
 
 				crit.Add(new Criterion(STATE.siaBeginDate,new ConstOperand(dt), CriterionOperator.LessOrEqual));
                 // Without the call-center module, only states of the local organization are

@@ -253,7 +253,7 @@ namespace AKUZ.Client
                 medicalRelationshipExistsWithLimits.EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP";
                 medicalRelationshipExistsWithLimits.Path = new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_RECORD.sicRelationships);
                 PriteTra.Expression.Criteria dateLimits = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.And);
-                dateLimits.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, AKUZ.Entities.MEDICAL_RECORD.siaRecordDate), new PriteTra.Expression.ConstOperand(this.CurrentDate.AddDays(1)), PriteTra.Expression.CriterionOperator.Greater));
+                dateLimits.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, AKUZ.Entities.MEDICAL_RECORD.siaRecordDate), new PriteTra.Expression.ConstOperand(this.CurrentDate.AddDays(1)), PriteTra.Expression.CriterionOperator.Less));
                 dateLimits.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, AKUZ.Entities.MEDICAL_RECORD.siaRecordDate), new PriteTra.Expression.ConstOperand(this.CurrentDate), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
                 medicalRelationshipExistsWithLimits.Condition = dateLimits;
 

@@ -410,7 +410,7 @@ namespace AKUZ.Client
                                     EntityName = "AKUZ.ROUTE_TEMPLATES_SET_DIVISION",
                                     Condition = new Criterion(
                                         new Path(AKUZ.Entities.ROUTE_TEMPLATES_SET_DIVISION.sipDivision),
-                                        new BaseObjectOperand(LocalConfiguration.CurrentPost.Division, null))
+                                        new BaseObjectOperand(LocalConfiguration.CurrentPost?.Division, null))
                                 },
                                 FetchAttributes = new PathsCollection
                                 {new Path(AKUZ.Entities.ROUTE_TEMPLATES_SET.siaName)}
@@ -433,7 +433,7 @@ namespace AKUZ.Client
                                 {
                                     routesSet.Diagnosis.Value = Movement.Diagnosis.Value;
                                 }
-                                routesSet.Post = (POST) LocalConfiguration.CurrentPost.GetTheSame(routesSet.Apartment);
+                                routesSet.Post = (POST) LocalConfiguration.CurrentPost?.GetTheSame(routesSet.Apartment);
                                 if (LocalConfiguration.CurrentPost != null)
                                 {
                                     routesSet.RoutingDivision =

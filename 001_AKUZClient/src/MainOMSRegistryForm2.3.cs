@@ -51,9 +51,9 @@ namespace AKUZ.Client
             Query wlQuery = new Query("AKUZ.WAITING_LIST");
             Criteria wlCriteria = new Criteria();
             wlCriteria.Add(new Criterion(new Path(WAITING_LIST.sipBranch, BRANCH.siaBranchCode), new ConstOperand(selectedBranchCode)));
-            // Takes entries whose start is strictly before the chosen day and whose end is on or
-            // after it. An entry created on that day itself is not listed until the next day.
-            wlCriteria.Add(new Criterion(WAITING_LIST.siaDateFrom, new ConstOperand(bto.day.day.Date), CriterionOperator.Less));
+            // Takes entries whose start is on or before the chosen day and whose end is on or
+            // after it.
+            wlCriteria.Add(new Criterion(WAITING_LIST.siaDateFrom, new ConstOperand(bto.day.day.Date), CriterionOperator.LessOrEqual));
             wlCriteria.Add(new Criterion(WAITING_LIST.siaDateTo, new ConstOperand(bto.day.day.Date), CriterionOperator.GreaterOrEqual));
             // Only entries not yet booked into an appointment are shown.
             wlCriteria.Add(new Criterion(WAITING_LIST.sipEntryAmbulance, new ConstOperand(null)));

@@ -56,6 +56,9 @@ namespace AKUZ.Client
 			// ForceReadOnly on UserLinkBox.
 			UserLinkBox.SetDataPath(MEDICALCARD_ARCHIVE_LOCATION.sipUsers);            
 			Connect(UserLinkBox);
+
+			NoteTextBox.SetDataPath(MEDICALCARD_ARCHIVE_LOCATION.siaNote);
+			Connect(NoteTextBox);
 		}
 
 		#region Component Designer generated code

@@ -60,9 +60,7 @@ namespace AKUZ.Client
 			Connect(DAT_INFAKUZDateBox3);
 			KOLAKUZNumBox.SetDataPath(MEDICINE_PRESENCE.siaKOL);
 			Connect(KOLAKUZNumBox);
-			// The price box reads MEDICINE_PRESENCE.siaCODE, not a price attribute, so it shows
-			// whatever that attribute holds.
-			PriceakuzNumBox.SetDataPath(MEDICINE_PRESENCE.siaCODE);
+			PriceakuzNumBox.SetDataPath(MEDICINE_PRESENCE.siaDrugPrice);
 			Connect(PriceakuzNumBox);
 			LpuMainAKUZLinkBox.SetDataPath(MEDICINE_PRESENCE.sipLpuMain);
 			Connect(LpuMainAKUZLinkBox);

@@ -454,7 +454,7 @@ namespace AKUZ.Client
                             {
                                 nDO = AKUZ.Entities.ANALYSIS_TEMPLATE.CreateFullContext(analTemplate, true, null, false);
                             }
-                            this.DataObject.SetAttribute(new Path(AKUZ.Entities.DIAGNOSTIC_RESEARCHS.siaTemplateContext), VCLib.SDProcessing.DataObject.Serialize(nDO, VCLib.SDProcessing.DataObject.XmlVersion.V1));
+                            researchDiagnostic.SetAttribute(new Path(AKUZ.Entities.DIAGNOSTIC_RESEARCHS.siaTemplateContext), VCLib.SDProcessing.DataObject.Serialize(nDO, VCLib.SDProcessing.DataObject.XmlVersion.V1));
                             treeNode.Tag = new KeyValuePair<DataObject, BaseObject>(nDO, researchDiagnostic);
                         }
                     }
@@ -488,8 +488,8 @@ namespace AKUZ.Client
         /// <summary>
         /// Writes the flag into the node's own data and mirrors it into the first item with the
         /// same Name in any list field of the branch root. The root's serialized context is then
-        /// written back to the record. The tag is cast directly, so every node must carry a
-        /// KeyValuePair tag.
+        /// written back to the root's record, the route or the research entry. The tag is cast
+        /// directly, so every node must carry a KeyValuePair tag.
         /// </summary>
         private void CheckUnCheckChild(TreeNode treeNode, bool state)
         {
@@ -531,7 +531,7 @@ namespace AKUZ.Client
             {
                 if (otrueData.Value is DIAGNOSTIC_RESEARCHS)
                 {
-                    this.DataObject.SetAttribute(new Path(AKUZ.Entities.DIAGNOSTIC_RESEARCHS.siaTemplateContext), VCLib.SDProcessing.DataObject.Serialize(trueData, VCLib.SDProcessing.DataObject.XmlVersion.V1));
+                    otrueData.Value.SetAttribute(new Path(AKUZ.Entities.DIAGNOSTIC_RESEARCHS.siaTemplateContext), VCLib.SDProcessing.DataObject.Serialize(trueData, VCLib.SDProcessing.DataObject.XmlVersion.V1));
                 }
             }
         }

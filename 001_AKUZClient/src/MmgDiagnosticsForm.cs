@@ -66,15 +66,15 @@ namespace AKUZ.Client
 
 			CriterionChildExists criterionTest = new CriterionChildExists();
 			// Only devices with no downtime record matching the condition below pass; a downtime
-			// ending today or with no end date marks the device as out of service.
+			// ending today or later or with no end date marks the device as out of service.
 			criterionTest.Not = true;
 			criterionTest.Path = new Path(PRG_DEVICE.sicPrgDeviceDowntimes);
 			criterionTest.EntityName = "AKUZ.PRG_DEVICE_DOWNTIME";
 
-			// OR of two cases: the downtime end equals the current date, or it is empty (still
-			// open).
+			// OR of two cases: the downtime end is on or after the current date, or it is empty
+			// (still open).
 			Criteria criteria3 = new Criteria(ConditionType.Or);
-			criteria3.Add(new Criterion(new Path(PRG_DEVICE_DOWNTIME.siaDownTimeEnd), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.Equal));
+			criteria3.Add(new Criterion(new Path(PRG_DEVICE_DOWNTIME.siaDownTimeEnd), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.GreaterOrEqual));
 			criteria3.Add(new Criterion(new Path(PRG_DEVICE_DOWNTIME.siaDownTimeEnd), new ConstOperand((ConstOperand) null)));
 
 			criterionTest.Condition = criteria3;

@@ -706,7 +706,7 @@ namespace AKUZ.Client
                                     l_item.Tag = item;
                                     ton_items.Add(l_item);
                                 }
-                                else
+                                else if (item.Count > 0)
                                 {
                                     day_days_tonometred++;
                                     day_toncount += item.Count;
@@ -752,7 +752,7 @@ namespace AKUZ.Client
 
                         if (day_days_glomeasured > 0)
                         {
-                            var item = new ListViewItem(new string[] { pair.Key.ToString("yyyy-MM-dd"), String.Format("{0:0.00}", day_glocmin), String.Format("{0:0.00}", day_glocmax), Math.Round((day_glocavg / day_days_glomeasured)).ToString("0.00"), day_glocount.ToString() });
+                            var item = new ListViewItem(new string[] { pair.Key.ToString("yyyy-MM-dd"), String.Format("{0:0.00}", day_glocmin), String.Format("{0:0.00}", day_glocmax), String.Format("{0:0.00}", day_glocavg / day_days_glomeasured), day_glocount.ToString() });
                             // A day turns green only when the number of measured slots equals the
                             // number of scheduled timings. A device with two schedules of one
                             // DayTime adds that timing twice and raises this count.

@@ -385,8 +385,8 @@ namespace AKUZ.Client
             // these lists order in the opposite direction by posting date.
             AngioListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(Entities.AMBULANCE_CARD_RECORD.siaPostingDate, false));
             // Only AKUZ.ANGIO_DIAGNOSTICS records of the ambulance event are listed. The filter
-            // compares the current object step with that type name.
-            AngioListView.ViewFilter = new Criterion(Step.CurrentObject, new ConstOperand("AKUZ.ANGIO_DIAGNOSTICS"), CriterionOperator.Equal);
+            // tests the type of the current object against that type name.
+            AngioListView.ViewFilter = new Criterion(Step.CurrentObject, new ConstOperand("AKUZ.ANGIO_DIAGNOSTICS"), CriterionOperator.InheritedFrom);
             AngioListView.FormContext = "HospitalOperator";
             Connect(AngioListView);
 

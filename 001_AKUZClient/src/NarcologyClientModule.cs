@@ -231,8 +231,10 @@ namespace AKUZ.Client
                             criteria.Add(new Criteria { new Criterion(new Path(
                                 EVENT_BASE.sipCreatorUser, USERS.sipBranch, BRANCH.siaLpuID), lpuIds, CriterionOperator.In) });
                     // Each group is added only when it has ids, so an empty IN list never goes
-                    // into the query; if both are empty the OR criteria has no members.
-                    if (subLpusIds.Count > 0)
+                    // into the query, unless no group was added: then the LpuMain group goes in
+                    // with its empty list, which no case meets, so the list shows no other
+                    // organisation's cases instead of every organisation's.
+                    if (subLpusIds.Count > 0 || criteria.Count == 0)
                         criteria.Add(new Criteria { new Criterion(new Path(
                             EVENT_BASE.sipCreatorUser, USERS.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaLpuID), subLpusIds, CriterionOperator.In) });
 

@@ -236,6 +236,11 @@ namespace AKUZ.Client
 			// получаем информацию только при первом открытии формы
 			if (firstRefresh == true)
 			{
+				// RequiresSending starts false and is raised below only for a route that has no
+				// external number and has incoming routes.
+				DiagnosticsResult.RequiresSending.Value = false;
+				RequiresSendingCheckBox.Visible = false;
+
 				Guid? routeID = (Guid?)DiagnosticsResult.GetAttribute(DIAGNOSTICS_RESULTS.siaRouteID);
 				if (routeID.HasValue)
 				{
@@ -279,8 +284,6 @@ namespace AKUZ.Client
 				// ResearcherLinkBox_OnEdited skip the route lookup and the first-open setup.
 				firstRefresh = false;
 				GetInformation();
-				DiagnosticsResult.RequiresSending.Value = false;
-				RequiresSendingCheckBox.Visible = false;
 			}
 
 		#region DbLord Restrictions

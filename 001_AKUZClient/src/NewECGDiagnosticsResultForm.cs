@@ -286,6 +286,11 @@ namespace AKUZ.Client
             // time.
             if (firstRefresh)
             {
+                // RequiresSending starts false and is raised below only for a route that has no
+                // external number and has incoming routes.
+                DiagnosticsResult.RequiresSending.Value = false;
+                RequiresSendingCheckBox.Visible = false;
+
                 // The route is found by the RouteID stored on the result, in the same apartment.
                 Guid? routeId = (Guid?)DiagnosticsResult.GetAttribute(DIAGNOSTICS_RESULTS.siaRouteID);
                 if (routeId.HasValue)
@@ -326,9 +331,6 @@ namespace AKUZ.Client
                 // relationships, and it reads the event service from the entry.
                 GetInformation();
                 FillEquipment();
-
-                DiagnosticsResult.RequiresSending.Value = false;
-                RequiresSendingCheckBox.Visible = false;
 
                 // This uses the same type test as the ECG tab removal in CustomInitControls.
                 if (DiagnosticsResult as CARDIO_DIAGNOSTICS != null || DiagnosticsResult as HOLTER_DIAGNOSTICS != null)

@@ -565,14 +565,14 @@ namespace AKUZ.Client
 					Policy.SetAttribute(POLICY.siaFirstName, currentRepresentative.FirstName.Value);
 					Policy.SetAttribute(POLICY.siaFatherName, currentRepresentative.FatherName.Value);
 					EnumHolder enumHolder = UIHelper.GetComponent<EnumHolder>(this, PriteTra.Entities.BaseEnumHolder.Key);
-					// Устанавливаем пол представителя как пол, обратный родству
+					// Устанавливаем пол представителя по родству: мать - женский, отец - мужской
 					if (currentRepresentative.Filiation.EqualsTo(enumHolder["Filiation", Filiations.Mother]))
 					{
-						Policy.SetAttribute(POLICY.sipSex, enumHolder["Sex", Sexs.Male]);
+						Policy.SetAttribute(POLICY.sipSex, enumHolder["Sex", Sexs.Female]);
 					}
 					else if (currentRepresentative.Filiation.EqualsTo(enumHolder["Filiation", Filiations.Father]))
 					{
-						Policy.SetAttribute(POLICY.sipSex, enumHolder["Sex", Sexs.Female]);
+						Policy.SetAttribute(POLICY.sipSex, enumHolder["Sex", Sexs.Male]);
 					}
 
 					// Если указана дата рождения - устанавливаем ее

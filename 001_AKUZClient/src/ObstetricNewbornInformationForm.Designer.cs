@@ -301,6 +301,8 @@ namespace AKUZ.Client
             this.Connect(NeonatologistXMLTextBox);
             ChildPolyclinicLinkBox.SetDataPath(OBSTETRIC_NEWBORN_INFORMATION.sipLpuMain);
             this.Connect(ChildPolyclinicLinkBox);
+            DiagnosisDescriptionDbcTextBox.SetDataPath(OBSTETRIC_NEWBORN_INFORMATION.siaDiagnosis);
+            this.Connect(DiagnosisDescriptionDbcTextBox);
         }
 
         public override PathsCollection GetRequiredAttributes(RequiredAttributeContext context)

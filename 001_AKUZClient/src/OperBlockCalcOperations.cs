@@ -532,8 +532,8 @@ namespace AKUZ.Client
 
             Query q1 = new Query("AKUZ.OPERATION_BLOCK");
             q1.Condition = new Criteria();
-            ((Criteria)q1.Condition).Add(new Criterion(OPERATION_BLOCK.siaDateBegin, new ConstOperand(d2), CriterionOperator.Less));
-            ((Criteria)q1.Condition).Add(new Criterion(new IsNull(OPERATION_BLOCK.siaDateEnd, new ConstOperand(d1)), new ConstOperand(d1), CriterionOperator.Greater));
+            ((Criteria)q1.Condition).Add(new Criterion(OPERATION_BLOCK.siaDateBegin, new ConstOperand(d2), CriterionOperator.LessOrEqual));
+            ((Criteria)q1.Condition).Add(new Criterion(new IsNull(OPERATION_BLOCK.siaDateEnd, new ConstOperand(d1)), new ConstOperand(d1), CriterionOperator.GreaterOrEqual));
             
             q1.ReturnAttributes =
                 new PathsCollection

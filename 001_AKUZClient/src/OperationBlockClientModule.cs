@@ -218,6 +218,18 @@ namespace AKUZ.Client
                                             }
                                             forceModal = true;
                                         }
+                                        else
+                                            if (bo is AKUZ.Entities.DAY_OPERATION_PLAN)
+                                            {
+                                                //план операционной на день
+                                                form = new OperationPlanForm();
+                                            }
+                                            else
+                                                if (bo is AKUZ.Entities.OPERATION_ANAESTHESIA_PLAN)
+                                                {
+                                                    //план анестезии
+                                                    form = new OperationAnaesthesiaPlanForm();
+                                                }
 
                     // Entity types not listed above leave form null, so this module opens nothing
                     // for them.

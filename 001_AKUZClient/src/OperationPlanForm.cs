@@ -246,11 +246,12 @@ namespace AKUZ.Client
 
         List<OPERATION_LINK_POST> cachedSurgeon;
 		/// <summary>
-		/// Copies the team shown for the current operation into cachedSurgeon. The cache is never
-		/// cleared, so repeated copies build up and are all pasted later.
+		/// Copies the team shown for the current operation into cachedSurgeon, in place of the team
+		/// copied before.
 		/// </summary>
 		private void Copybutton_Click(object sender, EventArgs e)
 		{
+            cachedSurgeon.Clear();
             foreach (ListViewItem i in SurgeonListView.Items)
             {
                 OPERATION_LINK_POST op = (OPERATION_LINK_POST)((OPERATION_LINK_POST)i.Tag).Clone();
@@ -616,7 +617,7 @@ namespace AKUZ.Client
 		}
 
 		/// <summary>
-		/// Rejects a date when this room already has a plan within one day either side. The date is
+		/// Rejects a date when this room already has a plan less than a day either side. The date is
 		/// then set back to null, and the form refreshes either way.
 		/// </summary>
 		private void PlannedDateDateBox_OnEdited(object sender, EventArgs e)
@@ -626,8 +627,8 @@ namespace AKUZ.Client
 				Query q = new Query("AKUZ.DAY_OPERATION_PLAN");
 				Criteria cr = new Criteria();
 				cr.Add(new Criterion(DAY_OPERATION_PLAN.sipOperationRoom, new BaseObjectOperand(OperationPlan.OperationRoom)));
-                cr.Add(new Criterion(new Path(DAY_OPERATION_PLAN.sipDivisionDayOperationPlan, DIVISION_DAY_OPERATION_PLAN.siaOperationPlanDate), new ConstOperand(this.OperationPlan.DivisionDayOperationPlan.OperationPlanDate.Date.AddDays(1)), CriterionOperator.Greater));
-				cr.Add(new Criterion(new Path(DAY_OPERATION_PLAN.sipDivisionDayOperationPlan, DIVISION_DAY_OPERATION_PLAN.siaOperationPlanDate), new ConstOperand(this.OperationPlan.DivisionDayOperationPlan.OperationPlanDate.Date.AddDays(-1)), CriterionOperator.Less));
+                cr.Add(new Criterion(new Path(DAY_OPERATION_PLAN.sipDivisionDayOperationPlan, DIVISION_DAY_OPERATION_PLAN.siaOperationPlanDate), new ConstOperand(this.OperationPlan.DivisionDayOperationPlan.OperationPlanDate.Date.AddDays(1)), CriterionOperator.Less));
+				cr.Add(new Criterion(new Path(DAY_OPERATION_PLAN.sipDivisionDayOperationPlan, DIVISION_DAY_OPERATION_PLAN.siaOperationPlanDate), new ConstOperand(this.OperationPlan.DivisionDayOperationPlan.OperationPlanDate.Date.AddDays(-1)), CriterionOperator.Greater));
 				q.Condition = cr;
 				// One matching plan is enough to reject the date, so the query stops at the first
 				// row.

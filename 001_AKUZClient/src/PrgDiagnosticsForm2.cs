@@ -62,13 +62,13 @@ namespace AKUZ.Client
             this.Connect(LpuLinkBox);
 
             PrgDeviceVCLibLinkBox.SetDataPath(PRG_DIAGNOSTICS.sipPrgDevice);
-            // Devices are preferred when they have no downtime that ends today or has no end date.
+            // Devices are preferred when they have no downtime that ends today or later or has no end date.
             CriterionChildExists preferredFilter = new CriterionChildExists();
             preferredFilter.Not = true;
             preferredFilter.Path = PRG_DEVICE.sicPrgDeviceDowntimes;
             preferredFilter.EntityName = "AKUZ.PRG_DEVICE_DOWNTIME";
             Criteria condition = new Criteria(ConditionType.Or);
-            condition.Add(new Criterion(new Path(PRG_DEVICE_DOWNTIME.siaDownTimeEnd), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.Equal));
+            condition.Add(new Criterion(new Path(PRG_DEVICE_DOWNTIME.siaDownTimeEnd), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.GreaterOrEqual));
             condition.Add(new Criterion(new Path(PRG_DEVICE_DOWNTIME.siaDownTimeEnd), new ConstOperand(null)));
             preferredFilter.Condition = condition;
             PrgDeviceVCLibLinkBox.PreferredFilter = preferredFilter;

@@ -1675,5 +1675,1014 @@ namespace Client.Tests
 				PriteTra.DataAccess.DataProvider.Current = provider;
 			}
 		}
+
+		/// <summary>Answers each query with the rows given that are of its entity and meet its condition, as a store holding them.</summary>
+		private class RowsStore : PriteTra.DataAccess.IDataProvider
+		{
+			private readonly BaseObject[] rows;
+
+			public RowsStore(params BaseObject[] rows)
+			{
+				this.rows = rows;
+			}
+
+			public void Fetch(BaseObject obj, PriteTra.Expression.PathsCollection paths, bool refetch)
+			{
+			}
+
+			public void Save(IList<BaseObject> saved, IList<BaseObject> deleted)
+			{
+				throw new NotSupportedException();
+			}
+
+			public QueryResult Run(PriteTra.Expression.Query query)
+			{
+				var result = new QueryResult();
+				result.AddRange(rows.Where(r => r.IsInheritedFrom(query.EntityName) && (query.Condition == null || ((PriteTra.Expression.ICriterion)query.Condition).IsMetBy(r))));
+				return result;
+			}
+
+			public object NewKey(IObjectDescription description)
+			{
+				return Guid.NewGuid();
+			}
+		}
+
+		/// <summary>
+		/// «Выбрать место приема» (SwitchVisitPlaceForm) at a post whose schedule runs from three days ago to three days
+		/// ahead marks the place of that schedule as preferred (only schedules begun after today and ended before were).
+		/// </summary>
+		[Fact]
+		public void APlaceScheduledForThePostThisWeekIsPreferredInThePlaceChoice()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var post = (POST)apartment.GetInstance(POST._Entity, 7);
+			var place = (VISIT_PLACE)apartment.GetInstance(VISIT_PLACE._Entity, Guid.NewGuid());
+			var item = (SCHEDULE_ITEM)apartment.GetInstance(SCHEDULE_ITEM._Entity, Guid.NewGuid());
+			item.Place = place;
+			item.ResourceSchedule = (RESOURCE_SCHEDULE)apartment.GetInstance(RESOURCE_SCHEDULE._Entity, Guid.NewGuid());
+			item.ResourceSchedule.Resource = post;
+			var today = AKUZ.Entities.LocalConfiguration.GetDateTime().Date;
+			item.ResourceSchedule.BeginDate.Value = today.AddDays(-3);
+			item.ResourceSchedule.EndDate.Value = today.AddDays(3);
+			var runner = VCLib.Common.Process.Runner;
+			var forms = new CancelledForms();
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			VCLib.Common.Process.Runner = forms;
+			AKUZ.Entities.LocalConfiguration.CurrentPost = post;
+			try
+			{
+				using (var form = new AKUZ.Client.IndicatorPanel.SwitchVisitPlaceForm(new VisitPlaceInfo()))
+					typeof(AKUZ.Client.IndicatorPanel.SwitchVisitPlaceForm).GetMethod("ChooseVisitPlaceBtn_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(form, new object[] { form, EventArgs.Empty });
+				var list = Assert.IsType<PriteTra.Common.UI.StandardListFormParameters>(forms.Opened.Single());
+				PriteTra.DataAccess.DataProvider.Current = new RowsStore(item);
+
+				Assert.True(((PriteTra.Expression.ICriterion)list.PreferedFilterLexem).IsMetBy(place));
+			}
+			finally
+			{
+				AKUZ.Entities.LocalConfiguration.CurrentPost = null;
+				PriteTra.DataAccess.DataProvider.Current = provider;
+				VCLib.Common.Process.Runner = runner;
+			}
+		}
+
+		/// <summary>
+		/// The state box of a registration dated 02.03.2026 (InputStateForm) offers a state of the institution begun in
+		/// 2025 and actual until 31.12.2026 (only states ending on that very day were offered).
+		/// </summary>
+		[Fact]
+		public void TheStateBoxOffersAStateStillActualOnTheRegistrationDate()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var lpu = (LPU_MAIN)apartment.GetInstance(LPU_MAIN._Entity, Guid.NewGuid());
+			var registration = (REGISTRATION)apartment.GetInstance(REGISTRATION._Entity, true);
+			registration.RegistrationDate.Value = new DateTime(2026, 3, 2);
+			var state = (STATE)apartment.GetInstance(STATE._Entity, Guid.NewGuid());
+			state.BeginDate.Value = new DateTime(2025, 1, 1);
+			state.ActualDate.Value = new DateTime(2026, 12, 31);
+			state.StateProfile.Value = 1;
+			state.LpuMain = lpu;
+			state.Division = (DIVISION)apartment.GetInstance(DIVISION._Entity, Guid.NewGuid());
+			state.Division.Branch = (BRANCH)apartment.GetInstance(BRANCH._Entity, Guid.NewGuid());
+			state.Division.Branch.LpuMain = lpu;
+			AKUZ.Entities.LocalConfiguration.LpuMain = lpu;
+			PriteTra.Expression.ILexem filter;
+			try
+			{
+				var form = new InputStateForm { Data = registration };
+				typeof(InputStateForm).GetMethod("StateLinkBox_OnSelecting", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(form, new object[] { form, EventArgs.Empty });
+				filter = ((LinkBox)form.Controls.Find("StateLinkBox", true).Single()).HiddenFilter;
+			}
+			finally
+			{
+				AKUZ.Entities.LocalConfiguration.LpuMain = null;
+			}
+
+			Assert.True(((PriteTra.Expression.ICriterion)filter).IsMetBy(state));
+		}
+
+		/// <summary>
+		/// The inner consultations' list (InteriorConsultationPoliclinicPattern) on 02.03.2026 asks for a referral of the
+		/// post's speciality answered by a record of 02.03.2026 at 10:00 (only referrals answered after the next day were).
+		/// </summary>
+		[Fact]
+		public void TheInnerConsultationsListKeepsAReferralAnsweredToday()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var lpu = (LPU_MAIN)apartment.GetInstance(LPU_MAIN._Entity, Guid.NewGuid());
+			var post = (POST)apartment.GetInstance(POST._Entity, 7);
+			post.Speciality = (SPECIALITY)apartment.GetInstance(SPECIALITY._Entity, Guid.NewGuid());
+			var today = new DateTime(2026, 3, 2);
+			var referral = (ROUTE_TO_DOCTOR_INSPECTION)apartment.GetInstance(ROUTE_TO_DOCTOR_INSPECTION._Entity, true);
+			referral.Speciality = post.Speciality;
+			referral.AmbulanceCard = (AMBULANCE_CARD)apartment.GetInstance(AMBULANCE_CARD._Entity, true);
+			referral.AmbulanceCard.CardLpu = lpu;
+			referral.RouteDate.Value = today.AddDays(-5);
+			var answer = (MEDICAL_RECORD_RELATIONSHIP)referral.Relationships.AddNewChild();
+			answer.RelationshipType.Value = 2;
+			answer.MedicalRecordLink = (MEDICAL_RECORD)apartment.GetInstance(MEDICAL_EXAMINATION._Entity, true);
+			answer.MedicalRecordLink.RecordDate.Value = today.AddHours(10);
+			var arm = (ARMMainForm)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ARMMainForm));
+			arm.ArmData = new Dictionary<string, object> { { "CurrentPost", post }, { "CurrentDate", today } };
+			var catcher = new QueryCatcher();
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			AKUZ.Entities.LocalConfiguration.LpuMain = lpu;
+			try
+			{
+				using (var pattern = new InteriorConsultationPoliclinicPattern { ARMMainForm = arm })
+				{
+					PriteTra.DataAccess.DataProvider.Current = catcher;
+					Assert.Throws<TargetInvocationException>(() => typeof(InteriorConsultationPoliclinicPattern).GetMethod("InteriorConsultationPatientView", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(pattern, new object[] { pattern.Controls.Find("InteriorConsultationListView", true).Single(), true }));
+				}
+			}
+			finally
+			{
+				AKUZ.Entities.LocalConfiguration.LpuMain = null;
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+
+			Assert.True(((PriteTra.Expression.Criteria)catcher.Query.Condition).IsMetBy(referral));
+		}
+
+		/// <summary>Answers the list of template sets with the set given and keeps the object of each form opened.</summary>
+		private class TemplateSetChosen : VCLib.Common.IProcessRunner
+		{
+			public BaseObject Set;
+			public readonly List<object> Opened = new List<object>();
+
+			public VCLib.Common.ProcessOutput Run(VCLib.Common.Process process)
+			{
+				var output = new VCLib.Common.ProcessOutput();
+				if (process.Name == PriteTra.Processes.UI.OpenListProcess.Name)
+					output[process] = Set;
+				else
+					Opened.Add(process.Object);
+				return output;
+			}
+		}
+
+		/// <summary>
+		/// F8 (routing by templates) on a stored hospital stay (MainHospitalForm) at a workstation with no post, a template
+		/// set chosen, opens the new routes set of that template set with no post (the key threw before the list).
+		/// </summary>
+		[Fact]
+		public void TemplateRoutingWithNoPostOpensTheRoutesSet()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var stay = (MEDICALCARD_REGISTRATION)apartment.GetInstance(MEDICALCARD_REGISTRATION._Entity, Guid.NewGuid());
+			stay.EmergencyEvent = (EMERGENCY_EVENT)apartment.GetInstance(EMERGENCY_EVENT._Entity, Guid.NewGuid());
+			var set = (ROUTE_TEMPLATES_SET)apartment.GetInstance(ROUTE_TEMPLATES_SET._Entity, Guid.NewGuid());
+			var runner = VCLib.Common.Process.Runner;
+			var forms = new TemplateSetChosen { Set = set };
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			PriteTra.DataAccess.DataProvider.Current = new EmptyStore();
+			VCLib.Common.Process.Runner = forms;
+			try
+			{
+				using (var form = new MainHospitalForm { Data = stay })
+					typeof(MainHospitalForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(form, new object[] { new Message(), Keys.F8 });
+			}
+			finally
+			{
+				VCLib.Common.Process.Runner = runner;
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+
+			var routes = Assert.IsType<ROUTES_SET>(forms.Opened.Single());
+			Assert.Same(set, routes.RouteTemplatesSet);
+			Assert.Null(routes.Post);
+		}
+
+		/// <summary>
+		/// A day of a speciality's schedule chosen in the registry (MainOMSRegistryForm2) asks for the waiting list's
+		/// entries from that day on (an entry starting that day was left out until the next).
+		/// </summary>
+		[Fact]
+		public void TheWaitingListOfADayListsAnEntryStartingThatDay()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var day = new DateTime(2026, 3, 2);
+			var entry = (WAITING_LIST)apartment.GetInstance(WAITING_LIST._Entity, Guid.NewGuid());
+			entry.Branch = (BRANCH)apartment.GetInstance(BRANCH._Entity, Guid.NewGuid());
+			entry.Branch.BranchCode.Value = "01";
+			entry.Speciality = (SPECIALITY)apartment.GetInstance(SPECIALITY._Entity, Guid.NewGuid());
+			entry.Speciality.Name.Value = "Терапевт";
+			entry.DateFrom.Value = day;
+			entry.DateTo.Value = day.AddDays(14);
+			entry.Status.Value = 0;
+			var item = new AKUZ.MessageObjects.DoRegistry.ScheduleItemData
+			{
+				day = day,
+				item = new AKUZ.MessageObjects.DoRegistry.ScheduleItem(Guid.NewGuid(), day, "Иванов", "Терапевт", "09:00-12:00", 5, "")
+			};
+			var tagType = typeof(MainOMSRegistryForm2).GetNestedType("ButtonTagObject", BindingFlags.NonPublic);
+			var tag = Activator.CreateInstance(tagType, BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { new AKUZ.MessageObjects.DoRegistry.ResourceData(), item }, null);
+			var form = (MainOMSRegistryForm2)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MainOMSRegistryForm2));
+			typeof(MainOMSRegistryForm2).GetField("selectedBranchCode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "01");
+			var catcher = new QueryCatcher();
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			PriteTra.DataAccess.DataProvider.Current = catcher;
+			try
+			{
+				Assert.Throws<TargetInvocationException>(() => typeof(MainOMSRegistryForm2).GetMethod("GenerateWaitingListBox", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(form, new object[] { tag, null }));
+			}
+			finally
+			{
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+
+			Assert.True(((PriteTra.Expression.Criteria)catcher.Query.Condition).IsMetBy(entry));
+		}
+
+		/// <summary>
+		/// A card's archive issue (MedicalcardArchiveLocationForm) noted «Выдана на консультацию» shows it in the note box,
+		/// and «Возвращена» typed there becomes its note (the box was bound to nothing).
+		/// </summary>
+		[Fact]
+		public void TheArchiveIssueShowsItsNoteAndTakesTheNoteTyped()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var location = (MEDICALCARD_ARCHIVE_LOCATION)new Apartment().GetInstance(MEDICALCARD_ARCHIVE_LOCATION._Entity, true);
+			location.Note.Value = "Выдана на консультацию";
+			using (var window = new Form())
+			{
+				var form = new MedicalcardArchiveLocationForm { Data = location };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				var box = (DbcTextBox)form.Controls.Find("NoteTextBox", true).Single();
+				Assert.Equal("Выдана на консультацию", box.Text);
+
+				box.Text = "Возвращена";
+
+				Assert.Equal("Возвращена", location.Note.Value);
+				window.Close();
+			}
+		}
+
+		/// <summary>
+		/// A medicine's presence (MedicinePresenceForm) of code 7 priced 45,50 shows 45,50 as its «Цена» (it showed the
+		/// code).
+		/// </summary>
+		[Fact]
+		public void TheMedicinePresenceShowsItsPriceAsThePrice()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var presence = (MEDICINE_PRESENCE)new Apartment().GetInstance(MEDICINE_PRESENCE._Entity, true);
+			presence.CODE.Value = 7;
+			presence.DrugPrice.Value = 45.5m;
+			using (var window = new Form())
+			{
+				var form = new MedicinePresenceForm { Data = presence };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				var box = form.Controls.Find("PriceakuzNumBox", true).Single();
+
+				Assert.Equal(45.5m, decimal.Parse(box.Text));
+				window.Close();
+			}
+		}
+
+		/// <summary>
+		/// The root of a referral's research entry ticked in the merged route tree (MergeRouteTreeControl) stores the
+		/// template's selection on that entry and leaves the referral's own selection alone (it went to the referral).
+		/// </summary>
+		[Fact]
+		public void TickingAResearchEntrysRootStoresTheSelectionOnTheEntry()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var route = (ROUTE_TO_DIAGNOSTICS)apartment.GetInstance(ROUTE_TO_DIAGNOSTICS._Entity, true);
+			var entry = (DIAGNOSTIC_RESEARCHS)route.DiagnosticResearchs.AddNewChild();
+			entry.Research = (RESEARCH)apartment.GetInstance(RESEARCH._Entity, true);
+			entry.Research.AnalysisMedicalServiceLink = (ANALYSIS_MEDICAL_SERVICE_LINK)apartment.GetInstance(ANALYSIS_MEDICAL_SERVICE_LINK._Entity, true);
+			var template = (ANALYSIS_TEMPLATE)apartment.GetInstance(ANALYSIS_TEMPLATE._Entity, true);
+			template.Name.Value = "Общий анализ крови";
+			entry.Research.AnalysisMedicalServiceLink.AnalysisTemplate = template;
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			PriteTra.DataAccess.DataProvider.Current = new EmptyStore();
+			try
+			{
+				using (var tree = new MergeRouteTreeControl { DataObject = route })
+				{
+					var root = new TreeNode { Checked = true, Tag = new KeyValuePair<VCLib.SDProcessing.DataObject, BaseObject>(null, entry) };
+					tree.Nodes.Add(root);
+
+					typeof(MergeRouteTreeControl).GetMethod("CheckUnCheck", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { root });
+				}
+			}
+			finally
+			{
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+
+			Assert.False(entry.TemplateContext.IsEmpty);
+			Assert.True(route.TemplateContext.IsEmpty);
+		}
+
+		/// <summary>
+		/// The mammography device picker (MmgDiagnosticsForm) does not prefer a device whose repair began yesterday and ends
+		/// in five days (only a downtime ending exactly today kept it out).
+		/// </summary>
+		[Fact]
+		public void TheMammographyDevicePickerDoesNotPreferADeviceStillUnderRepair()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var device = (PRG_DEVICE)apartment.GetInstance(PRG_DEVICE._Entity, true);
+			device.DeviceType.Value = 2;
+			var downtime = (PRG_DEVICE_DOWNTIME)device.PrgDeviceDowntimes.AddNewChild();
+			var today = PriteTra.Common.LocalConfiguration.GetDateTime().Date;
+			downtime.DownTimeStart.Value = today.AddDays(-1);
+			downtime.DownTimeEnd.Value = today.AddDays(5);
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			PriteTra.DataAccess.DataProvider.Current = new EmptyStore();
+			try
+			{
+				using (var window = new Form())
+				{
+					var form = new MmgDiagnosticsForm { Data = apartment.GetInstance(MMG_DIAGNOSTICS._Entity, Guid.NewGuid()) };
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+					var box = (VCLibLinkBox)form.Controls.Find("MmgDeviceVCLibLinkBox", true).Single();
+
+					Assert.False(((PriteTra.Expression.Criteria)box.PreferredFilter).IsMetBy(device));
+					window.Close();
+				}
+			}
+			finally
+			{
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+		}
+
+		/// <summary>
+		/// A glucometer programme of one day (yesterday) with its schedules (day time, hours from, to) and readings
+		/// (hour, glucose), opened in MonitoringProgramDoctorConclusionForm and grouped by days: the day's glucose row.
+		/// </summary>
+		private static ListViewItem GlucoseDayRow(int[][] schedules, Tuple<int, decimal>[] readings)
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var day = PriteTra.Common.LocalConfiguration.GetDateTime().Date.AddDays(-1);
+			var conclusion = (MONITORING_PROGRAM_DOCTOR_CONCLUSION)apartment.GetInstance(MONITORING_PROGRAM_DOCTOR_CONCLUSION._Entity, true);
+			conclusion.DateFrom.Value = day;
+			conclusion.DateTill.Value = day;
+			conclusion.PatientMonitoringProgram = (PATIENT_MONITORING_PROGRAM)apartment.GetInstance(PATIENT_MONITORING_PROGRAM._Entity, Guid.NewGuid());
+			var glucometer = (PERSONAL_GLUCOMETR)apartment.GetInstance(PERSONAL_GLUCOMETR._Entity, true);
+			conclusion.PatientMonitoringProgram.PatientMonitoringProgramDeviceLinks.Add(glucometer);
+			foreach (var hours in schedules)
+			{
+				var schedule = (PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE)glucometer.PatientMonitoringProgramMeasuringSchedules.AddNewChild();
+				schedule.DayTime.Value = hours[0];
+				schedule.TimeFrom.Value = day.AddHours(hours[1]);
+				schedule.TimeTo.Value = day.AddHours(hours[2]);
+			}
+			foreach (var reading in readings)
+			{
+				var measuring = (PERSONAL_GLUCOMETR_MEASURING)apartment.GetInstance(PERSONAL_GLUCOMETR_MEASURING._Entity, true);
+				measuring.MeasuringDateTime.Value = day.AddHours(reading.Item1);
+				measuring.GlucoseMeasureValue.Value = reading.Item2;
+				conclusion.PatientMonitoringProgram.PersonalMedicalDeviceMeasurings.Add(measuring);
+			}
+			using (var window = new Form())
+			{
+				var form = new MonitoringProgramDoctorConclusionForm { Data = conclusion };
+				window.Controls.Add(form);
+				window.Show();
+				Application.DoEvents();
+				((RadioButton)form.Controls.Find("DaysRadioButton", true).Single()).Checked = true;
+				var row = ((ListView)form.Controls.Find("listView1", true).Single()).Items.Cast<ListViewItem>().Single();
+				window.Close();
+				return row;
+			}
+		}
+
+		/// <summary>
+		/// A monitoring conclusion grouped by days shows the day's glucose average of a morning 5,0, an afternoon 6,5 and
+		/// an evening 6,0 as 5,83 (it was rounded to 6,00).
+		/// </summary>
+		[Fact]
+		public void TheDaysGlucoseAverageKeepsItsDecimals()
+		{
+			var row = GlucoseDayRow(new[] { new[] { 1, 7, 10 }, new[] { 2, 12, 15 }, new[] { 4, 18, 22 } },
+				new[] { Tuple.Create(8, 5.0m), Tuple.Create(13, 6.5m), Tuple.Create(19, 6.0m) });
+
+			Assert.Equal(string.Format("{0:0.00}", 17.5 / 3), row.SubItems[3].Text);
+		}
+
+		/// <summary>
+		/// A glucometer programme measured only in the morning, grouped by days, shows the day's row of its reading 5,0 (the
+		/// empty afternoon slot was read as a tonometer's and its missing average threw a NullReferenceException).
+		/// </summary>
+		[Fact]
+		public void GroupingByDaysWithAnEmptySlotShowsTheDay()
+		{
+			var row = GlucoseDayRow(new[] { new[] { 1, 7, 10 } }, new[] { Tuple.Create(8, 5.0m) });
+
+			Assert.Equal(string.Format("{0:0.00}", 5.0), row.SubItems[3].Text);
+		}
+
+		/// <summary>
+		/// Starts the lists' holder and the institutions' settings holder on an empty store, with settings of a new
+		/// institution that becomes the user's (AKUZ.Entities.LocalConfiguration.LpuMain, set back to null by the caller).
+		/// </summary>
+		private static PriteTra.Server.Starter StartWithLpuSettings(Apartment apartment)
+		{
+			PriteTra.DataAccess.DataProvider.Current = new EmptyStore();
+			var starter = new PriteTra.Server.Starter();
+			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
+			starter.AddComponent(AKUZ.Entities.LpuSettingsHolder.Key, typeof(AKUZ.Entities.LpuSettingsHolder));
+			starter.StartComponents();
+			var settings = (LPU_SETTINGS)apartment.GetInstance(LPU_SETTINGS._Entity, Guid.NewGuid());
+			settings.LpuMain = AKUZ.Entities.LocalConfiguration.LpuMain = (LPU_MAIN)apartment.GetInstance(LPU_MAIN._Entity, Guid.NewGuid());
+			((AKUZ.Entities.LpuSettingsHolder)starter.GetComponentInfo(AKUZ.Entities.LpuSettingsHolder.Key).Instance).GetInnerHashtable()["1"] = settings;
+			return starter;
+		}
+
+		/// <summary>
+		/// The angio diagnostics list of «Выписка» (MovementResultForm) takes the event's angio diagnostics record and no
+		/// other result (its filter compared the record itself with the type's name and took none).
+		/// </summary>
+		[Fact]
+		public void TheMovementResultListsTheEventsAngioDiagnostics()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var angio = (ANGIO_DIAGNOSTICS)apartment.GetInstance(ANGIO_DIAGNOSTICS._Entity, Guid.NewGuid());
+			var other = (DIAGNOSTICS_RESULTS)apartment.GetInstance(DIAGNOSTICS_RESULTS._Entity, Guid.NewGuid());
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			var starter = StartWithLpuSettings(apartment);
+			try
+			{
+				var form = new MovementResultForm { SchemaComponent = new HospitalAdmissionTests.Schema { CI = starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) } };
+				typeof(MovementResultForm).GetMethod("CustomInitControls", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+				var filter = (PriteTra.Expression.Criterion)((DbcListView)form.Controls.Find("AngioListView", true).Single()).ViewFilter;
+
+				Assert.True(filter.IsMetBy(angio));
+				Assert.False(filter.IsMetBy(other));
+			}
+			finally
+			{
+				starter.StopComponents();
+				AKUZ.Entities.LocalConfiguration.LpuMain = null;
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+		}
+
+		/// <summary>
+		/// An ECG result (NewECGDiagnosticsResultForm) of a route without an external number that has an incoming route
+		/// is marked «Требуется отправка» on its first refresh, and the box shows it (the mark was cleared right after).
+		/// </summary>
+		[Fact]
+		public void AnEcgResultOfAnIncomingRouteIsMarkedForSending()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var route = (ROUTE_TO_DIAGNOSTICS)apartment.GetInstance(ROUTE_TO_DIAGNOSTICS._Entity, Guid.NewGuid());
+			route.IncomingRouteToDiagnosticss.AddNewChild();
+			var result = (DIAGNOSTICS_RESULTS)apartment.GetInstance(DIAGNOSTICS_RESULTS._Entity, Guid.NewGuid());
+			result.SetAttribute(DIAGNOSTICS_RESULTS.siaRouteID, route.PrimaryKey);
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			var starter = StartWithLpuSettings(apartment);
+			try
+			{
+				using (var window = new Form())
+				using (var watch = new AkuzModuleTests.DialogWatch())
+				{
+					var form = new NewECGDiagnosticsResultForm { Data = result, SchemaComponent = new HospitalAdmissionTests.Schema { CI = starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) } };
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+
+					Assert.Empty(watch.Messages);
+					Assert.True(result.RequiresSending.Value);
+					Assert.True(form.Controls.Find("RequiresSendingCheckBox", true).Single().Visible);
+					window.Close();
+				}
+			}
+			finally
+			{
+				starter.StopComponents();
+				AKUZ.Entities.LocalConfiguration.LpuMain = null;
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+		}
+
+		/// <summary>
+		/// «Случаи МОСО других МО» of an administrator of subordinates (NarcologyClientModule) whose subordinate
+		/// institutions are all branches shows no case made in another institution (its filter was empty and let every
+		/// institution's cases through).
+		/// </summary>
+		[Fact]
+		public void TheOtherInstitutionsCasesOfASubordinatesAdministratorWithOnlyBranchesShowNoStrangersCase()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var stranger = (INTOXICATION_EVENT)apartment.GetInstance(INTOXICATION_EVENT._Entity, Guid.NewGuid());
+			stranger.CreatorUser = (USERS)apartment.GetInstance(USERS._Entity, Guid.NewGuid());
+			stranger.CreatorUser.Branch = (BRANCH)apartment.GetInstance(BRANCH._Entity, Guid.NewGuid());
+			stranger.CreatorUser.Branch.LpuID.Value = Guid.NewGuid();
+			stranger.CreatorUser.Branch.LpuMain = (LPU_MAIN)apartment.GetInstance(LPU_MAIN._Entity, Guid.NewGuid());
+			stranger.CreatorUser.Branch.LpuMain.LpuID.Value = Guid.NewGuid();
+			var module = typeof(SchemaClientStarter).Assembly.GetType("AKUZ.Client.NarcologyClientModule", true);
+			var starter = new PriteTra.Server.Starter();
+			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
+			starter.AddComponent((VCLib.Common.ComponentKey)module.GetField("Key").GetValue(null), module);
+			var processor = new PriteTra.Client.ClientModules.ClientModulesProcessor(null);
+			var commands = new CommandCollection();
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			var runner = VCLib.Common.Process.Runner;
+			PriteTra.DataAccess.DataProvider.Current = new EmptyStore();
+			AKUZ.Entities.LocalConfiguration.CurrentUser = (USERS)apartment.GetInstance(USERS._Entity, Guid.NewGuid());
+			AKUZ.Entities.LocalConfiguration.CurrentPost = (POST)apartment.GetInstance(POST._Entity, 1);
+			try
+			{
+				// the institution's only subordinate is a branch
+				processor.Load(starter, commands, new System.Collections.Hashtable { { "AdministrationOfSubordinates", true } },
+					() => module.GetProperty("SubLpusInfoDic").SetValue(null, new Dictionary<Guid, bool> { { Guid.NewGuid(), true } }));
+				var others = (ProcessCommand)commands.GetCollection("Статистика").GetCollection("МОСО")
+					.GetCollection("Список случаев медицинского освидетельствования").GetCommand("Случаи МОСО других МО");
+
+				Assert.False(((PriteTra.Expression.Criteria)((PriteTra.Common.UI.StandardListFormParameters)others.Process.Object).HiddenFilterLexem).IsMetBy(stranger));
+			}
+			finally
+			{
+				processor.Unload();
+				module.GetField("IsAdministrationOfSubordinates").SetValue(null, false);
+				module.GetProperty("SubLpusInfoDic").SetValue(null, null);
+				AKUZ.Entities.LocalConfiguration.CurrentPost = null;
+				AKUZ.Entities.LocalConfiguration.CurrentUser = null;
+				VCLib.Common.Process.Runner = runner;
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+		}
+
+		/// <summary>Answers the lists' holder with the lists Sex (1 female, 2 male) and Filiation (1 father, 2 mother), each other query with no rows.</summary>
+		private class SexAndFiliationStore : PriteTra.DataAccess.IDataProvider
+		{
+			private readonly QueryResult types = new QueryResult();
+			private readonly QueryResult values = new QueryResult();
+
+			public SexAndFiliationStore()
+			{
+				var apartment = new Apartment();
+				var id = 0;
+				foreach (var list in new[] { "Sex", "Filiation" })
+				{
+					var type = (VCLib.Entities.ENUM_TYPES)apartment.GetInstance(VCLib.Entities.ENUM_TYPES._Entity, types.Count + 1);
+					type.Description.Value = list;
+					types.Add(type);
+					for (var code = 1; code <= 2; code++)
+					{
+						var value = (VCLib.Entities.ENUMS)apartment.GetInstance(VCLib.Entities.ENUMS._Entity, ++id);
+						value.EnumTypeID = type;
+						value.Code.Value = code;
+						values.Add(value);
+					}
+				}
+			}
+
+			public void Fetch(BaseObject obj, PriteTra.Expression.PathsCollection paths, bool refetch)
+			{
+			}
+
+			public void Save(IList<BaseObject> saved, IList<BaseObject> deleted)
+			{
+			}
+
+			public QueryResult Run(PriteTra.Expression.Query query)
+			{
+				return query.EntityName == VCLib.Entities.ENUM_TYPES._Entity ? types
+					: query.EntityName == VCLib.Entities.ENUMS._Entity ? values : new QueryResult();
+			}
+
+			public object NewKey(IObjectDescription description)
+			{
+				return Guid.NewGuid();
+			}
+		}
+
+		/// <summary>
+		/// «Представитель пациента» chosen on an OMS policy (OMSPolicyForm) of a patient whose current representative is
+		/// the mother gives the policy the female sex (the mother got the male sex and the father the female).
+		/// </summary>
+		[Fact]
+		public void ThePolicyOfAMotherAsRepresentativeTakesTheFemaleSex()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			PriteTra.DataAccess.DataProvider.Current = new SexAndFiliationStore();
+			var starter = new PriteTra.Server.Starter();
+			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
+			starter.StartComponents();
+			try
+			{
+				var enums = (EnumHolder)starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key).Instance;
+				var apartment = new Apartment();
+				var policy = (OMS_POLICY)apartment.GetInstance(OMS_POLICY._Entity, true);
+				policy.Patient = (PATIENT)apartment.GetInstance(PATIENT._Entity, true);
+				var mother = (PATIENT_PARENTS)policy.Patient.PatientParents.AddNewChild();
+				mother.CurrentRepresentative.Value = true;
+				mother.LastName.Value = "Петрова";
+				mother.Filiation = enums["Filiation", Filiations.Mother, apartment];
+				var form = new OMSPolicyForm { Data = policy, SchemaComponent = new HospitalAdmissionTests.Schema { CI = starter.GetComponentInfo(PriteTra.Entities.BaseEnumHolder.Key) } };
+
+				((RadioButton)form.Controls.Find("RadioButtonPatient", true).Single()).Checked = false;
+
+				Assert.Equal("Петрова", policy.LastName.Value);
+				Assert.True(policy.Sex.EqualsTo(enums["Sex", Sexs.Female]));
+			}
+			finally
+			{
+				starter.StopComponents();
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+		}
+
+		/// <summary>
+		/// The newborn's record of the obstetric hospital (ObstetricNewbornInformationForm) whose diagnosis reads «Здоров»
+		/// shows it in «Заключительный диагноз», and «Желтуха новорождённых» typed there becomes its diagnosis (the box was
+		/// bound to nothing).
+		/// </summary>
+		[Fact]
+		public void TheNewbornsDiagnosisShowsInItsBoxAndTakesTheTextTyped()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var newborn = (OBSTETRIC_NEWBORN_INFORMATION)new Apartment().GetInstance(OBSTETRIC_NEWBORN_INFORMATION._Entity, true);
+			newborn.Diagnosis.Value = "Здоров";
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			PriteTra.DataAccess.DataProvider.Current = new EmptyStore();
+			try
+			{
+				using (var window = new Form())
+				{
+					var form = new ObstetricNewbornInformationForm { Data = newborn };
+					window.Controls.Add(form);
+					window.Show();
+					Application.DoEvents();
+					var box = (DbcTextBox)form.Controls.Find("DiagnosisDescriptionDbcTextBox", true).Single();
+					Assert.Equal("Здоров", box.Text);
+
+					box.Text = "Желтуха новорождённых";
+
+					Assert.Equal("Желтуха новорождённых", newborn.Diagnosis.Value);
+					window.Close();
+				}
+			}
+			finally
+			{
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+		}
+
+		/// <summary>
+		/// The operating days counted from 01.03.2026 (OperBlockCalcOperations.GenerateAvilableDays) take an operating
+		/// block working since 01.01.2026 without an end date, and one that ends on 01.03.2026 (both were left out).
+		/// </summary>
+		[Fact]
+		public void TheOperatingDaysTakeABlockWithoutAnEndDate()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var open = (OPERATION_BLOCK)apartment.GetInstance(OPERATION_BLOCK._Entity, true);
+			open.DateBegin.Value = new DateTime(2026, 1, 1);
+			var ending = (OPERATION_BLOCK)apartment.GetInstance(OPERATION_BLOCK._Entity, true);
+			ending.DateBegin.Value = new DateTime(2026, 1, 1);
+			ending.DateEnd.Value = new DateTime(2026, 3, 1);
+			var catcher = new QueryCatcher();
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			PriteTra.DataAccess.DataProvider.Current = catcher;
+			try
+			{
+				Assert.Throws<TargetInvocationException>(() => typeof(OperBlockCalcOperations).GetMethod("GenerateAvilableDays", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(DateTime), typeof(DIVISION) }, null)
+					.Invoke(new OperBlockCalcOperations(), new object[] { new DateTime(2026, 3, 1), null }));
+			}
+			finally
+			{
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+
+			var condition = (PriteTra.Expression.Criteria)catcher.Query.Condition;
+			Assert.True(condition.IsMetBy(open));
+			Assert.True(condition.IsMetBy(ending));
+		}
+
+		/// <summary>
+		/// An operation's anaesthesia plan (OPERATION_ANAESTHESIA_PLAN), opened as the anaesthetist's workspace opens it,
+		/// gets its form from OperationBlockClientModule (the module took the open and added no form).
+		/// </summary>
+		[Fact]
+		public void AnAnaesthesiaPlanOpenedGetsItsForm()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var starter = new PriteTra.Server.Starter();
+			starter.AddComponent(new VCLib.Common.ComponentKey("AKUZ", "OperationBlockClientModule"), typeof(SchemaClientStarter).Assembly.GetType("AKUZ.Client.OperationBlockClientModule", true));
+			var processor = new PriteTra.Client.ClientModules.ClientModulesProcessor(null);
+			var runner = VCLib.Common.Process.Runner;
+			processor.Load(starter, new CommandCollection(), null);
+			try
+			{
+				var open = PriteTra.Processes.UI.OpenFormProcess.Create(new Apartment().GetInstance(OPERATION_ANAESTHESIA_PLAN._Entity, true), true);
+
+				processor.Run(open);
+
+				Assert.Contains(open.SubProcesses, p => p.Object is OperationAnaesthesiaPlanForm);
+			}
+			finally
+			{
+				processor.Unload();
+				VCLib.Common.Process.Runner = runner;
+			}
+		}
+
+		/// <summary>
+		/// 10.03.2026 picked as the date of an operation plan (OperationPlanForm) asks for a plan of that room on
+		/// 10.03.2026 (the bounds were swapped: after 11.03 and before 09.03, so a plan of the day was never found).
+		/// </summary>
+		[Fact]
+		public void APlanDateIsCheckedAgainstThatRoomsPlanOfTheDay()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var room = (OPERATION_ROOM)apartment.GetInstance(OPERATION_ROOM._Entity, Guid.NewGuid());
+			Func<DAY_OPERATION_PLAN> plan = () =>
+			{
+				var p = (DAY_OPERATION_PLAN)apartment.GetInstance(DAY_OPERATION_PLAN._Entity, true);
+				p.OperationRoom = room;
+				p.DivisionDayOperationPlan = (DIVISION_DAY_OPERATION_PLAN)apartment.GetInstance(DIVISION_DAY_OPERATION_PLAN._Entity, true);
+				p.DivisionDayOperationPlan.OperationPlanDate.Value = new DateTime(2026, 3, 10);
+				return p;
+			};
+			var edited = plan();
+			var other = plan();
+			var form = new OperationPlanForm { Data = edited };
+			var catcher = new QueryCatcher();
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			PriteTra.DataAccess.DataProvider.Current = catcher;
+			try
+			{
+				Assert.Throws<TargetInvocationException>(() => typeof(OperationPlanForm).GetMethod("PlannedDateDateBox_OnEdited", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(form, new object[] { form, EventArgs.Empty }));
+			}
+			finally
+			{
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+
+			Assert.True(((PriteTra.Expression.Criteria)catcher.Query.Condition).IsMetBy(other));
+		}
+
+		/// <summary>
+		/// «Копировать» on an operation whose team is surgeon Иванов, then on one whose team is surgeon Петров
+		/// (OperationPlanForm), holds only Петров for pasting (the copies built up, and both were pasted).
+		/// </summary>
+		[Fact]
+		public void ASecondTeamCopiedReplacesTheFirst()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var form = new OperationPlanForm();
+			var team = (ListView)form.Controls.Find("SurgeonListView", true).Single();
+			var copy = typeof(OperationPlanForm).GetMethod("Copybutton_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+			var copied = (List<OPERATION_LINK_POST>)typeof(OperationPlanForm).GetField("cachedSurgeon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			foreach (var surgeon in new[] { 1, 2 })
+			{
+				var member = (OPERATION_LINK_POST)apartment.GetInstance(OPERATION_LINK_POST._Entity, true);
+				member.Post = (POST)apartment.GetInstance(POST._Entity, surgeon);
+				team.Items.Clear();
+				team.Items.Add(new ListViewItem("Хирург") { Tag = member });
+
+				copy.Invoke(form, new object[] { form, EventArgs.Empty });
+			}
+
+			Assert.Equal((object)2, copied.Single().Post.PrimaryKey);
+		}
+
+		/// <summary>
+		/// Keeps the query for points a route is opened on and stops it there; the current user's roles are answered
+		/// with the one given.
+		/// </summary>
+		private class RoutePointsCatcher : PriteTra.DataAccess.IDataProvider
+		{
+			public PriteTra.Expression.Query Query;
+			public BaseObject UserRole;
+
+			public void Fetch(BaseObject obj, PriteTra.Expression.PathsCollection paths, bool refetch)
+			{
+			}
+
+			public void Save(IList<BaseObject> saved, IList<BaseObject> deleted)
+			{
+				throw new NotSupportedException();
+			}
+
+			public QueryResult Run(PriteTra.Expression.Query query)
+			{
+				if (query.EntityName != VCLib.Entities.USERS_ROLES._Entity)
+				{
+					Query = query;
+					throw new OperationCanceledException();
+				}
+				var result = new QueryResult();
+				result.Add(UserRole);
+				return result;
+			}
+
+			public object NewKey(IObjectDescription description)
+			{
+				return Guid.NewGuid();
+			}
+		}
+
+		/// <summary>
+		/// A controlled route opened (ControlledRouteClientModule) asks for its own newest point of the user's role, not
+		/// for a point of another route (the points were not filtered by the route, so any route's newest point opened).
+		/// </summary>
+		[Fact]
+		public void AnOpenedRouteOpensOnOneOfItsOwnPoints()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var role = (VCLib.Entities.ROLES)apartment.GetInstance(VCLib.Entities.ROLES._Entity, Guid.NewGuid());
+			var dictionary = (ROUTE_POINT_DICTIONARY)apartment.GetInstance(ROUTE_POINT_DICTIONARY._Entity, Guid.NewGuid());
+			((ROLE_ROUTE_POINT_LINK)dictionary.RoleRoutePointLinks.AddNewChild()).Roles = role;
+			Func<BASE_CONTROLED_ROUTE> route = () => (BASE_CONTROLED_ROUTE)apartment.GetInstance(BASE_CONTROLED_ROUTE._Entity, Guid.NewGuid());
+			Func<BASE_CONTROLED_ROUTE, BASE_ROUTE_POINT> point = r =>
+			{
+				var p = (BASE_ROUTE_POINT)apartment.GetInstance(BASE_ROUTE_POINT._Entity, Guid.NewGuid());
+				p.BaseControledRoute = r;
+				p.RoutePointDictionary = dictionary;
+				return p;
+			};
+			var opened = route();
+			var own = point(opened);
+			var foreign = point(route());
+			var userRole = (VCLib.Entities.USERS_ROLES)apartment.GetInstance(VCLib.Entities.USERS_ROLES._Entity, Guid.NewGuid());
+			userRole.RoleID = role;
+			var module = (VCLib.Client.ClientModuleBase)Activator.CreateInstance(typeof(SchemaClientStarter).Assembly.GetType("AKUZ.Client.ControlledRouteClientModule", true), true);
+			var catcher = new RoutePointsCatcher { UserRole = userRole };
+			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
+			var user = AKUZ.Entities.LocalConfiguration.CurrentUser;
+			PriteTra.DataAccess.DataProvider.Current = catcher;
+			AKUZ.Entities.LocalConfiguration.CurrentUser = (USERS)apartment.GetInstance(USERS._Entity, true);
+			try
+			{
+				Assert.Throws<OperationCanceledException>(() => module.Prepare(new VCLib.Common.Process("COMMAND_OPEN_FORM", opened), new VCLib.Common.ProcessOutput()));
+
+				var condition = (PriteTra.Expression.ICriterion)catcher.Query.Condition;
+				Assert.True(condition.IsMetBy(own));
+				Assert.False(condition.IsMetBy(foreign));
+			}
+			finally
+			{
+				AKUZ.Entities.LocalConfiguration.CurrentUser = user;
+				PriteTra.DataAccess.DataProvider.Current = provider;
+			}
+		}
+
+		/// <summary>
+		/// Answers the stock process of a prescription's execution with the remains given, as the server does: only for
+		/// a process on the execution's status (any other is served by no handler).
+		/// </summary>
+		private class DalleniaRemains : VCLib.Common.IProcessRunner
+		{
+			public QueryResult Remains;
+
+			public VCLib.Common.ProcessOutput Run(VCLib.Common.Process process)
+			{
+				if (process.Name != "GetStorageRemainsFromDalleniaProcess" || !(process.Object is DEST_EXECUTE_ELEMENT_STATUS))
+					throw new VCLib.Common.ProcessException("No handler serves the process " + process.Name + ".");
+				var output = new VCLib.Common.ProcessOutput();
+				output["Remains"] = Remains;
+				return output;
+			}
+		}
+
+		/// <summary>
+		/// An execution of a prescription of two drugs (by trade name), and the stock that holds one package of each.
+		/// </summary>
+		private static DESTINATION_EXECUTE_ELEMENT TwoDrugsExecution(Apartment apartment, QueryResult stock)
+		{
+			var prescription = (HOSPITAL_DESTINATION)apartment.GetInstance(HOSPITAL_DESTINATION._Entity, true);
+			foreach (var name in new[] { "Цефтриаксон", "Лидокаин" })
+			{
+				var trn = (PHARM.Entities.C_TRN)apartment.GetInstance(PHARM.Entities.C_TRN._Entity, Guid.NewGuid());
+				((HOSPITAL_DESTINATION_LEK_COMPONENT)prescription.HospitalDestinationLekComponents.AddNewChild()).CTrn = trn;
+				var remain = (REMAINS_FROM_DALLENIA)apartment.GetInstance(REMAINS_FROM_DALLENIA._Entity, true);
+				remain.Name.Value = name;
+				remain.BillOfGoods = (PHARM.Entities.BILL_OF_GOODS)apartment.GetInstance(PHARM.Entities.BILL_OF_GOODS._Entity, Guid.NewGuid());
+				remain.BillOfGoods.CTrn = trn;
+				stock.Add(remain);
+			}
+			var execution = (DESTINATION_EXECUTE_ELEMENT)apartment.GetInstance(DESTINATION_EXECUTE_ELEMENT._Entity, true);
+			execution.HospitalDestination = prescription;
+			return execution;
+		}
+
+		/// <summary>The names of the packages each drug line of the status holds.</summary>
+		private static IEnumerable<string> StockOfLines(DEST_EXECUTE_ELEMENT_STATUS status)
+		{
+			return status.DestExecuteDrugBarcodes.Cast<DEST_EXECUTE_DRUG_BARCODE>()
+				.Select(line => line.PatientAppointmentExecutionWithoutStorages.Cast<PATIENT_APPOINTMENT_EXECUTION_WITHOUT_STORAGE>().Single().RemainsFromDallenia.Name.Value);
+		}
+
+		/// <summary>
+		/// A prescription of two drugs picked in the mass execution (DalleniaMasExecuteDestinationStatusForm), whose stock
+		/// holds one package of each, gives each drug's line the package of that drug only (the process went without
+		/// the status, so no handler served it; and each line took every package).
+		/// </summary>
+		[Fact]
+		public void EachDrugOfAnExecutedPrescriptionGetsTheStockOfItsDrug()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var stock = new QueryResult();
+			var execution = TwoDrugsExecution(apartment, stock);
+			var division = (DIVISION)apartment.GetInstance(DIVISION._Entity, Guid.NewGuid());
+			division.Name.Value = "Хирургия";
+			var worker = (POST)apartment.GetInstance(POST._Entity, 7);
+			var runner = VCLib.Common.Process.Runner;
+			VCLib.Common.Process.Runner = new DalleniaRemains { Remains = stock };
+			try
+			{
+				var form = new DalleniaMasExecuteDestinationStatusForm(new DateTime(2026, 3, 10, 9, 0, 0), division, worker, new QueryResult());
+				typeof(DalleniaMasExecuteDestinationStatusForm).GetMethod("CreateStatus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { execution });
+
+				typeof(DalleniaMasExecuteDestinationStatusForm).GetMethod("FillRemainsGrid", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { execution, null });
+			}
+			finally
+			{
+				VCLib.Common.Process.Runner = runner;
+			}
+
+			Assert.Equal(new[] { "Цефтриаксон", "Лидокаин" }, StockOfLines(execution.DestExecuteElementStatus));
+		}
+
+		/// <summary>
+		/// The stock of an execution of a prescription of two drugs (DalleniaExecuteDestinationStatusForm), holding one
+		/// package of each, gives each drug's line the package of that drug only (as in the mass execution).
+		/// </summary>
+		[Fact]
+		public void EachDrugOfAnExecutionGetsTheStockOfItsDrug()
+		{
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
+			var apartment = new Apartment();
+			var stock = new QueryResult();
+			var execution = TwoDrugsExecution(apartment, stock);
+			var status = (DEST_EXECUTE_ELEMENT_STATUS)apartment.GetInstance(DEST_EXECUTE_ELEMENT_STATUS._Entity, true);
+			// this form loads the stock of a status other than 1
+			status.Status.Value = DEST_EXECUTE_ELEMENT_STATUS._Status._0;
+			status.DestinationExecuteElement = execution;
+			foreach (HOSPITAL_DESTINATION_LEK_COMPONENT component in execution.HospitalDestination.HospitalDestinationLekComponents)
+				((DEST_EXECUTE_DRUG_BARCODE)status.DestExecuteDrugBarcodes.AddNewChild()).HospitalDestinationLekComponent = component;
+			var runner = VCLib.Common.Process.Runner;
+			VCLib.Common.Process.Runner = new DalleniaRemains { Remains = stock };
+			try
+			{
+				var form = new DalleniaExecuteDestinationStatusForm((POST)apartment.GetInstance(POST._Entity, 7)) { Data = status };
+
+				typeof(DalleniaExecuteDestinationStatusForm).GetMethod("FillChild", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { false, null });
+			}
+			finally
+			{
+				VCLib.Common.Process.Runner = runner;
+			}
+
+			Assert.Equal(new[] { "Цефтриаксон", "Лидокаин" }, StockOfLines(status));
+		}
 	}
 }

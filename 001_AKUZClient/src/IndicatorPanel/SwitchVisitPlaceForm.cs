@@ -229,8 +229,8 @@ namespace AKUZ.Client.IndicatorPanel
 				// OwnerQueryLevel = 1 refers to the outer VISIT_PLACE row, which ties the EXISTS
 				// subquery to each listed place.
 				criteriaAnd.Add(new Criterion(new Path(SCHEDULE_ITEM.sipPlace, VISIT_PLACE.siaVisitPlaceID), new Path(VISIT_PLACE.siaVisitPlaceID) { OwnerQueryLevel = 1 }));
-				criteriaAnd.Add(new Criterion(new ConstOperand(currDate), new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaBeginDate), CriterionOperator.LessOrEqual));
-				criteriaAnd.Add(new Criterion(new ConstOperand(currDate), new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaEndDate), CriterionOperator.GreaterOrEqual));
+				criteriaAnd.Add(new Criterion(new ConstOperand(currDate), new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaBeginDate), CriterionOperator.GreaterOrEqual));
+				criteriaAnd.Add(new Criterion(new ConstOperand(currDate), new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaEndDate), CriterionOperator.LessOrEqual));
 
 				Criteria criteriaOr = new Criteria(ConditionType.Or);
 				criteriaOr.Add(new Criterion(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource), new BaseObjectOperand(LocalConfiguration.CurrentPost)));

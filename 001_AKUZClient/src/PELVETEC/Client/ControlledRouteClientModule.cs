@@ -198,7 +198,10 @@ namespace AKUZ.Client
                             LexemList roles = new LexemList();
                             roles.Add(qv);
                             ci.Condition = new Criterion(new Path(ROLE_ROUTE_POINT_LINK.sipRoles), roles, CriterionOperator.In);
-                            q.Condition = ci;
+                            Criteria routePoints = new Criteria();
+                            routePoints.Add(new Criterion(BASE_ROUTE_POINT.sipBaseControledRoute, new BaseObjectOperand(data)));
+                            routePoints.Add(ci);
+                            q.Condition = routePoints;
                             // Orders by point date with the flag set to true and keeps one row;
                             // assuming that flag means descending, this picks the newest such
                             // point.

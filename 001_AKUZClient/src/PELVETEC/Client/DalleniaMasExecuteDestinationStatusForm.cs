@@ -259,9 +259,9 @@ namespace AKUZ.Client
                     // until its rows are cleared.
                     if (deDrugBarcode.HospitalDestinationLekComponent.Procedure == null && deDrugBarcode.PatientAppointmentExecutionWithoutStorages.Count == 0)
                     {
-                        // One warehouse process runs for each qualifying barcode. Given the same
-                        // sgtin, each of those barcodes receives the same set of remains.
-                        VCLib.Common.Process loadParamProcess = new VCLib.Common.Process("GetStorageRemainsFromDalleniaProcess");
+                        // One warehouse process runs for each qualifying barcode, on the order's
+                        // status. Of the remains it returns, the barcode keeps those of its drug.
+                        VCLib.Common.Process loadParamProcess = new VCLib.Common.Process("GetStorageRemainsFromDalleniaProcess", dee.DestExecuteElementStatus);
                         loadParamProcess.SetParameterValue("BGPathCollection", null);
                         // With no sgtin, the query is not narrowed by a marking code. This is the
                         // case when an order is selected by click.
@@ -274,6 +274,14 @@ namespace AKUZ.Client
                         {
                             if (remainFromDallenia.BillOfGoods != null)
                             {
+                                // A trade-name component takes remains of its trade name; one with
+                                // only an international name takes remains of that name.
+                                HOSPITAL_DESTINATION_LEK_COMPONENT component = deDrugBarcode.HospitalDestinationLekComponent;
+                                PHARM.Entities.C_TRN trn = remainFromDallenia.BillOfGoods.CTrn;
+                                if (component.CTrn != null ? !BaseObject.Equals(trn, component.CTrn) : component.CMnn != null && (trn == null || !BaseObject.Equals(trn.CMnn, component.CMnn)))
+                                {
+                                    continue;
+                                }
                                 PATIENT_APPOINTMENT_EXECUTION_WITHOUT_STORAGE patientExecution = (PATIENT_APPOINTMENT_EXECUTION_WITHOUT_STORAGE)deDrugBarcode.PatientAppointmentExecutionWithoutStorages.AddNewChild();
 
                                 patientExecution.RemainsFromDallenia = remainFromDallenia;
