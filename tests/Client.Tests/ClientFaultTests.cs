@@ -2251,49 +2251,26 @@ namespace Client.Tests
 			}
 		}
 
-		/// <summary>Answers the lists' holder with the lists Sex (1 female, 2 male) and Filiation (1 father, 2 mother), each other query with no rows.</summary>
-		private class SexAndFiliationStore : PriteTra.DataAccess.IDataProvider
+		/// <summary>The lists Sex (1 female, 2 male) and Filiation (1 father, 2 mother), as the lists' holder reads them.</summary>
+		private static BaseObject[] SexAndFiliationLists()
 		{
-			private readonly QueryResult types = new QueryResult();
-			private readonly QueryResult values = new QueryResult();
-
-			public SexAndFiliationStore()
+			var apartment = new Apartment();
+			var rows = new List<BaseObject>();
+			var id = 0;
+			foreach (var list in new[] { "Sex", "Filiation" })
 			{
-				var apartment = new Apartment();
-				var id = 0;
-				foreach (var list in new[] { "Sex", "Filiation" })
+				var type = (VCLib.Entities.ENUM_TYPES)apartment.GetInstance(VCLib.Entities.ENUM_TYPES._Entity, rows.Count + 1);
+				type.Description.Value = list;
+				rows.Add(type);
+				for (var code = 1; code <= 2; code++)
 				{
-					var type = (VCLib.Entities.ENUM_TYPES)apartment.GetInstance(VCLib.Entities.ENUM_TYPES._Entity, types.Count + 1);
-					type.Description.Value = list;
-					types.Add(type);
-					for (var code = 1; code <= 2; code++)
-					{
-						var value = (VCLib.Entities.ENUMS)apartment.GetInstance(VCLib.Entities.ENUMS._Entity, ++id);
-						value.EnumTypeID = type;
-						value.Code.Value = code;
-						values.Add(value);
-					}
+					var value = (VCLib.Entities.ENUMS)apartment.GetInstance(VCLib.Entities.ENUMS._Entity, ++id);
+					value.EnumTypeID = type;
+					value.Code.Value = code;
+					rows.Add(value);
 				}
 			}
-
-			public void Fetch(BaseObject obj, PriteTra.Expression.PathsCollection paths, bool refetch)
-			{
-			}
-
-			public void Save(IList<BaseObject> saved, IList<BaseObject> deleted)
-			{
-			}
-
-			public QueryResult Run(PriteTra.Expression.Query query)
-			{
-				return query.EntityName == VCLib.Entities.ENUM_TYPES._Entity ? types
-					: query.EntityName == VCLib.Entities.ENUMS._Entity ? values : new QueryResult();
-			}
-
-			public object NewKey(IObjectDescription description)
-			{
-				return Guid.NewGuid();
-			}
+			return rows.ToArray();
 		}
 
 		/// <summary>
@@ -2305,7 +2282,7 @@ namespace Client.Tests
 		{
 			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(PATIENT).Assembly);
 			var provider = PriteTra.DataAccess.DataProvider.IsSet ? PriteTra.DataAccess.DataProvider.Current : null;
-			PriteTra.DataAccess.DataProvider.Current = new SexAndFiliationStore();
+			PriteTra.DataAccess.DataProvider.Current = new RowsStore(SexAndFiliationLists());
 			var starter = new PriteTra.Server.Starter();
 			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(EnumHolder));
 			starter.StartComponents();
